@@ -1,0 +1,9 @@
+namespace tortenia
+{
+    /// <summary>
+    /// Empty class.
+    /// </summary>
+    internal class util
+    {
+    }
+}

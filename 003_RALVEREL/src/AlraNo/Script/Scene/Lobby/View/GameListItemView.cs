@@ -1,0 +1,48 @@
+using GameCore;
+using ClubPackets;
+using Loxodon.Framework.Binding.Builder;
+using System.Linq.Expressions;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace AlraNo.Script.Scene.Lobby.View {
+    /// <summary>
+    /// Binds a club game row; redraws happen only when GameData is assigned.
+    /// </summary>
+    public class GameListItemView : LoxodonOSAScrollItemFixedView<ClubGameViewModel> {
+        [SerializeField]
+        private Lobby_Club_Game_List_Item _view;
+        private int _clubNo;
+        private _s_club_game_data _gameData;
+
+        public _s_club_game_data GameData {
+            get => _gameData;
+            set {
+                _gameData = value;
+
+                // A null game leaves the row showing its previous data. Changing ClubNo alone
+                // never redraws; SetDisp reads it only here.
+                if (_gameData != null) {
+                    _view.SetDisp(ClubNo, _gameData);
+                }
+            }
+        }
+
+        public int ClubNo {
+            get => _clubNo;
+            set => _clubNo = value;
+        }
+
+        protected override void BindViewModel(BindingSet<ViewBase<ClubGameViewModel>, ClubGameViewModel> bindingSet) {
+            bindingSet.Bind(this)
+                .For(v => v.GameData)
+                .To(vm => vm.Game)
+                .OneWay();
+
+            bindingSet.Bind(this)
+                .For(v => v.ClubNo)
+                .To(vm => vm.Data.clubNo)
+                .OneWay();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
+{
+    public class TourInfoDetailPanel : GameCore.PanelScrollBase<ItemPopupPresenter>, IUiPanel
+    {
+        [SerializeField] private GameCore.UITab _tab;
+
+        /// <summary>
+        /// The panel name is the Detail enum member's name.
+        /// </summary>
+        public override string PanelName => TournamentPanelViewModel.PanelType.Detail.ToString();
+
+        #region IUiPanel 구현
+
+        /// <summary>
+        /// The explicit implementation gives IUiPanel this component's own GameObject.
+        /// </summary>
+        GameObject IUiPanel.gameObject => base.gameObject;
+        public GameCore.UITab Tab => _tab;
+
+        #endregion
+
+        public GameCore.UITab GetTab()
+        {
+            return _tab;
+        }
+    }
+}

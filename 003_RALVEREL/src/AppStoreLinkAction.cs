@@ -1,0 +1,11 @@
+public class AppStoreLinkAction : SeatSyncHandlerBase {
+	public AppStoreLinkAction() {
+	}
+
+	/// <summary>
+	/// Opens the app's App Store page in an external browser.
+	/// </summary>
+	public override void OpenStoreLink() {
+		 ApiClient.OpenExternalUrl("https://apps.apple.com/us/app/example-app/id0000000000");
+	}
+}

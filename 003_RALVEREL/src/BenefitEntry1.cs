@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing to ItemSizeProvider.
+/// </summary>
+public class BenefitEntry1 : ItemSizeProvider
+{
+}

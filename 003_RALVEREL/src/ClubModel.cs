@@ -1,0 +1,21 @@
+/// <summary>
+/// Base model for a club; the index passed in becomes the club number.
+/// </summary>
+public abstract class ClubModel : SocketViewModel
+{
+    public int         ClubNo;
+    /// <summary>
+    /// Union 0 is the starting value until a union is set.
+    /// </summary>
+    public GameCore.ObsProperty<int> UnionNo = new GameCore.ObsProperty<int>(0);
+    public GameCore.ObsProperty<MembershipRole> ClubState = new GameCore.ObsProperty<MembershipRole>(MembershipRole.Club);
+
+    public ClubModel(
+        Loxodon.Framework.Messaging.IMessenger messenger,
+        int index,
+        Loxodon.Framework.Services.IServiceContainer container)
+        : base(messenger, container)
+    {
+        ClubNo = index;
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections;
+public partial class ClubPackets3
+{
+    [System.Serializable]
+    public class P_Club_Main_Lobby_End_REQ : tortenia.pk_encoder
+    {
+		/// <summary>
+		/// Has no fields; the packet id alone asks the server to close the lobby view.
+		/// </summary>
+		public override bool WriteContent(ArrayList buf)
+		{
+			return true;
+		}
+		public override bool ReadContent(byte[] array, ref int current_read_buf_offset)
+		{
+			return true;
+		}
+
+		public P_Club_Main_Lobby_End_REQ()
+        {
+			_pk_type = tortenia._e_packet_type.REQUEST;
+			set(Club_Main_Lobby_End_REQ);
+		}
+    }
+}

@@ -1,0 +1,9 @@
+using GameCore;
+
+/// <summary>
+/// Has no members of its own; all behaviour comes from ItemSizeProvider.
+/// </summary>
+public class DefaultPanel : ItemSizeProvider
+{
+
+}

@@ -1,0 +1,177 @@
+namespace GameCore
+{
+    using System;
+    using Cysharp.Threading.Tasks;
+    using Loxodon.Framework.Contexts;
+    using Loxodon.Framework.Binding;
+    using Loxodon.Framework.Services;
+    using UnityEngine;
+
+	public class AppLifeCycle : MonoBehaviour
+	{
+        private bool _disposed;
+
+        [SerializeField] private AppSplash _appSplash;
+        [SerializeField] private GameObject _reporter;
+        [SerializeField] private PCFrame _pcFrame;
+
+        private void Awake()
+        {
+            if(TryBoot() == false)
+            {
+                ScreenStateChecker.ChangeScene(SceneName.Empty);
+                return;
+            }
+
+            InitializeAsync().Forget();
+        }
+
+        private bool TryBoot()
+        {
+            try
+            {
+                // 유니티 웹 런처 대기 화면때문에 여기서 시간 체크
+                LogSettings.LogLine("App", "Boot : {0}", new object[] { UnityEngine.Time.realtimeSinceStartup });
+
+                UnityEngine.Application.runInBackground = true;
+                UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
+
+                UnityEngine.Application.targetFrameRate = 60;
+                UnityEngine.Input.multiTouchEnabled = false;
+
+#if !UNITY_EDITOR
+                UnityEngine.QualitySettings.vSyncCount = 1;
+#endif
+
+                AppQuitter.LoadProcessInfo();
+                new BindingServiceBundle(Context.GetApplicationContext().GetContainer()).Start();
+
+                NetworkBridge.Initialize();
+
+                ServiceContainerExtensions.Register<ModelScreen>(ContextHelper.GetServiceContainer());
+
+                SplashScenePresenter splashPresenter = new SplashScenePresenter(ContextHelper.GetServiceContainer());
+                this._appSplash.SetViewModel(splashPresenter);
+
+                switch (AppQuitter.DetailedProcessType)
+                {
+                    case PlatformType.Mobile : 
+                        WebViewUtility.ClearWebData();
+                        WebViewUtility.ApplyUserAgent(true);
+                        break;
+                    case PlatformType.WinMain : 
+                        WebViewUtility.ClearWebData();
+                        WebViewUtility.ApplyUserAgent(true);
+                        break;
+                    case PlatformType.WinSlot:
+                    case PlatformType.WinCasino:
+						WebViewUtility.ApplyUserAgent(false);
+                        break;
+                    case PlatformType.WinHoldem: break;
+                    default:
+                        WebViewUtility.ApplyUserAgent(false);
+                        break;
+                }
+
+                if (AppQuitter.IsOfflineMode() == false && AppQuitter.IsStandaloneBuild() == true)
+                {
+                    Instantiate(_pcFrame, Vector3.one, Quaternion.identity, transform)
+                        .transform.localScale = Vector3.one;
+                }
+
+                LogService.SendRumLogNow(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Succeeded)
+                .SetPacket(new GameCore.Rum.DeviceInfo
+                {
+                    Model = AppQuitter.DeviceModel,
+                    OSVersion = AppQuitter.OSVersion,
+                    Processor = AppQuitter.Processor,
+                    Graphics = AppQuitter.Graphics
+                }));
+                return true;
+            }
+            catch(Exception e)
+            {
+                LogService.SendRumLog(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Exception)
+                .AddExceptionDetail(e), true);
+                return false;
+            }
+        }
+
+        private void Cleanup()
+        {
+            if (_disposed)
+            {
+                return;
+            }
+
+            AppQuitter.Shutdown();
+
+            _disposed = true;
+        }
+
+		private void OnApplicationQuit()
+		{
+			Cleanup();
+		}
+
+		private void OnDestroy()
+		{
+			Cleanup();
+		}
+
+        private async UniTaskVoid InitializeAsync()
+        {
+            try
+            {
+                // 대기
+                await UniTask.DelayFrame(1);
+
+                Singleton2<LobbyController>.WarmUp();
+                Singleton2<AppLifecycle>.WarmUp();
+
+				StepManager.Instance.BeginProcessingLate();
+				GameManager.Instance.ApplyBindings();
+
+                LogWriter.Initialize();
+                RumLogService.Instance.Resume();
+                Singleton2<AppLifecycle>.Instance.Initialize();
+
+                await NetworkBridge.Refresh();
+
+                await UniTask.DelayFrame(1);
+
+                await NetworkBridge.ConnectAsync();
+
+				// NOTE : 햅틱 초기화(앱이 켜지는 시점으로 변경, iOS 앱 켤 때마다 Dealloc Crash 이슈)
+				AppQuitter.NotifyAppInitialized();
+
+                await UniTask.DelayFrame(1);
+
+                await NetworkBridge.ReconnectAsync();
+
+                await ImageLoader.InitializeAddressables();
+
+                ScreenStateChecker.ChangeScene(SceneName.Init);
+
+                LogService.SendRumLogNow(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Succeeded)
+                .SetPacket(new GameCore.Rum.DeviceInfo 
+                {
+                    Model = AppQuitter.DeviceModel,
+                    OSVersion = AppQuitter.OSVersion ,
+                    Processor = AppQuitter.Processor ,
+                    Graphics  = AppQuitter.Graphics
+                }));
+
+                ScreenStateChecker.ChangeScene(SceneName.Init);
+            }
+            catch(Exception e)
+            {
+                LogService.SendRumLog(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Exception)
+                .AddExceptionDetail(e), true);
+
+                ScreenStateChecker.ChangeScene(SceneName.Empty);
+            }
+        }
+
+    }
+}

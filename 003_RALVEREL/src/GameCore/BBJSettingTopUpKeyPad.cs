@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Top-up keypad view wrapping a numeric keypad.
+    /// </summary>
+    public class BBJSettingTopUpKeyPad : BaseView
+    {
+        [SerializeField] private UISimpleKeyPad_Number _keyPad = null;
+        
+    }
+}

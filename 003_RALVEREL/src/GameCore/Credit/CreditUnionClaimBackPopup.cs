@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore.Credit {
+    public class CreditUnionClaimBackPopup : CreditClaimBackPopup {
+        [SerializeField] private Text _unionTotalCreditText;
+        
+        private List<int> _clubNoList;
+        public override PopupKind PopupType => PopupKind.Union_Grant_ClaimBack;
+
+        #region Packet CallBack
+
+        public override void ResDataInfo(tortenia.pk_encoder response) {
+            base.ResDataInfo(response);
+
+            switch (response) {
+                case ClubDataMessages.P_Club_Union_Claim_Back_RES:
+                    // A claim-back response closes the popup.
+                    ClosePopup(false);
+                    break;
+                case ClubDataMessages.P_Club_Union_Credit_Check_RES res:
+                    RivalryCreditListCallback(res);
+                    break;
+            }
+        }
+
+        public override void OnEndShowPopup() {
+            base.OnEndShowPopup();
+            // The credit check is sent only after the popup has finished showing, so the list is
+            // filled once the response arrives.
+            PacketHub.Sender.ReqCreditRivalryCreditCheck(_clubNo, _clubNoList);
+        }
+
+        public override bool ShowPopup() {
+            // Must be read before the base show runs, because the later credit check sends this
+            // list.
+            _clubNoList = _vParam.get("clubNoList") as List<int>;
+            return base.ShowPopup();
+        }
+        
+        #endregion
+
+        #region 성공 콜백
+        protected override void SendSelectedClubs(ChipValue chipValue) {
+            PacketHub.Sender.ReqCreditClaimBack(_clubNo,
+                _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
+                chipValue.LongValue);
+            // The send button is locked after the request, so it can't be sent twice in a row.
+            StartCoroutine(LockSendButton());
+        }
+
+
+        private void RivalryCreditListCallback(ClubDataMessages.P_Club_Union_Credit_Check_RES res) {
+            var tmpSource = new List<CreditItem.ItemData>();
+            var iterRes = res.datas.GetEnumerator();
+            while (iterRes.MoveNext()) {
+                var data = new CreditItem.ItemData {
+                    _clubNo = res.club_no,
+                    _clubName = iterRes.Current.club_name,
+                    _userChip = iterRes.Current.club_balance,
+                    _userCountry = iterRes.Current.master_country_code,
+                    _userId = iterRes.Current.master_user_id,
+                    _avatar = iterRes.Current.master_avatar,
+                    _userMembership = iterRes.Current.master_user_membership,
+                    _userName = iterRes.Current.master_nickname,
+                    _userNo = iterRes.Current.club_no,
+                    _userRole = "M",
+                };
+
+                tmpSource.Add(data);
+            }
+
+            SetItemList(tmpSource);
+
+            // The creator of the club sees an unlimited label instead of the union balance from
+            // the response.
+            _unionTotalCreditText.text = Singleton2<ClubSession>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
+
+            RefreshChipAmounts();
+
+            RefreshTotalChipText();
+        }
+        
+        protected override void RefreshTotalChipText() {
+            _holder._selectCountText.text = $"{_holder._panel.GetSelectItemCount()}";
+            // Total shown is the keypad amount times the selected club count, since each selected
+            // club is reclaimed by the same amount; e.g. 500 chips with 3 clubs selected shows
+            // 1,500.
+            _holder._totalChipText.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_total_credit_amount"), ChipFormatter.FormatClubChip(_clubNo, _keypadChip * _holder._panel.GetSelectItemCount(), ChipScale.Auto));
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+namespace GameCore.CyveRel.AccountLinkage
+{
+	/// <summary>
+	/// Bottom popup that hands its view model on to the inner linkage panel.
+	/// </summary>
+	public class AccountLinkagePopup : BottomPopup<AccountLinkViewModel>
+	{
+		[SerializeField]
+		private AccountLinkagePanel _panel;
+
+		/// <summary>
+		/// The panel gets the same view model once the base popup has set it.
+		/// </summary>
+		protected override void OnSetViewModelAfter(AccountLinkViewModel viewModel)
+		{
+			base.OnSetViewModelAfter(viewModel);
+			_panel.SetViewModel(viewModel);
+		}
+
+		public override PopupType2 PopupType => PopupType2.CyveRelAccountLinkage;
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace GameCore
+{
+	/// <summary>
+	/// An empty serializable base class for edit modes.
+	/// </summary>
+	[Serializable]
+	public abstract class EditMode
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Serializable so Unity can store it; it adds nothing beyond EditMode.
+    /// </summary>
+    [Serializable]
+    public class EditModeBoard : EditMode
+    {
+        
+    }
+}

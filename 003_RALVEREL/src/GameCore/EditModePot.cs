@@ -1,0 +1,15 @@
+using System;
+
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Serializable so it can be stored as an edit mode. It adds no members of its own.
+    /// </summary>
+    [Serializable]
+    public class EditModePot : EditMode
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace GameCore
+{
+	/// <summary>
+	/// Adds nothing to GuideItemData. It exists as a distinct serializable type that Unity can
+	/// store in serialized fields.
+	/// </summary>
+	[Serializable]
+	public class GuideSimpleItemData : GuideItemData
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using TMPro;
+using MPUIKIT;
+using Coffee.UI;
+
+namespace GameCore
+{
+	/// <summary>
+	/// Component with no members.
+	/// </summary>
+	public class InGameTournamentDetail : MonoBehaviour
+	{
+	
+	}
+}

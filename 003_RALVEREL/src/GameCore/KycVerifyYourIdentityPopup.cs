@@ -1,0 +1,94 @@
+using System;
+using System.Linq.Expressions;
+using Loxodon.Framework.Binding.Builder;
+using Loxodon.Framework.Commands;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+	/// <summary>
+	/// Identity-verification popup whose fields are bound to the account's KYC model held in
+	/// FullscreenPopupArgs.
+	/// </summary>
+	public class KycVerifyYourIdentityPopup : FullPopup<FullscreenPopupArgs>
+	{
+		/// <summary>
+		/// The base bindings are registered first, so the popup's shared bindings exist before
+		/// these field bindings are added.
+		/// </summary>
+		protected override void RegisterBindings(BindingSet<PopupBase<FullscreenPopupArgs>, FullscreenPopupArgs> bindingSet)
+		{
+			base.RegisterBindings(bindingSet);
+			// Two-way binding that listens on onValueChanged, so every keystroke writes back to
+			// FullName, not only the end of editing.
+			bindingSet.Bind((GGInputField) this._fullNameArea.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.FullName)).TwoWay();
+			// One-way into the Country property rather than a text field, because a country code
+			// change must also update the flag and the display name.
+			bindingSet.Bind<KycVerifyYourIdentityPopup>(this).For<string>((Expression<Func<KycVerifyYourIdentityPopup, string>>) (v => v.Country)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.CountryCode)).OneWay();
+			bindingSet.Bind((GGInputField) this._address1Area.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.Address1)).TwoWay();
+			bindingSet.Bind((GGInputField) this._address2Area.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.Address2)).TwoWay();
+			// Birth date is display-only here; it changes only through the view model, reached via
+			// the birth-date button command.
+			bindingSet.Bind((GGDisplayArea) this._birthDateArea).For((Expression<Func<GGDisplayArea, string>>) (v => v.text)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.BirthDate)).OneWay();
+			bindingSet.Bind((Button) this._buttonCountry).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<FullscreenPopupArgs, SimpleCommand> >) (vm => vm.ClickCountryCommand)).OneWay();
+			bindingSet.Bind((Button) this._buttonBirthDate).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<FullscreenPopupArgs, SimpleCommand> >) (vm => vm.ClickBirthDayCommand)).OneWay();
+			// The guide object's active state follows ShowGuide; the view never sets it directly.
+			bindingSet.Bind(this._guideObj).For((Expression<Func<GameObjectWrapper, bool>>) (v => v.Active)).To<ObsProperty<bool> >((Expression<Func<FullscreenPopupArgs, ObsProperty<bool> > >) (vm => vm.ShowGuide)).OneWay();
+			bindingSet.Bind((Button) this._buttonNext).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<FullscreenPopupArgs, SimpleCommand> >) (vm => vm.ClickNextCommand)).OneWay();
+		}
+
+		public override PopupType2 PopupType
+		{
+			get
+			{
+				return PopupType2.KYCVerifyYourIdentity;
+			}
+		}
+
+		public string Country
+		{
+			get
+			{
+				return this._country;
+			}
+			set
+			{
+				this._country = value;
+				// The flag is set before the country-list check, so it still updates when the
+				// country list is not loaded.
+				this._flag.sprite = NumberFormatting.GetFlagSprite(this._country);
+				// With no country list loaded, the previous country label text is left unchanged.
+				if (FSMonoSingleton<DataManager>.Instance.countryInfos == null)
+					return;
+				CountryInfo countryInfo;
+				// A code missing from the list shows the localized "unknown" label instead of the
+				// raw code.
+				this._countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(this._country, out countryInfo) ? countryInfo.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
+			}
+		}
+
+		[SerializeField]
+		[Space]
+		private GGInputArea _fullNameArea;
+		[SerializeField]
+		private GGDisplayArea _countryArea;
+		[SerializeField]
+		private Button _buttonCountry;
+		[SerializeField]
+		private Image _flag;
+		[SerializeField]
+		private GGInputArea _address1Area;
+		[SerializeField]
+		private GGInputArea _address2Area;
+		[SerializeField]
+		private GGDisplayArea _birthDateArea;
+		[SerializeField]
+		private Button _buttonBirthDate;
+		[SerializeField]
+		private GameObjectWrapper _guideObj;
+		[SerializeField]
+		private Button _buttonNext;
+		private string _country;
+	}
+}

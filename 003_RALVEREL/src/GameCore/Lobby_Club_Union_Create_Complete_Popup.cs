@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+using DG.Tweening;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Popup shown after a club union is created; it displays the new union's name.
+    /// </summary>
+    public class Lobby_Club_Union_Create_Complete_Popup : BasePopupMonoBehaviour
+    {
+        public override PopupKind PopupType => PopupKind.Union_Create_Complete;
+
+        [SerializeField] private Text _create_union_name_text;
+
+        private int _club_no = 0;
+        
+        public override bool ShowPopup()
+        {
+            // LayoutFitter.ResetOffsets runs first so the popup is laid out before its text is
+            // filled in; with no RectTransform that step is skipped.
+            RectTransform rt = transform.GetComponent<RectTransform>();
+            if (rt != null)
+                LayoutFitter.ResetOffsets(rt);
+        
+            // A missing club number reads as 0, and a missing union name falls back to the
+            // reader's default string.
+            _club_no = ParamReader.GetClubNo(_vParam, 0);
+            _create_union_name_text.text = _vParam.GetStringOrDefault("union_name");
+            return true;
+        }
+        
+        public override void ClosePopup(bool _animation = false)
+        {
+            base.ClosePopup(_animation);
+        }
+
+        public override void OnClickClose()
+        {
+            Singleton2<GameManager>.Instance.Sound.UserInterface(SoundEffects.PopupSounds.buttun_click, -1);
+            ClosePopup();
+        }
+
+    }
+}

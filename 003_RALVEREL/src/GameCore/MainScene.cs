@@ -1,0 +1,20 @@
+using GameCore;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace GameCore
+{
+    public class MainScene : SceneBase
+    {
+        protected override SceneName SceneType => SceneName.Main;
+
+        [SerializeField] private MainView _mainView;
+        protected override void Awake()
+        {
+            base.Awake();
+            // The main view gets a scope over the global service container; -1 is passed as its
+            // id.
+            _mainView.SetViewModel(new ServiceScope(ContextHelper.GetServiceContainer(), -1L));
+        }
+    }
+}

@@ -1,0 +1,177 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    public class MessageBoxPopup : CenterHorizonPopupMonoBehaviour
+    {
+        // Button groups
+        [SerializeField] private GameObject _goOK;
+        [SerializeField] private GameObject _goYESNO;
+
+        // Texts
+        [SerializeField] private Text _title_text;
+        [SerializeField] private Text _msg_text;
+        [SerializeField] private Text _ok_text;
+        [SerializeField] private Text _yes_text;
+        [SerializeField] private Text _no_text;
+        [SerializeField] RectTransform _bg;
+
+
+        private PopupShowData _showData;
+        /// <summary>
+        /// Stays Unknown unless YES or NO was clicked, so a close by any other path reports
+        /// Unknown.
+        /// </summary>
+        private DialogResult _returnCode = DialogResult.Unknown;
+
+        public void OnClickNO()
+        {
+            Singleton2<GameManager>.Instance.Sound.PlayButton(SoundEffects.PopupSounds.buttun_click);
+            // The result is set before closing because ClosePopup reads it when it invokes the
+            // callback.
+            _returnCode = DialogResult.No;
+            OnClickClose();
+        }
+
+        public void OnClickYES()
+        {
+            Singleton2<GameManager>.Instance.Sound.PlayButton(SoundEffects.PopupSounds.buttun_click);
+            _returnCode = DialogResult.Yes;
+            OnClickClose();
+        }
+
+        protected override void Awake()
+        {
+            base.Awake();
+
+            // Both button groups start hidden until ShowPopup picks one.
+            if (ObjectValidator.IsValid(_goOK))
+            {
+                _goOK.SetActive(false);
+            }
+
+            if (ObjectValidator.IsValid(_goYESNO))
+            {
+                _goYESNO.SetActive(false);
+            }
+        }
+
+        /// <summary>
+        /// This reads the data from the last ShowPopup, so it is only valid after a successful
+        /// show.
+        /// </summary>
+        public DialogStyle Type => _showData.Type;
+
+        public override PopupKind PopupType => PopupKind.MessageBox;
+
+        public class PopupShowData
+        {
+            public PopupShowData(DialogButton buttons, string title, string content, string ok_btn, string cancel_btn,
+                ConfirmHandler OnReturnCode, object callback_data, DialogSize size,
+                DialogStyle type)
+            {
+                Type = type;
+                Buttons = buttons;
+                Title = title;
+                Content = content;
+                BtnOk = ok_btn;
+                BtnCancel = cancel_btn;
+                this.OnReturnCode = OnReturnCode;
+                CallbackData = callback_data;
+                Size = size;
+            }
+
+            public readonly DialogStyle Type;
+            public readonly DialogButton Buttons;
+            public readonly string Title;
+            public readonly string Content;
+            public readonly string BtnOk;
+            public readonly string BtnCancel;
+            public readonly System.Object CallbackData;
+            public readonly DialogSize Size;
+            public ConfirmHandler OnReturnCode { get; set; }
+        }
+
+        public override bool ShowPopup()
+        {
+            base.ShowPopup();
+
+            if (!ObjectValidator.IsValid(gameObject))
+            {
+                return false;
+            }
+            // The object is activated before the parameters are checked, so a failed check still
+            // leaves it visible.
+            gameObject.SetActive(true);
+
+            if (_vParam == null)
+            {
+                LogSettings.LogError("MessageBoxPopup", "ShowPopup - _vParam is null");
+                return false;
+            }
+
+            if (_vParam.IsExistKey("showData") == false)
+            {
+                LogSettings.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
+                return false;
+            }
+
+            // The caller must put a PopupShowData under "showData". Without it the popup stays
+            // active but returns false with its texts unset.
+            _showData = _vParam.Get<PopupShowData>("showData");
+
+            _title_text.text = _showData.Title;
+            _msg_text.text = _showData.Content;
+            // Small dialogs get a background height of 869, all other sizes 1249.
+            LayoutFitter.SetHeight(_bg, _showData.Size == DialogSize.small ? 869 : 1249);
+
+            if (ObjectValidator.IsValid(_goOK))
+            {
+                // Only the group matching the requested buttons is shown. A value that is neither
+                // OK nor YESNO leaves both groups hidden.
+                ObjectValidator.SetActiveIfChanged(_goOK, _showData.Buttons == DialogButton.OK);
+            }
+            if (ObjectValidator.IsValid(_goYESNO))
+            {
+                ObjectValidator.SetActiveIfChanged(_goYESNO, _showData.Buttons == DialogButton.YESNO);
+            }
+
+            switch (_showData.Buttons)
+            {
+                case DialogButton.OK:
+                    // A null, empty or whitespace-only label falls back to the localized confirm
+                    // text.
+                    _ok_text.text = string.IsNullOrWhiteSpace(_showData.BtnOk) == false ? _showData.BtnOk : Singleton2<LocalizationService>.Instance.Translate("btn_confirm");
+                    break;
+
+                case DialogButton.YESNO:
+                    _yes_text.text = string.IsNullOrWhiteSpace(_showData.BtnOk) == false ? _showData.BtnOk : Singleton2<LocalizationService>.Instance.Translate("btn_confirm");
+                    _no_text.text = string.IsNullOrWhiteSpace(_showData.BtnCancel) == false ? _showData.BtnCancel : Singleton2<LocalizationService>.Instance.Translate("btn_cancel");
+                    break;
+            }
+
+            return true;
+        }
+
+        public override void ClosePopup(bool playingCloseAni = false)
+        {
+            if (!ObjectValidator.IsValid(gameObject))
+            {
+                LogSettings.LogError("TestInstantiatePopup", "ClosePopup - gameObject is null");
+                return;
+            }
+
+            base.ClosePopup(playingCloseAni);
+
+            // The callback gets the button result plus the caller's data exactly once, after the
+            // base close has run. It is cleared next so a second close cannot report again, and
+            // the result is reset to Unknown for the next showing.
+            _showData.OnReturnCode?.Invoke(_returnCode, _showData.CallbackData);
+            // Clearing the handler here is what makes the callback fire only once per showing.
+            _showData.OnReturnCode = null;
+            _returnCode = DialogResult.Unknown;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using MPUIKit;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Declares no members of its own, so everything it does comes from UIMonoBehaviour.
+    /// </summary>
+    public class NftGetMembershipView : UIMonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,37 @@
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.Views;
+
+namespace GameCore
+{
+    public class PanelScrollItemView : LoxodonOSAScrollItemFixedView<PanelScrollItem>
+    {
+        [UnityEngine.SerializeField]
+        private UnityEngine.GameObject _panelView;
+        public IGameObjectHost PanelView => _panelView.GetComponent<IGameObjectHost>();
+        public override string PanelName => PanelView.PanelName;
+
+        /// <summary>
+        /// Unity calls this when the component is added or reset in the editor. It takes the first
+        /// IGameObjectHost in the children, inactive ones included.
+        /// </summary>
+        private void Reset()
+        {
+            _panelView = GetComponentInChildren<IGameObjectHost>(true).gameObject;
+        }
+
+        protected override void OnSetDataContext(PanelScrollItem value)
+        {
+            // The same data context is skipped so the panel's view model is not set again.
+            if (this.GetDataContext() == value)
+                return;
+
+            base.OnSetDataContext(value);
+
+            _panelView.GetComponent<IGameObjectHost>().SetViewModel(value.Data.PanelVM);
+        }
+
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<PanelScrollItem>, PanelScrollItem> bindingSet)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GameCore
+{
+    /// <summary>
+    /// A scroll panel whose list is driven by CountryListPresenter.
+    /// </summary>
+    public class SelectCountryPanel : PanelScrollBase<CountryListPresenter>
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using Loxodon.Framework.Binding.Builder;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    public class SendTicketCandidateGamePanel : PanelScrollBase<TicketCandidateListViewModel>
+    {
+        [UnityEngine.SerializeField] Button _confirmButton;
+
+        protected override void BindViewModel(BindingSet<ViewBase<TicketCandidateListViewModel>, TicketCandidateListViewModel> bindingSet)
+        {
+            base.BindViewModel(bindingSet);
+            // The confirm button's click runs the view model's ConfirmCommand.
+            bindingSet.Bind(_confirmButton)
+                .For(v => v.onClick)
+                .To(vm => vm.ConfirmCommand);
+        }
+        /// <summary>
+        /// The panel name is the text of the SendTicket enum member.
+        /// </summary>
+        public override string PanelName => CandidateGamePopupModel.PanelKind.SendTicket.ToString();
+    }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+using GameCore.SlotCasino;
+
+namespace GameCore.SlotCasino
+{
+    public class SlotCasinoRedeemCompletePopup : FullPopup<ChipsRedeemDialog>
+    {
+        public override PopupKind PopupType
+            => PopupKind.SlotCasinoRedeemComplete;
+
+        protected override void OnBindViewModel(ChipsRedeemDialog viewModel)
+        {
+            base.OnBindViewModel(viewModel);
+
+            _tabPanels[0].BindingPanel.SetViewModel(viewModel);
+        }
+
+        public override bool ShowPopup()
+        {
+            // Spacing is applied only when an AutoTopSpace sits on this object.
+            if (TryGetComponent<AutoTopSpace>(out AutoTopSpace _autoTopSpace))
+            {
+                _autoTopSpace.TrySpacing(VisibilityMode.InGameOnly);
+            }
+
+            // The flags are OR-ed so one request covers both tdollar and casino_chip; dropping
+            // either leaves that currency out.
+            var type = CurrencyFlags.tdollar;
+            type |= CurrencyFlags.casino_chip;
+            ShopCommands.Sender.RequestSendableInformation(type);
+            return base.ShowPopup();
+        }
+    }
+}

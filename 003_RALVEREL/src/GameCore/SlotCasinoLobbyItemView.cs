@@ -1,0 +1,19 @@
+using GameCore;
+using UnityEngine;
+using Loxodon.Framework.Binding.Builder;
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.ViewModels;
+using Loxodon.Framework.Views;
+
+namespace GameCore
+{
+    public class SlotCasinoLobbyItemView : LoxodonOSAScrollItemFixedView<SlotCasinoLobbyGameItem>
+    {
+        /// <summary>
+        /// Left empty, so this item has no data bindings of its own.
+        /// </summary>
+        protected override void CreateBindings(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet) 
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using FS_HotUpdate;
+using FS_HotUpdate.Manager;
+using FS_HotUpdate.Bolt;
+using GameCore.PlayerData;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Only declares which scene this is for SceneBase.
+    /// </summary>
+    public class StartScene : SceneBase
+    {
+        protected override SceneName SceneType => SceneName.Start;
+    }
+}

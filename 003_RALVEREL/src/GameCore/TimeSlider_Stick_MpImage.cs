@@ -1,0 +1,98 @@
+using MPUIKIT;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    public class TimeSlider_Stick_MpImage : MonoBehaviour
+    {
+        [SerializeField]
+        private MPImage _slider;
+        [SerializeField]
+        private Text _time_text;
+
+        public delegate void TimeoutCallback();
+
+        private TimeSlider_Stick_MpImage.TimeoutCallback _callback_timeout;
+
+        private bool _play = true;
+
+        private float _startTime;
+
+        private float _remainTime;
+
+        private float _total_secs;
+
+        /// <summary>
+        /// Starts a countdown of totalSecs whose current turn has remainSecs left, so a bar resumed
+        /// mid-turn begins partly drained. The timeout callback replaces any earlier one.
+        /// </summary>
+        public void Play(float totalSecs, float remainSecs, GameCore.TimeSlider_Stick_MpImage.TimeoutCallback onTimeout = null)
+        {
+            this._play = true;
+            this._callback_timeout = onTimeout;
+            base.gameObject.SetActive(true);
+            this._startTime = Time.time;
+            this._total_secs = totalSecs;
+            this._remainTime = remainSecs;
+            this.UpdateTimer(true);
+        }
+
+        private void FixedUpdate()
+        {
+            if (!this._play)
+                return;
+            this.UpdateTimer(false);
+        }
+
+        private void UpdateTimer(bool force)
+        {
+            float elapsed = Time.time - this._startTime;
+            // Skips frames where no time has passed unless forced, so Play always draws the
+            // starting state at once.
+            if (!force && (double)elapsed == 0.0)
+                return;
+            double num = (double)this._remainTime - (double)elapsed;
+            this.UpdateSlider(elapsed);
+            if ((UnityEngine.Object)null != (UnityEngine.Object)this._time_text)
+                this.UpdateTimeText(elapsed);
+            // The callback fires once remaining time goes below zero, then playback stops, so it
+            // does not fire again until Play is called.
+            if (num < 0.0)
+            {
+                if (this._callback_timeout != null)
+                    this._callback_timeout();
+                this._play = false;
+            }
+        }
+
+        private void UpdateSlider(float elapsed)
+        {
+            if ((UnityEngine.Object)null == (UnityEngine.Object)this._slider)
+                return;
+            // Fill is the share of the total still left: with total 20, remain 15 and 2 seconds
+            // elapsed, 1 - (2 + 5) / 20 = 0.65. A zero total divides by zero.
+            this._slider.fillAmount = 1f - (elapsed + ((float)this._total_secs - this._remainTime)) / (float)this._total_secs;
+        }
+
+        private void UpdateTimeText(float elapsed)
+        {
+            double num1 = (double)this._remainTime - (double)elapsed;
+            // Rounds to the nearest whole second, so the label shows 0 while up to half a second
+            // remains and can show -0 just before timeout.
+            double num2 = Math.Round(num1);
+            if (!((UnityEngine.Object)null != (UnityEngine.Object)this._time_text))
+                return;
+            this._time_text.text = num2.ToString();
+        }
+
+        /// <summary>
+        /// Disabling the object stops the countdown; it resumes only through Play.
+        /// </summary>
+        private void OnDisable()
+        {
+            this._play = false;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class UIExpandableStyle
+    {
+    }
+}

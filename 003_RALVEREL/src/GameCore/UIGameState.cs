@@ -1,0 +1,25 @@
+using TMPro;
+using UnityEngine;
+using MPUIKIT;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    public class UIGameState : MonoBehaviour
+    {
+        [SerializeField]
+        private Text _text;
+        [SerializeField]
+        private MPImage _image;
+
+        /// <summary>
+        /// Status label and gradient are both derived from the same state so text and colour stay
+        /// consistent.
+        /// </summary>
+        public void SetDisp(GameStateInfo flag)
+        {
+            _text.text = BlindLevelUtil.GetGameStatusLabel(flag);
+            _image.GradientEffect = BlindLevelUtil.GetStatusGradient(flag);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace GameCore
+{
+    public class WebAPKDownloading_Popup : BasePopupMonoBehaviour
+	{
+		[SerializeField]
+		private Slider _download_slider = default;
+
+		[SerializeField]
+		private Text _download_per_text = default;
+
+		public void OnCloseQuitMessageBox(DialogResult button, object context)
+		{
+			if (button == DialogResult.YES)
+				AppQuitter.ShutdownSafely();
+		}
+
+		public override PopupKind PopupType => PopupKind.WebAPKDownloading_Popup;
+
+		public void SetDispLoading(int percent)
+		{
+			_download_slider.value = percent;
+			_download_per_text.text = string.Format("{0}%", percent);
+		}
+
+		public override void ClosePopup(bool playAnim = false)
+		{
+			base.ClosePopup(playAnim);
+		}
+
+        public override void OnClickClose()
+        {
+			Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1L);
+            ClosePopup();
+        }
+        public override bool ShowPopup()
+		{
+			var rt = transform.GetComponent<RectTransform>();
+			if (rt != null)
+				LayoutFitter.ResetOffsets(rt);
+
+			return true;
+		}
+
+        public void Update()
+        {
+            if (Input.GetKeyDown(KeyCode.Escape))
+                ScreenStateChecker.HandleBackKey();
+        }
+	}
+}

@@ -1,0 +1,78 @@
+using System;
+using UnityEngine;
+using UnityEngine.Events;
+using Vuplex.WebView;
+
+namespace GameCore.WebView
+{
+    public class SlotCasinoVuplexPanel : VuplexPanelBase<SlotCasinoVuplexPanel_VM>
+    {
+        public readonly UnityEvent<BridgeMessage2> OnRecvGameMessage = new UnityEvent<BridgeMessage2>();
+
+		private SlotCasinoKind _gameType;
+
+        protected override void InjectMessageBridge(CanvasWebViewPrefab _webView)
+        {
+            base.InjectMessageBridge(_webView);
+            _webView.WebView.ExecuteJavaScript(
+			@"
+(()=>{
+    window.top.addEventListener('message', evt => { 
+        if(window.vuplex) {
+            if(evt.data['from'] != 'webview') {
+                window.vuplex.postMessage('vuplex://message?action=' + evt.data['action'] + '&message=' + evt.data['message'] + '&from=' + evt.data['from']);
+            }
+        }
+    });
+})()
+");
+        }
+
+        protected override void OnConsoleMessage(object sender, ConsoleMessageEventArgs e) { }
+
+		protected override void OnBindingViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoVuplexPanel_VM>, SlotCasinoVuplexPanel_VM> bindingSet)
+		{
+			base.OnBindingViewModel(bindingSet);
+			bindingSet.Bind(this).For(v => v.OnRecvGameMessage).To(vm => vm.RecvGameMessageCommand).OneWay();
+			bindingSet.Bind(this).For(v => v.GameType).To(vm => vm.GameType).OneWay();
+			bindingSet.Bind(this).For(v => v.OnSendGameMessageCommand).To(vm => vm.SendGameMessageRequest);
+		}
+
+		void OnSendGameMessageCommand(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs args)
+        {
+            var context = args.Context as BridgeMessage2;
+
+            if (context == null)
+                return;
+
+            SendDataToWebView(context);
+        }
+
+        void SendDataToWebView(BridgeMessage2 data)
+        {
+            switch (_gameType)
+            {
+                case SlotCasinoKind.Casino:
+                    _webView.WebView.ExecuteJavaScript($"window.postMessage({data.ToJson()})");
+                    break;
+                case SlotCasinoKind.Slot:
+                    _webView.WebView.ExecuteJavaScript($"window.top.postMessage({data.ToJson()})");
+                    break;
+            }
+        }
+
+        protected override void HandleWebMessage(object sender, Vuplex.WebView.EventArgs<string> message)
+        {
+            if (BridgeMessage2.TryParseUrlVariant8(message.Value, out BridgeMessage2 data))
+            {
+                OnRecvGameMessage?.Invoke(data);
+            }
+            else
+            {
+                OnPostMessage?.Invoke(message.Value);
+            }
+        }
+
+		public SlotCasinoKind GameType { get => _gameType; set => _gameType = value; }
+	}
+}

@@ -1,0 +1,8 @@
+public abstract class KeyedFactoryBase<T, TKey, TParam> : DisposableCollection<T, TKey>, IKeyedResolver<T, TKey, TParam>
+where T : IKeyedResource<TKey>
+{
+    /// <summary>
+    /// Builds the entry for a key from the given parameter. Subclasses decide how.
+    /// </summary>
+    protected abstract T CreateEntry(TKey key, TParam param);
+}

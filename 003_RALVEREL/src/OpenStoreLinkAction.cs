@@ -1,0 +1,8 @@
+public class OpenStoreLinkAction : SeatSyncHandlerBase
+{
+    public override void Execute()
+    {
+        // The store page is opened on every execution, whatever the platform.
+        ApiClient.OpenExternalUrl("https://play.google.com/store/apps/details?id=com.example.cardclub");
+    }
+}

@@ -1,0 +1,17 @@
+public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
+{
+    public PanelScrollItem(Loxodon.Framework.Services.IServiceContainer container)
+		: base(container)
+    {
+
+    }
+
+    /// <summary>
+    /// The entry's view type is copied each time the item is initialized with a new entry.
+    /// </summary>
+    public override void Initialize(PanelViewEntry entry)
+    {
+        base.Initialize(entry);
+        this.ViewType = entry.ViewType;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Item type with no members of its own.
+/// </summary>
+public class PlaceholderSupportItem : ItemSizeProvider
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty subclass; it adds nothing to ObservableModel.
+/// </summary>
+public class PlaceholderView : ObservableModel
+{
+}

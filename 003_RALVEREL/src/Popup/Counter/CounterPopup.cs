@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Popup.Counter
+{
+    /// <summary>
+    /// Full-screen club counter popup with a panel scroll, a bound title and a request-chip notice.
+    /// </summary>
+    public class CounterPopup : RALVEREL.FullPopup<PanelCatalog>
+    {
+        [UnityEngine.SerializeField]
+        private RALVEREL.PanelScroll _panelScroll;
+        [UnityEngine.Header("UI")]
+        [UnityEngine.SerializeField]
+        private UnityEngine.UI.Text _titleText;
+        [UnityEngine.SerializeField]
+        private RALVEREL.GameObjectWrapper _requestChipNotify;
+
+        protected override void jknimulorlv(PanelCatalog viewModel)
+        {
+            base.jknimulorlv(viewModel);
+            // The scroll takes the sub view model after the base has applied the catalog.
+            this._panelScroll.SetViewModel(viewModel.ScrollVM);
+        }
+
+        public override PopupType2 PopupType
+        {
+            get
+            {
+                PopupType2 clubCounter = PopupType2.ClubCounter;
+                return clubCounter;
+            }
+        }
+
+        protected override void BindViews(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.PopupBase<PanelCatalog>, PanelCatalog> bindingSet)
+        {
+            base.BindViews(bindingSet);
+            // One-way bindings update the view from the view model only.
+            bindingSet.Bind(this._titleText).For((System.Linq.Expressions.Expression<Func<UnityEngine.UI.Text, string>>)(v => v.text)).To((System.Linq.Expressions.Expression<Func<PanelCatalog, string>>)(v => v.Title)).OneWay();
+            // The notice shows only while the club's request-chip notification is true.
+            bindingSet.Bind(this._requestChipNotify).For((System.Linq.Expressions.Expression<Func<RALVEREL.GameObjectWrapper, bool>>)(v => v.Active)).To((System.Linq.Expressions.Expression<Func<PanelCatalog, RALVEREL.ObsProperty<bool>>>)(vm => vm.Club.Notification.IsRequestChip)).OneWay();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+// ReSharper disable CheckNamespace
+
+public class PopupStub : ItemSizeProvider
+{
+    public PopupStub()
+    {
+    }
+}

@@ -1,0 +1,43 @@
+using GameCore;
+using Loxodon.Framework.Interactivity;
+using Loxodon.Framework.Localization;
+
+/// <summary>
+/// MemberShip Start
+/// </summary>
+public class PopupView : PanelHostBase<PopupView.PopupState>
+{
+    public MembershipStartVM DefaultVM;
+    
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    /// <param name="container"></param>
+    /// <param name="popupVMName"></param>
+    public PopupView(Loxodon.Framework.Services.IServiceContainer container, string popupVMName = null) : base(container, -1)
+    {
+        DefaultVM = new MembershipStartVM(container, popupVMName);
+    }
+
+    /// <summary>
+    /// MemberShip is the only content state; End marks the end of the range.
+    /// </summary>
+    public enum PopupState
+    {
+        MemberShip,
+        End
+    }
+    public override void BindCommands()
+    {
+        base.BindCommands();
+
+        // Closing is driven by the view model's request; the handler closes and disposes this
+        // popup.
+        DefaultVM.ClosePopupRequest.Raised += OnCloseNotice;
+    }
+
+    private void OnCloseNotice(object sender, InteractionEventArgs e)
+    {
+        CloseAndDispose();
+    }
+}

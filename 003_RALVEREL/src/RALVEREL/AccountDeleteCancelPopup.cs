@@ -1,0 +1,25 @@
+using DG.Tweening;
+using Entity;
+using RALVEREL.Popup;
+using Loxodon.Framework.Binding.Builder;
+using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
+
+namespace RALVEREL
+{
+    public class AccountDeleteCancelPopup : CenterPopup<AccountDeleteCancelViewModel>
+    {
+        public override PopupKind PopupType => PopupKind.GGPassAccountDeleteCancel;
+
+        /// <summary>
+        /// Base bindings run first, and then both buttons' onClick events are bound to the view
+        /// model's commands.
+        /// </summary>
+        protected override void OnCreateBindings(BindingSet<PopupBase<AccountDeleteCancelViewModel>, AccountDeleteCancelViewModel> bindingSet)
+        {
+            base.OnCreateBindings(bindingSet);
+            bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClickConfirmCommand);
+            bindingSet.Bind(_cancelButton).For(v => v.onClick).To(vm => vm.ClickCancelCommand);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Linq.Expressions;
+using Loxodon.Framework.Binding.Builder;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL
+{
+	/// <summary>
+	/// Confirms a jackpot top-up. The view model supplies the amount text and the confirm action.
+	/// </summary>
+	public class BBJSettingTopUpConfirmPopup : FullPopup<TopUpConfirmViewModel>
+	{
+		[SerializeField]
+		private BBJBanner _banner;
+
+		[SerializeField]
+		private Text _text;
+
+		[SerializeField]
+		private Button _confirmButton;
+
+		public override PopupKind PopupType => PopupKind.BBJSettingTopUpConfirm;
+
+		protected override void BindPopupControls(BindingSet<PopupBase<TopUpConfirmViewModel>, TopUpConfirmViewModel> bindingSet)
+		{
+			base.BindPopupControls(bindingSet);
+			// Clicks run ConfirmCommand through the binding, so this class adds no click handler.
+			bindingSet.Bind(_confirmButton).For((Expression<Func<Button, Button.ButtonClickedEvent>>)((Button v) => v.onClick)).To((Expression<Func<TopUpConfirmViewModel, Loxodon.Framework.Commands.SimpleCommand>>)((TopUpConfirmViewModel vm) => vm.ConfirmCommand));
+			// One-way, so the text tracks TopUpChip.Display but never writes back.
+			bindingSet.Bind(_text).For((Expression<Func<Text, string>>)((Text v) => v.text)).To((Expression<Func<TopUpConfirmViewModel, string>>)((TopUpConfirmViewModel vm) => vm.TopUpChip.Display))
+				.OneWay();
+		}
+
+		protected override void BindCustomViewModel(TopUpConfirmViewModel vm)
+		{
+			base.BindCustomViewModel(vm);
+			// The banner gets its own child view model each time a view model is bound.
+			_banner.SetViewModel(vm.BBJBanner);
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+using TMPro;
+
+using UnityEngine.UI;
+using Loxodon.Framework.Commands;
+using Com.TheFallenGames.OSA.DataHelpers;
+
+namespace RALVEREL
+{
+    public class BBJTriggerView : ViewBase<TriggerViewModel>
+    {
+        [SerializeField]
+        private LoxodonLayoutItemHolder _layoutItemHolder;
+
+        protected override void BindTriggers(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TriggerViewModel>, TriggerViewModel> bindingSet)
+        {
+            // One way only: changes to the view model's Triggers refill the layout holder, while
+            // edits made in the view are never written back.
+            bindingSet.Bind<LoxodonLayoutItemHolder>(this._layoutItemHolder).For(v => v.Items).To(vm => vm.Triggers).OneWay();
+        }
+    }
+}

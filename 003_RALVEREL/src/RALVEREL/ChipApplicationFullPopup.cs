@@ -1,0 +1,38 @@
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.Binding.Builder;
+using Loxodon.Framework.Binding.Converters;
+using RTLTMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+
+namespace RALVEREL
+{
+    public class ChipApplicationFullPopup : FullPopup<ChipApplicationViewModel>
+    {
+
+#region var..
+        [SerializeField] private UISimpleKeyPad_Number _keypad;
+        [SerializeField] private Image _chipTypeImage;
+
+#endregion
+        
+        public override PopupKind PopupType
+        {
+            get { return PopupKind.ClubCounterChipApplication;}
+        }
+        
+        /// <summary>
+        /// The keypad's complete and value-change events feed the view-model commands; the chip
+        /// image is resolved once from IsClubChip and does not follow later changes.
+        /// </summary>
+        protected override void CreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
+        {
+            base.CreateBindings(bindSet);
+            
+            bindSet.Bind(_keypad).For(v => v.onComplete).To(vm => vm.ApplicationCommand);
+            bindSet.Bind(_keypad).For(v => v.onChangeValue).To(vm => vm.OnChangeKeyPadCommand);
+            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();
+        }
+    }
+}

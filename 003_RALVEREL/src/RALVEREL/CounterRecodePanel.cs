@@ -1,0 +1,53 @@
+using System;
+using System.Linq.Expressions;
+using RALVEREL.Application;
+using hs_message;
+using tortenia;
+using Loxodon.Framework.Binding.Builder;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL
+{
+	public class CounterRecodePanel : PanelScrollBase<RecordViewModel>, IGameObjectHost
+	{
+		[SerializeField]
+		private UITab _tab;
+
+		[SerializeField]
+		[Header("Filter")]
+		private UIFilter _filter;
+
+		[SerializeField]
+		private InputField _searchInput;
+
+		public override string PanelName => PanelNames.CounterPanelKind.Record.ToString();
+
+		public UITab Tab => _tab;
+
+		/// <summary>
+		/// Explicit implementation exposes this component's GameObject through IGameObjectHost.
+		/// </summary>
+		GameObject IGameObjectHost.gameObject => base.gameObject;
+
+		protected override void BindViewModel(BindingSet<ViewBase<RecordViewModel>, RecordViewModel> bindingSet)
+		{
+			base.BindViewModel(bindingSet);
+			// The search field is optional. Without it, SearchText changes only from the view
+			// model.
+			if (ObjectValidator.IsValid(_searchInput))
+			{
+				// Two-way, so every keystroke updates SearchText, and changes to SearchText
+				// rewrite the field.
+				bindingSet.Bind(_searchInput).For((Expression<Func<InputField, string>>)((InputField v) => v.text), (Expression<Func<InputField, InputField.OnChangeEvent>>)((InputField v) => v.onValueChanged)).To((Expression<Func<RecordViewModel, string>>)((RecordViewModel vm) => vm.SearchText))
+					.TwoWay();
+			}
+		}
+
+		protected override void BindCustomViewModel(RecordViewModel vm)
+		{
+			base.BindCustomViewModel(vm);
+			_filter.SetViewModel(vm.Filter);
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using RALVEREL.CyveRel.Avatar;
+using Loxodon.Framework.Localizations;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL.CyveRel.Avatar
+{
+    public class AvatarCustomPanel : PanelBase<AvatarChangeView>
+    {
+        /***********************************************
+         * Unity Member
+         * ********************************************/
+        [SerializeField] private Button[] _customButtons;
+
+        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<AvatarChangeView>, AvatarChangeView> bindingSet)
+        {
+            base.BindCommands(bindingSet);
+            foreach (var item in _customButtons)
+            {
+                // Every custom button binds to the same command, so this binding alone does not
+                // tell the command which button was clicked.
+                bindingSet.Bind(item).For(v => v.onClick).To(vm => vm.ChangeAvatarCustomCommand);
+            }
+        }
+        
+        public override string PanelName => panelKey.Custom.ToString();
+    }
+}

@@ -1,0 +1,29 @@
+namespace RALVEREL.CyveRel.Citizenship
+{
+    using Loxodon.Framework.Binding.Builder;
+
+    /// <summary>
+    /// Bottom popup that hands its view model on to the embedded citizenship panel.
+    /// </summary>
+    public class CitizenshipPopup : BottomPopup<CitizenshipChangeViewModel>
+    {
+        [UnityEngine.SerializeField]
+        private CitizenshipPanel _panel;
+
+        protected override void jknimulorlv(CitizenshipChangeViewModel viewModel)
+        {
+            // The base runs first, then the panel gets the same view model.
+            base.jknimulorlv(viewModel);
+            this._panel.SetViewModel(viewModel);
+        }
+
+        public override PopupType2 PopupType
+        {
+            get
+            {
+                PopupType2 cyveRelCitizenship = PopupType2.CyveRelCitizenship;
+                return cyveRelCitizenship;
+            }
+        }
+    }
+}

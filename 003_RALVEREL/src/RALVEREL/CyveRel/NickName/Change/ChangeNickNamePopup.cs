@@ -1,0 +1,23 @@
+using UnityEngine;
+
+namespace RALVEREL.CyveRel.NickName.Change
+{
+    /// <summary>
+    /// Wraps the nickname panel and passes on the view model it receives.
+    /// </summary>
+    public class ChangeNickNamePopup : FullPopup<NicknameChangeViewModel>
+    {
+        public override PopupType2 PopupType => PopupType2.CyveRelChangeNickName;
+        
+        [SerializeField] private ChangeNickNamePanel _panel;
+        
+        protected override void OnSetViewModel(NicknameChangeViewModel viewModel)
+        {
+            base.OnSetViewModel(viewModel);
+            
+            // Base setup runs first so the panel receives the view model after the popup has
+            // stored it.
+            _panel.SetViewModel(viewModel);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using RALVEREL.CyveRel.Common;
+using Loxodon.Framework.Interactivity;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL.CyveRel.Password.Change
+{
+    /// <summary>
+    /// Panel that reflects the password view model's policy state through animators and warning
+    /// objects, driven by interaction requests.
+    /// </summary>
+    public class ChangePasswordPanel : PanelBase<PasswordChangeViewModel>
+    {
+        [SerializeField] private InputField _oldInput;
+        [SerializeField] private InputField _newInput;
+        [SerializeField] private InputField _repeatInput;
+        [SerializeField] private Animator[] _policyAnimators;
+        [SerializeField] private GameObject _emptyOldPolicy;
+        [SerializeField] private GameObject _emptyPolicy;
+        [SerializeField] private GameObject _notMatchPolicy;
+
+        [SerializeField] private Button _confirmButton;
+
+        [SerializeField] private Text[] _lengthRuleText;
+
+        [SerializeField] private GameObjectWrapper _alphabetRuleGo;
+        [SerializeField] private GameObjectWrapper _numberRuleGo;
+        [SerializeField] private GameObjectWrapper _upperLowerRuleGo;
+        [SerializeField] private GameObjectWrapper _specialRuleGo;
+        [SerializeField] private GameObjectWrapper _nicknameRuleGo;
+
+        /// <summary>
+        /// Hashed once so each animator update skips the string lookup.
+        /// </summary>
+        private static readonly int State = Animator.StringToHash("STATE");
+
+        /// <summary>
+        /// Animator slots map by index: 0 length, 1 alphabet, 2 upper/lower, 3 number, 4 special, 5
+        /// nickname. The array needs at least six entries in that order. State 1 means the rule is
+        /// met and 2 means it is not.
+        /// </summary>
+        private void OnChangePolicyAnimation(object sender, InteractionEventArgs args)
+        {
+            // Requests whose context is not a Policy change nothing.
+            if (args.Context is not PasswordChangeViewModel.Policy policy)
+            {
+                return;
+            }
+            _policyAnimators[0].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Length) ? 1 : 2);
+            _policyAnimators[1].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Alphabet) ? 1 : 2);
+            _policyAnimators[2].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.UpperLower) ? 1 : 2);
+            _policyAnimators[3].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Number) ? 1 : 2);
+            _policyAnimators[4].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Special) ? 1 : 2);
+            _policyAnimators[5].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Nickname) ? 1 : 2);
+        }
+
+        private void OnShowInputPolicies(object sender, InteractionEventArgs args)
+        {
+            if (args.Context is not PasswordChangeViewModel.Policy policy)
+            {
+                return;
+            }
+            // Each warning is toggled on its own, so several can show at once.
+            _emptyPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Policy.Empty));
+            _emptyOldPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Policy.OldEmpty));
+            _notMatchPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Policy.NotMatch));
+        }
+    }
+}

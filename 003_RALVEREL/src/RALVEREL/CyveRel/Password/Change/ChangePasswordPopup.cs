@@ -1,0 +1,21 @@
+using RALVEREL.PokerClient.View;
+using UnityEngine;
+
+namespace RALVEREL.CyveRel.Password.Change
+{
+    public class ChangePasswordPopup : FullPopup<ChangePasswordViewModel>
+    {
+        [SerializeField] private ChangePasswordPanel _panel;
+        
+        public override PopupKind PopupType => PopupKind.CyveRelChangePassword;
+
+        /// <summary>
+        /// Passes the same view model on to the panel after the base popup stores it.
+        /// </summary>
+        protected override void OnViewModelSet(ChangePasswordViewModel viewModel)
+        {
+            base.OnViewModelSet(viewModel);
+            _panel.SetViewModel(viewModel);
+        }
+    }
+}

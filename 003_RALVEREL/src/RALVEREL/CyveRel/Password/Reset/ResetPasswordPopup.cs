@@ -1,0 +1,32 @@
+using UnityEngine;
+
+namespace RALVEREL.CyveRel.Password.Reset
+{
+	/// <summary>
+	/// reset password popup
+	/// </summary>
+	public class ResetPasswordPopup : FullPopup<IViewModel> 
+	{
+		[SerializeField]
+		private ResetPasswordPanel _panel;
+
+		protected override void OnChangedViewModel(IViewModel newViewModel) {
+			base.OnChangedViewModel(newViewModel);
+			_panel.SetViewModel(newViewModel);
+        }
+
+        protected override void Awake()
+        {
+            base.Awake();
+            // The close button is hidden and OnClickClose does nothing, so the user cannot dismiss
+            // the popup this way.
+            _closeButton.gameObject.SetActive(false);
+        }
+
+        public override void OnClickClose()
+        {
+        }
+
+        public override PopupKind PopupType { get { return PopupKind.CyveRelResetPassword; } }
+	}
+}

@@ -1,0 +1,34 @@
+using RALVEREL;
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.Binding.Builder;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL.CyveRel.SignUpProfile
+{
+    /// <summary>
+    /// Sign-up profile screen.
+    /// </summary>
+    public class SignUpProfileView : ViewBase<SignupViewModel>
+    {
+        [SerializeField] private UIAvatar _avatar;
+        [SerializeField] private InputField _nickInput;
+        [SerializeField] private Text _countryText;
+        [SerializeField] private Image _countryImage;
+        [SerializeField] private InputField _referralInput;
+        [SerializeField] private Button _confirm;
+
+        /// <summary>
+        /// The base call comes first so that the view-model binding is in place before the avatar
+        /// child is wired up.
+        /// </summary>
+        protected override void jknimulorlv(SignupViewModel viewModel)
+        {
+            base.jknimulorlv(viewModel);
+
+            // The avatar widget gets its own child view model rather than the sign-up model
+            // itself.
+            _avatar.SetViewModel(viewModel.Avatar);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+namespace RALVEREL {
+    /// <summary>
+    /// Serializable so Unity can store it in serialized fields.
+    /// </summary>
+    [Serializable]
+    public class EditModeRit : EditMode {
+    }
+}

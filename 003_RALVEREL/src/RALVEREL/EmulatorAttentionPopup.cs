@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace RALVEREL
+{
+    public class EmulatorAttentionPopup : CenterPopupMonoBehaviour
+    {
+        /// <summary>
+        /// Only the popup kind is defined here; all behaviour is inherited.
+        /// </summary>
+        public override PopupKind PopupType => PopupKind.EmulatorAttention;
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.Pool;
+
+namespace RALVEREL
+{
+    public abstract class InGameHandHistoryItem : UIMonoBehaviour, IPoolItem
+    {
+        private IObjectPool<IPoolItem> _pool;
+
+        Transform IPoolItem.transform => transform;
+
+        /// <summary>
+        /// Returns this row to the pool that created it; it does nothing when no pool has been set.
+        /// </summary>
+        public void Release()
+        {
+            _pool?.Release(this);
+        }
+
+        public void SetPool(IObjectPool<IPoolItem> pool)
+        {
+            _pool = pool;
+        }
+    }
+}

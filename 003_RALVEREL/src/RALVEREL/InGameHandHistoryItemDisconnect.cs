@@ -1,0 +1,115 @@
+#nullable enable
+using UnityEngine;
+
+namespace RALVEREL
+{
+    /// <summary>
+    /// Hand-history row for a disconnected player, shown as the own board or another player's
+    /// board.
+    /// </summary>
+    public class InGameHandHistoryItemDisconnect : InGameHandHistoryPlayerItem
+    {
+        public void SetItem(bool isMine, string userId, bool sendCheck)
+        {
+            // The checks avoid calling SetActive when the state already matches.
+            if (_holder._other_obj.activeSelf != !isMine) _holder._other_obj.SetActive(!isMine); // 타인 보드
+
+            if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
+
+            var target = isMine ? _holder._mine_obj : _holder._other_obj;
+            var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
+            if (null != miniBoardHistoryObj)
+            {
+                miniBoardHistoryObj.ShowInfo(userId, sendCheck);
+            }
+            // Resizes the parent to the shown board so the row's height follows the content.
+            SyncParentHeight(target);
+        }
+        
+        public void UpdateMineInfo(bool isMine, string userId, bool sendCheck)
+        {
+            // w is true, so isMine == w is just isMine; this branch runs when other_obj is active
+            // and isMine is true, or inactive and isMine is false.
+            bool w = true;
+            if (_holder._other_obj.activeSelf != (isMine == w)) _holder._other_obj.SetActive(!isMine); // 타인 보드
+
+            if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
+
+            var target = isMine ? _holder._mine_obj : _holder._other_obj;
+            var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
+            if (null != miniBoardHistoryObj)
+            {
+                miniBoardHistoryObj.SetMembershipRewardStatus(userId, sendCheck);
+            }
+            SyncParentHeight(target);
+        }
+
+        public void UpdateOtherInfo(bool isMine, string userId, bool sendCheck)
+        {
+            if (_holder._other_obj.activeSelf != !isMine) _holder._other_obj.SetActive(!isMine); // 타인 보드
+
+            if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
+
+            var target = isMine ? _holder._mine_obj : _holder._other_obj;
+            var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
+            if (null != miniBoardHistoryObj)
+            {
+                miniBoardHistoryObj.SetCallActionStatus(userId, sendCheck);
+            }
+            SyncParentHeight(target);
+        }
+
+        public void SetMineEntry(bool isMine, string userId, bool sendCheck)
+        {
+            bool w = true;
+            // Unlike the other setters, other_obj is set to isMine here, so both boards end up
+            // with the same active state.
+            if (_holder._other_obj.activeSelf != (isMine == w)) _holder._other_obj.SetActive(isMine == w);
+
+            if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
+
+            var target = isMine ? _holder._mine_obj : _holder._other_obj;
+            var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
+            if (null != miniBoardHistoryObj)
+            {
+                miniBoardHistoryObj.SetD2Status(userId, sendCheck);
+            }
+            SyncParentHeight(target);
+        }
+        public void SetOtherEntry(bool isMine, string userId, bool sendCheck)
+        {
+            bool w = true;
+            // other_obj is activated when isMine is true, matching mine_obj rather than being its
+            // opposite.
+            if (_holder._other_obj.activeSelf != !isMine) _holder._other_obj.SetActive(isMine == w); // 타인 보드
+
+            if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
+
+            var target = isMine ? _holder._mine_obj : _holder._other_obj;
+            var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
+            if (null != miniBoardHistoryObj)
+            {
+                miniBoardHistoryObj.ShowInfo(userId, sendCheck);
+            }
+            SyncParentHeight(target);
+        }
+
+        public void ResetMineEntry(bool isMine, string userId, bool sendCheck)
+        {
+            bool w = true;
+            // other_obj is set to !isMine only when its active state equals isMine, so no call is
+            // made otherwise.
+            if (_holder._other_obj.activeSelf != (isMine == w)) _holder._other_obj.SetActive(!isMine); // 타인 보드
+
+            if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
+
+            var target = isMine ? _holder._mine_obj : _holder._other_obj;
+            var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
+            if (null != miniBoardHistoryObj)
+            {
+                miniBoardHistoryObj.SetD2Status(userId, sendCheck);
+            }
+            SyncParentHeight(target);
+        }
+    }
+}

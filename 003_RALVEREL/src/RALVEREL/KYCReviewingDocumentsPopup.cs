@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL
+{
+public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
+{
+    [SerializeField]
+    private Button _confirmButton;
+    public override PopupKind PopupType => PopupKind.KYCReviewingDocuments;
+    protected override void Awake()
+    {
+        base.Awake();
+        _confirmButton.onClick.AddListener(OnClickClose);
+    }
+    /// <summary>
+    /// Closing this popup also closes any open verify, proof and check-information popups so the
+    /// whole verification flow ends together.
+    /// </summary>
+    public override void OnClickClose()
+    {
+        Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
+        PacketHub.Sender.tohkvwkvswt();
+        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupKind.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
+        {
+            kycVerifyYourIdentityPopup.OnClickClose();
+        }
+        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycProofOfIdentityPopup>(PopupKind.KYCProofYourIdentity, out KycProofOfIdentityPopup kycProofOfIdentityPopup))
+        {
+            kycProofOfIdentityPopup.OnClickClose();
+        }
+        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycCheckInformationPopup>(PopupKind.KYCCheckInformation, out KycCheckInformationPopup kycCheckInformationPopup))
+        {
+            kycCheckInformationPopup.OnClickClose();
+        }
+
+        // The referral reward popup opens before this popup's own base close runs.
+        if (FSMonoSingleton<DataManager>.Instance.refer_gift_info.show_referee_yn)
+        {
+            Singleton2<DialogManager>.Instance.OpenReferAFriend(FSMonoSingleton<DataManager>.Instance.refer_gift_info.referee_reward_cnt);
+        }
+
+        base.OnClickClose();
+    }
+}
+}

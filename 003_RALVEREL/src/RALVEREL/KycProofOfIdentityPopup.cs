@@ -1,0 +1,37 @@
+using Loxodon.Framework.Binding;
+using UnityEngine;
+using UnityEngine.UI;
+using Loxodon.Framework.Binding.Builder;
+using Loxodon.Framework.Observables;
+
+namespace RALVEREL
+{
+	public class KycProofOfIdentityPopup : FullPopup<KycProofViewModel>
+	{
+		[SerializeField]
+		private LoxodonLayoutItemHolder _layout;
+		[SerializeField]
+		private Button _buttonUpload;
+		[SerializeField]
+		private Button _buttonNext;
+
+		public KycProofOfIdentityPopup() : base() { }
+
+
+
+		/// <summary>
+		/// Base bindings run first. The item list and both button clicks bind one way, so the view
+		/// model supplies the items and receives the upload and next commands.
+		/// </summary>
+		protected override void OnBind(BindingSet<PopupBase<KycProofViewModel>, KycProofViewModel> bindingSet)
+		{
+			base.OnBind(bindingSet);
+
+			bindingSet.Bind(_layout).For(v => v.Items).To(vm => vm.Items).OneWay();
+			bindingSet.Bind(_buttonUpload).For(v => v.onClick).To(vm => vm.ClickUploadCommand).OneWay();
+			bindingSet.Bind(_buttonNext).For(v => v.onClick).To(vm => vm.ClickNextCommand).OneWay();
+		}
+
+		public override PopupKind PopupType => PopupKind.KYCProofYourIdentity;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace RALVEREL
+{
+    public class LoginController : MonoBehaviour
+    {
+        public void Update()
+        {
+            if (Input.GetKeyDown(KeyCode.Escape))
+            {
+                // Escape is read every frame while this component is enabled.
+                ScreenStateChecker.DisableEmpty();
+            }
+        }
+    }
+}

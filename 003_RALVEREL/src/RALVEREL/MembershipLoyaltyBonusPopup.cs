@@ -1,0 +1,71 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL
+{
+    public class MembershipLoyaltyBonusPopup : BasePopupMonoBehaviour
+    {
+        [SerializeField]
+        private Text _text;
+
+        public override PopupKind PopupType => PopupKind.MembershipLoyaltyBonusPopup;
+
+        public override bool ShowPopup()
+        {
+            base.ShowPopup();
+            var popupPanel = transform.GetComponent<RectTransform>();
+            if (popupPanel != null)
+            {
+                LayoutFitter.ResetOffsets(popupPanel);
+            }
+
+
+            // Returning false here leaves the base popup already shown, because base.ShowPopup
+            // runs before this check.
+            if (_vParam == null)
+            {
+                LogSettings.iktouqjwuhl("BuyInPopup", "ShowPopup - _vParam is null");
+                return false;
+            }
+            _text.text = ChipFormatter.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
+
+            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.show_popup);
+            return true;
+        }
+
+        public override void ClosePopup(bool prevAppear = false)
+        {
+            if (gameObject == null)
+            {
+                LogSettings.iktouqjwuhl("BuyInPopup", "ClosePopup - gameObject is null");
+                return;
+            }
+
+            base.ClosePopup(prevAppear);
+        }
+
+        /// <summary>
+        /// The popup is closed before the reward check, and that check reads _vParam, so _vParam
+        /// must still be set at that point.
+        /// </summary>
+        public override void OnClickClose()
+        {
+            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
+
+            PacketHub.Sender.tswkiqmlirn(CurrencyFlags.BuyInAction);
+
+            ClosePopup(); 
+            // The key is checked for existence first, so a missing flag counts as false and is not
+            // read.
+            if (_vParam.wppwotilrnj("is_reward_casino_chip") && _vParam.uphmkvqlvll("is_reward_casino_chip"))
+            {
+                // Pending casino notices and the trial notice are removed before the completion
+                // notice is queued again, so it is shown once.
+                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer);
+                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer_complete);
+                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.membership_trial);
+                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<DialogManager>.Instance.ShowSlotCasinoOfferCompleted));
+            }
+        }
+    }
+}

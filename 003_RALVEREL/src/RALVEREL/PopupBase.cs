@@ -1,0 +1,72 @@
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.Binding.Builder;
+using Loxodon.Framework.ViewModels;
+using UnityEngine;
+using UnityEngine.Events;
+
+namespace RALVEREL
+{
+	public abstract partial class PopupBase<T> : BasePopup, IPanelView where T : PanelViewModel
+	{
+		[SerializeField]
+		protected TabPanel[] _tabPanels;
+
+		UnityEvent _onStart = new UnityEvent();
+		UnityEvent _onDestroy = new UnityEvent();
+
+		private T _viewModel = null;
+		public virtual string PanelName => GetType().ToString();
+
+		GameObject IPanelView.gameObject => this.gameObject;
+
+
+
+		protected virtual void Start()
+		{
+			this._onStart.Invoke();
+		}
+
+
+		protected virtual void onChangeViewModel(T _viewModel)
+		{
+			this.SetDataContext(_viewModel);
+		}
+
+		/// <summary>
+		/// A context that is not a T still gets its commands bound if it is a PanelViewModel, while
+		/// the typed model and bindings receive null.
+		/// </summary>
+		public void SetViewModel(object _dataContext)
+		{
+			this._viewModel = _dataContext as T;
+			this.onChangeViewModel(this._viewModel);
+
+			PanelViewModel viewModel = _dataContext as PanelViewModel;
+			if (viewModel != null) viewModel.BindCommands();
+
+			this.createBindingSet(this._viewModel);
+		}
+
+		/// <summary>
+		/// Bindings are added by the subclass and take effect only once Build runs.
+		/// </summary>
+		private void createBindingSet(T _viewModel)
+		{
+			BindingSet<PopupBase<T>, T> bindings = this.CreateBindingSet<PopupBase<T>, T>(_viewModel);
+			OnCreateBindings(bindings);
+			bindings.Build();
+		}
+
+
+		/// <summary>
+		/// Base cleanup runs before the destroy listeners are raised.
+		/// </summary>
+		protected override void OnDestroy()
+		{
+			base.OnDestroy();
+			this._onDestroy?.Invoke();
+		}
+
+
+	}
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RALVEREL.SlotCasino
+{
+    public class SlotCasinoOfferCompletePopup : BasePopupMonoBehaviour
+    {
+        [SerializeField]
+        private Text casinoChipsValueText;
+
+        public override PopupKind PopupType
+        {
+            get { return PopupKind.SlotCasinoOfferComplete; }
+        }
+
+        /// <summary>
+        /// The balance request and event reset happen before the base show and before the parameter
+        /// check, so they run even when the method returns false.
+        /// </summary>
+        public override bool ShowPopup()
+        {
+            CurrencyFlags currency = CurrencyFlags.casino_chip;
+            ShopCommands.Sender.RequestBalance(currency);
+            AppContext.GetServiceContainer().Resolve<ChipsModelProvider>().Model.OpenEvent.SetValue(0L);
+            base.ShowPopup();
+            RectTransform rectTransform = transform.GetComponent<RectTransform>();
+            // ReferenceEquals skips Unity's overloaded null check, so only a truly null reference
+            // is skipped here.
+            if (!ReferenceEquals(rectTransform, null))
+            {
+                LayoutFitter.ResetOffsets(rectTransform);
+            }
+            if (_vParam == null)
+            {
+                LogSettings.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
+                return false;
+            }
+            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
+            return true;
+        }
+
+        public override void ClosePopup(bool immediate = false)
+        {
+            if (gameObject == null)
+            {
+                LogSettings.LogError("SlotCasinoOfferCompletePopup", "ClosePopup - gameObject is null");
+                return;
+            }
+            base.ClosePopup(immediate);
+        }
+
+        public override void OnClickClose()
+        {
+            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            // The close report is sent after the popup has closed.
+            ClosePopup(false);
+            ShopCommands.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
+        }
+    }
+}

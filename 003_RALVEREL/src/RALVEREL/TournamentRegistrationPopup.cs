@@ -1,0 +1,191 @@
+using RALVEREL;
+using UnityEngine;
+
+
+namespace RALVEREL
+{
+    /// <summary>
+    /// Popup for joining or re-entering a tournament; it waits for the pre-registration reply
+    /// before Confirm does anything.
+    /// </summary>
+    public class TournamentRegistrationPopup : CenterHorizonPopupMonoBehaviour
+    {
+        [SerializeField] private TournamentRegistrationBuyInPanel _buyInPanel;
+        [SerializeField] private TournamentRegistrationReentryPanel _reentryPanel;
+        
+        private BaseView _panel;
+
+        private string _tourName = string.Empty;
+
+        private int _clubNo;
+        private int _tour_no;
+        
+        private LiveTourPackets.P_MTT_Registration_Before_RES _registrationRes;
+        
+        public enum RegistrationStatus
+        {
+            normal,
+            balance_err,
+            ticket,
+        }
+
+        public override void ResDataInfo(tortenia.pk_encoder receivePcae)
+        {
+            base.ResDataInfo(receivePcae);
+            
+            // 토너먼트 등록 전 정보 응답
+            if (receivePcae is LiveTourPackets.P_MTT_Registration_Before_RES tmpRes)
+            {
+                // Replies for other tournaments arrive on the same channel and are ignored.
+                if (tmpRes.tour_no != _tour_no)
+                    return;
+
+                // Any non-zero error code closes the popup, so no stale reply is left for Confirm
+                // to use.
+                if (tmpRes.err_cd != 0)
+                {
+                    OnClickClose();
+                    return;
+                }
+
+                _registrationRes = tmpRes;
+            }
+            // 토너먼트 중지 알림
+            else if (receivePcae is LiveTourPackets.P_Tour_Stop_INFO tmpStop)
+            {
+                if (tmpStop.tour_no != _tour_no)
+                    return;
+                
+                ClosePopup(false);
+            }
+
+            // Every packet that gets this far, including ones of other types, is forwarded to the
+            // active panel; _panel is assigned in ShowPopup.
+            _panel.ResDataInfo(receivePcae);
+        }
+
+        /// <summary>
+        /// 프리미엄 멤버 결제 응답
+        /// </summary>
+        /// <param name="body"></param>
+        private void _premium_balance_cb_res(HSVariant2 body)
+        {
+            // Runs on the UpdateMembership signal; if the user reached platinum while buy-in was
+            // blocked by membership, the pre-registration info is requested again so the buttons
+            // refresh.
+            MembershipTier registrationTournament = MembershipStatus.GetMembershipChecked();
+
+            if (_registrationRes == null)
+                return;
+            
+            if (MembershipTier.platinum == registrationTournament && ButtonAvailability.disable_by_user_membership == _registrationRes.enable_buyin_ty)
+            {
+                long gameCommKey = -1;
+                if (AppEnvironment.IsGameProcess())
+                {
+                    gameCommKey = GetGCKey();
+                }
+                PacketHub.Sender.ReqData_MTT_Registration_Before(_registrationRes.club_no, _tour_no, _tourName, true, gameCommKey);
+            }
+        }
+
+        private void OnEnable()
+        {
+            // The membership listener is registered only while the popup is enabled, so a hidden
+            // popup does not send requests.
+            _setNotificationUnregisterMembershipPanel(true);
+        }
+
+        private void OnDisable()
+        {
+            _setNotificationUnregisterMembershipPanel(false);
+        }
+
+
+        public override bool ShowPopup()
+        {
+            base.ShowPopup();
+
+            _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
+            _tour_no = _vParam.GetInt("tour_no");
+            _tourName = _vParam.GetText("tour_name");
+            
+            // The re_entry flag picks which panel is initialised and shown and is also sent in the
+            // pre-registration request.
+            bool isReentry = _vParam.IsTrue("re_entry");
+            
+            if(isReentry)
+            {
+                _reentryPanel.Init(_clubNo, _tourName);
+                _panel = _reentryPanel;
+            }
+            else
+            {
+                _buyInPanel.Init(_clubNo, _tourName);
+                _panel = _buyInPanel;
+            }            
+            _panel.gameObject.SetActive(true);
+            
+            // 토너먼트 등록 전 정보 요청
+            PacketHub.Sender.ReqData_MTT_Registration_Before(_clubNo, _tour_no, _tourName, isReentry, _gcKey);
+            
+            return true;
+        }
+        
+        private void _setNotificationUnregisterMembershipPanel(bool isRegister)
+        {
+            EventRouter.Register(isRegister, SignalNames.UpdateMembership, new NamedSignal.SignalHandler(_premium_balance_cb_res));
+        }
+
+        protected override void HandleConfirm()
+        {
+            if (_registrationRes == null)
+                return;
+
+            bool isReentry;
+            
+            // A membership-blocked buy-in makes Confirm only close the popup, through the relay
+            // when one exists, without registering.
+            if (_registrationRes.enable_buyin_ty == ButtonAvailability.disable_by_user_membership)
+            {
+                if (NetworkBridge.TryGetRelay(out INetworkClient networkClient))
+                {
+                    networkClient.OnPopupClosed();
+                    return;
+                }
+
+                Singleton2<PopupManager3>.Instance.SendClosePopup();
+                return;
+            }
+            
+            isReentry = false;
+            // A bust_out state in the local registry marks this registration as a re-entry.
+            var tournamentInfo = Singleton2<TournamentRegistry>.Instance.GetTournamentInfo(_tour_no, PlayerStatus.none);
+            if (tournamentInfo != null && PlayerStatus.bust_out == tournamentInfo.state)
+            {
+                isReentry = true;
+            }
+
+            if (_registrationRes.do_autho_buyin_register)
+            {
+                PacketHub.Sender.ReqData_Authen_MTT_Tour_Reg(_clubNo, _tour_no, Singleton2<ClubSession>.Instance.IsOpenMTTRoom(_clubNo), (int)_gcKey);
+            }
+            else
+            {
+                PacketHub.Sender.ReqData_MTT_Tour_Reg(_clubNo, _tour_no, 1, isReentry, (int)_gcKey);
+            }
+            base.HandleConfirm();
+        }
+
+        public override void ResDataInfo(tortenia.pk_encoder receivePcae, long gcKey)
+        {
+            base.ResDataInfo(receivePcae, gcKey);
+            // Packets carrying another game key belong to a different popup instance.
+            if (gcKey != GetGCKey())
+                return;
+            ResDataInfo(receivePcae);
+        }
+
+        public override PopupKind PopupType => PopupKind.TournamentRegistration;
+    }
+}

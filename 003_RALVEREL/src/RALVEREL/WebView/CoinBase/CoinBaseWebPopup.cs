@@ -1,0 +1,18 @@
+namespace RALVEREL.WebView.CoinBase
+{
+    public class CoinBaseWebPopup : FullPopup<NftConnectPanel>
+    {
+        protected override void OnBind(NftConnectPanel viewModel)
+        {
+            base.OnBind(viewModel);
+
+            // Every tab panel gets the same view model the popup was bound to.
+            foreach (var tab in _tabPanels)
+            {
+                tab.BindingPanel.SetViewModel(viewModel);
+            }
+        }
+
+        public override PopupType2 PopupType { get { return PopupType2.User_Nft_Coinbase_WebView; } }
+    }
+}

@@ -1,0 +1,32 @@
+using RALVEREL.WebView;
+using hs;
+using hs.Scene;
+using hs.Web;
+using Newtonsoft.Json.Linq;
+using UIController.Base;
+using UIController.Toast;
+using UnityEngine;
+using UnityEngine.UI;
+using UniWebViewBase;
+
+namespace RALVEREL.WebView
+{
+    public class ExternalPanel : BaseWebPanel<WebViewBase>
+    {
+        public override string PanelName => WebViewBackend.External.ToString();
+
+        protected override void LoadPage(string url)
+        {
+            // The URL is handed to AsyncRequestHelper instead of being loaded into a web view.
+            AsyncRequestHelper.OpenExternalUrl(url);
+        }
+
+        /// <summary>
+        /// Nothing to refresh each frame.
+        /// </summary>
+        public override void UpdateFrame()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using Cysharp.Threading.Tasks;
+using GameSys;
+using hs;
+using hs_log;
+using tortenia;
+using Loxodon.Framework.Observables;
+using Loxodon.Framework.Asynchronous;
+
+using static constDefine;
+
+/// <summary>
+/// Base for handlers that refresh a table when the server reports a session key change. Reusable,
+/// so one instance may serve several activations.
+/// </summary>
+public abstract class SeatSyncHandlerBase : ProcessBase{
+
+    protected SeatSyncHandlerBase() : base() { }
+
+    /// <summary>
+    /// Outside offline mode this initialization ends the game through ErrorReporter; it completes
+    /// at once either way.
+    /// </summary>
+    public override UniTask InitializeAsync() {
+        if (!AppEnvironment.IsOfflineMode()) {
+            ErrorReporter.QuitGame();
+        }
+        return UniTask.CompletedTask;
+    }
+
+    /// <summary>
+    /// Handles a session key message. Does nothing when no HoldemTableViewModel is registered under
+    /// that GcKey.
+    /// </summary>
+    private void OnTableList(NetworkMessages.SessionKeyMessage p) {
+        HoldemTableViewModel layout = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(p.GcKey);
+        if (layout == null)
+            return;
+
+        // Refresh the local session's table list first, then ask the server for the current list
+        // and counts.
+        layout.Session?.UpdateTableList();
+
+        NetworkHub.Sender.C2W_TableList(p.GcKey);
+        // Location is sent as none with zero coordinates; the last argument reports whether the
+        // user is registered for this tournament.
+        NetworkHub.Sender.C2S_GCS_COUNT(p.GcKey, layout.SiNo, layout.Tournament.No, layout.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), layout.ClubNo, 0, LocationStatus.none, 0d, 0d, Singleton2<TournamentRegistry>.Instance.IsRegistered(layout.Tournament.No, true));
+    }
+
+    public override void ResetSeatView() {
+        SceneRouter.LoadScene(AppScene.Empty);
+    }
+
+    protected override void ReleaseSubscriptions() {
+        _socketSubscriber.Dispose();
+    }
+
+    public override bool IsReusable() => true;
+
+    /// <summary>
+    /// Socket handlers are registered only once services exist, so subclasses can rely on the
+    /// container in RegisterSocketHandlers.
+    /// </summary>
+    protected override void OnServicesRegistered(Loxodon.Framework.Services.IServiceContainer container) {
+        base.OnServicesRegistered(container);
+        RegisterSocketHandlers();
+    }
+
+    /// <summary>
+    /// 이벤트리스너 등록
+    /// </summary>
+    protected virtual void RegisterSocketHandlers() {
+        _socketSubscriber.Subscribe<NetworkMessages.SessionKeyMessage>(OnTableList);
+    }
+
+    public override UniTask PauseAsync() {
+        return UniTask.CompletedTask;
+    }
+
+    public override UniTask ResumeAsync() {
+        return UniTask.CompletedTask;
+    }
+
+}

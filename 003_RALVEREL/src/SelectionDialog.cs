@@ -1,0 +1,64 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Loxodon.Framework.Localizations;
+using Loxodon.Framework.Messaging;
+using Loxodon.Framework.ViewModels;
+using Loxodon.Framework.Views;
+using Loxodon.Framework.Commands;
+using Loxodon.Framework.Asynchronous;
+using Cysharp.Threading.Tasks;
+
+using System;
+using Loxodon.Log;
+using DG.Tweening;
+
+using RALVEREL;
+
+public class SelectionDialog : PopupActivity
+{
+	public readonly Loxodon.Framework.Observables.ObservableList<BbjHandItem> Items;
+	public readonly Loxodon.Framework.Commands.SimpleCommand ConfirmCommand;
+	private readonly int _originNo;
+	private int _selectedNo;
+	public readonly string Title;
+
+	private System.Action<int> _confirmCallback;
+
+	/// <summary>
+	/// The callback runs only when the choice differs from the starting one; the dialog closes
+	/// either way.
+	/// </summary>
+	private void OnConfirm()
+	{
+		if (_originNo != _selectedNo)
+		{
+			_confirmCallback?.Invoke(_selectedNo);
+		}
+
+		CloseAndDispose();
+	}
+
+	private void OnItemSelected(BbjHandItem item)
+	{
+		_selectedNo = ObsProperty<int>.ImplicitToValue(item.No);
+
+		// Marks as selected exactly the items whose number matches the choice.
+		foreach (BbjHandItem atom in Items)
+		{
+			atom.Selected.Value = ObsProperty<int>.ImplicitToValue(atom.No) == _selectedNo;
+		}
+	}
+
+    /// <summary>
+    /// The items are disposed along with the dialog's subscriptions.
+    /// </summary>
+    protected override void UnsubscribeAll()
+	{
+		base.UnsubscribeAll();
+
+		foreach (BbjHandItem item in Items)
+		{
+			item.Dispose();
+		}
+	}
+}

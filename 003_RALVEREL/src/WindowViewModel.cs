@@ -1,0 +1,194 @@
+using System;
+using GameCore;
+using tortenia;
+using Loxodon.Framework.Commands;
+using Loxodon.Framework.Messaging;
+using Loxodon.Framework.Services;
+using UnityEngine.Events;
+using Debug = UnityEngine.Debug;
+
+/// <summary>
+/// Base for a desktop game window: native window control, layout commands, focus handling and
+/// packet sending to other windows.
+/// </summary>
+public abstract class WindowViewModel : SocketViewModel
+{
+	public ArgumentPayload Arguments;
+
+	protected readonly WindowPacketSender _pkTransfer = new WindowPacketSender();
+
+	protected readonly NativeWindowController _window;
+
+	protected bool _exit;
+
+	private readonly MessageSubscriber _screenSubscriber;
+
+	public GameCore.ObsProperty<string> Title = new GameCore.ObsProperty<string>();
+
+	public readonly GameCore.ObsProperty<bool> Focused = new GameCore.ObsProperty<bool>(true);
+
+	public readonly GameCore.ObsProperty<bool> Maximized = new GameCore.ObsProperty<bool>(false);
+
+	/// <summary>
+	/// Kept for the native window, which reads it through GetFrameSize after Open.
+	/// </summary>
+	private float _frameSize = 95f;
+
+	public readonly SimpleCommand MinimizeCommand;
+
+	public readonly SimpleCommand MaximizeCommand;
+
+	public readonly SimpleCommand MenuCloseCommand;
+
+	public readonly SimpleCommand ToLobbyCommand;
+
+	public readonly SimpleCommand LayoutCascadeCommand;
+
+	public readonly SimpleCommand LayoutTileCommand;
+
+	public readonly SimpleCommand<float> FrameSizeChangedCommand;
+
+	protected abstract void OnPacketReceived(long targetId);
+
+	protected abstract void OnLayoutTile();
+
+	protected abstract void OnLayoutCascade();
+
+	public abstract void OnOpen();
+
+	protected abstract void OnMenuClose();
+
+	private void OnFrameSizeChanged(float frameSize)
+	{
+		_frameSize = frameSize;
+	}
+
+	protected override void OnDisposed()
+	{
+		base.OnDisposed();
+		_window.Dispose();
+		_screenSubscriber.Dispose();
+	}
+
+	private void OnFocusChanged(bool focused)
+	{
+		Focused.Value = focused;
+		// Sound follows window focus, so an unfocused window goes quiet.
+		Singleton2<OptionsManager>.Instance.Sound.vpuumrlurmu(focused);
+	}
+
+	protected virtual void OnToLobby()
+	{
+	}
+
+	private void ToggleMaximize()
+	{
+		_window.SetMaximized(!_window.IsMaximized());
+	}
+
+	/// <summary>
+	/// The _exit flag keeps shutdown and the scene change to run once, even if the native window
+	/// and the menu both request exit.
+	/// </summary>
+	public void RequestExit()
+	{
+		if (!_exit)
+		{
+			_exit = true;
+			AppEnvironment.Shutdown();
+			SceneRouter.mlwisoqkuhl(AppScene.Empty);
+		}
+	}
+
+	public void OpenMenu()
+	{
+		_window.ActivateWindow(ItemFactory.jwjphlmhprr(ContextProvider.tsoqovnolmo()));
+	}
+
+	public override void ReleaseResources()
+	{
+	}
+
+	public void ShowWindow()
+	{
+		_window.NotifyActivated();
+		LayoutManager.SetArea(LayoutManager.Area);
+	}
+
+	private void ExecuteMenuClose()
+	{
+		OnMenuClose();
+	}
+
+	private void OnScreenChanged(ViewArgsHolder.jkkpisutoou args)
+	{
+		RefreshMaximized();
+	}
+
+	private void RefreshMaximized()
+	{
+		Maximized.Value = _window.IsMaximized();
+	}
+
+	private void MinimizeWindow()
+	{
+		_window.Minimize();
+	}
+
+	private float GetFrameSize()
+	{
+		return _frameSize;
+	}
+
+	protected virtual void SubscribeScreenEvents()
+	{
+		_screenSubscriber.Subscribe<ViewArgsHolder.jkkpisutoou>(OnScreenChanged);
+	}
+
+	/// <summary>
+	/// Returns false instead of throwing when any step fails; steps before the failure stay
+	/// applied.
+	/// </summary>
+	public virtual bool Open(ArgumentPayload arguments)
+	{
+		try
+		{
+			Arguments = arguments;
+			// The sender must know this window's own handle before packets arrive through the
+			// initialized window.
+			_pkTransfer.SetSelfHandle(_window.hMainWindow.Handle);
+			_window.Initialize(arguments, NetworkHub.EnqueueReceivedPacket, OnMenuClose, OnFocusChanged, GetFrameSize);
+			RefreshMaximized();
+			// Existing subscriptions are dropped before subscribing again, so reopening does not
+			// register OnScreenChanged twice.
+			_screenSubscriber.Dispose();
+			_socketSubscriber.Dispose();
+			SubscribeScreenEvents();
+			ShowWindow();
+			return true;
+		}
+		catch
+		{
+			return false;
+		}
+	}
+
+	public virtual bool SendPacket(long targetId, ushort packetType, ushort packetId, PacketObject packet)
+	{
+		return _pkTransfer.SendPacket(targetId, packet, packetType, packetId, 0, false, default(_e_packet_type));
+	}
+
+	public WindowViewModel(IMessenger messenger, IServiceContainer container)
+		: base(messenger, container)
+	{
+		_window = new NativeWindowController(RequestExit);
+		_screenSubscriber = new MessageSubscriber(LayoutManager.Messenger);
+		MinimizeCommand = new SimpleCommand(MinimizeWindow);
+		MaximizeCommand = new SimpleCommand(ToggleMaximize);
+		MenuCloseCommand = new SimpleCommand(ExecuteMenuClose);
+		ToLobbyCommand = new SimpleCommand(OnToLobby);
+		LayoutCascadeCommand = new SimpleCommand(OnLayoutCascade);
+		LayoutTileCommand = new SimpleCommand(OnLayoutTile);
+		FrameSizeChangedCommand = new SimpleCommand<float>(OnFrameSizeChanged);
+	}
+}
