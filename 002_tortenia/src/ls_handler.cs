@@ -225,7 +225,7 @@ namespace tortenia
 		//method
 		public _e_error Connect()
 		{
-			if (_state.get_state() != _e_state.non_connected)
+			if (_state.get_state() != _e_state.none)
 			{
 				push_received(new PacketObject(_e_pk_event.error_log, 0, 0, "already connect call."));
 				return _e_error.ER_ALREADY_CONNECT;
@@ -277,7 +277,7 @@ namespace tortenia
 			// non_connected check make a second call return false without notifying again.
 			lock (_cs)
 			{
-				if (_state.get_state() == _e_state.non_connected)
+				if (_state.get_state() == _e_state.none)
 					return false;
 					
 				if (_socket != null)
@@ -864,7 +864,7 @@ namespace tortenia
 				_recv_buf.RemoveRange(0, nRecvResultIndex);
 				return _hs_recv.recvPacketData.Count;
 			}
-			return 0;
+			return nRecvResultIndex;
 		}
 
 		private void recv_AddReadSize(byte[] pMemory, uint dwSize)

@@ -1,0 +1,11 @@
+using System;
+
+namespace tortenia
+{
+    public class CustomException : Exception
+    {
+        public CustomException(string message_) : base(message_)
+        {
+        }
+    }
+}
