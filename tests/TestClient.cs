@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using tortenia;
+
+namespace Tests
+{
+    /// <summary>
+    /// The app side of tortenia for the tests: records what Networker hands to callback_app and
+    /// pumps PopPacket the way the game's update loop does.
+    /// </summary>
+    public class TestClient : callback_app, IDisposable
+    {
+        public readonly Networker Net = new Networker();
+        public bool Connected;
+        public _e_error? Disconnected;
+        public readonly List<string> Events = new List<string>();
+        public readonly List<PacketObject> Packets = new List<PacketObject>();
+
+        public TestClient(bool is_mobile_ = false)
+        {
+            Net.Initialize(this, is_mobile_, true);
+        }
+
+        public void Connect(int port_)
+        {
+            Net.ls_create("127.0.0.1", port_);
+            Assert(_e_error.no_error == Net.ls_connect(), "ls_connect");
+            Assert(WaitFor(() => Connected), "connected");
+        }
+
+        public bool WaitFor(Func<bool> done_, int timeout_ms_ = 3000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done_())
+            {
+                if (timeout_ms_ < sw.ElapsedMilliseconds)
+                    return false;
+                if (!Net.PopPacket())
+                    System.Threading.Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        private static void Assert(bool ok_, string what_)
+        {
+            if (!ok_)
+                throw new Exception("failed: " + what_);
+        }
+
+        public void Dispose()
+        {
+            Net.ls_disconnect();
+            Net.Terminate();
+        }
+
+        public void OnConnected() { Connected = true; }
+        public bool OnRecved(ushort hv_, ushort lv_, PacketObject data_) { Packets.Add(data_); return true; }
+        public void OnDisconnected(_e_error err_, string log_) { Connected = false; Disconnected = err_; }
+        public void OnRecvedError(ushort err_code_, PacketObject data_) { Events.Add("error " + err_code_); }
+        public bool OnRelayConnected(long gc_key_) { Events.Add("relay connected " + gc_key_); return true; }
+        public bool OnRelayRecved(long gc_key_, ushort hv_, ushort lv_, PacketObject data_) { Events.Add("relay " + gc_key_ + " " + hv_ + "/" + lv_); Packets.Add(data_); return true; }
+        public void OnRelayDisconnected(long gc_key_, bool is_close_socket_) { Events.Add("relay disconnected " + gc_key_ + " " + is_close_socket_); }
+        public void OnErrorLog(string log_) { }
+        public void OnPacketLog(string log_) { }
+        public void OnPauseEnd(long pause_index_) { }
+    }
+
+    /// <summary>
+    /// A packet with one string, for requests and answers alike.
+    /// </summary>
+    public class TextPacket : pk_encoder
+    {
+        public string text = "";
+
+        public TextPacket() { }
+
+        public TextPacket(ushort high_, ushort low_, string text_, ushort request_uid_ = 0)
+        {
+            set(high_, low_, request_uid_);
+            text = text_;
+        }
+
+        public override bool ReadContent(byte[] buff, ref int index) { return read_wstring(ref text, buff, ref index); }
+        public override bool WriteContent(System.Collections.ArrayList buffer) { return write_wstring(buffer, text); }
+    }
+}
