@@ -30,6 +30,7 @@ namespace Server
             On(packet.HSD_PK_SYSTEM, packet.HSD_PK_APP_BACKGROUND_REQ, (c, po, key) => { });
             On(packet.HSD_PK_RELAY, packet.HSD_PK_RELAY_CONNECT_TO_LS, OnRelayConnect);
             On(packet.HSD_PK_RELAY, packet.HSD_PK_RELAY_CLOSE, OnRelayClose);
+            On(packet.HSD_PK_CONN, packet.HSD_PK_Turn_Ping_INFO, (c, po, key) => { });
         }
 
         /// <summary>
