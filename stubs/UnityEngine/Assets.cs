@@ -1,0 +1,479 @@
+// Stand-in for Unity (UnityEngine): asset types (textures, sprites, materials, meshes...) as blank placeholders with their state.
+using System;
+using UnityEngine.StandIn;
+
+namespace UnityEngine
+{
+    public enum TextureFormat
+    {
+        Alpha8 = 1,
+        ARGB4444 = 2,
+        RGB24 = 3,
+        RGBA32 = 4,
+        ARGB32 = 5,
+        RGB565 = 7,
+        R16 = 9,
+        DXT1 = 10,
+        DXT5 = 12,
+        RGBA4444 = 13,
+        BGRA32 = 14,
+        RHalf = 15,
+        RGHalf = 16,
+        RGBAHalf = 17,
+        RFloat = 18,
+        RGFloat = 19,
+        RGBAFloat = 20,
+        R8 = 63
+    }
+
+    public enum FilterMode
+    {
+        Point,
+        Bilinear,
+        Trilinear
+    }
+
+    public enum TextureWrapMode
+    {
+        Repeat,
+        Clamp,
+        Mirror,
+        MirrorOnce
+    }
+
+    public enum SpriteMeshType
+    {
+        FullRect,
+        Tight
+    }
+
+    public class Texture : Object
+    {
+        protected int m_Width;
+        protected int m_Height;
+
+        public virtual int width
+        {
+            get { return m_Width; }
+            set { m_Width = value; }
+        }
+
+        public virtual int height
+        {
+            get { return m_Height; }
+            set { m_Height = value; }
+        }
+
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+        public TextureWrapMode wrapMode { get; set; }
+        public int anisoLevel { get; set; } = 1;
+        public int mipmapCount => 1;
+        public Vector2 texelSize => new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f);
+        public Rendering.TextureDimension dimension => Rendering.TextureDimension.Tex2D;
+        public IntPtr GetNativeTexturePtr() => IntPtr.Zero;
+    }
+
+    public sealed class Texture2D : Texture
+    {
+        private Color32[] m_Pixels;
+
+        public Texture2D(int width, int height)
+            : this(width, height, TextureFormat.RGBA32, true)
+        {
+        }
+
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
+        {
+            m_Width = Math.Max(1, width);
+            m_Height = Math.Max(1, height);
+            format = textureFormat;
+            m_Pixels = new Color32[m_Width * m_Height];
+        }
+
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear)
+            : this(width, height, textureFormat, mipChain)
+        {
+        }
+
+        public TextureFormat format { get; private set; }
+        public bool isReadable { get; } = true;
+        public static Texture2D whiteTexture => Filled(Color.white);
+        public static Texture2D blackTexture => Filled(Color.black);
+
+        private static Texture2D Filled(Color c)
+        {
+            Texture2D t = new Texture2D(4, 4);
+            t.SetPixels(new Color[16].Fill(c));
+            return t;
+        }
+
+        public Color GetPixel(int x, int y) => m_Pixels[Index(x, y)];
+        public Color GetPixelBilinear(float u, float v) => GetPixel((int)(u * (m_Width - 1)), (int)(v * (m_Height - 1)));
+        public void SetPixel(int x, int y, Color color) => m_Pixels[Index(x, y)] = color;
+
+        private int Index(int x, int y) => Mathf.Clamp(y, 0, m_Height - 1) * m_Width + Mathf.Clamp(x, 0, m_Width - 1);
+
+        public Color[] GetPixels()
+        {
+            Color[] c = new Color[m_Pixels.Length];
+            for (int i = 0; i < c.Length; i++)
+            {
+                c[i] = m_Pixels[i];
+            }
+            return c;
+        }
+
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            Color[] c = new Color[blockWidth * blockHeight];
+            for (int j = 0; j < blockHeight; j++)
+            {
+                for (int i = 0; i < blockWidth; i++)
+                {
+                    c[j * blockWidth + i] = GetPixel(x + i, y + j);
+                }
+            }
+            return c;
+        }
+
+        public void SetPixels(Color[] colors)
+        {
+            for (int i = 0; i < colors.Length && i < m_Pixels.Length; i++)
+            {
+                m_Pixels[i] = colors[i];
+            }
+        }
+
+        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
+        {
+            for (int j = 0; j < blockHeight; j++)
+            {
+                for (int i = 0; i < blockWidth; i++)
+                {
+                    SetPixel(x + i, y + j, colors[j * blockWidth + i]);
+                }
+            }
+        }
+
+        public Color32[] GetPixels32() => (Color32[])m_Pixels.Clone();
+
+        public void SetPixels32(Color32[] colors)
+        {
+            Array.Copy(colors, m_Pixels, Math.Min(colors.Length, m_Pixels.Length));
+        }
+
+        public void Apply()
+        {
+        }
+
+        public void Apply(bool updateMipmaps)
+        {
+        }
+
+        public void Apply(bool updateMipmaps, bool makeNoLongerReadable)
+        {
+        }
+
+        public bool Reinitialize(int width, int height)
+        {
+            m_Width = Math.Max(1, width);
+            m_Height = Math.Max(1, height);
+            m_Pixels = new Color32[m_Width * m_Height];
+            return true;
+        }
+
+        public bool Resize(int width, int height) => Reinitialize(width, height);
+
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+        }
+
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
+        {
+        }
+
+        internal byte[] RawRGBA()
+        {
+            byte[] b = new byte[m_Pixels.Length * 4];
+            for (int i = 0; i < m_Pixels.Length; i++)
+            {
+                b[i * 4] = m_Pixels[i].r;
+                b[i * 4 + 1] = m_Pixels[i].g;
+                b[i * 4 + 2] = m_Pixels[i].b;
+                b[i * 4 + 3] = m_Pixels[i].a;
+            }
+            return b;
+        }
+
+        public byte[] GetRawTextureData() => RawRGBA();
+
+        public void LoadRawTextureData(byte[] data)
+        {
+            for (int i = 0; i < m_Pixels.Length && i * 4 + 3 < data.Length; i++)
+            {
+                m_Pixels[i] = new Color32(data[i * 4], data[i * 4 + 1], data[i * 4 + 2], data[i * 4 + 3]);
+            }
+        }
+    }
+
+    internal static class ColorArrayExtensions
+    {
+        internal static Color[] Fill(this Color[] a, Color c)
+        {
+            for (int i = 0; i < a.Length; i++)
+            {
+                a[i] = c;
+            }
+            return a;
+        }
+    }
+
+    public sealed class Sprite : Object
+    {
+        private Sprite()
+        {
+        }
+
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public Rect textureRect => rect;
+        public Vector2 pivot { get; private set; }
+        public float pixelsPerUnit { get; private set; } = 100f;
+        public Vector4 border { get; private set; }
+        public Bounds bounds => new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f));
+        public bool packed => false;
+        public Vector2[] uv => new[] { new Vector2(0f, 1f), new Vector2(1f, 1f), new Vector2(1f, 0f), new Vector2(0f, 0f) };
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero);
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero);
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude) => Create(texture, rect, pivot, pixelsPerUnit, extrude, SpriteMeshType.Tight, Vector4.zero);
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType) => Create(texture, rect, pivot, pixelsPerUnit, extrude, meshType, Vector4.zero);
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
+        {
+            return new Sprite { texture = texture, rect = rect, pivot = pivot, pixelsPerUnit = pixelsPerUnit, border = border, name = texture != null ? texture.name : "" };
+        }
+
+        internal static Sprite Blank(string name)
+        {
+            Texture2D t = new Texture2D(4, 4) { name = name };
+            Sprite s = Create(t, new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));
+            s.name = name;
+            return s;
+        }
+    }
+
+    [Serializable]
+    public struct Bounds
+    {
+        private Vector3 m_Center;
+        private Vector3 m_Extents;
+
+        public Bounds(Vector3 center, Vector3 size)
+        {
+            m_Center = center;
+            m_Extents = size * 0.5f;
+        }
+
+        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
+        public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
+        public Vector3 min => m_Center - m_Extents;
+        public Vector3 max => m_Center + m_Extents;
+
+        public bool Contains(Vector3 p)
+        {
+            Vector3 a = min, b = max;
+            return p.x >= a.x && p.x <= b.x && p.y >= a.y && p.y <= b.y && p.z >= a.z && p.z <= b.z;
+        }
+
+        public void Encapsulate(Vector3 point)
+        {
+            Vector3 a = Vector3.Min(min, point), b = Vector3.Max(max, point);
+            m_Center = (a + b) * 0.5f;
+            m_Extents = (b - a) * 0.5f;
+        }
+    }
+
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
+
+        public static ScriptableObject CreateInstance(Type type)
+        {
+            ScriptableObject so = (ScriptableObject)Serialized.NewInstance(type);
+            Messages.Call(so, "Awake");
+            Messages.Call(so, "OnEnable");
+            return so;
+        }
+
+        public static ScriptableObject CreateInstance(string className)
+        {
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(className, false);
+                if (t != null)
+                {
+                    return CreateInstance(t);
+                }
+            }
+            return null;
+        }
+
+        public void SetDirty()
+        {
+        }
+    }
+
+    public class Shader : Object
+    {
+        public static Shader Find(string name) => new Shader { name = name };
+        public static int PropertyToID(string name) => name.GetHashCode();
+    }
+
+    public class Material : Object
+    {
+        private readonly System.Collections.Generic.Dictionary<string, object> m_Values = new System.Collections.Generic.Dictionary<string, object>();
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+        }
+
+        public Material(Material source)
+        {
+            shader = source.shader;
+            color = source.color;
+            foreach (var kv in source.m_Values)
+            {
+                m_Values[kv.Key] = kv.Value;
+            }
+        }
+
+        public Shader shader { get; set; }
+        public Color color { get; set; } = Color.white;
+        public Texture mainTexture { get; set; }
+        public int renderQueue { get; set; } = 2000;
+
+        public bool HasProperty(string name) => m_Values.ContainsKey(name);
+        public void SetFloat(string name, float value) => m_Values[name] = value;
+        public float GetFloat(string name) => m_Values.TryGetValue(name, out object v) && v is float f ? f : 0f;
+        public void SetInt(string name, int value) => m_Values[name] = value;
+        public int GetInt(string name) => m_Values.TryGetValue(name, out object v) && v is int i ? i : 0;
+        public void SetColor(string name, Color value) => m_Values[name] = value;
+        public Color GetColor(string name) => m_Values.TryGetValue(name, out object v) && v is Color c ? c : Color.clear;
+        public void SetVector(string name, Vector4 value) => m_Values[name] = value;
+        public Vector4 GetVector(string name) => m_Values.TryGetValue(name, out object v) && v is Vector4 c ? c : Vector4.zero;
+        public void SetTexture(string name, Texture value) => m_Values[name] = value;
+        public Texture GetTexture(string name) => m_Values.TryGetValue(name, out object v) ? v as Texture : null;
+
+        public void EnableKeyword(string keyword) => m_Values["#" + keyword] = true;
+        public void DisableKeyword(string keyword) => m_Values.Remove("#" + keyword);
+        public bool IsKeywordEnabled(string keyword) => m_Values.ContainsKey("#" + keyword);
+    }
+
+    public sealed class Mesh : Object
+    {
+        public Vector3[] vertices { get; set; } = new Vector3[0];
+        public int[] triangles { get; set; } = new int[0];
+        public Color[] colors { get; set; } = new Color[0];
+        public Vector2[] uv { get; set; } = new Vector2[0];
+
+        public void Clear()
+        {
+            vertices = new Vector3[0];
+            triangles = new int[0];
+            colors = new Color[0];
+            uv = new Vector2[0];
+        }
+    }
+
+    public class TextAsset : Object
+    {
+        private readonly byte[] m_Bytes;
+
+        public TextAsset()
+            : this("")
+        {
+        }
+
+        public TextAsset(string text)
+        {
+            m_Bytes = System.Text.Encoding.UTF8.GetBytes(text ?? "");
+        }
+
+        internal TextAsset(byte[] bytes)
+        {
+            m_Bytes = bytes;
+        }
+
+        public string text => System.Text.Encoding.UTF8.GetString(m_Bytes);
+        public byte[] bytes => m_Bytes;
+        public long dataSize => m_Bytes.Length;
+        public override string ToString() => text;
+    }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum TextureDimension
+    {
+        Unknown = -1,
+        None = 0,
+        Any = 1,
+        Tex2D = 2,
+        Tex3D = 3,
+        Cube = 4,
+        Tex2DArray = 5,
+        CubeArray = 6
+    }
+}
+
+namespace UnityEngine.StandIn
+{
+    internal static class Assets
+    {
+        // A blank placeholder of the asked type, as missing art is.
+        internal static Object Blank(Type type, string name)
+        {
+            Object o;
+            if (type == typeof(Sprite))
+            {
+                o = Sprite.Blank(name);
+            }
+            else if (type == typeof(Texture) || type == typeof(Texture2D))
+            {
+                o = new Texture2D(4, 4);
+            }
+            else if (type == typeof(Material))
+            {
+                o = new Material((Shader)null);
+            }
+            else if (type == typeof(TextAsset))
+            {
+                o = new TextAsset("");
+            }
+            else if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
+            {
+                o = ScriptableObject.CreateInstance(type);
+            }
+            else if (!type.IsAbstract && typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))
+            {
+                try
+                {
+                    o = (Object)Serialized.NewInstance(type);
+                }
+                catch (Exception)
+                {
+                    return null;
+                }
+            }
+            else
+            {
+                return null;
+            }
+            o.name = name;
+            return o;
+        }
+    }
+}

@@ -1,0 +1,231 @@
+// Stand-in for Unity's player: the player loop that plays frames, and the scene table the start fills.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Threading;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine.StandIn
+{
+    public static class Player
+    {
+        private static readonly ConcurrentQueue<Action> s_Posted = new ConcurrentQueue<Action>();
+        private static double s_LastFrame = -1;
+        private static float s_FixedAccumulator;
+        private static Thread s_MainThread;
+
+        // Raised each frame after behaviours' Update and coroutines, before LateUpdate.
+        public static event Action Update;
+
+        public static bool InFrame { get; private set; }
+
+        public static bool IsMainThread => s_MainThread == null || Thread.CurrentThread == s_MainThread;
+
+        // Queues work for the main thread; drained at the start of each frame.
+        public static void Post(Action action)
+        {
+            s_Posted.Enqueue(action);
+        }
+
+        public static void RegisterScene(string name, params Type[] rootBehaviours)
+        {
+            SceneManager.Register(name, rootBehaviours);
+        }
+
+        public static void PlayFrame()
+        {
+            if (s_MainThread == null)
+            {
+                s_MainThread = Thread.CurrentThread;
+            }
+            InFrame = true;
+            try
+            {
+                AdvanceTime();
+                DrainPosted();
+                SceneManager.ProcessPending();
+
+                s_FixedAccumulator += Time.deltaTime;
+                int steps = 0;
+                while (s_FixedAccumulator >= Time.fixedDeltaTime && Time.fixedDeltaTime > 0f && steps < 5)
+                {
+                    s_FixedAccumulator -= Time.fixedDeltaTime;
+                    steps++;
+                    Time.inFixedTimeStep = true;
+                    Time.fixedTime += Time.fixedDeltaTime;
+                    Time.fixedUnscaledTime += Time.fixedDeltaTime;
+                    RunStarts();
+                    CallAll("FixedUpdate");
+                    Coroutines.Resume(2);
+                    Time.inFixedTimeStep = false;
+                }
+                if (steps == 5)
+                {
+                    s_FixedAccumulator = 0f;
+                }
+
+                RunStarts();
+                CallAll("Update");
+                Coroutines.Resume(0);
+                Invocations.Run();
+                RaiseUpdate();
+                RunStarts();
+                CallAll("LateUpdate");
+                Coroutines.Resume(1);
+                Lifecycle.ProcessDestroys();
+            }
+            finally
+            {
+                InFrame = false;
+            }
+        }
+
+        public static void Run(int frameRate)
+        {
+            Application.s_QuitRequested = false;
+            while (!Application.s_QuitRequested)
+            {
+                double start = Time.realtimeSinceStartupAsDouble;
+                PlayFrame();
+                int rate = Application.targetFrameRate > 0 ? Application.targetFrameRate : frameRate;
+                if (rate > 0)
+                {
+                    double wait = 1.0 / rate - (Time.realtimeSinceStartupAsDouble - start);
+                    if (wait > 0)
+                    {
+                        Thread.Sleep(TimeSpan.FromSeconds(wait));
+                    }
+                }
+            }
+            Quit();
+        }
+
+        // What Unity does when the player quits: OnApplicationQuit, then every object is disabled and destroyed.
+        internal static void Quit()
+        {
+            SendToAll("OnApplicationQuit", null);
+            Application.RaiseQuitting();
+            foreach (GameObject go in Lifecycle.AllGameObjects())
+            {
+                if (go.transform.m_Parent == null)
+                {
+                    Lifecycle.DestroyNow(go);
+                }
+            }
+            Lifecycle.ProcessDestroys();
+        }
+
+        // The player gaining or losing focus, or being paused, as a window system would report it.
+        public static void ApplicationFocus(bool hasFocus)
+        {
+            Application.isFocused = hasFocus;
+            Application.RaiseFocusChanged(hasFocus);
+            SendToAll("OnApplicationFocus", hasFocus);
+        }
+
+        public static void ApplicationPause(bool paused)
+        {
+            SendToAll("OnApplicationPause", paused);
+        }
+
+        // Gives the serialized UnityEngine.Object fields of a component blank objects, as a loaded scene would.
+        public static void FillSerializedFields(Component component)
+        {
+            SceneFiller.Fill(component);
+        }
+
+        private static void AdvanceTime()
+        {
+            double now = Time.realtimeSinceStartupAsDouble;
+            float unscaled = s_LastFrame < 0 ? 0f : (float)(now - s_LastFrame);
+            s_LastFrame = now;
+            if (unscaled > Time.maximumDeltaTime)
+            {
+                unscaled = Time.maximumDeltaTime;
+            }
+            Time.frameCount++;
+            Time.unscaledDeltaTime = unscaled;
+            Time.unscaledTime += unscaled;
+            Time.deltaTime = unscaled * Time.timeScale;
+            Time.time += Time.deltaTime;
+            Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + Time.deltaTime * 0.2f;
+        }
+
+        private static void DrainPosted()
+        {
+            int n = s_Posted.Count;
+            while (n-- > 0 && s_Posted.TryDequeue(out Action a))
+            {
+                try
+                {
+                    a();
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            }
+        }
+
+        private static void RaiseUpdate()
+        {
+            Action handlers = Update;
+            if (handlers == null)
+            {
+                return;
+            }
+            foreach (Action a in handlers.GetInvocationList())
+            {
+                try
+                {
+                    a();
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            }
+        }
+
+        private static void RunStarts()
+        {
+            foreach (MonoBehaviour mb in Lifecycle.Behaviours())
+            {
+                if (!mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed)
+                {
+                    mb.m_Started = true;
+                    if (Messages.Call(mb, "Start") is System.Collections.IEnumerator routine && !mb.m_Destroyed)
+                    {
+                        mb.StartCoroutine(routine);
+                    }
+                }
+            }
+        }
+
+        private static void CallAll(string message)
+        {
+            foreach (MonoBehaviour mb in Lifecycle.Behaviours())
+            {
+                if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed)
+                {
+                    System.Reflection.MethodInfo m = Messages.Find(mb.GetType(), message);
+                    if (m != null)
+                    {
+                        Messages.Invoke(mb, m, null);
+                    }
+                }
+            }
+        }
+
+        private static void SendToAll(string message, object arg)
+        {
+            foreach (MonoBehaviour mb in Lifecycle.Behaviours())
+            {
+                if (mb.m_OnEnableCalled && !mb.m_Destroyed)
+                {
+                    Messages.Call(mb, message, arg);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,378 @@
+// Stand-in for Unity (UnityEngine): which fields Unity serializes, blank scene references, and Instantiate's deep copy.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine.Events;
+
+namespace UnityEngine.StandIn
+{
+    internal static class Serialized
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+        private static readonly Dictionary<Type, FieldInfo[]> s_Serialized = new Dictionary<Type, FieldInfo[]>();
+        private static readonly Dictionary<Type, FieldInfo[]> s_All = new Dictionary<Type, FieldInfo[]>();
+
+        internal static bool IsEngineBase(Type t) => t == typeof(Object) || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour) || t == typeof(Transform) || t == typeof(RectTransform) || t == typeof(ScriptableObject) || t == typeof(object);
+
+        internal static bool IsSerializedField(FieldInfo f)
+        {
+            if (f.IsStatic || f.IsInitOnly || f.IsLiteral || f.IsNotSerialized)
+            {
+                return false;
+            }
+            if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true) && !f.IsDefined(typeof(SerializeReference), true))
+            {
+                return false;
+            }
+            return IsSerializableType(f.FieldType) || f.IsDefined(typeof(SerializeReference), true);
+        }
+
+        internal static bool IsSerializableType(Type t)
+        {
+            if (t.IsArray)
+            {
+                return t.GetArrayRank() == 1 && IsSerializableElement(t.GetElementType());
+            }
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return IsSerializableElement(t.GetGenericArguments()[0]);
+            }
+            return IsSerializableElement(t);
+        }
+
+        private static bool IsSerializableElement(Type t)
+        {
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t))
+            {
+                return true;
+            }
+            if (t.IsInterface || t.IsAbstract || typeof(Delegate).IsAssignableFrom(t) || t.IsArray || t.IsPointer)
+            {
+                return false;
+            }
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return false;
+            }
+            return t.IsSerializable || (t.IsValueType && t.Namespace != null && t.Namespace.StartsWith("UnityEngine", StringComparison.Ordinal));
+        }
+
+        // Serialized fields of a type, its bases included (the engine's own bases left out).
+        internal static FieldInfo[] Of(Type type)
+        {
+            lock (s_Serialized)
+            {
+                if (!s_Serialized.TryGetValue(type, out FieldInfo[] fields))
+                {
+                    List<FieldInfo> list = new List<FieldInfo>();
+                    for (Type t = type; t != null && !IsEngineBase(t); t = t.BaseType)
+                    {
+                        foreach (FieldInfo f in t.GetFields(Flags))
+                        {
+                            if (IsSerializedField(f))
+                            {
+                                list.Add(f);
+                            }
+                        }
+                    }
+                    fields = list.ToArray();
+                    s_Serialized[type] = fields;
+                }
+                return fields;
+            }
+        }
+
+        // Fields Instantiate copies: the serialized ones, and every field of the stand-in's own components.
+        internal static FieldInfo[] Copied(Type type)
+        {
+            lock (s_All)
+            {
+                if (!s_All.TryGetValue(type, out FieldInfo[] fields))
+                {
+                    List<FieldInfo> list = new List<FieldInfo>();
+                    for (Type t = type; t != null && !IsEngineBase(t); t = t.BaseType)
+                    {
+                        bool standIn = t.Assembly == typeof(Object).Assembly;
+                        foreach (FieldInfo f in t.GetFields(Flags))
+                        {
+                            if (standIn ? !f.IsStatic && !f.IsLiteral && !typeof(Delegate).IsAssignableFrom(f.FieldType) : IsSerializedField(f))
+                            {
+                                list.Add(f);
+                            }
+                        }
+                    }
+                    fields = list.ToArray();
+                    s_All[type] = fields;
+                }
+                return fields;
+            }
+        }
+
+        internal static object NewInstance(Type t)
+        {
+            try
+            {
+                return Activator.CreateInstance(t, true);
+            }
+            catch (MissingMethodException)
+            {
+                return System.Runtime.Serialization.FormatterServices.GetUninitializedObject(t);
+            }
+        }
+    }
+
+    internal static class SceneFiller
+    {
+        private const int MaxDepth = 4;
+        private const int MaxObjects = 4000;
+        private static int s_Budget;
+
+        internal static void Fill(Component component)
+        {
+            s_Budget = MaxObjects;
+            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+        }
+
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
+        {
+            foreach (FieldInfo f in Serialized.Of(type))
+            {
+                object value = f.GetValue(target);
+                Type ft = f.FieldType;
+                if (typeof(Object).IsAssignableFrom(ft))
+                {
+                    if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft) || owner == null)
+                    {
+                        continue;
+                    }
+                    Object blank = Blank(ft, f.Name, owner, depth, path);
+                    if (blank != null)
+                    {
+                        f.SetValue(target, blank);
+                    }
+                }
+                else if (value == null)
+                {
+                    f.SetValue(target, Default(ft, owner, depth, path));
+                }
+            }
+        }
+
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
+        {
+            if (ft == typeof(string))
+            {
+                return "";
+            }
+            if (ft.IsArray)
+            {
+                return Array.CreateInstance(ft.GetElementType(), 0);
+            }
+            if (ft.IsValueType || ft.IsAbstract || ft.IsInterface)
+            {
+                return null;
+            }
+            if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return Activator.CreateInstance(ft);
+            }
+            if (path.Contains(ft) || depth >= MaxDepth)
+            {
+                return null;
+            }
+            object o = Serialized.NewInstance(ft);
+            path.Add(ft);
+            FillObject(o, ft, owner, depth + 1, path);
+            path.Remove(ft);
+            return o;
+        }
+
+        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path)
+        {
+            s_Budget--;
+            if (ft == typeof(GameObject))
+            {
+                return NewChild(owner, fieldName).gameObject;
+            }
+            if (typeof(Component).IsAssignableFrom(ft))
+            {
+                if (ft.IsAbstract)
+                {
+                    return null;
+                }
+                Transform child = NewChild(owner, fieldName);
+                if (ft == typeof(Transform) || ft == typeof(RectTransform))
+                {
+                    return ft == typeof(RectTransform) ? child.gameObject.AddComponentSilently(typeof(RectTransform)) : child;
+                }
+                Component c = child.gameObject.AddComponentSilently(ft);
+                if (c != null)
+                {
+                    path.Add(ft);
+                    FillObject(c, ft, c, depth + 1, path);
+                    path.Remove(ft);
+                }
+                return c;
+            }
+            return Assets.Blank(ft, fieldName);
+        }
+
+        private static Transform NewChild(Component owner, string fieldName)
+        {
+            GameObject go = new GameObject(fieldName);
+            if (owner.transform is RectTransform)
+            {
+                go.AddComponentSilently(typeof(RectTransform));
+            }
+            go.transform.SetParentRaw(owner.transform);
+            return go.transform;
+        }
+    }
+
+    internal static class Cloner
+    {
+        internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation)
+        {
+            if (!Object.IsAlive(original))
+            {
+                throw new ArgumentException("The Object you want to instantiate is null.");
+            }
+            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
+            if (source == null)
+            {
+                Object copy = (Object)Serialized.NewInstance(original.GetType());
+                CopyFields(original, copy, new Dictionary<object, object>());
+                copy.name = original.name + "(Clone)";
+                return copy;
+            }
+            Dictionary<object, object> map = new Dictionary<object, object>();
+            GameObject clone = CloneTree(source, map);
+            clone.m_Building = true;
+            clone.name = source.name + "(Clone)";
+            foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>>(map))
+            {
+                if (pair.Key is Component c && !(c is Transform))
+                {
+                    CopyFields(c, pair.Value, map);
+                }
+            }
+            if (parent != null)
+            {
+                if (worldPositionStays)
+                {
+                    clone.transform.SetParentRaw(parent);
+                    clone.transform.position = source.transform.position;
+                    clone.transform.rotation = source.transform.rotation;
+                }
+                else
+                {
+                    clone.transform.SetParentRaw(parent);
+                }
+            }
+            if (position.HasValue)
+            {
+                clone.transform.position = position.Value;
+                clone.transform.rotation = rotation.Value;
+            }
+            clone.m_Building = false;
+            if (clone.activeInHierarchy)
+            {
+                Lifecycle.Activate(clone);
+            }
+            return (Object)map[original];
+        }
+
+        private static GameObject CloneTree(GameObject src, Dictionary<object, object> map)
+        {
+            GameObject dst = new GameObject(src.name, true);
+            dst.m_ActiveSelf = src.m_ActiveSelf;
+            dst.tag = src.tag;
+            dst.layer = src.layer;
+            map[src] = dst;
+            if (src.transform is RectTransform)
+            {
+                dst.AddComponentSilently(typeof(RectTransform));
+            }
+            Transform st = src.transform, dt = dst.transform;
+            dt.CopyValues(st);
+            map[st] = dt;
+            foreach (Component c in src.m_Components)
+            {
+                if (c is Transform || c.m_Destroyed)
+                {
+                    continue;
+                }
+                map[c] = dst.AddComponentRaw(c.GetType());
+            }
+            foreach (Transform child in st.m_Children)
+            {
+                if (child.m_GameObject.m_Destroyed)
+                {
+                    continue;
+                }
+                GameObject cc = CloneTree(child.m_GameObject, map);
+                cc.transform.SetParentRaw(dt);
+                cc.m_Building = false;
+            }
+            return dst;
+        }
+
+        internal static void CopyFields(object src, object dst, Dictionary<object, object> map)
+        {
+            foreach (FieldInfo f in Serialized.Copied(src.GetType()))
+            {
+                f.SetValue(dst, Copy(f.GetValue(src), map, 0));
+            }
+        }
+
+        private static object Copy(object value, Dictionary<object, object> map, int depth)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            if (value is Object o)
+            {
+                return map.TryGetValue(o, out object mapped) ? mapped : o;
+            }
+            Type t = value.GetType();
+            if (t.IsPrimitive || t.IsEnum || value is string || t.IsValueType || depth > 8)
+            {
+                return value;
+            }
+            if (value is UnityEventBase)
+            {
+                return Activator.CreateInstance(t);
+            }
+            if (value is Array a)
+            {
+                Array copy = Array.CreateInstance(t.GetElementType(), a.Length);
+                for (int i = 0; i < a.Length; i++)
+                {
+                    copy.SetValue(Copy(a.GetValue(i), map, depth + 1), i);
+                }
+                return copy;
+            }
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList copy = (IList)Activator.CreateInstance(t);
+                foreach (object item in (IList)value)
+                {
+                    copy.Add(Copy(item, map, depth + 1));
+                }
+                return copy;
+            }
+            if (t.IsSerializable && !(value is Delegate) && t.Assembly != typeof(object).Assembly)
+            {
+                object copy = Serialized.NewInstance(t);
+                foreach (FieldInfo f in Serialized.Of(t))
+                {
+                    f.SetValue(copy, Copy(f.GetValue(value), map, depth + 1));
+                }
+                return copy;
+            }
+            return value;
+        }
+    }
+}
