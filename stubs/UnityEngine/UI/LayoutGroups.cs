@@ -3,6 +3,7 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
+    [RequireComponent(typeof(RectTransform))]
     public abstract class LayoutGroup : UIBehaviour
     {
         [SerializeField]
@@ -66,6 +67,7 @@ namespace UnityEngine.UI
     {
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public class ContentSizeFitter : UIBehaviour
     {
     }

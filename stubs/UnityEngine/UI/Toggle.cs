@@ -12,7 +12,7 @@ namespace UnityEngine.UI
         {
         }
 
-        [SerializeField]
+        // Not filled with a blank group when a scene loads: a toggle belongs to no group unless one is set.
         private ToggleGroup m_Group;
 
         [SerializeField]

@@ -34,7 +34,7 @@ namespace UnityEngine.UI
         {
             foreach (var other in m_Toggles.ToArray())
             {
-                if (other == toggle)
+                if (other == toggle || other == null || other.group != this)
                 {
                     continue;
                 }
@@ -58,7 +58,7 @@ namespace UnityEngine.UI
         {
             foreach (var toggle in m_Toggles)
             {
-                if (toggle.isOn)
+                if (toggle != null && toggle.group == this && toggle.isOn)
                 {
                     return toggle;
                 }
