@@ -17,8 +17,6 @@ namespace UnityEngine.EventSystems
 
     public struct RaycastResult
     {
-        public GameObject gameObject;
-        public Vector2 screenPosition;
         public int displayIndex;
     }
 

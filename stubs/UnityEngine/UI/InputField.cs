@@ -146,16 +146,6 @@ namespace UnityEngine.UI
             }
         }
 
-        public CharacterValidation characterValidation
-        {
-            get { return m_CharacterValidation; }
-            set
-            {
-                m_CharacterValidation = value;
-                m_ContentType = ContentType.Custom;
-            }
-        }
-
         public OnChangeEvent onValueChanged
         {
             get { return m_OnValueChanged; }

@@ -22,7 +22,7 @@ namespace UnityEngine.UI
         private Graphic m_TargetGraphic;
 
         [SerializeField]
-        private ColorBlock m_Colors = ColorBlock.defaultColorBlock;
+        private ColorBlock m_Colors = new ColorBlock { fadeDuration = 0.1f };
 
         private bool m_PointerInside;
         private bool m_PointerDown;

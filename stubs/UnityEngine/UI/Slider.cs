@@ -89,7 +89,7 @@ namespace UnityEngine.UI
             set { Set(value, true); }
         }
 
-        public float normalizedValue
+        private float normalizedValue
         {
             get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, value); }
         }
