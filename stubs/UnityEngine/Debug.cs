@@ -12,32 +12,10 @@ namespace UnityEngine
         Exception
     }
 
-    public interface ILogger
-    {
-        bool logEnabled { get; set; }
-        LogType filterLogType { get; set; }
-        void Log(LogType logType, object message);
-    }
-
-    public class Logger : ILogger
-    {
-        public bool logEnabled { get; set; } = true;
-        public LogType filterLogType { get; set; } = LogType.Log;
-
-        public void Log(LogType logType, object message)
-        {
-            if (logEnabled && logType <= filterLogType)
-            {
-                Debug.Write(logType, message, null);
-            }
-        }
-    }
-
     public static class Debug
     {
         private static readonly object s_Lock = new object();
 
-        public static ILogger unityLogger { get; } = new Logger();
         public static bool isDebugBuild => true;
         public static bool developerConsoleVisible { get; set; }
 
@@ -58,13 +36,7 @@ namespace UnityEngine
             Application.RaiseLog(text, type == LogType.Exception ? "" : Environment.StackTrace, type);
         }
 
-        private static void Filtered(LogType type, object message, Object context)
-        {
-            if (unityLogger.logEnabled && type <= unityLogger.filterLogType)
-            {
-                Write(type, message, context);
-            }
-        }
+        private static void Filtered(LogType type, object message, Object context) => Write(type, message, context);
 
         public static void Log(object message) => Filtered(LogType.Log, message, null);
         public static void Log(object message, Object context) => Filtered(LogType.Log, message, context);

@@ -96,6 +96,10 @@ namespace UnityEngine.StandIn
             {
                 return other.m_Done;
             }
+            if (w is WaitForEndOfFrame || w is WaitForFixedUpdate)
+            {
+                return true;
+            }
             return Time.frameCount >= co.m_ReadyFrame;
         }
 
