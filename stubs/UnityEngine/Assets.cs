@@ -433,6 +433,14 @@ namespace UnityEngine.StandIn
 {
     internal static class Assets
     {
+        // A prefab asset: outside every scene, never active itself; Instantiate gives live copies.
+        internal static GameObject NewPrefab(string name)
+        {
+            GameObject go = new GameObject(name, true);
+            go.MoveToScene(0);
+            return go;
+        }
+
         // A blank placeholder of the asked type, as missing art is.
         internal static Object Blank(Type type, string name)
         {

@@ -134,6 +134,12 @@ namespace UnityEngine.StandIn
             FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
         }
 
+        internal static void FillAsset(object asset)
+        {
+            s_Budget = MaxObjects;
+            FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
+        }
+
         private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
         {
             foreach (FieldInfo f in Serialized.Of(type))
@@ -142,7 +148,11 @@ namespace UnityEngine.StandIn
                 Type ft = f.FieldType;
                 if (typeof(Object).IsAssignableFrom(ft))
                 {
-                    if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft) || owner == null)
+                    if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
+                    {
+                        continue;
+                    }
+                    if (owner == null && (ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)))
                     {
                         continue;
                     }

@@ -1,0 +1,171 @@
+// Stand-in for Unity (UnityEngine): Resources read from a folder; a missing asset is a blank placeholder of the asked type.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine.StandIn;
+
+namespace UnityEngine
+{
+    public class ResourceRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    public static class Resources
+    {
+        private static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
+        private static readonly string[] s_TextExtensions = { ".txt", ".json", ".csv", ".bytes", ".xml", ".html", ".htm", ".yaml", ".yml", ".fnt" };
+        private static readonly string[] s_ImageExtensions = { ".png", ".jpg", ".jpeg" };
+
+        // The Resources folder: UNITY_RESOURCES_PATH, else Resources under Application.dataPath.
+        public static string Folder => Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH") ?? Path.Combine(Application.dataPath, "Resources");
+
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
+
+        public static Object Load(string path) => Load(path, typeof(Object));
+
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            string key = systemTypeInstance.FullName + ":" + path;
+            if (s_Cache.TryGetValue(key, out Object cached) && cached != null)
+            {
+                return cached;
+            }
+            Object asset = FromFile(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
+            if (asset != null)
+            {
+                s_Cache[key] = asset;
+            }
+            return asset;
+        }
+
+        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
+
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
+
+        public static ResourceRequest LoadAsync(string path, Type type)
+        {
+            ResourceRequest request = new ResourceRequest();
+            Player.Post(() =>
+            {
+                request.asset = Load(path, type);
+                request.Complete();
+            });
+            return request;
+        }
+
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            List<T> list = new List<T>();
+            string dir = Path.Combine(Folder, path);
+            if (Directory.Exists(dir))
+            {
+                foreach (string file in Directory.GetFiles(dir))
+                {
+                    string rel = Path.Combine(path, Path.GetFileNameWithoutExtension(file)).Replace('\\', '/');
+                    if (FromFile(rel, typeof(T)) is T t)
+                    {
+                        list.Add(t);
+                    }
+                }
+            }
+            return list.ToArray();
+        }
+
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            foreach (KeyValuePair<string, Object> kv in new List<KeyValuePair<string, Object>>(s_Cache))
+            {
+                if ((object)kv.Value == assetToUnload)
+                {
+                    s_Cache.Remove(kv.Key);
+                }
+            }
+        }
+
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            AsyncOperation op = new AsyncOperation();
+            Player.Post(op.Complete);
+            return op;
+        }
+
+        private static string FindFile(string path, string[] extensions)
+        {
+            string basePath = Path.Combine(Folder, path);
+            foreach (string ext in extensions)
+            {
+                if (File.Exists(basePath + ext))
+                {
+                    return basePath + ext;
+                }
+            }
+            return null;
+        }
+
+        private static Object FromFile(string path, Type type)
+        {
+            string name = Path.GetFileName(path);
+            if (type.IsAssignableFrom(typeof(TextAsset)))
+            {
+                string file = FindFile(path, s_TextExtensions);
+                if (file != null)
+                {
+                    return new TextAsset(File.ReadAllBytes(file)) { name = name };
+                }
+            }
+            if (type.IsAssignableFrom(typeof(Texture2D)) || type == typeof(Sprite))
+            {
+                string file = FindFile(path, s_ImageExtensions);
+                if (file != null)
+                {
+                    Texture2D tex = new Texture2D(2, 2) { name = name };
+                    tex.LoadImage(File.ReadAllBytes(file));
+                    if (type == typeof(Sprite))
+                    {
+                        Sprite s = Sprite.Create(tex, new Rect(0f, 0f, tex.width, tex.height), new Vector2(0.5f, 0.5f));
+                        s.name = name;
+                        return s;
+                    }
+                    return tex;
+                }
+            }
+            return null;
+        }
+
+        // What a missing asset gives: a blank of the asked type; a prefab asked as a component type is an asset object holding that component.
+        private static Object Placeholder(string path, Type type)
+        {
+            string name = Path.GetFileName(path);
+            if (type == typeof(Object))
+            {
+                Debug.LogWarning("Resources.Load: no asset at '" + path + "'");
+                return null;
+            }
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                if (type.IsAbstract && type != typeof(Component))
+                {
+                    return null;
+                }
+                GameObject prefab = Assets.NewPrefab(name);
+                if (type == typeof(GameObject))
+                {
+                    return prefab;
+                }
+                Component c = prefab.AddComponentSilently(type);
+                if (c != null)
+                {
+                    SceneFiller.Fill(c);
+                }
+                return c;
+            }
+            Object blank = Assets.Blank(type, name);
+            if (blank is ScriptableObject)
+            {
+                SceneFiller.FillAsset(blank);
+            }
+            return blank;
+        }
+    }
+}
