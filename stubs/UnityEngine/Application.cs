@@ -54,6 +54,7 @@ namespace UnityEngine
         public static event Func<bool> wantsToQuit;
         public static event Action<bool> focusChanged;
         public static event Action lowMemory;
+        public static event Action<string> deepLinkActivated;
 
         public static string version { get; set; } = Environment.GetEnvironmentVariable("UNITY_APP_VERSION") ?? "1.0.0";
         public static string productName { get; set; } = "AlraNo";

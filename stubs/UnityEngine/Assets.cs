@@ -69,7 +69,7 @@ namespace UnityEngine
         public int anisoLevel { get; set; } = 1;
         public int mipmapCount => 1;
         public Vector2 texelSize => new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f);
-        public Rendering.TextureDimension dimension => Rendering.TextureDimension.Tex2D;
+        public virtual Rendering.TextureDimension dimension { get; set; } = Rendering.TextureDimension.Tex2D;
         public IntPtr GetNativeTexturePtr() => IntPtr.Zero;
     }
 

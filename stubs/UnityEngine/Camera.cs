@@ -114,6 +114,14 @@ namespace UnityEngine
         {
         }
 
+        public bool useMipMap { get; set; }
+        public bool autoGenerateMips { get; set; } = true;
+        public bool IsCreated() => true;
+
+        public void DiscardContents()
+        {
+        }
+
         public bool Create() => true;
 
         public void Release()

@@ -179,6 +179,8 @@ namespace UnityEngine
         public GUIStyle verticalSlider { get; set; } = new GUIStyle();
         public GUIStyle verticalSliderThumb { get; set; } = new GUIStyle();
         public GUIStyle horizontalScrollbar { get; set; } = new GUIStyle();
+        public GUIStyle horizontalScrollbarThumb { get; set; } = new GUIStyle();
+        public GUIStyle verticalScrollbarThumb { get; set; } = new GUIStyle();
         public GUIStyle verticalScrollbar { get; set; } = new GUIStyle();
         public GUIStyle scrollView { get; set; } = new GUIStyle();
         public GUIStyle[] customStyles { get; set; } = new GUIStyle[0];

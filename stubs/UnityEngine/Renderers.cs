@@ -94,6 +94,23 @@ namespace UnityEngine
             public int maxParticles { get; set; }
         }
 
+        public struct ShapeModule
+        {
+            internal ParticleSystem m_System;
+
+            public bool enabled
+            {
+                get { return m_System.m_ShapeEnabled; }
+                set { m_System.m_ShapeEnabled = value; }
+            }
+
+            public float radius
+            {
+                get { return m_System.m_ShapeRadius; }
+                set { m_System.m_ShapeRadius = value; }
+            }
+        }
+
         public struct EmissionModule
         {
             public bool enabled { get; set; }
@@ -123,10 +140,13 @@ namespace UnityEngine
         }
 
         internal float m_Duration = 5f;
+        internal bool m_ShapeEnabled = true;
+        internal float m_ShapeRadius = 1f;
         internal bool m_Loop = true;
         private bool m_Paused;
 
         public MainModule main => new MainModule { m_System = this };
+        public ShapeModule shape => new ShapeModule { m_System = this };
         public EmissionModule emission => new EmissionModule { enabled = true };
         public int particleCount => 0;
         public float time => m_StartedAt < 0f ? 0f : Time.time - m_StartedAt;
