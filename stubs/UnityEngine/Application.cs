@@ -145,8 +145,18 @@ namespace UnityEngine
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
-            logMessageReceived?.Invoke(condition, stackTrace, type);
             logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+            if (logMessageReceived != null)
+            {
+                if (Player.IsMainThread)
+                {
+                    logMessageReceived(condition, stackTrace, type);
+                }
+                else
+                {
+                    Player.Post(() => logMessageReceived?.Invoke(condition, stackTrace, type));
+                }
+            }
         }
 
         internal static void RaiseQuitting() => quitting?.Invoke();

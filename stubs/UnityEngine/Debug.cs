@@ -33,7 +33,7 @@ namespace UnityEngine
                     Console.Error.WriteLine(type + ": " + text);
                 }
             }
-            Application.RaiseLog(text, type == LogType.Exception ? "" : Environment.StackTrace, type);
+            Application.RaiseLog(text, type == LogType.Exception && message is Exception e ? e.StackTrace ?? "" : Environment.StackTrace, type);
         }
 
         private static void Filtered(LogType type, object message, Object context) => Write(type, message, context);

@@ -275,21 +275,28 @@ namespace UnityEngine.SceneManagement
         private static void Load(int index, LoadSceneMode mode)
         {
             Scene old = GetActiveScene();
+            int handle = s_NextHandle++;
             if (mode == LoadSceneMode.Single)
             {
+                // Objects made before the first scene loads (RuntimeInitializeOnLoadMethod) go into that scene.
+                foreach (GameObject go in new Scene(UntitledHandle).GetRootGameObjects())
+                {
+                    go.MoveToScene(handle);
+                }
                 foreach (KeyValuePair<int, int> s in s_Loaded.ToArray())
                 {
                     UnloadNow(s.Key);
                 }
             }
-            int handle = s_NextHandle++;
             s_Loaded.Add(new KeyValuePair<int, int>(handle, index));
             if (mode == LoadSceneMode.Single)
             {
                 ActiveHandle = handle;
             }
             List<GameObject> roots = new List<GameObject>();
-            foreach (Type t in s_Roots[index])
+            List<Type> types = new List<Type>(s_Roots[index]);
+            types.Sort((a, b) => Lifecycle.OrderOf(a).CompareTo(Lifecycle.OrderOf(b)));
+            foreach (Type t in types)
             {
                 GameObject go = new GameObject(t.Name, true);
                 go.MoveToScene(handle);

@@ -12,7 +12,30 @@ namespace UnityEngine.StandIn
         private static readonly List<KeyValuePair<Object, float>> s_TimedDestroy = new List<KeyValuePair<Object, float>>();
 
         internal static void Register(GameObject go) => s_GameObjects.Add(go);
-        internal static void Register(MonoBehaviour mb) => s_Behaviours.Add(mb);
+        private static readonly Dictionary<Type, int> s_Order = new Dictionary<Type, int>();
+
+        // Script execution order: [DefaultExecutionOrder], then creation order.
+        internal static int OrderOf(Type t)
+        {
+            if (!s_Order.TryGetValue(t, out int order))
+            {
+                object[] attrs = t.GetCustomAttributes(typeof(DefaultExecutionOrder), true);
+                order = attrs.Length > 0 ? ((DefaultExecutionOrder)attrs[0]).order : 0;
+                s_Order[t] = order;
+            }
+            return order;
+        }
+
+        internal static void Register(MonoBehaviour mb)
+        {
+            int order = OrderOf(mb.GetType());
+            int i = s_Behaviours.Count;
+            while (i > 0 && OrderOf(s_Behaviours[i - 1].GetType()) > order)
+            {
+                i--;
+            }
+            s_Behaviours.Insert(i, mb);
+        }
 
         internal static IEnumerable<GameObject> AllGameObjects()
         {
