@@ -1,0 +1,61 @@
+// Stand-in for the Loxodon Framework (Loxodon.Framework.Observables): a value that raises ValueChanged when it changes.
+using System;
+using System.Collections.Generic;
+
+namespace Loxodon.Framework.Observables
+{
+    [Serializable]
+    public abstract class ObservablePropertyBase<T>
+    {
+        protected T _value;
+
+        [field: NonSerialized]
+        public event EventHandler ValueChanged;
+
+        protected ObservablePropertyBase(T value)
+        {
+            _value = value;
+        }
+
+        protected void RaiseValueChanged()
+        {
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected bool Equals(T x, T y)
+        {
+            return EqualityComparer<T>.Default.Equals(x, y);
+        }
+    }
+
+    [Serializable]
+    public class ObservableProperty<T> : ObservablePropertyBase<T>
+    {
+        public ObservableProperty() : this(default(T))
+        {
+        }
+
+        public ObservableProperty(T value) : base(value)
+        {
+        }
+
+        public virtual T Value
+        {
+            get { return _value; }
+            set
+            {
+                if (Equals(_value, value))
+                {
+                    return;
+                }
+                _value = value;
+                RaiseValueChanged();
+            }
+        }
+
+        public override string ToString()
+        {
+            return _value == null ? "" : _value.ToString();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-in for the Loxodon Framework (Loxodon.Framework.ViewModels): the view-model base with its messenger.
+using System;
+using Loxodon.Framework.Messaging;
+using Loxodon.Framework.Observables;
+
+namespace Loxodon.Framework.ViewModels
+{
+    public abstract class ViewModelBase : ObservableObject, IDisposable
+    {
+        private IMessenger _messenger;
+
+        protected ViewModelBase() : this(null)
+        {
+        }
+
+        protected ViewModelBase(IMessenger messenger)
+        {
+            _messenger = messenger;
+        }
+
+        public virtual IMessenger Messenger
+        {
+            get { return _messenger; }
+            set { _messenger = value; }
+        }
+
+        ~ViewModelBase()
+        {
+            Dispose(false);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
