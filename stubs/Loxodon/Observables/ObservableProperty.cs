@@ -28,8 +28,17 @@ namespace Loxodon.Framework.Observables
         }
     }
 
+    internal interface IObservableProperty
+    {
+        event EventHandler ValueChanged;
+
+        Type Type { get; }
+
+        object Value { get; set; }
+    }
+
     [Serializable]
-    public class ObservableProperty<T> : ObservablePropertyBase<T>
+    public class ObservableProperty<T> : ObservablePropertyBase<T>, IObservableProperty
     {
         public ObservableProperty() : this(default(T))
         {
@@ -51,6 +60,17 @@ namespace Loxodon.Framework.Observables
                 _value = value;
                 RaiseValueChanged();
             }
+        }
+
+        Type IObservableProperty.Type
+        {
+            get { return typeof(T); }
+        }
+
+        object IObservableProperty.Value
+        {
+            get { return Value; }
+            set { Value = (T)value; }
         }
 
         public override string ToString()
