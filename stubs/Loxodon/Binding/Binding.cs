@@ -313,9 +313,10 @@ namespace Loxodon.Framework.Binding
             _sourceCleanup = null;
         }
 
+        // A view destroyed by Unity ends its bindings.
         internal static bool IsDestroyed(object target)
         {
-            return false;
+            return target is UnityEngine.Object unityObject && unityObject == null;
         }
 
         public void Dispose()
