@@ -47,6 +47,9 @@ namespace Loxodon.Framework.Binding
         private bool _disposed;
         private Action _sourceCleanup;
 
+        // The view whose binding context holds this binding.
+        internal object Owner;
+
         public Binding(object target, BindingDescription description)
         {
             _target = target;
@@ -107,7 +110,7 @@ namespace Loxodon.Framework.Binding
             {
                 return;
             }
-            if (IsDestroyed(_target))
+            if (IsDestroyed(_target) || IsDestroyed(Owner))
             {
                 Dispose();
                 return;
@@ -189,7 +192,7 @@ namespace Loxodon.Framework.Binding
 
         private void InvokeTargetHandler(object sender, InteractionEventArgs args)
         {
-            if (IsDestroyed(_target))
+            if (IsDestroyed(_target) || IsDestroyed(Owner))
             {
                 return;
             }

@@ -34,6 +34,7 @@ namespace Loxodon.Framework.Binding
 
         public void Add(Binding binding)
         {
+            binding.Owner = Owner;
             _bindings.Add(binding);
             binding.SetDataContext(_dataContext);
         }
