@@ -67,7 +67,7 @@ namespace Loxodon.Framework.Commands
         {
             if (CanExecute(parameter))
             {
-                _execute?.Invoke(parameter == null ? default(T) : (T)parameter);
+                _execute?.Invoke(parameter is T value ? value : (T)Binding.TypeConversion.To(parameter, typeof(T)));
             }
         }
 
