@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using System.Threading;
 
 namespace Loxodon.Framework.Asynchronous
 {
@@ -52,10 +51,20 @@ namespace Loxodon.Framework.Asynchronous
             }
         }
 
+        // Awaiting code goes on in Unity's main thread, in the player loop's next frame when the result comes from another thread.
         private void AddContinuation(Action continuation)
         {
-            SynchronizationContext context = SynchronizationContext.Current;
-            Action run = context == null ? continuation : () => context.Post(_ => continuation(), null);
+            Action run = () =>
+            {
+                if (UnityEngine.StandIn.Player.IsMainThread)
+                {
+                    continuation();
+                }
+                else
+                {
+                    UnityEngine.StandIn.Player.Post(continuation);
+                }
+            };
             lock (_lock)
             {
                 if (!IsDone)

@@ -104,12 +104,25 @@ namespace Loxodon.Framework.Binding
             }
         }
 
+        // A failing binding is logged and the others go on, as in the framework.
         private void UpdateTarget()
         {
             if (_disposed || _updatingSource)
             {
                 return;
             }
+            try
+            {
+                ApplySource();
+            }
+            catch (Exception e)
+            {
+                UnityEngine.Debug.LogWarning("Binding of " + _description.Target + " to " + _description.Source + " failed: " + e);
+            }
+        }
+
+        private void ApplySource()
+        {
             if (IsDestroyed(_target) || IsDestroyed(Owner))
             {
                 Dispose();
@@ -303,6 +316,10 @@ namespace Loxodon.Framework.Binding
             try
             {
                 _source.SetValue(value);
+            }
+            catch (Exception e)
+            {
+                UnityEngine.Debug.LogWarning("Binding of " + _description.Source + " from " + _description.Target + " failed: " + e);
             }
             finally
             {
