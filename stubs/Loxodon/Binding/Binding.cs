@@ -30,6 +30,18 @@ namespace Loxodon.Framework.Binding
         public BindingMode Mode;
         public IConverter Converter;
         public Func<object> CommandParameter;
+        private Delegate _compiledSource;
+        private Delegate _compiledTarget;
+
+        public Delegate CompiledSource
+        {
+            get { return _compiledSource ?? (_compiledSource = Source.Compile()); }
+        }
+
+        public Delegate CompiledTarget
+        {
+            get { return _compiledTarget ?? (_compiledTarget = Target.Compile()); }
+        }
     }
 
     internal class Binding : IDisposable
@@ -92,7 +104,7 @@ namespace Loxodon.Framework.Binding
                 _current = null;
                 return;
             }
-            _source = new SourceObserver(_description.Source, _description.SourceIsExpression, dataContext, TargetType, Mode != BindingMode.OneTime);
+            _source = new SourceObserver(_description, dataContext, TargetType, Mode != BindingMode.OneTime);
             _source.Changed += UpdateTarget;
             if (Mode == BindingMode.OneWayToSource)
             {
@@ -205,14 +217,14 @@ namespace Loxodon.Framework.Binding
 
         private void InvokeTargetHandler(object sender, InteractionEventArgs args)
         {
-            if (IsDestroyed(_target) || IsDestroyed(Owner))
+            if (_target == null || IsDestroyed(_target) || IsDestroyed(Owner))
             {
                 return;
             }
             Delegate handler;
             if (_targetPath == null)
             {
-                handler = _description.Target.Compile().DynamicInvoke(_target) as Delegate;
+                handler = _description.CompiledTarget.DynamicInvoke(_target) as Delegate;
             }
             else
             {
@@ -268,11 +280,15 @@ namespace Loxodon.Framework.Binding
         {
             object trigger = null;
             object holder = MemberPath.GetHolder(_target, _targetPath);
+            if (holder == null)
+            {
+                return;
+            }
             if (_description.UpdateTrigger != null)
             {
                 trigger = _description.UpdateTrigger.Compile().DynamicInvoke(_target);
             }
-            else if (holder != null)
+            else
             {
                 MemberInfo onValueChanged = holder.GetType().GetMember("onValueChanged", Members).FirstOrDefault();
                 trigger = onValueChanged == null ? null : MemberPath.GetValue(holder, onValueChanged);

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq.Expressions;
 using System.Reflection;
 using Loxodon.Framework.Observables;
 
@@ -10,31 +9,30 @@ namespace Loxodon.Framework.Binding
 {
     internal class SourceObserver : IDisposable
     {
-        private readonly LambdaExpression _expression;
-        private readonly List<List<MemberInfo>> _paths;
+        private List<List<MemberInfo>> _paths;
         private readonly List<Action> _subscriptions = new List<Action>();
         private readonly object _root;
         private readonly Type _targetType;
         private readonly bool _observe;
-        private Delegate _compiled;
+        private readonly Delegate _compiled;
 
         public event Action Changed;
 
-        public SourceObserver(LambdaExpression expression, bool isExpression, object root, Type targetType, bool observe)
+        public SourceObserver(BindingDescription description, object root, Type targetType, bool observe)
         {
-            _expression = expression;
             _root = root;
             _targetType = targetType;
             _observe = observe;
-            _paths = isExpression ? MemberPath.Collect(expression) : new List<List<MemberInfo>> { MemberPath.Parse(expression) };
+            bool isExpression = description.SourceIsExpression;
+            _paths = isExpression ? MemberPath.Collect(description.Source) : new List<List<MemberInfo>> { MemberPath.Parse(description.Source) };
             if (!isExpression && _paths[0] == null)
             {
-                _paths.Clear();
+                _paths = MemberPath.Collect(description.Source);
                 isExpression = true;
             }
             if (isExpression)
             {
-                _compiled = expression.Compile();
+                _compiled = description.CompiledSource;
             }
             Subscribe();
         }
