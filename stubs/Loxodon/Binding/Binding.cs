@@ -87,7 +87,7 @@ namespace Loxodon.Framework.Binding
 
         private Type TargetType
         {
-            get { return _targetPath == null ? null : MemberPath.TypeOf(_targetPath[_targetPath.Count - 1]); }
+            get { return _targetPath == null ? typeof(Delegate) : MemberPath.TypeOf(_targetPath[_targetPath.Count - 1]); }
         }
 
         public void SetDataContext(object dataContext)
@@ -141,7 +141,7 @@ namespace Loxodon.Framework.Binding
                 return;
             }
             object value = _source.GetValue();
-            if (value is IInteractionRequest || value is CommandBase)
+            if ((value is IInteractionRequest || value is CommandBase) && !TargetType.IsInstanceOfType(value))
             {
                 BindAction(value);
                 return;
