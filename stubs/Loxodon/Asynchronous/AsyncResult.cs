@@ -10,10 +10,9 @@ namespace Loxodon.Framework.Asynchronous
         private readonly object _lock = new object();
         private readonly List<Action> _continuations = new List<Action>();
         private object _result;
+        private Exception _exception;
 
         public bool IsDone { get; private set; }
-
-        public Exception Exception { get; private set; }
 
         public object Result
         {
@@ -40,7 +39,7 @@ namespace Loxodon.Framework.Asynchronous
                     return;
                 }
                 _result = result;
-                Exception = exception;
+                _exception = exception;
                 IsDone = true;
                 continuations = _continuations.ToArray();
                 _continuations.Clear();
@@ -102,9 +101,9 @@ namespace Loxodon.Framework.Asynchronous
 
             public void GetResult()
             {
-                if (_owner.Exception != null)
+                if (_owner._exception != null)
                 {
-                    throw _owner.Exception;
+                    throw _owner._exception;
                 }
             }
         }

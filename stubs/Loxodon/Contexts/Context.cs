@@ -9,7 +9,7 @@ namespace Loxodon.Framework.Contexts
 
         private readonly IServiceContainer _container;
 
-        public Context(IServiceContainer container)
+        private Context(IServiceContainer container)
         {
             _container = container;
         }

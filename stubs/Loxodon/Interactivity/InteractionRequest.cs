@@ -38,12 +38,7 @@ namespace Loxodon.Framework.Interactivity
 
         public void Raise()
         {
-            Raise(null);
-        }
-
-        public void Raise(Action callback)
-        {
-            Raised?.Invoke(_sender, new InteractionEventArgs(null, callback));
+            Raised?.Invoke(_sender, new InteractionEventArgs(null, null));
         }
     }
 

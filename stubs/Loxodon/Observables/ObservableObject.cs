@@ -44,7 +44,7 @@ namespace Loxodon.Framework.Observables
             return Set(ref field, newValue, ParserPropertyName(propertyExpression));
         }
 
-        protected static string ParserPropertyName(LambdaExpression propertyExpression)
+        private static string ParserPropertyName(LambdaExpression propertyExpression)
         {
             Expression body = propertyExpression.Body;
             if (body is UnaryExpression unary)

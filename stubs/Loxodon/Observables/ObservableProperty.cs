@@ -72,10 +72,5 @@ namespace Loxodon.Framework.Observables
             get { return Value; }
             set { Value = (T)value; }
         }
-
-        public override string ToString()
-        {
-            return _value == null ? "" : _value.ToString();
-        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Loxodon Framework (Loxodon.Framework.Services): a service container that registers and resolves by type and by name.
+// Stand-in for the Loxodon Framework (Loxodon.Framework.Services): a service container that registers and resolves services by type.
 using System;
 using System.Collections.Generic;
 
@@ -7,21 +7,11 @@ namespace Loxodon.Framework.Services
     public interface IServiceLocator
     {
         T Resolve<T>();
-
-        object Resolve(Type type);
-
-        object Resolve(string name);
     }
 
     public interface IServiceRegistry
     {
         void Register<T>(T target);
-
-        void Register(string name, object target);
-
-        void Unregister<T>();
-
-        void Unregister(string name);
     }
 
     public interface IServiceContainer : IServiceLocator, IServiceRegistry
@@ -31,53 +21,26 @@ namespace Loxodon.Framework.Services
     public class ServiceContainer : IServiceContainer
     {
         private readonly object _lock = new object();
-        private readonly Dictionary<string, object> _services = new Dictionary<string, object>();
+        private readonly Dictionary<Type, object> _services = new Dictionary<Type, object>();
 
+        // An unregistered service resolves to null.
         public T Resolve<T>()
-        {
-            return (T)Resolve(typeof(T));
-        }
-
-        public object Resolve(Type type)
-        {
-            return Resolve(type.FullName);
-        }
-
-        public object Resolve(string name)
         {
             lock (_lock)
             {
-                return _services.TryGetValue(name, out object target) ? target : null;
+                return _services.TryGetValue(typeof(T), out object target) ? (T)target : default(T);
             }
         }
 
         public void Register<T>(T target)
         {
-            Register(typeof(T).FullName, target);
-        }
-
-        public void Register(string name, object target)
-        {
             lock (_lock)
             {
-                if (_services.ContainsKey(name))
+                if (_services.ContainsKey(typeof(T)))
                 {
-                    throw new ArgumentException("The service \"" + name + "\" is already registered.");
+                    throw new ArgumentException("The service " + typeof(T) + " is already registered.");
                 }
-                _services.Add(name, target);
-            }
-        }
-
-        public void Unregister<T>()
-        {
-            Unregister(typeof(T).FullName);
-        }
-
-        public void Unregister(string name)
-        {
-            lock (_lock)
-            {
-                _services.Remove(name);
+                _services.Add(typeof(T), target);
             }
         }
     }

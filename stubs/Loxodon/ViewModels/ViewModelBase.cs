@@ -7,7 +7,7 @@ namespace Loxodon.Framework.ViewModels
 {
     public abstract class ViewModelBase : ObservableObject, IDisposable
     {
-        private IMessenger _messenger;
+        private readonly IMessenger _messenger;
 
         protected ViewModelBase() : this(null)
         {
@@ -18,10 +18,9 @@ namespace Loxodon.Framework.ViewModels
             _messenger = messenger;
         }
 
-        public virtual IMessenger Messenger
+        public IMessenger Messenger
         {
             get { return _messenger; }
-            set { _messenger = value; }
         }
 
         ~ViewModelBase()
