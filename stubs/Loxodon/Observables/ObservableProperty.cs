@@ -62,6 +62,11 @@ namespace Loxodon.Framework.Observables
             }
         }
 
+        public static implicit operator T(ObservableProperty<T> property)
+        {
+            return property.Value;
+        }
+
         Type IObservableProperty.Type
         {
             get { return typeof(T); }
