@@ -1,5 +1,6 @@
 // Stand-in for SuperScrollView (LoopListView2): a recycling list that asks the code for the items in view and pools them by prefab.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -36,12 +37,22 @@ namespace SuperScrollView
     /// </summary>
     public class LoopListView2 : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
     {
-        [SerializeField] List<ItemPrefabConfData> mItemPrefabDataList = new List<ItemPrefabConfData>();
+        /// <summary>The project's ItemPrefabConfData entries (mItemPrefab, mPadding, mInitCreateCount, mStartPosOffset), read by field name.</summary>
+        [SerializeField] IList mItemPrefabDataList;
         [SerializeField] ListItemArrangeType mArrangeType = ListItemArrangeType.TopToBottom;
         [SerializeField] bool mItemSnapEnable;
         [SerializeField] Vector2 mViewPortSnapPivot = Vector2.zero;
         [SerializeField] Vector2 mItemSnapPivot = Vector2.zero;
 
+        class PrefabConf
+        {
+            public GameObject mItemPrefab;
+            public float mPadding;
+            public int mInitCreateCount;
+            public float mStartPosOffset;
+        }
+
+        readonly List<PrefabConf> mPrefabs = new List<PrefabConf>();
         readonly Dictionary<string, List<LoopListViewItem2>> mPools = new Dictionary<string, List<LoopListViewItem2>>();
         readonly List<LoopListViewItem2> mItemList = new List<LoopListViewItem2>();
         readonly Dictionary<int, float> mItemSizes = new Dictionary<int, float>();
@@ -99,10 +110,9 @@ namespace SuperScrollView
                 if (scrollRect != null)
                     scrollRect.content = mContainerTrans;
             }
-            foreach (var data in mItemPrefabDataList)
+            ReadPrefabConfs();
+            foreach (var data in mPrefabs)
             {
-                if (data.mItemPrefab == null)
-                    continue;
                 data.mItemPrefab.SetActive(false);
                 if (data.mItemPrefab.GetComponent<LoopListViewItem2>() == null)
                     data.mItemPrefab.AddComponent<LoopListViewItem2>();
@@ -114,10 +124,31 @@ namespace SuperScrollView
             SetListItemCount(itemTotalCount, true);
         }
 
+        void ReadPrefabConfs()
+        {
+            mPrefabs.Clear();
+            if (mItemPrefabDataList == null)
+                return;
+            foreach (object entry in mItemPrefabDataList)
+            {
+                if (entry == null)
+                    continue;
+                var conf = new PrefabConf();
+                foreach (var f in typeof(PrefabConf).GetFields())
+                {
+                    var src = entry.GetType().GetField(f.Name);
+                    if (src != null)
+                        f.SetValue(conf, src.GetValue(entry));
+                }
+                if (conf.mItemPrefab != null)
+                    mPrefabs.Add(conf);
+            }
+        }
+
         /// <summary>Gives an item of the named prefab: a pooled one if any, else a new instance in the content.</summary>
         public LoopListViewItem2 NewListViewItem(string itemPrefabName)
         {
-            var data = mItemPrefabDataList.Find(d => d.mItemPrefab != null && d.mItemPrefab.name == itemPrefabName);
+            var data = mPrefabs.Find(d => d.mItemPrefab.name == itemPrefabName);
             if (data == null)
                 return null;
             mCurItemIdCount++;
@@ -138,7 +169,7 @@ namespace SuperScrollView
             return item;
         }
 
-        LoopListViewItem2 CreateItem(ItemPrefabConfData data)
+        LoopListViewItem2 CreateItem(PrefabConf data)
         {
             var go = Instantiate(data.mItemPrefab, mContainerTrans, false);
             go.name = data.mItemPrefab.name;
@@ -228,13 +259,10 @@ namespace SuperScrollView
         {
             get
             {
-                foreach (var data in mItemPrefabDataList)
+                foreach (var data in mPrefabs)
                 {
-                    if (data.mItemPrefab != null)
-                    {
-                        var rt = data.mItemPrefab.transform as RectTransform;
-                        return (IsVertList ? rt.rect.height : rt.rect.width) + data.mPadding;
-                    }
+                    var rt = data.mItemPrefab.transform as RectTransform;
+                    return (IsVertList ? rt.rect.height : rt.rect.width) + data.mPadding;
                 }
                 return mInitParam.mItemDefaultWithPaddingSize;
             }
