@@ -11,6 +11,8 @@ namespace Lean.Gui
         public bool Horizontal = true;
         public bool Vertical = true;
 
+        Vector2 _LastPosition;
+
         public bool Dragging { get; private set; }
 
         RectTransform Target => transform as RectTransform;
@@ -18,17 +20,20 @@ namespace Lean.Gui
         public void OnBeginDrag(PointerEventData eventData)
         {
             Dragging = enabled;
+            _LastPosition = eventData.position;
         }
 
         public void OnDrag(PointerEventData eventData)
         {
             if (!Dragging)
                 return;
+            Vector2 delta = eventData.position - _LastPosition;
+            _LastPosition = eventData.position;
             var p = Target.anchoredPosition;
             if (Horizontal)
-                p.x += eventData.delta.x;
+                p.x += delta.x;
             if (Vertical)
-                p.y += eventData.delta.y;
+                p.y += delta.y;
             Target.anchoredPosition = p;
         }
 

@@ -27,6 +27,7 @@ namespace Com.TheFallenGames.OSA.Core
         bool _TwinPassScheduled;
         bool _InComputeVisibility;
         Vector2 _LastViewportSize;
+        Vector2 _LastDragPosition;
         SmoothScroll _SmoothScroll;
 
         class SmoothScroll
@@ -45,6 +46,7 @@ namespace Com.TheFallenGames.OSA.Core
         public event Action Initialized;
 
         public TParams Parameters => _Params;
+        public TParams Params => _Params;
         public BaseParams BaseParameters => _Params;
         public MonoBehaviour AsMonoBehaviour => this;
         public RectTransform Content => _Params.Content;
@@ -544,6 +546,7 @@ namespace Com.TheFallenGames.OSA.Core
             double contentSize = GetContentSize();
             var content = _Params.Content;
             content.SetInsetAndSizeFromParentEdgeWithCurrentAnchors(info.startEdge, -_Offset, contentSize);
+            content.SetInsetAndSizeFromParentEdgeWithCurrentAnchors(info.transvStartEdge, 0d, info.itemsConstantTransversalSize);
             foreach (var vh in _VisibleItems)
             {
                 vh.root.anchorMin = vh.root.anchorMax = info.constantAnchorPosForAllItems;
@@ -595,6 +598,13 @@ namespace Com.TheFallenGames.OSA.Core
         }
 
         public bool IsSmoothScrolling => _SmoothScroll != null;
+
+        /// <summary>Whether the Snapper8 on this object is snapping an item into place.</summary>
+        public bool IsSnappingAnimationRunning()
+        {
+            var snapper = GetComponent<Snapper8>();
+            return snapper != null && snapper.SnappingInProgress;
+        }
 
         /// <summary>Moves the content by delta along the scroll axis; a positive delta moves it towards the start.</summary>
         public virtual void ScrollByAbstractDelta(float abstractDelta)
@@ -654,6 +664,7 @@ namespace Com.TheFallenGames.OSA.Core
         public virtual void OnBeginDrag(PointerEventData eventData)
         {
             IsDragging = true;
+            _LastDragPosition = eventData.position;
             StopMovement();
         }
 
@@ -661,7 +672,9 @@ namespace Com.TheFallenGames.OSA.Core
         {
             if (!IsDragging)
                 return;
-            ScrollByAbstractDelta(_Params.IsHorizontal ? eventData.delta.x : -eventData.delta.y);
+            Vector2 delta = eventData.position - _LastDragPosition;
+            _LastDragPosition = eventData.position;
+            ScrollByAbstractDelta(_Params.IsHorizontal ? delta.x : -delta.y);
         }
 
         public virtual void OnEndDrag(PointerEventData eventData)

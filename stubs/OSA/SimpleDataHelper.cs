@@ -1,10 +1,11 @@
 // Stand-in for OSA, Optimized ScrollView Adapter (Com.TheFallenGames.OSA.DataHelpers.SimpleDataHelper): a model list that tells its adapter about each change.
+using System.Collections;
 using System.Collections.Generic;
 using Com.TheFallenGames.OSA.Core;
 
 namespace Com.TheFallenGames.OSA.DataHelpers
 {
-    public class SimpleDataHelper<T>
+    public class SimpleDataHelper<T> : IEnumerable<T>
     {
         readonly IOSA _Adapter;
         readonly bool _KeepVelocityOnCountChange;
@@ -66,6 +67,10 @@ namespace Com.TheFallenGames.OSA.DataHelpers
                 _DataList.AddRange(models);
             _Adapter.ResetItems(_DataList.Count, freezeEndEdge, _KeepVelocityOnCountChange);
         }
+
+        public IEnumerator<T> GetEnumerator() => _DataList.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => _DataList.GetEnumerator();
 
         /// <summary>Tells the adapter that List was changed directly.</summary>
         public void NotifyListChangedExternally(bool freezeEndEdge = false)

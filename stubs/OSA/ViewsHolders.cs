@@ -59,7 +59,7 @@ namespace Com.TheFallenGames.OSA.Core
         }
     }
 
-    public abstract class BaseItemViewsHolder : AbstractViewsHolder
+    public class BaseItemViewsHolder : AbstractViewsHolder
     {
         /// <summary>Set by MarkForRebuild: the adapter measures the item again on its twin pass.</summary>
         public bool IsMarkedForRebuild { get; private set; }

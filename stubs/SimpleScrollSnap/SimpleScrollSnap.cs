@@ -40,6 +40,8 @@ namespace DanielLochner.Assets.SimpleScrollSnap
         public int CurrentPanel { get; private set; }
         public int TargetPanel { get; private set; }
 
+        public int GetCurrentPanelIndex() => CurrentPanel;
+
         ScrollRect ScrollRect => _ScrollRect != null ? _ScrollRect : (_ScrollRect = GetComponent<ScrollRect>());
 
         public RectTransform Content => ScrollRect.content;

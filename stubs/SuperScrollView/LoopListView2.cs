@@ -67,6 +67,7 @@ namespace SuperScrollView
         int mCurSnapNearestItemIndex = -1;
         float? mSnapTarget;
         int mLastReportedIndex = -1;
+        Vector2 mLastDragPosition;
 
         public Action<LoopListView2, LoopListViewItem2> mOnSnapItemFinished;
         public Action<LoopListView2, LoopListViewItem2> mOnSnapNearestChanged;
@@ -404,6 +405,7 @@ namespace SuperScrollView
         public void OnBeginDrag(PointerEventData eventData)
         {
             IsDraging = true;
+            mLastDragPosition = eventData.position;
             mSnapTarget = null;
         }
 
@@ -411,13 +413,15 @@ namespace SuperScrollView
         {
             if (!IsDraging || !mListViewInited)
                 return;
+            Vector2 delta = eventData.position - mLastDragPosition;
+            mLastDragPosition = eventData.position;
             float d;
             switch (mArrangeType)
             {
-                case ListItemArrangeType.BottomToTop: d = -eventData.delta.y; break;
-                case ListItemArrangeType.LeftToRight: d = -eventData.delta.x; break;
-                case ListItemArrangeType.RightToLeft: d = eventData.delta.x; break;
-                default: d = eventData.delta.y; break;
+                case ListItemArrangeType.BottomToTop: d = -delta.y; break;
+                case ListItemArrangeType.LeftToRight: d = -delta.x; break;
+                case ListItemArrangeType.RightToLeft: d = delta.x; break;
+                default: d = delta.y; break;
             }
             mOffset += d;
             UpdateListView();
