@@ -96,7 +96,11 @@ namespace Com.TheFallenGames.OSA.Core
                 return;
 
             if (ViewportSizeVector != _LastViewportSize)
-                RebuildLayoutDueToScrollViewSizeChange();
+            {
+                if (GetItemsCount() > 0)
+                    RebuildLayoutDueToScrollViewSizeChange();
+                _LastViewportSize = ViewportSizeVector;
+            }
 
             if (_SmoothScroll != null)
                 AdvanceSmoothScroll();
@@ -451,10 +455,7 @@ namespace Com.TheFallenGames.OSA.Core
         protected virtual void RebuildLayoutDueToScrollViewSizeChange()
         {
             _LastViewportSize = ViewportSizeVector;
-            double offset = _Offset;
             Refresh(false, true);
-            _Offset = Math.Min(offset, MaxOffset);
-            ComputeVisibility();
         }
 
         /// <summary>
