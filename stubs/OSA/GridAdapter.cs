@@ -189,8 +189,6 @@ namespace Com.TheFallenGames.OSA.CustomAdapters.GridView
     {
         int _CellsCount;
 
-        public int CellsCount => _CellsCount;
-
         public override bool InsertAtIndexSupported => false;
         public override bool RemoveFromIndexSupported => false;
 

@@ -278,8 +278,6 @@ namespace Com.TheFallenGames.OSA.Core
 
         public BaseItemViewsHolder GetBaseItemViewsHolder(int vhIndex) => GetItemViewsHolder(vhIndex);
 
-        public BaseItemViewsHolder GetBaseItemViewsHolderIfVisible(int withItemIndex) => GetItemViewsHolderIfVisible(withItemIndex);
-
         public virtual void ForceUpdateViewsHolderIfVisible(int withItemIndex)
         {
             var vh = GetItemViewsHolderIfVisible(withItemIndex);
@@ -364,7 +362,6 @@ namespace Com.TheFallenGames.OSA.Core
             return new LayoutInfo
             {
                 startEdge = hor ? RectTransform.Edge.Left : RectTransform.Edge.Top,
-                endEdge = hor ? RectTransform.Edge.Right : RectTransform.Edge.Bottom,
                 transvStartEdge = hor ? RectTransform.Edge.Top : RectTransform.Edge.Left,
                 transversalPaddingContentStart = 0d,
                 itemsConstantTransversalSize = hor ? _Params.Viewport.rect.height : _Params.Viewport.rect.width,
@@ -597,8 +594,6 @@ namespace Com.TheFallenGames.OSA.Core
                 AdvanceSmoothScroll();
             return true;
         }
-
-        public bool IsSmoothScrolling => _SmoothScroll != null;
 
         /// <summary>Whether the Snapper8 on this object is snapping an item into place.</summary>
         public bool IsSnappingAnimationRunning()

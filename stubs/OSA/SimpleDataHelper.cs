@@ -35,13 +35,7 @@ namespace Com.TheFallenGames.OSA.DataHelpers
                 _Adapter.ResetItems(_DataList.Count, freezeEndEdge, _KeepVelocityOnCountChange);
         }
 
-        public void InsertItemsAtStart(IList<T> models, bool freezeEndEdge = false) => InsertItems(0, models, freezeEndEdge);
-
         public void InsertItemsAtEnd(IList<T> models, bool freezeEndEdge = false) => InsertItems(_DataList.Count, models, freezeEndEdge);
-
-        public void InsertOne(int index, T model, bool freezeEndEdge = false) => InsertItems(index, new[] { model }, freezeEndEdge);
-
-        public void InsertOneAtStart(T model, bool freezeEndEdge = false) => InsertItems(0, new[] { model }, freezeEndEdge);
 
         public void InsertOneAtEnd(T model, bool freezeEndEdge = false) => InsertItems(_DataList.Count, new[] { model }, freezeEndEdge);
 
@@ -54,28 +48,12 @@ namespace Com.TheFallenGames.OSA.DataHelpers
                 _Adapter.ResetItems(_DataList.Count, freezeEndEdge, _KeepVelocityOnCountChange);
         }
 
-        public void RemoveItemsFromStart(int count, bool freezeEndEdge = false) => RemoveItems(0, count, freezeEndEdge);
-
         public void RemoveItemsFromEnd(int count, bool freezeEndEdge = false) => RemoveItems(_DataList.Count - count, count, freezeEndEdge);
 
         public void RemoveOne(int index, bool freezeEndEdge = false) => RemoveItems(index, 1, freezeEndEdge);
 
-        public void ResetItems(IList<T> models, bool freezeEndEdge = false)
-        {
-            _DataList.Clear();
-            if (models != null)
-                _DataList.AddRange(models);
-            _Adapter.ResetItems(_DataList.Count, freezeEndEdge, _KeepVelocityOnCountChange);
-        }
-
         public IEnumerator<T> GetEnumerator() => _DataList.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => _DataList.GetEnumerator();
-
-        /// <summary>Tells the adapter that List was changed directly.</summary>
-        public void NotifyListChangedExternally(bool freezeEndEdge = false)
-        {
-            _Adapter.ResetItems(_DataList.Count, freezeEndEdge, _KeepVelocityOnCountChange);
-        }
     }
 }

@@ -9,7 +9,6 @@ namespace Com.TheFallenGames.OSA.Core
         public float snapDuration = .3f;
         [SerializeField] MonoBehaviour _Adapter;
 
-        public event Action SnappingStarted;
         public event Action SnappingEndedOrCancelled;
 
         public bool SnappingInProgress { get; private set; }
@@ -64,7 +63,6 @@ namespace Com.TheFallenGames.OSA.Core
                 return;
 
             SnappingInProgress = true;
-            SnappingStarted?.Invoke();
             bool started = adapter.SmoothScrollTo(vh.ItemIndex, snapDuration, .5f, .5f, null, EndSnapping, true);
             if (!started)
                 EndSnapping();

@@ -83,7 +83,6 @@ namespace Com.TheFallenGames.OSA.Core
     public class LayoutInfo
     {
         public RectTransform.Edge startEdge;
-        public RectTransform.Edge endEdge;
         public RectTransform.Edge transvStartEdge;
         public double transversalPaddingContentStart;
         public double itemsConstantTransversalSize;
@@ -95,23 +94,18 @@ namespace Com.TheFallenGames.OSA.Core
         bool IsInitialized { get; }
         BaseParams BaseParameters { get; }
         int VisibleItemsCount { get; }
-        bool IsDragging { get; }
         bool InsertAtIndexSupported { get; }
         bool RemoveFromIndexSupported { get; }
         event Action<double> ScrollPositionChanged;
         MonoBehaviour AsMonoBehaviour { get; }
         Type GetViewsHolderType();
-        int GetItemsCount();
         BaseItemViewsHolder GetBaseItemViewsHolder(int vhIndex);
-        BaseItemViewsHolder GetBaseItemViewsHolderIfVisible(int withItemIndex);
         LayoutInfo GetLayoutInfoReadonly();
         double GetContentSizeToViewportRatio();
         float GetItemRealInsetFromParentStart(RectTransform withRoot);
         void ResetItems(int itemsCount, bool contentPanelEndEdgeStationary = false, bool keepVelocity = false);
         void InsertItems(int index, int itemsCount, bool contentPanelEndEdgeStationary = false, bool keepVelocity = false);
         void RemoveItems(int index, int itemsCount, bool contentPanelEndEdgeStationary = false, bool keepVelocity = false);
-        void ScrollTo(int itemIndex, float normalizedOffsetFromViewportStart = 0f, float normalizedPositionOfItemPivotToUse = 0f);
         bool SmoothScrollTo(int itemIndex, float duration, float normalizedOffsetFromViewportStart = 0f, float normalizedPositionOfItemPivotToUse = 0f, Func<float, bool> onProgress = null, Action onDone = null, bool overrideCurrentScrollingAnimation = false);
-        void StopMovement();
     }
 }

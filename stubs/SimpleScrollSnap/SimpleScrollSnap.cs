@@ -138,8 +138,6 @@ namespace DanielLochner.Assets.SimpleScrollSnap
             KeepPanelAfterCountChange(index, true);
         }
 
-        public void AddToFront(GameObject panel) => Add(panel, 0);
-
         public void AddToBack(GameObject panel) => Add(panel, NumberOfPanels);
 
         /// <summary>Removes and destroys the panel at the index at once, so the later panels move down.</summary>
@@ -152,8 +150,6 @@ namespace DanielLochner.Assets.SimpleScrollSnap
             DestroyImmediate(panel);
             KeepPanelAfterCountChange(index, false);
         }
-
-        public void RemoveFromFront() => Remove(0);
 
         public void RemoveFromBack() => Remove(NumberOfPanels - 1);
 

@@ -75,11 +75,9 @@ namespace SuperScrollView
         public Action<int> mOnScrollChangedAction;
 
         public bool IsDraging { get; private set; }
-        public int ItemTotalCount => mItemTotalCount;
         public int ShownItemCount => mItemList.Count;
         public RectTransform ContainerTrans => mContainerTrans;
-        public bool IsVertList => mArrangeType == ListItemArrangeType.TopToBottom || mArrangeType == ListItemArrangeType.BottomToTop;
-        public int CurSnapNearestItemIndex => mCurSnapNearestItemIndex;
+        bool IsVertList => mArrangeType == ListItemArrangeType.TopToBottom || mArrangeType == ListItemArrangeType.BottomToTop;
 
         RectTransform.Edge StartEdge
         {
@@ -214,12 +212,6 @@ namespace SuperScrollView
                 Recycle(item);
             mItemList.Clear();
             UpdateListView();
-        }
-
-        public void RefreshItemByItemIndex(int itemIndex)
-        {
-            if (GetShownItemByItemIndex(itemIndex) != null)
-                RefreshAllShownItem();
         }
 
         /// <summary>Recycles every shown item and, with resetPos, goes back to the start.</summary>
