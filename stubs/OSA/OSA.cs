@@ -467,47 +467,14 @@ namespace Com.TheFallenGames.OSA.Core
             try
             {
                 double before = _Offset;
-                _Offset = Math.Max(0d, Math.Min(_Offset, MaxOffset));
-
-                int first = -1, last = -1;
-                double vpStart = _Offset, vpEnd = _Offset + ViewportSize, pos = 0d;
-                for (int i = 0; i < _ItemsDesc.itemsCount; i++)
+                // A twin pass changes sizes, so the items in view are found again afterwards (a few passes at most).
+                for (int pass = 0; pass < 3; pass++)
                 {
-                    double end = pos + _ItemsDesc[i];
-                    if (pos >= vpEnd)
+                    UpdateVisibleRange();
+                    if (!_TwinPassScheduled)
                         break;
-                    if (end > vpStart || (_ItemsDesc[i] == 0d && pos >= vpStart))
-                    {
-                        if (first < 0)
-                            first = i;
-                        last = i;
-                    }
-                    pos = end + _Params.ContentSpacing;
-                }
-
-                for (int i = _VisibleItems.Count - 1; i >= 0; i--)
-                {
-                    int idx = _VisibleItems[i].ItemIndex;
-                    if (first < 0 || idx < first || idx > last)
-                        SendToRecycleBin(i);
-                }
-
-                for (int idx = first; first >= 0 && idx <= last; idx++)
-                {
-                    if (GetItemViewsHolderIfVisible(idx) != null)
-                        continue;
-                    var vh = TakeRecyclable(idx);
-                    if (vh == null)
-                        vh = CreateViewsHolder(idx);
-                    vh.ItemIndex = idx;
-                    vh.root.gameObject.SetActive(true);
-                    _VisibleItems.Add(vh);
-                    _VisibleItems.Sort((a, b) => a.ItemIndex.CompareTo(b.ItemIndex));
-                    UpdateViewsHolder(vh);
-                }
-
-                if (_TwinPassScheduled)
                     TwinPass();
+                }
 
                 LayOut();
                 _LastViewportSize = ViewportSizeVector;
@@ -517,6 +484,48 @@ namespace Com.TheFallenGames.OSA.Core
             finally
             {
                 _InComputeVisibility = false;
+            }
+        }
+
+        void UpdateVisibleRange()
+        {
+            _Offset = Math.Max(0d, Math.Min(_Offset, MaxOffset));
+
+            int first = -1, last = -1;
+            double vpStart = _Offset, vpEnd = _Offset + ViewportSize, pos = 0d;
+            for (int i = 0; i < _ItemsDesc.itemsCount; i++)
+            {
+                double end = pos + _ItemsDesc[i];
+                if (pos >= vpEnd)
+                    break;
+                if (end > vpStart || (_ItemsDesc[i] == 0d && pos >= vpStart))
+                {
+                    if (first < 0)
+                        first = i;
+                    last = i;
+                }
+                pos = end + _Params.ContentSpacing;
+            }
+
+            for (int i = _VisibleItems.Count - 1; i >= 0; i--)
+            {
+                int idx = _VisibleItems[i].ItemIndex;
+                if (first < 0 || idx < first || idx > last)
+                    SendToRecycleBin(i);
+            }
+
+            for (int idx = first; first >= 0 && idx <= last; idx++)
+            {
+                if (GetItemViewsHolderIfVisible(idx) != null)
+                    continue;
+                var vh = TakeRecyclable(idx);
+                if (vh == null)
+                    vh = CreateViewsHolder(idx);
+                vh.ItemIndex = idx;
+                vh.root.gameObject.SetActive(true);
+                _VisibleItems.Add(vh);
+                _VisibleItems.Sort((a, b) => a.ItemIndex.CompareTo(b.ItemIndex));
+                UpdateViewsHolder(vh);
             }
         }
 
