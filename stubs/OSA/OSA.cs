@@ -79,6 +79,7 @@ namespace Com.TheFallenGames.OSA.Core
 
         protected virtual void OnDisable()
         {
+            IsDragging = false;
             StopMovement();
         }
 
