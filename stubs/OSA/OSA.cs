@@ -87,10 +87,6 @@ namespace Com.TheFallenGames.OSA.Core
         {
         }
 
-        protected virtual void Reset()
-        {
-        }
-
         protected virtual void Update()
         {
             if (!IsInitialized)
