@@ -18,13 +18,9 @@ namespace SuperScrollView
 
     public class LoopListViewInitParam
     {
-        public float mDistanceForRecycle0 = 300f;
-        public float mDistanceForNew0 = 200f;
-        public float mDistanceForRecycle1 = 300f;
-        public float mDistanceForNew1 = 200f;
         /// <summary>Time, in seconds, in which a snap covers most of its distance.</summary>
         public float mSmoothDumpRate = 0.3f;
-        public float mSnapFinishThreshold = 0.01f;
+        /// <summary>Speed under which a released list snaps; nothing scrolls by inertia here, so a release always snaps.</summary>
         public float mSnapVecThreshold = 145f;
         public float mItemDefaultWithPaddingSize = 20f;
     }
