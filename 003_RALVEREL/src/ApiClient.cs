@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using UnityEngine;

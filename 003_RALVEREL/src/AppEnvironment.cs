@@ -354,7 +354,7 @@ public static class AppEnvironment
 			return;
 		}
 		object createTableData = winProcessArgument.CreateTableData;
-		GameCore.SlotCasinoTableCreateData winRemoteProcessCreateTableData = createTableData as GameCore.SlotCasinoTableCreateData;
+		RALVEREL.SlotCasinoTableCreateData winRemoteProcessCreateTableData = createTableData as RALVEREL.SlotCasinoTableCreateData;
 		if (winRemoteProcessCreateTableData == null)
 		{
 			AppEnvironment.DetailedProcessType = PlatformType.WinHoldem;

@@ -9,18 +9,18 @@ using Loxodon.Framework.Observables;
 /// </summary>
 public class AvatarSelectPopupViewModel : PanelHostBase<AvatarPageState>
 {
-	public GameCore.ObsProperty<GameCore.CyveRel.Avatar.AvatarUpdateData> SelectAvatar;
-	public readonly GameCore.ObsProperty<int> ButtonIndex = new GameCore.ObsProperty<int>(0);
+	public RALVEREL.ObsProperty<RALVEREL.CyveRel.Avatar.AvatarUpdateData> SelectAvatar;
+	public readonly RALVEREL.ObsProperty<int> ButtonIndex = new RALVEREL.ObsProperty<int>(0);
 
 	public readonly AvatarSelectPage DefaultVM;
 	public readonly CustomAvatarViewModel CustomVM;
 	public readonly NftAvatarViewModel NftVM;
 	public readonly AvatarViewModel Avatar;
 
-    public AvatarSelectPopupViewModel(Loxodon.Framework.Services.IServiceContainer container, GameCore.CyveRel.Avatar.AvatarUpdateData selectAvatar) 
+    public AvatarSelectPopupViewModel(Loxodon.Framework.Services.IServiceContainer container, RALVEREL.CyveRel.Avatar.AvatarUpdateData selectAvatar) 
         : base(container, -1L)
     {
-        this.SelectAvatar = new GameCore.ObsProperty<GameCore.CyveRel.Avatar.AvatarUpdateData>();
+        this.SelectAvatar = new RALVEREL.ObsProperty<RALVEREL.CyveRel.Avatar.AvatarUpdateData>();
         this.DefaultVM = new AvatarSelectPage(container, Singleton2<UserAccount>.Instance.GetUserNo(), string.Empty, Singleton2<UserAccount>.Instance.GetOtpLoginSessionKey());
         this.CustomVM = new CustomAvatarViewModel(container, -1L);
         this.NftVM = new NftAvatarViewModel(container, -1L);

@@ -29,8 +29,8 @@ public class BBJInformationViewModel : ClubViewModelBase, IPanelCommands
 		Triggers = new ClubTriggerHandler(clubNo, services);
 		Payouts = new PayoutListController(clubNo, services);
 		// The starting panel is identified by full type name,
-		// "GameCore.BBJInformationWinnersPanel".
-		PanelViewModel = new PanelNavigationViewModel() { InitPanelName = typeof(GameCore.BBJInformationWinnersPanel).ToString()};
+		// "RALVEREL.BBJInformationWinnersPanel".
+		PanelViewModel = new PanelNavigationViewModel() { InitPanelName = typeof(RALVEREL.BBJInformationWinnersPanel).ToString()};
 		Winners = new ClubJackpotPrizeViewModel(clubNo, services);
 		// The constructor starts the club data load without waiting for it to finish.
 		Club.BBJ.GetClubData().Forget();

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
 
@@ -21,7 +21,7 @@ public class BRAVONORPlusPanelData : PanelViewModel, IPanelCommands
 		// Install mode applies when the companion app is reported absent.
 		IsInstall.Value = !detail.isWSOPplusExists;
 		// The label is chosen once here and does not follow later changes to IsInstall.
-		ButtonText.Value = Singleton2<LocalizationManager>.Instance.Translate(GameCore.ObsProperty<bool>.ImplicitToValue(IsInstall) ? "btn_install_wp" : "btn_go_to_wp");
+		ButtonText.Value = Singleton2<LocalizationManager>.Instance.Translate(RALVEREL.ObsProperty<bool>.ImplicitToValue(IsInstall) ? "btn_install_wp" : "btn_go_to_wp");
 		_linkBravonorCommand = new SimpleCommand(OnLinkBravonor);
 	}
 

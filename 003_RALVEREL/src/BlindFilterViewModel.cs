@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Wraps a MaxBlindSelector and reports the chosen maximum blinds on confirm.

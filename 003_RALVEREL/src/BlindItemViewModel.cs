@@ -3,14 +3,14 @@
 /// from an earlier level survives.
 /// </summary>
 public class BlindItemViewModel : ViewModelBase3<ClubLevelInfo> {
-	public readonly GameCore.ObsProperty<bool> IsMultiDayEndLv = new GameCore.ObsProperty<bool> (false);
-	public readonly GameCore.ObsProperty<bool> IsCurrentLv = new GameCore.ObsProperty<bool> (false);
-	public readonly GameCore.ObsProperty<string> Lv = new GameCore.ObsProperty<string> ();
-	public readonly GameCore.ObsProperty<string> Blind = new GameCore.ObsProperty<string> ();
-	public readonly GameCore.ObsProperty<string> Ante = new GameCore.ObsProperty<string> ();
-	public readonly GameCore.ObsProperty<string> Minute = new GameCore.ObsProperty<string> ();
-	public readonly GameCore.ObsProperty<string> EndDay = new GameCore.ObsProperty<string> ();
-	public readonly GameCore.ObsProperty<UiThemeElement> TextColor = new GameCore.ObsProperty<UiThemeElement> ();
+	public readonly RALVEREL.ObsProperty<bool> IsMultiDayEndLv = new RALVEREL.ObsProperty<bool> (false);
+	public readonly RALVEREL.ObsProperty<bool> IsCurrentLv = new RALVEREL.ObsProperty<bool> (false);
+	public readonly RALVEREL.ObsProperty<string> Lv = new RALVEREL.ObsProperty<string> ();
+	public readonly RALVEREL.ObsProperty<string> Blind = new RALVEREL.ObsProperty<string> ();
+	public readonly RALVEREL.ObsProperty<string> Ante = new RALVEREL.ObsProperty<string> ();
+	public readonly RALVEREL.ObsProperty<string> Minute = new RALVEREL.ObsProperty<string> ();
+	public readonly RALVEREL.ObsProperty<string> EndDay = new RALVEREL.ObsProperty<string> ();
+	public readonly RALVEREL.ObsProperty<UiThemeElement> TextColor = new RALVEREL.ObsProperty<UiThemeElement> ();
 
 	public BlindItemViewModel(Loxodon.Framework.Services.IServiceContainer container, long id = -1L) : base (container, id) {
 

@@ -20,7 +20,7 @@ public class CasinoChipPurchaseData : PanelHostBase<CasinoChipPurchaseData.Panel
     /// Left unset by the refill constructor, whose amount is read from AmountRefilledFreeChips
     /// instead.
     /// </summary>
-    public readonly GameCore.ObsProperty<string> AmountPurchasedChips = new GameCore.ObsProperty<string>();
+    public readonly RALVEREL.ObsProperty<string> AmountPurchasedChips = new RALVEREL.ObsProperty<string>();
 
     public CasinoChipPurchaseData(IServiceContainer container, long chargedChips) : base(container, -1L)
     {

@@ -85,12 +85,12 @@ public class CasinoChipViewModel : FreeChipItemBase
 
         // If the casino shop popup is already open, it is told which chip to select. Unlike the
         // display properties, this path needs a non-null chip.
-        GameCore.BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.SlotCasinoShop, -1);
+        RALVEREL.BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.SlotCasinoShop, -1);
         if (popup != null)
         {
-            if (popup is GameCore.SlotCasino.SlotCasinoShopPopup)
+            if (popup is RALVEREL.SlotCasino.SlotCasinoShopPopup)
             {
-                (popup as GameCore.SlotCasino.SlotCasinoShopPopup).SetProductId(casinoChip.id);
+                (popup as RALVEREL.SlotCasino.SlotCasinoShopPopup).SetProductId(casinoChip.id);
             }
         }
         // Sent on every purchase click by a member, whether or not the popup was found.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Services;
 

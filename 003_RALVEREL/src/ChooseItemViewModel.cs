@@ -1,5 +1,5 @@
-using GameCore;
-using GameCore.GGPass.Avatar;
+using RALVEREL;
+using RALVEREL.GGPass.Avatar;
 using Loxodon.Framework.Services;
 
 public class ChooseItemViewModel : ViewModelBase3<PlayerNickInfo> {

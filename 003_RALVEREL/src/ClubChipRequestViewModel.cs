@@ -20,7 +20,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
     private int _lastRequestIdx;
     public readonly InteractionRequest<bool> ChangedAutoRejectRequest;
     public readonly ActionMarker RequestMarker = new ActionMarker();
-    public readonly GameCore.ObsProperty<bool> AutoRejected = new GameCore.ObsProperty<bool>();
+    public readonly RALVEREL.ObsProperty<bool> AutoRejected = new RALVEREL.ObsProperty<bool>();
 
     public ClubChipRequestViewModel(ClubViewModel clubInfo, ClubChipViewModel2 clubChipVM, IServiceContainer container) :
         base(clubInfo.ClubNo, container)

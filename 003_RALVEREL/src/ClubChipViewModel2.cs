@@ -20,7 +20,7 @@ public class ClubChipViewModel2 : Loxodon.Framework.ViewModels.ViewModelBase
     /// <summary>
     /// True for every role that ClubPermissions does not classify as a player.
     /// </summary>
-    public bool IsClubChip => !ClubPermissions.IsPlayer(GameCore.ObsProperty<string>.ImplicitToValue(Club.Role));
+    public bool IsClubChip => !ClubPermissions.IsPlayer(RALVEREL.ObsProperty<string>.ImplicitToValue(Club.Role));
 
     public ClubChipViewModel2(ClubViewModel club, bool useUnionLabel)
     {
@@ -31,18 +31,18 @@ public class ClubChipViewModel2 : Loxodon.Framework.ViewModels.ViewModelBase
         // A player's label comes from their role; the union label replaces it regardless of role.
         ChipHead = useUnionLabel
             ? Singleton2<LocalizationManager>.Instance.Translate("label_union_credits")
-            : FormatterRegistry.ChipHead.Convert(GameCore.ObsProperty<string>.ImplicitToValue(Club.Role));
+            : FormatterRegistry.ChipHead.Convert(RALVEREL.ObsProperty<string>.ImplicitToValue(Club.Role));
 
         // Players get ClubChip, and every other role gets Balance.
         Chip = IsClubChip ? club.ClubChip.Balance : club.ClubChip.ClubChip;
 
         // Must follow the assignment above, since it writes to the object Chip now refers to.
-        Chip.IsUnlimited = GameCore.ObsProperty<bool>.ImplicitToValue(Club.IsUnlimitedClubChip);
+        Chip.IsUnlimited = RALVEREL.ObsProperty<bool>.ImplicitToValue(Club.IsUnlimitedClubChip);
     }
 
     private void OnClubChipRequest()
     {
         // The second argument is true when the current role is a player.
-        Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(Club.ClubNo, ClubPermissions.IsPlayer(GameCore.ObsProperty<string>.ImplicitToValue(Club.Role)));
+        Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(Club.ClubNo, ClubPermissions.IsPlayer(RALVEREL.ObsProperty<string>.ImplicitToValue(Club.Role)));
     }
 }

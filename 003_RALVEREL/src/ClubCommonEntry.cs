@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 

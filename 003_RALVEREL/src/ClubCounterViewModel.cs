@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using tortenia;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Contexts;

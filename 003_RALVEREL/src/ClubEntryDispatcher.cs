@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Builds the list of clubs that need entries (the club the user entered plus the club of every

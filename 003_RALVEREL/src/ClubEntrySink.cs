@@ -53,7 +53,7 @@ public class ClubEntrySink : NodeProcessor
             var club = _service.GetClubValue(item);
             if (club.Jackpot.UseJackpot)
             {
-                _cache.RegisterClub(GameCore.ObsProperty<int>.ImplicitToValue(club.UnionNo), club.ClubNo);
+                _cache.RegisterClub(RALVEREL.ObsProperty<int>.ImplicitToValue(club.UnionNo), club.ClubNo);
             }
         }
         // Skips the request when the jackpot club set is unchanged; the comparison is against the

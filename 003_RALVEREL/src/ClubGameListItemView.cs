@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class ClubGameListItemView : GameListHolderBase, IItemSelectable
 {
 
-	public GameCore.Lobby_Club_Game_List_Scroll _parent;
+	public RALVEREL.Lobby_Club_Game_List_Scroll _parent;
 
 	void IItemSelectable.OnItemSelected(TypeCacheBase model, IFilterView filter)
 	{
@@ -20,7 +20,7 @@ public class ClubGameListItemView : GameListHolderBase, IItemSelectable
 	{
 		base.UpdateViews2(model);
 		var o = model as ClubGameDataHolder;
-		((Component)root).GetComponent<GameCore.Lobby_Club_Game_List_Item>().SetDisp(_parent, ItemIndex, _parent.GetClubNo(), o._data, _parent._multiview_scroll_yn, o.ExpandYn);
+		((Component)root).GetComponent<RALVEREL.Lobby_Club_Game_List_Item>().SetDisp(_parent, ItemIndex, _parent.GetClubNo(), o._data, _parent._multiview_scroll_yn, o.ExpandYn);
 		// An entry that is marked expanded and fully expanded is asked to collapse through the
 		// parent list.
 		if (o.ExpandYn && o.ExpandedAmount == 1f)

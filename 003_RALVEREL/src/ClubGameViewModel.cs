@@ -2,7 +2,7 @@ using Loxodon.Framework.Services;
 using msVMData = ClubCounterItem;
 public class ClubGameViewModel : ViewModelBase3<ClubCounterItem>
 {
-    public GameCore.ObsProperty<ClubPackets._s_club_game_data> Game = new GameCore.ObsProperty<ClubPackets._s_club_game_data>();
+    public RALVEREL.ObsProperty<ClubPackets._s_club_game_data> Game = new RALVEREL.ObsProperty<ClubPackets._s_club_game_data>();
     public ClubGameViewModel(IServiceContainer container, long uid = -1L):base(container, uid)
     {
 

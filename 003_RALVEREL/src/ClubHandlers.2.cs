@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Loxodon.Framework.Services;
 using Cysharp.Threading.Tasks;
-using static GameCore.Lobby_Create_Game_Templete_Panel;
+using static RALVEREL.Lobby_Create_Game_Templete_Panel;
 
 public static partial class ClubHandlers
 {
@@ -49,10 +49,10 @@ public static partial class ClubHandlers
             {
                 // On success both creation popups are closed; each may already be gone, hence the
                 // separate null checks.
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ClosePopup(false);
 
-                GameCore.Lobby_Create_Game_New_Table_Popup popup1 = (GameCore.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
+                RALVEREL.Lobby_Create_Game_New_Table_Popup popup1 = (RALVEREL.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
                 if (null != popup1) popup1.ClosePopup(false);
             }
             else
@@ -68,7 +68,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+            RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
             // With the create popup gone there is no queue to continue, so the lock popup is
             // closed and only unexpected errors are reported.
             if(null == popup)
@@ -183,7 +183,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            GameCore.Lobby_PrivateGame_Password_Popup popup = (GameCore.Lobby_PrivateGame_Password_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.PrivateGame_Password, -1L);
+            RALVEREL.Lobby_PrivateGame_Password_Popup popup = (RALVEREL.Lobby_PrivateGame_Password_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.PrivateGame_Password, -1L);
             // The reply is ignored entirely if the password popup has been closed, including
             // registering the key.
             if (null != popup)
@@ -197,7 +197,7 @@ public static partial class ClubHandlers
                     Singleton2<GameViewRegistry>.Instance.ForwardClubLobbyResponse(packet);
                     // Only the multi-table and trace-player popups receive the response here;
                     // other open popups are not notified.
-                    Singleton2<PopupManager3>.Instance.InvokeOnPopups<ClubPackets3.P_Club_Check_Password_RES>(delegate (GameCore.BasePopupMonoBehaviour target, ClubPackets3.P_Club_Check_Password_RES response) { target.ResDataInfo(response); }, packet, new PopupType2[] { PopupType2.InGameMultiTable, PopupType2.ClubMemberDetailTracePlayer });
+                    Singleton2<PopupManager3>.Instance.InvokeOnPopups<ClubPackets3.P_Club_Check_Password_RES>(delegate (RALVEREL.BasePopupMonoBehaviour target, ClubPackets3.P_Club_Check_Password_RES response) { target.ResDataInfo(response); }, packet, new PopupType2[] { PopupType2.InGameMultiTable, PopupType2.ClubMemberDetailTracePlayer });
                     // The password popup is closed last, after every consumer has seen the
                     // response.
                     popup.OnClickClose();
@@ -242,7 +242,7 @@ public static partial class ClubHandlers
 
         protected override bool CanProcess()
         {
-            GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+            RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
             if (null != popup)
             {
                 // The list is drawn only into an open create popup; a late reply after closing is
@@ -275,7 +275,7 @@ public static partial class ClubHandlers
 
                 // The ring detail packet goes in the ring argument position, with the other two
                 // template arguments null.
-                Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(packet.club_no, packet.temp.is_union_game, GameCore.Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, gameType, packet, null, null, packet.SlotNo);
+                Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(packet.club_no, packet.temp.is_union_game, RALVEREL.Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, gameType, packet, null, null, packet.SlotNo);
             }
             else
             {
@@ -300,13 +300,13 @@ public static partial class ClubHandlers
 
             if (packet.err_cd == ErrorCode2.ok)
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 // After a save the template panel for the saved slot is shown and the editor popup
                 // is closed.
                 if (null != popup) popup.ShowTempletePanel(packet.SlotNo);
 
 
-                GameCore.Lobby_Create_Game_New_Table_Popup popup1 = (GameCore.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
+                RALVEREL.Lobby_Create_Game_New_Table_Popup popup1 = (RALVEREL.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
                 if (null != popup1) popup1.ClosePopup(false);
             }
             else
@@ -329,7 +329,7 @@ public static partial class ClubHandlers
         {
             if (packet.err_cd == ErrorCode2.ok)
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 // The popup updates its own template view; no list is touched here.
                 if (null != popup) popup.DeleteTempleteRES();
             }
@@ -355,10 +355,10 @@ public static partial class ClubHandlers
 
             if (packet.err_cd == ErrorCode2.ok)
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ClosePopup(false);
 
-                GameCore.Lobby_Create_Game_New_Table_Popup popup1 = (GameCore.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
+                RALVEREL.Lobby_Create_Game_New_Table_Popup popup1 = (RALVEREL.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
                 if (null != popup1) popup1.ClosePopup(false);
             }
             else
@@ -385,7 +385,7 @@ public static partial class ClubHandlers
 
             if (packet.err_cd == ErrorCode2.ok)
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ClosePopup(false);
             }
             else
@@ -411,7 +411,7 @@ public static partial class ClubHandlers
 
                 // SNG details open with the MTT open type; the packet goes in the third template
                 // argument position.
-                Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(packet.club_no, packet.temp.is_union_game, GameCore.Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_mtt_game, gameType, null, null, packet, packet.SlotNumber);
+                Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(packet.club_no, packet.temp.is_union_game, RALVEREL.Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_mtt_game, gameType, null, null, packet, packet.SlotNumber);
             }
             else
             {
@@ -430,10 +430,10 @@ public static partial class ClubHandlers
 
             if (packet.err_cd == ErrorCode2.ok)
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ShowTempletePanel(packet.SlotNumber);
 
-                GameCore.Lobby_Create_Game_New_Table_Popup popup1 = (GameCore.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
+                RALVEREL.Lobby_Create_Game_New_Table_Popup popup1 = (RALVEREL.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
                 if (null != popup1) popup1.ClosePopup(false);
             }
             else
@@ -458,7 +458,7 @@ public static partial class ClubHandlers
             }
             else
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup)
                 {
                     popup.ClosePopup(false);
@@ -467,7 +467,7 @@ public static partial class ClubHandlers
 
             // The new-table popup receives the reply on every outcome, so it can react to errors
             // as well as success.
-            Singleton2<PopupManager3>.Instance.ForEachPopup(delegate (GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }, PopupType2.ClubCreateGameNewTable);
+            Singleton2<PopupManager3>.Instance.ForEachPopup(delegate (RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }, PopupType2.ClubCreateGameNewTable);
 
             return true;
         }
@@ -488,7 +488,7 @@ public static partial class ClubHandlers
             }
             else
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup)
                 {
                     popup.ClosePopup(false);
@@ -521,7 +521,7 @@ public static partial class ClubHandlers
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SiNo)) gameType = (GameVariant2.SixPlusHo);
 
                 // The MTT detail packet goes in the second template argument position.
-                Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(packet.club_no, packet.temp.is_union_game, GameCore.Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_mtt_game, gameType, null, packet, null, packet.SiNo);
+                Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(packet.club_no, packet.temp.is_union_game, RALVEREL.Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_mtt_game, gameType, null, packet, null, packet.SiNo);
             }
             return true;
         }
@@ -540,11 +540,11 @@ public static partial class ClubHandlers
 
             if (packet.err_cd == ErrorCode2.ok)
             {
-                GameCore.Lobby_Create_Game_Popup popup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 // MTT saves identify the slot by si_no rather than SlotNo.
                 if (null != popup) popup.ShowTempletePanel(packet.si_no);
 
-                GameCore.Lobby_Create_Game_New_Table_Popup popup1 = (GameCore.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
+                RALVEREL.Lobby_Create_Game_New_Table_Popup popup1 = (RALVEREL.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
                 if (null != popup1) popup1.ClosePopup(false);
             }
             else
@@ -568,7 +568,7 @@ public static partial class ClubHandlers
             if (ErrorCode2.ok == packet.err_cd)
             {
                 // Only member-detail satellite target popups receive the candidate list.
-                Singleton2<PopupManager3>.Instance.ForEachPopup(delegate (GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }, PopupType2.ClubMemberDetailSatelliteTarget);
+                Singleton2<PopupManager3>.Instance.ForEachPopup(delegate (RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }, PopupType2.ClubMemberDetailSatelliteTarget);
             }
             else
             {
@@ -585,16 +585,16 @@ public static partial class ClubHandlers
         /// <summary>
         /// Each of these helpers forwards the same packet unchanged to the given popup.
         /// </summary>
-        private void ApplyUpdateToPlayerA(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerB(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerC(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerD(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerE(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerF(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerG(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerH(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerI(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
-        private void ApplyUpdateToPlayerJ(GameCore.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerA(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerB(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerC(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerD(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerE(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerF(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerG(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerH(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerI(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
+        private void ApplyUpdateToPlayerJ(RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }
         public SatelliteCandidateUpdateHandler()
         {
 

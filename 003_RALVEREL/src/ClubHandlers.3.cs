@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using tortenia;
 using System;
 using System.Reflection;

@@ -2,7 +2,7 @@ using System.Reflection;
 using UnityEngine;
 using pk = ClubPackets3;
 using pkint = ClubPackets;
-using GameCore;
+using RALVEREL;
 using tortenia;
 
 public static partial class ClubHandlers
@@ -384,7 +384,7 @@ public static partial class ClubHandlers
 
 			Run();
 			// The same is_inbox_noti value is passed for both inbox flags.
-			GameCore.FSMonoSingleton<DataManager>.Instance.Alert_SetInbox(packet.club_data.club_no, packet.user_data.is_inbox_noti, packet.user_data.is_inbox_noti);
+			RALVEREL.FSMonoSingleton<DataManager>.Instance.Alert_SetInbox(packet.club_data.club_no, packet.user_data.is_inbox_noti, packet.user_data.is_inbox_noti);
 
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameMultiTable) as In_Game_Multi_Table_Popup;
 			if(null != popup)
@@ -399,7 +399,7 @@ public static partial class ClubHandlers
 			}
 
 			{
-				DictionaryUtils.SetValue(GameCore.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
+				DictionaryUtils.SetValue(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
 
 				EventRouter.Dispatch(SignalNames.ClubLeaderboardButton, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_data.club_no).SetBool("is_leaderboard_icon", packet.is_leaderboard_icon));
 			}

@@ -4,7 +4,7 @@ using Cysharp.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Networking;
-using GameCore;
+using RALVEREL;
 using System.IO;
 
 public static class ClubImageExtensions

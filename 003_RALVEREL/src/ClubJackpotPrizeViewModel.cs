@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 
 /// <summary>
@@ -10,8 +10,8 @@ using Loxodon.Framework.Commands;
 /// </summary>
 public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
 {
-    public readonly GameCore.ObsProperty<bool> ShowBiggestWinner = new GameCore.ObsProperty<bool>(false);
-    public readonly GameCore.ObsProperty<bool> IsAllEmpty = new GameCore.ObsProperty<bool>(false);
+    public readonly RALVEREL.ObsProperty<bool> ShowBiggestWinner = new RALVEREL.ObsProperty<bool>(false);
+    public readonly RALVEREL.ObsProperty<bool> IsAllEmpty = new RALVEREL.ObsProperty<bool>(false);
     private JackpotWinnerItem _data = new JackpotWinnerItem();
 
     public readonly ClubChipViewModel Prize1;

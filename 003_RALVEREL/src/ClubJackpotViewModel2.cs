@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using Com.TheFallenGames.OSA.Core;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 
 /// <summary>

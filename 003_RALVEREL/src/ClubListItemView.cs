@@ -2,7 +2,7 @@ using System;
 using Loxodon.Log;
 using ClubPackets3;
 using ClubPackets;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// 클럽 정보 아이템 셀 클래스

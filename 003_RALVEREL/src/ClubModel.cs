@@ -7,8 +7,8 @@ public abstract class ClubModel : SocketViewModel
     /// <summary>
     /// Union 0 is the starting value until a union is set.
     /// </summary>
-    public GameCore.ObsProperty<int> UnionNo = new GameCore.ObsProperty<int>(0);
-    public GameCore.ObsProperty<MembershipRole> ClubState = new GameCore.ObsProperty<MembershipRole>(MembershipRole.Club);
+    public RALVEREL.ObsProperty<int> UnionNo = new RALVEREL.ObsProperty<int>(0);
+    public RALVEREL.ObsProperty<MembershipRole> ClubState = new RALVEREL.ObsProperty<MembershipRole>(MembershipRole.Club);
 
     public ClubModel(
         Loxodon.Framework.Messaging.IMessenger messenger,

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Observables;
 
 /// <summary>

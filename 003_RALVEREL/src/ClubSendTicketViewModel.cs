@@ -17,7 +17,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	public long VoucherChip;
 	public long VoucherExpireDate;
 	
-	public readonly GameCore.ObsProperty<string> TabRole = new GameCore.ObsProperty<string>(string.Empty);
+	public readonly RALVEREL.ObsProperty<string> TabRole = new RALVEREL.ObsProperty<string>(string.Empty);
 	
 	/// <summary>
 	/// The search runs 0.5 s after typing. The counter flag can be re-sent only after 60 s.
@@ -168,7 +168,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	{
 		NetworkHub.Sender.RequestCounterMain(Club.ClubNo,
 		                               CounterTradeKind.counter_send_ticket,
-		                               GameCore.ObsProperty<string>.ImplicitToValue(TabRole),
+		                               RALVEREL.ObsProperty<string>.ImplicitToValue(TabRole),
 		                               Filter.Data.etc as string,
 		                               Filter.Data.order,
 		                               startIndex,

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 
 public static class CoroutineRunner
 {

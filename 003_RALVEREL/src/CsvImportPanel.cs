@@ -10,7 +10,7 @@ public class CsvImportPanel : PanelViewModel
 	public readonly SimpleCommand ClickUploadCommand;
 	public readonly SimpleCommand ClickLoadInternalCommand;
 	public readonly SimpleCommand ClickCopyCommand;
-	public readonly GameCore.ObsProperty<string> Result = new GameCore.ObsProperty<string>();
+	public readonly RALVEREL.ObsProperty<string> Result = new RALVEREL.ObsProperty<string>();
 
 	public CsvImportPanel(IServiceContainer container) : base(container, -1L)
 	{

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GameCore;
+using RALVEREL;
 using Loxodon.Log;
 using UnityEngine;
 

@@ -30,7 +30,7 @@ public static class DLinkShareHelper
         // ToDictionary throws when a key repeats. For a pair with no '=', the whole text becomes
         // both key and value.
         var pairs = split.ToDictionary(pair => pair.Split('=').First(), pair => pair.Split('=').Last());
-        if (!pairs.TryGetValue(GameCore.DLinkData.PropertyNameType, out var linkType))
+        if (!pairs.TryGetValue(RALVEREL.DLinkData.PropertyNameType, out var linkType))
             return false;
 
         // Any link that has a type yields data and returns true; unknown types become
@@ -38,31 +38,31 @@ public static class DLinkShareHelper
         switch (linkType)
         {
             case "club":
-                outdata = new GameCore.DLinkClub(pairs);
+                outdata = new RALVEREL.DLinkClub(pairs);
                 return true;
 
             case "uid":
                 // The referrer id is stored right away, because it is not used at this point.
-                outdata = new GameCore.DLinkReferAFriend(pairs);
+                outdata = new RALVEREL.DLinkReferAFriend(pairs);
 
                 //ReferrerId가 바로 사용되지 않으므로 저장만 해두는걸로 
                 Singleton2<UserAccount>.Instance.ReferrerId = outdata.value;
                 return true;
 
             case "satellite":
-                outdata = new GameCore.DLinkPublicTournament(pairs);
+                outdata = new RALVEREL.DLinkPublicTournament(pairs);
                 return true;
             
             case "club_tour_result":
-                outdata = new GameCore.DLinkClubTournamentResult(pairs);
+                outdata = new RALVEREL.DLinkClubTournamentResult(pairs);
                 return true;
                 
             case "tour_result":
-                outdata = new GameCore.DLinkPublicTournamentResult(pairs);
+                outdata = new RALVEREL.DLinkPublicTournamentResult(pairs);
                 return true;
 
             case "utm":
-                outdata = new GameCore.DLinkUTM(pairs);
+                outdata = new RALVEREL.DLinkUTM(pairs);
                 return true;
 
             default:
@@ -75,7 +75,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new GameCore.DLinkClub(clubNumber, clubName, setSponsorId ? Singleton2<UserAccount>.Instance.GetUserId() : string.Empty).ToLinkString(),
+            DLink = new RALVEREL.DLinkClub(clubNumber, clubName, setSponsorId ? Singleton2<UserAccount>.Instance.GetUserId() : string.Empty).ToLinkString(),
             MainText = string.Empty,
             Title = Singleton2<LocalizationManager>.Instance.Translate("social_share_club_title"),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_club_content"), clubNumber, clubName),
@@ -114,7 +114,7 @@ public static class DLinkShareHelper
         }
     }
 
-    public static void ConsumeClubDLink(this GameCore.DLinkClub _data)
+    public static void ConsumeClubDLink(this RALVEREL.DLinkClub _data)
     {
         // Skipped while the nickname/avatar or password popup is open, and the link is not
         // consumed, so it can be handled later.
@@ -127,7 +127,7 @@ public static class DLinkShareHelper
         // opens directly.
         if (clubData == null)
         {
-            Singleton2<PopupManager3>.Instance.ShowNetworkWait(GameCore.NetworkWaitPopup.WaitPopupType.None, "DoProcess");
+            Singleton2<PopupManager3>.Instance.ShowNetworkWait(RALVEREL.NetworkWaitPopup.WaitPopupType.None, "DoProcess");
             NetworkHub.Sender.JoinClubSearch(_data.value, _data.Uid);
         }
         else
@@ -143,7 +143,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new GameCore.DLinkReferAFriend(Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkReferAFriend(Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
             MainText = string.Empty,
             Title = Singleton2<LocalizationManager>.Instance.Translate("title_refer_a_friend_share"),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("content_refer_a_friend_share"), Singleton2<UserAccount>.Instance.GetNickname(), Singleton2<UserAccount>.Instance.GetUserId()),
@@ -151,7 +151,7 @@ public static class DLinkShareHelper
         }.ShowShareLinkDialog();
     }
     
-    public static void ConsumePublicTournamentDLink(this GameCore.DLinkPublicTournament _data)
+    public static void ConsumePublicTournamentDLink(this RALVEREL.DLinkPublicTournament _data)
     {
         int tournamentNo;
         // A tournament number that does not parse leaves the link unconsumed.
@@ -169,7 +169,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new GameCore.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
             MainText = string.Empty,
             Title = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_title"), playerNickname),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_content"), prize),
@@ -181,7 +181,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new GameCore.DLinkPublicTournamentResult(tournamentNo, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkPublicTournamentResult(tournamentNo, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
             MainText = string.Empty,
             Title = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_title"), playerNickname),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_content"), prize),
@@ -195,7 +195,7 @@ public static class DLinkShareHelper
         {
             // Builds a club tournament result link but uses the caller's own title, description
             // and image.
-            DLink = new GameCore.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
             MainText = string.Empty,
             Title = titleText,
             Description = descriptionText,
@@ -207,7 +207,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new GameCore.DLinkPublicTournament(tournamentNo.ToString(), Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkPublicTournament(tournamentNo.ToString(), Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
             MainText = string.Empty,
             Title = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_info_title"), tournamentName),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_info_content"), tournamentName),

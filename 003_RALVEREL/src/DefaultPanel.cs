@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Has no members of its own; all behaviour comes from ItemSizeProvider.

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using System;
 using System.Collections.Generic;
 using System.Linq;

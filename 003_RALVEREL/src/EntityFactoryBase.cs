@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Observables;
 
 public abstract class EntityFactoryBase<T, TKey, TParam1, TParam2, TParam3> : DisposableCollection<T, TKey>,

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using TMPro;
-using GameCore;
+using RALVEREL;
 using DG.Tweening;
 using RTLTMPro;
 using UnityEngine.Events;
@@ -210,13 +210,13 @@ public static class ErrorPopups
                 // resubmit.
                 ShowMessageBox(gcKey, DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_notice_popup"), Singleton2<LocalizationManager>.Instance.Translate("msg_restrict_create_game_wait_union"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), string.Empty, delegate (YesNoUnknown code, object data)
                 {
-                    GameCore.Lobby_Create_Game_Popup createGamePopup = (GameCore.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
+                    RALVEREL.Lobby_Create_Game_Popup createGamePopup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                     if (null != createGamePopup)
                     {
                         createGamePopup.ClosePopup(false);
                     }
 
-                    GameCore.Lobby_Create_Game_New_Table_Popup newTablePopup = (GameCore.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
+                    RALVEREL.Lobby_Create_Game_New_Table_Popup newTablePopup = (RALVEREL.Lobby_Create_Game_New_Table_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGameNewTable, -1L);
                     if (null != newTablePopup)
                     {
                         newTablePopup.ClosePopup(false);
@@ -227,7 +227,7 @@ public static class ErrorPopups
                 {
                     // The registration popup is closed before the notice, so the notice is not
                     // left behind it.
-                    GameCore.BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TournamentRegistration, -1L);
+                    RALVEREL.BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TournamentRegistration, -1L);
                     if (popup != null)
                     {
                         popup.ClosePopup(false);

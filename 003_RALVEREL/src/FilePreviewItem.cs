@@ -1,5 +1,5 @@
 using System;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Observables;
 using NativeGalleryNamespace;
 using UnityEngine;

@@ -1,6 +1,6 @@
 using System;
 using DG.Tweening;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Services;

@@ -1,7 +1,7 @@
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
 using UnityEngine.Events;
-using GameCore;
+using RALVEREL;
 
 public class FullscreenPopupArgs : AccountViewModel
 {

@@ -1,7 +1,7 @@
 using System;
 using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.DataHelpers;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// </summary>
 public class GameListCreateGameHolder : GameListHolderBase, IItemSelectable
 {
-    public GameCore.Lobby_Club_Game_List_Scroll _parent;
+    public RALVEREL.Lobby_Club_Game_List_Scroll _parent;
 
     /// <summary>
     /// Only accepts the create-game model, so other list models never bind to this holder.

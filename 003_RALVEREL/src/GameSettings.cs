@@ -210,7 +210,7 @@ public class GameSettings
         PrefsStore.SetInt(key, value);
     }
 
-    public GameCore.DataManager.Language GetLanguage()
+    public RALVEREL.DataManager.Language GetLanguage()
     {
         return this._language;
     }
@@ -307,7 +307,7 @@ public class GameSettings
         {
             return;
         }
-        GameCore.PlayerSeat playerSeat;
+        RALVEREL.PlayerSeat playerSeat;
         if (table.View.GetPlayerSeatController().TryGetByUserNo(userNo, out playerSeat))
         {
             playerSeat.DisplayUserInfo();
@@ -395,7 +395,7 @@ public class GameSettings
 
     private Action<bool> _onChangeSoundEffect;
 
-    private GameCore.DataManager.Language _language = GameCore.DataManager.Language.English;
+    private RALVEREL.DataManager.Language _language = RALVEREL.DataManager.Language.English;
 
     public ScalingMode _scalingFormat = ScalingMode.NotScaled;
 

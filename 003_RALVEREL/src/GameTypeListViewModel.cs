@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

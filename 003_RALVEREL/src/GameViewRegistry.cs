@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 
 /// <summary>
@@ -8,13 +8,13 @@ using UnityEngine;
 /// </summary>
 public class GameViewRegistry : Singleton2<GameViewRegistry>
 {
-    private GameCore.StartController _startController;
-    private GameCore.PageController _pageController;
-    private GameCore.MultiTableButtons2 _multiTableButton;
+    private RALVEREL.StartController _startController;
+    private RALVEREL.PageController _pageController;
+    private RALVEREL.MultiTableButtons2 _multiTableButton;
 
-    private GameCore.NoticeBoard _noticeBoard;
-    private GameCore.InGameBottomMenu _bottomMenu;
-    private GameCore.InGameTableSnap _tableSnap;
+    private RALVEREL.NoticeBoard _noticeBoard;
+    private RALVEREL.InGameBottomMenu _bottomMenu;
+    private RALVEREL.InGameTableSnap _tableSnap;
     private MessageSubscriber _loginSubscriber;
 
     public GameViewRegistry()
@@ -23,7 +23,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
         _loginSubscriber.Subscribe<LoginMessageTypes.LoginResponseMessage>(OnSimpleLogin);
     }
     
-    public bool TryGetPageController(out GameCore.PageController pageController)
+    public bool TryGetPageController(out RALVEREL.PageController pageController)
     {
         pageController = _pageController;
         // The out value is set even when the check fails, so callers should trust only the return
@@ -31,7 +31,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
         return _pageController.IsValid();
     }
 
-    public bool TryGetStartScreen(out GameCore.StartController startController)
+    public bool TryGetStartScreen(out RALVEREL.StartController startController)
     {
         startController = null;
         // Hands out the start controller only while the Start scene is active.
@@ -55,7 +55,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
             view.ResDataInfo(encoder);
     }
 
-    public bool TryGetClubLobby(out GameCore.Lobby_Club_View view)
+    public bool TryGetClubLobby(out RALVEREL.Lobby_Club_View view)
     {
         view = null;
         
@@ -67,37 +67,37 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
         return true;
     }
 
-    public GameCore.InGameTableSnap GetTableSnap()
+    public RALVEREL.InGameTableSnap GetTableSnap()
     {
         return _tableSnap;
     }
 
-    public void SetMultiTableButtons(GameCore.MultiTableButtons2 multiController)
+    public void SetMultiTableButtons(RALVEREL.MultiTableButtons2 multiController)
     {
         _multiTableButton = multiController;
     }
     
-    public GameCore.MultiTableButtons2 GetMultiTableButtons()
+    public RALVEREL.MultiTableButtons2 GetMultiTableButtons()
     {
         return _multiTableButton;
     }
 
-    public void SetTableSnap(GameCore.InGameTableSnap tableSnap)
+    public void SetTableSnap(RALVEREL.InGameTableSnap tableSnap)
     {
         _tableSnap = tableSnap;
     }
 
-    public void SetNoticeBoard(GameCore.NoticeBoard noticeBoard)
+    public void SetNoticeBoard(RALVEREL.NoticeBoard noticeBoard)
     {
         _noticeBoard = noticeBoard;
     }
     
-    public GameCore.NoticeBoard GetNoticeBoard()
+    public RALVEREL.NoticeBoard GetNoticeBoard()
     {
         return _noticeBoard;
     }
 
-    public bool TryGetStartController(out GameCore.StartController sController)
+    public bool TryGetStartController(out RALVEREL.StartController sController)
     {
         sController = null;
         if (!_startController.IsValid())
@@ -107,12 +107,12 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
         return true;
     }
 
-    public void SetPageController(GameCore.PageController pageController)
+    public void SetPageController(RALVEREL.PageController pageController)
     {
         _pageController = pageController;
     }
 
-    public GameCore.PageController GetPageController()
+    public RALVEREL.PageController GetPageController()
     {
         return _pageController;
     }
@@ -148,32 +148,32 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
         base.OnReleased();
     }
 
-    public void AssignMultiTableButtons(GameCore.MultiTableButtons2 multiController)
+    public void AssignMultiTableButtons(RALVEREL.MultiTableButtons2 multiController)
     {
         _multiTableButton = multiController;
     }
 
-    public void AssignNoticeBoard(GameCore.NoticeBoard noticeBoard)
+    public void AssignNoticeBoard(RALVEREL.NoticeBoard noticeBoard)
     {
         _noticeBoard = noticeBoard;
     }
 
-    public GameCore.MultiTableButtons2 GetMultiTableButtonsValue()
+    public RALVEREL.MultiTableButtons2 GetMultiTableButtonsValue()
     {
         return _multiTableButton;
     }
 
-    public void AssignTableSnap(GameCore.InGameTableSnap tablesnap)
+    public void AssignTableSnap(RALVEREL.InGameTableSnap tablesnap)
     {
         _tableSnap = tablesnap;
     }
 
-    public void ReplaceTableSnap(GameCore.InGameTableSnap tablesnap)
+    public void ReplaceTableSnap(RALVEREL.InGameTableSnap tablesnap)
     {
         _tableSnap = tablesnap;
     }
 
-    public bool TryGetMainStart(out GameCore.StartController startController)
+    public bool TryGetMainStart(out RALVEREL.StartController startController)
     {
         startController = null;
         // Unlike TryGetStartScreen, this one needs the Main scene to be active.
@@ -186,7 +186,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
             return false;
     }
 
-    public bool TryGetMainStartStrict(out GameCore.StartController startController)
+    public bool TryGetMainStartStrict(out RALVEREL.StartController startController)
     {
         startController = null;
         if (SceneRouter.CheckSceneName(AppScene.Main))
@@ -198,27 +198,27 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
             return false;
     }
 
-    public void UpdateTableSnap(GameCore.InGameTableSnap tablesnap)
+    public void UpdateTableSnap(RALVEREL.InGameTableSnap tablesnap)
     {
         _tableSnap = tablesnap;
     }
 
-    public void SetStartController(GameCore.StartController startController)
+    public void SetStartController(RALVEREL.StartController startController)
     {
         _startController = startController;
     }
     
-    public void SetBottomMenu(GameCore.InGameBottomMenu bottmMenu)
+    public void SetBottomMenu(RALVEREL.InGameBottomMenu bottmMenu)
     {
         _bottomMenu = bottmMenu;
     }
 
-    public GameCore.InGameBottomMenu GetBottomMenu()
+    public RALVEREL.InGameBottomMenu GetBottomMenu()
     {
         return _bottomMenu;
     }
 
-    public GameCore.StartController GetStartControllerIfActive()
+    public RALVEREL.StartController GetStartControllerIfActive()
     {
         if (SceneRouter.CheckSceneName(AppScene.Start))
             return _startController;

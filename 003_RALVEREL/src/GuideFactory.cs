@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using GameCore;
+using RALVEREL;
 
 public static class GuideFactory
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using wos = GameCore.DataManager;
+using wos = RALVEREL.DataManager;
 
 /// <summary>
 /// 핸드 히스토리

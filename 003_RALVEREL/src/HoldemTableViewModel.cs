@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using tortenia.network;
 using Loxodon.Framework.Messaging;
 using System;

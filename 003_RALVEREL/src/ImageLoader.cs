@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Cysharp.Threading.Tasks;
-using GameCore;
-using GameCore.Rum;
-using GameCore.UI;
+using RALVEREL;
+using RALVEREL.Rum;
+using RALVEREL.UI;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Events;
@@ -22,7 +22,7 @@ public class ImageLoader : Singleton2<ImageLoader>  , IProgressReceiver, IValida
     /// </summary>
     private const float InitializingTimeout = 5f;
 
-    private GameCore.LoaderAddressable _current;
+    private RALVEREL.LoaderAddressable _current;
 
     /// <summary>
     /// Reuses the LoaderSprite on the image. The same address only calls PreLoad again and is not

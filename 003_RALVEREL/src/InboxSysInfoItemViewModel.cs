@@ -1,7 +1,7 @@
 public class InboxSysInfoItemViewModel : ClubViewModel3<InboxSysInfoItem>
 {
-    public global::GameCore.ObsProperty<string> Title = new global::GameCore.ObsProperty<string>(string.Empty);
-    public global::GameCore.ObsProperty<long> Time = new global::GameCore.ObsProperty<long>();
+    public global::RALVEREL.ObsProperty<string> Title = new global::RALVEREL.ObsProperty<string>(string.Empty);
+    public global::RALVEREL.ObsProperty<long> Time = new global::RALVEREL.ObsProperty<long>();
     private int _seqId;
 
     protected override void OnShow()

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
 using UnityEngine;

@@ -29,7 +29,7 @@ public interface IClickableItem
     void Bind(ObservableModel model);
     void Unmark();
     bool IsMarked { get; }
-    GameCore.ObsProperty<int> Index { get; }
+    RALVEREL.ObsProperty<int> Index { get; }
     int ViewType { get; }
 }
 
@@ -86,8 +86,8 @@ public interface ITextProvider
 /// </summary>
 public interface ISoundVolumeControl
 {
-    long GetVolume(GameCore.Splash.SoundSetting setting);
-    void SetVolume(GameCore.Splash.SoundSetting setting, long volume);
+    long GetVolume(RALVEREL.Splash.SoundSetting setting);
+    void SetVolume(RALVEREL.Splash.SoundSetting setting, long volume);
     void ResetVolume();
     int InvalidToken { get; }
 }

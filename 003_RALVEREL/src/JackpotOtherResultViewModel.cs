@@ -1,5 +1,5 @@
 using Club.Converters;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

@@ -13,11 +13,11 @@ public class LifeCycleGroup :
     IVolumeSetter
 {
     private GameObject _root;
-    private GameCore.UpdateLifeCycle.RunnerFactory _updateLifeCycle;
-    private GameCore.FixedUpdateLifeCycle.UnitBinding _fixedUpdateLifeCycle;
-    private GameCore.LateUpdateLifeCycle.LateUpdateLifeCycleGroup _lateUpdateLifeCycle;
-    private GameCore.OnDisposeLifeCycle.QuitLifeCycleGroup _appQuitLifeCycle;
-    private GameCore.AppPauseLifeCycle.AppPauseLifeCycleGroup _appPauseLifeCycle;
+    private RALVEREL.UpdateLifeCycle.RunnerFactory _updateLifeCycle;
+    private RALVEREL.FixedUpdateLifeCycle.UnitBinding _fixedUpdateLifeCycle;
+    private RALVEREL.LateUpdateLifeCycle.LateUpdateLifeCycleGroup _lateUpdateLifeCycle;
+    private RALVEREL.OnDisposeLifeCycle.QuitLifeCycleGroup _appQuitLifeCycle;
+    private RALVEREL.AppPauseLifeCycle.AppPauseLifeCycleGroup _appPauseLifeCycle;
 
     private bool _appTerminated = false;
 
@@ -34,19 +34,19 @@ public class LifeCycleGroup :
         GameObject.DontDestroyOnLoad(root);
         _root = root;
 
-        _updateLifeCycle = new GameCore.UpdateLifeCycle.RunnerFactory();
+        _updateLifeCycle = new RALVEREL.UpdateLifeCycle.RunnerFactory();
         _updateLifeCycle.SetGroup(this);
 
-        _fixedUpdateLifeCycle = new GameCore.FixedUpdateLifeCycle.UnitBinding();
+        _fixedUpdateLifeCycle = new RALVEREL.FixedUpdateLifeCycle.UnitBinding();
         _fixedUpdateLifeCycle.SetGroup(this);
 
-        _lateUpdateLifeCycle = new GameCore.LateUpdateLifeCycle.LateUpdateLifeCycleGroup();
+        _lateUpdateLifeCycle = new RALVEREL.LateUpdateLifeCycle.LateUpdateLifeCycleGroup();
         _lateUpdateLifeCycle.SetGroup(this);
 
-        _appQuitLifeCycle = new GameCore.OnDisposeLifeCycle.QuitLifeCycleGroup();
+        _appQuitLifeCycle = new RALVEREL.OnDisposeLifeCycle.QuitLifeCycleGroup();
         _appQuitLifeCycle.SetGroup(this);
 
-        _appPauseLifeCycle = new GameCore.AppPauseLifeCycle.AppPauseLifeCycleGroup();
+        _appPauseLifeCycle = new RALVEREL.AppPauseLifeCycle.AppPauseLifeCycleGroup();
         _appPauseLifeCycle.SetGroup(this);
     }
 

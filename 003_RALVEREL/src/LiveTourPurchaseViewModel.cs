@@ -7,7 +7,7 @@ using Loxodon.Framework.Views;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;
 using DG.Tweening;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// View model for registering in a live tournament, paid with dollars or tickets; it shows balances

@@ -4,7 +4,7 @@ using Loxodon.Framework.Services;
 using System;
 using System.Reflection;
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// View model for a live event's detail panel: registration, identity-check prompts, cancelling and

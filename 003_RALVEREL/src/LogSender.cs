@@ -32,7 +32,7 @@ public class LogSender{
     }
     
 
-    private async UniTask CacheLogs(List<GameCore.Rum.RumLogData> logs){
+    private async UniTask CacheLogs(List<RALVEREL.Rum.RumLogData> logs){
         // Outside file mode, logs wait in memory. The caller's list is cleared so the same entries
         // are not added again on the next call.
         if (Mode != TransferMode.FileTransfer){
@@ -85,7 +85,7 @@ public class LogSender{
         return RumLogBatch.TryDeserializeAuto(read.Content, out var restoreData) && restoreData.Data.Count > 0 ? restoreData : null;
     }
 
-    public async UniTask UploadLogs(List<GameCore.Rum.RumLogData> logs){
+    public async UniTask UploadLogs(List<RALVEREL.Rum.RumLogData> logs){
         await CacheLogs(logs);
 
         var restore = await LoadPendingLogs();

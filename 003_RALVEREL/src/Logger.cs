@@ -36,7 +36,7 @@ public class Logger
 			StringBuilder sb = new StringBuilder();
 			sb.AppendFormat("vm", System.DateTime.Now.ToString("v"), sClassName,msg);
 
-			GameCore.Rum.RumLogData rumLogData = GameCore.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Warning, Diagnostics2.ReservedKind.None, StepStatus.None);
+			RALVEREL.Rum.RumLogData rumLogData = RALVEREL.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Warning, Diagnostics2.ReservedKind.None, StepStatus.None);
 			ProjectExtensions.SendRumLog(rumLogData.AddText("product is null.",sb.ToString()).AddStackTrace(), true);
 			
 			LogWriter.WriteLog(sb.ToString());
@@ -71,7 +71,7 @@ public class Logger
 			StringBuilder sb = new StringBuilder();
 			sb.AppendFormat(ExceptionFormat, System.DateTime.Now.ToString(TimeFormat), sClassName, ex);
 
-			GameCore.Rum.RumLogData rumLogData = GameCore.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Exception, Diagnostics2.ReservedKind.None, StepStatus.Exception);
+			RALVEREL.Rum.RumLogData rumLogData = RALVEREL.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Exception, Diagnostics2.ReservedKind.None, StepStatus.Exception);
 			ProjectExtensions.SendRumLog(rumLogData.AddText("Message", sb.ToString()).AddExceptionDetail(ex), false);
 
 			LogWriter.WriteLog(sb.ToString());
@@ -97,7 +97,7 @@ public class Logger
 			StringBuilder sb = new StringBuilder();
 			sb.AppendFormat(ErrorFormat, System.DateTime.Now.ToString(TimeFormat), sClassName,msg);
 
-			GameCore.Rum.RumLogData rumLogData = GameCore.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Error, Diagnostics2.ReservedKind.None, StepStatus.None);
+			RALVEREL.Rum.RumLogData rumLogData = RALVEREL.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Error, Diagnostics2.ReservedKind.None, StepStatus.None);
 			ProjectExtensions.SendRumLog(rumLogData.AddText("Message", sb.ToString()).AddStackTrace(), false);
 			
 			LogWriter.WriteLog(sb.ToString());
@@ -122,7 +122,7 @@ public class Logger
 			StringBuilder sb = new StringBuilder();
 			sb.AppendFormat(WarnFormat, System.DateTime.Now.ToString(TimeFormat), sClassName,msg);
 
-			GameCore.Rum.RumLogData rumLogData = GameCore.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Warning, Diagnostics2.ReservedKind.None, StepStatus.None);
+			RALVEREL.Rum.RumLogData rumLogData = RALVEREL.Rum.RumLogData.CreateEctLog(Diagnostics2.LogLevel.Warning, Diagnostics2.ReservedKind.None, StepStatus.None);
 			// Goes through the batch send and never writes to the local log.
 			ProjectExtensions.SendRumLogBatch(rumLogData.AddText("Message", sb.ToString()).AddStackTrace(), false);
 			

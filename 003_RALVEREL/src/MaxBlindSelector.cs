@@ -121,7 +121,7 @@ public class MaxBlindSelector : ItemListViewModel<ClickableItem>
 
     private readonly ChipConverter _converter;
 
-    public readonly GameCore.ObsProperty<string> MaxBlindDisplay = new GameCore.ObsProperty<string>(string.Empty);
+    public readonly RALVEREL.ObsProperty<string> MaxBlindDisplay = new RALVEREL.ObsProperty<string>(string.Empty);
 
     public readonly string MinBlindDisplay;
 

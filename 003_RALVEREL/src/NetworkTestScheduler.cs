@@ -1,7 +1,7 @@
 using System;
 using Cysharp.Threading.Tasks;
-using GameCore;
-using GameCore.Rum;
+using RALVEREL;
+using RALVEREL.Rum;
 using UnityEngine;
 using static NetworkDefinitions;
 

@@ -5,7 +5,7 @@ using Loxodon.Framework.Services;
 using Loxodon.Framework.ViewModels;
 using UnityEngine;
 using UnityEngine.UI;
-using GameCore;
+using RALVEREL;
 
 public class NicknameChangeView : PanelViewModel
 {

@@ -2,7 +2,7 @@ using Cysharp.Threading.Tasks;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
 using System;
-using GameCore;
+using RALVEREL;
 using System.Runtime.CompilerServices;
 using Loxodon.Log;
 using msVMHolder = NicknameChangeViewModel;
@@ -18,12 +18,12 @@ public class NicknameChangeViewModel : PanelViewModel
         NeedDiamond,
         LimitTime,
     }
-    public readonly GameCore.ObsProperty<string> NickName = new GameCore.ObsProperty<string>();
-    public readonly GameCore.ObsProperty<long> AvailableDiamonds = new GameCore.ObsProperty<long>();
-    public readonly GameCore.ObsProperty<long> CostDiamond = new GameCore.ObsProperty<long>();
-    public readonly GameCore.ObsProperty<NicknameChangeViewModel.NicknameChangeState> ChangeState = new GameCore.ObsProperty<NicknameChangeViewModel.NicknameChangeState>();
-    public readonly GameCore.ObsProperty<long> LimitDateTime = new GameCore.ObsProperty<long>();
-    public readonly GameCore.ObsProperty<TicketTier> MemberShip = new GameCore.ObsProperty<TicketTier>();
+    public readonly RALVEREL.ObsProperty<string> NickName = new RALVEREL.ObsProperty<string>();
+    public readonly RALVEREL.ObsProperty<long> AvailableDiamonds = new RALVEREL.ObsProperty<long>();
+    public readonly RALVEREL.ObsProperty<long> CostDiamond = new RALVEREL.ObsProperty<long>();
+    public readonly RALVEREL.ObsProperty<NicknameChangeViewModel.NicknameChangeState> ChangeState = new RALVEREL.ObsProperty<NicknameChangeViewModel.NicknameChangeState>();
+    public readonly RALVEREL.ObsProperty<long> LimitDateTime = new RALVEREL.ObsProperty<long>();
+    public readonly RALVEREL.ObsProperty<TicketTier> MemberShip = new RALVEREL.ObsProperty<TicketTier>();
     public readonly SimpleCommand GetMembershipCommand;
     public readonly SimpleCommand GetDiamondCommand;
     public readonly SimpleCommand ChangeNickNameCommand;
@@ -67,11 +67,11 @@ public class NicknameChangeViewModel : PanelViewModel
     {//닉네임 변경 요청
         // Trailing spaces are trimmed and written back before validation, so "abc " counts as the
         // same name as "abc".
-        this.NickName.Value = GameCore.ObsProperty<string>.ImplicitToValue(this.NickName).TrimEnd();
-        if (StringValidator.IsValidNickname(GameCore.ObsProperty<string>.ImplicitToValue(this.NickName)))
+        this.NickName.Value = RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName).TrimEnd();
+        if (StringValidator.IsValidNickname(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName)))
         {
             // An unchanged name shows a warning and sends nothing.
-            if (this._oldNickName.Equals(GameCore.ObsProperty<string>.ImplicitToValue(this.NickName)))
+            if (this._oldNickName.Equals(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName)))
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_same_nickname"),
                     MessageBoxKind.Warning);
@@ -80,14 +80,14 @@ public class NicknameChangeViewModel : PanelViewModel
             {
                 // The name is checked over the HTTP API first; the socket change request goes out
                 // only when the call succeeds and TryHandleErrorCode returns true.
-                var resp = await ApiClient.AccountApi.CheckNickName2.CheckNickNameAsync(GameCore.ObsProperty<string>.ImplicitToValue(this.NickName),
+                var resp = await ApiClient.AccountApi.CheckNickName2.CheckNickNameAsync(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName),
                     Singleton2<UserAccount>.Instance.GetUserNo(), Singleton2<UserAccount>.Instance.GetOtpLoginSessionKey(),
                     true);
 
                 if (resp.IsSucceeded)
                 {
                     if (ErrorPopups.TryHandleErrorCode(resp.Resp.result, resp.Resp.code, ""))
-                        NetworkHub.Sender.RequestNicknameChange(GameCore.ObsProperty<string>.ImplicitToValue(this.NickName));
+                        NetworkHub.Sender.RequestNicknameChange(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName));
                 }
                 else
                 {

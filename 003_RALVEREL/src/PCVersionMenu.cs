@@ -1,5 +1,5 @@
 using System.Collections;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Interactivity;
 using UnityEngine;
 using UnityEngine.Events;

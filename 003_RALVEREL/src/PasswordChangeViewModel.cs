@@ -1,7 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

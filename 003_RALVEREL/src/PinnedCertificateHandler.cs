@@ -21,7 +21,7 @@ public class PinnedCertificateHandler : CertificateHandler {
 		if (!string.IsNullOrWhiteSpace(pk) && pk.Equals(PUB_KEY)) {
 			return true;
 		}
-		ProjectExtensions.SendRumLog(GameCore.Rum.RumLogData.CreateHttpRequestLog(FeatureGroups.FeatureFlag.None, FeatureGroups.RequestMethod.Cert, StepStatus.Failed).AddText("Type", "ValidateCertificate").AddText("Message", "pk:" + pk + " IssuerName:" + certificate.Issuer + " " + certificate.Subject), false);
+		ProjectExtensions.SendRumLog(RALVEREL.Rum.RumLogData.CreateHttpRequestLog(FeatureGroups.FeatureFlag.None, FeatureGroups.RequestMethod.Cert, StepStatus.Failed).AddText("Type", "ValidateCertificate").AddText("Message", "pk:" + pk + " IssuerName:" + certificate.Issuer + " " + certificate.Subject), false);
 		return false;
 	}
 	/// <summary>

@@ -1,5 +1,5 @@
 using System.Reflection;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Shows an opponent's nickname, country, chips, preflop stats, hand count and note, refreshed from
@@ -36,7 +36,7 @@ public class PlayerInfoViewModel : PanelViewModel
     {
         Nickname.Value = _userInfo.NickName;
         ChipDispData.Value = chipDispData;
-        if(GameCore.FSMonoSingleton<DataManager>.Instance.countryInfos.GetCountry(
+        if(RALVEREL.FSMonoSingleton<DataManager>.Instance.countryInfos.GetCountry(
             _userInfo.CountryCode, out var countryInfoNode))
         {
             Country.Value = countryInfoNode.Name;
@@ -113,7 +113,7 @@ public class PlayerInfoViewModel : PanelViewModel
     {
         Nickname.Value = _userInfo.NickName;
         ChipDispData.Value = chipDispData;
-        if(GameCore.FSMonoSingleton<DataManager>.Instance.countryInfos.GetCountry(
+        if(RALVEREL.FSMonoSingleton<DataManager>.Instance.countryInfos.GetCountry(
             _userInfo.CountryCode, out var countryInfoNode))
         {
             Country.Value = countryInfoNode.Name;

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Adapts the player seat controller to ISeatProvider; every seat lookup goes through the same

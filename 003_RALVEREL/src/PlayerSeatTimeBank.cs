@@ -6,7 +6,7 @@ using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using DG.Tweening;
 using UnityEngine.Events;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Time-bank button on a seat; shows the pressed or normal look and the countdown text, all driven

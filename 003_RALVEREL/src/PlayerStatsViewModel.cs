@@ -6,7 +6,7 @@ using UnityEngine.Events;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Seat popup for one player: avatar, balance, nickname history and smart HUD stats for a chosen

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameCore;
+using RALVEREL;
 
 public static partial class PokerHandExtensions
 {

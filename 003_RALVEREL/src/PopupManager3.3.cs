@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 
 public partial class PopupManager3 : Singleton2<PopupManager3>
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Observables;
 using System.Linq;

@@ -82,7 +82,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
 
     public void ShowKeypadNumber(
-        GameCore.UISimpleKeyPad_Number.Info info, UnityEngine.Events.UnityAction<StringLongPair> onComplete,
+        RALVEREL.UISimpleKeyPad_Number.Info info, UnityEngine.Events.UnityAction<StringLongPair> onComplete,
         UnityEngine.Events.UnityAction<StringLongPair> onChange = null, UnityEngine.Events.UnityAction onClose = null,
         ThemeMode theme = ThemeMode.Auto)
     {
@@ -115,7 +115,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         OpenPopup2(data);
     }
 
-    public bool ShowRealTimeResult(GameCore.TablePopupController controller, 
+    public bool ShowRealTimeResult(RALVEREL.TablePopupController controller, 
         long gcKey, int clubNo, bool isUnionGame, string title, string description, 
         TableTypeId tableType, string stakes, long time, int count, bool option, int current, int total)
     {
@@ -127,7 +127,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         string prefabPath = AppEnvironment.IsDesktopGameClient() ? "InGame/" + "popup_instantiate_Real_Time_Result_PC" : "InGame/" + "popup_instantiate_Real_Time_Result";
         BundleExtensions.SetPrefabPath(data, prefabPath);
         BundleExtensions.SetGcKey(data, gcKey);
-        var showData = new GameCore.InGameRealTimeResultPopup.ResultShowData(clubNo, isUnionGame, tableType, title,
+        var showData = new RALVEREL.InGameRealTimeResultPopup.ResultShowData(clubNo, isUnionGame, tableType, title,
             stakes, description, time, count, option, current,
             total);
         data.Set("show_data", showData);
@@ -139,7 +139,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
     public void ShowMembershipCheck(bool isBraintreeOfPsp, bool isXsollaOfSbsc, bool isUnablePurchase, bool isDownReserve, bool canNoMoreUpDownForPC)
     {
-        GameCore.BasePopupMonoBehaviour popup;
+        RALVEREL.BasePopupMonoBehaviour popup;
         // Only one membership check popup is allowed at a time; a call while one is open is
         // ignored with the new flags dropped.
         popup = GetPopup(PopupType2.GetMemberShipCheckPopup);
@@ -188,7 +188,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         OpenPopup2(args);
     }
     
-    public bool ShowTournamentMessageNotice(GameCore.TablePopupController controller, long gcKey, long serverTime)
+    public bool ShowTournamentMessageNotice(RALVEREL.TablePopupController controller, long gcKey, long serverTime)
     {
         if (null == controller) return Logger.LogError("TablePopupController", "controller is null");
 
@@ -209,7 +209,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         return true;
     }
     
-    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, GameCore.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "member_user_no");
@@ -248,8 +248,8 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// </summary>
     void ShowToast(string message, MessageBoxKind toastType, bool forceWhite, long gcKey = -1)
     {
-        GameCore.ToastPopup popup;
-        popup = (GetPopup(PopupType2.ToastPopup)) as GameCore.ToastPopup;
+        RALVEREL.ToastPopup popup;
+        popup = (GetPopup(PopupType2.ToastPopup)) as RALVEREL.ToastPopup;
         // ReferenceEquals skips Unity's overloaded null check, so a popup object that Unity has
         // destroyed but still references would still take the message here.
         if (!object.ReferenceEquals(null, popup)) {
@@ -267,7 +267,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
         // A gcKey of -1, or one with no table controller, falls back to the global layer;
         // otherwise the toast opens on that table's own layer.
-        GameCore.TablePopupController controller = TableExtensions.GetTablePopupById(gcKey);
+        RALVEREL.TablePopupController controller = TableExtensions.GetTablePopupById(gcKey);
         if (null == controller)
         {
             OpenPopup2(data, WindowLayer.TopMost);
@@ -333,7 +333,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// </summary>
     public void ClosePopup(PopupType2 type, bool immediate = false)
     {
-        GameCore.BasePopupMonoBehaviour popup;
+        RALVEREL.BasePopupMonoBehaviour popup;
         popup = GetPopup(type);
         if (null != popup) {
             ClosePopup(popup, immediate);
@@ -371,7 +371,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
         // The duplicate check is done on whichever layer the popup would open on, so one open
         // table setting per table, or one global one, blocks a second.
-        GameCore.TablePopupController controller = TableExtensions.GetTablePopupById(gcKey);
+        RALVEREL.TablePopupController controller = TableExtensions.GetTablePopupById(gcKey);
         if (null == controller)
         {
             if (null != GetPopup(PopupType2.InGameTableSetting)) {
@@ -431,7 +431,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         OpenPopup2(data);
     }
 
-    public bool ShowTopUp(GameCore.TablePopupController controller, long gcKey)
+    public bool ShowTopUp(RALVEREL.TablePopupController controller, long gcKey)
     {
         if (null == controller) return Logger.LogError("TablePopupController", "controller is null");
 
@@ -580,7 +580,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
 
     public void ShowSngPayouts(
-        UnityEngine.GameObject parent, GameCore.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "Tournament/" + "popup_instantiate_layout_SNG_PayOuts");

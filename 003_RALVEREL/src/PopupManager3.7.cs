@@ -35,7 +35,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 	/// </summary>
 	public void OpenNftPage(Action onCancel, string title, bool isExternalBrowser)
 	{
-		var user = new GameCore.CBConnectorPopup.UserData();
+		var user = new RALVEREL.CBConnectorPopup.UserData();
 		user.uid = Singleton2<UserAccount>.Instance.GetUserId();
 
 		string WebUrl     = MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl);
@@ -117,7 +117,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 	/// caller is filled with the calling member's name by the compiler and passed on to the wait
 	/// popup.
 	/// </summary>
-	public void ShowNetworkWait(GameCore.NetworkWaitPopup.WaitPopupType waitType = GameCore.NetworkWaitPopup.WaitPopupType.None, [CallerMemberName] string caller = null)
+	public void ShowNetworkWait(RALVEREL.NetworkWaitPopup.WaitPopupType waitType = RALVEREL.NetworkWaitPopup.WaitPopupType.None, [CallerMemberName] string caller = null)
 	{
 		// Does nothing when the view holder or its wait view is missing or destroyed.
 		if (UnityExtensions.IsValid(_viewHolder) && UnityExtensions.IsValid(_viewHolder.NetworkWait))
@@ -163,7 +163,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
 		// Otherwise the info opens on top of the matching table's popup, so it shows above that
 		// table; without a matching table it falls back to the normal layer.
-		GameCore.TablePopupController tablePopup = TableExtensions.GetTablePopupById(tableId);
+		RALVEREL.TablePopupController tablePopup = TableExtensions.GetTablePopupById(tableId);
 		if (null == tablePopup)
 		{
 			OpenPopup2(builder, WindowLayer.Normal, null);

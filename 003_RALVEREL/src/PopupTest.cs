@@ -14,7 +14,7 @@ public class PopupTest : MonoBehaviour
 
 	private void OnTopButtonClicked()
 	{
-		GameCore.HoldemGameTable table;
+		RALVEREL.HoldemGameTable table;
 		HoldemTableViewModel viewModel;
 		// Both the table and its view model must exist, otherwise the click does nothing.
 		if (!TryGetFocusedTable(out table) || !TryGetFocusedViewModel(out viewModel))
@@ -96,7 +96,7 @@ public class PopupTest : MonoBehaviour
 
 	private void OnRankButtonClicked()
 	{
-		GameCore.HoldemGameTable table;
+		RALVEREL.HoldemGameTable table;
 		HoldemTableViewModel viewModel;
 		if (!TryGetFocusedTable(out table) || !TryGetFocusedViewModel(out viewModel))
 		{
@@ -189,7 +189,7 @@ public class PopupTest : MonoBehaviour
 		_rankButton.onClick.AddListener(OnRankButtonClicked);
 	}
 
-	private static bool TryGetFocusedTable(out GameCore.HoldemGameTable table)
+	private static bool TryGetFocusedTable(out RALVEREL.HoldemGameTable table)
 	{
 		table = null;
 		int num = GetFocusedTableIndex();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using GameCore;
+using RALVEREL;
 /// <summary>
 /// Holds, per board and per pot, a pair of chip totals built from one hand result; rows are boards,
 /// columns are pots.
@@ -10,7 +10,7 @@ public class PotReturnMatrix
 {
     int _boardCount;
     int _potCount;
-    GameCore.Pair<long, long>[,] _pairs;
+    RALVEREL.Pair<long, long>[,] _pairs;
 
     /// <summary>
     /// Boards are processed so that each row counts its own chip_lo plus both chip_hi and chip_lo

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using GameCore;
+using RALVEREL;
 /// <summary>
 /// Holds the diamond, subscription and casino chip product lists; the getters return the stored
 /// lists, not copies.

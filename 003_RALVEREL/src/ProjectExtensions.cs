@@ -1,5 +1,5 @@
-using GameCore;
-using GameCore.Rum;
+using RALVEREL;
+using RALVEREL.Rum;
 using tortenia;
 using UnityEngine;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Events;
 using System.Linq;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Tracks open popups in creation order, so the last entry is the top popup. It also caches the
@@ -13,13 +13,13 @@ public class PopupManager
 {
     private Dictionary<string, PopupType2> _typeCache = new Dictionary<string, PopupType2>();
 
-    private List<GameCore.BasePopupMonoBehaviour> _lists = new List<GameCore.BasePopupMonoBehaviour>();
+    private List<RALVEREL.BasePopupMonoBehaviour> _lists = new List<RALVEREL.BasePopupMonoBehaviour>();
 
     #region UIPopup
     /// <summary>
     /// 팝업 인스턴스 생성
     /// </summary>
-    public ShowPrefabResult CreatePopup(HSVariant2 vParam_, GameObject parent, out GameCore.BasePopupMonoBehaviour output, TablePopupController tablePopupController = null)
+    public ShowPrefabResult CreatePopup(HSVariant2 vParam_, GameObject parent, out RALVEREL.BasePopupMonoBehaviour output, TablePopupController tablePopupController = null)
     {
         // The out value stays null on every failure return.
         output = null;

@@ -1,6 +1,6 @@
 using System;
 using Cysharp.Threading.Tasks;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using tortenia;
 using Loxodon.Framework.Messaging;
 

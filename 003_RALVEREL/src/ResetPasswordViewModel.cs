@@ -1,5 +1,5 @@
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using System;
 
 /// <summary>

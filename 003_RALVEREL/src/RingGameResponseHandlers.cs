@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Handlers for ring-game server packets. Each CanProcess returning false stops further handling of

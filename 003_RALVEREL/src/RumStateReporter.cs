@@ -16,10 +16,10 @@ public class RumStateReporter : RumReporterBase
 		// Success goes out through SendRumLogNow and failure through SendRumLog, both tagged with
 		// the method given at construction.
 		case StepStatus.Succeeded:
-			ProjectExtensions.SendRumLogNow(GameCore.Rum.RumLogData.CreateHttpRequestLog(FeatureGroups.FeatureFlag.GROUP_TEST, ProjectExtensions.ToHttpMethod(_mode), StepStatus.Succeeded).AddData("TestResult", ResultObj).AddJsonToken("Flags", Flags), false);
+			ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateHttpRequestLog(FeatureGroups.FeatureFlag.GROUP_TEST, ProjectExtensions.ToHttpMethod(_mode), StepStatus.Succeeded).AddData("TestResult", ResultObj).AddJsonToken("Flags", Flags), false);
 			break;
 		case StepStatus.Failed:
-			ProjectExtensions.SendRumLog(GameCore.Rum.RumLogData.CreateHttpRequestLog(FeatureGroups.FeatureFlag.GROUP_TEST, ProjectExtensions.ToHttpMethod(_mode), StepStatus.Failed).AddData("TestResult", ResultObj).AddJsonToken("Flags", Flags), false);
+			ProjectExtensions.SendRumLog(RALVEREL.Rum.RumLogData.CreateHttpRequestLog(FeatureGroups.FeatureFlag.GROUP_TEST, ProjectExtensions.ToHttpMethod(_mode), StepStatus.Failed).AddData("TestResult", ResultObj).AddJsonToken("Flags", Flags), false);
 			break;
 		}
 	}

@@ -5,7 +5,7 @@ using Newtonsoft.Json.Linq;
 
 public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemViewsHolder
 {
-    public GameCore.SatelliteScroll _parent;
+    public RALVEREL.SatelliteScroll _parent;
 
     /// <summary>
     /// The model is cast with "as". A model that is not an OpenTourInfoItem gives null, and
@@ -15,12 +15,12 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
         OpenTourInfoItem item = model as OpenTourInfoItem;
         // The view component is looked up on root on every call, so root must carry a
         // SatelliteItemMain.
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
     }
 
     public void UpdateDisplay(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     /// <summary>
@@ -32,12 +32,12 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
 
     public void RefreshDisplay(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public void RebindItem(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
 
     public void ApplyDisplay(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public bool IsItemType(Type modelType) {
@@ -60,18 +60,18 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
         OpenTourInfoItem item = model as OpenTourInfoItem;
         // This passes the same index and data as the other binders but goes through a different
         // SetDisp variant.
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDispInteractiveAlt(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispInteractiveAlt(ItemIndex, item._data);
     }
 
     public void ReloadItem(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
     }
 
     public void BindSummary(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
         // Same input as the other binders, using SetDispByEnabled.
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDispByEnabled(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispByEnabled(ItemIndex, item._data);
     }
 
     public SatelliteItemViewsHolder()
@@ -84,7 +84,7 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
 
     public void RenderDisplay(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<GameCore.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public bool SupportsType(Type modelType) {

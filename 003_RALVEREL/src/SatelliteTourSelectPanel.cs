@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using DG.Tweening;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
@@ -113,7 +113,7 @@ public class SatelliteTourSelectPanel : ClubViewModelBase<SelectableItemViewMode
         // A new key is taken on the first page or before any key exists, tagging this sequence of
         // page requests.
         if(pageIndex == 0 || _scrollViewId == 0)
-            _scrollViewId = GameCore.DataManager.Instance.alloc_sequential_key();
+            _scrollViewId = RALVEREL.DataManager.Instance.alloc_sequential_key();
         
         NetworkHub.Sender.Req_P_Club_Satellite_Candidate_Update_INFO(Club.ClubNo, Club.UnionNo.Value, pageIndex, pageMax, _scrollViewId);
     }

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 

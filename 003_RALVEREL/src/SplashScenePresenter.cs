@@ -6,13 +6,13 @@ public class SplashScenePresenter : PanelViewModel
 {
 	public readonly ModelHost Model;
 
-	public readonly GameCore.ObsProperty<bool> DisplayInvisibleDim = new GameCore.ObsProperty<bool>();
+	public readonly RALVEREL.ObsProperty<bool> DisplayInvisibleDim = new RALVEREL.ObsProperty<bool>();
 
-	public readonly GameCore.ObsProperty<ViewState> State = new GameCore.ObsProperty<ViewState>(ViewState.None);
+	public readonly RALVEREL.ObsProperty<ViewState> State = new RALVEREL.ObsProperty<ViewState>(ViewState.None);
 
-	public readonly GameCore.ObsProperty<bool> ImageLoaded = new GameCore.ObsProperty<bool>();
+	public readonly RALVEREL.ObsProperty<bool> ImageLoaded = new RALVEREL.ObsProperty<bool>();
 
-	public readonly GameCore.ObsProperty<UnityEngine.Sprite> Sprite = new GameCore.ObsProperty<UnityEngine.Sprite>();
+	public readonly RALVEREL.ObsProperty<UnityEngine.Sprite> Sprite = new RALVEREL.ObsProperty<UnityEngine.Sprite>();
 
 	private readonly MessageSubscriber _sceneSubscriber;
 

@@ -6,17 +6,17 @@ using System.Collections.Generic;
 /// </summary>
 public class StreetBetTracker
 {
-    private Dictionary<GameCore.DataManager.Street, ActionCollection> _actsDict;
+    private Dictionary<RALVEREL.DataManager.Street, ActionCollection> _actsDict;
 
-    public GameCore.DataManager.Street Rabbit;
+    public RALVEREL.DataManager.Street Rabbit;
 
-    private Dictionary<GameCore.DataManager.Street, long> _money;
+    private Dictionary<RALVEREL.DataManager.Street, long> _money;
 
     /// <summary>
     /// Throws KeyNotFoundException for a street not added in the constructor; the other amount
     /// getters behave the same.
     /// </summary>
-    public long GetMoney(GameCore.DataManager.Street street)
+    public long GetMoney(RALVEREL.DataManager.Street street)
     {
         return _money[street];
     }
@@ -25,22 +25,22 @@ public class StreetBetTracker
     /// All the action-recording methods add to the same per-street collection; they differ only in
     /// name and params form.
     /// </summary>
-    public void RecordAction(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
+    public void RecordAction(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public void RecordActions(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, params string[] args)
+    public void RecordActions(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, params string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public ActionCollection GetStreetState(GameCore.DataManager.Street street)
+    public ActionCollection GetStreetState(RALVEREL.DataManager.Street street)
     {
         return _actsDict[street];
     }
 
-    public Dictionary<GameCore.DataManager.Street, ActionCollection>.ValueCollection Acts
+    public Dictionary<RALVEREL.DataManager.Street, ActionCollection>.ValueCollection Acts
     {
         get
         {
@@ -48,7 +48,7 @@ public class StreetBetTracker
         }
     }
 
-    public ActionCollection LookupStreetState(GameCore.DataManager.Street street)
+    public ActionCollection LookupStreetState(RALVEREL.DataManager.Street street)
     {
         return _actsDict[street];
     }
@@ -57,12 +57,12 @@ public class StreetBetTracker
     /// Adds to the street's running total without any bound check; AddPot and AddBet do the same
     /// thing.
     /// </summary>
-    public void AddMoney(GameCore.DataManager.Street street, long amount)
+    public void AddMoney(RALVEREL.DataManager.Street street, long amount)
     {
         _money[street] += amount;
     }
 
-    public void AddPot(GameCore.DataManager.Street street, long amount)
+    public void AddPot(RALVEREL.DataManager.Street street, long amount)
     {
         _money[street] += amount;
     }
@@ -73,58 +73,58 @@ public class StreetBetTracker
     /// </summary>
     public StreetBetTracker()
     {
-        Dictionary<GameCore.DataManager.Street, ActionCollection> dictionary = new Dictionary<GameCore.DataManager.Street, ActionCollection>();
-        dictionary.Add(GameCore.DataManager.Street.None, new ActionCollection());
-        dictionary.Add(GameCore.DataManager.Street.PreFlop, new ActionCollection());
-        dictionary.Add(GameCore.DataManager.Street.Flop, new ActionCollection());
-        dictionary.Add(GameCore.DataManager.Street.Turn, new ActionCollection());
-        dictionary.Add(GameCore.DataManager.Street.River, new ActionCollection());
+        Dictionary<RALVEREL.DataManager.Street, ActionCollection> dictionary = new Dictionary<RALVEREL.DataManager.Street, ActionCollection>();
+        dictionary.Add(RALVEREL.DataManager.Street.None, new ActionCollection());
+        dictionary.Add(RALVEREL.DataManager.Street.PreFlop, new ActionCollection());
+        dictionary.Add(RALVEREL.DataManager.Street.Flop, new ActionCollection());
+        dictionary.Add(RALVEREL.DataManager.Street.Turn, new ActionCollection());
+        dictionary.Add(RALVEREL.DataManager.Street.River, new ActionCollection());
         _actsDict = dictionary;
-        Dictionary<GameCore.DataManager.Street, long> dictionary2 = new Dictionary<GameCore.DataManager.Street, long>();
-        dictionary2.Add(GameCore.DataManager.Street.None, 0L);
-        dictionary2.Add(GameCore.DataManager.Street.PreFlop, 0L);
-        dictionary2.Add(GameCore.DataManager.Street.Flop, 0L);
-        dictionary2.Add(GameCore.DataManager.Street.Turn, 0L);
-        dictionary2.Add(GameCore.DataManager.Street.River, 0L);
+        Dictionary<RALVEREL.DataManager.Street, long> dictionary2 = new Dictionary<RALVEREL.DataManager.Street, long>();
+        dictionary2.Add(RALVEREL.DataManager.Street.None, 0L);
+        dictionary2.Add(RALVEREL.DataManager.Street.PreFlop, 0L);
+        dictionary2.Add(RALVEREL.DataManager.Street.Flop, 0L);
+        dictionary2.Add(RALVEREL.DataManager.Street.Turn, 0L);
+        dictionary2.Add(RALVEREL.DataManager.Street.River, 0L);
         _money = dictionary2;
     }
 
-    public void ApplyAction(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
+    public void ApplyAction(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public long GetAmount(GameCore.DataManager.Street street)
+    public long GetAmount(RALVEREL.DataManager.Street street)
     {
         return _money[street];
     }
 
-    public long QueryAmount(GameCore.DataManager.Street street)
+    public long QueryAmount(RALVEREL.DataManager.Street street)
     {
         return _money[street];
     }
 
-    public void RouteAction(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
+    public void RouteAction(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public void ForwardAction(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
+    public void ForwardAction(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public void DispatchAction(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
+    public void DispatchAction(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public void ProcessAction(GameCore.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
+    public void ProcessAction(RALVEREL.DataManager.Street street, PokerMessages.P_Hnd_Hst_Data._s_data data, string[] args)
     {
         _actsDict[street].AddAct(data, args);
     }
 
-    public long ReadAmount(GameCore.DataManager.Street street)
+    public long ReadAmount(RALVEREL.DataManager.Street street)
     {
         return _money[street];
     }
@@ -136,20 +136,20 @@ public class StreetBetTracker
     public void ResetStreets()
     {
         // Rabbit goes back to None before the per-street clear.
-        Rabbit = GameCore.DataManager.Street.None;
-        foreach (GameCore.DataManager.Street street in GameCore.DataManager.Streets)
+        Rabbit = RALVEREL.DataManager.Street.None;
+        foreach (RALVEREL.DataManager.Street street in RALVEREL.DataManager.Streets)
         {
             _money[street] = 0L;
             _actsDict[street].ClearActs();
         }
     }
 
-    public long FetchAmount(GameCore.DataManager.Street street)
+    public long FetchAmount(RALVEREL.DataManager.Street street)
     {
         return _money[street];
     }
 
-    public void AddBet(GameCore.DataManager.Street street, long amount)
+    public void AddBet(RALVEREL.DataManager.Street street, long amount)
     {
         _money[street] += amount;
     }

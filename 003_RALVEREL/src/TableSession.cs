@@ -46,7 +46,7 @@ public class TableSession
             TourNo = createData.TourNo;
             TableNo = createData.TableNo;
         }
-        else if (ctd is GameCore.SlotCasinoTableCreateData)
+        else if (ctd is RALVEREL.SlotCasinoTableCreateData)
         {
             GameProcessType = GameCategory.SlotCasino;
         }
@@ -106,7 +106,7 @@ public class TableSession
             return PlatformType.WinHoldem;
         }
 
-        if (ctd is GameCore.SlotCasinoTableCreateData sctd)
+        if (ctd is RALVEREL.SlotCasinoTableCreateData sctd)
         {
             if (sctd.GameType == SlotCasinoKind.Slot)
             {

@@ -1,5 +1,5 @@
 using System;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.DataBinding;
 using Loxodon.Framework.Interactivity;
@@ -14,8 +14,8 @@ using UnityEngine;
 /// </summary>
 public class TableTitleViewModel : PanelViewModel
 {
-    public readonly GameCore.ObsProperty<bool> IsHost = new GameCore.ObsProperty<bool>(false);
-    public readonly GameCore.ObsProperty<bool> ShowSetting = new GameCore.ObsProperty<bool>(false);
+    public readonly RALVEREL.ObsProperty<bool> IsHost = new RALVEREL.ObsProperty<bool>(false);
+    public readonly RALVEREL.ObsProperty<bool> ShowSetting = new RALVEREL.ObsProperty<bool>(false);
 
     public readonly WindowViewModel Context;
 
@@ -59,7 +59,7 @@ public class TableTitleViewModel : PanelViewModel
                 
                 if (slotTableView.Model.Arguments is GameProcessLaunchInfo slotCasinoEnterData)
                 {
-                    if (slotCasinoEnterData.CreateTableData is GameCore.SlotCasinoTableCreateData slotCasinoTableCreateData)
+                    if (slotCasinoEnterData.CreateTableData is RALVEREL.SlotCasinoTableCreateData slotCasinoTableCreateData)
                     {
                         // Casino titles carry no blind subtitle, so the sub name is left empty.
                         TitleChangeRequest?.Raise(new TableProcessInfo(GameCategory.SlotCasino, slotCasinoTableCreateData.Name, string.Empty));
@@ -175,7 +175,7 @@ public class TableTitleViewModel : PanelViewModel
         // here would then throw.
         if (Context.Arguments is GameProcessLaunchInfo slotCasinoEnterData)
         {
-            if (slotCasinoEnterData.CreateTableData is GameCore.SlotCasinoTableCreateData slotCasinoTableCreateData)
+            if (slotCasinoEnterData.CreateTableData is RALVEREL.SlotCasinoTableCreateData slotCasinoTableCreateData)
             {
                 TitleChangeRequest?.Raise(new TableProcessInfo(GameCategory.SlotCasino, slotCasinoTableCreateData.Name, string.Empty));
             }

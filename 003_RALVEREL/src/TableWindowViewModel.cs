@@ -1,7 +1,7 @@
 using tortenia;
 using System;
-using GameCore;
-using GameCore.Rum;
+using RALVEREL;
+using RALVEREL.Rum;
 
 /// <summary>
 /// Window view model for one game table, keyed throughout by AppEnvironment.GcKey; it relays table,

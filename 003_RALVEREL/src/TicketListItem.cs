@@ -8,10 +8,10 @@ public class TicketListItem : ClubViewModel3<InboxClubTicketMessage>
 {
     public InteractionRequest<InboxClubTicketMessage> ClickRequest;
 
-    public GameCore.ObsProperty<string> Title = new GameCore.ObsProperty<string>();
-    public GameCore.ObsProperty<int> Count = new GameCore.ObsProperty<int>();
-    public GameCore.ObsProperty<DateTime> ExpireDate = new GameCore.ObsProperty<DateTime>();
-    public GameCore.ObsProperty<DayStage> MultiDayStep = new GameCore.ObsProperty<DayStage>();
+    public RALVEREL.ObsProperty<string> Title = new RALVEREL.ObsProperty<string>();
+    public RALVEREL.ObsProperty<int> Count = new RALVEREL.ObsProperty<int>();
+    public RALVEREL.ObsProperty<DateTime> ExpireDate = new RALVEREL.ObsProperty<DateTime>();
+    public RALVEREL.ObsProperty<DayStage> MultiDayStep = new RALVEREL.ObsProperty<DayStage>();
 
     protected override void OnItemClick()
     {

@@ -130,10 +130,10 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 		_isMemberDetail = true;
 		// Only voucher values are taken from the detail view; _tourNo stays as it was.
 		TicketTitle = targetUserVM.VoucherChip.Display;
-		ExpireDate = GameCore.ObsProperty<long>.ImplicitToValue(targetUserVM.VoucherExpireDate);
+		ExpireDate = RALVEREL.ObsProperty<long>.ImplicitToValue(targetUserVM.VoucherExpireDate);
 		BuyInChip.Value = targetUserVM.VoucherChip.Value;
 		_voucherChip = targetUserVM.VoucherChip.Value;
-		_voucherExpireDate = GameCore.ObsProperty<long>.ImplicitToValue(targetUserVM.VoucherExpireDate);
+		_voucherExpireDate = RALVEREL.ObsProperty<long>.ImplicitToValue(targetUserVM.VoucherExpireDate);
 	}
 
 	private void OnMemberDetailSendTicket(ClubPackets3.P_Club_Member_Detail_Send_Ticket_RES response) {
@@ -229,7 +229,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 		}
 		else {
 			// Managers and masters see the club chip label, other roles the agent balance label.
-			ChipHeader = ClubPermissions.IsManagerOrMaster(GameCore.ObsProperty<string>.ImplicitToValue(Club.Role)) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chips") : Singleton2<LocalizationManager>.Instance.Translate("label_agent_balance");
+			ChipHeader = ClubPermissions.IsManagerOrMaster(RALVEREL.ObsProperty<string>.ImplicitToValue(Club.Role)) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chips") : Singleton2<LocalizationManager>.Instance.Translate("label_agent_balance");
 		}
 	}
 

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Builds the rank and prize text for one tournament prize row. Club tournaments fill Prize, and

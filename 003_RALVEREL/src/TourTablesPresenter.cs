@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
@@ -56,7 +56,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
             if (ErrorCode2.no_such_game_server == message.err_cd)
             {
                 ClosePopupRequest.Raise();
-                if (Singleton2<GameViewRegistry>.Instance.GetPageController().TryGetMainLobby(out GameCore.LobbyUISlideController mainLobbyView))
+                if (Singleton2<GameViewRegistry>.Instance.GetPageController().TryGetMainLobby(out RALVEREL.LobbyUISlideController mainLobbyView))
                 {
                     mainLobbyView.Renewal(true);
                 }
@@ -164,7 +164,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
     {
         // Each showing gets a fresh view id, which is later used to cancel the subscription when
         // the panel is hidden.
-        _viewId = FSMonoSingleton<GameCore.DataManager>.Instance.alloc_sequential_key();
+        _viewId = FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
         // If the list was left scrolled, re-raising the current index lets the normal index-change
         // path load the right page instead of the base first load.
         if (ViewFirstIndex.Value != 0)

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 
 /// <summary>
@@ -106,9 +106,9 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 		}
 		// Only the first reply per blind set and tournament is cached. Later replies are shown but
 		// never replace it.
-		if (global::GameCore.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(info.blind_set_no, info.tour_no) == null)
+		if (global::RALVEREL.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(info.blind_set_no, info.tour_no) == null)
 		{
-			global::GameCore.FSMonoSingleton<DataManager>.Instance.AddBlindStructure(info.blind_set_no, info.tour_no, info);
+			global::RALVEREL.FSMonoSingleton<DataManager>.Instance.AddBlindStructure(info.blind_set_no, info.tour_no, info);
 		}
 		int num = GeneralExtensions.GetDayNumber(info.multiday_step);
 		int multiday_end_blind_level = info.multiday_end_blind_level;
@@ -155,7 +155,7 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 			NetworkHub.Sender.RequestTourBlindsInfo(TourModel.ClubNo > 0, TourModel.TourNo, (int)GCKey);
 			return;
 		}
-		LiveTourPackets.P_Tour_Blinds_Detail_Info_RES blindStructure = global::GameCore.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(_blindSetNo, TourModel.TourNo);
+		LiveTourPackets.P_Tour_Blinds_Detail_Info_RES blindStructure = global::RALVEREL.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(_blindSetNo, TourModel.TourNo);
 		if (blindStructure == null)
 		{
 			NetworkHub.Sender.RequestTourBlindsDetailInfo(TourModel.TourNo, _blindSetNo, (int)GCKey, TourModel.ClubNo > 0);

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 
-using GameCore;
+using RALVEREL;
 
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
@@ -393,7 +393,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
     {
         // The view id is allocated before the base show and the request, so the request carries
         // the new id.
-        _viewId = GameCore.FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
+        _viewId = RALVEREL.FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
 
         base.OnShowPanel();
 

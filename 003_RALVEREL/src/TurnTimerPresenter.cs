@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Drives a time-bank countdown through the states none, ready, view, play and end; SetSpeed

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using UnityEngine;

@@ -4,7 +4,7 @@ using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;
 using System;
 using System.Collections.Generic;
-using GameCore;
+using RALVEREL;
 
 /// <summary>
 /// Base for web pages: holds the URL and load state, and routes backend callbacks through commands

@@ -1,5 +1,5 @@
 using System;
-using GameCore;
+using RALVEREL;
 using tortenia;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Messaging;
@@ -23,11 +23,11 @@ public abstract class WindowViewModel : SocketViewModel
 
 	private readonly MessageSubscriber _screenSubscriber;
 
-	public GameCore.ObsProperty<string> Title = new GameCore.ObsProperty<string>();
+	public RALVEREL.ObsProperty<string> Title = new RALVEREL.ObsProperty<string>();
 
-	public readonly GameCore.ObsProperty<bool> Focused = new GameCore.ObsProperty<bool>(true);
+	public readonly RALVEREL.ObsProperty<bool> Focused = new RALVEREL.ObsProperty<bool>(true);
 
-	public readonly GameCore.ObsProperty<bool> Maximized = new GameCore.ObsProperty<bool>(false);
+	public readonly RALVEREL.ObsProperty<bool> Maximized = new RALVEREL.ObsProperty<bool>(false);
 
 	/// <summary>
 	/// Kept for the native window, which reads it through GetFrameSize after Open.

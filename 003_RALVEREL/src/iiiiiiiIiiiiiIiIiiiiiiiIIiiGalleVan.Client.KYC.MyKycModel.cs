@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;

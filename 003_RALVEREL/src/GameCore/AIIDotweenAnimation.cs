@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Animates payout chips from the pot to the winning seats, one AIIChip per UI seat index.

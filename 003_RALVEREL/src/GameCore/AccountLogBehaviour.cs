@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Account log panel; all methods are empty so far and the serialized fields are only assigned,

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Action event controller <br >

@@ -6,7 +6,7 @@ using SuperScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class AllinInsurancePopup : BasePopupMonoBehaviour
     {

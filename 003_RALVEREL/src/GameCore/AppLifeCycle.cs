@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     using System;
     using Cysharp.Threading.Tasks;
@@ -79,8 +79,8 @@ namespace GameCore
                         .transform.localScale = Vector3.one;
                 }
 
-                LogService.SendRumLogNow(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Succeeded)
-                .SetPacket(new GameCore.Rum.DeviceInfo
+                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Succeeded)
+                .SetPacket(new RALVEREL.Rum.DeviceInfo
                 {
                     Model = AppQuitter.DeviceModel,
                     OSVersion = AppQuitter.OSVersion,
@@ -91,7 +91,7 @@ namespace GameCore
             }
             catch(Exception e)
             {
-                LogService.SendRumLog(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Exception)
+                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Exception)
                 .AddExceptionDetail(e), true);
                 return false;
             }
@@ -153,8 +153,8 @@ namespace GameCore
 
                 ScreenStateChecker.ChangeScene(SceneName.Init);
 
-                LogService.SendRumLogNow(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Succeeded)
-                .SetPacket(new GameCore.Rum.DeviceInfo 
+                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Succeeded)
+                .SetPacket(new RALVEREL.Rum.DeviceInfo 
                 {
                     Model = AppQuitter.DeviceModel,
                     OSVersion = AppQuitter.OSVersion ,
@@ -166,7 +166,7 @@ namespace GameCore
             }
             catch(Exception e)
             {
-                LogService.SendRumLog(GameCore.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Exception)
+                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Exception)
                 .AddExceptionDetail(e), true);
 
                 ScreenStateChecker.ChangeScene(SceneName.Empty);

@@ -1,8 +1,8 @@
 using System;
-using GameCore.GGCTRL;
+using RALVEREL.GGCTRL;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class AppPauseLifeCycle : LifeCycleRunnerBase<IToggleable>
 	{

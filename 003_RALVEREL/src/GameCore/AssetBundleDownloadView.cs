@@ -4,7 +4,7 @@ using Cysharp.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 번들 다운로드 화면 UI

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Scales the image to fit its frame: Bigger covers the frame using the larger axis ratio,

@@ -6,7 +6,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Auto top-up settings popup. Slider A is the threshold to fall under, and slider B is the

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Label for a currency symbol whose offset and font size come from a Style.

@@ -4,7 +4,7 @@ using OSA;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Blind filter list entry with separate on, off and unavailable visuals.

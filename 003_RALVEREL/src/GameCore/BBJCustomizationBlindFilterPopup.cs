@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup for the blind filter; the panel gets the scroll view model and is prepared

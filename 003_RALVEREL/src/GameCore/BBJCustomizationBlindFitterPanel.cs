@@ -3,7 +3,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the min and max blind text from a MaxBlindSelector.

@@ -3,7 +3,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup that edits jackpot triggers and payouts; both child views share this popup's view

@@ -15,7 +15,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Bottom popup whose title, confirm button and item list are bound one way from a

@@ -7,7 +7,7 @@ using Loxodon.Framework.Observables;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Lists jackpot trigger hands and offers a reset, both driven by ClubJackpotRulePopup.

@@ -3,7 +3,7 @@ using Loxodon.Framework.Binding.Builder;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 역활

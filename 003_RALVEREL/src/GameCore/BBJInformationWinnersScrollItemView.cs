@@ -7,7 +7,7 @@ using Loxodon.Framework.Binding.Builder;
 using System;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Fixed-size scroll row for one jackpot winners entry, bound to a JackpotContext.

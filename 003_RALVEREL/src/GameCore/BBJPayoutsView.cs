@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class BBJPayoutsView : ViewBase<PayoutListController>
     {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One row of the top-up history list, bound one way to its item view model.

@@ -1,10 +1,10 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.ViewModels;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Club top-up popup. Finishing keypad input runs the view model's KeyPadCompleteCommand

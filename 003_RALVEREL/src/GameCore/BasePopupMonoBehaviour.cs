@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using AlraNo.Script.Core;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     // 모든 Popup의 기본
     public abstract class BasePopupMonoBehaviour : MonoBehaviour, IPopupView

@@ -1,7 +1,7 @@
 using FS_HotUpdate.Bolt;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Base for club popup views. Init stores the club number, which the union lookup then uses.

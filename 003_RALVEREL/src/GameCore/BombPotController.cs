@@ -1,12 +1,12 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
    public class BombPotController : GameControllerBase, IAnimationEventListener
    {
       [SerializeField]
-      GameCore.BombPot.BombPotAnim _bombPotAnim;
+      RALVEREL.BombPot.BombPotAnim _bombPotAnim;
 
       private int _gcIndex = -1;
 

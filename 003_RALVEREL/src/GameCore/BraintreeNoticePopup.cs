@@ -1,9 +1,9 @@
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 using UnityEngine.UI;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// The Try-it handlers send SendClosePopup before closing. The Skip, Later and navigate

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Web-view popup that closes itself once the loaded page reaches a result link or the app

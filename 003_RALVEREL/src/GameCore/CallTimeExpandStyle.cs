@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using Loxodon.Log;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Serialized placement preset for a UI element. It holds anchors, pivot and position only, so

@@ -8,7 +8,7 @@ using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Observables;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One row in the candidate game list. It draws its CandidateGameData through _item and binds

@@ -4,7 +4,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup that shows either the send-ticket panel or the satellite panel.

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     [Serializable]
     public class CanvasGroupWrapper : SerializedWrapper<CanvasGroup>

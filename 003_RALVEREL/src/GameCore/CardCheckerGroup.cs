@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
 
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// 카드 체커 카드를 나열하는 그룹입니다.
     /// </summary>

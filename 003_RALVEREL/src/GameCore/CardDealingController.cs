@@ -2,9 +2,9 @@ using System;
 using UnityEngine;
 using DG.Tweening;
 using Newtonsoft.Json.Linq;
-using GameCore.Rum;
+using RALVEREL.Rum;
 
-namespace GameCore {
+namespace RALVEREL {
     public class CardDealingController : GameControllerBase {
         private bool PlayDealingAtOnce(int dealCount, HoldemTableViewModel tableInfo, Sequence sequence, ref float delay) {
             int i; var val = tableInfo.DealerSeat;

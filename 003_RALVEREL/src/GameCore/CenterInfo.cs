@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class CenterInfo : UIMonoBehaviour
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// Keeps _check and the animator look in step: "Pressed" when checked, "Normal" otherwise.
     /// </summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Drives the chip visuals for every displayed seat and for the pot slots. Per-seat animators

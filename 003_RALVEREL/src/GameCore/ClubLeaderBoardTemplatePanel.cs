@@ -4,7 +4,7 @@ using tortenia;
 
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Pages through a club's saved leaderboard templates and removes entries when a delete

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Com.TheFallenGames.OSA.Core;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Serialized sizing settings for the club lobby list. Each Prefab caches the height of its

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Inspector-set role string and button for one club tab. Code can only read them.

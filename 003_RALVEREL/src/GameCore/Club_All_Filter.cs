@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Club_All_Filter : MonoBehaviour
     {
@@ -169,4 +169,4 @@ namespace GameCore
             return blind_filter_list;
         }
     }
-}  // end of namespace GameCore
+}  // end of namespace RALVEREL

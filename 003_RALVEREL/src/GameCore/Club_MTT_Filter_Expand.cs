@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
 	/// <summary>
 	/// Popup that edits the club MTT filter by game type and buy-in level, saving every change at
 	/// once to the club session for this club number.

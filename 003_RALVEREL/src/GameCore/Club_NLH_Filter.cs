@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
     
-namespace GameCore
+namespace RALVEREL
 {
     public class Club_NLH_Filter : MonoBehaviour
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Fills a fixed pool of sub-buttons from a blind list; buttons past the end of the list are

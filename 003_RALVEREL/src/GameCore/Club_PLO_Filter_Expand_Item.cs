@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows one sub-button per blind entry; buttons beyond the list length are hidden, and entries

@@ -4,7 +4,7 @@ using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.DataHelpers;
 using Com.TheFallenGames.OSA.Core;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Club_PLO_Filter_Expand_Scroll : OSA<BaseParamsWithPrefab, BaseItemViewsHolder>
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Club_SHORTDECK_Filter_Expand_Item : MonoBehaviour
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 /// <summary>
 /// One blind-level toggle in the short-deck filter list. It is keyed by its small blind and club

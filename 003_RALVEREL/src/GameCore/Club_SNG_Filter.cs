@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Club lobby filter for hiding running tournaments. The filter value lives in

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One layout size source: a fixed value, or the current width or height of a target

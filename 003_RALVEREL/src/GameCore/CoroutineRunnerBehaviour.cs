@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Every start and stop method here calls Unity's StartCoroutine or StopCoroutine on this

@@ -1,9 +1,9 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Views.UI;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Member row in the send-chip popup, with a toggle that picks the member.

@@ -1,11 +1,11 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using ObjectsPoolExtensionForUI;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Player-side trade record panel that shows the member's club chips and a button to request

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using AlraNo.Script.Core.UI;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 클럽 전표/접대성 티켓 전송 패널

@@ -6,7 +6,7 @@ using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Asynchronous;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Voucher step of the club ticket panel. The tab getters all return the same UITab.

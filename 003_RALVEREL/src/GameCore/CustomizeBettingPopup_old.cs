@@ -1,8 +1,8 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup for editing opening and normal preset bets through a shared keypad; _is_integer

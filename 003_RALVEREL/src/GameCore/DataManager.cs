@@ -7,7 +7,7 @@ using UnityEngine;
 
 using Newtonsoft.Json;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Scene-wide singleton that holds per-session client data (alerts, profile labels, blind

@@ -1,6 +1,6 @@
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// An empty serializable base class for edit modes.

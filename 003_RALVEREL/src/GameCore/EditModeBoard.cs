@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Serializable so Unity can store it; it adds nothing beyond EditMode.

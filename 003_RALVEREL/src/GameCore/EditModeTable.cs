@@ -1,6 +1,6 @@
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Marker subtype of EditMode with no members of its own. It stays serializable so the type can

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Serializable concrete subclass of EnableProperty&lt;float&gt;, so Unity can show the float

@@ -4,7 +4,7 @@ using Loxodon.Framework.Localizations;
 using Newtonsoft.Json;
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     [Serializable]
     public class LiveEventColors

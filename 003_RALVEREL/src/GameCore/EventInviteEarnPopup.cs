@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using PokerPackets2;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class EventInviteEarnPopup : FullPopupMonoBehaviour
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class FilterTradeCreditPopup : BottomPopupMonoBehaviour
 	{

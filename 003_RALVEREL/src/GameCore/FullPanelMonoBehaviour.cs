@@ -1,7 +1,7 @@
 using LoxodonLayout;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Base for full-screen panels; focus controls whether the CanvasGroup blocks raycasts, and

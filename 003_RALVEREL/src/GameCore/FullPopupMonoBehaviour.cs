@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
 	// GGPopup만 우측 하단의 닫기 버튼이 눌렀을 때 Popup을 Close처리하도록 한다.
 	public abstract class FullPopupMonoBehaviour : BasePopup {
 		[SerializeField] private Button _closeButton;

@@ -3,7 +3,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Slides a full-screen panel in from the right edge and back out, keeping drag, snap and swipe

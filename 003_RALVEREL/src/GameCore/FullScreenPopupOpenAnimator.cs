@@ -4,7 +4,7 @@ using UnityEngine.Events;
 using DG.Tweening;
 using Lean.Gui;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class FullScreenPopupOpenAnimator : UIMonoBehaviour
     {

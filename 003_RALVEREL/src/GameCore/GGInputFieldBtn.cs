@@ -7,7 +7,7 @@ using Loxodon.Framework.Contexts;
 using UnityEngine.UI;
 using Loxodon.Framework.Binding;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// A button that shows formatted text and swaps to an InputField when editing starts. The

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Moves focus with Tab through the serialized input fields in array order, skipping fields

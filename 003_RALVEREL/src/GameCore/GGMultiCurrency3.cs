@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Shows a prize as a row of currency items picked by RewardKind, with optional plus signs and

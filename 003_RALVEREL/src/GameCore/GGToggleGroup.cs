@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class GGToggleGroup : MonoBehaviour
     {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Cysharp.Threading.Tasks;
 
 
-namespace GameCore
+namespace RALVEREL
 {
 	// 서버 gps(Gpsip API)API로 gps 정보 얻어옴.
 	// 만약 서버 gps(Gpsip API) API 호출해서 얻어온 정보가 유효하지 않으면 재시도를 1회 해본다.

@@ -1,4 +1,4 @@
-namespace GameCore{
+namespace RALVEREL{
     /// <summary>
     /// Exactly one of LinkedObj and NotLinkedObj is shown, and IsLinked reads LinkedObj's state.
     /// </summary>

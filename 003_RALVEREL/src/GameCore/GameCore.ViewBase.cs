@@ -3,7 +3,7 @@ using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Observables;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public abstract class ViewBase<T> : UIMonoBehaviour, IPanelView
         where T : ObservableObject

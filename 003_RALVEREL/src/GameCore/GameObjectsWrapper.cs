@@ -1,4 +1,4 @@
-namespace GameCore {
+namespace RALVEREL {
     [System.Serializable]
     public class GameObjectsWrapper : SerializedObjectsWrapper<UnityEngine.GameObject> {
         /// <summary>

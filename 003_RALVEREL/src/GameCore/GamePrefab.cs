@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Asset holding the table prefab references, created from the Assets menu. Public fields

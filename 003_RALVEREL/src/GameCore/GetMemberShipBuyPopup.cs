@@ -5,9 +5,9 @@ using DG.Tweening;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using GameCore.Rum;
+using RALVEREL.Rum;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class GetMemberShipBuyPopup : FullPopupMonoBehaviour
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
 	/// <summary>
 	/// Shows the membership tier with matching colors and sprite, plus the expiry date and a guide
 	/// message.

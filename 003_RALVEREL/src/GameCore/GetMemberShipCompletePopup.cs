@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shown after membership sign-up. Closing it leads on to the refer-a-friend popup and, when

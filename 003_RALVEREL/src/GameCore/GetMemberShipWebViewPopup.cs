@@ -5,10 +5,10 @@ using UnityEngine.UI;
 using JoshH.UI;
 using Cysharp.Threading.Tasks;
 using UnityEngine.Events;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using Packets;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Hosted checkout popup: loads the external payment page, logs page events, and closes itself

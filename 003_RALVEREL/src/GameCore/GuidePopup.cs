@@ -5,7 +5,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom panel that lists guide entries, building one view per entry from prefab arrays chosen

@@ -1,6 +1,6 @@
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Adds nothing to GuideItemData. It exists as a distinct serializable type that Unity can

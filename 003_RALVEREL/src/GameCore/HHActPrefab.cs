@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     [CreateAssetMenu(fileName = "HHActPrefab", menuName = "ScriptableObjects/HHActPrefab", order = 100)]
     public class HHActPrefab : ScriptableObject

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     public class HostSettingMTTPopup : CenterHorizonPopupMonoBehaviour
     {

@@ -1,8 +1,8 @@
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup shown when the in-app store fails to start; every button handler plays a sound, closes

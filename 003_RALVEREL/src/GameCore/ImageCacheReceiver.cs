@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Base for components that are handed the result of an image load and must react to it.

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Loxodon.Framework.Binding.Converters;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class InBoxClubItemView : LoxodonOSAScrollItemFitterView<ClubChatItemViewModel>
     {

@@ -1,7 +1,7 @@
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Interactivity;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Inbox system tab. Redraws its visible rows when the presenter asks for a resize.

@@ -5,7 +5,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Recycling scroll list for system inbox messages, filled a page at a time, with an object

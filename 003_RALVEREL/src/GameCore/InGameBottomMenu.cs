@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using RTLTMPro;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class InGameBottomMenu : MonoBehaviour
     {

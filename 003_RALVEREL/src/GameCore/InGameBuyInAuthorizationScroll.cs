@@ -7,7 +7,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// ゲーム内のBuy-In申請一覧を表示するScrollView 

@@ -5,7 +5,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using System.Collections.Generic;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Final-table list on top of OSA; each row's model is a ScrollItem, and its view holder

@@ -2,7 +2,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class InGameHandHistoryItemAnte : InGameHandHistoryInfoItem
     {

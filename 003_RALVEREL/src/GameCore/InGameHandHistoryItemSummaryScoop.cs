@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using GalleVanClub.Hud;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class InGameHandHistoryItemSummaryScoop : InGameHandHistoryPlayerItem
     {

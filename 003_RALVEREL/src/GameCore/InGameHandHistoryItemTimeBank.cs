@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Hand-history row for a time-bank entry. Each public method picks the local player's row or

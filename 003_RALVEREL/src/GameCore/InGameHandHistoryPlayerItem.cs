@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public abstract class InGameHandHistoryPlayerItem : InGameHandHistoryItem
     {

@@ -5,7 +5,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class InGameHandHistoryPopup : TopDimPopupMonoBehaviour
 	{

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Pool;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class InGameHandHistoryScroll : MonoBehaviour
     {

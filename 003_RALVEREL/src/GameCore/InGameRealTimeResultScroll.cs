@@ -8,7 +8,7 @@ using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
 
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// OSA list of live hand results. Each item is sized by a ContentSizeFitter on its prefab, so

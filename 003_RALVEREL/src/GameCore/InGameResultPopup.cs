@@ -2,7 +2,7 @@ using UnityEngine;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Observables;
 using UnityEngine.UI;
-namespace GameCore
+namespace RALVEREL
 {
     public class InGameResultPopup : CenterHorizonPopupMonoBehaviour
     {

@@ -1,6 +1,6 @@
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows one finished cash game's results and fills its scroll list page by page from the

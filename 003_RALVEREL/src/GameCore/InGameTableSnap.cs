@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     public class InGameTableSnap : ScrollRect
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using GameCore.Addon.DoTween;
+using RALVEREL.Addon.DoTween;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Top-of-table notice banner that plays queued messages one after another and closes itself

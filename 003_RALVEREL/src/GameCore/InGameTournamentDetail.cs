@@ -5,7 +5,7 @@ using TMPro;
 using MPUIKIT;
 using Coffee.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Component with no members.

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// インゲームでのカードスタイル表示.

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Relays tournament list packets to the child panel and keeps its active state in step with

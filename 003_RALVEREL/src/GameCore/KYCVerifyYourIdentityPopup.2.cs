@@ -7,7 +7,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class KYCVerifyYourIdentityPopup : BasePopupMonoBehaviour
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Hosts the bet/raise keypad for one table; SetData must run before ShowKeyPad so limits, club

@@ -10,7 +10,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using NetAction = System.Action<string, byte[], int>;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup showing the player's stored identity-verification details, read-only, with a confirm

@@ -4,7 +4,7 @@ using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Tile for one identity-document file: a default icon chosen by file type, a loaded image, or

@@ -5,7 +5,7 @@ using Loxodon.Framework.Commands;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Identity-verification popup whose fields are bound to the account's KYC model held in

@@ -2,7 +2,7 @@ using Loxodon.Framework.ViewModels;
 using TMPro;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Keeps the item's size along the scroll axis fixed at _sizeDelta. The cross axis is left

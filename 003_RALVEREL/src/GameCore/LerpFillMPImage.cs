@@ -4,7 +4,7 @@ using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Fill bar that eases toward a target given in hundredths of a percent and recolors by

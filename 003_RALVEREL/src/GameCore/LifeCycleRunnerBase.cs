@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Disposes once, on whichever comes first: object destruction or an app-close message.

@@ -3,7 +3,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the redeem confirmation for one payment provider and closes the redeem popup on

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 #endregion
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LiveEventRedeemConfirmItem : MonoBehaviour
     {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
     [DisallowMultipleComponent]
     public class LiveTicketHistoryPopup_Date_Item : MonoBehaviour {
         [SerializeField] private Text _main_date_text;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One row of the ticket history list. The _texts slots are fixed: 0 title, 1 amount, 2

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Paged, grouped ticket history list. _lists holds one row per list index, and null rows are

@@ -4,7 +4,7 @@ using DanielLochner.Assets.SimpleScrollSnap;
 using UnityEngine.UI;
 using ClubPackets;
 
-namespace GameCore {
+namespace RALVEREL {
 
     /// <summary>
     /// Keeps one scroll-snap panel per ticket in _lists and reports the centred ticket to _parent.

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 에셋번들 로드를 위한 기본 클래스

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 using Debug = UnityEngine.Debug;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One row of a player's past game record. SetDisp fills every field from param.Data.

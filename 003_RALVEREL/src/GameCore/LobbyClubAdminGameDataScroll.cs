@@ -9,7 +9,7 @@ using Loxodon.Framework.Contexts;
 using Loxodon.Log;
 using UnityEngine;
 
-namespace GameCore  {
+namespace RALVEREL  {
 	public class LobbyClubAdminGameDataScroll : OSA<BaseParamsWithPrefab, LobbyClubAdminGameDataScroll.GameDataViewsHolder> {
 
 		#region Scroll Data 

@@ -1,6 +1,6 @@
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows club statistics for one game type and switches between game type tabs.

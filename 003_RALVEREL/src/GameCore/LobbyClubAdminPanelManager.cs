@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class LobbyClubAdminPanelManager : LobbyClubAdminPanelAgent
     {

@@ -1,4 +1,4 @@
-namespace GameCore {
+namespace RALVEREL {
     public class LobbyClubDataDetailPanelRG : LobbyClubDataDetailPanel {
         [UnityEngine.SerializeField] private UnityEngine.UI.HorizontalLayoutGroup _titleHorizontalLayoutGroup;
         [UnityEngine.SerializeField] private UnityEngine.UI.Text _dateText;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	// クラブ「データ詳細」パネル
 	public class LobbyClubDataDetailPanelSG:LobbyClubDataDetailPanel

@@ -7,7 +7,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine.Events;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// OSA高速スクロールリストの最もベーシックな実装

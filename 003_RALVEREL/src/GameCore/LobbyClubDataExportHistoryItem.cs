@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using static ClubPackets;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubDataExportHistoryItem : MonoBehaviour
     {

@@ -2,7 +2,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubDataPopup : FullPopupMonoBehaviour
     {

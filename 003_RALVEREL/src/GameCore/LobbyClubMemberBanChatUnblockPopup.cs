@@ -3,7 +3,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Asks to lift a member's chat ban and closes when the server confirms.

@@ -1,7 +1,7 @@
 using tortenia;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubMemberDetailAgentLinkPopup : FullPopupMonoBehaviour
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// Downline member row with a select toggle that reports each change by user number.
     /// </summary>

@@ -2,7 +2,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 로비 클럽 멤버 상세 동일트리 패널

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Row view for one downline member. Rows are reused, so every field is set or reset on each

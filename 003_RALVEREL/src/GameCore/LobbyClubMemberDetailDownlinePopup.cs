@@ -2,7 +2,7 @@ using tortenia;
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup that shows one downline panel at a time, each chosen by the button at the same index.

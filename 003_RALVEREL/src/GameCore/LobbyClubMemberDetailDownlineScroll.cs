@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Scroll list of downline members; row models live in a SimpleDataHelper and are drawn by an

@@ -1,7 +1,7 @@
 using UnityEngine;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Member detail popup. The member's role code picks one of five panels, and the panel is

@@ -2,7 +2,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Bottom popup asking to confirm a club member's role change; it closes itself on the server

@@ -4,7 +4,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Lobby club member detail satellite target panel.

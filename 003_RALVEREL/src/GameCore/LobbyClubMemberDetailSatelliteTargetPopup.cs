@@ -2,7 +2,7 @@ using System;
 using tortenia;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup for picking a target tournament. The pick goes back through the

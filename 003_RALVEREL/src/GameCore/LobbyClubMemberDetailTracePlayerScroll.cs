@@ -3,10 +3,10 @@ using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.DataHelpers;
 using Com.TheFallenGames.OSA.CustomParams;
 using UnityEngine;
-using GameCore;
+using RALVEREL;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Scrolling list of a club's games. Fill methods rewrite rows in place rather than rebuilding

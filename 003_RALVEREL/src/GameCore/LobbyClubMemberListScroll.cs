@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using Object = UnityEngine.Object;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 新クラブメンバー一覧のスクロールビュー

@@ -3,7 +3,7 @@ using Loxodon.Framework.Localizations;
 using UnityEngine.UI;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubMemberPermissionItem : UIMonoBehaviour
     {

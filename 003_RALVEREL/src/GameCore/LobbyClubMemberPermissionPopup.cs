@@ -5,7 +5,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Loads a member's menu permissions from the server, shows one toggle row per entry, and

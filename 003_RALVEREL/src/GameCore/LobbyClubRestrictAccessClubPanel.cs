@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubRestrictAccessClubPanel : LobbyClubRestrictAccessPanel
     {

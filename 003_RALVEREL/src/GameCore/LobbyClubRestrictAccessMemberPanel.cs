@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Loads and saves one member's access limits for tournament, sit-and-go and ring games.

@@ -5,7 +5,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// OSA adapter over a SimpleDataHelper. The item count mirrors the server total, and pages are

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using hs_client_common;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubUnionClubListDetailPanel : BaseView 
 	{

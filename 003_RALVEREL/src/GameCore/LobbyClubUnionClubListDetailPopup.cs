@@ -1,11 +1,11 @@
 using DG.Tweening;
-using GameCore;
+using RALVEREL;
 using tortenia;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class LobbyClubUnionClubListDetailPopup : FullPopupMonoBehaviour
 	{

@@ -3,7 +3,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Union club list. The item count matches the server total up front, and pages arriving later

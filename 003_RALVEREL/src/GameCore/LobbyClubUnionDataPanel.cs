@@ -4,7 +4,7 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Union statistics list over an inclusive date range, loaded page by page and optionally

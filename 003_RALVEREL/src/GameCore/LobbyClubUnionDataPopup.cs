@@ -2,7 +2,7 @@ using Loxodon.Log;
 using tortenia;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class LobbyClubUnionDataPopup : FullPopupMonoBehaviour
 	{

@@ -4,7 +4,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Recycling scroll for union data that fills rows page by page as responses arrive.

@@ -1,9 +1,9 @@
 using System;
-using GameCore.LocalData.Registry;
+using RALVEREL.LocalData.Registry;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubUnionListItem : MonoBehaviour
     {

@@ -4,7 +4,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Paged, recycled list of union member search results; slots for the whole result count exist

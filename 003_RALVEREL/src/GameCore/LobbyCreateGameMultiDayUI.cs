@@ -6,7 +6,7 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Tournament form for play spread over several days; _models and _dayViews are kept

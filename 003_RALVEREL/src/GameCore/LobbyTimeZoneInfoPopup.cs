@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using UnityEngine;
 using MPUIKIT;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup that shows time zone information for a club.

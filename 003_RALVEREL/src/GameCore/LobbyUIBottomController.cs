@@ -6,7 +6,7 @@ using UnityEngine.SocialPlatforms;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Contexts;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom tab bar of the lobby. It keeps the toggles, the owning slide controller's page and

@@ -5,7 +5,7 @@ using ClubPackets3;
 using Com.TheFallenGames.OSA.CustomParams;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Virtualised list of membership-gift log rows; _lists holds one slot per server-side row,

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Club_Game_List_Item : MonoBehaviour
     {

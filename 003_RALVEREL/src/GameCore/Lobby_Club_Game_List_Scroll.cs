@@ -11,7 +11,7 @@ using Com.TheFallenGames.OSA.Util.Animations;
 using UnityEngine.Events;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Adapter for the club lobby list. View order is fixed: 0 is the club header, 1 the filter

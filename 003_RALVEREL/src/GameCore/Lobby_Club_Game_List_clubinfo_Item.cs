@@ -2,9 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using FS_HotUpdate;
 using tortenia;
-using GameCore;
+using RALVEREL;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Lobby panel for one club. SetDisp fills it from the full model, PrevDisp from cached

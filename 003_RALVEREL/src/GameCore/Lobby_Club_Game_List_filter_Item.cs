@@ -1,8 +1,8 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using Loxodon.Framework.Views;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 상세필터 UI 셀들을 목적으로 한 컨테이너 컴포넌트

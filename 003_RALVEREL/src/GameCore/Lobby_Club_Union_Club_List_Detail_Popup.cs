@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Club_Union_Club_List_Detail_Popup : BasePopupMonoBehaviour
     {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using TMPro;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup shown after a club union is created; it displays the new union's name.

@@ -5,7 +5,7 @@ using TMPro;
 using Loxodon.Framework.Asynchronous;
 using Cysharp.Threading.Tasks;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Pending union-creation popup. The step methods each leave exactly one of the three panels

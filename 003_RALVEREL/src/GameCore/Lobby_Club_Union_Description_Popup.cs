@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Club_Union_Description_Popup : BasePopupMonoBehaviour
     {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class Lobby_Club_Union_Join1_Popup : FullPopupMonoBehaviour
 	{

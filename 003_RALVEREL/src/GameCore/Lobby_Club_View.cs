@@ -6,7 +6,7 @@ using Loxodon.Framework.Services;
 using UnityEngine;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Club lobby screen. Holds the open club and union numbers, the last lobby response and the

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     using System.Collections.Generic;
     using System.Reflection;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Create_Game_Custom_Panel : MonoBehaviour
     {

@@ -7,7 +7,7 @@ using UnityEngine.Events;
 using Cysharp.Threading.Tasks;
 using System.Globalization;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Create_Game_New_Table_NLH_Panel : Lobby_Create_Game_New_Table_Panel_Base
     { 

@@ -9,7 +9,7 @@ using LiveTourPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Create_Game_New_Table_Popup : BasePopupMonoBehaviour
     {

@@ -6,7 +6,7 @@ using tortenia;
 using DG.Tweening;
 using Loxodon.Framework.Commands;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Create_Game_New_Table_SNG_Panel : Lobby_Create_Game_New_Table_Panel_Base
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class Lobby_Create_Game_Toggle_Switch : MonoBehaviour
 	{

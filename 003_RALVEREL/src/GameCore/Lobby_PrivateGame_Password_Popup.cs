@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_PrivateGame_Password_Popup : BasePopupMonoBehaviour
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     [RequireComponent(typeof(Button))]
     public class Lobby_Profile_Edit_Popup_Show_Button : MonoBehaviour

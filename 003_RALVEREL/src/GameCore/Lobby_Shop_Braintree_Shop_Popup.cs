@@ -1,9 +1,9 @@
 using System.Collections;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using UnityEngine;
 using Vuplex.WebView;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Full-screen popup that loads the Braintree checkout in a web view and closes when the page

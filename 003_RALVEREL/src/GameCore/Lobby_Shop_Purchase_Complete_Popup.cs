@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Shop_Purchase_Complete_Popup : BasePopupMonoBehaviour
     {

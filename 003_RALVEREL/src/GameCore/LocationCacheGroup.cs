@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Serializable so Unity can save these positions in the inspector; each field starts as a
@@ -12,11 +12,11 @@ namespace GameCore
 		{public LocationCacheGroup(){}
 
 		[SerializeField]
-		public global::GameCore.LocationCache Root = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache Root = new global::RALVEREL.LocationCache();
 		[SerializeField]
-		public global::GameCore.LocationCache PlayerSeat = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache PlayerSeat = new global::RALVEREL.LocationCache();
 		[SerializeField]
-		public global::GameCore.LocationCache ChatEmoji = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache ChatEmoji = new global::RALVEREL.LocationCache();
 
 		/// <summary>
 		/// Space attributes only add inspector spacing between groups and have no effect at
@@ -24,26 +24,26 @@ namespace GameCore
 		/// </summary>
 		[Space]
 		[SerializeField]
-		public global::GameCore.LocationCache DealerMark = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache DealerMark = new global::RALVEREL.LocationCache();
 
 		[Space]
 		[SerializeField]
-		public global::GameCore.LocationCache BettingChip = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache BettingChip = new global::RALVEREL.LocationCache();
 		[SerializeField]
-		public global::GameCore.LocationCache GainChip = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache GainChip = new global::RALVEREL.LocationCache();
 
 		[SerializeField]
 		[Space]
-		public global::GameCore.LocationCache ToolTip = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache ToolTip = new global::RALVEREL.LocationCache();
 		[SerializeField]
-		public global::GameCore.LocationCache SmartHUDBox = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache SmartHUDBox = new global::RALVEREL.LocationCache();
 
 		[SerializeField]
 		[Space]
-		public global::GameCore.LocationCache StraddleBubble = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache StraddleBubble = new global::RALVEREL.LocationCache();
 		[SerializeField]
-		public global::GameCore.LocationCache StraddleLabel = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache StraddleLabel = new global::RALVEREL.LocationCache();
 		[SerializeField]
-		public global::GameCore.LocationCache CallTime = new global::GameCore.LocationCache();
+		public global::RALVEREL.LocationCache CallTime = new global::RALVEREL.LocationCache();
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Loxodon.Framework.Localizations;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One row in the lock list popup. Each Refresh variant fills the same fields and differs only

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 using Cysharp.Threading.Tasks;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LoginBrowser_PC_Popup : BasePopupMonoBehaviour
     {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Vuplex.WebView;
 
-namespace GameCore
+namespace RALVEREL
 {
 /// <summary>
 /// Popup hosting the redeem web page; it closes itself once the page navigates to a result URL.

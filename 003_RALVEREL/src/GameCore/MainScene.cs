@@ -1,8 +1,8 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class MainScene : SceneBase
     {

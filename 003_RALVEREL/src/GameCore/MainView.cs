@@ -2,7 +2,7 @@ using System;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class MainView : ViewBase<ServiceScope>
 	{

@@ -6,7 +6,7 @@ using Loxodon.Framework.ViewModels;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// A menu row with a title, a button and an arrow, set in the inspector.

@@ -1,6 +1,6 @@
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 좌측, 상단, 우측, 하단 여백

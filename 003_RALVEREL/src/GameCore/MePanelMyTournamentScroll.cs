@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.DataHelpers;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
 
-namespace GameCore
+namespace RALVEREL
 {
     /**
      * 마이페이지의 '마이토너먼트' 스크롤

@@ -4,7 +4,7 @@ using Cysharp.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     // 로비 메뉴 QR코드 팝업
     public class MePanel_QRCode_Popup : FullPopupMonoBehaviour

@@ -1,9 +1,9 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Observables;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 { 
 /// <summary>
 /// Popup warning that a club membership is expiring. Every button except close leads on to the

@@ -1,7 +1,7 @@
 using Loxodon.Framework.Views;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class MemberShipPopup : FullPopupMonoBehaviour
     {

@@ -1,10 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Lean.Gui;
-using GameCore;
+using RALVEREL;
 using msPopupManager = OptionsManager;
 using msSoundManager = SoundService;
-namespace GameCore
+namespace RALVEREL
 {
     public class Membership_Notice_Popup : BasePopupMonoBehaviour
     {

@@ -3,7 +3,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class MessageNotice_PreStart_Popup : BasePopupMonoBehaviour
     {

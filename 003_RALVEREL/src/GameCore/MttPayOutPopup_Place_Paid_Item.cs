@@ -3,7 +3,7 @@ using ClubPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class MttPayOutPopup_Place_Paid_Item : MonoBehaviour
     {

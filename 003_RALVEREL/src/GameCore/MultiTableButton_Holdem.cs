@@ -4,7 +4,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public partial class MultiTableButton_Holdem : UIMonoBehaviour, IScreenView, IActivatableView
 	{

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public partial class MultiTableButton_Holdem : UIMonoBehaviour
 	{

@@ -4,7 +4,7 @@ using Loxodon.Framework.Commands;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the player's club chip count, icon and header, with an optional request-chip button.

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 내 정보

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using UnityEngine.Networking;
 using Debug = UnityEngine.Debug;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows one collectible's name, owner, price and creator, and opens its page link, on the

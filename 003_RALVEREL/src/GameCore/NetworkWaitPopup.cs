@@ -4,9 +4,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using tortenia;
-using GameCore.Rum;
+using RALVEREL.Rum;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Overlay shown while requests are pending. Each ShowPopup adds to a request count and each

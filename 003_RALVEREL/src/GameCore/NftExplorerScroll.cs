@@ -6,7 +6,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class NftExplorerScroll : OSA<BaseParamsWithPrefab, NftExplorerScroll.NftCardViewsHolder>
     {

@@ -4,7 +4,7 @@ using Shared;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// View with no members of its own; all behaviour comes from UIMonoBehaviour.

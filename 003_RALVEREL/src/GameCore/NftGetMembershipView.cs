@@ -2,7 +2,7 @@ using MPUIKit;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Declares no members of its own, so everything it does comes from UIMonoBehaviour.

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-namespace GameCore{
+namespace RALVEREL{
     public class NormalBetPanel : MonoBehaviour{
         [SerializeField] private Text[] _custom_normal_texts;
         [SerializeField] private Button[] _minus_buttons;

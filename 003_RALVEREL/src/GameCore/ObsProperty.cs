@@ -2,7 +2,7 @@ using System;
 using Loxodon.Framework.Observables;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     [Serializable]
     public class ObsProperty<T> : ObservableProperty<T>

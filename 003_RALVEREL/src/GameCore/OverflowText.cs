@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     // If a length of text is longer than limit width, this script is removing the overflow text and add '...' at the end of text
     public class OverflowText : Text

@@ -12,7 +12,7 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class PanelScroll : ViewBase<PanelScrollController>
     {

@@ -1,7 +1,7 @@
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Views;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class PanelScrollItemView : LoxodonOSAScrollItemFixedView<PanelScrollItem>
     {

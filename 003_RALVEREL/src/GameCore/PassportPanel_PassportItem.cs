@@ -2,7 +2,7 @@ using ClubPackets;
 using UnityEngine.UI;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Shows a passport background chosen by the item's secondary brand.

@@ -1,8 +1,8 @@
 using UnityEngine;
 
-using GameSound = GameCore.Singleton2<GameCore.GameManager>;
+using GameSound = RALVEREL.Singleton2<RALVEREL.GameManager>;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class PlaySound : MonoBehaviour
     {

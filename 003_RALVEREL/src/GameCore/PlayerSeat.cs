@@ -5,7 +5,7 @@ using Loxodon.Framework.Asynchronous;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One seat view at a poker table. Which of the play, empty or reserve objects is active is

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// 左右座位の管理処理

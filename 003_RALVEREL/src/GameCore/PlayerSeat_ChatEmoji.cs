@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using PokerMessages;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class PlayerSeat_ChatEmoji : PlayerSeatViewBase
     {

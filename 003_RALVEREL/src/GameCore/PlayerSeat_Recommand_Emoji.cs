@@ -2,9 +2,9 @@ using System.Collections;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using GameCore;
+using RALVEREL;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Each image pairs with the fade group at the same index, so the canvas array must be at least

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class PlayerSeat_StraddleLabel : UIMonoBehaviour
     {

@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using Newtonsoft.Json;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup that opens the external payment page in the system browser and offers a button that

@@ -2,7 +2,7 @@ using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-namespace GameCore
+namespace RALVEREL
 {
     public class RITCommunityCards : UIMonoBehaviour
     {

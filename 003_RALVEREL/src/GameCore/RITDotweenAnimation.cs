@@ -2,7 +2,7 @@ using DG.Tweening;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-namespace GameCore
+namespace RALVEREL
 {
     public class RITDotweenAnimation : MonoBehaviour
     {

@@ -5,7 +5,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Scroll view that keeps one data slot per referral entry and fills only the slots for the

@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
-using GameCore;
+using RALVEREL;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// OSA list of refer-a-friend reward stages; _lists mirrors the item count given to OSA and

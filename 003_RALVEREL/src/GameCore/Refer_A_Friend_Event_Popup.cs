@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 /// <summary>
 /// Refer-a-friend popup. It expects the server response under the "data" key of its params when

@@ -3,7 +3,7 @@ using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class RunItMultiTimePopup_ComposePanel : MonoBehaviour
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 #endregion
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Countdown panel asking a player to agree to running the board two or three times; timing out

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     using Com.TheFallenGames.OSA.Core;
     using Com.TheFallenGames.OSA.CustomParams;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Inspector-assigned references to one seat's dealer mark, pots, player seat, tooltip and

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// A scroll panel whose list is driven by CountryListPresenter.

@@ -1,7 +1,7 @@
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SendTicketCandidateGamePanel : PanelScrollBase<TicketCandidateListViewModel>
     {

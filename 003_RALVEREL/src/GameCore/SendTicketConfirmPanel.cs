@@ -7,7 +7,7 @@ using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Confirm step of the ticket-send flow; shows one member's card or a member count, the

@@ -4,7 +4,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Full-screen popup whose tabs are driven by the SendTicketPopup2 view model. OnCreate binds

@@ -3,7 +3,7 @@ using hs;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the player's hole cards after a hand and sends the chosen reveal (both, one, or muck)

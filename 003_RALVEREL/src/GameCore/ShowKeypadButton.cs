@@ -5,7 +5,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     [RequireComponent(typeof(Button))]
     public class ShowKeypadButton : UIMonoBehaviour

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using DanielLochner.Assets.SimpleScrollSnap;
 
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// Keeps the scroll snap's page size equal to its viewport size, switching it to manual size
     /// control at start.

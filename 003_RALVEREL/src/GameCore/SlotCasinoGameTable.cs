@@ -1,11 +1,11 @@
-using GameCore.Rum;
+using RALVEREL.Rum;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Views;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SlotCasinoGameTable : TableBase<CasinoGameEntry>
     {

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 
 using Loxodon.Framework.Binding.Builder;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Lobby tile for a casino game that also shows the game's betting range as "min~max".

@@ -1,7 +1,7 @@
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SlotCasinoLobbyGameItemView : SlotCasinoLobbyItemView
     {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
 	/// <summary>
 	/// Shows a sprite for a URL loaded through the loader manager's caches.
 	/// </summary>

@@ -1,11 +1,11 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.ViewModels;
 using Loxodon.Framework.Views;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SlotCasinoLobbyItemView : LoxodonOSAScrollItemFixedView<SlotCasinoLobbyGameItem>
     {

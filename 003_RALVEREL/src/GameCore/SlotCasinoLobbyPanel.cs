@@ -9,7 +9,7 @@ using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Grid lobby of slot games. A maintenance cover overlays it while the whole lobby is down.

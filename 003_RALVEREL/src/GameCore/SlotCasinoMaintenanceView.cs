@@ -4,7 +4,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class SlotCasinoMaintenanceView : ViewBase<SlotCasinoListPresenter>
 	{

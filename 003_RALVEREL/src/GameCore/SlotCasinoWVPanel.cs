@@ -1,10 +1,10 @@
-using GameCore.WebView;
+using RALVEREL.WebView;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Views;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Web-view panel that is moved off-screen until the page has loaded and drawing is enabled.

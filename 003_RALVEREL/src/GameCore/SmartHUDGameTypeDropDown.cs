@@ -4,7 +4,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Dropdown that sits over a HUD anchor and expands to a size chosen by whether the current
@@ -65,12 +65,12 @@ namespace GameCore
             base.BindViewModel(bindingSet);
             // One-way, so the setter runs on each view-model change and keeps the expand size in
             // step.
-            bindingSet.Bind<GameCore.SmartHUDGameTypeDropDown>(this).For<GameTypeStageItem>((SmartHUDGameTypeDropDown v) => v.Current).To<GameTypeStageItem>((GameTypeListViewModel vm) => vm.Current).OneWay();
+            bindingSet.Bind<RALVEREL.SmartHUDGameTypeDropDown>(this).For<GameTypeStageItem>((SmartHUDGameTypeDropDown v) => v.Current).To<GameTypeStageItem>((GameTypeListViewModel vm) => vm.Current).OneWay();
             bindingSet.Bind<UnityEngine.UI.Button>(_buttonDim).For<UnityEngine.UI.Button.ButtonClickedEvent>((Button v) => v.onClick).To<Loxodon.Framework.Commands.SimpleCommand>((GameTypeListViewModel vm) => vm.ClickDimCommand).OneWay();
             // Interaction requests are routed to the private handlers; the expand request carries
             // the anchor Transform as its context.
-            bindingSet.Bind<GameCore.SmartHUDGameTypeDropDown>(this).For((SmartHUDGameTypeDropDown v) => v.OnExpandRequest).To<Loxodon.Framework.Interactivity.InteractionRequest<UnityEngine.Transform>>((GameTypeListViewModel vm) => vm.ExpandRequest);
-            bindingSet.Bind<GameCore.SmartHUDGameTypeDropDown>(this).For((SmartHUDGameTypeDropDown v) => v.OnShrinkRequest).To<Loxodon.Framework.Interactivity.InteractionRequest>((GameTypeListViewModel vm) => vm.ShrinkRequest);
+            bindingSet.Bind<RALVEREL.SmartHUDGameTypeDropDown>(this).For((SmartHUDGameTypeDropDown v) => v.OnExpandRequest).To<Loxodon.Framework.Interactivity.InteractionRequest<UnityEngine.Transform>>((GameTypeListViewModel vm) => vm.ExpandRequest);
+            bindingSet.Bind<RALVEREL.SmartHUDGameTypeDropDown>(this).For((SmartHUDGameTypeDropDown v) => v.OnShrinkRequest).To<Loxodon.Framework.Interactivity.InteractionRequest>((GameTypeListViewModel vm) => vm.ShrinkRequest);
         }
     }
 }

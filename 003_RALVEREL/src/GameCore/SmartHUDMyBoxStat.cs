@@ -6,7 +6,7 @@ using Loxodon.Framework.Interactivity;
 using UI;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SmartHUDMyBoxStat : PanelScrollBase<PlayerProfilePanel2.StatsPanel>, IUiPanel
     {

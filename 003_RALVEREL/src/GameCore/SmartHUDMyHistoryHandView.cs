@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using GameCore.LiveSharp;
+using RALVEREL.LiveSharp;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the player's hole cards using whichever layout has exactly as many image slots as

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Loxodon.Framework.Localizations;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SmartHUDMyHistoryView : ViewBase<PlayerStatsViewModel>
     {

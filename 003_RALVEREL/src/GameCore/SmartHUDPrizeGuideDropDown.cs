@@ -4,7 +4,7 @@ using Loxodon.Framework.Interactivity;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Dropdown that stays pinned to a HUD transform chosen by the view model when it expands.

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Converters;
@@ -9,7 +9,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SmartHUDPrizeView : ViewBase<PlayerStatsViewModel>
     {

@@ -1,8 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GameCore;
+using RALVEREL;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SmartHUDPublicPrizeItem : UIMonoBehaviour
     {

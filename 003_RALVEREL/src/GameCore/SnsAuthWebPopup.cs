@@ -3,7 +3,7 @@ using Loxodon.Framework.Commands;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class SnsAuthWebPopup : FullPopup<DeepLinkWebView>
 	{

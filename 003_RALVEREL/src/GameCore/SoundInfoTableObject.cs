@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Audio;
 
 #pragma warning disable 0649
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Asset holding one audio mixer and the effect and background music tables.

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.U2D;
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Singleton that resolves sprites by atlas name from atlases assigned in the inspector, plus

@@ -1,9 +1,9 @@
 using FS_HotUpdate;
 using FS_HotUpdate.Manager;
 using FS_HotUpdate.Bolt;
-using GameCore.PlayerData;
+using RALVEREL.PlayerData;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Only declares which scene this is for SceneBase.

@@ -6,7 +6,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Straddle / all-in / fold panel for one table, keyed by _gcKey. A P_Blind_CMD fills and shows

@@ -4,7 +4,7 @@ using ProfileMessages;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Confirmation shown after a cash redemption: the chosen amount plus the payout e-mail taken

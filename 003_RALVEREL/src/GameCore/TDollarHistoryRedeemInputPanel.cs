@@ -1,8 +1,8 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Lets the player choose an amount from their dollar balance. The amount changes only through

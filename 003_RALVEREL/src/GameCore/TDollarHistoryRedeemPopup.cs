@@ -3,7 +3,7 @@ using LiveTourPackets;
 using ProfileMessages;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Three-page redeem flow (input, check, complete). Only one panel is active at a time, and

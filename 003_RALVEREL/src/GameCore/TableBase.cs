@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// 현재 테이블 타입에 상태에 따라서 UI 처리할 부분이 많아서 TableBase를 새로 만듦
     /// </summary>

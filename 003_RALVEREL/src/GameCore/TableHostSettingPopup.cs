@@ -5,7 +5,7 @@ using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Host settings. Disband and authorized buy-in are sent at once; extension changes are sent on

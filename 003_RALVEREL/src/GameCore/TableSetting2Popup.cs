@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using tortenia;
-namespace GameCore
+namespace RALVEREL
 {
 	public class TableSetting2Popup : CenterHorizonPopupMonoBehaviour
 	{

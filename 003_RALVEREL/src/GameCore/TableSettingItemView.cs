@@ -1,5 +1,5 @@
 using System;
-using GameCore;
+using RALVEREL;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -17,7 +17,7 @@ public class PerformanceStats
     public float fps;
     public string fpsText;
 }
-namespace GameCore
+namespace RALVEREL
 {
     public class TableSettingItem : MonoBehaviour
     {

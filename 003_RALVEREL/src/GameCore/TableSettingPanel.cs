@@ -3,11 +3,11 @@ using System.Collections;
 using System.Linq;
 using Com.TheFallenGames.OSA.Core;
 using Cysharp.Threading.Tasks;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class TableSettingPanel : BaseView
     {

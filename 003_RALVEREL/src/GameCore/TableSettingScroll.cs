@@ -6,7 +6,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Paged OSA list of table setting styles. Data holds one model per item and each model is

@@ -1,10 +1,10 @@
 using DG.Tweening;
-using GameCore.UI;
+using RALVEREL.UI;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class TableUI : MonoBehaviour
 	{

@@ -2,7 +2,7 @@ using UnityEngine;
 using PELSALIA;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Waiting table view. Players and markers are indexed by seat number, and the child order of

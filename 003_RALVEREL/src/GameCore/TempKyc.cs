@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Crosstales.Common.Util;
 using Crosstales.FB;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class TempKyc : BasePopupMonoBehaviour
     {

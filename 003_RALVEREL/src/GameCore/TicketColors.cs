@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Holds four colour entries for one ticket id, each built from a key format with the id in

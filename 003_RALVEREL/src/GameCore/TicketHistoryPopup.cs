@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup listing ticket transactions page by page, with a date header row inserted before the

@@ -1,7 +1,7 @@
-namespace GameCore
+namespace RALVEREL
 {
     using DanielLochner.Assets.SimpleScrollSnap;
-    using GameCore.BlindData;
+    using RALVEREL.BlindData;
     using System.Collections.Generic;
     using UnityEngine;
     using UnityEngine.UI;

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Per-seat turn timer: a gauge that drains to empty, an optional seconds label, a blinking

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Raises the global TimeEvents callbacks once a second, minute, hour and day while this

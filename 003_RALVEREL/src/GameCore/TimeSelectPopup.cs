@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using System.Globalization;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup editing one of two times, start or registration end, each held as Unix seconds; 0 in

@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class TimeSlider_Stick_MpImage : MonoBehaviour
     {
@@ -28,7 +28,7 @@ namespace GameCore
         /// Starts a countdown of totalSecs whose current turn has remainSecs left, so a bar resumed
         /// mid-turn begins partly drained. The timeout callback replaces any earlier one.
         /// </summary>
-        public void Play(float totalSecs, float remainSecs, GameCore.TimeSlider_Stick_MpImage.TimeoutCallback onTimeout = null)
+        public void Play(float totalSecs, float remainSecs, RALVEREL.TimeSlider_Stick_MpImage.TimeoutCallback onTimeout = null)
         {
             this._play = true;
             this._callback_timeout = onTimeout;

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Slide switch: pointer-up flips the state and animates the handle along X; callbacks fire

@@ -5,7 +5,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Shows a tournament's blind schedule for the blind-up speed selected with the toggles.

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class TournamentBlindsScroll : OSA<BaseParamsWithPrefab, TournamentBlindsScroll.BlindsItemViewsHolder>
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore {
+namespace RALVEREL {
 	public class TournamentPrizePlayerItem : MonoBehaviour {
 		[SerializeField] private UIAvatar[] _avatarUi;
 		[SerializeField] private Text[] _playerNameTexts;
@@ -9,7 +9,7 @@ namespace GameCore {
 		/// <summary>
 		/// A null row or null data hides every avatar and clears every name.
 		/// </summary>
-		public void SetDisp(GameCore.TournamentPrizePlayerScroll.PrizeRowData rowData) {
+		public void SetDisp(RALVEREL.TournamentPrizePlayerScroll.PrizeRowData rowData) {
 			if (rowData == null || rowData.data == null) {
 				foreach (var avatar in _avatarUi) {
 					avatar.gameObject.SetActive(false);

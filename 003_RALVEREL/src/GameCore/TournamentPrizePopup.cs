@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Result popup for a finished tournament. ShowPopup reads its parameters, picks one of three

@@ -5,7 +5,7 @@ using Shared.With_API_GW;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class TournamentRegistrationBuyInPanel : BaseView
     {

@@ -3,7 +3,7 @@ using LiveTourPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Panel for a tournament re-entry offer; it fills its texts from a

@@ -1,10 +1,10 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Profile badge that shows a framed picture, nickname, formatted ID, flag and role icon. It

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     using System;
     using UnityEngine;

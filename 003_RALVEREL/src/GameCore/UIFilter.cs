@@ -5,7 +5,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows a filter's field name with an arrow for its sort order; clicking the button runs the

@@ -3,7 +3,7 @@ using UnityEngine;
 using MPUIKIT;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class UIGameState : MonoBehaviour
     {

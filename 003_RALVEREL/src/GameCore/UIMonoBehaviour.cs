@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 
 	/// <summary> UI의 최상위 클래스 </summary>

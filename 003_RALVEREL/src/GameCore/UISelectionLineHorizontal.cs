@@ -2,7 +2,7 @@ using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Draws a horizontal bar between two x positions, with optional rounded ends. Corner radius

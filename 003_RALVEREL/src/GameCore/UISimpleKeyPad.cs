@@ -5,7 +5,7 @@ using Loxodon.Log;
 using System.Linq;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class UISimpleKeyPad : UnityEngine.MonoBehaviour
     {

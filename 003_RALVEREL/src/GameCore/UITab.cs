@@ -5,7 +5,7 @@ using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Tab button that shows itself as selected when the shared selected key matches its own

@@ -1,6 +1,6 @@
 using Loxodon.Framework.Utilities;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class UpdateLifeCycle : LifeCycleRunnerBase<IProgressReceiver>
     {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using System.Security.Cryptography;
 
-namespace GameCore
+namespace RALVEREL
 {
     [Serializable]
     public class WCImageUrl

@@ -1,5 +1,5 @@
 using System;
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// Serializable so these public fields go through Unity serialization; renaming one loses its
     /// stored value.

@@ -1,6 +1,6 @@
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Field names must match the JSON keys exactly, since Unity's serializer maps by name and

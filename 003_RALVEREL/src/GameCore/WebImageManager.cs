@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class WebImageManager : FSMonoSingleton<WebImageManager>
     {

@@ -7,7 +7,7 @@ using System;
 using Newtonsoft.Json.Linq;
 using tortenia;
 
-namespace GameCore {
+namespace RALVEREL {
     /// <summary>
     /// Paged club picker. _lists holds one entry per reported row. Rows not yet received are
     /// placeholders whose _data is null.

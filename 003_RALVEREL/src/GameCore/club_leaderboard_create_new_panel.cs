@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using System.Linq;
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class club_leaderboard_create_new_panel : MonoBehaviour
 	{

@@ -5,7 +5,7 @@ using ClubPackets3;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Full-screen popup that either creates a club leaderboard, blank or from a template, or edits

@@ -2,7 +2,7 @@ using ClubPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One leaderboard row in the club leaderboard list. SetDisp must run before the detail button

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using GameCore;
+using RALVEREL;
 
-namespace GameCore
+namespace RALVEREL
 {
 /// <summary>
 /// Leaderboard panel that tags its requests with a view_uid and drops ranking updates meant for

@@ -5,8 +5,8 @@ using UnityEngine.Events;
 using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.Core;
 
-using msVMHolder = GameCore.club_leaderboard_player_main_scroll;
-namespace GameCore
+using msVMHolder = RALVEREL.club_leaderboard_player_main_scroll;
+namespace RALVEREL
 {
     public class club_leaderboard_player_main_scroll : Com.TheFallenGames.OSA.Core.OSA<BaseParamsWithPrefab, ClubLeaderboardPlayerViewsHolder>
     {//리스트 프리팹의 높이는 모두 같다는 가정하에서만 동작한다.

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class gallevan_redeem_keypad_popup : BottomPopupMonoBehaviour
 	{

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore {
+namespace RALVEREL {
     public class Lobby_Shop_Popup_MainPanel : MonoBehaviour {
         
             #region Property

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-namespace GameCore {
+namespace RALVEREL {
 	[Serializable]
 	public class TextsWrapper : SerializedObjectsWrapper<Text> {
 		public Color color {

@@ -1,5 +1,5 @@
 using System;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Events;
 
-namespace GameCore.BombPot
+namespace RALVEREL.BombPot
 {
     public class AnimEventListener : MonoBehaviour, IAnimationEventHandler
     {

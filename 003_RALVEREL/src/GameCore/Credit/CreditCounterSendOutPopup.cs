@@ -3,7 +3,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.Credit
+namespace RALVEREL.Credit
 {
 	public class CreditCounterSendOutPopup : CreditSendOutPopup
 	{

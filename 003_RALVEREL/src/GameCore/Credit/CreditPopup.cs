@@ -3,7 +3,7 @@ using System.Linq;
 using Com.TheFallenGames.OSA.Core;
 using UnityEngine;
 
-namespace GameCore.Credit
+namespace RALVEREL.Credit
 {
     /// <summary>
     /// Abstract base for chip-credit popups. Subclasses supply what happens when a keypad entry is

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.Credit
+namespace RALVEREL.Credit
 {
     public class CreditPopupHolder : MonoBehaviour
     {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.Credit {
+namespace RALVEREL.Credit {
     public class CreditUnionClaimBackPopup : CreditClaimBackPopup {
         [SerializeField] private Text _unionTotalCreditText;
         

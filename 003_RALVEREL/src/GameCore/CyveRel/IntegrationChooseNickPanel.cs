@@ -2,7 +2,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.CyveRel
+namespace RALVEREL.CyveRel
 {
     public class IntegrationChooseNickPanel : PanelScrollBase<NickSelectorPanel>
     {

@@ -1,4 +1,4 @@
-using GameCore.Lobby.Rum;
+using RALVEREL.Lobby.Rum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -6,7 +6,7 @@ using System.Net.Sockets;
 using UnityEngine;
 using Affix = System.String;
 
-namespace GameCore.Rum
+namespace RALVEREL.Rum
 {
     // Newtonsoft.Json
     [Serializable]

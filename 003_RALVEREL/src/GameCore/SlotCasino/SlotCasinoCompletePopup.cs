@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.SlotCasino
+namespace RALVEREL.SlotCasino
 {
     /// <summary>
     /// Bottom popup shown after casino chips are bought. It binds only the tab panel named by the

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.SlotCasino
+namespace RALVEREL.SlotCasino
 {
 	public class SlotCasinoMembershipItem : MonoBehaviour
 	{

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-namespace GameCore.SlotCasino
+namespace RALVEREL.SlotCasino
 {
     /// <summary>
     /// Floats copies of the list's first two items over the viewport: the title (item 0) and the

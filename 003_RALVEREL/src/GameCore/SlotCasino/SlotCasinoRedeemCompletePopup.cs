@@ -1,9 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using GameCore.SlotCasino;
+using RALVEREL.SlotCasino;
 
-namespace GameCore.SlotCasino
+namespace RALVEREL.SlotCasino
 {
     public class SlotCasinoRedeemCompletePopup : FullPopup<ChipsRedeemDialog>
     {

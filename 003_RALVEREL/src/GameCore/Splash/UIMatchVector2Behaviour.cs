@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.Splash
+namespace RALVEREL.Splash
 {
     /// <summary>
     /// Sets rectTransform.sizeDelta from a target size using the serialized fit mode and ratio. The

@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace GameCore.UI
+namespace RALVEREL.UI
 {
     /// <summary>
     /// Input field that, under NonEmoji validation, accepts only letters, digits and the listed

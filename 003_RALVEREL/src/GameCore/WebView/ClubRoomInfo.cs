@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GameCore;
+using RALVEREL;
 using RALVEREL.Splash;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -559,7 +559,7 @@ public class SoundPlayer
         return _source.isPlaying;
     }
 }
-namespace GameCore.WebView
+namespace RALVEREL.WebView
 {
     public abstract class BaseWebPanel<T> : PanelBase<T> where T : WebViewBase
     {

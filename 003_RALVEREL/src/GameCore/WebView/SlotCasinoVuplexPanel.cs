@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using Vuplex.WebView;
 
-namespace GameCore.WebView
+namespace RALVEREL.WebView
 {
     public class SlotCasinoVuplexPanel : VuplexPanelBase<SlotCasinoVuplexPanel_VM>
     {

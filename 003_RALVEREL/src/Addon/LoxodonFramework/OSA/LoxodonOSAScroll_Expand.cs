@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.Core.Data.Animations;
 using Com.TheFallenGames.OSA.Util.Animations;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Views.UI;

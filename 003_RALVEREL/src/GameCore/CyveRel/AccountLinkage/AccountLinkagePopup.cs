@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore.CyveRel.AccountLinkage
+namespace RALVEREL.CyveRel.AccountLinkage
 {
 	/// <summary>
 	/// Bottom popup that hands its view model on to the inner linkage panel.

@@ -2,7 +2,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.CyveRel.Avatar
+namespace RALVEREL.CyveRel.Avatar
 {
     public class AvatarDefaultPanel : PanelScrollBase_Grid<AvatarSelectPage>
     {

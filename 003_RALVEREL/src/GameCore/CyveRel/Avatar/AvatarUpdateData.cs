@@ -1,6 +1,6 @@
 using System;
 
-namespace GameCore.CyveRel.Avatar
+namespace RALVEREL.CyveRel.Avatar
 {
 	/// <summary>
 	/// Serializable so Unity can serialize these public fields; their names are the serialized

@@ -3,7 +3,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.CyveRel.Citizenship
+namespace RALVEREL.CyveRel.Citizenship
 {
     public class CitizenshipPanel : PanelScrollBase<CitizenshipChangeViewModel>
     {

@@ -3,7 +3,7 @@ using Loxodon.Framework.Binding.Converters;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.InBox.SystemDetail
+namespace RALVEREL.InBox.SystemDetail
 {
     /// <summary>
     /// Panel showing one system inbox message: title, body, receive time and a close button.

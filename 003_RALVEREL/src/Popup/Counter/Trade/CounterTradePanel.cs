@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Loxodon.Framework.Commands;
 using UnityEngine.Playables;
-using GameCore;
+using RALVEREL;
 
 namespace Popup.Counter.Trade
 {

@@ -119,7 +119,7 @@ namespace Vuplex.WebView.Internal
 }
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One day of a multi-day tournament setup: blind level for the day's end, minimum next start

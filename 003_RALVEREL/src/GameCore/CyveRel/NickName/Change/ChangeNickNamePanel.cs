@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Loxodon.Framework.Execution;
 using Loxodon.Framework.Contexts;
 
-namespace GameCore.CyveRel.NickName.Change
+namespace RALVEREL.CyveRel.NickName.Change
 {
     /// <summary>
     /// These fields are assigned in the Unity inspector, and nothing shown here assigns them in

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 
 namespace AlraNo.Script.Core.UI.ColorTheme

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using ClubPackets;
 using Loxodon.Framework.Binding.Builder;
 using System.Linq.Expressions;

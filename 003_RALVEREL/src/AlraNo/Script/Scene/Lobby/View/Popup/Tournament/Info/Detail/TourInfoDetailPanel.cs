@@ -2,9 +2,9 @@ using UnityEngine;
 
 namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
 {
-    public class TourInfoDetailPanel : GameCore.PanelScrollBase<ItemPopupPresenter>, IUiPanel
+    public class TourInfoDetailPanel : RALVEREL.PanelScrollBase<ItemPopupPresenter>, IUiPanel
     {
-        [SerializeField] private GameCore.UITab _tab;
+        [SerializeField] private RALVEREL.UITab _tab;
 
         /// <summary>
         /// The panel name is the Detail enum member's name.
@@ -17,11 +17,11 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
         /// The explicit implementation gives IUiPanel this component's own GameObject.
         /// </summary>
         GameObject IUiPanel.gameObject => base.gameObject;
-        public GameCore.UITab Tab => _tab;
+        public RALVEREL.UITab Tab => _tab;
 
         #endregion
 
-        public GameCore.UITab GetTab()
+        public RALVEREL.UITab GetTab()
         {
             return _tab;
         }

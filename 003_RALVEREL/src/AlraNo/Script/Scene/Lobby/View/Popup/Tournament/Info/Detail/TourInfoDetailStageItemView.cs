@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using System.Linq.Expressions;
 using Loxodon.Framework.Binding;

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Services;
 using Loxodon.Framework.ViewModels;

@@ -1,4 +1,4 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 
 namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player

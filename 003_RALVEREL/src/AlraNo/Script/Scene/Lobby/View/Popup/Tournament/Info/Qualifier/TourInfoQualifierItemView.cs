@@ -1,5 +1,5 @@
 using DG.Tweening;
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 
