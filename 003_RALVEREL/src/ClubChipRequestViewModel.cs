@@ -1,4 +1,4 @@
-using ClubPackets3;
+using static ClubPackets3;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using ClubPackets;
-using ClubPackets3;
+using static ClubPackets;
+using static ClubPackets3;
 
 /// <summary>
 /// Tab index plus the club's game list, used to decide which table types a club can show under the

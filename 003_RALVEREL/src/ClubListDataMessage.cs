@@ -1,4 +1,4 @@
-using ClubPackets;
+using static ClubPackets;
 
 public class ClubListDataMessage : ItemModel
 {

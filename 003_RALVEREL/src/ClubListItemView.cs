@@ -1,7 +1,7 @@
 using System;
 using Loxodon.Log;
-using ClubPackets3;
-using ClubPackets;
+using static ClubPackets3;
+using static ClubPackets;
 using RALVEREL;
 
 /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 
 using tortenia;
-using tortenia.util;
+using static tortenia.util;
 
 public partial class ClubPackets3
 {

@@ -3,12 +3,12 @@ using UnityEngine.UI;
 using TMPro;
 using RALVEREL;
 using System;
-using ClubPackets3;
+using static ClubPackets3;
 using Loxodon.Framework.Binding;
-using ClubPackets;
+using static ClubPackets;
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
-using ProfileMessages;
+using static ProfileMessages;
 
 /// <summary>
 /// Holds the ticket and voucher view models and switches the visible panel when a send-ticket

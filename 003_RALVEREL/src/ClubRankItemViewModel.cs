@@ -1,4 +1,4 @@
-using PokerPackets2;
+using static PokerPackets2;
 using Newtonsoft.Json;
 
 /// <summary>

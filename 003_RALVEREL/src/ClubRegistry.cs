@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using ClubPackets3;
-using ClubPackets;
+using static ClubPackets3;
+using static ClubPackets;
 using UnityEngine.SceneManagement;
 
 #region Class

@@ -1,5 +1,5 @@
 using Cysharp.Threading.Tasks;
-using ClubPackets2;
+using static ClubPackets2;
 using tortenia;
 
 /// <summary>

@@ -1,4 +1,4 @@
-using ClubPackets;
+using static ClubPackets;
 
 /// <summary>
 /// Observable wrapper holding one inbox system message packet.

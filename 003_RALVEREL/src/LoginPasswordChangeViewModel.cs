@@ -1,6 +1,6 @@
 using Cysharp.Threading.Tasks;
 
-using ProfileMessages;
+using static ProfileMessages;
 
 public class LoginPasswordChangeViewModel : PasswordChangeViewModel
 {

@@ -1,6 +1,6 @@
 using System;
 using Com.TheFallenGames.OSA.CustomParams;
-using RALVEREL.CBConnectorPopup;
+using static RALVEREL.CBConnectorPopup;
 using RALVEREL.SocketAPI;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;

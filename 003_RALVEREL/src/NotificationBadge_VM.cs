@@ -1,7 +1,7 @@
 using RALVEREL;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Services;
-using ProfileMessages;
+using static ProfileMessages;
 using System;
 
 public class NotificationBadge_VM : SocketViewModel

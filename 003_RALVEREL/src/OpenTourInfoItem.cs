@@ -3,10 +3,10 @@ using UnityEngine.UI;
 using TMPro;
 using RALVEREL;
 using Cysharp.Threading.Tasks;
-using ClubPackets3;
+using static ClubPackets3;
 using Loxodon.Framework.Binding;
-using ProfileMessages;
-using ClubPackets;
+using static ProfileMessages;
+using static ClubPackets;
 
 /// <summary>
 /// Wraps one open tour record so it can be cached as a CachedTypeBase3 item.

@@ -1,5 +1,5 @@
 using System.Reflection;
-using Packets;
+using static Packets;
 
 /// <summary>
 /// Handlers for tournament packets. Each CanProcess returns true when the packet is consumed; most

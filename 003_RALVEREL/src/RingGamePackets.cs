@@ -2,7 +2,7 @@ using tortenia;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ClubPackets;
+using static ClubPackets;
 
 public class RingGamePackets
 {

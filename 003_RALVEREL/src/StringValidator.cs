@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Security.Cryptography;
-using tortenia.util;
+using static tortenia.util;
 
 
 public static class StringValidator

@@ -5,7 +5,7 @@ using Loxodon.Framework.Observables;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
 using Loxodon.Framework.Binding;
-using ClubPackets3;
+using static ClubPackets3;
 
 using RALVEREL;
 

@@ -3,8 +3,8 @@ using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
-using ClubPackets3;
-using ClubPackets;
+using static ClubPackets3;
+using static ClubPackets;
 
 /// <summary>
 /// One top-up history row. OnDataSet copies the row's topup_chip into TopUpChip for display.

@@ -5,7 +5,7 @@ using RALVEREL;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 
 /// <summary>

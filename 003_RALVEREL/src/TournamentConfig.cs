@@ -1,4 +1,4 @@
-using ClubPackets;
+using static ClubPackets;
 using System.Collections.Generic;
 
 /// <summary>

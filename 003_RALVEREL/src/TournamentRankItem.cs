@@ -1,5 +1,5 @@
 using RALVEREL;
-using ClubPackets;
+using static ClubPackets;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

@@ -5,7 +5,7 @@ using Loxodon.Framework.Commands;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json;
-using ProfileMessages;
+using static ProfileMessages;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PokerMessages;
+using static PokerMessages;
 
 using tortenia;
 using System.Collections;

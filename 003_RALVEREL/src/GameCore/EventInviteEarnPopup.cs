@@ -1,10 +1,10 @@
 using System;
 using tortenia;
-using ProtocolMessages;
-using ColorPalettes;
+using static ProtocolMessages;
+using static ColorPalettes;
 using UnityEngine;
 using UnityEngine.UI;
-using PokerPackets2;
+using static PokerPackets2;
 
 namespace RALVEREL
 {

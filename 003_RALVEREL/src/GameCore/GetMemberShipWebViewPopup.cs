@@ -6,7 +6,7 @@ using JoshH.UI;
 using Cysharp.Threading.Tasks;
 using UnityEngine.Events;
 using RALVEREL.Rum;
-using Packets;
+using static Packets;
 
 namespace RALVEREL
 {

@@ -1,5 +1,5 @@
 using tortenia;
-using LiveTourPackets;
+using static LiveTourPackets;
 using Shared.Tournament;
 using Shared.With_API_GW;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using DanielLochner.Assets.SimpleScrollSnap;
 using UnityEngine.UI;
-using ClubPackets;
+using static ClubPackets;
 
 namespace RALVEREL {
 

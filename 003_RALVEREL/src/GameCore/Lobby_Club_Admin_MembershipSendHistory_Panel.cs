@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using ClubPackets;
+using static ClubPackets;
 using Com.TheFallenGames.OSA.Core;
-using ClubPackets3;
+using static ClubPackets3;
 using Com.TheFallenGames.OSA.CustomParams;
 using UnityEngine;
 

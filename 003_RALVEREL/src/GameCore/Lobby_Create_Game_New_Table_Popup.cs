@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ClubPackets;
-using ClubPackets3;
+using static ClubPackets;
+using static ClubPackets3;
 using Cysharp.Threading.Tasks;
 using tortenia;
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.UI;
 

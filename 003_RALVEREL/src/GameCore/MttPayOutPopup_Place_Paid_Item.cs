@@ -1,5 +1,5 @@
 using System;
-using ClubPackets;
+using static ClubPackets;
 using UnityEngine;
 using UnityEngine.UI;
 

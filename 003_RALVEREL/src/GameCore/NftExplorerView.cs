@@ -1,4 +1,4 @@
-using LiveTourPackets;
+using static LiveTourPackets;
 using MPUIKit;
 using Shared;
 using UnityEngine;

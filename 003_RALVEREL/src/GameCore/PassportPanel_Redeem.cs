@@ -1,4 +1,4 @@
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

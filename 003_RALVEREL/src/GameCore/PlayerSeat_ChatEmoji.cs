@@ -1,6 +1,6 @@
 using System.Collections;
 using UnityEngine;
-using PokerMessages;
+using static PokerMessages;
 
 namespace RALVEREL
 {

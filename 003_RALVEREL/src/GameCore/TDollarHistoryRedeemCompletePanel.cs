@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using tortenia;
-using ProfileMessages;
+using static ProfileMessages;
 using UnityEngine;
 using UnityEngine.UI;
 

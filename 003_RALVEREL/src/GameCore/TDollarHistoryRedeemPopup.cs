@@ -1,6 +1,6 @@
 using tortenia;
-using LiveTourPackets;
-using ProfileMessages;
+using static LiveTourPackets;
+using static ProfileMessages;
 using UnityEngine;
 
 namespace RALVEREL

@@ -1,4 +1,4 @@
-using ClubPackets2;
+using static ClubPackets2;
 using DG.Tweening;
 using tortenia;
 using RTLTMPro;

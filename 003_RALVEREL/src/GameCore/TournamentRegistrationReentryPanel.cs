@@ -1,5 +1,5 @@
 using tortenia;
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.UI;
 

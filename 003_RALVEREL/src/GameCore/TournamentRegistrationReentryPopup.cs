@@ -1,6 +1,6 @@
 using DG.Tweening;
 using tortenia;
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
-using ClubPackets;
-using ClubPackets3;
+using static ClubPackets;
+using static ClubPackets3;
 using UnityEngine;
 using UnityEngine.UI;
 

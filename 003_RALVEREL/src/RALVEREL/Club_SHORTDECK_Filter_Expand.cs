@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using RALVEREL;
-using ClubPackets;
+using static ClubPackets;
 
 namespace RALVEREL
 {

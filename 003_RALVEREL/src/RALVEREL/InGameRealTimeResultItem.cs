@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using PokerPackets;
+using static PokerPackets;
 
 namespace RALVEREL
 {

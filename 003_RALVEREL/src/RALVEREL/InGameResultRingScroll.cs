@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ClubPackets;
+using static ClubPackets;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.DataHelpers;

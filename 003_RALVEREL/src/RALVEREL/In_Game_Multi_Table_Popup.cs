@@ -1,7 +1,7 @@
 using tortenia;
-using ClubPackets3;
-using LiveTourPackets;
-using ProfileMessages;
+using static ClubPackets3;
+using static LiveTourPackets;
+using static ProfileMessages;
 using Lean.Gui;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json.Linq;

@@ -7,8 +7,8 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
-using ClubPackets3;
-using ClubPackets;
+using static ClubPackets3;
+using static ClubPackets;
 
 namespace RALVEREL
 {

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using ClubPackets;
+using static ClubPackets;
 
 namespace RALVEREL
 {

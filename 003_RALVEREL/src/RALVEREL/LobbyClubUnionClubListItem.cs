@@ -3,7 +3,7 @@ using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
-using ClubPackets;
+using static ClubPackets;
 
 namespace RALVEREL
 {

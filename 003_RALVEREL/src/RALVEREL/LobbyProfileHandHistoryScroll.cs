@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.DataHelpers;
-using ClubPackets;
+using static ClubPackets;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using SuperScrollView;
 using Loxodon.Framework.Binding.Collections;
 using Loxodon.Framework.Binding;
-using ProfileMessages;
+using static ProfileMessages;
 using System;
 
 namespace RALVEREL

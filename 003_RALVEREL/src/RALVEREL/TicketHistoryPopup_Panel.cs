@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ProfileMessages;
+using static ProfileMessages;
 using SuperScrollView;
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-using ClubPackets;
+using static ClubPackets;
 using UnityEngine;
 using UnityEngine.UI;
 

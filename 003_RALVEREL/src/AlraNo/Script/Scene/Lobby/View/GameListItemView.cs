@@ -1,5 +1,5 @@
 using RALVEREL;
-using ClubPackets;
+using static ClubPackets;
 using Loxodon.Framework.Binding.Builder;
 using System.Linq.Expressions;
 using UnityEngine;
