@@ -16,7 +16,7 @@ public class AvatarItemViewModel : ViewModelBase3<AvatarEntry>
     public override void Bind(AvatarEntry entry)
     {
         base.Bind(entry);
-        ProfileImageData.Value = new ProfileImage(new RALVEREL.GGPass.Avatar.AvatarUpdateData
+        ProfileImageData.Value = new ProfileImage(new RALVEREL.CyveRel.Avatar.AvatarUpdateData
         {
             avatarUrl = entry.url,
             avatarId = entry.avatarId,

@@ -24,7 +24,7 @@ using Object = System.Object;
 using Slider = UnityEngine.UI.Slider;
 using Cysharp.Threading.Tasks.Linq;
 using System.Linq;
-using RALVEREL.GGPass.Avatar;
+using RALVEREL.CyveRel.Avatar;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.ResourceLocations;

@@ -1,5 +1,5 @@
 using RALVEREL;
-using RALVEREL.GGPass.Avatar;
+using RALVEREL.CyveRel.Avatar;
 using Loxodon.Framework.Services;
 
 public class ChooseItemViewModel : ViewModelBase3<PlayerNickInfo> {

@@ -530,7 +530,7 @@ public class ClubGameLauncher : WindowViewModel
                     TableSession session = _gcProcContainer.GetByGcKey(gc_key);
                     if (session != null)
                     {
-                        var tourData = new TourGamePackets.P_TGM_Tour_Data_Info();
+                        var tourData = new TournamentPackets.P_TGM_Tour_Data_Info();
                         if (tourData.read_relay(packet))
                             session.SetTourData(tourData);
                     }

@@ -7,7 +7,7 @@ using System;
 using UnityEngine;
 using Newtonsoft.Json.Linq;
 using DG.Tweening;
-using MPUIKit;
+using MPUIKIT;
 
 public static partial class ClubHandlers
 {

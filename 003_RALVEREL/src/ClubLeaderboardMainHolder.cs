@@ -11,7 +11,7 @@ public class ClubLeaderboardMainHolder : BaseItemViewsHolder
 {
 	public club_leaderboard_main_scroll _parent;
 
-	public void SetupClubRowFromRank(CachedTypeBase item)
+	public void SetupClubRowFromRank(CachedTypeBase2 item)
 	{
 		ClubTableListViewModel tableItem = item as ClubTableListViewModel;
 		_ = _parent.GetItemCnt() - 1;
@@ -25,7 +25,7 @@ public class ClubLeaderboardMainHolder : BaseItemViewsHolder
 		return field == typeof(ClubTableListViewModel);
 	}
 
-	public void SetupClubRowAtEnd(CachedTypeBase item)
+	public void SetupClubRowAtEnd(CachedTypeBase2 item)
 	{
 		ClubTableListViewModel tableItem = item as ClubTableListViewModel;
 		_ = _parent.GetItemCountAlternate() - 0;
@@ -48,7 +48,7 @@ public class ClubLeaderboardMainHolder : BaseItemViewsHolder
 		return field == typeof(ClubTableListViewModel);
 	}
 
-	public void SetupClubRow(CachedTypeBase item)
+	public void SetupClubRow(CachedTypeBase2 item)
 	{
 		ClubTableListViewModel tableItem = item as ClubTableListViewModel;
 		int id = _parent.GetItemCnt() - 1;

@@ -1,7 +1,7 @@
 /// <summary>
 /// Holds the club table packet as given; no copy or validation is made.
 /// </summary>
-public class ClubTableListViewModel : CachedTypeBase
+public class ClubTableListViewModel : CachedTypeBase2
 {
     public ClubPackets.P_Club_TLB_List_Data_Manage _data;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using tortenia;
 
-public partial class PK_JS_PACKET {
+public partial class TournamentPackets {
  public partial class P_TGM_Rebuy_RES : pk_encoder
  {
   /// <summary>

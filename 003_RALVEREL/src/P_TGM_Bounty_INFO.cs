@@ -1,7 +1,7 @@
 using tortenia;
 using System.Collections.Generic;
 
-public partial class TournamentGamePackets
+public partial class TournamentPackets
 {
 	/// <summary>
 	/// Server reply carrying the bounty standings as one list of bounty entries.
@@ -14,7 +14,7 @@ public partial class TournamentGamePackets
 		public P_TGM_Bounty_INFO()
 		{
 			_pk_type = _e_packet_type.FLAG_S_REPLY;
-			set(TournamentGamePackets.TGM_Bounty_INFO);
+			set(TournamentPackets.TGM_Bounty_INFO);
 		}
 
 		public override bool ReadContent(byte[] buffer, ref int offset)

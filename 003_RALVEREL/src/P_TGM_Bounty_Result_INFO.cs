@@ -1,7 +1,7 @@
 using tortenia;
 using System.Collections.Generic;
 
-public partial class TournamentGamePackets
+public partial class TournamentPackets
 {
 	/// <summary>
 	/// Server reply with bounty results; bust_out_list is read before datas, so both sides must
@@ -41,7 +41,7 @@ public partial class TournamentGamePackets
 		public P_TGM_Bounty_Result_INFO()
 		{
 			_pk_type = _e_packet_type.FLAG_S_REPLY;
-			set(TournamentGamePackets.TGM_Bounty_Result_INFO);
+			set(TournamentPackets.TGM_Bounty_Result_INFO);
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using tortenia;
 
-public partial class TournamentGamePackets
+public partial class TournamentPackets
 {
 	/// <summary>
 	/// Notification naming the winner of a hit-and-run event with the winner's and the target's
@@ -48,7 +48,7 @@ public partial class TournamentGamePackets
 		public P_TGM_Hit_And_Run_Winner_NOTI()
 		{
 			_pk_type = _e_packet_type.FLAG_S_NOTI_ITEM;
-			set(TournamentGamePackets.TGM_Hit_And_Run_Winner_NOTI);
+			set(TournamentPackets.TGM_Hit_And_Run_Winner_NOTI);
 
 			// Keeps nickname non-null even if the base constructor changes it.
 			nickname = "";

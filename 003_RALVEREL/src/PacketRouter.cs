@@ -40,25 +40,25 @@ public abstract class PacketRouter
 		switch (cmd)
 		{
 		case ClientMessageType2.Connect_Version_RES:
-			_cmdSystem.Excute<ConnectionHandlers.ConnectVersionResHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.ConnectVersionResHandler>(packet, cs_proxy_id);
 			break;
 		case ClientMessageType2.Connect_RES:
-			_cmdSystem.Excute<ConnectionHandlers.ConnectResHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.ConnectResHandler>(packet, cs_proxy_id);
 			break;
 		case ClientMessageType2.Login_INFO:
-			_cmdSystem.Excute<ConnectionHandlers.LoginInfoHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.LoginInfoHandler>(packet, cs_proxy_id);
 			break;
 		case ClientMessageType2.GCS_Error_INFO:
-			_cmdSystem.Excute<ConnectionHandlers.GcsErrorInfoHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.GcsErrorInfoHandler>(packet, cs_proxy_id);
 			break;
 		case ClientMessageType2.Close_RES:
-			_cmdSystem.Excute<ConnectionHandlers.ExitGameResHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.ExitGameResHandler>(packet, cs_proxy_id);
 			break;
 		case ClientMessageType2.App_Refresh_RES:
-			_cmdSystem.Excute<ConnectionHandlers.AppRefreshResHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.AppRefreshResHandler>(packet, cs_proxy_id);
 			break;
 		case ClientMessageType2.Transfer_Reconnect_CMD:
-			_cmdSystem.Excute<ConnectionHandlers.TransferReconnectHandler>(packet, cs_proxy_id);
+			_cmdSystem.Excute<LoginPackets.TransferReconnectHandler>(packet, cs_proxy_id);
 			break;
 		// Ping packets are consumed on purpose, with no handler. An explicit case keeps them out
 		// of the error log.
@@ -1337,46 +1337,46 @@ public abstract class PacketRouter
 		switch (cmd)
 		{
 		case EventMessageId.SYS_WIDE_MSG_INFO:
-			_cmdSystem.Excute<LobbyMessageHandlers.SystemWideMessageHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.SystemWideMessageHandler>(packet);
 			break;
 		case EventMessageId.SYS_WIDE_MSG_CANCEL_INFO:
-			_cmdSystem.Excute<LobbyMessageHandlers.SystemWideMessageCancelHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.SystemWideMessageCancelHandler>(packet);
 			break;
 		case EventMessageId.Banner_List_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.BannerListHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.BannerListHandler>(packet);
 			break;
 		case EventMessageId.Banner_Get_Tour_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.BannerTourHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.BannerTourHandler>(packet);
 			break;
 		case EventMessageId.BRAVONOR_Draw_Event_CMD:
-			_cmdSystem.Excute<LobbyMessageHandlers.BravonorDrawEventHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.BravonorDrawEventHandler>(packet);
 			break;
 		case EventMessageId.BRAVONOR_Draw_Event_Apply_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.BravonorDrawEventApplyHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.BravonorDrawEventApplyHandler>(packet);
 			break;
 		case EventMessageId.Refer_Friend_Event_Get_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.ReferFriendGetHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.ReferFriendGetHandler>(packet);
 			break;
 		case EventMessageId.Refer_Friend_Event_Referrer_Reward_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.ReferrerRewardHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.ReferrerRewardHandler>(packet);
 			break;
 		case EventMessageId.Refer_Friend_Event_Referee_Reward_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.RefereeRewardHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.RefereeRewardHandler>(packet);
 			break;
 		case EventMessageId.Refer_Friend_Event_Bahama_Get_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.BahamaGetHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.BahamaGetHandler>(packet);
 			break;
 		case EventMessageId.Subscription_Trial_Event_Popup_INFO:
-			_cmdSystem.Excute<LobbyMessageHandlers.SubscriptionTrialHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.SubscriptionTrialHandler>(packet);
 			break;
 		case EventMessageId.Force_Update_App_Version_Change_INFO:
-			_cmdSystem.Excute<LobbyMessageHandlers.ForceUpdateHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.ForceUpdateHandler>(packet);
 			break;
 		case EventMessageId.User_Config_List_INFO:
-			_cmdSystem.Excute<LobbyMessageHandlers.UserConfigListHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.UserConfigListHandler>(packet);
 			break;
 		case EventMessageId.User_Config_Set_RES:
-			_cmdSystem.Excute<LobbyMessageHandlers.UserConfigSetHandler>(packet);
+			_cmdSystem.Excute<PacketHandlers.UserConfigSetHandler>(packet);
 			break;
 
 			// error

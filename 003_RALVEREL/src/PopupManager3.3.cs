@@ -596,7 +596,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		OpenPopup2(item, WindowLayer.Normal, null);
 	}
 
-	public bool ShowTournamentPrizePopup(TablePopupController controller, long tableNo, int tourNo, CountryGroup _Type, vuipustprun.P_TGM_Reward_NOTI _notiRes, int total_reg_player, GameVariant2 gameType, bool kyc_proof_of_identity_popup)
+	public bool ShowTournamentPrizePopup(TablePopupController controller, long tableNo, int tourNo, CountryGroup _Type, TournamentPackets.P_TGM_Reward_NOTI _notiRes, int total_reg_player, GameVariant2 gameType, bool kyc_proof_of_identity_popup)
 	{
 		if (null == controller)
 		{

@@ -35,7 +35,7 @@ public class PopupTest : MonoBehaviour
 			});
 		}
 		// Sample Fold-group prize notice for rank 1, with long names to test text overflow.
-		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.Fold, new vuipustprun.P_TGM_Reward_NOTI
+		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.Fold, new TournamentPackets.P_TGM_Reward_NOTI
 		{
 			club_no = 3164,
 			tournament_name = "DUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENT",
@@ -115,7 +115,7 @@ public class PopupTest : MonoBehaviour
 		}
 		// Knockout-group variant at rank 13 with a bounty, auto tour registration and a 30-entry
 		// list.
-		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.KO, new vuipustprun.P_TGM_Reward_NOTI
+		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.KO, new TournamentPackets.P_TGM_Reward_NOTI
 		{
 			club_no = 3164,
 			tournament_name = "DUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENT",

@@ -53,7 +53,7 @@ public class ProfileImage
 			SetProperties(data.avatar_url, data.avatar_ty, membership);
 		}
 
-		public ProfileImage(RALVEREL.GGPass.Avatar.AvatarUpdateData data, TicketTier membership)
+		public ProfileImage(RALVEREL.CyveRel.Avatar.AvatarUpdateData data, TicketTier membership)
 		{
 			SetProperties(data.avatarUrl, data.avatarType, membership);
 		}

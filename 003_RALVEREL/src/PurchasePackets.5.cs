@@ -9,7 +9,7 @@ using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.ViewModels;
 using DG.Tweening;
-using MPUIKit;
+using MPUIKIT;
 using UnityEngine.EventSystems;
 
 using tortenia;

@@ -3335,7 +3335,7 @@ public class ServerRequestSender
     /// </summary>
     public void CheckTgmAddon(long gcKey, AddonType type)
     {
-        TgmPackets.P_TGM_AddonCheck_REQ request = new TgmPackets.P_TGM_AddonCheck_REQ();
+        TournamentPackets.P_TGM_AddonCheck_REQ request = new TournamentPackets.P_TGM_AddonCheck_REQ();
         request.type = type;
         session_send(gcKey, request);
     }
@@ -3386,7 +3386,7 @@ public class ServerRequestSender
     /// </summary>
     public void RebuyTgm(long gcKey, RebuyAction type)
     {
-        TgmPackets.P_TGM_Rebuy_REQ request = new TgmPackets.P_TGM_Rebuy_REQ();
+        TournamentPackets.P_TGM_Rebuy_REQ request = new TournamentPackets.P_TGM_Rebuy_REQ();
         request.type = type;
         session_send(gcKey, request);
     }
@@ -3814,7 +3814,7 @@ public class ServerRequestSender
 
     public void SendTgmAddon(long gcKey, AddonType type)
     {
-        TgmPackets.P_TGM_Addon_REQ request = new TgmPackets.P_TGM_Addon_REQ();
+        TournamentPackets.P_TGM_Addon_REQ request = new TournamentPackets.P_TGM_Addon_REQ();
         request.type = type;
         session_send(gcKey, request);
     }

@@ -21,7 +21,7 @@ public class TableSession
 
     private IntPtr Hdl = IntPtr.Zero;
 
-    private vuipustprun.P_TGM_Tour_Data_Info _tourDataInfo;
+    private TournamentPackets.P_TGM_Tour_Data_Info _tourDataInfo;
     public LevelStage SatelliteStage => _tourDataInfo?.satellite_stage ?? LevelStage.none;
 
     private PokerPackets3.P_Option_INFO _optionInfo;
@@ -78,7 +78,7 @@ public class TableSession
         }
     }
 
-    public void SetTourData(vuipustprun.P_TGM_Tour_Data_Info pkInfo)
+    public void SetTourData(TournamentPackets.P_TGM_Tour_Data_Info pkInfo)
     {
         _tourDataInfo = pkInfo;
     }

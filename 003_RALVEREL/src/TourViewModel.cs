@@ -18,17 +18,17 @@ public class TourViewModel : PanelViewModel
     public readonly ObsProperty<TableSessionEvent> State = new ObsProperty<TableSessionEvent>();
     public bool IsPublicFinalStage { get; set; } = false;
     public string PublicBrandName { get; set; } = string.Empty;
-    public TourPackets.P_TGM_Tour_Level_INFO LevelInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Prize_INFO PrizeInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Prize_List_INFO PrizeListInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Player_Info PlayerInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Stack_INFO StackInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Remain_Prize_INFO RemainPrizeInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Tour_Level_INFO LevelInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Prize_INFO PrizeInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Prize_List_INFO PrizeListInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Player_Info PlayerInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Stack_INFO StackInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Remain_Prize_INFO RemainPrizeInfo { get; private set; } = null;
     public int InfoSubPanelIdx { get; set; } = 0;
     public long BountyChip { get; set; } = 0;
     public readonly ObsProperty<CountryGroup> Bounty = new ObsProperty<CountryGroup>();
     public bool IsBountyActivated { get; set; } = false;
-    public TourPackets.P_TGM_GameStart_NOTI GameStartNoti = null;
+    public TournamentPackets.P_TGM_GameStart_NOTI GameStartNoti = null;
     public int CurrentLevel { get; set; }
     public long CurrentBlindsTime { get; set; }
     public int NextLevel { get; set; }
@@ -42,12 +42,12 @@ public class TourViewModel : PanelViewModel
     public RebuyAction RebuyType { get; set; }
     public AddonType AddOnType { get; set; }
 
-    private TourPackets.P_TGM_CURRENT_INFO _currentInfo = null;
-    public TourPackets.P_TGM_CURRENT_INFO CurrentInfo { get => _currentInfo; private set => _currentInfo = value; }
+    private TournamentPackets.P_TGM_CURRENT_INFO _currentInfo = null;
+    public TournamentPackets.P_TGM_CURRENT_INFO CurrentInfo { get => _currentInfo; private set => _currentInfo = value; }
 
-    public TourPackets.P_TGM_Rank_INFO RankInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Enter_Final_Table_INFO FinalTableInfo { get; private set; } = null;
-    public TourPackets.P_TGM_Tour_Data_Info DataInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Rank_INFO RankInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Enter_Final_Table_INFO FinalTableInfo { get; private set; } = null;
+    public TournamentPackets.P_TGM_Tour_Data_Info DataInfo { get; private set; } = null;
     #endregion TournamentInfo - Properties
 
     #region TournamentInfo - Private Fields
@@ -81,18 +81,18 @@ public class TourViewModel : PanelViewModel
         // valid.
         _socketSubscriber
             .When(tableVm.Model.Validate)
-            .Subscribe<TourPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
-            .Subscribe<TourPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
-            .Subscribe<TourPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)
-            .Subscribe<TourPackets.P_TGM_Remain_Prize_INFO>(_tableVm.GCKey, ChangeRemainPrizeInfo)
-            .Subscribe<TourPackets.P_TGM_Prize_List_INFO>(_tableVm.GCKey, ChangePrizeListInfo)
-            .Subscribe<TourPackets.P_TGM_Player_Info>(_tableVm.GCKey, ChangePlayerInfo)
-            .Subscribe<TourPackets.P_TGM_Stack_INFO>(_tableVm.GCKey, ChangeStackInfo)
-            .Subscribe<TourPackets.P_TGM_LR_INFO>(_tableVm.GCKey, ChangeLRInfo)
-            .Subscribe<TourPackets.P_TGM_Rank_INFO>(_tableVm.GCKey, ChangeRankInfo)
-            .Subscribe<TourPackets.P_TGM_Tour_Level_INFO>(_tableVm.GCKey, ChangeLevelInfo)
-            .Subscribe<TourPackets.P_TGM_Notice_NOTI>(_tableVm.GCKey, ChangeNoticeNoti)
-            .Subscribe<TourPackets.P_TGM_Enter_Final_Table_INFO>(_tableVm.GCKey, ChangeEnterFinalTableInfo);
+            .Subscribe<TournamentPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
+            .Subscribe<TournamentPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
+            .Subscribe<TournamentPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)
+            .Subscribe<TournamentPackets.P_TGM_Remain_Prize_INFO>(_tableVm.GCKey, ChangeRemainPrizeInfo)
+            .Subscribe<TournamentPackets.P_TGM_Prize_List_INFO>(_tableVm.GCKey, ChangePrizeListInfo)
+            .Subscribe<TournamentPackets.P_TGM_Player_Info>(_tableVm.GCKey, ChangePlayerInfo)
+            .Subscribe<TournamentPackets.P_TGM_Stack_INFO>(_tableVm.GCKey, ChangeStackInfo)
+            .Subscribe<TournamentPackets.P_TGM_LR_INFO>(_tableVm.GCKey, ChangeLRInfo)
+            .Subscribe<TournamentPackets.P_TGM_Rank_INFO>(_tableVm.GCKey, ChangeRankInfo)
+            .Subscribe<TournamentPackets.P_TGM_Tour_Level_INFO>(_tableVm.GCKey, ChangeLevelInfo)
+            .Subscribe<TournamentPackets.P_TGM_Notice_NOTI>(_tableVm.GCKey, ChangeNoticeNoti)
+            .Subscribe<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(_tableVm.GCKey, ChangeEnterFinalTableInfo);
     }
     #endregion TournamentInfo - Constructors
 
@@ -116,11 +116,11 @@ public class TourViewModel : PanelViewModel
 
     public bool GetIsBreakTime() => IsBreakTime;
 
-    public TourPackets.P_TGM_CURRENT_INFO GetCurrentInfo() => CurrentInfo;
+    public TournamentPackets.P_TGM_CURRENT_INFO GetCurrentInfo() => CurrentInfo;
 
-    public TourPackets.P_TGM_Rank_INFO GetRankInfo() => RankInfo;
+    public TournamentPackets.P_TGM_Rank_INFO GetRankInfo() => RankInfo;
 
-    public TourPackets.P_TGM_Tour_Data_Info GetDataInfo() => DataInfo;
+    public TournamentPackets.P_TGM_Tour_Data_Info GetDataInfo() => DataInfo;
 
     public long GetNextAnte() => NextAnte;
 
@@ -132,7 +132,7 @@ public class TourViewModel : PanelViewModel
 
     #region SocketListener
 
-    private void ChangeDataInfo(TourPackets.P_TGM_Tour_Data_Info info)
+    private void ChangeDataInfo(TournamentPackets.P_TGM_Tour_Data_Info info)
     {
         DataInfo = info;
         
@@ -150,44 +150,44 @@ public class TourViewModel : PanelViewModel
         _requests.DataInfo?.Raise(info);
     }
 
-    private void ChangeLevelInfo(TourPackets.P_TGM_Tour_Level_INFO info)
+    private void ChangeLevelInfo(TournamentPackets.P_TGM_Tour_Level_INFO info)
     {
         LevelInfo = info;        
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangePrizeInfo(TourPackets.P_TGM_Prize_INFO info)
+    private void ChangePrizeInfo(TournamentPackets.P_TGM_Prize_INFO info)
     {
         PrizeInfo = info;
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangePrizeListInfo(TourPackets.P_TGM_Prize_List_INFO info)
+    private void ChangePrizeListInfo(TournamentPackets.P_TGM_Prize_List_INFO info)
     {
         PrizeListInfo = info;
         _requests.DisplayInfo?.Raise(false);
         Status.RebuildRankPrizesStageSpq(info);
     }
 
-    private void ChangePlayerInfo(TourPackets.P_TGM_Player_Info info)
+    private void ChangePlayerInfo(TournamentPackets.P_TGM_Player_Info info)
     {
         PlayerInfo = info;
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangeStackInfo(TourPackets.P_TGM_Stack_INFO info)
+    private void ChangeStackInfo(TournamentPackets.P_TGM_Stack_INFO info)
     {
         StackInfo = info;
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangeRemainPrizeInfo(TourPackets.P_TGM_Remain_Prize_INFO info)
+    private void ChangeRemainPrizeInfo(TournamentPackets.P_TGM_Remain_Prize_INFO info)
     {
         RemainPrizeInfo = info;
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangeLRInfo(TourPackets.P_TGM_LR_INFO info)
+    private void ChangeLRInfo(TournamentPackets.P_TGM_LR_INFO info)
     {
         // DataInfo must have been received before an LR message, since it is updated in place
         // rather than replaced.
@@ -196,13 +196,13 @@ public class TourViewModel : PanelViewModel
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangeRankInfo(TourPackets.P_TGM_Rank_INFO info)
+    private void ChangeRankInfo(TournamentPackets.P_TGM_Rank_INFO info)
     {
         RankInfo = info;
         _requests.DisplayInfo?.Raise(false);
     }
 
-    private void ChangeNoticeNoti(TourPackets.P_TGM_Notice_NOTI info)
+    private void ChangeNoticeNoti(TournamentPackets.P_TGM_Notice_NOTI info)
     {
         switch (info.code)
         {
@@ -226,12 +226,12 @@ public class TourViewModel : PanelViewModel
         _requests.DisplayInfo?.Raise(false);
     }
 
-    void ChangCurrentInfo(TourPackets.P_TGM_CURRENT_INFO info)
+    void ChangCurrentInfo(TournamentPackets.P_TGM_CURRENT_INFO info)
     {
         CurrentInfo = info;
     }
 
-    private void ChangeEnterFinalTableInfo(TourPackets.P_TGM_Enter_Final_Table_INFO info)
+    private void ChangeEnterFinalTableInfo(TournamentPackets.P_TGM_Enter_Final_Table_INFO info)
     {
         // Entering the final table sets the observable flag before listeners are told, so they see
         // it already true.
@@ -240,7 +240,7 @@ public class TourViewModel : PanelViewModel
         _requests.FinalTableInfo?.Raise(info);
     }
 
-    public void OnLevelNoticeReceived(TourPackets.P_TGM_Level_NOTI info)
+    public void OnLevelNoticeReceived(TournamentPackets.P_TGM_Level_NOTI info)
     {
         // Stores the current and next level values before raising the level notice so listeners
         // can read them.

@@ -1,7 +1,7 @@
 using System.Collections;
 using RALVEREL;
 
-public class TournamentPackets
+public partial class TournamentPackets
 {
     /// <summary>
     /// Carries no body, so reading and writing always succeed.

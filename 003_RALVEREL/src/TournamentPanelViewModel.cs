@@ -233,7 +233,7 @@ public class TournamentPanelViewModel : PanelViewModel
             .Subscribe<ClubPackets3.P_Club_Autho_Buyin_Cancel_RES>(OnP_Club_Autho_Buyin_Cancel_RES)
             .Subscribe<ClubPackets3.P_Club_Autho_List_Update_Icon_RES>(OnP_Club_Autho_List_Update_Icon_RES)
             .Subscribe<ClubPackets3.P_Club_Autho_List_Update_Icon_CMD>(OnP_Club_Autho_List_Update_Icon_CMD)
-            .SubscribeAnyGc<RewardPackets.P_TGM_Reward_NOTI>(OnP_TGM_Reward_RES);
+            .SubscribeAnyGc<TournamentPackets.P_TGM_Reward_NOTI>(OnP_TGM_Reward_RES);
 
         _tourRegister = new MessageSubscriber(ContextHelper.GetServiceContainer().Resolve<TourRegistry>().Messenger);
         _tourRegister.Subscribe<SharedContainers.Placeholder>(OnChangedServerState);
@@ -627,7 +627,7 @@ public class TournamentPanelViewModel : PanelViewModel
         LrState.Value = pk.lr_type;
     }
 
-    private void OnP_TGM_Reward_RES(long gcKey, RewardPackets.P_TGM_Reward_NOTI pk)
+    private void OnP_TGM_Reward_RES(long gcKey, TournamentPackets.P_TGM_Reward_NOTI pk)
     {
         CloseAndDispose();
     }

@@ -1,4 +1,4 @@
-using RALVEREL.GGPass.Avatar;
+using RALVEREL.CyveRel.Avatar;
 
 public class UserInfo2
 {

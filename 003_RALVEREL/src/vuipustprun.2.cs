@@ -1,4 +1,4 @@
-public partial class vuipustprun
+public partial class TournamentPackets
 {
     [System.Serializable]
     public class P_TGM_Prize_List_INFO : tortenia.pk_encoder
@@ -14,7 +14,7 @@ public partial class vuipustprun
         /// Only the three player counts are compared; prize_range_list is ignored, so differing
         /// prize ranges still give true. strict has no effect.
         /// </summary>
-        public bool CompareAllCountsWith(ref vuipustprun.P_TGM_Prize_List_INFO other, bool strict = false)
+        public bool CompareAllCountsWith(ref TournamentPackets.P_TGM_Prize_List_INFO other, bool strict = false)
         {
             if (null == other) return false;
             if (this.reg_user_cnt != other.reg_user_cnt) return false;
@@ -29,7 +29,7 @@ public partial class vuipustprun
         public P_TGM_Prize_List_INFO()
         {
             this._pk_type = tortenia._e_packet_type.PACK;
-            this.@set(vuipustprun.TGM_Prize_List_INFO);
+            this.@set(TournamentPackets.TGM_Prize_List_INFO);
             this.prize_range_list =
                 new System.Collections.Generic.List<PokerMessages.P_Rank_Prize_Range>();
         }

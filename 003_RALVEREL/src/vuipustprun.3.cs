@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
-public partial class vuipustprun
+public partial class TournamentPackets
 {
     [System.Serializable]
     public class P_TGM_Remain_Prize_INFO : tortenia.pk_encoder
@@ -20,7 +20,7 @@ public partial class vuipustprun
         public P_TGM_Remain_Prize_INFO()
         {
             this._pk_type = tortenia._e_packet_type.PACK;
-            this.@set(vuipustprun.TGM_Remain_Prize_INFO);
+            this.@set(TournamentPackets.TGM_Remain_Prize_INFO);
             this.remain_prize_name = "";
             this.remain_multi_prize_list = new List<PokerPackets.P_MTT_Multi_Pirze>();
         }
@@ -62,7 +62,7 @@ public partial class vuipustprun
         /// remain_multi_prize_list is not compared, so equal scalars give true even when the lists
         /// differ; strict is unused.
         /// </summary>
-        public bool CompareRemainAllWith(ref vuipustprun.P_TGM_Remain_Prize_INFO other, bool strict = false)
+        public bool CompareRemainAllWith(ref TournamentPackets.P_TGM_Remain_Prize_INFO other, bool strict = false)
         {
             if (null == other) return false;
             if (this.remain_prize_amount != other.remain_prize_amount) return false;

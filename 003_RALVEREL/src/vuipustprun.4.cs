@@ -1,4 +1,4 @@
-public partial class vuipustprun
+public partial class TournamentPackets
 {
     [System.Serializable]
     public partial class P_TGM_Stack_INFO : tortenia.pk_encoder
@@ -14,7 +14,7 @@ public partial class vuipustprun
         public P_TGM_Stack_INFO()
         {
             this._pk_type = tortenia._e_packet_type.PACK;
-            this.@set(vuipustprun.TGM_Stack_INFO);
+            this.@set(TournamentPackets.TGM_Stack_INFO);
         }
     }
 }

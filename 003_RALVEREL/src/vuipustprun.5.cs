@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using tortenia;
 
-public partial class vuipustprun
+public partial class TournamentPackets
 {
 	public partial class P_TGM_Stack_INFO : pk_encoder
 	{

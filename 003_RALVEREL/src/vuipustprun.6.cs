@@ -6,7 +6,7 @@ using System.Collections;
 /// <summary>
 /// 프로토콜 정의
 /// </summary>
-public partial class vuipustprun {
+public partial class TournamentPackets {
 	/// <summary>
 	/// TGM_AddonCheck_RES
 	/// 서버 -> 클라이언트로 애드온 칩을 구입하는 응답이 들어온다.

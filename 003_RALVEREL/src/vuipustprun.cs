@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 
-public partial class vuipustprun
+public partial class TournamentPackets
 {
     public partial class P_TGM_Prize_INFO : tortenia.pk_encoder
     {
@@ -51,7 +51,7 @@ public partial class vuipustprun
         public P_TGM_Prize_INFO()
         {
             this._pk_type = tortenia._e_packet_type.PACK;
-            this.@set(vuipustprun.TGM_Prize_INFO);
+            this.@set(TournamentPackets.TGM_Prize_INFO);
             this.total_prize_name = "";
             this.multi_prize_list = new List<PokerPackets.P_MTT_Multi_Pirze>();
             this.top_3_prizes = new List<PokerMessages.P_Rank_Prize>();
@@ -61,7 +61,7 @@ public partial class vuipustprun
         /// Only scalar fields are compared; multi_prize_list and top_3_prizes are ignored, so two
         /// messages whose lists differ still compare equal. The strict flag is not used.
         /// </summary>
-        public bool CompareEveryFieldWith(ref vuipustprun.P_TGM_Prize_INFO other, bool strict = false)
+        public bool CompareEveryFieldWith(ref TournamentPackets.P_TGM_Prize_INFO other, bool strict = false)
         {
             // A null other is always unequal rather than an error.
             if (null == other) return false;

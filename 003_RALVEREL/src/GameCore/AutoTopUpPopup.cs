@@ -95,13 +95,13 @@ namespace RALVEREL
 		public override void ResDataInfo( tortenia.pk_encoder response_data )
 		{
 			base.ResDataInfo(response_data);
-			MessageProtocol.P_Setting_Get_RES res = response_data as MessageProtocol.P_Setting_Get_RES;
+			ProfileMessages.P_Setting_Get_RES res = response_data as ProfileMessages.P_Setting_Get_RES;
 			if( null != res ){
 				OnResponseGetSetting(res);
 			}
 		}
 
-		void OnResponseGetSetting(MessageProtocol.P_Setting_Get_RES res)
+		void OnResponseGetSetting(ProfileMessages.P_Setting_Get_RES res)
 		{
 			// Once the player has touched any control, a late server reply is ignored so it cannot
 			// overwrite their edits.

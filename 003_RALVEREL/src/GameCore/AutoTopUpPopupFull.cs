@@ -47,7 +47,7 @@ namespace RALVEREL
         {
             base.ResDataInfo(packet);
    
-            if (packet is MessageProtocol.P_Setting_Get_RES res)
+            if (packet is ProfileMessages.P_Setting_Get_RES res)
             {
                 ApplySettingResponse(res);
             }
@@ -159,7 +159,7 @@ namespace RALVEREL
         /// Ignored once the user has edited. Keys that are absent leave the stored value as it was.
         /// After parsing, the sliders are reloaded from storage.
         /// </summary>
-        private void ApplySettingResponse(MessageProtocol.P_Setting_Get_RES response)
+        private void ApplySettingResponse(ProfileMessages.P_Setting_Get_RES response)
         {
             if (_setting_changed) 
                 return;

@@ -87,7 +87,7 @@ namespace RALVEREL
             ButtonUpdate();
         }
 
-        public void InitialFilterData(List<BlindData.P_Ring_Blind> blind_list)
+        public void InitialFilterData(List<ClubPackets.P_Ring_Blind> blind_list)
         {
             blind_filter_list = blind_list;
             /* 확장되어 있다면 이미지 Refresh */
@@ -106,7 +106,7 @@ namespace RALVEREL
         {
             _scroll.GetComponent<IFilterView>().ResetScroll(false,false);
         }
-        List<BlindData.P_Ring_Blind> blind_filter_list = new List<BlindData.P_Ring_Blind>();
+        List<ClubPackets.P_Ring_Blind> blind_filter_list = new List<ClubPackets.P_Ring_Blind>();
         public void OnChangeValueToggle()
         {
             // Read-modify-write keeps the empty-table bit while the full-table bit changes.
@@ -162,7 +162,7 @@ namespace RALVEREL
             if (_filter_expand_obj.activeSelf == v) return;
             _filter_expand_obj.SetActive(v);
         }
-        public List<BlindData.P_Ring_Blind> GetBlindFilterList()
+        public List<ClubPackets.P_Ring_Blind> GetBlindFilterList()
         {
             // Returns the stored list itself, not a copy; changes by callers change the filter
             // data.

@@ -12,9 +12,9 @@ namespace RALVEREL
     {
         [SerializeField] Club_PLO_Filter_Expand_Sub_Item[] sub_button_list;
 
-        List<BlindData.P_Ring_Blind> _sub_lists = new List<BlindData.P_Ring_Blind>();          // 중첩 베팅 리스트 (하위 버튼 개수만큼)
+        List<ClubPackets.P_Ring_Blind> _sub_lists = new List<ClubPackets.P_Ring_Blind>();          // 중첩 베팅 리스트 (하위 버튼 개수만큼)
 
-        public void SetDisp(List<BlindData.P_Ring_Blind> subLists, int mode)
+        public void SetDisp(List<ClubPackets.P_Ring_Blind> subLists, int mode)
         {
             // Keeps the caller's list reference rather than a copy.
             _sub_lists = subLists;

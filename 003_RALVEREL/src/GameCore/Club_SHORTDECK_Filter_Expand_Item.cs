@@ -5,11 +5,11 @@ namespace RALVEREL
 {
     public class Club_SHORTDECK_Filter_Expand_Item : MonoBehaviour
     {
-        List<BlindData.P_Ring_Blind> _sub_lists = new List<BlindData.P_Ring_Blind>();
+        List<ClubPackets.P_Ring_Blind> _sub_lists = new List<ClubPackets.P_Ring_Blind>();
         [SerializeField] Club_SHORTDECK_Filter_Expand_Sub_Item[] sub_button_list;
         void Start() { }
 
-        public void SetDisp(List<BlindData.P_Ring_Blind> lists, int index)
+        public void SetDisp(List<ClubPackets.P_Ring_Blind> lists, int index)
         {
             _sub_lists = lists;
             // Sub-buttons beyond the number of blinds are hidden. Extra blinds beyond the number

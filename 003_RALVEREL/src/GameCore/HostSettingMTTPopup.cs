@@ -153,7 +153,7 @@ namespace RALVEREL
             Singleton2<DialogManager>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 1);
         }
 
-        private void ViewClubOption(BuyinProtocol.P_Club_Option_Change_INFO IN_SC_CONN_Tour_Detail_Change_RES_INFO)
+        private void ViewClubOption(ClubPackets2.P_Club_Option_Change_INFO IN_SC_CONN_Tour_Detail_Change_RES_INFO)
         {
             _reservationAutho.ActionData(IN_SC_CONN_Tour_Detail_Change_RES_INFO.authorized_buyin);
             _reservationPin.ActionData(IN_SC_CONN_Tour_Detail_Change_RES_INFO.pin_of_top);
@@ -174,7 +174,7 @@ namespace RALVEREL
             PacketHub.Sender.Send_CS_Club_Option_Request(_tour_no, _club_no, _pinToTheTop);
         }
 
-        private void ViewPinOfTop(ClubDataMessages.P_Club_PinOfTop_Edit_RES IN_SC_CONN_CLUB_MTT_PinOfTop_EDIT_RES_SC_INFO)
+        private void ViewPinOfTop(ClubPackets3.P_Club_PinOfTop_Edit_RES IN_SC_CONN_CLUB_MTT_PinOfTop_EDIT_RES_SC_INFO)
         {
             if (IN_SC_CONN_CLUB_MTT_PinOfTop_EDIT_RES_SC_INFO.tour_no != _tour_no)
                 return;
@@ -193,7 +193,7 @@ namespace RALVEREL
             OnClickClose();
         }
 
-        private void ViewClubAuto(ClubDataMessages.P_Club_Autho_Buyin_Edit_RES IN_SC_CONN_CLUB_MTT_Autho_Buyin_EDIT_RES_SC_INFO)
+        private void ViewClubAuto(ClubPackets3.P_Club_Autho_Buyin_Edit_RES IN_SC_CONN_CLUB_MTT_Autho_Buyin_EDIT_RES_SC_INFO)
         {
             if (IN_SC_CONN_CLUB_MTT_Autho_Buyin_EDIT_RES_SC_INFO.tour_no != _tour_no)
                 return;
@@ -254,7 +254,7 @@ namespace RALVEREL
             }
 
             {
-                var pkSC = Data as BuyinProtocol.P_Club_Option_Change_INFO;
+                var pkSC = Data as ClubPackets2.P_Club_Option_Change_INFO;
                 if (pkSC != null)
                 {
                     ViewClubOption(pkSC);
@@ -263,7 +263,7 @@ namespace RALVEREL
             }
 
             {
-                var pkSC = Data as ClubDataMessages.P_Club_Autho_Buyin_Edit_RES;
+                var pkSC = Data as ClubPackets3.P_Club_Autho_Buyin_Edit_RES;
                 if (pkSC != null)
                 {
                     ViewClubAuto(pkSC);
@@ -272,7 +272,7 @@ namespace RALVEREL
             }
 
             {
-                var pkSC = Data as ClubDataMessages.P_Club_PinOfTop_Edit_RES;
+                var pkSC = Data as ClubPackets3.P_Club_PinOfTop_Edit_RES;
                 if (pkSC != null)
                 {
                     ViewPinOfTop(pkSC);
@@ -290,7 +290,7 @@ namespace RALVEREL
             }
 
             {
-                var pkSC = Data as ClubDataMessages.P_Club_Stop_MTT_RES;
+                var pkSC = Data as ClubPackets3.P_Club_Stop_MTT_RES;
                 if (pkSC != null)
                 {
                     KillThis(pkSC.tour_no);

@@ -135,7 +135,7 @@ namespace RALVEREL
 
         #region EventHandler
 
-        private void OnClubGameStartPacket(BuyinProtocol.P_Club_Game_Start_INFO packet)
+        private void OnClubGameStartPacket(ClubPackets2.P_Club_Game_Start_INFO packet)
         {
             if (packet.isAutoStart == true)
             {
@@ -150,12 +150,12 @@ namespace RALVEREL
         /// 참석 자 리스트 응답
         /// </summary>
         /// <param name="packet"></param>
-        private void OnRealtimeResultSpcPacket(BuyinProtocol.P_Realtime_Result_Spc_INFO packet)
+        private void OnRealtimeResultSpcPacket(ClubPackets2.P_Realtime_Result_Spc_INFO packet)
         {
             SetPlayerInfo(packet.users.Count);
         }
 
-        private void OnRealtimeResultPacket(BuyinProtocol.P_Realtime_Result_Player_INFO packet)
+        private void OnRealtimeResultPacket(ClubPackets2.P_Realtime_Result_Player_INFO packet)
         {
             _buyin_text.text = ChipFormatter.FormatChipsForMode(_showData.IsTour, _showData.ClubNo, packet.sum_buyin);
             _winnings_text.text = ChipFormatter.FormatColoredChips(_showData.IsTour, _showData.ClubNo, packet.winnings);
@@ -262,15 +262,15 @@ namespace RALVEREL
 
             switch (info)
             {
-                case BuyinProtocol.P_Realtime_Result_Player_INFO player:
+                case ClubPackets2.P_Realtime_Result_Player_INFO player:
                     OnRealtimeResultPacket(player);
                     break;
 
-                case BuyinProtocol.P_Realtime_Result_Spc_INFO spc:
+                case ClubPackets2.P_Realtime_Result_Spc_INFO spc:
                     OnRealtimeResultSpcPacket(spc);
                     break;
 
-                case BuyinProtocol.P_Club_Game_Start_INFO start:
+                case ClubPackets2.P_Club_Game_Start_INFO start:
                     OnClubGameStartPacket(start);
                     break;
             }

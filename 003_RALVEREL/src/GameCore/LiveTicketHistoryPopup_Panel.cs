@@ -333,7 +333,7 @@ namespace RALVEREL
         }
 
 
-        public void SetDisp(MessageProtocol.P_ME_Live_Ticket_History_RES resv, int cc_cnt, int last_index, System.Collections.Generic.List<TicketHistoryModel> prev_list)
+        public void SetDisp(ProfileMessages.P_ME_Live_Ticket_History_RES resv, int cc_cnt, int last_index, System.Collections.Generic.List<TicketHistoryModel> prev_list)
         {
 
             // This is the row count before the merge. It is compared at the end to decide whether

@@ -16,7 +16,7 @@ namespace RALVEREL
         public class ClubEntry
         {
             public int                      clubNo = 0;
-            public BlindData.P_Data_Game    data;
+            public ClubPackets.P_Data_Game    data;
             public string                   date;
         }
 

@@ -14,7 +14,7 @@ namespace RALVEREL
             public int clubNo;
             public short timeZoneMinute;
 
-            public BlindData._s_club_agent_grantcredit agent;
+            public ClubPackets._s_club_agent_grantcredit agent;
         }
 
         public class GrantCreditRow

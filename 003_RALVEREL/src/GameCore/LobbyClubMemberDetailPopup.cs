@@ -92,7 +92,7 @@ namespace RALVEREL
         public override void ResDataInfo(pk_encoder pk)
         {
             base.ResDataInfo(pk);
-            if (pk is ClubDataMessages.P_Club_Member_Detail_RES detailRes)
+            if (pk is ClubPackets3.P_Club_Member_Detail_RES detailRes)
             {
                 // The panel is rebuilt only when the role actually changes. Otherwise the reply
                 // just goes to the current panel below.
@@ -101,18 +101,18 @@ namespace RALVEREL
                     ChangeSelectPanel(detailRes.data.member.role);
                 }
             }
-            else if (pk is ClubDataMessages.P_Club_Member_Role_Edit_RES editRes)
+            else if (pk is ClubPackets3.P_Club_Member_Role_Edit_RES editRes)
             {
                 if (!_role.Equals(editRes.role))
                 {
                     ChangeSelectPanel(editRes.role);
                 }
             }
-            else if (pk is ClubDataMessages.P_Club_Member_Del_RES)
+            else if (pk is ClubPackets3.P_Club_Member_Del_RES)
             {
                 OnClickClose();
             }
-            else if (pk is ClubDataMessages.P_Club_Member_Agent_Upline_Link_RES linkRes)
+            else if (pk is ClubPackets3.P_Club_Member_Agent_Upline_Link_RES linkRes)
             {
                 // 부모로 부터 링크가 온 경우
                 if (linkRes.agent_user_no != 0)
@@ -132,19 +132,19 @@ namespace RALVEREL
                         Refresh();
                 }
             }
-            else if (pk is ClubDataMessages.P_Club_Agent_Downline_Edit_RES)
+            else if (pk is ClubPackets3.P_Club_Agent_Downline_Edit_RES)
             {
                 Refresh();
             }
-            else if (pk is ClubDataMessages.P_Club_Member_AccessGame_Set_RES)
+            else if (pk is ClubPackets3.P_Club_Member_AccessGame_Set_RES)
             {
                 Refresh();
             }
-            else if (pk is ClubDataMessages.P_Club_Member_Detail_MenuPermission_Set_RES)
+            else if (pk is ClubPackets3.P_Club_Member_Detail_MenuPermission_Set_RES)
             {
                 Refresh();
             }
-            else if (pk is ClubDataMessages.P_Club_Member_Detail_ChatBlock_Set_RES)
+            else if (pk is ClubPackets3.P_Club_Member_Detail_ChatBlock_Set_RES)
             {
                 Refresh();
             }

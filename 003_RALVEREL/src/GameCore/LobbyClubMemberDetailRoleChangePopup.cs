@@ -44,7 +44,7 @@ namespace RALVEREL
 			base.ResDataInfo(packet);
 			// Either the edit reply or the change notice closes the popup, so it does not stay
 			// open after the role changed.
-			if (packet is ClubDataMessages.P_Club_Member_Role_Edit_RES || packet is ClubDataMessages.P_Club_Member_Role_Change_INFO)
+			if (packet is ClubPackets3.P_Club_Member_Role_Edit_RES || packet is ClubPackets3.P_Club_Member_Role_Change_INFO)
 			{
 				OnClickClose();
 			}
@@ -63,7 +63,7 @@ namespace RALVEREL
 			_clubNo = ParamReader.GetClubNo(_vParam, 0);
 			_playerNo = _vParam.GetLong("player_no");
 			_changeRole = _vParam.GetString("change_role");
-			ClubRankMessages.P_CLUB_USER_DATA value = _vParam.GetObject<ClubRankMessages.P_CLUB_USER_DATA>("avatar");
+			PokerPackets2.P_CLUB_USER_DATA value = _vParam.GetObject<PokerPackets2.P_CLUB_USER_DATA>("avatar");
 			if (ObjectValidator.IsValid(_avatarUi))
 			{
 				_avatarUi.SetProfileImage(new UserAvatar(value, (MembershipTier)_vParam.GetInt("avatar_membership")));

@@ -41,7 +41,7 @@ namespace RALVEREL
 		/// <summary>
 		/// Called when a game item is selected.
 		/// </summary>
-		private Action<BlindData._s_club_game_data> _onSelect = null;
+		private Action<ClubPackets._s_club_game_data> _onSelect = null;
 
 		// Methods
 
@@ -89,7 +89,7 @@ namespace RALVEREL
 			RequestPage(0);
 		}
 
-		public void Init(int viewNo, int subNo, int tourNo, Action<BlindData._s_club_game_data> onSelect)
+		public void Init(int viewNo, int subNo, int tourNo, Action<ClubPackets._s_club_game_data> onSelect)
 		{
 			base.Init(viewNo);
 
@@ -157,16 +157,16 @@ namespace RALVEREL
 
 		public override void ResDataInfo(pk_encoder packet)
 		{
-			if (packet is ClubDataMessages.P_Club_Satellite_Candidate_Start_RES)
+			if (packet is ClubPackets3.P_Club_Satellite_Candidate_Start_RES)
 			{
 			}
-			else if (packet is ClubDataMessages.P_Club_Satellite_Candidate_Update_INFO info)
+			else if (packet is ClubPackets3.P_Club_Satellite_Candidate_Update_INFO info)
 			{
 				OnCandidateUpdate(info);
 			}
 		}
 
-		private void OnCandidateUpdate(ClubDataMessages.P_Club_Satellite_Candidate_Update_INFO info)
+		private void OnCandidateUpdate(ClubPackets3.P_Club_Satellite_Candidate_Update_INFO info)
 		{
 			// A start index of 0 means a fresh list, so the received count restarts before this
 			// batch is added.

@@ -47,7 +47,7 @@ namespace RALVEREL
             _clubNo = sData.clubNo;
             _targetClubNo = sData.data.club_no;
 
-            BlindData.P_Union_Applicant_Club data = sData.data;
+            ClubPackets.P_Union_Applicant_Club data = sData.data;
 
             if (ObjectValidator.IsValid(_clubImg))
             {

@@ -141,7 +141,7 @@ namespace RALVEREL
         {
             public int clubNo;
             public bool isMaster;
-            public BlindData._s_union_club_data data;
+            public ClubPackets._s_union_club_data data;
         }
         public class ClubListItem
         {

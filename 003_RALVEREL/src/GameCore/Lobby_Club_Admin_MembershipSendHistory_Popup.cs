@@ -50,7 +50,7 @@ namespace RALVEREL
 			_panel.ResetScroll();
 		}
 
-		public void ClubMembershipSendHistory(ClubDataMessages.P_Club_Admin_Gift_Membership_Log_RES res)
+		public void ClubMembershipSendHistory(ClubPackets3.P_Club_Admin_Gift_Membership_Log_RES res)
 		{
 			_panel.SetDisp(res);
 		}

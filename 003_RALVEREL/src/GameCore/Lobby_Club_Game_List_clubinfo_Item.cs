@@ -306,7 +306,7 @@ namespace RALVEREL
 			_club_no = club_no;
 
 
-			BlindData._s_club_lobby_data prev_data = Singleton2<ClubSession>.Instance.GetClubNavigationPrevClubData(club_no);
+			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubSession>.Instance.GetClubNavigationPrevClubData(club_no);
 			if(prev_data != null)
 				Set_P_Club_Lobby_View_Update_INFO(prev_data);
 			// _clubInfoModel here is still whatever SetDisp last stored.
@@ -464,7 +464,7 @@ namespace RALVEREL
 		}
 
 		// 네비게이션용 데이터
-		private void Set_P_Club_Lobby_View_Update_INFO(BlindData._s_club_lobby_data data)
+		private void Set_P_Club_Lobby_View_Update_INFO(ClubPackets._s_club_lobby_data data)
 		{
 			if(this._club_name_change_button_obj != null)
 			{
@@ -579,7 +579,7 @@ namespace RALVEREL
 			if(args.ContainsKey("update"))
 			{
 				// The cast throws if "update" holds another type.
-				ClubDataMessages.P_Club_Lobby_View_Update_INFO data = (ClubDataMessages.P_Club_Lobby_View_Update_INFO)args.Get("update");
+				ClubPackets3.P_Club_Lobby_View_Update_INFO data = (ClubPackets3.P_Club_Lobby_View_Update_INFO)args.Get("update");
 				if(this._total_player_text)
 				{
 					this._total_player_text.text = data.players.ToString();
@@ -596,7 +596,7 @@ namespace RALVEREL
 			}
 		}
 
-		public void Draw_P_Club_Main_Lobby_InGame_RES(ClubDataMessages.P_Club_Main_Lobby_InGame_RES data)
+		public void Draw_P_Club_Main_Lobby_InGame_RES(ClubPackets3.P_Club_Main_Lobby_InGame_RES data)
 		{
 
 		}

@@ -22,7 +22,7 @@ namespace RALVEREL
 		/// Set only in ShowPopup. The send handlers read _club_no from it, so they are meaningful
 		/// only after the popup has been shown.
 		/// </summary>
-		private ClubDataMessages.P_Club_Union_Main_Before_RES _union_main_pk;
+		private ClubPackets3.P_Club_Union_Main_Before_RES _union_main_pk;
 
 		private int _club_no;
 
@@ -89,7 +89,7 @@ namespace RALVEREL
 			// The popup expects its parameters to hold a P_Club_Union_Main_Before_RES under
 			// "Club_Union_Main_Before_RES". Any other type makes this cast throw before anything
 			// is shown.
-			_union_main_pk = (ClubDataMessages.P_Club_Union_Main_Before_RES) _vParam.Get("Club_Union_Main_Before_RES");
+			_union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES) _vParam.Get("Club_Union_Main_Before_RES");
 			_club_no = _union_main_pk.club_no;
 
 			_first_create_union_name_text.text = _union_main_pk.union_name;

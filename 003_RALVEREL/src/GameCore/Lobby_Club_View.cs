@@ -19,7 +19,7 @@ namespace RALVEREL
 
         int _union_no = 0;
         int _clubNo = 0;
-        ClubDataMessages.P_Club_Lobby_View_Start_RES _lobby_view_pck = null;
+        ClubPackets3.P_Club_Lobby_View_Start_RES _lobby_view_pck = null;
         /// <summary>
         /// Zero means no key has been allocated yet; SendUpdate allocates one on the first request
         /// and OnDisable resets it to zero.
@@ -35,7 +35,7 @@ namespace RALVEREL
 
         private MessageSubscriber _clubSubscriber;
 
-        public void Draw_P_Club_RG_Detail_Update_INFO(ClubDataMessages.P_Club_RG_Detail_Update_INFO pck)
+        public void Draw_P_Club_RG_Detail_Update_INFO(ClubPackets3.P_Club_RG_Detail_Update_INFO pck)
         {
             if (ObjectValidator.IsValid(_scroll))
                 _scroll.Draw_P_Club_RG_Detail_Update_INFO(pck);
@@ -83,7 +83,7 @@ namespace RALVEREL
             _clubSubscriber.Subscribe<ClubModels.JackpotClubInfo>(OnClubStatusUpdated);
         }
 
-        public void Draw_P_Club_Game_List_Update_INFO(ClubDataMessages.P_Club_Game_List_Update_INFO pck)
+        public void Draw_P_Club_Game_List_Update_INFO(ClubPackets3.P_Club_Game_List_Update_INFO pck)
         {
             // Replies to registered view lists carry the key of the request they answer; a reply
             // whose key differs is ignored. The key is compared as 16 bits, so keys that differ
@@ -150,7 +150,7 @@ namespace RALVEREL
 
         }
 
-        public void Draw_P_Club_Lobby_View_Start_RES(ClubDataMessages.P_Club_Lobby_View_Start_RES pck)
+        public void Draw_P_Club_Lobby_View_Start_RES(ClubPackets3.P_Club_Lobby_View_Start_RES pck)
         {
             // Kept for the rename and share actions, which do nothing while it is null.
             _lobby_view_pck = pck;
@@ -244,7 +244,7 @@ namespace RALVEREL
             _clubSubscriber.Dispose();
         }
 
-        void OnCheckPasswordRes(ClubDataMessages.P_Club_Check_Password_RES pck)
+        void OnCheckPasswordRes(ClubPackets3.P_Club_Check_Password_RES pck)
         {
             if (!ObjectValidator.IsValid(_scroll))
                 return;
@@ -322,7 +322,7 @@ namespace RALVEREL
         {
             if (msg.ContainsKey("list"))
             {
-                ClubDataMessages.P_Club_Lobby_View_Start_RES pck = (ClubDataMessages.P_Club_Lobby_View_Start_RES)msg.Get("list");
+                ClubPackets3.P_Club_Lobby_View_Start_RES pck = (ClubPackets3.P_Club_Lobby_View_Start_RES)msg.Get("list");
 
                 // Lobby data for another club is ignored. Cancel replies are not checked against
                 // the club number.
@@ -333,7 +333,7 @@ namespace RALVEREL
             }
             else if (msg.ContainsKey("add_res"))
             {
-                ClubDataMessages.P_Club_RG_Detail_Wait_List_Add_RES pck = (ClubDataMessages.P_Club_RG_Detail_Wait_List_Add_RES)msg.Get("add_res");
+                ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES)msg.Get("add_res");
 
                 if (pck.club_no == _clubNo && ObjectValidator.IsValid(_scroll))
                 {
@@ -342,7 +342,7 @@ namespace RALVEREL
             }
             else if (msg.ContainsKey("cancel_res"))
             {
-                ClubDataMessages.P_Club_RG_Detail_Wait_List_Cancel_RES pck = (ClubDataMessages.P_Club_RG_Detail_Wait_List_Cancel_RES)msg.Get("cancel_res");
+                ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES)msg.Get("cancel_res");
 
                 if (ObjectValidator.IsValid(_scroll))
                 {
@@ -393,7 +393,7 @@ namespace RALVEREL
 
             // Each packet goes to exactly one handler, chosen by its runtime type; unknown types
             // are ignored.
-            var redrawInfo = pck as MessageProtocol.P_View_Redraw_INFO;
+            var redrawInfo = pck as ProfileMessages.P_View_Redraw_INFO;
             if (redrawInfo != null)
             {
                 // Only a redraw for this club triggers a refresh.
@@ -402,7 +402,7 @@ namespace RALVEREL
                 return;
             }
 
-            var rgDetailStart = pck as ClubDataMessages.P_Club_RG_Detail_Start_RES;
+            var rgDetailStart = pck as ClubPackets3.P_Club_RG_Detail_Start_RES;
             if (rgDetailStart != null)
             {
                 OnRgDetailStart(rgDetailStart);
@@ -416,7 +416,7 @@ namespace RALVEREL
                 return;
             }
 
-            var checkPassword = pck as ClubDataMessages.P_Club_Check_Password_RES;
+            var checkPassword = pck as ClubPackets3.P_Club_Check_Password_RES;
             if (checkPassword != null)
             {
                 OnCheckPasswordRes(checkPassword);
@@ -463,7 +463,7 @@ namespace RALVEREL
             _scroll?.ResetScroll(false, false);
         }
 
-        void OnRgDetailStart(ClubDataMessages.P_Club_RG_Detail_Start_RES pck)
+        void OnRgDetailStart(ClubPackets3.P_Club_RG_Detail_Start_RES pck)
         {
             if (ObjectValidator.IsValid(_scroll))
             {
@@ -518,7 +518,7 @@ namespace RALVEREL
         #endregion Refresh
 
         #region 인터페이스
-        public void Draw_P_Club_Game_List_Start_RES(ClubDataMessages.P_Club_Game_List_Start_RES pck)
+        public void Draw_P_Club_Game_List_Start_RES(ClubPackets3.P_Club_Game_List_Start_RES pck)
         {
             // Uses the same 16-bit key filter as list updates.
             if (pck.is_reg_view_list && (ushort)_club_game_list_key != pck.view_uid)

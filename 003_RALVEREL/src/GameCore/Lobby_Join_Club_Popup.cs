@@ -29,7 +29,7 @@ namespace RALVEREL
         [SerializeField]
         private Button _buttonConfirm = null;
         //-------------------------------------------------
-        private ClubDataMessages.P_Club_Join_Search_RES _pk;
+        private ClubPackets3.P_Club_Join_Search_RES _pk;
         private bool _joinRequested = false;
         //-------------------------------------------------
 
@@ -55,7 +55,7 @@ namespace RALVEREL
 
             // The popup requires a "data" parameter holding the search result; every later step
             // reads the club from it.
-            _pk = _vParam.GetValue<ClubDataMessages.P_Club_Join_Search_RES>("data");
+            _pk = _vParam.GetValue<ClubPackets3.P_Club_Join_Search_RES>("data");
             _clubImg.SetClubImg(_pk.club_no, _pk.club_img);
             _clubImg.SetMembershipGrade(_pk.membership_level);
             _club_name_text.text = _pk.club_name;
@@ -131,7 +131,7 @@ namespace RALVEREL
         }
 
         //!===============================================================================================
-        public void Draw_P_Club_Join_RES(ClubDataMessages.P_Club_Join_RES games)
+        public void Draw_P_Club_Join_RES(ClubPackets3.P_Club_Join_RES games)
         {
             // This is set whether or not the join was auto-approved, so closing always refreshes
             // the search afterwards.

@@ -1,5 +1,5 @@
 using static LiveTourPackets;
-using MPUIKit;
+using MPUIKIT;
 using Shared;
 using UnityEngine;
 using UnityEngine.UI;

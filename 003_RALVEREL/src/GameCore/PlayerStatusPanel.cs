@@ -1,4 +1,4 @@
-using MPUIKit;
+using MPUIKIT;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

@@ -49,7 +49,7 @@ namespace RALVEREL
         /// Hides everything first, so seats missing from this message stay hidden. A negative seat
         /// means no marker is shown.
         /// </summary>
-        public void SetDisp(bool isMultiDay, int logic, ClubDataMessages.P_Club_RG_Detail_Update_INFO message)
+        public void SetDisp(bool isMultiDay, int logic, ClubPackets3.P_Club_RG_Detail_Update_INFO message)
         {
             Clear();
 
@@ -75,7 +75,7 @@ namespace RALVEREL
 
             for (int i = 0; i < message.list.Count; i++)
             {
-                BlindData._s_table_view_user_data data = message.list[i];
+                ClubPackets._s_table_view_user_data data = message.list[i];
                 if (data != null)
                 {
                     Waiting_Player p;

@@ -1,7 +1,7 @@
 namespace RALVEREL
 {
     using DanielLochner.Assets.SimpleScrollSnap;
-    using RALVEREL.BlindData;
+    using static ClubPackets;
     using System.Collections.Generic;
     using UnityEngine;
     using UnityEngine.UI;

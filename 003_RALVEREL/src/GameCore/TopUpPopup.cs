@@ -157,14 +157,14 @@ namespace RALVEREL
 		{
 			if (rec.ContainsKey(@"data"))
 			{
-				ClubDataMessages.P_Club_Get_Balance_RES pkt = (ClubDataMessages.P_Club_Get_Balance_RES) rec.Get(@"data");
+				ClubPackets3.P_Club_Get_Balance_RES pkt = (ClubPackets3.P_Club_Get_Balance_RES) rec.Get(@"data");
 				if ((Int32) pkt.err_cd != 0)
 				{
 					return;
 				}
 				// The reply may list several clubs; only the balance for this popup's club is
 				// used.
-				foreach (BlindData.P_Club_Balance data in pkt.datas)
+				foreach (ClubPackets.P_Club_Balance data in pkt.datas)
 				{
 					if (_club_no == data.club_no)
 					{

@@ -22,7 +22,7 @@ namespace RALVEREL
 
 		private AnimationSpeed _blindUpSpeedSet;
 
-		private List<BlindData.P_Blind_Pair> _blindList;
+		private List<ClubPackets.P_Blind_Pair> _blindList;
 
 		/// <summary>
 		/// Does nothing until the scroll has data.
@@ -56,7 +56,7 @@ namespace RALVEREL
 		{
 			// Requires the latest list to have arrived; a speed with no matching pair leaves the
 			// list unchanged.
-			BlindData.P_Blind_Pair p_Blind_Pair = _blindList.FirstOrDefault((BlindData.P_Blind_Pair x) => x.speed == _blindUpSpeedSet);
+			ClubPackets.P_Blind_Pair p_Blind_Pair = _blindList.FirstOrDefault((ClubPackets.P_Blind_Pair x) => x.speed == _blindUpSpeedSet);
 			if (p_Blind_Pair != null)
 			{
 				// Uses the cached structure when present, otherwise asks the server, whose reply
@@ -109,7 +109,7 @@ namespace RALVEREL
 			List<TournamentBlindsScroll.BlindsModalData> list = new List<TournamentBlindsScroll.BlindsModalData>();
 			// idx numbers the rows from 0 in the order the server sends them.
 			int num = 0;
-			foreach (BlindData.P_Blind data in _res.datas)
+			foreach (ClubPackets.P_Blind data in _res.datas)
 			{
 				list.Add(new TournamentBlindsScroll.BlindsModalData
 				{

@@ -93,7 +93,7 @@ namespace RALVEREL
 
         private GameVariant2 _game_type;
 
-        private tournamentPrize.P_TGM_Reward_NOTI _data;
+        private TournamentPackets.P_TGM_Reward_NOTI _data;
 
         private CountryGroup _bounty;
 
@@ -199,7 +199,7 @@ namespace RALVEREL
             // The tour number is kept only for the re-entry request.
             this._tour_no = this._vParam.GET_INT("tour_no");
 
-            _data = (tournamentPrize.P_TGM_Reward_NOTI)this._vParam.VALUE("data");
+            _data = (TournamentPackets.P_TGM_Reward_NOTI)this._vParam.VALUE("data");
             _total_reg_player = this._vParam.GET_INT("total_reg_player");
             _game_type = (GameVariant2)this._vParam.VALUE("game_type");
             // Only the presence of the key matters, not its value. It decides whether closing the
@@ -368,14 +368,14 @@ namespace RALVEREL
 
            
 
-            var data = _params as tournamentPrize.P_TGM_Reward_NOTI;
+            var data = _params as TournamentPackets.P_TGM_Reward_NOTI;
             if (data != null)
             {
                 SetUserdataFree(data.knock_out_list, data.split_data);
             }
             else
             {
-                var data_split = _params as tournamentPrize.P_TGM_Reward_NOTI_SPLIT;
+                var data_split = _params as TournamentPackets.P_TGM_Reward_NOTI_SPLIT;
                 if (data_split != null)
                 {
                     SetUserdataFree(data_split.knock_out_list, data_split.split_data);

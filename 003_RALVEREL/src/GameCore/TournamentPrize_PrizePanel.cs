@@ -31,7 +31,7 @@ namespace RALVEREL
             Text = "#FFF043", Icon = "#D7AA3E"
         };
         
-        CClient_Tourney.P_TGM_Reward_NOTI _rewardNoti;
+        TournamentPackets.P_TGM_Reward_NOTI _rewardNoti;
 
         /// <summary>
         /// A club_no of zero or less is treated as a public tournament, which shows currency icons;
@@ -43,7 +43,7 @@ namespace RALVEREL
         /// Regular tournaments only use the default total panel; any other type also fills the
         /// bounty section.
         /// </summary>
-        public void UpdateUI(CClient_Tourney.P_TGM_Reward_NOTI rewardNoti, CountryGroup tournamentType)
+        public void UpdateUI(TournamentPackets.P_TGM_Reward_NOTI rewardNoti, CountryGroup tournamentType)
         {
             _rewardNoti = rewardNoti;
             if (tournamentType == CountryGroup.regular)

@@ -22,7 +22,7 @@ namespace RALVEREL
         [SerializeField] private Button _delete_btn;
 
         private int _item_idx = -1;
-        private ClubRankMessages.P_Club_TLB_Reward _item_info;
+        private PokerPackets2.P_Club_TLB_Reward _item_info;
         private string _before_chipamount = "0";
 
         private void Value_Init()
@@ -213,7 +213,7 @@ namespace RALVEREL
             Value_Init();
         }
 
-        public void InitData(int idx, ClubRankMessages.P_Club_TLB_Reward info_)
+        public void InitData(int idx, PokerPackets2.P_Club_TLB_Reward info_)
         {
             // Index and kind must be set before SetCurrencyType, which sends both to the parent.
             _item_info = info_;

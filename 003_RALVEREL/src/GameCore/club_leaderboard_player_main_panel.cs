@@ -45,7 +45,7 @@ namespace RALVEREL
         {
         }
 
-        public void HandleListUpdate(ClubDataMessages.P_Club_TLB_List_Update_INFO data)
+        public void HandleListUpdate(ClubPackets3.P_Club_TLB_List_Update_INFO data)
         {
             // Drops replies to superseded requests.
             if (data.view_uid != _view_uid) return;
@@ -89,14 +89,14 @@ namespace RALVEREL
         {
         }
 
-        public void Draw_P_Club_TLB_List_Update_INFO(ClubDataMessages.P_Club_TLB_List_Update_INFO data)
+        public void Draw_P_Club_TLB_List_Update_INFO(ClubPackets3.P_Club_TLB_List_Update_INFO data)
         {
             if (data.view_uid != _view_uid) return;
             if (_inprogress_yn != data.is_in_progress) return;
             _list_scroll.SetDisp(_view_uid, data.total_cnt, data.s_idx, data.datas);
         }
 
-        public void ApplyListUpdate(ClubDataMessages.P_Club_TLB_List_Update_INFO data)
+        public void ApplyListUpdate(ClubPackets3.P_Club_TLB_List_Update_INFO data)
         {
             if (data.view_uid != _view_uid) return;
             if (_inprogress_yn != data.is_in_progress) return;

@@ -7,7 +7,7 @@ using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Services;
-using MPUIKit;
+using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 

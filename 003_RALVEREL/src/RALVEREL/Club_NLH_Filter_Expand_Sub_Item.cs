@@ -20,7 +20,7 @@ namespace RALVEREL {
             // Club_NLH_Filter_Expand is expected to be active.
             UnityEngine.Object.FindObjectOfType<Club_NLH_Filter_Expand>().SendFilterGameListUpdate();
         }
-        public void SetDisp(BlindData.P_Ring_Blind blind, int clubNo) {
+        public void SetDisp(ClubPackets.P_Ring_Blind blind, int clubNo) {
             _filter_data_bb = blind.bb;
             _club_no = clubNo;
             // Both buttons show the same label, for example "sb/bb", so either state reads the

@@ -80,9 +80,9 @@ namespace RALVEREL
             ResetScroll();
         }
 
-        List<BlindData.P_Ring_Blind> blind_filter_list = new List<BlindData.P_Ring_Blind>();
+        List<ClubPackets.P_Ring_Blind> blind_filter_list = new List<ClubPackets.P_Ring_Blind>();
 
-        public void InitialFilterData(List<BlindData.P_Ring_Blind> arr)
+        public void InitialFilterData(List<ClubPackets.P_Ring_Blind> arr)
         {
             blind_filter_list = arr;
 
@@ -193,7 +193,7 @@ namespace RALVEREL
             }
         }
 
-        public List<BlindData.P_Ring_Blind> GetBlindFilterList()
+        public List<ClubPackets.P_Ring_Blind> GetBlindFilterList()
         {
             return blind_filter_list;
         }

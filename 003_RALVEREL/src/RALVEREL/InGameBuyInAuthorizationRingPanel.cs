@@ -32,19 +32,19 @@ namespace RALVEREL
 
             switch (data)
             {
-                case BuyinProtocol.P_Club_Auth_Buyin_List_RES authList:
+                case ClubPackets2.P_Club_Auth_Buyin_List_RES authList:
                     OnAuthBuyinList(authList);
                     break;
-                case BuyinProtocol.P_Club_Auth_Buyin_Process_RES processRes:
+                case ClubPackets2.P_Club_Auth_Buyin_Process_RES processRes:
                     OnAuthBuyinProcess(processRes);
                     break;
             }
         }
 
-        private void OnAuthBuyinList(BuyinProtocol.P_Club_Auth_Buyin_List_RES data)
+        private void OnAuthBuyinList(ClubPackets2.P_Club_Auth_Buyin_List_RES data)
         {
             List<InGameBuyInAuthorizationScroll.UserInfo2> entries = new List<InGameBuyInAuthorizationScroll.UserInfo2>();
-            foreach (BuyinProtocol.P_Club_Auth_Buyin_List_RES.UserData userData in data.user_list)
+            foreach (ClubPackets2.P_Club_Auth_Buyin_List_RES.UserData userData in data.user_list)
             {
                 var auth = new InGameBuyInAuthorizationScroll.UserInfo2
                 {
@@ -68,7 +68,7 @@ namespace RALVEREL
             _rejectAllButton.interactable = entries.Count > 0;
         }
 
-        private void OnAuthBuyinProcess(BuyinProtocol.P_Club_Auth_Buyin_Process_RES data)
+        private void OnAuthBuyinProcess(ClubPackets2.P_Club_Auth_Buyin_Process_RES data)
         {
             // A success reply reloads the list only while applicants remain. Otherwise the rows
             // stay as they are.

@@ -12,12 +12,12 @@ namespace RALVEREL
         public override void ResDataInfo(tortenia.pk_encoder packet)
         {
             base.ResDataInfo(packet);
-            if (packet is ClubDataMessages.P_Club_Autho_Ask_List_RES list)
+            if (packet is ClubPackets3.P_Club_Autho_Ask_List_RES list)
             {
                 OnAskListReceived(list);
                 return;
             }
-            if (packet is ClubDataMessages.P_Club_Autho_Buyin_Approve_RES approve)
+            if (packet is ClubPackets3.P_Club_Autho_Buyin_Approve_RES approve)
             {
                 OnBuyInApproveReceived(approve);
                 return;
@@ -47,7 +47,7 @@ namespace RALVEREL
             PacketHub.Sender.SendClubAuthoAskList(_tourNo, _clubNo, startIndex, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
 
-        private void OnAskListReceived(ClubDataMessages.P_Club_Autho_Ask_List_RES res)
+        private void OnAskListReceived(ClubPackets3.P_Club_Autho_Ask_List_RES res)
         {
             // A list starting at 0 is a fresh load, so the received count restarts before adding
             // this batch.
@@ -55,7 +55,7 @@ namespace RALVEREL
                 _recvDataIdx = 0;
             _recvDataIdx += res.list.Count;
             List<InGameBuyInAuthorizationScroll.UserInfo2> datas = new List<InGameBuyInAuthorizationScroll.UserInfo2>();
-            foreach (ClubRankMessages.P_Other_User_Data data in res.list)
+            foreach (PokerPackets2.P_Other_User_Data data in res.list)
             {
                 InGameBuyInAuthorizationScroll.UserInfo2 ite = new InGameBuyInAuthorizationScroll.UserInfo2
                 {
@@ -74,7 +74,7 @@ namespace RALVEREL
             _rejectAllButton.interactable = res.total_cnt > 0;
         }
 
-        private void OnBuyInApproveReceived(ClubDataMessages.P_Club_Autho_Buyin_Approve_RES res)
+        private void OnBuyInApproveReceived(ClubPackets3.P_Club_Autho_Buyin_Approve_RES res)
         {
             // On error, drop the target user's row from the list without refreshing.
             if (res.err_cd != Err_Code.ERR_NONE)

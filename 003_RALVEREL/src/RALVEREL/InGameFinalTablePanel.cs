@@ -20,9 +20,9 @@ namespace RALVEREL
 
         #region private members
 
-        private TournamentMessages.P_TGM_Enter_Final_Table_INFO _data;
+        private TournamentPackets.P_TGM_Enter_Final_Table_INFO _data;
 
-        private void RefreshPage(TournamentMessages.P_TGM_Enter_Final_Table_INFO packet)
+        private void RefreshPage(TournamentPackets.P_TGM_Enter_Final_Table_INFO packet)
         {
             List<InGameFinalTableScroll.ScrollEntry> infoList = new List<InGameFinalTableScroll.ScrollEntry>();
             foreach (var serverData in packet.datas)
@@ -43,7 +43,7 @@ namespace RALVEREL
 
         #region public methods
 
-        public void Init(int clubNo, string titleText, TournamentMessages.P_TGM_Enter_Final_Table_INFO data)
+        public void Init(int clubNo, string titleText, TournamentPackets.P_TGM_Enter_Final_Table_INFO data)
         {
             base.Init(clubNo);
             _data = data;

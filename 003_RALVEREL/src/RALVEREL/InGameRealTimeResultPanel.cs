@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using static RALVEREL.BuyinProtocol;
+using static ClubPackets2;
 
 namespace RALVEREL
 {

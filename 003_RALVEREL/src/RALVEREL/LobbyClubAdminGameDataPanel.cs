@@ -77,7 +77,7 @@ namespace RALVEREL
 			}
 		}
 
-		private void OnHistoryReceived(ClubDataMessages.P_Club_Admin_Game_History_RES response)
+		private void OnHistoryReceived(ClubPackets3.P_Club_Admin_Game_History_RES response)
 		{
 			// A response starting at 0 is a fresh list, so the received count starts over rather
 			// than adding up.
@@ -88,7 +88,7 @@ namespace RALVEREL
 			// Rows received so far; OnLastIndexChanged uses this as the next start index.
 			_recvDataIdx += response.datas.Count;
 			List<LobbyClubAdminGameDataScroll.ClubGameRecord> list = new List<LobbyClubAdminGameDataScroll.ClubGameRecord>();
-			foreach (BlindData.P_Admin_Game_Info data in response.datas)
+			foreach (ClubPackets.P_Admin_Game_Info data in response.datas)
 			{
 				list.Add(new LobbyClubAdminGameDataScroll.ClubGameRecord
 				{
@@ -128,7 +128,7 @@ namespace RALVEREL
 
 		public override void ResDataInfo(tortenia.pk_encoder packet)
 		{
-			ClubDataMessages.P_Club_Admin_Game_History_RES response = packet as ClubDataMessages.P_Club_Admin_Game_History_RES;
+			ClubPackets3.P_Club_Admin_Game_History_RES response = packet as ClubPackets3.P_Club_Admin_Game_History_RES;
 			if (response != null)
 			{
 				OnHistoryReceived(response);

@@ -17,13 +17,13 @@ namespace RALVEREL {
 
 			// Downline text is updated only for the agent member response; other packets get just
 			// the base handling.
-			var pResult = pk as ClubDataMessages.P_Club_Agent_Member_RES;
+			var pResult = pk as ClubPackets3.P_Club_Agent_Member_RES;
 			if (pResult != null) {
 				UpdateDownlineAgentText(pResult);
 			}
 		}
 
-		private void UpdateDownlineAgentText(ClubDataMessages.P_Club_Agent_Member_RES param1)
+		private void UpdateDownlineAgentText(ClubPackets3.P_Club_Agent_Member_RES param1)
 		{
 			// initialize text
 			_holder._manageGroup.DonwlineAgent.TextStatus.text = ChipFormatter.FormatGrouped(_profile.agent_downline_members);

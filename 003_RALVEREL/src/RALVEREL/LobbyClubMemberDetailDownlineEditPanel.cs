@@ -17,7 +17,7 @@ namespace RALVEREL
         /// Holds only users whose pending choice differs from their current downline state, so an
         /// empty list means nothing to save.
         /// </summary>
-        private readonly List<BlindData._s_club_agent_downline_select_user> _modifyUsers = new();
+        private readonly List<ClubPackets._s_club_agent_downline_select_user> _modifyUsers = new();
         
         /// <summary>
         /// Index 0 asks for one page and later indexes ask for three pages; a repeated index is
@@ -33,7 +33,7 @@ namespace RALVEREL
 
         public override void ResDataInfo(pk_encoder res)
         {
-            if(res is not ClubDataMessages.P_Club_Agent_Downline_Search_RES resMsg) return;
+            if(res is not ClubPackets3.P_Club_Agent_Downline_Search_RES resMsg) return;
             Parsing(resMsg);
         }
 
@@ -60,7 +60,7 @@ namespace RALVEREL
             _editButton.onClick.AddListener(SaveAction);
         }
 
-        private void Parsing(ClubDataMessages.P_Club_Agent_Downline_Search_RES res)
+        private void Parsing(ClubPackets3.P_Club_Agent_Downline_Search_RES res)
         {
             // Index 0 starts a fresh list, so the received count restarts there instead of adding
             // to the old total.
@@ -83,7 +83,7 @@ namespace RALVEREL
                     clubNo = _clubNo,
                     isSelect = state,
                     isDownline = user.is_downline,
-                    member = new ClubRankMessages.P_CLUB_USER_DATA
+                    member = new PokerPackets2.P_CLUB_USER_DATA
                     {
                         country_code = user.country_code,
                         user_name = user.name,
@@ -122,7 +122,7 @@ namespace RALVEREL
             }
             else
             {
-                if(target == null) _modifyUsers.Add(new BlindData._s_club_agent_downline_select_user
+                if(target == null) _modifyUsers.Add(new ClubPackets._s_club_agent_downline_select_user
                 {
                     is_downline = select,
                     user_no = userNo

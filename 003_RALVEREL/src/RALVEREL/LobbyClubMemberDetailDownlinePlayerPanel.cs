@@ -55,7 +55,7 @@ namespace RALVEREL
             );
         }
 
-        private void HandlingPlayerLogPacket(ClubDataMessages.P_Club_Agent_Member_RES res)
+        private void HandlingPlayerLogPacket(ClubPackets3.P_Club_Agent_Member_RES res)
         {
             // A response starting at 0 is a fresh list, so the received count restarts before its
             // rows are added.
@@ -102,7 +102,7 @@ namespace RALVEREL
 
         public override void ResDataInfo(pk_encoder obj)
         {
-            if (obj is ClubDataMessages.P_Club_Agent_Member_RES response)
+            if (obj is ClubPackets3.P_Club_Agent_Member_RES response)
                 HandlingPlayerLogPacket(response);
         }
     }

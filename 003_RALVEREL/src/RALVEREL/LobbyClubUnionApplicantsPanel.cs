@@ -97,7 +97,7 @@ namespace RALVEREL
 
         #region ResData Methods
 
-        void RecvFirstData(ClubDataMessages.P_Club_Union_Applicant_RES res)
+        void RecvFirstData(ClubPackets3.P_Club_Union_Applicant_RES res)
         {
             // A response starting at index 0 restarts the count; any other start appends, so 10
             // then 30 gives 40.
@@ -123,11 +123,11 @@ namespace RALVEREL
 
         public override void ResDataInfo(tortenia.pk_encoder data)
         {
-            if (data is ClubDataMessages.P_Club_Union_Applicant_RES clubUnionApplicantRes)
+            if (data is ClubPackets3.P_Club_Union_Applicant_RES clubUnionApplicantRes)
             {
                 RecvFirstData(clubUnionApplicantRes);
             }
-            else if (data is ClubDataMessages.P_Club_Union_Applicant_Approve_RES)
+            else if (data is ClubPackets3.P_Club_Union_Applicant_Approve_RES)
             {
                 // An approval changes the list, so it is reloaded from the first item.
                 ReloadFromStart();

@@ -29,7 +29,7 @@ namespace RALVEREL {
 
         public override void ResDataInfo(tortenia.pk_encoder retObj) {
 
-            var dataRes = retObj as ClubDataMessages.P_Club_Union_Club_List_RES;
+            var dataRes = retObj as ClubPackets3.P_Club_Union_Club_List_RES;
 
             if (dataRes != null) {
 
@@ -37,14 +37,14 @@ namespace RALVEREL {
             }
             else {
 
-                var suspendRes = retObj as ClubDataMessages.P_Club_Union_Club_Suspend_RES;
+                var suspendRes = retObj as ClubPackets3.P_Club_Union_Club_Suspend_RES;
 
                 if (suspendRes != null) {
 
                     RefreshUserState(suspendRes);
                 }
-                else if( retObj is ClubDataMessages.P_Club_Union_Remove_Club_RES ||
-                    retObj is ClubDataMessages.P_Club_Union_Club_RestrictGame_Set_RES     ) {
+                else if( retObj is ClubPackets3.P_Club_Union_Remove_Club_RES ||
+                    retObj is ClubPackets3.P_Club_Union_Club_RestrictGame_Set_RES     ) {
 
                     ResetClubList();
                 }
@@ -53,7 +53,7 @@ namespace RALVEREL {
             }
         }
 
-        private void ResListData(ClubDataMessages.P_Club_Union_Club_List_RES dataRes) {
+        private void ResListData(ClubPackets3.P_Club_Union_Club_List_RES dataRes) {
 
             // A response starting at 0 is a fresh list, so the received count restarts before
             // adding.
@@ -72,7 +72,7 @@ namespace RALVEREL {
             _scroll.SetDisp(dataRes.total_cnt, dataRes.s_idx, datas);
         }
 
-        private void RefreshUserState(ClubDataMessages.P_Club_Union_Club_Suspend_RES dataRes) {
+        private void RefreshUserState(ClubPackets3.P_Club_Union_Club_Suspend_RES dataRes) {
 
             // Edits the entry in place and redraws without rebuilding, so the scroll position is
             // kept.

@@ -73,7 +73,7 @@ namespace RALVEREL
 			// Every response goes to the visible panel. After a send-out or claim-back it switches
 			// back to the grant panel and re-enters it.
 			_panel.ResDataInfo(pk);
-			if (pk is ClubDataMessages.P_Club_Union_Send_Out_RES || pk is ClubDataMessages.P_Club_Union_Claim_Back_RES)
+			if (pk is ClubPackets3.P_Club_Union_Send_Out_RES || pk is ClubPackets3.P_Club_Union_Claim_Back_RES)
 			{
 				HandleListPanelChange(0);
 			}
@@ -121,7 +121,7 @@ namespace RALVEREL
 		private void OnReceiveMsg(PopupParams UIEvent)
 		{
 			// A hard cast, so a non-null payload of another type throws. Only null is skipped.
-			ClubDataMessages.P_Club_Get_Balance_RES p_Club_Get_Balance_RES = (ClubDataMessages.P_Club_Get_Balance_RES)UIEvent.Get("data");
+			ClubPackets3.P_Club_Get_Balance_RES p_Club_Get_Balance_RES = (ClubPackets3.P_Club_Get_Balance_RES)UIEvent.Get("data");
 			if (p_Club_Get_Balance_RES == null)
 			{
 				return;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using RALVEREL.GGPass.Avatar;
+using RALVEREL.CyveRel.Avatar;
 using hs_frontend;
 using tortenia;
 using UnityEngine;

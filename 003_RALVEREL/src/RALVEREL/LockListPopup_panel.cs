@@ -21,7 +21,7 @@ namespace RALVEREL {
             public string club_name;
             public string club_img;
             public string club_image_prve;
-            public BlindData.P_CONN_LockList data; // 데이터가 있는 경우 그것을 보여준다
+            public ClubPackets.P_CONN_LockList data; // 데이터가 있는 경우 그것을 보여준다
         }
 
         // ----------------------------------------------------------------------------------------
@@ -76,7 +76,7 @@ namespace RALVEREL {
         /// club; an unsorted list repeats a club header. Entries are appended, so OnEnable must
         /// clear _lists first.
         /// </summary>
-        public void Populate(LockListPopup parent, long firstId, long secondId, List<BlindData.P_CONN_LockList> lockList)
+        public void Populate(LockListPopup parent, long firstId, long secondId, List<ClubPackets.P_CONN_LockList> lockList)
         {
             _parent = parent;
 
@@ -84,7 +84,7 @@ namespace RALVEREL {
             if (null != lockList)
             {
                 int club_no = -1;
-                foreach (BlindData.P_CONN_LockList info in lockList)
+                foreach (ClubPackets.P_CONN_LockList info in lockList)
                 {
                     // 새 클럽이 등장하면
                     if (club_no != info.club_no)
@@ -105,7 +105,7 @@ namespace RALVEREL {
         {
 
         }
-        void AddEntry(int clubNo, string clubId, string clubName, string clubImg, string clubImagePrev, BlindData.P_CONN_LockList data = null)
+        void AddEntry(int clubNo, string clubId, string clubName, string clubImg, string clubImagePrev, ClubPackets.P_CONN_LockList data = null)
         {
             ListEntry lock_info = new ListEntry();
             lock_info.club_no = clubNo;
@@ -154,9 +154,9 @@ namespace RALVEREL {
         /// <summary>
         /// 체크 된 정보만 돌려준다.
         /// </summary>
-        public List<BlindData.P_CONN_LockList> GetSelectedLists()
+        public List<ClubPackets.P_CONN_LockList> GetSelectedLists()
         {
-            List<BlindData.P_CONN_LockList> ret = new List<BlindData.P_CONN_LockList>();
+            List<ClubPackets.P_CONN_LockList> ret = new List<ClubPackets.P_CONN_LockList>();
             foreach (int index in _selects)
             {
                 ListEntry one = GetEntry(index);
@@ -172,7 +172,7 @@ namespace RALVEREL {
         /// <summary>
         /// Same steps as Populate.
         /// </summary>
-        public void Init(LockListPopup parent, long firstId, long secondId, List<BlindData.P_CONN_LockList> lockList)
+        public void Init(LockListPopup parent, long firstId, long secondId, List<ClubPackets.P_CONN_LockList> lockList)
         {
             _parent = parent;
 
@@ -180,7 +180,7 @@ namespace RALVEREL {
             if (null != lockList)
             {
                 int club_no = -1;
-                foreach (BlindData.P_CONN_LockList info in lockList)
+                foreach (ClubPackets.P_CONN_LockList info in lockList)
                 {
                     // 새 클럽이 등장하면
                     if (club_no != info.club_no)

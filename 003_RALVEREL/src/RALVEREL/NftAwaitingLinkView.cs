@@ -155,7 +155,7 @@ namespace RALVEREL
 
 			// The popup closes only on the disband response; other responses go to the base
 			// handling only.
-			if (res is ClubDataMessages.P_Club_Disband_RES)
+			if (res is ClubPackets3.P_Club_Disband_RES)
 			{
 				ClosePopup(false);
 			}

@@ -2,7 +2,7 @@ using RALVEREL;
 using tortenia;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
-using MPUIKit;
+using MPUIKIT;
 using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using MPUIKit;
+using MPUIKIT;
 
 namespace RALVEREL
 {

@@ -32,7 +32,7 @@ namespace RALVEREL
             }
         }
 
-        private void OnRewardNoti(vuipustprun.P_TGM_Reward_NOTI packet)
+        private void OnRewardNoti(TournamentPackets.P_TGM_Reward_NOTI packet)
         {
             this._knockUsers.AddRange(packet.knock_out_list);
             // The list is rebuilt only when the scroll is ready; until then entries just pile up
@@ -59,7 +59,7 @@ namespace RALVEREL
             }
         }
 
-        private void OnRewardNotiSplit(vuipustprun.P_TGM_Reward_NOTI_SPLIT packet)
+        private void OnRewardNotiSplit(TournamentPackets.P_TGM_Reward_NOTI_SPLIT packet)
         {
             this._knockUsers.AddRange(packet.knock_out_list);
             if (this._knockUsers.Count > 0 && this._scroll.IsInitialized)
@@ -71,11 +71,11 @@ namespace RALVEREL
         public override void ResDataInfo(tortenia.pk_encoder packet)
         {
             // Only the two reward notice types are handled; any other packet is ignored.
-            vuipustprun.P_TGM_Reward_NOTI rewardNoti = packet as vuipustprun.P_TGM_Reward_NOTI;
-            vuipustprun.P_TGM_Reward_NOTI_SPLIT splitNoti;
+            TournamentPackets.P_TGM_Reward_NOTI rewardNoti = packet as TournamentPackets.P_TGM_Reward_NOTI;
+            TournamentPackets.P_TGM_Reward_NOTI_SPLIT splitNoti;
             if (rewardNoti == null)
             {
-                splitNoti = packet as vuipustprun.P_TGM_Reward_NOTI_SPLIT;
+                splitNoti = packet as TournamentPackets.P_TGM_Reward_NOTI_SPLIT;
                 if (splitNoti == null)
                 {
                     return;

@@ -172,7 +172,7 @@ namespace RALVEREL
             OnClickClose();
         }
 
-        public void Draw_P_Club_TLB_Template_Select_Clubs_RES(ClubDataMessages.P_Club_TLB_Template_Select_Clubs_RES packet_)
+        public void Draw_P_Club_TLB_Template_Select_Clubs_RES(ClubPackets3.P_Club_TLB_Template_Select_Clubs_RES packet_)
         {
             _list_scroll.SetDisp(packet_.total_cnt, packet_.s_idx, packet_.datas);
         }

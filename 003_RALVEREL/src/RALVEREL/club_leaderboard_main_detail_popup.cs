@@ -161,7 +161,7 @@ namespace RALVEREL
             go.SetActive(isAdd);
         }
 
-        public void Draw_P_Club_TLB_Manage_View_Detail_Update_INFO(ClubDataMessages.P_Club_TLB_Manage_View_Detail_Update_INFO res)
+        public void Draw_P_Club_TLB_Manage_View_Detail_Update_INFO(ClubPackets3.P_Club_TLB_Manage_View_Detail_Update_INFO res)
         {
             if (res.view_uid != _view_uid)
                 return;
@@ -174,7 +174,7 @@ namespace RALVEREL
             DrawData(res);
         }
 
-        private void DrawData(ClubDataMessages.P_Club_TLB_Manage_View_Detail_Update_INFO res)
+        private void DrawData(ClubPackets3.P_Club_TLB_Manage_View_Detail_Update_INFO res)
         {
             LayoutFitter.SetTextTruncated(_title_text, res.lb_data.title);
 
@@ -228,13 +228,13 @@ namespace RALVEREL
             if(nState == LeaderboardDetailState.announced)
             {
                 //보상
-                List<ClubRankMessages.P_Club_TLB_Rank> list = new List<ClubRankMessages.P_Club_TLB_Rank>();
+                List<PokerPackets2.P_Club_TLB_Rank> list = new List<PokerPackets2.P_Club_TLB_Rank>();
 
                 // A reward's rank is its position in res.datas plus one, so the reply's order
                 // decides the ranks.
                 for (int i = 0; i < res.datas.Count; i++)
                 {
-                    ClubRankMessages.P_Club_TLB_Rank datas = new ClubRankMessages.P_Club_TLB_Rank();
+                    PokerPackets2.P_Club_TLB_Rank datas = new PokerPackets2.P_Club_TLB_Rank();
                     // For membership rewards, reward_amount is used as the lookup key. The shown
                     // amount becomes the entry's days, and its grade is added.
                     if (res.datas[i].reward_ty == wuumkolvjlm.membership)
@@ -260,7 +260,7 @@ namespace RALVEREL
             }
         }
 
-        public void Draw_P_Club_TLB_Manage_View_Ranking_Update_INFO(ClubDataMessages.P_Club_TLB_Manage_View_Ranking_Update_INFO res)
+        public void Draw_P_Club_TLB_Manage_View_Ranking_Update_INFO(ClubPackets3.P_Club_TLB_Manage_View_Ranking_Update_INFO res)
         {
             // No rankings while announced.
             if (_state_objs[0].activeSelf)  // 발표중일땐 랭킹 안 보임
@@ -269,7 +269,7 @@ namespace RALVEREL
             _list_panel.Draw_P_Club_TLB_Manage_View_Ranking_Update_INFO(res);
         }
 
-        public void DrawRankingIfVisible(ClubDataMessages.P_Club_TLB_Manage_View_Ranking_Update_INFO res)
+        public void DrawRankingIfVisible(ClubPackets3.P_Club_TLB_Manage_View_Ranking_Update_INFO res)
         {
             // Skips drawing while state object 1 is active.
             if (_state_objs[1].activeSelf)

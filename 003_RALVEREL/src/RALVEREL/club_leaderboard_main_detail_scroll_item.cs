@@ -23,12 +23,12 @@ namespace RALVEREL
 
 
 		/// @brief 現在表示クラブ情報
-		private ClubRankMessages.P_Club_TLB_Rank _info;
+		private PokerPackets2.P_Club_TLB_Rank _info;
 
 		/// @brief 表示内容を変更する
 		/// @param[in] index リストID
 		/// @param[in] rank ランク情報
-		public void BindUnionPhase(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindUnionPhase(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			// A null rank leaves the row untouched, still showing the previously bound club.
 			if (rank == null)
@@ -44,7 +44,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.ReadItemType()].BindRankRow15(index, rank);
 		}
 
-		public void BindClubItemType(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindClubItemType(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -55,7 +55,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.item_type].BindRankRow7(index, rank);
 		}
 		
-		public void BindUnionItemType(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindUnionItemType(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -68,7 +68,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.item_type].BindRankRow15(index, rank);
 		}
 		
-		public void BindClubPhaseMax(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindClubPhaseMax(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -79,7 +79,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.item_type].BindRankRow1(index, rank);
 		}
 		
-		public void BindPhaseFour(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindPhaseFour(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -90,7 +90,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.item_type].BindRankRow9(index, rank);
 		}
 		
-		public void BindClubPhaseItem(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindClubPhaseItem(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -101,7 +101,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.ReadItemType()].BindRankRow7(index, rank);
 		}
 
-		public void BindUnionPhaseMax(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindUnionPhaseMax(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -113,7 +113,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.ReadItemType()].BindRankRow8(index, rank);
 		}
 
-		public void BindClubUpcoming(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindClubUpcoming(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -126,7 +126,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.item_type].BindRankRow17(index, rank);
 		}
 
-		public void BindPhaseSix(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindPhaseSix(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -137,7 +137,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.ReadItemType()].BindRankRow3(index, rank);
 		}
 
-		public void BindPhaseClubUnion(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindPhaseClubUnion(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -148,7 +148,7 @@ namespace RALVEREL
 			_sub_objs[(int)_parent.ReadItemType()].BindRankRow8(index, rank);
 		}
 
-		public void BindUpcomingPhase(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void BindUpcomingPhase(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;
@@ -162,7 +162,7 @@ namespace RALVEREL
 		/// @brief 表示内容を変更する
 		/// @param[in] index リストID
 		/// @param[in] rank ランク情報
-		public void SetDisp(int index, ClubRankMessages.P_Club_TLB_Rank rank)
+		public void SetDisp(int index, PokerPackets2.P_Club_TLB_Rank rank)
 		{
 			if (rank == null)
 				return;

@@ -28,7 +28,7 @@ namespace RALVEREL {
         /// <summary>
         /// Every Apply variant skips a null rankInfo and leaves the row's current display as it is.
         /// </summary>
-        public void ApplyItemDisplay(int idx, ClubRankMessages.P_Club_TLB_Rank rankInfo) {
+        public void ApplyItemDisplay(int idx, PokerPackets2.P_Club_TLB_Rank rankInfo) {
             if (null == rankInfo)
                 return;
 
@@ -43,7 +43,7 @@ namespace RALVEREL {
         }
 
 
-        public void SetDisp(int idx, ClubRankMessages.P_Club_TLB_Rank rankInfo) {
+        public void SetDisp(int idx, PokerPackets2.P_Club_TLB_Rank rankInfo) {
             if(null == rankInfo)
                 return;
 
@@ -56,7 +56,7 @@ namespace RALVEREL {
             _sub_objs[(int)_parent.item_type].SetDisp(idx, rankInfo);
         }
 
-        public void ApplyUnionItemDisplay(int idx, ClubRankMessages.P_Club_TLB_Rank rankInfo) {
+        public void ApplyUnionItemDisplay(int idx, PokerPackets2.P_Club_TLB_Rank rankInfo) {
             if (rankInfo == null)
                 return;
 
@@ -69,7 +69,7 @@ namespace RALVEREL {
             _sub_objs[(int)_parent.GetCurrentItemType()].SetDisp(idx, rankInfo);
         }
 
-        public void ApplyClubItemDisplay(int idx, ClubRankMessages.P_Club_TLB_Rank rankInfo) {
+        public void ApplyClubItemDisplay(int idx, PokerPackets2.P_Club_TLB_Rank rankInfo) {
             if (rankInfo == null)
                 return;
 
@@ -82,7 +82,7 @@ namespace RALVEREL {
             _sub_objs[(int)_parent.ReadItemType()].SetDisp(idx, rankInfo);
         }
 
-        public void ApplyItemDisplayWithLastSub(int idx, ClubRankMessages.P_Club_TLB_Rank rankInfo) {
+        public void ApplyItemDisplayWithLastSub(int idx, PokerPackets2.P_Club_TLB_Rank rankInfo) {
             if (rankInfo == null)
                 return;
 
@@ -93,7 +93,7 @@ namespace RALVEREL {
             _sub_objs[(int)_parent.item_type].SetDisp(idx, rankInfo);
         }
 
-        public void ApplyItemDisplayAlt(int idx, ClubRankMessages.P_Club_TLB_Rank rankInfo) {
+        public void ApplyItemDisplayAlt(int idx, PokerPackets2.P_Club_TLB_Rank rankInfo) {
             if (rankInfo == null)
                 return;
 

@@ -16,11 +16,11 @@ namespace RALVEREL.Credit {
             base.ResDataInfo(response);
 
             switch (response) {
-                case ClubDataMessages.P_Club_Union_Claim_Back_RES:
+                case ClubPackets3.P_Club_Union_Claim_Back_RES:
                     // A claim-back response closes the popup.
                     ClosePopup(false);
                     break;
-                case ClubDataMessages.P_Club_Union_Credit_Check_RES res:
+                case ClubPackets3.P_Club_Union_Credit_Check_RES res:
                     RivalryCreditListCallback(res);
                     break;
             }
@@ -52,7 +52,7 @@ namespace RALVEREL.Credit {
         }
 
 
-        private void RivalryCreditListCallback(ClubDataMessages.P_Club_Union_Credit_Check_RES res) {
+        private void RivalryCreditListCallback(ClubPackets3.P_Club_Union_Credit_Check_RES res) {
             var tmpSource = new List<CreditItem.ItemData>();
             var iterRes = res.datas.GetEnumerator();
             while (iterRes.MoveNext()) {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace RALVEREL.GGPass
+namespace RALVEREL.CyveRel
 {
     /// <summary>
     /// Account-integration popup whose back buttons and Escape key all run the view model's

@@ -64,7 +64,7 @@ namespace RALVEREL.Credit
             public MembershipTier _userMembership;
             public string _userName;
             public string _userId;
-            public ClubRankMessages.P_AVATAR _avatar;
+            public PokerPackets2.P_AVATAR _avatar;
             public string _userRole;
             public string _userCountry;
             public string _clubName;

@@ -2,7 +2,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace RALVEREL.GGPass.Choose
+namespace RALVEREL.CyveRel.Choose
 {
     public class IntegrationChooseItemView : LoxodonOSAScrollItemFixedView<ChooseItemViewModel>
     {

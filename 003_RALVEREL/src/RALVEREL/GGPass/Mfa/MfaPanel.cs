@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
 using DG.Tweening;
-using RALVEREL.GGPass;
-using RALVEREL.GGPass.Mfa;
+using RALVEREL.CyveRel;
+using RALVEREL.CyveRel.Mfa;
 using Loxodon.Framework.Binding;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace RALVEREL.GGPass.Mfa
+namespace RALVEREL.CyveRel.Mfa
 {
     /// <summary>
     /// Six-digit code entry: on Windows, six separate fields move focus between themselves;

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Loxodon.Framework.Commands;
 using TMPro;
 
-namespace RALVEREL.GGPass.SignUpProfile
+namespace RALVEREL.CyveRel.SignUpProfile
 {
     /// <summary>
     /// Profile sign-up popup with tabs and a sideways-scrolling bar of type buttons; the view

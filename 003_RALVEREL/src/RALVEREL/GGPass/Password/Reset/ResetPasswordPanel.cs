@@ -6,7 +6,7 @@ using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace RALVEREL.GGPass.Password.Reset
+namespace RALVEREL.CyveRel.Password.Reset
 {
 public class ResetPasswordPanel : PanelBase<PasswordChangeViewModel>
 {
