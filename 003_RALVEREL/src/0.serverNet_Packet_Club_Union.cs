@@ -33,7 +33,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Member_List_REQ()
 		{
-			_pk_type = _e_packet_type._REQ;
+			_pk_type = _e_packet_type.Req;
 			set ( ClubPackets3.Club_Union_Member_List_REQ );
 			search_role = "";
 			order_field = "";
@@ -639,7 +639,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Member_List_RES()
 		{
-			_pk_type = _e_packet_type._RES;
+			_pk_type = _e_packet_type.Res;
 			set ( ClubPackets3.Club_Union_Member_List_RES );
 			order_field = "";
 			datas = new System.Collections.Generic.List<ClubPackets.P_Union_Member>();
@@ -1370,7 +1370,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_RG_Detail_Start_REQ()
 		{
-			_pk_type = _e_packet_type._REQ;
+			_pk_type = _e_packet_type.Req;
 			set ( ClubPackets3.Club_RG_Detail_Start_REQ );
 		}
 
@@ -1537,7 +1537,7 @@ public partial class ClubPackets3
 
 		public P_Club_RG_Detail_Start_RES()
 		{
-			_pk_type = _e_packet_type._RES;
+			_pk_type = _e_packet_type.Res;
 			set ( ClubPackets3.Club_RG_Detail_Start_RES );
 		}
 

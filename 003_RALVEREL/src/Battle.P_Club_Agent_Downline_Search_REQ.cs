@@ -20,7 +20,7 @@ public partial class ClubPackets3
         public string search;
         public P_Club_Agent_Downline_Search_REQ()
         {
-            _pk_type = _e_packet_type._REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Agent_Downline_Search_REQ);
 
             // Keeps write_wstring from receiving null when search is never assigned.

@@ -28,7 +28,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Agent_Member_REQ()
         {
-            _pk_type = _e_packet_type._REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Agent_Member_REQ);
 
             order_field = "";

@@ -37,7 +37,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Agent_Member_RES()
         {
-            _pk_type = _e_packet_type._RES;
+            _pk_type = _e_packet_type.Res;
             set(Club_Agent_Member_RES);
 
             order_field = "";

@@ -43,7 +43,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Chat_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.cm_request;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Chat_REQ);
 		}
 
@@ -117,7 +117,7 @@ public partial class ProfileMessages
 
 		public P_Chat_RES()
 		{
-			_pk_type = tortenia._e_packet_type.sm_reply;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Chat_RES);
 		}
 
@@ -246,7 +246,7 @@ public partial class ProfileMessages
 
 		public P_Casino_Chip_View_Start_RES()
 		{
-			_pk_type = tortenia._e_packet_type.sm_reply;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Casino_Chip_View_Start_RES);
 		}
 
@@ -295,7 +295,7 @@ public partial class ProfileMessages
 
 		public P_Casino_Chip_View_End_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.sm_info;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(Casino_Chip_View_End_INFO);
 		}
 

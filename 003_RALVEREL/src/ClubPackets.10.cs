@@ -142,7 +142,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_lobby_data()
         {
-            _pk_type                = _e_packet_type.CLUB;
+            _pk_type                = _e_packet_type.Etc;
             club_id                 = "";
             club_name               = "";
             role                    = "";
@@ -420,7 +420,7 @@ public partial class ClubPackets
         public int players;
         public _s_club_lobby_update_data()
         {
-            _pk_type = _e_packet_type.CLUB;
+            _pk_type = _e_packet_type.Etc;
         }
         /// <summary>
         /// The four ints are written in the order club_no, union_no, club_game_cnt, players.
@@ -963,7 +963,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_lobby_ingame_data()
         {
-            _pk_type = _e_packet_type.CLUB;
+            _pk_type = _e_packet_type.Etc;
             club_id = "";
             club_name = "";
             role = "";

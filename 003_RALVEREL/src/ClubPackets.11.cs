@@ -318,7 +318,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_ringgame_option()
         {
-            _pk_type = tortenia._e_packet_type.pt_club;
+            _pk_type = tortenia._e_packet_type.Etc;
             name = "";
             private_pwd = "";
         }
@@ -357,7 +357,7 @@ public partial class ClubPackets
 
         public _s_club_blind()
         {
-            _pk_type = tortenia._e_packet_type.pt_club;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ public partial class ClubPackets
 
         public _s_club_prize()
         {
-            _pk_type = tortenia._e_packet_type.pt_club;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
 
         /// <summary>

@@ -126,7 +126,7 @@ public partial class ClubPackets
         {
             // Marks this packet as client-to-server; empty strings and a fresh buy-in cost keep
             // WriteContent from reaching null members on a packet that was never filled in.
-            _pk_type = tortenia._e_packet_type.TYPE_CS;
+            _pk_type = tortenia._e_packet_type.Etc;
             name = "";
             buyin_cost = new PokerPackets2.P_MTT_Buyin_Cost();
             private_pwd = "";
@@ -360,7 +360,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_mtt_option()
         {
-            _pk_type = tortenia._e_packet_type.TYPE_CS;
+            _pk_type = tortenia._e_packet_type.Etc;
             name = "";
             buyin_cost = new PokerPackets2.P_MTT_Buyin_Cost();
             re_entry_cost_list = new List<PokerPackets2.P_MTT_Buyin_Cost>();
@@ -416,7 +416,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_sendout_claimback_data()
         {
-            _pk_type = tortenia._e_packet_type.TYPE_CS;
+            _pk_type = tortenia._e_packet_type.Etc;
             user_no_list = new List<long>();
         }
     }

@@ -217,7 +217,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_agent_sendout_claimback_data()
         {
-            _pk_type = _e_packet_type.RES_MEMORY;
+            _pk_type = _e_packet_type.Etc;
         }
 
         public bool IsClubChipDifferent(ref _s_club_agent_sendout_claimback_data other, bool deep = false)
@@ -698,7 +698,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_profile()
         {
-            _pk_type = _e_packet_type.RES_MEMORY;
+            _pk_type = _e_packet_type.Etc;
             admin_role = "";
             member = new PokerPackets2.P_CLUB_USER_DATA();
             member_upline_agent = new PokerPackets2.P_User_Data_A();
@@ -997,7 +997,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_agent_detail()
         {
-            _pk_type = _e_packet_type.RES_MEMORY;
+            _pk_type = _e_packet_type.Etc;
             agent_role = "";
             agent = new PokerPackets2.P_User_Data_A();
             overall_data = new PokerPackets2._s_agent_statistics();
@@ -1178,7 +1178,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_agent_members()
         {
-            _pk_type = _e_packet_type.RES_MEMORY;
+            _pk_type = _e_packet_type.Etc;
             member = new PokerPackets2.P_CLUB_USER_DATA();
             alias = "";
         }

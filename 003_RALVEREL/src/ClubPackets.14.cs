@@ -72,7 +72,7 @@ public partial class ClubPackets
 		}
 		public _s_club_agent_downline_members()
 		{
-			base._pk_type = _e_packet_type._PACKET_BOTH;
+			base._pk_type = _e_packet_type.Etc;
 			name = "";
 			country_code = "";
 			user_id = "";
@@ -137,7 +137,7 @@ public partial class ClubPackets
 		}
 		public _s_club_agent_downline_select_user()
 		{
-			base._pk_type = _e_packet_type._PACKET_BOTH;
+			base._pk_type = _e_packet_type.Etc;
 		}
 		public override bool WriteContent(ArrayList __al)
 		{
@@ -217,7 +217,7 @@ public partial class ClubPackets
 		}
 		public _s_club_agent_grantcredit()
 		{
-			base._pk_type = _e_packet_type._PACKET_BOTH;
+			base._pk_type = _e_packet_type.Etc;
 			// This replaces the instance already created by the field initializer, so every new
 			// grant starts with a fresh manager record.
 			manager = new PokerPackets2.P_CLUB_VIEW_USER_DATA();
@@ -258,7 +258,7 @@ public partial class ClubPackets
 
 		public _s_club_applicants()
 		{
-			base._pk_type = _e_packet_type._PACKET_BOTH;
+			base._pk_type = _e_packet_type.Etc;
 			requester = new PokerPackets2.P_Other_User_Data();
 		}
 		/// <summary>
@@ -396,7 +396,7 @@ public partial class ClubPackets
 		}
 		public _s_club_rackback_member()
 		{
-			base._pk_type = _e_packet_type._PACKET_BOTH;
+			base._pk_type = _e_packet_type.Etc;
 		}
 	};
 }

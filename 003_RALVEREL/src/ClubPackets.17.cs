@@ -14,7 +14,7 @@ public partial class ClubPackets
             /// </summary>
             public Update_Data()
             {
-                _pk_type = _e_packet_type.NOTIFY;
+                _pk_type = _e_packet_type.Etc;
             }
             /// <summary>
             /// Null gives false. Otherwise the fields are checked in order and the first mismatch
@@ -241,7 +241,7 @@ public partial class ClubPackets
         
         public P_Inbox_Sys_Info()
         {
-            _pk_type = _e_packet_type.NOTIFY;
+            _pk_type = _e_packet_type.Info;
             // The title starts empty, not null. A fresh instance can then be written, and compared
             // with !=, without a null title.
             title = "";
@@ -573,7 +573,7 @@ public partial class ClubPackets
         
         public P_Inbox_Club_info()
         {
-            _pk_type = _e_packet_type.NOTIFY;
+            _pk_type = _e_packet_type.Info;
             name = "";
             img = "";
             img_prev = "";
@@ -787,7 +787,7 @@ public partial class ClubPackets
         
         public _s_inbox_collect_info()
         {
-            _pk_type = _e_packet_type.NOTIFY;
+            _pk_type = _e_packet_type.Info;
         }
         /// <summary>
         /// Wire layout is currency byte, long balance, int seq. WriteContent uses the same order.
@@ -1220,7 +1220,7 @@ public partial class ClubPackets
         
         public _s_dailybonus_info()
         {
-            _pk_type = _e_packet_type.NOTIFY;
+            _pk_type = _e_packet_type.Info;
         }
         /// <summary>
         /// Null gives true. A currency, balance or seq difference gives true. An add_currency_cnt

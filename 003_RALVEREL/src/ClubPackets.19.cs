@@ -12,7 +12,7 @@ public partial class ClubPackets
 		public P_Union_Member()
 		{
 			// Marks this record as a club-category packet for the network layer.
-			_pk_type = tortenia._e_packet_type.cs_club;
+			_pk_type = tortenia._e_packet_type.Etc;
 			club_name = "";
 			UserData = new PokerPackets2.P_CLUB_VIEW_USER_DATA();
 			agent_nickname = "";
@@ -467,7 +467,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Union_Applicant_Club()
 		{
-			_pk_type = tortenia._e_packet_type.cs_club;
+			_pk_type = tortenia._e_packet_type.Etc;
 			club_id = "";
 			club_name = "";
 			club_img = "";
@@ -1438,7 +1438,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Select_Box_Club()
 		{
-			_pk_type = tortenia._e_packet_type.cs_club;
+			_pk_type = tortenia._e_packet_type.Etc;
 			club_name = "";
 		}
 

@@ -90,7 +90,7 @@ public partial class ClubPackets
 		{
 			// Both strings start empty rather than null so that writing an unfilled message has a
 			// value to encode.
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Etc;
 			user_name = "";
 			country_code = "";
 		}
@@ -181,7 +181,7 @@ public partial class ClubPackets
 		}
 		public P_MTT_Table_Change()
 		{
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Etc;
 		}
 	}
 
@@ -430,7 +430,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_MTT_Lobby_Detail_Update_Data()
 		{
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Etc;
 			top_3_prizes = new List<PokerPackets2.P_Rank_Prize>();
 			next_rank_prize = new PokerPackets2.P_Rank_Prize();
 			target_tour = new List<PokerPackets2._s_open_tour_base>();

@@ -53,7 +53,7 @@ public partial class ClubPackets
 		{
 			// Marks this as a nested struct rather than a standalone packet, so it can be embedded
 			// inside other messages.
-			_pk_type = _e_packet_type.e_pk_type_struct;
+			_pk_type = _e_packet_type.Etc;
 			// String fields start as empty strings rather than null, so a freshly built instance
 			// can be written and compared without null values.
 			club_id = "";
@@ -120,7 +120,7 @@ public partial class ClubPackets
 
 		public _s_union_club_detail_data()
 		{
-			_pk_type = _e_packet_type.e_pk_type_struct;
+			_pk_type = _e_packet_type.Etc;
 			// data is created here so that ReadContent and WriteContent can call into it without a
 			// null check.
 			data = new _s_union_club_data();
@@ -208,7 +208,7 @@ public partial class ClubPackets
 		
 		public _s_currency_log()
 		{
-			_pk_type = _e_packet_type.e_pk_type_struct;
+			_pk_type = _e_packet_type.Etc;
 		}
 	}
 	

@@ -127,7 +127,7 @@ public partial class ClubPackets {
         /// Marks the level as a struct embedded in a larger packet.
         /// </summary>
         public _s_level() {
-            this._pk_type = tortenia._e_packet_type.STRUCT;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
         public bool HasSameLevelAndSmallBlind(ref ClubPackets._s_level other, bool flag = false) {
             bool result;
@@ -354,7 +354,7 @@ public partial class ClubPackets {
         /// Marks this object as a nested struct inside a packet rather than a packet of its own.
         /// </summary>
         public _s_live_event() {
-            this._pk_type = tortenia._e_packet_type.STRUCT;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
         public bool HasSameTypeAndEnd(ref ClubPackets._s_live_event other, bool flag = false) {
             bool result;
@@ -459,7 +459,7 @@ public partial class ClubPackets {
         /// value to write and to compare with != before any read fills it.
         /// </summary>
         public _s_tour_struct() {
-            this._pk_type = tortenia._e_packet_type.STRUCT;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.tour_name = "";
         }
         /// <summary>

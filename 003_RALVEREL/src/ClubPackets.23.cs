@@ -160,7 +160,7 @@ public partial class ClubPackets
         public P_Profile_Self_Statistics()
         {
             // The packet type is fixed at construction, so every instance goes out with this type.
-            this._pk_type = _e_packet_type.PACKET_LOBBY_C2S_ACTION;
+            this._pk_type = _e_packet_type.Etc;
         }
     };
 
@@ -196,7 +196,7 @@ public partial class ClubPackets
 
         public P_Game_Result_Ring()
         {
-            this._pk_type = _e_packet_type.PACKET_LOBBY_C2S_ACTION;
+            this._pk_type = _e_packet_type.Etc;
 
             // User and club_name get values here so ReadContent can fill User in place and
             // WriteContent does not meet a null User or club_name on a packet that was never read.

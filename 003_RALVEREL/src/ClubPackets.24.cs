@@ -368,7 +368,7 @@ public partial class ClubPackets
 		{
 			// This message is tagged with the JSON packet type; the same tag is set by every
 			// constructor in this file.
-			_pk_type = _e_packet_type._e_pt_json;
+			_pk_type = _e_packet_type.Etc;
 			User = new PokerPackets2.P_User_Data_A();
 			club_name = "";
 			satellite_top_title = "";
@@ -703,7 +703,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Data_Game()
 		{
-			_pk_type = _e_packet_type._e_pt_json;
+			_pk_type = _e_packet_type.Etc;
 			date = "";
 			time = "";
 			name = "";
@@ -973,7 +973,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Data_Game_RG_Rank()
 		{
-			_pk_type = _e_packet_type._e_pt_json;
+			_pk_type = _e_packet_type.Etc;
 			User = new PokerPackets2.P_User_Data_A();
 		}
 
@@ -1380,7 +1380,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Data_Game_TG_Rank()
 		{
-			_pk_type = _e_packet_type._e_pt_json;
+			_pk_type = _e_packet_type.Etc;
 			User = new PokerPackets2.P_User_Data_A();
 			auto_register_tour_name = "";
 		}

@@ -240,7 +240,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Export_History()
 		{
-			_pk_type = tortenia._e_packet_type.P_STRUCT;
+			_pk_type = tortenia._e_packet_type.Etc;
 			request_user_id = "";
 			request_nickname = "";
 			email = "";
@@ -456,7 +456,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Admin_Member_Statistics()
 		{
-			_pk_type = tortenia._e_packet_type.P_STRUCT;
+			_pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		public bool IsDifferentLoose(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
@@ -691,7 +691,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Admin_Game_Info()
 		{
-			_pk_type = tortenia._e_packet_type.P_STRUCT;
+			_pk_type = tortenia._e_packet_type.Info;
 			name = "";
 			satellite_top_name = "";
 		}

@@ -12,7 +12,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Union_Credit_Mebmer()
         {
-            _pk_type = _e_packet_type.DATA;
+            _pk_type = _e_packet_type.Etc;
             club_name = "";
             master_user_id = "";
             master_nickname = "";
@@ -95,7 +95,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Career_Game()
         {
-            _pk_type = _e_packet_type.DATA;
+            _pk_type = _e_packet_type.Etc;
             club_name = "";
             game_name = "";
         }
@@ -238,7 +238,7 @@ public partial class ClubPackets
 
         public P_Hnd_Hst_Game()
         {
-            _pk_type = _e_packet_type.DATA;
+            _pk_type = _e_packet_type.Etc;
             game_name = "";
         }
 
@@ -355,7 +355,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Hnd_Hst_Game_Data()
         {
-            _pk_type = _e_packet_type.DATA;
+            _pk_type = _e_packet_type.Etc;
             Text1 = "";
             Text2 = "";
             Text3 = "";

@@ -122,7 +122,7 @@ public partial class ClubPackets {
         /// freshly built record.
         /// </summary>
         public P_Union_Data() {
-            _pk_type = tortenia._e_packet_type.SR_BizRes;
+            _pk_type = tortenia._e_packet_type.Etc;
             club_id = "";
             club_name = "";
             club_img = "";
@@ -205,7 +205,7 @@ public partial class ClubPackets {
         /// The time fields are left at their default of zero until the record is read or assigned.
         /// </summary>
         public P_Maintenance_Data() {
-            _pk_type = tortenia._e_packet_type.SR_BizRes;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
         public bool EndAlwaysTrue(ref P_Maintenance_Data other, bool flag = false) {
             if (other == null) return false;
@@ -306,7 +306,7 @@ public partial class ClubPackets {
         }
 
         public P_Club_Balance() {
-            _pk_type = tortenia._e_packet_type.SR_BizRes;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
     };
     /// <summary>
@@ -347,7 +347,7 @@ public partial class ClubPackets {
         }
 
         public P_Ring_Blind() {
-            _pk_type = tortenia._e_packet_type.SR_BizRes;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
         public bool BothDiffer(ref P_Ring_Blind other, bool flag = false) {
             if (other == null) return false;
@@ -504,7 +504,7 @@ public partial class ClubPackets {
         /// The enum fields keep their default value of zero.
         /// </summary>
         public P_Banner() {
-            _pk_type = tortenia._e_packet_type.SR_BizRes;
+            _pk_type = tortenia._e_packet_type.Etc;
             link_txt = "";
             img = "";
         }

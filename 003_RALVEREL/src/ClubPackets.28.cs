@@ -11,7 +11,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_My_Ticket()
 		{
-			this._pk_type = tortenia._e_packet_type.struct_net;
+			this._pk_type = tortenia._e_packet_type.Etc;
 			this.name = "";
 			this.ticket_img = "";
 		}
@@ -157,7 +157,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_My_Passport()
 		{
-			this._pk_type = tortenia._e_packet_type.struct_net;
+			this._pk_type = tortenia._e_packet_type.Etc;
 			this.passport_name = "";
 			this.img = "";
 		}
@@ -266,7 +266,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Passport_Tour()
 		{
-			this._pk_type = tortenia._e_packet_type.struct_net;
+			this._pk_type = tortenia._e_packet_type.Etc;
 			this.live_tour_name = "";
 			this.start_time = "";
 			this.venue = "";

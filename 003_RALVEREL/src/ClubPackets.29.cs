@@ -29,7 +29,7 @@ public partial class ClubPackets
         {
             // PAIR marks this as a nested record type rather than a top-level packet with its own
             // identifier.
-            this._pk_type = tortenia._e_packet_type.PAIR;
+            this._pk_type = tortenia._e_packet_type.Etc;
             name = "";
             venue = "";
         }
@@ -336,7 +336,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Pub_Hnd_Hst_Game()
         {
-            this._pk_type = tortenia._e_packet_type.PAIR;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.name = "";
             this.my_prize = "";
             this.brand = "";
@@ -473,7 +473,7 @@ public partial class ClubPackets
         {
             // Unlike the other two records, this one carries its own packet type,
             // LOBBY_SERVER_INFO, so it can be sent as a message of its own.
-            this._pk_type = tortenia._e_packet_type.LOBBY_SERVER_INFO;
+            this._pk_type = tortenia._e_packet_type.Info;
             // Both server strings start empty so writing never meets a null string before the
             // record has been filled.
             this.server = "";

@@ -185,7 +185,7 @@ public partial class ClubPackets
         public P_MTT_Lobby_Detail_Data()
         {
             // Marks this message type as move_data for the base encoder.
-            _pk_type = _e_packet_type.move_data;
+            _pk_type = _e_packet_type.Etc;
             tournament_name = "";
             total_prize_name = "";
             multi_prize_list = new List<PokerPackets2.P_MTT_Multi_Pirze>();
@@ -564,7 +564,7 @@ public partial class ClubPackets
         public P_SNG_Detail_Info()
         {
             // name starts empty so a fresh object can be written without a null string.
-            _pk_type = _e_packet_type.move_data;
+            _pk_type = _e_packet_type.Info;
             name = "";
         }   
         

@@ -189,7 +189,7 @@ public partial class ClubPackets
         {
             // Both nested user records are built here, so ReadContent and WriteContent can fill or
             // write them in place without a null check.
-            this._pk_type = tortenia._e_packet_type.pt_game;
+            this._pk_type = tortenia._e_packet_type.Etc;
 
             this.admin_ud = new PokerPackets2.P_CLUB_VIEW_USER_DATA();
             this.member_ud = new PokerPackets2.P_CLUB_VIEW_USER_DATA();
@@ -461,7 +461,7 @@ public partial class ClubPackets
         public P_Refer_Friend_Event_Data()
         {
             // Marks this packet as a game-type packet for the encoder.
-            this._pk_type = tortenia._e_packet_type.pt_game;
+            this._pk_type = tortenia._e_packet_type.Etc;
 
             return;
         }
@@ -763,7 +763,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Live_Brand()
         {
-            this._pk_type = tortenia._e_packet_type.pt_game;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.brand = "";
             this.SecondaryBrand = "";
 
@@ -1049,7 +1049,7 @@ public partial class ClubPackets
         {
             // The text fields start empty rather than null. live_tour_no, buyin, start_time and
             // enable_register keep their default zero or false.
-            this._pk_type = tortenia._e_packet_type.pt_game;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.name = "";
             this.SecondaryBrand = "";
             this.venue = "";

@@ -56,7 +56,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Club_TLB_Template_List_Data()
         {
-            _pk_type = tortenia._e_packet_type.APP;
+            _pk_type = tortenia._e_packet_type.Etc;
             title = "";
             game_list = new List<TableTypeId>();
         }
@@ -267,7 +267,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Club_TLB_Template()
         {
-            _pk_type = tortenia._e_packet_type.APP;
+            _pk_type = tortenia._e_packet_type.Etc;
             title = "";
             club_list = new List<int>();
             sel_1_club_name = "";
@@ -438,7 +438,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Club_TLB_List_Data_Manage()
         {
-            _pk_type = tortenia._e_packet_type.APP;
+            _pk_type = tortenia._e_packet_type.Etc;
             title = "";
         }
         public bool ListDataFieldsDiffer(ref ClubPackets.P_Club_TLB_List_Data_Manage other, bool flag = false)

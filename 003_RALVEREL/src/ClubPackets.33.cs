@@ -124,7 +124,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Club_TLB_List_Data()
 		{
-			_pk_type = tortenia._e_packet_type._PKT_server;
+			_pk_type = tortenia._e_packet_type.Etc;
 			title = "";
 			my_rank = new List< PokerPackets2.P_Club_TLB_My_Rank >();
 		}
@@ -432,7 +432,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Club_TLB_Data()
 		{
-			_pk_type = tortenia._e_packet_type._PKT_server;
+			_pk_type = tortenia._e_packet_type.Etc;
 			title = "";
 			club_list = new List< int >();
 			game_list = new List< TableTypeId >();

@@ -198,7 +198,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Club_TLB_Data2()
         {
-            _pk_type = _e_packet_type.CMState;
+            _pk_type = _e_packet_type.Etc;
             title = "";
             sel_1_club_name = "";
 
@@ -267,7 +267,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Club_TLB_SelectClub()
         {
-            _pk_type = _e_packet_type.CMState;
+            _pk_type = _e_packet_type.Etc;
             club_name = "";
             club_id = "";
             club_img = "";
@@ -381,7 +381,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Club_TLB_End_Notify()
         {
-            _pk_type = _e_packet_type.CMState;
+            _pk_type = _e_packet_type.Notice;
             title = "";
             reward_txt = "";
         }

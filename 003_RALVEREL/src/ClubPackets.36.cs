@@ -68,7 +68,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_Target_Tour_Info()
 		{
-			_pk_type = _e_packet_type.NONE;
+			_pk_type = _e_packet_type.Info;
 
 			name = "";
 		}
@@ -393,7 +393,7 @@ public partial class ClubPackets
 
 		public P_Club_Jackpot_Pool()
 		{
-			_pk_type = _e_packet_type.NONE;
+			_pk_type = _e_packet_type.None;
 
 			// Every comparison in this class dereferences club_union without a null check, so it
 			// must stay assigned.
@@ -623,7 +623,7 @@ public partial class ClubPackets
 
 		public P_Club_Jackpot_Payout()
 		{
-			_pk_type = _e_packet_type.NONE;
+			_pk_type = _e_packet_type.None;
 		}
 
 		public bool DiffersAtPayoutOrMax(ref P_Club_Jackpot_Payout other, bool is_log = false)
@@ -765,7 +765,7 @@ public partial class ClubPackets
 
 		public P_Club_RestrictGame() : base()
 		{
-			_pk_type = _e_packet_type.NONE;
+			_pk_type = _e_packet_type.None;
 		}
 	}
 
@@ -821,7 +821,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_SNS_Account()
 		{
-			_pk_type = _e_packet_type.NONE;
+			_pk_type = _e_packet_type.None;
 			email = "";
 		}
 

@@ -61,7 +61,7 @@ public partial class ClubPackets
 
         public P_Club_Jackpot_Prize_History()
         {
-            _pk_type = _e_packet_type.pk_base;
+            _pk_type = _e_packet_type.Etc;
             // Initialised so a freshly built record can be written without a null list or string
             // reaching the encoder.
             winners = new List<PokerPackets2.P_Club_Jackpot_Winner>();
@@ -122,7 +122,7 @@ public partial class ClubPackets
 
         public P_Club_Jackpot_Topup_History()
         {
-            _pk_type = _e_packet_type.pk_base;
+            _pk_type = _e_packet_type.Etc;
             nickname = "";
             avatar = new PokerPackets2.P_AVATAR();
             uid = "";
@@ -220,7 +220,7 @@ public partial class ClubPackets
         }
         public P_Club_Ticket_Tour_Info()
         {
-            _pk_type = _e_packet_type.pk_base;
+            _pk_type = _e_packet_type.Info;
             name = "";
         }
     }
@@ -241,7 +241,7 @@ public partial class ClubPackets
 
         public P_Inbox_Club_Ticket_Info()
         {
-            _pk_type = _e_packet_type.pk_base;
+            _pk_type = _e_packet_type.Info;
             name = "";
         }
 
@@ -304,7 +304,7 @@ public partial class ClubPackets
 
         public P_Region()
         {
-            _pk_type = _e_packet_type.pk_base;
+            _pk_type = _e_packet_type.Etc;
             country_code = "";
             country_name = "";
             subdivision = "";
@@ -373,7 +373,7 @@ public partial class ClubPackets
 
         public P_Hnd_Hst_Stage_Info()
         {
-            _pk_type = _e_packet_type.pk_base;
+            _pk_type = _e_packet_type.Info;
         }
 
         public override bool ReadContent(byte[] obArry, ref int ppHead)

@@ -13,7 +13,7 @@ public partial class ClubPackets
     {
         public _s_table_view_data()
         {
-            this._pk_type = tortenia._e_packet_type._CHN_ECHO;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.table_name = "";
         }
 
@@ -229,7 +229,7 @@ public partial class ClubPackets
     {
         public _s_group_view_table_ip_port()
         {
-            this._pk_type = tortenia._e_packet_type._CHN_ECHO;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.IpAddress = "";
         }
 
@@ -323,7 +323,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_p_group_view_data()
         {
-            this._pk_type = tortenia._e_packet_type._CHN_ECHO;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
 
         public int game_option_No;

@@ -159,7 +159,7 @@ public partial class ClubPackets
         public _s_open_tour_info()
         {
             // Marked as a client packet for the base encoder.
-            _pk_type = _e_packet_type.pkt_client;
+            _pk_type = _e_packet_type.Info;
             name = "";
             name_color = "";
             total_prize_name = "";
@@ -602,7 +602,7 @@ public partial class ClubPackets
         public _s_club_game_data()
         {
             // Marked as a client packet for the base encoder.
-            _pk_type = _e_packet_type.pkt_client;
+            _pk_type = _e_packet_type.Etc;
             name = "";
         }
     }

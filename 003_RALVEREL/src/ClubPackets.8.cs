@@ -239,7 +239,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_info() // 생성자
         {
-            _pk_type = _e_packet_type.avoid_ssl;
+            _pk_type = _e_packet_type.Info;
 
             club_id = "";
             club_name = "";
@@ -350,7 +350,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_user_info()
         {
-            _pk_type = _e_packet_type.avoid_ssl;
+            _pk_type = _e_packet_type.Info;
 
             role = "";
         }
@@ -461,7 +461,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_counter()
         {
-            _pk_type = _e_packet_type.avoid_ssl;
+            _pk_type = _e_packet_type.Etc;
 
             role = "";
         }

@@ -146,7 +146,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_member()
         {
-            this._pk_type = _e_packet_type.SERVICE_AGENT_ADMIN_USER_DETAIL;
+            this._pk_type = _e_packet_type.Etc;
 
             this.UserData = new PokerPackets2.P_CLUB_USER_DATA();
             this.alias = "";
@@ -386,7 +386,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_member_agent()
         {
-            this._pk_type = _e_packet_type.SERVICE_AGENT_ADMIN_USER_DETAIL;
+            this._pk_type = _e_packet_type.Etc;
 
             this.UserData = new PokerPackets2.P_CLUB_USER_DATA();
         }
@@ -630,7 +630,7 @@ public partial class ClubPackets
         /// </summary>
         public _s_club_member_sel()
         {
-            this._pk_type = _e_packet_type.SERVICE_AGENT_ADMIN_USER_DETAIL;
+            this._pk_type = _e_packet_type.Etc;
 
             this.UserData = new PokerPackets2.P_CLUB_USER_DATA();
         }

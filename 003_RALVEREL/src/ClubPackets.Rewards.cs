@@ -195,7 +195,7 @@ public partial class ClubPackets
 		public P_Coupon_Reward()
 		{
 			// Marks this as a nested game object rather than a standalone packet.
-			this._pk_type = tortenia._e_packet_type._pk_game_object;
+			this._pk_type = tortenia._e_packet_type.Etc;
 			// Starts reward_txt as an empty string, so WriteContent is not handed null for an
 			// object that was never read.
 			reward_txt = "";
@@ -426,7 +426,7 @@ public partial class ClubPackets
 		public P_Live_Ticket()
 		{
 			// Marks this as a nested game object rather than a standalone packet.
-			this._pk_type = tortenia._e_packet_type._pk_game_object;
+			this._pk_type = tortenia._e_packet_type.Etc;
 			// Starts brand_2 as an empty string, so WriteContent is not handed null before any
 			// read.
 			brand_2 = "";

@@ -55,7 +55,7 @@ public partial class ClubPackets
 		{
 			// STRUCT marks this as a nested record inside a packet rather than a packet of its
 			// own.
-			_pk_type = tortenia._e_packet_type.STRUCT;
+			_pk_type = tortenia._e_packet_type.Etc;
 			name = "";
 			// ReadContent calls buyin_cost.ReadContent directly, so this instance must exist
 			// before any read or that call would throw.
@@ -188,7 +188,7 @@ public partial class ClubPackets
 		{
 			// STRUCT marks this as a nested record inside a packet rather than a packet of its
 			// own.
-			_pk_type = tortenia._e_packet_type.STRUCT;
+			_pk_type = tortenia._e_packet_type.Etc;
 			name = "";
 		}
 	}
@@ -256,7 +256,7 @@ public partial class ClubPackets
 		{
 			// STRUCT marks this as a nested record inside a packet rather than a packet of its
 			// own.
-			_pk_type = tortenia._e_packet_type.STRUCT;
+			_pk_type = tortenia._e_packet_type.Etc;
 			name = "";
 			private_pwd = "";
 		}

@@ -174,7 +174,7 @@ public partial class ClubPackets
         {
             // Marked as a fixed-length packet type in the constructor of every message in this
             // file.
-            this._pk_type = tortenia._e_packet_type.FIXED_LENGTH;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
     }
 
@@ -274,7 +274,7 @@ public partial class ClubPackets
 
         public P_Split_v2()
         {
-            this._pk_type = tortenia._e_packet_type.FIXED_LENGTH;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
 
         public override bool WriteContent (ArrayList send_byte_data)
@@ -413,7 +413,7 @@ public partial class ClubPackets
         /// </summary>
         public P_MTT_InGame_Rank_Change()
         {
-            this._pk_type = tortenia._e_packet_type.FIXED_LENGTH;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.nickname = "";
             this.country_code = "";
             this.prize_name = "";
@@ -524,7 +524,7 @@ public partial class ClubPackets
 
         public P_SNG_Rank_Change()
         {
-            this._pk_type = tortenia._e_packet_type.FIXED_LENGTH;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.user_name = "";
             this.country_code = "";
         }

@@ -29,7 +29,7 @@ public partial class ClubPackets2
         public P_Realtime_Result_RES()
             : base()
         {
-            this._pk_type = _e_packet_type.RES;
+            this._pk_type = _e_packet_type.Res;
             base.set(Realtime_Result_RES);
         }
 
@@ -237,7 +237,7 @@ public partial class ClubPackets2
         public P_Realtime_Result_Player_INFO()
             : base()
         {
-            this._pk_type = _e_packet_type.NTY;
+            this._pk_type = _e_packet_type.Info;
             base.set(Realtime_Result_Player_INFO);
         }
 
@@ -356,7 +356,7 @@ public partial class ClubPackets2
         public P_Realtime_Result_Hnd_INFO()
             : base()
         {
-            this._pk_type = _e_packet_type.NTY;
+            this._pk_type = _e_packet_type.Info;
             base.set(Realtime_Result_Hnd_INFO);
             // The list starts out empty instead of null, so a fresh message can be written or
             // filled without a null check.
@@ -501,7 +501,7 @@ public partial class ClubPackets2
         public P_Realtime_Result_Spc_INFO()
             : base()
         {
-            this._pk_type = _e_packet_type.NTY;
+            this._pk_type = _e_packet_type.Info;
             base.set(Realtime_Result_Spc_INFO);
             // Starting with an empty list means a message with no spectators still writes a valid,
             // empty list.
@@ -699,7 +699,7 @@ public partial class ClubPackets2
         public P_Realtime_Result_Final_CMD()
             : base()
         {
-            this._pk_type = _e_packet_type.CMD;
+            this._pk_type = _e_packet_type.Etc;
             base.set(Realtime_Result_Final_CMD);
         }
     }
@@ -745,7 +745,7 @@ public partial class ClubPackets2
         public P_Wait_List_Add_Wait_REQ()
             : base()
         {
-            this._pk_type = _e_packet_type.REQ;
+            this._pk_type = _e_packet_type.Req;
             base.set(Wait_List_Add_Wait_REQ);
         }
 

@@ -9,7 +9,7 @@ public partial class ClubPackets2 {
 		/// The packet kind and the Wait_List_Add_Wait_RES id are fixed here, so every instance
 		/// decodes as this response without further setup.
 		/// </summary>
-		public P_Wait_List_Add_Wait_RES() { _pk_type = _e_packet_type.PK_TYPE_RES; set(ClubPackets2.Wait_List_Add_Wait_RES); }
+		public P_Wait_List_Add_Wait_RES() { _pk_type = _e_packet_type.Res; set(ClubPackets2.Wait_List_Add_Wait_RES); }
 
 		/// <summary>
 		/// Fields are read in the order err_cd, balance, min_buyin; the sender must write them in
@@ -74,7 +74,7 @@ public partial class ClubPackets2 {
 		/// The packet kind is set to request and the id to Wait_List_Cancel_Wait_REQ; nothing else
 		/// identifies this message.
 		/// </summary>
-		public P_Wait_List_Cancel_Wait_REQ() { _pk_type = _e_packet_type.PK_TYPE_REQ; set(ClubPackets2.Wait_List_Cancel_Wait_REQ); }
+		public P_Wait_List_Cancel_Wait_REQ() { _pk_type = _e_packet_type.Req; set(ClubPackets2.Wait_List_Cancel_Wait_REQ); }
 
 		/// <summary>
 		/// Writes no body bytes, so the encoded packet is header only.
@@ -117,7 +117,7 @@ public partial class ClubPackets2 {
 		/// ErrorCode.
 		/// </summary>
 		public ErrorCode err_cd;
-		public P_Wait_List_Cancel_Wait_RES() { _pk_type = _e_packet_type.PK_TYPE_RES; set(ClubPackets2.Wait_List_Cancel_Wait_RES); }
+		public P_Wait_List_Cancel_Wait_RES() { _pk_type = _e_packet_type.Res; set(ClubPackets2.Wait_List_Cancel_Wait_RES); }
 
 		/// <summary>
 		/// The body is exactly the four-byte error code written by write_int.
@@ -222,7 +222,7 @@ public partial class ClubPackets2 {
 		/// This player's place in the waiting list.
 		/// </summary>
 		public int reg_order_num;
-		public P_Wait_List_Update_Wait_INFO() { _pk_type = _e_packet_type.PK_TYPE_PUSH; set(ClubPackets2.Wait_List_Update_Wait_INFO); }
+		public P_Wait_List_Update_Wait_INFO() { _pk_type = _e_packet_type.Info; set(ClubPackets2.Wait_List_Update_Wait_INFO); }
 
 		/// <summary>
 		/// Write order is wait_list_on, wait_user_cnt, is_reg, reg_order_num; ReadContent reads in
@@ -411,7 +411,7 @@ public partial class ClubPackets2 {
 		/// Rounds the ticket still has left.
 		/// </summary>
 		public int remain_stage_cnt;
-		public P_Splash_Ticket_Update_INFO() { _pk_type = _e_packet_type.PK_TYPE_PUSH; set(ClubPackets2.Splash_Ticket_Update_INFO); }
+		public P_Splash_Ticket_Update_INFO() { _pk_type = _e_packet_type.Info; set(ClubPackets2.Splash_Ticket_Update_INFO); }
 
 		/// <summary>
 		/// One bool, then one int; ReadContent must keep this order.
@@ -518,7 +518,7 @@ public partial class ClubPackets2 {
 		/// <summary>
 		/// The packet kind is set to request and the id to Splash_Item_Prepare_REQ.
 		/// </summary>
-		public P_Splash_Item_Prepare_REQ() { _pk_type = _e_packet_type.PK_TYPE_REQ; set(ClubPackets2.Splash_Item_Prepare_REQ); }
+		public P_Splash_Item_Prepare_REQ() { _pk_type = _e_packet_type.Req; set(ClubPackets2.Splash_Item_Prepare_REQ); }
 
 		/// <summary>
 		/// Writes the single byte; ReadContent reads the same byte back.

@@ -298,7 +298,7 @@ public partial class ClubPackets2
 		{
 			// The packet kind and id are fixed in the constructor. Every instance of this class is
 			// tagged as a response of this one message type before any field is set.
-			this._pk_type = tortenia._e_packet_type.res;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets2.Splash_Item_Prepare_RES);
 			// The list starts empty rather than null, so a response built here and written before
 			// any seat is added writes an empty seat list.
@@ -656,7 +656,7 @@ public partial class ClubPackets2
 		public P_Splash_Item_Use_REQ()
 		{
 			// The request carries only the item type, written as one byte.
-			this._pk_type = tortenia._e_packet_type.req;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets2.Splash_Item_Use_REQ);
 		}
 
@@ -1086,7 +1086,7 @@ public partial class ClubPackets2
 
 		public P_Splash_Item_Use_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.res;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets2.Splash_Item_Use_RES);
 			// Starts empty so that WriteContent has a list to serialise when no targets were set.
 			this.targ_seats = new List<sbyte>();
@@ -1641,7 +1641,7 @@ public partial class ClubPackets2
 		{
 			// Marked as a notice rather than a response, so it is a message the receiver did not
 			// ask for.
-			this._pk_type = tortenia._e_packet_type.noti;
+			this._pk_type = tortenia._e_packet_type.Info;
 			base.set(ClubPackets2.Splash_Item_Use_INFO);
 			// An empty list, not null, so a notice with no targets still writes cleanly.
 			this.targ_seats = new List<sbyte>();
@@ -2011,7 +2011,7 @@ public partial class ClubPackets2
 
 		public P_Club_Game_Start_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.req;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets2.Club_Game_Start_REQ);
 		}
 
@@ -2174,7 +2174,7 @@ public partial class ClubPackets2
 
 		public P_Club_Game_Start_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.res;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets2.Club_Game_Start_RES);
 		}
 

@@ -221,7 +221,7 @@ public partial class ClubPackets2
 	    /// </summary>
 	    public P_Club_Game_Start_INFO()
 	    {
-	        this._pk_type = _e_packet_type.e_packet_type_info;
+	        this._pk_type = _e_packet_type.Info;
 	        set(ClubPackets2.Club_Game_Start_INFO);
 	    }
 	    /// <summary>
@@ -324,7 +324,7 @@ public partial class ClubPackets2
 	    }
 	    public P_Club_Game_Update_INFO()
 	    {
-	        this._pk_type = _e_packet_type.e_packet_type_info;
+	        this._pk_type = _e_packet_type.Info;
 	        set(ClubPackets2.Club_Game_Update_INFO);
 	    }
 	    /// <summary>
@@ -390,7 +390,7 @@ public partial class ClubPackets2
         /// </summary>
         public P_Club_Game_Result_INFO()
 	    {
-	        this._pk_type = _e_packet_type.e_packet_type_info;
+	        this._pk_type = _e_packet_type.Info;
 	        set(ClubPackets2.Club_Game_Result_INFO);
 	        this.resultList = new List<PlayerResult>();
 	    }
@@ -536,7 +536,7 @@ public partial class ClubPackets2
 	        /// </summary>
 	        public PlayerResult()
 	        {
-	            this._pk_type = _e_packet_type.object_;
+	            this._pk_type = _e_packet_type.Etc;
 	            this.nickname = "";
 	        }
 	        /// <summary>
@@ -658,7 +658,7 @@ public partial class ClubPackets2
 	    /// </summary>
 	    public P_Club_Data_INFO()
 	    {
-	        this._pk_type = _e_packet_type.e_packet_type_info;
+	        this._pk_type = _e_packet_type.Info;
 	        set(ClubPackets2.Club_Data_INFO);
 	    }
 	}

@@ -154,7 +154,7 @@ public partial class ClubPackets2
         public P_Club_Option_REQ()
         {
             // Marked as a client request that expects a response.
-            _pk_type = tortenia._e_packet_type.client_request_response;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Option_REQ);
         }
 
@@ -198,7 +198,7 @@ public partial class ClubPackets2
         /// </summary>
         public P_Club_Option_RES()
         {
-            _pk_type = tortenia._e_packet_type.server_response;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Option_RES);
         }
 
@@ -543,7 +543,7 @@ public partial class ClubPackets2
         public P_Club_Option_Change_REQ()
         {
             // Marked as a client request that expects a response, just like the option query.
-            _pk_type = tortenia._e_packet_type.client_request_response;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Option_Change_REQ);
         }
 

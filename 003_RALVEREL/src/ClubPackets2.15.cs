@@ -11,7 +11,7 @@ public partial class ClubPackets2
         {
             // The packet type and the id passed to set together identify this message; changing
             // either breaks matching with the server.
-            _pk_type = _e_packet_type.RESULT;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets2.Club_Option_Change_RES);
         }
 
@@ -120,7 +120,7 @@ public partial class ClubPackets2
 
         public P_Club_Option_Change_INFO()
         {
-            _pk_type = _e_packet_type.INFO;
+            _pk_type = _e_packet_type.Info;
             set(ClubPackets2.Club_Option_Change_INFO);
         }
 
@@ -160,7 +160,7 @@ public partial class ClubPackets2
 
         public P_Club_Auth_Buyin_Register_INFO()
         {
-            _pk_type = _e_packet_type.INFO;
+            _pk_type = _e_packet_type.Info;
             set(ClubPackets2.Club_Auth_Buyin_Register_INFO);
         }
 
@@ -195,7 +195,7 @@ public partial class ClubPackets2
 
         public P_Club_Auth_Buyin_List_REQ()
         {
-            _pk_type = _e_packet_type.REQUEST;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets2.Club_Auth_Buyin_List_REQ);
         }
     }

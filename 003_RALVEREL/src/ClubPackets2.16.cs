@@ -29,7 +29,7 @@ public partial class ClubPackets2 {
             return true;
         }
         public P_Club_Auth_Buyin_List_RES() {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             // Tags this instance with its message id so the encoder can route and frame it. A new
             // message type needs its own id here.
             this.set(Club_Auth_Buyin_List_RES);
@@ -125,7 +125,7 @@ public partial class ClubPackets2 {
                 return true;
             }
             public UserData() {
-                _pk_type = _e_packet_type.DATA;
+                _pk_type = _e_packet_type.Etc;
                 // The user record is created here because ReadContent calls into it directly. A
                 // null user would throw on decode.
                 user = new PokerMessages.P_User_Base();
@@ -173,7 +173,7 @@ public partial class ClubPackets2 {
             return true;
         }
         public P_Club_Auth_Buyin_Process_REQ() {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             this.set(Club_Auth_Buyin_Process_REQ);
         }
         public bool IsUserNoDifferent(ref P_Club_Auth_Buyin_Process_REQ other, bool strict = false) {
@@ -342,7 +342,7 @@ public partial class ClubPackets2 {
             return false;
         }
         public P_Club_Auth_Buyin_Process_RES() {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             this.set(Club_Auth_Buyin_Process_RES);
         }
         public bool IsDifferentResult(ref P_Club_Auth_Buyin_Process_RES other, bool strict = false) {
@@ -413,7 +413,7 @@ public partial class ClubPackets2 {
             return true;
         }
         public P_Club_Auth_Buyin_Process_INFO() {
-            _pk_type = _e_packet_type.INFO;
+            _pk_type = _e_packet_type.Info;
             this.set(Club_Auth_Buyin_Process_INFO);
         }
         public bool DiffersInUserApprove(ref P_Club_Auth_Buyin_Process_INFO other, bool strict = false) {
@@ -466,7 +466,7 @@ public partial class ClubPackets2 {
             return true;
         }
         public P_Club_MenuPermission_Check_REQ() {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             this.set(Club_MenuPermission_Check_REQ);
             // Reassigns the same empty default after set(), so the field is non-null even if set()
             // touched it.

@@ -33,7 +33,7 @@ public partial class ClubPackets2
         public P_Club_MenuPermission_Check_RES() 
         {
             // Marks this packet as a reply type before set() binds its packet id.
-            _pk_type = tortenia._e_packet_type.PACKET_RES_TYPE;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_MenuPermission_Check_RES);
             menu_name="";
         }
@@ -206,7 +206,7 @@ public partial class ClubPackets2
         {
             // Info type is set before set() binds the packet id, as in the other packets in this
             // file.
-            _pk_type = tortenia._e_packet_type.PACKET_INFO_TYPE;
+            _pk_type = tortenia._e_packet_type.Info;
             set(Club_Jackpot_Result_INFO);
             winner_card_combi = new List<ushort>();
             winners = new List<PokerMessages.P_Club_Jackpot_Winner>();
@@ -531,7 +531,7 @@ public partial class ClubPackets2
         /// </summary>
         public P_Club_Jackpot_Other_Result_INFO() 
         {
-            _pk_type = tortenia._e_packet_type.PACKET_INFO_TYPE;
+            _pk_type = tortenia._e_packet_type.Info;
             set(Club_Jackpot_Other_Result_INFO);
             winners = new List<PokerMessages.P_Club_Jackpot_Other_Winner>();
         }
@@ -650,7 +650,7 @@ public partial class ClubPackets2
 
         public P_App_Background_INFO() 
         {
-            _pk_type = tortenia._e_packet_type.PACKET_INFO_TYPE;
+            _pk_type = tortenia._e_packet_type.Info;
             set(App_Background_INFO);
         }
 

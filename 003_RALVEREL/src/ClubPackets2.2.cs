@@ -67,7 +67,7 @@ public partial class ClubPackets2
 		public	P_Play_Option_INFO()
 		{
 		
-			_pk_type =  _e_packet_type._type_see_msg;
+			_pk_type =  _e_packet_type.Info;
 			@set( Play_Option_INFO);
 		}
 
@@ -234,7 +234,7 @@ public partial class ClubPackets2
 		public P_Seat_REQ()
 		{
 		
-			_pk_type =  _e_packet_type._type_req_msg;
+			_pk_type =  _e_packet_type.Req;
 			@set( Seat_REQ);
 
 			gps = new PokerMessages.P_Gps_info();
@@ -691,7 +691,7 @@ public partial class ClubPackets2
 		/// </summary>
 		public P_Seat_RES()
 		{
-			_pk_type =  _e_packet_type._type_res_msg;
+			_pk_type =  _e_packet_type.Res;
 			@set( Seat_RES);
 		}
 
@@ -919,7 +919,7 @@ public partial class ClubPackets2
 		public P_Seat_INFO()
 		{
 		
-			_pk_type =  _e_packet_type._type_see_msg;
+			_pk_type =  _e_packet_type.Info;
 			@set( Seat_INFO);
 
 

@@ -54,7 +54,7 @@ public partial class ClubPackets2
 
 		public P_Stage_No_INFO()
 		{
-			_pk_type = _e_packet_type.PK_TYPE_NOTICE;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.Stage_No_INFO);
 		}
 
@@ -97,7 +97,7 @@ public partial class ClubPackets2
 
 		public P_Sit_Play_INFO()
 		{
-			_pk_type = _e_packet_type.PK_TYPE_NOTICE;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.Sit_Play_INFO);
 		}
 
@@ -122,7 +122,7 @@ public partial class ClubPackets2
 
 		public P_Stage_End_Complete_REQ()
 		{
-			_pk_type = _e_packet_type.PK_TYPE_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets2.Stage_End_Complete_REQ);
 		}
 
@@ -153,7 +153,7 @@ public partial class ClubPackets2
 
 		public P_Stage_End_Complete_RES()
 		{
-			_pk_type = _e_packet_type.PK_TYPE_RES;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets2.Stage_End_Complete_RES);
 		}
 
@@ -202,7 +202,7 @@ public partial class ClubPackets2
 
 		public P_Enter_Player_INFO()
 		{
-			_pk_type = _e_packet_type.PK_TYPE_NOTICE;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.Enter_Player_INFO);
 			// Created here so ReadContent and WriteContent can call into userData without a null
 			// check; the nested user data is read and written in place as the whole body of this

@@ -30,7 +30,7 @@ public partial class ClubPackets2
 
 		public P_Change_User_Option_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Change_User_Option_REQ);
 		}
 
@@ -99,7 +99,7 @@ public partial class ClubPackets2
 
 		public P_Change_User_Option_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Change_User_Option_RES);
 		}
 
@@ -133,7 +133,7 @@ public partial class ClubPackets2
 
 		public P_Change_User_Option_Data_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(Change_User_Option_Data_INFO);
 			// The list starts empty rather than null so WriteContent can send a seat with no
 			// option changes.
@@ -187,7 +187,7 @@ public partial class ClubPackets2
 			public OptionData()
 			{
 				// Only a DATA element inside a list, so no packet id is set here.
-				_pk_type = tortenia._e_packet_type.DATA;
+				_pk_type = tortenia._e_packet_type.Etc;
 			}
 
 			public override bool WriteContent(ArrayList list)
@@ -261,7 +261,7 @@ public partial class ClubPackets2
 
 		public P_User_Currency_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(User_Currency_INFO);
 		}
 	}
@@ -324,7 +324,7 @@ public partial class ClubPackets2
 
 		public P_Profile_Self_Get_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Profile_Self_Get_REQ);
 		}
 	}

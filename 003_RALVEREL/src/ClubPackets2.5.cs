@@ -20,7 +20,7 @@ public partial class ClubPackets2 {
         public P_Profile_Player_Get_REQ() {
             // Requests use packet type b and responses use packet type c; set() binds the message
             // id that the peer uses to pick this class.
-            _pk_type = _e_packet_type.b;
+            _pk_type = _e_packet_type.Req;
 
             set(Profile_Player_Get_REQ);
         }
@@ -218,7 +218,7 @@ public partial class ClubPackets2 {
 
         //상대프로필 가져오기 RES(Constructor)
         public P_Profile_Player_Get_RES() {
-            _pk_type = _e_packet_type.c;
+            _pk_type = _e_packet_type.Res;
 
             set(Profile_Player_Get_RES);
             // note and the lists start empty instead of null so that WriteContent can serialize a
@@ -371,7 +371,7 @@ public partial class ClubPackets2 {
 
         //내 프로필 정보 취득 RES(Constructor)
         public P_Profile_Self_Get_RES() {
-            _pk_type = _e_packet_type.c;
+            _pk_type = _e_packet_type.Res;
 
             set(Profile_Self_Get_RES);
 
@@ -482,7 +482,7 @@ public partial class ClubPackets2 {
         public long target_user_no;
 
         public P_Profile_SmartHud_Nickname_HST_REQ() {
-            _pk_type = _e_packet_type.b;
+            _pk_type = _e_packet_type.Req;
             set(Profile_SmartHud_Nickname_HST_REQ);
 
         }

@@ -31,7 +31,7 @@ public partial class ClubPackets2
 
 		public P_Profile_SmartHud_Nickname_HST_RES()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Res;
 			set(Profile_SmartHud_Nickname_HST_RES);
 			// The list starts empty rather than null, so WriteContent can run before any history
 			// entries are added.
@@ -65,7 +65,7 @@ public partial class ClubPackets2
 
 		public P_Profile_SmartBox_Self_Hud_REQ()
 		{
-			_pk_type = _e_packet_type.C2S;
+			_pk_type = _e_packet_type.Req;
 			set(Profile_SmartBox_Self_Hud_REQ);
 		}
 
@@ -101,7 +101,7 @@ public partial class ClubPackets2
 
 		public P_Profile_SmartBox_Self_Hud_RES()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Res;
 			set(Profile_SmartBox_Self_Hud_RES);
 		}
 
@@ -211,7 +211,7 @@ public partial class ClubPackets2
 
 		public P_Profile_SmartBox_Self_Stats_REQ()
 		{
-			_pk_type = _e_packet_type.C2S;
+			_pk_type = _e_packet_type.Req;
 			set(Profile_SmartBox_Self_Stats_REQ);
 		}
 	}

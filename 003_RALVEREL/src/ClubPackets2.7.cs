@@ -10,7 +10,7 @@ public partial class ClubPackets2
         {
             // The packet direction and message id set here identify this packet to the network
             // layer; the request and response classes differ in both.
-            _pk_type = _e_packet_type.tcp_server_respond;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets2.Profile_SmartBox_Self_Stats_RES);
         }
 
@@ -77,7 +77,7 @@ public partial class ClubPackets2
 
         public P_Profile_SmartBox_Opponent_REQ()
         {
-            _pk_type = _e_packet_type.tcp_client_request;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets2.Profile_SmartBox_Opponent_REQ);
         }
 
@@ -116,7 +116,7 @@ public partial class ClubPackets2
         /// </summary>
         public P_Profile_SmartBox_Opponent_RES()
         {
-            _pk_type = _e_packet_type.tcp_server_respond;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets2.Profile_SmartBox_Opponent_RES);
             session_stat = new PokerMessages.P_SmartBox_Opponent_Stat();
             note = "";

@@ -12,7 +12,7 @@ public partial class ClubPackets2
         /// The constructor tags the packet as a request and binds it to the Profile_Kick_Out_REQ
         /// id. Setting menu_name to an empty string keeps it non-null before any read fills it.
         /// </summary>
-        public P_Profile_Kick_Out_REQ() { _pk_type = _e_packet_type.PK_REQ; this.set(Profile_Kick_Out_REQ); menu_name = ""; }
+        public P_Profile_Kick_Out_REQ() { _pk_type = _e_packet_type.Req; this.set(Profile_Kick_Out_REQ); menu_name = ""; }
         /// <summary>
         /// Fields are read in wire order: user_no as a long, then menu_name as a string. The sender
         /// has to write them in this same order, or every later field is read from the wrong
@@ -130,7 +130,7 @@ public partial class ClubPackets2
         /// The constructor tags the packet as a response and binds it to the Profile_Kick_Out_RES
         /// id.
         /// </summary>
-        public P_Profile_Kick_Out_RES() { _pk_type = _e_packet_type.PK_RES; this.set(Profile_Kick_Out_RES); }
+        public P_Profile_Kick_Out_RES() { _pk_type = _e_packet_type.Res; this.set(Profile_Kick_Out_RES); }
         public bool IsBelowCode(ref P_Profile_Kick_Out_RES _r, bool _deep = false)
         {
             if (_r == null)
@@ -174,7 +174,7 @@ public partial class ClubPackets2
         /// msg starts as an empty string, so it is never null for write_wstring even if the caller
         /// never sets it.
         /// </summary>
-        public P_Chat_REQ() { _pk_type = _e_packet_type.PK_REQ; this.set(Chat_REQ); msg = ""; }
+        public P_Chat_REQ() { _pk_type = _e_packet_type.Req; this.set(Chat_REQ); msg = ""; }
         public bool IsLessThan(ref P_Chat_REQ _r, bool _deep = false)
         {
             if (_r == null)
@@ -343,7 +343,7 @@ public partial class ClubPackets2
         /// The list starts empty rather than null, so write_times always gets a list even when no
         /// block times were set.
         /// </summary>
-        public P_Chat_RES() { _pk_type = _e_packet_type.PK_RES; this.set(Chat_RES); msg = ""; chat_block_expire_time = new List<long>(); }
+        public P_Chat_RES() { _pk_type = _e_packet_type.Res; this.set(Chat_RES); msg = ""; chat_block_expire_time = new List<long>(); }
         public bool IsLessThanReply(ref P_Chat_RES _r, bool _deep = false)
         {
             if (_r == null)
@@ -365,7 +365,7 @@ public partial class ClubPackets2
         /// <summary>
         /// data is created up front so that ReadContent can fill it in place without a null check.
         /// </summary>
-        public P_Chat_INFO() { _pk_type = _e_packet_type.PK_INFO; this.set(Chat_INFO); data = new PokerMessages.P_Chat_Data(); }
+        public P_Chat_INFO() { _pk_type = _e_packet_type.Info; this.set(Chat_INFO); data = new PokerMessages.P_Chat_Data(); }
         public bool IsAtMost(ref P_Chat_INFO _r, bool _deep = false)
         {
             if (_r == null)
@@ -488,7 +488,7 @@ public partial class ClubPackets2
         /// datas starts as an empty list, so a packet that is never filled still writes as a list
         /// with no entries instead of null.
         /// </summary>
-        public P_Chat_Enter_INFO() { _pk_type = _e_packet_type.PK_INFO; this.set(Chat_Enter_INFO); datas = new List<PokerMessages.P_Chat_Data>(); }
+        public P_Chat_Enter_INFO() { _pk_type = _e_packet_type.Info; this.set(Chat_Enter_INFO); datas = new List<PokerMessages.P_Chat_Data>(); }
         /// <summary>
         /// read_list receives datas by ref and may replace the list instance. Callers holding the
         /// old reference may not see the parsed entries.
@@ -596,7 +596,7 @@ public partial class ClubPackets2
         /// The constructor leaves nothing at its default of zero, and that zero is what gets sent
         /// unless a caller sets the field.
         /// </summary>
-        public P_Chat_Before_REQ() { _pk_type = _e_packet_type.PK_REQ; this.set(Chat_Before_REQ); }
+        public P_Chat_Before_REQ() { _pk_type = _e_packet_type.Req; this.set(Chat_Before_REQ); }
         public bool IsSameNothing(ref P_Chat_Before_REQ _r, bool _deep = false)
         {
             if (_r == null)
@@ -734,7 +734,7 @@ public partial class ClubPackets2
                 return false;
             return true;
         }
-        public P_Chat_Before_RES() { _pk_type = _e_packet_type.PK_RES; this.set(Chat_Before_RES); }
+        public P_Chat_Before_RES() { _pk_type = _e_packet_type.Res; this.set(Chat_Before_RES); }
         /// <summary>
         /// Must match ReadContent: write_time pairs with read_time for the single expiry value.
         /// </summary>

@@ -9,7 +9,7 @@ public partial class ClubPackets2
 	{
 		public P_Chat_Reco_Emoji_INFO()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.Chat_Reco_Emoji_INFO);
 			datas = new List<int>();
 		}
@@ -43,7 +43,7 @@ public partial class ClubPackets2
 		public TemperatureLevel run_icon;
 		public P_Win_Loss_Update_INFO()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.Win_Loss_Update_INFO);
 		}
 		public override bool ReadContent(byte[] array, ref int idx)
@@ -122,7 +122,7 @@ public partial class ClubPackets2
 		public int join_hand_cnt;
 		public P_VPIP_Update_INFO()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.VPIP_Update_INFO);
 		}
 		public override bool ReadContent(byte[] array, ref int idx)
@@ -247,7 +247,7 @@ public partial class ClubPackets2
 		public long value_1;
 		public P_Straddle_Bubble_INFO()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.Straddle_Bubble_INFO);
 		}
 		/// <summary>
@@ -414,7 +414,7 @@ public partial class ClubPackets2
 		public UInt32 param2;
 		public P_NOTICE_INFO()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.NOTICE_INFO);
 		}
 		public override bool ReadContent(byte[] array, ref int idx)
@@ -489,7 +489,7 @@ public partial class ClubPackets2
 		public List<LevelUpData> data_list;
 		public P_LEVEL_UP_INFO()
 		{
-			_pk_type = _e_packet_type.S2C;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets2.LEVEL_UP_INFO);
 			// The list starts empty, so WriteContent on a fresh instance writes an empty list
 			// rather than failing on null.

@@ -72,7 +72,7 @@ public partial class ClubPackets2
 		/// </summary>
 		public P_Seat_CMD()
 		{
-			base._pk_type = _e_packet_type.pt_event;
+			base._pk_type = _e_packet_type.Etc;
 			base.set(ClubPackets2.Seat_CMD);
 		}
 
@@ -224,7 +224,7 @@ public partial class ClubPackets2
 
 		public P_Sitout_Time_INFO()
 		{
-			base._pk_type = _e_packet_type.pt_info;
+			base._pk_type = _e_packet_type.Info;
 			base.set(ClubPackets2.Sitout_Time_INFO);
 			// The timer is created up front because ReadContent, WriteContent and IsEqualTo
 			// dereference it without a null check.
@@ -830,7 +830,7 @@ public partial class ClubPackets2
 		/// </summary>
 		public P_Buyin_CMD()
 		{
-			base._pk_type = _e_packet_type.pt_event;
+			base._pk_type = _e_packet_type.Etc;
 			base.set(ClubPackets2.Buyin_CMD);
 			timer = new PokerPackets._s_timer();
 		}
@@ -1146,7 +1146,7 @@ public partial class ClubPackets2
 
 		public P_Buyin_REQ()
 		{
-			base._pk_type = _e_packet_type.pt_request;
+			base._pk_type = _e_packet_type.Req;
 			base.set(ClubPackets2.Buyin_REQ);
 		}
 

@@ -9,7 +9,7 @@ public partial class P_Buyin_RES : pk_encoder
 {
 	public P_Buyin_RES()
 	{
-		_pk_type = _e_packet_type.RES;
+		_pk_type = _e_packet_type.Res;
 		set(Buyin_RES);
 	}
 	
@@ -88,7 +88,7 @@ public class P_Buyin_INFO : pk_encoder
 	
 	public P_Buyin_INFO()
 	{
-		_pk_type = _e_packet_type.INFO;
+		_pk_type = _e_packet_type.Info;
 		set(Buyin_INFO);
 	}
 	
@@ -168,7 +168,7 @@ public class P_Time_INFO : pk_encoder
 	
 	public P_Time_INFO()
 	{
-		_pk_type = _e_packet_type.INFO;
+		_pk_type = _e_packet_type.Info;
 		set(Time_INFO);
 		// Created up front because ReadContent and WriteContent call into it without a null check.
 		TurnTimeData = new PokerMessages.P_Turn_Time_Data();
@@ -208,7 +208,7 @@ public class P_Time_List_INFO : pk_encoder
 	
 	public P_Time_List_INFO()
 	{
-		_pk_type = _e_packet_type.INFO;
+		_pk_type = _e_packet_type.Info;
 		set(Time_List_INFO);
 		// read_list receives this list by ref, so it must exist before the first read.
 		datas = new List<PokerMessages.P_Turn_Time_Data2>();
@@ -258,7 +258,7 @@ public class P_Timeout_REQ : pk_encoder
 	
 	public P_Timeout_REQ()
 	{
-		_pk_type = _e_packet_type.REQ;
+		_pk_type = _e_packet_type.Req;
 		set(Timeout_REQ);
 	}
 	
@@ -297,7 +297,7 @@ public partial class P_Timeout_RES : pk_encoder
 	
 	public P_Timeout_RES()
 	{
-		_pk_type = _e_packet_type.RES;
+		_pk_type = _e_packet_type.Res;
 		set(Timeout_RES);
 	}
 	

@@ -68,7 +68,7 @@ public partial class ClubPackets2
         {
             // Every message in this file is marked as TCP, so the transport keeps the messages
             // ordered and delivered as the table enter and leave sequence expects.
-            _pk_type = _e_packet_type.tcp_type;
+            _pk_type = _e_packet_type.Info;
 
             set(Table_Enter_Start_INFO);
             // table_name starts as an empty string rather than null, so a freshly built message
@@ -321,7 +321,7 @@ public partial class ClubPackets2
 
         public P_Table_Enter_Complete_INFO()
         {
-            _pk_type = _e_packet_type.tcp_type;
+            _pk_type = _e_packet_type.Info;
             set(Table_Enter_Complete_INFO);
         }
 
@@ -447,7 +447,7 @@ public partial class ClubPackets2
 
         public P_Table_Leave_Complete_INFO()
         {
-            _pk_type = _e_packet_type.tcp_type;
+            _pk_type = _e_packet_type.Info;
             set(Table_Leave_Complete_INFO);
         }
 

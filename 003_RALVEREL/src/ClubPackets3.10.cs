@@ -181,7 +181,7 @@ public partial class ClubPackets3
         {
             // The packet kind and ID are set here so the base encoder can frame the body. A wrong
             // ID routes the reply to another handler.
-            this._pk_type = _e_packet_type.REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(Club_Templ_Delete_REQ);
         }
     }
@@ -332,7 +332,7 @@ public partial class ClubPackets3
         {
             // The reply kind is RES with its own packet ID. Reusing the REQ ID would collide with
             // the request handler.
-            this._pk_type = _e_packet_type.RES;
+            this._pk_type = _e_packet_type.Res;
             this.set(Club_Templ_Delete_RES);
         }
         public bool IsPartialMatchTemplDeleteRes(ref P_Club_Templ_Delete_RES other, bool deep = false)
@@ -386,7 +386,7 @@ public partial class ClubPackets3
         public P_Club_Mtt_Create_Game_REQ()
             : base()
         {
-            this._pk_type = _e_packet_type.REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(Club_Mtt_Create_Game_REQ);
             // data is allocated here so that ReadContent and WriteContent have an instance to fill
             // or send on a fresh packet.
@@ -557,7 +557,7 @@ public partial class ClubPackets3
             : base()
         {
             // This sets the RES kind and the create-reply packet ID used for dispatch.
-            this._pk_type = _e_packet_type.RES;
+            this._pk_type = _e_packet_type.Res;
             this.set(Club_Mtt_Create_Game_RES);
         }
     }
@@ -662,7 +662,7 @@ public partial class ClubPackets3
             : base()
         {
             // The REQ kind and the template-create packet ID are set for framing.
-            this._pk_type = _e_packet_type.REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(Club_Mtt_Templ_Create_Game_REQ);
         }
         public bool IsPartialTemplCreateGameReq(ref P_Club_Mtt_Templ_Create_Game_REQ other, bool deep = false)

@@ -73,7 +73,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Mtt_Templ_Create_Game_RES()
 		{
-			_pk_type = _e_packet_type.MSG_RESPONSE;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Mtt_Templ_Create_Game_RES);
 		}
 
@@ -128,7 +128,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Mtt_Templ_Detail_REQ()
 		{
-			_pk_type = _e_packet_type.MSG_REQUEST;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Mtt_Templ_Detail_REQ);
 		}
 
@@ -186,7 +186,7 @@ public partial class ClubPackets3
 
 		public P_Club_Mtt_Templ_Detail_RES()
 		{
-			_pk_type = _e_packet_type.MSG_RESPONSE;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Mtt_Templ_Detail_RES);
 			// temp is created here so that ReadContent can fill it in place. Without this,
 			// decoding would dereference a null field.

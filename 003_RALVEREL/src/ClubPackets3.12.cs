@@ -14,7 +14,7 @@ public partial class ClubPackets3
         {
             // The packet direction is set before the type code, the same order every packet
             // constructor in these files follows.
-            _pk_type = _e_packet_type.ET_REQ;
+            _pk_type = _e_packet_type.Req;
             set(PK_TYPE.Club_Mtt_Templ_Save_REQ);
 
             temp = new ClubPackets._s_club_mtt_templ();
@@ -198,7 +198,7 @@ public partial class ClubPackets3
     {
         public P_Club_Mtt_Templ_Save_RES()
         {
-            _pk_type = _e_packet_type.ET_RES;
+            _pk_type = _e_packet_type.Res;
             set(PK_TYPE.Club_Mtt_Templ_Save_RES);
         }
 

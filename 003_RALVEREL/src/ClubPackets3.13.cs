@@ -11,7 +11,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Satellite_Upcoming_Start_RES()
         {
-            _pk_type = tortenia._e_packet_type.ACK;
+            _pk_type = tortenia._e_packet_type.Res;
             base.set(Club_Satellite_Upcoming_Start_RES);
         }
 
@@ -472,7 +472,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Satellite_Upcoming_Update_INFO()
         {
-            _pk_type = tortenia._e_packet_type.INFO;
+            _pk_type = tortenia._e_packet_type.Info;
             base.set(Club_Satellite_Upcoming_Update_INFO);
             datas = new List<ClubPackets._s_club_game_data>();
         }
@@ -560,7 +560,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Satellite_Upcoming_End_INFO()
         {
-            _pk_type = tortenia._e_packet_type.INFO;
+            _pk_type = tortenia._e_packet_type.Info;
             base.set(Club_Satellite_Upcoming_End_INFO);
         }
 

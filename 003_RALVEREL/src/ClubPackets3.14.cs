@@ -15,7 +15,7 @@ public partial class P_Club_Multiday_Day1_Start_REQ : pk_encoder
 	/// </summary>
 	public P_Club_Multiday_Day1_Start_REQ()
 	{
-		_pk_type = _e_packet_type.CS;
+		_pk_type = _e_packet_type.Req;
 		set(Club_Multiday_Day1_Start_REQ);
 	}
 
@@ -219,7 +219,7 @@ public class P_Club_Multiday_Day1_Start_RES : pk_encoder
 	/// </summary>
 	public P_Club_Multiday_Day1_Start_RES()
 	{
-		_pk_type = _e_packet_type.SC;
+		_pk_type = _e_packet_type.Res;
 		set(Club_Multiday_Day1_Start_RES);
 	}
 

@@ -121,7 +121,7 @@ public partial class ClubPackets3 {
 		public long total_buyin=0;
 		public P_Club_Send_Ticket_Move_REQ()
 		{
-			_pk_type=_e_packet_type.REQ;
+			_pk_type=_e_packet_type.Req;
 			this.set( ClubPackets3.Club_Send_Ticket_Move_REQ );
 		}
 		#region  IProtoBuf
@@ -375,7 +375,7 @@ public partial class ClubPackets3 {
 		public List<PokerPackets2._s_open_tour_base> tour_one=null;
 		public P_Club_Send_Ticket_Move_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			this.set( ClubPackets3.Club_Send_Ticket_Move_RES );
 			// The list starts empty rather than null, so a freshly built response already has a
 			// list object for reads and writes to work on.

@@ -12,7 +12,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Set_StartTime_REQ() 
 		{
-			_pk_type = _e_packet_type.MSGPACK_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Set_StartTime_REQ);
 		}
 		/// <summary>
@@ -173,7 +173,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Set_StartTime_RES() 
 		{
-			_pk_type = _e_packet_type.MSGPACK_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Set_StartTime_RES);
 		}
 		/// <summary>
@@ -411,7 +411,7 @@ public partial class ClubPackets3
 		public bool pin_of_top;
 		public P_Club_PinOfTop_Edit_REQ() 
 		{
-			_pk_type = _e_packet_type.MSGPACK_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_PinOfTop_Edit_REQ);
 		}
 		/// <summary>

@@ -106,7 +106,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Prize_Pool_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.C_S_REQ;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Prize_Pool_REQ);
 		}
 	}
@@ -203,7 +203,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Prize_Pool_RES()
 		{
-			this._pk_type =tortenia._e_packet_type.S_C_RES;
+			this._pk_type =tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Prize_Pool_RES);
 			this.list= new List<ClubPackets._s_club_prize>();
 		}
@@ -420,7 +420,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Autho_Buyin_Register_INFO()
 		{
-			this._pk_type =tortenia._e_packet_type.S_C_INFO;
+			this._pk_type =tortenia._e_packet_type.Info;
 			base.set(ClubPackets3.Club_Autho_Buyin_Register_INFO);
 		}
 		public bool MatchesRegisterInfoKey(ref ClubPackets3.P_Club_Autho_Buyin_Register_INFO other, bool flag = false)
@@ -610,7 +610,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Autho_Buyin_Approve_REQ()
 		{
-			this._pk_type =tortenia._e_packet_type.C_S_REQ;
+			this._pk_type =tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Autho_Buyin_Approve_REQ);
 		}
 		public bool DiffersInClubOrUnionOrTarget(ref ClubPackets3.P_Club_Autho_Buyin_Approve_REQ other, bool flag = false)

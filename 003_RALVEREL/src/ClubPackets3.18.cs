@@ -61,7 +61,7 @@ public partial class ClubPackets3 {
 		{
 			// Marks this packet as a response and registers its packet id so the receiver can
 			// dispatch it to this class.
-			this._pk_type = tortenia._e_packet_type.RES;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Autho_Buyin_Approve_RES);
 		}
 	}

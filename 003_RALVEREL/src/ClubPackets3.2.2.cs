@@ -17,7 +17,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Satellite_Candidate_Start_REQ()
         {
-            _pk_type = _e_packet_type.ET_REQ;
+            _pk_type = _e_packet_type.Req;
             set(PK_TYPE.Club_Satellite_Candidate_Start_REQ);
         }
 
@@ -328,7 +328,7 @@ public partial class ClubPackets3
     {
         public P_Club_Satellite_Candidate_Start_RES()
         {
-            _pk_type = _e_packet_type.ET_RES;
+            _pk_type = _e_packet_type.Res;
             set(PK_TYPE.Club_Satellite_Candidate_Start_RES);
         }
 

@@ -36,7 +36,7 @@ public partial class ClubPackets3
         /// Marks this as a request under the Club_Send_Ticket_REQ packet id.
         /// </summary>
         public P_Club_Send_Ticket_REQ() {
-            _pk_type=_e_packet_type._REQ;
+            _pk_type=_e_packet_type.Req;
             set(Club_Send_Ticket_REQ);
             // The list starts empty, not null, so WriteContent can send zero members without
             // special handling.

@@ -17,7 +17,7 @@ public partial class ClubPackets3
 
         public P_Club_Disband_REQ() : base()
         {
-            _pk_type = _e_packet_type.C2S;
+            _pk_type = _e_packet_type.Req;
             set(Club_Disband_REQ);
             // Keeps club_id non-null so write_string has a value when the caller sets only
             // club_no.

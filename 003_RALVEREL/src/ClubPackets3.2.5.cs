@@ -15,7 +15,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Jackpot_Info_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ClubPackets3.Club_Jackpot_Info_REQ);
 		}
 

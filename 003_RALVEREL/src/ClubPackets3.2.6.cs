@@ -29,7 +29,7 @@ public partial class ClubPackets3 {
 
 		//!@brief	생성자
 		public P_Club_TLB_View_Ranking_Start_RES() {
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_TLB_View_Ranking_Start_RES);
 		}
 

@@ -27,7 +27,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Create_REQ()
         {
-            _pk_type = tortenia._e_packet_type.PT_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Create_REQ);
             this.club_name = "";
             this.club_notice = "";
@@ -67,7 +67,7 @@ public partial class ClubPackets3
 
         public P_Club_Create_RES()
         {
-            _pk_type = tortenia._e_packet_type.PT_RES;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_Create_RES);
             this.club_info = new ClubPackets._s_club_info();
         }
@@ -91,7 +91,7 @@ public partial class ClubPackets3
 
         public P_Club_Create_Before_REQ()
         {
-            _pk_type = tortenia._e_packet_type.PT_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Create_Before_REQ);
         }
 
@@ -142,7 +142,7 @@ public partial class ClubPackets3
 
         public P_Club_Create_Before_RES()
         {
-            _pk_type = tortenia._e_packet_type.PT_RES;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_Create_Before_RES);
         }
     }
@@ -157,7 +157,7 @@ public partial class ClubPackets3
 
         public P_Club_Create_Step2_REQ()
         {
-            _pk_type = tortenia._e_packet_type.PT_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Create_Step2_REQ);
             this.club_name = "";
             this.club_notice = "";

@@ -38,7 +38,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Sng_Auto_Create_Edit_REQ()
 		{
-			_pk_type = tortenia._e_packet_type._request;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Sng_Auto_Create_Edit_REQ);
 		}
 
@@ -193,7 +193,7 @@ public partial class ClubPackets3
 
 		public P_Club_Sng_Auto_Create_Edit_RES()
 		{
-			_pk_type = tortenia._e_packet_type._response;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Sng_Auto_Create_Edit_RES);
 		}
 
@@ -665,7 +665,7 @@ public partial class ClubPackets3
 
 		public P_Club_Autho_Ask_List_REQ()
 		{
-			_pk_type = tortenia._e_packet_type._request;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Autho_Ask_List_REQ);
 		}
 
@@ -1183,7 +1183,7 @@ public partial class ClubPackets3
 
 		public P_Club_Autho_Ask_List_RES()
 		{
-			_pk_type = tortenia._e_packet_type._response;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Autho_Ask_List_RES);
 			// The list starts empty instead of null, so a freshly built response can be read into
 			// or inspected without a null check.

@@ -59,7 +59,7 @@ public partial class ClubPackets3
 		{
 			// The packet type and id must both be set before the packet is sent or matched against
 			// incoming data; the id selects which class decodes the body.
-			_pk_type = _e_packet_type.command;
+			_pk_type = _e_packet_type.Etc;
 			set(ClubPackets3.Club_Autho_List_Update_Icon_CMD);
 		}
 
@@ -207,7 +207,7 @@ public partial class ClubPackets3
 		//Constructor
 		public P_Club_Autho_List_Update_Icon_REQ() 
 		{
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_Autho_List_Update_Icon_REQ);
 		}
 
@@ -573,7 +573,7 @@ public partial class ClubPackets3
 		//Constructor
 		public P_Club_Autho_List_Update_Icon_RES() 
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_Autho_List_Update_Icon_RES);
 		}
 	}
@@ -702,7 +702,7 @@ public partial class ClubPackets3
 		//Constructor
 		public P_Club_Autho_Buyin_Cancel_REQ() 
 		{
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_Autho_Buyin_Cancel_REQ);
 		}
 	}

@@ -18,7 +18,7 @@ public partial class ClubPackets3
 
 		public P_Club_Autho_Buyin_Cancel_RES()
 		{
-			_pk_type = tortenia._e_packet_type.APP_TO_CLIENT;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(Club_Autho_Buyin_Cancel_RES);
 		}
 
@@ -185,7 +185,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Counter_Main_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.CLIENT_TO_APP;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(Club_Counter_Main_REQ);
 			// An empty search_role, order_field or search is still written, as a zero-length
 			// string.
@@ -224,7 +224,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Counter_Main_RES()
 		{
-			_pk_type = tortenia._e_packet_type.APP_TO_CLIENT;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(Club_Counter_Main_RES);
 			orderfield = "";
 			counter_data = new System.Collections.Generic.List<ClubPackets._s_club_counter>();

@@ -27,7 +27,7 @@ public partial class ClubPackets3
 
         public P_Club_Member_Detail_REQ()
         {
-            _pk_type = tortenia._e_packet_type.E_CS;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Member_Detail_REQ);
         }
 
@@ -87,7 +87,7 @@ public partial class ClubPackets3
 
         public P_Club_Member_Detail_RES()
         {
-            _pk_type = tortenia._e_packet_type.E_SC;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Member_Detail_RES);
             // Created up front so ReadContent and WriteContent can always call into data.
             data = new ClubPackets._s_club_profile();
@@ -136,7 +136,7 @@ public partial class ClubPackets3
 
         public P_Club_Member_Detail_Statistics_REQ()
         {
-            _pk_type = tortenia._e_packet_type.E_CS;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Member_Detail_Statistics_REQ);
             // Empty strings rather than null so that a request sent with only a period still
             // writes both date fields.

@@ -14,7 +14,7 @@ public partial class ClubPackets3
 		{
 			// Marked as a reply, and the packet id is set so the receiver can route it to this
 			// class.
-			_pk_type	= _e_packet_type.RES;
+			_pk_type	= _e_packet_type.Res;
 			set( ClubPackets3.Club_Member_Detail_Statistics_RES );
 			// The dates start as empty strings rather than null, so WriteContent can be called on
 			// a fresh instance without having them assigned first.
@@ -356,7 +356,7 @@ public partial class ClubPackets3
 		{
 			// Marked as a request, and the packet id is set so the server can pick the matching
 			// decoder.
-			_pk_type	= _e_packet_type.REQ;
+			_pk_type	= _e_packet_type.Req;
 			set( ClubPackets3.Club_Member_Detail_Send_Membership_REQ );
 		}
 

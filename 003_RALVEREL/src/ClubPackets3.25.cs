@@ -63,7 +63,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_Send_Membership_RES() : base()
         {
-            _pk_type = tortenia._e_packet_type.RESPONSE;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Member_Detail_Send_Membership_RES);
         }
     };
@@ -82,7 +82,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_MenuPermission_Get_REQ() : base()
         {
-            _pk_type = tortenia._e_packet_type.REQUEST;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_Member_Detail_MenuPermission_Get_REQ);
         }
         #region Compare
@@ -288,7 +288,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_MenuPermission_Get_RES() : base()
         {
-            _pk_type = tortenia._e_packet_type.RESPONSE;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Member_Detail_MenuPermission_Get_RES);
             datas = new List<ClubPackets.P_Menu_Permission>();
         }
@@ -574,7 +574,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_MenuPermission_Set_REQ() : base()
         {
-            _pk_type = tortenia._e_packet_type.REQUEST;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_Member_Detail_MenuPermission_Set_REQ);
             datas = new List<ClubPackets.P_Menu_Permission>();
         }
@@ -705,7 +705,7 @@ public partial class ClubPackets3
 
         public P_Club_Member_Detail_MenuPermission_Set_RES() : base()
         {
-            _pk_type = tortenia._e_packet_type.RESPONSE;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Member_Detail_MenuPermission_Set_RES);
         }
     };
@@ -790,7 +790,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Role_Edit_REQ() : base()
         {
-            _pk_type = tortenia._e_packet_type.REQUEST;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_Member_Role_Edit_REQ);
             role = "";
         }

@@ -104,7 +104,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Member_Role_Edit_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			this.set(ClubPackets3.Club_Member_Role_Edit_RES);
 			// Role starts empty rather than null, so an unfilled packet still has a string to
 			// write. Two unfilled packets also compare equal on role.
@@ -793,7 +793,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Member_Alias_Note_Edit_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			this.set(ClubPackets3.Club_Member_Alias_Note_Edit_REQ);
 			alias = "";
 			note = "";
@@ -1406,7 +1406,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Member_Role_Change_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			this.set(ClubPackets3.Club_Member_Role_Change_INFO);
 			role = "";
 		}

@@ -351,7 +351,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_AccessGame_Set_REQ()
         {
-            _pk_type = tortenia._e_packet_type.request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Member_AccessGame_Set_REQ);
 
             // Starting with an empty list means a fresh request can be written with zero
@@ -471,7 +471,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_AccessGame_Set_RES()
         {
-            _pk_type = tortenia._e_packet_type.response;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_Member_AccessGame_Set_RES);
         }
 
@@ -600,7 +600,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Del_REQ()
         {
-            _pk_type = tortenia._e_packet_type.request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Member_Del_REQ);
         }
 
@@ -676,7 +676,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Del_RES()
         {
-            _pk_type = tortenia._e_packet_type.response;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_Member_Del_RES);
         }
 
@@ -763,7 +763,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Del_INFO()
         {
-            _pk_type = tortenia._e_packet_type.info;
+            _pk_type = tortenia._e_packet_type.Info;
             this.set(ClubPackets3.Club_Member_Del_INFO);
         }
 
@@ -894,7 +894,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Agent_List_REQ()
         {
-            _pk_type = tortenia._e_packet_type.request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Member_Agent_List_REQ);
 
 

@@ -340,7 +340,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Member_Agent_List_RES()
 		{
-			_pk_type = tortenia._e_packet_type.received;
+			_pk_type = tortenia._e_packet_type.Res;
 			set( ClubPackets3.Club_Member_Agent_List_RES );
 			data_list = new List<ClubPackets._s_club_member_agent>();
 		}
@@ -614,7 +614,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Member_Agent_Upline_Link_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.sent;
+			_pk_type = tortenia._e_packet_type.Req;
 			set( ClubPackets3.Club_Member_Agent_Upline_Link_REQ );
 		}
 								/// <summary>
@@ -733,7 +733,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Member_Agent_Upline_Link_RES()
 		{
-			_pk_type = tortenia._e_packet_type.received;
+			_pk_type = tortenia._e_packet_type.Res;
 			set( ClubPackets3.Club_Member_Agent_Upline_Link_RES );
 			member_user_id = "";
 		}

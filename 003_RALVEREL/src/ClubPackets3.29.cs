@@ -38,7 +38,7 @@ public partial class ClubPackets3
 
     public P_Club_Member_Detail_ChatBlock_Set_REQ()
     {
-      this._pk_type = _e_packet_type.pt_req;
+      this._pk_type = _e_packet_type.Req;
       this.set(ClubPackets3.Club_Member_Detail_ChatBlock_Set_REQ);
     }
   }
@@ -69,7 +69,7 @@ public partial class ClubPackets3
 
     public P_Club_Member_Detail_ChatBlock_Set_RES()
     {
-      this._pk_type = _e_packet_type.pt_res;
+      this._pk_type = _e_packet_type.Res;
       this.set(ClubPackets3.Club_Member_Detail_ChatBlock_Set_RES);
     }
   }
@@ -84,7 +84,7 @@ public partial class ClubPackets3
 
     public P_Club_Agent_Statistics_REQ()
     {
-      this._pk_type = _e_packet_type.pt_req;
+      this._pk_type = _e_packet_type.Req;
       this.set(ClubPackets3.Club_Agent_Statistics_REQ);
       // Starts as an empty string rather than null so the field always holds a value before use.
       this.client_local_time = "";

@@ -51,7 +51,7 @@ public partial class ClubPackets3
 		/// collections, so nothing else needs to be initialised.
 		/// </summary>
 		public P_Club_Send_Ticket_RES() {
-            _pk_type=_e_packet_type._RES;
+            _pk_type=_e_packet_type.Res;
             set(Club_Send_Ticket_RES);
          }
          

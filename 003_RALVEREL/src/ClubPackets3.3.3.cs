@@ -16,7 +16,7 @@ public partial class ClubPackets3
 
         public P_Club_Disband_RES() : base()
         {
-            _pk_type = _e_packet_type.S2C;
+            _pk_type = _e_packet_type.Res;
             set(Club_Disband_RES);
         }
 

@@ -28,7 +28,7 @@ public partial class ClubPackets3 {
 
 		//!@brief	생성자
 		public P_Club_TLB_View_Ranking_Update_INFO() {
-			_pk_type = _e_packet_type.INFO;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets3.Club_TLB_View_Ranking_Update_INFO);
 
 

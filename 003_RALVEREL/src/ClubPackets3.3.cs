@@ -59,7 +59,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Create_Step2_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.response;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.@set(ClubPackets3.Club_Create_Step2_RES);
 			this.club_info = new ClubPackets._s_club_info();
 		}
@@ -355,7 +355,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Join_Search_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.request;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.@set(ClubPackets3.Club_Join_Search_REQ);
 			this.club_name_or_id = "";
 			this.referrer_user_id = "";
@@ -433,7 +433,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Join_Search_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.response;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.@set(ClubPackets3.Club_Join_Search_RES);
 			this.referrer_user_id = "";
 			this.club_id = "";
@@ -793,7 +793,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Join_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.request;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.@set(ClubPackets3.Club_Join_REQ);
 			this.club_Apply_memo = "";
 			this.referrer_user_id = "";

@@ -58,7 +58,7 @@ public partial class ClubPackets3
 		public P_Club_Agent_Statistics_RES()
 		{
 			// The packet is marked as a response before set assigns its message id.
-			_pk_type						= _e_packet_type.response;
+			_pk_type						= _e_packet_type.Res;
 			set( Club_Agent_Statistics_RES ) ;
 			      
 		}
@@ -143,7 +143,7 @@ public partial class ClubPackets3
 //func
 		public P_Club_Agent_Statistics_Filter_REQ()
 		{
-			_pk_type						= _e_packet_type.request;
+			_pk_type						= _e_packet_type.Req;
 			set( Club_Agent_Statistics_Filter_REQ ) ;
 			// The strings are reset to empty here so a freshly built request never holds null in
 			// them.
@@ -231,7 +231,7 @@ public partial class ClubPackets3
 //func
 		public P_Club_Agent_Statistics_Filter_RES()
 		{
-			_pk_type						= _e_packet_type.response;
+			_pk_type						= _e_packet_type.Res;
 			set( Club_Agent_Statistics_Filter_RES ) ;
 			// statistics_data is rebuilt here so every new response starts with its own empty
 			// statistics block before a read fills it.

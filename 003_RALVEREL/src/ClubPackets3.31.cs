@@ -365,7 +365,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Agent_Grant_Credit_RES()
         {
-            this._pk_type = tortenia._e_packet_type._res;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(Club_Agent_Grant_Credit_RES);
             // Keeps data_list non-null for a freshly built reply that has not been filled from the
             // wire.
@@ -869,7 +869,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_ChatBlock_Before_REQ()
         {
-            this._pk_type = tortenia._e_packet_type._req;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(Club_Member_Detail_ChatBlock_Before_REQ);
             this.menu_name = "";
         }
@@ -940,7 +940,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_ChatBlock_Before_RES()
         {
-            this._pk_type = tortenia._e_packet_type._res;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(Club_Member_Detail_ChatBlock_Before_RES);
             this.menu_name = "";
         }

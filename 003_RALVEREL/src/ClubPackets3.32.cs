@@ -200,7 +200,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Member_Detail_Send_Ticket_REQ()
         {
-            _pk_type = _e_packet_type._REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Member_Detail_Send_Ticket_REQ);
         }
 
@@ -489,7 +489,7 @@ public partial class ClubPackets3
 
         public P_Club_Member_Detail_Send_Ticket_RES()
         {
-            _pk_type = _e_packet_type._RES;
+            _pk_type = _e_packet_type.Res;
             set(Club_Member_Detail_Send_Ticket_RES);
         }
 
@@ -983,7 +983,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Agent_Send_Out_REQ()
         {
-            _pk_type = _e_packet_type._REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Agent_Send_Out_REQ);
             data = new ClubPackets._s_club_agent_sendout_claimback_data();
         }
@@ -1526,7 +1526,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Agent_Send_Out_RES()
         {
-            _pk_type = _e_packet_type._RES;
+            _pk_type = _e_packet_type.Res;
             set(Club_Agent_Send_Out_RES);
         }
     }

@@ -65,7 +65,7 @@ public partial class ClubPackets3
 		
 		public P_Club_Agent_Claim_Back_REQ() 
 		{
-			_pk_type = tortenia._e_packet_type.pk_request;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Agent_Claim_Back_REQ);
 			// data is created here so WriteContent and ReadContent can call into it without a null
 			// check.
@@ -333,7 +333,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Agent_Claim_Back_RES() 
 		{
-			_pk_type = tortenia._e_packet_type.pk_response;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Agent_Claim_Back_RES);
 		}
 
@@ -484,7 +484,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Applicants_REQ() 
 		{
-			_pk_type = tortenia._e_packet_type.pk_request;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Applicants_REQ);
 		}
 
@@ -682,7 +682,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Applicants_RES() 
 		{
-			_pk_type = tortenia._e_packet_type.pk_response;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Applicants_RES);
 			// data_list starts as an empty list rather than null, so WriteContent on a freshly
 			// built response writes an empty list.

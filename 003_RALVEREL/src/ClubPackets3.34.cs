@@ -35,7 +35,7 @@ public partial class ClubPackets3
 		{
 			// The packet type and id set here identify the message; request and reply each carry
 			// their own id.
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_Applicants_Approve_REQ);
 		}
 
@@ -76,7 +76,7 @@ public partial class ClubPackets3
 
 		public P_Club_Applicants_Approve_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_Applicants_Approve_RES);
 		}
 
@@ -128,7 +128,7 @@ public partial class ClubPackets3
 
 		public P_Club_Set_Auto_Approve_REQ()
 		{
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_Set_Auto_Approve_REQ);
 		}
 
@@ -171,7 +171,7 @@ public partial class ClubPackets3
 
 		public P_Club_Set_Auto_Approve_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_Set_Auto_Approve_RES);
 		}
 

@@ -40,7 +40,7 @@ public partial class ClubPackets3
 
 		public P_Club_Claim_Back_Pretest_REQ()
 		{
-			_pk_type = _e_packet_type.QRY;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Claim_Back_Pretest_REQ);
 			user_no_list = new List<long>();
 		}
@@ -87,7 +87,7 @@ public partial class ClubPackets3
 
 		public P_Club_Claim_Back_Pretest_RES()
 		{
-			_pk_type = _e_packet_type.ANS;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Claim_Back_Pretest_RES);
 
 			// Both members are created here because ReadContent reads into split_info in place and
@@ -140,7 +140,7 @@ public partial class ClubPackets3
 
 		public P_Club_Send_Out_Pretest_REQ()
 		{
-			_pk_type = _e_packet_type.QRY;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Send_Out_Pretest_REQ);
 			// Starts empty so WriteContent always has a list to write even when no members were
 			// chosen.
@@ -187,7 +187,7 @@ public partial class ClubPackets3
 
 		public P_Club_Send_Out_Pretest_RES()
 		{
-			_pk_type = _e_packet_type.ANS;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Send_Out_Pretest_RES);
             
 			split_info = new ClubPackets.P_Split_v2();
@@ -230,7 +230,7 @@ public partial class ClubPackets3
 
 		public P_Club_Send_Out_REQ()
 		{
-			_pk_type = _e_packet_type.QRY;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Send_Out_REQ);
 
 			// Created up front so ReadContent can fill the existing structure in place.
@@ -270,7 +270,7 @@ public partial class ClubPackets3
 
 		public P_Club_Send_Out_RES()
 		{
-			_pk_type = _e_packet_type.ANS;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Send_Out_RES);
 		}
 

@@ -19,7 +19,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Claim_Back_REQ()
         {
-            _pk_type = tortenia._e_packet_type.e_pt_normal;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Claim_Back_REQ);
 		    // The payload type comes from ClubPackets, not ClubPackets3. This is the same data
 		    // shape the send-out and claim-back flows share.
@@ -122,7 +122,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Claim_Back_RES()
         {
-            _pk_type = tortenia._e_packet_type.e_pt_response;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Claim_Back_RES);
 	    }
 
@@ -216,7 +216,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_SendOut_ClaimBack_INFO()
         {
-            _pk_type = tortenia._e_packet_type.e_pt_notify;
+            _pk_type = tortenia._e_packet_type.Info;
             set(Club_SendOut_ClaimBack_INFO);
 	    }
 
@@ -368,7 +368,7 @@ public partial class ClubPackets3
 	    }
         public P_Club_SendOut_ClaimBack_Manage_INFO()
         {
-            _pk_type = tortenia._e_packet_type.e_pt_notify;
+            _pk_type = tortenia._e_packet_type.Info;
             set(Club_SendOut_ClaimBack_Manage_INFO);
 	    }
 
@@ -501,7 +501,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Send_Ticket_Pretest_REQ()
         {
-            _pk_type = tortenia._e_packet_type.e_pt_normal;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Send_Ticket_Pretest_REQ);
 		    user_no_list = new System.Collections.Generic.List<long>();
 	    }

@@ -13,7 +13,7 @@ public partial class ClubPackets3
         /// it is encoded and dispatched under that id.
         /// </summary>
         public P_Club_Send_Ticket_Pretest_RES() {
-            _pk_type=_e_packet_type._RES;
+            _pk_type=_e_packet_type.Res;
             set(Club_Send_Ticket_Pretest_RES);
             // The collections are created up front because ReadContent and WriteContent pass them
             // straight to read_list, write_list and the split_info methods.

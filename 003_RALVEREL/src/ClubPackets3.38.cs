@@ -293,7 +293,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Trade_Record_REQ() : base()
 		{
-			this._pk_type = _e_packet_type.pk_req;
+			this._pk_type = _e_packet_type.Req;
 			base.set(ClubPackets3.Club_Trade_Record_REQ);
 			this.search = "";
 		}
@@ -582,7 +582,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Trade_Record_RES() : base()
 		{
-			this._pk_type = _e_packet_type.pk_res;
+			this._pk_type = _e_packet_type.Res;
 			base.set(ClubPackets3.Club_Trade_Record_RES);
 			this.search = "";
 			this.data_list = new List<ClubPackets._s_club_trade_data>();
@@ -792,7 +792,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Chip_Request_List_REQ() : base()
 		{
-			this._pk_type = _e_packet_type.pk_req;
+			this._pk_type = _e_packet_type.Req;
 			base.set(ClubPackets3.Club_Chip_Request_List_REQ);
 		}
 

@@ -13,7 +13,7 @@ public partial class ClubPackets3
         {
             // Marks this message as a reply, matching the ACK kind used by the other response
             // messages here; requests use REQ and the notice uses NTF.
-            _pk_type = _e_packet_type.ACK;
+            _pk_type = _e_packet_type.Res;
             set(Club_Chip_Request_List_RES);
             // Starts with an empty list so WriteContent always has a list to serialize, even
             // before any ReadContent has filled it.
@@ -163,7 +163,7 @@ public partial class ClubPackets3
         {
             // A request message; the matching reply is P_Club_Chip_Request_RES, which echoes these
             // three fields after an error code.
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Chip_Request_REQ);
         }
         public bool HasClubChange(ref P_Club_Chip_Request_REQ other, bool flag = false)
@@ -341,7 +341,7 @@ public partial class ClubPackets3
         public P_Club_Chip_Request_RES()
         {
             // A reply message, so the packet kind is ACK rather than REQ.
-            _pk_type = _e_packet_type.ACK;
+            _pk_type = _e_packet_type.Res;
             set(Club_Chip_Request_RES);
         }
         public bool IsResultChanged(ref P_Club_Chip_Request_RES other, bool flag = false)
@@ -449,7 +449,7 @@ public partial class ClubPackets3
         public P_Club_Chip_Request_Noti_INFO()
         {
             // A notice pushed to the client, so the packet kind is NTF rather than REQ or ACK.
-            _pk_type = _e_packet_type.NTF;
+            _pk_type = _e_packet_type.Info;
             set(Club_Chip_Request_Noti_INFO);
         }
         public bool NotifyMatchesType(ref P_Club_Chip_Request_Noti_INFO other, bool flag = false)
@@ -607,7 +607,7 @@ public partial class ClubPackets3
         {
             // A request message whose packet kind is REQ; the server sends its outcome in a
             // separate reply.
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Chip_Request_Approve_REQ);
         }
         public bool IsApprovalChanged(ref P_Club_Chip_Request_Approve_REQ other, bool flag = false)

@@ -17,7 +17,7 @@ public partial class ClubPackets3
 
         public P_Club_Leave_Club_REQ() : base()
         {
-            _pk_type = _e_packet_type.C2S;
+            _pk_type = _e_packet_type.Req;
             set(Club_Leave_Club_REQ);
             // Non-null default so serialising a request with only club_no set still writes a
             // string.

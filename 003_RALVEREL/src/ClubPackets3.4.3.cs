@@ -13,7 +13,7 @@ public partial class ClubPackets3
 
 		public P_Club_Jackpot_Info_Admin_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ClubPackets3.Club_Jackpot_Info_Admin_REQ);
 		}
 

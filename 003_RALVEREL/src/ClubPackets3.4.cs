@@ -21,7 +21,7 @@ public partial class ClubPackets3
 		{
 			// Marks this packet as a response and binds it to the Club_Join_RES id; the decoder
 			// relies on both values.
-			_pk_type = tortenia._e_packet_type.e_res;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Join_RES);
 		}
 
@@ -259,7 +259,7 @@ public partial class ClubPackets3
 		public P_Club_Join_Approve_INFO()
 		{
 			// An info packet tied to the Club_Join_Approve_INFO id.
-			_pk_type = tortenia._e_packet_type.e_info;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(ClubPackets3.Club_Join_Approve_INFO);
 		}
 	}
@@ -332,7 +332,7 @@ public partial class ClubPackets3
 
 		public P_Club_Join_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.e_info;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(ClubPackets3.Club_Join_INFO);
 		}
 	}
@@ -446,7 +446,7 @@ public partial class ClubPackets3
 
 		public P_Club_Notice_Edit_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.e_req;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Notice_Edit_REQ);
 			// Strings start as "" rather than null so a freshly built request can be written
 			// without setting every field.
@@ -501,7 +501,7 @@ public partial class ClubPackets3
 
 		public P_Club_Notice_Edit_RES()
 		{
-			_pk_type = tortenia._e_packet_type.e_res;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Notice_Edit_RES);
 			club_notice = "";
 		}
@@ -758,7 +758,7 @@ public partial class ClubPackets3
 
 		public P_Club_Name_Edit_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.e_req;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Name_Edit_REQ);
 			// Both strings start as "" so WriteContent never receives null from a default-built
 			// packet.
@@ -877,7 +877,7 @@ public partial class ClubPackets3
 
 		public P_Club_Name_Edit_RES()
 		{
-			_pk_type = tortenia._e_packet_type.e_res;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Name_Edit_RES);
 			// All three strings start as "" so a default-built response serialises.
 			club_name = "";
@@ -1001,7 +1001,7 @@ public partial class ClubPackets3
 
 		public P_Club_Logo_Edit_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.e_req;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Logo_Edit_REQ);
 			// Both image fields start as "" so WriteContent never receives null from a
 			// default-built request.

@@ -8,7 +8,7 @@ public partial class ClubPackets3 {
 	[System.Serializable]
 	public class P_Club_Chip_Request_Approve_RES : pk_encoder
 	{
-		public P_Club_Chip_Request_Approve_RES() { _pk_type = _e_packet_type.RES; this.set(Club_Chip_Request_Approve_RES); }
+		public P_Club_Chip_Request_Approve_RES() { _pk_type = _e_packet_type.Res; this.set(Club_Chip_Request_Approve_RES); }
 		public ClubErrorCode err_cd = default(ClubErrorCode);                              // 오류코드
 		public int club_no = default(int);                                                 // 클럽의 고유 번호
 		/// <summary>
@@ -72,7 +72,7 @@ public partial class ClubPackets3 {
 	[System.Serializable]
 	public class P_Club_Chip_Request_Approve_INFO : pk_encoder
 	{
-		public P_Club_Chip_Request_Approve_INFO() { _pk_type = _e_packet_type.INFO; this.set(Club_Chip_Request_Approve_INFO); }
+		public P_Club_Chip_Request_Approve_INFO() { _pk_type = _e_packet_type.Info; this.set(Club_Chip_Request_Approve_INFO); }
 		public int club_no = default(int);                                                 // 클럽의 고유 번호
 		public PaymentType req_ty = default(PaymentType);                                  // 요청 유형
 		public long req_balance = default(long);                                           // 유저가 요청한 칩 수

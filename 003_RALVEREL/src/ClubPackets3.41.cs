@@ -66,7 +66,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Chip_Request_Set_Auto_Reject_REQ()
 		{
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Chip_Request_Set_Auto_Reject_REQ);
 		}
 
@@ -153,7 +153,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Chip_Request_Set_Auto_Reject_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Chip_Request_Set_Auto_Reject_RES);
 		}
 
@@ -481,7 +481,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Data_List_REQ()
 		{
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Data_List_REQ);
 			// The dates start as empty strings rather than null, so a request that is sent without
 			// dates still hands write_string a non-null value.
@@ -871,7 +871,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Data_List_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Data_List_RES);
 			// data_list starts out empty rather than null, so a freshly built response can be
 			// written or inspected before any records are added.

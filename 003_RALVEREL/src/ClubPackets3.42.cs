@@ -13,7 +13,7 @@ public partial class ClubPackets3 {
 		/// even if no date was set.
 		/// </summary>
 		public P_Club_Data_RG_Game_REQ() {
-			_pk_type = _e_packet_type.ept_local;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Data_RG_Game_REQ);
 			date = "";
 		}
@@ -71,7 +71,7 @@ public partial class ClubPackets3 {
 		/// filled can still be written.
 		/// </summary>
 		public P_Club_Data_RG_Game_RES() {
-			_pk_type = _e_packet_type.ept_resp;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Data_RG_Game_RES);
 			creator_name = "";
 			creator_user_id = "";
@@ -180,7 +180,7 @@ public partial class ClubPackets3 {
 		/// order_field and date start empty so WriteContent never receives a null string.
 		/// </summary>
 		public P_Club_Data_RG_Rank_REQ() {
-			_pk_type = _e_packet_type.ept_local;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Data_RG_Rank_REQ);
 			order_field = "";
 			date = "";

@@ -87,7 +87,7 @@ public partial class ClubPackets3 {
 		/// non-null so that writing a fresh instance has values to encode.
 		/// </summary>
 		public P_Club_Data_RG_Rank_RES(){
-			_pk_type= tortenia._e_packet_type.E_PACKET_RES;
+			_pk_type= tortenia._e_packet_type.Res;
 			set(ClubPackets3.Club_Data_RG_Rank_RES);
 			order_field = "";
 			data_list = new List<ClubPackets.P_Data_Game_RG_Rank>();
@@ -156,7 +156,7 @@ public partial class ClubPackets3 {
 			return true;
 		}
 		public P_Club_Data_TG_Game_REQ(){
-			_pk_type= tortenia._e_packet_type.E_PACKET_REQ;
+			_pk_type= tortenia._e_packet_type.Req;
 			set(ClubPackets3.Club_Data_TG_Game_REQ);
 		}
 		public bool GameRequestIdentical(ref P_Club_Data_TG_Game_REQ _rhs_, bool _allowmembermissing_  = false){
@@ -365,7 +365,7 @@ public partial class ClubPackets3 {
 		/// without null values.
 		/// </summary>
 		public P_Club_Data_TG_Game_RES(){
-			_pk_type= tortenia._e_packet_type.E_PACKET_RES;
+			_pk_type= tortenia._e_packet_type.Res;
 			set(ClubPackets3.Club_Data_TG_Game_RES);
 			creator_name = "";
 			creator_user_id = "";
@@ -495,7 +495,7 @@ public partial class ClubPackets3 {
 		/// string.
 		/// </summary>
 		public P_Club_Data_TG_Rank_REQ(){
-			_pk_type= tortenia._e_packet_type.E_PACKET_REQ;
+			_pk_type= tortenia._e_packet_type.Req;
 			set(ClubPackets3.Club_Data_TG_Rank_REQ);
 			order_field = "";
 		}

@@ -127,7 +127,7 @@ public partial class ClubPackets3
         {
             // The packet type and id are set before any field is read or written, so a freshly
             // constructed instance can be dispatched and encoded at once.
-            this._pk_type = _e_packet_type.pt_get_res;
+            this._pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_Data_TG_Rank_RES);
 
             // Non-null defaults let WriteContent run on an instance that was never filled in,
@@ -703,7 +703,7 @@ public partial class ClubPackets3
 
         public P_Club_Data_Export_EMail_REQ()
         {
-            this._pk_type = _e_packet_type.pt_get_req;
+            this._pk_type = _e_packet_type.Req;
             this.set(ClubPackets3.Club_Data_Export_EMail_REQ);
         }
 
@@ -952,7 +952,7 @@ public partial class ClubPackets3
 
         public P_Club_Data_Export_EMail_RES()
         {
-            this._pk_type = _e_packet_type.pt_get_res;
+            this._pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_Data_Export_EMail_RES);
 
             // Keeps email non-null so WriteContent never passes null to write_string.

@@ -67,7 +67,7 @@ public partial class ClubPackets3
         {
 			// The packet type and id set here are what the base encoder uses to tag and route this
 			// message. The id must match Club_Data_Export_REQ on the server.
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			base.set( ClubPackets3.Club_Data_Export_REQ );
 			this.email = "";
 			this.from_date = "";
@@ -489,7 +489,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Data_Export_RES()
         {
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			base.set( ClubPackets3.Club_Data_Export_RES );
         }
 
@@ -544,7 +544,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Data_Export_History_REQ()
         {
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			base.set( ClubPackets3.Club_Data_Export_History_REQ );
         }
 

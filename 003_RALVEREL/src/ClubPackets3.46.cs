@@ -85,7 +85,7 @@ public partial class ClubPackets3
     	/// </summary>
     	public P_Club_Data_Export_History_RES()
     	{
-	        _pk_type = _e_packet_type.e_res;
+	        _pk_type = _e_packet_type.Res;
         	set(Club_Data_Export_History_RES);
 		data_list = new List<ClubPackets.P_Export_History>();
         }
@@ -270,7 +270,7 @@ public partial class ClubPackets3
     	/// </summary>
     	public P_Club_Data_Export_History_Resend_REQ()
     	{
-	        _pk_type = _e_packet_type.e_req;
+	        _pk_type = _e_packet_type.Req;
         	set(Club_Data_Export_History_Resend_REQ);
 		email = "";
         }
@@ -339,7 +339,7 @@ public partial class ClubPackets3
         }
     	public P_Club_Data_Export_History_Resend_RES()
     	{
-	        _pk_type = _e_packet_type.e_res;
+	        _pk_type = _e_packet_type.Res;
         	set(Club_Data_Export_History_Resend_RES);
         }
         public bool IsDifferentByErrorOrExport(ref P_Club_Data_Export_History_Resend_RES a_data,bool int_check = false)
@@ -565,7 +565,7 @@ public partial class ClubPackets3
     	/// </summary>
     	public P_Club_Admin_Main_REQ()
     	{
-	        _pk_type = _e_packet_type.e_req;
+	        _pk_type = _e_packet_type.Req;
         	set(Club_Admin_Main_REQ);
         }
         public bool IsDifferentByClubNo(ref P_Club_Admin_Main_REQ a_data,bool int_check = false)

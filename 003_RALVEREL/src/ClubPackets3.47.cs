@@ -604,7 +604,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Admin_Main_RES()
         {
-            _pk_type = tortenia._e_packet_type.rgsl;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Admin_Main_RES);
         }
 
@@ -1096,7 +1096,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Admin_Main_Member_REQ()
         {
-            _pk_type = tortenia._e_packet_type.ihml;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Admin_Main_Member_REQ);
         }
     }
@@ -1419,7 +1419,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Admin_Main_Member_RES()
         {
-            _pk_type = tortenia._e_packet_type.rgsl;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Admin_Main_Member_RES);
             datas = new List<ClubPackets.P_Admin_Member_Statistics>();
         }

@@ -66,7 +66,7 @@ public partial class ClubPackets3
 
         public P_Club_Popup_Notice_Load_REQ()
         {
-            _pk_type = tortenia._e_packet_type.Request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Popup_Notice_Load_REQ);
         }
 
@@ -173,7 +173,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Popup_Notice_Load_RES()
         {
-            _pk_type = tortenia._e_packet_type.Response;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_Popup_Notice_Load_RES);
             // Title and body start as empty strings, so a response written before they are
             // assigned carries two empty strings.
@@ -334,7 +334,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Popup_Notice_Edit_REQ()
         {
-            _pk_type = tortenia._e_packet_type.Request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Popup_Notice_Edit_REQ);
             title = "";
             body = "";
@@ -638,7 +638,7 @@ public partial class ClubPackets3
 
         public P_Club_Popup_Notice_Edit_RES()
         {
-            _pk_type = tortenia._e_packet_type.Response;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_Popup_Notice_Edit_RES);
         }
 
@@ -899,7 +899,7 @@ public partial class ClubPackets3
 
         public P_Club_Popup_Notice_Get_REQ()
         {
-            _pk_type = tortenia._e_packet_type.Request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_Popup_Notice_Get_REQ);
         }
 

@@ -12,7 +12,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Popup_Notice_Get_RES() : base()
         {
-            _pk_type = _e_packet_type.S2C;
+            _pk_type = _e_packet_type.Res;
             set(Club_Popup_Notice_Get_RES);
             title = "";
             body = "";

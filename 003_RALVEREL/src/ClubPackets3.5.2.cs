@@ -16,7 +16,7 @@ public partial class ClubPackets3
         public int club_no;
         public P_Club_Leave_Club_RES() : base()
         {
-            _pk_type = _e_packet_type.S2C;
+            _pk_type = _e_packet_type.Res;
             set(Club_Leave_Club_RES);
         }
 

@@ -91,7 +91,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Jackpot_Info_Admin_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(ClubPackets3.Club_Jackpot_Info_Admin_RES);
 			trigger_no_list = new System.Collections.Generic.List<int>();
 			sorted_payout_list = new System.Collections.Generic.List<ClubPackets.P_Club_Jackpot_Payout>();

@@ -33,7 +33,7 @@ public partial class ClubPackets3
 
 		public P_Club_Logo_Edit_RES()
 		{
-			this._pk_type = _e_packet_type.RES;
+			this._pk_type = _e_packet_type.Res;
 			this.set(ClubPackets3.Club_Logo_Edit_RES);
 			// Strings start empty rather than null, so a response written before it is filled
 			// still has a value for every string field.
@@ -80,7 +80,7 @@ public partial class ClubPackets3
 		public int union_no;
 		public P_Club_Lobby_View_Start_REQ()
 		{
-			this._pk_type = _e_packet_type.REQ;
+			this._pk_type = _e_packet_type.Req;
 			this.set(ClubPackets3.Club_Lobby_View_Start_REQ);
 		}
 		public override bool ReadContent(byte[] bytes, ref int idx)
@@ -126,7 +126,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_Lobby_View_Start_RES()
 		{
-			this._pk_type = _e_packet_type.RES;
+			this._pk_type = _e_packet_type.Res;
 			this.set(ClubPackets3.Club_Lobby_View_Start_RES);
 			// Nested records and the list are created up front because ReadContent and
 			// WriteContent call into them without null checks.

@@ -20,7 +20,7 @@ public partial class ClubPackets3
 
         public P_Club_Edit_Currency_Symbol_RES()
         {
-            _pk_type = _e_packet_type.resAck;
+            _pk_type = _e_packet_type.Res;
             set(Club_Edit_Currency_Symbol_RES);
         }
 
@@ -63,7 +63,7 @@ public partial class ClubPackets3
         {
             // A normal packet, not reqAck or resAck, because this info is pushed to members rather
             // than sent in reply to a request.
-            _pk_type = _e_packet_type.normal;
+            _pk_type = _e_packet_type.Info;
             set(Club_Edit_Currency_Symbol_INFO);
         }
 
@@ -96,7 +96,7 @@ public partial class ClubPackets3
 
         public P_Club_Admin_Game_History_REQ()
         {
-            _pk_type = _e_packet_type.reqAck;
+            _pk_type = _e_packet_type.Req;
             set(Club_Admin_Game_History_REQ);
         }
 
@@ -141,7 +141,7 @@ public partial class ClubPackets3
 
         public P_Club_Admin_Game_History_RES()
         {
-            _pk_type = _e_packet_type.resAck;
+            _pk_type = _e_packet_type.Res;
             set(Club_Admin_Game_History_RES);
             // datas starts as an empty list rather than null, so code that adds rows or counts
             // entries works before any data has been read.

@@ -382,7 +382,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Game_Result_Detail_RG_REQ()
 		{ 
-			_pk_type = tortenia._e_packet_type.ept_request; set(Club_Game_Result_Detail_RG_REQ);
+			_pk_type = tortenia._e_packet_type.Req; set(Club_Game_Result_Detail_RG_REQ);
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Game_Result_Detail_RG_RES()
 		{
-			_pk_type = tortenia._e_packet_type.ept_response; set(Club_Game_Result_Detail_RG_RES);
+			_pk_type = tortenia._e_packet_type.Res; set(Club_Game_Result_Detail_RG_RES);
 			data_list = new List<ClubPackets.P_Game_Result_Ring>();
 		}
 

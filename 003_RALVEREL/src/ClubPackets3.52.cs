@@ -106,7 +106,7 @@ public partial class ClubPackets3{
 		/// </summary>
 		public P_Club_Game_Result_Detail_TG_REQ ()
 		{
-			this._pk_type = tortenia._e_packet_type.REQ;
+			this._pk_type = tortenia._e_packet_type.Req;
 			this.set(ClubPackets3.Club_Game_Result_Detail_TG_REQ);
 		}
 
@@ -858,7 +858,7 @@ public partial class ClubPackets3{
 		/// </summary>
 		public P_Club_Game_Result_Detail_TG_RES ()
 		{
-			this._pk_type = tortenia._e_packet_type.RES;
+			this._pk_type = tortenia._e_packet_type.Res;
 			this.set(ClubPackets3.Club_Game_Result_Detail_TG_RES);
 			this.data_list = new List<ClubPackets.P_Game_Result_Tour>();
 		}
@@ -1074,7 +1074,7 @@ public partial class ClubPackets3{
 		/// </summary>
 		public P_Club_Admin_Gift_Membership_Log_REQ ()
 		{
-			this._pk_type = tortenia._e_packet_type.REQ;
+			this._pk_type = tortenia._e_packet_type.Req;
 			this.set(ClubPackets3.Club_Admin_Gift_Membership_Log_REQ);
 			this.search = "";
 		}
@@ -1177,7 +1177,7 @@ public partial class ClubPackets3{
 		/// </summary>
 		public P_Club_Admin_Gift_Membership_Log_RES ()
 		{
-			this._pk_type = tortenia._e_packet_type.RES;
+			this._pk_type = tortenia._e_packet_type.Res;
 			this.set(ClubPackets3.Club_Admin_Gift_Membership_Log_RES);
 			this.search = "";
 			this.datas = new List<ClubPackets.P_Gift_Membership_Log>();

@@ -91,7 +91,7 @@ public partial class ClubPackets3
 
 		public P_Club_Admin_Time_Zone_Edit_REQ()
 		{
-			this._pk_type = _e_packet_type.REQ;
+			this._pk_type = _e_packet_type.Req;
 			// Ties this class to its packet id so the dispatcher can route the bytes back to this
 			// type.
 			base.set(ClubPackets3.Club_Admin_Time_Zone_Edit_REQ);
@@ -123,7 +123,7 @@ public partial class ClubPackets3
 
 		public P_Club_Admin_Time_Zone_Edit_RES()
 		{
-			this._pk_type = _e_packet_type.RES;
+			this._pk_type = _e_packet_type.Res;
 			base.set(ClubPackets3.Club_Admin_Time_Zone_Edit_RES);
 		}
 
@@ -214,7 +214,7 @@ public partial class ClubPackets3
 
 		public P_Club_Get_Balance_REQ()
 		{
-			this._pk_type = _e_packet_type.REQ;
+			this._pk_type = _e_packet_type.Req;
 			base.set(ClubPackets3.Club_Get_Balance_REQ);
 			// Starts as an empty list so WriteContent has a list to write even when no clubs were
 			// added.
@@ -272,7 +272,7 @@ public partial class ClubPackets3
 
 		public P_Club_Get_Balance_RES()
 		{
-			this._pk_type = _e_packet_type.RES;
+			this._pk_type = _e_packet_type.Res;
 			base.set(ClubPackets3.Club_Get_Balance_RES);
 			// Starts empty so a response with no balances still serializes as an empty list.
 			this.datas = new List<ClubPackets.P_Club_Balance>();
@@ -308,7 +308,7 @@ public partial class ClubPackets3
 
 		public P_Club_Lounge_Join_INFO()
 		{
-			this._pk_type = _e_packet_type.INFO;
+			this._pk_type = _e_packet_type.Info;
 			base.set(ClubPackets3.Club_Lounge_Join_INFO);
 			// Created up front because WriteContent and ReadContent both call into club_union
 			// directly.

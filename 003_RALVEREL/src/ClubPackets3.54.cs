@@ -190,7 +190,7 @@ public partial class ClubPackets3 {
         /// Marks this as a client-to-server packet and binds it to the test chip purchase id.
         /// </summary>
         public P_Club_Test_Buy_Chip_REQ() {
-            this._pk_type = tortenia._e_packet_type.CS;
+            this._pk_type = tortenia._e_packet_type.Req;
             base.set(ClubPackets3.Club_Test_Buy_Chip_REQ);
         }
         public bool IsEquivalentTo(ref ClubPackets3.P_Club_Test_Buy_Chip_REQ other, bool deep = false) {
@@ -359,7 +359,7 @@ public partial class ClubPackets3 {
         /// id.
         /// </summary>
         public P_Club_Test_Buy_Chip_RES() {
-            this._pk_type = tortenia._e_packet_type.SC;
+            this._pk_type = tortenia._e_packet_type.Res;
             base.set(ClubPackets3.Club_Test_Buy_Chip_RES);
         }
     }
@@ -431,7 +431,7 @@ public partial class ClubPackets3 {
         /// Marks this as a client-to-server packet for creating a club SNG game.
         /// </summary>
         public P_Club_Sng_Create_Game_REQ() {
-            this._pk_type = tortenia._e_packet_type.CS;
+            this._pk_type = tortenia._e_packet_type.Req;
             base.set(ClubPackets3.Club_Sng_Create_Game_REQ);
 
             // data is created here so that ReadContent and WriteContent can call into it without a
@@ -527,7 +527,7 @@ public partial class ClubPackets3 {
         /// Marks this as a server-to-client reply for SNG game creation.
         /// </summary>
         public P_Club_Sng_Create_Game_RES() {
-            this._pk_type = tortenia._e_packet_type.SC;
+            this._pk_type = tortenia._e_packet_type.Res;
             base.set(ClubPackets3.Club_Sng_Create_Game_RES);
         }
         /// <summary>
@@ -668,7 +668,7 @@ public partial class ClubPackets3 {
         /// Marks this as a client-to-server packet for creating a game room from a saved template.
         /// </summary>
         public P_Club_Sng_Templ_Create_Game_REQ() {
-            this._pk_type = tortenia._e_packet_type.CS;
+            this._pk_type = tortenia._e_packet_type.Req;
             base.set(ClubPackets3.Club_Sng_Templ_Create_Game_REQ);
         }
         public bool IsClubChanged(ref ClubPackets3.P_Club_Sng_Templ_Create_Game_REQ other, bool deep = false) {

@@ -11,7 +11,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Sng_Templ_Create_Game_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Sng_Templ_Create_Game_RES);
 		}
 		   
@@ -94,7 +94,7 @@ public partial class ClubPackets3
 
 		public P_Club_Sng_Templ_Detail_REQ()
 		{
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Sng_Templ_Detail_REQ);
 		}
 
@@ -189,7 +189,7 @@ public partial class ClubPackets3
 
 		public P_Club_Sng_Templ_Detail_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Sng_Templ_Detail_RES);
 			// The template body is created here so WriteContent and ReadContent can call into temp
 			// without a null check. ReadContent fills this instance in place.
@@ -409,7 +409,7 @@ public partial class ClubPackets3
 
 		public P_Club_Sng_Templ_Save_REQ()
 		{
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Sng_Templ_Save_REQ);
 			// Allocated up front so temp.WriteContent and temp.ReadContent always have an instance
 			// to work on.
@@ -608,7 +608,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Sng_Templ_Save_RES()
 		{
-			_pk_type = _e_packet_type.RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Sng_Templ_Save_RES);
 		}
 

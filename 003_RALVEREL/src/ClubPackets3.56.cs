@@ -231,7 +231,7 @@
       /// </summary>
       public P_Club_Union_Main_Before_REQ()
       {
-        this._pk_type = tortenia._e_packet_type.REQ;
+        this._pk_type = tortenia._e_packet_type.Req;
         this.set(ClubPackets3.Club_Union_Main_Before_REQ);
       }
 
@@ -407,7 +407,7 @@
       /// </summary>
       public P_Club_Union_Main_Before_RES()
       {
-        this._pk_type = tortenia._e_packet_type.RES;
+        this._pk_type = tortenia._e_packet_type.Res;
         this.set(ClubPackets3.Club_Union_Main_Before_RES);
         this.union_name = "";
         this.uinon_id = "";
@@ -901,7 +901,7 @@
       /// </summary>
       public P_Club_Union_Main_REQ()
       {
-        this._pk_type = tortenia._e_packet_type.REQ;
+        this._pk_type = tortenia._e_packet_type.Req;
         this.set(ClubPackets3.Club_Union_Main_REQ);
       }
 

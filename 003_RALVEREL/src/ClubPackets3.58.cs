@@ -347,7 +347,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_RG_Detail_Update_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.INFO_PACKET;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.set(ClubPackets3.Club_RG_Detail_Update_INFO);
 
             this.list = new List<ClubPackets._s_table_view_user_data>();
@@ -446,7 +446,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_RG_Detail_End_REQ()
         {
-            this._pk_type = tortenia._e_packet_type.C2S_PACKET;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_RG_Detail_End_REQ);
         }
 
@@ -657,7 +657,7 @@ public partial class ClubPackets3
 
         public P_Club_RG_Detail_End_RES()
         {
-            this._pk_type = tortenia._e_packet_type.S2C_PACKET;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_RG_Detail_End_RES);
         }
 
@@ -732,7 +732,7 @@ public partial class ClubPackets3
 
         public P_Club_RG_Detail_Wait_List_Add_REQ()
         {
-            this._pk_type = tortenia._e_packet_type.C2S_PACKET;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_RG_Detail_Wait_List_Add_REQ);
         }
 
@@ -927,7 +927,7 @@ public partial class ClubPackets3
 
         public P_Club_RG_Detail_Wait_List_Add_RES()
         {
-            this._pk_type = tortenia._e_packet_type.S2C_PACKET;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_RG_Detail_Wait_List_Add_RES);
         }
 

@@ -210,7 +210,7 @@ public partial class ClubPackets3
         public P_Club_RG_Detail_Wait_List_Cancel_REQ()
         {
             // Marks the packet as client to server; the set call ties this class to its packet id.
-            _pk_type = _e_packet_type.e_c2s;
+            _pk_type = _e_packet_type.Req;
             this.set(ClubPackets3.Club_RG_Detail_Wait_List_Cancel_REQ);
         }
     }
@@ -964,7 +964,7 @@ public partial class ClubPackets3
         public P_Club_RG_Detail_Wait_List_Cancel_RES()
         {
             // A server-to-client reply; the set call binds it to the cancel-reply packet id.
-            _pk_type = _e_packet_type.e_s2c;
+            _pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_RG_Detail_Wait_List_Cancel_RES);
         }
     }
@@ -1123,7 +1123,7 @@ public partial class ClubPackets3
         public P_Club_Lobby_Jackpot_Start_REQ()
         {
             // Client-to-server request bound to the lobby jackpot start id.
-            _pk_type = _e_packet_type.e_c2s;
+            _pk_type = _e_packet_type.Req;
             this.set(ClubPackets3.Club_Lobby_Jackpot_Start_REQ);
             // Start from an empty list rather than null, so a request sent without any club/union
             // entries still writes a list.

@@ -18,7 +18,7 @@ public partial class ClubPackets3
 
         public P_Club_Edit_Currency_Symbol_REQ() : base()
         {
-            _pk_type = _e_packet_type.C2S;
+            _pk_type = _e_packet_type.Req;
             set(Club_Edit_Currency_Symbol_REQ);
         }
 

@@ -24,7 +24,7 @@ public partial class ClubPackets3
 	/// </summary>
 	public P_Club_Lobby_Jackpot_Start_RES()
 	{
-		_pk_type = _e_packet_type.RES;
+		_pk_type = _e_packet_type.Res;
 
 		set(ClubPackets3.Club_Lobby_Jackpot_Start_RES);
 	}
@@ -189,7 +189,7 @@ public partial class ClubPackets3
 
 	public P_Club_Lobby_Jackpot_Update_INFO()
 	{
-		_pk_type = _e_packet_type.INFO;
+		_pk_type = _e_packet_type.Info;
 
 		set(ClubPackets3.Club_Lobby_Jackpot_Update_INFO);
 
@@ -441,7 +441,7 @@ public partial class ClubPackets3
 	/// </summary>
 	public P_Club_Lobby_Jackpot_End_INFO()
 	{
-		_pk_type = _e_packet_type.INFO;
+		_pk_type = _e_packet_type.Info;
 
 		set(ClubPackets3.Club_Lobby_Jackpot_End_INFO);
 	}
@@ -600,7 +600,7 @@ public partial class ClubPackets3
 	/// </summary>
 	public P_Club_Lobby_Jackpot_Prize_History_REQ()
 	{
-		_pk_type = _e_packet_type.REQ;
+		_pk_type = _e_packet_type.Req;
 
 		set(ClubPackets3.Club_Lobby_Jackpot_Prize_History_REQ);
 	}
@@ -963,7 +963,7 @@ public partial class ClubPackets3
 	/// </summary>
 	public P_Club_Lobby_Jackpot_Prize_History_RES()
 	{
-		_pk_type = _e_packet_type.RES;
+		_pk_type = _e_packet_type.Res;
 
 		set(ClubPackets3.Club_Lobby_Jackpot_Prize_History_RES);
 

@@ -86,7 +86,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Jackpot_Use_REQ()
         {
-            _pk_type = _e_packet_type.E;
+            _pk_type = _e_packet_type.Req;
             set(Club_Jackpot_Use_REQ);
         }
 
@@ -750,7 +750,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Jackpot_Use_RES()
         {
-            _pk_type = _e_packet_type.R;
+            _pk_type = _e_packet_type.Res;
             set(Club_Jackpot_Use_RES);
         }
 
@@ -1016,7 +1016,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Jackpot_Use_INFO()
         {
-            _pk_type = _e_packet_type.J;
+            _pk_type = _e_packet_type.Info;
             set(Club_Jackpot_Use_INFO);
         }
 
@@ -1348,7 +1348,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Jackpot_Topup_REQ()
         {
-            _pk_type = _e_packet_type.E;
+            _pk_type = _e_packet_type.Req;
             set(Club_Jackpot_Topup_REQ);
         }
 

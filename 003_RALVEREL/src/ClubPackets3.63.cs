@@ -42,7 +42,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Jackpot_Topup_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.res_base;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Jackpot_Topup_RES);
 		}
 		public bool DiffersInClubOrChip(ref ClubPackets3.P_Club_Jackpot_Topup_RES other, bool flag = false)
@@ -417,7 +417,7 @@ public partial class ClubPackets3
 
 		public P_Club_Jackpot_Topup_History_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.req_base;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Jackpot_Topup_History_REQ);
 		}
 	}
@@ -443,7 +443,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Jackpot_Topup_History_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.res_base;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Jackpot_Topup_History_RES);
 			this.datas = new List<ClubPackets.P_Club_Jackpot_Topup_History>();
 		}
@@ -838,7 +838,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Jackpot_Set_Rule_Payout_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.req_base;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Jackpot_Set_Rule_Payout_REQ);
 			this.trigger_no_list = new List<int>();
 			this.sorted_payout_list = new List<int>();
@@ -927,7 +927,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_Jackpot_Set_Rule_Payout_RES()
 		{
-			this._pk_type = tortenia._e_packet_type.res_base;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Jackpot_Set_Rule_Payout_RES);
 			this.trigger_no_list = new List<int>();
 			this.sorted_payout_list = new List<int>();
@@ -1160,7 +1160,7 @@ public partial class ClubPackets3
 
 		public P_Club_Union_Applicant_REQ()
 		{
-			this._pk_type = tortenia._e_packet_type.req_base;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Union_Applicant_REQ);
 		}
 		/// <summary>

@@ -228,7 +228,7 @@ public partial class ClubPackets3{
 		/// Responses are tagged with e_ping_type, and requests in this file with e_signal_type.
 		/// </summary>
 		public P_Club_Union_Applicant_RES(){
-			this._pk_type = tortenia._e_packet_type.e_ping_type;
+			this._pk_type = tortenia._e_packet_type.Res;
 			// This registers the packet id used to route this message. The id must match the
 			// constant the receiving side dispatches on.
 			base.set(ClubPackets3.Club_Union_Applicant_RES);
@@ -604,7 +604,7 @@ public partial class ClubPackets3{
 		/// until they are set or read.
 		/// </summary>
 		public P_Club_Union_Applicant_Approve_REQ(){
-			this._pk_type = tortenia._e_packet_type.e_signal_type;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Union_Applicant_Approve_REQ);
 		}
 	}
@@ -1002,7 +1002,7 @@ public partial class ClubPackets3{
 		/// Tagged e_ping_type like the other response in this file.
 		/// </summary>
 		public P_Club_Union_Applicant_Approve_RES(){
-			this._pk_type = tortenia._e_packet_type.e_ping_type;
+			this._pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Union_Applicant_Approve_RES);
 		}
 
@@ -1153,7 +1153,7 @@ public partial class ClubPackets3{
 		}
 
 		public P_Club_Union_Select_Box_Club_REQ(){
-			this._pk_type = tortenia._e_packet_type.e_signal_type;
+			this._pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Union_Select_Box_Club_REQ);
 		}
 

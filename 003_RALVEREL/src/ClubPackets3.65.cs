@@ -407,7 +407,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Select_Box_Club_RES()
         {
-            _pk_type = tortenia._e_packet_type.RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Union_Select_Box_Club_RES);
             datas = new List<ClubPackets.P_Select_Box_Club>();
         }
@@ -878,7 +878,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Club_List_REQ()
         {
-            _pk_type = tortenia._e_packet_type.REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Club_Union_Club_List_REQ);
         }
         public int club_no;
@@ -1074,7 +1074,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Club_List_RES()
         {
-            _pk_type = tortenia._e_packet_type.RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Club_Union_Club_List_RES);
             datas = new List<ClubPackets._s_union_club_data>();
         }

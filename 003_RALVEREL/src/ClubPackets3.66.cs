@@ -454,7 +454,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Club_RestrictGame_Get_RES()
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_Union_Club_RestrictGame_Get_RES);
 			// datas starts as an empty list rather than null, so WriteContent can send an empty
 			// list and read_list has a list to fill.
@@ -726,7 +726,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Club_RestrictGame_Set_REQ()
 		{
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_Union_Club_RestrictGame_Set_REQ);
 			// datas starts as an empty list so a request built without game restrictions still
 			// serializes a valid empty list.
@@ -1014,7 +1014,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Club_RestrictGame_Set_RES()
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_Union_Club_RestrictGame_Set_RES);
 		}
 
@@ -1413,7 +1413,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Auth_CreateTable_REQ()
 		{
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_Union_Auth_CreateTable_REQ);
 		}
 		#endregion protobuf_system

@@ -91,7 +91,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Auth_CreateTable_RES()
         {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets3.Club_Union_Auth_CreateTable_RES);
         }
 
@@ -181,7 +181,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Club_Suspend_REQ()
         {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets3.Club_Union_Club_Suspend_REQ);
         }
 
@@ -264,7 +264,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Club_Suspend_RES()
         {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets3.Club_Union_Club_Suspend_RES);
         }
 
@@ -361,7 +361,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Data_REQ()
         {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets3.Club_Union_Data_REQ);
             // An empty from_date is sent as is; this class applies no date format or range check.
             from_date = "";
@@ -486,7 +486,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Data_RES()
         {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets3.Club_Union_Data_RES);
             from_date = "";
             to_date = "";

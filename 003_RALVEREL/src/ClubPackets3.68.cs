@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using static tortenia;
+using tortenia;
 
 public partial class ClubPackets3
 {

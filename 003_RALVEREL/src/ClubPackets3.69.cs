@@ -14,7 +14,7 @@ public partial class ClubPackets3
 	{
 		public P_Club_Union_Send_Out_REQ()
 		{
-			_pk_type=tortenia._e_packet_type.QUERY;
+			_pk_type=tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Union_Send_Out_REQ);
 			// The list is created up front so WriteContent has a list to serialize even when the
 			// caller adds no clubs.
@@ -47,7 +47,7 @@ public partial class ClubPackets3
 	{
 		public P_Club_Union_Send_Out_RES()
 		{
-			_pk_type=tortenia._e_packet_type.RESPONSE;
+			_pk_type=tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Union_Send_Out_RES);
 		}
 		public ClubErrorCode err_cd;
@@ -76,7 +76,7 @@ public partial class ClubPackets3
 	{
 		public P_Club_Union_Claim_Back_REQ()
 		{
-			_pk_type=tortenia._e_packet_type.QUERY;
+			_pk_type=tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Union_Claim_Back_REQ);
 			club_list = new List<Int32>();
 		}
@@ -103,7 +103,7 @@ public partial class ClubPackets3
 	{
 		public P_Club_Union_Claim_Back_RES()
 		{
-			_pk_type=tortenia._e_packet_type.RESPONSE;
+			_pk_type=tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Union_Claim_Back_RES);
 		}
 		public ClubErrorCode err_cd;
@@ -127,7 +127,7 @@ public partial class ClubPackets3
 		public P_Club_Union_Grant_Credit_INFO()
 		{
 			// NOTIFY messages are pushed by the server without a matching request.
-			_pk_type=tortenia._e_packet_type.NOTIFY;
+			_pk_type=tortenia._e_packet_type.Info;
 			base.set(ClubPackets3.Club_Union_Grant_Credit_INFO);
 		}
 		public GrantCreditType type;
@@ -153,7 +153,7 @@ public partial class ClubPackets3
 	{
 		public P_Club_Union_Trade_Record_REQ()
 		{
-			_pk_type=tortenia._e_packet_type.QUERY;
+			_pk_type=tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Union_Trade_Record_REQ);
 		}
 		public Int32 club_no;

@@ -480,7 +480,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Game_List_Update_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.CERT;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(Club_Game_List_Update_INFO);
 			datas = new System.Collections.Generic.List<ClubPackets._s_club_game_data>();
 		}
@@ -583,7 +583,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Game_List_End_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Game_List_End_REQ);
 		}
 
@@ -1141,7 +1141,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Game_List_End_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Game_List_End_RES);
 		}
 
@@ -1280,7 +1280,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Ring_Create_Game_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Ring_Create_Game_REQ);
 			// Replacing data with null later would make ReadContent and WriteContent throw.
 			data = new ClubPackets._s_club_ringgame_option();
@@ -1387,7 +1387,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Ring_Create_Game_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Ring_Create_Game_RES);
 		}
 	}

@@ -167,7 +167,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Trade_Record_RES()
         {
-            this._pk_type = _e_packet_type.E_SERVER_SEND;
+            this._pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_Union_Trade_Record_RES);
             this.datas = new List<ClubPackets.P_Union_Trade_Data>();
         }
@@ -342,7 +342,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Remove_Club_REQ()
         {
-            this._pk_type = _e_packet_type.E_CLIENT_REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(ClubPackets3.Club_Union_Remove_Club_REQ);
             this.target_club_id = "";
         }
@@ -428,7 +428,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Remove_Club_RES()
         {
-            this._pk_type = _e_packet_type.E_SERVER_SEND;
+            this._pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_Union_Remove_Club_RES);
         }
 

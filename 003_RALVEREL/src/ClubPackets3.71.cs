@@ -134,7 +134,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Leave_Union_REQ()
         {
-            _pk_type = _e_packet_type.PACKET_REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Union_Leave_Union_REQ);
 
             // union_id starts as an empty string, so writing a request whose id was never set
@@ -301,7 +301,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Leave_Union_RES()
         {
-            _pk_type = _e_packet_type.PACKET_RES;
+            _pk_type = _e_packet_type.Res;
             set(Club_Union_Leave_Union_RES);
         }
 
@@ -439,7 +439,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Disband_REQ()
         {
-            _pk_type = _e_packet_type.PACKET_REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_Union_Disband_REQ);
 
             // The empty default keeps write_string from being handed an unset id.
@@ -587,7 +587,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Disband_RES()
         {
-            _pk_type = _e_packet_type.PACKET_RES;
+            _pk_type = _e_packet_type.Res;
             set(Club_Union_Disband_RES);
         }
 

@@ -53,7 +53,7 @@ public partial class ClubPackets3
         public P_Club_TLB_Template_View_REQ() : base()
         {
             // A request waits for an answer; the View_RES constructor marks its side as ANSWER.
-            this._pk_type = tortenia._e_packet_type.DISCARDING_ANSWER;
+            this._pk_type = tortenia._e_packet_type.Req;
             // The packet id ties this class to its handler, so each request and reply class sets
             // its own id.
             this.@set(ClubPackets3.Club_TLB_Template_View_REQ);
@@ -160,7 +160,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Template_View_RES() : base()
         {
-            this._pk_type = tortenia._e_packet_type.ANSWER;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.@set(ClubPackets3.Club_TLB_Template_View_RES);
             // templ is created here so ReadContent and WriteContent can call into it on a fresh
             // instance without a null check.
@@ -211,7 +211,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Template_Del_REQ() : base()
         {
-            this._pk_type = tortenia._e_packet_type.DISCARDING_ANSWER;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.@set(ClubPackets3.Club_TLB_Template_Del_REQ);
         }
 
@@ -227,7 +227,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Template_Del_RES() : base()
         {
-            this._pk_type = tortenia._e_packet_type.ANSWER;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.@set(ClubPackets3.Club_TLB_Template_Del_RES);
         }
 
@@ -287,7 +287,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Template_Select_Clubs_REQ() : base()
         {
-            this._pk_type = tortenia._e_packet_type.DISCARDING_ANSWER;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.@set(ClubPackets3.Club_TLB_Template_Select_Clubs_REQ);
             // search starts as an empty string rather than null, so WriteContent always has a
             // string to write.

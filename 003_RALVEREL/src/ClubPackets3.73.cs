@@ -127,7 +127,7 @@ public partial class ClubPackets3
         {
             // Marks this message as a reply and binds it to its own packet id. Both must be set
             // before the message is sent or matched.
-            this._pk_type = _e_packet_type.e_res_;
+            this._pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_TLB_Template_Select_Clubs_RES);
             // Starts search as an empty string and datas as an empty list. Writing a fresh reply
             // then never hands null to the string or list writers.
@@ -257,7 +257,7 @@ public partial class ClubPackets3
         {
             // Marks this message as a request. Unlike the select reply, it sets no default values,
             // so all fields start at zero or false.
-            this._pk_type = _e_packet_type.e_req_;
+            this._pk_type = _e_packet_type.Req;
             this.set(ClubPackets3.Club_TLB_Manage_List_Start_REQ);
         }
 
@@ -354,7 +354,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Manage_List_Start_RES()
         {
-            this._pk_type = _e_packet_type.e_res_;
+            this._pk_type = _e_packet_type.Res;
             this.set(ClubPackets3.Club_TLB_Manage_List_Start_RES);
         }
 

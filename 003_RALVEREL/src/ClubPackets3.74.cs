@@ -16,7 +16,7 @@ public partial class ClubPackets3
     {
         public P_Club_TLB_Manage_View_Detail_Update_INFO()
         {
-            _pk_type = _e_packet_type.PK_INFO;
+            _pk_type = _e_packet_type.Info;
             set(Club_TLB_Manage_View_Detail_Update_INFO);
 
             // Both members are created up front so ReadContent and WriteContent can use them
@@ -233,7 +233,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Manage_View_Detail_End_INFO()
         {
-            _pk_type = _e_packet_type.PK_INFO;
+            _pk_type = _e_packet_type.Info;
             set(Club_TLB_Manage_View_Detail_End_INFO);
         }
 
@@ -408,7 +408,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Manage_View_Ranking_Start_REQ()
         {
-            _pk_type = _e_packet_type.PK_REQ;
+            _pk_type = _e_packet_type.Req;
             set(Club_TLB_Manage_View_Ranking_Start_REQ);
         }
 
@@ -498,7 +498,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Manage_View_Ranking_Start_RES()
         {
-            _pk_type = _e_packet_type.PK_RES;
+            _pk_type = _e_packet_type.Res;
             set(Club_TLB_Manage_View_Ranking_Start_RES);
         }
 
@@ -592,7 +592,7 @@ public partial class ClubPackets3
 
         public P_Club_TLB_Manage_View_Ranking_Update_INFO()
         {
-            _pk_type = _e_packet_type.PK_INFO;
+            _pk_type = _e_packet_type.Info;
             set(Club_TLB_Manage_View_Ranking_Update_INFO);
 
             // The list is created here so WriteContent always has a list to write, even when no

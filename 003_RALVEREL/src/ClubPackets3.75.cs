@@ -246,7 +246,7 @@ public partial class ClubPackets3 {
         /// ints need no further setup.
         /// </summary>
         public P_Club_TLB_Manage_View_Ranking_End_INFO() {
-            _pk_type = _e_packet_type.INFO;
+            _pk_type = _e_packet_type.Info;
             set(ClubPackets3.Club_TLB_Manage_View_Ranking_End_INFO);
         }
 
@@ -411,7 +411,7 @@ public partial class ClubPackets3 {
         /// sets them.
         /// </summary>
         public P_Club_TLB_Manage_View_REQ() {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets3.Club_TLB_Manage_View_REQ);
         }
     }
@@ -498,7 +498,7 @@ public partial class ClubPackets3 {
         /// be written, or compared by IsSameResContent, before any field has been filled in.
         /// </summary>
         public P_Club_TLB_Manage_View_RES() {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets3.Club_TLB_Manage_View_RES);
             title = "";
             club_list = new List<int>();
@@ -588,7 +588,7 @@ public partial class ClubPackets3 {
         /// on a freshly built request.
         /// </summary>
         public P_Club_TLB_Manage_Edit_REQ() {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets3.Club_TLB_Manage_Edit_REQ);
             lb_data = new ClubPackets.P_Club_TLB_Data();
         }

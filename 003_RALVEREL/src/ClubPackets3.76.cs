@@ -311,7 +311,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_TLB_Manage_Edit_RES()
         {
-            _pk_type = _e_packet_type.ack_data;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets3.Club_TLB_Manage_Edit_RES);
             // lb_data is allocated up front so that ReadContent, WriteContent and the comparers
             // can use it without null checks.
@@ -471,7 +471,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_TLB_Manage_Del_REQ()
         {
-            _pk_type = _e_packet_type.base_control;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets3.Club_TLB_Manage_Del_REQ);
         }
 
@@ -525,7 +525,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_TLB_Manage_Del_RES()
         {
-            _pk_type = _e_packet_type.ack_data;
+            _pk_type = _e_packet_type.Res;
             set(ClubPackets3.Club_TLB_Manage_Del_RES);
         }
 
@@ -758,7 +758,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_TLB_List_Start_REQ()
         {
-            _pk_type = _e_packet_type.base_control;
+            _pk_type = _e_packet_type.Req;
             set(ClubPackets3.Club_TLB_List_Start_REQ);
         }
 

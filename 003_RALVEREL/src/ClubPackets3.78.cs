@@ -10,7 +10,7 @@ public partial class ClubPackets3
         {
             // The packet type and the id passed to set() identify this message to the peer. They
             // must match what the server expects for this request.
-            this._pk_type = tortenia._e_packet_type.type1;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(ClubPackets3.Club_TLB_View_Detail_Start_REQ);
         }
 
@@ -136,7 +136,7 @@ public partial class ClubPackets3
         public P_Club_TLB_View_Detail_Start_RES()
             : base()
         {
-            this._pk_type = tortenia._e_packet_type.type2;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(ClubPackets3.Club_TLB_View_Detail_Start_RES);
         }
 
@@ -406,7 +406,7 @@ public partial class ClubPackets3
         public P_Club_TLB_View_Detail_Update_INFO()
             : base()
         {
-            this._pk_type = tortenia._e_packet_type.type3;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.set(ClubPackets3.Club_TLB_View_Detail_Update_INFO);
             // lb_data and both lists are created here because ReadContent fills lb_data in place
             // and hands the lists to read_list by ref. A null lb_data would throw on the first
@@ -600,7 +600,7 @@ public partial class ClubPackets3
         {
             // This uses the same packet type as the update notice, and only the id set below tells
             // the two apart.
-            this._pk_type = tortenia._e_packet_type.type3;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.set(ClubPackets3.Club_TLB_View_Detail_End_INFO);
         }
 

@@ -30,7 +30,7 @@ public partial class ClubPackets3 {
 		//!@brief	생성자
 		public P_Club_TLB_View_Ranking_Start_REQ() {
 			// Message kind and id are set here, before any content is read or written.
-			_pk_type = _e_packet_type.REQ;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_TLB_View_Ranking_Start_REQ);
 		}
 

@@ -84,7 +84,7 @@ public partial class ClubPackets3
 
         public P_Club_Ring_Templ_Create_Game_REQ()
         {
-            _pk_type = tortenia._e_packet_type.client_send;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_Ring_Templ_Create_Game_REQ);
         }
     }
@@ -100,7 +100,7 @@ public partial class ClubPackets3
 
         public P_Club_Ring_Templ_Create_Game_RES()
         {
-            _pk_type = tortenia._e_packet_type.server_recv;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Ring_Templ_Create_Game_RES);
             // Starts empty, so a reply with no table options can be written without assigning a
             // list first.
@@ -184,7 +184,7 @@ public partial class ClubPackets3
 
         public P_Club_Check_Password_REQ()
         {
-            _pk_type = tortenia._e_packet_type.client_send;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_Check_Password_REQ);
             // Starts as an empty string, so a request can be written before a password is set.
             private_pwd = "";
@@ -202,7 +202,7 @@ public partial class ClubPackets3
 
         public P_Club_Check_Password_RES()
         {
-            _pk_type = tortenia._e_packet_type.server_recv;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Check_Password_RES);
             // Starts as an empty string, so a reply can be written without the password having
             // been filled in.

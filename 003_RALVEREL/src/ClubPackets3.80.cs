@@ -119,7 +119,7 @@ public partial class ClubPackets3
 		{
 		   // A notification type: the server pushes it, and the client does not send a matching
 		   // request.
-		   _pk_type = tortenia._e_packet_type.ept_NTF;
+		   _pk_type = tortenia._e_packet_type.Info;
 		   set(ClubPackets3.Club_TLB_View_Ranking_End_INFO);
 		}
 		 
@@ -230,7 +230,7 @@ public partial class ClubPackets3
         {
             // Marked as a request. The matching reply is P_Club_TLB_End_Notify_Close_RES, which
             // also carries the reward type.
-            _pk_type = tortenia._e_packet_type.ept_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_TLB_End_Notify_Close_REQ);
         }
 		 
@@ -421,7 +421,7 @@ public partial class ClubPackets3
 		{
 		   // Marked as a reply. It echoes club_no and lb_no, so the client can match it to the
 		   // request it sent.
-		   _pk_type = tortenia._e_packet_type.ept_RES;
+		   _pk_type = tortenia._e_packet_type.Res;
 		   set(ClubPackets3.Club_TLB_End_Notify_Close_RES);
 		}
 		 
@@ -460,7 +460,7 @@ public partial class ClubPackets3
 		{
 		   // A notification sent when a leaderboard game ends. It wraps the end details in
 		   // end_notify.
-		   _pk_type = tortenia._e_packet_type.ept_NTF;
+		   _pk_type = tortenia._e_packet_type.Info;
 		   set(ClubPackets3.Club_TLB_End_Notify_INFO);
 		   // end_notify is created here so ReadContent and the comparison methods can dereference
 		   // it without a null check. Assigning null to it afterwards makes them throw.

@@ -197,7 +197,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Ring_Templ_Detail_REQ()
         {
-                                          _pk_type        = _e_packet_type.REQUEST;
+                                          _pk_type        = _e_packet_type.Req;
                                           @set                               (ClubPackets3.Club_Ring_Templ_Detail_REQ);
         }
 
@@ -371,7 +371,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Ring_Templ_Detail_RES()
         {
-                                          _pk_type        = _e_packet_type.RESPONSE;
+                                          _pk_type        = _e_packet_type.Res;
                                           @set                               (ClubPackets3.Club_Ring_Templ_Detail_RES);
                                           temp                         = new ClubPackets._s_club_rg_templ();
         }
@@ -591,7 +591,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Ring_Templ_Save_REQ()
         {
-                                          _pk_type        = _e_packet_type.REQUEST;
+                                          _pk_type        = _e_packet_type.Req;
                                           @set                               (ClubPackets3.Club_Ring_Templ_Save_REQ);
                                           temp                         = new ClubPackets._s_club_rg_templ();
         }
@@ -703,7 +703,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Ring_Templ_Save_RES()
         {
-                                          _pk_type        = _e_packet_type.RESPONSE;
+                                          _pk_type        = _e_packet_type.Res;
                                           @set                               (ClubPackets3.Club_Ring_Templ_Save_RES);
         }
 

@@ -528,7 +528,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Agent_Downline_Search_RES()
 		{
-			_pk_type = _e_packet_type._s2c;
+			_pk_type = _e_packet_type.Res;
 			this.set(ClubPackets3.Club_Agent_Downline_Search_RES);
 			
 			
@@ -758,7 +758,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Agent_Downline_Edit_REQ()
 		{
-			_pk_type = _e_packet_type._c2s;
+			_pk_type = _e_packet_type.Req;
 			this.set(ClubPackets3.Club_Agent_Downline_Edit_REQ);
 			
 			
@@ -1158,7 +1158,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Agent_Downline_Edit_RES()
 		{
-			_pk_type = _e_packet_type._s2c;
+			_pk_type = _e_packet_type.Res;
 			this.set(ClubPackets3.Club_Agent_Downline_Edit_RES);
 			
 			

@@ -19,7 +19,7 @@ public partial class ClubPackets3
 
 		public P_Club_Main_Lobby_End_RES()
         {
-			_pk_type = tortenia._e_packet_type.RESPONSE;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Main_Lobby_End_RES);
 		}
 

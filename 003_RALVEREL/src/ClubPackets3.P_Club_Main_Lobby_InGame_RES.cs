@@ -30,7 +30,7 @@ public partial class ClubPackets3
 
 		public P_Club_Main_Lobby_InGame_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RESPONSE;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Main_Lobby_InGame_RES);
 			// Starts non-null so WriteContent can send an empty list when nothing was added.
 			list = new List<ClubPackets._s_club_lobby_ingame_data>();

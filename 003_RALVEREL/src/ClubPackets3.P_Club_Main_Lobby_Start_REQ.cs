@@ -31,7 +31,7 @@ public partial class ClubPackets3
 
 		public P_Club_Main_Lobby_Start_REQ()
         {
-			_pk_type = tortenia._e_packet_type.REQUEST;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Main_Lobby_Start_REQ);
 		}
     }

@@ -27,7 +27,7 @@ public partial class ClubPackets3
 
 		public P_Club_Main_Lobby_Start_RES()
         {
-			_pk_type = tortenia._e_packet_type.RESPONSE;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Main_Lobby_Start_RES);
 			// Starts non-null, so writing with no entries sends an empty list rather than failing
 			// on null.

@@ -24,7 +24,7 @@ public partial class ClubPackets3
 
 		public P_Club_Main_Lobby_Update_INFO()
         {
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(Club_Main_Lobby_Update_INFO);
 			// Starts non-null so an update with no entries still writes as an empty list.
 			list = new List<ClubPackets._s_club_lobby_update_data>();

@@ -394,7 +394,7 @@ public partial class ClubPackets3
 		{
 			// The packet type and id are set at construction, so every instance goes out tagged as
 			// this request without further setup.
-			_pk_type = tortenia._e_packet_type.REQUEST;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Create_Game_Before_REQ);
 		}
 	}
@@ -487,7 +487,7 @@ public partial class ClubPackets3
 		{
 			// The packet type and id are fixed here. The RESPONE spelling is the enum member's own
 			// name.
-			_pk_type = tortenia._e_packet_type.RESPONE;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Create_Game_Before_RES);
 		}
 		public bool ComparesSeatIndex(ref ClubPackets3.P_Club_Create_Game_Before_RES o, bool do_enable_log=false)
@@ -654,7 +654,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_Templ_List_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQUEST;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(ClubPackets3.Club_Templ_List_REQ);
 		}
 		/// <summary>
@@ -1145,7 +1145,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_Templ_List_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RESPONE;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Templ_List_RES);
 			// Starts empty rather than null, so callers can enumerate list on a fresh instance or
 			// after a failed read without a null check.

@@ -162,7 +162,7 @@ public partial class ClubPackets3
 		/// class.
 		/// </summary>
 		public P_Club_Member_MenuPermission_Check_REQ(){
-			_pk_type = tortenia._e_packet_type._type_call;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Member_MenuPermission_Check_REQ);
 			// menu_name starts as an empty string rather than null. Two freshly built requests
 			// therefore compare equal on menu_name, and WriteContent always has a string to write.
@@ -385,7 +385,7 @@ public partial class ClubPackets3
 		/// in the request.
 		/// </summary>
 		public P_Club_Member_MenuPermission_Check_RES(){
-			_pk_type = tortenia._e_packet_type._type_answer;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Member_MenuPermission_Check_RES);
 			menu_name = "";
 		}
@@ -697,7 +697,7 @@ public partial class ClubPackets3
 		/// This is a call packet with only value-type fields, so nothing else needs initialising.
 		/// </summary>
 		public P_Club_Member_Detail_Send_Ticket_Pretest_REQ(){
-			_pk_type = tortenia._e_packet_type._type_call;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Club_Member_Detail_Send_Ticket_Pretest_REQ);
 		}
 		
@@ -930,7 +930,7 @@ public partial class ClubPackets3
 	public class P_Club_Member_Detail_Send_Ticket_Pretest_RES : tortenia.pk_encoder
 	{
 		public P_Club_Member_Detail_Send_Ticket_Pretest_RES(){
-			_pk_type = tortenia._e_packet_type._type_answer;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Club_Member_Detail_Send_Ticket_Pretest_RES);
 			// tour_info and sel_member are created up front because ReadContent fills tour_info by
 			// ref and calls sel_member.ReadContent directly. Without them, reading a fresh

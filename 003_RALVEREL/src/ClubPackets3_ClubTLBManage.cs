@@ -61,7 +61,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_TLB_Manage_View_Detail_Start_RES()
 		{
-			_pk_type = _e_packet_type.ept_res_first;
+			_pk_type = _e_packet_type.Res;
 			set(ClubPackets3.Club_TLB_Manage_View_Detail_Start_RES);
 		}
 
@@ -234,7 +234,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_TLB_Manage_View_Detail_Start_REQ()
 		{
-			_pk_type = _e_packet_type.ept_req;
+			_pk_type = _e_packet_type.Req;
 			set(ClubPackets3.Club_TLB_Manage_View_Detail_Start_REQ);
 		}
 
@@ -704,7 +704,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_TLB_Manage_List_Update_INFO()
 		{
-			_pk_type = _e_packet_type.ept_notify;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets3.Club_TLB_Manage_List_Update_INFO);
 			// Starts with an empty list so that writing a freshly built packet never hands
 			// write_list a null list.
@@ -1278,7 +1278,7 @@ public partial class ClubPackets3
 		}
 		public P_Club_TLB_Manage_List_End_INFO()
 		{
-			_pk_type = _e_packet_type.ept_notify;
+			_pk_type = _e_packet_type.Info;
 			set(ClubPackets3.Club_TLB_Manage_List_End_INFO);
 		}
 

@@ -13,7 +13,7 @@ public class ContentPacket : tortenia.pk_encoder
 		ushort _count = 0,
 		ushort _index = 0,
 		bool _bClient = false,
-		tortenia._e_packet_type _packet_type = tortenia._e_packet_type.reliable,
+		tortenia._e_packet_type _packet_type = tortenia._e_packet_type.None,
 		PacketObject _pk = null )
 	{
 		set( _trans_no, _count, _index, _bClient, _packet_type );

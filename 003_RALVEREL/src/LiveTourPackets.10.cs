@@ -27,7 +27,7 @@ public partial class LiveTourPackets
 		}
 		public P_Tour_Blinds_Latest_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			// Ties this object to its message id; the request and response classes must each pass
 			// their own id, or the reply is dispatched to the wrong handler.
 			base.@set(Tour_Blinds_Latest_REQ);
@@ -94,7 +94,7 @@ public partial class LiveTourPackets
 		}
 		public P_Tour_Blinds_Latest_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.@set(Tour_Blinds_Latest_RES);
 			data_list = new List<ClubPackets.P_Blind_Pair>();
 		}
@@ -133,7 +133,7 @@ public partial class LiveTourPackets
 		}
 		public P_MTT_Tour_Enter_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.@set(MTT_Tour_Enter_REQ);
 		}
 		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
@@ -287,7 +287,7 @@ public partial class LiveTourPackets
 		}
 		public P_MTT_Tour_Enter_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.@set(MTT_Tour_Enter_RES);
 			// Starts brand as a string instead of null, so the object can be written before a
 			// brand is assigned.

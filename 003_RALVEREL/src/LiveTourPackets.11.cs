@@ -143,7 +143,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Tour_Enter_CMD()
         {
-            _pk_type = _e_packet.CS_MTT;
+            _pk_type = _e_packet.Etc;
             set(LiveTourPackets.MTT_Tour_Enter_CMD);
             tour_name = "";
         }

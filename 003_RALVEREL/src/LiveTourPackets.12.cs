@@ -165,7 +165,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Prize_Start_REQ()
         {
-            _pk_type = tortenia._e_packet_type.REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(LiveTourPackets.MTT_Prize_Start_REQ);
         }
 
@@ -673,7 +673,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Prize_Start_RES()
         {
-            _pk_type = tortenia._e_packet_type.RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(LiveTourPackets.MTT_Prize_Start_RES);
         }
 
@@ -917,7 +917,7 @@ public partial class LiveTourPackets
 
         public P_MTT_Prize_Change_INFO()
         {
-            _pk_type = tortenia._e_packet_type.INFO;
+            _pk_type = tortenia._e_packet_type.Info;
             set(LiveTourPackets.MTT_Prize_Change_INFO);
             // Empty string and empty lists give a packet built here defined values before
             // ReadContent fills them, or for writing with no prizes set.
@@ -1266,7 +1266,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Prize_End_REQ()
         {
-            _pk_type = tortenia._e_packet_type.REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(LiveTourPackets.MTT_Prize_End_REQ);
         }
 

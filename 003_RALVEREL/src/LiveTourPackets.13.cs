@@ -25,7 +25,7 @@ public partial class LiveTourPackets
 		}
 		public P_MTT_Prize_End_RES()
 		{
-			base._pk_type = _e_packet_type.receive;
+			base._pk_type = _e_packet_type.Res;
 			base.set(MTT_Prize_End_RES);
 		}
 		/// <summary>
@@ -216,7 +216,7 @@ public partial class LiveTourPackets
 		}
 		public P_MTT_Tour_Create_REQ()
 		{
-			base._pk_type = _e_packet_type.send;
+			base._pk_type = _e_packet_type.Req;
 			base.set(MTT_Tour_Create_REQ);
 			// name starts as "" so a freshly built request has a non-null string to write.
 			name = "";
@@ -414,7 +414,7 @@ public partial class LiveTourPackets
 		}
 		public P_MTT_Tour_Create_RES()
 		{
-			base._pk_type = _e_packet_type.receive;
+			base._pk_type = _e_packet_type.Res;
 			base.set(MTT_Tour_Create_RES);
 		}
 		public bool CheckCodeMismatch(ref P_MTT_Tour_Create_RES other,bool option = false)
@@ -568,7 +568,7 @@ public partial class LiveTourPackets
 		}
 		public P_Tour_Auto_Payout_Latest_REQ()
 		{
-			base._pk_type = _e_packet_type.send;
+			base._pk_type = _e_packet_type.Req;
 			base.set(Tour_Auto_Payout_Latest_REQ);
 		}
 		/// <summary>
@@ -654,7 +654,7 @@ public partial class LiveTourPackets
 		}
 		public P_Tour_Auto_Payout_Latest_RES()
 		{
-			base._pk_type = _e_packet_type.receive;
+			base._pk_type = _e_packet_type.Res;
 			base.set(Tour_Auto_Payout_Latest_RES);
 			// list starts empty rather than null, so a fresh instance has a list to hand to
 			// write_list.

@@ -9,7 +9,7 @@ public partial class LiveTourPackets
     {
         public P_Tour_Auto_Payout_Detail_REQ()
         {
-            this._pk_type = _e_packet_type.NORMAL_SERVICE_CLIENT_REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(Tour_Auto_Payout_Detail_REQ); 
         }
         /// <summary>
@@ -205,7 +205,7 @@ public partial class LiveTourPackets
 
         public P_Tour_Auto_Payout_Detail_RES()
         {
-            this._pk_type = _e_packet_type.NORMAL_SERVICE_SERVER_SUCCESS;
+            this._pk_type = _e_packet_type.Res;
             this.set(Tour_Auto_Payout_Detail_RES);
             list = new List<ClubPackets.P_Auto_Payout_Step1>();
         }
@@ -553,7 +553,7 @@ public partial class LiveTourPackets
 
         public P_Tour_Auto_Payout_Detail_Step2_REQ()
         {
-            this._pk_type = _e_packet_type.NORMAL_SERVICE_CLIENT_REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(Tour_Auto_Payout_Detail_Step2_REQ); 
         }
         /// <summary>
@@ -739,7 +739,7 @@ public partial class LiveTourPackets
 
         public P_Tour_Auto_Payout_Detail_Step2_RES()
         {
-            this._pk_type = _e_packet_type.NORMAL_SERVICE_SERVER_SUCCESS;
+            this._pk_type = _e_packet_type.Res;
             this.set(Tour_Auto_Payout_Detail_Step2_RES);
             list = new List<ClubPackets.P_Auto_Payout_Step2_Range>();
         }
@@ -883,7 +883,7 @@ public partial class LiveTourPackets
 
         public P_Tour_Apply_INFO()
         {
-            this._pk_type = _e_packet_type.BROADCAST_SERVICE_SERVER_MSG;
+            this._pk_type = _e_packet_type.Info;
             this.set(Tour_Apply_INFO); 
         }
 
@@ -1122,7 +1122,7 @@ public partial class LiveTourPackets
 
         public P_Tour_Stop_INFO()
         {
-            this._pk_type = _e_packet_type.BROADCAST_SERVICE_SERVER_MSG;
+            this._pk_type = _e_packet_type.Info;
             this.set(Tour_Stop_INFO); 
         }
 
@@ -1512,7 +1512,7 @@ public partial class LiveTourPackets
 
         public P_MTT_Tables_Detail_REQ()
         {
-            this._pk_type = _e_packet_type.NORMAL_SERVICE_CLIENT_REQ;
+            this._pk_type = _e_packet_type.Req;
             this.set(MTT_Tables_Detail_REQ); 
         }
 

@@ -299,7 +299,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_Redeem_Luxonpay_REQ()
 		{
-			_pk_type = _e_packet_type.PT_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Live_Tour_Redeem_Luxonpay_REQ);
 		}
 
@@ -675,7 +675,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_Redeem_Luxonpay_RES()
 		{
-			_pk_type = _e_packet_type.PT_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Live_Tour_Redeem_Luxonpay_RES);
 			email = "";
 		}
@@ -1007,7 +1007,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_Luxonpay_Autho_INFO()
 		{
-			_pk_type = _e_packet_type.PT_INFO;
+			_pk_type = _e_packet_type.Info;
 			set(Live_Tour_Luxonpay_Autho_INFO);
 		}
 
@@ -1213,7 +1213,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_Register_REQ()
 		{
-			_pk_type = _e_packet_type.PT_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Live_Tour_Register_REQ);
 		}
 

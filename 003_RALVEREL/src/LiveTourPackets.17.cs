@@ -51,7 +51,7 @@ public partial class LiveTourPackets{
     }      
   
     public P_Live_Tour_Register_RALVEREL_RES() {
-      _pk_type = _e_packet_type.Response;
+      _pk_type = _e_packet_type.Res;
       this.set(Live_Tour_Register_RALVEREL_RES);
       // Strings start empty rather than null so that WriteContent on a fresh instance passes empty
       // strings to the writers.
@@ -76,7 +76,7 @@ public partial class LiveTourPackets{
 	public int s_idx;
 	public int page_size;
     public P_My_Ticket_List_REQ() {
-      _pk_type = _e_packet_type.Request;
+      _pk_type = _e_packet_type.Req;
       this.set(My_Ticket_List_REQ);
 
     }
@@ -128,7 +128,7 @@ public partial class LiveTourPackets{
     }
     
     public P_My_Ticket_List_RES() {
-      _pk_type = _e_packet_type.Response;
+      _pk_type = _e_packet_type.Res;
       this.set(My_Ticket_List_RES);
       // The list is created here so a response built locally and written without tickets still
       // writes an empty list.
@@ -162,7 +162,7 @@ public partial class LiveTourPackets{
 	  return true;
     }
     public P_Live_Tour_List_Start_REQ() {
-      _pk_type = _e_packet_type.Request;
+      _pk_type = _e_packet_type.Req;
       this.set(Live_Tour_List_Start_REQ);
 	  brand_2 = "";
     }

@@ -91,7 +91,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Live_Tour_List_Start_RES()
         {
-            this._pk_type = tortenia._e_packet_type._game_result_ack;
+            this._pk_type = tortenia._e_packet_type.Res;
             base.@set(LiveTourPackets.Live_Tour_List_Start_RES);
             // Strings and lists start empty rather than null so that writing a freshly built
             // packet has a value to encode for every field.
@@ -231,7 +231,7 @@ public partial class LiveTourPackets
         {
             // Unlike the start response, this packet is typed as an info message, so it is sent
             // unprompted rather than as an answer.
-            this._pk_type = tortenia._e_packet_type._info;
+            this._pk_type = tortenia._e_packet_type.Info;
             base.@set(LiveTourPackets.Live_Tour_List_Update_INFO);
             this.brand_2 = "";
             this.datas = new List<ClubPackets.P_Live_Tour_Item>();

@@ -65,7 +65,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_List_End_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.PACKET_TYPE_INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ErrorCode.Live_Tour_List_End_INFO);
 		}
 
@@ -199,7 +199,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_List_Detail_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.PACKET_TYPE_REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ErrorCode.Live_Tour_List_Detail_REQ);
 		}
 
@@ -581,7 +581,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_List_Detail_RES()
 		{
-			_pk_type = tortenia._e_packet_type.PACKET_TYPE_RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(ErrorCode.Live_Tour_List_Detail_RES);
 			// Every string field starts as empty rather than null, so a freshly built response can
 			// be written by WriteContent without any string having been assigned first.
@@ -797,7 +797,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_Redeem_Before_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.PACKET_TYPE_REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ErrorCode.Live_Tour_Redeem_Before_REQ);
 		}
 
@@ -1153,7 +1153,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_Live_Tour_Redeem_Before_RES()
 		{
-			_pk_type = tortenia._e_packet_type.PACKET_TYPE_RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(ErrorCode.Live_Tour_Redeem_Before_RES);
 		}
 

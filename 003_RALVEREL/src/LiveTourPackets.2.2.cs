@@ -25,7 +25,7 @@ public partial class LiveTourPackets
         /// The packet type and id are set here, so a default-constructed instance is ready to send.
         /// </summary>
         public P_MTT_Tables_Detail_RES () {
-            this._pk_type = tortenia._e_packet_type.RES;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set( MTT_Tables_Detail_RES );
         }
 

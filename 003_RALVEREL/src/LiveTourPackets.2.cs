@@ -244,7 +244,7 @@ if(this.view_uid != other.view_uid) {return false;}
 		/// </summary>
 		public P_MTT_Lists_Update_INFO() : base()
 		{
-			_pk_type = _e_packet_type.regist_packet;
+			_pk_type = _e_packet_type.Info;
 			base.set(LiveTourPackets.MTT_Lists_Update_INFO);
 			// Starts brand and datas non-null, so an instance can be written straight after
 			// construction.
@@ -330,7 +330,7 @@ if(this.view_uid != other.view_uid) {return false;}
 		/// </summary>
 		public P_MTT_Lists_End_REQ() : base()
 		{
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			base.set(LiveTourPackets.MTT_Lists_End_REQ);
 		}
 		
@@ -407,7 +407,7 @@ if(this.view_uid != other.view_uid) {return false;}
 		/// </summary>
 		public P_MTT_Lists_End_RES() : base()
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			base.set(LiveTourPackets.MTT_Lists_End_RES);
 		}
 		
@@ -522,7 +522,7 @@ if(this.relay_gc_index != other.relay_gc_index) {return false;}
 		/// </summary>
 		public P_MTT_Registration_REQ() : base()
 		{
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			base.set(LiveTourPackets.MTT_Registration_REQ);
 			gps = new PokerPackets2.P_Gps_info();
 		}
@@ -559,7 +559,7 @@ public bool is_sbsc_casino_event_reward_popup; // 이벤트 보상 이미지 여
 		/// </summary>
 		public P_MTT_Registration_RES() : base()
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			base.set(LiveTourPackets.MTT_Registration_RES);
 			tour_name = "";
 		}

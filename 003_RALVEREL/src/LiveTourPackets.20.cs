@@ -62,7 +62,7 @@ public partial class LiveTourPackets
         }
         public P_Satellite_Upcoming_List_Start_REQ()
         {
-            _pk_type = _e_packet_type.request;
+            _pk_type = _e_packet_type.Req;
             this.set(LiveTourPackets.Satellite_Upcoming_List_Start_REQ);
         }
     }
@@ -111,7 +111,7 @@ public partial class LiveTourPackets
         }
         public P_Satellite_Upcoming_List_Start_RES()
         {
-            _pk_type = _e_packet_type.response;
+            _pk_type = _e_packet_type.Res;
             this.set(LiveTourPackets.Satellite_Upcoming_List_Start_RES);
 
             // Starts as an empty list, so a response built without tournaments still has a list to
@@ -201,7 +201,7 @@ public partial class LiveTourPackets
         }
         public P_Satellite_Upcoming_List_Update_INFO()
         {
-            _pk_type = _e_packet_type.notify;
+            _pk_type = _e_packet_type.Info;
             this.set(LiveTourPackets.Satellite_Upcoming_List_Update_INFO);
 
             // Created empty, so a notify built locally can be written without setting datas first.
@@ -243,7 +243,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Tour_Bust_Out_INFO()
         {
-            _pk_type = _e_packet_type.notify;
+            _pk_type = _e_packet_type.Info;
             this.set(LiveTourPackets.MTT_Tour_Bust_Out_INFO);
         }
     }

@@ -241,7 +241,7 @@ public partial class LiveTourPackets
 
         public P_Satellite_Upcoming_List_End_RES()
         {
-            _pk_type = _e_packet_type.pkt_res;
+            _pk_type = _e_packet_type.Res;
             set(Satellite_Upcoming_List_End_RES);
         }
 
@@ -429,7 +429,7 @@ public partial class LiveTourPackets
 
         public P_Satellite_Upcoming_List_End_REQ()
         {
-            _pk_type = _e_packet_type.pkt_req;
+            _pk_type = _e_packet_type.Req;
             set(Satellite_Upcoming_List_End_REQ);
         }
 
@@ -710,7 +710,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Ended_Tour_Load_RES() : base()
         {
-            _pk_type = _e_packet_type.pkt_res;
+            _pk_type = _e_packet_type.Res;
             set(Ended_Tour_Load_RES);
             tour_info = new List<PokerPackets2._s_open_tour_base>();
         }
@@ -926,7 +926,7 @@ public partial class LiveTourPackets
 
         public P_Ended_Tour_Load_REQ()
         {
-            _pk_type = _e_packet_type.pkt_req;
+            _pk_type = _e_packet_type.Req;
             set(Ended_Tour_Load_REQ);
         }
 

@@ -85,7 +85,7 @@ public partial class LiveTourPackets
         /// instance.
         /// </summary>
         public P_MTT_Tables_Detail_Change_INFO () {
-            this._pk_type = tortenia._e_packet_type.INFO;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.set( MTT_Tables_Detail_Change_INFO );
             datas = new List<ClubPackets.P_MTT_Table_User_Change>();
         }

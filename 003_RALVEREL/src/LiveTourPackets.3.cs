@@ -31,7 +31,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Registration_Cancel_REQ()
 		{
-			_pk_type = tortenia._e_packet_type._REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(MTT_Registration_Cancel_REQ);
 		}
 
@@ -158,7 +158,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Registration_Cancel_RES()
 		{
-			_pk_type = tortenia._e_packet_type._RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(MTT_Registration_Cancel_RES);
 		}
 
@@ -574,7 +574,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Registration_Before_REQ()
 		{
-			_pk_type = tortenia._e_packet_type._REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(MTT_Registration_Before_REQ);
 			// gps must exist before ReadContent or WriteContent, since both call into it directly
 			// rather than creating it.
@@ -852,7 +852,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Registration_Before_RES()
 		{
-			_pk_type = tortenia._e_packet_type._RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(MTT_Registration_Before_RES);
 			// Strings and the list start non-null so WriteContent can serialize a freshly built
 			// packet without null handling.
@@ -1081,7 +1081,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Autho_Buyin_Registration_REQ()
 		{
-			_pk_type = tortenia._e_packet_type._REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(MTT_Autho_Buyin_Registration_REQ);
 		}
 

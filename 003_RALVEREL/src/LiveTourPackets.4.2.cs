@@ -85,7 +85,7 @@ public partial class LiveTourPackets
         /// Sets the REQ type and packet id, so a new instance is ready to send.
         /// </summary>
         public P_MTT_Tables_Detail_End_REQ () {
-            this._pk_type = tortenia._e_packet_type.REQ;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set( MTT_Tables_Detail_End_REQ );
         }
 

@@ -387,7 +387,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Autho_Buyin_Registration_RES()
 		{
-			_pk_type = tortenia._e_packet_type.response;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(LiveTourPackets.MTT_Autho_Buyin_Registration_RES);
 		}
 
@@ -579,7 +579,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_MTT_Registration_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.notify;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(LiveTourPackets.MTT_Registration_INFO);
 			data = new ClubPackets._s_tour_and_table_no();
 		}
@@ -879,7 +879,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Detail_Info_Start_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.request;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(LiveTourPackets.MTT_Detail_Info_Start_REQ);
 		}
 
@@ -1227,7 +1227,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_MTT_Detail_Info_Start_RES()
 		{
-			_pk_type = tortenia._e_packet_type.response;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(LiveTourPackets.MTT_Detail_Info_Start_RES);
 			baseData = new ClubPackets.P_MTT_Lobby_Detail_Data();
 			updateData = new ClubPackets.P_MTT_Lobby_Detail_Update_Data();

@@ -114,7 +114,7 @@ public partial class LiveTourPackets
         /// Sets the RES type and packet id.
         /// </summary>
         public P_MTT_Tables_Detail_End_RES () {
-            this._pk_type = tortenia._e_packet_type.RES;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set( MTT_Tables_Detail_End_RES );
         }
 

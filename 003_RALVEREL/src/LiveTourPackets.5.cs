@@ -111,7 +111,7 @@ public partial class LiveTourPackets {
         {
             // Marks this message as a header-type packet. set() attaches the MTT_State_Start_REQ
             // id that the message is dispatched by.
-            _pk_type = _e_packet_type.header;
+            _pk_type = _e_packet_type.Req;
             set(LiveTourPackets.MTT_State_Start_REQ);
         }
 
@@ -727,7 +727,7 @@ public partial class LiveTourPackets {
             : base()
         {
             // The response is a body-type packet tagged with the MTT_State_Start_RES id.
-            _pk_type = _e_packet_type.body;
+            _pk_type = _e_packet_type.Res;
             set(LiveTourPackets.MTT_State_Start_RES);
         }
 
@@ -1152,7 +1152,7 @@ public partial class LiveTourPackets {
         {
             // The state-change notice is a notify-type packet, which the server sends without a
             // matching request.
-            _pk_type = _e_packet_type.notify;
+            _pk_type = _e_packet_type.Info;
             set(LiveTourPackets.MTT_State_Change_INFO);
         }
     }
@@ -1368,7 +1368,7 @@ public partial class LiveTourPackets {
         {
             // The end request is header-type like the start request, tagged with the
             // MTT_State_End_REQ id.
-            _pk_type = _e_packet_type.header;
+            _pk_type = _e_packet_type.Req;
             set(LiveTourPackets.MTT_State_End_REQ);
         }
 

@@ -114,7 +114,7 @@ public partial class LiveTourPackets
         /// The packet id is set here and the email is reset to empty.
         /// </summary>
         public P_Live_Tour_Redeem_Amazon_REQ () {
-            this._pk_type = tortenia._e_packet_type.REQ;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set( Live_Tour_Redeem_Amazon_REQ );
             email = "";
         }

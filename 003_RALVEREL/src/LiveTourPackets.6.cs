@@ -34,7 +34,7 @@ public partial class LiveTourPackets
 
         public P_MTT_State_End_RES()
         {
-            this._pk_type = _e_packet_type.ack;
+            this._pk_type = _e_packet_type.Res;
             this.set(LiveTourPackets.MTT_State_End_RES);
         }
         public 
@@ -132,7 +132,7 @@ public partial class LiveTourPackets
         public P_MTT_Players_Start_REQ()
         {
             // Requests are sent as cmd, while both replies in this file are marked ack.
-            this._pk_type = _e_packet_type.cmd;
+            this._pk_type = _e_packet_type.Req;
             this.set(LiveTourPackets.MTT_Players_Start_REQ);
         }
 
@@ -174,7 +174,7 @@ public partial class LiveTourPackets
 
         public P_MTT_Players_Start_RES()
         {
-            this._pk_type = _e_packet_type.ack;
+            this._pk_type = _e_packet_type.Res;
             this.set(LiveTourPackets.MTT_Players_Start_RES);
         }
         public

@@ -15,7 +15,7 @@ public partial class LiveTourPackets
         public long tdollar = 0;
 
         public P_Live_Tour_Redeem_Amazon_RES () {
-            this._pk_type = tortenia._e_packet_type.RES;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set( Live_Tour_Redeem_Amazon_RES );
 
             // Email is set to empty so it is never null.

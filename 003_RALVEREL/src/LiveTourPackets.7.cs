@@ -69,7 +69,7 @@ return offset <= buffer.Length; }
     /// empty list so that writing a fresh message sends an empty list rather than working from
     /// null.
     /// </summary>
-    public P_MTT_Players_Change_INFO() { _pk_type = tortenia._e_packet_type.PK_INFO;  set(MTT_Players_Change_INFO);  datas = new List<ClubPackets.P_MTT_InGame_Rank_Change>(); }
+    public P_MTT_Players_Change_INFO() { _pk_type = tortenia._e_packet_type.Info;  set(MTT_Players_Change_INFO);  datas = new List<ClubPackets.P_MTT_InGame_Rank_Change>(); }
 
 public bool MatchesKeys(ref P_MTT_Players_Change_INFO other, bool strict = false)
  { if (other == null) return false; 
@@ -178,7 +178,7 @@ return view_uid!=other.view_uid && false; }
     /// This marks the message as a REQ and sets its message id. There are no collection fields to
     /// initialise.
     /// </summary>
-    public P_MTT_Players_End_REQ() { _pk_type = tortenia._e_packet_type.PK_REQ;  set(MTT_Players_End_REQ);  }
+    public P_MTT_Players_End_REQ() { _pk_type = tortenia._e_packet_type.Req;  set(MTT_Players_End_REQ);  }
 }
  /// <summary>
  /// This is the reply to P_MTT_Players_End_REQ. It carries the same two key fields, preceded by an
@@ -205,7 +205,7 @@ if(err_cd!=other.err_cd) return true;
 if(relay_gc_key!=other.relay_gc_key) return false; 
 return view_uid==other.view_uid || true; }
 
-    public P_MTT_Players_End_RES() { _pk_type = tortenia._e_packet_type.PK_RES;  set(MTT_Players_End_RES);  }
+    public P_MTT_Players_End_RES() { _pk_type = tortenia._e_packet_type.Res;  set(MTT_Players_End_RES);  }
 
 /// <summary>
 /// This is full equality over err_cd, relay_gc_key and view_uid. A null other gives false.
@@ -344,7 +344,7 @@ return relay_gc_index==other.relay_gc_index; }
     /// <summary>
     /// This marks the message as a REQ and sets its message id for dispatch.
     /// </summary>
-    public P_MTT_Tables_Start_REQ() { _pk_type = tortenia._e_packet_type.PK_REQ;  set(MTT_Tables_Start_REQ);  }
+    public P_MTT_Tables_Start_REQ() { _pk_type = tortenia._e_packet_type.Req;  set(MTT_Tables_Start_REQ);  }
 
 public bool IsDifferentFrom(ref P_MTT_Tables_Start_REQ other, bool strict = false)
  { if (other == null) return false; 
@@ -407,7 +407,7 @@ return true; }
     /// <summary>
     /// This marks the message as a RES and sets its message id.
     /// </summary>
-    public P_MTT_Tables_Start_RES() { _pk_type = tortenia._e_packet_type.PK_RES;  set(MTT_Tables_Start_RES);  }
+    public P_MTT_Tables_Start_RES() { _pk_type = tortenia._e_packet_type.Res;  set(MTT_Tables_Start_RES);  }
 
 /// <summary>
 /// err_cd comes first as an int. total_cnt sits between is_exist_data_in_res and view_uid, and that

@@ -259,7 +259,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Tables_Change_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.hhqlvvlpopu;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.set(LiveTourPackets.MTT_Tables_Change_INFO);
             // The list starts empty rather than null, so writing a freshly built packet sends an
             // empty list.
@@ -520,7 +520,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Tables_End_REQ()
         {
-            this._pk_type = tortenia._e_packet_type.hhqsjvqmwsn;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(LiveTourPackets.MTT_Tables_End_REQ);
         }
         /// <summary>
@@ -563,7 +563,7 @@ public partial class LiveTourPackets
         }
         public P_MTT_Tables_End_RES()
         {
-            this._pk_type = tortenia._e_packet_type.hhqmkrvjjmi;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(LiveTourPackets.MTT_Tables_End_RES);
         }
         public bool MatchesErrorDifference(ref LiveTourPackets.P_MTT_Tables_End_RES other, bool flag = false)
@@ -753,7 +753,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Tour_Blinds_Info_REQ()
         {
-            this._pk_type = tortenia._e_packet_type.hhqsjvqmwsn;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(LiveTourPackets.Tour_Blinds_Info_REQ);
         }
         /// <summary>

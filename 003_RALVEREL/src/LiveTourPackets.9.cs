@@ -332,7 +332,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Tour_Blinds_Info_RES()
         {
-            this._pk_type = tortenia._e_packet_type.pk_recv;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(LiveTourPackets.Tour_Blinds_Info_RES);
         }
     }
@@ -455,7 +455,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Tour_Blinds_Detail_Info_REQ()
         {
-            this._pk_type = tortenia._e_packet_type.pk_send;
+            this._pk_type = tortenia._e_packet_type.Req;
             this.set(LiveTourPackets.Tour_Blinds_Detail_Info_REQ);
         }
         public bool MatchesKeyFields(ref LiveTourPackets.P_Tour_Blinds_Detail_Info_REQ other, bool strict = false)
@@ -570,7 +570,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Tour_Blinds_Detail_Info_RES()
         {
-            this._pk_type = tortenia._e_packet_type.pk_recv;
+            this._pk_type = tortenia._e_packet_type.Res;
             this.set(LiveTourPackets.Tour_Blinds_Detail_Info_RES);
             this.datas = new List<ClubPackets.P_Blind>();
         }

@@ -116,7 +116,7 @@ public partial class LiveTourPackets
         public P_MTT_Lists_Start_REQ ()
         {
             // Marks the packet as client-to-server; the reply class uses sc_response instead.
-            this._pk_type = tortenia._e_packet_type.cs_ask;
+            this._pk_type = tortenia._e_packet_type.Req;
             base.set(MTT_Lists_Start_REQ);
             // gps is created here because ReadContent, WriteContent and IsIdenticalTo all call
             // into it without a null check; setting it to null afterwards makes each of them
@@ -219,7 +219,7 @@ public partial class LiveTourPackets
     {
         public P_MTT_Lists_Start_RES ()
         {
-            this._pk_type = tortenia._e_packet_type.sc_response;
+            this._pk_type = tortenia._e_packet_type.Res;
             base.set(MTT_Lists_Start_RES);
         }
 

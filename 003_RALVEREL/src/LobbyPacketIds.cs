@@ -39,7 +39,7 @@ public class LobbyPacketIds
 	{
 		public ReloadGameSettingRequest()
 		{
-			_pk_type = _e_packet_type.pt_S2M;
+			_pk_type = _e_packet_type.Req;
 			this.set(LobbyPacketIds.Reload_GameSetting_Req);
 		}
 
@@ -61,7 +61,7 @@ public class LobbyPacketIds
 	{
 		public ReloadGameSettingInfo()
 		{
-			_pk_type = _e_packet_type.pt_S2M;
+			_pk_type = _e_packet_type.Info;
 			this.set(LobbyPacketIds.Reload_GameSetting_Info);
 		}
 
@@ -88,7 +88,7 @@ public class LobbyPacketIds
         public int union_no;
 		public ShowCounterPacket()
 		{
-			_pk_type = _e_packet_type.pt_S2M;
+			_pk_type = _e_packet_type.Etc;
 			this.set(LobbyPacketIds.Show_Counter);
 		}
 
@@ -118,7 +118,7 @@ if(read_int(ref union_no, _data, ref index) == false) return false;
         public int union_no;
 		public JackpotInfoRequest()
 		{
-			_pk_type = _e_packet_type.pt_CS;
+			_pk_type = _e_packet_type.Req;
 			this.set(LobbyPacketIds.Jackpot_Info_REQ);
 		}
 
@@ -152,7 +152,7 @@ if(read_int(ref union_no, _data, ref index) == false) return false;
         public long jackpot_pool;
 		public JackpotInfoResponse()
 		{
-			_pk_type = _e_packet_type.pt_SC;
+			_pk_type = _e_packet_type.Res;
 			this.set(LobbyPacketIds.Jackpot_Info_RES);
 		}
 
@@ -186,7 +186,7 @@ if(read_int(ref union_no, _data, ref index) == false) return false;
         public int club_no;
 		public ShowPopupJackpotInformation()
 		{
-			_pk_type = _e_packet_type.pt_M2M;
+			_pk_type = _e_packet_type.Etc;
 			this.set(LobbyPacketIds.Show_Popup_Jackpot_Information_INFO);
 		}
 
@@ -225,7 +225,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
 		public GmcShowHoldemLobby()
 		{
-			_pk_type = _e_packet_type.pt_S2M;
+			_pk_type = _e_packet_type.Etc;
 			this.set(LobbyPacketIds.GMC_Show_Holdem_Lobby);
             // Strings start empty so an object that is written without being filled still encodes
             // valid strings.
@@ -280,7 +280,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
         public long user_no;
 		public ReloadBlockAvatar()
 		{
-			_pk_type = _e_packet_type.pt_S2M;
+			_pk_type = _e_packet_type.Etc;
 			this.set(LobbyPacketIds.Reload_Block_Avata);
 		}
 
@@ -305,7 +305,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
         public int table_no;
 		public ChangeTableNo()
 		{
-			_pk_type = _e_packet_type.pt_S2M;
+			_pk_type = _e_packet_type.Etc;
 			this.set(LobbyPacketIds.Change_Table_No);
 		}
 
@@ -337,7 +337,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public SetSelectTime()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Etc;
             this.set(LobbyPacketIds.Set_Select_Time);
         }
 
@@ -374,7 +374,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public GmcRelayConnectRequest()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Req;
             this.set(LobbyPacketIds.GMC_Relay_Connect_Req);
         }
 
@@ -399,7 +399,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
     {
         public MgcRelayConnected()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Etc;
             this.set(LobbyPacketIds.MGC_Relay_Connected);
         }
 
@@ -419,7 +419,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
         public long gc_key;
         public MgcRelayReConnect()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Etc;
             this.set(LobbyPacketIds.MGC_Relay_ReConnect);
         }
 
@@ -448,7 +448,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public GmcRelayDisConnect()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Etc;
             this.set(LobbyPacketIds.GMC_Relay_DisConnect);
             // Starts empty so writing before assignment still encodes a string.
             ip = "";
@@ -482,7 +482,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public MgcRelayDisConnected()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Etc;
             this.set(LobbyPacketIds.MGC_Relay_DisConnected);
         }
 
@@ -512,7 +512,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public GmcRelayConnectCheckRequest()
         {
-            _pk_type = _e_packet_type.pt_CS;
+            _pk_type = _e_packet_type.Req;
             this.set(LobbyPacketIds.GMC_Relay_Connect_Check_REQ);
         }
         public override bool ReadContent(byte[] _data, ref int index)
@@ -536,7 +536,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public MgcRelayConnectCheckResponse()
         {
-            _pk_type = _e_packet_type.pt_SC;
+            _pk_type = _e_packet_type.Res;
             this.set(LobbyPacketIds.MGC_Relay_Connect_Check_RES);
         }
         public override bool ReadContent(byte[] _data, ref int index)
@@ -563,7 +563,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
         public string otp_session_key;
         public MgcReconnect()
         {
-            _pk_type = _e_packet_type.pt_S2M;
+            _pk_type = _e_packet_type.Etc;
             this.set(LobbyPacketIds.MGC_Reconnect);
             otp_session_key = "";
         }

@@ -21,7 +21,7 @@ public class MessageIds
         public MaintenanceInfoPacket()
         {
             // Server-to-client packet; starts with an empty message so writing never sees null.
-            _pk_type = _e_packet_type.sc;
+            _pk_type = _e_packet_type.Etc;
             set(MGC_Maintenance_INFO);
             
             message = "";
@@ -61,7 +61,7 @@ public class MessageIds
     {
         public MaintenanceStartPacket()
         {
-            _pk_type = _e_packet_type.sc;
+            _pk_type = _e_packet_type.Etc;
             set(MGC_Maintenance_Start_INFO);
         }
         
@@ -83,7 +83,7 @@ public class MessageIds
     {
         public ShowSlotCasinoLobbyPacket()
         {
-            _pk_type = _e_packet_type.cs;
+            _pk_type = _e_packet_type.Etc;
             set(GMC_Show_SlotCasino_Lobby);
         }
         

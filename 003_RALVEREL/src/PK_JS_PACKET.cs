@@ -52,7 +52,7 @@ public partial class TournamentPackets {
   {
    // This message is marked as both readable and writable. set() tags the instance with its packet
    // id so the encoder can route it.
-   this._pk_type = _e_packet_type._can_read_or_write;
+   this._pk_type = _e_packet_type.Res;
    this.set(TGM_Rebuy_RES);
   }
 
@@ -119,7 +119,7 @@ public partial class TournamentPackets {
   {
    // This message is marked read-only: the client only receives it, although WriteContent is still
    // defined.
-   this._pk_type = _e_packet_type._can_read_only;
+   this._pk_type = _e_packet_type.Info;
    this.set(TGM_Rebuy_INFO);
   }
 
@@ -266,7 +266,7 @@ public partial class TournamentPackets {
   {
    // This command is marked as both writable and readable, so it can be encoded and decoded on
    // this client.
-   this._pk_type = _e_packet_type._can_write_or_read;
+   this._pk_type = _e_packet_type.Etc;
    this.set(TGM_Addon_CMD);
   }
 
@@ -342,7 +342,7 @@ public partial class TournamentPackets {
   public P_TGM_AddonCheck_REQ()
   {
    // This request is marked write-only: the client sends it and does not expect to decode it.
-   this._pk_type = _e_packet_type._can_write_only;
+   this._pk_type = _e_packet_type.Req;
    this.set(TGM_AddonCheck_REQ);
   }
 
@@ -644,7 +644,7 @@ public partial class TournamentPackets {
   public P_TGM_AddonCheck_RES()
   {
    // This response carries both directions' flags, like P_TGM_Rebuy_RES.
-   this._pk_type = _e_packet_type._can_read_or_write;
+   this._pk_type = _e_packet_type.Res;
    this.set(TGM_AddonCheck_RES);
   }
 

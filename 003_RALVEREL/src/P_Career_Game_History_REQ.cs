@@ -13,7 +13,7 @@ public partial class ProfileMessages
         public int page_size;
         public P_Career_Game_History_REQ()
         {
-            _pk_type = _e_packet_type.req;
+            _pk_type = _e_packet_type.Req;
             set(Career_Game_History_REQ);
         }
         

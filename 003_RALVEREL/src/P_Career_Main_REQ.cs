@@ -11,7 +11,7 @@ public partial class ProfileMessages
         public GameCategory2 game_ty;
         public P_Career_Main_REQ()
         {
-            _pk_type = _e_packet_type.req;
+            _pk_type = _e_packet_type.Req;
             set(Career_Main_REQ);
         }
         /// <summary>

@@ -94,7 +94,7 @@ public partial class ProfileMessages
         }
         public P_Career_Main_RES()
         {
-            _pk_type = _e_packet_type.res;
+            _pk_type = _e_packet_type.Res;
             set(Career_Main_RES);
         }
 

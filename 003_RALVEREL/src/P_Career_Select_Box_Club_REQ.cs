@@ -12,7 +12,7 @@ public partial class ProfileMessages
         /// </summary>
         public P_Career_Select_Box_Club_REQ()
         {
-            _pk_type = _e_packet_type.req;
+            _pk_type = _e_packet_type.Req;
             set(Career_Select_Box_Club_REQ);
         }
 

@@ -38,7 +38,7 @@ public partial class ProfileMessages
         }
         public P_Career_Select_Box_Club_RES()
         {
-            _pk_type = _e_packet_type.res;
+            _pk_type = _e_packet_type.Res;
             set(Career_Select_Box_Club_RES);
             // Created empty so WriteContent can send a zero-length list when nothing is filled in.
             datas = new List<ClubPackets.P_Select_Box_Club>();

@@ -194,7 +194,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Blind_Struct_REQ()
 		{
-			_pk_type = _e_packet_type.PACKET_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Blind_Struct_REQ);
 		}
 

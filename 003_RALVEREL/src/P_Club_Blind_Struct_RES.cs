@@ -24,7 +24,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Blind_Struct_RES()
 		{
-			_pk_type = _e_packet_type.PACKET_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Blind_Struct_RES);
 
 			// Starts empty, so a reply with no entries writes an empty list rather than failing on

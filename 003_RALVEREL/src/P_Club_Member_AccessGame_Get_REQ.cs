@@ -17,7 +17,7 @@ public partial class ClubPackets3
         public P_Club_Member_AccessGame_Get_REQ()
                 :base()//아무초기화도하지않고 부모 클래스호출
         {
-            _pk_type=tortenia._e_packet_type.REQ;
+            _pk_type=tortenia._e_packet_type.Req;
             base.set(ClubPackets3.Club_Member_AccessGame_Get_REQ);
 
         }

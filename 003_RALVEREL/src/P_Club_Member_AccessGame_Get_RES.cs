@@ -21,7 +21,7 @@ public partial class ClubPackets3
         public P_Club_Member_AccessGame_Get_RES()
                 :base()//아무초기화도하지않고 부모 클래스호출
         {
-            _pk_type=tortenia._e_packet_type.RES;
+            _pk_type=tortenia._e_packet_type.Res;
             base.set(ClubPackets3.Club_Member_AccessGame_Get_RES);
             datas = new System.Collections.Generic.List<ClubPackets.P_Club_RestrictGame>();
         }

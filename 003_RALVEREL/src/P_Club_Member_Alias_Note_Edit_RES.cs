@@ -12,7 +12,7 @@ public partial class ClubPackets3
         public P_Club_Member_Alias_Note_Edit_RES()
                 :base()//아무초기화도하지않고 부모 클래스호출
         {
-            _pk_type=tortenia._e_packet_type.RES;
+            _pk_type=tortenia._e_packet_type.Res;
             base.set(ClubPackets3.Club_Member_Alias_Note_Edit_RES);
             alias = "";
             note = "";

@@ -44,7 +44,7 @@ public partial class ClubPackets3
 
 		public P_Club_Member_Trace_Start_REQ() : base()
 		{
-			_pk_type = (tortenia._e_packet_type.REQ);
+			_pk_type = (tortenia._e_packet_type.Req);
 			set(ClubPackets3.Club_Member_Trace_Start_REQ);
 		}
 
@@ -113,7 +113,7 @@ public partial class ClubPackets3
 
 		public P_Club_Member_Trace_Start_RES() : base()
 		{
-			_pk_type = (tortenia._e_packet_type.RES);
+			_pk_type = (tortenia._e_packet_type.Res);
 			set(ClubPackets3.Club_Member_Trace_Start_RES);
 		}
 
@@ -183,7 +183,7 @@ public partial class ClubPackets3
 
 		public P_Club_Member_Trace_Update_INFO() : base()
 		{
-			_pk_type = (tortenia._e_packet_type.NTF);
+			_pk_type = (tortenia._e_packet_type.Info);
 			set(ClubPackets3.Club_Member_Trace_Update_INFO);
             data_list = new List<ClubPackets._s_club_game_data>();
         }
@@ -244,7 +244,7 @@ public partial class ClubPackets3
 	{
 		public P_Club_Member_Trace_End_REQ() : base()
 		{
-			_pk_type = (tortenia._e_packet_type.REQ);
+			_pk_type = (tortenia._e_packet_type.Req);
 			set(ClubPackets3.Club_Member_Trace_End_REQ);
 		}
 
@@ -283,7 +283,7 @@ public partial class ClubPackets3
 
 		public P_Club_Member_Trace_End_RES() : base()
 		{
-			_pk_type = (tortenia._e_packet_type.RES);
+			_pk_type = (tortenia._e_packet_type.Res);
 			set(ClubPackets3.Club_Member_Trace_End_RES);
 		}
 

@@ -95,7 +95,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_PinOfTop_Edit_RES()
 		{
-			_pk_type = _e_packet_type.PACKET_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_PinOfTop_Edit_RES);
 		}
 

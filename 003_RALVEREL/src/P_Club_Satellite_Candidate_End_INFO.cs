@@ -15,7 +15,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Satellite_Candidate_End_INFO()
 		{
-			_pk_type	= tortenia._e_packet_type.RELAY;
+			_pk_type	= tortenia._e_packet_type.Info;
 			set( Club_Satellite_Candidate_End_INFO );
 		}
 

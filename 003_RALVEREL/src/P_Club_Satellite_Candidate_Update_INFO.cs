@@ -10,7 +10,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Satellite_Candidate_Update_INFO()
 		{
-			_pk_type	= tortenia._e_packet_type.RELAY;
+			_pk_type	= tortenia._e_packet_type.Info;
 			set( Club_Satellite_Candidate_Update_INFO );
 			datas = new List<ClubPackets._s_club_game_data>();
 		}

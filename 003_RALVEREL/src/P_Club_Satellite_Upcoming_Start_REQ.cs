@@ -25,7 +25,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Satellite_Upcoming_Start_REQ()
 		{
-			_pk_type	= tortenia._e_packet_type.REQ;
+			_pk_type	= tortenia._e_packet_type.Req;
 			set( Club_Satellite_Upcoming_Start_REQ );
 		}
 

@@ -161,7 +161,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Stop_MTT_REQ()
 		{
-			_pk_type = _e_packet_type.PACKET_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Club_Stop_MTT_REQ);
 		}
 	}

@@ -20,7 +20,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Stop_MTT_RES()
 		{
-			_pk_type = _e_packet_type.PACKET_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Club_Stop_MTT_RES);
 		}
 

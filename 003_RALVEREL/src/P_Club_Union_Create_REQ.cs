@@ -39,7 +39,7 @@ public partial class ClubPackets3
         /// </summary>
         public P_Club_Union_Create_REQ()
         {
-            _pk_type = tortenia._e_packet_type.GS2C_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(ClubPackets3.Club_Union_Create_REQ);
             uinon_name = "";
         }

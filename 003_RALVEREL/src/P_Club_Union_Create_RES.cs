@@ -28,7 +28,7 @@ public partial class ClubPackets3
 
         public P_Club_Union_Create_RES()
         {
-            _pk_type = tortenia._e_packet_type.C2GS_RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Union_Create_RES);
             // Starts the name empty rather than null.
             uinon_name = "";

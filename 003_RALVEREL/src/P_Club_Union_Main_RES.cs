@@ -76,7 +76,7 @@ public partial class ClubPackets3
 
         public P_Club_Union_Main_RES()
         {
-            _pk_type = tortenia._e_packet_type.C2GS_RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ClubPackets3.Club_Union_Main_RES);
             // Starts the strings empty rather than null before any read or write.
             union_name = "";

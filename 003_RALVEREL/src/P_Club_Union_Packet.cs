@@ -9,7 +9,7 @@ public P_Club_Union_Club_List_All_REQ()
 {
 // The packet type and id are set in the constructor, so every instance is tagged before it is
 // encoded.
-_pk_type = tortenia._e_packet_type.REQ;
+_pk_type = tortenia._e_packet_type.Req;
 set(ClubPackets3.Club_Union_Club_List_All_REQ);
 }
 /// <summary>
@@ -135,7 +135,7 @@ public int club_no;
 public List<ClubPackets.P_Select_Box_Club> datas;
 public P_Club_Union_Club_List_All_RES()
 {
-_pk_type = tortenia._e_packet_type.RES;
+_pk_type = tortenia._e_packet_type.Res;
 set(ClubPackets3.Club_Union_Club_List_All_RES);
 // datas starts as an empty list, so a response built without adding entries still writes an empty
 // list, not a null one.
@@ -354,7 +354,7 @@ public int club_no;
 public int target_club_no;
 public P_Club_Union_Club_Detail_REQ()
 {
-_pk_type = tortenia._e_packet_type.REQ;
+_pk_type = tortenia._e_packet_type.Req;
 set(ClubPackets3.Club_Union_Club_Detail_REQ);
 }
 /// <summary>
@@ -477,7 +477,7 @@ public int target_club_no;
 public ClubPackets._s_union_club_detail_data data;
 public P_Club_Union_Club_Detail_RES()
 {
-_pk_type = tortenia._e_packet_type.RES;
+_pk_type = tortenia._e_packet_type.Res;
 set(ClubPackets3.Club_Union_Club_Detail_RES);
 // data is allocated up front so WriteContent and ReadContent can call into it without a null
 // check.
@@ -755,7 +755,7 @@ public int club_no;
 public int target_club_no;
 public P_Club_Union_Club_RestrictGame_Get_REQ()
 {
-_pk_type = tortenia._e_packet_type.REQ;
+_pk_type = tortenia._e_packet_type.Req;
 set(ClubPackets3.Club_Union_Club_RestrictGame_Get_REQ);
 }
 /// <summary>

@@ -18,7 +18,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Error_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.st_net_only;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Error_INFO);
 			
 			strParam1 = "";

@@ -181,7 +181,7 @@ public partial class PokerMessages
 			/// </summary>
 			public _s_data()
 			{
-				_pk_type = _e_packet_type.DATA;
+				_pk_type = _e_packet_type.Etc;
 				Text1 = "";
 				Text2 = "";
 				Text3 = "";

@@ -15,7 +15,7 @@ public partial class ProfileMessages
 
         public P_Inbox_Club_List_REQ()
         {
-            _pk_type = _e_packet_type.e_packet_type_req;
+            _pk_type = _e_packet_type.Req;
             @set(ProfileMessages.Inbox_Club_List_REQ);
         }
 

@@ -20,7 +20,7 @@ public partial class ProfileMessages
 
         public P_Inbox_Club_List_RES()
         {
-            _pk_type = _e_packet_type.e_packet_type_res;
+            _pk_type = _e_packet_type.Res;
             @set(ProfileMessages.Inbox_Club_List_RES);
 
             // The list starts empty rather than null; read_list fills it through the ref argument.

@@ -20,7 +20,7 @@ public partial class ProfileMessages
 
         public P_Inbox_Club_Tickets_RES()
         {
-            _pk_type = _e_packet_type.e_packet_type_res;
+            _pk_type = _e_packet_type.Res;
             @set(ProfileMessages.Inbox_Club_Tickets_RES);
 
             // The list starts empty rather than null so it can be filled by ref and written before

@@ -18,7 +18,7 @@ public partial class ProfileMessages
 
         public P_Inbox_System_Detail_RES()
         {
-            _pk_type = _e_packet_type.e_packet_type_res;
+            _pk_type = _e_packet_type.Res;
             @set(ProfileMessages.Inbox_System_Detail_RES);
 
             // Strings start empty rather than null so that comparisons and writes work before any

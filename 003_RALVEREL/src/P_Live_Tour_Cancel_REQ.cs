@@ -17,7 +17,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Live_Tour_Cancel_REQ()
         {
-            _pk_type = _e_packet_type.ireq;
+            _pk_type = _e_packet_type.Req;
             set(Live_Tour_Cancel_REQ);
         }
 

@@ -22,7 +22,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_Live_Tour_Cancel_RES()
         {
-            _pk_type = _e_packet_type.dref;
+            _pk_type = _e_packet_type.Res;
             set(Live_Tour_Cancel_RES);
             name = "";
             brand = "";

@@ -13,7 +13,7 @@ public partial class LiveTourPackets
         {
             // Responses use the dref packet type and requests use ireq; the type and the id passed
             // to set() have to stay paired with this class.
-            _pk_type = _e_packet_type.dref;
+            _pk_type = _e_packet_type.Res;
             set(Live_Tour_Register_RES);
             code = "";
             name = "";

@@ -8,7 +8,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Messenger_New_Chat_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.st_net_only;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Messenger_New_Chat_INFO);
 		}
 		

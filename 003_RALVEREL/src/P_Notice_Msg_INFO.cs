@@ -16,7 +16,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Notice_Msg_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.st_net_only;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Notice_Msg_INFO);
 			
 			msg = "";

@@ -119,7 +119,7 @@ public partial class PokerMessages
 		/// </summary>
 		public P_Profile_Player_Statistics()
 		{
-			this._pk_type = tortenia._e_packet_type._PK_PROFILE_SELF;
+			this._pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		/// <summary>

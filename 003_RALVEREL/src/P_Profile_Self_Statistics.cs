@@ -29,7 +29,7 @@ public partial class PokerMessages
 		{
 			// Both statistics classes set the same packet type, so the type alone does not tell
 			// them apart.
-			this._pk_type = tortenia._e_packet_type._PK_PROFILE_SELF;
+			this._pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		/// <summary>

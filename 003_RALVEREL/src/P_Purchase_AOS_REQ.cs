@@ -223,7 +223,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public P_Purchase_AOS_REQ()
 		{
-												_pk_type = tortenia._e_packet_type.pUnreliable;
+												_pk_type = tortenia._e_packet_type.Req;
 				base.set(Purchase_AOS_REQ) ;
 			transaction_id = "" ;
 			product_id = "" ;

@@ -252,7 +252,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public P_Purchase_Before_REQ()
 		{
-												_pk_type = tortenia._e_packet_type.pUnreliable;
+												_pk_type = tortenia._e_packet_type.Req;
 				base.set(Purchase_Before_REQ) ;
 		} 
 	  

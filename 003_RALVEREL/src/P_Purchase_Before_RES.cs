@@ -404,7 +404,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public P_Purchase_Before_RES()
 		{
-												_pk_type = tortenia._e_packet_type.pUDP;
+												_pk_type = tortenia._e_packet_type.Res;
 				base.set(Purchase_Before_RES) ;
 		} 
 	  

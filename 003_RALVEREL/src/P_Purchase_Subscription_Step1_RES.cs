@@ -292,7 +292,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public P_Purchase_Subscription_Step1_RES()
 		{
-												_pk_type = tortenia._e_packet_type.pUDP;
+												_pk_type = tortenia._e_packet_type.Res;
 				// Registers this message's type id with the base encoder; the id must pair with
 				// this class's layout on both sides.
 				base.set(Purchase_Subscription_Step1_RES) ;

@@ -103,7 +103,7 @@ public partial class PurchasePackets {
 												// Unlike the reply classes, which use pUDP, this
 												// request is marked pUnreliable; the send channel
 												// comes from _pk_type, not from the content.
-												_pk_type = tortenia._e_packet_type.pUnreliable;
+												_pk_type = tortenia._e_packet_type.Req;
 				base.set(Purchase_Subscription_StepReset_REQ) ;
 		} 
 	  

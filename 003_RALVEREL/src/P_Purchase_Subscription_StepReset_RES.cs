@@ -183,7 +183,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public P_Purchase_Subscription_StepReset_RES()
 		{
-												_pk_type = tortenia._e_packet_type.pUDP;
+												_pk_type = tortenia._e_packet_type.Res;
 				base.set(Purchase_Subscription_StepReset_RES) ;
 		} 
 	  

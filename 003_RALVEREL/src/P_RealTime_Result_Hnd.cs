@@ -22,7 +22,7 @@ public partial class PokerMessages
 		/// </summary>
 		public P_RealTime_Result_Hnd()
 		{
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Etc;
 			winners = new List<PokerPackets.P_RealTime_Result_Winner>();
 		}
 		#endregion default_constructor

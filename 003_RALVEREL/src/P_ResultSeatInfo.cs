@@ -281,7 +281,7 @@ public partial class PokerMessages
 		/// </summary>
 		public P_ResultSeatInfo()
 		{
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Info;
 		}
 		#endregion default_constructor
 	};

@@ -20,7 +20,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Server_Error_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.st_net_only;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Server_Error_INFO);
 		}
 		

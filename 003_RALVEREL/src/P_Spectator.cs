@@ -20,7 +20,7 @@ public partial class PokerMessages
 		/// </summary>
 		public P_Spectator()
 		{
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Etc;
 			user_id = "";
 			nickname = "";
 			country_code = "";

@@ -12,7 +12,7 @@ public partial class PokerMessages {
 		public bool is_list_end;
 		
 		public P_Split() {
-			_pk_type = _e_packet_type.P_STRUCT;
+			_pk_type = _e_packet_type.Etc;
 		}
 		
 		public override bool ReadContent(byte[] buffer,ref int _offset) {

@@ -40,7 +40,7 @@ public partial class TournamentPackets
 		}
 		public P_TGM_Bounty_Result_INFO()
 		{
-			_pk_type = _e_packet_type.FLAG_S_REPLY;
+			_pk_type = _e_packet_type.Info;
 			set(TournamentPackets.TGM_Bounty_Result_INFO);
 		}
 	}

@@ -47,7 +47,7 @@ public partial class TournamentPackets
 		}
 		public P_TGM_Hit_And_Run_Winner_NOTI()
 		{
-			_pk_type = _e_packet_type.FLAG_S_NOTI_ITEM;
+			_pk_type = _e_packet_type.Notice;
 			set(TournamentPackets.TGM_Hit_And_Run_Winner_NOTI);
 
 			// Keeps nickname non-null even if the base constructor changes it.

@@ -16,7 +16,7 @@ public partial class PokerMessages {
 		public PokerPackets.P_AVATAR avatar;
 		
 		public P_User_Base() {
-			_pk_type = _e_packet_type.P_STRUCT;
+			_pk_type = _e_packet_type.Etc;
 			user_id = string.Empty;
 			nickname = string.Empty;
 			country_code = string.Empty;

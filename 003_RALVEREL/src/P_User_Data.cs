@@ -19,7 +19,7 @@ public partial class PokerMessages {
 		public int club_no;
 		
 		public P_User_Data() {
-			_pk_type = _e_packet_type.P_STRUCT;
+			_pk_type = _e_packet_type.Etc;
 			user_id = string.Empty;
 			nickname = string.Empty;
 			country_code = string.Empty;

@@ -33,7 +33,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_User_Membership_Change_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.st_net_only;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.User_Membership_Change_INFO);
 			PurchaseInfo = new ClubPackets.P_Purchase_Subscription();
 			product_id = "";

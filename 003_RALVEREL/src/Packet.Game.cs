@@ -20,7 +20,7 @@ public partial class ProfileMessages
 
         public P_GS_Info_Before_RES()
         {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             @set(GS_Info_Before_RES);
         }
 
@@ -84,7 +84,7 @@ public partial class ProfileMessages
 
         public P_GS_Info_RES() : base()
         {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             @set(GS_Info_RES);
             // Ip and brand start empty rather than null, so writing a message that was never read
             // still has strings to encode.
@@ -182,7 +182,7 @@ public partial class ProfileMessages
 
         public P_GS_Info_Before_REQ()
         {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             @set(GS_Info_Before_REQ);
         }
 

@@ -27,7 +27,7 @@ public partial class ClubPackets
         /// </summary>
         public P_MTT_InGame_Ranking_Change()
         {
-            _pk_type = _e_packet_type.pt_cs;
+            _pk_type = _e_packet_type.Etc;
             rankChangeList = new List<P_MTT_InGame_Rank_Change>();
         }
 
@@ -345,7 +345,7 @@ public partial class ClubPackets
 
         public _s_tour_and_table_no()
         {
-            _pk_type = _e_packet_type.pt_cs;
+            _pk_type = _e_packet_type.Etc;
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ public partial class ClubPackets
 
         public P_Ring_Game_Option()
         {
-            _pk_type = _e_packet_type.pt_cs;
+            _pk_type = _e_packet_type.Etc;
         }
 
         /// <summary>
@@ -1119,7 +1119,7 @@ public partial class ClubPackets
         /// </summary>
         public P_Ring_Event_History_User()
         {
-            _pk_type = _e_packet_type.pt_cs;
+            _pk_type = _e_packet_type.Etc;
 
             nick = "";
             avata = "";

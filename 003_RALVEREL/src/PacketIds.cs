@@ -107,7 +107,7 @@ public class PacketIds
             // Its type is kMGC, but it reuses the id of the popup-create result rather than an id
             // of its own. Any dispatch on MGC_Create_Channel_RES must therefore expect this
             // layout.
-            _pk_type = _e_packet_type.kMGC;
+            _pk_type = _e_packet_type.Res;
             set(MGC_Create_Channel_RES);
             
             // The strings start empty rather than null so that WriteContent can send a freshly
@@ -224,7 +224,7 @@ public class PacketIds
         /// </summary>
         public CreateChannelRequest()
         {
-            _pk_type = _e_packet_type.kGMC;
+            _pk_type = _e_packet_type.Req;
             set(GMC_Create_Channel_REQ);
         }
 
@@ -263,7 +263,7 @@ public class PacketIds
         /// </summary>
         public ProfileUpdateRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(MyProfile_Update);
             nickname = "";
             avatarImageName = "";
@@ -308,7 +308,7 @@ public class PacketIds
         /// </summary>
         public SubscriptionUpdateRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(My_Subscription_Update);
 
             product_id = "";
@@ -359,7 +359,7 @@ public class PacketIds
     {
         public MembershipRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(Get_Membership);
         }
 
@@ -381,7 +381,7 @@ public class PacketIds
     {
         public SetNoTopMostRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(Set_No_TopMost);
         }
 
@@ -405,7 +405,7 @@ public class PacketIds
 
         public SmartFocusRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(Smart_Focus);
         }
 
@@ -439,7 +439,7 @@ public class PacketIds
 
         public SmartFocusGcRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(Smart_Focus_GC);
         }
 
@@ -471,7 +471,7 @@ public class PacketIds
         public int type;
         public ChangeLayoutRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(GMC_Change_LayOut);
         }
 
@@ -502,7 +502,7 @@ public class PacketIds
         public int type;
         public NoticeRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(GMC_Notice);
         }
 
@@ -531,7 +531,7 @@ public class PacketIds
     {
         public GameSettingRequest()
         {
-            _pk_type = _e_packet_type.kGMC_Notify;
+            _pk_type = _e_packet_type.Req;
             set(GMC_Game_Setting);
         }
 
@@ -559,7 +559,7 @@ public class PacketIds
         /// </summary>
         public CloseInfoNotice()
         {
-            _pk_type = _e_packet_type.kMGC_Notify;
+            _pk_type = _e_packet_type.Notice;
             set(MGC_Close_INFO);
         }
 
@@ -584,7 +584,7 @@ public class PacketIds
 
         public CloseRequest()
         {
-            _pk_type = _e_packet_type.kGMC;
+            _pk_type = _e_packet_type.Req;
             set(GMC_Close_REQ);
         }
 

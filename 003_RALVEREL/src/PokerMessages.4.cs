@@ -12,7 +12,7 @@ public partial class PokerMessages
 		/// </summary>
 		public P_TG_Knock_Out_User_Data()
 		{
-			_pk_type = tortenia._e_packet_type.PK_UTILITY;
+			_pk_type = tortenia._e_packet_type.Etc;
 			nickname = "";
 			country_code = "";
 			avatar = new PokerPackets.P_AVATAR();
@@ -405,7 +405,7 @@ public partial class PokerMessages
 
 		public Win_Prob_Seat_Data()
 		{
-			_pk_type = tortenia._e_packet_type.PK_UTILITY;
+			_pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		public bool IsDifferentFrom(ref Win_Prob_Seat_Data other, bool deepCompare = false)
@@ -996,7 +996,7 @@ public partial class PokerMessages
 
 		public Tour_Level_Data()
 		{
-			_pk_type = tortenia._e_packet_type.PK_UTILITY;
+			_pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		public bool IsCurrentBlindDifferent(ref Tour_Level_Data other, bool deepCompare = false)
@@ -1374,7 +1374,7 @@ public partial class PokerMessages
 		/// </summary>
 		public RIT_RESULT_DATA()
 		{
-			_pk_type = tortenia._e_packet_type.PK_UTILITY;
+			_pk_type = tortenia._e_packet_type.Etc;
 			returnChips = new List<RETURN_CHIP_INFO>();
 		}
 

@@ -108,7 +108,7 @@ public partial class PokerMessages
             /// </summary>
             public RETURN_CHIP_INFO()
             {
-                _pk_type = tortenia._e_packet_type._PK_TYPE_SUB_DATA;
+                _pk_type = tortenia._e_packet_type.Info;
             }
 
             /// <summary>
@@ -261,7 +261,7 @@ public partial class PokerMessages
         public P_ResultPotReturn()
         {
             // Marks this as a top-level data packet.
-            _pk_type = tortenia._e_packet_type._PK_TYPE_DATA;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ public partial class PokerMessages
 
             public ReturnChip()
             {
-                _pk_type = tortenia._e_packet_type._PK_TYPE_DATA;
+                _pk_type = tortenia._e_packet_type.Etc;
             }
 
             /// <summary>
@@ -551,7 +551,7 @@ public partial class PokerMessages
 
         public P_Rank_Prize()
         {
-            _pk_type = tortenia._e_packet_type._PK_TYPE_DATA;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
 
         /// <summary>
@@ -822,7 +822,7 @@ public partial class PokerMessages
 
         public P_Rank_Prize_Range()
         {
-            _pk_type = tortenia._e_packet_type._PK_TYPE_DATA;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ public partial class PokerMessages
         /// </summary>
         public P_Club_Jackpot_Winner()
         {
-            _pk_type = global::tortenia._e_packet_type.T_L;
+            _pk_type = global::tortenia._e_packet_type.Etc;
             nickname = "";
             avatar = new PokerPackets.P_AVATAR();
         }
@@ -115,7 +115,7 @@ public partial class PokerMessages
         /// </summary>
         public P_Club_Jackpot_User()
         {
-            _pk_type = global::tortenia._e_packet_type.T_L;
+            _pk_type = global::tortenia._e_packet_type.Etc;
             nickname = "";
             avatar = new PokerPackets.P_AVATAR();
         }
@@ -162,7 +162,7 @@ public partial class PokerMessages
 
         public P_Club_Jackpot_Other_Winner()
         {
-            _pk_type = global::tortenia._e_packet_type.T_L;
+            _pk_type = global::tortenia._e_packet_type.Etc;
             nickname = "";
             avatar = new PokerPackets.P_AVATAR();
         }
@@ -257,7 +257,7 @@ public partial class PokerMessages
         /// </summary>
         public P_Chat_Data()
         {
-            _pk_type = global::tortenia._e_packet_type.T_L;
+            _pk_type = global::tortenia._e_packet_type.Etc;
             nickname = "";
             avatar = new PokerPackets.P_AVATAR();
             msg = "";

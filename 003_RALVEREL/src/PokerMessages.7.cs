@@ -212,7 +212,7 @@ public partial class PokerMessages {
         /// constructed.
         /// </summary>
         public P_Profile_SmartHud_Stat() {
-            this._pk_type = tortenia._e_packet_type._pt_robot;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
         public bool DiffersFromBaseline(ref PokerMessages.P_Profile_SmartHud_Stat other, bool strict = false) {
             if (other == null) {
@@ -472,7 +472,7 @@ public partial class PokerMessages {
             return true;
         }
         public P_Profile_Self_SmartHud_Stat() {
-            this._pk_type = tortenia._e_packet_type._pt_robot;
+            this._pk_type = tortenia._e_packet_type.Etc;
         }
         /// <summary>
         /// Compares all seventeen fields. It returns false on null or on the first field that
@@ -644,7 +644,7 @@ public partial class PokerMessages {
         /// a null check.
         /// </summary>
         public P_Profile_SmartHud_Ring() {
-            this._pk_type = tortenia._e_packet_type._pt_robot;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.datas = new List<PokerPackets.P_SmartHud_bestWorst>();
         }
         public bool RingDiffersInTotals(ref PokerMessages.P_Profile_SmartHud_Ring other, bool strict = false) {
@@ -770,7 +770,7 @@ public partial class PokerMessages {
         /// message.
         /// </summary>
         public P_Profile_SmartHud_Tour() {
-            this._pk_type = tortenia._e_packet_type._pt_robot;
+            this._pk_type = tortenia._e_packet_type.Etc;
             this.datas = new List<PrizeMilestone>();
         }
         public bool TourDiffersInTotals(ref PokerMessages.P_Profile_SmartHud_Tour other, bool strict = false) {

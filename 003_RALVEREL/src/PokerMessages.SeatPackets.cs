@@ -10,7 +10,7 @@ public partial class PokerMessages
         public P_Bounty_Data()
         {
             // Every type in this file marks itself as POD in its constructor.
-            _pk_type = _e_packet_type.POD;
+            _pk_type = _e_packet_type.Etc;
         }
     }
 
@@ -23,7 +23,7 @@ public partial class PokerMessages
 
         public P_Bounty_Result_Data()
         {
-            _pk_type = _e_packet_type.POD;
+            _pk_type = _e_packet_type.Etc;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ public partial class PokerMessages
 
         public P_Round_Card_Hand()
         {
-            _pk_type = _e_packet_type.POD;
+            _pk_type = _e_packet_type.Etc;
             // Starts with an empty list so that writing before any read sends an empty collection
             // rather than failing on null.
             cardHands = new List<PokerPackets.P_CardHand>();
@@ -142,7 +142,7 @@ public partial class PokerMessages
 
         public P_SeatCardHand()
         {
-            _pk_type = _e_packet_type.POD;
+            _pk_type = _e_packet_type.Etc;
             cardHands = new List<PokerPackets.P_CardHand>();
         }
 
@@ -192,7 +192,7 @@ public partial class PokerMessages
 
         public P_RabbitCard()
         {
-            _pk_type = _e_packet_type.POD;
+            _pk_type = _e_packet_type.Etc;
             cardList = new List<ushort>();
         }
 
@@ -247,7 +247,7 @@ public partial class PokerMessages
 
         public P_AnteSeatData()
         {
-            _pk_type = _e_packet_type.POD;
+            _pk_type = _e_packet_type.Etc;
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ public partial class PokerMessages {
 			/// null.
 			/// </summary>
 			public P_SmartBox_Stats_bestWorst() {
-				_pk_type = tortenia._e_packet_type.WCS_SERVER;
+				_pk_type = tortenia._e_packet_type.Etc;
 				hole_cards = "";
 			}
 		}
@@ -142,7 +142,7 @@ public partial class PokerMessages {
 			}
 
 			public P_SmartBox_Opponent_Stat() {
-				_pk_type = tortenia._e_packet_type.WCS_SERVER;
+				_pk_type = tortenia._e_packet_type.Etc;
 			}
 
 			/// <summary>
@@ -172,7 +172,7 @@ public partial class PokerMessages {
 			}
 
 			public P_SmartHud_Change_Nickname() {
-				_pk_type = tortenia._e_packet_type.WCS_SERVER;
+				_pk_type = tortenia._e_packet_type.Etc;
 				nickname = "";
 			}
 

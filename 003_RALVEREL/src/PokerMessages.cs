@@ -39,7 +39,7 @@ public partial class PokerMessages
         {
             // The list starts empty so writing a freshly built message sends a zero-length list
             // instead of failing on a missing list.
-            _pk_type = tortenia._e_packet_type.ROOM; cardValList = new List<ushort>();
+            _pk_type = tortenia._e_packet_type.Etc; cardValList = new List<ushort>();
         }
     }
 
@@ -68,7 +68,7 @@ public partial class PokerMessages
 
         public P_PCard()
         {
-            _pk_type = tortenia._e_packet_type.ROOM; cards = new List<ushort>();
+            _pk_type = tortenia._e_packet_type.Etc; cards = new List<ushort>();
         }
     }
 
@@ -95,7 +95,7 @@ public partial class PokerMessages
 
             public BET_CHIP()
             {
-                _pk_type = tortenia._e_packet_type.ROOM; table_chip_list = new List<long>();
+                _pk_type = tortenia._e_packet_type.Etc; table_chip_list = new List<long>();
             }
 
             public override bool ReadContent(byte[] byte_array, ref int offset)
@@ -153,7 +153,7 @@ public partial class PokerMessages
         public P_TablePot()
         {
             // Both lists start empty so a default message writes two zero-length lists.
-            _pk_type = tortenia._e_packet_type.ROOM; curPotList = new List<long>(); playerBetChipList = new List<BET_CHIP>();
+            _pk_type = tortenia._e_packet_type.Etc; curPotList = new List<long>(); playerBetChipList = new List<BET_CHIP>();
         }
     }
 
@@ -204,7 +204,7 @@ public partial class PokerMessages
 
         public P_Blind()
         {
-            _pk_type = tortenia._e_packet_type.ROOM;
+            _pk_type = tortenia._e_packet_type.Etc;
         }
     }
 }

@@ -100,7 +100,7 @@ public partial class PokerPackets3 {
 		}
 
 		public P_RIT_CONFIRM_REQ() {
-			this._pk_type = tortenia._e_packet_type.req;
+			this._pk_type = tortenia._e_packet_type.Req;
 			this.set(PokerPackets3.RIT_CONFIRM_REQ);
 		}
 
@@ -132,7 +132,7 @@ public partial class PokerPackets3 {
 		public ErrorCode err_cd;
 
 		public P_RIT_CONFIRM_RES() {
-			this._pk_type = tortenia._e_packet_type.res;
+			this._pk_type = tortenia._e_packet_type.Res;
 			this.set(PokerPackets3.RIT_CONFIRM_RES);
 		}
 
@@ -228,7 +228,7 @@ public partial class PokerPackets3 {
 		}
 
 		public P_RIT_CONFIRM_INFO() {
-			this._pk_type = tortenia._e_packet_type.info;
+			this._pk_type = tortenia._e_packet_type.Info;
 			this.set(PokerPackets3.RIT_CONFIRM_INFO);
 		}
 
@@ -271,7 +271,7 @@ public partial class PokerPackets3 {
 		}
 
 		public P_RIT_Buy_Add_Time_REQ() {
-			this._pk_type = tortenia._e_packet_type.req;
+			this._pk_type = tortenia._e_packet_type.Req;
 			this.set(PokerPackets3.RIT_Buy_Add_Time_REQ);
 		}
 

@@ -50,7 +50,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_RIT_Buy_Add_Time_RES()
 		{
-			_pk_type = tortenia._e_packet_type.GAME;
+			_pk_type = tortenia._e_packet_type.Res;
 			set (RIT_Buy_Add_Time_RES);
 		}
 		
@@ -275,7 +275,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_AII_Propose_CMD()
 		{
-			_pk_type = tortenia._e_packet_type.BROADCAST;
+			_pk_type = tortenia._e_packet_type.Etc;
 			set (AII_Propose_CMD);
 			insurDataList = new List <InsuranceData>();
 			// The timer is a nested encoder with its own ReadContent and WriteContent, so it must
@@ -420,7 +420,7 @@ public partial class PokerPackets3
 			/// </summary>
 			public InsuranceData()
 			{
-				_pk_type = tortenia._e_packet_type.BROADCAST;
+				_pk_type = tortenia._e_packet_type.Etc;
 				outsLoseCardValList = new List <ushort>();
 				outsChopCardValList = new List <ushort>();
 			}

@@ -20,7 +20,7 @@ if(!this.timer.WriteContent(msg)) return false;
 
 
 public P_AII_Propose_CMD_INFO () {
-         this._pk_type = _e_packet_type.plain;
+         this._pk_type = _e_packet_type.Info;
          base.set(AII_Propose_CMD_INFO);
 this.selectingSeatList = new List<sbyte>();
 this.timer = new PokerPackets._s_timer();
@@ -57,7 +57,7 @@ if(!pk_encoder.write_ushorts(msg, this.excludeCardValList)) return false;
 public P_AII_Propose_REQ () {
          // This request is sent as an encryption-type packet, unlike the plain info messages
          // around it.
-         this._pk_type = _e_packet_type.encryption;
+         this._pk_type = _e_packet_type.Req;
          base.set(AII_Propose_REQ);
 this.excludeCardValList = new List<ushort>();
      }
@@ -103,7 +103,7 @@ if(!pk_encoder.write_bool(msg, this.is_mandatory)) return false;
 /// The packet type is request even though this message is the reply to a purchase request.
 /// </summary>
 public P_AII_Propose_RES () {
-         this._pk_type = _e_packet_type.request;
+         this._pk_type = _e_packet_type.Res;
          base.set(AII_Propose_RES);
      }
 
@@ -148,7 +148,7 @@ if(!pk_encoder.read_bool(ref this.isCompletionSelect, msg, ref index)) return fa
 
 
 public P_AII_Propose_INFO () {
-         this._pk_type = _e_packet_type.plain;
+         this._pk_type = _e_packet_type.Info;
          base.set(AII_Propose_INFO);
      }
 
@@ -181,7 +181,7 @@ public   List<ushort> outs_chop_cards;
 /// encoder.
 /// </summary>
 public P_AII_Propose_Mandatory_INFO () {
-         this._pk_type = _e_packet_type.plain;
+         this._pk_type = _e_packet_type.Info;
          base.set(AII_Propose_Mandatory_INFO);
 this.outs_lose_cards = new List<ushort>();
 this.outs_chop_cards = new List<ushort>();

@@ -90,7 +90,7 @@ public partial class PokerPackets3
 
         public P_AII_Payout_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.ept_info;
+            this._pk_type = tortenia._e_packet_type.Info;
             base.set(PokerPackets3.AII_Payout_INFO);
             // The list starts empty rather than null, so a freshly built message already has a
             // list for WriteContent to serialize.
@@ -142,7 +142,7 @@ public partial class PokerPackets3
             {
                 // Entries are tagged as user data, not as a packet type of their own, because they
                 // only travel inside the payout list.
-                this._pk_type = tortenia._e_packet_type.ept_user_data;
+                this._pk_type = tortenia._e_packet_type.Etc;
             }
 
             public override bool ReadContent(byte[] data, ref int offset)
@@ -255,7 +255,7 @@ public partial class PokerPackets3
 
         public P_Call_Time_Data_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.ept_info;
+            this._pk_type = tortenia._e_packet_type.Info;
             base.set(PokerPackets3.Call_Time_Data_INFO);
             // The list starts empty rather than null, so a new message can be written before any
             // seats are added.
@@ -273,7 +273,7 @@ public partial class PokerPackets3
             public SeatData()
             {
                 // Seat entries are tagged as user data because they only travel inside seat_datas.
-                this._pk_type = tortenia._e_packet_type.ept_user_data;
+                this._pk_type = tortenia._e_packet_type.Etc;
                 // The timer is created here because WriteContent, ReadContent and IsEqualTo all
                 // call into it without a null check.
                 this.timer = new PokerPackets._s_timer();
@@ -394,7 +394,7 @@ public partial class PokerPackets3
 
         public P_Time_Bank_Select_REQ()
         {
-            this._pk_type = tortenia._e_packet_type.ept_req;
+            this._pk_type = tortenia._e_packet_type.Req;
             base.set(PokerPackets3.Time_Bank_Select_REQ);
         }
     }
@@ -406,7 +406,7 @@ public partial class PokerPackets3
 
         public P_Time_Bank_Select_RES()
         {
-            this._pk_type = tortenia._e_packet_type.ept_res;
+            this._pk_type = tortenia._e_packet_type.Res;
             base.set(PokerPackets3.Time_Bank_Select_RES);
         }
 

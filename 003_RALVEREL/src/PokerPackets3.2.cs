@@ -79,7 +79,7 @@ public partial class PokerPackets3
 
 			public SELF_SEAT_DATA()
 			{
-				_pk_type = tortenia._e_packet_type.pk_struct;
+				_pk_type = tortenia._e_packet_type.Etc;
 			}
 
 			/// <summary>
@@ -125,7 +125,7 @@ public partial class PokerPackets3
 
 		public P_PCard_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.pk_info;
+			_pk_type = tortenia._e_packet_type.Info;
 			// Registers this packet under the PCard_INFO id so incoming data with that id is
 			// decoded by this type.
 			base.@set(PokerPackets3.PCard_INFO);
@@ -165,7 +165,7 @@ public partial class PokerPackets3
 
 			public SEAT_PCARD()
 			{
-				_pk_type = tortenia._e_packet_type.pk_struct;
+				_pk_type = tortenia._e_packet_type.Etc;
 				// rPCards is created here because ReadContent and WriteContent call into it
 				// without a null check.
 				rPCards = new PokerMessages.P_PCard();
@@ -219,7 +219,7 @@ public partial class PokerPackets3
 
 		public P_Self_PCard_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.pk_info;
+			_pk_type = tortenia._e_packet_type.Info;
 			// Registers this packet under the Self_PCard_INFO id; unlike P_PCard_INFO it carries
 			// one card set with no seat index.
 			base.@set(PokerPackets3.Self_PCard_INFO);

@@ -59,7 +59,7 @@ public partial class PokerPackets3
         }
         public P_BCard_INFO()
         {
-            this._pk_type      = tortenia._e_packet_type.e_pt_int8;
+            this._pk_type      = tortenia._e_packet_type.Info;
             base.set(PokerPackets3.BCard_INFO);
             this.boardList     = new List<PokerMessages.P_BCard>();
             this.winProbList   = new List<PokerMessages.Win_Prob_Seat_Data>();
@@ -76,7 +76,7 @@ public partial class PokerPackets3
         public List<PokerMessages.P_Round_Card_Hand> roundCardHands;
         public P_CardHand_INFO()
         {
-            this._pk_type       = tortenia._e_packet_type.e_pt_int8;
+            this._pk_type       = tortenia._e_packet_type.Info;
             base.set(PokerPackets3.CardHand_INFO);
             this.roundCardHands = new List<PokerMessages.P_Round_Card_Hand>();
         }
@@ -144,7 +144,7 @@ public partial class PokerPackets3
 
         public P_ChipTable_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.e_pt_int8;
+            this._pk_type = tortenia._e_packet_type.Info;
             base.set(PokerPackets3.ChipTable_INFO);
             this.Pot = new PokerMessages.P_TablePot();
             this.returnDataList = new List<P_ChipTable_INFO.ReturnData>();
@@ -218,7 +218,7 @@ public partial class PokerPackets3
 
             public ReturnData()
             {
-                this._pk_type = tortenia._e_packet_type.e_pt_sbyte;
+                this._pk_type = tortenia._e_packet_type.Etc;
             }
         }
     }
@@ -277,7 +277,7 @@ public partial class PokerPackets3
 
         public P_Blind_CMD()
         {
-            this._pk_type = tortenia._e_packet_type.e_pt_sbyte;
+            this._pk_type = tortenia._e_packet_type.Etc;
             base.set(PokerPackets3.Blind_CMD);
             this.rBlind   = new PokerMessages.P_Blind();
         }

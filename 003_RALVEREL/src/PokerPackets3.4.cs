@@ -58,7 +58,7 @@ public partial class PokerPackets3
 
         public P_Blind_INFO()
         {
-            _pk_type = _e_packet_type.NOTY;
+            _pk_type = _e_packet_type.Info;
             base.set(Blind_INFO);
             rBlind = new PokerMessages.P_Blind();
         }
@@ -114,7 +114,7 @@ public partial class PokerPackets3
 
         public P_Blind_REQ()
         {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             base.set(Blind_REQ);
             rBlind = new PokerMessages.P_Blind();
         }
@@ -149,7 +149,7 @@ public partial class PokerPackets3
 
         public P_Blind_RES()
         {
-            _pk_type = _e_packet_type.RES;
+            _pk_type = _e_packet_type.Res;
             base.set(Blind_RES);
         }
     }
@@ -192,7 +192,7 @@ public partial class PokerPackets3
         /// </summary>
         public P_Ante_INFO()
         {
-            _pk_type = _e_packet_type.NOTY;
+            _pk_type = _e_packet_type.Info;
             base.set(Ante_INFO);
             seatDataList = new List<PokerMessages.P_AnteSeatData>();
         }

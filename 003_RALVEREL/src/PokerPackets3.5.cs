@@ -16,7 +16,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Select_Reserve_Save_INFO()
 		{
-			_pk_type = _e_packet_type.PK_LIST;
+			_pk_type = _e_packet_type.Info;
 			set ( PokerPackets3.Select_Reserve_Save_INFO );
 		}
 
@@ -161,7 +161,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Select_Reserve_INFO()
 		{
-			_pk_type = _e_packet_type.PK_LIST;
+			_pk_type = _e_packet_type.Info;
 			set ( PokerPackets3.Select_Reserve_INFO );
 		}
 
@@ -317,7 +317,7 @@ public partial class PokerPackets3
 			/// </summary>
 			public Show_Data()
 			{
-				_pk_type = _e_packet_type.PK_STRUCT;
+				_pk_type = _e_packet_type.Etc;
 				rPCard = new PokerMessages.P_PCard();
 			}
 
@@ -571,7 +571,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Show_INFO()
 		{
-			_pk_type = _e_packet_type.PK_LIST;
+			_pk_type = _e_packet_type.Etc;
 			set ( PokerPackets3.Show_INFO );
 			showDataList = new List<Show_Data>();
 		}
@@ -764,7 +764,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Show_PCard_Open_CMD()
 		{
-			_pk_type = _e_packet_type.PK_STRUCT;
+			_pk_type = _e_packet_type.Etc;
 			set ( PokerPackets3.Show_PCard_Open_CMD );
 			rPCards = new PokerMessages.P_PCard();
 		}

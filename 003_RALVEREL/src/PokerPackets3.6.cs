@@ -211,7 +211,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Show_PCard_Open_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			this.set(PokerPackets3.Show_PCard_Open_REQ);
 			this.rPCards = new PokerMessages.P_PCard();
 		}
@@ -355,7 +355,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Show_PCard_Open_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			this.set(PokerPackets3.Show_PCard_Open_RES);
 		}
 	} //end class
@@ -375,7 +375,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Show_PCard_Open_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			this.set(PokerPackets3.Show_PCard_Open_INFO);
 			this.rPCard = new PokerMessages.P_PCard();
 		}
@@ -694,7 +694,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Show_Rabbit_Card_CMD()
 		{
-			_pk_type = tortenia._e_packet_type.CMD;
+			_pk_type = tortenia._e_packet_type.Etc;
 			this.set(PokerPackets3.Show_Rabbit_Card_CMD);
 			rabbitCardList = new List<PokerMessages.P_RabbitCard>();
 		}
@@ -867,7 +867,7 @@ public partial class PokerPackets3
 
 		public P_Show_Rabbit_Card_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			this.set(PokerPackets3.Show_Rabbit_Card_REQ);
 		}
 
@@ -1040,7 +1040,7 @@ public partial class PokerPackets3
 
 		public P_Show_Rabbit_Card_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			this.set(PokerPackets3.Show_Rabbit_Card_RES);
 		}
 	} //end class
@@ -1187,7 +1187,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_PCard_Show_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			this.set(PokerPackets3.PCard_Show_INFO);
 			rPCard = new PokerMessages.P_PCard();
 			winProbList = new List<PokerPackets.P_WIN_PROB>();

@@ -408,7 +408,7 @@ public partial class PokerPackets3 {
             /// </summary>
             public HAND_DATA() : base()
             {
-                this._pk_type = tortenia._e_packet_type._e_packet_type_ROUND_INFO;
+                this._pk_type = tortenia._e_packet_type.Etc;
                 this.resultList = new System.Collections.Generic.List<PokerMessages.RIT_RESULT_DATA>();
                 this.bCardList = new System.Collections.Generic.List<PokerMessages.RIT_ADD_BCARD>();
                 this.winProbList = new System.Collections.Generic.List<PokerMessages.RIT_WinProb>();
@@ -814,7 +814,7 @@ public partial class PokerPackets3 {
         /// </summary>
         public P_Table_State_INFO() : base()
         {
-            this._pk_type = tortenia._e_packet_type._e_packet_type_NOTIFY;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(PokerPackets3.Table_State_INFO);
         }
     }
@@ -949,7 +949,7 @@ public partial class PokerPackets3 {
         /// </summary>
         public P_Dealer_Seat_INFO() : base()
         {
-            this._pk_type = tortenia._e_packet_type._e_packet_type_NOTIFY;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(PokerPackets3.Dealer_Seat_INFO);
         }
     }
@@ -1106,7 +1106,7 @@ public partial class PokerPackets3 {
         /// </summary>
         public P_Blind_Seat_INFO() : base()
         {
-            this._pk_type = tortenia._e_packet_type._e_packet_type_NOTIFY;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(PokerPackets3.Blind_Seat_INFO);
         }
 
@@ -1409,7 +1409,7 @@ public partial class PokerPackets3 {
         /// </summary>
         public P_DeadBlind_Seat_INFO() : base()
         {
-            this._pk_type = tortenia._e_packet_type._e_packet_type_NOTIFY;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(PokerPackets3.DeadBlind_Seat_INFO);
         }
 

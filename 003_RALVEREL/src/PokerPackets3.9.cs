@@ -10,7 +10,7 @@ public partial class PokerPackets3
     {
         public P_RIT_PROPOSE_CMD()
         {
-            _pk_type = _e_packet_type.P_CMD;
+            _pk_type = _e_packet_type.Etc;
             set(RIT_PROPOSE_CMD);
             timer = new PokerPackets._s_timer();
         }
@@ -235,7 +235,7 @@ public partial class PokerPackets3
 
         public P_RIT_PROPOSE_REQ()
         {
-            _pk_type = _e_packet_type.P_REQ;
+            _pk_type = _e_packet_type.Req;
             set(RIT_PROPOSE_REQ);
         }
         public override bool WriteContent(ArrayList _list)
@@ -394,7 +394,7 @@ public partial class PokerPackets3
 
         public P_RIT_PROPOSE_RES()
         {
-            _pk_type = _e_packet_type.P_RES;
+            _pk_type = _e_packet_type.Res;
             set(RIT_PROPOSE_RES);
         }
         public override bool WriteContent(ArrayList _list)
@@ -493,7 +493,7 @@ public partial class PokerPackets3
 
         public P_RIT_PROPOSE_INFO()
         {
-            _pk_type = _e_packet_type.P_INFO;
+            _pk_type = _e_packet_type.Info;
             set(RIT_PROPOSE_INFO);
         }
         /// <summary>
@@ -597,7 +597,7 @@ public partial class PokerPackets3
 
         public P_RIT_CONFIRM_CMD()
         {
-            _pk_type = _e_packet_type.P_CMD;
+            _pk_type = _e_packet_type.Etc;
             set(RIT_CONFIRM_CMD);
             timer = new PokerPackets._s_timer();
         }

@@ -13,7 +13,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public P_Wait_for_BB_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.@set(PokerPackets3.Wait_for_BB_INFO);
 		}
 
@@ -43,7 +43,7 @@ public partial class PokerPackets3
 	{
 		public P_Select_CMD()
 		{
-			_pk_type = tortenia._e_packet_type.CMD;
+			_pk_type = tortenia._e_packet_type.Etc;
 			base.@set(PokerPackets3.Select_CMD);
 			// rSelect is created here so that ReadContent, WriteContent and MatchesExactly can
 			// call into it without a null check.
@@ -182,7 +182,7 @@ public partial class PokerPackets3
 	{
 		public P_Select_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.@set(PokerPackets3.Select_REQ);
 		}
 
@@ -249,7 +249,7 @@ public partial class PokerPackets3
 	{
 		public P_Select_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.@set(PokerPackets3.Select_RES);
 		}
 
@@ -289,7 +289,7 @@ public partial class PokerPackets3
 	{
 		public P_Select_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.@set(PokerPackets3.Select_INFO);
 			// table_chip_list is created here so that writing a freshly built packet always has a
 			// list to pass to write_longs.

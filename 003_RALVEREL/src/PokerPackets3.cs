@@ -196,7 +196,7 @@ public partial class PokerPackets3
 		public P_Option_INFO()
 		 : base()
 		{
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Info;
 			set(Option_INFO);
 		}
 		public override bool WriteContent(ArrayList args)
@@ -455,7 +455,7 @@ public partial class PokerPackets3
 		{
 			// DATA marks a standalone message, while SEAT_DATA uses STRUCT because it only appears
 			// inside this one.
-			_pk_type = _e_packet_type.DATA;
+			_pk_type = _e_packet_type.Info;
 			set(Table_Data_INFO);
 			// Nested members are created up front because ReadContent calls into them directly and
 			// expects instances to fill, not null references.
@@ -623,7 +623,7 @@ public partial class PokerPackets3
 			{
 				// STRUCT marks an embedded record. No message code is set, because the enclosing
 				// table message identifies it.
-				_pk_type = _e_packet_type.STRUCT;
+				_pk_type = _e_packet_type.Etc;
 				// Nested objects are created here so that a freshly constructed seat can be
 				// written or filled without null checks.
 				userData = new PokerMessages.P_User_Data();

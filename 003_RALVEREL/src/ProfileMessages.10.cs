@@ -14,7 +14,7 @@ public partial class ProfileMessages
 
 		public P_Maintenance_Reserve_INFO() : base() 
 		{
-			_pk_type = _e_packet_type.bytes; 	
+			_pk_type = _e_packet_type.Info; 	
 			set(Maintenance_Reserve_INFO); 
 
 			// Created up front so ReadContent can fill it in place; a null here would throw on the
@@ -56,7 +56,7 @@ public partial class ProfileMessages
 
 		public P_Reload_API_Config_INFO() : base() 
 		{
-			_pk_type = _e_packet_type.bytes; 	
+			_pk_type = _e_packet_type.Info; 	
 			set(Reload_API_Config_INFO); 
 		} 
 
@@ -88,7 +88,7 @@ public partial class ProfileMessages
 
 		public P_Change_LS_INFO() : base() 
 		{
-			_pk_type = _e_packet_type.bytes; 	
+			_pk_type = _e_packet_type.Info; 	
 			set(Change_LS_INFO); 
 
 			// Empty rather than null so WriteContent always has a string to write when the caller

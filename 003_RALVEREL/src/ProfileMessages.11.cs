@@ -202,7 +202,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Maintenance_Start_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Maintenance_Start_INFO);
 		}
 
@@ -402,7 +402,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Bundle_Update_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Bundle_Update_INFO);
 		}
 
@@ -614,7 +614,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Account_Type_Change_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_INFO;
+			_pk_type = tortenia._e_packet_type.Info;
 			set(ProfileMessages.Account_Type_Change_INFO);
 			cyverel_account_type = "";
 		}
@@ -729,7 +729,7 @@ public partial class ProfileMessages
 
 		public P_Profile_Load_Labels_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ProfileMessages.Profile_Load_Labels_REQ);
 		}
 
@@ -869,7 +869,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Profile_Load_Labels_RES()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(ProfileMessages.Profile_Load_Labels_RES);
 			data_list = new List<ClubPackets.P_Profile_Label>();
 		}
@@ -987,7 +987,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Profile_Save_Labels_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ProfileMessages.Profile_Save_Labels_REQ);
 			data_list = new List<ClubPackets.P_Profile_Label>();
 		}
@@ -1101,7 +1101,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_Profile_Save_Labels_RES()
 		{
-			_pk_type = tortenia._e_packet_type.ePACKET_RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(ProfileMessages.Profile_Save_Labels_RES);
 			lists = new List<ClubPackets.P_Profile_Label>();
 		}

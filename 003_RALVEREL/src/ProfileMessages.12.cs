@@ -8,7 +8,7 @@ public partial class ProfileMessages {
         /// null, so a fresh request writes a zero-length list.
         /// </summary>
         public P_Profile_Player_Label_REQ() {
-            _pk_type = tortenia._e_packet_type.e_PACKET_TYPE_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Profile_Player_Label_REQ);
 
             /* Data */
@@ -119,7 +119,7 @@ public partial class ProfileMessages {
         /// without a null list.
         /// </summary>
         public P_Profile_Player_Label_RES() {
-            _pk_type = tortenia._e_packet_type.e_PACKET_TYPE_RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Profile_Player_Label_RES);
 
             /* Data */
@@ -236,7 +236,7 @@ public partial class ProfileMessages {
         /// never passes a null string.
         /// </summary>
         public P_Profile_Update_CountryCode_INFO() {
-            _pk_type = tortenia._e_packet_type.e_PACKET_TYPE_INFO;
+            _pk_type = tortenia._e_packet_type.Info;
             set(Profile_Update_CountryCode_INFO);
 
             /* Data */
@@ -314,7 +314,7 @@ public partial class ProfileMessages {
         /// the byte default to zero.
         /// </summary>
         public P_Profile_Game_Player_Label_Edit_REQ() {
-            _pk_type = tortenia._e_packet_type.e_PACKET_TYPE_REQ;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Profile_Game_Player_Label_Edit_REQ);
         }
 
@@ -394,7 +394,7 @@ public partial class ProfileMessages {
         /// Only the packet type and id are set; err_cd starts at the enum's zero value.
         /// </summary>
         public P_Profile_Game_Player_Label_Edit_RES() {
-            _pk_type = tortenia._e_packet_type.e_PACKET_TYPE_RES;
+            _pk_type = tortenia._e_packet_type.Res;
             set(Profile_Game_Player_Label_Edit_RES);
         }
 

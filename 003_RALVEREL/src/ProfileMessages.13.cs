@@ -152,7 +152,7 @@ public partial class ProfileMessages
         {
             // The packet type marks this as a request, which sets the direction the network layer
             // handles it in.
-            _pk_type = tortenia._e_packet_type.request;
+            _pk_type = tortenia._e_packet_type.Req;
             // This binds the instance to its message id, so the receiver can pick the matching
             // class to decode into.
             this.set(ProfileMessages.Profile_Game_Player_Note_Edit_REQ);
@@ -275,7 +275,7 @@ public partial class ProfileMessages
         {
             // This is the response counterpart to the note edit request, so its type is response
             // and its id differs from the request's.
-            _pk_type = tortenia._e_packet_type.response;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ProfileMessages.Profile_Game_Player_Note_Edit_RES);
         }
         public bool IsNoteFlagDiffering(ref P_Profile_Game_Player_Note_Edit_RES other, bool option = false )
@@ -407,7 +407,7 @@ public partial class ProfileMessages
         }
         public P_ME_Coupon_Reward_REQ()
         {
-            _pk_type = tortenia._e_packet_type.request;
+            _pk_type = tortenia._e_packet_type.Req;
             this.set(ProfileMessages.ME_Coupon_Reward_REQ);
             // Initialising to an empty string avoids passing null to write_string when a request
             // is sent without a code being set.
@@ -570,7 +570,7 @@ public partial class ProfileMessages
         }
         public P_ME_Coupon_Reward_RES()
         {
-            _pk_type = tortenia._e_packet_type.response;
+            _pk_type = tortenia._e_packet_type.Res;
             this.set(ProfileMessages.ME_Coupon_Reward_RES);
             // An empty code keeps write_string from receiving null on a response built locally.
             coupon_code = "";

@@ -75,7 +75,7 @@ public partial class ProfileMessages
 
 		public P_ME_TDollar_History_REQ()
 		{
-			_pk_type = _e_packet_type.RECEIVE;
+			_pk_type = _e_packet_type.Req;
 			set(ME_TDollar_History_REQ);
 		}
 	}
@@ -107,7 +107,7 @@ public partial class ProfileMessages
 
 		public P_ME_TDollar_History_RES()
 		{
-			_pk_type = _e_packet_type.SEND;
+			_pk_type = _e_packet_type.Res;
 			set(ME_TDollar_History_RES);
 			// Starts with an empty list so a reply whose list read fails, or one never read,
 			// leaves datas non-null.
@@ -225,7 +225,7 @@ public partial class ProfileMessages
 
 		public P_ME_TDollar_Redeem_REQ()
 		{
-			_pk_type = _e_packet_type.RECEIVE;
+			_pk_type = _e_packet_type.Req;
 			set(ME_TDollar_Redeem_REQ);
 		}
 
@@ -256,7 +256,7 @@ public partial class ProfileMessages
 
 		public P_ME_TDollar_Redeem_RES()
 		{
-			_pk_type = _e_packet_type.SEND;
+			_pk_type = _e_packet_type.Res;
 			set(ME_TDollar_Redeem_RES);
 			// Defaults to an empty string so email is non-null before any read.
 			email = "";

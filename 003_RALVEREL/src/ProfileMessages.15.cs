@@ -101,7 +101,7 @@ public partial class ProfileMessages {
 		{ 
 			// Marks this as a request and binds it to its message id before any content is
 			// encoded.
-			_pk_type = tortenia._e_packet_type.req;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ME_Ticket_History_REQ);
 		}
 	}
@@ -199,7 +199,7 @@ public partial class ProfileMessages {
 		{ 
 			// Marks this as a response so it is dispatched to the response handler for
 			// ME_Ticket_History_RES.
-			_pk_type = tortenia._e_packet_type.res;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(ME_Ticket_History_RES);
 			ticket_list = new System.Collections.Generic.List<ClubPackets.P_Ticket>();
 			datas = new System.Collections.Generic.List<ClubPackets.P_Ticket_History>();
@@ -494,7 +494,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public P_ME_Live_Ticket_History_REQ()
 		{ 
-			_pk_type = tortenia._e_packet_type.req;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(ME_Live_Ticket_History_REQ);
 		}
 

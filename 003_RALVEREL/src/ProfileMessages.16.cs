@@ -84,7 +84,7 @@ public partial class ProfileMessages {
         }
 
         public P_ME_Live_Ticket_History_RES() {
-            _pk_type = tortenia._e_packet_type._client_;
+            _pk_type = tortenia._e_packet_type.Res;
             set(ME_Live_Ticket_History_RES);
 
             // Both lists start empty rather than null, so a reply built for sending always has
@@ -120,7 +120,7 @@ public partial class ProfileMessages {
         /// for the client.
         /// </summary>
         public P_Hnd_Hst_Main_REQ() {
-            _pk_type = tortenia._e_packet_type._game_server_;
+            _pk_type = tortenia._e_packet_type.Req;
             set(Hnd_Hst_Main_REQ);
         }
 

@@ -16,7 +16,7 @@ public partial class ProfileMessages {
         /// datas starts as an empty list so read_list has a target and callers see an empty list,
         /// not null, before any packet is read.
         /// </summary>
-        public P_Hnd_Hst_Main_RES() { _pk_type = _e_packet_type.RES; set(ProfileMessages.Hnd_Hst_Main_RES); datas = new List<ClubPackets.P_Hnd_Hst_Game>(); }
+        public P_Hnd_Hst_Main_RES() { _pk_type = _e_packet_type.Res; set(ProfileMessages.Hnd_Hst_Main_RES); datas = new List<ClubPackets.P_Hnd_Hst_Game>(); }
         public override bool ReadContent(byte[] buff, ref int read_pos)
         {
             // Fields are read in wire order; each read advances read_pos, and any short read
@@ -188,7 +188,7 @@ public partial class ProfileMessages {
         public int session_key;        // 세션 키
         public int GameServerNumber;   // 게임 서버 번호
         public int table_no;           // 테이블 번호
-        public P_Hnd_Hst_Detail_REQ() { _pk_type = _e_packet_type.REQ; set(ProfileMessages.Hnd_Hst_Detail_REQ); }
+        public P_Hnd_Hst_Detail_REQ() { _pk_type = _e_packet_type.Req; set(ProfileMessages.Hnd_Hst_Detail_REQ); }
         /// <summary>
         /// The write order must match ReadContent and the server layout exactly; both methods must
         /// change together.
@@ -276,7 +276,7 @@ public partial class ProfileMessages {
         /// <summary>
         /// All reference fields are created here so ReadContent can fill them without null checks.
         /// </summary>
-        public P_Hnd_Hst_Detail_RES() { _pk_type = _e_packet_type.RES; set(ProfileMessages.Hnd_Hst_Detail_RES); split_data = new ClubPackets.P_Split(); datas = new List<ClubPackets.P_Hnd_Hst_Game_Data>(); stage_info_list = new List<ClubPackets.P_Hnd_Hst_Stage_Info>(); }
+        public P_Hnd_Hst_Detail_RES() { _pk_type = _e_packet_type.Res; set(ProfileMessages.Hnd_Hst_Detail_RES); split_data = new ClubPackets.P_Split(); datas = new List<ClubPackets.P_Hnd_Hst_Game_Data>(); stage_info_list = new List<ClubPackets.P_Hnd_Hst_Stage_Info>(); }
         public override bool ReadContent(byte[] buff, ref int read_pos)
         {
             // err_cd is read as a four-byte int, matching the (int) cast in WriteContent.

@@ -16,7 +16,7 @@ public partial class ProfileMessages
 
     public P_Pub_Hnd_Hst_Main_REQ()
     {
-      this._pk_type = _e_packet_type.e_pk_request;
+      this._pk_type = _e_packet_type.Req;
       base.set(Pub_Hnd_Hst_Main_REQ);
     }
 
@@ -40,7 +40,7 @@ public partial class ProfileMessages
 
     public P_Pub_Hnd_Hst_Main_RES()
     {
-      this._pk_type = _e_packet_type.e_pk_result;
+      this._pk_type = _e_packet_type.Res;
       base.set(Pub_Hnd_Hst_Main_RES);
     }
 
@@ -104,7 +104,7 @@ public partial class ProfileMessages
 
     public P_Pub_Hnd_Hst_List_REQ()
     {
-      this._pk_type = _e_packet_type.e_pk_request;
+      this._pk_type = _e_packet_type.Req;
       base.set(Pub_Hnd_Hst_List_REQ);
     }
 

@@ -33,7 +33,7 @@ public partial class ProfileMessages
 
         public P_Pub_Hnd_Hst_List_RES()
         {
-            _pk_type = _e_packet_type.res;
+            _pk_type = _e_packet_type.Res;
             set(Pub_Hnd_Hst_List_RES);
             // The list starts empty so a read or write never meets a null list.
             datas = new List<ClubPackets.P_Pub_Hnd_Hst_Game>();

@@ -212,7 +212,7 @@ public partial class ProfileMessages
 
 		public P_CONN_Login_Complete_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.GAME;
+			_pk_type = tortenia._e_packet_type.Info;
 			// The packet id passed to set picks this class when an incoming message is dispatched,
 			// so it must stay unique among the message types.
 			base.set(CONN_Login_Complete_INFO);
@@ -334,7 +334,7 @@ public partial class ProfileMessages
 
 		public P_CONN_Login_Lock_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.GAME;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(CONN_Login_Lock_INFO);
 			// The list starts empty so that WriteContent has a list to write even when nothing was
 			// added, and read_list can fill it in place.
@@ -476,7 +476,7 @@ public partial class ProfileMessages
 		{
 			// Logout is sent as a REQ type and answered by P_CONN_Logout_RES, which uses the RES
 			// type.
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(CONN_Logout_REQ);
 		}
 	}
@@ -553,7 +553,7 @@ public partial class ProfileMessages
 
 		public P_CONN_Logout_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(CONN_Logout_RES);
 		}
 
@@ -704,7 +704,7 @@ public partial class ProfileMessages
 
 		public P_CONN_TourList_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.GAME;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(CONN_TourList_INFO);
 			// Starting with an empty list keeps WriteContent from receiving a null list.
 			lists = new List<ClubPackets._s_tour_and_table_no>();
@@ -1042,7 +1042,7 @@ public partial class ProfileMessages
 
 		public P_CONN_Login_Update_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(CONN_Login_Update_REQ);
 			// The id starts as an empty string, so a message sent before the id is set carries an
 			// empty string rather than null.
@@ -1105,7 +1105,7 @@ public partial class ProfileMessages
 
 		public P_CONN_Login_Update_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(CONN_Login_Update_RES);
 		}
 
@@ -1175,7 +1175,7 @@ public partial class ProfileMessages
 
 		public P_CONN_App_Guard_Start_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.GAME;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(CONN_App_Guard_Start_INFO);
 		}
 

@@ -231,7 +231,7 @@ public partial class ProfileMessages
 		{
 			// The direction and packet id must be set before sending. The base encoder uses them
 			// to frame the message.
-			_pk_type = _e_packet_type.c2s;
+			_pk_type = _e_packet_type.Req;
 			set( Version_Certify_REQ );
 			// The version starts as an empty string, so a freshly built request writes an empty
 			// string rather than a null.
@@ -439,7 +439,7 @@ public partial class ProfileMessages
 
 		public P_Version_Certify_RES()
 		{
-			_pk_type = _e_packet_type.s2c;
+			_pk_type = _e_packet_type.Res;
 			set( Version_Certify_RES );
 			// The update URL and the server list default to empty values, so a reply that carries
 			// no update still serializes.
@@ -682,7 +682,7 @@ public partial class ProfileMessages
 		{
 			// The packet id and direction are set here, and the placeholder byte keeps its default
 			// of zero.
-			_pk_type = _e_packet_type.c2s;
+			_pk_type = _e_packet_type.Req;
 			set( User_Membership_Expire_Check_REQ );
 		}
 
@@ -816,7 +816,7 @@ public partial class ProfileMessages
 
 		public P_User_Membership_Expire_Check_RES()
 		{
-			_pk_type = _e_packet_type.s2c;
+			_pk_type = _e_packet_type.Res;
 			set( User_Membership_Expire_Check_RES );
 			// The two strings default to empty, so a reply built without a subscription still
 			// writes both strings.

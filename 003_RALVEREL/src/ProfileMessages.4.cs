@@ -182,7 +182,7 @@ public partial class ProfileMessages
         {
             // Direction and packet id must be set before the message is encoded. The base encoder
             // uses them to frame the body.
-            _pk_type = _e_packet_type.Client_to_Server;
+            _pk_type = _e_packet_type.Req;
             set(Server_Time_REQ);
         }
 
@@ -355,7 +355,7 @@ public partial class ProfileMessages
         {
             // Marked as server-to-client. The constructor fixes the packet id so a decoder can
             // construct this type and call ReadContent directly.
-            _pk_type = _e_packet_type.Server_to_Client;
+            _pk_type = _e_packet_type.Res;
             set(Server_Time_RES);
         }
 
@@ -541,7 +541,7 @@ public partial class ProfileMessages
         public P_View_Redraw_INFO()
         {
             // Server_Notify marks an unsolicited server message, not the reply to a request.
-            _pk_type = _e_packet_type.Server_Notify;
+            _pk_type = _e_packet_type.Info;
             set(View_Redraw_INFO);
         }
 
@@ -637,7 +637,7 @@ public partial class ProfileMessages
         {
             // Client-to-server request. The packet id is set once here, so every new instance is
             // ready to encode.
-            _pk_type = _e_packet_type.Client_to_Server;
+            _pk_type = _e_packet_type.Req;
             set(GS_Info_REQ);
         }
     }

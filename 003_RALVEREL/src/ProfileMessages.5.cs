@@ -131,7 +131,7 @@ public partial class ProfileMessages
 		{
 			// pk_normal marks this as an outgoing request. Without set() the encoder has no
 			// message id to send under.
-			_pk_type = _e_packet_type.pk_normal;
+			_pk_type = _e_packet_type.Req;
 			//@@@@ 패킷 타입 설정 @@@@
 			set(Get_Balance_REQ);
 		}
@@ -253,7 +253,7 @@ public partial class ProfileMessages
 		{
 			// pk_response marks this as a reply. datas is created here so ReadContent and
 			// WriteContent never see a null list on a fresh instance.
-			_pk_type = _e_packet_type.pk_response;
+			_pk_type = _e_packet_type.Res;
 			//@@@@ 패킷 타입 설정 @@@@
 			set(Get_Balance_RES);
 
@@ -352,7 +352,7 @@ public partial class ProfileMessages
 
 		public P_Get_Balance_INFO()
 		{
-			_pk_type = _e_packet_type.pk_notify;
+			_pk_type = _e_packet_type.Info;
 			set(Get_Balance_INFO);
 			// data is created up front because WriteContent and ReadContent call into it directly
 			// and would throw on null.
@@ -514,7 +514,7 @@ public partial class ProfileMessages
 		//보낼 패킷 타입 & 메세지 타입 설정
 		public P_Balance_Update_Event_INFO()
 		{
-			_pk_type = _e_packet_type.pk_notify;
+			_pk_type = _e_packet_type.Info;
 			//@@@@ 패킷 타입 설정 @@@@
 			set(Balance_Update_Event_INFO);
 
@@ -678,7 +678,7 @@ public partial class ProfileMessages
 		public P_Inbox_System_List_REQ()
 		{
 			// pk_normal with the Inbox_System_List_REQ id is required before sending.
-			_pk_type = _e_packet_type.pk_normal;
+			_pk_type = _e_packet_type.Req;
 			//@@@@ 패킷 타입 설정 @@@@
 			set(Inbox_System_List_REQ);
 		}
@@ -852,7 +852,7 @@ public partial class ProfileMessages
 		//보낼 패킷 타입 & 메세지 타입 설정
 		public P_Inbox_System_List_RES()
 		{
-			_pk_type = _e_packet_type.pk_response;
+			_pk_type = _e_packet_type.Res;
 			//@@@@ 패킷 타입 설정 @@@@
 			set(Inbox_System_List_RES);
 
@@ -946,7 +946,7 @@ public partial class ProfileMessages
 
 		public P_Inbox_System_Detail_REQ()
 		{
-			_pk_type = _e_packet_type.pk_normal;
+			_pk_type = _e_packet_type.Req;
 			//@@@@ 패킷 타입 설정 @@@@
 			set(Inbox_System_Detail_REQ);
 		}

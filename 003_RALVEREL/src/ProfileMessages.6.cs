@@ -31,7 +31,7 @@ public partial class ProfileMessages
         /// </summary>
         public P_Notification_REQ()
         {
-            _pk_type	= _e_packet_type.REQ;
+            _pk_type	= _e_packet_type.Req;
             set(Notification_REQ);
         }
         /// <summary>
@@ -191,7 +191,7 @@ public partial class ProfileMessages
         }
         public P_Notification_RES()
         {
-            _pk_type	= _e_packet_type.RES;
+            _pk_type	= _e_packet_type.Res;
             set(Notification_RES);
         }
         /// <summary>
@@ -468,7 +468,7 @@ public partial class ProfileMessages
         }
         public P_Notification_INFO()
         {
-            _pk_type	= _e_packet_type.INFO;
+            _pk_type	= _e_packet_type.Info;
             set(Notification_INFO);
         }
         public bool IsNothingExact(ref P_Notification_INFO server_data, bool partial_check = false)
@@ -549,7 +549,7 @@ public partial class ProfileMessages
         }
         public P_Setting_Change_REQ()
         {
-            _pk_type	= _e_packet_type.REQ;
+            _pk_type	= _e_packet_type.Req;
             set(Setting_Change_REQ);
 			// setting_json starts as an empty string rather than null, so a freshly built request
 			// writes a string field without extra handling.

@@ -21,7 +21,7 @@ public partial class ProfileMessages
 		public P_Setting_Change_RES ()
 		{
 			// ~REQ,RES 에서만 사용
-			_pk_type		= _e_packet_type.res;
+			_pk_type		= _e_packet_type.Res;
 			set (ProfileMessages.Setting_Change_RES);
 			
 			// setting_json starts empty rather than null so a freshly built response can be
@@ -97,7 +97,7 @@ public partial class ProfileMessages
 		public P_Setting_Get_REQ ()
 		{
 			// ~REQ,RES 에서만 사용
-			_pk_type		= _e_packet_type.req;
+			_pk_type		= _e_packet_type.Req;
 			set (ProfileMessages.Setting_Get_REQ);
 		}
 	}
@@ -113,7 +113,7 @@ public partial class ProfileMessages
 		public P_Setting_Get_RES ()
 		{
 			// ~REQ,RES 에서만 사용
-			_pk_type		= _e_packet_type.res;
+			_pk_type		= _e_packet_type.Res;
 			set (ProfileMessages.Setting_Get_RES);
 			
 			setting_json		= "";
@@ -178,7 +178,7 @@ public partial class ProfileMessages
 		public P_PokerCraft_Login_REQ ()
 		{
 			// ~REQ,RES 에서만 사용
-			_pk_type		= _e_packet_type.req;
+			_pk_type		= _e_packet_type.Req;
 			set (ProfileMessages.PokerCraft_Login_REQ);
 		}
 	}
@@ -220,7 +220,7 @@ public partial class ProfileMessages
 		public P_PokerCraft_Login_RES ()
 		{
 			// ~REQ,RES 에서만 사용
-			_pk_type		= _e_packet_type.res;
+			_pk_type		= _e_packet_type.Res;
 			set (ProfileMessages.PokerCraft_Login_RES);
 			
 			pokercraft_session_key		= "";
@@ -281,7 +281,7 @@ public partial class ProfileMessages
 		public P_SYS_Release_Lock_INFO ()
 		{
 			// ~SYS 에서만 사용
-			_pk_type		= _e_packet_type.sys;
+			_pk_type		= _e_packet_type.Info;
 			set (ProfileMessages.SYS_Release_Lock_INFO);
 		}
 	}
@@ -298,7 +298,7 @@ public partial class ProfileMessages
 		public P_SYS_Block_INFO ()
 		{
 			// ~SYS 에서만 사용
-			_pk_type		= _e_packet_type.sys;
+			_pk_type		= _e_packet_type.Info;
 			set (ProfileMessages.SYS_Block_INFO);
 		}
 	}

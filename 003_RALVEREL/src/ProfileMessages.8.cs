@@ -10,7 +10,7 @@ public partial class ProfileMessages
 	{
 		public P_Profile_KYC_Reject_Info_RES()
 		{
-			_pk_type = _e_packet_type.PKT_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Profile_KYC_Reject_Info_RES);
 			// The reason and the list start non-null, so WriteContent can send a default response
 			// without a null check.
@@ -193,7 +193,7 @@ public partial class ProfileMessages
 	{
 		public P_Profile_Nickname_Change_Before_REQ()
 		{
-			_pk_type = _e_packet_type.PKT_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Profile_Nickname_Change_Before_REQ);
 		}
 
@@ -301,7 +301,7 @@ public partial class ProfileMessages
 	{
 		public P_Profile_Nickname_Change_Before_RES()
 		{
-			_pk_type = _e_packet_type.PKT_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Profile_Nickname_Change_Before_RES);
 		}
 
@@ -464,7 +464,7 @@ public partial class ProfileMessages
 	{
 		public P_Profile_Nickname_Change_REQ()
 		{
-			_pk_type = _e_packet_type.PKT_REQ;
+			_pk_type = _e_packet_type.Req;
 			set(Profile_Nickname_Change_REQ);
 			// The nickname starts empty so that writing a request before it is set sends an empty
 			// wide string, not a null.
@@ -521,7 +521,7 @@ public partial class ProfileMessages
 	{
 		public P_Profile_Nickname_Change_RES()
 		{
-			_pk_type = _e_packet_type.PKT_RES;
+			_pk_type = _e_packet_type.Res;
 			set(Profile_Nickname_Change_RES);
 			// Both strings start empty so that WriteContent never receives null.
 			code = "";

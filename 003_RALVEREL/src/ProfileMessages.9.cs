@@ -18,7 +18,7 @@ public partial class ProfileMessages {
         public P_Profile_Avatar_Change_Before_REQ() : base()
         {
 			// The packet type and the message id must both be set before the packet is encoded.
-			_pk_type = _e_packet_type.PKT_C2S;
+			_pk_type = _e_packet_type.Req;
 			this.set(ProfileMessages.Profile_Avatar_Change_Before_REQ);
         }
 
@@ -33,7 +33,7 @@ public partial class ProfileMessages {
 
 		public P_Profile_Avatar_Change_Before_RES() : base()
 		{
-			_pk_type = _e_packet_type.PKT_S2C;
+			_pk_type = _e_packet_type.Res;
 			set(Profile_Avatar_Change_Before_RES);
 		}
 
@@ -110,7 +110,7 @@ public partial class ProfileMessages {
 		public P_Profile_Avatar_Nft_Connect_INFO() : base()
 		{
 			// The INFO type marks a message that is not a reply to a client request.
-			_pk_type = _e_packet_type.PKT_INFO;
+			_pk_type = _e_packet_type.Info;
 			this.set(ProfileMessages.Profile_Avatar_Nft_Connect_INFO);
 			// Strings start empty rather than null, so that writing a fresh message sends empty
 			// strings.
@@ -162,7 +162,7 @@ public partial class ProfileMessages {
 
         public P_Profile_Avatar_Nft_Disconnect_REQ() : base()
         {
-			_pk_type = _e_packet_type.PKT_C2S;
+			_pk_type = _e_packet_type.Req;
 			this.set(ProfileMessages.Profile_Avatar_Nft_Disconnect_REQ);
         }
 
@@ -200,7 +200,7 @@ public partial class ProfileMessages {
 
 		public P_Profile_Avatar_Nft_Disconnect_RES() : base()
 		{
-			_pk_type = _e_packet_type.PKT_S2C;
+			_pk_type = _e_packet_type.Res;
 			this.set(ProfileMessages.Profile_Avatar_Nft_Disconnect_RES);
 			cyverel_code = "";
 			// The avatar is created here so that ReadContent and WriteContent can call into it
@@ -284,7 +284,7 @@ public partial class ProfileMessages {
 
 		public P_Profile_Avatar_Nft_Search_REQ() : base()
 		{
-			_pk_type = _e_packet_type.PKT_C2S;
+			_pk_type = _e_packet_type.Req;
 			this.set(ProfileMessages.Profile_Avatar_Nft_Search_REQ);
 			wallet_address = "";
 			contract_address = "";
@@ -361,7 +361,7 @@ public partial class ProfileMessages {
 
 		public P_Profile_Avatar_Nft_Search_RES() : base()
 		{
-			_pk_type = _e_packet_type.PKT_S2C;
+			_pk_type = _e_packet_type.Res;
 			this.set(ProfileMessages.Profile_Avatar_Nft_Search_RES);
 			wallet_address = "";
 			contract_address = "";

@@ -481,7 +481,7 @@ public partial class ProfileMessages
 		{
 			// The packet type has to be set together with the id; both identify the packet to the
 			// network layer.
-			this._pk_type = _e_packet_type.CONN_SS_REQ;
+			this._pk_type = _e_packet_type.Req;
 			this.set(ProfileMessages.CONN_Login_V2_REQ);
 			this.login_id = "";
 			this.login_pw = "";
@@ -627,7 +627,7 @@ public partial class ProfileMessages
 		/// </summary>
 		public P_CONN_Login_V2_RES()	// constructor
 		{
-			this._pk_type = _e_packet_type.CONN_SS_RES;
+			this._pk_type = _e_packet_type.Res;
 			this.set(ProfileMessages.CONN_Login_V2_RES);
 			this.code = "";
 			this.ggpass_account_type = "";

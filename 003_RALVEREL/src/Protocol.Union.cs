@@ -246,7 +246,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Join_REQ()
 		{
-			this._pk_type = _e_packet_type.REQ;
+			this._pk_type = _e_packet_type.Req;
 			this.@set(ClubPackets3.Club_Union_Join_REQ);
 		}
 
@@ -324,7 +324,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Join_RES()
 		{
-			this._pk_type = _e_packet_type.RES;
+			this._pk_type = _e_packet_type.Res;
 			this.@set(ClubPackets3.Club_Union_Join_RES);
 		}
 
@@ -489,7 +489,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Join_Cancel_REQ()
 		{
-			this._pk_type = _e_packet_type.REQ;
+			this._pk_type = _e_packet_type.Req;
 			this.@set(ClubPackets3.Club_Union_Join_Cancel_REQ);
 		}
 
@@ -630,7 +630,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public P_Club_Union_Join_Cancel_RES()
 		{
-			this._pk_type = _e_packet_type.RES;
+			this._pk_type = _e_packet_type.Res;
 			this.@set(ClubPackets3.Club_Union_Join_Cancel_RES);
 		}
 

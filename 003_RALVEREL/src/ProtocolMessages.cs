@@ -24,7 +24,7 @@ public class ProtocolMessages
 	 
 	  public P_SYS_WIDE_MSG_INFO()
 	  {
-	  		_pk_type = _e_packet_type.notify;
+	  		_pk_type = _e_packet_type.Info;
 			set( ProtocolMessages.SYS_WIDE_MSG_INFO );
 		  
 			// Strings start as empty, not null, so a new message can be written before any field
@@ -109,7 +109,7 @@ public class ProtocolMessages
 	 
 	  public P_SYS_WIDE_MSG_CANCEL_INFO()
 	  {
-	  		_pk_type = _e_packet_type.notify;
+	  		_pk_type = _e_packet_type.Info;
 			set( ProtocolMessages.SYS_WIDE_MSG_CANCEL_INFO );
 		  
 	  }
@@ -163,7 +163,7 @@ public class ProtocolMessages
 	 
 	  public P_Banner_List_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.Banner_List_REQ );
 		  
 	  }
@@ -199,7 +199,7 @@ public class ProtocolMessages
 	 
 	  public P_Banner_List_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.Banner_List_RES );
 		  
 		  	// The list is created up front so that write_list and read_list always get a non-null
@@ -269,7 +269,7 @@ public class ProtocolMessages
 	 
 	  public P_Banner_Get_Tour_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.Banner_Get_Tour_REQ );
 		  
 			this.link_txt = "";
@@ -362,7 +362,7 @@ public class ProtocolMessages
 	 
 	  public P_Banner_Get_Tour_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.Banner_Get_Tour_RES );
 		  
 		  	this.find_tour = new List<PokerPackets2._s_open_tour_base>();
@@ -464,7 +464,7 @@ public class ProtocolMessages
 	 
 	  public P_BRAVONOR_Draw_Event_CMD()
 	  {
-	  		_pk_type = _e_packet_type.command;
+	  		_pk_type = _e_packet_type.Etc;
 			set( ProtocolMessages.BRAVONOR_Draw_Event_CMD );
 		  
 			this.prize = "";
@@ -551,7 +551,7 @@ public class ProtocolMessages
 	 
 	  public P_BRAVONOR_Draw_Event_Apply_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.BRAVONOR_Draw_Event_Apply_REQ );
 		  
 	  }
@@ -582,7 +582,7 @@ public class ProtocolMessages
 	 
 	  public P_BRAVONOR_Draw_Event_Apply_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.BRAVONOR_Draw_Event_Apply_RES );
 		  
 	  }
@@ -637,7 +637,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Get_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.Refer_Friend_Event_Get_REQ );
 		  
 	  }
@@ -695,7 +695,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Get_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.Refer_Friend_Event_Get_RES );
 		  
 		  	this.event_data_list = new List<ClubPackets.P_Refer_Friend_Event_Data>();
@@ -783,7 +783,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Referrer_Reward_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.Refer_Friend_Event_Referrer_Reward_REQ );
 		  
 			this.email = "";
@@ -848,7 +848,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Referrer_Reward_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.Refer_Friend_Event_Referrer_Reward_RES );
 		  
 			this.email = "";
@@ -925,7 +925,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Referee_Reward_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.Refer_Friend_Event_Referee_Reward_REQ );
 		  
 			this.email = "";
@@ -978,7 +978,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Referee_Reward_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.Refer_Friend_Event_Referee_Reward_RES );
 		  
 			this.email = "";
@@ -1044,7 +1044,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Bahama_Get_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.Refer_Friend_Event_Bahama_Get_REQ );
 		  
 	  }
@@ -1105,7 +1105,7 @@ public class ProtocolMessages
 	 
 	  public P_Refer_Friend_Event_Bahama_Get_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.Refer_Friend_Event_Bahama_Get_RES );
 		  
 		  	this.tour_info = new List<PokerPackets2._s_open_tour_base>();
@@ -1219,7 +1219,7 @@ public class ProtocolMessages
 	 
 	  public P_Subscription_Trial_Event_Popup_INFO()
 	  {
-	  		_pk_type = _e_packet_type.notify;
+	  		_pk_type = _e_packet_type.Info;
 			set( ProtocolMessages.Subscription_Trial_Event_Popup_INFO );
 		  
 			this.img = "";
@@ -1330,7 +1330,7 @@ public class ProtocolMessages
 	 
 	  public P_Force_Update_App_Version_Change_INFO()
 	  {
-	  		_pk_type = _e_packet_type.notify;
+	  		_pk_type = _e_packet_type.Info;
 			set( ProtocolMessages.Force_Update_App_Version_Change_INFO );
 		  
 			this.app_version = "";
@@ -1385,7 +1385,7 @@ public class ProtocolMessages
 	 
 	  public P_User_Config_List_INFO()
 	  {
-	  		_pk_type = _e_packet_type.notify;
+	  		_pk_type = _e_packet_type.Info;
 			set( ProtocolMessages.User_Config_List_INFO );
 		  
 		  	this.datas = new List<PokerPackets2.P_User_Config>();
@@ -1482,7 +1482,7 @@ public class ProtocolMessages
 	  
 	  public P_User_Config_Set_REQ()
 	  {
-	  		_pk_type = _e_packet_type.request;
+	  		_pk_type = _e_packet_type.Req;
 			set( ProtocolMessages.User_Config_Set_REQ );
 		  
 		  	// user_conf is created here because WriteContent and ReadContent call it directly. A
@@ -1569,7 +1569,7 @@ public class ProtocolMessages
 	  
 	  public P_User_Config_Set_RES()
 	  {
-	  		_pk_type = _e_packet_type.response;
+	  		_pk_type = _e_packet_type.Res;
 			set( ProtocolMessages.User_Config_Set_RES );
 		  
 		  	// Created up front for the same reason as in the request: both directions call into

@@ -23,7 +23,7 @@ public partial class PurchasePackets
         /// </summary>
         public P_Purchase_AOS_RES()
         {
-            _pk_type = _e_packet_type.DISPATCH;
+            _pk_type = _e_packet_type.Res;
             set(Purchase_AOS_RES);
 
             // Starts with an empty string rather than null, so writing a freshly built message has
@@ -131,7 +131,7 @@ public partial class PurchasePackets
         /// </summary>
         public P_AOS_Purchase_Subscription_REQ()
         {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(AOS_Purchase_Subscription_REQ);
 
             product_id        = "";
@@ -293,7 +293,7 @@ public partial class PurchasePackets
 
         public P_AOS_Purchase_Subscription_RES()
         {
-            _pk_type = _e_packet_type.DISPATCH;
+            _pk_type = _e_packet_type.Res;
             set(AOS_Purchase_Subscription_RES);
 
             product_id      = "";
@@ -443,7 +443,7 @@ public partial class PurchasePackets
 
         public P_IOS_Purchase_REQ()
         {
-            _pk_type = _e_packet_type.REQ;
+            _pk_type = _e_packet_type.Req;
             set(IOS_Purchase_REQ);
 
             // Receipt text and ids default to empty so a piece can be written before every field
@@ -572,7 +572,7 @@ public partial class PurchasePackets
 
         public P_IOS_Purchase_RES()
         {
-            _pk_type = _e_packet_type.DISPATCH;
+            _pk_type = _e_packet_type.Res;
             set(IOS_Purchase_RES);
 
             product_id = "";

@@ -12,7 +12,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_IOS_Purchase_Subscription_REQ()
 		{
-			this._pk_type = _e_packet_type.ept_client_to_server;
+			this._pk_type = _e_packet_type.Req;
 			this.set(IOS_Purchase_Subscription_REQ);
 			transaction_id = "";
 			product_id = "";
@@ -350,7 +350,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_IOS_Purchase_Subscription_RES()
 		{
-			this._pk_type = _e_packet_type.ept_server_to_client;
+			this._pk_type = _e_packet_type.Res;
 			this.set(IOS_Purchase_Subscription_RES);
 		}
 
@@ -486,7 +486,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_IOS_Subscription_Renew_REQ()
 		{
-			this._pk_type = _e_packet_type.ept_client_to_server;
+			this._pk_type = _e_packet_type.Req;
 			this.set(IOS_Subscription_Renew_REQ);
 		}
 		

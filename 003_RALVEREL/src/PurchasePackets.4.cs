@@ -72,7 +72,7 @@ public partial class PurchasePackets
         {
             // The packet type and id set in the constructor are what tag this object as the
             // renewal reply.
-            base._pk_type = _e_packet_type.TYPE_RESPONSE;
+            base._pk_type = _e_packet_type.Res;
             base.set(PurchasePackets.IOS_Subscription_Renew_RES);
 
             product_id = "";
@@ -182,7 +182,7 @@ public partial class PurchasePackets
         public P_Xsolla_Purchase_INFO()
             : base()
         {
-            base._pk_type = _e_packet_type.TYPE_NOTIFY;
+            base._pk_type = _e_packet_type.Info;
             base.set(PurchasePackets.Xsolla_Purchase_INFO);
 
             product_id = "";
@@ -226,7 +226,7 @@ public partial class PurchasePackets
         public P_Club_Membership_Info_REQ()
             : base()
         {
-            base._pk_type = _e_packet_type.TYPE_REQUEST;
+            base._pk_type = _e_packet_type.Req;
             base.set(PurchasePackets.Club_Membership_Info_REQ);
         }
 
@@ -267,7 +267,7 @@ public partial class PurchasePackets
         public P_Club_Membership_Info_RES()
             : base()
         {
-            base._pk_type = _e_packet_type.TYPE_RESPONSE;
+            base._pk_type = _e_packet_type.Res;
             base.set(PurchasePackets.Club_Membership_Info_RES);
         }
 

@@ -34,7 +34,7 @@ public partial class PurchasePackets {
 	    public P_Club_Membership_Purchase_REQ () {
 	        // The packet type and id set here tell the encoder how to route this message. The
 	        // request and response use different ids.
-	        _pk_type = _e_packet_type.request;
+	        _pk_type = _e_packet_type.Req;
 	        this.set(Club_Membership_Purchase_REQ);
 	    }
 	} /// P_Club_Membership_Purchase_REQ
@@ -57,7 +57,7 @@ public partial class PurchasePackets {
         /// </summary>
         public override bool ReadContent (byte[] _buf, ref int offset){if (!read_int(ref err_cd, _buf, ref offset)) { return false; }if (!read_int(ref club_no, _buf, ref offset)) { return false; }if (!read_byte(ref membership_level, _buf, ref offset)) { return false; }if (!read_int(ref days, _buf, ref offset)) { return false; }if (!read_int(ref relay_new_member_limit, _buf, ref offset)) { return false; }if (!read_time(ref membership_expire_time, _buf, ref offset)) { return false; }if (_buf.Length >= offset) {return true;}return false;}
 	    public P_Club_Membership_Purchase_RES () {
-	        _pk_type = _e_packet_type.response;
+	        _pk_type = _e_packet_type.Res;
 	        this.set(Club_Membership_Purchase_RES);
 	    }
 	} /// P_Club_Membership_Purchase_RES
@@ -66,7 +66,7 @@ public partial class PurchasePackets {
 	public class P_CasinoChip_Free_Info_REQ : pk_encoder {
 	    public byte	nothing;
 	    public P_CasinoChip_Free_Info_REQ () {
-	        _pk_type = _e_packet_type.request;
+	        _pk_type = _e_packet_type.Req;
 	        this.set(CasinoChip_Free_Info_REQ);
 	    }
         /// <summary>
@@ -90,7 +90,7 @@ public partial class PurchasePackets {
 	    public int	free_charge_chip;			// 리필 충전 칩
 	    public int	ldollar_trans_rate;
 	    public P_CasinoChip_Free_Info_RES () {
-	        _pk_type = _e_packet_type.response;
+	        _pk_type = _e_packet_type.Res;
 	        this.set(CasinoChip_Free_Info_RES);
 	    }
 	} /// P_CasinoChip_Free_Info_RES

@@ -111,7 +111,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_CasinoChip_Free_Set_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(PurchasePackets.CasinoChip_Free_Set_REQ);
 		}
 	}
@@ -169,7 +169,7 @@ public partial class PurchasePackets
 
 		public P_CasinoChip_Free_Set_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(PurchasePackets.CasinoChip_Free_Set_RES);
 		}
 	}
@@ -206,7 +206,7 @@ public partial class PurchasePackets
 
 		public P_CasinoChip_Redeem_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(PurchasePackets.CasinoChip_Redeem_REQ);
 		}
 	}

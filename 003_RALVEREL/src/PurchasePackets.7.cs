@@ -34,7 +34,7 @@ public partial class PurchasePackets
 
 		public P_CasinoChip_Redeem_RES()
 		{
-			this._pk_type = _e_packet_type.E_PACKET_RES;
+			this._pk_type = _e_packet_type.Res;
 			base.set(PurchasePackets.CasinoChip_Redeem_RES);
 		}
 
@@ -57,7 +57,7 @@ public partial class PurchasePackets
 	{
 		public P_Purchase_CasinoChip_Before_REQ()
 		{
-			this._pk_type = _e_packet_type.E_PACKET_REQ;
+			this._pk_type = _e_packet_type.Req;
 			base.set(PurchasePackets.Purchase_CasinoChip_Before_REQ);
 		}
 
@@ -80,7 +80,7 @@ public partial class PurchasePackets
 	{
 		public P_Purchase_CasinoChip_Before_RES()
 		{
-			this._pk_type = _e_packet_type.E_PACKET_RES;
+			this._pk_type = _e_packet_type.Res;
 			base.set(PurchasePackets.Purchase_CasinoChip_Before_RES);
 		}
 
@@ -108,7 +108,7 @@ public partial class PurchasePackets
 	{
 		public P_AOS_Purchase_CasinoChip_REQ()
 		{
-			this._pk_type = _e_packet_type.E_PACKET_REQ;
+			this._pk_type = _e_packet_type.Req;
 			base.set(PurchasePackets.AOS_Purchase_CasinoChip_REQ);
 			// The strings start empty rather than null, so a request sent before they are set
 			// still encodes three strings.
@@ -140,7 +140,7 @@ public partial class PurchasePackets
 	{
 		public P_AOS_Purchase_CasinoChip_RES()
 		{
-			this._pk_type = _e_packet_type.E_PACKET_RES;
+			this._pk_type = _e_packet_type.Res;
 			base.set(PurchasePackets.AOS_Purchase_CasinoChip_RES);
 			this.product_id = "";
 		}

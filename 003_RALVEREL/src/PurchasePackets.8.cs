@@ -21,7 +21,7 @@ public partial class PurchasePackets
 		public string receipt_data;
 		public P_IOS_Purchase_CasinoChip_REQ()
 		{
-			this._pk_type = global::tortenia._e_packet_type.REQ;
+			this._pk_type = global::tortenia._e_packet_type.Req;
 			base.@set(PurchasePackets.IOS_Purchase_CasinoChip_REQ);
 			// Strings start empty rather than null so a packet built without setting them still
 			// writes every field.
@@ -137,7 +137,7 @@ public partial class PurchasePackets
 		public long after_casinochip;
 		public P_IOS_Purchase_CasinoChip_RES()
 		{
-			this._pk_type = global::tortenia._e_packet_type.RES;
+			this._pk_type = global::tortenia._e_packet_type.Res;
 			base.@set(PurchasePackets.IOS_Purchase_CasinoChip_RES);
 			this.product_id = "";
 		}
@@ -324,7 +324,7 @@ public partial class PurchasePackets
 		public long total_casinochip_cnt;
 		public P_Xsolla_Purchase_CasinoChip_INFO()
 		{
-			this._pk_type = global::tortenia._e_packet_type.INFO;
+			this._pk_type = global::tortenia._e_packet_type.Info;
 			base.@set(PurchasePackets.Xsolla_Purchase_CasinoChip_INFO);
 			this.product_id = "";
 		}

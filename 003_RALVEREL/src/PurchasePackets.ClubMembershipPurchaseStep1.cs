@@ -46,7 +46,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_Club_Membership_Purchase_Step1_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.P_Club_Membership_Purchase_Step1_REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.@set(PurchasePackets.Club_Membership_Purchase_Step1_REQ);
 		}
 	}
@@ -127,7 +127,7 @@ public partial class PurchasePackets
 
 		public P_Club_Membership_Purchase_Step1_RES()
 		{
-			_pk_type = tortenia._e_packet_type.P_Club_Membership_Purchase_Step1_RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.@set(PurchasePackets.Club_Membership_Purchase_Step1_RES);
 		}
 

@@ -32,7 +32,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_Purchase_Subscription_Before_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Purchase_Subscription_Before_REQ);
 		}
 
@@ -152,7 +152,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_Purchase_Subscription_Before_RES()
 		{
-			_pk_type = tortenia._e_packet_type.RES;
+			_pk_type = tortenia._e_packet_type.Res;
 			set(Purchase_Subscription_Before_RES);
 			// Starts the strings as "" rather than null, so a freshly built response compares
 			// equal to one read back when no string was received.
@@ -286,7 +286,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public P_Purchase_Subscription_Step1_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.REQ;
+			_pk_type = tortenia._e_packet_type.Req;
 			set(Purchase_Subscription_Step1_REQ);
 			// product_id starts as "" so WriteContent has a non-null string to serialise even if
 			// the caller never sets it.

@@ -69,7 +69,7 @@ public class RingGamePackets
 
 		public P_Game_Option_List_INFO ()
 		{
-			_pk_type = _e_packet_type._in;
+			_pk_type = _e_packet_type.Info;
 			set (Game_Option_List_INFO);
 			gameOptionList = new List<P_Ring_Game_Option> ();
 		}
@@ -127,7 +127,7 @@ public class RingGamePackets
 		{
 			// Marked _re, which is the kind used for every client request in this file; responses
 			// use _out, pushes _in and commands _cm.
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Table_Info_Start_REQ);
 		}
 
@@ -222,7 +222,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_Info_Start_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Table_Info_Start_RES);
 		}
 
@@ -268,7 +268,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_Change_INFO ()
 		{
-			_pk_type = _e_packet_type._in;
+			_pk_type = _e_packet_type.Info;
 			set (RingGame_Table_Change_INFO);
 			add_list = new List<_s_table_view_data> ();
 		}
@@ -333,7 +333,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_Info_End_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Table_Info_End_REQ);
 		}
 
@@ -375,7 +375,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_Info_End_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Table_Info_End_RES);
 		}
 
@@ -417,7 +417,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_detail_Info_Start_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Table_detail_Info_Start_REQ);
 		}
 
@@ -461,7 +461,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_detail_Info_Start_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Table_detail_Info_Start_RES);
 		}
 
@@ -514,7 +514,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_detail_Change_INFO ()
 		{
-			_pk_type = _e_packet_type._in;
+			_pk_type = _e_packet_type.Info;
 			set (RingGame_Table_detail_Change_INFO);
 			list = new List<_s_table_view_user_data> ();
 		}
@@ -566,7 +566,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_detail_Info_End_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Table_detail_Info_End_REQ);
 		}
 
@@ -642,7 +642,7 @@ public class RingGamePackets
 
 		public P_RingGame_Table_detail_Info_End_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Table_detail_Info_End_RES);
 		}
 	}
@@ -684,7 +684,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Info_Start_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Group_Info_Start_REQ);
 		}
 	}
@@ -700,7 +700,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Info_Start_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Group_Info_Start_RES);
 			add_list = new List<_s_p_group_view_data> ();
 		}
@@ -778,7 +778,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Update_CMD ()
 		{
-			_pk_type = _e_packet_type._cm;
+			_pk_type = _e_packet_type.Etc;
 			set (RingGame_Group_Update_CMD);
 		}
 	}
@@ -790,7 +790,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Change_INFO ()
 		{
-			_pk_type = _e_packet_type._in;
+			_pk_type = _e_packet_type.Info;
 			set (RingGame_Group_Change_INFO);
 			add_list = new List<_s_p_group_view_data> ();
 		}
@@ -845,7 +845,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Info_End_CMD ()
 		{
-			_pk_type = _e_packet_type._cm;
+			_pk_type = _e_packet_type.Etc;
 			set (RingGame_Group_Info_End_CMD);
 		}
 
@@ -892,7 +892,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Info_End_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Group_Info_End_REQ);
 		}
 	}
@@ -915,7 +915,7 @@ public class RingGamePackets
 
 		public P_RingGame_Group_Info_End_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Group_Info_End_RES);
 		}
 
@@ -987,7 +987,7 @@ public class RingGamePackets
 
 		public P_RingGame_GS_Info_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_GS_Info_REQ);
 		}
 	}
@@ -1009,7 +1009,7 @@ public class RingGamePackets
 
 		public P_RingGame_GS_Info_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_GS_Info_RES);
 			// ip starts as an empty string rather than null, so write_string and the equality
 			// check have a value before a read fills it.
@@ -1103,7 +1103,7 @@ public class RingGamePackets
 
 		public P_RingGame_Create_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Create_REQ);
 			// title starts as an empty string rather than null, so the request can be written
 			// before a caller sets it.
@@ -1233,7 +1233,7 @@ public class RingGamePackets
 
 		public P_RingGame_Create_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Create_RES);
 		}
 
@@ -1264,7 +1264,7 @@ public class RingGamePackets
 
 		public P_RingGame_Create_INFO ()
 		{
-			_pk_type = _e_packet_type._in;
+			_pk_type = _e_packet_type.Info;
 			set (RingGame_Create_INFO);
 		}
 
@@ -1397,7 +1397,7 @@ public class RingGamePackets
 
 		public P_RingGame_Event_History_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Event_History_REQ);
 		}
 	}
@@ -1432,7 +1432,7 @@ public class RingGamePackets
 
 		public P_RingGame_Event_History_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Event_History_RES);
 		}
 
@@ -1563,7 +1563,7 @@ public class RingGamePackets
 
 		public P_RingGame_Event_History_Change_INFO ()
 		{
-			_pk_type = _e_packet_type._in;
+			_pk_type = _e_packet_type.Info;
 			set (RingGame_Event_History_Change_INFO);
 			// All three members are created up front, so ReadContent has targets to fill and
 			// WriteContent does not hit null on a fresh message.
@@ -1693,7 +1693,7 @@ public class RingGamePackets
 
 		public P_RingGame_Event_History_End_REQ ()
 		{
-			_pk_type = _e_packet_type._re;
+			_pk_type = _e_packet_type.Req;
 			set (RingGame_Event_History_End_REQ);
 		}
 
@@ -1737,7 +1737,7 @@ public class RingGamePackets
 
 		public P_RingGame_Event_History_End_RES ()
 		{
-			_pk_type = _e_packet_type._out;
+			_pk_type = _e_packet_type.Res;
 			set (RingGame_Event_History_End_RES);
 		}
 

@@ -149,7 +149,7 @@ public partial class TournamentPackets
 		{
 			
 			// Every packet in this file is marked DATA_STREAM before its id is set.
-			_pk_type = _e_packet_type.DATA_STREAM;
+			_pk_type = _e_packet_type.Info;
 			
 			set( TournamentPackets.TGM_State_Info );
 			
@@ -266,7 +266,7 @@ public partial class TournamentPackets
 		public P_TGM_GameStart_NOTI()
 		{
 			
-			_pk_type = _e_packet_type.DATA_STREAM;
+			_pk_type = _e_packet_type.Notice;
 			
 			set( TournamentPackets.TGM_GameStart_NOTI );
 			
@@ -684,7 +684,7 @@ public partial class TournamentPackets
 		public P_TGM_Notice_NOTI()
 		{
 			
-			_pk_type = _e_packet_type.DATA_STREAM;
+			_pk_type = _e_packet_type.Notice;
 			
 			set( TournamentPackets.TGM_Notice_NOTI );
 			
@@ -771,7 +771,7 @@ public partial class TournamentPackets
 		public P_TGM_Level_NOTI()
 		{
 			
-			_pk_type = _e_packet_type.DATA_STREAM;
+			_pk_type = _e_packet_type.Notice;
 			
 			set( TournamentPackets.TGM_Level_NOTI );
 			

@@ -822,7 +822,7 @@ public partial class TournamentPackets
             /// </summary>
             public _s_break_time_info()
             {
-                _pk_type = tortenia._e_packet_type.EPT_FLAT_buffer;
+                _pk_type = tortenia._e_packet_type.Info;
                 timer = new PokerPackets._s_timer();
             }
 
@@ -943,7 +943,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_BreakTime_NOTI()
         {
-            _pk_type = tortenia._e_packet_type.EPT_FLAT_buffer;
+            _pk_type = tortenia._e_packet_type.Info;
             set(TournamentPackets.TGM_BreakTime_NOTI);
             info = new _s_break_time_info();
         }
@@ -1160,7 +1160,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Tour_Level_INFO()
         {
-            _pk_type = tortenia._e_packet_type.EPT_flat;
+            _pk_type = tortenia._e_packet_type.Info;
             set(TournamentPackets.TGM_Tour_Level_INFO);
         }
 
@@ -1375,7 +1375,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_LR_INFO()
         {
-            _pk_type = tortenia._e_packet_type.EPT_flat;
+            _pk_type = tortenia._e_packet_type.Info;
             set(TournamentPackets.TGM_LR_INFO);
         }
 

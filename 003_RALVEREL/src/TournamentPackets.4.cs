@@ -93,7 +93,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Player_Info()
         {
-            this._pk_type = _e_packet_type.E_NAT_PT_CUSTOM;
+            this._pk_type = _e_packet_type.Info;
             base.set(TGM_Player_Info);
             this.current_itm_prize = new PokerMessages.P_Rank_Prize();
         }
@@ -159,7 +159,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Tour_Data_Info()
         {
-            this._pk_type = _e_packet_type.E_NAT_PT_CUSTOM;
+            this._pk_type = _e_packet_type.Info;
             base.set(TGM_Tour_Data_Info);
             this.name = "";
             this.name_color = "";

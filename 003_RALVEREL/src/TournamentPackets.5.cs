@@ -120,7 +120,7 @@ public partial class TournamentPackets
 		
 		public P_TGM_Reward_NOTI_SPLIT() 
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Notice;
 			set(TGM_Reward_NOTI_SPLIT);
 			
 			// The null check keeps any split_data already assigned; on a fresh instance it always
@@ -228,7 +228,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public P_TGM_Rank_INFO() 
 		{
-			_pk_type = _e_packet_type.notify;
+			_pk_type = _e_packet_type.Info;
 			set(TGM_Rank_INFO);
 		}
 	}
@@ -435,7 +435,7 @@ public partial class TournamentPackets
 		
 		public P_TGM_CURRENT_INFO() 
 		{
-			_pk_type = _e_packet_type.notify;
+			_pk_type = _e_packet_type.Info;
 			set(TGM_CURRENT_INFO);
 		}
 	}
@@ -500,7 +500,7 @@ public partial class TournamentPackets
 		
 		public P_TGM_Enter_Final_Table_INFO() 
 		{
-			_pk_type = _e_packet_type.notify;
+			_pk_type = _e_packet_type.Info;
 			set(TGM_Enter_Final_Table_INFO);
 			
 			// Keeps an existing timer, otherwise allocates one, so timer is never null when
@@ -1011,7 +1011,7 @@ public partial class TournamentPackets
 		
 		public P_TGM_Realtime_Result_Final_CMD() 
 		{
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Etc;
 			set(TGM_Realtime_Result_Final_CMD);
 			
 			// Starting with an empty string, not null, gives write_wstring a value to encode when

@@ -10,7 +10,7 @@ public partial class TournamentPackets
     {
         public EmptyPacket()
         {
-            this._pk_type = tortenia._e_packet_type._T_EBC_TOUR_REG_RES;
+            this._pk_type = tortenia._e_packet_type.Res;
         }
 
         public override bool ReadContent(byte[] recvByte, ref int packet_idx)
@@ -32,7 +32,7 @@ public partial class TournamentPackets
     {
         public TournamentStatePacket()
         {
-            this._pk_type = tortenia._e_packet_type._T_EBC_TOUR_REG_RES;
+            this._pk_type = tortenia._e_packet_type.Res;
         }
 
         public int                 club_no;

@@ -32,7 +32,7 @@ public class WindowPacketSender
         _sTargetWndHwndList.Remove(key);
     }
 
-    public bool SendPacket(long key, PacketObject pk, ushort high, ushort low, ushort request_uid = 0, bool add_delay = false, _e_packet_type pk_type = _e_packet_type.pk_none)
+    public bool SendPacket(long key, PacketObject pk, ushort high, ushort low, ushort request_uid = 0, bool add_delay = false, _e_packet_type pk_type = _e_packet_type.None)
     {
         // Sending requires SetSelfHandle first, because the own handle goes into the message as
         // the sender.
@@ -88,7 +88,7 @@ public class WindowPacketSender
 		return SendPacket(key, pk, enc.high, enc.low, enc.request_uid, enc.add_delay, enc._pk_type);
     }
 
-    public bool SendPacketToTarget(long key, PacketObject pk, ushort high, ushort low, ushort request_uid = 0, bool add_delay = false, _e_packet_type pk_type = _e_packet_type.pk_none)
+    public bool SendPacketToTarget(long key, PacketObject pk, ushort high, ushort low, ushort request_uid = 0, bool add_delay = false, _e_packet_type pk_type = _e_packet_type.None)
     {
         if (IntPtr.Zero == _handleSelf)
             return false;
@@ -106,7 +106,7 @@ public class WindowPacketSender
         _sTargetWndHwndList.SetValue(key, hWnd);
     }
 
-    public bool SendPacket(IntPtr _hWnd, PacketObject pk, ushort _high, ushort _low, ushort _request_uid = 0, bool _add_delay = false, _e_packet_type _pk_type = _e_packet_type.pk_none)
+    public bool SendPacket(IntPtr _hWnd, PacketObject pk, ushort _high, ushort _low, ushort _request_uid = 0, bool _add_delay = false, _e_packet_type _pk_type = _e_packet_type.None)
     {
         if (IntPtr.Zero == _handleSelf || IntPtr.Zero == _hWnd)
             return false;
@@ -122,7 +122,7 @@ public class WindowPacketSender
         PacketObject dec_pk = new PacketObject(_e_pk_event.pk_send, 0, 0, string.Empty);
         dec_pk.SetBytes(buf, list.Count);
 
-        if (new ContentPacket(0, 0, 0, false, _e_packet_type.pk_none, null).read(dec_pk) == false)
+        if (new ContentPacket(0, 0, 0, false, _e_packet_type.None, null).read(dec_pk) == false)
             return false;
 
         // This unmanaged copy is what lpData points to. SendMessage blocks until the target

@@ -6,7 +6,7 @@ public partial class ClubPackets3
     public partial class P_Club_TLB_Template_List_REQ : tortenia.pk_encoder
     {
         public P_Club_TLB_Template_List_REQ() {
-            _pk_type = tortenia._e_packet_type.ptREQ;
+            _pk_type = tortenia._e_packet_type.Req;
             base.set(Club_TLB_Template_List_REQ);
         }
 
@@ -61,7 +61,7 @@ public class P_Club_TLB_Template_List_RES : tortenia.pk_encoder
 
     public P_Club_TLB_Template_List_RES()
     {
-        _pk_type = tortenia._e_packet_type.ptRES;
+        _pk_type = tortenia._e_packet_type.Res;
         set(Club_TLB_Template_List_RES);
         datas = new List<ClubPackets.P_Club_TLB_Template_List_Data>();
     }
@@ -124,7 +124,7 @@ public class P_Club_TLB_Template_Edit_REQ : tortenia.pk_encoder
 
     public P_Club_TLB_Template_Edit_REQ()
     {
-        _pk_type = tortenia._e_packet_type.ptREQ;
+        _pk_type = tortenia._e_packet_type.Req;
         set(Club_TLB_Template_Edit_REQ);
         // Created up front because ReadContent and WriteContent call into templ without a null
         // check.
@@ -199,7 +199,7 @@ public partial class P_Club_TLB_Template_Edit_RES : tortenia.pk_encoder
 
     public P_Club_TLB_Template_Edit_RES()
     {
-        _pk_type = tortenia._e_packet_type.ptRES;
+        _pk_type = tortenia._e_packet_type.Res;
         set(Club_TLB_Template_Edit_RES);
         // Created here so WriteContent can serialize an empty template instead of failing on null.
         templ = new ClubPackets.P_Club_TLB_Template();

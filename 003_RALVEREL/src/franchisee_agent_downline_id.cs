@@ -281,7 +281,7 @@ public class P_Club_Agent_Get_Balance_REQ : tortenia.pk_encoder
 	public P_Club_Agent_Get_Balance_REQ()
 	{
 		// The packet type is set before the id is assigned.
-		_pk_type = tortenia._e_packet_type.ept_Req;
+		_pk_type = tortenia._e_packet_type.Req;
 		set(ClubPackets3.Club_Agent_Get_Balance_REQ);
 	}
 
@@ -614,7 +614,7 @@ public class P_Club_Agent_Get_Balance_RES : tortenia.pk_encoder
 	/// </summary>
 	public P_Club_Agent_Get_Balance_RES()
 	{
-		_pk_type = tortenia._e_packet_type.ept_Ans;
+		_pk_type = tortenia._e_packet_type.Res;
 		set(ClubPackets3.Club_Agent_Get_Balance_RES);
 	}
 
@@ -1034,7 +1034,7 @@ public partial class P_Club_Agent_Grant_Credit_REQ : tortenia.pk_encoder
 	/// </summary>
 	public P_Club_Agent_Grant_Credit_REQ()
 	{
-		_pk_type = tortenia._e_packet_type.ept_Req;
+		_pk_type = tortenia._e_packet_type.Req;
 		set(ClubPackets3.Club_Agent_Grant_Credit_REQ);
 	}
 }

@@ -86,7 +86,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Detail_Change_INFO()
         {
-            _pk_type = tortenia._e_packet_type.GAME_AND_LOBBY;
+            _pk_type = tortenia._e_packet_type.Info;
             set(LiveTourPackets.MTT_Detail_Change_INFO);
             // ReadContent fills this existing instance rather than creating one, so it must be
             // allocated here.
@@ -244,7 +244,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Detail_Info_End_REQ()
         {
-            _pk_type = tortenia._e_packet_type.RAW;
+            _pk_type = tortenia._e_packet_type.Req;
             set(LiveTourPackets.MTT_Detail_Info_End_REQ);
         }
         public Int64 relay_gc_key;
@@ -328,7 +328,7 @@ public partial class LiveTourPackets
         /// </summary>
         public P_MTT_Detail_Info_End_RES()
         {
-            _pk_type = tortenia._e_packet_type.RAW_OR_ERROR;
+            _pk_type = tortenia._e_packet_type.Res;
             set(LiveTourPackets.MTT_Detail_Info_End_RES);
         }
         public ErrorCode err_cd;

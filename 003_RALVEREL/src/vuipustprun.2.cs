@@ -28,7 +28,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Prize_List_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.PACK;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(TournamentPackets.TGM_Prize_List_INFO);
             this.prize_range_list =
                 new System.Collections.Generic.List<PokerMessages.P_Rank_Prize_Range>();

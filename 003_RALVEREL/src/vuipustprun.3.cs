@@ -19,7 +19,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Remain_Prize_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.PACK;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(TournamentPackets.TGM_Remain_Prize_INFO);
             this.remain_prize_name = "";
             this.remain_multi_prize_list = new List<PokerPackets.P_MTT_Multi_Pirze>();

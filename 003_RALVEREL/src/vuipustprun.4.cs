@@ -13,7 +13,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Stack_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.PACK;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(TournamentPackets.TGM_Stack_INFO);
         }
     }

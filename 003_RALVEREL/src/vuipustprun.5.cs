@@ -458,7 +458,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public P_TGM_Rebuy_CMD()
 		{
-			_pk_type = _e_packet_type.st_many_header;
+			_pk_type = _e_packet_type.Etc;
 			set(TGM_Rebuy_CMD);
 		}
 
@@ -1351,7 +1351,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public P_TGM_Rebuy_REQ()
 		{
-			_pk_type = _e_packet_type.st_packet;
+			_pk_type = _e_packet_type.Req;
 			set(TGM_Rebuy_REQ);
 		}
 

@@ -83,7 +83,7 @@ public partial class TournamentPackets {
 
 		public P_TGM_Addon_REQ() : base() {
 			// Marks the packet kind before set() registers the message id.
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			set(TGM_Addon_REQ);
 		}
 	}
@@ -137,7 +137,7 @@ public partial class TournamentPackets {
 		#endregion
 
 		public P_TGM_Addon_RES() : base() {
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			set(TGM_Addon_RES);
 		}
 	}
@@ -178,7 +178,7 @@ public partial class TournamentPackets {
 
 		public P_TGM_Addon_INFO() : base() {
 			// INFO messages are pushed by the server without a matching request.
-			_pk_type = _e_packet_type.info;
+			_pk_type = _e_packet_type.Info;
 			set(TGM_Addon_INFO);
 		}
 
@@ -253,7 +253,7 @@ public partial class TournamentPackets {
 		/// instance without null checks on those members.
 		/// </summary>
 		public P_TGM_Reward_NOTI () : base () {
-			_pk_type = _e_packet_type.notice;
+			_pk_type = _e_packet_type.Notice;
 			set(TGM_Reward_NOTI);
 			tournament_name = "";
 			prize_name = "";

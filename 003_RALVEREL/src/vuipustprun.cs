@@ -50,7 +50,7 @@ public partial class TournamentPackets
         /// </summary>
         public P_TGM_Prize_INFO()
         {
-            this._pk_type = tortenia._e_packet_type.PACK;
+            this._pk_type = tortenia._e_packet_type.Info;
             this.@set(TournamentPackets.TGM_Prize_INFO);
             this.total_prize_name = "";
             this.multi_prize_list = new List<PokerPackets.P_MTT_Multi_Pirze>();
