@@ -309,7 +309,7 @@ public partial class ClubPackets3
         public P_Club_Union_Credit_Main_REQ()
             : base()
         {
-            this._pk_type = _e_packet_type.PACKET_TYPE_REQ;
+            this._pk_type = _e_packet_type.Req;
             this.@set(Club_Union_Credit_Main_REQ);
         }
 
@@ -839,7 +839,7 @@ public partial class ClubPackets3
         public P_Club_Union_Credit_Main_RES()
             : base()
         {
-            this._pk_type = _e_packet_type.PACKET_TYPE_RES;
+            this._pk_type = _e_packet_type.Res;
             this.@set(Club_Union_Credit_Main_RES);
             this.datas = new List<ClubPackets.P_Union_Credit_Mebmer>();
         }
@@ -933,7 +933,7 @@ public partial class ClubPackets3
         public P_Club_Union_Credit_Check_REQ()
             : base()
         {
-            this._pk_type = _e_packet_type.PACKET_TYPE_REQ;
+            this._pk_type = _e_packet_type.Req;
             this.@set(Club_Union_Credit_Check_REQ);
             this.club_list = new List<int>();
         }
@@ -1036,7 +1036,7 @@ public partial class ClubPackets3
         public P_Club_Union_Credit_Check_RES()
             : base()
         {
-            this._pk_type = _e_packet_type.PACKET_TYPE_RES;
+            this._pk_type = _e_packet_type.Res;
             this.@set(Club_Union_Credit_Check_RES);
             this.datas = new List<ClubPackets.P_Union_Credit_Mebmer>();
         }
