@@ -1,4 +1,3 @@
-using Serialization;
 using UnityEngine;
 
 

@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using static ConstStruct;
 using System;
 using UnityEngine.EventSystems;
-using static ch_alias;
 using UnityEngine.Events;
 using System.Linq.Expressions;
 using Loxodon.Framework.Binding.Builder;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Cysharp.Threading.Tasks;
 using RALVEREL;
-using tortenia.network;
 using Loxodon.Framework.Messaging;
 using System;
 using Newtonsoft.Json;

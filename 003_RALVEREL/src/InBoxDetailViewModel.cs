@@ -1,6 +1,5 @@
 using tortenia;
 using RALVEREL;
-using tortenia.pk_message;
 
 public class InBoxDetailViewModel : PanelViewModel
 {

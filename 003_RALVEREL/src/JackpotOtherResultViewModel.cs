@@ -1,4 +1,3 @@
-using Club.Converters;
 using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using RALVEREL.Constants;
-using RALVEREL.Localization;
-using RALVEREL.Modal;
 using Newtonsoft.Json;
 
 using UnityEngine;
 
 #if !TEST_LOCALIZATION && !UNITY_EDITOR
 using System.IO.Compression;
-using RALVEREL.Addressable.Download;
 #endif
 
 

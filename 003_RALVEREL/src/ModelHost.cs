@@ -1,4 +1,3 @@
-using Scene;
 using UnityEngine;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Services;

@@ -1,7 +1,6 @@
 using System;
 using Com.TheFallenGames.OSA.CustomParams;
 using static RALVEREL.CBConnectorPopup;
-using RALVEREL.SocketAPI;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using tortenia.Packet;
 using UnityEngine;
 using UnityEngine.Serialization;
 using UnityEngine.UI;

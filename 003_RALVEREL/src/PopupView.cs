@@ -1,6 +1,5 @@
 using RALVEREL;
 using Loxodon.Framework.Interactivity;
-using Loxodon.Framework.Localization;
 
 /// <summary>
 /// MemberShip Start

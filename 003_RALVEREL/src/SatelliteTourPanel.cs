@@ -1,5 +1,4 @@
 using Loxodon.Framework.Commands;
-using Loxodon.Framework.Events;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
 using UnityEngine;

@@ -1,13 +1,9 @@
 using System;
 using Cysharp.Threading.Tasks;
-using GameSys;
-using hs;
-using hs_log;
 using tortenia;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Asynchronous;
 
-using static constDefine;
 
 /// <summary>
 /// Base for handlers that refresh a table when the server reports a session key change. Reusable,

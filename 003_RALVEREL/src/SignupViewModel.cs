@@ -1,14 +1,11 @@
 using System;
 using Cysharp.Threading.Tasks;
 using RALVEREL;
-using RALVEREL.CyveRel.Account;
 using RALVEREL.CyveRel.Avatar;
-using RALVEREL.CyveRel.Connection;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json.Linq;
-using UI.World;
 using SimpleCommand = Loxodon.Framework.Commands.SimpleCommand;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using RALVEREL;
-using RALVEREL.DataModel.Enums;
 using Loxodon.Framework.Services;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using hs;
 using UnityEngine;
 using UnityEngine.Audio;
 using Object = UnityEngine.Object;

@@ -1,5 +1,4 @@
 using System;
-using Loxodon.Framework.Async;
 
 /// <summary>
 /// Per-table connection state machine: retries a table's game-server link up to three times, then

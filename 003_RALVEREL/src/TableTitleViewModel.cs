@@ -1,7 +1,6 @@
 using System;
 using RALVEREL;
 using Loxodon.Framework.Commands;
-using Loxodon.Framework.DataBinding;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Observables;

@@ -1,7 +1,6 @@
 using RALVEREL;
 using static ClubPackets;
 using Loxodon.Framework.Binding;
-using Loxodon.Framework.Binding.Collections;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

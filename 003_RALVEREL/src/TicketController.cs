@@ -10,12 +10,7 @@ using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views;
 
 using RALVEREL;
-using static RALVEREL.Binding;
-using static hs.DataBinding;
-using hs;
 using tortenia;
-using userdataprotect;
-using GameSys;
 
 /// <summary>
 /// View model for sending a tournament ticket to one club member. Sending takes two steps: a menu

@@ -1,4 +1,3 @@
-using Loxodon.Framework.Localization;
 using Loxodon.Framework.Observables;
 using Loxodon.Log;
 using Newtonsoft.Json;

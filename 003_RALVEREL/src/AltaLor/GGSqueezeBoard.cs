@@ -1,5 +1,4 @@
 using UnityEngine;
-using RALVEREL.UiUtil;
 
 namespace AltaLor
 {

@@ -1,5 +1,4 @@
 using System;
-using RALVEREL.GGCTRL;
 using UnityEngine;
 
 namespace RALVEREL

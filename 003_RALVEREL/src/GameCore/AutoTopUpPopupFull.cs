@@ -1,4 +1,3 @@
-using Com.Ralverel.Culb.Core.Tool;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;

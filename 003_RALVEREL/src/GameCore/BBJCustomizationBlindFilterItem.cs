@@ -1,6 +1,4 @@
-using ExtIPre.Layout;
 using Loxodon.Framework.ViewModels;
-using OSA;
 using UnityEngine;
 using UnityEngine.UI;
 

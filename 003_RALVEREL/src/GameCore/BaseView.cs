@@ -1,4 +1,3 @@
-using FS_HotUpdate.Bolt;
 using tortenia;
 
 namespace RALVEREL

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DateTime = System.DateTime;
 using Loxodon.Framework.Binding;
-using Loxodon.Framework.Async;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Observables;

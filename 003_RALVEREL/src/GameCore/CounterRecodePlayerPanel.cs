@@ -1,7 +1,6 @@
 using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using ObjectsPoolExtensionForUI;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using LoxodonLayout;
 using UnityEngine;
 
 namespace RALVEREL

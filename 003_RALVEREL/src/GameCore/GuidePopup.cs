@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using LeanGUI;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,5 @@
 using tortenia;
 using static LiveTourPackets;
-using Shared.Tournament;
-using Shared.With_API_GW;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalleVanClub.Hud;
 using UnityEngine;
 
 namespace RALVEREL

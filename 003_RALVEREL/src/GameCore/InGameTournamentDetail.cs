@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using TMPro;
 using MPUIKIT;
-using Coffee.UI;
 
 namespace RALVEREL
 {

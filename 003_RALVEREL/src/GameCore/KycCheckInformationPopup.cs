@@ -1,4 +1,3 @@
-using LoxodonLayout;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using hs_client_common;
 using tortenia;
 
 namespace RALVEREL

@@ -1,5 +1,4 @@
 using System;
-using RALVEREL.LocalData.Registry;
 using UnityEngine;
 using UnityEngine.UI;
 

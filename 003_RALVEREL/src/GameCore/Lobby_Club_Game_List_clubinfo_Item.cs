@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using FS_HotUpdate;
 using tortenia;
 using RALVEREL;
 

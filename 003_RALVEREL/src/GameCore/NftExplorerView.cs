@@ -1,6 +1,5 @@
 using static LiveTourPackets;
 using MPUIKIT;
-using Shared;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
-using GG.CommonType;
 using Loxodon.Framework.Asynchronous;
 using UnityEngine;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ namespace RALVEREL
 {
     using Com.TheFallenGames.OSA.Core;
     using Com.TheFallenGames.OSA.CustomParams;
-    using Satellite;
     using System;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using hs;
 using UnityEngine;
 using UnityEngine.UI;
 

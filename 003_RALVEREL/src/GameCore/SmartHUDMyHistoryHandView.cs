@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RALVEREL.LiveSharp;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Converters;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views;
 using System;

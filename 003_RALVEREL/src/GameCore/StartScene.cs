@@ -1,7 +1,3 @@
-using FS_HotUpdate;
-using FS_HotUpdate.Manager;
-using FS_HotUpdate.Bolt;
-using RALVEREL.PlayerData;
 
 namespace RALVEREL
 {

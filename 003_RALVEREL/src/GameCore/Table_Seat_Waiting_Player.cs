@@ -1,5 +1,4 @@
 using UnityEngine;
-using PELSALIA;
 using UnityEngine.UI;
 
 namespace RALVEREL

@@ -1,7 +1,5 @@
 using tortenia;
 using static LiveTourPackets;
-using Shared;
-using Shared.With_API_GW;
 using UnityEngine;
 using UnityEngine.UI;
 

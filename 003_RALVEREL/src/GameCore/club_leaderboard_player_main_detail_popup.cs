@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using tournament;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using Entity;
-using RALVEREL.Popup;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine.UI;
 using Button = UnityEngine.UI.Button;

@@ -1,8 +1,6 @@
-using GameInfoClass;
 using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Presenters;
 using Loxodon.Framework.ViewModels;
 using Loxodon.Framework.Views;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using DG.Tweening;
 using Loxodon.Framework.ViewModels;
-using CaldaVel;
-using network;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,3 @@
-using Addon.Common;
-using Medal;
 using UnityEngine;
 using UnityEngine.UI;
 

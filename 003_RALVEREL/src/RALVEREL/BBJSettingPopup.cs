@@ -1,4 +1,3 @@
-using RALVEREL.BBJ;
 
 namespace RALVEREL
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Com.TheFallenGames.OSA.CustomAdapters.GridView;
-using RALVEREL.SlotCasino_Online;
 using static ClubPackets;
 
 namespace RALVEREL

@@ -1,8 +1,6 @@
 using System;
 using DG.Tweening;
 using RALVEREL.CyveRel;
-using RALVEREL.Loader;
-using RALVEREL.Login;
 using Loxodon.Log;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using RALVEREL;
 
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Converters;
-using Module.OSAS.OptimizeTransition.Loxodon;
 
 using System;
 

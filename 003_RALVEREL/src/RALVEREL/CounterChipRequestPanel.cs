@@ -1,7 +1,6 @@
 using System;
 using RALVEREL;
 using TMPro;
-using UI.ScrollView;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -1,7 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using RALVEREL.Application;
-using hs_message;
 using tortenia;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;

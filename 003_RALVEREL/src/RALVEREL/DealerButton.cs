@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using GameInfoClass;
 using DG.Tweening;
 
 namespace RALVEREL

@@ -1,5 +1,4 @@
 using System;
-using hs.network.PayloadData;
 using UnityEngine;
 using UnityEngine.Events;
 

@@ -1,6 +1,5 @@
 using System;
 using AlraNo.Script.Core;
-using AlraNo.Script.Scene.Lobby.Sub.StagePanel;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,8 +1,4 @@
-using AlraNo.Script.Core.Localize;
-using AlraNo.Script.Core.String;
-using AlraNo.Script.Core.Time;
 using AlraNo.Script.Scene.Lobby.View.Popup;
-using AlraNo.Script.Account;
 using Com.TheFallenGames.OSA.Core;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;

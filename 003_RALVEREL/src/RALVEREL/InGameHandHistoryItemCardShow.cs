@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using hs;
 using Lofelt.NiceVibrations;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,11 +1,9 @@
 using DG.Tweening;
 using static ClubPackets3;
-using static PushType;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using static ConstStruct;
 using static ClubPackets;
 using static LiveTourPackets;
 

@@ -1,4 +1,3 @@
-using RALVEREL.App;
 using Loxodon.Framework.Services;
 using System;
 using UnityEngine;

@@ -1,7 +1,5 @@
 namespace RALVEREL
 {
-	using Constants;
-	using Fields;
 	using System.Collections.Generic;
 	using UnityEngine;
 	using UnityEngine.Events;

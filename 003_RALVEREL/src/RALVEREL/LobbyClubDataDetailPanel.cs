@@ -6,15 +6,10 @@ using Loxodon.Framework.ViewModels;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using static _s_club_userdata;
 
-using static hs.DataBinding;
-using static RALVEREL.Binding;
 
-using pb;
 using tortenia;
 using System.Linq;
-using userdataprotect;
 
 namespace RALVEREL {
     /// <summary>

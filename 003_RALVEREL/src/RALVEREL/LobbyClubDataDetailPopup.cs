@@ -1,4 +1,3 @@
-using RALVEREL.Lobby;
 using tortenia;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using tortenia.pk_message;
 using UnityEngine;
 using UnityEngine.UI;
 

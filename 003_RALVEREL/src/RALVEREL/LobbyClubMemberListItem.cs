@@ -1,7 +1,5 @@
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
-using RALVEREL.network;
-using jp.co.daldatra.common.entity.daldatranet;
 using UnityEngine;
 using UnityEngine.UI;
 using Enumerable = System.Linq.Enumerable;

@@ -1,4 +1,3 @@
-using LeanGUI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

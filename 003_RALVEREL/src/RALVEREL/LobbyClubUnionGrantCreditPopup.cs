@@ -1,6 +1,4 @@
 using RALVEREL;
-using RALVEREL.Application;
-using hs_message;
 using tortenia;
 using UnityEngine;
 using UnityEngine.UI;

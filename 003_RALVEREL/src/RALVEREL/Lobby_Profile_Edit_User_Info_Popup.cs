@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RALVEREL.CyveRel.Avatar;
-using hs_frontend;
 using tortenia;
 using UnityEngine;
 using UnityEngine.UI;

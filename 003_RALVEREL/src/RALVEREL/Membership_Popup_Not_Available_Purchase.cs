@@ -1,4 +1,3 @@
-using RALVEREL.App;
 using UnityEngine;
 using UnityEngine.UI;
 

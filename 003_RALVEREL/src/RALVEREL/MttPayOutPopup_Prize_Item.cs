@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using RALVEREL.App;
 
 namespace RALVEREL
 {

@@ -1,10 +1,7 @@
 using System;
 using Cysharp.Threading.Tasks;
 using Doozy.Runtime.UIManager.Components;
-using hs;
-using hs.Scene;
 using tortenia;
-using UIController;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

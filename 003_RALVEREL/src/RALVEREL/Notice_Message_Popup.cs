@@ -1,5 +1,4 @@
 using System.IO;
-using Core.Bet;
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
 using Loxodon.Framework.Localizations;

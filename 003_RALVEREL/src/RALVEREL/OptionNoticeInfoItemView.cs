@@ -1,6 +1,5 @@
 using UnityEngine;
 using Loxodon.Framework.Binding.Contexts;
-using Loxodon.Framework.Binding.Enums;
 using Loxodon.Framework.Binding.Builder;
 
 namespace RALVEREL

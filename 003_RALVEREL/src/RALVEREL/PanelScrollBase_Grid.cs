@@ -1,10 +1,5 @@
-using Addon.Common;
 using Addon.LoxodonFramework.OSA;
-using Binding;
-using Const;
 using DG.Tweening;
-using RALVEREL.Const;
-using RALVEREL.Poker;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;

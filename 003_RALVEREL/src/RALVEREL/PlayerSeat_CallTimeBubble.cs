@@ -1,4 +1,3 @@
-using RALVEREL.Widget;
 using UnityEngine;
 using UnityEngine.UI;
 

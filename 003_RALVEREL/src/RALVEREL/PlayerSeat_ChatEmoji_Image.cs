@@ -1,4 +1,3 @@
-using LOCALIZATION;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
@@ -8,17 +7,10 @@ using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.UI;
 
-using static RALVEREL.Binding;
-using static hs.DataBinding;
-using static pb.Commands;
 
 using Cysharp.Threading.Tasks;
 
-using hs;
 using tortenia;
-using userdataprotect;
-using hs_log;
-using static _s_cmd__req_pk;
 using System.Runtime.CompilerServices;
 using Loxodon.Framework.Contexts;
 

@@ -3,7 +3,6 @@ namespace RALVEREL
     using UnityEngine;
     using UnityEngine.UI;
     using DG.Tweening;
-    using static LobbyCommonUtils;
     public class PlayerStatusLastAction : MonoBehaviour
     {
         [SerializeField]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Globalization;
 
-using hs;
 
 namespace RALVEREL
 {

@@ -1,8 +1,6 @@
-using RALVERELClub.Ricimi;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Assertions;
-using SpriteAnimation;
 using RALVEREL.UI;
 
 

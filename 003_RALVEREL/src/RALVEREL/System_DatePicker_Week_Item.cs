@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Presenters;
 using Loxodon.Framework.Views;
 using System;
 using UnityEngine;

@@ -3,7 +3,6 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using SuperScrollView;
-using Loxodon.Framework.Binding.Collections;
 using Loxodon.Framework.Binding;
 using static ProfileMessages;
 using System;

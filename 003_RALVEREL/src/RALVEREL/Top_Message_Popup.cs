@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Core.Bet;
 using RALVEREL;
 using Loxodon.Framework.Localizations;
 using UnityEngine;

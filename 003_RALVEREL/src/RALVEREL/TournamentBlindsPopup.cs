@@ -2,7 +2,6 @@ using UnityEngine;
 using tortenia;
 
 using RALVEREL;
-using PreConnect;
 
 namespace RALVEREL
 {

@@ -3,7 +3,6 @@ namespace RALVEREL
     using System;
 
     using UnityEngine;
-    using static RALVEREL.LobbyCommonUtils;
 
     [Serializable]
     public class WebViewLog

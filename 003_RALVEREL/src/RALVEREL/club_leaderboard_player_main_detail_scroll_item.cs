@@ -5,14 +5,9 @@ using Loxodon.Framework.Commands;
 using Loxodon.Framework.Messaging;
 using UnityEngine;
 using UnityEngine.UI;
-using static pb.Commands;
 
-using static hs.DataBinding;
-using static RALVEREL.Binding;
 
-using pb;
 using tortenia;
-using userdataprotect;
 
 namespace RALVEREL {
     /// <summary>

@@ -1,4 +1,3 @@
-using RALVEREL.Lobby.Rum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,6 +1,4 @@
-using RALVEREL.Club.Joined;
 using RALVEREL.Club;
-using RALVEREL.Sound;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using RALVEREL.CyveRel;
-using RALVEREL.RC;
 using UnityEngine;
 using UnityEngine.UI;
 

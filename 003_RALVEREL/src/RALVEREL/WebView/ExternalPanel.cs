@@ -1,13 +1,7 @@
 using RALVEREL.WebView;
-using hs;
-using hs.Scene;
-using hs.Web;
 using Newtonsoft.Json.Linq;
-using UIController.Base;
-using UIController.Toast;
 using UnityEngine;
 using UnityEngine.UI;
-using UniWebViewBase;
 
 namespace RALVEREL.WebView
 {

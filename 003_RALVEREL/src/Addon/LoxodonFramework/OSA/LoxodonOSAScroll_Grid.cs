@@ -8,7 +8,6 @@ using System;
 using Loxodon.Framework.Observables;
 using UnityEngine.Events;
 using System.Collections.Specialized;
-using Loxodon.Framework.Observables.Collections;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Enums;
 using Loxodon.Framework.Commands;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Packages.QrCode;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

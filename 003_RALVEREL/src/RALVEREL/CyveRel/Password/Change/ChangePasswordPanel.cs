@@ -1,4 +1,3 @@
-using RALVEREL.CyveRel.Common;
 using Loxodon.Framework.Interactivity;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using RALVEREL.PokerClient.View;
 using UnityEngine;
 
 namespace RALVEREL.CyveRel.Password.Change

@@ -1,5 +1,3 @@
-using RALVEREL.CyveRel.Api;
-using RALVEREL.Utility;
 using UnityEngine;
 using UnityEngine.UI;
 

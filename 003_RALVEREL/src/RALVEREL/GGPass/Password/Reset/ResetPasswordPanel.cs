@@ -1,5 +1,3 @@
-using RALVEREL.GGPass.UIComponent;
-using GGPass.UIComponent;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Localizations;
