@@ -1,5 +1,5 @@
 using System.Reflection;
-using static Packets;
+using static TournamentPackets;
 
 /// <summary>
 /// Handlers for tournament packets. Each CanProcess returns true when the packet is consumed; most

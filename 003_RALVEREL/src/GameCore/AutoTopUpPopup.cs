@@ -20,9 +20,9 @@ namespace RALVEREL
 
 		bool	_setting_changed;
 
-		public override PopupKind PopupType { 
+		public override PopupType2 PopupType { 
 			get {
-				return PopupKind.AutoTopUp;
+				return PopupType2.AutoTopUp;
 			}
 		}
 

@@ -250,9 +250,9 @@ namespace RALVEREL
             return true;
         }
         
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get => PopupKind.AutoTopUp;
+            get => PopupType2.AutoTopUp;
         }
         
         private void UpdateTexts()

@@ -43,6 +43,6 @@ namespace RALVEREL
                 .OneWay();
         }
 
-        public override PopupKind PopupType => PopupKind.BBJCustomizationBlind;
+        public override PopupType2 PopupType => PopupType2.BBJCustomizationBlind;
     }
 }

@@ -48,7 +48,7 @@ namespace RALVEREL
 				.OneWay();
 		}
 
-		public override PopupKind PopupType => PopupKind.BBJCustomizationTrigger;
+		public override PopupType2 PopupType => PopupType2.BBJCustomizationTrigger;
 
 		public BBJCustomizationTriggerFilterPopup()
 		{

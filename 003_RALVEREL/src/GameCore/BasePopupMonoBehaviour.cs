@@ -36,7 +36,7 @@ namespace RALVEREL
             _tablePopupController = tablePopupController;
         }
 
-        public abstract PopupKind PopupType { get; }
+        public abstract PopupType2 PopupType { get; }
 
         /// <summary>
         /// Sends the close log only if the popup was visible, so repeated closes log once. A popup
@@ -83,7 +83,7 @@ namespace RALVEREL
             _sub_popups.Add(popup.GetPopupIdx());
         }
 
-        public PopupKind GetPopupType()
+        public PopupType2 GetPopupType()
         {
             return PopupType;
         }

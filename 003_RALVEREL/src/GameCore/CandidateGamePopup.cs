@@ -14,7 +14,7 @@ namespace RALVEREL
         [SerializeField]
         private Text _titleText;
 
-        public override PopupKind PopupType { get { return PopupKind.SendTicketCandidateGame; } }
+        public override PopupType2 PopupType { get { return PopupType2.SendTicketCandidateGame; } }
 
         protected override void jknimulorlv(CandidateGamePopupModel viewModel)
         {

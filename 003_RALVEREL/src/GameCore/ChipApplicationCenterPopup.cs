@@ -70,6 +70,6 @@ namespace RALVEREL
 			_chipInput.onEndEdit.AddListener(ChipInput_OnUnfocused);
 		}
 
-		public override PopupKind PopupType => PopupKind.ClubCounterChipApplication;
+		public override PopupType2 PopupType => PopupType2.ClubCounterChipApplication;
 	}
 }

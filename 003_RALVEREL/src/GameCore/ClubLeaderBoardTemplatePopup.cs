@@ -8,7 +8,7 @@ namespace RALVEREL
 		[SerializeField]
 		private ClubLeaderBoardTemplatePanel _panel;
 
-		public override PopupKind PopupType=>PopupKind.ClubLeaderBoardTemplete;
+		public override PopupType2 PopupType=>PopupType2.ClubLeaderBoardTemplete;
 
 		public override bool ShowPopup()
 		{

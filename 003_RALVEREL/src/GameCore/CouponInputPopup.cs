@@ -32,7 +32,7 @@ namespace RALVEREL
             }
         }
 
-        public override PopupKind PopupType => PopupKind.CouponInputPopup;
+        public override PopupType2 PopupType => PopupType2.CouponInputPopup;
 
         /// <summary>
         /// Only the five codes below have messages; any other value, including the default 0,

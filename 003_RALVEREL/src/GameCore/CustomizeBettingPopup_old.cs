@@ -23,7 +23,7 @@ namespace RALVEREL
         /// </summary>
         private int  _keypad_index = -1;
 
-        public override PopupKind PopupType => PopupKind.CustomBettingPopup;
+        public override PopupType2 PopupType => PopupType2.CustomBettingPopup;
 
         public override void ClosePopup(bool immediately = false)
         {

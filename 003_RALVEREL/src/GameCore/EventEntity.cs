@@ -33,7 +33,7 @@ namespace RALVEREL
         [SerializeField] private Text _prize_text;
         [SerializeField] private Text _draw_date2_text;
 
-        public override PopupKind PopupType => PopupKind.Event_Lucky_Draw;
+        public override PopupType2 PopupType => PopupType2.Event_Lucky_Draw;
         public override void ClosePopup(bool notUseUpdateManual = false)
         {
             base.ClosePopup(notUseUpdateManual);

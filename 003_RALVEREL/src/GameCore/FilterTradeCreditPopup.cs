@@ -73,7 +73,7 @@ namespace RALVEREL
 			ClosePopup(false);
 		}
 
-		public override PopupKind PopupType => PopupKind.FilterTradeCredit;
+		public override PopupType2 PopupType => PopupType2.FilterTradeCredit;
 
 		protected override void Start()
 		{

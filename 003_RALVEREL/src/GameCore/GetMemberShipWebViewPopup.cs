@@ -25,7 +25,7 @@ namespace RALVEREL
         ///<summary>
         /// 해당 객체의 팝업 타입을 반환한다.
         ///</summary>       
-        public override PopupKind PopupType => PopupKind.GetMemberShipWebViewPopup;
+        public override PopupType2 PopupType => PopupType2.GetMemberShipWebViewPopup;
 
         private MembershipTier _membership;
         private GetMemberShipBuyPopup.MembershipActionType _actionType;
@@ -134,7 +134,7 @@ namespace RALVEREL
                 if (arg.Url.StartsWith(GetResultUrlPrefix()))
                 {
                     // The buy popup is closed first so neither popup remains once this one closes.
-                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.GetMemberShipBuyPopup, -1L);
+                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
                     if (null != popup)
                     {
                         popup.OnClickClose();
@@ -143,7 +143,7 @@ namespace RALVEREL
                 }
                 else if (arg.Url.StartsWith(GetContactUsUrlPrefix()))
                 {
-                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.GetMemberShipBuyPopup, -1L);
+                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
                     if (null != popup)
                     {
                         popup.OnClickClose();

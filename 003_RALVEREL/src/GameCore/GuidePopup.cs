@@ -27,7 +27,7 @@ namespace RALVEREL
         ///<summary>
         /// 해당 객체의 팝업 타입을 반환한다.
         ///</summary>        
-        public override PopupKind PopupType => PopupKind.Guide;
+        public override PopupType2 PopupType => PopupType2.Guide;
 
         public IList Items
         {

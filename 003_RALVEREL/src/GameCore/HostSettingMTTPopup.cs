@@ -313,7 +313,7 @@ namespace RALVEREL
                 _regTimeButton.onClick.AddListener(Onregist);
         }
 
-        public override PopupKind PopupType { get { return PopupKind.HostSettingPopup_MTT; } }
+        public override PopupType2 PopupType { get { return PopupType2.HostSettingPopup_MTT; } }
 
         private void OnClickAuthorized()
         {
@@ -334,7 +334,7 @@ namespace RALVEREL
             // The last argument is true when the tournament is not in play, so one request serves
             // both stop and cancel.
             PacketHub.Sender.SendMTTStopReq(_tour_no, _club_no, TourPhase.play == _tour_state == false);
-            Singleton2<DialogManager>.Instance.ClosePopup(PopupKind.TourInfo, false);
+            Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.TourInfo, false);
         }
 
         private void Multi_TimeSelectCB(long[] _data)

@@ -32,9 +32,9 @@ namespace RALVEREL
             base.ClosePopup(bImmediatelyEvenIfBusy);
         }
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get { return PopupKind.InGameFinalTable; }
+            get { return PopupType2.InGameFinalTable; }
         }
 
         protected override void Awake()
@@ -78,7 +78,7 @@ namespace RALVEREL
 
             // Playback waits while the bounty phase popup is open; this check repeats every frame
             // until it is gone.
-            if (Singleton2<DialogManager>.Instance.TryGetPopup<InGameBountyPhasePopup>(PopupKind.InGameBountyPhase, out InGameBountyPhasePopup popup, this._gcKey))
+            if (Singleton2<DialogManager>.Instance.TryGetPopup<InGameBountyPhasePopup>(PopupType2.InGameBountyPhase, out InGameBountyPhasePopup popup, this._gcKey))
             {
                 return;
             }

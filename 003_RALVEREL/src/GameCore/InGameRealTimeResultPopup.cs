@@ -113,9 +113,9 @@ namespace RALVEREL
 
         #region Properties
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get { return PopupKind.InGameRealTimeResultPopup; }
+            get { return PopupType2.InGameRealTimeResultPopup; }
         }
 
         #endregion Properties

@@ -17,7 +17,7 @@ namespace RALVEREL
         [SerializeField] Text _info_text;
         [SerializeField] GameObject _info_obj;
         Vector2 _origin_info_size = Vector2.zero;
-        public override PopupKind PopupType => PopupKind.ToastPopup;
+        public override PopupType2 PopupType => PopupType2.ToastPopup;
 
         public override bool ShowPopup()
         {

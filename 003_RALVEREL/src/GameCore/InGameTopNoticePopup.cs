@@ -72,7 +72,7 @@ namespace RALVEREL
             }
         }
 
-        public override PopupKind PopupType => PopupKind.InGameTopNotice;
+        public override PopupType2 PopupType => PopupType2.InGameTopNotice;
         #endregion
         /// <summary>
         /// Messages queue up in order; duplicates are shown again rather than merged.

@@ -5,7 +5,7 @@ namespace RALVEREL
 
     public class KickOutPopup : CenterHorizonPopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.InGameKickOut;
+        public override PopupType2 PopupType => PopupType2.InGameKickOut;
 
         [SerializeField]
         private UIAvatar _avatarUi;

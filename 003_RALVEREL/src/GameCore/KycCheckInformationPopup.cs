@@ -80,6 +80,6 @@ namespace RALVEREL
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClickConfirmCommand).OneWay();
         }
 
-        public override PopupKind PopupType => PopupKind.KYCCheckInformation;
+        public override PopupType2 PopupType => PopupType2.KYCCheckInformation;
     }
 }

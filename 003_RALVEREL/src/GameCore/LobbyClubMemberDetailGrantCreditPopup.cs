@@ -10,7 +10,7 @@ namespace RALVEREL
 
         private int _club_no;
 
-        public override PopupKind PopupType { get { return PopupKind.ClubMemberGrantCredit; } }
+        public override PopupType2 PopupType { get { return PopupType2.ClubMemberGrantCredit; } }
 
         /// <summary>
         /// Reads the club number (default 0), agent number, role and profile from the popup params

@@ -156,6 +156,6 @@ namespace RALVEREL
             }
         }
 
-        public override PopupKind PopupType => PopupKind.ClubMemberDetail;
+        public override PopupType2 PopupType => PopupType2.ClubMemberDetail;
     }
 }

@@ -31,11 +31,11 @@ namespace RALVEREL
 		/// </summary>
 		private string _changeRole = "R";
 
-		public override PopupKind PopupType
+		public override PopupType2 PopupType
 		{
 			get
 			{
-				return PopupKind.ClubMemberDetailRoleChange;
+				return PopupType2.ClubMemberDetailRoleChange;
 			}
 		}
 

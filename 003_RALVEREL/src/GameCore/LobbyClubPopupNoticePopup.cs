@@ -14,11 +14,11 @@ namespace RALVEREL
         private int _noticeVer = -1;
         private int _clubNo;
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.ClubPopupNotice;
+                return PopupType2.ClubPopupNotice;
             }
         }
 

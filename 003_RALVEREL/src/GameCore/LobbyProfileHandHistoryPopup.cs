@@ -12,7 +12,7 @@ namespace RALVEREL
 		[SerializeField]
 		private Button[] _gameTypeButton;
 
-		public override PopupKind PopupType=>PopupKind.Profile_Hand_History;
+		public override PopupType2 PopupType=>PopupType2.Profile_Hand_History;
 
 		protected override void Start()
 		{

@@ -63,6 +63,6 @@ namespace RALVEREL
 			return true;
 		}
 
-		public override PopupKind PopupType => PopupKind.ClubAdmin_MembershipSendHistory;
+		public override PopupType2 PopupType => PopupType2.ClubAdmin_MembershipSendHistory;
 	}
 }

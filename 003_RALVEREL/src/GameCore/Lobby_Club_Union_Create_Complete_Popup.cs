@@ -10,7 +10,7 @@ namespace RALVEREL
     /// </summary>
     public class Lobby_Club_Union_Create_Complete_Popup : BasePopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.Union_Create_Complete;
+        public override PopupType2 PopupType => PopupType2.Union_Create_Complete;
 
         [SerializeField] private Text _create_union_name_text;
 

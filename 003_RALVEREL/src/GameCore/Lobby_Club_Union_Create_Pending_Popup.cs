@@ -16,7 +16,7 @@ namespace RALVEREL
       //===============================================
       //why, what : 팝업인것을 확인하는 용도.
 
-      public override PopupKind PopupType { get { return PopupKind.Union_Create_Pending; } }
+      public override PopupType2 PopupType { get { return PopupType2.Union_Create_Pending; } }
 
       [SerializeField] private Text _first_create_union_name_text;
       [SerializeField] private Text _second_create_union_name_text;

@@ -36,6 +36,6 @@ namespace RALVEREL
 			return true;
 		}
 
-		public override PopupKind PopupType => PopupKind.Union_Join1;
+		public override PopupType2 PopupType => PopupType2.Union_Join1;
 	}
 }

@@ -29,7 +29,7 @@ namespace RALVEREL
 		public void
 			OnClickCancelApplication() => CreateUnionPendingStep2();
 
-		public override PopupKind PopupType => PopupKind.Union_Join_Pending;
+		public override PopupType2 PopupType => PopupType2.Union_Join_Pending;
 
 		public override void
 			OnClickClose()

@@ -281,7 +281,7 @@ namespace RALVEREL
 
         public void OnClickClubCashier()
         {
-            BasePopupMonoBehaviour popup = Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubCounter, -1);
+            BasePopupMonoBehaviour popup = Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubCounter, -1);
             if (null != popup)
             {
                 return;

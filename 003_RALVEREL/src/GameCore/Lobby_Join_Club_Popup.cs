@@ -93,10 +93,10 @@ namespace RALVEREL
                 // Sender for referesh on club search popup
                 PacketHub.Sender.SendClubSearch(0, 0, true);
 
-                Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubSearch, -1);
+                Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubSearch, -1);
                 if (null != popup)
                 {
-                    Singleton2<DialogManager>.Instance.ClosePopup(PopupKind.ClubSearch, false);
+                    Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.ClubSearch, false);
                 }
             }
 
@@ -104,11 +104,11 @@ namespace RALVEREL
         }
 
         //!===============================================================================================
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.ClubJoin;
+                return PopupType2.ClubJoin;
             }
         }
 

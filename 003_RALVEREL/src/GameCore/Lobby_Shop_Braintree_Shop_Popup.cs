@@ -18,7 +18,7 @@ namespace RALVEREL
         [SerializeField]
         private SimpleWebView _webView;
 
-        public override PopupKind PopupType { get { return PopupKind.Braintree_Shop; } }
+        public override PopupType2 PopupType { get { return PopupType2.Braintree_Shop; } }
 
         public override bool ShowPopup()
         {

@@ -8,7 +8,7 @@ namespace RALVEREL
         GameObject[] _diaGoList;
 
 
-        public override PopupKind PopupType { get { return PopupKind.Diamond_Purchase_Complete; } }
+        public override PopupType2 PopupType { get { return PopupType2.Diamond_Purchase_Complete; } }
 
         public override bool ShowPopup()
         {

@@ -89,6 +89,6 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
             index + key.Length);
     }
     
-    public override PopupKind PopupType => PopupKind.LuxonLoginPopup;
+    public override PopupType2 PopupType => PopupType2.LuxonLoginPopup;
 }
 }

@@ -6,7 +6,7 @@ namespace RALVEREL
     public class MemberShipPopup : FullPopupMonoBehaviour
     {
         [SerializeField] private MemberShipPanel _panel;
-        public override PopupKind PopupType => PopupKind.Membership_Popup;
+        public override PopupType2 PopupType => PopupType2.Membership_Popup;
 
         public override bool ShowPopup()
         {

@@ -64,7 +64,7 @@ namespace RALVEREL
         /// </summary>
         public DialogStyle Type => _showData.Type;
 
-        public override PopupKind PopupType => PopupKind.MessageBox;
+        public override PopupType2 PopupType => PopupType2.MessageBox;
 
         public class PopupShowData
         {

@@ -106,7 +106,7 @@ namespace RALVEREL
             _buttonUnRegisterObj.SetActive(true);
         }
 
-        public override PopupKind PopupType => PopupKind.Satellite_UnRegistration_Popup;
+        public override PopupType2 PopupType => PopupType2.Satellite_UnRegistration_Popup;
 
         public void ShowCompletePanel()
         {

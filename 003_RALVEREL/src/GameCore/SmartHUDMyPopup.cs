@@ -12,7 +12,7 @@ namespace RALVEREL
 		[SerializeField] private SmartHUDAvailableBalanceView _availableBalanceView;
 		[SerializeField] private SmartHUDSubStatsView _subStats;
 
-		public override PopupKind PopupType => PopupKind.InGameSmartHUDMyProfile;
+		public override PopupType2 PopupType => PopupType2.InGameSmartHUDMyProfile;
 
 		protected override void _SetViewModel(PlayerStatsViewModel viewModel)
 		{

@@ -37,7 +37,7 @@ namespace RALVEREL
             _buttonAvatar.onClick.AddListener(QuestAvatar);
         }
 
-        public override PopupKind PopupType => PopupKind.InGameSmartHUDMyProfile;
+        public override PopupType2 PopupType => PopupType2.InGameSmartHUDMyProfile;
 
         private void QuestAvatar()
         {

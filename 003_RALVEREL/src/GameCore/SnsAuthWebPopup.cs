@@ -37,6 +37,6 @@ namespace RALVEREL
 			}
 		}
 
-		public override PopupKind PopupType => PopupKind.CyveRelSnsAuth;
+		public override PopupType2 PopupType => PopupType2.GGPassSnsAuth;
 	}
 }

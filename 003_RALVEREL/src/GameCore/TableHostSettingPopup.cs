@@ -29,7 +29,7 @@ namespace RALVEREL
         private Text _extend_table_text;
 
         private P_Club_Option_RES _pk;
-        public override PopupKind PopupType => PopupKind.InGameTableHostSetting;
+        public override PopupType2 PopupType => PopupType2.InGameTableHostSetting;
 
         private long _expire_time;
         private int _clubNumber;

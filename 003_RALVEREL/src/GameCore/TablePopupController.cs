@@ -42,7 +42,7 @@ namespace RALVEREL
         }
 
         // 전체화면 팝업을 꺼버림
-        public bool ForceClosePopup(PopupKind name)
+        public bool ForceClosePopup(PopupType2 name)
         {
             // FindPopup looks up the first pop-up of this kind whether or not it is in use.
             BasePopupMonoBehaviour behaviour = FindPopup(name);
@@ -80,21 +80,21 @@ namespace RALVEREL
         }
 
         // 전체화면팝업 가져옴
-        public BasePopupMonoBehaviour GetPopup(PopupKind name)
+        public BasePopupMonoBehaviour GetPopup(PopupType2 name)
         {
             return _controller.GetPopupOfType(name);
         }
         
         // 현재 팝업을 사용 사용유무 상관없이 얻어옴
-        public BasePopupMonoBehaviour FindPopup(PopupKind name)
+        public BasePopupMonoBehaviour FindPopup(PopupType2 name)
         {
             return _controller.FindFirstPopupOfType(name);
         }
 
         // 특정 팝업에게 명령을 내림
-        public void Publish<TParam1, TParam2>(Action<BasePopupMonoBehaviour, TParam1, TParam2> action, TParam1 param1, TParam2 param2, PopupKind[] name_list)
+        public void Publish<TParam1, TParam2>(Action<BasePopupMonoBehaviour, TParam1, TParam2> action, TParam1 param1, TParam2 param2, PopupType2[] name_list)
         {
-            foreach (PopupKind name in name_list)
+            foreach (PopupType2 name in name_list)
             {
                 var p = GetPopup(name);
                 // Entries that are invalid or missing are skipped without error; a null action
@@ -113,7 +113,7 @@ namespace RALVEREL
         }
 
         // 전체화면 팝업을 꺼버림
-        public bool ClosePopup(PopupKind name)
+        public bool ClosePopup(PopupType2 name)
         {
             // Unlike ForceClosePopup, this uses GetPopup and returns true only when a pop-up was
             // found and closed.
@@ -126,7 +126,7 @@ namespace RALVEREL
         }
         
         // 특정 이름의 가장 최상위 팝업 삭제
-        public bool TryForceClosePopup(PopupKind name)
+        public bool TryForceClosePopup(PopupType2 name)
         {
             BasePopupMonoBehaviour behaviour = FindPopupById(name);
             // Returns true even when no pop-up of this kind is open, so the result does not show
@@ -139,7 +139,7 @@ namespace RALVEREL
         }
         
         // 특정 이름의 가장 최상위 팝업 닫음
-        public bool TryClosePopup(PopupKind name)
+        public bool TryClosePopup(PopupType2 name)
         {
             BasePopupMonoBehaviour behaviour = FindPopupById(name);
             if (behaviour == null)
@@ -150,7 +150,7 @@ namespace RALVEREL
         }
 
         // 위험함. 사용전 DetailCheck
-        public BasePopupMonoBehaviour FindPopupById(PopupKind name)
+        public BasePopupMonoBehaviour FindPopupById(PopupType2 name)
         {
             return _controller.FindFirstPopupOfType(name);
         }
@@ -205,13 +205,13 @@ namespace RALVEREL
         }
         
         // 일치하는 팝업리스트 얻음
-        public List<BasePopupMonoBehaviour> GetPopups(PopupKind name)
+        public List<BasePopupMonoBehaviour> GetPopups(PopupType2 name)
         {
             return _controller.GetPopupsOfType(name);
         }
      
         // 위험함. 사용전 DetailCheck
-        public BasePopupMonoBehaviour LookupPopup(PopupKind name)
+        public BasePopupMonoBehaviour LookupPopup(PopupType2 name)
         {
             return _controller.FindFirstPopupOfType(name);
         }
@@ -223,9 +223,9 @@ namespace RALVEREL
         }
         
         // 특정 전체화면 팝업을 돌림
-        public void Publish(Action<BasePopupMonoBehaviour> action, PopupKind[] name_list)
+        public void Publish(Action<BasePopupMonoBehaviour> action, PopupType2[] name_list)
         {
-            foreach (PopupKind name in name_list)
+            foreach (PopupType2 name in name_list)
             {
                 var p = GetPopup(name);
                 if(!UnityExtensions.IsValid(p) || action == null)
@@ -236,9 +236,9 @@ namespace RALVEREL
         }
         
         // 특정 팝업에게 명령을 내림
-        public void Publish<TParam>(Action<BasePopupMonoBehaviour, TParam> action, TParam param, params PopupKind[] name_list)
+        public void Publish<TParam>(Action<BasePopupMonoBehaviour, TParam> action, TParam param, params PopupType2[] name_list)
         {
-            foreach (PopupKind name in name_list)
+            foreach (PopupType2 name in name_list)
             {
                 var p = GetPopup(name);
                 if(!UnityExtensions.IsValid(p) || action == null)
@@ -249,7 +249,7 @@ namespace RALVEREL
         }
 
         // 특정 타입의 팝업을 얻음
-        public bool TryGetPopup<T>(PopupKind name, out T popup) where T : BasePopupMonoBehaviour
+        public bool TryGetPopup<T>(PopupType2 name, out T popup) where T : BasePopupMonoBehaviour
         {
             return _controller.TryGetPopup<T>(name, out popup);
         }

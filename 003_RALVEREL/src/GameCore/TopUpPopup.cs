@@ -226,7 +226,7 @@ namespace RALVEREL
 
 
 		//==============================================================================
-		public override PopupKind PopupType => PopupKind.InGameTopUp;
+		public override PopupType2 PopupType => PopupType2.InGameTopUp;
 
 		//==============================================================================
 		protected override void Start()

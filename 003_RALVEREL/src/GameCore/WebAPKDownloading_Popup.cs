@@ -17,7 +17,7 @@ namespace RALVEREL
 				AppQuitter.ShutdownSafely();
 		}
 
-		public override PopupKind PopupType => PopupKind.WebAPKDownloading_Popup;
+		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;
 
 		public void SetDispLoading(int percent)
 		{

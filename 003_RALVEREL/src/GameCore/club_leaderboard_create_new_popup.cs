@@ -133,7 +133,7 @@ namespace RALVEREL
 			return true;
 		}
 
-		public override PopupKind PopupType => PopupKind.ClubLeaderBoardCreateNew;
+		public override PopupType2 PopupType => PopupType2.ClubLeaderBoardCreateNew;
 
 		public override void OnClickClose()
 		{

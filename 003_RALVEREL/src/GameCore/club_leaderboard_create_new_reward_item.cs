@@ -142,7 +142,7 @@ namespace RALVEREL
 
         private bool Can_Edit()
         {
-            var p = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubLeaderBoardCreateNew, -1);
+            var p = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1);
             // Editing is blocked only when the popup is in edit mode and not in announce mode;
             // with no popup open the row stays editable.
             if (null != p && true == p.Edit_yn && false == p.Announce_yn)

@@ -7,7 +7,7 @@ namespace RALVEREL
 {
     public class AccountDeleteCancelPopup : CenterPopup<AccountDeleteCancelViewModel>
     {
-        public override PopupKind PopupType => PopupKind.GGPassAccountDeleteCancel;
+        public override PopupType2 PopupType => PopupType2.GGPassAccountDeleteCancel;
 
         /// <summary>
         /// Base bindings run first, and then both buttons' onClick events are bound to the view

@@ -22,6 +22,6 @@ namespace RALVEREL
             _view.SetViewModel(vm);
         }
 
-        public override PopupKind PopupType => PopupKind.BBJInformation;
+        public override PopupType2 PopupType => PopupType2.BBJInformation;
     }
 }

@@ -20,7 +20,7 @@ namespace RALVEREL
 		[SerializeField]
 		private Button _confirmButton;
 
-		public override PopupKind PopupType => PopupKind.BBJSettingTopUpConfirm;
+		public override PopupType2 PopupType => PopupType2.BBJSettingTopUpConfirm;
 
 		protected override void BindPopupControls(BindingSet<PopupBase<TopUpConfirmViewModel>, TopUpConfirmViewModel> bindingSet)
 		{

@@ -8,7 +8,7 @@ namespace RALVEREL
     {
         [SerializeField] private BBJSettingTopupHistoryPanel _panel;
 
-        public override PopupKind PopupType => PopupKind.BBJSettingTopUpHistory;
+        public override PopupType2 PopupType => PopupType2.BBJSettingTopUpHistory;
         
         /// <summary>
         /// The panel is shown before the base popup opens, so its content is ready when the popup

@@ -17,9 +17,9 @@ namespace RALVEREL
 
 #endregion
         
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get { return PopupKind.ClubCounterChipApplication;}
+            get { return PopupType2.ClubCounterChipApplication;}
         }
         
         /// <summary>

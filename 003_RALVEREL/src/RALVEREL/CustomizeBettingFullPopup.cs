@@ -8,7 +8,7 @@ namespace RALVEREL
     /// </summary>
     public class CustomizeBettingFullPopup : FullPopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.CustomBettingPopup;
+        public override PopupType2 PopupType => PopupType2.CustomBettingPopup;
         [SerializeField] private Toggle _nearestBlindToggle;
 
         [SerializeField] private CustomizeBettingUI[] _bettingUis = null;

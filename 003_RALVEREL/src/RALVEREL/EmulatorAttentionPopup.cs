@@ -7,6 +7,6 @@ namespace RALVEREL
         /// <summary>
         /// Only the popup kind is defined here; all behaviour is inherited.
         /// </summary>
-        public override PopupKind PopupType => PopupKind.EmulatorAttention;
+        public override PopupType2 PopupType => PopupType2.EmulatorAttention;
     }
 }

@@ -18,7 +18,7 @@ namespace RALVEREL
 
         UnityEngine.Events.UnityAction<int> _onComplete;
 
-        public override PopupKind PopupType => PopupKind.Filter;
+        public override PopupType2 PopupType => PopupType2.Filter;
 
         public override bool ShowPopup()
         {

@@ -12,11 +12,11 @@ namespace RALVEREL
         [SerializeField]
         private Text _loyaltyBonusDetail;
         
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.GetMemberShipBenefitInfoPopup;
+                return PopupType2.GetMemberShipBenefitInfoPopup;
             }
         }
 

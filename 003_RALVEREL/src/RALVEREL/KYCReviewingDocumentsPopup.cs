@@ -7,7 +7,7 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
 {
     [SerializeField]
     private Button _confirmButton;
-    public override PopupKind PopupType => PopupKind.KYCReviewingDocuments;
+    public override PopupType2 PopupType => PopupType2.KYCReviewingDocuments;
     protected override void Awake()
     {
         base.Awake();
@@ -21,15 +21,15 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
     {
         Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
         PacketHub.Sender.tohkvwkvswt();
-        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupKind.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
+        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
         {
             kycVerifyYourIdentityPopup.OnClickClose();
         }
-        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycProofOfIdentityPopup>(PopupKind.KYCProofYourIdentity, out KycProofOfIdentityPopup kycProofOfIdentityPopup))
+        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycProofOfIdentityPopup>(PopupType2.KYCProofYourIdentity, out KycProofOfIdentityPopup kycProofOfIdentityPopup))
         {
             kycProofOfIdentityPopup.OnClickClose();
         }
-        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycCheckInformationPopup>(PopupKind.KYCCheckInformation, out KycCheckInformationPopup kycCheckInformationPopup))
+        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycCheckInformationPopup>(PopupType2.KYCCheckInformation, out KycCheckInformationPopup kycCheckInformationPopup))
         {
             kycCheckInformationPopup.OnClickClose();
         }

@@ -32,6 +32,6 @@ namespace RALVEREL
 			bindingSet.Bind(_buttonNext).For(v => v.onClick).To(vm => vm.ClickNextCommand).OneWay();
 		}
 
-		public override PopupKind PopupType => PopupKind.KYCProofYourIdentity;
+		public override PopupType2 PopupType => PopupType2.KYCProofYourIdentity;
 	}
 }

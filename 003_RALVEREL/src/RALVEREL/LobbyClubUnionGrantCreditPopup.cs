@@ -29,7 +29,7 @@ namespace RALVEREL
 
 		private int _panelIdx;
 
-		public override PopupKind PopupType => PopupKind.Union_Grant_Credit;
+		public override PopupType2 PopupType => PopupType2.Union_Grant_Credit;
 
 		protected override void Start()
 		{

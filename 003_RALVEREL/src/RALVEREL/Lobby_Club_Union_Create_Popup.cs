@@ -5,11 +5,11 @@ namespace RALVEREL
 {
     public class Lobby_Club_Union_Create_Popup : BasePopupMonoBehaviour
     {
-        override public PopupKind PopupType
+        override public PopupType2 PopupType
         {
             get
             {
-                return PopupKind.Union_Create;
+                return PopupType2.Union_Create;
             }
         }
 

@@ -29,7 +29,7 @@ namespace RALVEREL
 			PacketHub.Sender.S2C_Requset_Club_Detache(_club_no, _target_club_no, data.StringValue);
         }
 
-		public override PopupKind PopupType => PopupKind.Union_Removal_Club;
+		public override PopupType2 PopupType => PopupType2.Union_Removal_Club;
 
 		public override bool ShowPopup()
 		{

@@ -4,7 +4,7 @@ namespace RALVEREL
 {
     public class Lobby_Create_Templete_Lock_Popup : BasePopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.ClubCreateTempleteLock;
+        public override PopupType2 PopupType => PopupType2.ClubCreateTempleteLock;
 
         /// <summary>
         /// Only resets the rect offsets; returning true reports the popup as shown.

@@ -63,7 +63,7 @@ namespace RALVEREL
 
         #endregion
 
-        public override PopupKind PopupType => PopupKind.Diamond_Shop;
+        public override PopupType2 PopupType => PopupType2.Diamond_Shop;
         
         public override bool ShowPopup()
         {

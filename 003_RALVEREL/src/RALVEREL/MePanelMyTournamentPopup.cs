@@ -8,7 +8,7 @@ namespace RALVEREL
 		[SerializeField]
 		private MePanelMyTournamentPanel _panel;
 
-		public override PopupKind PopupType => PopupKind.My_Tournament_Popup;
+		public override PopupType2 PopupType => PopupType2.My_Tournament_Popup;
 		
 		public override bool ShowPopup()
 		{

@@ -8,7 +8,7 @@ namespace RALVEREL
         [SerializeField]
         private Text _text;
 
-        public override PopupKind PopupType => PopupKind.MembershipLoyaltyBonusPopup;
+        public override PopupType2 PopupType => PopupType2.MembershipLoyaltyBonusPopup;
 
         public override bool ShowPopup()
         {

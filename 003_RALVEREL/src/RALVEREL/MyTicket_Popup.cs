@@ -47,11 +47,11 @@ namespace RALVEREL
             _body.SetDisp(res.total_cnt, res.s_idx, res.tickets);
         }
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.My_Ticket_Popup;
+                return PopupType2.My_Ticket_Popup;
             }
         }
 

@@ -115,7 +115,7 @@ namespace RALVEREL
 
 		private int _clubNo;
 
-		public override PopupKind PopupType => PopupKind.ClubDisband;
+		public override PopupType2 PopupType => PopupType2.ClubDisband;
 
 		public override bool ShowPopup()
 		{

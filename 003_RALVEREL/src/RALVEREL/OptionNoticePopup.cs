@@ -20,7 +20,7 @@ namespace RALVEREL
         [SerializeField] private GameObjectWrapper _postInfoObj;
         [SerializeField] private Text _postInfoText;
 
-        public override PopupKind PopupType => PopupKind.OptionNotice;
+        public override PopupType2 PopupType => PopupType2.OptionNotice;
 
         protected override void BindViewModel(BindingSet<PopupBase<InfoPopupModel>, InfoPopupModel> bindingSet)
         {

@@ -40,6 +40,6 @@ namespace RALVEREL
             _panel.SetViewModel(viewModel.ScrollViewModel);
         }
 
-        public override PopupKind PopupType => PopupKind.SelectCountry;
+        public override PopupType2 PopupType => PopupType2.SelectCountry;
     }
 }

@@ -7,7 +7,7 @@ namespace RALVEREL
 {
     public class TournamentBlindsPopup : BottomPopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.Tournament_Blinds;
+        public override PopupType2 PopupType => PopupType2.Tournament_Blinds;
 
         [SerializeField] private TournamentBlindsPanel _panel;
 

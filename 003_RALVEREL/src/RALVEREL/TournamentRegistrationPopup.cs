@@ -186,6 +186,6 @@ namespace RALVEREL
             ResDataInfo(receivePcae);
         }
 
-        public override PopupKind PopupType => PopupKind.TournamentRegistration;
+        public override PopupType2 PopupType => PopupType2.TournamentRegistration;
     }
 }

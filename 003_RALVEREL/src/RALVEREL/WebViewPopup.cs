@@ -6,7 +6,7 @@ namespace RALVEREL
 {
     public class WebViewPopup : BasePopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.WebViewPopup;
+        public override PopupType2 PopupType => PopupType2.WebViewPopup;
 
         [SerializeField] private GameObject _webview_controller;
         [SerializeField] private Text _title_text;

@@ -105,7 +105,7 @@ namespace RALVEREL
             }
         }
 
-        public override PopupKind PopupType => PopupKind.ClubLeaderBoardChooseTheClubs;
+        public override PopupType2 PopupType => PopupType2.ClubLeaderBoardChooseTheClubs;
 
         protected override void Awake()
         {
@@ -165,7 +165,7 @@ namespace RALVEREL
                 }
             }
             
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubLeaderBoardCreateNew, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1L);
             if (null != create_)    
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -189,7 +189,7 @@ namespace RALVEREL
             }
 
             // The popup is looked up as ClubMemberSendOut but cast to the create-new popup type.
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubMemberSendOut, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberSendOut, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -264,7 +264,7 @@ namespace RALVEREL
                 }
             }
 
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubMemberClaimBack, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberClaimBack, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheckActive(), _selected_club_name, ref _selected_clubs);
 

@@ -360,11 +360,11 @@ namespace RALVEREL
             max = 4,
         }
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.ClubLeaderBoardMainDetail;
+                return PopupType2.ClubLeaderBoardMainDetail;
             }
         }
     }

@@ -8,7 +8,7 @@ namespace RALVEREL.Credit {
         [SerializeField] private Text _unionTotalCreditText;
         
         private List<int> _clubNoList;
-        public override PopupKind PopupType => PopupKind.Union_Grant_ClaimBack;
+        public override PopupType2 PopupType => PopupType2.Union_Grant_ClaimBack;
 
         #region Packet CallBack
 

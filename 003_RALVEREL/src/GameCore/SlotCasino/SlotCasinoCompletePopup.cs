@@ -9,7 +9,7 @@ namespace RALVEREL.SlotCasino
     /// </summary>
     public class SlotCasinoCompletePopup : BottomPopup<CasinoChipPurchaseData>
     {
-        public override PopupKind PopupType => PopupKind.SlotCasinoCompleted;
+        public override PopupType2 PopupType => PopupType2.SlotCasinoCompleted;
 
         [SerializeField] private Button closeButton;
         private long                    _chargedChips;

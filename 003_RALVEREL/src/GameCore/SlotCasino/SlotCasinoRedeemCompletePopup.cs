@@ -7,8 +7,8 @@ namespace RALVEREL.SlotCasino
 {
     public class SlotCasinoRedeemCompletePopup : FullPopup<ChipsRedeemDialog>
     {
-        public override PopupKind PopupType
-            => PopupKind.SlotCasinoRedeemComplete;
+        public override PopupType2 PopupType
+            => PopupType2.SlotCasinoRedeemComplete;
 
         protected override void OnBindViewModel(ChipsRedeemDialog viewModel)
         {

@@ -14,7 +14,7 @@ namespace RALVEREL.Splash
         /// Needs to be assigned; every handled mode reads and writes it.
         /// </summary>
         [SerializeField] private RectTransform rectTransform;
-        [SerializeField] private FitMode matchCanvasType = FitMode.Bigger;
+        [SerializeField] private ResizeMode matchCanvasType = ResizeMode.Bigger;
         /// <summary>
         /// Handed unchanged to each SpriteScaleHelper call.
         /// </summary>
@@ -25,22 +25,22 @@ namespace RALVEREL.Splash
         {
             switch (matchCanvasType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     // Width mode goes through ScaleByHeight and Height mode through ScaleByWidth;
                     // a change to this mapping has to be repeated in all four switches to keep
                     // them in step.
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByHeight(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByWidth(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectOutside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectInside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleVector(rectTransform, newSize, ratio);
                     break;
                 // Any other mode leaves sizeDelta as it was.
@@ -52,19 +52,19 @@ namespace RALVEREL.Splash
         {
             switch (matchCanvasType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByHeight(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByWidth(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectOutside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectInside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleVector(rectTransform, newSize, ratio);
                     break;
                 default: break;
@@ -78,19 +78,19 @@ namespace RALVEREL.Splash
         {
             switch (matchCanvasType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByHeight(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByWidth(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectOutside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectInside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleVector(rectTransform, newSize, ratio);
                     break;
                 default: break;
@@ -104,19 +104,19 @@ namespace RALVEREL.Splash
         {
             switch (matchCanvasType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByHeight(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleByWidth(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectOutside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     rectTransform.sizeDelta = SpriteScaleHelper.FitRectInside(rectTransform, newSize, ratio);
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     rectTransform.sizeDelta = SpriteScaleHelper.ScaleVector(rectTransform, newSize, ratio);
                     break;
                 default: break;

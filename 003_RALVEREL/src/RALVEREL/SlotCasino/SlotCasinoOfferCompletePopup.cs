@@ -8,9 +8,9 @@ namespace RALVEREL.SlotCasino
         [SerializeField]
         private Text casinoChipsValueText;
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get { return PopupKind.SlotCasinoOfferComplete; }
+            get { return PopupType2.SlotCasinoOfferComplete; }
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace RALVEREL.SlotCasino
     /// </summary>
     public class SlotCasinoRedeemConfirmPopup : FullPopup<RedeemPopup>
     {
-        public override PopupKind PopupType => PopupKind.SlotCasinoRedeemConfirm;
+        public override PopupType2 PopupType => PopupType2.SlotCasinoRedeemConfirm;
         public override bool ShowPopup()
         {
             // The top spacing adjustment is optional; popups without an AutoTopSpace component

@@ -168,7 +168,7 @@ namespace RALVEREL.SlotCasino
             casinoChipsProductId = productId;
         }
 
-        public override PopupKind PopupType => PopupKind.SlotCasinoShop;
+        public override PopupType2 PopupType => PopupType2.SlotCasinoShop;
 
         public void SetShopProductId(string productId)
         {

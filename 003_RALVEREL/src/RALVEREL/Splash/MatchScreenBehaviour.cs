@@ -14,7 +14,7 @@ namespace RALVEREL.Splash
         /// Defaults to Bigger, so an instance left unset in the inspector goes through
         /// FillSpriteToScreen.
         /// </summary>
-        [SerializeField] private FitMode         matchScreenType = FitMode.Bigger;
+        [SerializeField] private ResizeMode         matchScreenType = ResizeMode.Bigger;
         /// <summary>
         /// Passed unchanged to every helper call as the extra factor; at the default of 1 it leaves
         /// the helper's result as is.
@@ -35,30 +35,30 @@ namespace RALVEREL.Splash
             // A fit mode that no case handles leaves localScale untouched, with no error.
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     // Width mode: GetWidthScale works out the scale from the sprite and the
                     // camera.
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     // Height mode: GetHeightScale works out the scale from the sprite and the
                     // camera.
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     // Bigger mode goes to FillSpriteToScreen.
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     // Smaller mode goes to FitSpriteToScreen.
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     // Both mode goes to GetSpriteScale.
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     // Preferred mode goes to FitSpriteToCamera.
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
@@ -72,23 +72,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -101,23 +101,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -130,23 +130,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -159,23 +159,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -189,23 +189,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -218,23 +218,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -247,23 +247,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -276,23 +276,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -305,23 +305,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -334,23 +334,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -363,23 +363,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -392,23 +392,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -421,23 +421,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }
@@ -450,23 +450,23 @@ namespace RALVEREL.Splash
         {
             switch (matchScreenType)
             {
-                case FitMode.Width:
+                case ResizeMode.Width:
                     transform.localScale = SpriteScaleHelper.GetWidthScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Height:
+                case ResizeMode.Height:
                     transform.localScale = SpriteScaleHelper.GetHeightScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Bigger:
+                case ResizeMode.Bigger:
                     transform.localScale = SpriteScaleHelper.FillSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Smaller:
+                case ResizeMode.Smaller:
                     transform.localScale = SpriteScaleHelper.FitSpriteToScreen(transform, spriteRenderer.sprite, target, ratio);
 
                     break;
-                case FitMode.Both:
+                case ResizeMode.Both:
                     transform.localScale = SpriteScaleHelper.GetSpriteScale(transform, spriteRenderer.sprite, target, ratio);
                     break;
-                case FitMode.Preferred:
+                case ResizeMode.Preferred:
                     transform.localScale = SpriteScaleHelper.FitSpriteToCamera(transform, spriteRenderer.sprite, target, ratio);
                     break;
             }

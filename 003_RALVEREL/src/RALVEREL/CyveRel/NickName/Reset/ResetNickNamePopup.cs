@@ -21,7 +21,7 @@ namespace RALVEREL.CyveRel.NickName.Reset
             _panel.SetViewModel(viewmodel);
         }
 
-        public override PopupKind PopupType => PopupKind.CyveRelResetNickName;
+        public override PopupType2 PopupType => PopupType2.GGPassResetNickName;
 
         /// <summary>
         /// Left empty so that back or close requests cannot dismiss this popup.

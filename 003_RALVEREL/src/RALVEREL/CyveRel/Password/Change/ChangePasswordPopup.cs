@@ -6,7 +6,7 @@ namespace RALVEREL.CyveRel.Password.Change
     {
         [SerializeField] private ChangePasswordPanel _panel;
         
-        public override PopupKind PopupType => PopupKind.CyveRelChangePassword;
+        public override PopupType2 PopupType => PopupType2.GGPassChangePassword;
 
         /// <summary>
         /// Passes the same view model on to the panel after the base popup stores it.

@@ -27,6 +27,6 @@ namespace RALVEREL.CyveRel.Password.Reset
         {
         }
 
-        public override PopupKind PopupType { get { return PopupKind.CyveRelResetPassword; } }
+        public override PopupType2 PopupType { get { return PopupType2.GGPassResetPassword; } }
 	}
 }
