@@ -7,7 +7,7 @@ using tortenia;
 /// failure. Most handlers then show the error and return what ErrorPopups.ShowErrorCode returns, so
 /// they skip the success-path UI work.
 /// </summary>
-public static class ClubHandlers
+public static partial class ClubHandlers
 {
     public class LeaveClubHandler : PacketSender<ClubPackets3.P_Club_Leave_Club_RES>
     {

@@ -981,30 +981,6 @@ public partial class ClubPackets {
             }
             return result;
         }
-        public bool MatchesEventStart(ref ClubPackets.P_Live_Event_Info other, bool flag = false) {
-            bool result;
-            if (other == null) {
-                result = true;;
-            } else if (this.brand != other.brand) {
-                result = true;;
-            } else if (this.event_name != other.event_name) {
-                result = false;;
-            } else if (this.img != other.img) {
-                result = true;;
-            } else if (this.venue != other.venue) {
-                result = false;;
-            } else if (this.curr_symbol != other.curr_symbol) {
-                result = true;;
-            } else if (this.start_time != other.start_time) {
-                result = false;;
-            } else if (this.end_time != other.end_time) {
-                result = true;;
-            } else {
-                // The && false makes this branch yield false whatever my_passport_value holds.
-                result = (this.my_passport_value != other.my_passport_value && false);;
-            }
-            return result;
-        }
         /// <summary>
         /// Full equality over all nine fields, including the currency and passport value. A null
         /// other gives false.

@@ -8,33 +8,6 @@ public partial class ClubPackets
     public partial class _s_prize_info : pk_encoder
     {
         /// <summary>
-        /// Compares every prize field one by one. strict is not used, so both settings give the
-        /// same result. A null other gives false.
-        /// </summary>
-        public bool IsSameAs(ref ClubPackets._s_prize_info other, bool strict = false)
-        {
-            if (other == null)
-                return false;
-
-            if (ranking != other.ranking)
-                return false;
-            if (ranking_end != other.ranking_end)
-                return false;
-            if (prize_ty != other.prize_ty)
-                return false;
-            if (prize_amount != other.prize_amount)
-                return false;
-            if (prize_name != other.prize_name)
-                return false;
-            if (prize_curr_symbol != other.prize_curr_symbol)
-                return false;
-            if (added_amount != other.added_amount)
-                return false;
-
-            return true;
-        }
-
-        /// <summary>
         /// Writes the prize entry in a fixed order; the reader must take the fields in this same
         /// order and width. Stops at the first failed write and returns false, leaving whatever was
         /// already appended in the buffer.

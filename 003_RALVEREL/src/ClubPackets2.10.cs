@@ -802,7 +802,7 @@ public partial class ClubPackets2
     /// balance and the minimum buy-in, so the client can compare the two.
     /// </summary>
     [System.Serializable]
-    public class P_Wait_List_Add_Wait_RES : tortenia.pk_encoder
+    public partial class P_Wait_List_Add_Wait_RES : tortenia.pk_encoder
     {
         public ErrorCode err_cd;
         public long balance;

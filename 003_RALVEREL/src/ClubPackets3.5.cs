@@ -145,13 +145,4 @@ public partial class ClubPackets3
 			return true;
 		}
 	}
-
-	[Serializable]
-	public partial class P_Club_Lobby_View_Update_INFO : pk_encoder
-	{
-		public int club_no;
-		public int union_no;
-		public int players;
-		public int club_game_cnt;
-	}
 }

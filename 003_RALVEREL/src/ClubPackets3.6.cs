@@ -507,7 +507,7 @@ public partial class ClubPackets3
     /// the ring-game blind list.
     /// </summary>
     [Serializable]
-    public class P_Club_Game_List_Start_RES : pk_encoder
+    public partial class P_Club_Game_List_Start_RES : pk_encoder
     {
         public ErrorCode2 err_cd;
         public int club_no;

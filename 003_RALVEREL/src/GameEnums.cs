@@ -131,13 +131,6 @@ public enum ClientLabel : byte
     _e_client_labelAmbassador = 3,
 }
 
-public enum GameCategory : byte
-{
-    none = 0,
-    gold_game = 11,
-    club_game = 12,
-}
-
 public enum TableType
 {
     None = 0,

@@ -1310,20 +1310,4 @@ public partial class LiveTourPackets
 			return true;
 		}
 	}
-
-	[System.Serializable]
-	public partial class P_MTT_Autho_Buyin_Registration_RES : tortenia.pk_encoder
-	{
-		public ErrorCode2 err_cd;
-
-		public int club_no;
-
-		public int tour_no;
-
-		/// <summary>
-		/// The auto buy-in response carries the error code with club, tour and relay index echoed
-		/// back.
-		/// </summary>
-		public int relay_gc_index;
-	}
 }

@@ -3,12 +3,16 @@ public partial class LiveTourPackets
 	[System.Serializable]
 	public class P_MTT_Autho_Buyin_Registration_RES : tortenia.pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
 		public int tour_no;
 
+		/// <summary>
+		/// The auto buy-in response carries the error code with club, tour and relay index echoed
+		/// back.
+		/// </summary>
 		public int relay_gc_index;
 
 		/// <summary>
@@ -1143,7 +1147,7 @@ public partial class LiveTourPackets
 	/// and relay_gc_key.
 	/// </summary>
 	[System.Serializable]
-	public class P_MTT_Detail_Info_Start_RES : tortenia.pk_encoder
+	public partial class P_MTT_Detail_Info_Start_RES : tortenia.pk_encoder
 	{
 		public ErrorCode err_cd;
 

@@ -9,7 +9,6 @@ public partial class ProfileMessages
 {
 	//	시스템 - 블록
 public partial class P_SYS_Block_INFO : pk_encoder {
-public bool nothing;/*없음*/
 /// <summary>
 /// ReadContent succeeds only if every field reads and the offset has not passed the end of data;
 /// the same check closes every ReadContent below. No constructor here sets a packet type or id,

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-public static class PacketHandlers
+public static partial class PacketHandlers
 {
     public class TableLeaveCompleteHandler : PacketHandler2<ClubPackets2.P_Table_Leave_Complete_INFO>
     {

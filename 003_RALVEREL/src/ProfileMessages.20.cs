@@ -539,8 +539,6 @@ public partial class ProfileMessages
 			set(ProfileMessages.Casino_Chip_View_Start_REQ);
 		}
 
-		public byte nothing;
-
 		/// <summary>
 		/// The single byte is still read and checked. A body that is missing this byte fails the
 		/// parse even though its value has no meaning here.

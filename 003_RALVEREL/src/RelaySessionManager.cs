@@ -92,7 +92,7 @@ public class RelaySessionManager
         {
             // Waits out an attempt already in progress so two connects never overlap.
             await new UnityEngine.WaitUntil(IsNotConnecting);
-            if (_lsSession.State == ConnectionState.connected)
+            if (_lsSession.State == ConnectServerState.connected)
             {
                 await _lsSession.DisconnectAsync();
                 continue;
@@ -285,7 +285,7 @@ public class RelaySessionManager
 
     private bool IsNotConnecting()
     {
-        return _lsSession.State != ConnectionState.connecting;
+        return _lsSession.State != ConnectServerState.connecting;
     }
 
     public void CloseSession(long gcKey)
@@ -360,7 +360,7 @@ public class RelaySessionManager
 
     public bool IsConnected()
     {
-        return _lsSession.State == ConnectionState.connected;
+        return _lsSession.State == ConnectServerState.connected;
     }
 
     public void OnLogMessage(string log)

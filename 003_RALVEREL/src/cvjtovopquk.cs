@@ -123,13 +123,6 @@ public enum FoldType : uint
     check_fold = 0x2,
 }
 
-public enum AvatarKind
-{
-    Default,
-    Custom,
-    Nft,
-}
-
 public enum PurchaseErrorCode
 {
     NoErr,
@@ -790,16 +783,6 @@ public enum SitDownState
     SD_SITPLAY = 0x80,
     SDG_SEAT = 0xF0,
     SDG_ALLUSER = 0xF1,
-}
-
-public enum ConnectionState
-{
-    none,
-    connecting,
-    connected,
-    manualDisconnecting,
-    disconnected,
-    manualDisconnected,
 }
 
 public enum TextRenderType
