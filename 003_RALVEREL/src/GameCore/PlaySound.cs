@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using GameSound = RALVEREL.Singleton2<RALVEREL.GameManager>;
+using GameSound = Singleton2<RALVEREL.GameManager>;
 
 namespace RALVEREL
 {
