@@ -34,7 +34,7 @@ public class LoginServerConnector : NetworkRequestBase
             var connectResult = _net.ls_connect();
             // Error code -1002 is also accepted as a connect still in progress; the outcome then
             // comes through the Connected or Disconnected callbacks.
-            bool isConnecting = (connectResult == _e_error._NONE) || (-1002 == (int)connectResult);
+            bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             // Called on success too, so a change of address or SSL setting resets the count and a
             // pending switch is applied before waiting.
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
@@ -90,7 +90,7 @@ public class LoginServerConnector : NetworkRequestBase
             _net.ls_create(ip, port, useSsl);
             _asyncResult.Init();
             var connectResult = _net.ls_connect();
-            bool isConnecting = (connectResult == _e_error._NONE) || (-1002 == (int)connectResult);
+            bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
             if (isConnecting == false)
             {
@@ -112,7 +112,7 @@ public class LoginServerConnector : NetworkRequestBase
             _net.ls_create(ip, port, useSsl);
             _asyncResult.Init();
             var connectResult = _net.ls_connect();
-            bool isConnecting = (connectResult == _e_error._NONE) || (-1002 == (int)connectResult);
+            bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
             if (isConnecting == false)
             {
@@ -134,7 +134,7 @@ public class LoginServerConnector : NetworkRequestBase
             _net.ls_create(ip, port, useSsl);
             _asyncResult.Init();
             var connectResult = _net.ls_connect();
-            bool isConnecting = (connectResult == _e_error._NONE) || (-1002 == (int)connectResult);
+            bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
             if (isConnecting == false)
             {
@@ -156,7 +156,7 @@ public class LoginServerConnector : NetworkRequestBase
             _net.ls_create(ip, port, useSsl);
             _asyncResult.Init();
             var connectResult = _net.ls_connect();
-            bool isConnecting = (connectResult == _e_error._NONE) || (-1002 == (int)connectResult);
+            bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
             if (isConnecting == false)
             {
