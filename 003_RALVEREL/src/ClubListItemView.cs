@@ -1,8 +1,8 @@
 using System;
 using Loxodon.Log;
-using ClubPackets3;
-using ClubPackets;
-using GameCore;
+using static ClubPackets3;
+using static ClubPackets;
+using RALVEREL;
 
 /// <summary>
 /// 클럽 정보 아이템 셀 클래스

@@ -1,5 +1,4 @@
-using Club.Converters;
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

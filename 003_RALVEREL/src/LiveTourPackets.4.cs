@@ -3,12 +3,16 @@ public partial class LiveTourPackets
 	[System.Serializable]
 	public class P_MTT_Autho_Buyin_Registration_RES : tortenia.pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
 		public int tour_no;
 
+		/// <summary>
+		/// The auto buy-in response carries the error code with club, tour and relay index echoed
+		/// back.
+		/// </summary>
 		public int relay_gc_index;
 
 		/// <summary>
@@ -387,7 +391,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Autho_Buyin_Registration_RES()
 		{
-			_pk_type = tortenia._e_packet_type.response;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(LiveTourPackets.MTT_Autho_Buyin_Registration_RES);
 		}
 
@@ -579,7 +583,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_MTT_Registration_INFO()
 		{
-			_pk_type = tortenia._e_packet_type.notify;
+			_pk_type = tortenia._e_packet_type.Info;
 			base.set(LiveTourPackets.MTT_Registration_INFO);
 			data = new ClubPackets._s_tour_and_table_no();
 		}
@@ -879,7 +883,7 @@ public partial class LiveTourPackets
 
 		public P_MTT_Detail_Info_Start_REQ()
 		{
-			_pk_type = tortenia._e_packet_type.request;
+			_pk_type = tortenia._e_packet_type.Req;
 			base.set(LiveTourPackets.MTT_Detail_Info_Start_REQ);
 		}
 
@@ -1143,7 +1147,7 @@ public partial class LiveTourPackets
 	/// and relay_gc_key.
 	/// </summary>
 	[System.Serializable]
-	public class P_MTT_Detail_Info_Start_RES : tortenia.pk_encoder
+	public partial class P_MTT_Detail_Info_Start_RES : tortenia.pk_encoder
 	{
 		public ErrorCode err_cd;
 
@@ -1227,7 +1231,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public P_MTT_Detail_Info_Start_RES()
 		{
-			_pk_type = tortenia._e_packet_type.response;
+			_pk_type = tortenia._e_packet_type.Res;
 			base.set(LiveTourPackets.MTT_Detail_Info_Start_RES);
 			baseData = new ClubPackets.P_MTT_Lobby_Detail_Data();
 			updateData = new ClubPackets.P_MTT_Lobby_Detail_Update_Data();

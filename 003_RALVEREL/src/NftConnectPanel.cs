@@ -1,7 +1,6 @@
 using System;
 using Com.TheFallenGames.OSA.CustomParams;
-using RALVEREL.CBConnectorPopup;
-using RALVEREL.SocketAPI;
+using static RALVEREL.CBConnectorPopup;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Newtonsoft.Json;

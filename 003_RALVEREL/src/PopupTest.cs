@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using tortenia.Packet;
 using UnityEngine;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
@@ -14,7 +13,7 @@ public class PopupTest : MonoBehaviour
 
 	private void OnTopButtonClicked()
 	{
-		GameCore.HoldemGameTable table;
+		RALVEREL.HoldemGameTable table;
 		HoldemTableViewModel viewModel;
 		// Both the table and its view model must exist, otherwise the click does nothing.
 		if (!TryGetFocusedTable(out table) || !TryGetFocusedViewModel(out viewModel))
@@ -35,7 +34,7 @@ public class PopupTest : MonoBehaviour
 			});
 		}
 		// Sample Fold-group prize notice for rank 1, with long names to test text overflow.
-		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.Fold, new vuipustprun.P_TGM_Reward_NOTI
+		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.Fold, new TournamentPackets.P_TGM_Reward_NOTI
 		{
 			club_no = 3164,
 			tournament_name = "DUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENT",
@@ -96,7 +95,7 @@ public class PopupTest : MonoBehaviour
 
 	private void OnRankButtonClicked()
 	{
-		GameCore.HoldemGameTable table;
+		RALVEREL.HoldemGameTable table;
 		HoldemTableViewModel viewModel;
 		if (!TryGetFocusedTable(out table) || !TryGetFocusedViewModel(out viewModel))
 		{
@@ -115,7 +114,7 @@ public class PopupTest : MonoBehaviour
 		}
 		// Knockout-group variant at rank 13 with a bounty, auto tour registration and a 30-entry
 		// list.
-		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.KO, new vuipustprun.P_TGM_Reward_NOTI
+		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.KO, new TournamentPackets.P_TGM_Reward_NOTI
 		{
 			club_no = 3164,
 			tournament_name = "DUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENT",
@@ -189,7 +188,7 @@ public class PopupTest : MonoBehaviour
 		_rankButton.onClick.AddListener(OnRankButtonClicked);
 	}
 
-	private static bool TryGetFocusedTable(out GameCore.HoldemGameTable table)
+	private static bool TryGetFocusedTable(out RALVEREL.HoldemGameTable table)
 	{
 		table = null;
 		int num = GetFocusedTableIndex();

@@ -21,7 +21,7 @@ public class TableSession
 
     private IntPtr Hdl = IntPtr.Zero;
 
-    private vuipustprun.P_TGM_Tour_Data_Info _tourDataInfo;
+    private TournamentPackets.P_TGM_Tour_Data_Info _tourDataInfo;
     public LevelStage SatelliteStage => _tourDataInfo?.satellite_stage ?? LevelStage.none;
 
     private PokerPackets3.P_Option_INFO _optionInfo;
@@ -46,7 +46,7 @@ public class TableSession
             TourNo = createData.TourNo;
             TableNo = createData.TableNo;
         }
-        else if (ctd is GameCore.SlotCasinoTableCreateData)
+        else if (ctd is RALVEREL.SlotCasinoTableCreateData)
         {
             GameProcessType = GameCategory.SlotCasino;
         }
@@ -78,7 +78,7 @@ public class TableSession
         }
     }
 
-    public void SetTourData(vuipustprun.P_TGM_Tour_Data_Info pkInfo)
+    public void SetTourData(TournamentPackets.P_TGM_Tour_Data_Info pkInfo)
     {
         _tourDataInfo = pkInfo;
     }
@@ -106,7 +106,7 @@ public class TableSession
             return PlatformType.WinHoldem;
         }
 
-        if (ctd is GameCore.SlotCasinoTableCreateData sctd)
+        if (ctd is RALVEREL.SlotCasinoTableCreateData sctd)
         {
             if (sctd.GameType == SlotCasinoKind.Slot)
             {

@@ -1,7 +1,7 @@
 using System.Collections;
 using RALVEREL;
 
-public class TournamentPackets
+public partial class TournamentPackets
 {
     /// <summary>
     /// Carries no body, so reading and writing always succeed.
@@ -10,7 +10,7 @@ public class TournamentPackets
     {
         public EmptyPacket()
         {
-            this._pk_type = tortenia._e_packet_type._T_EBC_TOUR_REG_RES;
+            this._pk_type = tortenia._e_packet_type.Res;
         }
 
         public override bool ReadContent(byte[] recvByte, ref int packet_idx)
@@ -32,7 +32,7 @@ public class TournamentPackets
     {
         public TournamentStatePacket()
         {
-            this._pk_type = tortenia._e_packet_type._T_EBC_TOUR_REG_RES;
+            this._pk_type = tortenia._e_packet_type.Res;
         }
 
         public int                 club_no;

@@ -1,5 +1,5 @@
-using GameCore;
-using ClubPackets;
+using RALVEREL;
+using static ClubPackets;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Services;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using tortenia;
 
-public partial class vuipustprun
+public partial class TournamentPackets
 {
 	public partial class P_TGM_Stack_INFO : pk_encoder
 	{
@@ -458,7 +458,7 @@ public partial class vuipustprun
 		/// </summary>
 		public P_TGM_Rebuy_CMD()
 		{
-			_pk_type = _e_packet_type.st_many_header;
+			_pk_type = _e_packet_type.Etc;
 			set(TGM_Rebuy_CMD);
 		}
 
@@ -1351,7 +1351,7 @@ public partial class vuipustprun
 		/// </summary>
 		public P_TGM_Rebuy_REQ()
 		{
-			_pk_type = _e_packet_type.st_packet;
+			_pk_type = _e_packet_type.Req;
 			set(TGM_Rebuy_REQ);
 		}
 

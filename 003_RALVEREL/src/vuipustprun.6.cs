@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using PokerMessages;
+using static PokerMessages;
 
 using tortenia;
 using System.Collections;
 /// <summary>
 /// 프로토콜 정의
 /// </summary>
-public partial class vuipustprun {
+public partial class TournamentPackets {
 	/// <summary>
 	/// TGM_AddonCheck_RES
 	/// 서버 -> 클라이언트로 애드온 칩을 구입하는 응답이 들어온다.
@@ -83,7 +83,7 @@ public partial class vuipustprun {
 
 		public P_TGM_Addon_REQ() : base() {
 			// Marks the packet kind before set() registers the message id.
-			_pk_type = _e_packet_type.request;
+			_pk_type = _e_packet_type.Req;
 			set(TGM_Addon_REQ);
 		}
 	}
@@ -137,7 +137,7 @@ public partial class vuipustprun {
 		#endregion
 
 		public P_TGM_Addon_RES() : base() {
-			_pk_type = _e_packet_type.response;
+			_pk_type = _e_packet_type.Res;
 			set(TGM_Addon_RES);
 		}
 	}
@@ -178,7 +178,7 @@ public partial class vuipustprun {
 
 		public P_TGM_Addon_INFO() : base() {
 			// INFO messages are pushed by the server without a matching request.
-			_pk_type = _e_packet_type.info;
+			_pk_type = _e_packet_type.Info;
 			set(TGM_Addon_INFO);
 		}
 
@@ -253,7 +253,7 @@ public partial class vuipustprun {
 		/// instance without null checks on those members.
 		/// </summary>
 		public P_TGM_Reward_NOTI () : base () {
-			_pk_type = _e_packet_type.notice;
+			_pk_type = _e_packet_type.Notice;
 			set(TGM_Reward_NOTI);
 			tournament_name = "";
 			prize_name = "";

@@ -1,8 +1,7 @@
 using System;
-using GameCore.GGCTRL;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class AppPauseLifeCycle : LifeCycleRunnerBase<IToggleable>
 	{

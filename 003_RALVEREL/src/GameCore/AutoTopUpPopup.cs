@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class AutoTopUpPopup : CenterHorizonPopupMonoBehaviour 
 	{
@@ -20,9 +20,9 @@ namespace GameCore
 
 		bool	_setting_changed;
 
-		public override PopupKind PopupType { 
+		public override PopupType2 PopupType { 
 			get {
-				return PopupKind.AutoTopUp;
+				return PopupType2.AutoTopUp;
 			}
 		}
 
@@ -95,13 +95,13 @@ namespace GameCore
 		public override void ResDataInfo( tortenia.pk_encoder response_data )
 		{
 			base.ResDataInfo(response_data);
-			MessageProtocol.P_Setting_Get_RES res = response_data as MessageProtocol.P_Setting_Get_RES;
+			ProfileMessages.P_Setting_Get_RES res = response_data as ProfileMessages.P_Setting_Get_RES;
 			if( null != res ){
 				OnResponseGetSetting(res);
 			}
 		}
 
-		void OnResponseGetSetting(MessageProtocol.P_Setting_Get_RES res)
+		void OnResponseGetSetting(ProfileMessages.P_Setting_Get_RES res)
 		{
 			// Once the player has touched any control, a late server reply is ignored so it cannot
 			// overwrite their edits.

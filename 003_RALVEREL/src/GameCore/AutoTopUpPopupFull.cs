@@ -1,4 +1,3 @@
-using Com.Ralverel.Culb.Core.Tool;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
@@ -6,7 +5,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Auto top-up settings popup. Slider A is the threshold to fall under, and slider B is the
@@ -47,7 +46,7 @@ namespace GameCore
         {
             base.ResDataInfo(packet);
    
-            if (packet is MessageProtocol.P_Setting_Get_RES res)
+            if (packet is ProfileMessages.P_Setting_Get_RES res)
             {
                 ApplySettingResponse(res);
             }
@@ -159,7 +158,7 @@ namespace GameCore
         /// Ignored once the user has edited. Keys that are absent leave the stored value as it was.
         /// After parsing, the sliders are reloaded from storage.
         /// </summary>
-        private void ApplySettingResponse(MessageProtocol.P_Setting_Get_RES response)
+        private void ApplySettingResponse(ProfileMessages.P_Setting_Get_RES response)
         {
             if (_setting_changed) 
                 return;
@@ -251,9 +250,9 @@ namespace GameCore
             return true;
         }
         
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get => PopupKind.AutoTopUp;
+            get => PopupType2.AutoTopUp;
         }
         
         private void UpdateTexts()

@@ -1,10 +1,8 @@
-using ExtIPre.Layout;
 using Loxodon.Framework.ViewModels;
-using OSA;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Blind filter list entry with separate on, off and unavailable visuals.

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup for the blind filter; the panel gets the scroll view model and is prepared
@@ -43,6 +43,6 @@ namespace GameCore
                 .OneWay();
         }
 
-        public override PopupKind PopupType => PopupKind.BBJCustomizationBlind;
+        public override PopupType2 PopupType => PopupType2.BBJCustomizationBlind;
     }
 }

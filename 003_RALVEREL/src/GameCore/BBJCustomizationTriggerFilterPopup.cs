@@ -15,7 +15,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Bottom popup whose title, confirm button and item list are bound one way from a
@@ -48,7 +48,7 @@ namespace GameCore
 				.OneWay();
 		}
 
-		public override PopupKind PopupType => PopupKind.BBJCustomizationTrigger;
+		public override PopupType2 PopupType => PopupType2.BBJCustomizationTrigger;
 
 		public BBJCustomizationTriggerFilterPopup()
 		{

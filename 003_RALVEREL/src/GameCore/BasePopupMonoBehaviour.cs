@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using AlraNo.Script.Core;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     // 모든 Popup의 기본
     public abstract class BasePopupMonoBehaviour : MonoBehaviour, IPopupView
@@ -36,7 +36,7 @@ namespace GameCore
             _tablePopupController = tablePopupController;
         }
 
-        public abstract PopupKind PopupType { get; }
+        public abstract PopupType2 PopupType { get; }
 
         /// <summary>
         /// Sends the close log only if the popup was visible, so repeated closes log once. A popup
@@ -83,7 +83,7 @@ namespace GameCore
             _sub_popups.Add(popup.GetPopupIdx());
         }
 
-        public PopupKind GetPopupType()
+        public PopupType2 GetPopupType()
         {
             return PopupType;
         }

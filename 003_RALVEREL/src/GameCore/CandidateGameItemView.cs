@@ -3,12 +3,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using DateTime = System.DateTime;
 using Loxodon.Framework.Binding;
-using Loxodon.Framework.Async;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Observables;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One row in the candidate game list. It draws its CandidateGameData through _item and binds

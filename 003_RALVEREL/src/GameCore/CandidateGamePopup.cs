@@ -4,7 +4,7 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup that shows either the send-ticket panel or the satellite panel.
@@ -14,7 +14,7 @@ namespace GameCore
         [SerializeField]
         private Text _titleText;
 
-        public override PopupKind PopupType { get { return PopupKind.SendTicketCandidateGame; } }
+        public override PopupType2 PopupType { get { return PopupType2.SendTicketCandidateGame; } }
 
         protected override void jknimulorlv(CandidateGamePopupModel viewModel)
         {

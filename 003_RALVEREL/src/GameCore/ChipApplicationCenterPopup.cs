@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
 	using System;
 	using System.Globalization;
@@ -70,6 +70,6 @@ namespace GameCore
 			_chipInput.onEndEdit.AddListener(ChipInput_OnUnfocused);
 		}
 
-		public override PopupKind PopupType => PopupKind.ClubCounterChipApplication;
+		public override PopupType2 PopupType => PopupType2.ClubCounterChipApplication;
 	}
 }

@@ -1,14 +1,14 @@
 using tortenia;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class ClubLeaderBoardTemplatePopup : FullPopupMonoBehaviour
 	{
 		[SerializeField]
 		private ClubLeaderBoardTemplatePanel _panel;
 
-		public override PopupKind PopupType=>PopupKind.ClubLeaderBoardTemplete;
+		public override PopupType2 PopupType=>PopupType2.ClubLeaderBoardTemplete;
 
 		public override bool ShowPopup()
 		{

@@ -1,8 +1,8 @@
-using GameCore;
+using RALVEREL;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup for editing opening and normal preset bets through a shared keypad; _is_integer
@@ -23,7 +23,7 @@ namespace GameCore
         /// </summary>
         private int  _keypad_index = -1;
 
-        public override PopupKind PopupType => PopupKind.CustomBettingPopup;
+        public override PopupType2 PopupType => PopupType2.CustomBettingPopup;
 
         public override void ClosePopup(bool immediately = false)
         {

@@ -4,7 +4,7 @@ using Loxodon.Framework.Localizations;
 using Newtonsoft.Json;
 using System;
 
-namespace GameCore
+namespace RALVEREL
 {
     [Serializable]
     public class LiveEventColors
@@ -33,7 +33,7 @@ namespace GameCore
         [SerializeField] private Text _prize_text;
         [SerializeField] private Text _draw_date2_text;
 
-        public override PopupKind PopupType => PopupKind.Event_Lucky_Draw;
+        public override PopupType2 PopupType => PopupType2.Event_Lucky_Draw;
         public override void ClosePopup(bool notUseUpdateManual = false)
         {
             base.ClosePopup(notUseUpdateManual);

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class FilterTradeCreditPopup : BottomPopupMonoBehaviour
 	{
@@ -73,7 +73,7 @@ namespace GameCore
 			ClosePopup(false);
 		}
 
-		public override PopupKind PopupType => PopupKind.FilterTradeCredit;
+		public override PopupType2 PopupType => PopupType2.FilterTradeCredit;
 
 		protected override void Start()
 		{

@@ -1,11 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
-using LeanGUI;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom panel that lists guide entries, building one view per entry from prefab arrays chosen
@@ -28,7 +27,7 @@ namespace GameCore
         ///<summary>
         /// 해당 객체의 팝업 타입을 반환한다.
         ///</summary>        
-        public override PopupKind PopupType => PopupKind.Guide;
+        public override PopupType2 PopupType => PopupType2.Guide;
 
         public IList Items
         {

@@ -1,12 +1,10 @@
 using tortenia;
-using LiveTourPackets;
-using Shared.Tournament;
-using Shared.With_API_GW;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Chat list entry for a message whose send failed; it offers resend and delete for that

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     using System;
     using System.Collections;
@@ -20,7 +20,7 @@ namespace GameCore
 
         private bool _onPlaying;
 
-        private ReceiveProtocol.P_TGM_Enter_Final_Table_INFO _data;
+        private TournamentPackets.P_TGM_Enter_Final_Table_INFO _data;
 
         private DateTime _openTime;
 
@@ -32,9 +32,9 @@ namespace GameCore
             base.ClosePopup(bImmediatelyEvenIfBusy);
         }
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
-            get { return PopupKind.InGameFinalTable; }
+            get { return PopupType2.InGameFinalTable; }
         }
 
         protected override void Awake()
@@ -65,7 +65,7 @@ namespace GameCore
             base.ShowPopup();
             this._isShow = true;
             this._openTime = DateTime.Now;
-            this._data = _vParam.GetVParamOrNull<ReceiveProtocol.P_TGM_Enter_Final_Table_INFO>("data");
+            this._data = _vParam.GetVParamOrNull<TournamentPackets.P_TGM_Enter_Final_Table_INFO>("data");
             return true;
         }
 
@@ -78,7 +78,7 @@ namespace GameCore
 
             // Playback waits while the bounty phase popup is open; this check repeats every frame
             // until it is gone.
-            if (Singleton2<DialogManager>.Instance.TryGetPopup<InGameBountyPhasePopup>(PopupKind.InGameBountyPhase, out InGameBountyPhasePopup popup, this._gcKey))
+            if (Singleton2<DialogManager>.Instance.TryGetPopup<InGameBountyPhasePopup>(PopupType2.InGameBountyPhase, out InGameBountyPhasePopup popup, this._gcKey))
             {
                 return;
             }

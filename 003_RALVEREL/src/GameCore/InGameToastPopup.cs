@@ -6,7 +6,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Toast that sizes its box to the "message" text and closes itself after three seconds unless
@@ -17,7 +17,7 @@ namespace GameCore
         [SerializeField] Text _info_text;
         [SerializeField] GameObject _info_obj;
         Vector2 _origin_info_size = Vector2.zero;
-        public override PopupKind PopupType => PopupKind.ToastPopup;
+        public override PopupType2 PopupType => PopupType2.ToastPopup;
 
         public override bool ShowPopup()
         {

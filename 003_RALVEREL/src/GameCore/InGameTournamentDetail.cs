@@ -3,9 +3,8 @@ using UnityEngine.UI;
 using DG.Tweening;
 using TMPro;
 using MPUIKIT;
-using Coffee.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Component with no members.

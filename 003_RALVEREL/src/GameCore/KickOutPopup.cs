@@ -1,11 +1,11 @@
-namespace GameCore
+namespace RALVEREL
 {
     using UnityEngine;
     using UnityEngine.UI;
 
     public class KickOutPopup : CenterHorizonPopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.InGameKickOut;
+        public override PopupType2 PopupType => PopupType2.InGameKickOut;
 
         [SerializeField]
         private UIAvatar _avatarUi;

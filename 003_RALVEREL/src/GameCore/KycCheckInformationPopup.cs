@@ -1,4 +1,3 @@
-using LoxodonLayout;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
@@ -10,7 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using NetAction = System.Action<string, byte[], int>;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup showing the player's stored identity-verification details, read-only, with a confirm
@@ -81,6 +80,6 @@ namespace GameCore
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClickConfirmCommand).OneWay();
         }
 
-        public override PopupKind PopupType => PopupKind.KYCCheckInformation;
+        public override PopupType2 PopupType => PopupType2.KYCCheckInformation;
     }
 }

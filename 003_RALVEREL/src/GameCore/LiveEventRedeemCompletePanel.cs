@@ -3,7 +3,7 @@ using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the redeem confirmation for one payment provider and closes the redeem popup on
@@ -23,7 +23,7 @@ namespace GameCore
         private void Start()
         {
             // Passes false as the second argument to ClosePopup.
-            _confirmButton.onClick.AddListener(() => Singleton2<DialogManager>.Instance.ClosePopup(PopupKind.LiveEventRedeemPopup, false));
+            _confirmButton.onClick.AddListener(() => Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.LiveEventRedeemPopup, false));
         }
 
         public void SetEmail(string email)

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Paged, grouped ticket history list. _lists holds one row per list index, and null rows are
@@ -333,7 +333,7 @@ namespace GameCore
         }
 
 
-        public void SetDisp(MessageProtocol.P_ME_Live_Ticket_History_RES resv, int cc_cnt, int last_index, System.Collections.Generic.List<TicketHistoryModel> prev_list)
+        public void SetDisp(ProfileMessages.P_ME_Live_Ticket_History_RES resv, int cc_cnt, int last_index, System.Collections.Generic.List<TicketHistoryModel> prev_list)
         {
 
             // This is the row count before the merge. It is compared at the end to decide whether

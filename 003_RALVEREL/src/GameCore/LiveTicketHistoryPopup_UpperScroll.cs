@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using DanielLochner.Assets.SimpleScrollSnap;
 using UnityEngine.UI;
-using ClubPackets;
+using static ClubPackets;
 
-namespace GameCore {
+namespace RALVEREL {
 
     /// <summary>
     /// Keeps one scroll-snap panel per ticket in _lists and reports the centred ticket to _parent.

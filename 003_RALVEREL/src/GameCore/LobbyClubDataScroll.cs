@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     using System;
     using System.Collections.Generic;
@@ -16,7 +16,7 @@ namespace GameCore
         public class ClubEntry
         {
             public int                      clubNo = 0;
-            public BlindData.P_Data_Game    data;
+            public ClubPackets.P_Data_Game    data;
             public string                   date;
         }
 

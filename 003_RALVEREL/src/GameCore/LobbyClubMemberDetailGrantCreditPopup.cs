@@ -1,7 +1,7 @@
 using tortenia;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubMemberDetailGrantCreditPopup : FullPopupMonoBehaviour
     {
@@ -10,7 +10,7 @@ namespace GameCore
 
         private int _club_no;
 
-        public override PopupKind PopupType { get { return PopupKind.ClubMemberGrantCredit; } }
+        public override PopupType2 PopupType { get { return PopupType2.ClubMemberGrantCredit; } }
 
         /// <summary>
         /// Reads the club number (default 0), agent number, role and profile from the popup params

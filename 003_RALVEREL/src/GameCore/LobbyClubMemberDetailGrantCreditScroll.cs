@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
     using System;
     using System.Collections.Generic;
@@ -14,7 +14,7 @@ namespace GameCore
             public int clubNo;
             public short timeZoneMinute;
 
-            public BlindData._s_club_agent_grantcredit agent;
+            public ClubPackets._s_club_agent_grantcredit agent;
         }
 
         public class GrantCreditRow

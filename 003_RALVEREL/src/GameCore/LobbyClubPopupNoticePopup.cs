@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubPopupNoticePopup : CenterPopupMonoBehaviour
     {
@@ -14,11 +14,11 @@ namespace GameCore
         private int _noticeVer = -1;
         private int _clubNo;
 
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.ClubPopupNotice;
+                return PopupType2.ClubPopupNotice;
             }
         }
 

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubUnionApplicantsItem : MonoBehaviour
     {
@@ -47,7 +47,7 @@ namespace GameCore
             _clubNo = sData.clubNo;
             _targetClubNo = sData.data.club_no;
 
-            BlindData.P_Union_Applicant_Club data = sData.data;
+            ClubPackets.P_Union_Applicant_Club data = sData.data;
 
             if (ObjectValidator.IsValid(_clubImg))
             {

@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using hs_client_common;
 using tortenia;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubUnionClubListDetailPanel : BaseView 
 	{

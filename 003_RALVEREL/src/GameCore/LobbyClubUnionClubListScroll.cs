@@ -3,7 +3,7 @@ using Com.TheFallenGames.OSA.DataHelpers;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Union club list. The item count matches the server total up front, and pages arriving later
@@ -141,7 +141,7 @@ namespace GameCore
         {
             public int clubNo;
             public bool isMaster;
-            public BlindData._s_union_club_data data;
+            public ClubPackets._s_union_club_data data;
         }
         public class ClubListItem
         {

@@ -1,9 +1,8 @@
 using System;
-using GameCore.LocalData.Registry;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class LobbyClubUnionListItem : MonoBehaviour
     {

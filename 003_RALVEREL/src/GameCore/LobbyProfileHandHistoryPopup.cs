@@ -2,7 +2,7 @@ using tortenia;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class LobbyProfileHandHistoryPopup : FullPopupMonoBehaviour
 	{
@@ -12,7 +12,7 @@ namespace GameCore
 		[SerializeField]
 		private Button[] _gameTypeButton;
 
-		public override PopupKind PopupType=>PopupKind.Profile_Hand_History;
+		public override PopupType2 PopupType=>PopupType2.Profile_Hand_History;
 
 		protected override void Start()
 		{

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using ClubPackets;
+using static ClubPackets;
 using Com.TheFallenGames.OSA.Core;
-using ClubPackets3;
+using static ClubPackets3;
 using Com.TheFallenGames.OSA.CustomParams;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Virtualised list of membership-gift log rows; _lists holds one slot per server-side row,

@@ -1,4 +1,4 @@
-namespace GameCore
+namespace RALVEREL
 {
 	using UnityEngine;
     using UnityEngine.UI;
@@ -50,7 +50,7 @@ namespace GameCore
 			_panel.ResetScroll();
 		}
 
-		public void ClubMembershipSendHistory(ClubDataMessages.P_Club_Admin_Gift_Membership_Log_RES res)
+		public void ClubMembershipSendHistory(ClubPackets3.P_Club_Admin_Gift_Membership_Log_RES res)
 		{
 			_panel.SetDisp(res);
 		}
@@ -63,6 +63,6 @@ namespace GameCore
 			return true;
 		}
 
-		public override PopupKind PopupType => PopupKind.ClubAdmin_MembershipSendHistory;
+		public override PopupType2 PopupType => PopupType2.ClubAdmin_MembershipSendHistory;
 	}
 }

@@ -3,14 +3,14 @@ using UnityEngine.UI;
 using TMPro;
 using DG.Tweening;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup shown after a club union is created; it displays the new union's name.
     /// </summary>
     public class Lobby_Club_Union_Create_Complete_Popup : BasePopupMonoBehaviour
     {
-        public override PopupKind PopupType => PopupKind.Union_Create_Complete;
+        public override PopupType2 PopupType => PopupType2.Union_Create_Complete;
 
         [SerializeField] private Text _create_union_name_text;
 

@@ -5,7 +5,7 @@ using TMPro;
 using Loxodon.Framework.Asynchronous;
 using Cysharp.Threading.Tasks;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Pending union-creation popup. The step methods each leave exactly one of the three panels
@@ -16,7 +16,7 @@ namespace GameCore
       //===============================================
       //why, what : 팝업인것을 확인하는 용도.
 
-      public override PopupKind PopupType { get { return PopupKind.Union_Create_Pending; } }
+      public override PopupType2 PopupType { get { return PopupType2.Union_Create_Pending; } }
 
       [SerializeField] private Text _first_create_union_name_text;
       [SerializeField] private Text _second_create_union_name_text;
@@ -24,7 +24,7 @@ namespace GameCore
       [SerializeField] private GameObject _panel_second_obj;
       [SerializeField] private GameObject _panel_third_obj;
    
-      private ClubDataMessages.P_Club_Union_Main_Before_RES _union_main_pk;
+      private ClubPackets3.P_Club_Union_Main_Before_RES _union_main_pk;
       private int _club_no;
       //===============================================
 
@@ -43,7 +43,7 @@ namespace GameCore
 
             // Requires the show parameter under this key. A value of another type throws
             // InvalidCastException, and null makes the next line throw.
-            _union_main_pk = (ClubDataMessages.P_Club_Union_Main_Before_RES)_vParam.GetParam("Club_Union_Main_Before_RES");
+            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.GetParam("Club_Union_Main_Before_RES");
             
             // Cached so every confirm button sends the club number from this packet.
             _club_no = _union_main_pk.club_no;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class Lobby_Club_Union_Join1_Popup : FullPopupMonoBehaviour
 	{
@@ -36,6 +36,6 @@ namespace GameCore
 			return true;
 		}
 
-		public override PopupKind PopupType => PopupKind.Union_Join1;
+		public override PopupType2 PopupType => PopupType2.Union_Join1;
 	}
 }

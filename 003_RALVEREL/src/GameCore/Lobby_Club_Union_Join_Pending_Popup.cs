@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// A popup that steps through up to three panels about a pending union join and sends the join
@@ -22,14 +22,14 @@ namespace GameCore
 		/// Set only in ShowPopup. The send handlers read _club_no from it, so they are meaningful
 		/// only after the popup has been shown.
 		/// </summary>
-		private ClubDataMessages.P_Club_Union_Main_Before_RES _union_main_pk;
+		private ClubPackets3.P_Club_Union_Main_Before_RES _union_main_pk;
 
 		private int _club_no;
 
 		public void
 			OnClickCancelApplication() => CreateUnionPendingStep2();
 
-		public override PopupKind PopupType => PopupKind.Union_Join_Pending;
+		public override PopupType2 PopupType => PopupType2.Union_Join_Pending;
 
 		public override void
 			OnClickClose()
@@ -89,7 +89,7 @@ namespace GameCore
 			// The popup expects its parameters to hold a P_Club_Union_Main_Before_RES under
 			// "Club_Union_Main_Before_RES". Any other type makes this cast throw before anything
 			// is shown.
-			_union_main_pk = (ClubDataMessages.P_Club_Union_Main_Before_RES) _vParam.Get("Club_Union_Main_Before_RES");
+			_union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES) _vParam.Get("Club_Union_Main_Before_RES");
 			_club_no = _union_main_pk.club_no;
 
 			_first_create_union_name_text.text = _union_main_pk.union_name;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     //!===============================================================================================
     public class Lobby_Join_Club_Popup : FullPopupMonoBehaviour
@@ -29,7 +29,7 @@ namespace GameCore
         [SerializeField]
         private Button _buttonConfirm = null;
         //-------------------------------------------------
-        private ClubDataMessages.P_Club_Join_Search_RES _pk;
+        private ClubPackets3.P_Club_Join_Search_RES _pk;
         private bool _joinRequested = false;
         //-------------------------------------------------
 
@@ -55,7 +55,7 @@ namespace GameCore
 
             // The popup requires a "data" parameter holding the search result; every later step
             // reads the club from it.
-            _pk = _vParam.GetValue<ClubDataMessages.P_Club_Join_Search_RES>("data");
+            _pk = _vParam.GetValue<ClubPackets3.P_Club_Join_Search_RES>("data");
             _clubImg.SetClubImg(_pk.club_no, _pk.club_img);
             _clubImg.SetMembershipGrade(_pk.membership_level);
             _club_name_text.text = _pk.club_name;
@@ -93,10 +93,10 @@ namespace GameCore
                 // Sender for referesh on club search popup
                 PacketHub.Sender.SendClubSearch(0, 0, true);
 
-                Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubSearch, -1);
+                Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubSearch, -1);
                 if (null != popup)
                 {
-                    Singleton2<DialogManager>.Instance.ClosePopup(PopupKind.ClubSearch, false);
+                    Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.ClubSearch, false);
                 }
             }
 
@@ -104,11 +104,11 @@ namespace GameCore
         }
 
         //!===============================================================================================
-        public override PopupKind PopupType
+        public override PopupType2 PopupType
         {
             get
             {
-                return PopupKind.ClubJoin;
+                return PopupType2.ClubJoin;
             }
         }
 
@@ -131,7 +131,7 @@ namespace GameCore
         }
 
         //!===============================================================================================
-        public void Draw_P_Club_Join_RES(ClubDataMessages.P_Club_Join_RES games)
+        public void Draw_P_Club_Join_RES(ClubPackets3.P_Club_Join_RES games)
         {
             // This is set whether or not the join was auto-approved, so closing always refreshes
             // the search afterwards.

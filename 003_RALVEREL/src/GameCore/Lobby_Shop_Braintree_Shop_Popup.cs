@@ -1,9 +1,9 @@
 using System.Collections;
-using GameCore.Rum;
+using RALVEREL.Rum;
 using UnityEngine;
 using Vuplex.WebView;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Full-screen popup that loads the Braintree checkout in a web view and closes when the page
@@ -18,7 +18,7 @@ namespace GameCore
         [SerializeField]
         private SimpleWebView _webView;
 
-        public override PopupKind PopupType { get { return PopupKind.Braintree_Shop; } }
+        public override PopupType2 PopupType { get { return PopupType2.Braintree_Shop; } }
 
         public override bool ShowPopup()
         {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class Lobby_Shop_Purchase_Complete_Popup : BasePopupMonoBehaviour
     {
@@ -8,7 +8,7 @@ namespace GameCore
         GameObject[] _diaGoList;
 
 
-        public override PopupKind PopupType { get { return PopupKind.Diamond_Purchase_Complete; } }
+        public override PopupType2 PopupType { get { return PopupType2.Diamond_Purchase_Complete; } }
 
         public override bool ShowPopup()
         {

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Vuplex.WebView;
 
-namespace GameCore
+namespace RALVEREL
 {
 /// <summary>
 /// Popup hosting the redeem web page; it closes itself once the page navigates to a result URL.
@@ -89,6 +89,6 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
             index + key.Length);
     }
     
-    public override PopupKind PopupType => PopupKind.LuxonLoginPopup;
+    public override PopupType2 PopupType => PopupType2.LuxonLoginPopup;
 }
 }

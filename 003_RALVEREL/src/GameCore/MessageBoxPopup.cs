@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class MessageBoxPopup : CenterHorizonPopupMonoBehaviour
     {
@@ -64,7 +64,7 @@ namespace GameCore
         /// </summary>
         public DialogStyle Type => _showData.Type;
 
-        public override PopupKind PopupType => PopupKind.MessageBox;
+        public override PopupType2 PopupType => PopupType2.MessageBox;
 
         public class PopupShowData
         {

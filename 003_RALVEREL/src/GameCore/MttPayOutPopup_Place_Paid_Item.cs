@@ -1,9 +1,9 @@
 using System;
-using ClubPackets;
+using static ClubPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class MttPayOutPopup_Place_Paid_Item : MonoBehaviour
     {

@@ -1,10 +1,9 @@
-using LiveTourPackets;
-using MPUIKit;
-using Shared;
+using static LiveTourPackets;
+using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// View with no members of its own; all behaviour comes from UIMonoBehaviour.

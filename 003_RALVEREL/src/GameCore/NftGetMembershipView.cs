@@ -1,8 +1,8 @@
-using MPUIKit;
+using MPUIKIT;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Declares no members of its own, so everything it does comes from UIMonoBehaviour.

@@ -1,8 +1,8 @@
-using ClubPackets;
+using static ClubPackets;
 using UnityEngine.UI;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Shows a passport background chosen by the item's secondary brand.

@@ -1,11 +1,10 @@
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
-using GG.CommonType;
 using Loxodon.Framework.Asynchronous;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One seat view at a poker table. Which of the play, empty or reserve objects is active is

@@ -1,8 +1,8 @@
 using System.Collections;
 using UnityEngine;
-using PokerMessages;
+using static PokerMessages;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class PlayerSeat_ChatEmoji : PlayerSeatViewBase
     {

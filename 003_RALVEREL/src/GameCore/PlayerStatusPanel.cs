@@ -1,9 +1,9 @@
-using MPUIKit;
+using MPUIKIT;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// プレイヤーステータスパネル

@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
     using Com.TheFallenGames.OSA.Core;
     using Com.TheFallenGames.OSA.CustomParams;
-    using Satellite;
     using System;
 
     /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Bottom popup with two visual states: the unregister prompt (base object plus unregister
@@ -106,7 +106,7 @@ namespace GameCore
             _buttonUnRegisterObj.SetActive(true);
         }
 
-        public override PopupKind PopupType => PopupKind.Satellite_UnRegistration_Popup;
+        public override PopupType2 PopupType => PopupType2.Satellite_UnRegistration_Popup;
 
         public void ShowCompletePanel()
         {

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using hs;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the player's hole cards after a hand and sends the chosen reveal (both, one, or muck)

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using GameCore.LiveSharp;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Shows the player's hole cards using whichever layout has exactly as many image slots as

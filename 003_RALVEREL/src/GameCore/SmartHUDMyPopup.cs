@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Popup showing the player's own HUD statistics. Every child view is bound to the same
@@ -12,7 +12,7 @@ namespace GameCore
 		[SerializeField] private SmartHUDAvailableBalanceView _availableBalanceView;
 		[SerializeField] private SmartHUDSubStatsView _subStats;
 
-		public override PopupKind PopupType => PopupKind.InGameSmartHUDMyProfile;
+		public override PopupType2 PopupType => PopupType2.InGameSmartHUDMyProfile;
 
 		protected override void _SetViewModel(PlayerStatsViewModel viewModel)
 		{

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// In-game profile popup; wires the subviews to the profile view model and binds block toggles,
@@ -37,7 +37,7 @@ namespace GameCore
             _buttonAvatar.onClick.AddListener(QuestAvatar);
         }
 
-        public override PopupKind PopupType => PopupKind.InGameSmartHUDMyProfile;
+        public override PopupType2 PopupType => PopupType2.InGameSmartHUDMyProfile;
 
         private void QuestAvatar()
         {

@@ -1,7 +1,6 @@
-using GameCore;
+using RALVEREL;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Converters;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views;
 using System;
@@ -9,7 +8,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class SmartHUDPrizeView : ViewBase<PlayerStatsViewModel>
     {

@@ -3,7 +3,7 @@ using Loxodon.Framework.Commands;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	public class SnsAuthWebPopup : FullPopup<DeepLinkWebView>
 	{
@@ -37,6 +37,6 @@ namespace GameCore
 			}
 		}
 
-		public override PopupKind PopupType => PopupKind.CyveRelSnsAuth;
+		public override PopupType2 PopupType => PopupType2.GGPassSnsAuth;
 	}
 }

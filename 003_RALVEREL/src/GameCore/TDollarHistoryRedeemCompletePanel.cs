@@ -1,10 +1,10 @@
 using Newtonsoft.Json;
 using tortenia;
-using ProfileMessages;
+using static ProfileMessages;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Confirmation shown after a cash redemption: the chosen amount plus the payout e-mail taken

@@ -1,9 +1,9 @@
 using tortenia;
-using LiveTourPackets;
-using ProfileMessages;
+using static LiveTourPackets;
+using static ProfileMessages;
 using UnityEngine;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Three-page redeem flow (input, check, complete). Only one panel is active at a time, and

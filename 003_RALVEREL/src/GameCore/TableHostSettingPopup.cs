@@ -1,11 +1,11 @@
-using ClubPackets2;
+using static ClubPackets2;
 using DG.Tweening;
 using tortenia;
 using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Host settings. Disband and authorized buy-in are sent at once; extension changes are sent on
@@ -29,7 +29,7 @@ namespace GameCore
         private Text _extend_table_text;
 
         private P_Club_Option_RES _pk;
-        public override PopupKind PopupType => PopupKind.InGameTableHostSetting;
+        public override PopupType2 PopupType => PopupType2.InGameTableHostSetting;
 
         private long _expire_time;
         private int _clubNumber;

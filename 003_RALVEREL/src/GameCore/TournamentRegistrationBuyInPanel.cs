@@ -1,11 +1,9 @@
 using tortenia;
-using LiveTourPackets;
-using Shared;
-using Shared.With_API_GW;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class TournamentRegistrationBuyInPanel : BaseView
     {

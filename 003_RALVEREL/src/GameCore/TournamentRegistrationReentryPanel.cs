@@ -1,9 +1,9 @@
 using tortenia;
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Panel for a tournament re-entry offer; it fills its texts from a

@@ -1,11 +1,11 @@
 using DG.Tweening;
 using tortenia;
-using LiveTourPackets;
+using static LiveTourPackets;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup that asks the server for pre-registration data when shown and fills every field from

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     public class WebAPKDownloading_Popup : BasePopupMonoBehaviour
 	{
@@ -17,7 +17,7 @@ namespace GameCore
 				AppQuitter.ShutdownSafely();
 		}
 
-		public override PopupKind PopupType => PopupKind.WebAPKDownloading_Popup;
+		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;
 
 		public void SetDispLoading(int percent)
 		{

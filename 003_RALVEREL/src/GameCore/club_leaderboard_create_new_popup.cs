@@ -1,11 +1,11 @@
 using System.Collections;
 using System.Collections.Generic;
-using ClubPackets;
-using ClubPackets3;
+using static ClubPackets;
+using static ClubPackets3;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
 	/// <summary>
 	/// Full-screen popup that either creates a club leaderboard, blank or from a template, or edits
@@ -133,7 +133,7 @@ namespace GameCore
 			return true;
 		}
 
-		public override PopupKind PopupType => PopupKind.ClubLeaderBoardCreateNew;
+		public override PopupType2 PopupType => PopupType2.ClubLeaderBoardCreateNew;
 
 		public override void OnClickClose()
 		{

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One rank's reward row in the leaderboard editor; every change is pushed to the parent panel
@@ -22,7 +22,7 @@ namespace GameCore
         [SerializeField] private Button _delete_btn;
 
         private int _item_idx = -1;
-        private ClubRankMessages.P_Club_TLB_Reward _item_info;
+        private PokerPackets2.P_Club_TLB_Reward _item_info;
         private string _before_chipamount = "0";
 
         private void Value_Init()
@@ -142,7 +142,7 @@ namespace GameCore
 
         private bool Can_Edit()
         {
-            var p = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubLeaderBoardCreateNew, -1);
+            var p = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1);
             // Editing is blocked only when the popup is in edit mode and not in announce mode;
             // with no popup open the row stays editable.
             if (null != p && true == p.Edit_yn && false == p.Announce_yn)
@@ -213,7 +213,7 @@ namespace GameCore
             Value_Init();
         }
 
-        public void InitData(int idx, ClubRankMessages.P_Club_TLB_Reward info_)
+        public void InitData(int idx, PokerPackets2.P_Club_TLB_Reward info_)
         {
             // Index and kind must be set before SetCurrencyType, which sends both to the parent.
             _item_info = info_;

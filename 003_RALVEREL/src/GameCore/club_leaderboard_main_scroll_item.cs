@@ -1,8 +1,8 @@
-using ClubPackets;
+using static ClubPackets;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// One leaderboard row in the club leaderboard list. SetDisp must run before the detail button

@@ -1,11 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
-using tournament;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-namespace GameCore
+namespace RALVEREL
 {
     /// <summary>
     /// Popup for one club leaderboard: registers a view with the server on open, ignores detail

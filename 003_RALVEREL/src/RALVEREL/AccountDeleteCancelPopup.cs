@@ -1,6 +1,4 @@
 using DG.Tweening;
-using Entity;
-using RALVEREL.Popup;
 using Loxodon.Framework.Binding.Builder;
 using UnityEngine.UI;
 using Button = UnityEngine.UI.Button;
@@ -9,7 +7,7 @@ namespace RALVEREL
 {
     public class AccountDeleteCancelPopup : CenterPopup<AccountDeleteCancelViewModel>
     {
-        public override PopupKind PopupType => PopupKind.GGPassAccountDeleteCancel;
+        public override PopupType2 PopupType => PopupType2.GGPassAccountDeleteCancel;
 
         /// <summary>
         /// Base bindings run first, and then both buttons' onClick events are bound to the view

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using RALVEREL.GGPass.Avatar;
-using hs_frontend;
+using RALVEREL.CyveRel.Avatar;
 using tortenia;
 using UnityEngine;
 using UnityEngine.UI;

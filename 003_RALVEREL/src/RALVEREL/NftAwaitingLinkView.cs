@@ -1,10 +1,7 @@
 using System;
 using Cysharp.Threading.Tasks;
 using Doozy.Runtime.UIManager.Components;
-using hs;
-using hs.Scene;
 using tortenia;
-using UIController;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -118,7 +115,7 @@ namespace RALVEREL
 
 		private int _clubNo;
 
-		public override PopupKind PopupType => PopupKind.ClubDisband;
+		public override PopupType2 PopupType => PopupType2.ClubDisband;
 
 		public override bool ShowPopup()
 		{
@@ -155,7 +152,7 @@ namespace RALVEREL
 
 			// The popup closes only on the disband response; other responses go to the base
 			// handling only.
-			if (res is ClubDataMessages.P_Club_Disband_RES)
+			if (res is ClubPackets3.P_Club_Disband_RES)
 			{
 				ClosePopup(false);
 			}

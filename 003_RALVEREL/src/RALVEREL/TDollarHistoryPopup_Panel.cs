@@ -3,9 +3,8 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using SuperScrollView;
-using Loxodon.Framework.Binding.Collections;
 using Loxodon.Framework.Binding;
-using ProfileMessages;
+using static ProfileMessages;
 using System;
 
 namespace RALVEREL

@@ -105,7 +105,7 @@ namespace RALVEREL
             }
         }
 
-        public override PopupKind PopupType => PopupKind.ClubLeaderBoardChooseTheClubs;
+        public override PopupType2 PopupType => PopupType2.ClubLeaderBoardChooseTheClubs;
 
         protected override void Awake()
         {
@@ -165,14 +165,14 @@ namespace RALVEREL
                 }
             }
             
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubLeaderBoardCreateNew, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1L);
             if (null != create_)    
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
             OnClickClose();
         }
 
-        public void Draw_P_Club_TLB_Template_Select_Clubs_RES(ClubDataMessages.P_Club_TLB_Template_Select_Clubs_RES packet_)
+        public void Draw_P_Club_TLB_Template_Select_Clubs_RES(ClubPackets3.P_Club_TLB_Template_Select_Clubs_RES packet_)
         {
             _list_scroll.SetDisp(packet_.total_cnt, packet_.s_idx, packet_.datas);
         }
@@ -189,7 +189,7 @@ namespace RALVEREL
             }
 
             // The popup is looked up as ClubMemberSendOut but cast to the create-new popup type.
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubMemberSendOut, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberSendOut, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -264,7 +264,7 @@ namespace RALVEREL
                 }
             }
 
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupKind.ClubMemberClaimBack, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberClaimBack, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheckActive(), _selected_club_name, ref _selected_clubs);
 

@@ -3,12 +3,12 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.Credit {
+namespace RALVEREL.Credit {
     public class CreditUnionClaimBackPopup : CreditClaimBackPopup {
         [SerializeField] private Text _unionTotalCreditText;
         
         private List<int> _clubNoList;
-        public override PopupKind PopupType => PopupKind.Union_Grant_ClaimBack;
+        public override PopupType2 PopupType => PopupType2.Union_Grant_ClaimBack;
 
         #region Packet CallBack
 
@@ -16,11 +16,11 @@ namespace GameCore.Credit {
             base.ResDataInfo(response);
 
             switch (response) {
-                case ClubDataMessages.P_Club_Union_Claim_Back_RES:
+                case ClubPackets3.P_Club_Union_Claim_Back_RES:
                     // A claim-back response closes the popup.
                     ClosePopup(false);
                     break;
-                case ClubDataMessages.P_Club_Union_Credit_Check_RES res:
+                case ClubPackets3.P_Club_Union_Credit_Check_RES res:
                     RivalryCreditListCallback(res);
                     break;
             }
@@ -52,7 +52,7 @@ namespace GameCore.Credit {
         }
 
 
-        private void RivalryCreditListCallback(ClubDataMessages.P_Club_Union_Credit_Check_RES res) {
+        private void RivalryCreditListCallback(ClubPackets3.P_Club_Union_Credit_Check_RES res) {
             var tmpSource = new List<CreditItem.ItemData>();
             var iterRes = res.datas.GetEnumerator();
             while (iterRes.MoveNext()) {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace GameCore.SlotCasino
+namespace RALVEREL.SlotCasino
 {
     /// <summary>
     /// Bottom popup shown after casino chips are bought. It binds only the tab panel named by the
@@ -9,7 +9,7 @@ namespace GameCore.SlotCasino
     /// </summary>
     public class SlotCasinoCompletePopup : BottomPopup<CasinoChipPurchaseData>
     {
-        public override PopupKind PopupType => PopupKind.SlotCasinoCompleted;
+        public override PopupType2 PopupType => PopupType2.SlotCasinoCompleted;
 
         [SerializeField] private Button closeButton;
         private long                    _chargedChips;

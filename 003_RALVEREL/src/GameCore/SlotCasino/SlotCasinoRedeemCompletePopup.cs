@@ -1,14 +1,14 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using GameCore.SlotCasino;
+using RALVEREL.SlotCasino;
 
-namespace GameCore.SlotCasino
+namespace RALVEREL.SlotCasino
 {
     public class SlotCasinoRedeemCompletePopup : FullPopup<ChipsRedeemDialog>
     {
-        public override PopupKind PopupType
-            => PopupKind.SlotCasinoRedeemComplete;
+        public override PopupType2 PopupType
+            => PopupType2.SlotCasinoRedeemComplete;
 
         protected override void OnBindViewModel(ChipsRedeemDialog viewModel)
         {

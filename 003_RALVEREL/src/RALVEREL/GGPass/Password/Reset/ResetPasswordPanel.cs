@@ -1,12 +1,10 @@
-using RALVEREL.GGPass.UIComponent;
-using GGPass.UIComponent;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace RALVEREL.GGPass.Password.Reset
+namespace RALVEREL.CyveRel.Password.Reset
 {
 public class ResetPasswordPanel : PanelBase<PasswordChangeViewModel>
 {

@@ -1,5 +1,5 @@
-using GameCore;
-using ClubPackets;
+using RALVEREL;
+using static ClubPackets;
 using Loxodon.Framework.Binding.Builder;
 using System.Linq.Expressions;
 using UnityEngine;
