@@ -73,24 +73,17 @@ namespace Firebase.Extensions
         public static Task<TResult> ContinueWithOnMainThread<T, TResult>(this Task<T> task, Func<Task<T>, TResult> continuation)
         {
             TaskCompletionSource<TResult> source = new TaskCompletionSource<TResult>();
-            Action step = null;
-            step = () =>
+            task.ContinueWith(ended => UnityEngine.StandIn.Player.Post(() =>
             {
-                if (!task.IsCompleted)
-                {
-                    return;
-                }
-                UnityEngine.StandIn.Player.Update -= step;
                 try
                 {
-                    source.SetResult(continuation(task));
+                    source.SetResult(continuation(ended));
                 }
                 catch (Exception e)
                 {
                     source.SetException(e);
                 }
-            };
-            UnityEngine.StandIn.Player.Update += step;
+            }));
             return source.Task;
         }
     }

@@ -26,16 +26,10 @@ namespace UnityEngine.Purchasing
             return s_PaidAnswers.Count > 0 ? s_PaidAnswers.Dequeue() : null;
         }
 
-        // Runs the action once, on the next frame of the player loop.
+        // Runs the action on the next frame of the player loop.
         internal static void Later(Action action)
         {
-            Action once = null;
-            once = () =>
-            {
-                StandIn.Player.Update -= once;
-                action();
-            };
-            StandIn.Player.Update += once;
+            StandIn.Player.Post(action);
         }
     }
 }
