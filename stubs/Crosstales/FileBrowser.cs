@@ -30,5 +30,10 @@ namespace Crosstales.FB
         {
             return string.Empty;
         }
+
+        public string OpenSingleFile(string title, string directory, string defaultName, params string[] extensions)
+        {
+            return string.Empty;
+        }
     }
 }
