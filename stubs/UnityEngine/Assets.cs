@@ -69,7 +69,7 @@ namespace UnityEngine
         public int anisoLevel { get; set; } = 1;
         public int mipmapCount => 1;
         public Vector2 texelSize => new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f);
-        public Rendering.TextureDimension dimension => Rendering.TextureDimension.Tex2D;
+        public virtual Rendering.TextureDimension dimension { get; set; } = Rendering.TextureDimension.Tex2D;
         public IntPtr GetNativeTexturePtr() => IntPtr.Zero;
     }
 
@@ -433,6 +433,14 @@ namespace UnityEngine.StandIn
 {
     internal static class Assets
     {
+        // A prefab asset: outside every scene, never active itself; Instantiate gives live copies.
+        internal static GameObject NewPrefab(string name)
+        {
+            GameObject go = new GameObject(name, true);
+            go.MoveToScene(0);
+            return go;
+        }
+
         // A blank placeholder of the asked type, as missing art is.
         internal static Object Blank(Type type, string name)
         {
