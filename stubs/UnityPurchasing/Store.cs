@@ -107,12 +107,12 @@ namespace UnityEngine.Purchasing
             {
                 product = new Product(new ProductDefinition(productId, ProductType.Consumable)) { availableToPurchase = false };
             }
-            PurchaseStore.Later(() => Answer(product));
+            PurchaseStore.PaidAnswer paid = product.availableToPurchase ? PurchaseStore.TakePaidAnswer() : null;
+            PurchaseStore.Later(() => Answer(product, paid));
         }
 
-        void Answer(Product product)
+        void Answer(Product product, PurchaseStore.PaidAnswer paid)
         {
-            PurchaseStore.PaidAnswer paid = product.availableToPurchase ? PurchaseStore.TakePaidAnswer() : null;
             if (paid == null)
             {
                 PurchaseFailureReason reason = PurchaseFailureReason.PurchasingUnavailable;
