@@ -32,8 +32,22 @@ namespace UnityEngine
 
     public static class Screen
     {
-        private static int s_Width = 1280;
-        private static int s_Height = 720;
+        private static int s_Width = Argument("-screen-width", 1280);
+        private static int s_Height = Argument("-screen-height", 720);
+
+        // The player's command line sets the window size, as Unity's player reads it.
+        private static int Argument(string name, int defaultValue)
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            for (int i = 0; i + 1 < args.Length; i++)
+            {
+                if (args[i] == name && int.TryParse(args[i + 1], out int v) && v > 0)
+                {
+                    return v;
+                }
+            }
+            return defaultValue;
+        }
 
         public static int width => s_Width;
         public static int height => s_Height;

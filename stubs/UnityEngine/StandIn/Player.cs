@@ -82,7 +82,6 @@ namespace UnityEngine.StandIn
 
         public static void Run(int frameRate)
         {
-            Application.s_QuitRequested = false;
             while (!Application.s_QuitRequested)
             {
                 double start = Time.realtimeSinceStartupAsDouble;
@@ -98,6 +97,7 @@ namespace UnityEngine.StandIn
                 }
             }
             Quit();
+            Application.s_QuitRequested = false;
         }
 
         // What Unity does when the player quits: OnApplicationQuit, then every object is disabled and destroyed.

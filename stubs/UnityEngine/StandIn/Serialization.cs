@@ -51,6 +51,10 @@ namespace UnityEngine.StandIn
             {
                 return false;
             }
+            if (t.Assembly == typeof(object).Assembly || t.Assembly == typeof(Uri).Assembly)
+            {
+                return false;
+            }
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
             {
                 return false;
