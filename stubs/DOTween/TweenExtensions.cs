@@ -1,0 +1,64 @@
+// Stand-in for DOTween (DG.Tweening): controlling a tween (kill, complete, play, rewind) and asking its state.
+using UnityEngine;
+
+namespace DG.Tweening
+{
+    public static class TweenExtensions
+    {
+        // Kill(true) first completes the tween, so its target gets the end value and OnComplete runs.
+        public static void Kill(this Tween t, bool complete = false)
+        {
+            t?.Kill(complete);
+        }
+
+        public static void Complete(this Tween t)
+        {
+            t?.Complete();
+        }
+
+        public static T Play<T>(this T t) where T : Tween
+        {
+            t?.Play();
+            return t;
+        }
+
+        public static T Pause<T>(this T t) where T : Tween
+        {
+            if (t != null)
+            {
+                t.playing = false;
+            }
+            return t;
+        }
+
+        public static void Restart(this Tween t)
+        {
+            t?.Restart();
+        }
+
+        public static void Rewind(this Tween t)
+        {
+            t?.Rewind();
+        }
+
+        public static bool IsActive(this Tween t)
+        {
+            return t != null && t.active;
+        }
+
+        public static bool IsPlaying(this Tween t)
+        {
+            return t != null && t.active && t.playing;
+        }
+
+        public static bool IsComplete(this Tween t)
+        {
+            return t != null && t.active && t.isComplete;
+        }
+
+        public static float Duration(this Tween t, bool includeLoops = true)
+        {
+            return includeLoops && t.loops > 1 ? t.duration * t.loops : t.duration;
+        }
+    }
+}
