@@ -56,9 +56,10 @@ namespace DG.Tweening
             return t != null && t.active && t.isComplete;
         }
 
-        public static float Duration(this Tween t, bool includeLoops = true)
+        // For a coroutine: waits while the tween is alive and not complete.
+        public static CustomYieldInstruction WaitForCompletion(this Tween t)
         {
-            return includeLoops && t.loops > 1 ? t.duration * t.loops : t.duration;
+            return new WaitWhile(() => t.active && !t.isComplete);
         }
     }
 }
