@@ -41,12 +41,12 @@ namespace DG.Tweening
         private float _elapsed;
         private int _completedLoops;
 
-        internal TweenCallback onStart;
-        internal TweenCallback onPlay;
-        internal TweenCallback onUpdate;
-        internal TweenCallback onComplete;
-        internal TweenCallback onKill;
-        internal TweenCallback onStepComplete;
+        public TweenCallback onStart;
+        public TweenCallback onPlay;
+        public TweenCallback onUpdate;
+        public TweenCallback onComplete;
+        public TweenCallback onKill;
+        public TweenCallback onStepComplete;
 
         public float timeScale = 1f;
 
