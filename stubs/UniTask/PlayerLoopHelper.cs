@@ -1,8 +1,6 @@
 // Stand-in for Cysharp UniTask (Cysharp.Threading.Tasks): runs waits and continuations on the Unity stand-in's player loop.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Threading;
 using UnityEngine.StandIn;
 
 namespace Cysharp.Threading.Tasks
@@ -22,19 +20,11 @@ namespace Cysharp.Threading.Tasks
     {
         private static readonly object Gate = new object();
         private static readonly List<Func<bool>> Actions = new List<Func<bool>>();
-        private static readonly ConcurrentQueue<Action> Posted = new ConcurrentQueue<Action>();
-        private static int _mainThreadId = Thread.CurrentThread.ManagedThreadId;
 
         static PlayerLoopHelper()
         {
             Player.Update += RunFrame;
         }
-
-        public static void Touch()
-        {
-        }
-
-        public static bool IsMainThread => Thread.CurrentThread.ManagedThreadId == _mainThreadId;
 
         // The action runs once a frame from the player loop until it returns false.
         public static void AddAction(Func<bool> action)
@@ -48,23 +38,18 @@ namespace Cysharp.Threading.Tasks
         // Runs the continuation now on the main thread, or posts it to the next frame from another thread.
         public static void Dispatch(Action continuation)
         {
-            if (IsMainThread)
+            if (Player.IsMainThread)
             {
                 continuation();
             }
             else
             {
-                Posted.Enqueue(continuation);
+                Player.Post(continuation);
             }
         }
 
         private static void RunFrame()
         {
-            _mainThreadId = Thread.CurrentThread.ManagedThreadId;
-            while (Posted.TryDequeue(out var posted))
-            {
-                Invoke(posted);
-            }
             Func<bool>[] running;
             lock (Gate)
             {
@@ -89,18 +74,6 @@ namespace Cysharp.Threading.Tasks
             lock (Gate)
             {
                 Actions.InsertRange(0, keep);
-            }
-        }
-
-        private static void Invoke(Action action)
-        {
-            try
-            {
-                action();
-            }
-            catch (Exception e)
-            {
-                UniTaskScheduler.PublishUnobservedTaskException(e);
             }
         }
     }

@@ -22,12 +22,6 @@ namespace Cysharp.Threading.Tasks
         private ExceptionDispatchInfo _error;
         private List<Action> _continuations;
 
-        static Promise()
-        {
-            // Promises are first made on the main thread: this fixes which thread the player loop's is.
-            PlayerLoopHelper.Touch();
-        }
-
         public UniTaskStatus Status => _status;
 
         public bool IsCompleted => _status != UniTaskStatus.Pending;
