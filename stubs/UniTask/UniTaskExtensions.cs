@@ -102,7 +102,13 @@ namespace Cysharp.Threading.Tasks
             {
                 return UniTask.CompletedTask;
             }
-            return UniTask.Poll(() => asyncOperation.isDone, cancellationToken);
+            var promise = new Promise();
+            asyncOperation.completed += _ => promise.TrySetResult(null);
+            if (cancellationToken.CanBeCanceled)
+            {
+                cancellationToken.Register(() => promise.TrySetCanceled(cancellationToken));
+            }
+            return new UniTask(promise);
         }
 
         public static UniTask.Awaiter GetAwaiter(this AsyncOperation asyncOperation)
