@@ -1,4 +1,4 @@
-// Stand-in for DOTween Pro (DG.Tweening): the DOTweenAnimation component, a tween set up in the inspector and played by id.
+// Stand-in for DOTween Pro (DG.Tweening): the DOTweenAnimation component, a tween of its own object set up in the inspector and played by id.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -19,7 +19,6 @@ namespace DG.Tweening
     public class DOTweenAnimation : MonoBehaviour
     {
         public DOTweenAnimationType animationType;
-        public Component target;
         public string id = "";
         public float duration = 1f;
         public float delay;
@@ -55,8 +54,7 @@ namespace DG.Tweening
         // The tween's target is this game object, so the DO* methods find every tween set up on it.
         public void CreateTween()
         {
-            var t = target != null ? target : transform;
-            var tr = t as Transform ?? t.transform;
+            var tr = transform;
             switch (animationType)
             {
                 case DOTweenAnimationType.Move:
@@ -75,12 +73,12 @@ namespace DG.Tweening
                     tween = tr.DOScale(endValueV3, duration);
                     break;
                 case DOTweenAnimationType.Color:
-                    var graphic = t as Graphic ?? t.GetComponent<Graphic>();
+                    var graphic = GetComponent<Graphic>();
                     tween = graphic != null ? graphic.DOColor(endValueColor, duration) : null;
                     break;
                 case DOTweenAnimationType.Fade:
-                    var group = t as CanvasGroup ?? t.GetComponent<CanvasGroup>();
-                    var faded = t as Graphic ?? t.GetComponent<Graphic>();
+                    var group = GetComponent<CanvasGroup>();
+                    var faded = GetComponent<Graphic>();
                     tween = group != null ? group.DOFade(endValueFloat, duration) : faded != null ? faded.DOFade(endValueFloat, duration) : null;
                     break;
             }
