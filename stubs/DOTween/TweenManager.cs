@@ -36,17 +36,23 @@ namespace DG.Tweening
                 {
                     continue;
                 }
-                if (targetOrId != null && !Equals(tween.target, targetOrId) && !Equals(tween.id, targetOrId))
+                if (targetOrId != null && !Same(tween.target, targetOrId) && !Same(tween.id, targetOrId))
                 {
                     continue;
                 }
-                if (id != null && !Equals(tween.id, id))
+                if (id != null && !Same(tween.id, id))
                 {
                     continue;
                 }
                 found.Add(tween);
             }
             return found;
+        }
+
+        // Unity objects match only themselves (a destroyed one equals null in Unity); ids match by value.
+        private static bool Same(object a, object b)
+        {
+            return a is Object || b is Object ? ReferenceEquals(a, b) : Equals(a, b);
         }
 
         public static int Kill(object targetOrId, bool complete)
