@@ -1,6 +1,7 @@
 // Stand-in for Cysharp UniTask (Cysharp.Threading.Tasks.CompilerServices): the builders behind async UniTask/UniTask<T>/UniTaskVoid methods.
 using System;
 using System.Runtime.CompilerServices;
+using UnityEngine.StandIn;
 
 namespace System.Runtime.CompilerServices
 {
@@ -23,16 +24,27 @@ namespace Cysharp.Threading.Tasks.CompilerServices
     {
         public TStateMachine StateMachine;
 
+        private Action _run;
+
+        // The method goes on on the main thread, also after an await of a Task that completes on another thread.
         public void Run()
         {
-            StateMachine.MoveNext();
+            if (Player.IsMainThread)
+            {
+                StateMachine.MoveNext();
+            }
+            else
+            {
+                Player.Post(_run);
+            }
         }
 
         // Boxes the state machine once, at its first await; the builder inside it keeps the returned continuation.
         public static Action Create(ref TStateMachine stateMachine, ref Action moveNext)
         {
             var box = new StateMachineBox<TStateMachine>();
-            moveNext = box.Run;
+            box._run = box.Run;
+            moveNext = box._run;
             box.StateMachine = stateMachine;
             return moveNext;
         }
