@@ -27,11 +27,6 @@ namespace DG.Tweening
             return TweenManager.Add(new ValueTweener<float>(getter, setter, endValue, duration, Interpolators.Float));
         }
 
-        public static Tweener To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
-        {
-            return TweenManager.Add(new ValueTweener<Vector3>(getter, setter, endValue, duration, Interpolators.Vector3));
-        }
-
         internal static Tweener To<T>(object target, DOGetter<T> getter, DOSetter<T> setter, T endValue, float duration, System.Func<T, T, float, T> lerp, bool snapping = false)
         {
             var tweener = new ValueTweener<T>(getter, setter, endValue, duration, lerp);

@@ -22,25 +22,6 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T Pause<T>(this T t) where T : Tween
-        {
-            if (t != null)
-            {
-                t.playing = false;
-            }
-            return t;
-        }
-
-        public static void Restart(this Tween t)
-        {
-            t?.Restart();
-        }
-
-        public static void Rewind(this Tween t)
-        {
-            t?.Rewind();
-        }
-
         public static bool IsActive(this Tween t)
         {
             return t != null && t.active;
@@ -49,11 +30,6 @@ namespace DG.Tweening
         public static bool IsPlaying(this Tween t)
         {
             return t != null && t.active && t.playing;
-        }
-
-        public static bool IsComplete(this Tween t)
-        {
-            return t != null && t.active && t.isComplete;
         }
 
         // For a coroutine: waits while the tween is alive and not complete.

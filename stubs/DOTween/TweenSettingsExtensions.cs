@@ -66,12 +66,6 @@ namespace DG.Tweening
             return t;
         }
 
-        public static T OnStepComplete<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onStepComplete = action;
-            return t;
-        }
-
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onComplete = action;
@@ -106,12 +100,6 @@ namespace DG.Tweening
         public static Sequence AppendCallback(this Sequence s, TweenCallback callback)
         {
             s.InsertCallback(s.duration, callback);
-            return s;
-        }
-
-        public static Sequence InsertCallback(this Sequence s, float atPosition, TweenCallback callback)
-        {
-            s.InsertCallback(atPosition, callback);
             return s;
         }
 

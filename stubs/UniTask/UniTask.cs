@@ -21,8 +21,6 @@ namespace Cysharp.Threading.Tasks
             this.promise = promise;
         }
 
-        public UniTaskStatus Status => promise == null ? UniTaskStatus.Succeeded : promise.Status;
-
         public Awaiter GetAwaiter()
         {
             return new Awaiter(this);

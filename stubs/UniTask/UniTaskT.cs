@@ -23,8 +23,6 @@ namespace Cysharp.Threading.Tasks
             _result = default(T);
         }
 
-        public UniTaskStatus Status => promise == null ? UniTaskStatus.Succeeded : promise.Status;
-
         public UniTask AsUniTask()
         {
             return new UniTask(promise);
@@ -82,10 +80,5 @@ namespace Cysharp.Threading.Tasks
         public void Forget()
         {
         }
-    }
-
-    public struct AsyncUnit
-    {
-        public static readonly AsyncUnit Default = default(AsyncUnit);
     }
 }
