@@ -300,6 +300,7 @@ namespace UnityEngine.SceneManagement
             {
                 GameObject go = new GameObject(t.Name, true);
                 go.MoveToScene(handle);
+                go.AddComponentSilently(typeof(RectTransform));
                 Component c = go.AddComponentSilently(t);
                 if (c != null)
                 {

@@ -228,10 +228,7 @@ namespace UnityEngine.StandIn
                 {
                     s_All.Remove(i);
                 }
-                if (i.Owner.m_GameObject == null || i.Owner.m_GameObject.activeInHierarchy)
-                {
-                    Messages.InvokeByName(i.Owner, i.Method, null, false);
-                }
+                Messages.InvokeByName(i.Owner, i.Method, null, false);
             }
         }
     }

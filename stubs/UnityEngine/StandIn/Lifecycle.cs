@@ -54,7 +54,7 @@ namespace UnityEngine.StandIn
         {
             foreach (GameObject go in AllGameObjects())
             {
-                if (!includeInactive && !go.activeInHierarchy)
+                if ((!includeInactive && !go.activeInHierarchy) || go.transform.root.m_GameObject.m_SceneHandle == 0)
                 {
                     continue;
                 }

@@ -234,11 +234,9 @@ namespace UnityEngine.StandIn
 
         private static Transform NewChild(Component owner, string fieldName)
         {
+            // A UI game's scene objects are laid out by RectTransforms.
             GameObject go = new GameObject(fieldName);
-            if (owner.transform is RectTransform)
-            {
-                go.AddComponentSilently(typeof(RectTransform));
-            }
+            go.AddComponentSilently(typeof(RectTransform));
             go.transform.SetParentRaw(owner.transform);
             return go.transform;
         }
