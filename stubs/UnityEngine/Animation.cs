@@ -35,11 +35,7 @@ namespace UnityEngine
         CullCompletely
     }
 
-    public class Motion : Object
-    {
-    }
-
-    public sealed class AnimationClip : Motion
+    public sealed class AnimationClip : Object
     {
         private readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
 
@@ -71,11 +67,6 @@ namespace UnityEngine
         public bool isFiredByLegacy => false;
     }
 
-    public class RuntimeAnimatorController : Object
-    {
-        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
-    }
-
     public struct AnimatorStateInfo
     {
         internal int m_Hash;
@@ -97,14 +88,12 @@ namespace UnityEngine
         private readonly Dictionary<int, int> m_State = new Dictionary<int, int>();
         private readonly Dictionary<int, float> m_StateStart = new Dictionary<int, float>();
 
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
         public AnimatorUpdateMode updateMode { get; set; }
         public AnimatorCullingMode cullingMode { get; set; }
         public bool keepAnimatorStateOnDisable { get; set; }
         public bool isInitialized => true;
-        public bool hasBoundPlayables => runtimeAnimatorController != null;
         public int layerCount => 1;
 
         public static int StringToHash(string name)

@@ -325,69 +325,6 @@ namespace UnityEngine
         }
     }
 
-    public class Shader : Object
-    {
-        public static Shader Find(string name) => new Shader { name = name };
-        public static int PropertyToID(string name) => name.GetHashCode();
-    }
-
-    public class Material : Object
-    {
-        private readonly System.Collections.Generic.Dictionary<string, object> m_Values = new System.Collections.Generic.Dictionary<string, object>();
-
-        public Material(Shader shader)
-        {
-            this.shader = shader;
-        }
-
-        public Material(Material source)
-        {
-            shader = source.shader;
-            color = source.color;
-            foreach (var kv in source.m_Values)
-            {
-                m_Values[kv.Key] = kv.Value;
-            }
-        }
-
-        public Shader shader { get; set; }
-        public Color color { get; set; } = Color.white;
-        public Texture mainTexture { get; set; }
-        public int renderQueue { get; set; } = 2000;
-
-        public bool HasProperty(string name) => m_Values.ContainsKey(name);
-        public void SetFloat(string name, float value) => m_Values[name] = value;
-        public float GetFloat(string name) => m_Values.TryGetValue(name, out object v) && v is float f ? f : 0f;
-        public void SetInt(string name, int value) => m_Values[name] = value;
-        public int GetInt(string name) => m_Values.TryGetValue(name, out object v) && v is int i ? i : 0;
-        public void SetColor(string name, Color value) => m_Values[name] = value;
-        public Color GetColor(string name) => m_Values.TryGetValue(name, out object v) && v is Color c ? c : Color.clear;
-        public void SetVector(string name, Vector4 value) => m_Values[name] = value;
-        public Vector4 GetVector(string name) => m_Values.TryGetValue(name, out object v) && v is Vector4 c ? c : Vector4.zero;
-        public void SetTexture(string name, Texture value) => m_Values[name] = value;
-        public Texture GetTexture(string name) => m_Values.TryGetValue(name, out object v) ? v as Texture : null;
-
-        public void EnableKeyword(string keyword) => m_Values["#" + keyword] = true;
-        public void DisableKeyword(string keyword) => m_Values.Remove("#" + keyword);
-        public bool IsKeywordEnabled(string keyword) => m_Values.ContainsKey("#" + keyword);
-    }
-
-    public sealed class Mesh : Object
-    {
-        public Vector3[] vertices { get; set; } = new Vector3[0];
-        public int[] triangles { get; set; } = new int[0];
-        public Color[] colors { get; set; } = new Color[0];
-        public Vector2[] uv { get; set; } = new Vector2[0];
-
-        public void Clear()
-        {
-            vertices = new Vector3[0];
-            triangles = new int[0];
-            colors = new Color[0];
-            uv = new Vector2[0];
-        }
-    }
-
     public class TextAsset : Object
     {
         private readonly byte[] m_Bytes;
@@ -452,10 +389,6 @@ namespace UnityEngine.StandIn
             else if (type == typeof(Texture) || type == typeof(Texture2D))
             {
                 o = new Texture2D(4, 4);
-            }
-            else if (type == typeof(Material))
-            {
-                o = new Material((Shader)null);
             }
             else if (type == typeof(TextAsset))
             {

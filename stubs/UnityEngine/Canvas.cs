@@ -103,18 +103,6 @@ namespace UnityEngine
         {
         }
 
-        public void SetMaterial(Material material, int index)
-        {
-        }
-
-        public void SetTexture(Texture texture)
-        {
-        }
-
-        public void SetMesh(Mesh mesh)
-        {
-        }
-
         public void EnableRectClipping(Rect rect)
         {
         }

@@ -200,7 +200,7 @@ namespace UnityEngine
         }
     }
 
-    // GUI calls are made from OnGUI, which the stand-in never sends: they only keep their state.
+    // OnGUI is never sent by the stand-in: nothing is drawn.
     public static class GUI
     {
         private static GUISkin s_Skin;
@@ -209,64 +209,6 @@ namespace UnityEngine
         {
             get { return s_Skin ?? (s_Skin = ScriptableObject.CreateInstance<GUISkin>()); }
             set { s_Skin = value; }
-        }
-
-        public static Color color { get; set; } = Color.white;
-        public static Color backgroundColor { get; set; } = Color.white;
-        public static Color contentColor { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
-        public static bool changed { get; set; }
-        public static int depth { get; set; }
-        public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-        public static string tooltip { get; set; } = "";
-
-        public static void Label(Rect position, string text)
-        {
-        }
-
-        public static void Label(Rect position, string text, GUIStyle style)
-        {
-        }
-
-        public static void Label(Rect position, GUIContent content, GUIStyle style)
-        {
-        }
-
-        public static void Box(Rect position, string text)
-        {
-        }
-
-        public static void Box(Rect position, GUIContent content, GUIStyle style)
-        {
-        }
-
-        public static void DrawTexture(Rect position, Texture image)
-        {
-        }
-
-        public static bool Button(Rect position, string text) => false;
-        public static bool Button(Rect position, string text, GUIStyle style) => false;
-        public static bool Button(Rect position, GUIContent content, GUIStyle style) => false;
-        public static bool Toggle(Rect position, bool value, string text) => value;
-        public static bool Toggle(Rect position, bool value, GUIContent content, GUIStyle style) => value;
-        public static string TextField(Rect position, string text) => text;
-        public static string TextField(Rect position, string text, GUIStyle style) => text;
-        public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) => value;
-
-        public static void BeginGroup(Rect position)
-        {
-        }
-
-        public static void EndGroup()
-        {
-        }
-
-        public static void FocusControl(string name)
-        {
-        }
-
-        public static void SetNextControlName(string name)
-        {
         }
     }
 
@@ -281,15 +223,6 @@ namespace UnityEngine
             set { s_CopyBuffer = value ?? ""; }
         }
 
-        public static int hotControl { get; set; }
-        public static int keyboardControl { get; set; }
-
-        public static void ExitGUI()
-        {
-        }
-
-        public static Vector2 GUIToScreenPoint(Vector2 guiPoint) => guiPoint;
-        public static Vector2 ScreenToGUIPoint(Vector2 screenPoint) => screenPoint;
     }
 
     public enum EventType

@@ -1,4 +1,4 @@
-// Stand-in for Unity (UnityEngine): KeyCode with Unity's values, and a plain Matrix4x4.
+// Stand-in for Unity (UnityEngine): KeyCode with Unity's values.
 namespace UnityEngine
 {
     public enum KeyCode
@@ -131,40 +131,5 @@ namespace UnityEngine
         Mouse4 = 327,
         Mouse5 = 328,
         Mouse6 = 329
-    }
-
-    public struct Matrix4x4
-    {
-        public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33;
-
-        public static Matrix4x4 identity => new Matrix4x4 { m00 = 1f, m11 = 1f, m22 = 1f, m33 = 1f };
-        public static Matrix4x4 zero => new Matrix4x4();
-
-        public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
-        {
-            Vector3 x = q * new Vector3(s.x, 0f, 0f), y = q * new Vector3(0f, s.y, 0f), z = q * new Vector3(0f, 0f, s.z);
-            return new Matrix4x4
-            {
-                m00 = x.x, m10 = x.y, m20 = x.z,
-                m01 = y.x, m11 = y.y, m21 = y.z,
-                m02 = z.x, m12 = z.y, m22 = z.z,
-                m03 = pos.x, m13 = pos.y, m23 = pos.z, m33 = 1f
-            };
-        }
-
-        public Vector3 MultiplyPoint(Vector3 p) => MultiplyPoint3x4(p);
-
-        public Vector3 MultiplyPoint3x4(Vector3 p)
-        {
-            return new Vector3(
-                m00 * p.x + m01 * p.y + m02 * p.z + m03,
-                m10 * p.x + m11 * p.y + m12 * p.z + m13,
-                m20 * p.x + m21 * p.y + m22 * p.z + m23);
-        }
-
-        public Vector3 MultiplyVector(Vector3 v)
-        {
-            return new Vector3(m00 * v.x + m01 * v.y + m02 * v.z, m10 * v.x + m11 * v.y + m12 * v.z, m20 * v.x + m21 * v.y + m22 * v.z);
-        }
     }
 }

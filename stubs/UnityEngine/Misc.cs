@@ -45,12 +45,8 @@ namespace UnityEngine
 
     public static class Graphics
     {
-        // Copies the source's pixels where both hold pixels; a render texture holds none.
+        // A render texture holds no pixels.
         public static void Blit(Texture source, RenderTexture dest)
-        {
-        }
-
-        public static void Blit(Texture source, RenderTexture dest, Material mat)
         {
         }
 

@@ -5,38 +5,10 @@ namespace UnityEngine
 {
     public class Renderer : Component
     {
-        private Material m_Material;
-
         public bool enabled { get; set; } = true;
         public bool isVisible => enabled && gameObject != null && gameObject.activeInHierarchy;
         public int sortingOrder { get; set; }
-        public int sortingLayerID { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public Bounds bounds => new Bounds(transform.position, Vector3.zero);
-
-        public Material material
-        {
-            get { return m_Material ?? (m_Material = new Material((Shader)null)); }
-            set { m_Material = value; }
-        }
-
-        public Material sharedMaterial
-        {
-            get { return material; }
-            set { m_Material = value; }
-        }
-
-        public Material[] materials
-        {
-            get { return new[] { material }; }
-            set { m_Material = value != null && value.Length > 0 ? value[0] : null; }
-        }
-
-        public Material[] sharedMaterials
-        {
-            get { return materials; }
-            set { materials = value; }
-        }
     }
 
     public enum SpriteDrawMode
@@ -54,14 +26,6 @@ namespace UnityEngine
         public bool flipY { get; set; }
         public SpriteDrawMode drawMode { get; set; }
         public Vector2 size { get; set; } = Vector2.one;
-    }
-
-    public sealed class MeshRenderer : Renderer
-    {
-    }
-
-    public sealed class ParticleSystemRenderer : Renderer
-    {
     }
 
     // Keeps play state; the particle count stays zero.

@@ -62,7 +62,6 @@ namespace UnityEngine
             this.name = name;
         }
 
-        public Material material { get; set; }
         public string[] fontNames { get; set; } = new string[0];
         public bool dynamic => true;
         public int fontSize => 14;

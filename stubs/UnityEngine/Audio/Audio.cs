@@ -103,12 +103,6 @@ namespace UnityEngine
         {
         }
     }
-
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-    }
 }
 
 namespace UnityEngine.Audio
@@ -116,15 +110,6 @@ namespace UnityEngine.Audio
     public class AudioMixerGroup : Object
     {
         public AudioMixer audioMixer { get; internal set; }
-    }
-
-    public class AudioMixerSnapshot : Object
-    {
-        public AudioMixer audioMixer { get; internal set; }
-
-        public void TransitionTo(float timeToReach)
-        {
-        }
     }
 
     // Exposed parameters keep the values set on them.
@@ -157,8 +142,6 @@ namespace UnityEngine.Audio
         {
             return new[] { new AudioMixerGroup { name = subPath ?? "Master", audioMixer = this } };
         }
-
-        public AudioMixerSnapshot FindSnapshot(string name) => new AudioMixerSnapshot { name = name, audioMixer = this };
     }
 
     public enum AudioMixerUpdateMode
