@@ -57,31 +57,58 @@ namespace UnityEngine
         {
             lock (s_Lock)
             {
-                s_LoadedStamp = DateTime.MinValue;
-                Reload();
-                change(s_Values);
                 string path = FilePath;
-                string tmp = path + "." + System.Diagnostics.Process.GetCurrentProcess().Id + ".tmp";
-                File.WriteAllText(tmp, JsonConvert.SerializeObject(s_Values, Formatting.Indented));
+                using (Lock(path + ".lock"))
+                {
+                    s_LoadedStamp = DateTime.MinValue;
+                    Reload();
+                    change(s_Values);
+                    string tmp = path + "." + System.Diagnostics.Process.GetCurrentProcess().Id + ".tmp";
+                    File.WriteAllText(tmp, JsonConvert.SerializeObject(s_Values, Formatting.Indented));
+                    if (File.Exists(path))
+                    {
+                        File.Replace(tmp, path, null);
+                    }
+                    else
+                    {
+                        File.Move(tmp, path);
+                    }
+                    s_LoadedStamp = File.GetLastWriteTimeUtc(path);
+                }
+            }
+        }
+
+        // The player's processes share the file: a change holds a lock file, created exclusively, while it reads and writes.
+        private sealed class FileLock : IDisposable
+        {
+            private readonly string m_Path;
+
+            internal FileLock(string path)
+            {
+                m_Path = path;
                 for (int attempt = 0; ; attempt++)
                 {
                     try
                     {
-                        if (File.Exists(path))
+                        new FileStream(path, FileMode.CreateNew, FileAccess.Write, FileShare.None).Dispose();
+                        return;
+                    }
+                    catch (IOException) when (attempt < 2000)
+                    {
+                        DateTime taken = File.GetLastWriteTimeUtc(path);
+                        if (taken.Year > 1601 && DateTime.UtcNow - taken > TimeSpan.FromSeconds(10))
                         {
                             File.Delete(path);
                         }
-                        File.Move(tmp, path);
-                        break;
-                    }
-                    catch (IOException) when (attempt < 20)
-                    {
-                        Thread.Sleep(10);
+                        Thread.Sleep(5);
                     }
                 }
-                s_LoadedStamp = File.GetLastWriteTimeUtc(path);
             }
+
+            public void Dispose() => File.Delete(m_Path);
         }
+
+        private static IDisposable Lock(string lockPath) => new FileLock(lockPath);
 
         private static JToken Get(string key)
         {
