@@ -82,6 +82,12 @@ namespace UnityEngine.SceneManagement
 
         internal static void Register(string name, Type[] rootBehaviours)
         {
+            int i = s_Names.IndexOf(name);
+            if (i >= 0)
+            {
+                s_Roots[i] = rootBehaviours ?? Type.EmptyTypes;
+                return;
+            }
             s_Names.Add(name);
             s_Roots.Add(rootBehaviours ?? Type.EmptyTypes);
         }

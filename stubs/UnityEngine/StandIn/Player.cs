@@ -27,6 +27,7 @@ namespace UnityEngine.StandIn
             s_Posted.Enqueue(action);
         }
 
+        // Build index = registration order; registering a name again replaces that scene's behaviours.
         public static void RegisterScene(string name, params Type[] rootBehaviours)
         {
             SceneManager.Register(name, rootBehaviours);
