@@ -1,7 +1,6 @@
 // Stand-in for Unity (UnityEngine): Application as a Windows player on this machine.
 using System;
 using System.IO;
-using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
@@ -25,22 +24,6 @@ namespace UnityEngine
         ReachableViaLocalAreaNetwork
     }
 
-    public enum SystemLanguage
-    {
-        Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese,
-        Finnish, French, German, Greek, Hebrew, Hungarian = 18, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian,
-        Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish,
-        Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown, Hindi
-    }
-
-    public enum ThreadPriority
-    {
-        Low,
-        BelowNormal,
-        Normal,
-        High = 4
-    }
-
     public static class Application
     {
         internal static volatile bool s_QuitRequested;
@@ -48,35 +31,18 @@ namespace UnityEngine
 
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
-        public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
-        public static event Action quitting;
-        public static event Func<bool> wantsToQuit;
-        public static event Action<bool> focusChanged;
-        public static event Action lowMemory;
         public static event Action<string> deepLinkActivated;
 
-        public static string version { get; set; } = Environment.GetEnvironmentVariable("UNITY_APP_VERSION") ?? "1.0.0";
-        public static string productName { get; set; } = "AlraNo";
-        public static string companyName { get; set; } = "DefaultCompany";
-        public static string identifier { get; set; } = "com.DefaultCompany.AlraNo";
-        public static string unityVersion => "2021.3.0f1";
-        public static string buildGUID => "";
+        public static string version => Environment.GetEnvironmentVariable("UNITY_APP_VERSION") ?? "1.0.0";
+        internal static string productName => "AlraNo";
+        internal static string companyName => "DefaultCompany";
+        public static string identifier => "com." + companyName + "." + productName;
         public static RuntimePlatform platform => RuntimePlatform.WindowsPlayer;
-        public static bool isEditor => false;
-        public static bool isMobilePlatform => false;
-        public static bool isConsolePlatform => false;
         public static bool isPlaying => true;
         public static bool isFocused { get; internal set; } = true;
-        public static bool isBatchMode => true;
-        public static bool genuine => true;
-        public static bool genuineCheckAvailable => false;
         public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static SystemLanguage systemLanguage => SystemLanguage.English;
-        public static string absoluteURL => "";
-        public static string cloudProjectId => "";
 
         public static NetworkReachability internetReachability => System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable() ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
 
@@ -84,7 +50,6 @@ namespace UnityEngine
         public static string dataPath => Environment.GetEnvironmentVariable("UNITY_DATA_PATH") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, productName + "_Data").Replace('\\', '/');
         public static string streamingAssetsPath => dataPath + "/StreamingAssets";
         public static string temporaryCachePath => EnsureDir(Path.Combine(Path.GetTempPath(), companyName, productName));
-        public static string consoleLogPath => Path.Combine(persistentDataPath, "Player.log").Replace('\\', '/');
 
         public static string persistentDataPath
         {
@@ -118,16 +83,6 @@ namespace UnityEngine
 
         public static void Quit(int exitCode)
         {
-            if (wantsToQuit != null)
-            {
-                foreach (Func<bool> f in wantsToQuit.GetInvocationList())
-                {
-                    if (!f())
-                    {
-                        return;
-                    }
-                }
-            }
             Environment.ExitCode = exitCode;
             s_QuitRequested = true;
         }
@@ -137,32 +92,9 @@ namespace UnityEngine
             Console.Out.WriteLine("Application.OpenURL: " + url);
         }
 
-        public static void Unload() => Quit();
-
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod) => false;
-
-        public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
-
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
             logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
-            if (logMessageReceived != null)
-            {
-                if (Player.IsMainThread)
-                {
-                    logMessageReceived(condition, stackTrace, type);
-                }
-                else
-                {
-                    Player.Post(() => logMessageReceived?.Invoke(condition, stackTrace, type));
-                }
-            }
         }
-
-        internal static void RaiseQuitting() => quitting?.Invoke();
-
-        internal static void RaiseFocusChanged(bool focus) => focusChanged?.Invoke(focus);
-
-        internal static void RaiseLowMemory() => lowMemory?.Invoke();
     }
 }

@@ -105,7 +105,6 @@ namespace UnityEngine.StandIn
         internal static void Quit()
         {
             SendToAll("OnApplicationQuit", null);
-            Application.RaiseQuitting();
             foreach (GameObject go in Lifecycle.AllGameObjects())
             {
                 if (go.transform.m_Parent == null)
@@ -120,7 +119,6 @@ namespace UnityEngine.StandIn
         public static void ApplicationFocus(bool hasFocus)
         {
             Application.isFocused = hasFocus;
-            Application.RaiseFocusChanged(hasFocus);
             SendToAll("OnApplicationFocus", hasFocus);
         }
 
