@@ -240,7 +240,6 @@ namespace UnityEngine
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
         public Vector4 border { get; private set; }
-        public Bounds bounds => new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f));
         public bool packed => false;
         public Vector2[] uv => new[] { new Vector2(0f, 1f), new Vector2(1f, 1f), new Vector2(1f, 0f), new Vector2(0f, 0f) };
 
@@ -260,38 +259,6 @@ namespace UnityEngine
             Sprite s = Create(t, new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));
             s.name = name;
             return s;
-        }
-    }
-
-    [Serializable]
-    public struct Bounds
-    {
-        private Vector3 m_Center;
-        private Vector3 m_Extents;
-
-        public Bounds(Vector3 center, Vector3 size)
-        {
-            m_Center = center;
-            m_Extents = size * 0.5f;
-        }
-
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
-        public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
-        public Vector3 min => m_Center - m_Extents;
-        public Vector3 max => m_Center + m_Extents;
-
-        public bool Contains(Vector3 p)
-        {
-            Vector3 a = min, b = max;
-            return p.x >= a.x && p.x <= b.x && p.y >= a.y && p.y <= b.y && p.z >= a.z && p.z <= b.z;
-        }
-
-        public void Encapsulate(Vector3 point)
-        {
-            Vector3 a = Vector3.Min(min, point), b = Vector3.Max(max, point);
-            m_Center = (a + b) * 0.5f;
-            m_Extents = (b - a) * 0.5f;
         }
     }
 

@@ -27,17 +27,9 @@ namespace UnityEngine
             }
         }
 
-        public static Camera current => main;
-        public static Camera[] allCameras => FindObjectsOfType<Camera>();
-        public static int allCamerasCount => allCameras.Length;
-
-        public float orthographicSize { get; set; } = 5f;
         public bool orthographic { get; set; }
-        public float fieldOfView { get; set; } = 60f;
+        public float orthographicSize { get; set; } = 5f;
         public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public RenderTexture targetTexture { get; set; }
@@ -46,9 +38,6 @@ namespace UnityEngine
         public int pixelWidth => (int)(Screen.width * rect.width);
         public int pixelHeight => (int)(Screen.height * rect.height);
         public float aspect => pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f;
-        public int targetDisplay { get; set; }
-        public bool allowHDR { get; set; }
-        public bool allowMSAA { get; set; }
 
         private float UnitsPerPixel => orthographic ? 2f * orthographicSize / Mathf.Max(1, pixelHeight) : 0.01f;
 
@@ -63,11 +52,6 @@ namespace UnityEngine
             Vector3 local = new Vector3((position.x - pixelWidth / 2f) * UnitsPerPixel, (position.y - pixelHeight / 2f) * UnitsPerPixel, position.z);
             return transform.TransformPoint(local);
         }
-
-        public Vector3 ScreenToViewportPoint(Vector3 position) => new Vector3(position.x / Mathf.Max(1, pixelWidth), position.y / Mathf.Max(1, pixelHeight), position.z);
-        public Vector3 ViewportToScreenPoint(Vector3 position) => new Vector3(position.x * pixelWidth, position.y * pixelHeight, position.z);
-        public Vector3 WorldToViewportPoint(Vector3 position) => ScreenToViewportPoint(WorldToScreenPoint(position));
-        public Vector3 ViewportToWorldPoint(Vector3 position) => ScreenToWorldPoint(ViewportToScreenPoint(position));
 
         public Ray ScreenPointToRay(Vector3 position) => new Ray(ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane)), transform.forward);
 
@@ -95,7 +79,6 @@ namespace UnityEngine
         {
             m_Width = width;
             m_Height = height;
-            this.depth = depth;
         }
 
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
@@ -105,7 +88,6 @@ namespace UnityEngine
         }
 
         public static RenderTexture active { get; set; }
-        public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0) => new RenderTexture(width, height, depthBuffer);
@@ -116,7 +98,6 @@ namespace UnityEngine
 
         public bool useMipMap { get; set; }
         public bool autoGenerateMips { get; set; } = true;
-        public bool IsCreated() => true;
 
         public void DiscardContents()
         {

@@ -24,25 +24,10 @@ namespace UnityEngine
     [RequireComponent(typeof(RectTransform))]
     public sealed class Canvas : Behaviour
     {
-        public delegate void WillRenderCanvases();
-
-        public static event WillRenderCanvases willRenderCanvases;
-
         public RenderMode renderMode { get; set; }
-        public bool isRootCanvas => rootCanvas == this;
         public float scaleFactor { get; set; } = 1f;
-        public float referencePixelsPerUnit { get; set; } = 100f;
-        public bool overrideSorting { get; set; }
-        public bool pixelPerfect { get; set; }
-        public float planeDistance { get; set; } = 100f;
         public int sortingOrder { get; set; }
-        public int sortingLayerID { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int renderOrder => 0;
-        public int targetDisplay { get; set; }
         public Camera worldCamera { get; set; }
-        public AdditionalCanvasShaderChannels additionalShaderChannels { get; set; }
-        public Rect pixelRect => new Rect(0f, 0f, Screen.width, Screen.height);
 
         public Canvas rootCanvas
         {
@@ -63,7 +48,6 @@ namespace UnityEngine
 
         public static void ForceUpdateCanvases()
         {
-            willRenderCanvases?.Invoke();
         }
     }
 
@@ -87,27 +71,12 @@ namespace UnityEngine
         private Color m_Color = Color.white;
         private float m_Alpha = 1f;
 
-        public bool cull { get; set; }
-        public bool cullTransparentMesh { get; set; }
-        public bool hasMoved => false;
-        public int materialCount { get; set; }
-        public int absoluteDepth => 0;
-
         public void SetColor(Color color) => m_Color = color;
         public Color GetColor() => m_Color;
         public void SetAlpha(float alpha) => m_Alpha = alpha;
         public float GetAlpha() => m_Alpha;
-        public float GetInheritedAlpha() => m_Alpha;
 
         public void Clear()
-        {
-        }
-
-        public void EnableRectClipping(Rect rect)
-        {
-        }
-
-        public void DisableRectClipping()
         {
         }
     }

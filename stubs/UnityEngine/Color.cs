@@ -30,8 +30,6 @@ namespace UnityEngine
         public static Color white => new Color(1f, 1f, 1f, 1f);
         public static Color black => new Color(0f, 0f, 0f, 1f);
         public static Color yellow => new Color(1f, 0.921568632f, 0.0156862754f, 1f);
-        public static Color cyan => new Color(0f, 1f, 1f, 1f);
-        public static Color magenta => new Color(1f, 0f, 1f, 1f);
         public static Color gray => new Color(0.5f, 0.5f, 0.5f, 1f);
         public static Color grey => gray;
         public static Color clear => new Color(0f, 0f, 0f, 0f);
@@ -42,49 +40,8 @@ namespace UnityEngine
             set { if (index == 0) r = value; else if (index == 1) g = value; else if (index == 2) b = value; else a = value; }
         }
 
-        public float grayscale => 0.299f * r + 0.587f * g + 0.114f * b;
-        public float maxColorComponent => Math.Max(Math.Max(r, g), b);
-        public Color linear => this;
-        public Color gamma => this;
-
         public static Color Lerp(Color a, Color b, float t) => LerpUnclamped(a, b, Mathf.Clamp01(t));
         public static Color LerpUnclamped(Color a, Color b, float t) => new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-
-        public static void RGBToHSV(Color rgb, out float H, out float S, out float V)
-        {
-            float max = rgb.maxColorComponent, min = Math.Min(Math.Min(rgb.r, rgb.g), rgb.b);
-            float d = max - min;
-            V = max;
-            S = max > 0f ? d / max : 0f;
-            if (d <= 0f)
-            {
-                H = 0f;
-                return;
-            }
-            float h = max == rgb.r ? (rgb.g - rgb.b) / d : max == rgb.g ? 2f + (rgb.b - rgb.r) / d : 4f + (rgb.r - rgb.g) / d;
-            h /= 6f;
-            H = h < 0f ? h + 1f : h;
-        }
-
-        public static Color HSVToRGB(float H, float S, float V)
-        {
-            if (S <= 0f)
-            {
-                return new Color(V, V, V, 1f);
-            }
-            float h = (H - (float)Math.Floor(H)) * 6f;
-            int i = (int)Math.Floor(h);
-            float f = h - i, p = V * (1f - S), q = V * (1f - S * f), t = V * (1f - S * (1f - f));
-            switch (i)
-            {
-                case 0: return new Color(V, t, p);
-                case 1: return new Color(q, V, p);
-                case 2: return new Color(p, V, t);
-                case 3: return new Color(p, q, V);
-                case 4: return new Color(t, p, V);
-                default: return new Color(V, p, q);
-            }
-        }
 
         public static Color operator +(Color a, Color b) => new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a);
         public static Color operator -(Color a, Color b) => new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a);

@@ -110,25 +110,6 @@ namespace UnityEngine
         public static Rect PixelAdjustRect(RectTransform rectTransform, Canvas canvas) => rectTransform.rect;
 
         public static Vector2 PixelAdjustPoint(Vector2 point, Transform elementTransform, Canvas canvas) => point;
-
-        public static Bounds CalculateRelativeRectTransformBounds(Transform root, Transform child)
-        {
-            RectTransform rt = child as RectTransform;
-            if (rt == null)
-            {
-                return new Bounds(Vector3.zero, Vector3.zero);
-            }
-            Vector3[] corners = new Vector3[4];
-            rt.GetWorldCorners(corners);
-            Bounds b = new Bounds(root.InverseTransformPoint(corners[0]), Vector3.zero);
-            for (int i = 1; i < 4; i++)
-            {
-                b.Encapsulate(root.InverseTransformPoint(corners[i]));
-            }
-            return b;
-        }
-
-        public static Bounds CalculateRelativeRectTransformBounds(Transform trans) => CalculateRelativeRectTransformBounds(trans, trans);
     }
 
     // Unity's bundle format is not read: a bundle opened from a file holds blank assets under the names asked.

@@ -7,8 +7,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isVisible => enabled && gameObject != null && gameObject.activeInHierarchy;
-        public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
     }
 
     public enum SpriteDrawMode
@@ -22,9 +20,6 @@ namespace UnityEngine
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public SpriteDrawMode drawMode { get; set; }
         public Vector2 size { get; set; } = Vector2.one;
     }
 
@@ -50,12 +45,6 @@ namespace UnityEngine
             }
 
             public bool playOnAwake { get; set; }
-            public float simulationSpeed { get; set; }
-            public MinMaxGradient startColor { get; set; }
-            public MinMaxCurve startSize { get; set; }
-            public MinMaxCurve startLifetime { get; set; }
-            public MinMaxCurve startSpeed { get; set; }
-            public int maxParticles { get; set; }
         }
 
         public struct ShapeModule
@@ -78,7 +67,6 @@ namespace UnityEngine
         public struct EmissionModule
         {
             public bool enabled { get; set; }
-            public MinMaxCurve rateOverTime { get; set; }
         }
 
         public struct MinMaxCurve
@@ -111,13 +99,9 @@ namespace UnityEngine
 
         public MainModule main => new MainModule { m_System = this };
         public ShapeModule shape => new ShapeModule { m_System = this };
-        public EmissionModule emission => new EmissionModule { enabled = true };
-        public int particleCount => 0;
         public float time => m_StartedAt < 0f ? 0f : Time.time - m_StartedAt;
         public bool isPlaying => m_StartedAt >= 0f && !m_Paused && (m_Loop || time < m_Duration);
         public bool isPaused => m_Paused;
-        public bool isStopped => m_StartedAt < 0f;
-        public bool isEmitting => isPlaying;
 
         public void Play() => Play(true);
 
@@ -154,14 +138,6 @@ namespace UnityEngine
         public bool IsAlive() => IsAlive(true);
         public bool IsAlive(bool withChildren) => isPlaying;
 
-        public void Simulate(float t)
-        {
-        }
-
-        public void Emit(int count)
-        {
-        }
-
         private void ForChildren(bool withChildren, Action<ParticleSystem> action)
         {
             if (!withChildren || gameObject == null)
@@ -190,9 +166,6 @@ namespace UnityEngine
     {
         public LightType type { get; set; } = LightType.Point;
         public Color color { get; set; } = Color.white;
-        public float intensity { get; set; } = 1f;
-        public float range { get; set; } = 10f;
-        public float spotAngle { get; set; } = 30f;
     }
 
     public struct Plane
@@ -223,16 +196,6 @@ namespace UnityEngine
             get { return m_Normal; }
             set { m_Normal = value; }
         }
-
-        public float distance
-        {
-            get { return m_Distance; }
-            set { m_Distance = value; }
-        }
-
-        public float GetDistanceToPoint(Vector3 point) => Vector3.Dot(m_Normal, point) + m_Distance;
-        public bool GetSide(Vector3 point) => GetDistanceToPoint(point) > 0f;
-        public Vector3 ClosestPointOnPlane(Vector3 point) => point - m_Normal * GetDistanceToPoint(point);
 
         public bool Raycast(Ray ray, out float enter)
         {

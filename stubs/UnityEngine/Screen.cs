@@ -3,14 +3,6 @@ using System;
 
 namespace UnityEngine
 {
-    public enum FullScreenMode
-    {
-        ExclusiveFullScreen,
-        FullScreenWindow,
-        MaximizedWindow,
-        Windowed
-    }
-
     public enum ScreenOrientation
     {
         Unknown = 0,
@@ -20,14 +12,6 @@ namespace UnityEngine
         LandscapeRight = 4,
         AutoRotation = 5,
         Landscape = 3
-    }
-
-    public struct Resolution
-    {
-        public int width { get; set; }
-        public int height { get; set; }
-        public int refreshRate { get; set; }
-        public override string ToString() => width + " x " + height + " @ " + refreshRate + "Hz";
     }
 
     public static class Screen
@@ -51,32 +35,16 @@ namespace UnityEngine
 
         public static int width => s_Width;
         public static int height => s_Height;
-        public static float dpi => 96f;
         public static bool fullScreen { get; set; }
-        public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.Windowed;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static bool autorotateToPortrait { get; set; }
-        public static bool autorotateToPortraitUpsideDown { get; set; }
-        public static bool autorotateToLandscapeLeft { get; set; }
-        public static bool autorotateToLandscapeRight { get; set; }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static float brightness { get; set; } = 1f;
         public static Rect safeArea => new Rect(0f, 0f, s_Width, s_Height);
-        public static Rect[] cutouts => new Rect[0];
-        public static Resolution currentResolution => new Resolution { width = s_Width, height = s_Height, refreshRate = 60 };
-        public static Resolution[] resolutions => new[] { currentResolution };
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
             s_Width = Math.Max(1, width);
             s_Height = Math.Max(1, height);
             fullScreen = fullscreen;
-        }
-
-        public static void SetResolution(int width, int height, FullScreenMode fullscreenMode)
-        {
-            SetResolution(width, height, fullscreenMode != FullScreenMode.Windowed);
-            fullScreenMode = fullscreenMode;
         }
 
         public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) => SetResolution(width, height, fullscreen);

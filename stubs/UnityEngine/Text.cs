@@ -61,22 +61,6 @@ namespace UnityEngine
         {
             this.name = name;
         }
-
-        public string[] fontNames { get; set; } = new string[0];
-        public bool dynamic => true;
-        public int fontSize => 14;
-        public int lineHeight => 16;
-        public static event Action<Font> textureRebuilt;
-
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) => new Font(fontname);
-        public static string[] GetOSInstalledFontNames() => new string[0];
-        public bool HasCharacter(char c) => true;
-
-        public void RequestCharactersInTexture(string characters, int size = 0, FontStyle style = FontStyle.Normal)
-        {
-        }
-
-        internal static void RaiseRebuilt(Font f) => textureRebuilt?.Invoke(f);
     }
 
     [Serializable]
@@ -157,16 +141,10 @@ namespace UnityEngine
         public IList<UIVertex> verts => m_Verts;
         public IList<UICharInfo> characters => m_Chars;
         public IList<UILineInfo> lines => m_Lines;
-        public int vertexCount => m_Verts.Count;
         public int characterCount => m_Chars.Count;
         public int characterCountVisible { get; private set; }
         public int lineCount => m_Lines.Count;
         public Rect rectExtents { get; private set; }
-        public int fontSizeUsedForBestFit { get; private set; }
-
-        public UIVertex[] GetVerticesArray() => m_Verts.ToArray();
-        public UICharInfo[] GetCharactersArray() => m_Chars.ToArray();
-        public UILineInfo[] GetLinesArray() => m_Lines.ToArray();
 
         private static float Advance(char c, int size)
         {
@@ -231,7 +209,6 @@ namespace UnityEngine
                         break;
                     }
                 }
-                fontSizeUsedForBestFit = size;
             }
             Layout(str, settings, size);
             return true;
@@ -289,14 +266,6 @@ namespace UnityEngine
             m_Verts.Add(v);
             v.position = new Vector3(x, y - h, 0f);
             m_Verts.Add(v);
-        }
-
-        public void Invalidate()
-        {
-            m_Verts.Clear();
-            m_Chars.Clear();
-            m_Lines.Clear();
-            characterCountVisible = 0;
         }
     }
 }

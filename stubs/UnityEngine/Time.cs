@@ -12,21 +12,13 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float unscaledTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
-        public static float smoothDeltaTime { get; internal set; }
         public static float fixedTime { get; internal set; }
-        public static float fixedUnscaledTime { get; internal set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedUnscaledDeltaTime => fixedDeltaTime;
         public static float maximumDeltaTime { get; set; } = 0.3333333f;
-        public static float timeSinceLevelLoad => time - levelLoadTime;
         internal static float levelLoadTime;
         public static int frameCount { get; internal set; }
         public static float realtimeSinceStartup => (float)s_Clock.Elapsed.TotalSeconds;
         public static double realtimeSinceStartupAsDouble => s_Clock.Elapsed.TotalSeconds;
-        public static double timeAsDouble => time;
-        public static double unscaledTimeAsDouble => unscaledTime;
-        public static bool inFixedTimeStep { get; internal set; }
-        public static int captureFramerate { get; set; }
 
         public static float timeScale
         {

@@ -14,15 +14,11 @@ namespace UnityEngine
         public int samples { get; private set; }
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; } = 44100;
-        public AudioDataLoadState loadState => AudioDataLoadState.Loaded;
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
         }
-
-        public bool LoadAudioData() => true;
-        public bool UnloadAudioData() => true;
     }
 
     public enum AudioDataLoadState
@@ -43,13 +39,6 @@ namespace UnityEngine
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public float pitch { get; set; } = 1f;
-        public float panStereo { get; set; }
-        public float spatialBlend { get; set; }
-        public int priority { get; set; } = 128;
-        public bool ignoreListenerPause { get; set; }
-        public bool bypassEffects { get; set; }
 
         public float volume
         {
@@ -73,7 +62,6 @@ namespace UnityEngine
         }
 
         public void Play(ulong delay) => Play();
-        public void PlayDelayed(float delay) => Play();
 
         public void PlayOneShot(AudioClip shot)
         {
@@ -93,15 +81,6 @@ namespace UnityEngine
         {
             isPaused = true;
         }
-
-        public void UnPause()
-        {
-            isPaused = false;
-        }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
-        {
-        }
     }
 }
 
@@ -118,7 +97,6 @@ namespace UnityEngine.Audio
         private readonly Dictionary<string, float> m_Parameters = new Dictionary<string, float>();
 
         public AudioMixerGroup outputAudioMixerGroup { get; set; }
-        public AudioMixerUpdateMode updateMode { get; set; }
 
         public bool SetFloat(string name, float value)
         {
@@ -135,8 +113,6 @@ namespace UnityEngine.Audio
             value = 0f;
             return true;
         }
-
-        public bool ClearFloat(string name) => m_Parameters.Remove(name);
 
         public AudioMixerGroup[] FindMatchingGroups(string subPath)
         {

@@ -52,13 +52,10 @@ namespace UnityEngine.StandIn
                 {
                     s_FixedAccumulator -= Time.fixedDeltaTime;
                     steps++;
-                    Time.inFixedTimeStep = true;
                     Time.fixedTime += Time.fixedDeltaTime;
-                    Time.fixedUnscaledTime += Time.fixedDeltaTime;
                     RunStarts();
                     CallAll("FixedUpdate");
                     Coroutines.Resume(2);
-                    Time.inFixedTimeStep = false;
                 }
                 if (steps == 5)
                 {
@@ -147,7 +144,6 @@ namespace UnityEngine.StandIn
             Time.unscaledTime += unscaled;
             Time.deltaTime = unscaled * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + Time.deltaTime * 0.2f;
         }
 
         private static void DrainPosted()
