@@ -74,70 +74,6 @@ namespace UnityEngine
         }
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class MinAttribute : PropertyAttribute
-    {
-        public readonly float min;
-
-        public MinAttribute(float min)
-        {
-            this.min = min;
-        }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class TextAreaAttribute : PropertyAttribute
-    {
-        public readonly int minLines;
-        public readonly int maxLines;
-
-        public TextAreaAttribute()
-        {
-            minLines = 3;
-            maxLines = 3;
-        }
-
-        public TextAreaAttribute(int minLines, int maxLines)
-        {
-            this.minLines = minLines;
-            this.maxLines = maxLines;
-        }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class MultilineAttribute : PropertyAttribute
-    {
-        public readonly int lines;
-
-        public MultilineAttribute()
-        {
-            lines = 3;
-        }
-
-        public MultilineAttribute(int lines)
-        {
-            this.lines = lines;
-        }
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class ColorUsageAttribute : PropertyAttribute
-    {
-        public readonly bool showAlpha;
-        public readonly bool hdr;
-
-        public ColorUsageAttribute(bool showAlpha)
-        {
-            this.showAlpha = showAlpha;
-        }
-
-        public ColorUsageAttribute(bool showAlpha, bool hdr)
-        {
-            this.showAlpha = showAlpha;
-            this.hdr = hdr;
-        }
-    }
-
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
@@ -211,26 +147,8 @@ namespace UnityEngine
         }
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class ContextMenuItemAttribute : PropertyAttribute
-    {
-        public readonly string name;
-        public readonly string function;
-
-        public ContextMenuItemAttribute(string name, string function)
-        {
-            this.name = name;
-            this.function = function;
-        }
-    }
-
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ExecuteAlways : Attribute
-    {
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class ExecuteInEditMode : Attribute
     {
     }
 
@@ -243,22 +161,6 @@ namespace UnityEngine
         }
 
         public int order { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class SelectionBaseAttribute : Attribute
-    {
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class HelpURLAttribute : Attribute
-    {
-        public HelpURLAttribute(string url)
-        {
-            URL = url;
-        }
-
-        public string URL { get; }
     }
 
     public enum RuntimeInitializeLoadType
