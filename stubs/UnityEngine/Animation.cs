@@ -155,6 +155,15 @@ namespace UnityEngine
             m_PlayStart = Time.time;
         }
 
+        public void Rewind(string name)
+        {
+            this[name].time = 0f;
+            if (m_Playing != null && m_Playing.name == name)
+            {
+                m_PlayStart = Time.time;
+            }
+        }
+
         public IEnumerator GetEnumerator() => m_States.GetEnumerator();
     }
 

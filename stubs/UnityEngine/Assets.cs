@@ -66,11 +66,7 @@ namespace UnityEngine
 
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; } = 1;
-        public int mipmapCount => 1;
-        public Vector2 texelSize => new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f);
         public virtual Rendering.TextureDimension dimension { get; set; } = Rendering.TextureDimension.Tex2D;
-        public IntPtr GetNativeTexturePtr() => IntPtr.Zero;
     }
 
     public sealed class Texture2D : Texture
@@ -96,9 +92,6 @@ namespace UnityEngine
         }
 
         public TextureFormat format { get; private set; }
-        public bool isReadable { get; } = true;
-        public static Texture2D whiteTexture => Filled(Color.white);
-        public static Texture2D blackTexture => Filled(Color.black);
 
         private static Texture2D Filled(Color c)
         {
@@ -155,6 +148,23 @@ namespace UnityEngine
             }
         }
 
+        // Nothing is rendered, so what is read from the screen or a render texture is black.
+        public void ReadPixels(Rect source, int destX, int destY) => ReadPixels(source, destX, destY, true);
+
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
+        {
+            for (int y = 0; y < (int)source.height; y++)
+            {
+                for (int x = 0; x < (int)source.width; x++)
+                {
+                    if (destX + x < m_Width && destY + y < m_Height)
+                    {
+                        m_Pixels[(destY + y) * m_Width + destX + x] = new Color32(0, 0, 0, 255);
+                    }
+                }
+            }
+        }
+
         public Color32[] GetPixels32() => (Color32[])m_Pixels.Clone();
 
         public void SetPixels32(Color32[] colors)
@@ -182,38 +192,7 @@ namespace UnityEngine
             return true;
         }
 
-        public bool Resize(int width, int height) => Reinitialize(width, height);
 
-        public void ReadPixels(Rect source, int destX, int destY)
-        {
-        }
-
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
-        {
-        }
-
-        internal byte[] RawRGBA()
-        {
-            byte[] b = new byte[m_Pixels.Length * 4];
-            for (int i = 0; i < m_Pixels.Length; i++)
-            {
-                b[i * 4] = m_Pixels[i].r;
-                b[i * 4 + 1] = m_Pixels[i].g;
-                b[i * 4 + 2] = m_Pixels[i].b;
-                b[i * 4 + 3] = m_Pixels[i].a;
-            }
-            return b;
-        }
-
-        public byte[] GetRawTextureData() => RawRGBA();
-
-        public void LoadRawTextureData(byte[] data)
-        {
-            for (int i = 0; i < m_Pixels.Length && i * 4 + 3 < data.Length; i++)
-            {
-                m_Pixels[i] = new Color32(data[i * 4], data[i * 4 + 1], data[i * 4 + 2], data[i * 4 + 3]);
-            }
-        }
     }
 
     internal static class ColorArrayExtensions
@@ -236,12 +215,9 @@ namespace UnityEngine
 
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Rect textureRect => rect;
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
         public Vector4 border { get; private set; }
-        public bool packed => false;
-        public Vector2[] uv => new[] { new Vector2(0f, 1f), new Vector2(1f, 1f), new Vector2(1f, 0f), new Vector2(0f, 0f) };
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero);
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero);

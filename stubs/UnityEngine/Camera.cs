@@ -41,6 +41,8 @@ namespace UnityEngine
 
         private float UnitsPerPixel => orthographic ? 2f * orthographicSize / Mathf.Max(1, pixelHeight) : 0.01f;
 
+        public Vector3 ViewportToWorldPoint(Vector3 position) => ScreenToWorldPoint(new Vector3(position.x * pixelWidth, position.y * pixelHeight, position.z));
+
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             Vector3 local = transform.InverseTransformPoint(position);

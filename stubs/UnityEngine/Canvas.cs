@@ -27,6 +27,8 @@ namespace UnityEngine
         public RenderMode renderMode { get; set; }
         public float scaleFactor { get; set; } = 1f;
         public int sortingOrder { get; set; }
+        public int targetDisplay { get; set; }
+        public float planeDistance { get; set; } = 100f;
         public Camera worldCamera { get; set; }
 
         public Canvas rootCanvas

@@ -40,6 +40,8 @@ namespace UnityEngine
             set { if (index == 0) r = value; else if (index == 1) g = value; else if (index == 2) b = value; else a = value; }
         }
 
+        public float grayscale => 0.299f * r + 0.587f * g + 0.114f * b;
+
         public static Color Lerp(Color a, Color b, float t) => LerpUnclamped(a, b, Mathf.Clamp01(t));
         public static Color LerpUnclamped(Color a, Color b, float t) => new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
 

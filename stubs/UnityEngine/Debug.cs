@@ -16,9 +16,6 @@ namespace UnityEngine
     {
         private static readonly object s_Lock = new object();
 
-        public static bool isDebugBuild => true;
-        public static bool developerConsoleVisible { get; set; }
-
         internal static void Write(LogType type, object message, Object context)
         {
             string text = message == null ? "Null" : message.ToString();
@@ -44,7 +41,6 @@ namespace UnityEngine
         public static void LogFormat(Object context, string format, params object[] args) => Filtered(LogType.Log, string.Format(format, args), context);
         public static void LogWarning(object message) => Filtered(LogType.Warning, message, null);
         public static void LogWarning(object message, Object context) => Filtered(LogType.Warning, message, context);
-        public static void LogWarningFormat(string format, params object[] args) => Filtered(LogType.Warning, string.Format(format, args), null);
         public static void LogError(object message) => Filtered(LogType.Error, message, null);
         public static void LogError(object message, Object context) => Filtered(LogType.Error, message, context);
         public static void LogErrorFormat(string format, params object[] args) => Filtered(LogType.Error, string.Format(format, args), null);
@@ -81,20 +77,5 @@ namespace UnityEngine
         {
         }
 
-        public static void DrawLine(Vector3 start, Vector3 end)
-        {
-        }
-
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f)
-        {
-        }
-
-        public static void DrawRay(Vector3 start, Vector3 dir)
-        {
-        }
-
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f)
-        {
-        }
     }
 }

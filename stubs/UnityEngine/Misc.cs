@@ -50,32 +50,12 @@ namespace UnityEngine
         {
         }
 
-        public static void CopyTexture(Texture src, Texture dst)
-        {
-            if (src is Texture2D s && dst is Texture2D d && s.width == d.width && s.height == d.height)
-            {
-                d.SetPixels32(s.GetPixels32());
-            }
-        }
     }
 
     public static class QualitySettings
     {
         public static int vSyncCount { get; set; } = 1;
-        public static int antiAliasing { get; set; }
-        public static int pixelLightCount { get; set; } = 4;
-        public static int masterTextureLimit { get; set; }
-        public static string[] names => new[] { "Default" };
 
-        public static int GetQualityLevel() => 0;
-
-        public static void SetQualityLevel(int index)
-        {
-        }
-
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges)
-        {
-        }
     }
 
     // Screen space is world space on an overlay canvas (no camera); with a camera, its projection.
@@ -86,30 +66,6 @@ namespace UnityEngine
             return cam == null ? new Vector2(worldPoint.x, worldPoint.y) : (Vector2)cam.WorldToScreenPoint(worldPoint);
         }
 
-        public static bool ScreenPointToWorldPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector3 worldPoint)
-        {
-            worldPoint = cam == null ? new Vector3(screenPoint.x, screenPoint.y, rect.position.z) : cam.ScreenToWorldPoint(new Vector3(screenPoint.x, screenPoint.y, rect.position.z));
-            return true;
-        }
-
-        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
-        {
-            ScreenPointToWorldPointInRectangle(rect, screenPoint, cam, out Vector3 world);
-            localPoint = rect.InverseTransformPoint(world);
-            return true;
-        }
-
-        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint) => RectangleContainsScreenPoint(rect, screenPoint, null);
-
-        public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
-        {
-            ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out Vector2 local);
-            return rect.rect.Contains(local);
-        }
-
-        public static Rect PixelAdjustRect(RectTransform rectTransform, Canvas canvas) => rectTransform.rect;
-
-        public static Vector2 PixelAdjustPoint(Vector2 point, Transform elementTransform, Canvas canvas) => point;
     }
 
     // Unity's bundle format is not read: a bundle opened from a file holds blank assets under the names asked.
@@ -121,14 +77,6 @@ namespace UnityEngine
         {
             return File.Exists(path) ? new AssetBundle { name = Path.GetFileName(path) } : null;
         }
-
-        public static AssetBundle LoadFromMemory(byte[] binary) => binary != null && binary.Length > 0 ? new AssetBundle { name = "memory" } : null;
-
-        public bool isStreamedSceneAssetBundle => false;
-
-        public string[] GetAllAssetNames() => new List<string>(m_Loaded.Keys).ToArray();
-
-        public bool Contains(string name) => false;
 
         public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
 
@@ -145,11 +93,8 @@ namespace UnityEngine
             return o;
         }
 
+        // Sprites packed in Unity's bundle format can't be read out.
         public T[] LoadAllAssets<T>() where T : Object => new T[0];
-
-        public Object[] LoadAllAssets() => new Object[0];
-
-        public Object[] LoadAllAssets(Type type) => new Object[0];
 
         public void Unload(bool unloadAllLoadedObjects)
         {
@@ -164,9 +109,6 @@ namespace UnityEngine
             Destroy(this);
         }
 
-        public static void UnloadAllAssetBundles(bool unloadAllObjects)
-        {
-        }
     }
 
     public class AndroidJavaProxy
@@ -187,10 +129,6 @@ namespace UnityEngine.U2D
     {
         private readonly Dictionary<string, Sprite> m_Sprites = new Dictionary<string, Sprite>();
 
-        public int spriteCount => m_Sprites.Count;
-        public string tag => name;
-        public bool isVariant => false;
-
         public Sprite GetSprite(string name)
         {
             if (!m_Sprites.TryGetValue(name, out Sprite s))
@@ -201,21 +139,6 @@ namespace UnityEngine.U2D
             return Instantiate(s);
         }
 
-        public int GetSprites(Sprite[] sprites)
-        {
-            int i = 0;
-            foreach (Sprite s in m_Sprites.Values)
-            {
-                if (i >= sprites.Length)
-                {
-                    break;
-                }
-                sprites[i++] = Instantiate(s);
-            }
-            return i;
-        }
-
-        public bool CanBindTo(Sprite sprite) => sprite != null && m_Sprites.ContainsKey(sprite.name);
     }
 }
 
@@ -265,8 +188,6 @@ namespace UnityEngine.Pool
             m_Stack = new Stack<T>(defaultCapacity);
         }
 
-        public int CountAll { get; private set; }
-        public int CountActive => CountAll - CountInactive;
         public int CountInactive => m_Stack.Count;
 
         public T Get()
@@ -275,7 +196,6 @@ namespace UnityEngine.Pool
             if (m_Stack.Count == 0)
             {
                 element = m_CreateFunc();
-                CountAll++;
             }
             else
             {
@@ -314,7 +234,6 @@ namespace UnityEngine.Pool
                 }
             }
             m_Stack.Clear();
-            CountAll = 0;
         }
 
         public void Dispose() => Clear();
@@ -347,45 +266,6 @@ namespace UnityEngine.Assertions
             }
         }
 
-        public static void IsFalse(bool condition, string message = null)
-        {
-            if (condition)
-            {
-                Fail("Value was True", message);
-            }
-        }
-
-        public static void IsNull(object value, string message = null)
-        {
-            if (!(value == null || (value is Object o && o == null)))
-            {
-                Fail("Value was not Null", message);
-            }
-        }
-
-        public static void IsNotNull(object value, string message = null)
-        {
-            if (value == null || (value is Object o && o == null))
-            {
-                Fail("Value was Null", message);
-            }
-        }
-
-        public static void AreEqual<T>(T expected, T actual, string message = null)
-        {
-            if (!EqualityComparer<T>.Default.Equals(expected, actual))
-            {
-                Fail("Values are not equal. Expected: " + expected + " But was: " + actual, message);
-            }
-        }
-
-        public static void AreNotEqual<T>(T expected, T actual, string message = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(expected, actual))
-            {
-                Fail("Values are equal: " + actual, message);
-            }
-        }
     }
 }
 
@@ -407,10 +287,6 @@ namespace UnityEngine.Diagnostics
             Environment.FailFast("ForceCrash: " + crashCategory);
         }
 
-        public static void NativeError(string message)
-        {
-            Environment.FailFast(message);
-        }
     }
 }
 
@@ -425,9 +301,6 @@ namespace UnityEngine.Android
 
         public static bool HasUserAuthorizedPermission(string permission) => false;
 
-        public static void RequestUserPermission(string permission)
-        {
-        }
     }
 }
 

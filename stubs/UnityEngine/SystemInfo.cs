@@ -24,7 +24,6 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        public const string unsupportedIdentifier = "n/a";
         private static string s_UniqueId;
 
         public static string deviceModel => Environment.GetEnvironmentVariable("COMPUTERNAME") ?? Environment.MachineName;
@@ -39,16 +38,8 @@ namespace UnityEngine
         public static string graphicsDeviceName => "Null Device";
         public static string graphicsDeviceVendor => "Unity Technologies";
         public static string graphicsDeviceVersion => "NULL 1.0 [1.0]";
-        public static int graphicsDeviceID => 0;
-        public static int graphicsDeviceVendorID => 0;
         public static int graphicsMemorySize => 0;
-        public static int graphicsShaderLevel => 0;
         public static int maxTextureSize => 16384;
-        public static bool supportsVibration => false;
-        public static bool supportsLocationService => false;
-        public static bool supportsAccelerometer => false;
-        public static bool supportsGyroscope => false;
-        public static float batteryLevel => -1f;
 
         public static string deviceUniqueIdentifier
         {

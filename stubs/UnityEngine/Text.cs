@@ -61,6 +61,8 @@ namespace UnityEngine
         {
             this.name = name;
         }
+
+        public int lineHeight => 16;
     }
 
     [Serializable]

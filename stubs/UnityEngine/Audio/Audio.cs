@@ -39,6 +39,7 @@ namespace UnityEngine
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public bool loop { get; set; }
         public bool mute { get; set; }
+        public bool ignoreListenerPause { get; set; }
 
         public float volume
         {

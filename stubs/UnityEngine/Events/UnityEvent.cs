@@ -61,13 +61,6 @@ namespace UnityEngine.Events
         protected abstract void Call(Delegate d, object[] args);
 
         public void RemoveAllListeners() => m_Listeners.Clear();
-        public int GetPersistentEventCount() => 0;
-        public string GetPersistentMethodName(int index) => "";
-        public Object GetPersistentTarget(int index) => null;
-
-        public void SetPersistentListenerState(int index, UnityEventCallState state)
-        {
-        }
 
         internal int ListenerCount => m_Listeners.Count;
     }
