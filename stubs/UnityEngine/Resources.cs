@@ -6,11 +6,6 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-    public class ResourceRequest : AsyncOperation
-    {
-        public Object asset { get; internal set; }
-    }
-
     public static class Resources
     {
         private static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
@@ -37,39 +32,6 @@ namespace UnityEngine
                 s_Cache[key] = asset;
             }
             return asset;
-        }
-
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            ResourceRequest request = new ResourceRequest();
-            Player.Post(() =>
-            {
-                request.asset = Load(path, type);
-                request.Complete();
-            });
-            return request;
-        }
-
-        public static T[] LoadAll<T>(string path) where T : Object
-        {
-            List<T> list = new List<T>();
-            string dir = Path.Combine(Folder, path);
-            if (Directory.Exists(dir))
-            {
-                foreach (string file in Directory.GetFiles(dir))
-                {
-                    string rel = Path.Combine(path, Path.GetFileNameWithoutExtension(file)).Replace('\\', '/');
-                    if (FromFile(rel, typeof(T)) is T t)
-                    {
-                        list.Add(t);
-                    }
-                }
-            }
-            return list.ToArray();
         }
 
         public static void UnloadAsset(Object assetToUnload)

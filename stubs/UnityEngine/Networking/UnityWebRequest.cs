@@ -19,10 +19,8 @@ namespace UnityEngine.Networking
     public class UnityWebRequest : IDisposable
     {
         public const string kHttpVerbGET = "GET";
-        public const string kHttpVerbHEAD = "HEAD";
         public const string kHttpVerbPOST = "POST";
         public const string kHttpVerbPUT = "PUT";
-        public const string kHttpVerbCREATE = "CREATE";
         public const string kHttpVerbDELETE = "DELETE";
 
         public enum Result
@@ -108,7 +106,6 @@ namespace UnityEngine.Networking
         public string error { get; private set; }
         public long responseCode { get; private set; }
         public bool isDone { get; private set; }
-        public bool isModifiable => m_Operation == null;
         public bool isNetworkError => result == Result.ConnectionError;
         public bool isHttpError => result == Result.ProtocolError;
         public float downloadProgress => isDone ? 1f : (m_Operation == null ? -1f : 0f);
@@ -119,7 +116,6 @@ namespace UnityEngine.Networking
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
         public static UnityWebRequest Get(Uri uri) => new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
         public static UnityWebRequest Delete(string uri) => new UnityWebRequest(uri, kHttpVerbDELETE);
-        public static UnityWebRequest Head(string uri) => new UnityWebRequest(uri, kHttpVerbHEAD);
 
         public static UnityWebRequest Post(string uri, WWWForm formData)
         {
@@ -219,9 +215,6 @@ namespace UnityEngine.Networking
             worker.Start();
             return m_Operation;
         }
-
-        [Obsolete("Use SendWebRequest.")]
-        public UnityWebRequestAsyncOperation Send() => SendWebRequest();
 
         public void Abort()
         {
@@ -347,7 +340,7 @@ namespace UnityEngine.Networking
             {
                 http.ContentType = contentType;
             }
-            if (body != null && method != kHttpVerbGET && method != kHttpVerbHEAD)
+            if (body != null && method != kHttpVerbGET && method != "HEAD")
             {
                 if (chunkedTransfer)
                 {
@@ -506,7 +499,6 @@ namespace UnityEngine.Networking
         public string error { get; protected set; }
         public byte[] data => GetData();
         public string text => GetText();
-        public virtual byte[] nativeData => GetData();
 
         protected virtual byte[] GetData() => null;
 
@@ -541,31 +533,6 @@ namespace UnityEngine.Networking
         protected override byte[] GetData() => m_Received;
 
         public static string GetContent(UnityWebRequest www) => www.downloadHandler?.text;
-    }
-
-    public sealed class DownloadHandlerFile : DownloadHandler
-    {
-        private readonly string m_Path;
-
-        public DownloadHandlerFile(string path)
-        {
-            m_Path = path;
-        }
-
-        public bool removeFileOnAbort { get; set; }
-
-        protected override byte[] GetData() => throw new NotSupportedException("Raw data access is not supported");
-
-        protected override bool ReceiveData(byte[] data, int dataLength)
-        {
-            string dir = Path.GetDirectoryName(m_Path);
-            if (!string.IsNullOrEmpty(dir))
-            {
-                Directory.CreateDirectory(dir);
-            }
-            File.WriteAllBytes(m_Path, data);
-            return true;
-        }
     }
 
     // Decodes the image; where it can't, the texture is blank at the size the image header gives.
