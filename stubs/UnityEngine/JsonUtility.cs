@@ -29,6 +29,10 @@ namespace UnityEngine
                 p.Writable = true;
                 Type t = p.PropertyType;
                 Type item = t.IsArray ? t.GetElementType() : t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) ? t.GetGenericArguments()[0] : null;
+                if (t == typeof(string) || t.IsArray || item != null)
+                {
+                    p.ValueProvider = new NullAsEmptyValueProvider(p.ValueProvider, t);
+                }
                 if (typeof(Object).IsAssignableFrom(t))
                 {
                     p.Converter = new ObjectReferenceConverter();
@@ -59,6 +63,31 @@ namespace UnityEngine
                 serializer.Deserialize(reader);
                 return existingValue;
             }
+        }
+
+        // Unity writes a null string as "" and a null array or list as [].
+        private sealed class NullAsEmptyValueProvider : IValueProvider
+        {
+            private readonly IValueProvider m_Inner;
+            private readonly Type m_Type;
+
+            internal NullAsEmptyValueProvider(IValueProvider inner, Type type)
+            {
+                m_Inner = inner;
+                m_Type = type;
+            }
+
+            public object GetValue(object target)
+            {
+                object v = m_Inner.GetValue(target);
+                if (v != null)
+                {
+                    return v;
+                }
+                return m_Type == typeof(string) ? "" : m_Type.IsArray ? Array.CreateInstance(m_Type.GetElementType(), 0) : Activator.CreateInstance(m_Type);
+            }
+
+            public void SetValue(object target, object value) => m_Inner.SetValue(target, value);
         }
 
         private static readonly JsonSerializerSettings s_Settings = new JsonSerializerSettings
