@@ -228,7 +228,7 @@ namespace UnityEngine.StandIn
                 {
                     s_All.Remove(i);
                 }
-                Messages.InvokeByName(i.Owner, i.Method, null, false);
+                Messages.Call(i.Owner, i.Method);
             }
         }
     }

@@ -10,8 +10,10 @@ namespace UnityEngine.StandIn
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         private static readonly Dictionary<Type, Dictionary<string, MethodInfo>> s_Cache = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 
-        internal static MethodInfo Find(Type type, string name)
+        // A message's method: declared on the type or a base, with no parameter, or with one when that is asked (paramCount 1) or allowed (-1).
+        internal static MethodInfo Find(Type type, string name, int paramCount = 0)
         {
+            string key = name + "/" + paramCount;
             Dictionary<string, MethodInfo> methods;
             lock (s_Cache)
             {
@@ -20,39 +22,40 @@ namespace UnityEngine.StandIn
                     methods = new Dictionary<string, MethodInfo>();
                     s_Cache[type] = methods;
                 }
-                if (methods.TryGetValue(name, out MethodInfo cached))
+                if (methods.TryGetValue(key, out MethodInfo cached))
                 {
                     return cached;
                 }
                 MethodInfo found = null;
-                for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
+                for (Type t = type; t != null && t != typeof(object) && found == null; t = t.BaseType)
                 {
                     foreach (MethodInfo m in t.GetMethods(Flags))
                     {
-                        if (m.Name == name && !m.IsGenericMethodDefinition && m.GetParameters().Length <= 1)
+                        int n = m.GetParameters().Length;
+                        if (m.Name == name && !m.IsGenericMethodDefinition && (n == paramCount || (paramCount < 0 && n <= 1)))
                         {
-                            if (found == null || m.GetParameters().Length == 0)
+                            if (found == null || n == 0)
                             {
                                 found = m;
                             }
                         }
                     }
-                    if (found != null)
-                    {
-                        break;
-                    }
                 }
-                methods[name] = found;
+                methods[key] = found;
                 return found;
             }
         }
 
-        internal static bool Has(object target, string name) => Find(target.GetType(), name) != null;
-
         // Calls the message if the target declares it; exceptions are logged like Unity does.
-        internal static object Call(object target, string name, object arg = null)
+        internal static object Call(object target, string name)
         {
             MethodInfo m = Find(target.GetType(), name);
+            return m == null ? null : Invoke(target, m, null);
+        }
+
+        internal static object Call(object target, string name, bool arg)
+        {
+            MethodInfo m = Find(target.GetType(), name, 1);
             if (m == null)
             {
                 return null;
@@ -67,6 +70,11 @@ namespace UnityEngine.StandIn
                 ParameterInfo[] ps = m.GetParameters();
                 return m.Invoke(target, ps.Length == 0 ? null : new[] { arg ?? (ps[0].ParameterType.IsValueType ? Activator.CreateInstance(ps[0].ParameterType) : null) });
             }
+            catch (ArgumentException e)
+            {
+                Debug.LogException(e, target as Object);
+                return null;
+            }
             catch (TargetInvocationException e)
             {
                 Debug.LogException(e.InnerException ?? e, target as Object);
@@ -76,7 +84,7 @@ namespace UnityEngine.StandIn
 
         internal static bool Send(object target, string name, object arg)
         {
-            MethodInfo m = Find(target.GetType(), name);
+            MethodInfo m = Find(target.GetType(), name, -1);
             if (m == null)
             {
                 return false;
@@ -87,7 +95,7 @@ namespace UnityEngine.StandIn
 
         internal static object InvokeByName(object target, string name, object arg, bool logMissing)
         {
-            MethodInfo m = Find(target.GetType(), name);
+            MethodInfo m = Find(target.GetType(), name, -1);
             if (m == null)
             {
                 if (logMissing)

@@ -218,7 +218,14 @@ namespace UnityEngine.StandIn
             {
                 if (mb.m_OnEnableCalled && !mb.m_Destroyed)
                 {
-                    Messages.Call(mb, message, arg);
+                    if (arg is bool b)
+                    {
+                        Messages.Call(mb, message, b);
+                    }
+                    else
+                    {
+                        Messages.Call(mb, message);
+                    }
                 }
             }
         }
