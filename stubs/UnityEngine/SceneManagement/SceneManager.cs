@@ -82,6 +82,12 @@ namespace UnityEngine.SceneManagement
 
         internal static void Register(string name, Type[] rootBehaviours)
         {
+            int i = s_Names.IndexOf(name);
+            if (i >= 0)
+            {
+                s_Roots[i] = rootBehaviours ?? Type.EmptyTypes;
+                return;
+            }
             s_Names.Add(name);
             s_Roots.Add(rootBehaviours ?? Type.EmptyTypes);
         }
@@ -300,6 +306,7 @@ namespace UnityEngine.SceneManagement
             {
                 GameObject go = new GameObject(t.Name, true);
                 go.MoveToScene(handle);
+                go.AddComponentSilently(typeof(RectTransform));
                 Component c = go.AddComponentSilently(t);
                 if (c != null)
                 {

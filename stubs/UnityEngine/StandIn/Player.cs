@@ -27,6 +27,7 @@ namespace UnityEngine.StandIn
             s_Posted.Enqueue(action);
         }
 
+        // Build index = registration order; registering a name again replaces that scene's behaviours.
         public static void RegisterScene(string name, params Type[] rootBehaviours)
         {
             SceneManager.Register(name, rootBehaviours);
@@ -51,13 +52,10 @@ namespace UnityEngine.StandIn
                 {
                     s_FixedAccumulator -= Time.fixedDeltaTime;
                     steps++;
-                    Time.inFixedTimeStep = true;
                     Time.fixedTime += Time.fixedDeltaTime;
-                    Time.fixedUnscaledTime += Time.fixedDeltaTime;
                     RunStarts();
                     CallAll("FixedUpdate");
                     Coroutines.Resume(2);
-                    Time.inFixedTimeStep = false;
                 }
                 if (steps == 5)
                 {
@@ -104,7 +102,6 @@ namespace UnityEngine.StandIn
         internal static void Quit()
         {
             SendToAll("OnApplicationQuit", null);
-            Application.RaiseQuitting();
             foreach (GameObject go in Lifecycle.AllGameObjects())
             {
                 if (go.transform.m_Parent == null)
@@ -119,7 +116,6 @@ namespace UnityEngine.StandIn
         public static void ApplicationFocus(bool hasFocus)
         {
             Application.isFocused = hasFocus;
-            Application.RaiseFocusChanged(hasFocus);
             SendToAll("OnApplicationFocus", hasFocus);
         }
 
@@ -148,7 +144,6 @@ namespace UnityEngine.StandIn
             Time.unscaledTime += unscaled;
             Time.deltaTime = unscaled * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.smoothDeltaTime = Time.smoothDeltaTime * 0.8f + Time.deltaTime * 0.2f;
         }
 
         private static void DrainPosted()
@@ -223,7 +218,14 @@ namespace UnityEngine.StandIn
             {
                 if (mb.m_OnEnableCalled && !mb.m_Destroyed)
                 {
-                    Messages.Call(mb, message, arg);
+                    if (arg is bool b)
+                    {
+                        Messages.Call(mb, message, b);
+                    }
+                    else
+                    {
+                        Messages.Call(mb, message);
+                    }
                 }
             }
         }
