@@ -56,6 +56,12 @@ namespace UnityEngine
             this.image = image;
         }
 
+        public GUIContent(string text, Texture image, string tooltip)
+            : this(text, image)
+        {
+            this.tooltip = tooltip;
+        }
+
         public string text { get; set; }
         public Texture image { get; set; }
         public string tooltip { get; set; } = "";
