@@ -47,6 +47,13 @@ public class CommandPool
 	    return tViewModel;
     }
 
+    public void KillCommand<T>(T item)
+        where T : class, IMessengerSubscriber
+    {
+        item.UnregisterMessenger();
+        Return(item);
+    }
+
     public void Return<T>(T item)
         where T : class, IMessengerSubscriber
     {

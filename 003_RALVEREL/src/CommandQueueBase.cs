@@ -65,6 +65,20 @@ public abstract class CommandQueueBase : IDisposable
 		_pkCommandPool.KillCommand<MessageHandlerBase>(command );
 	}
 
+	public void Reset() { ResetQueue(); }
+
+	/// <summary>
+	/// Drops the queued commands without running them and gives them back to the pool.
+	/// </summary>
+	public void ReleaseAll()
+	{
+		MessageHandlerBase command;
+		while (_queueSync.TryDequeue(out command))
+		{
+			_pkCommandPool.KillCommand<MessageHandlerBase>(command);
+		}
+	}
+
     /// <summary>
     /// Resetting sets playing back to true, so the flags are cleared afterwards to leave the queue
     /// stopped.

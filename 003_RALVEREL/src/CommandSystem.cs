@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using tortenia;
 
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Messaging;
@@ -14,7 +15,7 @@ public class CommandSystem
   private DefaultHost _localContainer;
   private DefaultHost _lsContainer;
   private CommandGroup.CommandGroupSet _gsContainerGroup;
-  public void SetGroupFlag(long groupId, bool flag)
+  public void OnChangeDarkPanel(long groupId, bool flag)
   {
     if (groupId < 0) return;
 
@@ -34,7 +35,7 @@ public class CommandSystem
     /// A null from the pool drops the packet. If ProcessPacket rejects the packet, the command goes
     /// straight back to the pool and is never queued.
     /// </summary>
-    public void EnqueueToSession<TCmd>(PacketObject packet) where TCmd : MessageHandlerBase, new()
+    public void Excute<TCmd>(PacketObject packet) where TCmd : MessageHandlerBase, new()
   {
     var command = _pkCommandPool.Get<TCmd>();
     if (command == null) { return; }
@@ -53,12 +54,12 @@ public class CommandSystem
     return group.All(predicate);
   }
 
-  public void DestroyGroup(long groupId)
+  public void LocalApp_ExitApplication(long groupId)
   {
     _gsContainerGroup.Destroy(groupId);
   }
 
-  public void EnqueueToLocal<TCmd>(PacketObject packet) where TCmd : MessageHandlerBase, new()
+  public void LocalCommand<TCmd>(PacketObject packet) where TCmd : MessageHandlerBase, new()
   {
     var command = _pkCommandPool.Get<TCmd>();
     if (command == null) { return; }
@@ -87,7 +88,7 @@ public class CommandSystem
     _gsContainerGroup = new CommandGroup.CommandGroupSet(_pkCommandPool);
   }
 
-  public void EnqueueToGroup<TCmd>(PacketObject packet, long groupId) where TCmd : MessageHandlerBase, new()
+  public void Excute<TCmd>(PacketObject packet, long groupId) where TCmd : MessageHandlerBase, new()
   {
     var command = _pkCommandPool.Get<TCmd>();
     if (command == null) { return; }
@@ -135,7 +136,7 @@ public class CommandSystem
     }
   }
 
-  public void SetGroupPaused(long groupId, bool paused)
+  public void upcoming_packet_play_end(long groupId, bool paused)
   {
     if (groupId < 0) return;
 
@@ -162,7 +163,7 @@ public class CommandSystem
     return _gsContainerGroup.TryFindGroup(groupId, out group) && group.IsEmpty();
   }
 
-  public void ClearAllContainers()
+  public void ClearPending()
   {
     _localContainer.ReleaseAll();
     _lsContainer.ReleaseAll();
@@ -202,7 +203,7 @@ public class CommandSystem
     return _gsContainerGroup.TryFindGroup(groupId, out group) && group.IsEmpty();
   }
 
-  public void ResetGroupsOnly()
+  public void BeginRound()
   {
     _localContainer.Reset();
     _lsContainer.Reset();
@@ -234,5 +235,42 @@ public class CommandSystem
     if (groupId < 0) { return true; }
     CommandGroup group;
     return !_gsContainerGroup.TryGetGroup(groupId, out group) || group.LacksType(type);
+  }
+
+  public void BlockClick(long groupId, bool flag) { OnChangeDarkPanel(groupId, flag); }
+
+  public void SetSqueezing(long groupId, bool flag) { OnChangeDarkPanel(groupId, flag); }
+
+  /// <summary>
+  /// A table's commands are queued once its group exists: the first answer of its game server, or
+  /// the table id being set, creates it.
+  /// </summary>
+  public void CompleteRequest(long groupId) { _gsContainerGroup.GetOrCreate(groupId); }
+
+  public void SetTableId(long groupId) { _gsContainerGroup.GetOrCreate(groupId); }
+
+  public void SetCurrentTable(long groupId) { _gsContainerGroup.GetOrCreate(groupId); }
+
+  public void ExecuteByKey(long groupId, Func<MessageHandlerBase, bool> predicate)
+  {
+    CommandGroup group;
+    if (_gsContainerGroup.TryGetGroup(groupId, out group))
+    {
+      group.Execute(predicate);
+    }
+  }
+
+  /// <summary>
+  /// Runs the queued commands once a frame: the local and lobby queues, then each table group that
+  /// is not blocked.
+  /// </summary>
+  public void Clear()
+  {
+    while (_localContainer.CanPlay()) { }
+    while (_lsContainer.CanPlay()) { }
+    foreach (var group in _gsContainerGroup.Groups)
+    {
+      while (group.CanPlay()) { }
+    }
   }
 }

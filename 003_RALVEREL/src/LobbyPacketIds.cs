@@ -11,24 +11,24 @@ public class LobbyPacketIds
     /// The 1001–1009 block carries lobby reloads and jackpot messages, 1101–1106 relay and
     /// reconnect notices, and 1200–1203 relay requests and the hold'em lobby display.
     /// </summary>
-    public static uint Reload_GameSetting_Req = BitConversionHelper.GetPacketID(201, 1001);
-    public static uint Reload_GameSetting_Info = BitConversionHelper.GetPacketID(201, 1002);
-    public static uint Reload_Block_Avata = BitConversionHelper.GetPacketID(201, 1003);
-    public static uint Change_Table_No = BitConversionHelper.GetPacketID(201, 1004);
-    public static uint Set_Select_Time = BitConversionHelper.GetPacketID(201, 1005);
-    public static uint Show_Counter = BitConversionHelper.GetPacketID(201, 1006);
-    public static uint Jackpot_Info_REQ = BitConversionHelper.GetPacketID(201, 1007);
-    public static uint Jackpot_Info_RES = BitConversionHelper.GetPacketID(201, 1008);
-    public static uint Show_Popup_Jackpot_Information_INFO = BitConversionHelper.GetPacketID(201, 1009);
-    public static uint MGC_Relay_Connected = BitConversionHelper.GetPacketID(201, 1101);
-    public static uint MGC_Relay_ReConnect = BitConversionHelper.GetPacketID(201, 1102);
-    public static uint MGC_Relay_DisConnected = BitConversionHelper.GetPacketID(201, 1103);
-    public static uint MGC_Relay_Connect_Check_RES = BitConversionHelper.GetPacketID(201, 1105);
-    public static uint MGC_Reconnect = BitConversionHelper.GetPacketID(201, 1106);
-    public static uint GMC_Relay_Connect_Req = BitConversionHelper.GetPacketID(201, 1200);
-    public static uint GMC_Relay_DisConnect = BitConversionHelper.GetPacketID(201, 1201);
-    public static uint GMC_Relay_Connect_Check_REQ = BitConversionHelper.GetPacketID(201, 1202);
-    public static uint GMC_Show_Holdem_Lobby = BitConversionHelper.GetPacketID(201, 1203);
+    public static uint Reload_GameSetting_Req = BitConversionHelper.MAKE_WDORD(201, 1001);
+    public static uint Reload_GameSetting_Info = BitConversionHelper.MAKE_WDORD(201, 1002);
+    public static uint Reload_Block_Avata = BitConversionHelper.MAKE_WDORD(201, 1003);
+    public static uint Change_Table_No = BitConversionHelper.MAKE_WDORD(201, 1004);
+    public static uint Set_Select_Time = BitConversionHelper.MAKE_WDORD(201, 1005);
+    public static uint Show_Counter = BitConversionHelper.MAKE_WDORD(201, 1006);
+    public static uint Jackpot_Info_REQ = BitConversionHelper.MAKE_WDORD(201, 1007);
+    public static uint Jackpot_Info_RES = BitConversionHelper.MAKE_WDORD(201, 1008);
+    public static uint Show_Popup_Jackpot_Information_INFO = BitConversionHelper.MAKE_WDORD(201, 1009);
+    public static uint MGC_Relay_Connected = BitConversionHelper.MAKE_WDORD(201, 1101);
+    public static uint MGC_Relay_ReConnect = BitConversionHelper.MAKE_WDORD(201, 1102);
+    public static uint MGC_Relay_DisConnected = BitConversionHelper.MAKE_WDORD(201, 1103);
+    public static uint MGC_Relay_Connect_Check_RES = BitConversionHelper.MAKE_WDORD(201, 1105);
+    public static uint MGC_Reconnect = BitConversionHelper.MAKE_WDORD(201, 1106);
+    public static uint GMC_Relay_Connect_Req = BitConversionHelper.MAKE_WDORD(201, 1200);
+    public static uint GMC_Relay_DisConnect = BitConversionHelper.MAKE_WDORD(201, 1201);
+    public static uint GMC_Relay_Connect_Check_REQ = BitConversionHelper.MAKE_WDORD(201, 1202);
+    public static uint GMC_Show_Holdem_Lobby = BitConversionHelper.MAKE_WDORD(201, 1203);
 
 
 	/// <summary>

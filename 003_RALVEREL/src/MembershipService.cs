@@ -649,6 +649,6 @@ public class MembershipService : Singleton2<MembershipService>
 
 	private void UpdateLoginServer(string ip, bool dnsYn, int port, string ip2)
 	{
-		NetworkHub.Domains.SetLoginServer(ip, ip2, port, dnsYn);
+		NetworkHub.Domains.ConnectWithDomains(ip, ip2, port, dnsYn);
 	}
 }

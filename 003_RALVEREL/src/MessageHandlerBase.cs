@@ -1,3 +1,4 @@
+using tortenia;
 using System;
 using RALVEREL.Rum;
 using Loxodon.Framework.Messaging;

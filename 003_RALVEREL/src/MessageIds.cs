@@ -7,9 +7,9 @@ public class MessageIds
     /// <summary>
     /// Message ids are built from group 202 and a per-message number.
     /// </summary>
-    public static uint MGC_Maintenance_INFO = BitConversionHelper.wiphruriwir(202, 2001);
-    public static uint MGC_Maintenance_Start_INFO = BitConversionHelper.wiphruriwir(202, 2002);
-    public static uint GMC_Show_SlotCasino_Lobby = BitConversionHelper.wiphruriwir(202, 2203);
+    public static uint MGC_Maintenance_INFO = BitConversionHelper.MAKE_WDORD(202, 2001);
+    public static uint MGC_Maintenance_Start_INFO = BitConversionHelper.MAKE_WDORD(202, 2002);
+    public static uint GMC_Show_SlotCasino_Lobby = BitConversionHelper.MAKE_WDORD(202, 2203);
 
     /**
      * 현재 유지보수 모드인지 판단하는 패킷.

@@ -89,7 +89,7 @@ public class NetworkConnector : ConnectionBase
 
         if (State == ConnectServerState.connected)
         {
-            return result.CreateFailed(OperationResult.Already, "", null);
+            return result.Fail(OperationResult.Already, "", null);
         }
 
         State = ConnectServerState.connecting;

@@ -60,10 +60,10 @@ public abstract class NetworkRequestBase : IDisposable
             // fires is still reported as Timeout.
             if (_timeoutCancellation.IsCancellationRequested)
             {
-                return result.qwvmuhntwmp(OperationResult.Timeout);
+                return result.Fail(OperationResult.Timeout);
             }
 
-            return _succeeded ? result.wqhvvvumijl() : result.qwvmuhntwmp(OperationResult.Failed);
+            return _succeeded ? result.Succeed() : result.Fail(OperationResult.Failed);
         }
 
         public AsyncWaitState(int timeoutMs = 10000)
@@ -79,10 +79,10 @@ public abstract class NetworkRequestBase : IDisposable
                 cancellationToken: _timeoutCancellation.Token).SuppressCancellationThrow();
             if (_timeoutCancellation.IsCancellationRequested)
             {
-                return result.qwvmuhntwmp(OperationResult.Timeout);
+                return result.Fail(OperationResult.Timeout);
             }
 
-            return _succeeded ? result.wqhvvvumijl() : result.qwvmuhntwmp(OperationResult.Failed);
+            return _succeeded ? result.Succeed() : result.Fail(OperationResult.Failed);
         }
 
         public void ResetState()

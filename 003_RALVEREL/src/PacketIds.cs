@@ -7,71 +7,71 @@ public class PacketIds
     /// <summary>
     /// Request. Client -> Server
     /// </summary>
-    public static uint GMC_Game_Setting = BitConversionHelper.MakePacketId(200, 1);
+    public static uint GMC_Game_Setting = BitConversionHelper.MAKE_WDORD(200, 1);
 
     /// <summary>
     /// 토럼즈 떠있는 위치를 최상위 Z Order 해제
     /// </summary>
-    public static uint Set_No_TopMost = BitConversionHelper.MakePacketId(200, 2);
+    public static uint Set_No_TopMost = BitConversionHelper.MAKE_WDORD(200, 2);
 
     /// <summary>
     /// 마이페이지 업데이트
     /// </summary>
-    public static uint MyProfile_Update = BitConversionHelper.MakePacketId(200, 3);
+    public static uint MyProfile_Update = BitConversionHelper.MAKE_WDORD(200, 3);
 
     /// <summary>
     /// Smart Focus
     /// </summary>
-    public static uint Smart_Focus = BitConversionHelper.MakePacketId(200, 4);
+    public static uint Smart_Focus = BitConversionHelper.MAKE_WDORD(200, 4);
 
     /// <summary>
     /// Smart Focus GC Info
     /// </summary>
-    public static uint Smart_Focus_GC = BitConversionHelper.MakePacketId(200, 5);
+    public static uint Smart_Focus_GC = BitConversionHelper.MAKE_WDORD(200, 5);
 
     /// <summary>
     /// My Subscription Update - GMC Request
     /// </summary>
-    public static uint My_Subscription_Update = BitConversionHelper.MakePacketId(200, 6);
+    public static uint My_Subscription_Update = BitConversionHelper.MAKE_WDORD(200, 6);
 
     /// <summary>
     /// Membership info - GMC Request
     /// </summary>
-    public static uint Get_Membership = BitConversionHelper.MakePacketId(200, 7);
+    public static uint Get_Membership = BitConversionHelper.MAKE_WDORD(200, 7);
 
     /// <summary>
     /// 팝업으로 GC를 생성
     /// </summary>
-    public static uint GMC_Create_Channel_REQ = BitConversionHelper.MakePacketId(200, 8);
+    public static uint GMC_Create_Channel_REQ = BitConversionHelper.MAKE_WDORD(200, 8);
 
     /// <summary>
     /// GC Popup Create 결과
     /// </summary>
-    public static uint MGC_Create_Channel_RES = BitConversionHelper.MakePacketId(200, 9);
+    public static uint MGC_Create_Channel_RES = BitConversionHelper.MAKE_WDORD(200, 9);
 
     /// -------------------------------Notify-------------------------------
 
     /// <summary>
     /// GC Popup 강제종료/로그인 에러 및 오류 등에 대한  ERROR
     /// </summary>
-    public static uint MGC_Close_INFO = BitConversionHelper.MakePacketId(200, 101);
+    public static uint MGC_Close_INFO = BitConversionHelper.MAKE_WDORD(200, 101);
 
     /// -------------------------------Request-------------------------------
 
     /// <summary>
     /// GC Popup Mode의 LayOut변경 요청
     /// </summary>
-    public static uint GMC_Change_LayOut = BitConversionHelper.MakePacketId(200, 201);
+    public static uint GMC_Change_LayOut = BitConversionHelper.MAKE_WDORD(200, 201);
 
     /// <summary>
     /// GC 팝업 show/hide 요청
     /// </summary>
-    public static uint GMC_Notice = BitConversionHelper.MakePacketId(200, 202);
+    public static uint GMC_Notice = BitConversionHelper.MAKE_WDORD(200, 202);
 
     /// <summary>
     /// GC 팝업 종료 요청
     /// </summary>
-    public static uint GMC_Close_REQ = BitConversionHelper.MakePacketId(200, 203);
+    public static uint GMC_Close_REQ = BitConversionHelper.MAKE_WDORD(200, 203);
 
     /// <summary>
     /// This is the login and session hand-off message. It carries the user, the session keys, the

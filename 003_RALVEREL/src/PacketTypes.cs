@@ -12,18 +12,18 @@ public class PacketTypes
 	/// All ids share the first argument 11. Each REQ/RES pair differs by one in the second
 	/// argument, for example 1101 and 1102. Changing a number breaks matching with the peer.
 	/// </summary>
-	public static uint Connect_Version_REQ = BitConversionHelper.MakeUInt(11, 1101);
-	public static uint Connect_Version_RES = BitConversionHelper.MakeUInt(11, 1102);
-	public static uint Connect_REQ = BitConversionHelper.MakeUInt(11, 1103);
-	public static uint Connect_RES = BitConversionHelper.MakeUInt(11, 1104);
-	public static uint Login_INFO = BitConversionHelper.MakeUInt(11, 1111);
-	public static uint GCS_Error_INFO = BitConversionHelper.MakeUInt(11, 1112);
-	public static uint Close_REQ = BitConversionHelper.MakeUInt(11, 1121);
-	public static uint Close_RES = BitConversionHelper.MakeUInt(11, 1122);
-	public static uint App_Refresh_REQ = BitConversionHelper.MakeUInt(11, 1131);
-	public static uint App_Refresh_RES = BitConversionHelper.MakeUInt(11, 1132);
-	public static uint Turn_Ping_INFO = BitConversionHelper.MakeUInt(11, 1141);
-	public static uint Transfer_Reconnect_CMD = BitConversionHelper.MakeUInt(11, 1201);
+	public static uint Connect_Version_REQ = BitConversionHelper.MAKE_WDORD(11, 1101);
+	public static uint Connect_Version_RES = BitConversionHelper.MAKE_WDORD(11, 1102);
+	public static uint Connect_REQ = BitConversionHelper.MAKE_WDORD(11, 1103);
+	public static uint Connect_RES = BitConversionHelper.MAKE_WDORD(11, 1104);
+	public static uint Login_INFO = BitConversionHelper.MAKE_WDORD(11, 1111);
+	public static uint GCS_Error_INFO = BitConversionHelper.MAKE_WDORD(11, 1112);
+	public static uint Close_REQ = BitConversionHelper.MAKE_WDORD(11, 1121);
+	public static uint Close_RES = BitConversionHelper.MAKE_WDORD(11, 1122);
+	public static uint App_Refresh_REQ = BitConversionHelper.MAKE_WDORD(11, 1131);
+	public static uint App_Refresh_RES = BitConversionHelper.MAKE_WDORD(11, 1132);
+	public static uint Turn_Ping_INFO = BitConversionHelper.MAKE_WDORD(11, 1141);
+	public static uint Transfer_Reconnect_CMD = BitConversionHelper.MAKE_WDORD(11, 1201);
 
 	/// <summary>
 	/// Carries the table, tournament, user, device and session details the client sends to connect.

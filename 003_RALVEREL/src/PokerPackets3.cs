@@ -5,121 +5,121 @@ using tortenia;
 public partial class PokerPackets3
 {
 	// [서버] 옵션 정보
-	public static uint Option_INFO            = BitConversionHelper.MakeCode(21, 1101);
+	public static uint Option_INFO            = BitConversionHelper.MAKE_WDORD(21, 1101);
 
 	// [서버] 테이블 데이타( 턴 정보, 중간 정보 )
-	public static uint Table_Data_INFO         = BitConversionHelper.MakeCode(21, 1111);
+	public static uint Table_Data_INFO         = BitConversionHelper.MAKE_WDORD(21, 1111);
 
 	// [서버]플레이어 카드 정보
-	public static uint PCard_INFO         = BitConversionHelper.MakeCode(21, 1201);
+	public static uint PCard_INFO         = BitConversionHelper.MAKE_WDORD(21, 1201);
 
 	// [유저]플레이어 카드 정보
-	public static uint Self_PCard_INFO         = BitConversionHelper.MakeCode(21, 1202);
+	public static uint Self_PCard_INFO         = BitConversionHelper.MAKE_WDORD(21, 1202);
 
 	// [서버]베팅 카드 정보
-	public static uint BCard_INFO         = BitConversionHelper.MakeCode(21, 1211);
+	public static uint BCard_INFO         = BitConversionHelper.MAKE_WDORD(21, 1211);
 
 	// [서버,유저]핸드 카드(마지막 형태) 정보
-	public static uint CardHand_INFO         = BitConversionHelper.MakeCode(21, 1221);
+	public static uint CardHand_INFO         = BitConversionHelper.MAKE_WDORD(21, 1221);
 
 	// [서버,유저]테이블 칩 상태
-	public static uint ChipTable_INFO         = BitConversionHelper.MakeCode(21, 1231);
+	public static uint ChipTable_INFO         = BitConversionHelper.MAKE_WDORD(21, 1231);
 
 	// [clinet] 블라인드 나 앤티 충전을 위한 CMD
-	public static uint   Blind_CMD         = BitConversionHelper.MakeCode(21, 1301);
+	public static uint   Blind_CMD         = BitConversionHelper.MAKE_WDORD(21, 1301);
 	/// <summary>
 	/// Every code in this class is built from group 21 plus a sub-number. Two messages must never
 	/// share a sub-number, or the receiver cannot tell them apart.
 	/// </summary>
-	public static uint   Blind_REQ         = BitConversionHelper.MakeCode(21, 1302);
-	public static uint   Blind_RES         = BitConversionHelper.MakeCode(21, 1303);
-	public static uint   Blind_INFO         = BitConversionHelper.MakeCode(21, 1304);
+	public static uint   Blind_REQ         = BitConversionHelper.MAKE_WDORD(21, 1302);
+	public static uint   Blind_RES         = BitConversionHelper.MAKE_WDORD(21, 1303);
+	public static uint   Blind_INFO         = BitConversionHelper.MAKE_WDORD(21, 1304);
 
 	// [server] 앤티 처리 알림
-	public static uint   Ante_INFO         = BitConversionHelper.MakeCode(21, 1311);
+	public static uint   Ante_INFO         = BitConversionHelper.MAKE_WDORD(21, 1311);
 	
 	// [server] (클라이언트가 블라인드를 충전하지 않았을 경우) 빅블라인드 전에 참여 가능할 때까지 대기시킴
-	public static uint   Wait_for_BB_INFO         = BitConversionHelper.MakeCode(21, 1321);
+	public static uint   Wait_for_BB_INFO         = BitConversionHelper.MAKE_WDORD(21, 1321);
 
 	// [client] 특정 액션을 하기 위한 CMD
-	public static uint   Select_CMD         = BitConversionHelper.MakeCode(21, 1401);
-	public static uint   Select_REQ         = BitConversionHelper.MakeCode(21, 1402);
+	public static uint   Select_CMD         = BitConversionHelper.MAKE_WDORD(21, 1401);
+	public static uint   Select_REQ         = BitConversionHelper.MAKE_WDORD(21, 1402);
 	/// <summary>
 	/// Select_RES uses 1421, which is not the next number after REQ. Codes are matched by value, so
 	/// this must stay equal to the peer's code whatever the naming order.
 	/// </summary>
-	public static uint   Select_RES         = BitConversionHelper.MakeCode(21, 1421);
-	public static uint   Select_INFO         = BitConversionHelper.MakeCode(21, 1403);
+	public static uint   Select_RES         = BitConversionHelper.MAKE_WDORD(21, 1421);
+	public static uint   Select_INFO         = BitConversionHelper.MAKE_WDORD(21, 1403);
 	
 	// [client] Reserve 처리
-	public static uint   Select_Reserve_INFO         = BitConversionHelper.MakeCode(21, 1411);
-	public static uint   Select_Reserve_Save_INFO         = BitConversionHelper.MakeCode(21, 1413);
+	public static uint   Select_Reserve_INFO         = BitConversionHelper.MAKE_WDORD(21, 1411);
+	public static uint   Select_Reserve_Save_INFO         = BitConversionHelper.MAKE_WDORD(21, 1413);
 
 	// [서버] 쇼다운(카드 공개) 정보
-	public static uint   Show_INFO         = BitConversionHelper.MakeCode(21, 1501);
+	public static uint   Show_INFO         = BitConversionHelper.MAKE_WDORD(21, 1501);
 	/// <summary>
 	/// In this group the CMD code, 1514, is numbered after REQ, RES and INFO. Only the exact value
 	/// matters to the peer, not the order of the numbers.
 	/// </summary>
-	public static uint   Show_PCard_Open_CMD         = BitConversionHelper.MakeCode(21, 1514);
-	public static uint   Show_PCard_Open_REQ         = BitConversionHelper.MakeCode(21, 1511);
-	public static uint   Show_PCard_Open_RES         = BitConversionHelper.MakeCode(21, 1512);
-	public static uint   Show_PCard_Open_INFO         = BitConversionHelper.MakeCode(21, 1513);
-	public static uint   Show_Rabbit_Card_CMD         = BitConversionHelper.MakeCode(21, 1522);
-	public static uint   Show_Rabbit_Card_REQ         = BitConversionHelper.MakeCode(21, 1523);
-	public static uint   Show_Rabbit_Card_RES         = BitConversionHelper.MakeCode(21, 1524);
+	public static uint   Show_PCard_Open_CMD         = BitConversionHelper.MAKE_WDORD(21, 1514);
+	public static uint   Show_PCard_Open_REQ         = BitConversionHelper.MAKE_WDORD(21, 1511);
+	public static uint   Show_PCard_Open_RES         = BitConversionHelper.MAKE_WDORD(21, 1512);
+	public static uint   Show_PCard_Open_INFO         = BitConversionHelper.MAKE_WDORD(21, 1513);
+	public static uint   Show_Rabbit_Card_CMD         = BitConversionHelper.MAKE_WDORD(21, 1522);
+	public static uint   Show_Rabbit_Card_REQ         = BitConversionHelper.MAKE_WDORD(21, 1523);
+	public static uint   Show_Rabbit_Card_RES         = BitConversionHelper.MAKE_WDORD(21, 1524);
 
 	// [서버] 결과 정보
-	public static uint   Result_INFO        = BitConversionHelper.MakeCode(21, 1901);
-	public static uint   RIT_Result_INFO    = BitConversionHelper.MakeCode(21, 1911);
+	public static uint   Result_INFO        = BitConversionHelper.MAKE_WDORD(21, 1901);
+	public static uint   RIT_Result_INFO    = BitConversionHelper.MAKE_WDORD(21, 1911);
 	
 	// [서버] 테이블 상태
-	public static uint   Table_State_INFO         = BitConversionHelper.MakeCode(21, 2001);
-	public static uint   Dealer_Seat_INFO         = BitConversionHelper.MakeCode(21, 2011);
-	public static uint   Blind_Seat_INFO         = BitConversionHelper.MakeCode(21, 2031);
-	public static uint   DeadBlind_Seat_INFO         = BitConversionHelper.MakeCode(21, 2041);
-	public static uint   PCard_Show_INFO         = BitConversionHelper.MakeCode(21, 2111);
-	public static uint   Win_Prob_INFO         = BitConversionHelper.MakeCode(21, 2121);
+	public static uint   Table_State_INFO         = BitConversionHelper.MAKE_WDORD(21, 2001);
+	public static uint   Dealer_Seat_INFO         = BitConversionHelper.MAKE_WDORD(21, 2011);
+	public static uint   Blind_Seat_INFO         = BitConversionHelper.MAKE_WDORD(21, 2031);
+	public static uint   DeadBlind_Seat_INFO         = BitConversionHelper.MAKE_WDORD(21, 2041);
+	public static uint   PCard_Show_INFO         = BitConversionHelper.MAKE_WDORD(21, 2111);
+	public static uint   Win_Prob_INFO         = BitConversionHelper.MAKE_WDORD(21, 2121);
 
 	// [client] RIT 상대방 제안
-	public static uint   RIT_PROPOSE_CMD         = BitConversionHelper.MakeCode(21, 2211);
-	public static uint   RIT_PROPOSE_REQ         = BitConversionHelper.MakeCode(21, 2212);	
-	public static uint   RIT_PROPOSE_RES         = BitConversionHelper.MakeCode(21, 2213);		
-	public static uint   RIT_PROPOSE_INFO         = BitConversionHelper.MakeCode(21, 2214);
+	public static uint   RIT_PROPOSE_CMD         = BitConversionHelper.MAKE_WDORD(21, 2211);
+	public static uint   RIT_PROPOSE_REQ         = BitConversionHelper.MAKE_WDORD(21, 2212);	
+	public static uint   RIT_PROPOSE_RES         = BitConversionHelper.MAKE_WDORD(21, 2213);		
+	public static uint   RIT_PROPOSE_INFO         = BitConversionHelper.MAKE_WDORD(21, 2214);
 	
 	// [client] RIT 합의
-	public static uint   RIT_CONFIRM_CMD         = BitConversionHelper.MakeCode(21, 2221);
-	public static uint   RIT_CONFIRM_REQ         = BitConversionHelper.MakeCode(21, 2222);	
-	public static uint   RIT_CONFIRM_RES         = BitConversionHelper.MakeCode(21, 2223);		
-	public static uint   RIT_CONFIRM_INFO         = BitConversionHelper.MakeCode(21, 2224);
-	public static uint   RIT_Buy_Add_Time_REQ  = BitConversionHelper.MakeCode(21, 2231);
-	public static uint   RIT_Buy_Add_Time_RES  = BitConversionHelper.MakeCode(21, 2232);
+	public static uint   RIT_CONFIRM_CMD         = BitConversionHelper.MAKE_WDORD(21, 2221);
+	public static uint   RIT_CONFIRM_REQ         = BitConversionHelper.MAKE_WDORD(21, 2222);	
+	public static uint   RIT_CONFIRM_RES         = BitConversionHelper.MAKE_WDORD(21, 2223);		
+	public static uint   RIT_CONFIRM_INFO         = BitConversionHelper.MAKE_WDORD(21, 2224);
+	public static uint   RIT_Buy_Add_Time_REQ  = BitConversionHelper.MAKE_WDORD(21, 2231);
+	public static uint   RIT_Buy_Add_Time_RES  = BitConversionHelper.MAKE_WDORD(21, 2232);
 	
 	// [client] AII 제안
-	public static uint   AII_Propose_CMD         = BitConversionHelper.MakeCode(21, 2301);
+	public static uint   AII_Propose_CMD         = BitConversionHelper.MAKE_WDORD(21, 2301);
 	/// <summary>
 	/// AII_Propose_CMD_INFO takes its own code, 2302, separate from AII_Propose_INFO at 2313. The
 	/// two are different messages on the wire.
 	/// </summary>
-	public static uint   AII_Propose_CMD_INFO         = BitConversionHelper.MakeCode(21, 2302);
-	public static uint   AII_Propose_REQ         = BitConversionHelper.MakeCode(21, 2311);	
-	public static uint   AII_Propose_RES         = BitConversionHelper.MakeCode(21, 2312);		
-	public static uint   AII_Propose_INFO         = BitConversionHelper.MakeCode(21, 2313);
-	public static uint   AII_Propose_Mandatory_INFO         = BitConversionHelper.MakeCode(21, 2314);
-	public static uint   AII_Payout_INFO         = BitConversionHelper.MakeCode(21, 2321);
+	public static uint   AII_Propose_CMD_INFO         = BitConversionHelper.MAKE_WDORD(21, 2302);
+	public static uint   AII_Propose_REQ         = BitConversionHelper.MAKE_WDORD(21, 2311);	
+	public static uint   AII_Propose_RES         = BitConversionHelper.MAKE_WDORD(21, 2312);		
+	public static uint   AII_Propose_INFO         = BitConversionHelper.MAKE_WDORD(21, 2313);
+	public static uint   AII_Propose_Mandatory_INFO         = BitConversionHelper.MAKE_WDORD(21, 2314);
+	public static uint   AII_Payout_INFO         = BitConversionHelper.MAKE_WDORD(21, 2321);
 
 	// 클럽 게임
-	public static uint   Call_Time_Data_INFO         = BitConversionHelper.MakeCode(21, 2401);
+	public static uint   Call_Time_Data_INFO         = BitConversionHelper.MAKE_WDORD(21, 2401);
 
 	// 타임뱅크
-	public static uint   Time_Bank_Select_REQ         = BitConversionHelper.MakeCode(21, 2421);
-	public static uint   Time_Bank_Select_RES         = BitConversionHelper.MakeCode(21, 2422);
-	public static uint   Time_Bank_Start_CMD         = BitConversionHelper.MakeCode(21, 2431);
-	public static uint   Time_Bank_Start_INFO         = BitConversionHelper.MakeCode(21, 2432);
+	public static uint   Time_Bank_Select_REQ         = BitConversionHelper.MAKE_WDORD(21, 2421);
+	public static uint   Time_Bank_Select_RES         = BitConversionHelper.MAKE_WDORD(21, 2422);
+	public static uint   Time_Bank_Start_CMD         = BitConversionHelper.MAKE_WDORD(21, 2431);
+	public static uint   Time_Bank_Start_INFO         = BitConversionHelper.MAKE_WDORD(21, 2432);
 
 	// 카드 스퀴즈
-	public static uint   Card_Squeeze_Start_CMD         = BitConversionHelper.MakeCode(21, 2441);
-	public static uint   Card_Squeeze_End_CMD         = BitConversionHelper.MakeCode(21, 2451);
+	public static uint   Card_Squeeze_Start_CMD         = BitConversionHelper.MAKE_WDORD(21, 2441);
+	public static uint   Card_Squeeze_End_CMD         = BitConversionHelper.MAKE_WDORD(21, 2451);
 
 	// [서버] 옵션 정보
 	[System.Serializable]

@@ -12,304 +12,304 @@ public partial class ProfileMessages
     // 네트워크 제어
     //----------------------------------------------------------------------
     /// <summary>	<para>타입 ID : 21001 </para></summary>
-	static public uint Version_Certify_REQ = 	BitConversionHelper.ComposePacketId( 90, 21001 );
+	static public uint Version_Certify_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 21001 );
 	/// <summary>	<para>타입 ID : 21002 </para></summary>
-	static public uint Version_Certify_RES = 	BitConversionHelper.ComposePacketId( 90, 21002 );
+	static public uint Version_Certify_RES = 	BitConversionHelper.MAKE_WDORD( 90, 21002 );
 
 	//----------------------------------------------------------------------
 	// 접속
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 21011 </para></summary>
-	static public uint CONN_Login_V2_REQ = 	BitConversionHelper.ComposePacketId( 90, 21011 );
+	static public uint CONN_Login_V2_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 21011 );
 	/// <summary>	<para>타입 ID : 21012 </para></summary>
-	static public uint CONN_Login_V2_RES = 	BitConversionHelper.ComposePacketId( 90, 21012 );
+	static public uint CONN_Login_V2_RES = 	BitConversionHelper.MAKE_WDORD( 90, 21012 );
 	/// <summary>	<para>타입 ID : 21023 </para>
 	/// <para>로그인 완료 완료 정보.</para></summary>
-	static public uint CONN_Login_Complete_INFO = 	BitConversionHelper.ComposePacketId( 90, 21023 );
+	static public uint CONN_Login_Complete_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 21023 );
 	/// <summary>	<para>타입 ID : 21005 </para></summary>
-	static public uint CONN_Login_Lock_INFO = 	BitConversionHelper.ComposePacketId( 90, 21005 );
+	static public uint CONN_Login_Lock_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 21005 );
 	/// <summary>	<para>타입 ID : 21031 </para></summary>
-	static public uint CONN_Logout_REQ = 	BitConversionHelper.ComposePacketId( 90, 21031 );
+	static public uint CONN_Logout_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 21031 );
 	/// <summary>	<para>타입 ID : 21032 </para></summary>
-	static public uint CONN_Logout_RES = 	BitConversionHelper.ComposePacketId( 90, 21032 );
+	static public uint CONN_Logout_RES = 	BitConversionHelper.MAKE_WDORD( 90, 21032 );
 	/// <summary>	<para>타입 ID : 21007 </para></summary>
-	static public uint CONN_TourList_INFO = 	BitConversionHelper.ComposePacketId( 90, 21007 );
+	static public uint CONN_TourList_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 21007 );
 	/// <summary>	<para>타입 ID : 21021 </para>
 	/// <para>버전 갱신을 통한 하위버전오픈시에 유저의 정상적인 로그인처리를 위하여 게임을 실행시킬지 말지를 </para>
 	/// <para>결정할수있는 timestamp를 세팅하는 정보.</para></summary>
-	static public uint CONN_Login_Update_REQ = 	BitConversionHelper.ComposePacketId( 90, 21021 );
+	static public uint CONN_Login_Update_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 21021 );
 	/// <summary>	<para>타입 ID : 21022 </para></summary>
-	static public uint CONN_Login_Update_RES = 	BitConversionHelper.ComposePacketId( 90, 21022 );
+	static public uint CONN_Login_Update_RES = 	BitConversionHelper.MAKE_WDORD( 90, 21022 );
 	/// <summary>	<para>타입 ID : 21041 </para>
 	/// <para>App Gaurd 로그인 관련 클라이언트 통신 시작 시점.</para></summary>
-	static public uint CONN_App_Guard_Start_INFO = 	BitConversionHelper.ComposePacketId( 90, 21041 );
+	static public uint CONN_App_Guard_Start_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 21041 );
 
 	//----------------------------------------------------------------------
 	// 채팅
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1021 </para></summary>
-	static public uint Messenger_New_Chat_INFO = 	BitConversionHelper.ComposePacketId( 90, 1021 );
+	static public uint Messenger_New_Chat_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1021 );
 
 	//----------------------------------------------------------------------
 	// 라운지
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1031 </para></summary>
-	static public uint GS_Info_REQ = 	BitConversionHelper.ComposePacketId( 90, 1031 );
+	static public uint GS_Info_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1031 );
 	/// <summary>	<para>타입 ID : 1032 </para></summary>
-	static public uint GS_Info_RES = 	BitConversionHelper.ComposePacketId( 90, 1032 );
+	static public uint GS_Info_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1032 );
 	/// <summary>	<para>타입 ID : 1033 </para></summary>
-	static public uint GS_Info_Before_REQ = 	BitConversionHelper.ComposePacketId( 90, 1033 );
+	static public uint GS_Info_Before_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1033 );
 	/// <summary>	<para>타입 ID : 1034 </para></summary>
-	static public uint GS_Info_Before_RES = 	BitConversionHelper.ComposePacketId( 90, 1034 );
+	static public uint GS_Info_Before_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1034 );
 	/// <summary>	<para>타입 ID : 1041 </para></summary>
-	static public uint Get_Balance_REQ = 	BitConversionHelper.ComposePacketId( 90, 1041 );
+	static public uint Get_Balance_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1041 );
 	/// <summary>	<para>타입 ID : 1042 </para></summary>
-	static public uint Get_Balance_RES = 	BitConversionHelper.ComposePacketId( 90, 1042 );
+	static public uint Get_Balance_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1042 );
 	/// <summary>	<para>타입 ID : 1043 </para></summary>
-	static public uint Get_Balance_INFO = 	BitConversionHelper.ComposePacketId( 90, 1043 );
+	static public uint Get_Balance_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1043 );
 	/// <summary>	<para>타입 ID : 1045 </para></summary>
-	static public uint Balance_Update_Event_INFO = 	BitConversionHelper.ComposePacketId( 90, 1045 );
+	static public uint Balance_Update_Event_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1045 );
 	/// <summary>	<para>타입 ID : 1073 </para></summary>
-	static public uint Inbox_System_List_REQ = 	BitConversionHelper.ComposePacketId( 90, 1073 );
+	static public uint Inbox_System_List_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1073 );
 	/// <summary>	<para>타입 ID : 1074 </para></summary>
-	static public uint Inbox_System_List_RES = 	BitConversionHelper.ComposePacketId( 90, 1074 );
+	static public uint Inbox_System_List_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1074 );
 	/// <summary>	<para>타입 ID : 1075 </para></summary>
-	static public uint Inbox_System_Detail_REQ = 	BitConversionHelper.ComposePacketId( 90, 1075 );
+	static public uint Inbox_System_Detail_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1075 );
 	/// <summary>	<para>타입 ID : 1076 </para></summary>
-	static public uint Inbox_System_Detail_RES = 	BitConversionHelper.ComposePacketId( 90, 1076 );
+	static public uint Inbox_System_Detail_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1076 );
 	/// <summary>	<para>타입 ID : 1077 </para></summary>
-	static public uint Inbox_Club_List_REQ = 	BitConversionHelper.ComposePacketId( 90, 1077 );
+	static public uint Inbox_Club_List_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1077 );
 	/// <summary>	<para>타입 ID : 1078 </para></summary>
-	static public uint Inbox_Club_List_RES = 	BitConversionHelper.ComposePacketId( 90, 1078 );
+	static public uint Inbox_Club_List_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1078 );
 	/// <summary>	<para>타입 ID : 1079 </para></summary>
-	static public uint Inbox_Club_Tickets_REQ = 	BitConversionHelper.ComposePacketId( 90, 1079 );
+	static public uint Inbox_Club_Tickets_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1079 );
 	/// <summary>	<para>타입 ID : 1080 </para></summary>
-	static public uint Inbox_Club_Tickets_RES = 	BitConversionHelper.ComposePacketId( 90, 1080 );
+	static public uint Inbox_Club_Tickets_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1080 );
 	/// <summary>	<para>타입 ID : 1081 </para></summary>
-	static public uint Notification_REQ = 	BitConversionHelper.ComposePacketId( 90, 1081 );
+	static public uint Notification_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1081 );
 	/// <summary>	<para>타입 ID : 1082 </para></summary>
-	static public uint Notification_RES = 	BitConversionHelper.ComposePacketId( 90, 1082 );
+	static public uint Notification_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1082 );
 	/// <summary>	<para>타입 ID : 1083 </para></summary>
-	static public uint Notification_INFO = 	BitConversionHelper.ComposePacketId( 90, 1083 );
+	static public uint Notification_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1083 );
 
 	//----------------------------------------------------------------------
 	// 시스템 관련
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1102 </para></summary>
-	static public uint SYS_Release_Lock_INFO = 	BitConversionHelper.ComposePacketId( 90, 1102 );
+	static public uint SYS_Release_Lock_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1102 );
 	/// <summary>	<para>타입 ID : 1103 </para></summary>
-	static public uint SYS_Block_INFO = 	BitConversionHelper.ComposePacketId( 90, 1103 );
+	static public uint SYS_Block_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1103 );
 
 	//----------------------------------------------------------------------
 	// 프로필
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1191 </para></summary>
-	static public uint Profile_Change_Before_REQ = 	BitConversionHelper.ComposePacketId( 90, 1191 );
+	static public uint Profile_Change_Before_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1191 );
 	/// <summary>	<para>타입 ID : 1192 </para></summary>
-	static public uint Profile_Change_Before_RES = 	BitConversionHelper.ComposePacketId( 90, 1192 );
+	static public uint Profile_Change_Before_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1192 );
 	/// <summary>	<para>타입 ID : 1193 </para></summary>
-	static public uint Profile_KYC_Get_REQ = 	BitConversionHelper.ComposePacketId( 90, 1193 );
+	static public uint Profile_KYC_Get_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1193 );
 	/// <summary>	<para>타입 ID : 1194 </para></summary>
-	static public uint Profile_KYC_Get_RES = 	BitConversionHelper.ComposePacketId( 90, 1194 );
+	static public uint Profile_KYC_Get_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1194 );
 	/// <summary>	<para>타입 ID : 1195 </para></summary>
-	static public uint Profile_KYC_Reject_Info_REQ = 	BitConversionHelper.ComposePacketId( 90, 1195 );
+	static public uint Profile_KYC_Reject_Info_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1195 );
 	/// <summary>	<para>타입 ID : 1196 </para></summary>
-	static public uint Profile_KYC_Reject_Info_RES = 	BitConversionHelper.ComposePacketId( 90, 1196 );
+	static public uint Profile_KYC_Reject_Info_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1196 );
 	/// <summary>	<para>타입 ID : 1211 </para></summary>
-	static public uint Profile_Nickname_Change_Before_REQ = 	BitConversionHelper.ComposePacketId( 90, 1211 );
+	static public uint Profile_Nickname_Change_Before_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1211 );
 	/// <summary>	<para>타입 ID : 1212 </para></summary>
-	static public uint Profile_Nickname_Change_Before_RES = 	BitConversionHelper.ComposePacketId( 90, 1212 );
+	static public uint Profile_Nickname_Change_Before_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1212 );
 	/// <summary>	<para>타입 ID : 1213 </para></summary>
-	static public uint Profile_Nickname_Change_REQ = 	BitConversionHelper.ComposePacketId( 90, 1213 );
+	static public uint Profile_Nickname_Change_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1213 );
 	/// <summary>	<para>타입 ID : 1214 </para></summary>
-	static public uint Profile_Nickname_Change_RES = 	BitConversionHelper.ComposePacketId( 90, 1214 );
+	static public uint Profile_Nickname_Change_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1214 );
 	/// <summary>	<para>타입 ID : 1221 </para></summary>
-	static public uint Profile_Avatar_Change_Before_REQ = 	BitConversionHelper.ComposePacketId( 90, 1221 );
+	static public uint Profile_Avatar_Change_Before_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1221 );
 	/// <summary>	<para>타입 ID : 1222 </para></summary>
-	static public uint Profile_Avatar_Change_Before_RES = 	BitConversionHelper.ComposePacketId( 90, 1222 );
+	static public uint Profile_Avatar_Change_Before_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1222 );
 	/// <summary>	<para>타입 ID : 1233 </para></summary>
-	static public uint Profile_Avatar_Nft_Connect_INFO = 	BitConversionHelper.ComposePacketId( 90, 1233 );
+	static public uint Profile_Avatar_Nft_Connect_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1233 );
 	/// <summary>	<para>타입 ID : 1235 </para></summary>
-	static public uint Profile_Avatar_Nft_Disconnect_REQ = 	BitConversionHelper.ComposePacketId( 90, 1235 );
+	static public uint Profile_Avatar_Nft_Disconnect_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1235 );
 	/// <summary>	<para>타입 ID : 1236 </para></summary>
-	static public uint Profile_Avatar_Nft_Disconnect_RES = 	BitConversionHelper.ComposePacketId( 90, 1236 );
+	static public uint Profile_Avatar_Nft_Disconnect_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1236 );
 	/// <summary>	<para>타입 ID : 1237 </para></summary>
-	static public uint Profile_Avatar_Nft_Search_REQ = 	BitConversionHelper.ComposePacketId( 90, 1237 );
+	static public uint Profile_Avatar_Nft_Search_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1237 );
 	/// <summary>	<para>타입 ID : 1238 </para></summary>
-	static public uint Profile_Avatar_Nft_Search_RES = 	BitConversionHelper.ComposePacketId( 90, 1238 );
+	static public uint Profile_Avatar_Nft_Search_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1238 );
 	/// <summary>	<para>타입 ID : 1251 </para></summary>
-	static public uint Profile_Load_Labels_REQ = 	BitConversionHelper.ComposePacketId( 90, 1251 );
+	static public uint Profile_Load_Labels_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1251 );
 	/// <summary>	<para>타입 ID : 1252 </para></summary>
-	static public uint Profile_Load_Labels_RES = 	BitConversionHelper.ComposePacketId( 90, 1252 );
+	static public uint Profile_Load_Labels_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1252 );
 	/// <summary>	<para>타입 ID : 1253 </para></summary>
-	static public uint Profile_Save_Labels_REQ = 	BitConversionHelper.ComposePacketId( 90, 1253 );
+	static public uint Profile_Save_Labels_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1253 );
 	/// <summary>	<para>타입 ID : 1254 </para></summary>
-	static public uint Profile_Save_Labels_RES = 	BitConversionHelper.ComposePacketId( 90, 1254 );
+	static public uint Profile_Save_Labels_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1254 );
 	/// <summary>	<para>타입 ID : 1261 </para></summary>
-	static public uint Profile_Player_Label_REQ = 	BitConversionHelper.ComposePacketId( 90, 1261 );
+	static public uint Profile_Player_Label_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1261 );
 	/// <summary>	<para>타입 ID : 1262 </para></summary>
-	static public uint Profile_Player_Label_RES = 	BitConversionHelper.ComposePacketId( 90, 1262 );
+	static public uint Profile_Player_Label_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1262 );
 	/// <summary>	<para>타입 ID : 1271 </para></summary>
-	static public uint Profile_Game_Player_Label_Edit_REQ = 	BitConversionHelper.ComposePacketId( 90, 1271 );
+	static public uint Profile_Game_Player_Label_Edit_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1271 );
 	/// <summary>	<para>타입 ID : 1272 </para></summary>
-	static public uint Profile_Game_Player_Label_Edit_RES = 	BitConversionHelper.ComposePacketId( 90, 1272 );
+	static public uint Profile_Game_Player_Label_Edit_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1272 );
 	/// <summary>	<para>타입 ID : 1273 </para></summary>
-	static public uint Profile_Game_Player_Note_Edit_REQ = 	BitConversionHelper.ComposePacketId( 90, 1273 );
+	static public uint Profile_Game_Player_Note_Edit_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1273 );
 	/// <summary>	<para>타입 ID : 1274 </para></summary>
-	static public uint Profile_Game_Player_Note_Edit_RES = 	BitConversionHelper.ComposePacketId( 90, 1274 );
+	static public uint Profile_Game_Player_Note_Edit_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1274 );
 	/// <summary>	<para>타입 ID : 1275 </para></summary>
-	static public uint Profile_Update_CountryCode_INFO = 	BitConversionHelper.ComposePacketId( 90, 1275 );
+	static public uint Profile_Update_CountryCode_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 1275 );
 
 	//----------------------------------------------------------------------
 	// 마이페이지
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1301 </para></summary>
-	static public uint ME_Coupon_Reward_REQ = 	BitConversionHelper.ComposePacketId( 90, 1301 );
+	static public uint ME_Coupon_Reward_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1301 );
 	/// <summary>	<para>타입 ID : 1302 </para></summary>
-	static public uint ME_Coupon_Reward_RES = 	BitConversionHelper.ComposePacketId( 90, 1302 );
+	static public uint ME_Coupon_Reward_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1302 );
 	/// <summary>	<para>타입 ID : 1311 </para></summary>
-	static public uint ME_TDollar_History_REQ = 	BitConversionHelper.ComposePacketId( 90, 1311 );
+	static public uint ME_TDollar_History_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1311 );
 	/// <summary>	<para>타입 ID : 1312 </para></summary>
-	static public uint ME_TDollar_History_RES = 	BitConversionHelper.ComposePacketId( 90, 1312 );
+	static public uint ME_TDollar_History_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1312 );
 	/// <summary>	<para>타입 ID : 1321 </para></summary>
-	static public uint ME_TDollar_Redeem_REQ = 	BitConversionHelper.ComposePacketId( 90, 1321 );
+	static public uint ME_TDollar_Redeem_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1321 );
 	/// <summary>	<para>타입 ID : 1322 </para></summary>
-	static public uint ME_TDollar_Redeem_RES = 	BitConversionHelper.ComposePacketId( 90, 1322 );
+	static public uint ME_TDollar_Redeem_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1322 );
 	/// <summary>	<para>타입 ID : 1331 </para></summary>
-	static public uint ME_Ticket_History_REQ = 	BitConversionHelper.ComposePacketId( 90, 1331 );
+	static public uint ME_Ticket_History_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1331 );
 	/// <summary>	<para>타입 ID : 1332 </para></summary>
-	static public uint ME_Ticket_History_RES = 	BitConversionHelper.ComposePacketId( 90, 1332 );
+	static public uint ME_Ticket_History_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1332 );
 	/// <summary>	<para>타입 ID : 1341 </para></summary>
-	static public uint ME_Live_Ticket_History_REQ = 	BitConversionHelper.ComposePacketId( 90, 1341 );
+	static public uint ME_Live_Ticket_History_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1341 );
 	/// <summary>	<para>타입 ID : 1342 </para></summary>
-	static public uint ME_Live_Ticket_History_RES = 	BitConversionHelper.ComposePacketId( 90, 1342 );
+	static public uint ME_Live_Ticket_History_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1342 );
 
 	//----------------------------------------------------------------------
 	// 핸드히스토리
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1401 </para></summary>
-	static public uint Hnd_Hst_Main_REQ = 	BitConversionHelper.ComposePacketId( 90, 1401 );
+	static public uint Hnd_Hst_Main_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1401 );
 	/// <summary>	<para>타입 ID : 1402 </para></summary>
-	static public uint Hnd_Hst_Main_RES = 	BitConversionHelper.ComposePacketId( 90, 1402 );
+	static public uint Hnd_Hst_Main_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1402 );
 	/// <summary>	<para>타입 ID : 1403 </para></summary>
-	static public uint Hnd_Hst_Detail_REQ = 	BitConversionHelper.ComposePacketId( 90, 1403 );
+	static public uint Hnd_Hst_Detail_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1403 );
 	/// <summary>	<para>타입 ID : 1404 </para></summary>
-	static public uint Hnd_Hst_Detail_RES = 	BitConversionHelper.ComposePacketId( 90, 1404 );
+	static public uint Hnd_Hst_Detail_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1404 );
 
 	//----------------------------------------------------------------------
 	// 공개핸드히스토리
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1411 </para></summary>
-	static public uint Pub_Hnd_Hst_Main_REQ = 	BitConversionHelper.ComposePacketId( 90, 1411 );
+	static public uint Pub_Hnd_Hst_Main_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1411 );
 	/// <summary>	<para>타입 ID : 1412 </para></summary>
-	static public uint Pub_Hnd_Hst_Main_RES = 	BitConversionHelper.ComposePacketId( 90, 1412 );
+	static public uint Pub_Hnd_Hst_Main_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1412 );
 	/// <summary>	<para>타입 ID : 1413 </para></summary>
-	static public uint Pub_Hnd_Hst_List_REQ = 	BitConversionHelper.ComposePacketId( 90, 1413 );
+	static public uint Pub_Hnd_Hst_List_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1413 );
 	/// <summary>	<para>타입 ID : 1414 </para></summary>
-	static public uint Pub_Hnd_Hst_List_RES = 	BitConversionHelper.ComposePacketId( 90, 1414 );
+	static public uint Pub_Hnd_Hst_List_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1414 );
 
 	//----------------------------------------------------------------------
 	// 커리어
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 1501 </para></summary>
-	static public uint Career_Select_Box_Club_REQ = 	BitConversionHelper.ComposePacketId( 90, 1501 );
+	static public uint Career_Select_Box_Club_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1501 );
 	/// <summary>	<para>타입 ID : 1502 </para></summary>
-	static public uint Career_Select_Box_Club_RES = 	BitConversionHelper.ComposePacketId( 90, 1502 );
+	static public uint Career_Select_Box_Club_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1502 );
 	/// <summary>	<para>타입 ID : 1511 </para></summary>
-	static public uint Career_Main_REQ = 	BitConversionHelper.ComposePacketId( 90, 1511 );
+	static public uint Career_Main_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1511 );
 	/// <summary>	<para>타입 ID : 1512 </para></summary>
-	static public uint Career_Main_RES = 	BitConversionHelper.ComposePacketId( 90, 1512 );
+	static public uint Career_Main_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1512 );
 	/// <summary>	<para>타입 ID : 1513 </para></summary>
-	static public uint Career_Game_History_REQ = 	BitConversionHelper.ComposePacketId( 90, 1513 );
+	static public uint Career_Game_History_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 1513 );
 	/// <summary>	<para>타입 ID : 1514 </para></summary>
-	static public uint Career_Game_History_RES = 	BitConversionHelper.ComposePacketId( 90, 1514 );
+	static public uint Career_Game_History_RES = 	BitConversionHelper.MAKE_WDORD( 90, 1514 );
 
 	//----------------------------------------------------------------------
 	// 환경설정
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 2001 </para></summary>
-	static public uint Setting_Change_REQ = 	BitConversionHelper.ComposePacketId( 90, 2001 );
+	static public uint Setting_Change_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 2001 );
 	/// <summary>	<para>타입 ID : 2002 </para></summary>
-	static public uint Setting_Change_RES = 	BitConversionHelper.ComposePacketId( 90, 2002 );
+	static public uint Setting_Change_RES = 	BitConversionHelper.MAKE_WDORD( 90, 2002 );
 	/// <summary>	<para>타입 ID : 2011 </para></summary>
-	static public uint Setting_Get_REQ = 	BitConversionHelper.ComposePacketId( 90, 2011 );
+	static public uint Setting_Get_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 2011 );
 	/// <summary>	<para>타입 ID : 2012 </para></summary>
-	static public uint Setting_Get_RES = 	BitConversionHelper.ComposePacketId( 90, 2012 );
+	static public uint Setting_Get_RES = 	BitConversionHelper.MAKE_WDORD( 90, 2012 );
 
 	//----------------------------------------------------------------------
 	// 포커크래프트
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 2070 </para></summary>
-	static public uint PokerCraft_Login_REQ = 	BitConversionHelper.ComposePacketId( 90, 2070 );
+	static public uint PokerCraft_Login_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 2070 );
 	/// <summary>	<para>타입 ID : 2071 </para></summary>
-	static public uint PokerCraft_Login_RES = 	BitConversionHelper.ComposePacketId( 90, 2071 );
+	static public uint PokerCraft_Login_RES = 	BitConversionHelper.MAKE_WDORD( 90, 2071 );
 
 	//----------------------------------------------------------------------
 	// 카지노
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 2111 </para></summary>
-	static public uint Ring_Enter_CMD = 	BitConversionHelper.ComposePacketId( 90, 2111 );
+	static public uint Ring_Enter_CMD = 	BitConversionHelper.MAKE_WDORD( 90, 2111 );
 
 	// CASINO UI
 	/// <summary>	<para>타입 ID : 2201 </para></summary>
-	static public uint Casino_Chip_View_Start_REQ = 	BitConversionHelper.ComposePacketId( 90, 2201 );
+	static public uint Casino_Chip_View_Start_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 2201 );
 	/// <summary>	<para>타입 ID : 2202 </para></summary>
-	static public uint Casino_Chip_View_Start_RES = 	BitConversionHelper.ComposePacketId( 90, 2202 );
+	static public uint Casino_Chip_View_Start_RES = 	BitConversionHelper.MAKE_WDORD( 90, 2202 );
 	/// <summary>	<para>타입 ID : 2203 </para></summary>
-	static public uint Casino_Chip_View_End_INFO = 	BitConversionHelper.ComposePacketId( 90, 2203 );
+	static public uint Casino_Chip_View_End_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 2203 );
 
 	//----------------------------------------------------------------------
 	// 시스템 정보
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 9001 </para>
 	/// <para>에러 정보.</para></summary>
-	static public uint Error_INFO = 	BitConversionHelper.ComposePacketId( 90, 9001 );
+	static public uint Error_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9001 );
 	/// <summary>	<para>타입 ID : 9002 </para>
 	/// <para>서버 에러 정보.</para></summary>
-	static public uint Server_Error_INFO = 	BitConversionHelper.ComposePacketId( 90, 9002 );
+	static public uint Server_Error_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9002 );
 	/// <summary>	<para>타입 ID : 9003 </para>
 	/// <para>공지 메시지 정보.</para></summary>
-	static public uint Notice_Msg_INFO = 	BitConversionHelper.ComposePacketId( 90, 9003 );
+	static public uint Notice_Msg_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9003 );
 	/// <summary>	<para>타입 ID : 9004 </para></summary>
-	static public uint User_Membership_Change_INFO = 	BitConversionHelper.ComposePacketId( 90, 9004 );
+	static public uint User_Membership_Change_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9004 );
 	/// <summary>	<para>타입 ID : 9005 </para>
 	/// <para>멤버십 만료 체크 요청: 클라이언트가 타이머가 아닌 UI 동작으로 멤버십 기간 만료 여부를 체크</para></summary>
-	static public uint User_Membership_Expire_Check_REQ = 	BitConversionHelper.ComposePacketId( 90, 9005 );
+	static public uint User_Membership_Expire_Check_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 9005 );
 	/// <summary>	<para>타입 ID : 9006 </para></summary>
-	static public uint User_Membership_Expire_Check_RES = 	BitConversionHelper.ComposePacketId( 90, 9006 );
+	static public uint User_Membership_Expire_Check_RES = 	BitConversionHelper.MAKE_WDORD( 90, 9006 );
 	/// <summary>	<para>타입 ID : 9011 </para></summary>
-	static public uint Server_Time_REQ = 	BitConversionHelper.ComposePacketId( 90, 9011 );
+	static public uint Server_Time_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 9011 );
 	/// <summary>	<para>타입 ID : 9012 </para></summary>
-	static public uint Server_Time_RES = 	BitConversionHelper.ComposePacketId( 90, 9012 );
+	static public uint Server_Time_RES = 	BitConversionHelper.MAKE_WDORD( 90, 9012 );
 	/// <summary>	<para>타입 ID : 9021 </para></summary>
-	static public uint View_Redraw_INFO = 	BitConversionHelper.ComposePacketId( 90, 9021 );
+	static public uint View_Redraw_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9021 );
 	/// <summary>	<para>타입 ID : 9031 </para></summary>
-	static public uint Maintenance_Reserve_INFO = 	BitConversionHelper.ComposePacketId( 90, 9031 );
+	static public uint Maintenance_Reserve_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9031 );
 	/// <summary>	<para>타입 ID : 9032 </para>
 	/// <para>도메인 정보 갱신 정보.</para></summary>
-	static public uint Reload_API_Config_INFO = 	BitConversionHelper.ComposePacketId( 90, 9032 );
+	static public uint Reload_API_Config_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9032 );
 	/// <summary>	<para>타입 ID : 9033 </para></summary>
-	static public uint Change_LS_INFO = 	BitConversionHelper.ComposePacketId( 90, 9033 );
+	static public uint Change_LS_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9033 );
 	/// <summary>	<para>타입 ID : 9034 </para>
 	/// <para>긴급 트래픽조절을 통한 보안패키지 배포 시작 정보.</para></summary>
-	static public uint Maintenance_Start_INFO = 	BitConversionHelper.ComposePacketId( 90, 9034 );
+	static public uint Maintenance_Start_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9034 );
 	/// <summary>	<para>타입 ID : 9035 </para>
 	/// <para>비상시 패치파일 변경 정보.</para></summary>
-	static public uint Bundle_Update_INFO = 	BitConversionHelper.ComposePacketId( 90, 9035 );
+	static public uint Bundle_Update_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9035 );
 
 	//----------------------------------------------------------------------
 	// 계정
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 9101 </para></summary>
-	static public uint Account_Type_Change_INFO = 	BitConversionHelper.ComposePacketId( 90, 9101 );
+	static public uint Account_Type_Change_INFO = 	BitConversionHelper.MAKE_WDORD( 90, 9101 );
 
 	//----------------------------------------------------------------------
 	// 친구관리
 	//----------------------------------------------------------------------
 	/// <summary>	<para>타입 ID : 9501 </para></summary>
-	static public uint Chat_REQ = 	BitConversionHelper.ComposePacketId( 90, 9501 );
+	static public uint Chat_REQ = 	BitConversionHelper.MAKE_WDORD( 90, 9501 );
 	/// <summary>	<para>타입 ID : 9502 </para></summary>
-	static public uint Chat_RES = 	BitConversionHelper.ComposePacketId( 90, 9502 );
+	static public uint Chat_RES = 	BitConversionHelper.MAKE_WDORD( 90, 9502 );
 
 
 

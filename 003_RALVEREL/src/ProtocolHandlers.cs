@@ -1306,7 +1306,7 @@ public static class ProtocolHandlers
 			if (string.IsNullOrEmpty(packet.server) || packet.port == 0)
 				return true;
 
-			NetworkHub.Domains.SetServers(packet.server, packet.server_2nd, packet.port, packet.is_dns);
+			NetworkHub.Domains.ConnectWithDomains(packet.server, packet.server_2nd, packet.port, packet.is_dns);
 
 			// 서버의 즉시적용을 체크한다.
 			if (packet.apply_immediately)

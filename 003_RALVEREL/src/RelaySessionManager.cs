@@ -54,7 +54,7 @@ public class RelaySessionManager
     /// </summary>
     public async UniTask ResetSessionAsync()
     {
-        await _lsSession.DisconnectAsync();
+        await _lsSession.ManualDisconnectAsync();
         _cmdSystem.ClearPending();
         _messenger.Publish(new NetworkMessages.ConnectMessage());
     }
@@ -86,7 +86,7 @@ public class RelaySessionManager
     public async UniTask<bool> ConnectAsync()
     {
         // Endpoint order starts from the first entry on every connect attempt.
-        _domains.ResetIndex();
+        _domains.ResetSwapCount();
         ConnectionEndpoint endpoint = null;
         do
         {
@@ -94,7 +94,7 @@ public class RelaySessionManager
             await new UnityEngine.WaitUntil(IsNotConnecting);
             if (_lsSession.State == ConnectServerState.connected)
             {
-                await _lsSession.DisconnectAsync();
+                await _lsSession.ManualDisconnectAsync();
                 continue;
             }
 
@@ -109,7 +109,7 @@ public class RelaySessionManager
             if (result.Succeeded)
             {
                 // Lets the registry note the endpoint that worked.
-                _domains.OnConnected();
+                _domains.ResetDsaAndSwap();
                 _messenger.Publish(new NetworkMessages.HeartbeatMessage());
                 ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.SocketClient, NetworkDefinitions.NetworkEvent.Connect, StepStatus.Succeeded)
                     .AddText("Ip", endpoint.Ip)
@@ -122,7 +122,7 @@ public class RelaySessionManager
             // endpoint starts clean.
             if (result.ErrorCode == OperationResult.Already)
             {
-                await _lsSession.DisconnectAsync();
+                await _lsSession.ManualDisconnectAsync();
             }
 
             ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.SocketClient, NetworkDefinitions.NetworkEvent.Connect, StepStatus.Failed)
@@ -133,7 +133,7 @@ public class RelaySessionManager
                 .AddText("Message", result.Message)
                 .AddExceptionDetail(result.Exception), false);
         }
-        while (_domains.MoveNext());
+        while (_domains.TryConsumeSwap());
 
         return false;
     }
@@ -270,7 +270,7 @@ public class RelaySessionManager
         {
             // Resume only hands the current pause index to the networker; _paused is cleared later
             // in OnAppResumed when the matching PauseEnd event arrives.
-            _net.pause_end = _pauseIndex;
+            _net.set_pause_end(_pauseIndex);
             return true;
         }
         // Each pause gets a new index so a late resume event from an earlier pause can be told

@@ -15,42 +15,42 @@ public class RequestTokenRegistry
     {
         var token = (ushort)_tokenIncrement.GetServerTime();
         // A token that comes round again replaces any entry still pending under it.
-        DictionaryExtensions.AddOrUpdate(_dict, token, entry);
+        _dict[token] = entry;
         return token;
     }
 
     public ushort RegisterCallback(EntryBase entry)
     {
         var token = (ushort)_tokenIncrement.GetServerTime();
-        DictionaryExtensions.AddOrUpdate(_dict, token, entry);
+        _dict[token] = entry;
         return token;
     }
 
     public ushort RegisterPending(EntryBase entry)
     {
         var token = (ushort)_tokenIncrement.GetServerTime();
-        DictionaryExtensions.AddOrUpdate(_dict, token, entry);
+        _dict[token] = entry;
         return token;
     }
 
     public ushort RegisterRequest(EntryBase entry)
     {
         var token = (ushort)_tokenIncrement.GetServerTime();
-        DictionaryExtensions.AddOrUpdate(_dict, token, entry);
+        _dict[token] = entry;
         return token;
     }
 
     public ushort RegisterPayload(EntryBase entry)
     {
         var token = (ushort)_tokenIncrement.GetServerTime();
-        DictionaryExtensions.AddOrUpdate(_dict, token, entry);
+        _dict[token] = entry;
         return token;
     }
 
     public ushort RegisterWrapped(EntryBase entry)
     {
-        var token = (ushort)_tokenIncrement.AdvanceValue();
-        DictionaryExtensions.AddOrUpdate(_dict, token, entry);
+        var token = (ushort)_tokenIncrement.GetServerTime();
+        _dict[token] = entry;
         return token;
     }
 

@@ -6,61 +6,61 @@ using static ClubPackets;
 
 public class RingGamePackets
 {
-	public static uint Game_Option_List_INFO = BitConversionHelper.wiphruriwir (92, 1001);
+	public static uint Game_Option_List_INFO = BitConversionHelper.MAKE_WDORD (92, 1001);
 
-	public static uint RingGame_Table_Info_Start_REQ = BitConversionHelper.wiphruriwir (92, 1101);
+	public static uint RingGame_Table_Info_Start_REQ = BitConversionHelper.MAKE_WDORD (92, 1101);
 
-	public static uint RingGame_Table_Info_Start_RES = BitConversionHelper.wiphruriwir (92, 1102);
+	public static uint RingGame_Table_Info_Start_RES = BitConversionHelper.MAKE_WDORD (92, 1102);
 
-	public static uint RingGame_Table_Change_INFO = BitConversionHelper.wiphruriwir (92, 1103);
+	public static uint RingGame_Table_Change_INFO = BitConversionHelper.MAKE_WDORD (92, 1103);
 
-	public static uint RingGame_Table_Info_End_REQ = BitConversionHelper.wiphruriwir (92, 1104);
+	public static uint RingGame_Table_Info_End_REQ = BitConversionHelper.MAKE_WDORD (92, 1104);
 
-	public static uint RingGame_Table_Info_End_RES = BitConversionHelper.wiphruriwir (92, 1105);
+	public static uint RingGame_Table_Info_End_RES = BitConversionHelper.MAKE_WDORD (92, 1105);
 
-	public static uint RingGame_Table_detail_Info_Start_REQ = BitConversionHelper.wiphruriwir (92, 1111);
+	public static uint RingGame_Table_detail_Info_Start_REQ = BitConversionHelper.MAKE_WDORD (92, 1111);
 
-	public static uint RingGame_Table_detail_Info_Start_RES = BitConversionHelper.wiphruriwir (92, 1112);
+	public static uint RingGame_Table_detail_Info_Start_RES = BitConversionHelper.MAKE_WDORD (92, 1112);
 
-	public static uint RingGame_Table_detail_Change_INFO = BitConversionHelper.wiphruriwir (92, 1113);
+	public static uint RingGame_Table_detail_Change_INFO = BitConversionHelper.MAKE_WDORD (92, 1113);
 
-	public static uint RingGame_Table_detail_Info_End_REQ = BitConversionHelper.wiphruriwir (92, 1114);
+	public static uint RingGame_Table_detail_Info_End_REQ = BitConversionHelper.MAKE_WDORD (92, 1114);
 
-	public static uint RingGame_Table_detail_Info_End_RES = BitConversionHelper.wiphruriwir (92, 1115);
+	public static uint RingGame_Table_detail_Info_End_RES = BitConversionHelper.MAKE_WDORD (92, 1115);
 
-	public static uint RingGame_Group_Info_Start_REQ = BitConversionHelper.wiphruriwir (92, 1201);
+	public static uint RingGame_Group_Info_Start_REQ = BitConversionHelper.MAKE_WDORD (92, 1201);
 
-	public static uint RingGame_Group_Info_Start_RES = BitConversionHelper.wiphruriwir (92, 1202);
+	public static uint RingGame_Group_Info_Start_RES = BitConversionHelper.MAKE_WDORD (92, 1202);
 
-	public static uint RingGame_Group_Update_CMD = BitConversionHelper.wiphruriwir (92, 1203);
+	public static uint RingGame_Group_Update_CMD = BitConversionHelper.MAKE_WDORD (92, 1203);
 
-	public static uint RingGame_Group_Change_INFO = BitConversionHelper.wiphruriwir (92, 1204);
+	public static uint RingGame_Group_Change_INFO = BitConversionHelper.MAKE_WDORD (92, 1204);
 
-	public static uint RingGame_Group_Info_End_CMD = BitConversionHelper.wiphruriwir (92, 1205);
+	public static uint RingGame_Group_Info_End_CMD = BitConversionHelper.MAKE_WDORD (92, 1205);
 
-	public static uint RingGame_Group_Info_End_REQ = BitConversionHelper.wiphruriwir (92, 1206);
+	public static uint RingGame_Group_Info_End_REQ = BitConversionHelper.MAKE_WDORD (92, 1206);
 
-	public static uint RingGame_Group_Info_End_RES = BitConversionHelper.wiphruriwir (92, 1207);
+	public static uint RingGame_Group_Info_End_RES = BitConversionHelper.MAKE_WDORD (92, 1207);
 
-	public static uint RingGame_GS_Info_REQ = BitConversionHelper.wiphruriwir (92, 1211);
+	public static uint RingGame_GS_Info_REQ = BitConversionHelper.MAKE_WDORD (92, 1211);
 
-	public static uint RingGame_GS_Info_RES = BitConversionHelper.wiphruriwir (92, 1212);
+	public static uint RingGame_GS_Info_RES = BitConversionHelper.MAKE_WDORD (92, 1212);
 
-	public static uint RingGame_Create_REQ = BitConversionHelper.wiphruriwir (92, 1221);
+	public static uint RingGame_Create_REQ = BitConversionHelper.MAKE_WDORD (92, 1221);
 
-	public static uint RingGame_Create_RES = BitConversionHelper.wiphruriwir (92, 1222);
+	public static uint RingGame_Create_RES = BitConversionHelper.MAKE_WDORD (92, 1222);
 
-	public static uint RingGame_Create_INFO = BitConversionHelper.wiphruriwir (92, 1223);
+	public static uint RingGame_Create_INFO = BitConversionHelper.MAKE_WDORD (92, 1223);
 
-	public static uint RingGame_Event_History_REQ = BitConversionHelper.wiphruriwir (92, 1231);
+	public static uint RingGame_Event_History_REQ = BitConversionHelper.MAKE_WDORD (92, 1231);
 
-	public static uint RingGame_Event_History_RES = BitConversionHelper.wiphruriwir (92, 1232);
+	public static uint RingGame_Event_History_RES = BitConversionHelper.MAKE_WDORD (92, 1232);
 
-	public static uint RingGame_Event_History_Change_INFO = BitConversionHelper.wiphruriwir (92, 1233);
+	public static uint RingGame_Event_History_Change_INFO = BitConversionHelper.MAKE_WDORD (92, 1233);
 
-	public static uint RingGame_Event_History_End_REQ = BitConversionHelper.wiphruriwir (92, 1234);
+	public static uint RingGame_Event_History_End_REQ = BitConversionHelper.MAKE_WDORD (92, 1234);
 
-	public static uint RingGame_Event_History_End_RES = BitConversionHelper.wiphruriwir (92, 1235);
+	public static uint RingGame_Event_History_End_RES = BitConversionHelper.MAKE_WDORD (92, 1235);
 
 	[Serializable]
 	public class P_Game_Option_List_INFO : pk_encoder

@@ -9,42 +9,42 @@ public partial class TournamentPackets
 	public TournamentPackets() {}
 	
 	/// <summary>
-	/// Each packet id comes from BitConversionHelper.wiphruriwir with the same first argument, 31,
+	/// Each packet id comes from BitConversionHelper.MAKE_WDORD with the same first argument, 31,
 	/// and a different second argument. The constructors below pass these values to set(), so
 	/// changing an argument changes the id a packet is built with.
 	/// </summary>
-	public static uint TGM_State_Info = BitConversionHelper.wiphruriwir(31,1001);
-		public static uint TGM_GameStart_NOTI = BitConversionHelper.wiphruriwir(31,1011);
-		public static uint TGM_Notice_NOTI = BitConversionHelper.wiphruriwir(31,1012);
-		public static uint TGM_Level_NOTI = BitConversionHelper.wiphruriwir(31,1013);
-		public static uint TGM_BreakTime_NOTI = BitConversionHelper.wiphruriwir(31,1014);
-		public static uint TGM_Tour_Level_INFO = BitConversionHelper.wiphruriwir(31,1015);
-		public static uint TGM_LR_INFO = BitConversionHelper.wiphruriwir(31,1016);
-		public static uint TGM_Player_Info = BitConversionHelper.wiphruriwir(31,1021);
-		public static uint TGM_Tour_Data_Info = BitConversionHelper.wiphruriwir(31,1031);
-		public static uint TGM_Prize_INFO = BitConversionHelper.wiphruriwir(31,1041);
-		public static uint TGM_Prize_List_INFO = BitConversionHelper.wiphruriwir(31,1042);
-		public static uint TGM_Remain_Prize_INFO = BitConversionHelper.wiphruriwir(31,1043);
-		public static uint TGM_Stack_INFO = BitConversionHelper.wiphruriwir(31,1051);
-		public static uint TGM_Rebuy_CMD = BitConversionHelper.wiphruriwir(31,1301);
-		public static uint TGM_Rebuy_REQ = BitConversionHelper.wiphruriwir(31,1304);
-		public static uint TGM_Rebuy_RES = BitConversionHelper.wiphruriwir(31,1305);
-		public static uint TGM_Rebuy_INFO = BitConversionHelper.wiphruriwir(31,1306);
-		public static uint TGM_Addon_CMD = BitConversionHelper.wiphruriwir(31,1311);
-		public static uint TGM_AddonCheck_REQ = BitConversionHelper.wiphruriwir(31,1312);
-		public static uint TGM_AddonCheck_RES = BitConversionHelper.wiphruriwir(31,1313);
-		public static uint TGM_Addon_REQ = BitConversionHelper.wiphruriwir(31,1314);
-		public static uint TGM_Addon_RES = BitConversionHelper.wiphruriwir(31,1315);
-		public static uint TGM_Addon_INFO = BitConversionHelper.wiphruriwir(31,1316);
-		public static uint TGM_Reward_NOTI = BitConversionHelper.wiphruriwir(31,1091);
-		public static uint TGM_Reward_NOTI_SPLIT = BitConversionHelper.wiphruriwir(31,1094);
-		public static uint TGM_Rank_INFO = BitConversionHelper.wiphruriwir(31,1092);
-		public static uint TGM_CURRENT_INFO = BitConversionHelper.wiphruriwir(31,1093);
-		public static uint TGM_Enter_Final_Table_INFO = BitConversionHelper.wiphruriwir(31,1101);
-		public static uint TGM_Realtime_Result_Final_CMD = BitConversionHelper.wiphruriwir(31,1201);
-		public static uint TGM_Bounty_INFO = BitConversionHelper.wiphruriwir(31,1211);
-		public static uint TGM_Bounty_Result_INFO = BitConversionHelper.wiphruriwir(31,1221);
-		public static uint TGM_Hit_And_Run_Winner_NOTI = BitConversionHelper.wiphruriwir(31,1241);
+	public static uint TGM_State_Info = BitConversionHelper.MAKE_WDORD(31,1001);
+		public static uint TGM_GameStart_NOTI = BitConversionHelper.MAKE_WDORD(31,1011);
+		public static uint TGM_Notice_NOTI = BitConversionHelper.MAKE_WDORD(31,1012);
+		public static uint TGM_Level_NOTI = BitConversionHelper.MAKE_WDORD(31,1013);
+		public static uint TGM_BreakTime_NOTI = BitConversionHelper.MAKE_WDORD(31,1014);
+		public static uint TGM_Tour_Level_INFO = BitConversionHelper.MAKE_WDORD(31,1015);
+		public static uint TGM_LR_INFO = BitConversionHelper.MAKE_WDORD(31,1016);
+		public static uint TGM_Player_Info = BitConversionHelper.MAKE_WDORD(31,1021);
+		public static uint TGM_Tour_Data_Info = BitConversionHelper.MAKE_WDORD(31,1031);
+		public static uint TGM_Prize_INFO = BitConversionHelper.MAKE_WDORD(31,1041);
+		public static uint TGM_Prize_List_INFO = BitConversionHelper.MAKE_WDORD(31,1042);
+		public static uint TGM_Remain_Prize_INFO = BitConversionHelper.MAKE_WDORD(31,1043);
+		public static uint TGM_Stack_INFO = BitConversionHelper.MAKE_WDORD(31,1051);
+		public static uint TGM_Rebuy_CMD = BitConversionHelper.MAKE_WDORD(31,1301);
+		public static uint TGM_Rebuy_REQ = BitConversionHelper.MAKE_WDORD(31,1304);
+		public static uint TGM_Rebuy_RES = BitConversionHelper.MAKE_WDORD(31,1305);
+		public static uint TGM_Rebuy_INFO = BitConversionHelper.MAKE_WDORD(31,1306);
+		public static uint TGM_Addon_CMD = BitConversionHelper.MAKE_WDORD(31,1311);
+		public static uint TGM_AddonCheck_REQ = BitConversionHelper.MAKE_WDORD(31,1312);
+		public static uint TGM_AddonCheck_RES = BitConversionHelper.MAKE_WDORD(31,1313);
+		public static uint TGM_Addon_REQ = BitConversionHelper.MAKE_WDORD(31,1314);
+		public static uint TGM_Addon_RES = BitConversionHelper.MAKE_WDORD(31,1315);
+		public static uint TGM_Addon_INFO = BitConversionHelper.MAKE_WDORD(31,1316);
+		public static uint TGM_Reward_NOTI = BitConversionHelper.MAKE_WDORD(31,1091);
+		public static uint TGM_Reward_NOTI_SPLIT = BitConversionHelper.MAKE_WDORD(31,1094);
+		public static uint TGM_Rank_INFO = BitConversionHelper.MAKE_WDORD(31,1092);
+		public static uint TGM_CURRENT_INFO = BitConversionHelper.MAKE_WDORD(31,1093);
+		public static uint TGM_Enter_Final_Table_INFO = BitConversionHelper.MAKE_WDORD(31,1101);
+		public static uint TGM_Realtime_Result_Final_CMD = BitConversionHelper.MAKE_WDORD(31,1201);
+		public static uint TGM_Bounty_INFO = BitConversionHelper.MAKE_WDORD(31,1211);
+		public static uint TGM_Bounty_Result_INFO = BitConversionHelper.MAKE_WDORD(31,1221);
+		public static uint TGM_Hit_And_Run_Winner_NOTI = BitConversionHelper.MAKE_WDORD(31,1241);
 
 
 

@@ -35,7 +35,7 @@ public class VersionCertifyCommand : AsyncNetworkRequest
 
         if (!NetworkHub.IsConnected())
         {
-            return packet.RefreshResponsePK(Type, ErrorCode3.Ls_Disconnected, "", null);
+            return packet.Reject(Type, ErrorCode3.Ls_Disconnected, "", null);
         }
 
         var asyncResult = new AsyncResult<ProfileMessages.P_Version_Certify_RES>();
@@ -55,14 +55,14 @@ public class VersionCertifyCommand : AsyncNetworkRequest
             // response.
             if ((int)res.err_cd != 0)
             {
-                return packet.RefreshResponsePK(Type, ErrorCode3.Ls_ErrorOnVersionCertify, res.err_cd.ToString(), null);
+                return packet.Reject(Type, ErrorCode3.Ls_ErrorOnVersionCertify, res.err_cd.ToString(), null);
             }
 
             // Every returned server entry is registered in order; an empty list leaves the known
             // domains unchanged.
             for (int i = 0, cnt = res.new_ls_data.Count; i < cnt; ++i)
             {
-                NetworkHub.Domains.RegisterDomain(res.new_ls_data[i].server, res.new_ls_data[i].server_2nd, res.new_ls_data[i].port, res.new_ls_data[i].is_dns);
+                NetworkHub.Domains.ConnectWithDomains(res.new_ls_data[i].server, res.new_ls_data[i].server_2nd, res.new_ls_data[i].port, res.new_ls_data[i].is_dns);
             }
         }
 

@@ -111,7 +111,7 @@ namespace RALVEREL
                 case StartSequence.start:
                     {
                         // Domains are cleared before SendCommandNetwork initializes them again.
-                        NetworkHub.Domains.ClearDomains();
+                        NetworkHub.Domains.ClearSwapState();
                         SendCommandNetwork().Forget();
 
                         break;

@@ -1,0 +1,6 @@
+/// <summary>
+/// An entry that RequestTokenRegistry keeps under a request token until its answer comes.
+/// </summary>
+public abstract class EntryBase
+{
+}
