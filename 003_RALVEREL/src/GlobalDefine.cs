@@ -27,4 +27,10 @@ public enum StepStatus
     Failed,
     Info,
     Exception,
+    Cancelled,
+    Pending,
+    Requested,
+    Retried,
+    Stopped,
+    TimedOut,
 }
