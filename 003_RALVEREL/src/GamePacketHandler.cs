@@ -95,8 +95,8 @@ public class GamePacketHandler : PacketRouter
 				{
 					switch ((MessageCategory)group)
 					{
-						case MessageCategory.CO_COUNTER:
-						case MessageCategory.CO_COUNTER_P:
+						case MessageCategory.CONN:
+						case MessageCategory.PLAY:
 						case MessageCategory.CO:
 						case MessageCategory.TCO:
 							client.SendRequest(key, group, protocol, packet);
@@ -348,8 +348,8 @@ public class GamePacketHandler : PacketRouter
 					{
 						if (NetworkBridge.TryGetSocket(out client)) {
 							switch ((EventMessageId)protocol) {
-								case EventMessageId.USER_IS_ONLINE_INFO:
-								case EventMessageId.USER_IS_ONLINE_RES:
+								case EventMessageId.User_Config_List_INFO:
+								case EventMessageId.User_Config_Set_RES:
 									client.SendNotice(group, protocol, packet);
 									break;
 							}

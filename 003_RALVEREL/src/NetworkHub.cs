@@ -182,9 +182,9 @@ public static class NetworkHub
         // Only the low byte of the opcode is used for these group and category matches.
         switch ((ProtocolGroup)(byte)info.Opcode)
         {
-            case ProtocolGroup.CL2LS_CATEGORY_BASE:
-            case ProtocolGroup.CL2LS_CATEGORY_RESOURCES:
-            case ProtocolGroup.CL2LS_CATEGORY_POPUP:
+            case ProtocolGroup.SYS:
+            case ProtocolGroup.HOLDEM:
+            case ProtocolGroup.SLOTCASINO:
                 {
                     return _pkProcess.TryDispatchLocal(info.Opcode, info.SubCode, info.Packet);
                 }

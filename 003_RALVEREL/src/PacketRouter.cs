@@ -69,7 +69,7 @@ public abstract class PacketRouter
 		default:
 			// Unknown connection commands are logged and dropped. The packet is not retried or
 			// rethrown.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_conn : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_conn : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -299,7 +299,7 @@ public abstract class PacketRouter
 			break;
 		default:
 			// Any system command not listed above is logged and discarded.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_sys : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_sys : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -471,7 +471,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown poker table commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_co : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_co : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -574,7 +574,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown tournament game commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_tco : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_tco : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 
@@ -1261,7 +1261,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown club commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_club : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_club : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1383,7 +1383,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown message-group commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_msg : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_msg : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1582,7 +1582,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown MTT commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_mtt : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_mtt : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1663,7 +1663,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown shop commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_shop : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_shop : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1723,7 +1723,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown local system commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_sys : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_sys : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1961,7 +1961,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown play commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_play : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_play : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2065,7 +2065,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown ring game commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_ring : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_ring : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2135,7 +2135,7 @@ public abstract class PacketRouter
 			break;
 		default:
 			// Unknown local holdem commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_holdem : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_holdem : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2159,7 +2159,7 @@ public abstract class PacketRouter
 
 		default:
 			// Unknown local slot casino commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_slotcasino : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_slotcasino : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
