@@ -1107,7 +1107,7 @@ public abstract class PacketRouter
 			_cmdSystem.Excute<ClubHandlers.UnionSelectBoxClubHandler>(packet);
 			break;
 		case ClubMessageCode.Club_Union_Club_List_RES:
-			_cmdSystem.Excute<ClubHandlers.UnionClubListHandler>(packet);
+			_cmdSystem.Excute<ClubHandlers.ClubListHandler>(packet);
 			break;
 		case ClubMessageCode.Club_Union_Club_List_All_RES:
 			_cmdSystem.Excute<ClubHandlers.UnionClubListAllHandler>(packet);
@@ -1275,26 +1275,26 @@ public abstract class PacketRouter
 	/// </summary>
 	public virtual void RouteByGroup(ushort g_value, ushort s_value, PacketObject packet)
 	{
-		// The cast to PACKET_GAME_TYPE does not validate the value. Any ushort that matches no
+		// The cast to PacketGroup does not validate the value. Any ushort that matches no
 		// case falls to the default.
-		switch ((PACKET_GAME_TYPE)g_value)
+		switch ((PacketGroup)g_value)
 		{
-		case PACKET_GAME_TYPE.SYS:
+		case PacketGroup.SYS:
 			DispatchSystem((MessageId)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.MTT:
+		case PacketGroup.MTT:
 			DispatchMtt((TournamentMessageId2)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.RING:
+		case PacketGroup.RING:
 			DispatchRingGame((GamePacketId)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.CLUB:
+		case PacketGroup.CLUB:
 			DispatchClub((ClubMessageCode)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.MSG:
+		case PacketGroup.MSG:
 			DispatchMessage((EventMessageId)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.SHOP:
+		case PacketGroup.SHOP:
 			DispatchShop((PurchasePacketId)s_value, packet);
 			break;
 			// error
@@ -1309,7 +1309,7 @@ public abstract class PacketRouter
 	/// </summary>
 	public virtual bool TryDispatchLocal(ushort g_value, ushort s_value, PacketObject packet)
 	{
-		// ProtocolGroup is a different enum from the PACKET_GAME_TYPE used by RouteByGroup, even
+		// ProtocolGroup is a different enum from the PacketGroup used by RouteByGroup, even
 		// where the member names match. Keep each caller on the method that matches its numbering.
 		switch ((ProtocolGroup)g_value)
 		{
@@ -1679,46 +1679,46 @@ public abstract class PacketRouter
 		switch (cmd)
 		{
 		case ClientMessageType.GMC_Game_Setting:
-			_cmdSystem.LocalCommand<LocalSystemCommands.GameSettingCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.TourInfoCommand>(packet);
 			break;
 		case ClientMessageType.Set_No_TopMost:
-			_cmdSystem.LocalCommand<LocalSystemCommands.SetNoTopMostCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.RefreshCommand>(packet);
 			break;
 		case ClientMessageType.MyProfile_Update:
-			_cmdSystem.LocalCommand<LocalSystemCommands.MyProfileUpdateCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.UpdateProfileCommand>(packet);
 			break;
 		case ClientMessageType.Smart_Focus:
-			_cmdSystem.LocalCommand<LocalSystemCommands.SmartFocusCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.NavigateCommand>(packet);
 			break;
 		case ClientMessageType.Smart_Focus_GC:
-			_cmdSystem.LocalCommand<LocalSystemCommands.SmartFocusGcCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.DismissCommand>(packet);
 			break;
 
 		case ClientMessageType.My_Subscription_Update:
-			_cmdSystem.LocalCommand<LocalSystemCommands.MySubscriptionUpdateCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.MembershipUpdateCommand>(packet);
 			break;
 
 		case ClientMessageType.Get_Membership:
-			_cmdSystem.LocalCommand<LocalSystemCommands.GetMembershipCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.ReloadCommand>(packet);
 			break;
 
 		case ClientMessageType.GMC_Create_Channel_REQ:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CreateChannelRequestCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.ConfirmCloseCommand>(packet);
 			break;
 		case ClientMessageType.MGC_Create_Channel_RES:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CreateChannelResponseCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.SimpleCloseCommand>(packet);
 			break;
 		case ClientMessageType.MGC_Close_INFO:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CloseInfoCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.CloseInfoCommand>(packet);
 			break;
 		case ClientMessageType.GMC_Change_LayOut:
-			_cmdSystem.LocalCommand<LocalSystemCommands.ChangeLayoutCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.LoginCheckCommand>(packet);
 			break;
 		case ClientMessageType.GMC_Notice:
-			_cmdSystem.LocalCommand<LocalSystemCommands.NoticeCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.KycVerifyCommand>(packet);
 			break;
 		case ClientMessageType.GMC_Close_REQ:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CloseRequestCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.LoggedInCommand>(packet);
 			break;
 			// error
 		default:
@@ -2011,7 +2011,7 @@ public abstract class PacketRouter
 			_cmdSystem.Excute<RingGameResponseHandlers.TableInfoStartHandler>(packet);
 			break;
 		case GamePacketId.RingGame_Table_Change_INFO:
-			_cmdSystem.Excute<RingGameResponseHandlers.TableChangeInfoHandler>(packet);
+			_cmdSystem.Excute<RingGameResponseHandlers.TableChangeHandler>(packet);
 			break;
 		case GamePacketId.RingGame_Table_Info_End_RES:
 			_cmdSystem.Excute<RingGameResponseHandlers.TableInfoEndHandler>(packet);
