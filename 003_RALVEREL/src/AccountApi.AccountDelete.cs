@@ -19,7 +19,7 @@ public static partial class ApiClient
                 // Builds the request with "PostAsync", so user_no and otp_login_session_key travel
                 // as form fields with protocol code 28, and showLoading defaults to true so the
                 // loading indicator shows unless the caller turns it off.
-                return await SendFormRequest<AccountDeleteRequest, AccountDeleteResponse>(new AccountDeleteRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
+                return await PostFormAsync<AccountDeleteRequest, AccountDeleteResponse>(new AccountDeleteRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
             }
 
             /// <summary>
@@ -102,7 +102,7 @@ public static partial class ApiClient
             {
                 // Takes the same arguments as the deletion request and differs only in protocol
                 // code 26 and the API name.
-                return await SendFormRequest<AccountDeleteCancelRequest, AccountDeleteCancelResponse>(new AccountDeleteCancelRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
+                return await PostFormAsync<AccountDeleteCancelRequest, AccountDeleteCancelResponse>(new AccountDeleteCancelRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
             }
 
             /// <summary>
@@ -173,7 +173,7 @@ public static partial class ApiClient
             {
                 // The constructor takes emailYn before password, the reverse of the public
                 // method's order, so the two must stay in step if either signature changes.
-                return await SendFormRequest<AccountDeleteCheckRequest, AccountDeleteCheckResponse>(new AccountDeleteCheckRequest(userNo, otpLoginSessionKey, emailYn, password), showLoading, "PostAsync");
+                return await PostFormAsync<AccountDeleteCheckRequest, AccountDeleteCheckResponse>(new AccountDeleteCheckRequest(userNo, otpLoginSessionKey, emailYn, password), showLoading, "PostAsync");
             }
 
             private class AccountDeleteCheckRequest : ApiRequest

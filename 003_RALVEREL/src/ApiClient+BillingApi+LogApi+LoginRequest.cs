@@ -155,24 +155,24 @@ private class SubscriptionHistoryRequest : WC.ApiRequest {
     
     /// <summary>
     /// Only platform, uno, seq, app_version and p are always added directly; the other fields go
-    /// through FormHelper.tpuvknqutlp, which may treat null or empty values differently from
+    /// through FormHelper.AddNonEmptyField, which may treat null or empty values differently from
     /// AddField.
     /// </summary>
     public override WWWForm CreateForm() {
         var form = base.CreateForm();
         form.AddField("p", this.RequestKind);
-		FormHelper.tpuvknqutlp(form, "logtype", this.logtype);
+		FormHelper.AddNonEmptyField(form, "logtype", this.logtype);
         form.AddField("platform", this.platform);
-		FormHelper.tpuvknqutlp(form, "guid", this.guid);
+		FormHelper.AddNonEmptyField(form, "guid", this.guid);
         form.AddField("uno", this.UserNo);
-		FormHelper.tpuvknqutlp(form, "productid", this.productid);
-		FormHelper.tpuvknqutlp(form, "orderid", this.orderid);
-		FormHelper.tpuvknqutlp(form, "token", this.token);
-		FormHelper.tpuvknqutlp(form, "token_before", this.token_before);
-		FormHelper.tpuvknqutlp(form, "log", this.log);
-		FormHelper.tpuvknqutlp(form, "expdt_str", this.expdt_str);
-		FormHelper.tpuvknqutlp(form, "key", this.Key);
-		FormHelper.tpuvknqutlp(form, "err_str", this.err_str);
+		FormHelper.AddNonEmptyField(form, "productid", this.productid);
+		FormHelper.AddNonEmptyField(form, "orderid", this.orderid);
+		FormHelper.AddNonEmptyField(form, "token", this.token);
+		FormHelper.AddNonEmptyField(form, "token_before", this.token_before);
+		FormHelper.AddNonEmptyField(form, "log", this.log);
+		FormHelper.AddNonEmptyField(form, "expdt_str", this.expdt_str);
+		FormHelper.AddNonEmptyField(form, "key", this.Key);
+		FormHelper.AddNonEmptyField(form, "err_str", this.err_str);
         // seq is sent as a number so the server can order entries from one purchase flow.
         form.AddField("seq", this.Sequence);
         form.AddField("app_version", this.app_version);
@@ -192,8 +192,8 @@ public class SubscriptionHistoryResponse : WC.ApiResponse2 {
 public static UniTask<WC.ApiResult<SubscriptionHistoryResponse>> PostSubscriptionHistory(string platform,string logType,string guid,string userNo,string productId,string orderId,string token,string tokenBefore,string log,string expdtStr,string key,string errStr,int seq,bool silent = false) {
     // A new request is built for every call; nothing is cached or reused between posts.
     var request = new WC.BillingApi.SubscriptionApi.SubscriptionHistoryRequest(platform,logType,guid,userNo,productId,orderId,token,tokenBefore,log,expdtStr,key,errStr,seq);
-    // Sent as a form post; silent is passed through to SendFormRequest unchanged.
-    return WC.SendFormRequest<SubscriptionHistoryRequest, SubscriptionHistoryResponse>( request, silent, "PostAsync");
+    // Sent as a form post; silent is passed through to PostFormAsync unchanged.
+    return WC.PostFormAsync<SubscriptionHistoryRequest, SubscriptionHistoryResponse>( request, silent, "PostAsync");
 }
 
 }

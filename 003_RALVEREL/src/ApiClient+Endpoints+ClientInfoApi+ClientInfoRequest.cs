@@ -153,8 +153,8 @@ public class ClientInfoResponse : WC.ApiResponse2 {
 /// </summary>
 public static UniTask<WC.ApiResult<ClientInfoResponse>> PostClientInfo(int platform, string cid, int lang, bool silent = false) {
     var request = new ClientInfoRequest(platform, cid, lang);
-    // Unlike the other endpoints this one goes through SendJsonRequest.
-    return WC.SendJsonRequest<ClientInfoRequest, ClientInfoResponse>(request, silent, "PostAsync");
+    // Unlike the other endpoints this one goes through PostJsonAsync.
+    return WC.PostJsonAsync<ClientInfoRequest, ClientInfoResponse>(request, silent, "PostAsync");
 }
 
 }

@@ -41,7 +41,7 @@ private partial class ClubMembershipInfoListRequest : WC.ApiRequest {
 public static UniTask<WC.ApiResult<ClubMembershipInfoListResponse>> PostClubMembershipInfoList(int platform, bool silent = false) {
     // The constructor taking platform is in the other part of this partial class.
     var request = new ClubMembershipInfoListRequest(platform);
-    return WC.SendFormRequest<ClubMembershipInfoListRequest, ClubMembershipInfoListResponse>(request, silent, "PostAsync");
+    return WC.PostFormAsync<ClubMembershipInfoListRequest, ClubMembershipInfoListResponse>(request, silent, "PostAsync");
 }
 
 }

@@ -81,7 +81,7 @@ public class SystemNoticeResponse : WC.ApiResponse2 {
 /// </summary>
 public static UniTask<WC.ApiResult<SystemNoticeResponse>> PostSystemNotice(int no, int language, bool silent = false) {
     var request = new SystemNoticeDetailRequest(no, language);
-    return WC.SendFormRequest<SystemNoticeDetailRequest, SystemNoticeResponse>(request, silent, "PostAsync");
+    return WC.PostFormAsync<SystemNoticeDetailRequest, SystemNoticeResponse>(request, silent, "PostAsync");
 }
 
 }

@@ -93,7 +93,7 @@ public static partial class ApiClient
 			bool useCert;
 			// The URI and the certificate choice are rebuilt on every attempt, because the domain
 			// state can change between tries.
-			Uri uri = FormHelper.onpkumupmqm(req.ToUri(), out useCert);
+			Uri uri = FormHelper.CheckUri(req.ToUri(), out useCert);
 			ProjectExtensions.SendRumLogNow(BuildStartLog(domain_type, method, retryCount, uri.ToString(), req), false);
 			try
 			{
@@ -134,11 +134,11 @@ public static partial class ApiClient
 			}
 			// This wait and domain step run after every failed attempt, including the last one.
 			await UniTask.Delay(100);
-			Domains.omvvihwmiqv();
+			Domains.AcceptDsa();
 		}
 		if (response.IsSucceeded)
 		{
-			Domains.nutlnurpsnt();
+			Domains.ResetDsa();
 			if (req.SendRum)
 			{
 				// This logs the time of the last attempt only, not the total across retries.
@@ -172,7 +172,7 @@ public static partial class ApiClient
 		for (retryCount = 1; retryCount <= 4; retryCount++)
 		{
 			bool useCert;
-			Uri uri = FormHelper.onpkumupmqm(req.ToUri(), out useCert);
+			Uri uri = FormHelper.CheckUri(req.ToUri(), out useCert);
 			ProjectExtensions.SendRumLogNow(BuildStartLog(req.GetRequestKey(), method, retryCount, uri.ToString(), req), false);
 			try
 			{
@@ -209,11 +209,11 @@ public static partial class ApiClient
 				}
 			}
 			await UniTask.Delay(100);
-			Domains.omvvihwmiqv();
+			Domains.AcceptDsa();
 		}
 		if (response.IsSucceeded)
 		{
-			Domains.nutlnurpsnt();
+			Domains.ResetDsa();
 			if (req.SendRum)
 			{
 				ProjectExtensions.SendRumLogNow(BuildSuccessLog(domain_type, method, endTime, req.ToUri().ToString(), response.Resp), false);
@@ -247,7 +247,7 @@ public static partial class ApiClient
 		}
 	}
 
-	private static IEnumerator SendWebRequestCoroutine(UnityWebRequest www)
+	public static IEnumerator SendWebRequestCoroutine(UnityWebRequest www)
 	{
 		UnityWebRequestAsyncOperation wwwAO = www.SendWebRequest();
 		while (!wwwAO.isDone)

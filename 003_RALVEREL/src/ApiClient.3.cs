@@ -450,7 +450,7 @@ public static partial class ApiClient
 			{
 				// Always sent with silent set to false; this call offers no way to suppress that
 				// handling.
-				return SendJsonRequest<SendRequest, SendResponse>(new SendRequest(clientInfo), false, "PostAsync");
+				return PostJsonAsync<SendRequest, SendResponse>(new SendRequest(clientInfo), false, "PostAsync");
 			}
 		}
 	}
@@ -609,7 +609,7 @@ public static partial class ApiClient
 			/// </summary>
 			public static UniTask<ApiResult<LocationInfoResponse>> RequestAsync(string c_key, bool silent = false)
 			{
-				return SendJsonRequest<LocationInfoRequest, LocationInfoResponse>(new LocationInfoRequest(c_key), silent, "PostAsync");
+				return PostJsonAsync<LocationInfoRequest, LocationInfoResponse>(new LocationInfoRequest(c_key), silent, "PostAsync");
 			}
 		}
 
@@ -698,7 +698,7 @@ public static partial class ApiClient
 			/// </summary>
 			public static UniTask<ApiResult<SaveIpResponse>> SaveIpAsync(long userNo, string sessionKey, bool silent = false)
 			{
-				return SendJsonRequest<SaveIpRequest, SaveIpResponse>(new SaveIpRequest(userNo, sessionKey), silent, "PostAsync");
+				return PostJsonAsync<SaveIpRequest, SaveIpResponse>(new SaveIpRequest(userNo, sessionKey), silent, "PostAsync");
 			}
 		}
 	}
@@ -714,8 +714,8 @@ public static partial class ApiClient
 			public static UniTask<ApiResult<LoginResponse>> LoginAsync(string key, string payload, int type, bool silent = false)
 			{
 				// Passes silent through, so a caller can suppress whatever user-facing handling
-				// SendJsonRequest and SendFormRequest apply on failure.
-				return SendFormRequest<LoginRequest, LoginResponse>(new LoginRequest(key, payload, type), silent, "PostAsync");
+				// PostJsonAsync and PostFormAsync apply on failure.
+				return PostFormAsync<LoginRequest, LoginResponse>(new LoginRequest(key, payload, type), silent, "PostAsync");
 			}
 		}
 	}

@@ -85,7 +85,7 @@ public static partial class ApiClient
             {
                 // showLoading defaults to false, so no loading indicator is requested unless the
                 // caller asks for one; every endpoint here posts through "PostAsync".
-                return SendFormRequest <BrandInfoRequest, BrandInfoResponse> (new BrandInfoRequest (platform), showLoading, "PostAsync");
+                return PostFormAsync <BrandInfoRequest, BrandInfoResponse> (new BrandInfoRequest (platform), showLoading, "PostAsync");
             }
 
             private class BrandInfoRequest : ApiRequest
@@ -279,7 +279,7 @@ public static partial class ApiClient
             {
                 // The request takes no arguments; its only field besides the base form is "p" with
                 // 9.
-                return SendFormRequest <SendMembershipRequest, SendMembershipResponse> (new SendMembershipRequest (), showLoading, "PostAsync");
+                return PostFormAsync <SendMembershipRequest, SendMembershipResponse> (new SendMembershipRequest (), showLoading, "PostAsync");
             }
 
             private class SendMembershipRequest : ApiRequest
@@ -427,7 +427,7 @@ public static partial class ApiClient
             {
                 // Sends "p" with 10 and no certificate mode; the reply carries only the
                 // maintenance start and end strings.
-                return SendFormRequest <CasinoMaintenanceRequest, CasinoMaintenanceResponse> (new CasinoMaintenanceRequest (), showLoading, "PostAsync");
+                return PostFormAsync <CasinoMaintenanceRequest, CasinoMaintenanceResponse> (new CasinoMaintenanceRequest (), showLoading, "PostAsync");
             }
 
             private class CasinoMaintenanceRequest : ApiRequest
@@ -509,13 +509,13 @@ public static partial class ApiClient
         public static class LsInfoEndpoint
         {
             /// <summary>
-            /// Unlike the other endpoints, this one goes through SendJsonRequest with an
+            /// Unlike the other endpoints, this one goes through PostJsonAsync with an
             /// ApiRequest2, so the body comes from serialising the public properties (p,
             /// app_version, cid) and no CreateForm is involved.
             /// </summary>
             public static async UniTask<ApiResult<LsInfoResponse>> FetchLsInfo (string deviceId, bool showLoading = false)
             {
-                return await SendJsonRequest<LsInfoRequest, LsInfoResponse>(new LsInfoRequest(deviceId),
+                return await PostJsonAsync<LsInfoRequest, LsInfoResponse>(new LsInfoRequest(deviceId),
                     showLoading, "PostAsync");
             }
 
@@ -668,7 +668,7 @@ public static partial class ApiClient
             {
                 // Sends "p" with 13 and the current app version; the reply is a list of
                 // refer-a-friend entries.
-                return SendFormRequest <ReferAFriendRequest, ReferAFriendResponse> (new ReferAFriendRequest (), showLoading, "PostAsync");
+                return PostFormAsync <ReferAFriendRequest, ReferAFriendResponse> (new ReferAFriendRequest (), showLoading, "PostAsync");
             }
 
             private class ReferAFriendRequest : ApiRequest
@@ -828,7 +828,7 @@ public static partial class ApiClient
             {
                 // The leaderboard-create call builds a ConfigRequest but parses the reply as
                 // BuyinInfo.
-                return SendFormRequest <ConfigRequest, BuyinInfo> (new ConfigRequest (), showLoading, "PostAsync");
+                return PostFormAsync <ConfigRequest, BuyinInfo> (new ConfigRequest (), showLoading, "PostAsync");
             }
 
             private partial class ConfigRequest : ApiRequest

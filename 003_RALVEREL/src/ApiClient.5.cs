@@ -55,7 +55,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<MaintenanceInfoResponse>> RequestMaintenanceInfo(bool p_enableRetry = false)
             {
-                return SendFormRequest<MaintenanceInfoRequest, MaintenanceInfoResponse>(new MaintenanceInfoRequest(), p_enableRetry, "PostAsync");
+                return PostFormAsync<MaintenanceInfoRequest, MaintenanceInfoResponse>(new MaintenanceInfoRequest(), p_enableRetry, "PostAsync");
             }
 
             private class MaintenanceInfoRequest : ApiRequest
@@ -91,7 +91,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<RingGameInfoResponse>> RequestRingGameInfo(bool p_enableRetry = false)
             {
-                return SendFormRequest<RingGameInfoRequest, RingGameInfoResponse>(new RingGameInfoRequest(), p_enableRetry, "PostAsync");
+                return PostFormAsync<RingGameInfoRequest, RingGameInfoResponse>(new RingGameInfoRequest(), p_enableRetry, "PostAsync");
             }
 
             private class RingGameInfoRequest : ApiRequest
@@ -150,7 +150,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<ContactUsResponse>> SendContactUs(string key, string email, string content, BinaryPayload binaryData, bool p_enableRetry = false)
             {
-                return SendFormRequest<ContactUsRequest, ContactUsResponse>(new ContactUsRequest(key, email, content, binaryData), p_enableRetry, "PostAsync");
+                return PostFormAsync<ContactUsRequest, ContactUsResponse>(new ContactUsRequest(key, email, content, binaryData), p_enableRetry, "PostAsync");
             }
 
             private class ContactUsRequest : ApiRequest
@@ -183,10 +183,10 @@ public static partial class ApiClient
                     form.AddField("key", key);
                     form.AddField("email", email);
                     form.AddField("content", content);
-                    // The attachment goes in between content and app_version. WwwFormHelper
+                    // The attachment goes in between content and app_version. FormHelper
                     // decides how the payload is encoded into the form, so this class does no size
                     // or null check of its own.
-                    WwwFormHelper.SetBinaryData(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     form.AddField("app_version", app_version);
                     return form;
                 }
@@ -205,7 +205,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<ShortLinkResponse>> CreateShortLink(string key, string longDynamicLink, bool p_enableRetry = false)
             {
-                return SendFormRequest<ShortLinkRequest, ShortLinkResponse>(new ShortLinkRequest(key, longDynamicLink), p_enableRetry, "PostAsync");
+                return PostFormAsync<ShortLinkRequest, ShortLinkResponse>(new ShortLinkRequest(key, longDynamicLink), p_enableRetry, "PostAsync");
             }
 
             private class ShortLinkRequest : ApiRequest
@@ -258,7 +258,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<RequestType>> LookupEmail(string email, string key, bool p_enableRetry = false)
             {
-                return SendFormRequest<EmailLookupRequest, RequestType>(new EmailLookupRequest(email, key), p_enableRetry, "PostAsync");
+                return PostFormAsync<EmailLookupRequest, RequestType>(new EmailLookupRequest(email, key), p_enableRetry, "PostAsync");
             }
 
             private partial class EmailLookupRequest : ApiRequest

@@ -83,7 +83,7 @@ public static partial class ApiClient
                 bool silent = false)
             {
                 ChangePasswordRequest param = new ChangePasswordRequest(email, key, pwd);
-                return SendFormRequest<ChangePasswordRequest, ChangePasswordResponse>(param, silent, "PostAsync");
+                return PostFormAsync<ChangePasswordRequest, ChangePasswordResponse>(param, silent, "PostAsync");
             }
 
             private class ChangePasswordRequest : ApiRequest
@@ -170,7 +170,7 @@ public static partial class ApiClient
                 // The device ID comes from AppEnvironment.DeviceCID on every call; callers only
                 // supply the credentials and the MFA code.
                 LoginRequest param = new LoginRequest(email, pwd, AppEnvironment.DeviceCID, mfacode);
-                return SendFormRequest<LoginRequest, LoginResponse>(param, silent, "PostAsync");
+                return PostFormAsync<LoginRequest, LoginResponse>(param, silent, "PostAsync");
             }
 
             private class LoginRequest : ApiRequest
@@ -283,7 +283,7 @@ public static partial class ApiClient
             public static Cysharp.Threading.Tasks.UniTask<ApiResult<IntegrationResponse>> IntegrateAsync(IntegrationStep step, string userKey, string nickname, string changedNickname, bool silent = false)
             {
                 IntegrationRequest param = new IntegrationRequest(step, userKey, nickname, changedNickname);
-                return SendFormRequest<IntegrationRequest, IntegrationResponse>(param, silent, "PostAsync");
+                return PostFormAsync<IntegrationRequest, IntegrationResponse>(param, silent, "PostAsync");
             }
 
             private class IntegrationRequest : ApiRequest
@@ -387,7 +387,7 @@ public static partial class ApiClient
             public static Cysharp.Threading.Tasks.UniTask<ApiResult<AvatarListResponse>> RequestAvatarListAsync(long userId, string nickname, bool silent = true)
             {
                 AvatarListRequest param = new AvatarListRequest(userId, nickname);
-                return SendFormRequest<AvatarListRequest, AvatarListResponse>(param, silent, "PostAsync");
+                return PostFormAsync<AvatarListRequest, AvatarListResponse>(param, silent, "PostAsync");
             }
 
             /// <summary>
@@ -396,7 +396,7 @@ public static partial class ApiClient
             public static Cysharp.Threading.Tasks.UniTask<ApiResult<AvatarListResponse>> RequestAvatarListAsync(string userKey, bool silent = true)
             {
                 AvatarListRequest param = new AvatarListRequest(userKey);
-                return SendFormRequest<AvatarListRequest, AvatarListResponse>(param, silent, "PostAsync");
+                return PostFormAsync<AvatarListRequest, AvatarListResponse>(param, silent, "PostAsync");
             }
 
             private partial class AvatarListRequest : ApiRequest

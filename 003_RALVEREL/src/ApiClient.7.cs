@@ -32,7 +32,7 @@ public static partial class ApiClient
 			{
 				// The last argument names the HTTP method the shared sender uses; every call here
 				// passes "PostAsync", so the form goes in the request body.
-				return ApiClient.SendFormRequest<ResendMfaRequest, ResendMfaResponse>(new ResendMfaRequest(type, accessToken), showLoading, "PostAsync");
+				return ApiClient.PostFormAsync<ResendMfaRequest, ResendMfaResponse>(new ResendMfaRequest(type, accessToken), showLoading, "PostAsync");
 			}
 
 			private class ResendMfaRequest : ApiRequest
@@ -93,7 +93,7 @@ public static partial class ApiClient
 			/// </summary>
 			public static UniTask<ApiResult<LoginSuccessResponse>> LoginSuccessAsync(long userNo, string sessionKey, string clientLocation, string loginType, bool showLoading = false)
 			{
-				return ApiClient.SendFormRequest<LoginSuccessRequest, LoginSuccessResponse>(new LoginSuccessRequest(userNo, sessionKey, clientLocation, loginType), showLoading, "PostAsync");
+				return ApiClient.PostFormAsync<LoginSuccessRequest, LoginSuccessResponse>(new LoginSuccessRequest(userNo, sessionKey, clientLocation, loginType), showLoading, "PostAsync");
 			}
 
 			private class LoginSuccessRequest : ApiRequest
@@ -151,7 +151,7 @@ public static partial class ApiClient
 		{
 			public static UniTask<ApiResult<CheckNickNameResponse>> CheckNickNameAsync(string nickname, long userNo, string sessionKey, bool showLoading = true)
 			{
-				return ApiClient.SendFormRequest<CheckNickNameRequest, CheckNickNameResponse>(new CheckNickNameRequest(nickname, userNo, sessionKey), showLoading, "PostAsync");
+				return ApiClient.PostFormAsync<CheckNickNameRequest, CheckNickNameResponse>(new CheckNickNameRequest(nickname, userNo, sessionKey), showLoading, "PostAsync");
 			}
 
 			private class CheckNickNameRequest : ApiRequest
@@ -209,7 +209,7 @@ public static partial class ApiClient
 		{
 			public static UniTask<ApiResult<CitizenshipListResponse>> CitizenshipListAsync(long userNo, string sessionKey, bool showLoading = true)
 			{
-				return ApiClient.SendFormRequest<CitizenshipListRequest, CitizenshipListResponse>(new CitizenshipListRequest(userNo, sessionKey), showLoading, "PostAsync");
+				return ApiClient.PostFormAsync<CitizenshipListRequest, CitizenshipListResponse>(new CitizenshipListRequest(userNo, sessionKey), showLoading, "PostAsync");
 			}
 
 			private class CitizenshipListRequest : ApiRequest
@@ -261,7 +261,7 @@ public static partial class ApiClient
 		{
 			public static UniTask<ApiResult<ChangeCitizenshipResponse>> ChangeCitizenshipAsync(long userNo, string sessionKey, string citizenship, bool showLoading = true)
 			{
-				return ApiClient.SendFormRequest<ChangeCitizenshipRequest, ChangeCitizenshipResponse>(new ChangeCitizenshipRequest(userNo, sessionKey, citizenship), showLoading, "PostAsync");
+				return ApiClient.PostFormAsync<ChangeCitizenshipRequest, ChangeCitizenshipResponse>(new ChangeCitizenshipRequest(userNo, sessionKey, citizenship), showLoading, "PostAsync");
 			}
 
 			private class ChangeCitizenshipRequest : ApiRequest

@@ -31,7 +31,7 @@ public static partial class ApiClient
                     form.AddField("login_session_key", login_session_key);
                     // Binary data is appended between the session key and app_version, in the same
                     // order used by the avatar and screenshot uploads.
-                    FormHelper.llumsirunlp(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     form.AddField("app_version", app_version);
                     return form;
                 }
@@ -51,12 +51,12 @@ public static partial class ApiClient
         public static class AvatarImageUpload
         {
             /// <summary>
-            /// silent is passed straight to SendFormRequest together with the method name
+            /// silent is passed straight to PostFormAsync together with the method name
             /// "PostAsync"; this method adds no behaviour of its own.
             /// </summary>
             public static UniTask<ApiResult<AvatarUploadResponse>> UploadAvatarAsync(string userNo,string loginSessionKey,int imageType ,BinaryPayload payload, bool silent= false )
             {
-                return SendFormRequest<AvatarImageUploadRequest, AvatarUploadResponse>(
+                return PostFormAsync<AvatarImageUploadRequest, AvatarUploadResponse>(
                             new AvatarImageUploadRequest(
                                 userNo,loginSessionKey
                                 ,imageType
@@ -89,7 +89,7 @@ public static partial class ApiClient
                     form.AddField("login_session_key", login_session_key);
                     // Binary data goes after the session key and before img_ty, so img_ty and
                     // app_version follow the payload in the form.
-                    FormHelper.llumsirunlp(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     // imageType is sent as given, with no range check on this side.
                     form.AddField("img_ty", img_ty);
                     form.AddField("app_version", app_version);
@@ -134,7 +134,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<ScreenshotImageUploadResponse>> UploadScreenshotAsync(string userNo, string loginSessionKey, string fileName, BinaryPayload payload, bool silent = false)
             {
-                return SendFormRequest<ScreenshotImageUploadRequest, ScreenshotImageUploadResponse>(
+                return PostFormAsync<ScreenshotImageUploadRequest, ScreenshotImageUploadResponse>(
                             new ScreenshotImageUploadRequest(
                                 userNo, loginSessionKey, fileName
                                 , payload), silent, "PostAsync");
@@ -164,7 +164,7 @@ public static partial class ApiClient
                     form.AddField("login_session_key", login_session_key);
                     // The payload sits between the session key and filenm, the same position as in
                     // the avatar upload.
-                    FormHelper.llumsirunlp(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     form.AddField("filenm", filenm);
                     form.AddField("app_version", app_version);
                     return form;
@@ -209,7 +209,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<KycSubmissionResponse>> UploadKycAsync(string userNo,string loginSessionKey,string name,string country,string address1,string address2,string birth, BinaryPayload[] payloads , bool silent= false )
             {
-                return SendFormRequest<KycSubmissionRequest, KycSubmissionResponse>(
+                return PostFormAsync<KycSubmissionRequest, KycSubmissionResponse>(
                             new KycSubmissionRequest(
                                 userNo,loginSessionKey
                                 , name,country,address1,address2,birth
@@ -250,7 +250,7 @@ public static partial class ApiClient
                     // with no payload at all. Each payload is appended in array order.
                     foreach (var data in binaryDatas)
                     {
-                        FormHelper.llumsirunlp(form, data);
+                        FormHelper.AddBinaryPayload(form, data);
                     }
                     // app_version is appended last, after all payloads, as in the other requests.
                     form.AddField("app_version", app_version);
@@ -293,7 +293,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<QrTokenResponse>> RequestQrTokenAsync(string userNo, string loginSessionKey, bool silent = false)
             {
-                return SendFormRequest<QrTokenRequest, QrTokenResponse>(
+                return PostFormAsync<QrTokenRequest, QrTokenResponse>(
                             new QrTokenRequest(
                                 userNo, loginSessionKey
                                 ), silent, "PostAsync");

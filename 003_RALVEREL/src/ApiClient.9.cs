@@ -82,10 +82,10 @@ public static partial class ApiClient
             public static UniTask<ApiResult<ForgotPasswordResponse>> ForgotPasswordAsync(string iam,
                 string clientKey, bool showLoading = false)
             {
-                // The third argument "PostAsync" is passed through to SendFormRequest, which
+                // The third argument "PostAsync" is passed through to PostFormAsync, which
                 // chooses how the form is sent; the form fields come from
                 // ForgotPasswordRequest.CreateForm.
-                return SendFormRequest<ForgotPasswordRequest, ForgotPasswordResponse>(new ForgotPasswordRequest(iam, clientKey),
+                return PostFormAsync<ForgotPasswordRequest, ForgotPasswordResponse>(new ForgotPasswordRequest(iam, clientKey),
                     showLoading, "PostAsync");
             }
 

@@ -142,7 +142,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<SignupUpdateAccountResponse>> PostAsync(string preVdbUserKey, string referralCode, string nickname, byte avatarType, int avatarNo, bool handleErrors = true)
             {
-                return SendFormRequest<SignupUpdateAccountRequest, SignupUpdateAccountResponse>(new SignupUpdateAccountRequest(preVdbUserKey, referralCode, nickname, avatarType, avatarNo), handleErrors, "PostAsync");
+                return PostFormAsync<SignupUpdateAccountRequest, SignupUpdateAccountResponse>(new SignupUpdateAccountRequest(preVdbUserKey, referralCode, nickname, avatarType, avatarNo), handleErrors, "PostAsync");
             }
 
             private class SignupUpdateAccountRequest : ApiRequest
@@ -285,7 +285,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<ChangeAvatarDefaultResponse>> PostAsync(long userNo, string sessionKey, byte avatarType, int avatarId, string avatarUrl, bool handleErrors = true)
             {
-                return SendFormRequest<ChangeAvatarDefaultRequest, ChangeAvatarDefaultResponse>(new ChangeAvatarDefaultRequest(userNo, sessionKey, avatarType, avatarId, avatarUrl), handleErrors, "PostAsync");
+                return PostFormAsync<ChangeAvatarDefaultRequest, ChangeAvatarDefaultResponse>(new ChangeAvatarDefaultRequest(userNo, sessionKey, avatarType, avatarId, avatarUrl), handleErrors, "PostAsync");
             }
 
             private class ChangeAvatarDefaultRequest : ApiRequest
@@ -392,7 +392,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<ChangeAvatarCustomResponse>> PostAsync(long userNo, string sessionKey, BinaryPayload binaryData, bool handleErrors = true)
             {
-                return SendFormRequest<ChangeAvatarCustomRequest, ChangeAvatarCustomResponse>(new ChangeAvatarCustomRequest(userNo, sessionKey, binaryData), handleErrors, "PostAsync");
+                return PostFormAsync<ChangeAvatarCustomRequest, ChangeAvatarCustomResponse>(new ChangeAvatarCustomRequest(userNo, sessionKey, binaryData), handleErrors, "PostAsync");
             }
 
             private class ChangeAvatarCustomRequest : ApiRequest
@@ -460,7 +460,7 @@ public static partial class ApiClient
                     form.AddField("otp_login_session_key", otp_login_session_key);
                     // The image bytes are attached after the text fields through the shared form
                     // helper.
-                    FormHelper.AddBinaryData(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     return form;
                 }
             }
@@ -518,7 +518,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<AvatarResponse>> PostAsync(long userNo, string sessionKey, string avatarUrl, string preVdbUserKey, BinaryPayload binaryData, bool handleErrors = true)
             {
-                return SendFormRequest<AvatarChangeRequest, AvatarResponse>(new AvatarChangeRequest(userNo, sessionKey, avatarUrl, preVdbUserKey, binaryData), handleErrors, "PostAsync");
+                return PostFormAsync<AvatarChangeRequest, AvatarResponse>(new AvatarChangeRequest(userNo, sessionKey, avatarUrl, preVdbUserKey, binaryData), handleErrors, "PostAsync");
             }
 
             private partial class AvatarChangeRequest : ApiRequest

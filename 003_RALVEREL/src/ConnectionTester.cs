@@ -16,7 +16,7 @@ public class ConnectionTester : ViewModelBase2
     private readonly DomainType _domainType;
     private readonly string _domain;
     private int _port;
-    private SocketState _netState;
+    private ConnectServerState _netState;
     private bool _onPopPacket;
 
     public ConnectionTester(VendorCode endPoint, DomainType domainType, string domain)
@@ -47,7 +47,7 @@ public class ConnectionTester : ViewModelBase2
         _testUnits.StartUnitsSafe();
         // An open socket is closed before applying new settings, so the port change takes effect
         // on the next connect.
-        if (_netState != SocketState.none)
+        if (_netState != ConnectServerState.none)
         {
             Disconnect();
         }
@@ -73,7 +73,7 @@ public class ConnectionTester : ViewModelBase2
     public void InitializeWithTimers(int port, int pingInterval, int pingTimeout, bool turningPing, int turningPingTime)
     {
         _testUnits.StartUnitsNow();
-        if (_netState != SocketState.none)
+        if (_netState != ConnectServerState.none)
         {
             Disconnect();
         }
@@ -151,7 +151,7 @@ public class ConnectionTester : ViewModelBase2
 
     public void ResetConnection()
     {
-        if (_netState != SocketState.none)
+        if (_netState != ConnectServerState.none)
         {
             Disconnect();
         }
@@ -160,7 +160,7 @@ public class ConnectionTester : ViewModelBase2
 
     public void DisconnectAndResetTests()
     {
-        if (_netState != SocketState.none)
+        if (_netState != ConnectServerState.none)
         {
             Disconnect();
         }
@@ -171,7 +171,7 @@ public class ConnectionTester : ViewModelBase2
     {
         // The state is set before ls_disconnect so it is no longer none. This lets the
         // OnDisconnected raised from here, or the fallback call below, run past its early return.
-        _netState = SocketState.manualDisconnecting;
+        _netState = ConnectServerState.manualDisconnecting;
         if (!_net.ls_disconnect())
         {
             // When ls_disconnect returns false, no callback is expected, so the disconnect is
@@ -182,17 +182,17 @@ public class ConnectionTester : ViewModelBase2
 
     public bool IsConnecting()
     {
-        return _netState == SocketState.connecting;
+        return _netState == ConnectServerState.connecting;
     }
 
     public bool IsConnectInProgress()
     {
-        return _netState == SocketState.connecting;
+        return _netState == ConnectServerState.connecting;
     }
 
     public bool IsDisconnected()
     {
-        return _netState == SocketState.none;
+        return _netState == ConnectServerState.none;
     }
 
     public TestUnit RunTestsAndGetUnitFor(SocketCommand command)
@@ -238,11 +238,11 @@ public class ConnectionTester : ViewModelBase2
     {
         // A disconnect that arrives after the state is already none returns here, so it is handled
         // at most once per connection.
-        if (_netState == SocketState.none)
+        if (_netState == ConnectServerState.none)
         {
             return;
         }
-        _netState = SocketState.none;
+        _netState = ConnectServerState.none;
         if (_testUnits.Connect.Status == TestState.Testing)
         {
             _testUnits.Connect.Fail().AddJsonToken("ErrorCode", (int)error).AddText("Message", message);
@@ -267,7 +267,7 @@ public class ConnectionTester : ViewModelBase2
 
     private void OnConnectedAsync()
     {
-        _netState = SocketState.connected;
+        _netState = ConnectServerState.connected;
         _testUnits.Connect.Complete();
         ProjectExtensions.SendRumLogNow(CreateConnectLog(StepStatus.Succeeded).AddJsonToken("Duration", _testUnits.Connect.Duration), false);
     }
@@ -333,7 +333,7 @@ public class ConnectionTester : ViewModelBase2
             // Begin runs before the checks so that every path below can Fail the unit and report
             // its Duration.
             _testUnits.Connect.Begin();
-            if (_netState == SocketState.connected)
+            if (_netState == ConnectServerState.connected)
             {
                 // The exception is caught below. It fails the test and disconnects the existing
                 // connection.
@@ -341,7 +341,7 @@ public class ConnectionTester : ViewModelBase2
             }
             // Connecting is set before ls_create so a failure after this point still gets a
             // Disconnect that is not skipped as already none.
-            _netState = SocketState.connecting;
+            _netState = ConnectServerState.connecting;
             if (!_net.ls_create(_domain, _port, true))
             {
                 throw new Exception("Failed to Creation");
@@ -369,7 +369,7 @@ public class ConnectionTester : ViewModelBase2
     {
         _testUnits.Ping.Begin();
         // Ping needs an existing connection. It fails at once and sends no log.
-        if (_netState != SocketState.connected)
+        if (_netState != ConnectServerState.connected)
         {
             _testUnits.Ping.Fail().AddText("Message", "Not Connected");
             return;

@@ -120,7 +120,7 @@ public class HandHistoryLoader
                         else
                         {
                             type = url.StartsWith("n_") ? AvatarKind.nft : AvatarKind.custom;
-                            url = string.Format("{0}/{1}/{2}", ApiClient.Domains.vpmolhvjspo(ApiClient.ApiDomain.Akamai), ClubImageExtensions.ToFolderName(AssetCategory.AvatarCustom), url);
+                            url = string.Format("{0}/{1}/{2}", ApiClient.Domains.GetDomainByType(ApiClient.ApiDomain.Akamai), ClubImageExtensions.ToFolderName(AssetCategory.AvatarCustom), url);
                         }
 
                         UserGroup[index2].Seat.UserInfo.avatar = new PokerPackets.P_AVATAR() { url = url, Type = type };

@@ -11,7 +11,7 @@ using UnityEngine;
 /// <summary>
 /// 테이블 관련 기초 실행코어
 /// </summary>
-public class HoldemTableViewModel : SocketReceiverContext
+public class HoldemTableViewModel : ContentUnit
 {
     public readonly BigBlindWaitController Model;
     public readonly TableConnector Session;

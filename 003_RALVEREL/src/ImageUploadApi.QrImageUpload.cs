@@ -22,7 +22,7 @@ public static partial class ApiClient
             {
                 // showLoading defaults to false here, the opposite of the account calls, so
                 // uploads run without the loading indicator unless the caller asks for it.
-                return await SendFormRequest<QrImageUploadRequest, QrImageUploadResponse>(new QrImageUploadRequest(email, userNo, loginSessionKey, binaryData), showLoading, "PostAsync");
+                return await PostFormAsync<QrImageUploadRequest, QrImageUploadResponse>(new QrImageUploadRequest(email, userNo, loginSessionKey, binaryData), showLoading, "PostAsync");
             }
 
             /// <summary>
@@ -48,14 +48,14 @@ public static partial class ApiClient
                 {
                     var c = base.CreateForm();
                     // Fields go in the order p, user_no, login_session_key, binary payload, email,
-                    // app_version; the payload is added by FormHelper.llumsirunlp in between the
+                    // app_version; the payload is added by FormHelper.AddBinaryPayload in between the
                     // text fields.
                     c.AddField("p", ProtocolCode);
                     // user_no is already a string here, so it is added as is with no conversion,
                     // unlike the long used by the account requests.
                     c.AddField(nameof(user_no), user_no);
                     c.AddField(nameof(login_session_key), login_session_key);
-                    FormHelper.llumsirunlp(c, binaryData);
+                    FormHelper.AddBinaryPayload(c, binaryData);
                     c.AddField(nameof(email), email);
                     c.AddField(nameof(app_version), app_version);
                     return c;
@@ -142,7 +142,7 @@ public static partial class ApiClient
             public async static UniTask<ApiResult<ClubLogoUploadResponse>> PostClubLogoUploadAsync(
                 string userNo, string loginSessionKey, BinaryPayload binaryData, bool showLoading = false)
             {
-                return await SendFormRequest<ClubLogoUploadRequest, ClubLogoUploadResponse>(new ClubLogoUploadRequest(userNo, loginSessionKey, binaryData), showLoading, "PostAsync");
+                return await PostFormAsync<ClubLogoUploadRequest, ClubLogoUploadResponse>(new ClubLogoUploadRequest(userNo, loginSessionKey, binaryData), showLoading, "PostAsync");
             }
 
             /// <summary>
@@ -168,7 +168,7 @@ public static partial class ApiClient
                     c.AddField(nameof(login_session_key), login_session_key);
                     // The payload goes in after the session key and before app_version, the same
                     // position it has in the QR form.
-                    FormHelper.llumsirunlp(c, binaryData);
+                    FormHelper.AddBinaryPayload(c, binaryData);
                     c.AddField(nameof(app_version), app_version);
                     return c;
                 }
@@ -226,7 +226,7 @@ public static partial class ApiClient
             {
                 // Returns the shared FileNameResponse type rather than its own response class,
                 // unlike the QR and logo uploads.
-                return await SendFormRequest<ClubCoverUploadRequest, FileNameResponse>(new ClubCoverUploadRequest(userNo, loginSessionKey, binaryData), showLoading, "PostAsync");
+                return await PostFormAsync<ClubCoverUploadRequest, FileNameResponse>(new ClubCoverUploadRequest(userNo, loginSessionKey, binaryData), showLoading, "PostAsync");
             }
 
             /// <summary>

@@ -132,11 +132,11 @@ public class MembershipService : Singleton2<MembershipService>
 			LocalizationLoader.ClearVersion();
 		}
 
-		ApiClient.Domains.SetWebUrls(response.web_url, response.web_url2, response.ggpassavatar_url);
+		ApiClient.Domains.SetExternalUrls(response.web_url, response.web_url2, response.ggpassavatar_url);
 
 		if (!response.cdn_ssl_yn)
 		{
-			ApiClient.Domains.ResetCdnDomains();
+			ApiClient.Domains.ResetAkamaiState();
 		}
 
 		MaintenanceYn = response.MYn;
@@ -204,7 +204,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 	public async UniTask<RALVEREL.NetTestUrl> GetRumTestUrl()
 	{
-		ApiClient.DownloadResult result = await ApiClient.DownloadFileAsync(FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "rumtest.json" }), false, "GetRumTestUrl");
+		ApiClient.DownloadResult result = await ApiClient.DownloadFileAsync(FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "rumtest.json" }), false, "GetRumTestUrl");
 
 		if (!result.IsSucceeded || string.IsNullOrWhiteSpace(result.DownloadHandlerText))
 		{
@@ -465,7 +465,7 @@ public class MembershipService : Singleton2<MembershipService>
 	/// </summary>
 	private async UniTask<bool> GetMaintenanceInfo()
 	{
-		ApiClient.DownloadResult response = await ApiClient.DownloadFileAsync(FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "maintenance.txt" }), false, "GetMaintenanceInfoAsync");
+		ApiClient.DownloadResult response = await ApiClient.DownloadFileAsync(FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "maintenance.txt" }), false, "GetMaintenanceInfoAsync");
 
 		if (!response.IsSucceeded || string.IsNullOrWhiteSpace(response.DownloadHandlerText))
 		{
@@ -639,7 +639,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 			// The URLs are set before returning true so the next PostClientInfo attempt in the
 			// loop sees them.
-			ApiClient.Domains.SetVersionCheckUrls(response.v_check_url, response.v_check_url2);
+			ApiClient.Domains.SetCheckLiveUrls(response.v_check_url, response.v_check_url2);
 
 			return true;
 		}

@@ -8,7 +8,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<ConfirmMfaResponse>> SendConfirmMfa(string code, string token, bool handleError = true)
             {
-                return SendFormRequest<ConfirmMfaRequest, ConfirmMfaResponse>(new ConfirmMfaRequest(code, token), handleError, "PostAsync");
+                return PostFormAsync<ConfirmMfaRequest, ConfirmMfaResponse>(new ConfirmMfaRequest(code, token), handleError, "PostAsync");
             }
 
             /// <summary>

@@ -68,7 +68,7 @@ public static class MttPacketHandlers {
 			GameEntryRequest	state_request;
 			// Follow-up work depends on the original request matched by request_uid; a response
 			// with no matching request stops after Run().
-			if (NetworkHub.Relay.TryGetRequest(this.packet.request_uid, out state_request) == true)
+			if (NetworkHub.Relay.TryTake(this.packet.request_uid, out state_request) == true)
 			{
 				// CheckPrivateGame is nullable, so both the null check and the true check are
 				// needed before reading it as a flag.
@@ -560,7 +560,7 @@ public static class MttPacketHandlers {
 
 			long gckey = -1;
 			RelayRegistrationData request;
-			if (NetworkHub.Relay.TryGetRequest(this.packet.request_uid, out request) == true)
+			if (NetworkHub.Relay.TryTake(this.packet.request_uid, out request) == true)
 			{
 				gckey = request.GcKey;
 			}

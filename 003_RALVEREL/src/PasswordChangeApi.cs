@@ -12,7 +12,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<ChangePasswordResponse>> SendChangePassword(long userNumber, string oldPassword, string newPassword, string otpLoginSessionKey, bool handleError = true)
             {
-                return SendFormRequest<ChangePasswordRequest, ChangePasswordResponse>(new ChangePasswordRequest(userNumber, oldPassword, newPassword, otpLoginSessionKey), handleError, "PostAsync");
+                return PostFormAsync<ChangePasswordRequest, ChangePasswordResponse>(new ChangePasswordRequest(userNumber, oldPassword, newPassword, otpLoginSessionKey), handleError, "PostAsync");
             }
 
             /// <summary>

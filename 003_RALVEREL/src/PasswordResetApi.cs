@@ -7,12 +7,12 @@ public static partial class ApiClient
         public static class PasswordResetApi
         {
             /// <summary>
-            /// handleError is passed straight to SendFormRequest, and useFirstProtocol matters only
+            /// handleError is passed straight to PostFormAsync, and useFirstProtocol matters only
             /// when userKey is blank and token is not.
             /// </summary>
             public static UniTask<ApiResult<ResetPasswordResponse>> SendResetPassword(string password, string userKey, string token, bool useFirstProtocol, bool handleError = true)
             {
-                return SendFormRequest<ResetPasswordRequest, ResetPasswordResponse>(new ResetPasswordRequest(password, userKey, token, useFirstProtocol), handleError, "PostAsync");
+                return PostFormAsync<ResetPasswordRequest, ResetPasswordResponse>(new ResetPasswordRequest(password, userKey, token, useFirstProtocol), handleError, "PostAsync");
             }
 
             /// <summary>

@@ -12,12 +12,12 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<RulePasswordResponse>> RequestPasswordRule(long userNumber, string otpLoginSessionKey, bool handleError = true)
             {
-                return SendFormRequest<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userNumber, otpLoginSessionKey), handleError, "PostAsync");
+                return PostFormAsync<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userNumber, otpLoginSessionKey), handleError, "PostAsync");
             }
 
             public static UniTask<ApiResult<RulePasswordResponse>> RequestPasswordRule(string userKey, string token, bool handleError = true)
             {
-                return SendFormRequest<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userKey, token), handleError, "PostAsync");
+                return PostFormAsync<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userKey, token), handleError, "PostAsync");
             }
 
             /// <summary>

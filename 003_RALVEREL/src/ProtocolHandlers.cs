@@ -310,8 +310,8 @@ public static class ProtocolHandlers
 				ClubPermissions.KeyRegistry.Register(0, packet.table_no);
 			}
 
-			TableRelayRequest data;
-			if (NetworkHub.Relay.TryPop<TableRelayRequest>(packet.request_uid, out data))
+			GsInfoRelayRequest data;
+			if (NetworkHub.Relay.TryTake<GsInfoRelayRequest>(packet.request_uid, out data))
 			{
 				Singleton2<TableManager>.Instance.CreateHoldemTable(data.CreateTableRelayData);
 			}

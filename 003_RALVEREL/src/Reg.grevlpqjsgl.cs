@@ -3,7 +3,7 @@ using RALVEREL;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
 
-public class ClubTriggerHandler : ClubHandlerBase
+public class ClubTriggerHandler : ClubCommandBase
 {
     /// <summary>
     /// Disposes every old model before the list is rebuilt from the new club info.

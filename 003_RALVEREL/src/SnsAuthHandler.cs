@@ -225,9 +225,9 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
         {
             _snsDomains = new string[]
             {
-                ApiClient.Domains.GetDomain(0).ToString(),
-                ApiClient.Domains.GetDomain(1).ToString(),
-                ApiClient.Domains.GetDomain(2).ToString()
+                ApiClient.Domains.GetSnsAuth(0).ToString(),
+                ApiClient.Domains.GetSnsAuth(1).ToString(),
+                ApiClient.Domains.GetSnsAuth(2).ToString()
             };
 
 			_snsWebViewType = new WebViewBackend[]

@@ -122,7 +122,7 @@ namespace RALVEREL
                 FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = isustate;
                 
                 // The local copy is updated first, so SendSettingSet sends the new values.
-                PacketHub.Sender.SendSettingSet();
+                NetworkHub.Sender.SendSettingSet();
             }
             
             OnClickClose();
@@ -246,7 +246,7 @@ namespace RALVEREL
             // SendSettingGet would be dropped as if it were a user edit.
             _setting_changed = false;
             
-            PacketHub.Sender.SendSettingGet();
+            NetworkHub.Sender.SendSettingGet();
             return true;
         }
         

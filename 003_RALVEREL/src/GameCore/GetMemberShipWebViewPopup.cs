@@ -97,7 +97,7 @@ namespace RALVEREL
                 var param = ChipFormatter.BuildMembershipPurchaseQuery(_vParam);
 
                 // The query comes from the same popup parameters that ShowPopup read.
-                var url = $"{AsyncRequestHelper.Domains.ExternalWebUrl}/braintree?{param}";
+                var url = $"{ApiClient.Domains.ExternalWebUrl}/braintree?{param}";
                 // Clearing listeners before adding ensures OnClickClose is registered once even if
                 // Start runs on a reused web view.
                 _webView.OnClosePopup ??= new UnityEvent();
@@ -151,7 +151,7 @@ namespace RALVEREL
                     OnClickClose();
                     // Support opens after both popups close, using the localized contact address
                     // rather than the page URL.
-                    AsyncRequestHelper.OpenExternalUrl(Singleton2<LocalizationService>.Instance.Translate("url_contact_us"));
+                    ApiClient.OpenExternalUrl(Singleton2<LocalizationService>.Instance.Translate("url_contact_us"));
                 }
             }
             catch (Exception e)
@@ -181,9 +181,9 @@ namespace RALVEREL
             // The provider flag picks the result path; it must match what the hosted page
             // redirects to.
             var host = _isBraintreeOfPsp ? "braintree_res" : "xsolla_res";
-            return string.Format("{0}/{1}", AsyncRequestHelper.Domains.ExternalWebUrl, host);
+            return string.Format("{0}/{1}", ApiClient.Domains.ExternalWebUrl, host);
         }
 
-        private string GetContactUsUrlPrefix() => string.Format("{0}/contactus_res", AsyncRequestHelper.Domains.ExternalWebUrl);
+        private string GetContactUsUrlPrefix() => string.Format("{0}/contactus_res", ApiClient.Domains.ExternalWebUrl);
     }
 }

@@ -130,7 +130,7 @@ namespace RALVEREL
                     money = (long)(_bb * (money / (float)ChipFormatter.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
                 }
 
-                PacketHub.Sender.SendGameAction(_gcKey,
+                NetworkHub.Sender.SendGameAction(_gcKey,
                     (uint)player.CmdState,
                     ActionButtonMode.Normal,
                     (uint)_flag,

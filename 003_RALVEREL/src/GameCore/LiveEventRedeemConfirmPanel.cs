@@ -21,13 +21,13 @@ namespace RALVEREL
                 case PaymentProvider.ralverel:
                     // Listeners are added, never removed; calling InitData twice makes one click
                     // send the request twice.
-                    _confirmButton.onClick.AddListener(() => PacketHub.Sender.wnhvsqrkrpi(nickName, amount));
+                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.wnhvsqrkrpi(nickName, amount));
                     break;
                 case PaymentProvider.luxon:
-                    _confirmButton.onClick.AddListener(() => PacketHub.Sender.vrsmsrlrrhw(amount));
+                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.vrsmsrlrrhw(amount));
                     break;
                 case PaymentProvider.amazon:
-                    _confirmButton.onClick.AddListener(() => PacketHub.Sender.qnvsmptokrh(email, amount));
+                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.qnvsmptokrh(email, amount));
                     break;
                 default:
                     // Any brand without a branch throws after its item was already filled.

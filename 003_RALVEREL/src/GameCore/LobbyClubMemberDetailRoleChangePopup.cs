@@ -95,76 +95,76 @@ namespace RALVEREL
 		public void OnClickChangeRole()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeProceed()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeRequest()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeCommit()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeAccept()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnConfirmRoleChange()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeApply()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeTapped()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSubmit()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSend()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeConfirm()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeFinish()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeDispatch()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
 		}
 	}
 }

@@ -107,7 +107,7 @@ namespace RALVEREL
 		public void Hide()
 		{
 			// Releases the view key on the server so it stops sending candidate updates for it.
-			PacketHub.Sender.twnjhtlljto(_viewUid);
+			NetworkHub.Sender.twnjhtlljto(_viewUid);
 		}
 
 		protected virtual void Start()
@@ -138,7 +138,7 @@ namespace RALVEREL
 			if (_sendDataIdx == startIdx) return;
 
 			_sendDataIdx = startIdx;
-			PacketHub.Sender.kmjutnkwmuj(
+			NetworkHub.Sender.kmjutnkwmuj(
 				_clubNo, _unionNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 6, _viewUid);
 		}
 
@@ -151,7 +151,7 @@ namespace RALVEREL
 			if (_sendDataIdx == startIdx) return;
 
 			_sendDataIdx = startIdx;
-			PacketHub.Sender.kmjutnkwmuj(
+			NetworkHub.Sender.kmjutnkwmuj(
 				_clubNo, _unionNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, _viewUid);
 		}
 
@@ -195,12 +195,12 @@ namespace RALVEREL
 
 		public void ReleaseViewKeyOnExit()
 		{
-			PacketHub.Sender.twnjhtlljto(_viewUid);
+			NetworkHub.Sender.twnjhtlljto(_viewUid);
 		}
 
 		public void ReleaseViewKey()
 		{
-			PacketHub.Sender.twnjhtlljto(_viewUid);
+			NetworkHub.Sender.twnjhtlljto(_viewUid);
 		}
 	}
 }

@@ -91,7 +91,7 @@ namespace RALVEREL
         
         private void OnTappedApplyJoiningButton()
         {
-            PacketHub.Sender.P_Union_Apply_Join(_unionNo);
+            NetworkHub.Sender.P_Union_Apply_Join(_unionNo);
             // The event is raised right after sending and does not wait for any server reply.
             OnApplyJoiningActionEvent?.Invoke();
         }

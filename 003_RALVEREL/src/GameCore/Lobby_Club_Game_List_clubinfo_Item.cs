@@ -127,7 +127,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			PacketHub.Sender.RequestUnionList(_clubInfoModel.club_data.club_no);
+			NetworkHub.Sender.RequestUnionList(_clubInfoModel.club_data.club_no);
 		}
 
 		/// <summary>
@@ -685,7 +685,7 @@ namespace RALVEREL
 
 			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.GetUserInfo().role) && _is_input_change)
 			{
-                PacketHub.Sender.SendClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
+                NetworkHub.Sender.SendClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
             }
 			_is_input_change = false;
 		}
@@ -709,7 +709,7 @@ namespace RALVEREL
 
 			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role) && _is_input_change)
 			{
-                PacketHub.Sender.SendClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
+                NetworkHub.Sender.SendClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
             }
 			_is_input_change = false;
 		}

@@ -43,7 +43,7 @@ namespace RALVEREL
 
         public void OnClickCreateClubGame()
         {
-            PacketHub.Sender.RequestClubRegGameCreateInfo(_clubNo, _union_no != 0);
+            NetworkHub.Sender.RequestClubRegGameCreateInfo(_clubNo, _union_no != 0);
         }
 
         void OnTourApplyInfo(LiveTourPackets.P_Tour_Apply_INFO pck)
@@ -56,7 +56,7 @@ namespace RALVEREL
             if (flowerInfo.club_no != _clubNo)
                 return;
 
-            PacketHub.Sender.SendClubMainLobbyStart(flowerInfo.club_no);
+            NetworkHub.Sender.SendClubMainLobbyStart(flowerInfo.club_no);
         }
 
         public void OnClickClubData()
@@ -197,7 +197,7 @@ namespace RALVEREL
 
             Singleton2<GameViewRegistry>.Instance.GetPageController().CloseClubLobbyView();
             // Tells the server that this club lobby has ended.
-            PacketHub.Sender.SendClubMainLobbyEnd(0, false);
+            NetworkHub.Sender.SendClubMainLobbyEnd(0, false);
         }
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
@@ -217,7 +217,7 @@ namespace RALVEREL
             if (_club_game_list_key == 0 || use_first_PK)
                 _club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
                     
-            PacketHub.Sender.SendClubRegGameUpdate(
+            NetworkHub.Sender.SendClubRegGameUpdate(
                 _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter.GetServerFilterRequestOptionString(),
                 _union_no, _club_game_list_key, useFilter
             );
@@ -235,8 +235,8 @@ namespace RALVEREL
 
             // Cancels pending list updates before the key is cleared, so later replies cannot
             // match a new session.
-            PacketHub.Sender.SendClubGameListUpdateCancel();
-            PacketHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
+            NetworkHub.Sender.SendClubGameListUpdateCancel();
+            NetworkHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
             _club_game_list_key = 0;
 
             // The subscriber is created once in Awake but disposed on every disable; Subscribe in
@@ -381,7 +381,7 @@ namespace RALVEREL
 
         public void Refresh()
         {
-            PacketHub.Sender.OnClubUnionMainLobbyRefresh(_clubNo, _union_no);
+            NetworkHub.Sender.OnClubUnionMainLobbyRefresh(_clubNo, _union_no);
             _scroll.ResetScroll(true, false);
         }
 
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            PacketHub.Sender.HSISendClubLobbyTime(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            NetworkHub.Sender.HSISendClubLobbyTime(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

@@ -91,7 +91,7 @@ namespace RALVEREL
             if (_joinRequested)
             {
                 // Sender for referesh on club search popup
-                PacketHub.Sender.SendClubSearch(0, 0, true);
+                NetworkHub.Sender.SendClubSearch(0, 0, true);
 
                 Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubSearch, -1);
                 if (null != popup)
@@ -127,7 +127,7 @@ namespace RALVEREL
 
             // Trim removes zero-width spaces only at the ends of the message; any inside it are
             // sent as typed.
-            PacketHub.Sender.SendClubJoin(_pk.club_no, _informationArea.InputField.text.Trim('\u200B'), _pk.referrer_user_id);
+            NetworkHub.Sender.SendClubJoin(_pk.club_no, _informationArea.InputField.text.Trim('\u200B'), _pk.referrer_user_id);
         }
 
         //!===============================================================================================

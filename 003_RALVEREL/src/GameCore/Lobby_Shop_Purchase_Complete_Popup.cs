@@ -38,7 +38,7 @@ namespace RALVEREL
                 }
             }
 
-            PacketHub.Sender.SendQuePlay(global::PopupType.shop_jewel_popup, "", 0);
+            NetworkHub.Sender.SendQuePlay(global::PopupType.shop_jewel_popup, "", 0);
 
             return true;
         }

@@ -36,7 +36,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         _webView.OnClosePopup.RemoveAllListeners();
         _webView.OnClosePopup.AddListener(OnClickClose);
 
-        await _webView.InitializeAsync(new SimpleWebView.WebViewSettings{EntryUrl = $"{AsyncRequestHelper.Domains.ExternalWebUrl}/luxonpay?uid={Singleton2<UserSession>.Instance.GetUserId()}"});
+        await _webView.InitializeAsync(new SimpleWebView.WebViewSettings{EntryUrl = $"{ApiClient.Domains.ExternalWebUrl}/luxonpay?uid={Singleton2<UserSession>.Instance.GetUserId()}"});
 
         // Listeners are added only after initialization, so URL changes during the initial load
         // are not seen before the view is ready.
@@ -64,7 +64,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
                         Singleton2<LocalizationService>.Instance.Translate("title_luxon_redeem"), Singleton2<LocalizationService>.Instance.Translate("msg_luxon_complete"),
                         Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), "", null, null, DialogSize.Small,
                         DialogStyle.Common);
-                    PacketHub.Sender.NoticeReconnect();
+                    NetworkHub.Sender.NoticeReconnect();
                     break;                                                                                                              
             }
 

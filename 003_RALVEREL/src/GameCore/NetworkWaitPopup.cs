@@ -73,7 +73,7 @@ namespace RALVEREL
             if(rect is not null)
                 LayoutFitter.ResetOffsets(rect);
             // Any ConnectMessage clears the overlay, however many requests are still counted.
-            _socketSubscriber = new MessageSubscriber(PacketHub.Messenger);
+            _socketSubscriber = new MessageSubscriber(NetworkHub.Messenger);
             _socketSubscriber.Subscribe<NetworkMessages.ConnectMessage>(OnSocketConnectFailHandler);
             Clear();
         }

@@ -213,7 +213,7 @@ namespace RALVEREL
         /// </summary>
         private void OnRedeemButton()
         {
-            PacketHub.Sender.RequestRedeemBefore(_brand);
+            NetworkHub.Sender.RequestRedeemBefore(_brand);
         }
 
         public virtual void ReloadRedeemPanel()

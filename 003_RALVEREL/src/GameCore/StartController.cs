@@ -159,7 +159,7 @@ namespace RALVEREL
         // Step 1
         async UniTaskVoid SendCommandNetwork()
         {
-            ApiClient.Domains.Initialize();
+            ApiClient.Domains.InitFirstUse();
 
             UniTask<ApiClient.ApiResult<ApiClient.Endpoints.ClientInfoApi.ClientInfoResponse>> task = Singleton2<MembershipService>.Instance.FetchClientConfig();
 

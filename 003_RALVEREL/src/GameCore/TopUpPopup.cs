@@ -125,7 +125,7 @@ namespace RALVEREL
 			// is not missed.
 			SendClubGetBalance(true);
 
-			PacketHub.Sender.ClubGetCounter(_club_no);
+			NetworkHub.Sender.ClubGetCounter(_club_no);
 			UpdateBg(gl.SiNo);
 			UpdateBlindText(gl.SiNo, gl.SB, gl.BB, BlindLevelUtil.IsTournamentOrSng(gl.SiNo), gl.Ante);
 			// Resets the amount to zero and disables confirm until the balance arrives.
@@ -243,7 +243,7 @@ namespace RALVEREL
 		{
 			base.HandleConfirm();	
 			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
-			PacketHub.Sender.ClubSend(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
+			NetworkHub.Sender.ClubSend(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
 		}
 
 		//==============================================================================

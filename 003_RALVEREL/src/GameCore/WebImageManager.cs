@@ -137,7 +137,7 @@ namespace RALVEREL
                 using (var request = UnityWebRequestTexture.GetTexture(loadData.Url))
                 {
                     request.timeout = 60;
-                    yield return AsyncRequestHelper.WaitForWebRequest(request);
+                    yield return ApiClient.SendWebRequestCoroutine(request);
 
                     try
                     {

@@ -36,7 +36,7 @@ public class AcquiredChipsFX : UIMonoBehaviour
 	/// </summary>
 	private void ListenDisplayChip(bool listen)
 	{
-		NetEventDispatcher.Register(listen, NetCommand.DisplayChipBB, OnDisplayChipChanged);
+		EventRouter.Register(listen, SignalNames.DisplayChipBB, OnDisplayChipChanged);
 	}
 
 	private void RefreshChipText()

@@ -190,7 +190,7 @@ namespace RALVEREL
 
         void OnReqResultData(int index)
         {
-            PacketHub.Sender.REQ_CheckRealTimeData(_gcKey);
+            NetworkHub.Sender.REQ_CheckRealTimeData(_gcKey);
         }
 
         private void UpdateButtons()

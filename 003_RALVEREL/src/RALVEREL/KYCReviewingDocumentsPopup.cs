@@ -20,7 +20,7 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
     public override void OnClickClose()
     {
         Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
-        PacketHub.Sender.tohkvwkvswt();
+        NetworkHub.Sender.tohkvwkvswt();
         if (Singleton2<DialogManager>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
         {
             kycVerifyYourIdentityPopup.OnClickClose();

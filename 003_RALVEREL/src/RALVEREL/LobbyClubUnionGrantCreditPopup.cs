@@ -43,7 +43,7 @@ namespace RALVEREL
 			base.ClosePopup(isBanner);
 			// Drops the balance listener added in ShowPopup, so a closed popup stops handling
 			// balance responses.
-			NetEventDispatcher.Register(false, NetCommand.ClubGetBalance, OnReceiveMsg);
+			EventRouter.Register(false, SignalNames.ClubGetBalance, OnReceiveMsg);
 		}
 
 		public override bool ShowPopup()
@@ -61,7 +61,7 @@ namespace RALVEREL
 			// Master clubs open on the grant panel (0); other clubs open on the trade-record panel
 			// (2).
 			HandleListPanelChange((!flag) ? 2 : 0);
-			NetEventDispatcher.Register(true, NetCommand.ClubGetBalance, OnReceiveMsg);
+			EventRouter.Register(true, SignalNames.ClubGetBalance, OnReceiveMsg);
 			return true;
 		}
 

@@ -141,7 +141,7 @@ namespace RALVEREL
 			_keypad.min_digit = 6;
 			_keypad.onComplete.AddListener(value =>
 			{
-				PacketHub.Sender.DisbandClub(_clubNo, value.StringValue);
+				NetworkHub.Sender.DisbandClub(_clubNo, value.StringValue);
 			});
 			_keypad.Clear();
 		}

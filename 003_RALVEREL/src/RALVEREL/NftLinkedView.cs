@@ -35,7 +35,7 @@ namespace RALVEREL
         /// </summary>
         public void SearchNft()
         {
-            PacketHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
@@ -54,19 +54,19 @@ namespace RALVEREL
 
         public void TriggerNftSearch()
         {
-            PacketHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
         public void RequestNftLookup()
         {
-            PacketHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
         public void OnSearchClicked()
         {
-            PacketHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
     }

@@ -85,7 +85,7 @@ namespace RALVEREL
                 {
                     gameCommKey = GetGCKey();
                 }
-                PacketHub.Sender.ReqData_MTT_Registration_Before(_registrationRes.club_no, _tour_no, _tourName, true, gameCommKey);
+                NetworkHub.Sender.ReqData_MTT_Registration_Before(_registrationRes.club_no, _tour_no, _tourName, true, gameCommKey);
             }
         }
 
@@ -127,7 +127,7 @@ namespace RALVEREL
             _panel.gameObject.SetActive(true);
             
             // 토너먼트 등록 전 정보 요청
-            PacketHub.Sender.ReqData_MTT_Registration_Before(_clubNo, _tour_no, _tourName, isReentry, _gcKey);
+            NetworkHub.Sender.ReqData_MTT_Registration_Before(_clubNo, _tour_no, _tourName, isReentry, _gcKey);
             
             return true;
         }
@@ -168,11 +168,11 @@ namespace RALVEREL
 
             if (_registrationRes.do_autho_buyin_register)
             {
-                PacketHub.Sender.ReqData_Authen_MTT_Tour_Reg(_clubNo, _tour_no, Singleton2<ClubSession>.Instance.IsOpenMTTRoom(_clubNo), (int)_gcKey);
+                NetworkHub.Sender.ReqData_Authen_MTT_Tour_Reg(_clubNo, _tour_no, Singleton2<ClubSession>.Instance.IsOpenMTTRoom(_clubNo), (int)_gcKey);
             }
             else
             {
-                PacketHub.Sender.ReqData_MTT_Tour_Reg(_clubNo, _tour_no, 1, isReentry, (int)_gcKey);
+                NetworkHub.Sender.ReqData_MTT_Tour_Reg(_clubNo, _tour_no, 1, isReentry, (int)_gcKey);
             }
             base.HandleConfirm();
         }

@@ -30,7 +30,7 @@ namespace RALVEREL.Credit {
             base.OnEndShowPopup();
             // The credit check is sent only after the popup has finished showing, so the list is
             // filled once the response arrives.
-            PacketHub.Sender.ReqCreditRivalryCreditCheck(_clubNo, _clubNoList);
+            NetworkHub.Sender.ReqCreditRivalryCreditCheck(_clubNo, _clubNoList);
         }
 
         public override bool ShowPopup() {
@@ -44,7 +44,7 @@ namespace RALVEREL.Credit {
 
         #region 성공 콜백
         protected override void SendSelectedClubs(ChipValue chipValue) {
-            PacketHub.Sender.ReqCreditClaimBack(_clubNo,
+            NetworkHub.Sender.ReqCreditClaimBack(_clubNo,
                 _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
                 chipValue.LongValue);
             // The send button is locked after the request, so it can't be sent twice in a row.

@@ -11,8 +11,8 @@ namespace RALVEREL.WebView
 
         protected override void LoadPage(string url)
         {
-            // The URL is handed to AsyncRequestHelper instead of being loaded into a web view.
-            AsyncRequestHelper.OpenExternalUrl(url);
+            // The URL is handed to ApiClient instead of being loaded into a web view.
+            ApiClient.OpenExternalUrl(url);
         }
 
         /// <summary>
