@@ -278,16 +278,16 @@ public class MembershipService : Singleton2<MembershipService>
 		}
 	}
 
-	public async UniTask<ApiClient.ApiResult<ApiClient.Endpoints.LsInfoApi.LsInfoResponse>> LoadLoginServer()
+	public async UniTask<ApiClient.ApiResult<ApiClient.Endpoints.LsInfoEndpoint.LsInfoResponse>> LoadLoginServer()
 	{
-		ApiClient.ApiResult<ApiClient.Endpoints.LsInfoApi.LsInfoResponse> result = await ApiClient.Endpoints.LsInfoApi.FetchLsInfo(AppEnvironment.DeviceCID, false);
+		ApiClient.ApiResult<ApiClient.Endpoints.LsInfoEndpoint.LsInfoResponse> result = await ApiClient.Endpoints.LsInfoEndpoint.FetchLsInfo(AppEnvironment.DeviceCID, false);
 
 		if (!result.IsSucceeded || result.Resp.result != 0)
 		{
 			return result;
 		}
 
-		ApiClient.Endpoints.LsInfoApi.LsInfoResponse response = result.Resp;
+		ApiClient.Endpoints.LsInfoEndpoint.LsInfoResponse response = result.Resp;
 		UpdateLoginServer(response.ls_ip, response.ls_dns_yn, response.ls_port, response.ls_ip2);
 		return result;
 	}
