@@ -35,7 +35,7 @@ public static partial class ApiClient
 
                 public override ApiDomain DomainType => ApiDomain.Api;
                 public override CertKind CertType => CertKind.None;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override string ApiName => "AccountDelete";
                 /// <summary>
                 /// The field order is "p", user_no, otp_login_session_key, added on top of whatever
@@ -119,7 +119,7 @@ public static partial class ApiClient
 
                 public override ApiDomain DomainType => ApiDomain.Api;
                 public override CertKind CertType => CertKind.None;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override string ApiName => "AccountDeleteCancel";
                 public override UnityEngine.WWWForm CreateForm()
                 {
@@ -185,7 +185,7 @@ public static partial class ApiClient
                 public override string ApiName => "AccountDeleteCheck";
                 public override ApiDomain DomainType => ApiDomain.Api;
                 public override CertKind CertType => CertKind.None;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override UnityEngine.WWWForm CreateForm()
                 {
                     var c = base.CreateForm();

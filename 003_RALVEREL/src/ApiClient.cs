@@ -57,7 +57,7 @@ public static partial class ApiClient
 
     public static Uri GetDomainUri(this ApiDomain domainType)
     {
-        return Domains.GetDomainByType(domainType).ParseUri();
+        return Domains.GetDomainByType(domainType).ToUri();
     }
 
     /// <summary>
@@ -98,9 +98,9 @@ public static partial class ApiClient
                 return "/assetbundle";
             case PathKind.AkamaiConfig:
                 return "/config";
-            case PathKind.CyveRel:
+            case PathKind.GGPass:
                 return "/cyverel";
-            case PathKind.CyveRelImage:
+            case PathKind.GGPassImage:
                 return "/cyverel_image";
             case PathKind.SignUp:
                 return "/signup";
@@ -436,7 +436,7 @@ public static partial class ApiClient
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("snsLogin", "An error occurred: " + ex.Message);
+                    Logger.LogError("snsLogin", "An error occurred: " + ex.Message);
                     return string.Empty;
                 }
             }
@@ -567,7 +567,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Exception("RequestBase+ToUri", e);
+                Logger.LogException("RequestBase+ToUri", e);
                 return null;
             }
         }
@@ -605,7 +605,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Error("api_req : Serialization Failed", e.Message);
+                Logger.LogError("api_req : Serialization Failed", e.Message);
             }
 
             return string.Empty;

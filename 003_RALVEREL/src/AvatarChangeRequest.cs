@@ -10,7 +10,7 @@ public static partial class ApiClient
             private partial class AvatarChangeRequest : ApiRequest
             {
                 public override ApiDomain DomainType => ApiDomain.Api;
-                public override PathKind PathType => PathKind.CyveRelImage;
+                public override PathKind PathType => PathKind.GGPassImage;
                 public override CertKind CertType => CertKind.None;
                 public override string ApiName => "ChangeAvatarCustom";
 

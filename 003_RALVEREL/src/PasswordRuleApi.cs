@@ -26,7 +26,7 @@ public static partial class ApiClient
             private class RulePasswordRequest : ApiRequest
             {
                 public override ApiDomain DomainType => ApiDomain.Api;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override CertKind CertType => CertKind.None;
 
                 public override string ApiName => "RulePassword";
