@@ -66,11 +66,7 @@ namespace UnityEngine
 
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
-        public int anisoLevel { get; set; } = 1;
-        public int mipmapCount => 1;
-        public Vector2 texelSize => new Vector2(m_Width > 0 ? 1f / m_Width : 0f, m_Height > 0 ? 1f / m_Height : 0f);
         public virtual Rendering.TextureDimension dimension { get; set; } = Rendering.TextureDimension.Tex2D;
-        public IntPtr GetNativeTexturePtr() => IntPtr.Zero;
     }
 
     public sealed class Texture2D : Texture
@@ -96,9 +92,6 @@ namespace UnityEngine
         }
 
         public TextureFormat format { get; private set; }
-        public bool isReadable { get; } = true;
-        public static Texture2D whiteTexture => Filled(Color.white);
-        public static Texture2D blackTexture => Filled(Color.black);
 
         private static Texture2D Filled(Color c)
         {
@@ -155,6 +148,23 @@ namespace UnityEngine
             }
         }
 
+        // Nothing is rendered, so what is read from the screen or a render texture is black.
+        public void ReadPixels(Rect source, int destX, int destY) => ReadPixels(source, destX, destY, true);
+
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
+        {
+            for (int y = 0; y < (int)source.height; y++)
+            {
+                for (int x = 0; x < (int)source.width; x++)
+                {
+                    if (destX + x < m_Width && destY + y < m_Height)
+                    {
+                        m_Pixels[(destY + y) * m_Width + destX + x] = new Color32(0, 0, 0, 255);
+                    }
+                }
+            }
+        }
+
         public Color32[] GetPixels32() => (Color32[])m_Pixels.Clone();
 
         public void SetPixels32(Color32[] colors)
@@ -182,38 +192,7 @@ namespace UnityEngine
             return true;
         }
 
-        public bool Resize(int width, int height) => Reinitialize(width, height);
 
-        public void ReadPixels(Rect source, int destX, int destY)
-        {
-        }
-
-        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
-        {
-        }
-
-        internal byte[] RawRGBA()
-        {
-            byte[] b = new byte[m_Pixels.Length * 4];
-            for (int i = 0; i < m_Pixels.Length; i++)
-            {
-                b[i * 4] = m_Pixels[i].r;
-                b[i * 4 + 1] = m_Pixels[i].g;
-                b[i * 4 + 2] = m_Pixels[i].b;
-                b[i * 4 + 3] = m_Pixels[i].a;
-            }
-            return b;
-        }
-
-        public byte[] GetRawTextureData() => RawRGBA();
-
-        public void LoadRawTextureData(byte[] data)
-        {
-            for (int i = 0; i < m_Pixels.Length && i * 4 + 3 < data.Length; i++)
-            {
-                m_Pixels[i] = new Color32(data[i * 4], data[i * 4 + 1], data[i * 4 + 2], data[i * 4 + 3]);
-            }
-        }
     }
 
     internal static class ColorArrayExtensions
@@ -236,13 +215,9 @@ namespace UnityEngine
 
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Rect textureRect => rect;
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
         public Vector4 border { get; private set; }
-        public Bounds bounds => new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f));
-        public bool packed => false;
-        public Vector2[] uv => new[] { new Vector2(0f, 1f), new Vector2(1f, 1f), new Vector2(1f, 0f), new Vector2(0f, 0f) };
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero);
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) => Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero);
@@ -260,38 +235,6 @@ namespace UnityEngine
             Sprite s = Create(t, new Rect(0f, 0f, 4f, 4f), new Vector2(0.5f, 0.5f));
             s.name = name;
             return s;
-        }
-    }
-
-    [Serializable]
-    public struct Bounds
-    {
-        private Vector3 m_Center;
-        private Vector3 m_Extents;
-
-        public Bounds(Vector3 center, Vector3 size)
-        {
-            m_Center = center;
-            m_Extents = size * 0.5f;
-        }
-
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
-        public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
-        public Vector3 min => m_Center - m_Extents;
-        public Vector3 max => m_Center + m_Extents;
-
-        public bool Contains(Vector3 p)
-        {
-            Vector3 a = min, b = max;
-            return p.x >= a.x && p.x <= b.x && p.y >= a.y && p.y <= b.y && p.z >= a.z && p.z <= b.z;
-        }
-
-        public void Encapsulate(Vector3 point)
-        {
-            Vector3 a = Vector3.Min(min, point), b = Vector3.Max(max, point);
-            m_Center = (a + b) * 0.5f;
-            m_Extents = (b - a) * 0.5f;
         }
     }
 
@@ -322,69 +265,6 @@ namespace UnityEngine
 
         public void SetDirty()
         {
-        }
-    }
-
-    public class Shader : Object
-    {
-        public static Shader Find(string name) => new Shader { name = name };
-        public static int PropertyToID(string name) => name.GetHashCode();
-    }
-
-    public class Material : Object
-    {
-        private readonly System.Collections.Generic.Dictionary<string, object> m_Values = new System.Collections.Generic.Dictionary<string, object>();
-
-        public Material(Shader shader)
-        {
-            this.shader = shader;
-        }
-
-        public Material(Material source)
-        {
-            shader = source.shader;
-            color = source.color;
-            foreach (var kv in source.m_Values)
-            {
-                m_Values[kv.Key] = kv.Value;
-            }
-        }
-
-        public Shader shader { get; set; }
-        public Color color { get; set; } = Color.white;
-        public Texture mainTexture { get; set; }
-        public int renderQueue { get; set; } = 2000;
-
-        public bool HasProperty(string name) => m_Values.ContainsKey(name);
-        public void SetFloat(string name, float value) => m_Values[name] = value;
-        public float GetFloat(string name) => m_Values.TryGetValue(name, out object v) && v is float f ? f : 0f;
-        public void SetInt(string name, int value) => m_Values[name] = value;
-        public int GetInt(string name) => m_Values.TryGetValue(name, out object v) && v is int i ? i : 0;
-        public void SetColor(string name, Color value) => m_Values[name] = value;
-        public Color GetColor(string name) => m_Values.TryGetValue(name, out object v) && v is Color c ? c : Color.clear;
-        public void SetVector(string name, Vector4 value) => m_Values[name] = value;
-        public Vector4 GetVector(string name) => m_Values.TryGetValue(name, out object v) && v is Vector4 c ? c : Vector4.zero;
-        public void SetTexture(string name, Texture value) => m_Values[name] = value;
-        public Texture GetTexture(string name) => m_Values.TryGetValue(name, out object v) ? v as Texture : null;
-
-        public void EnableKeyword(string keyword) => m_Values["#" + keyword] = true;
-        public void DisableKeyword(string keyword) => m_Values.Remove("#" + keyword);
-        public bool IsKeywordEnabled(string keyword) => m_Values.ContainsKey("#" + keyword);
-    }
-
-    public sealed class Mesh : Object
-    {
-        public Vector3[] vertices { get; set; } = new Vector3[0];
-        public int[] triangles { get; set; } = new int[0];
-        public Color[] colors { get; set; } = new Color[0];
-        public Vector2[] uv { get; set; } = new Vector2[0];
-
-        public void Clear()
-        {
-            vertices = new Vector3[0];
-            triangles = new int[0];
-            colors = new Color[0];
-            uv = new Vector2[0];
         }
     }
 
@@ -452,10 +332,6 @@ namespace UnityEngine.StandIn
             else if (type == typeof(Texture) || type == typeof(Texture2D))
             {
                 o = new Texture2D(4, 4);
-            }
-            else if (type == typeof(Material))
-            {
-                o = new Material((Shader)null);
             }
             else if (type == typeof(TextAsset))
             {
