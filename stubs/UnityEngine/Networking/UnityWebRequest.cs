@@ -128,6 +128,8 @@ namespace UnityEngine.Networking
             return r;
         }
 
+        public static UnityWebRequest Post(Uri uri, WWWForm formData) => Post(uri.ToString(), formData);
+
         public static UnityWebRequest Post(string uri, Dictionary<string, string> formFields)
         {
             WWWForm form = new WWWForm();
