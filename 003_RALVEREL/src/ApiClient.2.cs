@@ -589,7 +589,7 @@ public static partial class ApiClient
 			{
 				// The label "PostAsync" is passed as given; the request kind and domain come from
 				// the overrides above.
-				return SendRequest(new AkamaiImageRequest(folderName, fileName), "PostAsync");
+				return SendRequestToUrl(new AkamaiImageRequest(folderName, fileName).ToUri()?.ToString(), null, false, "PostAsync");
 			}
 		}
 	}
@@ -744,7 +744,7 @@ public static partial class ApiClient
 					{
 						ErrorType = ErrorKind.Resp_ExceptionOnDeserialization;
 						Error = ex.ToString();
-						Debug.LogError(DownloadHandlerText);
+						UnityEngine.Debug.LogError(DownloadHandlerText);
 					}
 				}
 				break;

@@ -593,6 +593,11 @@ public static partial class ApiClient
 
     public abstract class ApiRequest2 : ApiRequestBase
     {
+        public virtual WWWForm CreateForm()
+        {
+            return new();
+        }
+
         /// <summary>
         /// Serialization failures are logged and give an empty string rather than throwing.
         /// Properties marked JsonIgnore are left out of the body.

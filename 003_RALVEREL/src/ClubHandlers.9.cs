@@ -296,7 +296,7 @@ public static partial class ClubHandlers
             // request.
             if(packet.reward_ty == ItemKind.club_chip)
             {
-                NetworkHub.Sender.Club_Get_Balance_REQ(packet.club_no);
+                NetworkHub.Sender.GetClubBalance(packet.club_no);
             }
             return true;
         }
@@ -307,7 +307,7 @@ public static partial class ClubHandlers
         {
             if(packet.end_notify.reward_ty == ItemKind.club_chip)
             {
-                NetworkHub.Sender.Club_Get_Balance_REQ(packet.club_no);
+                NetworkHub.Sender.GetClubBalance(packet.club_no);
             }
             return true;
         }

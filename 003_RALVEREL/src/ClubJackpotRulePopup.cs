@@ -148,7 +148,7 @@ public class ClubJackpotRulePopup : BasePopupViewModel
         // Rows whose upper bound is open-ended send no max, so this list can be shorter than
         // Payouts.
         List<int> payoutMaxes = Payouts.Where(x => !x.Max.IsHigher.Value).Select(x => x.Max.Current.Value).ToList();
-        NetworkHub.Sender.SendClubJackpotSetRulePayout(Club.ClubNo, triggerNos, payoutMaxes);
+        NetworkHub.Sender.SetClubJackpotRulePayout(Club.ClubNo, triggerNos, payoutMaxes);
     }
 
     private void OnSetRulePayoutRes(ClubPackets3.P_Club_Jackpot_Set_Rule_Payout_RES res)

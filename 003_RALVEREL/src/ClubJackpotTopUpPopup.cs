@@ -45,7 +45,7 @@ public class ClubJackpotTopUpPopup : ClubPopupViewModel
         
         _marker.MarkSetNext();
         
-        NetworkHub.Sender.Send_Club_Jackpot_TopUp(Club.ClubNo, ObsProperty<int>.ImplicitToValue(Club.UnionNo), TopUpChip.Value);
+        NetworkHub.Sender.TopupClubJackpot(Club.ClubNo, ObsProperty<int>.ImplicitToValue(Club.UnionNo), TopUpChip.Value);
     }
 
     void OnResClubJackpotTopUp(ClubPackets3.P_Club_Jackpot_Topup_RES P_Club_Jackpot_TopUp_RES)

@@ -71,7 +71,7 @@ public class ClubJackpotViewModel2 : SocketViewModel, ISpeedSetter, IValidatable
             // flight; nothing is published before the first response.
             if (null != _recentMessage)
                 Messenger.Publish(_recentMessage);
-            NetworkHub.Sender.ReqClubJackpotInfo(_clubNo);
+            NetworkHub.Sender.GetClubJackpotInfo(_clubNo);
         }
     }
 

@@ -166,7 +166,7 @@ public class ClubTicketViewModel : PanelViewModel, IPanelCommands
     {
         // The mark must be set before the request so the permission reply is accepted.
         _sendTicketMarker.MarkSetNext();
-        NetworkHub.Sender.ReqClubMenuPermissionCheck(Club.ClubNo, "p11");
+        NetworkHub.Sender.CheckClubMenuPermission(Club.ClubNo, "p11");
     }
     
     private void OnReqSendTicket(long _targetUserNo, int _targetUserClubNo, int voucher_type, long chip, long expire_date)

@@ -47,7 +47,7 @@ public class InboxPresenter : ClubViewModelBase<InboxItemViewModel>
     /// </summary>
     protected override void LoadPageData(int pageIndex, int pageSize)
     {
-        NetworkHub.Sender.RequestInboxSystemList(LanguageCode.english);
+        NetworkHub.Sender.GetInboxSystemList(LanguageCode.english);
     }
 
     protected override InboxItemViewModel CreateItemViewModel()

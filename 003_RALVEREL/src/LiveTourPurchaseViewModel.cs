@@ -62,7 +62,7 @@ public class LiveTourPurchaseViewModel : PanelViewModel, IPanelCommands
     private void OnRegister()
     {
         Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnRegister");
-        NetworkHub.Sender.ReqLiveTourRegister(_tourNo, SelectAmount.Value.Equals(AmountType.Ticket.ToString()));
+        NetworkHub.Sender.RegisterLiveTour(_tourNo, SelectAmount.Value.Equals(AmountType.Ticket.ToString()));
     }
     
     protected override void OnStart()

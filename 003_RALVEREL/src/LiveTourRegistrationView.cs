@@ -57,7 +57,7 @@ public class LiveTourRegistrationView : PanelViewModel, IPanelCommands
                                                 {
                                                     Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnUnRegister");
                                                     // 토너먼트 등록취소 REQ
-                                                    NetworkHub.Sender.REQ_LIVE_TOUR_CANCEL(_tourNo);
+                                                    NetworkHub.Sender.CancelLiveTour(_tourNo);
                                                 }
                                             }, null, SizeCategory.Small, PopupCode.Common);
         });

@@ -38,7 +38,7 @@ public class LoginRequest : AsyncNetworkRequest
                 return resultData.Reject(Type, ErrorCode3.Login_InvalidAccountType, "Invalid AccountType " + _account.ToString());
         }
 
-        NetworkHub.Sender.Request_CONN_LoginV2(_loginType, _account, _id, _accessToken, _terminatePreConnection);
+        NetworkHub.Sender.LoginV2(_loginType, _account, _id, _accessToken, _terminatePreConnection);
         ProfileMessages.P_CONN_Login_V2_RES result = await SendRequestAsync<ProfileMessages.P_CONN_Login_V2_RES>(resultData);
         if (resultData.IsDone == true)
             return resultData;
@@ -47,7 +47,7 @@ public class LoginRequest : AsyncNetworkRequest
         // credentials, and the retry's reply is used whatever it says.
         if (_loginType == LoginKind.relogin && result != null && result.err_cd == ErrorCode2.db_login_ss_key_expired)
         {
-            NetworkHub.Sender.Request_CONN_LoginV2(LoginKind.auto_login, _account, _id, _accessToken, _terminatePreConnection);
+            NetworkHub.Sender.LoginV2(LoginKind.auto_login, _account, _id, _accessToken, _terminatePreConnection);
             result = await SendRequestAsync<ProfileMessages.P_CONN_Login_V2_RES>(resultData);
         }
         // The retry's await can also finish the request, so check again before reading result.

@@ -51,7 +51,7 @@ public class PlayerInfoViewModel : PanelViewModel
         // reply.
         if (_tableVm.StageNo != _recentStageNo)
         {
-            NetworkHub.Sender.SendProfileSmartBoxOpponentReq(GCKey, _userInfo.No);            
+            NetworkHub.Sender.GetProfileSmartBoxOpponent(GCKey, _userInfo.No);            
         }
         _recentStageNo = _tableVm.StageNo;
     }
@@ -125,7 +125,7 @@ public class PlayerInfoViewModel : PanelViewModel
         
         if (_tableVm.StageNo != _recentStageNo)
         {
-            NetworkHub.Sender.SendProfileSmartBoxOpponentReq(GCKey, _userInfo.No);            
+            NetworkHub.Sender.GetProfileSmartBoxOpponent(GCKey, _userInfo.No);            
         }
         _recentStageNo = _tableVm.StageNo;
     }

@@ -23,7 +23,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 
 	protected override void SendGameTypeUpdate( GameTypeStageItem gameType )
 	{
-		NetworkHub.Sender.SendProfilePlayerGet( GCKey, _userNo, gameType.GameKind.Value, gameType.SatelliteStage.Value );
+		NetworkHub.Sender.GetPlayerProfile( GCKey, _userNo, gameType.GameKind.Value, gameType.SatelliteStage.Value );
 	}
 
 	protected override void UnsubscribeAll()

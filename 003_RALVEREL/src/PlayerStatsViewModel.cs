@@ -166,7 +166,7 @@ public class PlayerStatsViewModel : PanelViewModel
 
     protected virtual void SendGameTypeUpdate(GameTypeStageItem gameTypeModel)
     {
-        NetworkHub.Sender.Profile_Self_Get(GCKey, gameTypeModel.SiNo.Value, gameTypeModel.SatelliteStage.Value);
+        NetworkHub.Sender.GetProfileSelf(GCKey, gameTypeModel.SiNo.Value, gameTypeModel.SatelliteStage.Value);
     }
     #endregion
 

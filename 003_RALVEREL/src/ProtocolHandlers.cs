@@ -27,7 +27,7 @@ public static class ProtocolHandlers
 				switch ((byte)node)
 				{
 					case 1:
-						NetworkHub.Sender.RequestClubBalance(packet.club_no);
+						NetworkHub.Sender.GetClubBalance(packet.club_no);
 						break;
 					case 16:
 						updateType |= CurrencyFlags.jewel;
@@ -43,7 +43,7 @@ public static class ProtocolHandlers
 
 			if (updateType != CurrencyFlags.none)
 			{
-				NetworkHub.Sender.RequestBalance(updateType);
+				NetworkHub.Sender.GetBalance(updateType);
 			}
 
 			return true;
@@ -442,7 +442,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			NetworkHub.Sender.RequestNotification(0, false);
+			NetworkHub.Sender.SendNotification(0, false);
 			return true;
 		}
 
@@ -1047,7 +1047,7 @@ public static class ProtocolHandlers
 
 			if (0 == (int)packet.err_cd)
 			{
-				NetworkHub.Sender.RequestBalance(CurrencyFlags.tdollar);
+				NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar);
 			}
 
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TDollarHistoryRedeemPopup, -1L);

@@ -380,7 +380,7 @@ public static class ProtocolHandlers3
 
 			// The reply uses CmdState, which was copied from TableState just before this call, and
 			// reports the timebank seconds already used.
-			NetworkHub.Sender.SendSelectRes(_gcKey, (uint)gameModules.CmdState, ActionButtonMode.ReserveBtn, (uint)btnFlag, 0L, gameModules.GetUsedTimebankSecs());
+			NetworkHub.Sender.SendSelect(_gcKey, (uint)gameModules.CmdState, ActionButtonMode.ReserveBtn, (uint)btnFlag, 0L, gameModules.GetUsedTimebankSecs());
 			return true;
 		}
 	}

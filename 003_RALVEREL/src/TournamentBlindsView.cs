@@ -158,7 +158,7 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 		LiveTourPackets.P_Tour_Blinds_Detail_Info_RES blindStructure = global::RALVEREL.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(_blindSetNo, TourModel.TourNo);
 		if (blindStructure == null)
 		{
-			NetworkHub.Sender.RequestTourBlindsDetailInfo(TourModel.TourNo, _blindSetNo, (int)GCKey, TourModel.ClubNo > 0);
+			NetworkHub.Sender.GetBlindsDetailInfo(TourModel.TourNo, _blindSetNo, (int)GCKey, TourModel.ClubNo > 0);
 		}
 		else
 		{

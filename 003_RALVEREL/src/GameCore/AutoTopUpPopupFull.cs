@@ -246,7 +246,7 @@ namespace RALVEREL
             // SendSettingGet would be dropped as if it were a user edit.
             _setting_changed = false;
             
-            NetworkHub.Sender.SendSettingGet();
+            NetworkHub.Sender.GetSetting();
             return true;
         }
         

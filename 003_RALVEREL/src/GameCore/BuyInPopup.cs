@@ -174,7 +174,7 @@ namespace RALVEREL
             // cancelled.
             if (_type == BUYIN_TYPE.BuyIn || _type == BUYIN_TYPE.Rebuy)
             {
-                NetworkHub.Sender.BuyIn(_gcKey, ChipTransactionKind.cancel, 0L);
+                NetworkHub.Sender.SendBuyin(_gcKey, ChipTransactionKind.cancel, 0L);
             }
 
             OnObserveSignal(false);
@@ -335,7 +335,7 @@ namespace RALVEREL
                     break;
             }
 
-            NetworkHub.Sender.BuyIn(_gcKey, type, amount);
+            NetworkHub.Sender.SendBuyin(_gcKey, type, amount);
             // Clearing the type marks the request as sent, so the later ClosePopup does not also
             // send a cancel.
             _type = BUYIN_TYPE.None;

@@ -173,7 +173,7 @@ namespace RALVEREL
 
             _sendDataIdx = startIndex;
             // The first page asks for one page of rows; later pages ask for three pages at once.
-            NetworkHub.Sender.P_Club_TLB_Template_List(_clubNo, _lastTMPNo, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubTlbTemplateList(_clubNo, _lastTMPNo, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
     }
 }

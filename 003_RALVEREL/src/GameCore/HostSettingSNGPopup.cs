@@ -311,7 +311,7 @@ namespace RALVEREL
         {
             _authorized = !_authorized;
             _autho_toggle.interactive = false;
-            NetworkHub.Sender.REQ_CLUB_AUTHO_BUYIN_EDIT(_tour_no, _club_no, _authorized);
+            NetworkHub.Sender.EditClubAuthoBuyin(_tour_no, _club_no, _authorized);
         }
         #endregion
         #endregion

@@ -116,7 +116,7 @@ namespace RALVEREL
             // The first page is one screen; later pages are three screens, e.g. 10 rows then 30
             // rows per request.
             var pageSize = _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3;
-            NetworkHub.Sender.Send_P_Club_Game_Result_Detail_RG_REQ(_gcKey,
+            NetworkHub.Sender.GetClubGameResultDetailRg(_gcKey,
                                                                      _gameOptionNo,
                                                                      _sendDataIdx,
                                                                      pageSize);

@@ -129,7 +129,7 @@ namespace RALVEREL
                 _group_item_count = 0;
             }
 
-            NetworkHub.Sender.Send_P_ME_Live_Ticket_History(_view_uid, _ticket_no, _ft_history_ty, search_ty, _panel.GetPageCnt(), _db_start_idx, _is_request_ticket_list);
+            NetworkHub.Sender.GetMeLiveTicketHistory(_view_uid, _ticket_no, _ft_history_ty, search_ty, _panel.GetPageCnt(), _db_start_idx, _is_request_ticket_list);
             _is_request_ticket_list = false;
         }
 

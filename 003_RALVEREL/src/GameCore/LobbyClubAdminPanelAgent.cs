@@ -72,7 +72,7 @@ namespace RALVEREL
             _holder._leaveClubButton.gameObject.SetActive(!isOwner);
             _holder._disbandClubButton.gameObject.SetActive(isOwner);
 
-            NetworkHub.Sender.P_Club_Admin_Main(_clubNo, GameType);
+            NetworkHub.Sender.GetClubAdminMain(_clubNo, GameType);
         }
 
         private void OnNlhClick()
@@ -144,7 +144,7 @@ namespace RALVEREL
 
             // The request goes out first, and the old values are cleared so stale numbers from the
             // previous type are not shown until the response arrives.
-            NetworkHub.Sender.P_Club_Admin_Main(_clubNo, GameType);
+            NetworkHub.Sender.GetClubAdminMain(_clubNo, GameType);
 
             ClearGameTypeTab();
             SetGameTypeTab(gameType);

@@ -52,7 +52,7 @@ namespace RALVEREL
 
             // The first request asks for one page; later requests ask for three pages. With a page
             // count of 10, index 0 asks for 10 rows and index 40 asks for 30.
-            NetworkHub.Sender.Send_Club_Data_TG_Rank_REQ(_clubNo, _tableOptionNo, FilterType, startIdx, startIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubDataTgRank(_clubNo, _tableOptionNo, FilterType, startIdx, startIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
 
         private void DataInfoGameRes(ClubPackets3.P_Club_Data_TG_Game_RES p)

@@ -77,7 +77,7 @@ namespace RALVEREL {
             }
         }
         public override void SendMain() {
-            NetworkHub.Sender.RequestClubDataRGGame(_clubNo, _tableOptionNo, _date);
+            NetworkHub.Sender.GetClubDataRgGame(_clubNo, _tableOptionNo, _date);
         }
         public override void SendListUpdate(int startIdx) {
             // Asking again for the start index that was just requested is dropped, so repeated
@@ -85,7 +85,7 @@ namespace RALVEREL {
             if (_sendDataIdx == startIdx)
                 return;
             _sendDataIdx = startIdx;
-            NetworkHub.Sender.RequestClubDataRGRank(
+            NetworkHub.Sender.GetClubDataRgRank(
                 _clubNo,
                 _tableOptionNo,
                 FilterType,

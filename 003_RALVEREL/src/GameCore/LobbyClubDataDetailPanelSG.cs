@@ -22,7 +22,7 @@ namespace RALVEREL
 
 			_sendDataIdx = startIdx;
 
-			NetworkHub.Sender.P_Club_Data_TG_Rank_REQ(
+			NetworkHub.Sender.GetClubDataTgRank(
 				_clubNo,
 				_tableOptionNo,
 				FilterType,
@@ -33,7 +33,7 @@ namespace RALVEREL
 
 		public override void SendMain()
 		{
-			NetworkHub.Sender.P_Club_Data_TG_Game_REQ( _clubNo, _tableOptionNo );
+			NetworkHub.Sender.GetClubTgGame( _clubNo, _tableOptionNo );
 		}
 
 		public override void ResDataInfo( tortenia.pk_encoder packet )

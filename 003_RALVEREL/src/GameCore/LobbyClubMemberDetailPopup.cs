@@ -86,7 +86,7 @@ namespace RALVEREL
 
         public void Refresh()
         {
-            NetworkHub.Sender.Req_Club_Member_Detail(_clubNo, _memberClubNo, _playerNo);
+            NetworkHub.Sender.GetClubMemberDetail(_clubNo, _memberClubNo, _playerNo);
         }
 
         public override void ResDataInfo(pk_encoder pk)

@@ -108,7 +108,7 @@ namespace RALVEREL
                 _datas[i].disable = _items[i].IsDisabled();
             }
             // The popup closes only when the Set response arrives, in ResDataInfo.
-            NetworkHub.Sender.Request_Club_Member_Detail_MenuPermission_Set(_clubNo, _memberUserNo, _datas);
+            NetworkHub.Sender.SetClubMemberMenuPermission(_clubNo, _memberUserNo, _datas);
 
             Button_CheckChanged();
         }
@@ -161,7 +161,7 @@ namespace RALVEREL
             _titleText.text = ClubPermissions.GetPermissionMenuHeading(_memberRole);
             _infoText.text = ClubPermissions.GetPermissionInfoMessage(_memberRole);
 
-            NetworkHub.Sender.Request_Club_Member_Detail_MenuPermission_Get(_clubNo, _memberUserNo);
+            NetworkHub.Sender.GetClubMemberMenuPermission(_clubNo, _memberUserNo);
 
             // Runs before the response arrives, so Confirm reflects the previous list until
             // PermissionsInfo refreshes it.

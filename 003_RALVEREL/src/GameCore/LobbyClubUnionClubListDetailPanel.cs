@@ -64,7 +64,7 @@ namespace RALVEREL
         /// </summary>
         public void Refresh()
         {
-            NetworkHub.Sender.ReqClubUnionClubDetail(_clubNo, _targetClub);
+            NetworkHub.Sender.GetClubUnionClubDetail(_clubNo, _targetClub);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace RALVEREL
                     // sets the toggle back to the state it had before the click.
                     if(returnCode == YesNoUnknown.Yes)
                     {
-                        NetworkHub.Sender.ReqClubUnionClubSuspend(_clubNo, _targetClub, isOn);
+                        NetworkHub.Sender.SuspendClubUnionClub(_clubNo, _targetClub, isOn);
                     }
                     else
                         UpdateClubDetailSuspendClub(!isOn);

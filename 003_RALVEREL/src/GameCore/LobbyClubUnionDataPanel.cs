@@ -143,7 +143,7 @@ namespace RALVEREL
             }
             else
             {
-                NetworkHub.Sender.SendClubUnionClubListAll(_clubNo);
+                NetworkHub.Sender.GetClubUnionClubListAll(_clubNo);
             }
         }
         
@@ -213,7 +213,7 @@ namespace RALVEREL
             _sendDataIdx = pageIdx;
             // The first page asks for one page of rows and later requests ask for three. The end
             // date is sent as the next day, so the last chosen day is fully included.
-            NetworkHub.Sender.SendClubUnionData(_clubNo, pageIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, TimeHelpers.ToDashedDateString(_startTime), TimeHelpers.ToDashedDateString(_endTime.AddDays(1)), _targetClubNo);
+            NetworkHub.Sender.GetClubUnionData(_clubNo, pageIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, TimeHelpers.ToDashedDateString(_startTime), TimeHelpers.ToDashedDateString(_endTime.AddDays(1)), _targetClubNo);
         }
         
         private void OnClickFilterElement(int idx)

@@ -316,22 +316,22 @@ namespace RALVEREL
         {
             // Both cancel handlers send the same request; _pk must be set by SetDisp first, or
             // this throws a NullReferenceException.
-            NetworkHub.Sender.Request_P_Club_RG_Detail_Wait_List_Cancel(_pk.table_no);
+            NetworkHub.Sender.CancelClubRgWaitList(_pk.table_no);
         }
 
         public void OnClick_Cancle()
         {
-            NetworkHub.Sender.Request_P_Club_RG_Detail_Wait_List_Cancel(_pk.table_no);
+            NetworkHub.Sender.CancelClubRgWaitList(_pk.table_no);
         }
 
         public void OnClickJoinTable()
         {
-            NetworkHub.Sender.Request_P_Club_RG_Detail_Wait_List_Add(_club_no, _pk.table_no);
+            NetworkHub.Sender.AddClubRgWaitList(_club_no, _pk.table_no);
         }
 
         public void OnClick_Add()
         {
-            NetworkHub.Sender.Request_P_Club_RG_Detail_Wait_List_Add(_club_no, _pk.table_no);
+            NetworkHub.Sender.AddClubRgWaitList(_club_no, _pk.table_no);
         }
 
         public void Draw_P_Club_RG_Detail_Wait_List_Cancel_RES(ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES res)

@@ -653,7 +653,7 @@ namespace RALVEREL
                 }
             }
             else
-                NetworkHub.Sender.SendClubRGDetailStart(_clubNo, table_no, out _request_uid);
+                NetworkHub.Sender.StartClubRgDetail(_clubNo, table_no, out _request_uid);
         }
 
         // (대회확장 어뎁터)

@@ -11,7 +11,7 @@ namespace RALVEREL
 
 		void on_keypad_number(ChipValue number)
 		{
-			NetworkHub.Sender.Send_Club_Union_Join(_club_no, number.StringValue);
+			NetworkHub.Sender.JoinClubUnion(_club_no, number.StringValue);
 		}
 
 		protected override void Start()

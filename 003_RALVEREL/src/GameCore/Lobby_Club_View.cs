@@ -56,7 +56,7 @@ namespace RALVEREL
             if (flowerInfo.club_no != _clubNo)
                 return;
 
-            NetworkHub.Sender.SendClubMainLobbyStart(flowerInfo.club_no);
+            NetworkHub.Sender.StartMainLobby(flowerInfo.club_no);
         }
 
         public void OnClickClubData()

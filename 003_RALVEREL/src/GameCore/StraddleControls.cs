@@ -298,7 +298,7 @@ namespace RALVEREL
         }
         private void OnClickTimeBank()
         {
-            NetworkHub.Sender.SendTimeBankSelect(_gcKey);
+            NetworkHub.Sender.SelectTimeBank(_gcKey);
             // Locked at once so a second click cannot send another request before the response.
             _timeBankToggle.interactable = false;
             _isSendTimeBank = true;

@@ -169,7 +169,7 @@ namespace RALVEREL
             _auto_extention.interactive = false;
             auto_extention_value_change(0);
             extend_table_time_value_change(0);
-            NetworkHub.Sender.RequestClubOption(_gcKey);
+            NetworkHub.Sender.SendClubOption(_gcKey);
             return true;
         }
 

@@ -79,7 +79,7 @@ namespace RALVEREL
 
             // Starts the chain: latest list, then the detail for the selected percentage, then the
             // prize list.
-            NetworkHub.Sender.P_TOUR_AUTO_PAYOUT_LATEST_REQ(false);
+            NetworkHub.Sender.GetTourAutoPayoutLatest(false);
 
             return true;
         }
@@ -101,7 +101,7 @@ namespace RALVEREL
                 return;
             }
 
-            NetworkHub.Sender.P_TOUR_AUTO_PAYOUT_DETAIL_REQ(awardSetNo);   // 상금 입상 순위
+            NetworkHub.Sender.GetTourAutoPayoutDetail(awardSetNo);   // 상금 입상 순위
         }
 
         public void Draw_P_Tour_Auto_Payout_Detail_RES(LiveTourPackets.P_Tour_Auto_Payout_Detail_RES lobbyData)
@@ -165,7 +165,7 @@ namespace RALVEREL
             _place_paid_panel.Clear();
             _prize_panel.Clear();
 
-            NetworkHub.Sender.P_TOUR_AUTO_PAYOUT_LATEST_REQ(false);
+            NetworkHub.Sender.GetTourAutoPayoutLatest(false);
         }
 
         // ------------------------------------------------------------------------------------------

@@ -92,7 +92,7 @@ namespace RALVEREL
                 }
                 else
                 {
-                    NetworkHub.Sender.Send_Req_MTT_Registration_Before(_clubNo, _tour_no, 1, isReEntry, (int)_gcKey);
+                    NetworkHub.Sender.RegisterMttBefore(_clubNo, _tour_no, 1, isReEntry, (int)_gcKey);
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace RALVEREL
                     gckey = GetGCKey();
                 }
 
-                NetworkHub.Sender.Send_Req_MTT_Registration_Before(_registrationRes.club_no, _tour_no, _tourName, true, gckey);
+                NetworkHub.Sender.RegisterMttBefore(_registrationRes.club_no, _tour_no, _tourName, true, gckey);
             }
         }
 
@@ -166,7 +166,7 @@ namespace RALVEREL
             _tourName = _vParam.GetText("tour_name");
             int reEntryMsg = _vParam.GetInt("re_entry");
 
-            NetworkHub.Sender.Send_Req_MTT_Registration_Before(_clubNo, _tour_no, _tourName, reEntryMsg == 1, _gcKey);
+            NetworkHub.Sender.RegisterMttBefore(_clubNo, _tour_no, _tourName, reEntryMsg == 1, _gcKey);
 
             return true;
         }

@@ -2329,7 +2329,7 @@ namespace RALVEREL
             {
                 // The server is told the buy-in was cancelled before the shortfall popup opens, so
                 // the pending request does not hang.
-                NetworkHub.Sender.buyin_res(GCKey, ChipTransactionKind.cancel, 0); // 취소
+                NetworkHub.Sender.SendBuyin(GCKey, ChipTransactionKind.cancel, 0); // 취소
                 Singleton2<PopupManager3>.Instance.ShowInsufficientBalance(GetTablePopupController(), GCKey, false, 0, 0, 0);
             }
         }

@@ -13,7 +13,7 @@ namespace RALVEREL
     {
         protected override void SendBuyInDecision(bool approve, long userNo)
         {
-            NetworkHub.Sender.SendClubAuthBuyinProcess(_gcKey, userNo, approve);
+            NetworkHub.Sender.SendBuyinAuthProcess(_gcKey, userNo, approve);
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace RALVEREL
         /// </summary>
         protected override void ApplyBuyInList(int page)
         {
-            NetworkHub.Sender.SendClubAuthBuyinList(_gcKey);
+            NetworkHub.Sender.GetClubAuthBuyinList(_gcKey);
         }
 
         public override void ResDataInfo(pk_encoder data)

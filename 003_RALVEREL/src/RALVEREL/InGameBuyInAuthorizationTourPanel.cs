@@ -32,7 +32,7 @@ namespace RALVEREL
 
         protected override void SendBuyInDecision(bool isApprove, long userNo)
         {
-            NetworkHub.Sender.SendClubAuthoBuyinApprove(_tourNo, _clubNo, Singleton2<ClubSession>.Instance.GetClubNickname(_clubNo), userNo, isApprove);
+            NetworkHub.Sender.ApproveClubAuthoBuyin(_tourNo, _clubNo, Singleton2<ClubSession>.Instance.GetClubNickname(_clubNo), userNo, isApprove);
         }
 
         protected override void ApplyBuyInList(int startIndex)
@@ -44,7 +44,7 @@ namespace RALVEREL
             _sendDataIdx = startIndex;
             // The first page asks for one screen of rows, later ones for three screens, e.g. 10
             // then 30.
-            NetworkHub.Sender.SendClubAuthoAskList(_tourNo, _clubNo, startIndex, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.LoadAuthoAskList(_tourNo, _clubNo, startIndex, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
 
         private void OnAskListReceived(ClubPackets3.P_Club_Autho_Ask_List_RES res)

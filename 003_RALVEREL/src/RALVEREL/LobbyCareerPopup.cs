@@ -68,7 +68,7 @@ namespace RALVEREL
             if (endRow == 0)
                 return;
 
-            NetworkHub.Sender.P_Career_Game_History_REQ(_clubNo, _gameType, startRow, endRow,
+            NetworkHub.Sender.GetCareerGameHistory(_clubNo, _gameType, startRow, endRow,
                 FSMonoSingleton<DataManager>.Instance.alloc_sequential_key());
         }
 
@@ -94,7 +94,7 @@ namespace RALVEREL
 
         private void SendCareerMainReq()
         {
-            NetworkHub.Sender.P_Career_Main_REQ(_clubNo, _gameType);
+            NetworkHub.Sender.GetCareerMain(_clubNo, _gameType);
         }
 
         public override PopupType2 PopupType => PopupType2.Profile_Career;

@@ -89,7 +89,7 @@ namespace RALVEREL
         public override void InitData(int clubNo, string clubName)
         {
             base.InitData(clubNo, clubName);
-            NetworkHub.Sender.RequestClubAdminMainMember(_clubNo);
+            NetworkHub.Sender.GetClubAdminMainMember(_clubNo);
             // Listeners are added on every call, so calling InitData again on the same panel
             // stacks duplicate click handlers.
             for (int i = 0, count = _gameCells.Length; i < count; i++)

@@ -41,7 +41,7 @@ namespace RALVEREL
                 return;
 
             _sendDataIdx = index;
-            NetworkHub.Sender.RequestClubDataExportHistory(_clubNo);
+            NetworkHub.Sender.GetClubDataExportHistory(_clubNo);
         }
 
         protected virtual void Start()

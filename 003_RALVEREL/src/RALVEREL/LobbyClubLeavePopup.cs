@@ -47,7 +47,7 @@ namespace RALVEREL
         {
             // Sends the club number with the entered PIN. The popup stays open until the response
             // arrives.
-            NetworkHub.Sender.RequestLeaveClub(_clubNo, p_resultKeyPad.StringValue);
+            NetworkHub.Sender.LeaveClub(_clubNo, p_resultKeyPad.StringValue);
         }
         public override void ResDataInfo(tortenia.pk_encoder p_packet)
         {

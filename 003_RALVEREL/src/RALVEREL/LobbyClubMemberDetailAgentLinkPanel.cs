@@ -79,7 +79,7 @@ public class LobbyClubMemberDetailAgentLinkPanel : MonoBehaviour
 
         // The first page asks for one page of rows and later requests ask for three, e.g. a page
         // count of 10 fetches 10 rows, then 30 from offset 10.
-        NetworkHub.Sender.P_Club_Member_Agent_List_REQ(
+        NetworkHub.Sender.GetClubMemberAgentList(
             _clubNo,
             _sendDataIdx,
             _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3,

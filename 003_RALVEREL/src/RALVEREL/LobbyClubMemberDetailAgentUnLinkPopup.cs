@@ -123,7 +123,7 @@ namespace RALVEREL
 
             // false asks the server to drop the link rather than create it; the trailing 0 is
             // passed unchanged.
-            NetworkHub.Sender.SendClubMemberAgentUplineLink(_clubNo, false, _playerNo, 0);
+            NetworkHub.Sender.LinkClubMemberAgentUpline(_clubNo, false, _playerNo, 0);
         }
 
         #endregion

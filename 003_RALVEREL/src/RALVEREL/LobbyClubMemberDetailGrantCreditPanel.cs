@@ -91,7 +91,7 @@ namespace RALVEREL
             _checkMarker.MarkSetNext();
 
             // The popup opens only when the matching response arrives in ResDataInfo.
-            NetworkHub.Sender.Club_Member_MenuPermission_Check(_clubNo, "p1");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p1");
         }
 
         private void OnClickSendOutVmButton()
@@ -100,7 +100,7 @@ namespace RALVEREL
                 return;
 
             _checkMarker.MarkSet();
-            NetworkHub.Sender.Club_Member_MenuPermission_Check(_clubNo, "vm");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "vm");
         }
 
         private void OnClickClaimBackButton()
@@ -110,7 +110,7 @@ namespace RALVEREL
 
             _checkMarker.MarkSetNext();
 
-            NetworkHub.Sender.Club_Member_MenuPermission_Check(_clubNo, "p2");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p2");
         }
 
         protected virtual void Start()
@@ -174,7 +174,7 @@ namespace RALVEREL
                 _sendDataIdx = sIdx;
                 // The first load asks for GetPageCount() rows and later loads ask for three times
                 // that. For example, 10 rows first and then 30.
-                NetworkHub.Sender.Club_Agent_Grant_Credit(_clubNo,   _agentNo, sIdx, _sendDataIdx == 0 ?  _scroll.GetPageCount() : _scroll.GetPageCount() * 3);    // - 최초로드 : 페이지 크기
+                NetworkHub.Sender.GrantClubAgentCredit(_clubNo,   _agentNo, sIdx, _sendDataIdx == 0 ?  _scroll.GetPageCount() : _scroll.GetPageCount() * 3);    // - 최초로드 : 페이지 크기
             }
         }
 
@@ -183,7 +183,7 @@ namespace RALVEREL
             if (_sendDataIdx != sIdx)
             {
                 _sendDataIdx = sIdx;
-                NetworkHub.Sender.Club_Agent_Grant_Credit(_clubNo, _agentNo, sIdx, _sendDataIdx == 0 ? _scroll.GetItemsPerPage() : _scroll.CalculatePageItemCount() * 3);
+                NetworkHub.Sender.GrantClubAgentCredit(_clubNo, _agentNo, sIdx, _sendDataIdx == 0 ? _scroll.GetItemsPerPage() : _scroll.CalculatePageItemCount() * 3);
             }
         }
 

@@ -86,7 +86,7 @@ namespace RALVEREL
         {
             // Only the request is sent here. The popup stays open until ResDataInfo gets the
             // delete response.
-            NetworkHub.Sender.ReqClubMemberDel(_clubNo, _playerNo);
+            NetworkHub.Sender.DeleteClubMember(_clubNo, _playerNo);
         }
         #endregion
     }

@@ -137,9 +137,9 @@ namespace RALVEREL
 			// example, with a page count of 10, index 0 asks for 10 rows and later indexes ask for
 			// 30.
 			if (_sendDataIdx == 0)
-				NetworkHub.Sender.RequestClubApplicants(_clubNo, idx, _scroll.GetPageCount());
+				NetworkHub.Sender.GetClubApplicants(_clubNo, idx, _scroll.GetPageCount());
 			else
-				NetworkHub.Sender.RequestClubApplicants(_clubNo, idx, _scroll.GetPageCount() * 3);
+				NetworkHub.Sender.GetClubApplicants(_clubNo, idx, _scroll.GetPageCount() * 3);
 		}
 
 		public int DataCount => _scroll.Data.Count;

@@ -86,7 +86,7 @@ namespace RALVEREL
         {
             // The reply comes back through ResDataInfo and fills the panel in
             // OnClubUnionMainResHandler.
-            NetworkHub.Sender.SendClubUnionMain(_clubNo);
+            NetworkHub.Sender.LoadClubUnionMain(_clubNo);
 
 			// Built once per Enter; OnChipDisplayButtonClicked searches these entries for the
 			// current chip setting.

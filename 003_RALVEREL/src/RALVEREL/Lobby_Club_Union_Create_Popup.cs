@@ -81,7 +81,7 @@ namespace RALVEREL
 
             // The club number read in ShowPopup goes with the request, so ShowPopup must run
             // before this click.
-            NetworkHub.Sender.ReqClubUnionCreate(_club_no, union_name);
+            NetworkHub.Sender.CreateClubUnion(_club_no, union_name);
         }
     }
 }

@@ -153,7 +153,7 @@ namespace RALVEREL
 		{
 			// The page request sends the current club, the template panel's game type, the chosen
 			// game type and its page count.
-			NetworkHub.Sender.P_Club_Templ_List_REQ(_club_no, _templete_panel.GetTempleteGameType(), sel_gametype, _templete_panel.GetPageCnt());
+			NetworkHub.Sender.GetClubTemplateList(_club_no, _templete_panel.GetTempleteGameType(), sel_gametype, _templete_panel.GetPageCnt());
 		}
 
 		public void ChangeFilter()

@@ -57,7 +57,7 @@ namespace RALVEREL
             
             // Header fields (picture, name, id, expiry) are filled only when the info reply
             // reaches ResDataInfo, not here.
-            NetworkHub.Sender.ClubMemberShipInfo(_clubNo);
+            NetworkHub.Sender.GetClubMembershipInfo(_clubNo);
         }
         #endregion
 
@@ -106,7 +106,7 @@ namespace RALVEREL
                 // through HandleClubInfoUpdate.
                 case PurchasePackets.P_Club_Membership_Purchase_RES _:
                     // 멤버쉽 구매 완료
-                    NetworkHub.Sender.ClubMemberShipInfo(_clubNo);
+                    NetworkHub.Sender.GetClubMembershipInfo(_clubNo);
                     break;
                 
             }

@@ -250,7 +250,7 @@ namespace RALVEREL
 
             // Stats and note arrive later in OnProfilePlayerGetRes; until then the VPIP widget
             // stays hidden.
-            NetworkHub.Sender.SendProfilePlayerGet(_gcKey, _user_no, TableTypeId.none, LevelStage.none);
+            NetworkHub.Sender.GetPlayerProfile(_gcKey, _user_no, TableTypeId.none, LevelStage.none);
             return true;
         }
 

@@ -86,7 +86,7 @@ namespace RALVEREL
                     // One request goes out per missing range. Each response goes through
                     // Draw_P_Tour_Auto_Payout_Detail_Step2_RES, which only draws once the cache
                     // holds a step for every range.
-                    NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_Step2_REQ(pc.DetailRes.award_set_no, pair.enroll_start);
+                    NetworkHub.Sender.GetTourAutoPayoutDetailStep2(pc.DetailRes.award_set_no, pair.enroll_start);
                 }
             }
         }
@@ -154,7 +154,7 @@ namespace RALVEREL
                 }
             }
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Latest_REQ(true);
+            NetworkHub.Sender.GetTourAutoPayoutLatest(true);
         }
 
         public void Draw_P_Tour_Auto_Payout_Latest_RES(LiveTourPackets.P_Tour_Auto_Payout_Latest_RES sdata)
@@ -166,7 +166,7 @@ namespace RALVEREL
             if (award_set_no == 0)
                 return;
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_REQ(award_set_no);
+            NetworkHub.Sender.GetTourAutoPayoutDetail(award_set_no);
         }
 
         public override void ClosePopup(bool ignore = false)
@@ -189,7 +189,7 @@ namespace RALVEREL
             if (award_set_no == 0)
                 return;
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_REQ(award_set_no);
+            NetworkHub.Sender.GetTourAutoPayoutDetail(award_set_no);
         }
 
         public void Draw_P_Tour_Auto_Payout_Latest_RES_Creator(LiveTourPackets.P_Tour_Auto_Payout_Latest_RES sdata)
@@ -199,7 +199,7 @@ namespace RALVEREL
             if (award_set_no == 0)
                 return;
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_REQ(award_set_no);
+            NetworkHub.Sender.GetTourAutoPayoutDetail(award_set_no);
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace RALVEREL
         /// </summary>
         public void SendLiveEventList(int prev_spoting_, int spoting_)
         {
-            NetworkHub.Sender.SendClub_TLB_Template_Select_Clubs_REQ(club_no, prev_spoting_, spoting_, _sended_filter_key);
+            NetworkHub.Sender.SelectClubTlbTemplateClubs(club_no, prev_spoting_, spoting_, _sended_filter_key);
 
         }
 
