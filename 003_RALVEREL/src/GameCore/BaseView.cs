@@ -13,7 +13,7 @@ namespace RALVEREL
         /// <summary>
         /// Looked up from the session on every access, so it follows union changes.
         /// </summary>
-        protected int _unionNo { get { return Singleton2<ClubSession>.Instance.GetUnionNo(_clubNo); } }
+        protected int _unionNo { get { return Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo); } }
 
         public virtual void Exit()
         {

@@ -83,7 +83,7 @@ namespace RALVEREL
 
 			// The role comes from the session for this club, not from user_data.role, so the two
 			// can disagree.
-			if(WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+			if(WaitlistUtil.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -305,7 +305,7 @@ namespace RALVEREL
 			_club_no = club_no;
 
 
-			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubSession>.Instance.GetClubNavigationPrevClubData(club_no);
+			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubLobbyManager>.Instance.GetClubNavigationPrevClubData(club_no);
 			if(prev_data != null)
 				Set_P_Club_Lobby_View_Update_INFO(prev_data);
 			// _clubInfoModel here is still whatever SetDisp last stored.
@@ -331,8 +331,8 @@ namespace RALVEREL
 
 			// With index 0 of 3 clubs, previous is off and next is on. At index 2, next is off
 			// because 3 < 3 is false.
-			_club_navigation_btns[0].interactable = (0 < Singleton2<ClubSession>.Instance.LobbyNavigationIndex);
-			_club_navigation_btns[1].interactable = (Singleton2<ClubSession>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubSession>.Instance.GetIndexMaxCount();
+			_club_navigation_btns[0].interactable = (0 < Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex);
+			_club_navigation_btns[1].interactable = (Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubLobbyManager>.Instance.GetIndexMaxCount();
 		}
 
 		// 데이터 세팅
@@ -387,7 +387,7 @@ namespace RALVEREL
                     this._club_message_view_text.text = _clubInfoModel.club_data.club_notice;
                 }
             }
-            if (WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+            if (WaitlistUtil.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
                 }
             }
@@ -450,9 +450,9 @@ namespace RALVEREL
 				bool is_union_btn = false;
 				// The union button shows only for a manager or master whose club has a nonzero
 				// union number.
-				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 				{
-					is_union_btn = Singleton2<ClubSession>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
+					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
 				}
 				this._union_button_obj.gameObject.SetActive(is_union_btn);
 			}
@@ -513,9 +513,9 @@ namespace RALVEREL
             if (this._union_button_obj != null)
 			{
 				bool is_union_btn = false;
-				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_club_no)))
+				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_club_no)))
 				{
-					is_union_btn = Singleton2<ClubSession>.Instance.GetUnionNo(_club_no) != 0;
+					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) != 0;
 				}
 				this._union_button_obj.gameObject.SetActive(is_union_btn);
 			}
@@ -534,7 +534,7 @@ namespace RALVEREL
 
 			Debug.Log("PUT");
 
-			if(WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
+			if(WaitlistUtil.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(true);
 			}
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationService>.Instance.Translate("target_user_no") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationService>.Instance.Translate("target_user_no") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -633,7 +633,7 @@ namespace RALVEREL
 
 			if (this._clubImg != null)
 			{
-				this._clubImg.SetMembershipGrade(Singleton2<ClubSession>.Instance.GetMembershipGrade(_club_no));
+				this._clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
 			}
 
 

@@ -41,7 +41,7 @@ namespace RALVEREL
             _buttonConfirm.onClick.AddListener(OnClickClose);
             // Filled once per instance rather than in ShowPopup, so a reopened instance keeps
             // whatever text the player last typed.
-            _informationArea.InputField.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_join_club_msg"), Singleton2<UserSession>.Instance.GetNickname());
+            _informationArea.InputField.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_join_club_msg"), Singleton2<UserAccount>.Instance.GetNickname());
         }
 
         //!===============================================================================================

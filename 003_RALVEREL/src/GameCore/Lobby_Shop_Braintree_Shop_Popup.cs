@@ -42,10 +42,10 @@ namespace RALVEREL
 
                 // A gift membership counts as needing a membership. The top objects must hold at
                 // least two entries.
-                var isNeedMembership = !Singleton2<UserSession>.Instance.GetActiveMembership();
+                var isNeedMembership = !Singleton2<UserAccount>.Instance.GetActiveMembership();
                 if (!isNeedMembership)
                 {
-                    MembershipInfo2 memberShipInfo = Singleton2<UserSession>.Instance.GetSubscriptionInfo();
+                    MembershipInfo2 memberShipInfo = Singleton2<UserAccount>.Instance.GetSubscriptionInfo();
                     isNeedMembership = (memberShipInfo != null && ProductKind2.gift == memberShipInfo.membership_ty);
                 }
 
@@ -94,7 +94,7 @@ namespace RALVEREL
                     shopUrl = string.Format("{0}/braintree?p=1&uid={1}&login_session_key={2}&id={3}",
                     _vParam.GetText("url"),
                     _vParam.GetText("uid"),
-                    Singleton2<UserSession2>.Instance.SessionKey,
+                    Singleton2<LoginManager>.Instance.SessionKey,
                     _vParam.GetText("item"));
                 }
                 else if (3 == _vParam.GetInt("p"))
@@ -102,7 +102,7 @@ namespace RALVEREL
                     shopUrl = string.Format("{0}/braintree?p=3&uid={1}&login_session_key={2}&id={3}",
                      _vParam.GetText("url"),
                      _vParam.GetText("uid"),
-                     Singleton2<UserSession2>.Instance.SessionKey,
+                     Singleton2<LoginManager>.Instance.SessionKey,
                      _vParam.GetText("item"));
                 }
                 else
@@ -171,7 +171,7 @@ namespace RALVEREL
         /// </summary>
         private static string MaskSessionKey(string url)
         {
-            string sessionKey = Singleton2<UserSession2>.Instance.SessionKey;
+            string sessionKey = Singleton2<LoginManager>.Instance.SessionKey;
             if (string.IsNullOrEmpty(url) || string.IsNullOrEmpty(sessionKey))
             {
                 return url;

@@ -36,7 +36,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         _webView.OnClosePopup.RemoveAllListeners();
         _webView.OnClosePopup.AddListener(OnClickClose);
 
-        await _webView.InitializeAsync(new SimpleWebView.WebViewSettings{EntryUrl = $"{ApiClient.Domains.ExternalWebUrl}/luxonpay?uid={Singleton2<UserSession>.Instance.GetUserId()}"});
+        await _webView.InitializeAsync(new SimpleWebView.WebViewSettings{EntryUrl = $"{ApiClient.Domains.ExternalWebUrl}/luxonpay?uid={Singleton2<UserAccount>.Instance.GetUserId()}"});
 
         // Listeners are added only after initialization, so URL changes during the initial load
         // are not seen before the view is ready.

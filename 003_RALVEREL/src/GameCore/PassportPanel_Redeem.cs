@@ -52,7 +52,7 @@ namespace RALVEREL
                 return false;
             }
 
-            if (Singleton2<UserSession>.Instance.GetActiveMembership() == default)
+            if (Singleton2<UserAccount>.Instance.GetActiveMembership() == default)
             {
                 Singleton2<DialogManager>.Instance.ShowMembershipRequired(Singleton2<LocalizationService>.Instance.Translate(_redeemTitle));
                 return false;
@@ -179,7 +179,7 @@ namespace RALVEREL
 
             // Membership is checked before identity state, so a user with no membership never sees
             // a verification prompt.
-            if (Singleton2<UserSession>.Instance.GetActiveMembership() == default)
+            if (Singleton2<UserAccount>.Instance.GetActiveMembership() == default)
             {
                 Singleton2<DialogManager>.Instance.ShowMembershipRequired(Singleton2<LocalizationService>.Instance.GetLocalizedText(_redeemTitle));
                 return false;

@@ -33,7 +33,7 @@ namespace RALVEREL
 		[SerializeField] private Text   _tourTimeText;
 
 		/// <summary>
-		/// The avatar, name and country come from the current UserSession, not from rewardInfo, so
+		/// The avatar, name and country come from the current UserAccount, not from rewardInfo, so
 		/// this panel only ever describes the local player.
 		/// </summary>
 		public void UpdateStandbyUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -42,9 +42,9 @@ namespace RALVEREL
 			// prize, title, date and time fields have no such guard and must be assigned.
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			// Rank 0 means there is no final position yet. Any other value is shown with digit
@@ -70,9 +70,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			// A dash stands in for rank 0, so the player never sees "0" as a position.
@@ -94,9 +94,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "email": ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -114,9 +114,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "client_os_type": ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -132,9 +132,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "label_mtt_start_at": ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -150,9 +150,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "https://rum-api.example/" : ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -168,9 +168,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "GC Memory " : ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -186,9 +186,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "audio/wav": ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -204,9 +204,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? ".wlpginstall" : ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -223,9 +223,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "msg_membership_expiration_union2" : ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -241,9 +241,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "label_trade_filter_today" : ChipFormatter.FormatGrouped(rewardInfo.rank);
@@ -259,9 +259,9 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
-				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
-				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
+				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
+				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
 
 			_rankText.text = (rewardInfo.rank == 0) ? "vm" : ChipFormatter.FormatGrouped(rewardInfo.rank);

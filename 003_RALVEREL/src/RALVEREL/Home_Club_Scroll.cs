@@ -29,7 +29,7 @@ namespace RALVEREL
                     Transform child = _scroll.Content.GetChild(i);
                     if (ObjectValidator.IsValid(child))
                     {
-                        var clubLobbyData = Singleton2<ClubSession>.Instance.GetClubLobbyData(i);
+                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {
@@ -54,7 +54,7 @@ namespace RALVEREL
                     Transform child = _scroll.Content.GetChild(i);               
                     if (ObjectValidator.IsValid(child))
                     {
-                        var clubLobbyData = Singleton2<ClubSession>.Instance.GetClubLobbyData(i);
+                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {
@@ -73,7 +73,7 @@ namespace RALVEREL
 
         private void CallNotifySelect()
         {
-            var clubItemData = Singleton2<ClubSession>.Instance.GetClubLobbyData(_scroll.CurrentPanel);
+            var clubItemData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_scroll.CurrentPanel);
             // A request goes out only when the selected club changes, so repeated scroll-end or
             // refresh calls on the same club send nothing.
             if (clubItemData == null || _selectedClubNo == clubItemData.club_no)
@@ -97,7 +97,7 @@ namespace RALVEREL
         
         private void UpdateSelect()
         {
-            var clubItemData = Singleton2<ClubSession>.Instance.FindClubLobbyData(_scroll.CurrentPanel);
+            var clubItemData = Singleton2<ClubLobbyManager>.Instance.FindClubLobbyData(_scroll.CurrentPanel);
             if (clubItemData == null || _selectedClubNo == clubItemData.club_no)
             {
                 return;
@@ -134,14 +134,14 @@ namespace RALVEREL
             // Extra club panels are removed one by one at the index equal to the club count,
             // because each removal shifts later panels down. With 4 club panels and 2 clubs, index
             // 2 is removed twice.
-            for (int i = 0, removeCount = numberLimit - Singleton2<ClubSession>.Instance.GetClubLobbyDataCount(); i < removeCount; i++)
+            for (int i = 0, removeCount = numberLimit - Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount(); i < removeCount; i++)
             {
                 // The club count is read again on every pass, so it must not change while this
                 // loop runs.
-                _scroll.Remove(Singleton2<ClubSession>.Instance.GetClubLobbyDataCount());
+                _scroll.Remove(Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount());
             }
 
-            for (int i = 0; i < Singleton2<ClubSession>.Instance.GetClubLobbyDataCount(); i++)
+            for (int i = 0; i < Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount(); i++)
             {
                 // Panels are added only for clubs beyond the existing club panels; existing panels
                 // are reused and just rebound.
@@ -154,7 +154,7 @@ namespace RALVEREL
                     Transform child = _scroll.Content.GetChild(i);               
                     if (ObjectValidator.IsValid(child))
                     {
-                        var clubLobbyData = Singleton2<ClubSession>.Instance.GetClubLobbyData(i);
+                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {

@@ -32,7 +32,7 @@ namespace RALVEREL
 
         protected override void SendBuyInDecision(bool isApprove, long userNo)
         {
-            NetworkHub.Sender.ApproveClubAuthoBuyin(_tourNo, _clubNo, Singleton2<ClubSession>.Instance.GetClubNickname(_clubNo), userNo, isApprove);
+            NetworkHub.Sender.ApproveClubAuthoBuyin(_tourNo, _clubNo, Singleton2<ClubLobbyManager>.Instance.GetClubNickname(_clubNo), userNo, isApprove);
         }
 
         protected override void ApplyBuyInList(int startIndex)

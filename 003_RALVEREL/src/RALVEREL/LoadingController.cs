@@ -69,7 +69,7 @@ namespace RALVEREL
         /// Outside the Main scene only a manual show keeps the overlay up; in Main it also stays up
         /// while the user is not logged in.
         /// </summary>
-        private bool CanShow() => !ScreenStateChecker.IsCurrentScene(SceneName.Main) ? _isManualShow : !Singleton2<UserSession2>.Instance.IsLogined || _isManualShow;
+        private bool CanShow() => !ScreenStateChecker.IsCurrentScene(SceneName.Main) ? _isManualShow : !Singleton2<LoginManager>.Instance.IsLogined || _isManualShow;
 
         IEnumerator _Coroutine_FailHidding(string msg, float delayTime)
         {

@@ -35,7 +35,7 @@ namespace RALVEREL
         /// </summary>
         public void SearchNft()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
@@ -49,24 +49,24 @@ namespace RALVEREL
         {
             // The wallet address is read once at start, so a change later in the session is not
             // shown.
-            _wallet_address_text.text = Singleton2<UserSession>.Instance.GetNftWalletAddress();
+            _wallet_address_text.text = Singleton2<UserAccount>.Instance.GetNftWalletAddress();
         }
 
         public void TriggerNftSearch()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
         public void RequestNftLookup()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
         public void OnSearchClicked()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserSession>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
     }

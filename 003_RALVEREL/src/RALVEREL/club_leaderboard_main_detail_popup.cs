@@ -81,7 +81,7 @@ namespace RALVEREL
         private void ShowPartipants(bool bShow)
         {
             // 유니온 속한 클럽 인지 확인
-            bool isUnion = Singleton2<ClubSession>.Instance.IsUnionClub(club_no);
+            bool isUnion = Singleton2<ClubLobbyManager>.Instance.IsUnionClub(club_no);
             // Each AddAndSubSize call adds or subtracts a row height, so it runs only when the
             // state really changes. Otherwise the height would be counted twice.
             if (isUnion != _union_info_obj.activeSelf)

@@ -76,7 +76,7 @@ namespace RALVEREL.Credit {
 
             // The creator of the club sees an unlimited label instead of the union balance from
             // the response.
-            _unionTotalCreditText.text = Singleton2<ClubSession>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
 
             RefreshChipAmounts();
 
