@@ -9,7 +9,7 @@ namespace RALVEREL {
         [UnityEngine.SerializeField]
         private UnityEngine.GameObject _nlh_range_on_button;
         /// <summary>
-        /// Club number and big blind together identify the filter entry in ClubSession.
+        /// Club number and big blind together identify the filter entry in ClubLobbyManager.
         /// </summary>
         private int _club_no;
         private int _filter_data_bb;
