@@ -214,7 +214,7 @@ namespace RALVEREL
             var auth_value = get_extend_table_slider_time() != 0;
             if (!auto_extention_value && !auth_value)
                 return;
-            NetworkHub.Sender.SendClubOption(_gcKey, false, false, false, auto_extention_value, auto_extention_value_2, (ushort)(get_extend_table_slider_time()*60));
+            NetworkHub.Sender.ChangeClubOption(_gcKey, false, false, false, auto_extention_value, auto_extention_value_2, (ushort)(get_extend_table_slider_time()*60));
         }
 
         private void extend_table_slider_value_changed()
@@ -225,7 +225,7 @@ namespace RALVEREL
         private void autho_click(bool is_on)
         {
             // The buy-in change is sent immediately, not on close.
-            NetworkHub.Sender.SendClubOption(_gcKey, false, true, is_on, false, 0, 0);
+            NetworkHub.Sender.ChangeClubOption(_gcKey, false, true, is_on, false, 0, 0);
         }
 
         private void disband_message_callback(DialogResult button, object object_data)
@@ -233,7 +233,7 @@ namespace RALVEREL
             if (button == DialogResult.Yes)
             {
                 ClosePopup(false);
-                NetworkHub.Sender.SendClubOption(_gcKey, true, false, false, false, 0, 0);
+                NetworkHub.Sender.ChangeClubOption(_gcKey, true, false, false, false, 0, 0);
             }
         }
 
