@@ -56,13 +56,13 @@ public class ChipRequestPagingModel : ClubViewModel3<ChipRequestMessage>
 	{
 		// Only the reject command is disabled here. Approve keeps its own state until it is used
 		// or the next ApplyRequest runs.
-		NetworkHub.Sender.ReviewChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.reject);
+		NetworkHub.Sender.ApproveClubChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.reject);
 		RejectCommand.Enabled = false;
 	}
 
 	private void Approve()
 	{
-		NetworkHub.Sender.ReviewChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.approve);
+		NetworkHub.Sender.ApproveClubChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.approve);
 		ApproveCommand.Enabled = false;
 	}
 

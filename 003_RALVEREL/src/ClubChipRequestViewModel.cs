@@ -52,7 +52,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
 
     protected override void LoadPageData(int sIdx, int lastIdx)
     {
-        NetworkHub.Sender.SendChipRequestList(Club.ClubNo, sIdx, lastIdx);
+        NetworkHub.Sender.GetClubChipRequestList(Club.ClubNo, sIdx, lastIdx);
     }
 
     private void ApproveAllCommandFunc()
@@ -65,7 +65,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
 
         RequestMarker.MarkSetNext();
 
-        NetworkHub.Sender.SendChipRequestApprove(Club.ClubNo, true, _lastRequestIdx, ReviewDecision.approve);
+        NetworkHub.Sender.ApproveClubChipRequest(Club.ClubNo, true, _lastRequestIdx, ReviewDecision.approve);
     }
 
     private void RejectAllCommandFunc()
@@ -77,7 +77,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
 
         RequestMarker.MarkSetNext();
 
-        NetworkHub.Sender.SendChipRequestApprove(Club.ClubNo, true, _lastRequestIdx, ReviewDecision.reject);
+        NetworkHub.Sender.ApproveClubChipRequest(Club.ClubNo, true, _lastRequestIdx, ReviewDecision.reject);
     }
 
     /// <summary>
@@ -95,7 +95,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
 
         RequestMarker.MarkSet();
 
-        NetworkHub.Sender.SendChipRequestSetAutoReject(Club.ClubNo, pIsAutoReject);
+        NetworkHub.Sender.SetChipRequestAutoReject(Club.ClubNo, pIsAutoReject);
     }
 
     private void setAutoRejectView(bool pIsAutoReject)
@@ -250,6 +250,6 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
 
         RequestMarker.MarkSetNext();
 
-        NetworkHub.Sender.SendChipRequestSetAutoReject(Club.ClubNo, pIsAutoReject);
+        NetworkHub.Sender.SetChipRequestAutoReject(Club.ClubNo, pIsAutoReject);
     }
 }

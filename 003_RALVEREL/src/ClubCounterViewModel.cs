@@ -142,7 +142,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
 
     private void SendOut()
     {
-        NetworkHub.Sender.SendOutPretest(Club.ClubNo, _selectUserList);
+        NetworkHub.Sender.SendClubSendOutPretest(Club.ClubNo, _selectUserList);
         // Disabled until the pretest reply arrives, so a second tap cannot send a duplicate
         // pretest.
         SendOutCommand.Enabled = false;
@@ -151,7 +151,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
 
     private void ClaimBack()
     {
-        NetworkHub.Sender.ClaimBackPretest(Club.ClubNo, _selectUserList);
+        NetworkHub.Sender.ClaimBackClubPretest(Club.ClubNo, _selectUserList);
         SendOutCommand.Enabled = false;
         ClaimBackCommand.Enabled = false;
     }

@@ -225,7 +225,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			// An approval push only triggers a lobby refresh; the packet's contents are not read.
-			NetworkHub.Sender.RequestLobbyRefresh(0, 0, true);
+			NetworkHub.Sender.StartMainLobby(0, 0, true);
 			return true;
 		}
     }

@@ -40,7 +40,7 @@ public class ClubInboxListPresenter : ClubViewModelBase<ClubChatItemViewModel>
 
     protected override void LoadPageData(int aStartIndex, int aNeedCount)
     {
-        NetworkHub.Sender.QueryNetwork_Club_Inbox(Club.ClubNo, aStartIndex, 50);
+        NetworkHub.Sender.GetInboxClubList(Club.ClubNo, aStartIndex, 50);
     }
 
     protected override ClubChatItemViewModel CreateItemViewModel()

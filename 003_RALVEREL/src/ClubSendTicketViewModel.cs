@@ -187,7 +187,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	
 	private void OnContinue()
 	{
-		NetworkHub.Sender.RequestSendTicket(Club.ClubNo, _selectUserList, SelectTourNo, VoucherChip, VoucherExpireDate);
+		NetworkHub.Sender.SendClubTicketPretest(Club.ClubNo, _selectUserList, SelectTourNo, VoucherChip, VoucherExpireDate);
 		// Disabled until the pretest reply arrives, so a second send cannot be made while one is
 		// pending.
 		ContinueCommand.Enabled = false;

@@ -28,7 +28,7 @@ public class ClubTicketListController : ClubViewModelBase<TicketListItem>
 
     protected override void LoadPageData(int next_limit_index, int req_item_count)
     {
-        NetworkHub.Sender.ReqClubTickets(Club.ClubNo, next_limit_index,
+        NetworkHub.Sender.GetInboxClubTickets(Club.ClubNo, next_limit_index,
             req_item_count);
     }
 

@@ -63,7 +63,7 @@ namespace RALVEREL
         {
             // Only an explicit Yes deletes. No or Unknown close the box and do nothing.
             if (result == YesNoUnknown.Yes)
-                NetworkHub.Sender.SendTemplateDelete(_clubNo, _templateNo);
+                NetworkHub.Sender.DeleteClubTlbTemplate(_clubNo, _templateNo);
         }
 
         public void SetDisp(ClubLeaderBoardTemplateScroll.ClubEntry cellData)

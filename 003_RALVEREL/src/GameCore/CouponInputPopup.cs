@@ -167,7 +167,7 @@ namespace RALVEREL
         public void OnClickConfirm()
         {
             // Sends the same stripped text that the length check used.
-            NetworkHub.Sender.RequestCoupon(ValueCheck());
+            NetworkHub.Sender.RedeemMeCouponReward(ValueCheck());
         }
     }
 }

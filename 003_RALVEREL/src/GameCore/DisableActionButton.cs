@@ -119,7 +119,7 @@ namespace RALVEREL
             
             // The command state and the used time-bank seconds are read from the table at send
             // time, not from values cached in SetButton.
-            NetworkHub.Sender.SendPokerAction(_gcKey, (uint) gameData.CmdState, betRange, (uint) cmd, value, gameData.GetUsedTimebankSecs());
+            NetworkHub.Sender.SendSelect(_gcKey, (uint) gameData.CmdState, betRange, (uint) cmd, value, gameData.GetUsedTimebankSecs());
             // Cleared only after the send call has been made, so a failed lookup above leaves the
             // command pending.
             gameData.SelectCmd = null;

@@ -84,7 +84,7 @@ namespace RALVEREL
         {
             // This only sends the request; switching to step 2 happens separately through
             // LuckyDrawStep2Open.
-            NetworkHub.Sender.RequestLuckyDrawApply();
+            NetworkHub.Sender.DrawEventApply();
         }
 
         public void LuckyDrawStep2Open()

@@ -220,7 +220,7 @@ namespace RALVEREL
             _sendDataIdx = startIndex;
             // The first request asks for one page count of rows; later ones ask for three times
             // that, e.g. 10 then 30.
-            NetworkHub.Sender.RequestGameResultDetailTour(_gcKey, _tourNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubGameResultDetailTg(_gcKey, _tourNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
         #endregion
         #region CoroutineMethods

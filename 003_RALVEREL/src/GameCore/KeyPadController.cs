@@ -130,7 +130,7 @@ namespace RALVEREL
                     money = (long)(_bb * (money / (float)ChipFormatter.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
                 }
 
-                NetworkHub.Sender.SendGameAction(_gcKey,
+                NetworkHub.Sender.SendSelect(_gcKey,
                     (uint)player.CmdState,
                     ActionButtonMode.Normal,
                     (uint)_flag,

@@ -186,7 +186,7 @@ namespace RALVEREL
 
         public override void SendMain()
         {
-            NetworkHub.Sender.Send_Club_Data_TG_REQ(_clubNo, _tableOptionNo);
+            NetworkHub.Sender.GetClubTgGame(_clubNo, _tableOptionNo);
         }
     }
 }

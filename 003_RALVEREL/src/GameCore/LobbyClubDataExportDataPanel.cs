@@ -199,7 +199,7 @@ namespace RALVEREL
 
             // Zero-width spaces are trimmed from the address. The end is sent as the day after
             // _endTime, so the last selected day is fully covered.
-            NetworkHub.Sender.EmailExport(_clubNo, _eMailInput.text.Trim('\u200B'), 
+            NetworkHub.Sender.ExportClubData(_clubNo, _eMailInput.text.Trim('\u200B'), 
                 TimeHelpers.ToDateTimeString(_startTime, false),
                 TimeHelpers.ToDateTimeString(_endTime.AddDays(1), false), _timeZone,
                 clubPlayerBalance, _clubState != MembershipRole.Club, clubBalance,

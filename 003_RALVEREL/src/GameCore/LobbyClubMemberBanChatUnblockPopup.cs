@@ -39,7 +39,7 @@ namespace RALVEREL
 
             _marker.MarkSetNext();
             // Sending a block duration of none lifts the ban.
-            NetworkHub.Sender.P_Gauth_Manage_ClubMemberBlockChat_CUD(_clubNo, _memberClubNo, _memberUserNo, BlockDuration.none);
+            NetworkHub.Sender.EditClubMemberChatBlock(_clubNo, _memberClubNo, _memberUserNo, BlockDuration.none);
         }
 
         public override PopupType2 PopupType => PopupType2.ClubMemberBanChatUnBlock;

@@ -52,7 +52,7 @@ namespace RALVEREL
             _holder._aliasInputField.text = _profile.alias;
 
             // Save nickname and note
-            NetworkHub.Sender.ReqClubMemberNameEdit(_clubNo, _memberUserNo, _memberClubNo, _profile.alias, _profile.note);
+            NetworkHub.Sender.EditClubMemberAliasNote(_clubNo, _memberUserNo, _memberClubNo, _profile.alias, _profile.note);
 
             // Success is shown as soon as the request is sent, without waiting for a reply.
             Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_alias_saved"), MessageBoxKind.Confirm, -1L);
@@ -444,7 +444,7 @@ namespace RALVEREL
             _checkMarker.MarkSetNext();
 
             // Check user permission
-            NetworkHub.Sender.ReqCheckUserPermission(_clubNo, "p4");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p4");
         }
 
         protected virtual void OnBanChatClicked()
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_checkChatBlockMarker.Marked) return;
             _checkChatBlockMarker.MarkSetNext();
 
-            NetworkHub.Sender.ReqClubMemberChatBlockCheck(_clubNo, _memberClubNo, _memberUserNo, "p5");
+            NetworkHub.Sender.BlockClubMemberChat(_clubNo, _memberClubNo, _memberUserNo, "p5");
         }
 
         protected virtual void OnPermissionClicked()
@@ -476,7 +476,7 @@ namespace RALVEREL
                 if (UnityExtensions.IsValid(_holder) && UnityExtensions.IsValid(_holder._customText)) _holder._customText.text = $"{start.Month}/{start.Day} ~ {end.Month}/{end.Day}";
 
                 // Set game stat
-                NetworkHub.Sender.ReqClubMemberDetailStatisticsInfo(_clubNo, _profile.member.user_no, _memberClubNo, TimeHelpers.ToDashedDateString(start), TimeHelpers.ToDashedDateString(end.AddDays(1)));
+                NetworkHub.Sender.GetClubMemberStatisticsRange(_clubNo, _profile.member.user_no, _memberClubNo, TimeHelpers.ToDashedDateString(start), TimeHelpers.ToDashedDateString(end.AddDays(1)));
             });
         }
 
@@ -551,7 +551,7 @@ namespace RALVEREL
             if (!_statTimerDict.ContainsKey(ExpiryPeriod.days_7) || _statTimerDict[ExpiryPeriod.days_7].IsExpired())
             {
                 // Set game stat
-                NetworkHub.Sender.ReqClubMemberDetailStatisticsInfo(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.days_7);
+                NetworkHub.Sender.GetClubMemberStatisticsRange(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.days_7);
             }
             else
             {
@@ -571,7 +571,7 @@ namespace RALVEREL
             if (!_statTimerDict.ContainsKey(ExpiryPeriod.all) || _statTimerDict[ExpiryPeriod.all].IsExpired())
             {
                 // Set game stat
-                NetworkHub.Sender.ReqClubMemberDetailStatisticsInfo(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.all);
+                NetworkHub.Sender.GetClubMemberStatisticsRange(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.all);
             }
             else
             {
@@ -587,7 +587,7 @@ namespace RALVEREL
             if (_checkMarker.Marked) return;
             _checkMarker.MarkSetNext();
 
-            NetworkHub.Sender.ReqCheckUserPermission(_clubNo, "p6");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p6");
         }
 
         protected virtual void UpdateManageButtons()
@@ -660,7 +660,7 @@ namespace RALVEREL
             if (_checkMarker.Marked) return;
             _checkMarker.MarkSetNext();
 
-            NetworkHub.Sender.ReqCheckUserPermission(_clubNo, "p11");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p11");
         }
 
         private void OnEditNote(string newNote)
@@ -673,7 +673,7 @@ namespace RALVEREL
             _holder._noteInputField.text = _profile.note;
 
             // 닉네임 노트 저장
-            NetworkHub.Sender.ReqClubMemberNameEdit(_clubNo, _memberUserNo, _memberClubNo, _profile.alias, _profile.note);
+            NetworkHub.Sender.EditClubMemberAliasNote(_clubNo, _memberUserNo, _memberClubNo, _profile.alias, _profile.note);
 
             Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_note_saved"), MessageBoxKind.Confirm, -1L);
         }

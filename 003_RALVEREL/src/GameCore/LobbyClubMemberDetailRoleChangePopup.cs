@@ -95,76 +95,76 @@ namespace RALVEREL
 		public void OnClickChangeRole()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeProceed()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeRequest()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeCommit()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeAccept()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnConfirmRoleChange()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeApply()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeTapped()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSubmit()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSend()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeConfirm()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeFinish()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeDispatch()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 	}
 }

@@ -88,7 +88,7 @@ namespace RALVEREL
         private void OnTappedBanButtonButton()
         {
             // false means deny and true means approve; the two handlers differ only in this flag.
-            NetworkHub.Sender.P_Union_Applicant_Result(_clubNo, _targetClubNo, false);
+            NetworkHub.Sender.ApproveClubUnionApplicant(_clubNo, _targetClubNo, false);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace RALVEREL
         /// </summary>
         private void OnTappedApproveButton()
         {
-            NetworkHub.Sender.P_Union_Applicant_Result(_clubNo, _targetClubNo, true);
+            NetworkHub.Sender.ApproveClubUnionApplicant(_clubNo, _targetClubNo, true);
         }
     }
 }

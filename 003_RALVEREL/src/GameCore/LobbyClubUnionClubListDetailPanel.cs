@@ -257,7 +257,7 @@ namespace RALVEREL
                     {
                         // On success, the toggle is updated from the server's response in
                         // ResDataInfo, not from the requested value.
-                        NetworkHub.Sender.ReqClubUnionClubAuthCreateTable(_clubNo, _targetClub, isOn);
+                        NetworkHub.Sender.SetClubUnionCreateTable(_clubNo, _targetClub, isOn);
                     }
                     else
                         UpdateClubDetailAuthCreateTableState(!isOn);

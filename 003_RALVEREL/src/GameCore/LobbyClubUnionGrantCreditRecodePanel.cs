@@ -261,7 +261,7 @@ namespace RALVEREL
                 _sendDataIdx = startIdx;
                 // The first page asks for one page of rows, and later pages ask for three pages,
                 // so a scroll needs fewer round trips.
-                NetworkHub.Sender.RequestUnionTradeRecord(_clubNo, _startTime, _endTime, _trade, _tradeOrder, _sendDataIdx,
+                NetworkHub.Sender.GetClubUnionTradeRecord(_clubNo, _startTime, _endTime, _trade, _tradeOrder, _sendDataIdx,
                     (_sendDataIdx == 0) ? _scroll.GetPageCount() : (_scroll.GetPageCount() * 3), _targetClubNo);
             }
         }
@@ -286,7 +286,7 @@ namespace RALVEREL
             }
             else
             {
-                NetworkHub.Sender.RequestUnionClubListAll(_clubNo);
+                NetworkHub.Sender.GetClubUnionClubListAll(_clubNo);
             }
         }
 

@@ -118,7 +118,7 @@ namespace RALVEREL
             _sendDataIdx = start;
             // The first page asks for one page of rows, later requests for three pages, so fewer
             // round trips are needed while scrolling.
-            NetworkHub.Sender.Club_Union_Credit_UnionMember(_clubNo, _filterOrder, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubUnionCreditMain(_clubNo, _filterOrder, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
         #endregion
         public override void ResDataInfo(pk_encoder datas)

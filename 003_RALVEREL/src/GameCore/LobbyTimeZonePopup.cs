@@ -120,7 +120,7 @@ namespace RALVEREL
             if (!Changable || OnRequest)
                 return;
 
-            NetworkHub.Sender.TimeZoneMinutesSelectReq(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
+            NetworkHub.Sender.EditClubAdminTimeZone(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
 
             // Blocks further sends, info and close until OnRequest is cleared again.
             OnRequest = true;
@@ -131,7 +131,7 @@ namespace RALVEREL
             if (!Changable || OnRequest)
                 return;
 
-            NetworkHub.Sender.TimeZoneMinutesSelectReq(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
+            NetworkHub.Sender.EditClubAdminTimeZone(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
 
             OnRequest = true;
         }

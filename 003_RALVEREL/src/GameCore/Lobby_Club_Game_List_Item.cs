@@ -532,7 +532,7 @@ namespace RALVEREL
                     _scroll.Draw_CloseExpand(_table_no, true);
                 }
 
-                NetworkHub.Sender.REQ_Club_RG_Detail(_club_no, _pk.tour_no, _pk.table_no, new HoldemTableCreateData(_club_no, _pk));
+                NetworkHub.Sender.GetGsInfoBefore(_club_no, _pk.tour_no, _pk.table_no, new HoldemTableCreateData(_club_no, _pk));
             }
             else if (PokerGameExtensions.IsTournamentOrSng(_pk.SiteNo))
             {

@@ -127,7 +127,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			NetworkHub.Sender.RequestUnionList(_clubInfoModel.club_data.club_no);
+			NetworkHub.Sender.GetClubUnionClubListAll(_clubInfoModel.club_data.club_no);
 		}
 
 		/// <summary>

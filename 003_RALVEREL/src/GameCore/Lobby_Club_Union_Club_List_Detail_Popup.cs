@@ -40,7 +40,7 @@ namespace RALVEREL
             // Only the request goes out here. The fields are filled later by
             // Draw_P_Club_Union_Club_Detail_RES, and until then the toggles show the locally
             // stored state.
-            NetworkHub.Sender.gGetClubUnionClubDetail(_club_no, _target_club_no);
+            NetworkHub.Sender.GetClubUnionClubDetail(_club_no, _target_club_no);
             // The owner block is shown only when viewing another club, not the viewer's own.
             _masert_obj.SetActive(_club_no == _target_club_no ? false : true);
 
@@ -115,7 +115,7 @@ namespace RALVEREL
                     {
                         // On confirm, only the request is sent. The toggle and the stored value
                         // stay at the new state here.
-                        NetworkHub.Sender.gReqAuthUnionGame(_club_no, _target_club_no, isOn);
+                        NetworkHub.Sender.SetClubUnionCreateTable(_club_no, _target_club_no, isOn);
                     }
                     else
                     {
@@ -154,7 +154,7 @@ namespace RALVEREL
                     if (returnCode == YesNoUnknown.Yes)
                     {
                         // Like the game-creation toggle, confirming only sends the request.
-                        NetworkHub.Sender.gReqSuspendMemberOperation(_club_no, _target_club_no, isOn);
+                        NetworkHub.Sender.SuspendClubUnionClub(_club_no, _target_club_no, isOn);
                     }
                     else
                     {

@@ -43,7 +43,7 @@ namespace RALVEREL
 
         public void OnClickCreateClubGame()
         {
-            NetworkHub.Sender.RequestClubRegGameCreateInfo(_clubNo, _union_no != 0);
+            NetworkHub.Sender.CreateClubGameBefore(_clubNo, _union_no != 0);
         }
 
         void OnTourApplyInfo(LiveTourPackets.P_Tour_Apply_INFO pck)
@@ -381,7 +381,7 @@ namespace RALVEREL
 
         public void Refresh()
         {
-            NetworkHub.Sender.OnClubUnionMainLobbyRefresh(_clubNo, _union_no);
+            NetworkHub.Sender.StartClubLobbyView(_clubNo, _union_no);
             _scroll.ResetScroll(true, false);
         }
 

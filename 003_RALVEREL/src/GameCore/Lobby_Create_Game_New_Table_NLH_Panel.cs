@@ -475,7 +475,7 @@ namespace RALVEREL
                 option.time_bank_add_time = (byte)(_time_bank_after_add_secs);                
                 option.straddle_yn = _straddleToggle.IsSelected();
 
-                NetworkHub.Sender.SendRingTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, option);
+                NetworkHub.Sender.SaveClubRingTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, option);
             }
             catch (System.Exception)
             {

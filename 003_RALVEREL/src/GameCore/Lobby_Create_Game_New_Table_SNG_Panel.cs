@@ -702,7 +702,7 @@ namespace RALVEREL
                 temp.memo = _isDescription ? _descriptionInputField.text : string.Empty;
                 // The network wait popup stays open here. Hiding it after the send is left to the
                 // response path.
-                NetworkHub.Sender.Send_SendTempleteSave(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, temp);
+                NetworkHub.Sender.SaveSngTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, temp);
             }
             catch (Exception)
             {
@@ -775,7 +775,7 @@ namespace RALVEREL
                 option.time_bank_add_time = (byte)_time_bank_after_add_secs;
 
                 option.memo = _isDescription ? _descriptionInputField.text : string.Empty;
-                NetworkHub.Sender.Send_CreateSngGame(option);
+                NetworkHub.Sender.CreateClubSngGame(option);
             }
             catch (Exception)
             {

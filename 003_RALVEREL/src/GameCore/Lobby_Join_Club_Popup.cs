@@ -127,7 +127,7 @@ namespace RALVEREL
 
             // Trim removes zero-width spaces only at the ends of the message; any inside it are
             // sent as typed.
-            NetworkHub.Sender.SendClubJoin(_pk.club_no, _informationArea.InputField.text.Trim('\u200B'), _pk.referrer_user_id);
+            NetworkHub.Sender.JoinClubWithReferrer(_pk.club_no, _informationArea.InputField.text.Trim('\u200B'), _pk.referrer_user_id);
         }
 
         //!===============================================================================================

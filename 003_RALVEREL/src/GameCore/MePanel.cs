@@ -185,7 +185,7 @@ namespace RALVEREL
 
         public void OnClickShowReferAFriendEvent()
         {
-            NetworkHub.Sender.ShowReferAFriendEvent();
+            NetworkHub.Sender.GetReferFriendEvent();
         }
 
         public void Renewal(bool bImmediately)

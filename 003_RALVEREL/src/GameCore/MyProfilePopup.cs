@@ -78,7 +78,7 @@ namespace RALVEREL
             _table_title_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTableColor(tableType, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(tableType));
 
             // Sending none for table type and stage asks for every statistic for the profile.
-            NetworkHub.Sender.Sender_P_Profile_Self_Get_REQ(_gcKey, TableTypeId.none, LevelStage.none);  //프로필 statistic 모두 보이도록
+            NetworkHub.Sender.GetProfileSelf(_gcKey, TableTypeId.none, LevelStage.none);  //프로필 statistic 모두 보이도록
 
             return true;
         }

@@ -213,7 +213,7 @@ namespace RALVEREL
         /// </summary>
         private void OnRedeemButton()
         {
-            NetworkHub.Sender.RequestRedeemBefore(_brand);
+            NetworkHub.Sender.RedeemBeforeLiveTour(_brand);
         }
 
         public virtual void ReloadRedeemPanel()

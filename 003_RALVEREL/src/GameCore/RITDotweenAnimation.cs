@@ -956,7 +956,7 @@ namespace RALVEREL
             // Clearing the packet makes later calls that read _pk fail, so this must be the last
             // step of the result flow.
             _pk = null;
-            NetworkHub.Sender.EndAnimations(tableInfo.GCKey, tableInfo.StageNo);
+            NetworkHub.Sender.SendStageEndComplete(tableInfo.GCKey, tableInfo.StageNo);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace RALVEREL
 			{
 				// The timebank seconds used so far go with the action, read from the table view
 				// model at send time.
-				NetworkHub.Sender.C_PokerSelect(_gcKey, (uint)data.CmdState, action, (uint)select, chips, data.GetUsedTimebankSecs());
+				NetworkHub.Sender.SendSelect(_gcKey, (uint)data.CmdState, action, (uint)select, chips, data.GetUsedTimebankSecs());
 				data.SelectCmd = null;
 				if (UnityExtensions.IsValid(_inputController))
 				{

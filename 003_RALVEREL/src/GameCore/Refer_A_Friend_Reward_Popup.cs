@@ -81,11 +81,11 @@ namespace RALVEREL
             // request that includes the friend count.
             if (!_referer_yn)
             {
-                NetworkHub.Sender.Sender_P_Present_Enable_Select_REQ(_email_text.text);
+                NetworkHub.Sender.SendReferFriendRefereeReward(_email_text.text);
             }
             else
             {
-                NetworkHub.Sender.Sender_P_Present_Enable_Give_REQ(_friend_cnt, _email_text.text);
+                NetworkHub.Sender.SendReferFriendReferrerReward(_friend_cnt, _email_text.text);
             }
             // The popup closes right after sending, without waiting for the server reply.
             OnClickClose();

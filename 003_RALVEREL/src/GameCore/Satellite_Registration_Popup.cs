@@ -189,7 +189,7 @@ namespace RALVEREL
         public void OnClickRegister()
         {
             // The tour number is sent as set in ShowPopup. The other arguments are fixed.
-            NetworkHub.Sender.OpenTourRegister(0, _tour_no, 1, false, -1);
+            NetworkHub.Sender.RegisterMtt(0, _tour_no, 1, false, -1);
         }
 
         /// <summary>

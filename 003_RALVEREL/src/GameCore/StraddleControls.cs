@@ -81,7 +81,7 @@ namespace RALVEREL
 
         private void OnClickAllin()
         {
-            NetworkHub.Sender.SendBlindAction(_gcKey, ActionButtonMode.Straddle, _roundNo, _isTimeBank, new PokerMessages.P_Blind()
+            NetworkHub.Sender.SendBlind(_gcKey, ActionButtonMode.Straddle, _roundNo, _isTimeBank, new PokerMessages.P_Blind()
             {
                 btnFlags = ALLIN_FLAG
             });
@@ -92,7 +92,7 @@ namespace RALVEREL
         {
             // Dismissing the panel is sent as the fold choice, so the server always gets an
             // answer.
-            NetworkHub.Sender.SendBlindAction(_gcKey, ActionButtonMode.Straddle, _roundNo, _isTimeBank, new PokerMessages.P_Blind()
+            NetworkHub.Sender.SendBlind(_gcKey, ActionButtonMode.Straddle, _roundNo, _isTimeBank, new PokerMessages.P_Blind()
             {
                 btnFlags = FOLD_FLAG
             });
@@ -114,7 +114,7 @@ namespace RALVEREL
             var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo != null)
             {
-                NetworkHub.Sender.SendTableCommand(_gcKey, tableInfo.CmdState);
+                NetworkHub.Sender.SendTimeout(_gcKey, tableInfo.CmdState);
             }
 
             // After the time bank is requested, the panel stays open when the straddle wait ends,
@@ -129,7 +129,7 @@ namespace RALVEREL
             var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo != null)
             {
-                NetworkHub.Sender.SendTableCommand(_gcKey, tableInfo.CmdState);
+                NetworkHub.Sender.SendTimeout(_gcKey, tableInfo.CmdState);
             }
 
             Close();
@@ -137,7 +137,7 @@ namespace RALVEREL
 
         private void OnClickStraddle()
         {
-            NetworkHub.Sender.SendBlindAction(_gcKey, ActionButtonMode.Straddle, _roundNo, _isTimeBank, new PokerMessages.P_Blind()
+            NetworkHub.Sender.SendBlind(_gcKey, ActionButtonMode.Straddle, _roundNo, _isTimeBank, new PokerMessages.P_Blind()
             {
                 btnFlags = STRADDLE_FLAG
             });

@@ -29,7 +29,7 @@ namespace RALVEREL
         private void OnClickRedeem()
         {
             // Sends whatever SetAmount last stored. Before any call this is 0.
-            NetworkHub.Sender.P_COM_REDEEM_REQ(_selectAmount);
+            NetworkHub.Sender.RedeemProfileTDollar(_selectAmount);
         }
     }
 }

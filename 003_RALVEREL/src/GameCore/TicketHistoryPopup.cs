@@ -75,7 +75,7 @@ namespace RALVEREL
                 _group_item_count = 0;
             }
 
-            NetworkHub.Sender.ReqTicketHistory(
+            NetworkHub.Sender.GetMeTicketHistory(
                 _view_uid,
                 _ticket_no,
                 _ft_history_ty,

@@ -230,7 +230,7 @@ namespace RALVEREL
 			// after sending keeps a second completion from sending again.
 			if (data != null && data.SelectCmd != null)
 			{
-				NetworkHub.Sender.SendTurnTimeOut(_gc_key, data.TableState);
+				NetworkHub.Sender.SendTimeout(_gc_key, data.TableState);
 				data.SelectCmd = null;
 
 				if (UnityExtensions.IsValid(_inputController))

@@ -280,7 +280,7 @@ namespace RALVEREL
                 // The mark stays set until ResDataInfo gets the start-time reply, which then
                 // closes the popup.
                 _marker.MarkSetNext();
-                NetworkHub.Sender.NResTimePickerConfirm(_tour_no, (int)_gcKey, _club_no, _new_time[TimeSlot.start], _new_time[TimeSlot.reg]);
+                NetworkHub.Sender.SetStartTime(_tour_no, (int)_gcKey, _club_no, _new_time[TimeSlot.start], _new_time[TimeSlot.reg]);
                 return;
             }
 

@@ -68,7 +68,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					NetworkHub.Sender.Send_P_Req_Tour_Blind_Info(0, p_Blind_Pair.blind_set_no, 0, true);
+					NetworkHub.Sender.GetBlindsDetailInfo(0, p_Blind_Pair.blind_set_no, 0, true);
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace RALVEREL
 			base.Enter();
 			// The latest blind list is requested on every Enter, which in turn refreshes the
 			// selection.
-			NetworkHub.Sender.Send_P_Req_Tour_Blind_Latest(_siNo);
+			NetworkHub.Sender.GetBlindsLatest(_siNo);
 		}
 
 		private void ProcBlindStructure(LiveTourPackets.P_Tour_Blinds_Detail_Info_RES _res)

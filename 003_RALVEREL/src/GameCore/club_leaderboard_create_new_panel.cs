@@ -900,7 +900,7 @@ namespace RALVEREL
                         reward_list = _rewards
                     }
                 };
-                NetworkHub.Sender.RequestClubLeaderboardTemplateEdit(ref template_edit_req);
+                NetworkHub.Sender.EditClubTlbTemplate(ref template_edit_req);
             }
         }
         #endregion

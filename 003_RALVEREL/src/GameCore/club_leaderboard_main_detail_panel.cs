@@ -52,7 +52,7 @@ namespace RALVEREL
 
         public void SendLiveEventList(int _p_league, int _p_week)
         {
-            NetworkHub.Sender.Send_InMessage_P_Club_TLB_Manage_View_Ranking_Open(_view_uid, _parent.club_no, _parent.lb_no, _p_league, _p_week);
+            NetworkHub.Sender.StartClubTlbManageViewRanking(_view_uid, _parent.club_no, _parent.lb_no, _p_league, _p_week);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace RALVEREL
         /// </summary>
         public void OnDisable()
         {
-            NetworkHub.Sender.Send_InMessage_P_Club_TLB_Manage_View_Ranking_Close(_view_uid, _parent.club_no);
+            NetworkHub.Sender.EndClubTlbManageViewRanking(_view_uid, _parent.club_no);
         }
 
         void Awake()

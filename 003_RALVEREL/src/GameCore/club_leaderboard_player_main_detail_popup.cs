@@ -67,7 +67,7 @@ namespace RALVEREL
         /// </summary>
         public void OnDisable()
         {
-            NetworkHub.Sender.Send_Recv_Club_TLB_Rank_EXIT(_view_uid);
+            NetworkHub.Sender.ViewTlbDetailEnd(_view_uid);
             TimeEvents.onSecond.RemoveListener(OnSecUpdate);
         }
         #endregion
@@ -98,7 +98,7 @@ namespace RALVEREL
             this.lb_no = _vParam.GetInt("lb_no");
 
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            NetworkHub.Sender.Send_Recv_Club_TLB_Rank_ENTER(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.StartClubTlbViewDetail(_view_uid, club_no, lb_no);
 
             return true;
         }

@@ -186,7 +186,7 @@ namespace RALVEREL
                 return;
             }
 
-            NetworkHub.Sender.RequestUnionClubListAll(_clubNo);
+            NetworkHub.Sender.GetClubUnionClubListAll(_clubNo);
         }
 
         public override void Enter()

@@ -30,7 +30,7 @@ namespace RALVEREL.Credit {
             base.OnEndShowPopup();
             // The credit check is sent only after the popup has finished showing, so the list is
             // filled once the response arrives.
-            NetworkHub.Sender.ReqCreditRivalryCreditCheck(_clubNo, _clubNoList);
+            NetworkHub.Sender.CheckClubUnionCredit(_clubNo, _clubNoList);
         }
 
         public override bool ShowPopup() {
