@@ -156,7 +156,7 @@ public static partial class ClubHandlers
                         template = templateList.First();
                         // Only one request is in flight at a time; the next reply re-enters this
                         // handler and continues the chain with the new first entry.
-                        NetworkHub.Sender.jhhjskwmrjv(packet.club_no, template.DATA.si_no, template.DATA.template_no, template.COUNT);
+                        NetworkHub.Sender.CreateRingTemplateGame(packet.club_no, template.DATA.si_no, template.DATA.template_no, template.COUNT);
                     }
                     break;
                 default:

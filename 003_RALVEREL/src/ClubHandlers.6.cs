@@ -389,7 +389,7 @@ public static partial class ClubHandlers
             {
                 // On success a jewel currency refresh is requested before the e-mail notice is
                 // shown.
-                NetworkHub.Sender.tswkiqmlirn(CurrencyFlags.jewel);
+                NetworkHub.Sender.GetBalance(CurrencyFlags.jewel);
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_sent_email"), MessageBoxKind.Confirm, -1L);
             }
             else

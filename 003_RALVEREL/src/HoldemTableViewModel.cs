@@ -485,7 +485,7 @@ public class HoldemTableViewModel : ContentUnit
         if (mySeat == null)
             return false;
         mySeat.SitOutNextBB = sitOut;
-        NetworkHub.Sender.SendSeatFlag(GCKey, SeatFlag.sitout_next_turn, mySeat.SitOutNextBB);
+        NetworkHub.Sender.ChangeUserOption(GCKey, SeatFlag.sitout_next_turn, mySeat.SitOutNextBB);
         return true;
     }
 

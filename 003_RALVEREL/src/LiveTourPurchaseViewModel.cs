@@ -138,7 +138,7 @@ public class LiveTourPurchaseViewModel : PanelViewModel, IPanelCommands
             // display and calls OnMessage again.
             case ErrorCode2.no_error:
                 //ticket
-                NetworkHub.Sender.ReqGetBalanceInfo(recvData.buyin_ticket ? CurrencyFlags.live_ticket : CurrencyFlags.tdollar);
+                NetworkHub.Sender.GetBalance(recvData.buyin_ticket ? CurrencyFlags.live_ticket : CurrencyFlags.tdollar);
                 break;
             default:
                 ErrorPopups.ShowErrorCode(recvData.err_cd, System.Reflection.MethodBase.GetCurrentMethod()?.Name, -1, GCKey, recvData.code);

@@ -255,7 +255,7 @@ public static class MttPacketHandlers {
 			// the same rule ClosePopupAfterRegistration applies after the completion dialog.
 			if (this.packet.is_baro_enter == true)
 			{
-				NetworkHub.Sender.RequestTourEnter(this.packet.data.club_no, this.packet.data.tour_no, 0, false);
+				NetworkHub.Sender.EnterMttTour(this.packet.data.club_no, this.packet.data.tour_no, 0, false);
 
 				// entry_no 가 1보다 큰 경우는 reentry 중임
 				if (1 < this.packet.data.entry_no)
@@ -505,7 +505,7 @@ public static class MttPacketHandlers {
 			{
 				if (this.packet.is_baro_enter == true)
 				{
-					NetworkHub.Sender.RequestTourEnter(this.packet.club_no, this.packet.tour_no, 0, false);
+					NetworkHub.Sender.EnterMttTour(this.packet.club_no, this.packet.tour_no, 0, false);
 					if (1 < this.packet.entry_no)
 					{
 						Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
@@ -640,7 +640,7 @@ public static class MttPacketHandlers {
 				// set to 1.
 				if (ErrorCode2.no_error_value_2 == this.packet.err_cd)
 				{
-					NetworkHub.Sender.RequestRegistration(this.packet.club_no, this.packet.tour_no, 1, false,
+					NetworkHub.Sender.RegisterMtt(this.packet.club_no, this.packet.tour_no, 1, false,
 						this.packet.relay_gc_index);
 					return true;
 				}

@@ -87,7 +87,7 @@ public class NicknameChangeViewModel : PanelViewModel
                 if (resp.IsSucceeded)
                 {
                     if (ErrorPopups.TryHandleErrorCode(resp.Resp.result, resp.Resp.code, ""))
-                        NetworkHub.Sender.RequestNicknameChange(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName));
+                        NetworkHub.Sender.ChangeProfileNickname(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName));
                 }
                 else
                 {
@@ -135,7 +135,7 @@ public class NicknameChangeViewModel : PanelViewModel
 
     private void RequestChangeInfo(HSVariant2 signalValue)
     {
-        NetworkHub.Sender.RequestNicknameChangeInfo();
+        NetworkHub.Sender.ChangeNicknameBefore();
     }
 
     private void OnNicknameChangeResponse(ProfileMessages.P_Profile_Nickname_Change_RES response)
@@ -156,7 +156,7 @@ public class NicknameChangeViewModel : PanelViewModel
             MessageBoxKind.Confirm);
         // The change can spend diamonds, so the jewel balance is fetched again before the panel
         // closes.
-        NetworkHub.Sender.RequestCurrencyUpdate(CurrencyFlags.jewel);
+        NetworkHub.Sender.GetBalance(CurrencyFlags.jewel);
         CloseAndDispose();
     }
 
@@ -183,7 +183,7 @@ public class NicknameChangeViewModel : PanelViewModel
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
                     Singleton2<LocalizationManager>.Instance.GetLocalizedText("Sign in with Apple login has completed."),
                     MessageBoxKind.Confirm);
-        NetworkHub.Sender.RequestCurrencyUpdate(CurrencyFlags.apple);
+        NetworkHub.Sender.GetBalance(CurrencyFlags.apple);
         CloseAndDispose();
     }
 

@@ -38,7 +38,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		// closing without an edit costs no request.
 		if( !string.Equals( EditUser.Note, EditUser.NoteOrigin ) )
 		{
-			NetworkHub.Sender.SendProfileNoteSet( GCKey, _userNo, EditUser.Note );
+			NetworkHub.Sender.EditProfileGamePlayerNote( GCKey, _userNo, EditUser.Note );
 		}
 
 		// Runs after the send check, because disposing also disposes EditUser and its note.

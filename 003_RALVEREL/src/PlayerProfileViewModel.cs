@@ -204,7 +204,7 @@ public class PlayerProfileViewModel : PanelViewModel
         {
             // Reads SelectedLabel.Num when the action runs, not when it was scheduled, so the
             // value sent is the selection at that time.
-            NetworkHub.Sender.SendPlayerLabelEdit(GCKey, _userInfo.No, (byte)SelectedLabel.Num);
+            NetworkHub.Sender.EditProfileGamePlayerLabel(GCKey, _userInfo.No, (byte)SelectedLabel.Num);
         });
     }
 

@@ -1393,7 +1393,7 @@ public static class ProtocolHandlers
 			{
 				if (ClubWaitKind.wait_list == packet.seat_cmd_ty)
 				{
-					NetworkHub.Sender.ReleaseWait(packet.table_no);
+					NetworkHub.Sender.CancelClubRgWaitList(packet.table_no);
 					string tableName;
 					tableName = tableName = string.Format("<color=#FFC000>[{0} - {1}]</color>", NumberFormatting.FormatBlindAnte(false, packet.club_no, packet.sb, packet.bb, packet.ante, packet.si_no), packet.name);
 					string msg = string.Format("{0}\n\n{1}\n{2}", Singleton2<LocalizationManager>.Instance.Translate("msg_waiting_max_tables"), Singleton2<LocalizationManager>.Instance.Translate("label_table_name2"), tableName);

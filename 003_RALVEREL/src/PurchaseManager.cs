@@ -539,7 +539,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             switch (product_type)
             {
                 case ProductType.Consumable:
-                    NetworkHub.Sender.SendConsumableIosReceipt(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd: isEnd, totalString, rawReceiptArray[i]);
+                    NetworkHub.Sender.SendIosPurchase(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd: isEnd, totalString, rawReceiptArray[i]);
                     break;
             }
         }
@@ -569,7 +569,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             // sending.
             if (ProductType.Consumable == product_type)
             {
-                NetworkHub.Sender.SendCasinoChipsIosReceipt(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd, totalString, chunks[i]);
+                NetworkHub.Sender.SendIosCasinoChipPurchase(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd, totalString, chunks[i]);
             }
         }
     }
@@ -587,10 +587,10 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         {
             if (MembershipChangeType.none == buy_ty)
             {
-                NetworkHub.Sender.SendSubscriptionIosTransaction(verifyPurchaseProcessKey, transaction_id_, product_id_, _model.SbscPurchaseKey);
+                NetworkHub.Sender.RenewIosSubscription(verifyPurchaseProcessKey, transaction_id_, product_id_, _model.SbscPurchaseKey);
                 return;
             }
-            NetworkHub.Sender.SendSubscriptionIosReceipt(verifyPurchaseProcessKey, transaction_id_, product_id_, _model.SbscPurchaseKey, true, 0, string.Empty, buy_ty);
+            NetworkHub.Sender.PurchaseIosSubscription(verifyPurchaseProcessKey, transaction_id_, product_id_, _model.SbscPurchaseKey, true, 0, string.Empty, buy_ty);
             return;
         }
 
@@ -611,13 +611,13 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             switch (product_type)
             {
                 case ProductType.Consumable:
-                    NetworkHub.Sender.SendConsumableIosReceipt(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd, totalString, chunks[i]);
+                    NetworkHub.Sender.SendIosPurchase(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd, totalString, chunks[i]);
                     break;
                 case ProductType.Subscription:
                     // Chunked subscription receipts are always sent as a plain purchase (none),
                     // whatever change type the record holds. Change types only reach the server
                     // through the empty-receipt branch above.
-                    NetworkHub.Sender.SendSubscriptionIosReceipt(verifyPurchaseProcessKey, transaction_id_, product_id_, _model.SbscPurchaseKey, isEnd, totalString, chunks[i], MembershipChangeType.none);
+                    NetworkHub.Sender.PurchaseIosSubscription(verifyPurchaseProcessKey, transaction_id_, product_id_, _model.SbscPurchaseKey, isEnd, totalString, chunks[i], MembershipChangeType.none);
                     break;
             }
         }
@@ -896,7 +896,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             // record that carries it.
             if (0 == reqKey || reqKey == p.verify_purchase_process_key)
             {
-                NetworkHub.Sender.SendSubscriptionAosReceipt(p.verify_purchase_process_key, p.product_id, p.purchase_token, _model.SbscPurchaseKey, MembershipChangeType.none);
+                NetworkHub.Sender.PurchaseAosSubscription(p.verify_purchase_process_key, p.product_id, p.purchase_token, _model.SbscPurchaseKey, MembershipChangeType.none);
             }
         }
 
@@ -906,7 +906,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             {
                 // A deferred upgrade or downgrade has no purchase token, so an empty token is sent
                 // as a downgrade reservation.
-                NetworkHub.Sender.SendSubscriptionAosReceipt(p.verify_purchase_process_key, p.product_id, string.Empty, _model.SbscPurchaseKey, MembershipChangeType.downgrade_reserve);
+                NetworkHub.Sender.PurchaseAosSubscription(p.verify_purchase_process_key, p.product_id, string.Empty, _model.SbscPurchaseKey, MembershipChangeType.downgrade_reserve);
             }
         }
 
@@ -1365,7 +1365,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                 // Casino chip records are marked as sent before sending, so each one goes out at
                 // most once per session. A send that fails is not retried by this method.
                 p.IsSent = true;
-                NetworkHub.Sender.SendCasinoChipsAosReceipt(p.verify_purchase_process_key, p.transaction_id, p.product_id, p.purchase_token);
+                NetworkHub.Sender.PurchaseAosCasinoChip(p.verify_purchase_process_key, p.transaction_id, p.product_id, p.purchase_token);
             }
         }
 

@@ -914,7 +914,7 @@ public static class PurchaseResponseHandlers
 			{
 				// Requests fresh jewel stats from the server instead of changing the balance
 				// locally.
-				NetworkHub.Sender.g_ReqUserStatInfo(CurrencyFlags.jewel);
+				NetworkHub.Sender.GetBalance(CurrencyFlags.jewel);
 
 				// The confirm popup is closed before the membership popup refreshes and the
 				// completion popup appears.

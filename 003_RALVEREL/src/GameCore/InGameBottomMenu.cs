@@ -166,7 +166,7 @@ namespace RALVEREL
 			// The flag flips on each confirmed call, so the same path both requests and cancels
 			// the stand-up, and the sent value always matches the new local state.
 			_tableInfo.Model.IsStandUpRequested = !_tableInfo.Model.IsStandUpRequested;
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
 		}
 
 		public void Refresh()
@@ -392,7 +392,7 @@ namespace RALVEREL
 			
 			// The toggle's current selection is sent as the requested straddle state for this
 			// table key.
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
 		}
 	}
 }

@@ -316,7 +316,7 @@ namespace RALVEREL
                     _pokerCraftGo.SetActive(FSMonoSingleton<DataManager>.Instance.PokerCraftBtn);
                 }
 
-                NetworkHub.Sender.RequestDollar(CurrencyFlags.MyDollar);
+                NetworkHub.Sender.GetBalance(CurrencyFlags.MyDollar);
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new PanelOpenedMessage(GetType()));
             }
         }

@@ -415,7 +415,7 @@ namespace RALVEREL
         {
             _isFlipEnd = true;
 
-            NetworkHub.Sender.BoardSqueezeFlipEnd(_tableInfo.GCKey);
+            NetworkHub.Sender.EndCardSqueeze(_tableInfo.GCKey);
 
             if (_squeezeCoroutine != null)
             {

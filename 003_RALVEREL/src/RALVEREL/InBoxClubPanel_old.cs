@@ -96,7 +96,7 @@ namespace RALVEREL
                 return;
 
             _sendDataIdx = s_idx;
-            NetworkHub.Sender.BoxInboxClubList(_clubNo, _sendDataIdx, 50);
+            NetworkHub.Sender.GetInboxClubList(_clubNo, _sendDataIdx, 50);
         }
 
         protected virtual void ReloadInbox()

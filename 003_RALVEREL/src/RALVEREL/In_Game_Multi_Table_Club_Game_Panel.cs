@@ -212,7 +212,7 @@ namespace RALVEREL
 		public void OnClickClose()
 		{
 			NetworkHub.Sender.Send_P_Club_Game_List_End_ASK();
-			NetworkHub.Sender.Send_P_Club_Game_List_Update_STOP_ASK(this._clubNo, _club_game_list_key);
+			NetworkHub.Sender.EndClubGameList(this._clubNo, _club_game_list_key);
 			// Clears the key so the next SendUpdate allocates a fresh subscription.
 			_club_game_list_key = 0;
 		}
@@ -236,7 +236,7 @@ namespace RALVEREL
 			{
 				_club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
 			}
-			NetworkHub.Sender.Send_P_Club_Game_List_Update_INFO_ASK(this._clubNo, s_idx, e_idx, isRefresh, this._game_type, Singleton2<ClubLobbyManager>.Instance.GetGradeUser(this._clubNo), _club_game_list_key, bReloadPassword);
+			NetworkHub.Sender.StartClubGameList(this._clubNo, s_idx, e_idx, isRefresh, this._game_type, Singleton2<ClubLobbyManager>.Instance.GetGradeUser(this._clubNo), _club_game_list_key, bReloadPassword);
 		}
 
 		public void OnClickCreateClubGame()
@@ -307,7 +307,7 @@ namespace RALVEREL
 			if (-1 != prevClubNo) //동기 맞추기
 			{
 				NetworkHub.Sender.Send_P_Club_Game_List_End_ASK();
-				NetworkHub.Sender.Send_P_Club_Game_List_Update_STOP_ASK(prevClubNo, _club_game_list_key);
+				NetworkHub.Sender.EndClubGameList(prevClubNo, _club_game_list_key);
 				_club_game_list_key = 0;
 			}
 

@@ -38,7 +38,7 @@ namespace RALVEREL
             _holder._leaveClubButton.gameObject.SetActive(!amMaster);
             _holder._disbandClubButton.gameObject.SetActive(amMaster);
 
-            NetworkHub.Sender.GetAdminMainView(_clubNo, GameType);
+            NetworkHub.Sender.GetClubAdminMain(_clubNo, GameType);
         }
 
         private void OnClickAll()
@@ -105,7 +105,7 @@ namespace RALVEREL
             GameType = type;
             // The request goes out first and the old numbers are cleared at once, so stale figures
             // from the previous filter never show while the reply is pending.
-            NetworkHub.Sender.GetAdminMainView(_clubNo, GameType);
+            NetworkHub.Sender.GetClubAdminMain(_clubNo, GameType);
             ClearClubGameTypeData();
             allocationGameTypeName(type);
         }

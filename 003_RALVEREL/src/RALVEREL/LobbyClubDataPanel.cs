@@ -199,7 +199,7 @@ namespace RALVEREL
             // The first page asks for one page of rows and later pages ask for three; the end date
             // is sent plus one day, so the server receives an exclusive bound that covers all of
             // the end day.
-            NetworkHub.Sender.REQ_CLUB_HISTORY_DATA(_clubNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, TimeHelpers.ToDashedDateString(_startTime), TimeHelpers.ToDashedDateString(_endTime.AddDays(1)));
+            NetworkHub.Sender.GetClubDataList(_clubNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, TimeHelpers.ToDashedDateString(_startTime), TimeHelpers.ToDashedDateString(_endTime.AddDays(1)));
         }
 
         void ResClubData(ClubPackets3.P_Club_Data_List_RES res)

@@ -37,7 +37,7 @@ namespace RALVEREL
             // through the whole 5th.
             DateTime endTime = _endTime.AddSeconds(3600 * 24 - 1);
 
-            NetworkHub.Sender.RequestPopupNoticeSave(_clubNo, title, body, TimeHelpers.ToUnixSeconds(_startTime, false), TimeHelpers.ToUnixSeconds(endTime, false));
+            NetworkHub.Sender.EditPopupNotice(_clubNo, title, body, TimeHelpers.ToUnixSeconds(_startTime, false), TimeHelpers.ToUnixSeconds(endTime, false));
         }
 
         public override void ResDataInfo(pk_encoder packet)
@@ -114,7 +114,7 @@ namespace RALVEREL
             _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
             SetTimePick();
 
-            NetworkHub.Sender.RequestPopupNoticeLoad(_clubNo);
+            NetworkHub.Sender.LoadPopupNotice(_clubNo);
 
             // Posting stays off until a field changes, even after the saved notice is loaded.
             _postBtn.interactable = false;

@@ -100,7 +100,7 @@ namespace RALVEREL
             {
                 if (item.IsSelected)
                 {
-                    NetworkHub.Sender.Club_Member_Set_ChatBan_REQ(_clubNo, _memberClubNo, _memberUserNo, item.Period);
+                    NetworkHub.Sender.EditClubMemberChatBlock(_clubNo, _memberClubNo, _memberUserNo, item.Period);
                     return;
                 }
             }

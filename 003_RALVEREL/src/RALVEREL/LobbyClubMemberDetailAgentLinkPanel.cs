@@ -241,7 +241,7 @@ public class LobbyClubMemberDetailAgentLinkPanel : MonoBehaviour
         var user_no = _scroll.Data.First(t => t.data.isOn == true).data.agent.UserData.user_no;
 
         
-        NetworkHub.Sender.P_Club_Member_Agent_Link_REQ(_clubNo, true, _playerNo, user_no);
+        NetworkHub.Sender.LinkClubMemberAgentUpline(_clubNo, true, _playerNo, user_no);
     }
 
 

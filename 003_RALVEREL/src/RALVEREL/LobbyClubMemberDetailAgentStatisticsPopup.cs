@@ -243,14 +243,14 @@ namespace RALVEREL
             {
                 // The end date is sent one day later, so the picked last day is fully included;
                 // picking 3/1 to 3/5 sends 3/1 and 3/6.
-                NetworkHub.Sender.send_ui_club_agent_statistics(_showData.ClubNo, GameType, _showData.AgentNo, _showData.AgentClubNo,
+                NetworkHub.Sender.SendAgentStatisticsFilter(_showData.ClubNo, GameType, _showData.AgentNo, _showData.AgentClubNo,
                     TimeHelpers.ToDateTimeString(DateTime.Now, true), TimeHelpers.ToDashedDateString(_startTime), TimeHelpers.ToDashedDateString(_endTime.AddDays(1)));
             }
             else
             {
                 // Total and today requests send empty date strings, and the period is left to the
                 // server.
-                NetworkHub.Sender.send_ui_club_agent_statistics(_showData.ClubNo, GameType, _showData.AgentNo, _showData.AgentClubNo,
+                NetworkHub.Sender.SendAgentStatisticsFilter(_showData.ClubNo, GameType, _showData.AgentNo, _showData.AgentClubNo,
                     TimeHelpers.ToDateTimeString(DateTime.Now, true), "", "");
             }
         }
@@ -540,7 +540,7 @@ namespace RALVEREL
 
             // The opening request carries no game type or dates; its reply fills the profile and
             // the total statistics.
-            NetworkHub.Sender.send_ui_club_agent_statistics(
+            NetworkHub.Sender.SendAgentStatisticsFilter(
                 _showData.ClubNo
                 , _showData.AgentNo
                 , _showData.AgentClubNo

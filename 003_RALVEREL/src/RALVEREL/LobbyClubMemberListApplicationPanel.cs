@@ -71,7 +71,7 @@ namespace RALVEREL
 			// Turning auto-approve on while applicants are still listed also approves everyone
 			// already waiting.
 			if (packet.is_auto_approve && _scroll.Data.Count > 0)
-				NetworkHub.Sender.ApproveClubApplicants(_clubNo, 0, ReviewDecision.approve);
+				NetworkHub.Sender.ApproveClubApplicant(_clubNo, 0, ReviewDecision.approve);
 			_approveToggle = packet.is_auto_approve;
 			_autoApproveToggle.SetSelect(_approveToggle);
 		}
@@ -148,14 +148,14 @@ namespace RALVEREL
 		{
 			if (_scroll.Data.Count == 0) return;
 
-			NetworkHub.Sender.ApproveClubApplicants(_clubNo, 0, ReviewDecision.approve);
+			NetworkHub.Sender.ApproveClubApplicant(_clubNo, 0, ReviewDecision.approve);
 		}
 
 		private void OnClickRejectableButton()
 		{
 			if (_scroll.Data.Count == 0) return;
 
-			NetworkHub.Sender.ApproveClubApplicants(_clubNo, 0, ReviewDecision.reject);
+			NetworkHub.Sender.ApproveClubApplicant(_clubNo, 0, ReviewDecision.reject);
 		}
 
 		public override void ResDataInfo(tortenia.pk_encoder packet)
@@ -202,7 +202,7 @@ namespace RALVEREL
 		{
 			if (_marker.Marked) return;
 			_marker.MarkSetNext();
-			NetworkHub.Sender.CheckMenuPermission(_clubNo, "p3");
+			NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p3");
 		}
 
 		public override void Init(int clubNo)

@@ -81,7 +81,7 @@ namespace RALVEREL
             _sendDataIdx = start;
             // The first request asks for one page of items and later ones ask for three: with a
             // page count of 10, that is 10, then 30.
-            NetworkHub.Sender.SendRequestUnionClubApplicantList(_clubNo, start, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubUnionApplicants(_clubNo, start, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
         
         void SendRequestForTest(int start)
@@ -90,7 +90,7 @@ namespace RALVEREL
                 return;
             
             _sendDataIdx = start;
-            NetworkHub.Sender.SendRequestUnionClubApplicantList(_clubNo, start, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 0);
+            NetworkHub.Sender.GetClubUnionApplicants(_clubNo, start, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 0);
         }
         
         #endregion

@@ -257,7 +257,7 @@ namespace RALVEREL
             _sendDataIdx = startIndex;
             // The first page asks for one page of rows and later pages ask for three, so a page of
             // 20 gives 20 and then 60.
-            NetworkHub.Sender.RequestUnionMemberList(_clubNo, _role, _orderField, _orderKey, startIndex,
+            NetworkHub.Sender.GetClubUnionMemberList(_clubNo, _role, _orderField, _orderKey, startIndex,
                 _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, _searchText,
                 _targetClubNo);
         }

@@ -42,7 +42,7 @@ namespace RALVEREL
         {
             // Sends both numbers from the response read in ShowPopup, so this is only valid after
             // ShowPopup has run.
-            NetworkHub.Sender.SEND_Union_Join_Apply(_club_no, _union_join_before_pk.union_no);
+            NetworkHub.Sender.JoinClubUnion(_club_no, _union_join_before_pk.union_no);
         }
 
         public override void OnClickClose()

@@ -46,7 +46,7 @@ namespace RALVEREL {
                 _club_creator_user_name_text.text = Singleton2<UserAccount>.Instance.GetNickname();
             }
             
-            NetworkHub.Sender.club_info_lobby(0,0,true);
+            NetworkHub.Sender.StartMainLobby(0,0,true);
             return true;
         }
 

@@ -1496,7 +1496,7 @@ namespace RALVEREL
 
                 // The wait popup stays open after sending. Any exception before the send closes it
                 // in the catch below.
-                NetworkHub.Sender.SendCreateMttGame(_option);
+                NetworkHub.Sender.CreateClubMttGame(_option);
             }
             catch (Exception)
             {
@@ -1747,7 +1747,7 @@ namespace RALVEREL
 
                 _template.restrict_chat_yn = _isChatRestriction;
 
-                NetworkHub.Sender.SendSaveMttTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, _template);
+                NetworkHub.Sender.SaveClubMttTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, _template);
             }
             catch (Exception)
             {

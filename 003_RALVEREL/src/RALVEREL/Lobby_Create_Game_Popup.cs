@@ -103,7 +103,7 @@ namespace RALVEREL
 				yield break;
 			}
 			
-			NetworkHub.Sender.P_Club_Ring_Table_Balance(_club_no, ringInfo.DATA.si_no, ringInfo.DATA.template_no, ringInfo.COUNT);
+			NetworkHub.Sender.CreateRingTemplateGame(_club_no, ringInfo.DATA.si_no, ringInfo.DATA.template_no, ringInfo.COUNT);
 
 			yield break;
 		}

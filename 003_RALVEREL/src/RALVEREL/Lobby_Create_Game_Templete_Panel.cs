@@ -340,7 +340,7 @@ namespace RALVEREL
                     first.COUNT = 10;
 
                 Singleton2<PopupManager3>.Instance.ShowCreateTemplateLock();
-                NetworkHub.Sender.jhhjskwmrjv(_club_no, first.DATA.si_no, first.DATA.template_no, first.COUNT);
+                NetworkHub.Sender.CreateRingTemplateGame(_club_no, first.DATA.si_no, first.DATA.template_no, first.COUNT);
             }
             else
             {
@@ -355,7 +355,7 @@ namespace RALVEREL
                     || 2 == _button_tab_index)
                 {
                     Singleton2<PopupManager3>.Instance.ShowCreateTemplateLock();
-                    NetworkHub.Sender.jhhjskwmrjv(_club_no, item.si_no, item.template_no, 1);
+                    NetworkHub.Sender.CreateRingTemplateGame(_club_no, item.si_no, item.template_no, 1);
                 }
                 else if (3 == _button_tab_index)
                 {

@@ -211,7 +211,7 @@ namespace RALVEREL
                 item.SetActive(false);
             }
 
-            NetworkHub.Sender.SendP_Profile_Change_Before_REQ();
+            NetworkHub.Sender.StartProfileChangeBefore();
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace RALVEREL
 			// The wait popup is shown before sending, and the fields are cleared straight away
 			// without waiting for the reply.
 			Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickSearchClub");
-			NetworkHub.Sender.SearchClub(this._clubIdArea.KeyPadField.text, clubInviteCode);
+			NetworkHub.Sender.JoinClubSearch(this._clubIdArea.KeyPadField.text, clubInviteCode);
 			this._clubIdArea.KeyPadField.Clear();
 			this._referrerIdArea.KeyPadField.Clear();
 		}

@@ -84,7 +84,7 @@ namespace RALVEREL
 
                 // The purchase sends the level, the chosen days and the new member limit from the
                 // popup parameters; the diamond total itself is not sent.
-                NetworkHub.Sender.SendMembershipPurchase(_club_no, (byte)_vParam.GetInt("level"), _buy_days, _vParam.GetInt("new_member_limit"));
+                NetworkHub.Sender.PurchaseClubMembership(_club_no, (byte)_vParam.GetInt("level"), _buy_days, _vParam.GetInt("new_member_limit"));
             }
             catch (System.Exception)
             {

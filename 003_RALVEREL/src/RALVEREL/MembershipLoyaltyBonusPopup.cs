@@ -52,7 +52,7 @@ namespace RALVEREL
         {
             Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
 
-            NetworkHub.Sender.tswkiqmlirn(CurrencyFlags.BuyInAction);
+            NetworkHub.Sender.GetBalance(CurrencyFlags.BuyInAction);
 
             ClosePopup(); 
             // The key is checked for existence first, so a missing flag counts as false and is not

@@ -15,7 +15,7 @@ namespace RALVEREL
         {
             // Page size always comes from the list body, so requests and the display agree on how
             // many rows make up a page.
-            NetworkHub.Sender.Req_My_Ticket_Page(pageIndex, _body.GetPageCnt());
+            NetworkHub.Sender.GetMyTicketList(pageIndex, _body.GetPageCnt());
         }
 
         protected override void Awake()
@@ -57,11 +57,11 @@ namespace RALVEREL
 
         public void OnTicketPageSelected(int pageIndex)
         {
-            NetworkHub.Sender.Req_My_Ticket_List(pageIndex, _body.GetPageCnt());
+            NetworkHub.Sender.GetMyTicketList(pageIndex, _body.GetPageCnt());
         }
         public void OnTicketPageChanged(int pageIndex)
         {
-            NetworkHub.Sender.Req_My_Ticket_List(pageIndex, _body.GetPageCnt());
+            NetworkHub.Sender.GetMyTicketList(pageIndex, _body.GetPageCnt());
         }
         public void HandleTicketListChanged(LiveTourPackets.P_My_Ticket_List_RES res)
         {
@@ -69,7 +69,7 @@ namespace RALVEREL
         }
         public void OnTicketPageTapped(int pageIndex)
         {
-            NetworkHub.Sender.Req_My_Ticket_Page(pageIndex, _body.GetPageCnt());
+            NetworkHub.Sender.GetMyTicketList(pageIndex, _body.GetPageCnt());
         }
         public void HandleTicketListSync(LiveTourPackets.P_My_Ticket_List_RES res)
         {
@@ -77,7 +77,7 @@ namespace RALVEREL
         }
         public void SendUpdate(int pageIndex)
         {
-            NetworkHub.Sender.Req_My_Ticket_List(pageIndex, _body.GetPageCnt());
+            NetworkHub.Sender.GetMyTicketList(pageIndex, _body.GetPageCnt());
         }
 
         public override bool ShowPopup()
@@ -93,7 +93,7 @@ namespace RALVEREL
 
         public void OnTicketPageRefresh(int pageIndex)
         {
-            NetworkHub.Sender.Req_My_Ticket_List(pageIndex, _body.GetPageCnt());
+            NetworkHub.Sender.GetMyTicketList(pageIndex, _body.GetPageCnt());
         }
     }
 

@@ -443,18 +443,18 @@ namespace RALVEREL
                 isCheck = checkBox.IsCheck();
             }
             // Sends the checkbox's value after the toggle, not the value before it.
-            NetworkHub.Sender.PlayerIsCheckKind(_gcKey, SeatFlag.WaitForBB, isCheck);
+            NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.WaitForBB, isCheck);
 
         }
 
         public void OnClick_WaitListAdd()
         {
-            NetworkHub.Sender.SendWaitListAdd(_gcKey);
+            NetworkHub.Sender.AddWaitList(_gcKey);
         }
 
         public void OnClick_WaitListCancle()
         {
-            NetworkHub.Sender.SendWaitListCancel(_gcKey);
+            NetworkHub.Sender.CancelWaitList(_gcKey);
         }
 
         public void OnClickComeback()

@@ -35,7 +35,7 @@ namespace RALVEREL
         /// </summary>
         public void SearchNft()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchProfileAvatarNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
@@ -54,19 +54,19 @@ namespace RALVEREL
 
         public void TriggerNftSearch()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchProfileAvatarNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
         public void RequestNftLookup()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchProfileAvatarNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
 
         public void OnSearchClicked()
         {
-            NetworkHub.Sender.SearchNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
+            NetworkHub.Sender.SearchProfileAvatarNft(Singleton2<UserAccount>.Instance.GetNftWalletAddress(), _contact_address_input.text,
                 _token_id_input.text);
         }
     }

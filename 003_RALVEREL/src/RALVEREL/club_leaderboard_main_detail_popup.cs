@@ -325,7 +325,7 @@ namespace RALVEREL
             if (button_index == DialogResult.Yes)
             {
                 Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
-                NetworkHub.Sender.LeaderBoardSendDelete_TLB_2022(club_no, lb_no);
+                NetworkHub.Sender.DeleteClubTlbManage(club_no, lb_no);
             }
         }
 

@@ -40,7 +40,7 @@ namespace Game.UI
             Singleton2<OptionsManager>.Instance.Sound.PlaySe(SoundService.SoundEvent.buttun_effect, -1L);
             // Uses the wait-for-big-blind flag, not the straddle flag, with the current toggle
             // state.
-            NetworkHub.Sender.RequestWaitForBB(_gcKey,
+            NetworkHub.Sender.ChangeUserOption(_gcKey,
                 SeatFlag.WaitForBB, _checkBox.isOn);
         }
 
@@ -69,7 +69,7 @@ namespace Game.UI
         public void OnClick()
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayUISe(SoundService.SoundEvent.buttun_click, -1L);
-            NetworkHub.Sender.RequestWaitForBB(_gcKey, SeatFlag.first_straddler, _checkBox.isOn);
+            NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.first_straddler, _checkBox.isOn);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace RALVEREL.Credit
             };
 
             //멤버 보내기
-            NetworkHub.Sender.SendAgentSendOut(data);
+            NetworkHub.Sender.SendClubAgentSendOut(data);
             // The popup closes through a coroutine after the send request, not in the same frame.
             StartCoroutine(WaitPopupClose());
         }

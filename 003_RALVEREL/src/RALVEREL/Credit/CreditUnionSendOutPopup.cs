@@ -21,7 +21,7 @@ namespace RALVEREL.Credit
         {
             // Selected item ids are cast to int club numbers; the keypad value is sent once and
             // the server applies it to each club.
-            NetworkHub.Sender.P_Union_Send_Out(_clubNo, _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(), value.LongValue);
+            NetworkHub.Sender.SendOutClubUnion(_clubNo, _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(), value.LongValue);
             StartCoroutine(CloseAnimation());
         }
 

@@ -199,7 +199,7 @@ namespace Lobby.UI.Club
                     return;
                 }
 				
-				NetworkHub.Sender.ClubMemberSendMembership(_clubNo, _userNo, _memberClubNo, (byte)attr.grade, attr.day);
+				NetworkHub.Sender.SendClubMemberMembership(_clubNo, _userNo, _memberClubNo, (byte)attr.grade, attr.day);
 			}
 			catch (System.Exception)
             {
