@@ -176,7 +176,7 @@ public class ClubTicketViewModel : PanelViewModel, IPanelCommands
         if (_targetUserNo != 0 && _targetUserClubNo != 0)
         {
             ConfirmTicketRequest.Raise();
-            NetworkHub.Sender.ReqClubSendTicket(Club.ClubNo, _targetUserNo, _targetUserClubNo, voucher_type);
+            NetworkHub.Sender.SendTicketPretestMemberDetail(Club.ClubNo, _targetUserNo, _targetUserClubNo, voucher_type);
         }
         else
         {

@@ -125,7 +125,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     protected override void LoadPageData(int page, int count)
     {
         // GCKey is narrowed to int for this request.
-        NetworkHub.Sender.RequestSatelliteUpcomingList(TourInfo.TourNo, (int)GCKey, page, count,
+        NetworkHub.Sender.StartSatelliteUpcomingList(TourInfo.TourNo, (int)GCKey, page, count,
             _viewId);
     }
     public LabelViewModel GetTargetEventHolder() => _targetEvent;

@@ -115,7 +115,7 @@ public class SatelliteTourSelectPanel : ClubViewModelBase<SelectableItemViewMode
         if(pageIndex == 0 || _scrollViewId == 0)
             _scrollViewId = RALVEREL.DataManager.Instance.alloc_sequential_key();
         
-        NetworkHub.Sender.Req_P_Club_Satellite_Candidate_Update_INFO(Club.ClubNo, Club.UnionNo.Value, pageIndex, pageMax, _scrollViewId);
+        NetworkHub.Sender.GetClubSatelliteCandidateStart(Club.ClubNo, Club.UnionNo.Value, pageIndex, pageMax, _scrollViewId);
     }
 
     private void SelectTourNo_ValueChanged(object sender, EventArgs e)
@@ -127,6 +127,6 @@ public class SatelliteTourSelectPanel : ClubViewModelBase<SelectableItemViewMode
     {
         base.UnsubscribeAll();
         // Cancels pending page requests under this key when the panel unsubscribes.
-        NetworkHub.Sender.Cancel_P_Club_Satellite_Candidate_Update_INFO(_scrollViewId);
+        NetworkHub.Sender.EndSatelliteCandidateInfo(_scrollViewId);
     }
 }

@@ -32,5 +32,5 @@ public class ScrollModel : ClubViewModelBase<TopUpHistoryItemViewModel>
 
     protected override TopUpHistoryItemViewModel CreateController() => new TopUpHistoryItemViewModel(Club.ClubNo, _container);
 
-    protected override void RequestTopupHistory(int pageCnt, int startIdx) => NetworkHub.Sender.Draw_PopUpMain_Club_Jackpot_Topup_History_SEND(Club.ClubNo, pageCnt, startIdx);
+    protected override void RequestTopupHistory(int pageCnt, int startIdx) => NetworkHub.Sender.GetClubJackpotTopupHistory(Club.ClubNo, pageCnt, startIdx);
 }

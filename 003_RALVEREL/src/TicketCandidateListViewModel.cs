@@ -50,7 +50,7 @@ public class TicketCandidateListViewModel : ClubViewModelBase<SelectableItemView
         base.UnsubscribeAll();
         // Tells the server this scroll view's candidate stream is over, after the base class drops
         // the subscriptions.
-        NetworkHub.Sender.SockSend_ticket_candidate_end(this._scrollViewId);
+        NetworkHub.Sender.EndSendTicketCandidateInfo(this._scrollViewId);
     }
 
     protected override void OnItemSelected(SelectableItemViewModel item)
@@ -79,7 +79,7 @@ public class TicketCandidateListViewModel : ClubViewModelBase<SelectableItemView
         }
 
         //eng: Ticket_candidate_start 요청
-        NetworkHub.Sender.SockSend_ticket_candidate_start(this.Club.ClubNo, this.Club.UnionNo.Value, s_idx, cnt, this._scrollViewId);
+        NetworkHub.Sender.StartSendTicketCandidate(this.Club.ClubNo, this.Club.UnionNo.Value, s_idx, cnt, this._scrollViewId);
     }
 
     #endregion Override methods

@@ -76,7 +76,7 @@ public class TicketController : PanelViewModel, IPanelCommands
     private void OnConfirmTicket() {
         _sendTicketMarker.MarkSetNext();
         // The menu name must match the one checked in OnMenuPermissionCheckRes.
-        NetworkHub.Sender.C2S_Club_Member_MenuPermission_Check_REQ(this.Club.ClubNo, "p11");
+        NetworkHub.Sender.CheckClubMemberMenuPermission(this.Club.ClubNo, "p11");
     }
 
     #region Server
@@ -84,7 +84,7 @@ public class TicketController : PanelViewModel, IPanelCommands
     private void SendTicket(long targetUserNo, int targetUserClubNo, int tournamentNo, long recentSendTime, long recentSendId) {
         if (targetUserNo != 0 && targetUserClubNo != 0) {
             ConfirmTicketRequest.Raise();
-            NetworkHub.Sender.C2S_Club_Send_Ticket_Req(Club.ClubNo, targetUserNo, targetUserClubNo, tournamentNo);
+            NetworkHub.Sender.SendTicketPretestMemberDetail(Club.ClubNo, targetUserNo, targetUserClubNo, tournamentNo);
             return;
         }
 

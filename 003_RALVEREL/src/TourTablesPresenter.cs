@@ -227,11 +227,11 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
         // cancels it.
         if (ExpandTableNo.Value != 0)
         {
-            NetworkHub.Sender.SendTableDetailInfoPacket(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo>0);
+            NetworkHub.Sender.GetMttTablesDetail(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo>0);
         }
         else
         {
-            NetworkHub.Sender.SendTableDetailInfoCancelPacket();
+            NetworkHub.Sender.EndMttTablesDetail();
         }
     }
 

@@ -152,7 +152,7 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 	{
 		if (_blindSetNo == 0)
 		{
-			NetworkHub.Sender.RequestTourBlindsInfo(TourModel.ClubNo > 0, TourModel.TourNo, (int)GCKey);
+			NetworkHub.Sender.GetTourBlindsInfo(TourModel.ClubNo > 0, TourModel.TourNo, (int)GCKey);
 			return;
 		}
 		LiveTourPackets.P_Tour_Blinds_Detail_Info_RES blindStructure = global::RALVEREL.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(_blindSetNo, TourModel.TourNo);

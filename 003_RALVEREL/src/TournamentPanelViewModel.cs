@@ -171,7 +171,7 @@ public class TournamentPanelViewModel : PanelViewModel
         Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
         // The current auto buy-in setting for the club is sent along with the edit request, and
         // the server answers with the new value.
-        NetworkHub.Sender.ReqClubAutoBuyinEdit(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
+        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
     }
 
     private void OnShowAuth()
@@ -268,7 +268,7 @@ public class TournamentPanelViewModel : PanelViewModel
         // server stops pushing detail updates for this view.
         if (_viewId != 0)
         {
-            NetworkHub.Sender.ReqExitDetailTourInfo((int)GCKey, _viewId);
+            NetworkHub.Sender.EndMttState((int)GCKey, _viewId);
             _viewId = -1;
         }
 
@@ -1025,6 +1025,6 @@ public class TournamentPanelViewModel : PanelViewModel
         _viewId = RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
 
         // The entry number is narrowed to a byte. A negative GCKey is passed as its own flag.
-        NetworkHub.Sender.ReqEnterDetailTourInfo((int)GCKey, TourNo, (byte)TourInfo.EntryNo, TourInfo.Currency, ClubPermissions.IsManagerOrMaster(TourInfo.Club.Role.Value), TourInfo.Club.UnionNo.Value, ClubNo, _viewId, GCKey < 0, false, null);
+        NetworkHub.Sender.StartMttState((int)GCKey, TourNo, (byte)TourInfo.EntryNo, TourInfo.Currency, ClubPermissions.IsManagerOrMaster(TourInfo.Club.Role.Value), TourInfo.Club.UnionNo.Value, ClubNo, _viewId, GCKey < 0, false, null);
     }
 }

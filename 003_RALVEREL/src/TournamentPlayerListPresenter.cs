@@ -300,11 +300,11 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         // starting one.
         if (RALVEREL.ObsProperty<int>.ImplicitToValue(ExpandTableNo) != 0)
         {
-            NetworkHub.Sender.SendTablesDetailStart(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo > 0);
+            NetworkHub.Sender.GetMttTablesDetail(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo > 0);
         }
         else
         {
-            NetworkHub.Sender.SendTablesDetailEnd();
+            NetworkHub.Sender.EndMttTablesDetail();
         }
     }
 

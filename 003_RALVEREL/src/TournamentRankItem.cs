@@ -47,7 +47,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
                 // The wait popup is shown before the request is sent and the ranking popup closes
                 // straight after, without waiting for the reply.
                 Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, ".ctor");
-                NetworkHub.Sender.C_MTT_ENTER_TABLE_REQ(tourInfo.ClubNo, tourInfo.TourNo, Data.rank.table_no, true);
+                NetworkHub.Sender.EnterMttTour(tourInfo.ClubNo, tourInfo.TourNo, Data.rank.table_no, true);
                 ClosePopupRequest.Raise(); //自动关闭
             } else {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_already_paticipate_table"),

@@ -200,7 +200,7 @@ namespace RALVEREL
 
         public void OnclickAutoStartButton()
         {
-            NetworkHub.Sender.client_game_start(this.GCKey);
+            NetworkHub.Sender.StartClubGame(this.GCKey);
         }
 
         public void Draw_P_Time_INFO(ClubPackets2.P_Time_INFO pkt)
@@ -2903,7 +2903,7 @@ namespace RALVEREL
 
             if (await playerSeat.ProcessCheckSitAsync())
             {
-                NetworkHub.Sender.seat_cmd_res(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
+                NetworkHub.Sender.SendSeat(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
             }
         }
 
@@ -2918,7 +2918,7 @@ namespace RALVEREL
             // first run the client-side sit check.
             if (_tableInfo.IsPublic.Value || PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo))
             {
-                NetworkHub.Sender.seat_cmd_res(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
+                NetworkHub.Sender.SendSeat(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
                 return;
             }
 
@@ -3577,7 +3577,7 @@ namespace RALVEREL
         {
             // The rabbit hunt notice is sent before the animation, even when the card count
             // matches no street.
-            NetworkHub.Sender.NotiForRabbitHunt(this.GCKey, 0);
+            NetworkHub.Sender.ShowRabbitCard(this.GCKey, 0);
 
             if (null != _communityCardController)
             {

@@ -370,7 +370,7 @@ namespace RALVEREL
 
             // The lobby sync is sent when no club view exists, or after a matching club was
             // closed.
-            NetworkHub.Sender.SendSyncLobby(0, 0, true);
+            NetworkHub.Sender.StartMainLobby(0, 0, true);
         }
 
         public bool IsLobbyLayoutActive()

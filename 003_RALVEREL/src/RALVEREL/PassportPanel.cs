@@ -220,7 +220,7 @@ namespace RALVEREL
 
         public void StopTourListUpdates()
         {
-            NetworkHub.Sender.StopLiveTourList();
+            NetworkHub.Sender.EndLiveTourList();
         }
 
         public bool IsRegisteredTour(int liveTourNo)
@@ -230,7 +230,7 @@ namespace RALVEREL
 
         public void StopLiveEventUpdates()
         {
-            NetworkHub.Sender.StopLiveTourList();
+            NetworkHub.Sender.EndLiveTourList();
         }
 
         public void OnClickPurchaseMembership()
@@ -258,7 +258,7 @@ namespace RALVEREL
             else
             {
                 _list_scroll.SetCheckScroll(false);
-                NetworkHub.Sender.StopLiveTourList();
+                NetworkHub.Sender.EndLiveTourList();
             }
 
             if (_currentRedeemPanel != null)
@@ -429,7 +429,7 @@ namespace RALVEREL
 
         public void OnDisable()
         {
-            NetworkHub.Sender.StopLiveTourList();
+            NetworkHub.Sender.EndLiveTourList();
         }
     }
 }

@@ -127,7 +127,7 @@ namespace RALVEREL
             // overwrite the stored note with a blank field.
             if (_note != _note_input.text && _is_note_label_update)
             {
-                NetworkHub.Sender.SendPlayerNoteEdit(_gcKey, _user_no, _note_input.text);
+                NetworkHub.Sender.EditProfileGamePlayerNote(_gcKey, _user_no, _note_input.text);
             }
 
             // The note is sent before this check so an edit is not lost when the object is already
@@ -161,7 +161,7 @@ namespace RALVEREL
             if (_checkMarker.Marked == true)    { return; }
             _checkMarker.MarkSetNext();
 
-            NetworkHub.Sender.SendMenuPermissionCheck(_gcKey, "p9");
+            NetworkHub.Sender.CheckClubMenuPermission(_gcKey, "p9");
         }
 
         protected override void Awake()

@@ -239,7 +239,7 @@ namespace RALVEREL
 
             if (null != eventData.SelectCmd)
             {
-                NetworkHub.Sender.SendPlayerSelect(_gcKey, (uint)eventData.CmdState, am_act, (uint)action, addMoney, eventData.GetUsedTimebankSecs());
+                NetworkHub.Sender.SendSelect(_gcKey, (uint)eventData.CmdState, am_act, (uint)action, addMoney, eventData.GetUsedTimebankSecs());
                 eventData.SelectCmd = null;
 
                 if (true == UnityExtensions.IsValid(_inputController))

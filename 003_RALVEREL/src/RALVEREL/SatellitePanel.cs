@@ -34,7 +34,7 @@ namespace RALVEREL
         public void SendSatelliteRequest(int answerId, int startPosition, bool force)
         {
             // This variant sends IsCheckActive where the other list senders send IsCheck.
-            NetworkHub.Sender.SendOP_MTT_Lists_Open(answerId, startPosition, 
+            NetworkHub.Sender.StartMttLists(answerId, startPosition, 
                 _satellite_stage, _my_tournament.IsCheckActive(), 
                 force, _view_uid);
         }
@@ -87,7 +87,7 @@ namespace RALVEREL
 
         public void SendOnlineSatelliteList(int answerId, int start_Pos, bool force)
         {
-            NetworkHub.Sender.SendOP_MTT_Lists_Open(
+            NetworkHub.Sender.StartMttLists(
                 answerId, start_Pos,
                 _satellite_stage, _my_tournament.IsCheck(),
                 force, _view_uid);
@@ -139,7 +139,7 @@ namespace RALVEREL
 
         public void RequestSatelliteList(int answerId, int startPosition, bool force)
         {
-            NetworkHub.Sender.SendOP_MTT_Lists_Open(answerId, startPosition, 
+            NetworkHub.Sender.StartMttLists(answerId, startPosition, 
                 _satellite_stage, _my_tournament.IsCheck(),
                 force, _view_uid);
         }

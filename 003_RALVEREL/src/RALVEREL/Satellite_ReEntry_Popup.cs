@@ -265,7 +265,7 @@ namespace RALVEREL
 				{
 					gameClubKey = GetGCKey();
 				}
-				NetworkHub.Sender.MttRegistrationBeforeReqCom(_pk.club_no, _tour_no, "", true, gameClubKey);
+				NetworkHub.Sender.RegisterMttBefore(_pk.club_no, _tour_no, "", true, gameClubKey);
 			}
 		}
 

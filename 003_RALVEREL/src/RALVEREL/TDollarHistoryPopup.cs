@@ -129,7 +129,7 @@ namespace RALVEREL
                 _db_start_idx = 0;
             }
             
-            NetworkHub.Sender.TDollar_History_REQ(_view_uid, _ft_history_ty, s_idx, _panel.GetPageCnt(), _db_start_idx );
+            NetworkHub.Sender.GetMeTDollarHistory(_view_uid, _ft_history_ty, s_idx, _panel.GetPageCnt(), _db_start_idx );
 
         }
 

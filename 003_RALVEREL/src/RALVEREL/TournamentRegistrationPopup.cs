@@ -85,7 +85,7 @@ namespace RALVEREL
                 {
                     gameCommKey = GetGCKey();
                 }
-                NetworkHub.Sender.ReqData_MTT_Registration_Before(_registrationRes.club_no, _tour_no, _tourName, true, gameCommKey);
+                NetworkHub.Sender.RegisterMttBefore(_registrationRes.club_no, _tour_no, _tourName, true, gameCommKey);
             }
         }
 
@@ -127,7 +127,7 @@ namespace RALVEREL
             _panel.gameObject.SetActive(true);
             
             // 토너먼트 등록 전 정보 요청
-            NetworkHub.Sender.ReqData_MTT_Registration_Before(_clubNo, _tour_no, _tourName, isReentry, _gcKey);
+            NetworkHub.Sender.RegisterMttBefore(_clubNo, _tour_no, _tourName, isReentry, _gcKey);
             
             return true;
         }
@@ -172,7 +172,7 @@ namespace RALVEREL
             }
             else
             {
-                NetworkHub.Sender.ReqData_MTT_Tour_Reg(_clubNo, _tour_no, 1, isReentry, (int)_gcKey);
+                NetworkHub.Sender.RegisterMtt(_clubNo, _tour_no, 1, isReentry, (int)_gcKey);
             }
             base.HandleConfirm();
         }

@@ -9,8 +9,8 @@ namespace RALVEREL { public class NftView : UIMonoBehaviour { [SerializeField] p
 /// counts as none), otherwise the linked view.
 /// </summary>
 public void ResetView() { } private void OnEnable() { if (string.IsNullOrWhiteSpace(Singleton2<UserAccount>.Instance.GetNftWalletAddress())) { SetPanel(BrowserMode.Explorer); return; } SetPanel(BrowserMode.Linked); } public void RefreshLinkedView() { _linkedView.Refresh(); } private AppLinkInfo _sel_wallet; public void OnSelectWallet(AppLinkInfo wallet) { _sel_wallet = wallet; }
-public void OnUnlinkClicked() { NetworkHub.Sender.RequestNftUnlink(); } public void SearchNft() { _linkedView.SearchNft(); }
-public void OnUnlinkTapped() { NetworkHub.Sender.RequestNftUnlink(); }
+public void OnUnlinkClicked() { NetworkHub.Sender.DisconnectProfileAvatarNft(); } public void SearchNft() { _linkedView.SearchNft(); }
+public void OnUnlinkTapped() { NetworkHub.Sender.DisconnectProfileAvatarNft(); }
 public void RetryLink() { }
 public void ClearLinkedView() { _linkedView.ClearInput(); }
 private void HideAllPanels() { _explorerView.SetActive(false); _linkedView.SetActive(false); }
@@ -20,7 +20,7 @@ private void HideAllPanels() { _explorerView.SetActive(false); _linkedView.SetAc
 /// </summary>
 [SerializeField] private UnityEvent<BrowserMode> _onChangeView = new UnityEvent<BrowserMode>(); public void SetPanel(BrowserMode mode) { HideAllPanels(); switch (mode) { case BrowserMode.Explorer: _explorerView.SetActive(true); break; case BrowserMode.Linked: _linkedView.SetActive(true); break; } _onChangeView?.Invoke(mode); }
 public void SetSelectedWalletInfo(AppLinkInfo wallet) { _sel_wallet = wallet; }
-public void OnUnlinkPressed() { NetworkHub.Sender.RequestNftUnlink(); }
-public void DisconnectWallet() { NetworkHub.Sender.RequestNftUnlink(); }
+public void OnUnlinkPressed() { NetworkHub.Sender.DisconnectProfileAvatarNft(); }
+public void DisconnectWallet() { NetworkHub.Sender.DisconnectProfileAvatarNft(); }
 public void ImageCropComplete(string imagePath) { _linkedView.ImageCropComplete(imagePath); }
 public void ReloadLinkedView() { _linkedView.Refresh(); } } }
