@@ -551,7 +551,7 @@ namespace RALVEREL
             if (!_statTimerDict.ContainsKey(ExpiryPeriod.days_7) || _statTimerDict[ExpiryPeriod.days_7].IsExpired())
             {
                 // Set game stat
-                NetworkHub.Sender.GetClubMemberStatisticsRange(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.days_7);
+                NetworkHub.Sender.GetClubMemberStatistics(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.days_7);
             }
             else
             {
@@ -571,7 +571,7 @@ namespace RALVEREL
             if (!_statTimerDict.ContainsKey(ExpiryPeriod.all) || _statTimerDict[ExpiryPeriod.all].IsExpired())
             {
                 // Set game stat
-                NetworkHub.Sender.GetClubMemberStatisticsRange(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.all);
+                NetworkHub.Sender.GetClubMemberStatistics(_clubNo, _profile.member.user_no, _memberClubNo, ExpiryPeriod.all);
             }
             else
             {

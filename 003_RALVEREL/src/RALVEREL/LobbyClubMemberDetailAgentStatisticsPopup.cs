@@ -540,7 +540,7 @@ namespace RALVEREL
 
             // The opening request carries no game type or dates; its reply fills the profile and
             // the total statistics.
-            NetworkHub.Sender.SendAgentStatisticsFilter(
+            NetworkHub.Sender.GetClubAgentStatistics(
                 _showData.ClubNo
                 , _showData.AgentNo
                 , _showData.AgentClubNo
