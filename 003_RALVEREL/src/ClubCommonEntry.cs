@@ -21,7 +21,7 @@ public class ClubCommonEntry : NodeProcessor
         // read inside this loop.
         foreach (JoinClubHelper.ChangeData changed in _change.Changes)
         {
-            NetworkHub.Sender.SendJoinClub(changed.IsJoin, changed.ClubNo, changed.UnionNo);
+            NetworkHub.Sender.JoinClubLounge(changed.IsJoin, changed.ClubNo, changed.UnionNo);
         }
     }
 

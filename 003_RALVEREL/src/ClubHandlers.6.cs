@@ -528,7 +528,7 @@ public static partial class ClubHandlers
             // The confirm message is queued first. Then the lobby request is sent, the club view
             // and admin popup are closed, and last the disband popup receives the packet.
             Singleton2<PopupManager3>.Instance.OpenWithCallback(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_club_disband_complete")), MessageBoxKind.Confirm, -1L);
-            NetworkHub.Sender.rksluktsosr(0, 0, true);
+            NetworkHub.Sender.StartMainLobby(0, 0, true);
             Lobby_Club_View view = UnityEngine.Object.FindObjectOfType<Lobby_Club_View>();
             if (null != view) view.OnClickClose();
             var popup_club_admin = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubAdmin);

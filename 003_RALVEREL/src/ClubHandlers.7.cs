@@ -25,7 +25,7 @@ public static partial class ClubHandlers
                 // club view and admin popup close. The LeaveClub popup, if still open, then gets
                 // the packet last.
                 Singleton2<PopupManager3>.Instance.OpenWithCallback(Singleton2<LocalizationManager>.Instance.Translate("msg_club_leave_complete"), MessageBoxKind.Confirm, -1L);
-                NetworkHub.Sender.rksluktsosr(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
                 Lobby_Club_View lobby_Club_View = UnityEngine.Object.FindObjectOfType<Lobby_Club_View>();
                 if (lobby_Club_View != null)
                 {
@@ -366,7 +366,7 @@ public static partial class ClubHandlers
                 // be sent when the matching view is already gone.
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(1, 0, true);
+                    NetworkHub.Sender.StartMainLobby(1, 0, true);
                 }
             }
         }
@@ -383,7 +383,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -400,7 +400,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -419,7 +419,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(1, 0, true);
+                    NetworkHub.Sender.StartMainLobby(1, 0, true);
                 }
             }
         }
@@ -438,7 +438,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(1, 1, true);
+                    NetworkHub.Sender.StartMainLobby(1, 1, true);
                 }
             }
         }
@@ -455,7 +455,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -472,7 +472,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -485,7 +485,7 @@ public static partial class ClubHandlers
             // message box is shown.
             if (null == clubLobbyView || clubLobbyView.GetClubNo() != this.packet.club_no)
             {
-                NetworkHub.Sender.rksluktsosr(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
                 return false;
             }
             // If the club view matches but the lobby layout is not active, the view is closed and

@@ -830,7 +830,7 @@ public class HoldemTableViewModel : ContentUnit
     /// </summary>
     protected override async UniTask DisposeAsync()
     {
-        NetworkHub.Sender.SendTableExit(GCKey);
+        NetworkHub.Sender.CloseConnection(GCKey);
         await UniTask.Delay(200, false, PlayerLoopTiming.Update);
         Singleton2<GameViewRegistry>.Instance.GetPageController().RemoveTableByGCKey(GCKey);
     }

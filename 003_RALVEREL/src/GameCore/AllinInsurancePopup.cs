@@ -486,7 +486,7 @@ namespace RALVEREL
             if (PurchaseState.cancel == value)
             {
                 // 보험 구매 안하고 닫을 때
-                NetworkHub.Sender.InsurProposeAnswer(_gcKey,
+                NetworkHub.Sender.ProposeAii(_gcKey,
                     _pk.insurDataList[_pk_idx].potIdx, value, 0L, null);
                 return;
             }
@@ -502,7 +502,7 @@ namespace RALVEREL
                 }
             }
 
-            NetworkHub.Sender.InsurProposeAnswer(_gcKey,
+            NetworkHub.Sender.ProposeAii(_gcKey,
                 _pk.insurDataList[_pk_idx].potIdx, value, recommendPremiumChips(false), not_select_cards);
         }
 

@@ -300,7 +300,7 @@ namespace RALVEREL
 				InviteEarnInfo.NotifyEventChanged();
 
 				yield return WaitForSecondsCache.GetWaitForSeconds(10f);
-				NetworkHub.Sender.RequestPopup(PopupType.bravonor_event_bahama_icon, "", 0);
+				NetworkHub.Sender.SetUserConfig(PopupType.bravonor_event_bahama_icon, "", 0);
 			}
 		}
 

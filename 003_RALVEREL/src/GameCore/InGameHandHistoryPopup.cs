@@ -206,7 +206,7 @@ namespace RALVEREL
 				if (handIdx == _lastHandIdx)
 					return;
 				_lastHandIdx = handIdx;
-				NetworkHub.Sender.jqotimlhvuu(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, handIdx, startIdx, pageSize);
+				NetworkHub.Sender.GetHndHstDetail(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, handIdx, startIdx, pageSize);
 			});
 		}
 		private void SetStageInfo(int stageIdx, long stageNo, int sessionKey)
@@ -361,7 +361,7 @@ namespace RALVEREL
 				if (stageNo == _lastHandIdx)
 					return;
 				_lastHandIdx = stageNo;
-				NetworkHub.Sender.jqotimlhvuu(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, stageNo, sessionKey, _showData.GsNo, _showData.TableNo, _hand_hst_navigation);
+				NetworkHub.Sender.GetHndHstDetail(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, stageNo, sessionKey, _showData.GsNo, _showData.TableNo, _hand_hst_navigation);
 			});
 		}
 		public void OnSliderValueChangedEnd()

@@ -107,7 +107,7 @@ namespace RALVEREL
 		public void Hide()
 		{
 			// Releases the view key on the server so it stops sending candidate updates for it.
-			NetworkHub.Sender.twnjhtlljto(_viewUid);
+			NetworkHub.Sender.EndSatelliteCandidateInfo(_viewUid);
 		}
 
 		protected virtual void Start()
@@ -195,12 +195,12 @@ namespace RALVEREL
 
 		public void ReleaseViewKeyOnExit()
 		{
-			NetworkHub.Sender.twnjhtlljto(_viewUid);
+			NetworkHub.Sender.EndSatelliteCandidateInfo(_viewUid);
 		}
 
 		public void ReleaseViewKey()
 		{
-			NetworkHub.Sender.twnjhtlljto(_viewUid);
+			NetworkHub.Sender.EndSatelliteCandidateInfo(_viewUid);
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace RALVEREL
             Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
             // The notice version goes as text, e.g. 3 becomes "3", alongside the club number read
             // in ShowPopup.
-            NetworkHub.Sender.SendBirdStatistics(global::PopupType.club_notice_popup, _noticeVer.ToString(), _clubNo);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.club_notice_popup, _noticeVer.ToString(), _clubNo);
         }
     }
 }

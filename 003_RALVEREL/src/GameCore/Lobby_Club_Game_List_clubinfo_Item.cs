@@ -685,7 +685,7 @@ namespace RALVEREL
 
 			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.GetUserInfo().role) && _is_input_change)
 			{
-                NetworkHub.Sender.SendClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
+                NetworkHub.Sender.EditClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
             }
 			_is_input_change = false;
 		}
@@ -709,7 +709,7 @@ namespace RALVEREL
 
 			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role) && _is_input_change)
 			{
-                NetworkHub.Sender.SendClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
+                NetworkHub.Sender.EditClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
             }
 			_is_input_change = false;
 		}

@@ -115,7 +115,7 @@ namespace RALVEREL
             }
 
             // send opensit
-            NetworkHub.Sender.P_REQ_OPEN_SIT(_club_no, _tour_no, _table_no, _password_inputfield.text);
+            NetworkHub.Sender.CheckClubPassword(_club_no, _tour_no, _table_no, _password_inputfield.text);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace RALVEREL
                 }
             }
 
-            NetworkHub.Sender.SendQuePlay(global::PopupType.shop_jewel_popup, "", 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.shop_jewel_popup, "", 0);
 
             return true;
         }

@@ -98,7 +98,7 @@ namespace RALVEREL
 		public void OnPurchaseCompleteClick()
 		{
 			// Sends the same report as OnPurchaseCompleteConfirm, then closes.
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 
@@ -106,7 +106,7 @@ namespace RALVEREL
 		{
 			// Dismissal is reported as PopupType.none with this popup's id. "Don't show" reports a
 			// different type for the same id.
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.none, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.none, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 
@@ -170,7 +170,7 @@ namespace RALVEREL
 
 		public void OnPurchaseCompleteConfirm()
 		{
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 
@@ -216,7 +216,7 @@ namespace RALVEREL
 
 		public void OnClickDontShow()
 		{
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.sbsc_trial_event_popup, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 	}

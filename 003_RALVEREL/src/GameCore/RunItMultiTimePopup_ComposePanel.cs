@@ -35,7 +35,7 @@ namespace RALVEREL
             Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
             // The choice is sent before the sequence is killed, and all buttons are then disabled,
             // so only one choice is sent per SetData.
-            NetworkHub.Sender.DefineRunItTimes(_gcKey, BuyinMultiplier.three_times);
+            NetworkHub.Sender.ProposeRit(_gcKey, BuyinMultiplier.three_times);
 
             if (_sequence != null)
             {
@@ -66,7 +66,7 @@ namespace RALVEREL
         public void OnClickRunItTwice()
         {
             Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
-            NetworkHub.Sender.DefineRunItTimes(_gcKey, BuyinMultiplier.two_times);
+            NetworkHub.Sender.ProposeRit(_gcKey, BuyinMultiplier.two_times);
 
             if (_sequence != null)
             {
@@ -96,7 +96,7 @@ namespace RALVEREL
         public void OnClickSkip()
         {
             Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
-            NetworkHub.Sender.DefineRunItTimes(_gcKey, BuyinMultiplier.none);
+            NetworkHub.Sender.ProposeRit(_gcKey, BuyinMultiplier.none);
 
             if (_sequence != null)
             {

@@ -86,7 +86,7 @@ namespace RALVEREL
         public void OnClickConfirm()
         {
             Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundEffects.PopupSounds.buttun_click, -1L);
-            NetworkHub.Sender.AgreeMultiRunIt(_gcKey, true);
+            NetworkHub.Sender.ConfirmRit(_gcKey, true);
             // Disabling both buttons stops a second answer, though the timeout can still send one.
             _yes_button.interactable = false;
             _no_button.interactable = false;
@@ -95,7 +95,7 @@ namespace RALVEREL
         public void OnClickSkip()
         {
             Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundEffects.PopupSounds.buttun_click, -1L);
-            NetworkHub.Sender.AgreeMultiRunIt(_gcKey, false);
+            NetworkHub.Sender.ConfirmRit(_gcKey, false);
             _yes_button.interactable = false;
             _no_button.interactable = false;
         }

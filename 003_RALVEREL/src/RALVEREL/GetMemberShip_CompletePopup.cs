@@ -128,7 +128,7 @@ namespace RALVEREL
             }
             
             // The completion event is sent on every close, after the follow-ups are queued.
-            NetworkHub.Sender.OnEvent(global::PopupType.sbsc_purchase_completion_popup, "", 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, "", 0);
         }
 
         private void onClickShowTabRelevantToPopup()

@@ -33,7 +33,7 @@ namespace RALVEREL
         {
             if (false == Singleton2<ClubLobbyManager>.Instance._initialized)
             {
-                NetworkHub.Sender.rksluktsosr(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
             }
         }
 
@@ -122,7 +122,7 @@ namespace RALVEREL
 
         public void LeaveClubLobby()
         {
-            NetworkHub.Sender.pstopqwoosi();
+            NetworkHub.Sender.EndClubLobbyView();
         }
 
         private void OnEnable()
@@ -313,18 +313,18 @@ namespace RALVEREL
         {
             if (false == Singleton2<ClubLobbyManager>.Instance._initialized)
             {
-                NetworkHub.Sender.rksluktsosr(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
             }
         }
 
         public void SendUpdate()
         {
-            NetworkHub.Sender.rksluktsosr(0, 0, true);
+            NetworkHub.Sender.StartMainLobby(0, 0, true);
         }
 
         public void SendMainLobbyEnd()
         {
-            NetworkHub.Sender.pstopqwoosi();
+            NetworkHub.Sender.EndClubLobbyView();
         }
     }
 }

@@ -79,7 +79,7 @@ namespace RALVEREL
                 return;
             }
 
-            if (NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.chat_bubble, _inputField.text))
+            if (NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.chat_bubble, _inputField.text))
             {
                 _inputField.text = string.Empty;
                 if (AppEnvironment.IsStandaloneBuild())
@@ -92,7 +92,7 @@ namespace RALVEREL
         private void onSendEmoji(int idx)
         {
             // Emoji ids sent are 1-based, so button 0 sends "1".
-            NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.Emoji, string.Format("{0}", idx + 1));
+            NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.Emoji, string.Format("{0}", idx + 1));
         }
 
         private bool checkSendBtn()
@@ -399,7 +399,7 @@ namespace RALVEREL
 
             // Resent as text even if the original was an emoji; the stored failed entry is dropped
             // only after the send call reports success.
-            if (NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.chat_bubble, info.msg))
+            if (NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.chat_bubble, info.msg))
             {
                 var chatDatas = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
                 if (chatDatas == null)

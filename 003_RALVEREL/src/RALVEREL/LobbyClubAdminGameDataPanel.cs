@@ -55,7 +55,7 @@ namespace RALVEREL
 				_sendDataIdx = startIndex;
 				// The first request (start 0) asks for CountPagesForPrefab rows; later ones ask
 				// for GetTotalPages * 6.
-				NetworkHub.Sender.inppuhikojh(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetTotalPages() * 6) : _scroll.CountPagesForPrefab(), _handHistoryListKey);
+				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetTotalPages() * 6) : _scroll.CountPagesForPrefab(), _handHistoryListKey);
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace RALVEREL
 			if (_sendDataIdx != startIndex)
 			{
 				_sendDataIdx = startIndex;
-				NetworkHub.Sender.inppuhikojh(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 1) : _scroll.CountPagesForPrefab(), _handHistoryListKey);
+				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 1) : _scroll.CountPagesForPrefab(), _handHistoryListKey);
 			}
 		}
 
@@ -114,7 +114,7 @@ namespace RALVEREL
 				_sendDataIdx = startIndex;
 				// Start 0 asks for GetPageCount rows; later starts ask for three times as many,
 				// e.g. 10 becomes 30.
-				NetworkHub.Sender.inppuhikojh(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 3) : _scroll.GetPageCount(), _handHistoryListKey);
+				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 3) : _scroll.GetPageCount(), _handHistoryListKey);
 			}
 		}
 

@@ -97,83 +97,83 @@ namespace RALVEREL
         {
             // The last argument is the option flag sent with the popup kind; here it is 0 for
             // system_notice_popup, and OnClickSystemNoticeOption sends 1.
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.system_notice_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.system_notice_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
         public void OnClickNoneOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.none, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.none, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickNoneOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.none, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.none, _message_no.ToString(), 0);
             OnClickClose();
         }
         public void OnClickTrialEventOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickTrialEventOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickTrialEventOptionAgain()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickPurchaseCompletionOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickKycProofOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickPurchaseCompletionOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickSystemNoticeOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.system_notice_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.system_notice_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickBraintreeOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.braintree_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.braintree_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickClubNoticeOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.club_notice_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.club_notice_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickKycProofOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickPurchaseCompletionOptionLast()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
     }

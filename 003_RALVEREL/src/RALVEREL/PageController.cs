@@ -202,7 +202,7 @@ namespace RALVEREL
 
                 if (hl != null)
                 {
-                    NetworkHub.Sender.SendJoinTable(hl.GsNo, gcIndex, gcKey, hl.ClubNo, hl.TourNo, hl.TableNo);
+                    NetworkHub.Sender.GetGsInfo(hl.GsNo, gcIndex, gcKey, hl.ClubNo, hl.TourNo, hl.TableNo);
                 }
             }
         }
@@ -355,7 +355,7 @@ namespace RALVEREL
                 // out only when the club is closed.
                 if (clubNo == 0 || clubNo == club_lobby.GetClubNo())
                 {
-                    NetworkHub.Sender.SendLeaveClubLobby();
+                    NetworkHub.Sender.EndClubLobbyView();
                     //클럽 로비를 닫기
                     club_lobby.OnClickClose();
 
@@ -622,7 +622,7 @@ namespace RALVEREL
                 {
                     if (-1L != tupleList[tableIndex].Item1 && -1 != tupleList[tableIndex].Item2 && -1 != tupleList[tableIndex].Item3)
                     {
-                        NetworkHub.Sender.SendJoinTable(lockLists[tableIndex].gs_no, tupleList[tableIndex].Item2, tupleList[tableIndex].Item1, lockLists[tableIndex].club_no, lockLists[tableIndex].tour_no, lockLists[tableIndex].table_no);
+                        NetworkHub.Sender.GetGsInfo(lockLists[tableIndex].gs_no, tupleList[tableIndex].Item2, tupleList[tableIndex].Item1, lockLists[tableIndex].club_no, lockLists[tableIndex].tour_no, lockLists[tableIndex].table_no);
                     }
                 }
             }

@@ -35,7 +35,7 @@ namespace RALVEREL
 		/// </summary>
 		private void OnClickDontShow()
 		{
-			NetworkHub.Sender.SendPopupOption(global::PopupType.refer_friend_referee_reward_guide_popup, "0", 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.refer_friend_referee_reward_guide_popup, "0", 0);
 			this.OnClickClose();
 		}
 	}

@@ -35,7 +35,7 @@ namespace RALVEREL
             // overwrites it.
             bool b = !FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveCheck(gi.GCIndex);
             SetButtonState(FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex), b);
-            NetworkHub.Sender.Req_NHChangeReserveIndex(_inputController.GetGCKey(), b == false ? FoldType.none : FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex));
+            NetworkHub.Sender.SaveSelectReserve(_inputController.GetGCKey(), b == false ? FoldType.none : FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex));
         }
 
         public void SetReserve(bool isOn, FoldType reserveType = FoldType.none)
@@ -72,7 +72,7 @@ namespace RALVEREL
 
             bool b = !FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveCheck(gi.GCIndex);
             SetButtonState(FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex), b);
-            NetworkHub.Sender.Req_NHChangeReserveIndex(_inputController.GetGCKey(), b == false ? FoldType.FOLD : FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex));
+            NetworkHub.Sender.SaveSelectReserve(_inputController.GetGCKey(), b == false ? FoldType.FOLD : FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex));
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace RALVEREL
 
             bool b = FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveCheck(gi.GCIndex) == isCheck;
             SetPlayerButtonState(FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex), b);
-            NetworkHub.Sender.Req_NHChangeReserveIndex(_inputController.GetGCKey(), b == false ? FoldType.none : FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex));
+            NetworkHub.Sender.SaveSelectReserve(_inputController.GetGCKey(), b == false ? FoldType.none : FSMonoSingleton<ReserveInfoManager>.Instance.GetReserveType(gi.GCIndex));
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace RALVEREL
             // network traffic.
             if (_reserve_cb.IsCheck())
             {
-                NetworkHub.Sender.Req_NHChangeReserveIndex(_inputController.GetGCKey(), FoldType.none);
+                NetworkHub.Sender.SaveSelectReserve(_inputController.GetGCKey(), FoldType.none);
             }
 
             // Clears stored data and hides the toggle; the reserve type argument is unused when
@@ -162,7 +162,7 @@ namespace RALVEREL
 
             if (_reserve_cb.IsCheck())
             {
-                NetworkHub.Sender.Req_NHChangeReserveIndex(_inputController.GetGCKey(), FoldType.FOLD);
+                NetworkHub.Sender.SaveSelectReserve(_inputController.GetGCKey(), FoldType.FOLD);
             }
 
             SetReserve(false, FoldType.FOLD);
