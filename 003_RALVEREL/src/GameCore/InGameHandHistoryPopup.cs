@@ -361,7 +361,7 @@ namespace RALVEREL
 				if (stageNo == _lastHandIdx)
 					return;
 				_lastHandIdx = stageNo;
-				NetworkHub.Sender.GetHndHstDetail(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, stageNo, sessionKey, _showData.GsNo, _showData.TableNo, _hand_hst_navigation);
+				NetworkHub.Sender.GetHndHstDetailWithTable(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, stageNo, sessionKey, _showData.GsNo, _showData.TableNo, _hand_hst_navigation);
 			});
 		}
 		public void OnSliderValueChangedEnd()
