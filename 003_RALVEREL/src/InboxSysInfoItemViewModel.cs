@@ -9,7 +9,7 @@ public class InboxSysInfoItemViewModel : ClubViewModel3<InboxSysInfoItem>
         base.OnShow();
         // Requests details on every show, always in English, for the sequence id from the last
         // Initialize.
-        NetworkHub.Sender.RequestInboxInfo(_seqId, LanguageCode.english);
+        NetworkHub.Sender.GetInboxSystemDetail(_seqId, LanguageCode.english);
     }
 
     public InboxSysInfoItemViewModel(int index, Loxodon.Framework.Services.IServiceContainer container) : base(index, container)

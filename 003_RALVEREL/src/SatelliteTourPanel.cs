@@ -53,7 +53,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
         base.OnHidePanel();
         // Requests tied to this view id are released before the id is reset, so late replies can
         // be dropped.
-        NetworkHub.Sender.ReleaseViewRequests(_viewId);
+        NetworkHub.Sender.EndSatelliteUpcomingList(_viewId);
         _viewId = -1;
     }
     protected override void OnShowPanel()

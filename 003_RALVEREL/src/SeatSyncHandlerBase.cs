@@ -40,7 +40,7 @@ public abstract class SeatSyncHandlerBase : ProcessBase{
         NetworkHub.Sender.C2W_TableList(p.GcKey);
         // Location is sent as none with zero coordinates; the last argument reports whether the
         // user is registered for this tournament.
-        NetworkHub.Sender.C2S_GCS_COUNT(p.GcKey, layout.SiNo, layout.Tournament.No, layout.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), layout.ClubNo, 0, LocationStatus.none, 0d, 0d, Singleton2<TournamentRegistry>.Instance.IsRegistered(layout.Tournament.No, true));
+        NetworkHub.Sender.ConnectTable(p.GcKey, layout.SiNo, layout.Tournament.No, layout.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), layout.ClubNo, 0, LocationStatus.none, 0d, 0d, Singleton2<TournamentRegistry>.Instance.IsRegistered(layout.Tournament.No, true));
     }
 
     public override void ResetSeatView() {

@@ -47,7 +47,7 @@ public class SessionController : DisposableViewModel
     {
         // Each incoming notification info packet triggers an option request with fixed arguments 0
         // and false; the packet's contents are not read.
-        NetworkHub.Sender.Send_CS_Noti_Option_Request(0, false);
+        NetworkHub.Sender.SendNotification(0, false);
     }
 
     public ClubNotificationViewModel GetViewModel(int Idx)

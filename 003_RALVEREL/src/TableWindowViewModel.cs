@@ -194,7 +194,7 @@ public class TableWindowViewModel : WindowViewModel
     NetworkHub.Sender.SendRelayConnected(AppEnvironment.GcKey);
     // Location is reported with a none status and zero coordinates; registration is checked live
     // for the table's tournament number.
-    NetworkHub.Sender.SendLocationInfo(AppEnvironment.GcKey, table.SiNo, table.Tournament.No, table.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), table.ClubNo, 0, LocationStatus.none, 0.0, 0.0, Singleton2<TournamentRegistry>.Instance.IsRegistered(table.Tournament.No, true));
+    NetworkHub.Sender.ConnectTable(AppEnvironment.GcKey, table.SiNo, table.Tournament.No, table.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), table.ClubNo, 0, LocationStatus.none, 0.0, 0.0, Singleton2<TournamentRegistry>.Instance.IsRegistered(table.Tournament.No, true));
   }
 
   public void SendClubSelection(int clubNo)

@@ -140,7 +140,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
                     _sendIdx = startIdx;
                     // The page count is multiplied by WeightPageCount, so one request fills more
                     // than the visible page.
-                    NetworkHub.Sender.SendLiveTourneyTableInfoUsersPacket(TourModel.TourNo, (int)GCKey,
+                    NetworkHub.Sender.StartMttTables(TourModel.TourNo, (int)GCKey,
                         startIdx, notification.PageCount * WeightPageCount, false, true,
                         TourModel.ClubNo > 0, _viewId);
                 });
@@ -179,7 +179,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
     protected override void OnHidePanel()
     {
         base.OnHidePanel();
-        NetworkHub.Sender.SendLiveTourneyTableInfoCancelPacket(_viewId);
+        NetworkHub.Sender.EndMttTables(_viewId);
         // Resetting both ids makes the next show request data again, even for the same index.
         _viewId = -1;
         _regViewId = -1;
@@ -196,7 +196,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
 
         _regViewId = index;
 
-        NetworkHub.Sender.SendLiveTourneyTableInfoUsersPacket(TourModel.TourNo, (int)GCKey, index,
+        NetworkHub.Sender.StartMttTables(TourModel.TourNo, (int)GCKey, index,
             itemCnt, true, true, TourModel.ClubNo > 0, _viewId);
     }
 

@@ -309,7 +309,7 @@ public class TournamentPanelViewModel : PanelViewModel
         // popup. A busted player is offered re-entry instead of a fresh registration.
         if (ClubNo <= 0)
         {
-            NetworkHub.Sender.ReqExistTableNoChk(ClubNo, TourNo, TourName, false, -1L);
+            NetworkHub.Sender.RegisterMttBefore(ClubNo, TourNo, TourName, false, -1L);
 
             // 리엔트리 체크
             if (Singleton2<TournamentRegistry>.Instance.IsTourBustedOut(TourNo))
@@ -349,7 +349,7 @@ public class TournamentPanelViewModel : PanelViewModel
         if (tableKey == -1)
         {
             Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, nameof(OnEnter));
-            NetworkHub.Sender.ReqTourJoin(ClubNo, TourNo, 0, true);
+            NetworkHub.Sender.EnterMttTour(ClubNo, TourNo, 0, true);
 
             // 스크롤 뷰 팝업 종료
             ClosePopupCommand.Execute(null);

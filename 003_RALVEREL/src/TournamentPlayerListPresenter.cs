@@ -50,7 +50,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         base.OnHidePanel();
 
         // 리시브 요청 old값은 해지
-        NetworkHub.Sender.SendPlayersStopReceive((int)GCKey, _viewId);
+        NetworkHub.Sender.EndMttPlayers((int)GCKey, _viewId);
         _viewId = -1;
         _regViewId = -1;
 
@@ -93,7 +93,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
             return;
         _regViewId = firstIndex;
 
-        NetworkHub.Sender.SendPlayersRequest((int)this.GCKey, TourModel.TourNo, firstIndex,
+        NetworkHub.Sender.StartMttPlayers((int)this.GCKey, TourModel.TourNo, firstIndex,
            (int)pageCount, true, true, (TourModel.ClubNo > 0), _viewId);
     }
 
@@ -193,7 +193,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
                         return;
 
                     _sendIdx = _startIdx;
-                    NetworkHub.Sender.SendPlayersRequest(
+                    NetworkHub.Sender.StartMttPlayers(
                         (int)this.GCKey, TourModel.TourNo, _startIdx,
                         (int)notification.PageCount * WeightPageCount,
                         false, true, (TourModel.ClubNo > 0), _viewId);

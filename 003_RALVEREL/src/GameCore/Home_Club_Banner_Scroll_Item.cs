@@ -41,7 +41,7 @@ namespace RALVEREL
                 case BannerType.tour:
                 case BannerType.satellite:
                 case BannerType.brand_tour:
-                    NetworkHub.Sender.RequestBannerLink(_info.banner_ty, _info.link_no, _info.link_stage, _info.link_txt);
+                    NetworkHub.Sender.GetBannerTour(_info.banner_ty, _info.link_no, _info.link_stage, _info.link_txt);
                     break;
 
                 case BannerType.popup:

@@ -171,7 +171,7 @@ namespace RALVEREL
             _pinToTheTop = !_pinToTheTop;
             _pinToTheTopToggle.interactive = false;
 
-            NetworkHub.Sender.Send_CS_Club_Option_Request(_tour_no, _club_no, _pinToTheTop);
+            NetworkHub.Sender.EditClubPinOfTop(_tour_no, _club_no, _pinToTheTop);
         }
 
         private void ViewPinOfTop(ClubPackets3.P_Club_PinOfTop_Edit_RES IN_SC_CONN_CLUB_MTT_PinOfTop_EDIT_RES_SC_INFO)
@@ -323,7 +323,7 @@ namespace RALVEREL
 
             _authToggle.interactive = false;
 
-            NetworkHub.Sender.SendMTTAuthorzationRequest(_tour_no, _club_no, _authorized);
+            NetworkHub.Sender.EditClubAuthoBuyin(_tour_no, _club_no, _authorized);
         }
 
         private void WarningCB(DialogResult btn, object param)
@@ -333,14 +333,14 @@ namespace RALVEREL
 
             // The last argument is true when the tournament is not in play, so one request serves
             // both stop and cancel.
-            NetworkHub.Sender.SendMTTStopReq(_tour_no, _club_no, TourPhase.play == _tour_state == false);
+            NetworkHub.Sender.StopMtt(_tour_no, _club_no, TourPhase.play == _tour_state == false);
             Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.TourInfo, false);
         }
 
         private void Multi_TimeSelectCB(long[] _data)
         {
             if (_data != null)
-                NetworkHub.Sender.Send_CS_Club_Table_Edit_Request(_tour_no, (int)_gcKey, _club_no, _data[0], _reg_time);
+                NetworkHub.Sender.SetStartTime(_tour_no, (int)_gcKey, _club_no, _data[0], _reg_time);
 
             ClosePopup(false);
         }

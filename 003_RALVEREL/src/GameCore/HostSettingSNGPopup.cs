@@ -54,7 +54,7 @@ namespace RALVEREL
                 return;
             }
 
-            NetworkHub.Sender.REQ_SET_MTT_PAUSE_MOD(_tour_no, _club_no, (_tour_state != TableSessionEvent.Playing));
+            NetworkHub.Sender.StopMtt(_tour_no, _club_no, (_tour_state != TableSessionEvent.Playing));
             // The tournament info popup is closed as well as this one, since after a stop or
             // cancel request it would show stale state.
             Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
@@ -240,7 +240,7 @@ namespace RALVEREL
         {
             _auto_create = !_auto_create;
             _auto_create_toggle.interactive = false;
-            NetworkHub.Sender.REQ_SET_TOUR_AUTO_INSERT(_tour_no, _club_no, _auto_create);
+            NetworkHub.Sender.EditClubSngAutoCreate(_tour_no, _club_no, _auto_create);
         }
         private bool CheckIfEqualAutho(bool value)
         {

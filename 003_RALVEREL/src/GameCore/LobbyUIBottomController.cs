@@ -88,7 +88,7 @@ namespace RALVEREL
         {
             _membership_zone_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_membership_zone"));
             
-            NetworkHub.Sender.SendEvent(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
             SessionController model = Context.GetApplicationContext().GetContainer().Resolve<SessionController>();
 
             // Set the data context

@@ -125,7 +125,7 @@ namespace RALVEREL
 		#region MonoBehaviourCallbacks
 		private void OnEnable()
 		{
-			NetworkHub.Sender.PopupReady(0, 0, true);
+			NetworkHub.Sender.StartMainLobby(0, 0, true);
 			DisableLobbyObject(_currentPage, true);
 		}
 

@@ -197,7 +197,7 @@ namespace RALVEREL
 
             Singleton2<GameViewRegistry>.Instance.GetPageController().CloseClubLobbyView();
             // Tells the server that this club lobby has ended.
-            NetworkHub.Sender.SendClubMainLobbyEnd(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
         }
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            NetworkHub.Sender.HSISendClubLobbyTime(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            NetworkHub.Sender.GetPopupNotice(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

@@ -1589,7 +1589,7 @@ namespace RALVEREL
                 }             
                 option.straddle_yn = _straddleToggle.IsSelected();
 
-                NetworkHub.Sender.SendRingOption(option);
+                NetworkHub.Sender.CreateClubRingGame(option);
             }
             catch (System.Exception)
             {

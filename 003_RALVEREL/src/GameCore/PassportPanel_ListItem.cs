@@ -100,7 +100,7 @@ namespace RALVEREL
 			// A row that has never been bound has no tour number to request, so a tap on it does
 			// nothing.
 			if (_info == null) return;
-			NetworkHub.Sender.RequestLiveTourInfo(_info.live_tour_no);
+			NetworkHub.Sender.GetLiveTourListDetail(_info.live_tour_no);
 		}
 
 		/// <summary>
@@ -109,7 +109,7 @@ namespace RALVEREL
 		public void OnTournamentTapped()
 		{
 			if (_info == null) return;
-			NetworkHub.Sender.RequestLiveTourInfo(_info.live_tour_no);
+			NetworkHub.Sender.GetLiveTourListDetail(_info.live_tour_no);
 		}
 		/// <summary>
 		/// Click_LiveTournamentPopup.
@@ -117,7 +117,7 @@ namespace RALVEREL
 		public void OnClickLiveTournamentPopup()
 		{
 			if (_info == null) return;
-			NetworkHub.Sender.RequestLiveTourInfo(_info.live_tour_no);
+			NetworkHub.Sender.GetLiveTourListDetail(_info.live_tour_no);
 		}
 
 		/// <summary>

@@ -91,7 +91,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
                 yield return StartCoroutine(animator.MoveOutFullScreen());
             }
             // The left menu step is reset to 0 before the popup is closed.
-            NetworkHub.Sender.OnLeftMenuStep(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
             ClosePopup(false);
         }
     }

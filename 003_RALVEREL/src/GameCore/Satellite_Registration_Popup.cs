@@ -241,7 +241,7 @@ namespace RALVEREL
             if (_baro_enter)
             {
                 Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
-                NetworkHub.Sender.OpenMttLobbyInfo(0, _tour_no, 0, false);
+                NetworkHub.Sender.EnterMttTour(0, _tour_no, 0, false);
             }
         }
 

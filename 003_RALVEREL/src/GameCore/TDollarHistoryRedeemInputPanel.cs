@@ -66,7 +66,7 @@ namespace RALVEREL
 
         private void OnConfirmClicked()
         {
-            NetworkHub.Sender.SendRedeemRequest(PaymentProvider.liveDollar);
+            NetworkHub.Sender.RedeemBeforeLiveTour(PaymentProvider.liveDollar);
         }
 
         public long GetAmountForKeypad()

@@ -243,7 +243,7 @@ namespace RALVEREL
 		{
 			base.HandleConfirm();	
 			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
-			NetworkHub.Sender.ClubSend(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
+			NetworkHub.Sender.SendBuyin(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
 		}
 
 		//==============================================================================

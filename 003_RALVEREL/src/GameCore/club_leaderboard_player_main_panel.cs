@@ -20,12 +20,12 @@ namespace RALVEREL
 
         public void SendLeaveRequest()
         {
-            NetworkHub.Sender.activity_list_off(_view_uid, _parent.club_no);
+            NetworkHub.Sender.EndClubTlbList(_view_uid, _parent.club_no);
         }
 
         public void RequestLiveEventPage(int s_idx, int req_num)
         {
-            NetworkHub.Sender.activity_list(_view_uid, _parent.club_no, s_idx, req_num, _inprogress_yn);
+            NetworkHub.Sender.StartClubTlbList(_view_uid, _parent.club_no, s_idx, req_num, _inprogress_yn);
         }
 
         public void RefreshList()
@@ -78,7 +78,7 @@ namespace RALVEREL
         /// </summary>
         public void OnDisable()
         {
-            NetworkHub.Sender.activity_list_off(_view_uid, _parent.club_no);
+            NetworkHub.Sender.EndClubTlbList(_view_uid, _parent.club_no);
         }
 
         private void SingleScrollButtonCallback()
@@ -105,13 +105,13 @@ namespace RALVEREL
 
         public void SendLiveEventList(int s_idx, int req_num)
         {
-            NetworkHub.Sender.activity_list(_view_uid, _parent.club_no, s_idx, req_num, _inprogress_yn);
+            NetworkHub.Sender.StartClubTlbList(_view_uid, _parent.club_no, s_idx, req_num, _inprogress_yn);
         }
         
         
         public void RequestLiveEventRange(int s_idx, int req_num)
         {
-            NetworkHub.Sender.activity_list(_view_uid, _parent.club_no, s_idx, req_num, _inprogress_yn);
+            NetworkHub.Sender.StartClubTlbList(_view_uid, _parent.club_no, s_idx, req_num, _inprogress_yn);
         }
 
         

@@ -86,7 +86,7 @@ namespace RALVEREL
             // the home screen opens.
             Preferences.SetInt("Opt_Lobby_Club_No", _selectedClubNo);           
             
-            NetworkHub.Sender.Req_Club_Home_Updated(clubItemData.club_no, clubItemData.union_no, false);
+            NetworkHub.Sender.StartMainLobby(clubItemData.club_no, clubItemData.union_no, false);
         }
         
         public void OnScrollEnd()
@@ -106,7 +106,7 @@ namespace RALVEREL
             _selectedClubNo = clubItemData.club_no;
             Preferences.SetInt("", _selectedClubNo);           
             
-            NetworkHub.Sender.Req_Club_Home_Updated(clubItemData.club_no, clubItemData.union_no, true);
+            NetworkHub.Sender.StartMainLobby(clubItemData.club_no, clubItemData.union_no, true);
         }
         
         public void ScrollToPage(int targetPageIndex)

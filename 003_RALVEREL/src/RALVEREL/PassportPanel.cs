@@ -207,7 +207,7 @@ namespace RALVEREL
             bool is_force,
             bool is_fake)
         {
-            NetworkHub.Sender.SendLiveTourListRequest(
+            NetworkHub.Sender.StartLiveTourList(
                 _view_uid,
                 start_idx,
                 line_num,

@@ -34,7 +34,7 @@ namespace RALVEREL
 		{
 			base.ClosePopup(force);
 			// Notifies the server after the base close has run.
-			NetworkHub.Sender.SendPopupClosed(0, false);
+			NetworkHub.Sender.SendNotification(0, false);
 		}
 	}
 }

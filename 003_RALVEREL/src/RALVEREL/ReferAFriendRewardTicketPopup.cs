@@ -41,9 +41,9 @@ namespace RALVEREL
             // Referrers ask for their referred-friend list with the stored count, while referees
             // ask for the join list.
             if (_isReferer)
-                NetworkHub.Sender.GetReferAFriendList(_friendCount, string.Empty);
+                NetworkHub.Sender.SendReferFriendReferrerReward(_friendCount, string.Empty);
             else
-                NetworkHub.Sender.GetFriendAFriendJoinList(string.Empty);
+                NetworkHub.Sender.SendReferFriendRefereeReward(string.Empty);
         }
     }
 }

@@ -102,7 +102,7 @@ namespace RALVEREL
                 RefreshStageBtns();
                 if (DataManager.Instance.InviteEarnInfo.IsRunEvent)
                 {
-                    NetworkHub.Sender.SendOP_INVITE_EARN_LOG(0, true);
+                    NetworkHub.Sender.SendNotification(0, true);
                 }
                 // Logged every time the panel is shown.
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new PanelOpenedMessage(GetType()));
@@ -120,7 +120,7 @@ namespace RALVEREL
                 if(_scroll.GetItemCnt() > 0)
                     _scroll.ScrollTo(0, 0.5f, 0);
                 _scroll.SetCheckScroll(false);
-                NetworkHub.Sender.SendOP_Unsubscribe(_view_uid);
+                NetworkHub.Sender.EndMttLists(_view_uid);
             }
         }
 
@@ -177,7 +177,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
-            NetworkHub.Sender.SendOP_Unsubscribe(_view_uid);
+            NetworkHub.Sender.EndMttLists(_view_uid);
             EventRouter.Register(false, SignalNames.EventParadiseReferer, OnEventInviteEarnChanged);
         }
 

@@ -69,7 +69,7 @@ namespace RALVEREL
             // A fresh key each time makes late replies to earlier requests fail the check in the
             // detail handler.
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            NetworkHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
 
             return true;
         }
@@ -142,7 +142,7 @@ namespace RALVEREL
         {
             // The wait overlay stays until the edit reply arrives.
             Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
-            NetworkHub.Sender.LeaderBoardSendViewEdit_TLB_2022(club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageView(club_no, lb_no);
         }
 
         /// <summary>
@@ -282,25 +282,25 @@ namespace RALVEREL
         {
             // A new key makes any reply still pending for the old request get ignored.
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            NetworkHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
         }
 
         public void ReloadDetail()
         {
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            NetworkHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
         }
 
         public void OnDisable()
         {
             // Runs on every disable, including when the popup closes. It sends the view-exit for
             // the current key.
-            NetworkHub.Sender.LeaderBoardSendViewExit_TLB_2022(_view_uid, club_no);
+            NetworkHub.Sender.EndClubTlbManageDetail(_view_uid, club_no);
         }
 
         public void UnsubscribeDetail()
         {
-            NetworkHub.Sender.LeaderBoardSendViewExit_TLB_2022(_view_uid, club_no);
+            NetworkHub.Sender.EndClubTlbManageDetail(_view_uid, club_no);
         }
 
         public void OnClickDelete()

@@ -47,7 +47,7 @@ namespace RALVEREL
 
         public void SendLiveEventList(int view_idx, int cnt)
         {
-            NetworkHub.Sender.PkgP_Club_Tournament_Create_LB_P(_view_uid, _parent.club_no, view_idx, cnt, _is_create_tab);
+            NetworkHub.Sender.StartTlbManageList(_view_uid, _parent.club_no, view_idx, cnt, _is_create_tab);
         }
         
         /// <summary>
@@ -56,7 +56,7 @@ namespace RALVEREL
         /// </summary>
         public void OnDisable()
         {
-            NetworkHub.Sender.PkgP_Club_Tournament_Create_LB_Win_Close_P(_view_uid, _parent.club_no);
+            NetworkHub.Sender.EndClubTlbManageList(_view_uid, _parent.club_no);
         }
 
         void Awake()

@@ -55,7 +55,7 @@ namespace RALVEREL.Credit
 				user_no_list = _holder._panel.GetSelectItemList(),
 				chip = value.LongValue
 			};
-			global::NetworkHub.Sender.SendPacket(packet);
+			global::NetworkHub.Sender.SendOutClub(packet);
 			// RealWay is started right after the send and does not wait for a reply.
 			StartCoroutine(RealWay());
 		}
