@@ -450,7 +450,7 @@ public partial class LiveTourPackets
             return false;
         }
         /// <summary>
-        /// Marked pk_send, since this packet goes from client to server, unlike the two reply
+        /// Marked Req, since this packet goes from client to server, unlike the two reply
         /// types.
         /// </summary>
         public P_Tour_Blinds_Detail_Info_REQ()

@@ -72,7 +72,7 @@ public class WindowPacketSender
 
 	public bool SendPacket(long key, IntPtr _wnd, pk_encoder enc, bool _is_l_as = false)
     {
-		PacketObject pk = new PacketObject(_e_pk_event.pk_send, key, 0, string.Empty);
+		PacketObject pk = new PacketObject(_e_pk_event.send_packet, key, 0, string.Empty);
 		if (WritePacketBytes(ref pk, enc, _is_l_as) == false)
 			return false;
 		
@@ -81,7 +81,7 @@ public class WindowPacketSender
 
 	public bool SendPacket(long key, pk_encoder enc, bool _is_l_as = false)
     {
-		PacketObject pk = new PacketObject(_e_pk_event.pk_send, key, 0, string.Empty);
+		PacketObject pk = new PacketObject(_e_pk_event.send_packet, key, 0, string.Empty);
 		if (WritePacketBytes(ref pk, enc, _is_l_as) == false)
 			return false;
 
@@ -119,7 +119,7 @@ public class WindowPacketSender
             return false;
 
         byte[] buf = (byte[])list.ToArray(typeof(byte));
-        PacketObject dec_pk = new PacketObject(_e_pk_event.pk_send, 0, 0, string.Empty);
+        PacketObject dec_pk = new PacketObject(_e_pk_event.send_packet, 0, 0, string.Empty);
         dec_pk.SetBytes(buf, list.Count);
 
         if (new ContentPacket(0, 0, 0, false, _e_packet_type.None, null).read(dec_pk) == false)
