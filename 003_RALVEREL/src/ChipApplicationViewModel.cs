@@ -86,6 +86,6 @@ public class ChipApplicationViewModel : PanelViewModel
         // Set before sending to block a second request until a response arrives.
         _requested = true;
         ApplicationCommand.Enabled = false;
-        NetworkHub.Sender.ojnlkthhsoh(_clubNo, _requestType, Chip.Value);
+        NetworkHub.Sender.RequestClubChip(_clubNo, _requestType, Chip.Value);
     }
 }

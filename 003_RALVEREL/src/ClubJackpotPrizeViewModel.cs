@@ -39,7 +39,7 @@ public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
 
     protected override void LoadPageData(int startIndex, int count)
     {
-        NetworkHub.Sender.tvqsqqilqso(Club.ClubNo, startIndex, count);
+        NetworkHub.Sender.GetClubLobbyJackpotPrizeHistory(Club.ClubNo, startIndex, count);
     }
 
     protected override JackpotContext CreateItemViewModel() => new JackpotContext(Club.ClubNo, _container);

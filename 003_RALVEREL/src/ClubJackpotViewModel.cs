@@ -11,7 +11,7 @@ public class ClubJackpotViewModel : hrovorjmspr
 {
     private void OnUseJackpotToggle(bool useJackpot)
     {
-        NetworkHub.Sender.rkirklpowjs(base.Club.ClubNo, base.Club.UnionNo.Value, useJackpot);
+        NetworkHub.Sender.UseClubJackpot(base.Club.ClubNo, base.Club.UnionNo.Value, useJackpot);
     }
 
     /// <summary>
@@ -75,7 +75,7 @@ public class ClubJackpotViewModel : hrovorjmspr
         this.ShowTopUpHistoryCommand = new SimpleCommand(new Action(this.ShowTopUpHistory), false);
         this.ShowCustomizedSettingCommand = new SimpleCommand(new Action(this.ShowCustomizedSetting), false);
         this._socketSubscriber.iwsjwwqmlhv<ClubPackets3.P_Club_Jackpot_Use_RES>(new Action<ClubPackets3.P_Club_Jackpot_Use_RES>(this.OnJackpotUseResponse));
-        NetworkHub.Sender.kopspmwtksw(clubNo);
+        NetworkHub.Sender.GetClubJackpotInfo(clubNo);
         base.Club.Jackpot.ovihpvrjrlm().Forget();
     }
 

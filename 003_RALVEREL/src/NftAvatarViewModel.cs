@@ -96,7 +96,7 @@ public class NftAvatarViewModel : PanelViewModel
 		// Searching without a linked wallet sends nothing and gives no feedback.
 		if (!string.IsNullOrWhiteSpace(WalletAddress))
 		{
-			NetworkHub.Sender.iotrjnpthlw(WalletAddress, _contactAddress, _tokenId);
+			NetworkHub.Sender.SearchProfileAvatarNft(WalletAddress, _contactAddress, _tokenId);
 		}
 	}
 
@@ -163,7 +163,7 @@ public class NftAvatarViewModel : PanelViewModel
 			if (code == YesNoUnknown.YES)
 			{
 				// The request goes out only on YES; state changes wait for OnDisconnectResponse.
-				NetworkHub.Sender.sruokiqrpkk();
+				NetworkHub.Sender.DisconnectProfileAvatarNft();
 			}
 		}, null, SizeCategory.Small, PopupCode.Common);
 	}

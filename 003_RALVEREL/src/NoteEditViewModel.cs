@@ -93,7 +93,7 @@ public class NoteEditViewModel : PanelViewModel
 	{
 		if (_note != _originNote)
 		{
-			NetworkHub.Sender.rrtruuhqnls(GCKey, _userNo, _note);
+			NetworkHub.Sender.EditOpponentNote(GCKey, _userNo, _note);
 			CloseAndDispose();
 		}
 	}

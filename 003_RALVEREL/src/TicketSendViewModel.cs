@@ -256,10 +256,10 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 		// The member-detail path sends to one stored target; the other path sends every selected
 		// user number.
 		if (_isMemberDetail) {
-			NetworkHub.Sender.qwouowsqorl(Club.ClubNo, _targetUserNo, _targetUserClubNo, _tourNo, _voucherChip, _voucherExpireDate);
+			NetworkHub.Sender.SendClubMemberDetailTicket(Club.ClubNo, _targetUserNo, _targetUserClubNo, _tourNo, _voucherChip, _voucherExpireDate);
 		}
 		else {
-			NetworkHub.Sender.iviohtsuwji(Club.ClubNo, GetSelectUserNo(), _tourNo, _voucherChip, _voucherExpireDate);
+			NetworkHub.Sender.SendClubTicket(Club.ClubNo, GetSelectUserNo(), _tourNo, _voucherChip, _voucherExpireDate);
 		}
 	}
 

@@ -89,10 +89,10 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
     protected override void LoadPageData(int startIndex, int count)
     {
         if (IsSatellite)
-            NetworkHub.Sender.luvrqpwjvur(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
+            NetworkHub.Sender.StartSatelliteUpcoming(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
                 startIndex, count, _viewId, GCKey);
         else
-            NetworkHub.Sender.nrrtovllthv(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
+            NetworkHub.Sender.StartMultidayDay1(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
                 startIndex, count, _viewId, GCKey);
     }
 
@@ -110,9 +110,9 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
     {
         base.OnHidePanel();
         if (IsSatellite)
-            NetworkHub.Sender.rmhqurrqvst(_viewId);
+            NetworkHub.Sender.EndSatelliteUpcomingInfo(_viewId);
         else
-            NetworkHub.Sender.mmtlknjhpsk(_viewId);
+            NetworkHub.Sender.EndMultidayDay1InfoRequest(_viewId);
         // After the view is released the id is reset to -1, so a stale id is not reused.
         _viewId = -1;
     }

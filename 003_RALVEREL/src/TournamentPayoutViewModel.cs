@@ -385,7 +385,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
         base.OnHidePanel();
 
         // Sends the view id used when shown, then marks it as -1 so no live id is left behind.
-        NetworkHub.Sender.qmrvjskimrk(_viewId, (int)GCKey);
+        NetworkHub.Sender.EndMttPrize(_viewId, (int)GCKey);
         _viewId = -1;
     }
 
@@ -397,6 +397,6 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
 
         base.OnShowPanel();
 
-        NetworkHub.Sender.prqjujrkvvh(TourInfo.ClubNo, TourInfo.TourNo, _viewId, (int)GCKey);
+        NetworkHub.Sender.StartMttPrize(TourInfo.ClubNo, TourInfo.TourNo, _viewId, (int)GCKey);
     }
 }

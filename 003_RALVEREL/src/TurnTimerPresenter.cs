@@ -129,7 +129,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
     private void Press()
     {
         CurrentButtonState = ButtonState.Pressed;
-        NetworkHub.Sender.hrrjmmisrhi(GCKey);
+        NetworkHub.Sender.SelectTimeBank(GCKey);
     }
 
     public void SetSpeed(float delta)
@@ -169,7 +169,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
                 if (0 < RemainTime.Value && ButtonState.Pressed == CurrentButtonState)
                 {
                     CurrentState.Value = TimerState.play;
-                    NetworkHub.Sender.kjjmltjvvrv(GCKey);
+                    NetworkHub.Sender.StartTimeBank(GCKey);
 
                     if (_seatViewModel != null)
                     {

@@ -121,7 +121,7 @@ namespace RALVEREL
                 return;
 
             _sendDataIdx = startIdx;
-            NetworkHub.Sender.powqhlojpor(LanguageCode.english);
+            NetworkHub.Sender.GetInboxSystemList(LanguageCode.english);
         }
         private void CheckLoadMore(int lastIndex)
         {

@@ -27,7 +27,7 @@ namespace RALVEREL
                     _confirmButton.onClick.AddListener(() => NetworkHub.Sender.vrsmsrlrrhw(amount));
                     break;
                 case PaymentProvider.amazon:
-                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.qnvsmptokrh(email, amount));
+                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.RedeemLiveTourAmazon(email, amount));
                     break;
                 default:
                     // Any brand without a branch throws after its item was already filled.

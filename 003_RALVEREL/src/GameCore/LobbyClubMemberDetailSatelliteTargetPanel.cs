@@ -138,7 +138,7 @@ namespace RALVEREL
 			if (_sendDataIdx == startIdx) return;
 
 			_sendDataIdx = startIdx;
-			NetworkHub.Sender.kmjutnkwmuj(
+			NetworkHub.Sender.GetClubSatelliteCandidateStart(
 				_clubNo, _unionNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 6, _viewUid);
 		}
 
@@ -151,7 +151,7 @@ namespace RALVEREL
 			if (_sendDataIdx == startIdx) return;
 
 			_sendDataIdx = startIdx;
-			NetworkHub.Sender.kmjutnkwmuj(
+			NetworkHub.Sender.GetClubSatelliteCandidateStart(
 				_clubNo, _unionNo, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3, _viewUid);
 		}
 

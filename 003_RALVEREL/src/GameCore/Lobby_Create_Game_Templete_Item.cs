@@ -430,7 +430,7 @@ namespace RALVEREL
             // nothing is sent, but the wait popup below still opens.
             if (PokerGameExtensions.IsCashTable(templ_data.si_no))
             {
-                NetworkHub.Sender.nnuqstwqsro(_club_no, templ_data.template_no);  // 링게임 템플릿 수정 요청
+                NetworkHub.Sender.GetClubRingTemplateDetail(_club_no, templ_data.template_no);  // 링게임 템플릿 수정 요청
             }
             else if (PokerGameExtensions.IsMttTable(templ_data.si_no))
             {

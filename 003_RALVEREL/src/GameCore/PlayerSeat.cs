@@ -894,7 +894,7 @@ namespace RALVEREL
             {
                 // The display index is mapped to the server seat index and narrowed to sbyte, so
                 // it must be within -128 to 127.
-                NetworkHub.Sender.soprvlnvrur(_gcKey, true, (sbyte)tableInfo.SeatRingViewModel.nlqjmkmpwvj(displayIndex), 16u, ClubWaitKind.none);
+                NetworkHub.Sender.SendSeat(_gcKey, true, (sbyte)tableInfo.SeatRingViewModel.nlqjmkmpwvj(displayIndex), 16u, ClubWaitKind.none);
             }
         }
 

@@ -171,7 +171,7 @@ namespace RALVEREL
             // Rows still null have no enroll_start, so no request is sent for them.
             if (step != null)
             {
-                NetworkHub.Sender.hthvqmutmjp(_award_set_no, step.enroll_start);
+                NetworkHub.Sender.GetTourAutoPayoutDetailStep2(_award_set_no, step.enroll_start);
             }
         }
 

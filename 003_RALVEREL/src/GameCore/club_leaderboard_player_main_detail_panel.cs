@@ -56,7 +56,7 @@ public class club_leaderboard_player_main_detail_panel : MonoBehaviour
         int way_type)
     {
         // Requests ranking rows from s_idx_new onward for this view, club and leaderboard.
-        NetworkHub.Sender.ihwqsqkqnpl(view_uid, _parent.club_no, _parent.lb_no, s_idx_new, way_type);
+        NetworkHub.Sender.StartClubTlbViewRanking(view_uid, _parent.club_no, _parent.lb_no, s_idx_new, way_type);
     }
 
     // receiver
@@ -90,7 +90,7 @@ public class club_leaderboard_player_main_detail_panel : MonoBehaviour
     /// </summary>
     public void OnDisable()
     {
-        NetworkHub.Sender.loktmpklwst(view_uid, _parent.club_no);
+        NetworkHub.Sender.EndClubTlbViewRanking(view_uid, _parent.club_no);
     }
 }
 }

@@ -113,7 +113,7 @@ namespace RALVEREL
 
             _sendButton.interactable = checkSendBtn();
             // Asks for the recent chat; its reply reaches restrictChatCheck through ResDataInfo.
-            NetworkHub.Sender.stnpqshhmuk(_gcKey);
+            NetworkHub.Sender.GetChatBefore(_gcKey);
         }
 
 

@@ -28,7 +28,7 @@ namespace RALVEREL
             // 변동사항이 없는 경우 무시.
             if (_sendDataIdx == sendIdx) return;
             _sendDataIdx = sendIdx;
-            NetworkHub.Sender.mhkpmiplthw(_clubNo, _agentNo, sendIdx, sendIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3,_hideToggle.IsSelected() ,_searchText);
+            NetworkHub.Sender.SearchClubAgentDownline(_clubNo, _agentNo, sendIdx, sendIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3,_hideToggle.IsSelected() ,_searchText);
         }
 
         public override void ResDataInfo(pk_encoder res)
@@ -39,7 +39,7 @@ namespace RALVEREL
 
         private void SaveAction()
         {
-            NetworkHub.Sender.kpjsniqswlw(_clubNo, _agentNo, _agentName, _modifyUsers);
+            NetworkHub.Sender.EditClubAgentDownline(_clubNo, _agentNo, _agentName, _modifyUsers);
         }
 
         /// <summary>

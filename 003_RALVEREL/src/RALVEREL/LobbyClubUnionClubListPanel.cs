@@ -110,7 +110,7 @@ namespace RALVEREL {
             _sendDataIdx = fromPage;
             // The first page asks for one page of rows; later loads ask for three pages at once,
             // e.g. 10 per page gives 30.
-            NetworkHub.Sender.htirusvvwtv(_clubNo, fromPage, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubUnionClubList(_clubNo, fromPage, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
     }
 }

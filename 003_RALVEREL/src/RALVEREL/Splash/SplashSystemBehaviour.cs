@@ -273,7 +273,7 @@ namespace RALVEREL.Splash
             // has stood up.
             if (_tableInfo.HasMySeat())
             {
-                NetworkHub.Sender.sqnwvvmlrqh(_tableInfo.GCKey);
+                NetworkHub.Sender.PrepareSplashItem(_tableInfo.GCKey);
                 ReadyLaunch(selfId);
             }
         }
@@ -305,7 +305,7 @@ namespace RALVEREL.Splash
             int itemType = ItemIdConverter.ConvertBack(selfId);
             if (_tableInfo.HasMySeat())
             {
-                NetworkHub.Sender.hrwnlrknlsk(_tableInfo.GCKey, (ItemType)itemType);
+                NetworkHub.Sender.UseSplashItem(_tableInfo.GCKey, (ItemType)itemType);
             }
         }
 
