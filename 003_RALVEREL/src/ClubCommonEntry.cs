@@ -13,7 +13,7 @@ public class ClubCommonEntry : NodeProcessor
     {
     }
 
-    protected override void OnProcessNode(ClubNetworkInfo clubNetworkInfo, ClubNetworkInfo args)
+    protected override void OnProcessNode(ClubNodeSet clubNetworkInfo, ClubNodeSet args)
     {
         base.OnProcessNode(clubNetworkInfo, args);
         _change.FindChanges(clubNetworkInfo, args);
@@ -21,7 +21,7 @@ public class ClubCommonEntry : NodeProcessor
         // read inside this loop.
         foreach (JoinClubHelper.ChangeData changed in _change.Changes)
         {
-            NetworkHub.Sender.SendJoinClub(changed.IsJoin, changed.ClubNo, changed.UnionNo);
+            NetworkHub.Sender.JoinClubLounge(changed.IsJoin, changed.ClubNo, changed.UnionNo);
         }
     }
 
@@ -63,7 +63,7 @@ public class ClubCommonEntry : NodeProcessor
             _toNoUnionCacheDict.Clear();
         }
 
-        public void FindChanges(ClubNetworkInfo from, ClubNetworkInfo to)
+        public void FindChanges(ClubNodeSet from, ClubNodeSet to)
         {
             // Must run first: Changes and the caches still hold the previous diff.
             ClearCache();

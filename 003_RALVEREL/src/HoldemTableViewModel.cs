@@ -11,7 +11,7 @@ using UnityEngine;
 /// <summary>
 /// 테이블 관련 기초 실행코어
 /// </summary>
-public class HoldemTableViewModel : SocketReceiverContext
+public class HoldemTableViewModel : ContentUnit
 {
     public readonly BigBlindWaitController Model;
     public readonly TableConnector Session;
@@ -485,7 +485,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         if (mySeat == null)
             return false;
         mySeat.SitOutNextBB = sitOut;
-        NetworkHub.Sender.SendSeatFlag(GCKey, SeatFlag.sitout_next_turn, mySeat.SitOutNextBB);
+        NetworkHub.Sender.ChangeUserOption(GCKey, SeatFlag.sitout_next_turn, mySeat.SitOutNextBB);
         return true;
     }
 
@@ -830,7 +830,7 @@ public class HoldemTableViewModel : SocketReceiverContext
     /// </summary>
     protected override async UniTask DisposeAsync()
     {
-        NetworkHub.Sender.SendTableExit(GCKey);
+        NetworkHub.Sender.CloseConnection(GCKey);
         await UniTask.Delay(200, false, PlayerLoopTiming.Update);
         Singleton2<GameViewRegistry>.Instance.GetPageController().RemoveTableByGCKey(GCKey);
     }

@@ -23,7 +23,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 
 	protected override void SendGameTypeUpdate( GameTypeStageItem gameType )
 	{
-		NetworkHub.Sender.SendProfilePlayerGet( GCKey, _userNo, gameType.GameKind.Value, gameType.SatelliteStage.Value );
+		NetworkHub.Sender.GetPlayerProfile( GCKey, _userNo, gameType.GameKind.Value, gameType.SatelliteStage.Value );
 	}
 
 	protected override void UnsubscribeAll()
@@ -38,7 +38,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		// closing without an edit costs no request.
 		if( !string.Equals( EditUser.Note, EditUser.NoteOrigin ) )
 		{
-			NetworkHub.Sender.SendProfileNoteSet( GCKey, _userNo, EditUser.Note );
+			NetworkHub.Sender.EditProfileGamePlayerNote( GCKey, _userNo, EditUser.Note );
 		}
 
 		// Runs after the send check, because disposing also disposes EditUser and its note.

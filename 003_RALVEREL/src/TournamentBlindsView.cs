@@ -152,13 +152,13 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 	{
 		if (_blindSetNo == 0)
 		{
-			NetworkHub.Sender.RequestTourBlindsInfo(TourModel.ClubNo > 0, TourModel.TourNo, (int)GCKey);
+			NetworkHub.Sender.GetTourBlindsInfo(TourModel.ClubNo > 0, TourModel.TourNo, (int)GCKey);
 			return;
 		}
 		LiveTourPackets.P_Tour_Blinds_Detail_Info_RES blindStructure = global::RALVEREL.FSMonoSingleton<DataManager>.Instance.GetBlindStructure(_blindSetNo, TourModel.TourNo);
 		if (blindStructure == null)
 		{
-			NetworkHub.Sender.RequestTourBlindsDetailInfo(TourModel.TourNo, _blindSetNo, (int)GCKey, TourModel.ClubNo > 0);
+			NetworkHub.Sender.GetBlindsDetailInfo(TourModel.TourNo, _blindSetNo, (int)GCKey, TourModel.ClubNo > 0);
 		}
 		else
 		{

@@ -93,11 +93,11 @@ namespace RALVEREL
             try
             {
                 // Sent before anything can throw, so a "Start" log exists even when setup fails.
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Start).AddText("Type", "braintree"), false);
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree"), false);
                 var param = ChipFormatter.BuildMembershipPurchaseQuery(_vParam);
 
                 // The query comes from the same popup parameters that ShowPopup read.
-                var url = $"{AsyncRequestHelper.Domains.ExternalWebUrl}/braintree?{param}";
+                var url = $"{ApiClient.Domains.ExternalWebUrl}/braintree?{param}";
                 // Clearing listeners before adding ensures OnClickClose is registered once even if
                 // Start runs on a reused web view.
                 _webView.OnClosePopup ??= new UnityEvent();
@@ -115,12 +115,12 @@ namespace RALVEREL
                 _webView.OnUrlChanged.AddListener(UrlChanged_callback);
 
                 // "Succeeded" marks that the page loaded, not that a purchase completed.
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Succeeded).AddText("Message", url).AddText("Type", "braintree"), false);
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", url).AddText("Type", "braintree"), false);
             }
             catch (Exception e)
             {
                 // Failures are only logged here; the popup stays open without a working page.
-                LogService.SendRumLog(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Exception).AddExceptionDetail(e).AddText("Type", "braintree"), false);
+                LogService.SendRumLog(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Exception).AddExceptionDetail(e).AddText("Type", "braintree"), false);
             }
         }
 
@@ -128,7 +128,7 @@ namespace RALVEREL
         {
             try
             {
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, LogResult.Start).AddText("Message", "Type:" + arg.Type + " Url:" + arg.Url).AddText("Type", "braintree"), false);
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, StepStatus.Start).AddText("Message", "Type:" + arg.Type + " Url:" + arg.Url).AddText("Type", "braintree"), false);
                 // A match is a prefix check, so any path or query after the result prefix also
                 // counts as the result page.
                 if (arg.Url.StartsWith(GetResultUrlPrefix()))
@@ -151,7 +151,7 @@ namespace RALVEREL
                     OnClickClose();
                     // Support opens after both popups close, using the localized contact address
                     // rather than the page URL.
-                    AsyncRequestHelper.OpenExternalUrl(Singleton2<LocalizationService>.Instance.Translate("url_contact_us"));
+                    ApiClient.OpenExternalUrl(Singleton2<LocalizationService>.Instance.Translate("url_contact_us"));
                 }
             }
             catch (Exception e)
@@ -166,7 +166,7 @@ namespace RALVEREL
         {
             try
             {
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, LogResult.Start)
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, StepStatus.Start)
                     .AddText("Message", string.Format("level : {0}, message : {1}, source : {2}, line : {3}", arg.Level, arg.Message, arg.Source, arg.Line))
                     .AddText("Type", "braintree"), false);
             }
@@ -181,9 +181,9 @@ namespace RALVEREL
             // The provider flag picks the result path; it must match what the hosted page
             // redirects to.
             var host = _isBraintreeOfPsp ? "braintree_res" : "xsolla_res";
-            return string.Format("{0}/{1}", AsyncRequestHelper.Domains.ExternalWebUrl, host);
+            return string.Format("{0}/{1}", ApiClient.Domains.ExternalWebUrl, host);
         }
 
-        private string GetContactUsUrlPrefix() => string.Format("{0}/contactus_res", AsyncRequestHelper.Domains.ExternalWebUrl);
+        private string GetContactUsUrlPrefix() => string.Format("{0}/contactus_res", ApiClient.Domains.ExternalWebUrl);
     }
 }

@@ -86,7 +86,7 @@ namespace RALVEREL
 
         public void Refresh()
         {
-            PacketHub.Sender.Req_Club_Member_Detail(_clubNo, _memberClubNo, _playerNo);
+            NetworkHub.Sender.GetClubMemberDetail(_clubNo, _memberClubNo, _playerNo);
         }
 
         public override void ResDataInfo(pk_encoder pk)
@@ -122,7 +122,7 @@ namespace RALVEREL
                 // 나의 상위 혹은 자식으로 부터 링크 취소된 경우
                 else
                 {
-                    string myRole = Singleton2<ClubSession>.Instance.GetMyRole(_clubNo);
+                    string myRole = Singleton2<ClubLobbyManager>.Instance.GetMyRole(_clubNo);
                     // With the viewer's own role "X" or "A", the popup closes. Any other role
                     // reloads the detail.
                     if (myRole == "X" ||

@@ -43,7 +43,7 @@ namespace RALVEREL
 
         public void OnClickCreateClubGame()
         {
-            PacketHub.Sender.RequestClubRegGameCreateInfo(_clubNo, _union_no != 0);
+            NetworkHub.Sender.CreateClubGameBefore(_clubNo, _union_no != 0);
         }
 
         void OnTourApplyInfo(LiveTourPackets.P_Tour_Apply_INFO pck)
@@ -56,7 +56,7 @@ namespace RALVEREL
             if (flowerInfo.club_no != _clubNo)
                 return;
 
-            PacketHub.Sender.SendClubMainLobbyStart(flowerInfo.club_no);
+            NetworkHub.Sender.StartMainLobby(flowerInfo.club_no);
         }
 
         public void OnClickClubData()
@@ -121,12 +121,12 @@ namespace RALVEREL
             _clubMemebershipExpireChecked = true;
 
             // Only managers and masters get the expiry alert.
-            if (!WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)))
+            if (!WaitlistUtil.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
                 return;
 
-            int dayLeft = Singleton2<ClubSession>.Instance.GetRemainDays(_clubNo);
+            int dayLeft = Singleton2<ClubLobbyManager>.Instance.GetRemainDays(_clubNo);
 
-            if (0 >= Singleton2<ClubSession>.Instance.GetDayToCheckExpitration(_clubNo))
+            if (0 >= Singleton2<ClubLobbyManager>.Instance.GetDayToCheckExpitration(_clubNo))
                 return;
 
             // Alerts only when five or fewer days remain; zero and negative values also pass this
@@ -197,7 +197,7 @@ namespace RALVEREL
 
             Singleton2<GameViewRegistry>.Instance.GetPageController().CloseClubLobbyView();
             // Tells the server that this club lobby has ended.
-            PacketHub.Sender.SendClubMainLobbyEnd(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
         }
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
@@ -217,8 +217,8 @@ namespace RALVEREL
             if (_club_game_list_key == 0 || use_first_PK)
                 _club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
                     
-            PacketHub.Sender.SendClubRegGameUpdate(
-                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter.GetServerFilterRequestOptionString(),
+            NetworkHub.Sender.SendClubRegGameUpdate(
+                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter.GetServerFilterRequestOptionString(),
                 _union_no, _club_game_list_key, useFilter
             );
             // Stores the club last asked for.
@@ -235,8 +235,8 @@ namespace RALVEREL
 
             // Cancels pending list updates before the key is cleared, so later replies cannot
             // match a new session.
-            PacketHub.Sender.SendClubGameListUpdateCancel();
-            PacketHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
+            NetworkHub.Sender.SendClubGameListUpdateCancel();
+            NetworkHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
             _club_game_list_key = 0;
 
             // The subscriber is created once in Awake but disposed on every disable; Subscribe in
@@ -354,7 +354,7 @@ namespace RALVEREL
         public void OnClickGameTypeTab(int tabindex)
         {
             // Choosing the tab that is already active does nothing.
-            if (Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index == tabindex)
+            if (Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index == tabindex)
                 return;
 
             _scroll.SetGameFilterView(tabindex);
@@ -371,7 +371,7 @@ namespace RALVEREL
         {
             if (_lobby_view_pck == null)
                 return;
-            Singleton2<DialogManager>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubSession>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
+            Singleton2<DialogManager>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
         }
 
         public void OnClickClubMemberList()
@@ -381,7 +381,7 @@ namespace RALVEREL
 
         public void Refresh()
         {
-            PacketHub.Sender.OnClubUnionMainLobbyRefresh(_clubNo, _union_no);
+            NetworkHub.Sender.StartClubLobbyView(_clubNo, _union_no);
             _scroll.ResetScroll(true, false);
         }
 
@@ -432,7 +432,7 @@ namespace RALVEREL
 
         public void OnTabSlider(bool isNext)
         {
-            int tabIndex = Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index;
+            int tabIndex = Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index;
 
             // Tab indices run from 0 to 5; the slider stops at both ends rather than wrapping.
             if (isNext && 5 > tabIndex)
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_lobby_view_pck == null || _lobby_view_pck.club_data == null)
                 return;
 
-            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, WaitlistUtil.IsSuperAgent(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)));
+            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, WaitlistUtil.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
         }
 
         /// <summary>
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            PacketHub.Sender.HSISendClubLobbyTime(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            NetworkHub.Sender.GetPopupNotice(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

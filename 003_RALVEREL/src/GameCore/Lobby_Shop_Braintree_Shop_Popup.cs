@@ -42,10 +42,10 @@ namespace RALVEREL
 
                 // A gift membership counts as needing a membership. The top objects must hold at
                 // least two entries.
-                var isNeedMembership = !Singleton2<UserSession>.Instance.GetActiveMembership();
+                var isNeedMembership = !Singleton2<UserAccount>.Instance.GetActiveMembership();
                 if (!isNeedMembership)
                 {
-                    MembershipInfo2 memberShipInfo = Singleton2<UserSession>.Instance.GetSubscriptionInfo();
+                    MembershipInfo2 memberShipInfo = Singleton2<UserAccount>.Instance.GetSubscriptionInfo();
                     isNeedMembership = (memberShipInfo != null && ProductKind2.gift == memberShipInfo.membership_ty);
                 }
 
@@ -83,7 +83,7 @@ namespace RALVEREL
         {
             try
             {
-                RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, LogResult.Start).AddText("Type", "braintree");
+                RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree");
                 LogService.SendRumLogNow(startRum, false);
 
                 var shopUrl = "";
@@ -94,7 +94,7 @@ namespace RALVEREL
                     shopUrl = string.Format("{0}/braintree?p=1&uid={1}&login_session_key={2}&id={3}",
                     _vParam.GetText("url"),
                     _vParam.GetText("uid"),
-                    Singleton2<UserSession2>.Instance.SessionKey,
+                    Singleton2<LoginManager>.Instance.SessionKey,
                     _vParam.GetText("item"));
                 }
                 else if (3 == _vParam.GetInt("p"))
@@ -102,7 +102,7 @@ namespace RALVEREL
                     shopUrl = string.Format("{0}/braintree?p=3&uid={1}&login_session_key={2}&id={3}",
                      _vParam.GetText("url"),
                      _vParam.GetText("uid"),
-                     Singleton2<UserSession2>.Instance.SessionKey,
+                     Singleton2<LoginManager>.Instance.SessionKey,
                      _vParam.GetText("item"));
                 }
                 else
@@ -130,12 +130,12 @@ namespace RALVEREL
                 _webView.OnPopupUrlChanged.AddListener(CheckBrainTreeResult);
 
                 // The URL is logged with the session key masked.
-                RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, LogResult.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
+                RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
                 LogService.SendRumLogNow(endRum, false);
             }
             catch (System.Exception ex)
             {
-                var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
+                var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
                 LogService.SendRumLog(faileRum, false);
             }
         }
@@ -144,7 +144,7 @@ namespace RALVEREL
         {
             try
             {
-                RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
+                RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
                 LogService.SendRumLogNow(consumableData, false);
 
                 // Any URL starting with the shop base plus "/braintree_res" ends the checkout; the
@@ -156,7 +156,7 @@ namespace RALVEREL
             }
             catch (System.Exception ex)
             {
-                RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
+                RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
                 LogService.SendRumLog(exceptionData, false);
 
                 // Even if logging the navigation fails, the popup closes, so the user is not left
@@ -171,7 +171,7 @@ namespace RALVEREL
         /// </summary>
         private static string MaskSessionKey(string url)
         {
-            string sessionKey = Singleton2<UserSession2>.Instance.SessionKey;
+            string sessionKey = Singleton2<LoginManager>.Instance.SessionKey;
             if (string.IsNullOrEmpty(url) || string.IsNullOrEmpty(sessionKey))
             {
                 return url;

@@ -37,7 +37,7 @@ namespace RALVEREL
         private MessageSubscriber _socketSubscriber = null;
         private void OnEnable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded)
+            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         
@@ -73,7 +73,7 @@ namespace RALVEREL
             if(rect is not null)
                 LayoutFitter.ResetOffsets(rect);
             // Any ConnectMessage clears the overlay, however many requests are still counted.
-            _socketSubscriber = new MessageSubscriber(PacketHub.Messenger);
+            _socketSubscriber = new MessageSubscriber(NetworkHub.Messenger);
             _socketSubscriber.Subscribe<NetworkMessages.ConnectMessage>(OnSocketConnectFailHandler);
             Clear();
         }
@@ -161,7 +161,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded)
+            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         

@@ -189,7 +189,7 @@ namespace RALVEREL
         public void OnClickRegister()
         {
             // The tour number is sent as set in ShowPopup. The other arguments are fixed.
-            NetworkHub.Sender.OpenTourRegister(0, _tour_no, 1, false, -1);
+            NetworkHub.Sender.RegisterMtt(0, _tour_no, 1, false, -1);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace RALVEREL
             if (_baro_enter)
             {
                 Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
-                NetworkHub.Sender.OpenMttLobbyInfo(0, _tour_no, 0, false);
+                NetworkHub.Sender.EnterMttTour(0, _tour_no, 0, false);
             }
         }
 

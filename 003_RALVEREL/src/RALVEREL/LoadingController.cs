@@ -69,7 +69,7 @@ namespace RALVEREL
         /// Outside the Main scene only a manual show keeps the overlay up; in Main it also stays up
         /// while the user is not logged in.
         /// </summary>
-        private bool CanShow() => !ScreenStateChecker.IsCurrentScene(SceneName.Main) ? _isManualShow : !Singleton2<UserSession2>.Instance.IsLogined || _isManualShow;
+        private bool CanShow() => !ScreenStateChecker.IsCurrentScene(SceneName.Main) ? _isManualShow : !Singleton2<LoginManager>.Instance.IsLogined || _isManualShow;
 
         IEnumerator _Coroutine_FailHidding(string msg, float delayTime)
         {
@@ -103,12 +103,12 @@ namespace RALVEREL
             // Clearing _show lets the next Update activate the overlay again if CanShow still
             // holds.
             _show = false;
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded).AddText("Type", "LoadingController"), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded).AddText("Type", "LoadingController"), false);
         }
 
         private void OnEnable()
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded).AddText("Type", "LoadingController"), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded).AddText("Type", "LoadingController"), false);
         }
 
         private void Awake()

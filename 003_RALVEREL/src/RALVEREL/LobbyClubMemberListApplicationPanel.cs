@@ -71,7 +71,7 @@ namespace RALVEREL
 			// Turning auto-approve on while applicants are still listed also approves everyone
 			// already waiting.
 			if (packet.is_auto_approve && _scroll.Data.Count > 0)
-				NetworkHub.Sender.ApproveClubApplicants(_clubNo, 0, ReviewDecision.approve);
+				NetworkHub.Sender.ApproveClubApplicant(_clubNo, 0, ReviewDecision.approve);
 			_approveToggle = packet.is_auto_approve;
 			_autoApproveToggle.SetSelect(_approveToggle);
 		}
@@ -137,9 +137,9 @@ namespace RALVEREL
 			// example, with a page count of 10, index 0 asks for 10 rows and later indexes ask for
 			// 30.
 			if (_sendDataIdx == 0)
-				NetworkHub.Sender.RequestClubApplicants(_clubNo, idx, _scroll.GetPageCount());
+				NetworkHub.Sender.GetClubApplicants(_clubNo, idx, _scroll.GetPageCount());
 			else
-				NetworkHub.Sender.RequestClubApplicants(_clubNo, idx, _scroll.GetPageCount() * 3);
+				NetworkHub.Sender.GetClubApplicants(_clubNo, idx, _scroll.GetPageCount() * 3);
 		}
 
 		public int DataCount => _scroll.Data.Count;
@@ -148,14 +148,14 @@ namespace RALVEREL
 		{
 			if (_scroll.Data.Count == 0) return;
 
-			NetworkHub.Sender.ApproveClubApplicants(_clubNo, 0, ReviewDecision.approve);
+			NetworkHub.Sender.ApproveClubApplicant(_clubNo, 0, ReviewDecision.approve);
 		}
 
 		private void OnClickRejectableButton()
 		{
 			if (_scroll.Data.Count == 0) return;
 
-			NetworkHub.Sender.ApproveClubApplicants(_clubNo, 0, ReviewDecision.reject);
+			NetworkHub.Sender.ApproveClubApplicant(_clubNo, 0, ReviewDecision.reject);
 		}
 
 		public override void ResDataInfo(tortenia.pk_encoder packet)
@@ -202,7 +202,7 @@ namespace RALVEREL
 		{
 			if (_marker.Marked) return;
 			_marker.MarkSetNext();
-			NetworkHub.Sender.CheckMenuPermission(_clubNo, "p3");
+			NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p3");
 		}
 
 		public override void Init(int clubNo)

@@ -69,7 +69,7 @@ namespace RALVEREL
             // A fresh key each time makes late replies to earlier requests fail the check in the
             // detail handler.
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            PacketHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
 
             return true;
         }
@@ -81,7 +81,7 @@ namespace RALVEREL
         private void ShowPartipants(bool bShow)
         {
             // 유니온 속한 클럽 인지 확인
-            bool isUnion = Singleton2<ClubSession>.Instance.IsUnionClub(club_no);
+            bool isUnion = Singleton2<ClubLobbyManager>.Instance.IsUnionClub(club_no);
             // Each AddAndSubSize call adds or subtracts a row height, so it runs only when the
             // state really changes. Otherwise the height would be counted twice.
             if (isUnion != _union_info_obj.activeSelf)
@@ -142,7 +142,7 @@ namespace RALVEREL
         {
             // The wait overlay stays until the edit reply arrives.
             Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
-            PacketHub.Sender.LeaderBoardSendViewEdit_TLB_2022(club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageView(club_no, lb_no);
         }
 
         /// <summary>
@@ -282,25 +282,25 @@ namespace RALVEREL
         {
             // A new key makes any reply still pending for the old request get ignored.
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            PacketHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
         }
 
         public void ReloadDetail()
         {
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            PacketHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
         }
 
         public void OnDisable()
         {
             // Runs on every disable, including when the popup closes. It sends the view-exit for
             // the current key.
-            PacketHub.Sender.LeaderBoardSendViewExit_TLB_2022(_view_uid, club_no);
+            NetworkHub.Sender.EndClubTlbManageDetail(_view_uid, club_no);
         }
 
         public void UnsubscribeDetail()
         {
-            PacketHub.Sender.LeaderBoardSendViewExit_TLB_2022(_view_uid, club_no);
+            NetworkHub.Sender.EndClubTlbManageDetail(_view_uid, club_no);
         }
 
         public void OnClickDelete()
@@ -325,7 +325,7 @@ namespace RALVEREL
             if (button_index == DialogResult.Yes)
             {
                 Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
-                PacketHub.Sender.LeaderBoardSendDelete_TLB_2022(club_no, lb_no);
+                NetworkHub.Sender.DeleteClubTlbManage(club_no, lb_no);
             }
         }
 

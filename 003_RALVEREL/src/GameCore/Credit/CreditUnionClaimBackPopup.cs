@@ -30,7 +30,7 @@ namespace RALVEREL.Credit {
             base.OnEndShowPopup();
             // The credit check is sent only after the popup has finished showing, so the list is
             // filled once the response arrives.
-            PacketHub.Sender.ReqCreditRivalryCreditCheck(_clubNo, _clubNoList);
+            NetworkHub.Sender.CheckClubUnionCredit(_clubNo, _clubNoList);
         }
 
         public override bool ShowPopup() {
@@ -44,7 +44,7 @@ namespace RALVEREL.Credit {
 
         #region 성공 콜백
         protected override void SendSelectedClubs(ChipValue chipValue) {
-            PacketHub.Sender.ReqCreditClaimBack(_clubNo,
+            NetworkHub.Sender.ReqCreditClaimBack(_clubNo,
                 _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
                 chipValue.LongValue);
             // The send button is locked after the request, so it can't be sent twice in a row.
@@ -76,7 +76,7 @@ namespace RALVEREL.Credit {
 
             // The creator of the club sees an unlimited label instead of the union balance from
             // the response.
-            _unionTotalCreditText.text = Singleton2<ClubSession>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
 
             RefreshChipAmounts();
 
