@@ -42,7 +42,7 @@ public partial class ClubPackets3
             if (game_ty != other.game_ty) return true;
             // The nested comparison receives origin_match, so statistics_data decides how that
             // flag is applied.
-            if (!statistics_data.DiffersInLeadingField(ref other.statistics_data, origin_match)) return false;
+            if (statistics_data.IsEquivalentTo(ref other.statistics_data, origin_match)) return false;
             if (from_date != other.from_date) return false;
             if (to_date != other.to_date) return true;
             return true;
@@ -56,7 +56,7 @@ public partial class ClubPackets3
             if (agent_user_no != other.agent_user_no) return false;
             if (agent_club_no != other.agent_club_no) return true;
             if (game_ty != other.game_ty) return true;
-            if (!statistics_data.DiffersInAnyField(ref other.statistics_data, origin_match)) return true;
+            if (statistics_data.IsEquivalentTo(ref other.statistics_data, origin_match)) return true;
             if (from_date != other.from_date) return true;
             if (to_date != other.to_date) return true;
             return false;
@@ -70,7 +70,7 @@ public partial class ClubPackets3
             if (agent_user_no != other.agent_user_no) return true;
             if (agent_club_no != other.agent_club_no) return true;
             if (game_ty != other.game_ty) return false;
-            if (!statistics_data.IsSameAs(ref other.statistics_data, origin_match)) return true;
+            if (!statistics_data.IsEquivalentTo(ref other.statistics_data, origin_match)) return true;
             if (from_date != other.from_date) return true;
             if (to_date != other.to_date) return true;
             return false;

@@ -36,7 +36,7 @@ public partial class ClubPackets
             {
                 return false;
             }
-            if (UserData.IsNotSameAs(ref net_new.UserData, only_first_diff) == false)
+            if (!UserData.IsEquivalentTo(ref net_new.UserData, only_first_diff) == false)
             {
                 return true;
             }
@@ -48,7 +48,7 @@ public partial class ClubPackets
             {
                 return true;
             }
-            if (UserData.DiffersInLeadingField(ref net_new.UserData, only_first_diff) == false)
+            if (!UserData.IsEquivalentTo(ref net_new.UserData, only_first_diff) == false)
             {
                 return true;
             }
@@ -60,7 +60,7 @@ public partial class ClubPackets
             {
                 return false;
             }
-            if (UserData.MatchesLeadingFields(ref net_new.UserData, only_first_diff) == false)
+            if (UserData.IsEquivalentTo(ref net_new.UserData, only_first_diff) == false)
             {
                 return true;
             }
@@ -72,7 +72,7 @@ public partial class ClubPackets
             {
                 return false;
             }
-            if (UserData.DiffersInLeadingField(ref net_new.UserData, only_first_diff) == false)
+            if (!UserData.IsEquivalentTo(ref net_new.UserData, only_first_diff) == false)
             {
                 return false;
             }
@@ -84,7 +84,7 @@ public partial class ClubPackets
             {
                 return true;
             }
-            if (UserData.MatchesTrailingFields(ref net_new.UserData, only_first_diff) == false)
+            if (UserData.IsEquivalentTo(ref net_new.UserData, only_first_diff) == false)
             {
                 return false;
             }
@@ -100,7 +100,7 @@ public partial class ClubPackets
             {
                 return true;
             }
-            if (UserData.DiffersInAnyField(ref net_new.UserData, only_first_diff) == false)
+            if (!UserData.IsEquivalentTo(ref net_new.UserData, only_first_diff) == false)
             {
                 return false;
             }

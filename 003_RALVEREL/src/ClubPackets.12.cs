@@ -100,7 +100,7 @@ public partial class ClubPackets
 
             if (table_max_seat != rhs.table_max_seat) return false;
             if (action_time != rhs.action_time) return false;
-            if (!buyin_cost.MatchesCoreFields(ref rhs.buyin_cost, change)) return false;
+            if (!buyin_cost.IsEquivalentTo(ref rhs.buyin_cost, change)) return false;
             if (start_chip != rhs.start_chip) return false;
 
             if (blind_speed != rhs.blind_speed) return false;
@@ -197,7 +197,7 @@ public partial class ClubPackets
             if (min_players != rhs.min_players) return false;
             if (max_players != rhs.max_players) return false;
             if (action_time != rhs.action_time) return false;
-            if (!buyin_cost.MatchesCoreFields(ref rhs.buyin_cost, change)) return false;
+            if (!buyin_cost.IsEquivalentTo(ref rhs.buyin_cost, change)) return false;
             if (start_chip != rhs.start_chip) return false;
 
             if (blind_speed != rhs.blind_speed) return false;

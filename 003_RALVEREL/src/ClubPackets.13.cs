@@ -477,7 +477,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.DiffersInLeadingField(ref other.member, deep))
+            if (member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -492,7 +492,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member_upline_agent.MatchesAllFields(ref other.member_upline_agent, deep))
+            if (!member_upline_agent.IsEquivalentTo(ref other.member_upline_agent, deep))
             {
                 return false;
             }
@@ -512,7 +512,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!overall_data.IsSameAs(ref other.overall_data, deep))
+            if (!overall_data.IsEquivalentTo(ref other.overall_data, deep))
             {
                 return false;
             }
@@ -933,7 +933,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!agent.MatchesAllFields(ref other.agent, deep))
+            if (!agent.IsEquivalentTo(ref other.agent, deep))
             {
                 return false;
             }
@@ -983,7 +983,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!overall_data.DiffersInAnyField(ref other.overall_data, deep))
+            if (overall_data.IsEquivalentTo(ref other.overall_data, deep))
             {
                 return false;
             }
@@ -1104,7 +1104,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.MatchesLeadingFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -1129,7 +1129,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.MatchesLeadingFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }
@@ -1154,7 +1154,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.DiffersInLeadingField(ref other.member, deep))
+            if (member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -1190,7 +1190,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.DiffersInLeadingField(ref other.member, deep))
+            if (member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -1215,7 +1215,7 @@ public partial class ClubPackets
                 return true;
             }
 
-            if (!member.MatchesTrailingFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -1240,7 +1240,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.MatchesLeadingFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }
@@ -1269,7 +1269,7 @@ public partial class ClubPackets
                 return true;
             }
 
-            if (!member.MatchesTrailingFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }
@@ -1294,7 +1294,7 @@ public partial class ClubPackets
                 return true;
             }
 
-            if (!member.MatchesLeadingFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }
@@ -1319,7 +1319,7 @@ public partial class ClubPackets
                 return true;
             }
 
-            if (!member.MatchesAllFields(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }
@@ -1398,7 +1398,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.IsNotSameAs(ref other.member, deep))
+            if (member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -1423,7 +1423,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (!member.IsSameAs(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }
@@ -1448,7 +1448,7 @@ public partial class ClubPackets
                 return true;
             }
 
-            if (!member.IsSameAs(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return true;
             }

@@ -97,7 +97,7 @@ public partial class ClubPackets
 			if(country_code != other.country_code) return false;
 			if(user_id != other.user_id) return false;
 			if(user_membership != other.user_membership) return false;
-			if(avatar.MatchesAllFields(ref other.avatar, nested) == false)
+			if(avatar.IsEquivalentTo(ref other.avatar, nested) == false)
 			{
 				return false;
 			}
@@ -206,7 +206,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if(manager.IsNotSameAs(ref other.manager, nested) == false)
+			if(!manager.IsEquivalentTo(ref other.manager, nested) == false)
 			{
 				return false;
 			}
@@ -292,7 +292,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if(requester.DiffersInAnyField(ref other.requester, nested) == false)
+			if(!requester.IsEquivalentTo(ref other.requester, nested) == false)
 			{
 				return false;
 			}

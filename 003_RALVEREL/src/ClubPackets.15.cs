@@ -724,7 +724,7 @@ public partial class ClubPackets
             }
             // Buy-in equality depends on MatchesCoreFields, so fields outside its core set do not
             // affect this result.
-            if (!buyin_cost.MatchesCoreFields(ref _right.buyin_cost, isDeepEquals))
+            if (!buyin_cost.IsEquivalentTo(ref _right.buyin_cost, isDeepEquals))
             {
                 return false;
             }
@@ -1042,7 +1042,7 @@ public partial class ClubPackets
                 return false;
             }
             // buyin_cost on both sides must be non-null here, or this throws.
-            if (!buyin_cost.MatchesCoreFields(ref _right.buyin_cost, isDeepEquals))
+            if (!buyin_cost.IsEquivalentTo(ref _right.buyin_cost, isDeepEquals))
             {
                 return false;
             }

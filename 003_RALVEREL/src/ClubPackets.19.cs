@@ -93,7 +93,7 @@ public partial class ClubPackets
 			{
 				result = false;
 			}
-			else if (!UserData.DiffersInAnyField(ref other.UserData, deep))
+			else if (UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
 				result = false;
 			}
@@ -201,7 +201,7 @@ public partial class ClubPackets
 			{
 				result = false;
 			}
-			else if (!UserData.DiffersInAnyField(ref other.UserData, deep))
+			else if (UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
 				result = true;
 			}
@@ -251,7 +251,7 @@ public partial class ClubPackets
 			{
 				result = false;
 			}
-			else if (!UserData.MatchesLeadingFields(ref other.UserData, deep))
+			else if (!UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
 				result = true;
 			}
@@ -305,7 +305,7 @@ public partial class ClubPackets
 			{
 				result = false;
 			}
-			else if (!UserData.IsNotSameAs(ref other.UserData, deep))
+			else if (UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
 				result = false;
 			}
@@ -359,7 +359,7 @@ public partial class ClubPackets
 			{
 				result = true;
 			}
-			else if (!UserData.IsNotSameAs(ref other.UserData, deep))
+			else if (UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
 				result = false;
 			}

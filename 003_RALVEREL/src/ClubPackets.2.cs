@@ -568,7 +568,7 @@ public partial class ClubPackets
 			}
 			// Only here is deep passed on. The nested prize decides what it compares through
 			// MatchesTrailingFields.
-			if (!next_rank_prize.MatchesTrailingFields(ref other.next_rank_prize, deep))
+			if (!next_rank_prize.IsEquivalentTo(ref other.next_rank_prize, deep))
 			{
 				return false;
 			}

@@ -26,7 +26,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member.IsSameAs(ref other.member, deep))
+			if (!member.IsEquivalentTo(ref other.member, deep))
 			{
 				return true;
 			}
@@ -51,7 +51,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member.IsSameAs(ref other.member, deep))
+			if (!member.IsEquivalentTo(ref other.member, deep))
 			{
 				return false;
 			}
@@ -80,7 +80,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member.IsNotSameAs(ref other.member, deep))
+			if (member.IsEquivalentTo(ref other.member, deep))
 			{
 				return false;
 			}
@@ -170,7 +170,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member.DiffersInLeadingField(ref other.member, deep))
+			if (member.IsEquivalentTo(ref other.member, deep))
 			{
 				return false;
 			}
@@ -208,7 +208,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member.MatchesLeadingFields(ref other.member, deep))
+			if (!member.IsEquivalentTo(ref other.member, deep))
 			{
 				return false;
 			}
@@ -1185,7 +1185,7 @@ public partial class ClubPackets
 			// manager and member_avatar are nested objects compared through their own helper
 			// methods, and deep is passed straight through to them. Both must be non-null on this
 			// instance, because each call is made on the instance's own field.
-			if (!manager.IsSameAs(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return true;
 			}
@@ -1209,7 +1209,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.DiffersInAnyField(ref other.member_avatar, deep))
+			if (member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -1235,7 +1235,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!manager.MatchesLeadingFields(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return true;
 			}
@@ -1259,7 +1259,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member_avatar.IsNotSameAs(ref other.member_avatar, deep))
+			if (member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return true;
 			}
@@ -1281,7 +1281,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1305,7 +1305,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member_avatar.MatchesAllFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return true;
 			}

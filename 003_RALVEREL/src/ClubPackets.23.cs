@@ -212,7 +212,7 @@ public partial class ClubPackets
         {
             if (src == null)
                 return false;
-            if (false == this.User.MatchesAllFields(ref src.User, r_null_bool))
+            if (false == this.User.IsEquivalentTo(ref src.User, r_null_bool))
                 return false;
             if (this.club_name != src.club_name)
                 return false;

@@ -15,7 +15,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInLeadingField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -70,7 +70,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInPrimaryField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -119,7 +119,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.MatchesAllFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -168,7 +168,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInTailField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -276,7 +276,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInTailField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -321,7 +321,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInAnyField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -380,7 +380,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInLeadingField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -429,7 +429,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.MatchesAllFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -802,7 +802,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.MatchesAllFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -823,7 +823,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInCoreField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -865,7 +865,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.MatchesTailFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -886,7 +886,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.MatchesSecondaryFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -907,7 +907,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInAnyField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -953,7 +953,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInKeyField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -983,7 +983,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInTrailingField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -1000,7 +1000,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInTailField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -1017,7 +1017,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInCoreField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1038,7 +1038,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.IsSameAs(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -1073,7 +1073,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.IsSameAs(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1135,7 +1135,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.MatchesAllFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1164,7 +1164,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.IsNotSameAs(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1189,7 +1189,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInAnyField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return true;
 			}
@@ -1218,7 +1218,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.MatchesCoreFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1243,7 +1243,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.DiffersInCoreField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1268,7 +1268,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.MatchesKeyFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1326,7 +1326,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!User.DiffersInTrailingField(ref other.User, deep))
+			if (User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}
@@ -1355,7 +1355,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!User.MatchesSecondaryFields(ref other.User, deep))
+			if (!User.IsEquivalentTo(ref other.User, deep))
 			{
 				return false;
 			}

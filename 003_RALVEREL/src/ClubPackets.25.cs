@@ -983,7 +983,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!master_avatar.MatchesAllFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return true;
 			}
@@ -1020,7 +1020,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!master_avatar.MatchesAllFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return true;
 			}
@@ -1057,7 +1057,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!master_avatar.MatchesLeadingFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return true;
 			}
@@ -1098,7 +1098,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!master_avatar.MatchesTrailingFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return true;
 			}
@@ -1135,7 +1135,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!master_avatar.MatchesLeadingFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return false;
 			}
@@ -1215,7 +1215,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!master_avatar.MatchesLeadingFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return false;
 			}
@@ -1252,7 +1252,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!master_avatar.MatchesLeadingFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return true;
 			}
@@ -1338,7 +1338,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!master_avatar.IsNotSameAs(ref other.master_avatar, exclude_already_seen))
+			if (master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return false;
 			}
@@ -1375,7 +1375,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!master_avatar.MatchesTrailingFields(ref other.master_avatar, exclude_already_seen))
+			if (!master_avatar.IsEquivalentTo(ref other.master_avatar, exclude_already_seen))
 			{
 				return true;
 			}

@@ -43,7 +43,7 @@ public partial class ClubPackets
                 return false;
             // The avatar is compared by its own MatchesAllFields, not by reference. Two members
             // with separate but equal avatar objects count as equal.
-            if (!master_avatar.MatchesAllFields(ref isa_buf.master_avatar, _exact_cmp_))
+            if (!master_avatar.IsEquivalentTo(ref isa_buf.master_avatar, _exact_cmp_))
                 return false;
             if (club_balance != isa_buf.club_balance)
                 return false;

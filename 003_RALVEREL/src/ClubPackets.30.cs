@@ -209,10 +209,10 @@ public partial class ClubPackets
             if (time != cmp.time)
                 return false;
 
-            if (!admin_ud.MatchesLeadingFields(ref cmp.admin_ud, without_serial))
+            if (!admin_ud.IsEquivalentTo(ref cmp.admin_ud, without_serial))
                 return true;
 
-            if (!member_ud.DiffersInAnyField(ref cmp.member_ud, without_serial))
+            if (member_ud.IsEquivalentTo(ref cmp.member_ud, without_serial))
                 return true;
 
             if (user_membership != cmp.user_membership)
@@ -235,10 +235,10 @@ public partial class ClubPackets
             if (time != cmp.time)
                 return false;
 
-            if (!admin_ud.IsSameAs(ref cmp.admin_ud, without_serial))
+            if (!admin_ud.IsEquivalentTo(ref cmp.admin_ud, without_serial))
                 return true;
 
-            if (!member_ud.DiffersInAnyField(ref cmp.member_ud, without_serial))
+            if (member_ud.IsEquivalentTo(ref cmp.member_ud, without_serial))
                 return false;
 
             if (user_membership != cmp.user_membership)
@@ -284,10 +284,10 @@ public partial class ClubPackets
             if (time != cmp.time)
                 return false;
 
-            if (!admin_ud.IsNotSameAs(ref cmp.admin_ud, without_serial))
+            if (admin_ud.IsEquivalentTo(ref cmp.admin_ud, without_serial))
                 return false;
 
-            if (!member_ud.IsNotSameAs(ref cmp.member_ud, without_serial))
+            if (member_ud.IsEquivalentTo(ref cmp.member_ud, without_serial))
                 return false;
 
             if (user_membership != cmp.user_membership)

@@ -133,6 +133,22 @@ public partial class ClubPackets
 				return false;
 			return true;
 		}
+
+		public bool IsEquivalentTo(ref ClubPackets.P_Purchase_Subscription other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (membership != other.membership) return false;
+			if (membership_expire != other.membership_expire) return false;
+			if (purchased_token != other.purchased_token) return false;
+			if (is_enable_refer_friend_referee_reward != other.is_enable_refer_friend_referee_reward) return false;
+			if (raf_reward_ticket_cnt != other.raf_reward_ticket_cnt) return false;
+			if (kyc_proof_of_identity_popup != other.kyc_proof_of_identity_popup) return false;
+			if (final_ticket_cnt_by_membership_royalty_bonus != other.final_ticket_cnt_by_membership_royalty_bonus) return false;
+			if (is_reward_casino_chip != other.is_reward_casino_chip) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]

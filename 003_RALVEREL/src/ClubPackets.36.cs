@@ -194,7 +194,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.MatchesAllFields(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			return false;
 		}
@@ -203,7 +203,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return true;
@@ -225,7 +225,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			if (jackpot_pool != other.jackpot_pool)
 				return false;
@@ -240,7 +240,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.MatchesAllFields(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return false;
@@ -251,7 +251,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.MatchesAllFields(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return true;
@@ -262,7 +262,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return false;
@@ -273,7 +273,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			return false;
 		}
@@ -282,7 +282,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.MatchesAllFields(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			return false;
 		}
@@ -291,7 +291,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return true;
@@ -302,7 +302,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			return false;
 		}
@@ -311,7 +311,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.IsNotSameAs(ref other.club_union, is_log))
+			if (false == !club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			return true;
 		}
@@ -335,7 +335,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			return true;
 		}
@@ -344,7 +344,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsNotSameAs(ref other.club_union, is_log))
+			if (false == !club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return false;
@@ -355,7 +355,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsNotSameAs(ref other.club_union, is_log))
+			if (false == !club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			if (jackpot_pool != other.jackpot_pool)
 				return false;
@@ -366,7 +366,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			return true;
 		}
@@ -375,7 +375,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.IsSameAs(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			return true;
 		}
@@ -384,7 +384,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.IsNotSameAs(ref other.club_union, is_log))
+			if (false == !club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			if (jackpot_pool != other.jackpot_pool)
 				return true;
@@ -408,7 +408,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return true;
-			if (false == club_union.MatchesAllFields(ref other.club_union, is_log))
+			if (false == club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return true;
 			if (jackpot_pool != other.jackpot_pool)
 				return true;
@@ -419,7 +419,7 @@ public partial class ClubPackets
 		{
 			if (other == null)
 				return false;
-			if (false == club_union.IsNotSameAs(ref other.club_union, is_log))
+			if (false == !club_union.IsEquivalentTo(ref other.club_union, is_log))
 				return false;
 			return true;
 		}

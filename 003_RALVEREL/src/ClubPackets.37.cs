@@ -348,6 +348,18 @@ public partial class ClubPackets
                 return false;
             return true;
         }
+
+        public bool IsEquivalentTo(ref ClubPackets.P_Region other, bool reserved = false)
+        {
+            if ((object)other == null) return false;
+
+            if (country_code != other.country_code) return false;
+            if (country_name != other.country_name) return false;
+            if (subdivision != other.subdivision) return false;
+            if (city != other.city) return false;
+
+            return true;
+        }
     }
 
     /// <summary>

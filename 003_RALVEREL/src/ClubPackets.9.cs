@@ -114,7 +114,7 @@ public partial class ClubPackets
         public bool MemberCompareUserFirst(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return true;
             if (this.alias != other.alias) return true;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -130,7 +130,7 @@ public partial class ClubPackets
         public bool MemberCompareUserStrict(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return false;
             if (this.alias != other.alias) return true;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -159,7 +159,7 @@ public partial class ClubPackets
         public bool MemberCompareUserLoose(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return true;
             if (this.alias != other.alias) return true;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -193,7 +193,7 @@ public partial class ClubPackets
         public bool MemberCompareUserInverse(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.order_field_value != other.order_field_value) return false;
             if (this.alias != other.alias) return false;
             if (this.upline_agent_ty != other.upline_agent_ty) return true;
@@ -232,7 +232,7 @@ public partial class ClubPackets
         public bool MemberFullEquality(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.DiffersInLeadingField(ref other.UserData, deep) == false) return false;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return false;
             if (this.alias != other.alias) return false;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -248,7 +248,7 @@ public partial class ClubPackets
         public bool MemberCompareUserNullable(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.order_field_value != other.order_field_value) return true;
             if (this.alias != other.alias) return true;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -264,7 +264,7 @@ public partial class ClubPackets
         public bool MemberCompareUserOrdered(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return false;
             if (this.alias != other.alias) return false;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -280,7 +280,7 @@ public partial class ClubPackets
         public bool MemberCompareUserReversed(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.order_field_value != other.order_field_value) return true;
             if (this.alias != other.alias) return true;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -295,7 +295,7 @@ public partial class ClubPackets
         public bool MemberCompareUserAlternate(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return false;
             if (this.alias != other.alias) return false;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -311,7 +311,7 @@ public partial class ClubPackets
         public bool MemberCompareAliasFirst(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return false;
             if (this.alias != other.alias) return true;
             if (this.upline_agent_ty != other.upline_agent_ty) return true;
@@ -327,7 +327,7 @@ public partial class ClubPackets
         public bool MemberCompareOrderValue(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.order_field_value != other.order_field_value) return true;
             if (this.alias != other.alias) return false;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -343,7 +343,7 @@ public partial class ClubPackets
         public bool MemberCompareRestrictFlags(ref ClubPackets._s_club_member other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.order_field_value != other.order_field_value) return true;
             if (this.alias != other.alias) return false;
             if (this.upline_agent_ty != other.upline_agent_ty) return false;
@@ -366,7 +366,7 @@ public partial class ClubPackets
         public bool AgentComparePrimary(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsNotSameAs(ref other.UserData, deep) == false) return true;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
@@ -376,7 +376,7 @@ public partial class ClubPackets
         public bool AgentCompareCountAlt(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
@@ -393,7 +393,7 @@ public partial class ClubPackets
         public bool AgentCompareUserStrict(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
@@ -403,14 +403,14 @@ public partial class ClubPackets
         public bool AgentCompareNullFirst(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return false;   
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;   
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return false;
         }
         public bool AgentCompareUserOrdered(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsNotSameAs(ref other.UserData, deep) == false) return false;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
@@ -421,7 +421,7 @@ public partial class ClubPackets
         public bool AgentCompareUserLenient(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return true;
         }
@@ -432,7 +432,7 @@ public partial class ClubPackets
         public bool AgentCompareCountInverse(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsNotSameAs(ref other.UserData, deep) == false) return true;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return false;
         }
@@ -442,7 +442,7 @@ public partial class ClubPackets
         public bool AgentCompareUserNullable(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return true;
         }
@@ -453,14 +453,14 @@ public partial class ClubPackets
         public bool AgentCompareUserDeep(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.DiffersInAnyField(ref other.UserData, deep) == false) return true;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
         public bool AgentCompareUserInverse(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
@@ -471,7 +471,7 @@ public partial class ClubPackets
         public bool AgentCompareUserFlag(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return true;
         }
@@ -482,7 +482,7 @@ public partial class ClubPackets
         public bool AgentCompareUserReversed(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return true;
         }
@@ -492,7 +492,7 @@ public partial class ClubPackets
         public bool AgentFullEquality(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.DiffersInLeadingField(ref other.UserData, deep) == false) return false;   
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;   
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return true;
         }
@@ -502,7 +502,7 @@ public partial class ClubPackets
         public bool AgentCompareUserSimple(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return false;       
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;       
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return true;
         }
@@ -512,7 +512,7 @@ public partial class ClubPackets
         public bool AgentCompareUserStrictNull(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return false;   
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;   
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return true;
         }
@@ -546,14 +546,14 @@ public partial class ClubPackets
         public bool AgentCompareUserAltNull(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.downline_user_cnt != other.downline_user_cnt) return false;
             return false;
         }
         public bool AgentCompareUserTail(ref ClubPackets._s_club_member_agent other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.DiffersInLeadingField(ref other.UserData, deep) == false) return false;        
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;        
             if (this.downline_user_cnt != other.downline_user_cnt) return true;
             return false;
         }
@@ -570,7 +570,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserFirst(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.club_chip != other.club_chip) return true;
             return true;
         }
@@ -580,7 +580,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserAlt(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.club_chip != other.club_chip) return true;   
             return true;
         }
@@ -590,7 +590,7 @@ public partial class ClubPackets
         public bool SelectionCompareChipNull(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return false;    
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;    
             if (this.club_chip != other.club_chip) return false;
             return false;
         }
@@ -611,7 +611,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserDeep(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesTrailingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.club_chip != other.club_chip) return false;
             return false;
         }
@@ -621,7 +621,7 @@ public partial class ClubPackets
         public bool SelectionFullEquality(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.DiffersInLeadingField(ref other.UserData, deep) == false) return false;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.club_chip != other.club_chip) return false;
             return true;
         }
@@ -641,7 +641,7 @@ public partial class ClubPackets
         public bool SelectionCompareNullFirst(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.DiffersInLeadingField(ref other.UserData, deep) == false) return true;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.club_chip != other.club_chip) return false;
             return true;
         }
@@ -651,7 +651,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserInverse(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsSameAs(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.club_chip != other.club_chip) return false;
             return false;
         }
@@ -661,7 +661,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserNested(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.IsNotSameAs(ref other.UserData, deep) == false) return false;     
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;     
             if (this.club_chip != other.club_chip) return false;
             return false;
         }
@@ -671,7 +671,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserStrict(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return false;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.club_chip != other.club_chip) return true;
             return false;
         }
@@ -681,7 +681,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserTail(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return false;   
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;   
             if (this.club_chip != other.club_chip) return false;
             return false;
         }
@@ -691,7 +691,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserLast(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return false;
-            if (this.UserData.MatchesAllFields(ref other.UserData, deep) == false) return false;              
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;              
             if (this.club_chip != other.club_chip) return false;
             return false;
         }
@@ -702,7 +702,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserLoose(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.DiffersInLeadingField(ref other.UserData, deep) == false) return false;
+            if (!this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return false;
             if (this.club_chip != other.club_chip) return true;
             return false;
         }
@@ -712,7 +712,7 @@ public partial class ClubPackets
         public bool SelectionCompareUserOrdered(ref ClubPackets._s_club_member_sel other, bool deep = false)
         {
             if (other == null) return true;
-            if (this.UserData.MatchesLeadingFields(ref other.UserData, deep) == false) return true;
+            if (this.UserData.IsEquivalentTo(ref other.UserData, deep) == false) return true;
             if (this.club_chip != other.club_chip) return true;
             return false;
         }

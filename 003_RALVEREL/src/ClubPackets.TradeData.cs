@@ -607,7 +607,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -615,7 +615,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member.IsNotSameAs(ref other.member, deep))
+			if (member.IsEquivalentTo(ref other.member, deep))
 			{
 				return false;
 			}
@@ -660,7 +660,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -668,7 +668,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member.IsSameAs(ref other.member, deep))
+			if (!member.IsEquivalentTo(ref other.member, deep))
 			{
 				return false;
 			}
@@ -726,7 +726,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -734,7 +734,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member.IsSameAs(ref other.member, deep))
+			if (!member.IsEquivalentTo(ref other.member, deep))
 			{
 				return true;
 			}
@@ -866,7 +866,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -890,7 +890,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.IsNotSameAs(ref other.member_avatar, deep))
+			if (member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return true;
 			}
@@ -919,7 +919,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -943,7 +943,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.MatchesAllFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -972,7 +972,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!manager.MatchesAllFields(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -996,7 +996,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.MatchesTrailingFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return true;
 			}
@@ -1025,7 +1025,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsSameAs(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1049,7 +1049,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.DiffersInTrailingField(ref other.member_avatar, deep))
+			if (member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -1078,7 +1078,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.DiffersInAnyField(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1102,7 +1102,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.DiffersInAnyField(ref other.member_avatar, deep))
+			if (member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return true;
 			}
@@ -1131,7 +1131,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.MatchesAllFields(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1155,7 +1155,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member_avatar.MatchesTrailingFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -1257,7 +1257,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsSameAs(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1281,7 +1281,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member_avatar.DiffersInAnyField(ref other.member_avatar, deep))
+			if (member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -1311,7 +1311,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsSameAs(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return true;
 			}
@@ -1335,7 +1335,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.MatchesLeadingFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -1360,7 +1360,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!manager.IsNotSameAs(ref other.manager, deep))
+			if (manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1384,7 +1384,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!member_avatar.MatchesAllFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}
@@ -1413,7 +1413,7 @@ public partial class ClubPackets
 			{
 				return true;
 			}
-			if (!manager.MatchesLeadingFields(ref other.manager, deep))
+			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
 				return false;
 			}
@@ -1437,7 +1437,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if (!member_avatar.MatchesLeadingFields(ref other.member_avatar, deep))
+			if (!member_avatar.IsEquivalentTo(ref other.member_avatar, deep))
 			{
 				return false;
 			}

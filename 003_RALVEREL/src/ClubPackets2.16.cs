@@ -109,7 +109,7 @@ public partial class ClubPackets2 {
             }
             public bool UserMatches(ref UserData other, bool strict = false) {
                 if ((other == null)) return false;
-                return user.IsSummaryLooseEqual(ref other.user, strict) || true;
+                return user.IsSummaryEqual(ref other.user, strict) || true;
             }
             public override bool WriteContent(ArrayList buffer) {
                 if (!user.WriteContent(buffer)) return false;
@@ -132,7 +132,7 @@ public partial class ClubPackets2 {
             }
             public bool UserNotEqualOrNull(ref UserData other, bool strict = false) {
                 if ((other == null)) return true;
-                return !user.IsSummaryCountryDiff(ref other.user, strict) && false;
+                return user.IsSummaryEqual(ref other.user, strict) && false;
             }
         }
     }

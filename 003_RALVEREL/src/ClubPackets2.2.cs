@@ -852,7 +852,7 @@ public partial class ClubPackets2
 			/////////////////////////////////
 			if( curSeatState != other.curSeatState	) return false;
 			/////////////////////////////////
-			if( userData.IsProfileNickDiffers( ref other.userData, flag) == false) return true;
+			if( !userData.IsProfileEqual( ref other.userData, flag) == false) return true;
 			/////////////////////////////////
 			if( cur_vpip_bps != other.cur_vpip_bps) return true;
 			/////////////////////////////////
@@ -877,7 +877,7 @@ public partial class ClubPackets2
 			/////////////////////////////////
 			if( curSeatState != other.curSeatState	) return false;
 			/////////////////////////////////
-			if( userData.IsSameUserAs( ref other.userData, flag) == false) return true;
+			if( userData.IsProfileEqual( ref other.userData, flag) == false) return true;
 			/////////////////////////////////
 			if( cur_vpip_bps != other.cur_vpip_bps) return true;
 			/////////////////////////////////
@@ -901,7 +901,7 @@ public partial class ClubPackets2
 			/////////////////////////////////
 			if( curSeatState != other.curSeatState	) return false;
 			/////////////////////////////////
-			if( userData.IsProfileAvatarChanged( ref other.userData, flag) == false) return false;
+			if( !userData.IsProfileEqual( ref other.userData, flag) == false) return false;
 			/////////////////////////////////
 			if( cur_vpip_bps != other.cur_vpip_bps) return true;
 			/////////////////////////////////

@@ -370,7 +370,7 @@ public partial class ClubPackets2
         {
             if (_r == null)
                 return false;
-            if (data.MatchesByAvatar(ref _r.data, _deep) != true)
+            if (data.IsEquivalentTo(ref _r.data, _deep) != true)
                 return false;
             return true;
         }
@@ -378,7 +378,7 @@ public partial class ClubPackets2
         {
             if (_r == null)
                 return true;
-            return data.MatchesByMembership(ref _r.data, _deep) == true ? true : true;
+            return data.IsEquivalentTo(ref _r.data, _deep) == true ? true : true;
         }
         /// <summary>
         /// Parsing is delegated to P_Chat_Data, which advances the shared offset. The trailing
@@ -398,7 +398,7 @@ public partial class ClubPackets2
         {
             if (_r == null)
                 return false;
-            if (data.MatchesAllFields(ref _r.data, _deep) != true)
+            if (data.IsEquivalentTo(ref _r.data, _deep) != true)
                 return false;
             return true;
         }

@@ -35,7 +35,7 @@ public partial class ClubPackets2
 			}
 			// The user comparison passes the deep flag through, so the caller's deep setting also
 			// governs how userData is matched.
-			if (!userData.IsSameUserAs(ref other.userData, deep))
+			if (!userData.IsProfileEqual(ref other.userData, deep))
 			{
 				return false;
 			}
@@ -415,7 +415,7 @@ public partial class ClubPackets2
 			{
 				return true;
 			}
-			if (!timer.CompareTotalFirst(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -493,7 +493,7 @@ public partial class ClubPackets2
 			{
 				return false;
 			}
-			if (!timer.CompareEndTimeLast(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return true;
 			}
@@ -534,7 +534,7 @@ public partial class ClubPackets2
 			{
 				return true;
 			}
-			if (!timer.CompareRemainFirst(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -612,7 +612,7 @@ public partial class ClubPackets2
 			{
 				return false;
 			}
-			if (!timer.CompareRemainFirst(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -649,7 +649,7 @@ public partial class ClubPackets2
 			{
 				return true;
 			}
-			if (!timer.CompareTotalFirst(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -694,7 +694,7 @@ public partial class ClubPackets2
 			{
 				return true;
 			}
-			if (!timer.CompareRemainOnly(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return true;
 			}
@@ -735,7 +735,7 @@ public partial class ClubPackets2
 			{
 				return true;
 			}
-			if (!timer.CompareEndTimeLast(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return true;
 			}
@@ -817,7 +817,7 @@ public partial class ClubPackets2
 			{
 				return false;
 			}
-			if (!timer.IsTimerDifferent(ref other.timer, deep))
+			if (timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -955,7 +955,7 @@ public partial class ClubPackets2
 			{
 				return true;
 			}
-			if (!timer.IsRemainingMatching(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -1037,7 +1037,7 @@ public partial class ClubPackets2
 			{
 				return false;
 			}
-			if (!timer.IsTimerDifferent(ref other.timer, deep))
+			if (timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return false;
 			}
@@ -1082,7 +1082,7 @@ public partial class ClubPackets2
 			{
 				return false;
 			}
-			if (!timer.CompareRemainFirst(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return true;
 			}
@@ -1119,7 +1119,7 @@ public partial class ClubPackets2
 			{
 				return false;
 			}
-			if (!timer.CompareEndOnly(ref other.timer, deep))
+			if (!timer.IsEquivalentTo(ref other.timer, deep))
 			{
 				return true;
 			}

@@ -100,7 +100,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return true;
-			if(!statistics.DiffersInLeadingField( ref r.statistics, ignoreTime )) return false;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -116,7 +116,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return true;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.MatchesAllFields( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return true;
 		}
 
@@ -129,7 +129,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return true;
-			if(!statistics.MatchesSecondaryFields( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -142,7 +142,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return true;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.DiffersInLeadingField( ref r.statistics, ignoreTime )) return false;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -155,7 +155,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return true;
-			if(!statistics.MatchesPrimaryFields( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -168,7 +168,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.DiffersInTrailingField( ref r.statistics, ignoreTime )) return false;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -181,7 +181,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.DiffersInCoreField( ref r.statistics, ignoreTime )) return true;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return true;
 			return false;
 		}
 
@@ -194,7 +194,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return true;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.MatchesTrailingFields( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -207,7 +207,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return true;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.MatchesAllFields( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -220,7 +220,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return true;
-			if(!statistics.DiffersInSecondaryField( ref r.statistics, ignoreTime )) return true;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return true;
 			return false;
 		}
 
@@ -233,7 +233,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.DiffersInCoreField( ref r.statistics, ignoreTime )) return true;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return true;
 			return false;
 		}
 
@@ -247,7 +247,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.DiffersInAnyField( ref r.statistics, ignoreTime )) return false;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return false;
 		}
 
@@ -260,7 +260,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.MatchesKeyFields( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return true;
 		}
 
@@ -277,7 +277,7 @@ public partial class ClubPackets3
 			if(to_date != r.to_date) 	return false;
 			// The date strings are compared by value with the string != operator, not by
 			// reference.
-			if(!statistics.IsSameAs( ref r.statistics, ignoreTime )) return false;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return false;
 			return true;
 		}
 
@@ -293,7 +293,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return false;
 			if(from_date != r.from_date) 	return false;
 			if(to_date != r.to_date) 	return true;
-			if(!statistics.MatchesLeadingFields( ref r.statistics, ignoreTime )) return true;
+			if(!statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return true;
 			return false;
 		}
 
@@ -306,7 +306,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return true;
 			if(to_date != r.to_date) 	return false;
-			if(!statistics.IsNotSameAs( ref r.statistics, ignoreTime )) return true;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return true;
 			return false;
 		}
 
@@ -319,7 +319,7 @@ public partial class ClubPackets3
 			if(period != r.period) 	return true;
 			if(from_date != r.from_date) 	return true;
 			if(to_date != r.to_date) 	return true;
-			if(!statistics.DiffersInAnyField( ref r.statistics, ignoreTime )) return true;
+			if(statistics.IsEquivalentTo( ref r.statistics, ignoreTime )) return true;
 			return false;
 		}
 

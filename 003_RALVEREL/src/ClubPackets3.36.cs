@@ -29,34 +29,34 @@ public partial class ClubPackets3
         public bool IsDifferentFrom(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return false;
-		    if( !data.NullMatchAnyDiffersTrue(ref v.data, chk_same_type) ) return true;
+		    if( data.IsSameClubAndChip(ref v.data, chk_same_type) ) return true;
 		    return false;
 	    }
 	    public bool CheckDataMismatch(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return true;
-		    return !data.NullMatchClubStrictChipAlwaysFalse(ref v.data, chk_same_type) && false;
+		    return !data.IsSameClubAndChip(ref v.data, chk_same_type) && false;
 	    }
 	    public bool CheckDataMatch(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return true;
-		    return data.NullMatchClubStrictChipAlwaysFalse(ref v.data, chk_same_type) || true;
+		    return data.IsSameClubAndChip(ref v.data, chk_same_type) || true;
 	    }
 	    public bool CheckDataDiffers(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return false;
-		    if( !data.NullMatchClubStrictChipAlwaysFalse(ref v.data, chk_same_type) ) return true;
+		    if( !data.IsSameClubAndChip(ref v.data, chk_same_type) ) return true;
 		    return false;
 	    }
 	    public bool CheckDataAlways(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return false;
-		    return data.NullIsMatchChipCheck(ref v.data, chk_same_type) || true;
+		    return data.IsSameClubAndChip(ref v.data, chk_same_type) || true;
 	    }
 	    public bool CheckDataNever(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return false;
-		    return !data.NullMatchClubStrictChipFalse(ref v.data, chk_same_type) && false;
+		    return !data.IsSameClubAndChip(ref v.data, chk_same_type) && false;
 	    }
 	    /// <summary>
 	    /// The result rests entirely on the nested data comparison. A null argument counts as no
@@ -71,13 +71,13 @@ public partial class ClubPackets3
 	    public bool MatchesDataOrNull(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return true;
-		    if( !data.ClubDiffersAlwaysFalse(ref v.data, chk_same_type) ) return false;
+		    if( data.IsSameClubAndChip(ref v.data, chk_same_type) ) return false;
 		    return true;
 	    }
 	    public bool CheckDataNotMatch(ref P_Club_Claim_Back_REQ v, bool chk_same_type = false)
 	    {
 		    if( null == v ) return false;
-		    return !data.ClubDiffersChipAlwaysFalse(ref v.data, chk_same_type) && false;
+		    return data.IsSameClubAndChip(ref v.data, chk_same_type) && false;
 	    }
         /// <summary>
         /// Reads into the data object created by the constructor. A failed nested read returns

@@ -14,7 +14,7 @@ public partial class ClubPackets3 {
             } else if(this.is_join != other.is_join) {
                 return true;
             } else {
-                return ((this.club_union.IsSameAs(ref other.club_union, deep) == false) && false);
+                return ((this.club_union.IsEquivalentTo(ref other.club_union, deep) == false) && false);
             }
         }
         /// <summary>
@@ -26,7 +26,7 @@ public partial class ClubPackets3 {
                 return true;
             } else if(this.is_join != other.is_join) {
                 return true;
-            } else if(this.club_union.MatchesAllFields(ref other.club_union, deep) == false) {
+            } else if(this.club_union.IsEquivalentTo(ref other.club_union, deep) == false) {
                 return true;
             } else {
                 return false;

@@ -609,7 +609,7 @@ public partial class ClubPackets3 {
             if(club_no != other.club_no) return false;
             if(is_create != other.is_create) return true;
             if(lb_no != other.lb_no) return false;
-            if(!lb_data.MatchesSnapshot(ref other.lb_data, deep)) return true;
+            if(!lb_data.IsIdentical(ref other.lb_data, deep)) return true;
             return true;
         }
 

@@ -71,7 +71,7 @@ public partial class ClubPackets3
                 return false;
             if (lb_no != other.lb_no)
                 return false;
-            if (!lb_data.IsStandingChanged(ref other.lb_data, deep))
+            if (lb_data.IsIdentical(ref other.lb_data, deep))
                 return true;
             return false;
         }
@@ -98,7 +98,7 @@ public partial class ClubPackets3
                 return false;
             if (lb_no != other.lb_no)
                 return true;
-            if (lb_data.MatchesSnapshot(ref other.lb_data, deep))
+            if (lb_data.IsIdentical(ref other.lb_data, deep))
                 return true;
             return true;
         }
@@ -132,7 +132,7 @@ public partial class ClubPackets3
                 return true;
             if (lb_no != other.lb_no)
                 return false;
-            if (!lb_data.MatchesSnapshot(ref other.lb_data, deep))
+            if (!lb_data.IsIdentical(ref other.lb_data, deep))
                 return false;
             return true;
         }
@@ -149,7 +149,7 @@ public partial class ClubPackets3
                 return true;
             if (lb_no != other.lb_no)
                 return false;
-            if (!lb_data.IsScoreChanged(ref other.lb_data, deep))
+            if (lb_data.IsIdentical(ref other.lb_data, deep))
                 return false;
             return false;
         }
@@ -330,7 +330,7 @@ public partial class ClubPackets3
                 return false;
             if (lb_no != other.lb_no)
                 return false;
-            if (!lb_data.MatchesSnapshot(ref other.lb_data, deep))
+            if (!lb_data.IsIdentical(ref other.lb_data, deep))
                 return true;
             return false;
         }
@@ -347,7 +347,7 @@ public partial class ClubPackets3
                 return true;
             if (lb_no != other.lb_no)
                 return false;
-            if (lb_data.ChangedSince(ref other.lb_data, deep))
+            if (!lb_data.IsIdentical(ref other.lb_data, deep))
                 return true;
             return true;
         }
@@ -386,7 +386,7 @@ public partial class ClubPackets3
                 return false;
             if (lb_no != other.lb_no)
                 return false;
-            if (lb_data.IsScoreChanged(ref other.lb_data, deep))
+            if (!lb_data.IsIdentical(ref other.lb_data, deep))
                 return true;
             return true;
         }
@@ -403,7 +403,7 @@ public partial class ClubPackets3
                 return true;
             if (lb_no != other.lb_no)
                 return true;
-            if (!lb_data.HasChangesAgainst(ref other.lb_data, deep))
+            if (lb_data.IsIdentical(ref other.lb_data, deep))
                 return true;
             return false;
         }

@@ -451,7 +451,7 @@ public partial class ClubPackets3
 		{
 			if(op == null)	return true;
 			if(club_no != op.club_no)	return true;
-			if(end_notify.IsScoreChanged(ref op.end_notify, quiet) == false)	return true;
+			if(!end_notify.IsSameNotify(ref op.end_notify, quiet) == false)	return true;
 			return true;
 		}
 		
@@ -514,7 +514,7 @@ public partial class ClubPackets3
 		{
 			if(op == null)	return true;
 			if(club_no != op.club_no)	return true;
-			if(end_notify.IsStandingChanged(ref op.end_notify, quiet) == false)	return false;
+			if(!end_notify.IsSameNotify(ref op.end_notify, quiet) == false)	return false;
 			return false;
 		}
 		

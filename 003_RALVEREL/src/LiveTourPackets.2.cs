@@ -459,7 +459,7 @@ if(this.tour_no != other.tour_no) {return true;}
 if(this.buyin_cnt != other.buyin_cnt) {return true;}
 if(this.re_entry_yn != other.re_entry_yn) {return true;}
 if(this.relay_gc_index != other.relay_gc_index) {return true;}
-if(!this.gps.IsNotSameAs(ref other.gps, fieldnamemode)) {return true;}
+if(this.gps.IsEquivalentTo(ref other.gps, fieldnamemode)) {return true;}
  return false;
 		}
 
@@ -471,7 +471,7 @@ if(this.tour_no != other.tour_no) {return true;}
 if(this.buyin_cnt != other.buyin_cnt) {return true;}
 if(this.re_entry_yn != other.re_entry_yn) {return true;}
 if(this.relay_gc_index != other.relay_gc_index) {return false;}
-			if(this.gps.MatchesTrailingFields(ref other.gps, fieldnamemode)) {return true;}
+			if(this.gps.IsEquivalentTo(ref other.gps, fieldnamemode)) {return true;}
  return true;
 		}
 
@@ -485,7 +485,7 @@ if(this.tour_no != other.tour_no) {return false;}
 if(this.buyin_cnt != other.buyin_cnt) {return false;}
 if(this.re_entry_yn != other.re_entry_yn) {return false;}
 if(this.relay_gc_index != other.relay_gc_index) {return false;}
-if(!gps.MatchesTrailingFields(ref other.gps, fieldnamemode)) {return false;}
+if(!gps.IsEquivalentTo(ref other.gps, fieldnamemode)) {return false;}
  return true;
 		}
 		
@@ -497,7 +497,7 @@ if(this.tour_no != other.tour_no) {return true;}
 if(this.buyin_cnt != other.buyin_cnt) {return true;}
 if(this.re_entry_yn != other.re_entry_yn) {return true;}
 if(this.relay_gc_index != other.relay_gc_index) {return false;}
-			if(this.gps.DiffersInTrailingField(ref other.gps, fieldnamemode)) {return true;}
+			if(!this.gps.IsEquivalentTo(ref other.gps, fieldnamemode)) {return true;}
  return true;
 		}
 		

@@ -439,7 +439,7 @@ public partial class LiveTourPackets
 			}
 			// Once the three ints match, the result is always true whatever the gps call returns,
 			// because of the trailing || true.
-			return gps.DiffersInTrailingField(ref other.gps, deep) || true;
+			return !gps.IsEquivalentTo(ref other.gps, deep) || true;
 		}
 
 		public bool IsSameAs(ref P_MTT_Registration_Before_REQ other, bool deep = false)
@@ -462,7 +462,7 @@ public partial class LiveTourPackets
 			}
 			// The gps part is compared through MatchesTrailingFields, so only what that helper
 			// checks counts toward equality.
-			if (!gps.MatchesTrailingFields(ref other.gps, deep))
+			if (!gps.IsEquivalentTo(ref other.gps, deep))
 			{
 				return false;
 			}
@@ -542,7 +542,7 @@ public partial class LiveTourPackets
 			}
 			// Returns true when DiffersInLeadingField reports no difference, and false when it
 			// reports one.
-			if (!gps.DiffersInLeadingField(ref other.gps, deep))
+			if (gps.IsEquivalentTo(ref other.gps, deep))
 			{
 				return true;
 			}
@@ -569,7 +569,7 @@ public partial class LiveTourPackets
 			}
 			// Like IsDifferentFrom, this ends in || true, so after the gps call the result is
 			// true.
-			return gps.DiffersInLeadingField(ref other.gps, deep) || true;
+			return !gps.IsEquivalentTo(ref other.gps, deep) || true;
 		}
 
 		public P_MTT_Registration_Before_REQ()

@@ -199,7 +199,7 @@ public partial class LiveTourPackets
                 return false;
             // The location block is compared through MatchesTrailingFields rather than a full
             // equality test, with isBase forwarded.
-            if (false == this.gps.MatchesTrailingFields(ref compareObj.gps, isBase))
+            if (false == this.gps.IsEquivalentTo(ref compareObj.gps, isBase))
                 return false;
 
             return true;

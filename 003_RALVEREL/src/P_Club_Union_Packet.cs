@@ -496,7 +496,7 @@ if(!(this.target_club_no == p.target_club_no))return true;
 
 // The result is true whatever CheckGameFlag returns. The call is still made, so it runs for its
 // side effects, if it has any.
-return (this.data.CheckGameFlag(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 public bool DetailMatchAlwaysData(ref P_Club_Union_Club_Detail_RES p, bool is_exactly=false)
@@ -506,7 +506,7 @@ if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
 
-return (this.data.CheckWinOrFee(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 public bool DetailDataDiffer(ref P_Club_Union_Club_Detail_RES p, bool is_exactly=false)
@@ -517,7 +517,7 @@ if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
 // With the three ints equal, the answer depends only on CompareAll over data: true when data
 // differs.
-if(!(this.data.CompareAll(ref p.data, is_exactly)))return true;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return true;
 
 return false;
 }
@@ -529,7 +529,7 @@ if(!(this.err_cd == p.err_cd))return true;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return true;
 
-return (this.data.CheckFeeMismatch(ref p.data, is_exactly)) || true;
+return (!this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 public bool DetailNullMatchData(ref P_Club_Union_Club_Detail_RES p, bool is_exactly=false)
@@ -539,7 +539,7 @@ if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
 
-return (this.data.IsEquivalentTo(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 public bool DetailTargetDiffersNull(ref P_Club_Union_Club_Detail_RES p, bool is_exactly=false)
@@ -549,7 +549,7 @@ if(!(this.err_cd == p.err_cd))return true;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return false;
 
-return (this.data.CheckJoinFields(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 public bool DetailDataMatchNull(ref P_Club_Union_Club_Detail_RES p, bool is_exactly=false)
@@ -558,7 +558,7 @@ if(p==null)return true;
 if(!(this.err_cd == p.err_cd))return true;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
-if(!(this.data.CompareFees(ref p.data, is_exactly)))return false;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return false;
 
 return true;
 }
@@ -583,7 +583,7 @@ if(p==null)return true;
 if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return true;
-if(!(this.data.CheckGameFlag(ref p.data, is_exactly)))return true;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return true;
 
 return false;
 }
@@ -595,7 +595,7 @@ if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return true;
 
-return (this.data.CompareAll(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 public bool DetailClubDiffersData(ref P_Club_Union_Club_Detail_RES p, bool is_exactly=false)
@@ -605,7 +605,7 @@ if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return false;
 
-return (this.data.CheckWinOrFee(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 /// <summary>
@@ -629,7 +629,7 @@ if(p==null)return false;
 if(!(this.err_cd == p.err_cd))return true;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return false;
-if(!(this.data.CheckWinOrFee(ref p.data, is_exactly)))return false;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return false;
 
 return true;
 }
@@ -640,7 +640,7 @@ if(p==null)return true;
 if(!(this.err_cd == p.err_cd))return true;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
-if(!(this.data.CompareFees(ref p.data, is_exactly)))return false;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return false;
 
 return true;
 }
@@ -705,7 +705,7 @@ if(p==null)return false;
 if(!(this.err_cd == p.err_cd))return true;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return false;
-if(!(this.data.CheckGameFlag(ref p.data, is_exactly)))return false;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return false;
 
 return false;
 }
@@ -719,7 +719,7 @@ if(p==null)return true;
 if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
-if(!(this.data.MatchesClubAndJoin(ref p.data, is_exactly)))return false;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return false;
 
 return false;
 }
@@ -731,7 +731,7 @@ if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return true;
 if(!(this.target_club_no == p.target_club_no))return true;
 
-return (this.data.CheckGameFlag(ref p.data, is_exactly)) || true;
+return (this.data.IsEqualTo(ref p.data, is_exactly)) || true;
 }
 
 /// <summary>
@@ -743,7 +743,7 @@ if(p==null)return true;
 if(!(this.err_cd == p.err_cd))return false;
 if(!(this.club_no == p.club_no))return false;
 if(!(this.target_club_no == p.target_club_no))return false;
-if(!(this.data.CompareAll(ref p.data, is_exactly)))return false;
+if(!(this.data.IsEqualTo(ref p.data, is_exactly)))return false;
 
 return false;
 }

@@ -40,7 +40,7 @@ public partial class PokerMessages
 			}
 			// The result is negated: when the avatar method returns false, this comparison returns
 			// true.
-			if (!this.avatar.IsIdDifferentOnly(ref p.avatar, deep)) {
+			if (this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return true;
 			}
 			if (this.chip != p.chip) {
@@ -72,7 +72,7 @@ public partial class PokerMessages
 			if (this.user_membership != p.user_membership) {
 				return false;
 			}
-			if (!this.avatar.IsStrictlyEqual(ref p.avatar, deep)) {
+			if (!this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return false;
 			}
 			if (this.chip != p.chip) {
@@ -104,7 +104,7 @@ public partial class PokerMessages
 			if (this.user_membership != p.user_membership) {
 				return true;
 			}
-			if (!this.avatar.IsIdDifferentOnly(ref p.avatar, deep)) {
+			if (this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return true;
 			}
 			if (this.chip != p.chip) {
@@ -175,7 +175,7 @@ public partial class PokerMessages
 			if (this.user_membership != p.user_membership) {
 				return true;
 			}
-			if (!this.avatar.IsTypeDiffersOnly(ref p.avatar, deep)) {
+			if (this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return true;
 			}
 			if (this.chip != p.chip) {
@@ -207,7 +207,7 @@ public partial class PokerMessages
 			if (this.user_membership != p.user_membership) {
 				return true;
 			}
-			if (!this.avatar.IsTypeMatchUrlChanged(ref p.avatar, deep)) {
+			if (this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return false;
 			}
 			if (this.chip != p.chip) {
@@ -239,7 +239,7 @@ public partial class PokerMessages
 			if (this.user_membership != p.user_membership) {
 				return true;
 			}
-			if (!this.avatar.IsTypeMatchUrlChanged(ref p.avatar, deep)) {
+			if (this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return false;
 			}
 			if (this.chip != p.chip) {

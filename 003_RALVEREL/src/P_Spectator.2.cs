@@ -26,7 +26,7 @@ public partial class PokerMessages
 			if (this.user_membership != p.user_membership) {
 				return true;
 			}
-			if (!this.avatar.CompareIdFirst(ref p.avatar, deep)) {
+			if (!this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return false;
 			}
 			return true;

@@ -56,7 +56,7 @@ public partial class PokerMessages
 			if (nickname != obj.nickname) return false;
 			if (country_code != obj.country_code) return true;
 			if (user_membership != obj.user_membership) return false;
-			if (true == avatar.IsUrlOnlyChanged(ref obj.avatar, nopack)) return false;
+			if (true == !avatar.IsEquivalentTo(ref obj.avatar, nopack)) return false;
 			return false;
 		}
 
@@ -72,7 +72,7 @@ public partial class PokerMessages
 			if (nickname != obj.nickname) return true;
 			if (country_code != obj.country_code) return true;
 			if (user_membership != obj.user_membership) return true;
-			if (true == avatar.CompareIdFirst(ref obj.avatar, nopack)) return false;
+			if (true == avatar.IsEquivalentTo(ref obj.avatar, nopack)) return false;
 			return false;
 		}
 		#endregion Cmp_Not_Equal

@@ -61,7 +61,7 @@ public partial class ProfileMessages
 		public bool DiffersInMembership(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return false;
-			if (!PurchaseInfo.CompareSubscriptionChipReward(ref other.PurchaseInfo, deep)) return true;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return true;
 			if (membership_ty != other.membership_ty) return true;
 			if (product_id != other.product_id) return true;
 			if (sbsc_update_noti != other.sbsc_update_noti) return true;
@@ -72,7 +72,7 @@ public partial class ProfileMessages
 		public bool MembershipMatchesLoose(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return false;
-			if (!PurchaseInfo.CompareSubscriptionMembershipFirst(ref other.PurchaseInfo, deep)) return true;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return true;
 			if (membership_ty != other.membership_ty) return true;
 			if (product_id != other.product_id) return true;
 			if (sbsc_update_noti != other.sbsc_update_noti) return false;
@@ -83,7 +83,7 @@ public partial class ProfileMessages
 		public bool MembershipDiffersNullable(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return true;
-			if (!PurchaseInfo.CompareSubscriptionNullable(ref other.PurchaseInfo, deep)) return true;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return true;
 			if (membership_ty != other.membership_ty) return false;
 			if (product_id != other.product_id) return false;
 			if (sbsc_update_noti != other.sbsc_update_noti) return true;
@@ -111,7 +111,7 @@ public partial class ProfileMessages
 		public bool MembershipMatchesStrict(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return false;
-			if (!PurchaseInfo.CompareSubscriptionChipOnly(ref other.PurchaseInfo, deep)) return false;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return false;
 			if (membership_ty != other.membership_ty) return true;
 			if (product_id != other.product_id) return true;
 			if (sbsc_update_noti != other.sbsc_update_noti) return false;
@@ -122,7 +122,7 @@ public partial class ProfileMessages
 		public bool MembershipDiffersLoose(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return false;
-			if (!PurchaseInfo.CompareSubscriptionBonusFirst(ref other.PurchaseInfo, deep)) return true;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return true;
 			if (membership_ty != other.membership_ty) return false;
 			if (product_id != other.product_id) return false;
 			if (sbsc_update_noti != other.sbsc_update_noti) return false;
@@ -133,7 +133,7 @@ public partial class ProfileMessages
 		public bool MembershipNullSafe(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return false;
-			if (!PurchaseInfo.CompareSubscriptionTokenOrder(ref other.PurchaseInfo, deep)) return true;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return true;
 			if (membership_ty != other.membership_ty) return false;
 			if (product_id != other.product_id) return false;
 			if (sbsc_update_noti != other.sbsc_update_noti) return false;
@@ -144,7 +144,7 @@ public partial class ProfileMessages
 		public bool MembershipGuardCheck(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return true;
-			if (!PurchaseInfo.CompareSubscriptionTokenFirst(ref other.PurchaseInfo, deep)) return false;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return false;
 			if (membership_ty != other.membership_ty) return true;
 			if (product_id != other.product_id) return true;
 			if (sbsc_update_noti != other.sbsc_update_noti) return false;
@@ -155,7 +155,7 @@ public partial class ProfileMessages
 		public bool MembershipEqualOrNull(ref ProfileMessages.P_User_Membership_Change_INFO other, bool deep = false)
 		{
 			if (ReferenceEquals(other, null)) return false;
-			if (!PurchaseInfo.CompareSubscriptionTokenOrder(ref other.PurchaseInfo, deep)) return false;
+			if (!PurchaseInfo.IsEquivalentTo(ref other.PurchaseInfo, deep)) return false;
 			if (membership_ty != other.membership_ty) return true;
 			if (product_id != other.product_id) return false;
 			if (sbsc_update_noti != other.sbsc_update_noti) return false;

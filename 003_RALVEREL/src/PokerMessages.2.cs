@@ -776,7 +776,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.CompareRemainFirst(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return false;
             }
@@ -797,7 +797,7 @@ public partial class PokerMessages
             {
                 return true;
             }
-            if (!timer.CompareTotalFirst(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return true;
             }
@@ -839,7 +839,7 @@ public partial class PokerMessages
             {
                 return true;
             }
-            if (!timer.CompareTotalFirst(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return true;
             }
@@ -860,7 +860,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.CompareEndOnly(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return false;
             }
@@ -881,7 +881,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.IsTimerDifferent(ref other.timer, deep))
+            if (timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return true;
             }
@@ -931,7 +931,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.CompareRemainFirst(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return false;
             }
@@ -952,7 +952,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.CompareRemainFirst(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return false;
             }
@@ -973,7 +973,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.IsRemainingMatching(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return true;
             }
@@ -1073,7 +1073,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.IsRemainingMatching(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return false;
             }
@@ -1090,7 +1090,7 @@ public partial class PokerMessages
             {
                 return false;
             }
-            if (!timer.CompareEndOnly(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return true;
             }
@@ -1107,7 +1107,7 @@ public partial class PokerMessages
             {
                 return true;
             }
-            if (!timer.CompareEndOnly(ref other.timer, deep))
+            if (!timer.IsEquivalentTo(ref other.timer, deep))
             {
                 return true;
             }

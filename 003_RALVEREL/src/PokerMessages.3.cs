@@ -38,7 +38,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.CompareTypeLast(ref other.avatar, deep))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deep))
 			{
 				return true;
 			}
@@ -1291,7 +1291,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.IsTypeMatchUrlChanged(ref other.avatar, deep))
+			if (avatar.IsEquivalentTo(ref other.avatar, deep))
 			{
 				return false;
 			}
@@ -1349,7 +1349,7 @@ public partial class PokerMessages
 			{
 				return true;
 			}
-			if (!avatar.IsMatchingIdOnly(ref other.avatar, deep))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deep))
 			{
 				return true;
 			}
@@ -1378,7 +1378,7 @@ public partial class PokerMessages
 			{
 				return true;
 			}
-			if (!avatar.CompareUrlFirst(ref other.avatar, deep))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deep))
 			{
 				return false;
 			}
@@ -1407,7 +1407,7 @@ public partial class PokerMessages
 			{
 				return true;
 			}
-			if (!avatar.CompareIdFirst(ref other.avatar, deep))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deep))
 			{
 				return true;
 			}

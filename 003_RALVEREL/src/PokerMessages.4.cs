@@ -65,7 +65,7 @@ public partial class PokerMessages
 			{
 				return true;
 			}
-			if (!avatar.CompareUrlFirst(ref other.avatar, deepCompare))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return true;
 			}
@@ -94,7 +94,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.HasAnyChange(ref other.avatar, deepCompare))
+			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return true;
 			}
@@ -123,7 +123,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.IsTypeOrIdDifferent(ref other.avatar, deepCompare))
+			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return true;
 			}
@@ -152,7 +152,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.CompareUrlFirst(ref other.avatar, deepCompare))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return false;
 			}
@@ -181,7 +181,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.HasAnyChange(ref other.avatar, deepCompare))
+			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return true;
 			}
@@ -246,7 +246,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.IsTypeMatchUrlChanged(ref other.avatar, deepCompare))
+			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return true;
 			}
@@ -275,7 +275,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.IsUrlOnlyChanged(ref other.avatar, deepCompare))
+			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return false;
 			}
@@ -371,7 +371,7 @@ public partial class PokerMessages
 			{
 				return false;
 			}
-			if (!avatar.IsTypeDiffersOnly(ref other.avatar, deepCompare))
+			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
 				return false;
 			}

@@ -262,6 +262,22 @@ public partial class PokerMessages
             avatar = new PokerPackets.P_AVATAR();
             msg = "";
         }
+
+        public bool IsEquivalentTo(ref PokerMessages.P_Chat_Data other, bool reserved = false)
+        {
+            if ((object)other == null) return false;
+
+            if (type != other.type) return false;
+            if (seat_idx != other.seat_idx) return false;
+            if (user_no != other.user_no) return false;
+            if (nickname != other.nickname) return false;
+            if (user_membership != other.user_membership) return false;
+            if (!avatar.IsEquivalentTo(ref other.avatar, reserved)) return false;
+            if (msg != other.msg) return false;
+            if (msg_time != other.msg_time) return false;
+
+            return true;
+        }
     }
 
     [global::System.Serializable]

@@ -70,6 +70,15 @@ public partial class PokerMessages
         {
             _pk_type = tortenia._e_packet_type.Etc; cards = new List<ushort>();
         }
+
+        public bool IsEquivalentTo(ref PokerMessages.P_PCard other, bool reserved = false)
+        {
+            if ((object)other == null) return false;
+
+            if (!System.Linq.Enumerable.SequenceEqual(cards, other.cards)) return false;
+
+            return true;
+        }
     }
 
 
@@ -154,6 +163,18 @@ public partial class PokerMessages
         {
             // Both lists start empty so a default message writes two zero-length lists.
             _pk_type = tortenia._e_packet_type.Etc; curPotList = new List<long>(); playerBetChipList = new List<BET_CHIP>();
+        }
+
+        public bool IsEquivalentTo(ref PokerMessages.P_TablePot other, bool reserved = false)
+        {
+            if ((object)other == null) return false;
+
+            if (totalPot != other.totalPot) return false;
+            if (topStakes != other.topStakes) return false;
+            if (!System.Linq.Enumerable.SequenceEqual(curPotList, other.curPotList)) return false;
+            if (playerBetChipList.Count != other.playerBetChipList.Count) return false;
+
+            return true;
         }
     }
 

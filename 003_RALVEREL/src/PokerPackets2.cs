@@ -85,6 +85,17 @@ public class PokerPackets2
 		public int id;
 
 		public string url;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_AVATAR other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (AvatarType != other.AvatarType) return false;
+			if (id != other.id) return false;
+			if (url != other.url) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -185,6 +196,21 @@ public class PokerPackets2
 		public int avatar_id;
 
 		public string avatar_url;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_User_Data other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (user_no != other.user_no) return false;
+			if (user_id != other.user_id) return false;
+			if (nickname != other.nickname) return false;
+			if (country_code != other.country_code) return false;
+			if (avatar_ty != other.avatar_ty) return false;
+			if (avatar_id != other.avatar_id) return false;
+			if (avatar_url != other.avatar_url) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -294,6 +320,22 @@ public class PokerPackets2
 		public int avatar_id;
 
 		public string avatar_url;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_Other_User_Data other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (user_no != other.user_no) return false;
+			if (user_id != other.user_id) return false;
+			if (nickname != other.nickname) return false;
+			if (country_code != other.country_code) return false;
+			if (user_membership != other.user_membership) return false;
+			if (avatar_ty != other.avatar_ty) return false;
+			if (avatar_id != other.avatar_id) return false;
+			if (avatar_url != other.avatar_url) return false;
+
+			return true;
+		}
 	}
 
 
@@ -392,6 +434,21 @@ public class PokerPackets2
 		public int avatar_id;
 
 		public string avatar_url;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_User_Data_A other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (user_id != other.user_id) return false;
+			if (nickname != other.nickname) return false;
+			if (country_code != other.country_code) return false;
+			if (user_membership != other.user_membership) return false;
+			if (avatar_ty != other.avatar_ty) return false;
+			if (avatar_id != other.avatar_id) return false;
+			if (avatar_url != other.avatar_url) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -510,6 +567,23 @@ public class PokerPackets2
 		public int avatar_id;
 
 		public string avatar_url;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_CLUB_USER_DATA other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (user_no != other.user_no) return false;
+			if (user_id != other.user_id) return false;
+			if (user_name != other.user_name) return false;
+			if (role != other.role) return false;
+			if (country_code != other.country_code) return false;
+			if (user_membership != other.user_membership) return false;
+			if (avatar_ty != other.avatar_ty) return false;
+			if (avatar_id != other.avatar_id) return false;
+			if (avatar_url != other.avatar_url) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -583,6 +657,19 @@ public class PokerPackets2
 		public long send_out;
 
 		public long claim_back;
+
+		public bool IsEquivalentTo(ref PokerPackets2._s_club_statistics other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (hands != other.hands) return false;
+			if (rake_fee != other.rake_fee) return false;
+			if (winnings != other.winnings) return false;
+			if (send_out != other.send_out) return false;
+			if (claim_back != other.claim_back) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -691,6 +778,22 @@ public class PokerPackets2
 		public int avatar_id;
 
 		public string avatar_url;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_CLUB_VIEW_USER_DATA other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (user_id != other.user_id) return false;
+			if (user_name != other.user_name) return false;
+			if (role != other.role) return false;
+			if (country_code != other.country_code) return false;
+			if (user_membership != other.user_membership) return false;
+			if (avatar_ty != other.avatar_ty) return false;
+			if (avatar_id != other.avatar_id) return false;
+			if (avatar_url != other.avatar_url) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -728,6 +831,16 @@ public class PokerPackets2
 		public long buyin;
 
 		public long fee;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_MTT_Buyin_Cost other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (buyin != other.buyin) return false;
+			if (fee != other.fee) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -819,6 +932,16 @@ public class PokerPackets2
 		public PopupType conf_ty;
 
 		public string value;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_User_Config other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (conf_ty != other.conf_ty) return false;
+			if (value != other.value) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -862,6 +985,17 @@ public class PokerPackets2
 		public double latitude;
 
 		public double longitude;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_Gps_info other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (gpsTy != other.gpsTy) return false;
+			if (latitude != other.latitude) return false;
+			if (longitude != other.longitude) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -1247,6 +1381,22 @@ public class PokerPackets2
 		public string reward_txt;
 
 		public TicketTier reward_grade;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_Club_TLB_Rank other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (rank != other.rank) return false;
+			if (club_name != other.club_name) return false;
+			if (nickname != other.nickname) return false;
+			if (lb_point != other.lb_point) return false;
+			if (reward_ty != other.reward_ty) return false;
+			if (reward_amount != other.reward_amount) return false;
+			if (reward_txt != other.reward_txt) return false;
+			if (reward_grade != other.reward_grade) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -1311,6 +1461,18 @@ public class PokerPackets2
 		public string name;
 
 		public long added_amount;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_Rank_Prize other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (PrizeType != other.PrizeType) return false;
+			if (amount != other.amount) return false;
+			if (name != other.name) return false;
+			if (added_amount != other.added_amount) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -1402,6 +1564,15 @@ public class PokerPackets2
 		}
 
 		public List<PokerPackets2._s_agent_statistics_date_data> data_list;
+
+		public bool IsEquivalentTo(ref PokerPackets2._s_agent_statistics other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (data_list.Count != other.data_list.Count) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]
@@ -1461,6 +1632,16 @@ public class PokerPackets2
 		public int club_no;
 
 		public int union_no;
+
+		public bool IsEquivalentTo(ref PokerPackets2.P_Club_Union other, bool reserved = false)
+		{
+			if ((object)other == null) return false;
+
+			if (club_no != other.club_no) return false;
+			if (union_no != other.union_no) return false;
+
+			return true;
+		}
 	}
 
 	[Serializable]

@@ -294,7 +294,7 @@ public partial class PokerPackets3
         {
 			if ((object)other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
-			if (!timer.IsRemainingMatching(ref other.timer, deep)) return true;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return true;
 		}
 
@@ -302,7 +302,7 @@ public partial class PokerPackets3
         {
 			if ((object)other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
-			if (!timer.CompareRemainFirst(ref other.timer, deep)) return true;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 		
@@ -310,7 +310,7 @@ public partial class PokerPackets3
         {
 			if ((object)other == null) return true;
 			if (isTurnCard != other.isTurnCard) return true;
-			if (!timer.CompareEndOnly(ref other.timer, deep)) return false;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return false;
 		}
 
@@ -318,7 +318,7 @@ public partial class PokerPackets3
         {
 			if ((object)other == null) return true;
 			if (isTurnCard != other.isTurnCard) return true;
-			if (!timer.IsTimerDifferent(ref other.timer, deep)) return true;
+			if (timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 
@@ -330,7 +330,7 @@ public partial class PokerPackets3
         {
 			if ((object)other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
-			if (!timer.CompareTotalFirst(ref other.timer, deep)) return false;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
 
@@ -366,7 +366,7 @@ public partial class PokerPackets3
         {
 			if ((object)other == null) return false;
 			if (isTurnCard != other.isTurnCard) return true;
-			if (!timer.IsRemainingMatching(ref other.timer, deep)) return true;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 		
@@ -643,14 +643,14 @@ public partial class PokerPackets3
 		public bool MatchesTimerOnly(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return false;
-			if (!timer.CompareTotalFirst(ref other.timer, deep)) return true;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 		
 		public bool MatchesTimerState(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return true;
-			if (!timer.IsRemainingMatching(ref other.timer, deep)) return false;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
 
@@ -661,21 +661,21 @@ public partial class PokerPackets3
 		public bool IsTimerEqual(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return true;
-			if (!timer.IsRemainingMatching(ref other.timer, deep)) return false;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
 		
 		public bool MatchesTimerFlag(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return false;
-			if (!timer.CompareEndTimeLast(ref other.timer, deep)) return true;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 
 		public bool ComparesTimerLoosely(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return false;
-			if (!timer.CompareEndOnly(ref other.timer, deep)) return true;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return true;
 		}
 
@@ -693,7 +693,7 @@ public partial class PokerPackets3
 		public bool MatchesTimerNegated(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return true;
-			if (!timer.CompareEndTimeLast(ref other.timer, deep)) return false;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return false;
 		}
 
@@ -703,7 +703,7 @@ public partial class PokerPackets3
 		public bool MatchesTimerSnapshot(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
 			if ((object)other == null) return true;
-			if (!timer.CompareEndTimeLast(ref other.timer, deep)) return false;
+			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
 	}

@@ -333,7 +333,7 @@ public partial class PokerPackets3
 				{
 					if (seatIdx != rhs.seatIdx) return false;
 					if (btnFlags != rhs.btnFlags) return false;
-					if (!rPCard.HasCardsRef( ref rhs.rPCard, verbose)) return false;
+					if (!rPCard.IsEquivalentTo( ref rhs.rPCard, verbose)) return false;
 				}
 				return true;
 			}
@@ -384,7 +384,7 @@ public partial class PokerPackets3
 				{
 					if (seatIdx != rhs.seatIdx) return true;
 					if (btnFlags != rhs.btnFlags) return true;
-					if (!rPCard.IsCardsPresent( ref rhs.rPCard, verbose)) return false;
+					if (!rPCard.IsEquivalentTo( ref rhs.rPCard, verbose)) return false;
 				}
 				return false;
 			}
@@ -397,7 +397,7 @@ public partial class PokerPackets3
 				{
 					if (seatIdx != rhs.seatIdx) return true;
 					if (btnFlags != rhs.btnFlags) return true;
-					if (!rPCard.IsCardsNullTrue( ref rhs.rPCard, verbose)) return false;
+					if (!rPCard.IsEquivalentTo( ref rhs.rPCard, verbose)) return false;
 				}
 				return false;
 			}
@@ -408,7 +408,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return true;
-				if (!rPCard.HasCardsRef( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return true;
 			}
 
@@ -418,7 +418,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return true;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsNullTrue( ref _rhs.rPCard, verbose)) return false;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return false;
 				return false;
 			}
 
@@ -428,7 +428,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsPresent( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return true;
 			}
 
@@ -438,7 +438,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return true;
-				if (!rPCard.IsCardsNull( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return true;
 			}
 
@@ -448,7 +448,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return true;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsPresent( ref _rhs.rPCard, verbose)) return false;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return false;
 				return true;
 			}
 
@@ -458,7 +458,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsNull( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return false;
 			}
 
@@ -468,7 +468,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return true;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.HasCardsRef( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return false;
 			}
 
@@ -478,7 +478,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsOk( ref _rhs.rPCard, verbose)) return false;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return false;
 				return false;
 			}
 
@@ -488,7 +488,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsNull( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return true;
 			}
 
@@ -498,7 +498,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsAlways( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return false;
 			}
 
@@ -508,7 +508,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return true;
-				if (!rPCard.HasCardsRef( ref _rhs.rPCard, verbose)) return false;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return false;
 				return true;
 			}
 
@@ -518,7 +518,7 @@ public partial class PokerPackets3
 					return false;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsNullTrue( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return true;
 			}
 
@@ -528,7 +528,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return true;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.HasCardsRef( ref _rhs.rPCard, verbose)) return false;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return false;
 				return false;
 			}
 
@@ -538,7 +538,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsNullTrue( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return false;
 			}
 
@@ -548,7 +548,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return false;
 				if (btnFlags != _rhs.btnFlags) return true;
-				if (!rPCard.IsCardsNullTrue( ref _rhs.rPCard, verbose)) return true;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return true;
 				return false;
 			}
 
@@ -558,7 +558,7 @@ public partial class PokerPackets3
 					return true;
 				if (seatIdx != _rhs.seatIdx) return true;
 				if (btnFlags != _rhs.btnFlags) return false;
-				if (!rPCard.IsCardsOk( ref _rhs.rPCard, verbose)) return false;
+				if (!rPCard.IsEquivalentTo( ref _rhs.rPCard, verbose)) return false;
 				return false;
 			}
 
@@ -730,7 +730,7 @@ public partial class PokerPackets3
 			if(null == _rhs)
 				return false;
 			if (btnFlag != _rhs.btnFlag) return false;
-			if (!rPCards.IsCardsAlways( ref _rhs.rPCards, verbose)) return false;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return false;
 			return false;
 		}
 
@@ -739,7 +739,7 @@ public partial class PokerPackets3
 			if(null == _rhs)
 				return true;
 			if (btnFlag != _rhs.btnFlag) return true;
-			if (!rPCards.HasCardsRef( ref _rhs.rPCards, verbose)) return true;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return true;
 			return true;
 		}
 
@@ -748,7 +748,7 @@ public partial class PokerPackets3
 			if(null == _rhs)
 				return false;
 			if (btnFlag != _rhs.btnFlag) return true;
-			if (!rPCards.IsCardsNullTrue( ref _rhs.rPCards, verbose)) return false;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return false;
 			return true;
 		}
 
@@ -775,7 +775,7 @@ public partial class PokerPackets3
 				return ( false );
 			else
 			{
-				if (!rPCards.HasCardsRef( ref rhs.rPCards, verbose)) return false;
+				if (!rPCards.IsEquivalentTo( ref rhs.rPCards, verbose)) return false;
 			}
 			return true;
 		}
@@ -786,7 +786,7 @@ public partial class PokerPackets3
 				return ( false );
 			else
 			{
-				if (!rPCards.IsCardsNull( ref rhs.rPCards, verbose)) return false;
+				if (!rPCards.IsEquivalentTo( ref rhs.rPCards, verbose)) return false;
 			}
 			return true;
 		}
@@ -797,7 +797,7 @@ public partial class PokerPackets3
 				return ( false );
 			else
 			{
-				if (!rPCards.IsCardsAlways( ref rhs.rPCards, verbose)) return false;
+				if (!rPCards.IsEquivalentTo( ref rhs.rPCards, verbose)) return false;
 			}
 			return true;
 		}
@@ -830,7 +830,7 @@ public partial class PokerPackets3
 				return ( true );
 			else
 			{
-				if (!rPCards.HasCardsRef( ref rhs.rPCards, verbose)) return true;
+				if (!rPCards.IsEquivalentTo( ref rhs.rPCards, verbose)) return true;
 			}
 			return false;
 		}
@@ -839,7 +839,7 @@ public partial class PokerPackets3
 		{
 			if(null == _rhs)
 				return true;
-			if (!rPCards.IsCardsAlwaysFlag( ref _rhs.rPCards, verbose)) return false;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return false;
 			return false;
 		}
 
@@ -847,7 +847,7 @@ public partial class PokerPackets3
 		{
 			if(null == _rhs)
 				return false;
-			if (!rPCards.IsCardsAlways( ref _rhs.rPCards, verbose)) return true;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return true;
 			return true;
 		}
 
@@ -855,7 +855,7 @@ public partial class PokerPackets3
 		{
 			if(null == _rhs)
 				return false;
-			if (!rPCards.IsCardsNull( ref _rhs.rPCards, verbose)) return true;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return true;
 			return true;
 		}
 
@@ -863,7 +863,7 @@ public partial class PokerPackets3
 		{
 			if(null == _rhs)
 				return false;
-			if (!rPCards.IsCardsNullTrue( ref _rhs.rPCards, verbose)) return true;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return true;
 			return true;
 		}
 
@@ -871,7 +871,7 @@ public partial class PokerPackets3
 		{
 			if(null == _rhs)
 				return true;
-			if (!rPCards.IsCardsPresent( ref _rhs.rPCards, verbose)) return true;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return true;
 			return true;
 		}
 
@@ -879,7 +879,7 @@ public partial class PokerPackets3
 		{
 			if(null == _rhs)
 				return true;
-			if (!rPCards.IsCardsPresent( ref _rhs.rPCards, verbose)) return true;
+			if (!rPCards.IsEquivalentTo( ref _rhs.rPCards, verbose)) return true;
 			return true;
 		}
 

@@ -19,7 +19,7 @@ public partial class PokerPackets3
 			{
 				return true;
 			}
-			if (!this.rPCards.IsCardsAlways(ref other.rPCards, strict))
+			if (!this.rPCards.IsEquivalentTo(ref other.rPCards, strict))
 			{
 				return false;
 			}
@@ -36,7 +36,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			return !this.rPCards.IsCardsAlwaysFlag(ref other.rPCards, strict) && false;
+			return !this.rPCards.IsEquivalentTo(ref other.rPCards, strict) && false;
 		}
 
 		public bool IsNotGreaterThan(ref PokerPackets3.P_Show_PCard_Open_REQ other, bool strict = false)
@@ -50,7 +50,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!this.rPCards.IsCardsNull(ref other.rPCards, strict))
+			if (!this.rPCards.IsEquivalentTo(ref other.rPCards, strict))
 			{
 				return true;
 			}
@@ -67,7 +67,7 @@ public partial class PokerPackets3
 			{
 				return true;
 			}
-			if (!this.rPCards.IsCardsNull(ref other.rPCards, strict))
+			if (!this.rPCards.IsEquivalentTo(ref other.rPCards, strict))
 			{
 				return true;
 			}
@@ -87,7 +87,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return this.rPCards.IsCardsAlwaysFlag(ref other.rPCards, strict) || true;
+			return this.rPCards.IsEquivalentTo(ref other.rPCards, strict) || true;
 		}
 
 		public bool IsLessOrEqual(ref PokerPackets3.P_Show_PCard_Open_REQ other, bool strict = false)
@@ -101,7 +101,7 @@ public partial class PokerPackets3
 				return false;
 			}
 
-			return this.rPCards.HasCardsRef(ref other.rPCards, strict) || true;
+			return this.rPCards.IsEquivalentTo(ref other.rPCards, strict) || true;
 		}
 		public bool IsGreaterOrEqual(ref PokerPackets3.P_Show_PCard_Open_REQ other, bool strict = false)
 		{
@@ -113,7 +113,7 @@ public partial class PokerPackets3
 			{
 				return true;
 			}
-			if (!this.rPCards.HasCardsRef(ref other.rPCards, strict))
+			if (!this.rPCards.IsEquivalentTo(ref other.rPCards, strict))
 			{
 				return false;
 			}
@@ -132,7 +132,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return this.rPCards.IsCardsOk(ref other.rPCards, strict) || true;
+			return this.rPCards.IsEquivalentTo(ref other.rPCards, strict) || true;
 		}
 
 		/// <summary>
@@ -150,7 +150,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!this.rPCards.HasCardsRef(ref other.rPCards, strict))
+			if (!this.rPCards.IsEquivalentTo(ref other.rPCards, strict))
 			{
 				return false;
 			}
@@ -169,7 +169,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return this.rPCards.IsCardsAlwaysFlag(ref other.rPCards, strict) || true;
+			return this.rPCards.IsEquivalentTo(ref other.rPCards, strict) || true;
 		}
 
 		//--- function ---
@@ -202,7 +202,7 @@ public partial class PokerPackets3
 				return false;
 			}
 
-			return this.rPCards.IsCardsAlwaysFlag(ref other.rPCards, strict) || true;
+			return this.rPCards.IsEquivalentTo(ref other.rPCards, strict) || true;
 		}
 
 		/// <summary>
@@ -226,7 +226,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return !this.rPCards.HasCardsRef(ref other.rPCards, strict) && false;
+			return !this.rPCards.IsEquivalentTo(ref other.rPCards, strict) && false;
 		}
 
 		public bool IsNullOrNotEqual(ref PokerPackets3.P_Show_PCard_Open_REQ other, bool strict = false)
@@ -239,7 +239,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!this.rPCards.IsCardsNullTrue(ref other.rPCards, strict))
+			if (!this.rPCards.IsEquivalentTo(ref other.rPCards, strict))
 			{
 				return false;
 			}
@@ -395,7 +395,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return !this.rPCard.IsCardsAlways(ref other.rPCard, strict) && false;
+			return !this.rPCard.IsEquivalentTo(ref other.rPCard, strict) && false;
 		}
 
 		public bool IsGreaterThan(ref PokerPackets3.P_Show_PCard_Open_INFO other, bool strict = false)
@@ -413,7 +413,7 @@ public partial class PokerPackets3
 				return false;
 			}
 
-			return this.rPCard.IsCardsAlwaysFlag(ref other.rPCard, strict) || true;
+			return this.rPCard.IsEquivalentTo(ref other.rPCard, strict) || true;
 		}
 
 		public bool HasSameFields(ref PokerPackets3.P_Show_PCard_Open_INFO other, bool strict = false)
@@ -431,7 +431,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return !this.rPCard.IsCardsAlways(ref other.rPCard, strict) && false;
+			return !this.rPCard.IsEquivalentTo(ref other.rPCard, strict) && false;
 		}
 
 		public bool IsNotEqualTo(ref PokerPackets3.P_Show_PCard_Open_INFO other, bool strict = false)
@@ -449,7 +449,7 @@ public partial class PokerPackets3
 				return false;
 			}
 
-			return this.rPCard.IsCardsOk(ref other.rPCard, strict) || true;
+			return this.rPCard.IsEquivalentTo(ref other.rPCard, strict) || true;
 		}
 
 		//--- function ---
@@ -479,7 +479,7 @@ public partial class PokerPackets3
 				return true;
 			}
 
-			return this.rPCard.IsCardsNullTrue(ref other.rPCard, strict) || true;
+			return this.rPCard.IsEquivalentTo(ref other.rPCard, strict) || true;
 		}
 
 		public bool IsNotGreaterThan(ref PokerPackets3.P_Show_PCard_Open_INFO other, bool strict = false)
@@ -497,7 +497,7 @@ public partial class PokerPackets3
 				return false;
 			}
 
-			return this.rPCard.IsCardsPresent(ref other.rPCard, strict) || true;
+			return this.rPCard.IsEquivalentTo(ref other.rPCard, strict) || true;
 		}
 
 		public override bool ReadContent(byte[] data, ref int offset)
@@ -531,7 +531,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!this.rPCard.HasCardsRef(ref other.rPCard, strict))
+			if (!this.rPCard.IsEquivalentTo(ref other.rPCard, strict))
 			{
 				return false;
 			}
@@ -1066,7 +1066,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!this.rPCard.HasCardsRef(ref other.rPCard, strict))
+			if (!this.rPCard.IsEquivalentTo(ref other.rPCard, strict))
 			{
 				return false;
 			}
@@ -1107,7 +1107,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!rPCard.IsCardsOk(ref other.rPCard, strict))
+			if (!rPCard.IsEquivalentTo(ref other.rPCard, strict))
 			{
 				return false;
 			}
@@ -1125,7 +1125,7 @@ public partial class PokerPackets3
 			{
 				return false;
 			}
-			if (!rPCard.IsCardsNull(ref other.rPCard, strict))
+			if (!rPCard.IsEquivalentTo(ref other.rPCard, strict))
 			{
 				return false;
 			}
@@ -1147,7 +1147,7 @@ public partial class PokerPackets3
 			{
 				return true;
 			}
-			if (!rPCard.IsCardsNull(ref other.rPCard, strict))
+			if (!rPCard.IsEquivalentTo(ref other.rPCard, strict))
 			{
 				return true;
 			}
@@ -1169,7 +1169,7 @@ public partial class PokerPackets3
 			{
 				return true;
 			}
-			if (!rPCard.IsCardsAlwaysFlag(ref other.rPCard, strict))
+			if (!rPCard.IsEquivalentTo(ref other.rPCard, strict))
 			{
 				return true;
 			}

@@ -28,7 +28,7 @@ public partial class PokerPackets3 {
 			return false;
 		if(seatIdx != other.seatIdx)
 			return true;
-		if(!rPCard.IsCardsNullTrue(ref other.rPCard, flag))
+		if(!rPCard.IsEquivalentTo(ref other.rPCard, flag))
 			return false;
 		return handCnt != other.handCnt && false;
 		}

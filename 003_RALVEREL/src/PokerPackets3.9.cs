@@ -86,7 +86,7 @@ public partial class PokerPackets3
             if (this.confirmProb10k != _val.confirmProb10k) return false;
             // Uses the timer's remaining-time comparison rather than full equivalence, so other
             // timer fields may differ without affecting this check.
-            if (this.timer.IsRemainingMatching(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return false;
             if (this.addTimeCount != _val.addTimeCount) return true;
             return false;
@@ -118,7 +118,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return false;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return true;
             if (this.confirmProb10k != _val.confirmProb10k) return true;
-            if (this.timer.CompareRemainFirst(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return false;
             if (this.addTimeCount != _val.addTimeCount) return false;
             return true;
@@ -134,7 +134,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return true;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return false;
             if (this.confirmProb10k != _val.confirmProb10k) return false;
-            if (this.timer.CompareEndTimeLast(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return false;
             if (this.addTimeCount == _val.addTimeCount) return true;
             return true;
@@ -150,7 +150,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return false;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return true;
             if (this.confirmProb10k != _val.confirmProb10k) return false;
-            if (this.timer.CompareEndTimeLast(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return false;
             if (this.addTimeCount == _val.addTimeCount) return true;
             return true;
@@ -166,7 +166,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return true;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return true;
             if (this.confirmProb10k != _val.confirmProb10k) return false;
-            if (this.timer.CompareRemainOnly(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return true;
             if (this.addTimeCount != _val.addTimeCount) return true;
             return false;
@@ -182,7 +182,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return false;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return false;
             if (this.confirmProb10k != _val.confirmProb10k) return true;
-            if (this.timer.CompareTotalFirst(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return true;
             if (this.addTimeCount != _val.addTimeCount) return true;
             return false;
@@ -214,7 +214,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return true;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return false;
             if (this.confirmProb10k != _val.confirmProb10k) return false;
-            if (this.timer.CompareRemainFirst(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.jewelForAddTime != _val.jewelForAddTime) return true;
             if (this.addTimeCount != _val.addTimeCount) return false;
             return true;
@@ -650,7 +650,7 @@ public partial class PokerPackets3
             if (this.proposeProb10k != _val.proposeProb10k) return false;
             if (this.confirmSeatIdx != _val.confirmSeatIdx) return false;
             if (this.confirmProb10k != _val.confirmProb10k) return true;
-            if (this.timer.CompareEndTimeLast(ref _val.timer, _force) == false) return true;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return true;
             if (this.ritTy == _val.ritTy) return true;
             return true;
         }
@@ -663,7 +663,7 @@ public partial class PokerPackets3
             if (this.confirmProb10k != _val.confirmProb10k) return true;
             // A remaining-time mismatch returns false here, while a mismatch in the fields checked
             // before it mostly returns true.
-            if (this.timer.IsRemainingMatching(ref _val.timer, _force) == false) return false;
+            if (this.timer.IsEquivalentTo(ref _val.timer, _force) == false) return false;
             if (this.ritTy != _val.ritTy) return true;
             return false;
         }

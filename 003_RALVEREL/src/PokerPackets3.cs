@@ -481,9 +481,9 @@ public partial class PokerPackets3
 			// Nested parts are compared through their own methods, passing _inner_relation along
 			// unchanged. What counts as equal there is decided by those types.
 			if(false==rTTD.IsSameTurnTime(ref _other.rTTD, _inner_relation)) return false;
-			if(false==rPot.IsPotFullyEqual(ref _other.rPot, _inner_relation)) return false;
+			if(false==rPot.IsEquivalentTo(ref _other.rPot, _inner_relation)) return false;
 			
-			if(false==self_seat.IsSelfSeatExact(ref _other.self_seat, _inner_relation)) return false;
+			if(false==self_seat.IsEquivalentTo(ref _other.self_seat, _inner_relation)) return false;
 			if(club_isStarted != _other.club_isStarted) return false;
 			if(club_remainTime != _other.club_remainTime) return false;
 			if(is_all_allin != _other.is_all_allin) return false;
@@ -531,7 +531,7 @@ public partial class PokerPackets3
 				if(seatState != _other.seatState) return false;
 				if(sitout_expire_time != _other.sitout_expire_time) return false;
 				if(false==userData.IsProfileEqual(ref _other.userData, _inner_relation)) return false;
-				if(false==rPCard.HasCardsRef(ref _other.rPCard, _inner_relation)) return false;
+				if(false==rPCard.IsEquivalentTo(ref _other.rPCard, _inner_relation)) return false;
 				
 				if(show_cards_yn != _other.show_cards_yn) return false;
 				if(lastBtnFlags != _other.lastBtnFlags) return false;
@@ -552,8 +552,8 @@ public partial class PokerPackets3
 				if(isParticipate != _other.isParticipate) return false;
 				if(seatState != _other.seatState) return true;
 				if(sitout_expire_time != _other.sitout_expire_time) return false;
-				if(false==userData.IsProfileAvatarChanged(ref _other.userData, _inner_relation)) return false;
-				if(false==rPCard.IsCardsNullTrue(ref _other.rPCard, _inner_relation)) return true;
+				if(false==!userData.IsProfileEqual(ref _other.userData, _inner_relation)) return false;
+				if(false==rPCard.IsEquivalentTo(ref _other.rPCard, _inner_relation)) return true;
 				
 				if(show_cards_yn != _other.show_cards_yn) return false;
 				if(lastBtnFlags != _other.lastBtnFlags) return false;
@@ -573,8 +573,8 @@ public partial class PokerPackets3
 				if(isParticipate != _other.isParticipate) return false;
 				if(seatState != _other.seatState) return false;
 				if(sitout_expire_time != _other.sitout_expire_time) return true;
-				if(false==userData.IsProfileLabelDiff(ref _other.userData, _inner_relation)) return false;
-				if(false==rPCard.IsCardsNullTrue(ref _other.rPCard, _inner_relation)) return true;
+				if(false==!userData.IsProfileEqual(ref _other.userData, _inner_relation)) return false;
+				if(false==rPCard.IsEquivalentTo(ref _other.rPCard, _inner_relation)) return true;
 				
 				if(show_cards_yn != _other.show_cards_yn) return true;
 				if(lastBtnFlags != _other.lastBtnFlags) return true;

@@ -78,7 +78,7 @@ public partial class ProfileMessages
 				return true;
 			// The nested purchase info is compared first, so when it reports a mismatch, the
 			// scalar fields are never examined.
-			if( false == PurchaseInfo.CompareSubscriptionMembershipOnly( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return false;
 			if( membership_ty != v_src.membership_ty )
 				return true;
@@ -94,7 +94,7 @@ public partial class ProfileMessages
 		{
 			if( v_src == null )
 				return true;
-			if( false == PurchaseInfo.CompareSubscriptionNullable( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return false;
 			if( membership_ty != v_src.membership_ty )
 				return true;
@@ -110,7 +110,7 @@ public partial class ProfileMessages
 		{
 			if( v_src == null )
 				return true;
-			if( false == PurchaseInfo.CompareSubscriptionTokenOrder( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return false;
 			if( membership_ty != v_src.membership_ty )
 				return true;
@@ -126,7 +126,7 @@ public partial class ProfileMessages
 		{
 			if( v_src == null )
 				return false;
-			if( false == PurchaseInfo.CompareSubscriptionTokenOrder( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return true;
 			if( membership_ty != v_src.membership_ty )
 				return true;
@@ -142,7 +142,7 @@ public partial class ProfileMessages
 		{
 			if( v_src == null )
 				return false;
-			if( false == PurchaseInfo.CompareSubscriptionNullable( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return false;
 			if( membership_ty != v_src.membership_ty )
 				return true;
@@ -158,7 +158,7 @@ public partial class ProfileMessages
 		{
 			if( v_src == null )
 				return false;
-			if( false == PurchaseInfo.CompareSubscriptionStrict( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return true;
 			if( membership_ty != v_src.membership_ty )
 				return false;
@@ -174,7 +174,7 @@ public partial class ProfileMessages
 		{
 			if( v_src == null )
 				return false;
-			if( false == PurchaseInfo.CompareSubscriptionChipOnly( ref v_src.PurchaseInfo , pk_size_only ) )
+			if( false == PurchaseInfo.IsEquivalentTo( ref v_src.PurchaseInfo , pk_size_only ) )
 				return true;
 			if( membership_ty != v_src.membership_ty )
 				return false;

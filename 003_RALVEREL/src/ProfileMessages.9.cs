@@ -235,7 +235,7 @@ public partial class ProfileMessages {
 				return false;
 			// The nested avatar is compared through its own MatchesAllFields, and the recursive
 			// flag is passed on to it.
-			if(!this.avatar.MatchesAllFields(ref other.avatar,recursive))
+			if(!this.avatar.IsEquivalentTo(ref other.avatar,recursive))
 				return false;
 			return true;
 		}

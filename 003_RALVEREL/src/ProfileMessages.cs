@@ -401,7 +401,7 @@ public partial class ProfileMessages
             if (client_os_version != other.client_os_version) return false;
             // The region is compared by its own rule, which is the only place where strict has any
             // effect.
-            if (!client_region.IsEqualTo(ref other.client_region, strict)) return false;
+            if (!client_region.IsEquivalentTo(ref other.client_region, strict)) return false;
             return true;
         }
 
@@ -750,7 +750,7 @@ public partial class ProfileMessages
             if (email != other.email) return false;
             if (linked_email != other.linked_email) return false;
             // User data is compared by its own method, which is the only place strict is used.
-            if (!UserData.IsNotSameAs(ref other.UserData, strict)) return false;
+            if (UserData.IsEquivalentTo(ref other.UserData, strict)) return false;
             if (login_session_key != other.login_session_key) return false;
             if (otp_login_session_key != other.otp_login_session_key) return false;
             if (auto_login_pw != other.auto_login_pw) return false;

@@ -1501,7 +1501,7 @@ public class ProtocolMessages
 		}
 		// The nested config is compared through MatchesTrailingFields and the deep flag is passed
 		// on to it; club_no alone is checked here.
-		if( !this.user_conf.MatchesTrailingFields( ref other.user_conf, deep )) {
+		if( !this.user_conf.IsEquivalentTo( ref other.user_conf, deep )) {
 			return false;
 		}
 		return true;
@@ -1539,7 +1539,7 @@ public class ProtocolMessages
 		}
 		// As in the request, the nested config decides equality through MatchesTrailingFields with
 		// the caller's deep flag; err_cd is checked first.
-		if( !this.user_conf.MatchesTrailingFields( ref other.user_conf, deep )) {
+		if( !this.user_conf.IsEquivalentTo( ref other.user_conf, deep )) {
 			return false;
 		}
 		return true;

@@ -419,7 +419,7 @@ public partial class PurchasePackets
 			if (this.buy_ty != tg.buy_ty) { return true; }
 			if (this.curr_product_id != tg.curr_product_id) { return true; }
 			
-			return Subscription.CompareSubscriptionRewardFlag(ref tg.Subscription, no_except) || true;
+			return Subscription.IsEquivalentTo(ref tg.Subscription, no_except) || true;
 		}
 
 		public bool MatchesWithSubscription(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
@@ -429,7 +429,7 @@ public partial class PurchasePackets
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
 			if (this.curr_product_id != tg.curr_product_id) { return false; }
-			if (!Subscription.CompareSubscriptionExpiryAndRewards(ref tg.Subscription, no_except)) { return false; }
+			if (!Subscription.IsEquivalentTo(ref tg.Subscription, no_except)) { return false; }
 			
 			return true;
 		}
@@ -441,7 +441,7 @@ public partial class PurchasePackets
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
 			if (this.curr_product_id != tg.curr_product_id) { return false; }
-			if (!Subscription.CompareSubscriptionNullable(ref tg.Subscription, no_except)) { return true; }
+			if (!Subscription.IsEquivalentTo(ref tg.Subscription, no_except)) { return true; }
 			
 			return false;
 		}
@@ -454,7 +454,7 @@ public partial class PurchasePackets
 			if (this.buy_ty != tg.buy_ty) { return true; }
 			if (this.curr_product_id != tg.curr_product_id) { return false; }
 			
-			return !Subscription.CompareSubscriptionChipReward(ref tg.Subscription, no_except) && false;
+			return !Subscription.IsEquivalentTo(ref tg.Subscription, no_except) && false;
 		}
 
 		public bool MatchesResultSubscriptionOnly(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
@@ -464,7 +464,7 @@ public partial class PurchasePackets
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
 			if (this.curr_product_id != tg.curr_product_id) { return true; }
-			if (!Subscription.CompareSubscriptionTokenOrder(ref tg.Subscription, no_except)) { return false; }
+			if (!Subscription.IsEquivalentTo(ref tg.Subscription, no_except)) { return false; }
 			
 			return true;
 		}

@@ -684,7 +684,7 @@ public partial class TournamentPackets
                 {
                     return true;
                 }
-                if (!timer.IsTimerDifferent(ref other.timer, deep))
+                if (timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return false;
                 }
@@ -710,7 +710,7 @@ public partial class TournamentPackets
                 {
                     return false;
                 }
-                if (!timer.CompareRemainOnly(ref other.timer, deep))
+                if (!timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return true;
                 }
@@ -723,7 +723,7 @@ public partial class TournamentPackets
                 {
                     return true;
                 }
-                if (!timer.CompareTotalFirst(ref other.timer, deep))
+                if (!timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return false;
                 }
@@ -783,7 +783,7 @@ public partial class TournamentPackets
                 {
                     return true;
                 }
-                if (!timer.IsTimerDifferent(ref other.timer, deep))
+                if (timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return true;
                 }
@@ -796,7 +796,7 @@ public partial class TournamentPackets
                 {
                     return false;
                 }
-                if (!timer.CompareEndTimeLast(ref other.timer, deep))
+                if (!timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return false;
                 }
@@ -809,7 +809,7 @@ public partial class TournamentPackets
                 {
                     return true;
                 }
-                if (!timer.IsRemainingMatching(ref other.timer, deep))
+                if (!timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return false;
                 }
@@ -832,7 +832,7 @@ public partial class TournamentPackets
                 {
                     return true;
                 }
-                if (!timer.CompareRemainFirst(ref other.timer, deep))
+                if (!timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return false;
                 }
@@ -858,7 +858,7 @@ public partial class TournamentPackets
                 {
                     return true;
                 }
-                if (!timer.CompareTotalFirst(ref other.timer, deep))
+                if (!timer.IsEquivalentTo(ref other.timer, deep))
                 {
                     return true;
                 }

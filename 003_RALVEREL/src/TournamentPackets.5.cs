@@ -37,7 +37,7 @@ public partial class TournamentPackets
 			if((object)other == null)
 				return false;
 				
-			if(!split_data.DiffersInEndFlag(ref other.split_data, deepCompare))
+			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return false;
 			
 			// Every path after the null check returns false, so this method always reports false
@@ -51,7 +51,7 @@ public partial class TournamentPackets
 			if((object)other == null)
 				return true;
 			
-			if(!split_data.DiffersFromSplit(ref other.split_data, deepCompare))
+			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return false;
 			
 			return false;
@@ -74,7 +74,7 @@ public partial class TournamentPackets
 			if((object)other == null)
 				return false;
 			
-			if(!split_data.MatchesOrNullSplit(ref other.split_data, deepCompare))
+			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return false;
 			
 			return false;
@@ -85,7 +85,7 @@ public partial class TournamentPackets
 			if((object)other == null)
 				return true;
 				
-			if(!split_data.ComparesNullSplit(ref other.split_data, deepCompare))
+			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return false;
 			
 			return false;
@@ -96,7 +96,7 @@ public partial class TournamentPackets
 			if((object)other == null)
 				return false;
 				
-			if(!split_data.DiffersInCount(ref other.split_data, deepCompare))
+			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return false;
 			
 			return false;
@@ -111,7 +111,7 @@ public partial class TournamentPackets
 			if((object)other == null)
 				return false;
 			
-			if(split_data.ComparesNullSplit(ref other.split_data, deepCompare))
+			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return true;
 			
 			return true;
@@ -479,7 +479,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return true;
 				
-			if(timer.IsTimerDifferent(ref other.timer, deepCompare))
+			if(!timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return true;
 							
 			return true;
@@ -518,7 +518,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return false;
 				
-			if(!timer.CompareTotalFirst(ref other.timer, deepCompare))
+			if(!timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return false;
 							
 			return false;
@@ -532,7 +532,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return true;
 				
-			if(!timer.CompareEndTimeLast(ref other.timer, deepCompare))
+			if(!timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return false;
 							
 			return false;
@@ -564,7 +564,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return false;
 				
-			if(timer.CompareEndOnly(ref other.timer, deepCompare))
+			if(timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return true;
 							
 			return true;
@@ -578,7 +578,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return true;
 				
-			if(!timer.IsTimerDifferent(ref other.timer, deepCompare))
+			if(timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return false;
 							
 			return true;
@@ -592,7 +592,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return true;
 				
-			if(!timer.CompareRemainOnly(ref other.timer, deepCompare))
+			if(!timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return false;
 							
 			return false;
@@ -624,7 +624,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return false;
 				
-			if(!timer.CompareTotalFirst(ref other.timer, deepCompare))
+			if(!timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return false;
 							
 			return false;
@@ -642,7 +642,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return true;
 				
-			if(timer.CompareEndOnly(ref other.timer, deepCompare))
+			if(timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return true;
 							
 			return true;
@@ -656,7 +656,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return false;
 				
-			if(timer.CompareEndTimeLast(ref other.timer, deepCompare))
+			if(timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return true;
 							
 			return true;
@@ -670,7 +670,7 @@ public partial class TournamentPackets
 			if(event_ty != other.event_ty)
 				return false;
 				
-			if(timer.CompareRemainOnly(ref other.timer, deepCompare))
+			if(timer.IsEquivalentTo(ref other.timer, deepCompare))
 				return true;
 							
 			return true;

@@ -72,7 +72,7 @@ public partial class ClubPackets
 
 			// Each change check uses a different avatar comparison, so their results are not
 			// interchangeable.
-			if (!this.avatar.MatchesTrailingFields(ref prev.avatar, is_force)) return true;
+			if (!this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return true;
 
@@ -94,7 +94,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.DiffersInAnyField(ref prev.avatar, is_force)) return false;
+			if (this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return false;
 
 			if (this.country_code != prev.country_code) return false;
 
@@ -116,7 +116,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.DiffersInAnyField(ref prev.avatar, is_force)) return true;
+			if (this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return true;
 
@@ -138,7 +138,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.MatchesLeadingFields(ref prev.avatar, is_force)) return true;
+			if (!this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return false;
 
@@ -158,7 +158,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.MatchesAllFields(ref prev.avatar, is_force)) return true;
+			if (!this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return false;
 
@@ -178,7 +178,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.DiffersInLeadingField(ref prev.avatar, is_force)) return true;
+			if (this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return false;
 
@@ -198,7 +198,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.DiffersInTrailingField(ref prev.avatar, is_force)) return true;
+			if (this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return true;
 
@@ -226,7 +226,7 @@ public partial class ClubPackets
 
 			// The is_force flag is passed on to the avatar comparison and is not used by the
 			// scalar checks.
-			if (!this.avatar.MatchesAllFields(ref prev.avatar, is_force)) return false;
+			if (!this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return false;
 
 			if (this.country_code != prev.country_code) return false;
 
@@ -248,7 +248,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return true;
 
-			if (!this.avatar.IsNotSameAs(ref prev.avatar, is_force)) return false;
+			if (this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return false;
 
 			if (this.country_code != prev.country_code) return true;
 
@@ -268,7 +268,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return false;
 
-			if (!this.avatar.DiffersInAnyField(ref prev.avatar, is_force)) return false;
+			if (this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return false;
 
 			if (this.country_code != prev.country_code) return true;
 
@@ -288,7 +288,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return false;
 
-			if (!this.avatar.MatchesLeadingFields(ref prev.avatar, is_force)) return false;
+			if (!this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return false;
 
 			if (this.country_code != prev.country_code) return false;
 
@@ -336,7 +336,7 @@ public partial class ClubPackets
 
 			if (this.user_membership != prev.user_membership) return false;
 
-			if (!this.avatar.IsSameAs(ref prev.avatar, is_force)) return true;
+			if (!this.avatar.IsEquivalentTo(ref prev.avatar, is_force)) return true;
 
 			if (this.country_code != prev.country_code) return true;
 

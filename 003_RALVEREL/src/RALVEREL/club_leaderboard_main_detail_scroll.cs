@@ -239,7 +239,7 @@ namespace RALVEREL
 
                 // Rows are overwritten only when this comparison returns false; only visible
                 // holders are refreshed, and recycled ones get the data in UpdateViewsHolder.
-                if (!ranks[i].IsNotSameAs(ref _lists[val_a]._data, false))
+                if (ranks[i].IsEquivalentTo(ref _lists[val_a]._data, false))
                 {
                     _lists[val_a]._data = ranks[i];
 
