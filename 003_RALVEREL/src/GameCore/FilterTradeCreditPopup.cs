@@ -23,7 +23,7 @@ namespace RALVEREL
 			{
 				UiTextHelpers.ResetOffsets(component);
 			}
-			_onComplete = (_vParam.GetValue("onComplete") as UnityAction<int, int, int>);
+			_onComplete = (_vParam.Get("onComplete") as UnityAction<int, int, int>);
 			int num = _vParam.GetInt("type");
 			int num2 = _vParam.GetInt("order");
 			int num3 = _vParam.GetInt("period");

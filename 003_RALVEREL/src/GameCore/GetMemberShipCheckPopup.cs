@@ -72,8 +72,8 @@ namespace RALVEREL {
 		public void OnClickConfirm() {
 			OnClickClose();
 
-			Singleton2<PopupManager3>.Instance.phuuipsnsit(_vParam.uphmkvqlvll("isBraintreeOfPsp"), _vParam.uphmkvqlvll("isXsollaOfSbsc"), _vParam.uphmkvqlvll("is_unable_purchase"),
-				_vParam.uphmkvqlvll("isDownReserve"), _vParam.uphmkvqlvll("canNoMoreUpDownForPC"));
+			Singleton2<PopupManager3>.Instance.phuuipsnsit(_vParam.IsTrue("isBraintreeOfPsp"), _vParam.IsTrue("isXsollaOfSbsc"), _vParam.IsTrue("is_unable_purchase"),
+				_vParam.IsTrue("isDownReserve"), _vParam.IsTrue("canNoMoreUpDownForPC"));
 		}
 
 		public override PopupType2 PopupType => PopupType2.GetMemberShipCheckPopup;

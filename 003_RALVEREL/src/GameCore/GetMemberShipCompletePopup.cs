@@ -55,7 +55,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rectTransform);
 
             // Read when shown but acted on only at close.
-            _kyc_proof_of_identity_popup = _vParam.GetBool("kyc_proof_of_identity_popup");
+            _kyc_proof_of_identity_popup = _vParam.IsTrue("kyc_proof_of_identity_popup");
 
             return true;
         }

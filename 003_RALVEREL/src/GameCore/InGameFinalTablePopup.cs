@@ -65,7 +65,7 @@ namespace RALVEREL
             base.ShowPopup();
             this._isShow = true;
             this._openTime = DateTime.Now;
-            this._data = _vParam.GetVParamOrNull<TournamentPackets.P_TGM_Enter_Final_Table_INFO>("data");
+            this._data = _vParam.Get<TournamentPackets.P_TGM_Enter_Final_Table_INFO>("data");
             return true;
         }
 

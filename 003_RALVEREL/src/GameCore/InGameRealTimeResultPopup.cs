@@ -291,7 +291,7 @@ namespace RALVEREL
 
             // ShowData must be passed under "show_data". Every later step in this method reads
             // from it.
-            _showData = _vParam.GetValue<ResultShowData>("show_data");
+            _showData = _vParam.Get<ResultShowData>("show_data");
 
             _table_name_text.text = _showData.TableName;
             _blinds_text.text = _showData.Blinds;

@@ -163,7 +163,7 @@ namespace RALVEREL
             // disp country
             DispCountry(Singleton2<UserAccount>.Instance.GetCountryCode());
 
-            _guide_msg_obj.SetActive(_vParam.GetBool("auto_yn"));
+            _guide_msg_obj.SetActive(_vParam.IsTrue("auto_yn"));
             
             // Every file slot starts hidden. They are shown again only by ShowImgList as files are
             // added.

@@ -39,8 +39,8 @@ namespace RALVEREL
             base.ShowPopup();
 
             // Read before the texts are set, so the confirm button always targets the user shown.
-            this._user_no = this._vParam.OneLong("user_no");
-            var avatarData = this._vParam.One<UserProfile>("avatar");
+            this._user_no = this._vParam.GetLong("user_no");
+            var avatarData = this._vParam.Get<UserProfile>("avatar");
             if (ObjectValidator.IsValid(this._avatarUi))
             {
                 this._avatarUi.SetAvatarData(avatarData);
@@ -48,7 +48,7 @@ namespace RALVEREL
 
             // The avatar guard does not cover this line; a missing "avatar" entry would fail here.
             this._nickname_text.text = avatarData.NickName;
-            this._user_id_text.text = string.Format("(ID : {0})", this._vParam.OneInt("user_id"));
+            this._user_id_text.text = string.Format("(ID : {0})", this._vParam.GetText("user_id"));
             
             return true;
         }

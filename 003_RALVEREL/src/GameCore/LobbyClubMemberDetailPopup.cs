@@ -76,10 +76,10 @@ namespace RALVEREL
             _playerNo = _vParam.GetLong("user_no");
             _role = _vParam.GetString("role");
             _userID = _vParam.GetString("user_id");
-            _isUnion = _vParam.GetBool("union_yn");
+            _isUnion = _vParam.IsTrue("union_yn");
             //최초에 한번만 들어옴
             ChangeSelectPanel(_role);
-            _currentPanel.SetDefaultUI((UserProfile)_vParam.GetObject("avatar_data"));
+            _currentPanel.SetDefaultUI((UserProfile)_vParam.Get("avatar_data"));
 
             return true;
         }

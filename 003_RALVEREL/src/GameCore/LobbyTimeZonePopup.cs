@@ -53,7 +53,7 @@ namespace RALVEREL
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
             // The stored value is narrowed to short before being widened to int, so only the low
             // 16 bits of the parameter are kept.
-            _time_zone_minute = (short)_vParam.GetValue("time_zone_minute");
+            _time_zone_minute = (short)_vParam.GetInt("time_zone_minute");
 
 			int cnt = TimeHelpers.TimezoneMinutes.Count;
 

@@ -27,7 +27,7 @@ namespace RALVEREL
             // A missing club number reads as 0, and a missing union name falls back to the
             // reader's default string.
             _club_no = ParamReader.GetClubNo(_vParam, 0);
-            _create_union_name_text.text = _vParam.GetStringOrDefault("union_name");
+            _create_union_name_text.text = _vParam.GetText("union_name");
             return true;
         }
         

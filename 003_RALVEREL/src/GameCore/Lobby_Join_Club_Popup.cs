@@ -55,7 +55,7 @@ namespace RALVEREL
 
             // The popup requires a "data" parameter holding the search result; every later step
             // reads the club from it.
-            _pk = _vParam.GetValue<ClubPackets3.P_Club_Join_Search_RES>("data");
+            _pk = _vParam.Get<ClubPackets3.P_Club_Join_Search_RES>("data");
             _clubImg.SetClubImg(_pk.club_no, _pk.club_img);
             _clubImg.SetMembershipGrade(_pk.membership_level);
             _club_name_text.text = _pk.club_name;

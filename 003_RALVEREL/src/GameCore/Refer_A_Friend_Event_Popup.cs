@@ -38,7 +38,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
 
             // A value of another type throws InvalidCastException here. A null value passes the
             // cast and then fails inside SetDisp.
-            ProtocolMessages.P_Refer_Friend_Event_Get_RES res = (ProtocolMessages.P_Refer_Friend_Event_Get_RES)_vParam.GetVParam("data");
+            ProtocolMessages.P_Refer_Friend_Event_Get_RES res = (ProtocolMessages.P_Refer_Friend_Event_Get_RES)_vParam.Get("data");
             SetDisp(res);
             return base.ShowPopup();
         }

@@ -62,7 +62,7 @@ namespace RALVEREL
             _step_two_obj.SetActive(false);
 
             // These values decide which request confirm sends and are read afresh on every show.
-            _referer_yn = _vParam.GetBool("referer_yn");
+            _referer_yn = _vParam.IsTrue("referer_yn");
             _friend_cnt = _vParam.GetInt("friend_cnt");
 
             return true;

@@ -95,7 +95,7 @@ namespace RALVEREL
 					var comp = _panels[1].GetComponent<RunItMultiTimePopup_ComposePanel>();
 					// The "time" parameter must hold a PokerPackets._s_timer. Any other value
 					// throws InvalidCastException from this cast.
-					var time = (PokerPackets._s_timer)_vParam.GetValue("time");
+					var time = (PokerPackets._s_timer)_vParam.Get("time");
 					comp.SetData(_gcKey, time);
 				}
 				break;
@@ -202,7 +202,7 @@ namespace RALVEREL
 					ShowSubMenu(PanelKind.confirm);
 
 					var comp = _panels[2].GetComponent<RunItMultiTimePopup_ConfirmPanel>();
-					var time = (PokerPackets._s_timer)_vParam.GetValue("time");
+					var time = (PokerPackets._s_timer)_vParam.Get("time");
 					var nickname = _vParam.GetString("nickname");
 					
 					comp.SetData(_gcKey, time, nickname, matchCnt);

@@ -79,7 +79,7 @@ namespace RALVEREL
 
             // The cast throws if "callback" holds something other than a ConfirmHandler; a null
             // value only means the clicks do nothing.
-            _closeMessageBox = (ConfirmHandler)_vParam.GetVar("callback");
+            _closeMessageBox = (ConfirmHandler)_vParam.Get("callback");
 
 
             // Every show starts in the prompt state, whatever state the popup was closed in.

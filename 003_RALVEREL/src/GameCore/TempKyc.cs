@@ -657,7 +657,7 @@ namespace RALVEREL
             // previous data is applied through DispPrevInfo.
             MainPanelCondition(KycStep.first);
             DispCountry(Singleton2<UserAccount>.Instance.GetCountryCode());
-            _guide_msg_obj.SetActive(_vParam.GetBool("show_guide"));
+            _guide_msg_obj.SetActive(_vParam.IsTrue("show_guide"));
 
             // All file slots start hidden, so the first UpdateImgs(true) fills them as new.
             for (int i = 0; i < _file_panel_obj.Length; i++)

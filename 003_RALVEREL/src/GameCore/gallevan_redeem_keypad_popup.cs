@@ -42,11 +42,11 @@ namespace RALVEREL
 		{
 			base.ShowPopup();
 
-            _onComplete = (System.Action<long>)_vParam.GetObject("onComplete");
+            _onComplete = (System.Action<long>)_vParam.Get("onComplete");
             // Casino-chip mode is on only when show_notice_text is present and false; in that mode
             // the confirm callback receives the keypad number divided by 100.
             _forCasinoChipsRedeem = _vParam.HasKey("show_notice_text") ?
-                                    !_vParam.GetBool("show_notice_text") : false;
+                                    !_vParam.IsTrue("show_notice_text") : false;
 
             _keypad.Show(
                 Singleton2<LocalizationManager>.Instance.Translate("label_redeem_amount"),

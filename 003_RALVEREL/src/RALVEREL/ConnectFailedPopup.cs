@@ -64,7 +64,7 @@ namespace RALVEREL
 
             // Expects a "reconnectCallback" parameter; a missing one leaves the callback null,
             // which OnClickReconnect tolerates.
-            this._reconnectCallback = (Action)_vParam.GetValue("reconnectCallback");
+            this._reconnectCallback = (Action)_vParam.Get("reconnectCallback");
 
             RectTransform rect = base.transform.GetComponent<RectTransform>();
             if (rect is not null)

@@ -45,11 +45,11 @@ namespace RALVEREL
         {
             base.ShowPopup();
             Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.show_popup, -1L);
-            _popupType = (DateTimePopupType) _vParam.GetValue("type");
+            _popupType = (DateTimePopupType) _vParam.GetInt("type");
 
             if (_vParam.HasKey("time_type"))
             {
-                _timeType = (TimeSlot) _vParam.GetValue("time_type");
+                _timeType = (TimeSlot) _vParam.GetInt("time_type");
             }
 
             if (_vParam.HasKey("start_time"))

@@ -84,7 +84,7 @@ namespace RALVEREL
             _titleText.text = title;
             _descText.text = desc;
 
-            _kycProofOfIdentityPopup = _vParam.GetBool("kyc_proof_of_identity_popup");
+            _kycProofOfIdentityPopup = _vParam.IsTrue("kyc_proof_of_identity_popup");
             
             return true;
         }
@@ -100,9 +100,9 @@ namespace RALVEREL
             // plain purchase that carries a ticket count.
             if (_vParam.ContainsKey("ticket_cnt") && _vParam.GetInt("complete_type") == 1)
             {
-                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.GetBool("is_reward_casino_chip"));
+                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.IsTrue("is_reward_casino_chip"));
             }
-            else if (_vParam.ContainsKey("is_reward_casino_chip") && _vParam.GetBool("is_reward_casino_chip"))
+            else if (_vParam.ContainsKey("is_reward_casino_chip") && _vParam.IsTrue("is_reward_casino_chip"))
             {
                 // These three notices are blocked before the listener is added, so only the
                 // casino-offer-complete prompt appears when it arrives.

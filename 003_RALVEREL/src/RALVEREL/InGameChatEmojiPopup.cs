@@ -67,9 +67,9 @@ namespace RALVEREL
             int pos = BundleExtensions.GetClubNo(_vParam, 0);
             // _gcKey is read here before Init, and ResDataInfo filters by it, so responses
             // received before ShowPopup are ignored.
-            _gcKey = _vParam.AsLong("gcKey");
+            _gcKey = _vParam.GetLong("gcKey");
             _user_no = Singleton2<UserAccount>.Instance.GetUserNo();
-            bool restrict_chat = _vParam.AsBoolean("restrict_chat");
+            bool restrict_chat = _vParam.IsTrue("restrict_chat");
             _panel.Init(pos,_gcKey,  restrict_chat);
             _panel.Enter();
             return true;

@@ -110,7 +110,7 @@ namespace RALVEREL
             var showSlotCasinoButton = ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.ShowSlotCasinoButton;
             // The popup bundle must carry "gameProcessType". Its value is cast straight to
             // GameCategory, so the cast relies on it being a GameCategory value.
-            var eGameType = (GameCategory)_vParam.GetValue("gameProcessType");
+            var eGameType = (GameCategory)_vParam.GetInt("gameProcessType");
 
             switch (eGameType)
             {

@@ -20,8 +20,8 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rtCover);
             }
 
-            var onComplete = (UnityAction<StringLongPair>)_vParam.GetValue("onComplete");
-            _onClose = (UnityAction)_vParam.GetValue("onClose");
+            var onComplete = (UnityAction<StringLongPair>)_vParam.Get("onComplete");
+            _onClose = (UnityAction)_vParam.Get("onClose");
 
             // Exactly eight digits in MMddyyyy order. Example: 07041990 is July 4, 1990.
             _keyPad.min_digit = 8;

@@ -28,10 +28,10 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
             }
 
-            var info = (UISimpleKeyPad_Number.Info)_vParam.GetValue("info");
-            var onComplete = (UnityAction<StringLongPair>)_vParam.GetValue("onComplete");
-            var onChange = (UnityAction<StringLongPair>)_vParam.GetValue("onChange");
-            _onClose = (UnityAction)_vParam.GetValue("onClose");
+            var info = (UISimpleKeyPad_Number.Info)_vParam.Get("info");
+            var onComplete = (UnityAction<StringLongPair>)_vParam.Get("onComplete");
+            var onChange = (UnityAction<StringLongPair>)_vParam.Get("onChange");
+            _onClose = (UnityAction)_vParam.Get("onClose");
 
             _keyPad.min_digit = info.MinDigit;
             _keyPad.max_digit = info.MaxDigit;

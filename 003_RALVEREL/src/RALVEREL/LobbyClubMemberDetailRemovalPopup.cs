@@ -54,18 +54,18 @@ namespace RALVEREL
             // The club and player read here are the ones OnClickRemoval later sends, so ShowPopup
             // must run before the remove button is used.
             _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
-            _playerNo = _vParam.ExGetInt64("player_no");
-            var avatarData = _vParam.ExGetStruct<PokerPackets2.P_CLUB_USER_DATA>("avatar");
+            _playerNo = _vParam.GetLong("player_no");
+            var avatarData = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
                 // The membership byte from the parameters is cast to TicketTier to choose the
                 // avatar frame.
-                _avatarUi.SetProfileImage(new ProfileImage(avatarData, (TicketTier)(byte)_vParam.ExGetUint8("avatar_membership")));
-                _avatarUi.SetNickName(_vParam.ExGetString("player_nickname"));
-                _avatarUi.SetCountryCode(_vParam.ExGetString("flag_img"));
-                _avatarUi.SetRole(_vParam.ExGetString("role_img"));
-                _avatarUi.SetUid(_vParam.ExGetString("player_id"));
+                _avatarUi.SetProfileImage(new ProfileImage(avatarData, (TicketTier)(byte)_vParam.GetInt("avatar_membership")));
+                _avatarUi.SetNickName(_vParam.GetText("player_nickname"));
+                _avatarUi.SetCountryCode(_vParam.GetText("flag_img"));
+                _avatarUi.SetRole(_vParam.GetText("role_img"));
+                _avatarUi.SetUid(_vParam.GetText("player_id"));
             }
 
             return true;

@@ -28,8 +28,8 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rt);
             }
             int playerMemberStatus = BundleExtensions.GetClubNo(_vParam, 0);
-            var playerNo = _vParam.GetParamAsLong("player_no");
-            var memberClubNo = _vParam.GetParamAsInt("member_club_no");
+            var playerNo = _vParam.GetLong("player_no");
+            var memberClubNo = _vParam.GetInt("member_club_no");
             _panel.Init(playerMemberStatus, playerNo, memberClubNo);
             _panel.Enter();
             return true;

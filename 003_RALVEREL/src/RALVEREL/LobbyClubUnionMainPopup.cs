@@ -16,7 +16,7 @@ namespace RALVEREL
 
             // Expects the pre-fetched Club_Union_Main_Before_RES in the popup parameters; the cast
             // throws if it holds another type.
-            var res = (P_Club_Union_Main_Before_RES)_vParam.GetValue("Club_Union_Main_Before_RES");
+            var res = (P_Club_Union_Main_Before_RES)_vParam.Get("Club_Union_Main_Before_RES");
             _panel.Init(res.club_no);
             _panel.Enter();
             return true;

@@ -29,7 +29,7 @@ namespace RALVEREL
 			// template requests all use this value.
 			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
-			_custom_panel.set_create_union_game(_vParam.GetBool("can_create_union_game"));
+			_custom_panel.set_create_union_game(_vParam.IsTrue("can_create_union_game"));
 			// Each open starts on the custom tab with the template panel hidden.
 			_custom_panel.gameObject.SetActive(true);
 			_templete_panel.gameObject.SetActive(false);

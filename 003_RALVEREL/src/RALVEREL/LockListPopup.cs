@@ -25,7 +25,7 @@ namespace RALVEREL
             }
 
             // A missing "locklist" entry or one of another type reaches the panel as null.
-            List<ClubPackets.P_CONN_LockList> locklist = _vParam.GetValue("locklist") as List<ClubPackets.P_CONN_LockList>;
+            List<ClubPackets.P_CONN_LockList> locklist = _vParam.Get("locklist") as List<ClubPackets.P_CONN_LockList>;
 
             _panel.Init(this, -1, 0L, locklist);
 

@@ -20,7 +20,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
 
             // Cached at show time because ClosePopup decides on it later.
-            _kyc_proof_of_identity_popup = _vParam.GetBool("kyc_proof_of_identity_popup");
+            _kyc_proof_of_identity_popup = _vParam.IsTrue("kyc_proof_of_identity_popup");
             return base.ShowPopup();
         }
 
@@ -33,7 +33,7 @@ namespace RALVEREL
             if (_vParam.ContainsKey("ticket_cnt"))
             {
                 // is_reward_casino_chip is treated as false when the key is absent.
-                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.ContainsKey("is_reward_casino_chip") ? _vParam.GetBool("is_reward_casino_chip") : false);
+                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.ContainsKey("is_reward_casino_chip") ? _vParam.IsTrue("is_reward_casino_chip") : false);
             }
 
             // The identity check takes precedence; the referral reward is queued only when no

@@ -35,11 +35,11 @@ namespace RALVEREL
 
             // Expects date_type, date_load_type, start_time, end_time, callBack, month_cnt and
             // day_cnt in _vParam; the casts throw if any is missing or of another type.
-            _date_type = (SnapshotTiming)_vParam.GetValue("date_type");
-            _date_load_type = (ManagerFunction)_vParam.GetValue("date_load_type");
+            _date_type = (SnapshotTiming)_vParam.Get("date_type");
+            _date_load_type = (ManagerFunction)_vParam.Get("date_load_type");
             _openDate = DateTime.Today;
-            DateTime _start_time = ((DateTime)_vParam.GetValue("start_time")).Date;
-            DateTime _end_time = ((DateTime)_vParam.GetValue("end_time")).Date;
+            DateTime _start_time = ((DateTime)_vParam.Get("start_time")).Date;
+            DateTime _end_time = ((DateTime)_vParam.Get("end_time")).Date;
 
             // Clamps the initial range to today's side: before caps both ends at today, after
             // raises both ends to today.
@@ -69,7 +69,7 @@ namespace RALVEREL
                 _range = new ComparableRange<DateTime>(_start_time, _end_time);
             }
 
-            _callBack = (Action<DateTime, DateTime>)_vParam.GetValue("callBack");
+            _callBack = (Action<DateTime, DateTime>)_vParam.Get("callBack");
 
             _month_cnt = _vParam.GetInt("month_cnt");
             _day_cnt = _vParam.GetInt("day_cnt");

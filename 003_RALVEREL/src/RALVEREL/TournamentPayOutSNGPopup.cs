@@ -100,7 +100,7 @@ namespace RALVEREL
             if (t1 != null)
                 UiTextHelpers.ResetOffsets(t1);
 
-            _type = (ViewerRole)_vParam.GetValue("type");
+            _type = (ViewerRole)_vParam.GetInt("type");
             // Only the creator gets the preset navigator. Other viewers see the table for the
             // preset passed in.
             if(_type == ViewerRole.creator)
@@ -112,7 +112,7 @@ namespace RALVEREL
                 _navigator.SetActive(false);
             }
 
-            _payout_type = (ClubSngRate)_vParam.GetValue("payout_type");
+            _payout_type = (ClubSngRate)_vParam.GetInt("payout_type");
             switch (_payout_type)
             {
                 case ClubSngRate.club_sng_type_1:

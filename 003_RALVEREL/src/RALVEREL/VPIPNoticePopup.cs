@@ -22,14 +22,14 @@ namespace RALVEREL
 		{
 			base.ShowPopup();
 
-			_displayIndex = _vParam.GetValue<int>("display_seat_idx");
+			_displayIndex = (int)_vParam.Get("display_seat_idx");
 			// The bps value is cast to ushort, so values above 65535 or below zero wrap before
 			// formatting.
-			_Required_vip_text.text = NumberFormatting.MakeVPIPStr((ushort) _vParam.GetValue<int>("restrict_vpip_bps"));
+			_Required_vip_text.text = NumberFormatting.MakeVPIPStr((ushort) (int)_vParam.Get("restrict_vpip_bps"));
 			_hand_threshold_text.text =
-				string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_hands2"), _vParam.GetValue<int>("restrict_vpip_hand"));
+				string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_hands2"), (int)_vParam.Get("restrict_vpip_hand"));
 
-			_callback_vpip_notice = (VipNoticeCallback) _vParam.GetValue<object>("callback");
+			_callback_vpip_notice = (VipNoticeCallback) _vParam.Get<object>("callback");
 
 			return true;
 		}

@@ -19,9 +19,9 @@ namespace RALVEREL
                 LayoutFitter.Apply(ll);
             }
 
-            _title_text.text = _vParam.GetValue("title");
+            _title_text.text = _vParam.GetText("title");
 
-            var url = _vParam.GetValue("url");
+            var url = _vParam.GetText("url");
             // A new UniWebView component is added on each ShowPopup call, so showing this popup
             // again adds another component to the same controller object.
             var webView = _webview_controller.AddComponent<UniWebView>();

@@ -205,9 +205,9 @@ namespace RALVEREL
             base.ShowPopup();
 
             club_no = ParamReader.GetClubNo(_vParam, 0);
-            _selected_clubs = (List<int>)_vParam.GetValue("prev_info");
+            _selected_clubs = (List<int>)_vParam.Get("prev_info");
 
-            _select_all_clubs_checkbtn.SetCheck(_vParam.GetBool("selected_all_clubs"), true);
+            _select_all_clubs_checkbtn.SetCheck(_vParam.IsTrue("selected_all_clubs"), true);
 
             _list_scroll.InitScroll();
             _list_scroll.SendUpdate();

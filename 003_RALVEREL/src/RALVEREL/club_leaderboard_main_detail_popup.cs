@@ -64,7 +64,7 @@ namespace RALVEREL
             // club_no must be set before ShowPartipants, because the union check reads it.
             club_no = ParamReader.GetClubNo(_vParam, 0);
             lb_no = _vParam.GetInt("lb_no");
-            ShowPartipants(_vParam.GetBool("record_panel_yn"));
+            ShowPartipants(_vParam.IsTrue("record_panel_yn"));
 
             // A fresh key each time makes late replies to earlier requests fail the check in the
             // detail handler.

@@ -45,12 +45,12 @@ namespace RALVEREL.Credit
                 UiTextHelpers.ResetOffsets(rect);
             }
 
-            _clubNo = _vParam.GetNotNullInt("clubNo");
+            _clubNo = _vParam.GetInt("clubNo");
             // club_balance is optional. When it is absent, the balance and its label keep their
             // earlier values.
             if (_vParam.ContainsKey("club_balance"))
             {
-                _clubBalance = _vParam.GetNotNullLong("club_balance");
+                _clubBalance = _vParam.GetLong("club_balance");
                 _holder._clubManagerChipText.text = Singleton2<ClubLobbyManager>.Instance.IsClubChipLimitInfinity(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubNo, _clubBalance, ScalingMode.Auto);
             }
 

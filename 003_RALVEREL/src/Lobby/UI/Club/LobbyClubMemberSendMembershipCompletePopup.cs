@@ -46,7 +46,7 @@ namespace Lobby.UI.Club
                 UiTextHelpers.ResetOffsets(component);
             }
 
-            PokerPackets2.P_CLUB_USER_DATA clubUserItemData = _vParam.GetValue<PokerPackets2.P_CLUB_USER_DATA>("avatar");
+            PokerPackets2.P_CLUB_USER_DATA clubUserItemData = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
 
             _avatarUi.SetProfileImage(new ProfileImage(clubUserItemData, (TicketTier)_vParam.GetInt("membership")));
             _avatarUi.SetNickName(_vParam.GetString("player_nickname"));
