@@ -60,19 +60,17 @@ namespace RALVEREL
         {
             // Root moves this seat's own transform, so it runs before the child elements that sit
             // under it.
-            _locationCacheGroup.Root.ApplyPCVariationPosition(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyPCVariationPosition(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.ApplyPCVariationPosition(seatCount, ChatEmoji);
-            // Dealer mark, betting chip, straddle label and call time use ApplyMulti here, unlike
-            // the other elements.
-            _locationCacheGroup.DealerMark.ApplyMulti(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.ApplyMulti(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.ApplyDefaultPosition(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.ApplyDefault(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyPCVariationPosition(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.ApplyPCVariationPosition(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.ApplyMulti(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.ApplyMulti(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
         /// <summary>
         /// Same element list as the default update, but a different cached variant is chosen per
@@ -80,19 +78,17 @@ namespace RALVEREL
         /// </summary>
         public void UpdateUIVariationSeatLocation(DeckType seatCount)
         {
-            _locationCacheGroup.Root.ApplyMulti(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyPCVariation(seatCount, PlayerSeat);
-            // LoadAll restores every cached value for the chat emoji instead of a single
-            // variation.
-            _locationCacheGroup.ChatEmoji.LoadAll(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.ApplyDefaultPosition(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.ApplyUIVariationPosition(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.LoadAll(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.LoadAll(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyDefaultPosition(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.LoadAll(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.ApplyPCVariationPosition(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.ApplyMulti(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
         /// <summary>
         /// Root uses ApplyDefault here while the children use mixed variants, so the seat itself
@@ -100,18 +96,17 @@ namespace RALVEREL
         /// </summary>
         public void UpdatePCVariationSeatLocation(DeckType seatCount)
         {
-            _locationCacheGroup.Root.ApplyDefault(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyUIVariationPosition(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.ApplyUIVariation(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.ApplyDefault(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.ApplyUIVariation(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.ApplyMulti(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.ApplyPCVariationPosition(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyDefaultPosition(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.ApplyPCVariationPosition(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.ApplyDefaultPosition(seatCount, StraddleLabel);
-            // Call time is fully reloaded here, unlike the other two seat-location updates.
-            _locationCacheGroup.CallTime.LoadAll(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
 
 
@@ -122,48 +117,48 @@ namespace RALVEREL
         /// </summary>
         public void UpdateDefaultPositions(DeckType seatCount)
         {
-            _locationCacheGroup.Root.ApplyPCVariation(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyUIVariation(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.ApplyPCVariationPosition(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.ApplyPCVariationPosition(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.ApplyPCVariationPosition(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.ApplyDefault(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.ApplyPCVariationPosition(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyUIVariation(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.ApplyUIVariation(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.ApplyMulti(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.ApplyUIVariation(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
         public void UpdateUIVariationPositions(DeckType seatCount)
         {
-            _locationCacheGroup.Root.ApplyDefault(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyMulti(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.ApplyDefault(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.ApplyPCVariation(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.ApplyUIVariation(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.ApplyMulti(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.ApplyMulti(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyMulti(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.ApplyUIVariation(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.LoadAll(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.ApplyDefault(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
         /// <summary>
         /// Root and smart HUD box both fall back to their defaults in this mode.
         /// </summary>
         public void UpdatePCVariationPositions(DeckType seatCount)
         {
-            _locationCacheGroup.Root.ApplyDefault(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyPCVariationPosition(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.ApplyMulti(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.ApplyUIVariation(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.ApplyUIVariationPosition(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.LoadAll(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.ApplyUIVariation(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyDefault(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.ApplyDefault(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.ApplyPCVariationPosition(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.ApplyPCVariation(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
 
 
@@ -174,17 +169,17 @@ namespace RALVEREL
         /// </summary>
         public void Load(DeckType seatCount)
         {
-            _locationCacheGroup.Root.LoadAll(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.LoadAll(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.LoadAll(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.LoadAll(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.LoadAll(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.LoadAll(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.LoadAll(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.LoadAll(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.LoadAll(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.LoadAll(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.LoadAll(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
 
         /// <summary>
@@ -193,17 +188,17 @@ namespace RALVEREL
         /// </summary>
         public void MultiReset(DeckType seatCount)
         {
-            _locationCacheGroup.Root.ApplyPCVariationPosition(seatCount, transform);
-            _locationCacheGroup.PlayerSeat.ApplyDefault(seatCount, PlayerSeat);
-            _locationCacheGroup.ChatEmoji.ApplyDefault(seatCount, ChatEmoji);
-            _locationCacheGroup.DealerMark.ApplyPCVariationPosition(seatCount, DealerMark);
-            _locationCacheGroup.BettingChip.LoadAll(seatCount, BettingChip);
-            _locationCacheGroup.GainChip.ApplyDefault(seatCount, GainChip);
-            _locationCacheGroup.ToolTip.ApplyUIVariationPosition(seatCount, ToolTip);
-            _locationCacheGroup.SmartHUDBox.ApplyMulti(seatCount, SmartHUDBox);
-            _locationCacheGroup.StraddleBubble.ApplyPCVariation(seatCount, StraddleBubble);
-            _locationCacheGroup.StraddleLabel.LoadAll(seatCount, StraddleLabel);
-            _locationCacheGroup.CallTime.ApplyPCVariation(seatCount, CallTime);
+            _locationCacheGroup.Root.ApplyLocationOverride(seatCount, transform);
+            _locationCacheGroup.PlayerSeat.ApplyLocationOverride(seatCount, PlayerSeat);
+            _locationCacheGroup.ChatEmoji.ApplyLocationOverride(seatCount, ChatEmoji);
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+            _locationCacheGroup.BettingChip.ApplyLocationOverride(seatCount, BettingChip);
+            _locationCacheGroup.GainChip.ApplyLocationOverride(seatCount, GainChip);
+            _locationCacheGroup.ToolTip.ApplyLocationOverride(seatCount, ToolTip);
+            _locationCacheGroup.SmartHUDBox.ApplyLocationOverride(seatCount, SmartHUDBox);
+            _locationCacheGroup.StraddleBubble.ApplyLocationOverride(seatCount, StraddleBubble);
+            _locationCacheGroup.StraddleLabel.ApplyLocationOverride(seatCount, StraddleLabel);
+            _locationCacheGroup.CallTime.ApplyLocationOverride(seatCount, CallTime);
         }
     }
 }
