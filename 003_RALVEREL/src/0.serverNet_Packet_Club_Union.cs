@@ -624,7 +624,7 @@ public partial class ClubPackets3
 	public class P_Club_Union_Member_List_RES
 		: tortenia.pk_encoder
 	{
-		public	ClubErrorCode	err_cd;
+		public	ErrorCode2	err_cd;
 		public	int	union_no;
 		public	int	club_no;
 		public	string	order_field;
@@ -1071,7 +1071,7 @@ public partial class ClubPackets3
 
 
 		/// <summary>
-		/// err_cd travels as a plain int. A ClubErrorCode value outside the range the peer knows
+		/// err_cd travels as a plain int. A ErrorCode2 value outside the range the peer knows
 		/// still passes through unchanged.
 		/// </summary>
 		public override bool WriteContent (ArrayList buff)
@@ -1526,7 +1526,7 @@ public partial class ClubPackets3
 		/// Reply to the detail-start request. The reply repeats club_no and table_no, so the
 		/// receiver can tell which table it answers.
 		/// </summary>
-		public	ClubErrorCode	err_cd;
+		public	ErrorCode2	err_cd;
 		public	int	club_no;
 		public	int	table_no;
 		/// <summary>

@@ -15,7 +15,7 @@ public partial class ClubPackets3
         /// err_cd travels as an int and agent_ty as a single byte. The casts in WriteContent and
         /// the generic reads in ReadContent must keep those widths.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long agent_user_no;
         public string order_field;
@@ -50,7 +50,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] p, ref int offset)
         {
-            if (!read_int<ClubErrorCode>(ref err_cd, p, ref offset)) return false;
+            if (!read_int<ErrorCode2>(ref err_cd, p, ref offset)) return false;
             if (!read_int<int>(ref club_no, p, ref offset)) return false;
             if (!read_long(ref agent_user_no, p, ref offset)) return false;
             if (!read_string(ref order_field, p, ref offset)) return false;

@@ -11,7 +11,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] p, ref int offset)
         {
-            if (!read_int<ClubErrorCode>(ref err_cd, p, ref offset)) return false;
+            if (!read_int<ErrorCode2>(ref err_cd, p, ref offset)) return false;
             if (!read_int<int>(ref club_no, p, ref offset)) return false;
             if (!read_long(ref agent_user_no, p, ref offset)) return false;
             if (!read_int<int>(ref agent_club_no, p, ref offset)) return false;

@@ -65,7 +65,7 @@ public class ChipApplicationViewModel : PanelViewModel
     {
         // On an error, or on a response for another club, the pending flag is cleared so the user
         // can send again.
-        if (response.err_cd != errcode.EC_SUCCESS || response.club_no != _clubNo)
+        if (response.err_cd != ErrorCode2.no_error || response.club_no != _clubNo)
         {
             _requested = false;
             RefreshApplicationCommand();

@@ -128,7 +128,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
         RequestMarker.ClearMark();
 
         // On failure the toggle is put back to the opposite of the value the server echoed.
-        if (response.err_cd != ResultCode.SUCCESS)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             setAutoRejectView(!response.is_auto_reject);
 
@@ -161,7 +161,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
             return;
         }
 
-        if (response.err_cd != ResultCode.SUCCESS)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -225,7 +225,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
         // Cleared before the error check so a failed approve does not leave the buttons locked.
         RequestMarker.ClearMark();
 
-        if (response.err_cd != ResultCode.SUCCESS)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             return;
         }

@@ -181,7 +181,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
     /// <param name="p"></param>
     private void OnCounterMainResponse(ClubPackets3.P_Club_Counter_Main_RES p)
     {
-        if (p.err_cd != ClubPackets.ErrorCode.success)
+        if (p.err_cd != ErrorCode2.no_error)
             return;
 
         if (p.data_list == null)
@@ -243,7 +243,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
     {
         RefreshCommandStates();
 
-        if (p.err_cd == ClubPackets.ErrorCode.success)
+        if (p.err_cd == ErrorCode2.no_error)
         {
             // Opens the confirmation popup only if one is not already open, so repeated replies do
             // not stack popups.
@@ -260,7 +260,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
     {
         RefreshCommandStates();
 
-        if (p.err_cd == ClubPackets.ErrorCode.success)
+        if (p.err_cd == ErrorCode2.no_error)
         {
             var alert = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCounterClaimBack);
 
@@ -278,7 +278,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
         _isRequestCounter = true;
         _requestCounterDelayed.CancelScheduledAction();
 
-        if (p.err_cd == ClubPackets.ErrorCode.success)
+        if (p.err_cd == ErrorCode2.no_error)
         {
             // On success the selection and items are cleared before reloading from the first page.
             OnDisposing();
@@ -291,7 +291,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
         _isRequestCounter = true;
         _requestCounterDelayed.CancelScheduledAction();
 
-        if (p.err_cd == ClubPackets.ErrorCode.success)
+        if (p.err_cd == ErrorCode2.no_error)
         {
             OnDisposing();
             ResetScrollState();

@@ -16,7 +16,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_bbj_rule_change_done"), MessageBoxKind.Confirm);
 
@@ -45,7 +45,7 @@ public static partial class ClubHandlers
             // succeeded or failed.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // On success both creation popups are closed; each may already be gone, hence the
                 // separate null checks.
@@ -80,7 +80,7 @@ public static partial class ClubHandlers
                     // Out of slots and success are both silent here, since without the popup there
                     // is nothing further to send.
                     case ErrorCode2.no_more_club_game_slot:
-                    case ErrorCode2.ok:
+                    case ErrorCode2.no_error:
                         {
                         }
                         break;
@@ -111,7 +111,7 @@ public static partial class ClubHandlers
                         }
                     }
                     break;
-                case ErrorCode2.ok:
+                case ErrorCode2.no_error:
                     {
                         // This is the popup's own list, not a copy taken here, so Remove below
                         // shrinks the queue the popup holds and the next reply sees one fewer
@@ -188,7 +188,7 @@ public static partial class ClubHandlers
             // registering the key.
             if (null != popup)
             {
-                if (packet.err_cd == ErrorCode2.ok)
+                if (packet.err_cd == ErrorCode2.no_error)
                 {
                     // The table key is registered before the response is forwarded, so receivers
                     // of the forwarded packet can rely on the registration already existing.
@@ -219,7 +219,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // Success opens the create-game view with the server's union-game flag; failure
                 // leaves no popup opened.
@@ -265,7 +265,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // Holdem is the default; the slot checks override it, and the first matching check
                 // wins over the short-deck check.
@@ -298,7 +298,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 // After a save the template panel for the saved slot is shown and the editor popup
@@ -327,7 +327,7 @@ public static partial class ClubHandlers
 
         protected override bool CanProcess()
         {
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 // The popup updates its own template view; no list is touched here.
@@ -353,7 +353,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ClosePopup(false);
@@ -383,7 +383,7 @@ public static partial class ClubHandlers
             // success and error.
             Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.ClubCreateTempleteLock, false);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ClosePopup(false);
@@ -403,7 +403,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 GameVariant2 gameType = GameVariant2.Holdem;
                 if (PokerGameExtensions.llpupotttvi(packet.SlotNumber)) gameType = (GameVariant2.Omaha4);
@@ -428,7 +428,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 if (null != popup) popup.ShowTempletePanel(packet.SlotNumber);
@@ -452,7 +452,7 @@ public static partial class ClubHandlers
 
             // Error and success paths differ, but the editor popup below is notified in both
             // cases.
-            if (packet.err_cd != ErrorCode2.ok)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
             }
@@ -482,7 +482,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // This handler never hides the network wait.
-            if (packet.err_cd != ErrorCode2.ok)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
             }
@@ -510,7 +510,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd != ErrorCode2.ok)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
             }
@@ -538,7 +538,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (packet.err_cd == ErrorCode2.ok)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 RALVEREL.Lobby_Create_Game_Popup popup = (RALVEREL.Lobby_Create_Game_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame, -1L);
                 // MTT saves identify the slot by si_no rather than SlotNo.
@@ -565,7 +565,7 @@ public static partial class ClubHandlers
 
         protected override bool CanProcess()
         {
-            if (ErrorCode2.ok == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 // Only member-detail satellite target popups receive the candidate list.
                 Singleton2<PopupManager3>.Instance.ForEachPopup(delegate (RALVEREL.BasePopupMonoBehaviour target) { target.ResDataInfo(packet); }, PopupType2.ClubMemberDetailSatelliteTarget);

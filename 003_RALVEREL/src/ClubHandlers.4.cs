@@ -16,7 +16,7 @@ public static partial class ClubHandlers
             // Run is called before the error check, so it happens on both success and failure,
             // unlike the counter-main handler where it runs last.
             Run();
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 // This is the only handler here that returns the error dialog's result rather than
                 // always returning true.
@@ -33,7 +33,7 @@ public static partial class ClubHandlers
     {
         override protected bool CanProcess()
         {
-            if (packet.err_cd == E_ERR_CD.SUCCESS)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // 회원, 카운터 팝업에 데이터 넘겨주기
                 BasePopupMonoBehaviour popupMember = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMember, -1L);
@@ -74,7 +74,7 @@ public static partial class ClubHandlers
     {
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberDetail, -1L);
                 // A missing detail popup means the reply arrived after it closed; the data is
@@ -99,7 +99,7 @@ public static partial class ClubHandlers
         {
             // On failure the handler returns early, so the detail popup keeps its previous
             // statistics.
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
                 return true;
@@ -122,7 +122,7 @@ public static partial class ClubHandlers
             // The network wait indicator is hidden before the error check, so it is cleared on
             // both outcomes.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 // The jewel balance is set from the reply's diamond count only on success, before
                 // the popups refresh, so they show the new balance.
@@ -158,7 +158,7 @@ public static partial class ClubHandlers
             // follows.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -183,7 +183,7 @@ public static partial class ClubHandlers
         {
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_permission_changed"), MessageBoxKind.Confirm, -1L);
             }
@@ -217,7 +217,7 @@ public static partial class ClubHandlers
     {
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_member_change_completed"), MessageBoxKind.Confirm, -1L);
 
@@ -294,7 +294,7 @@ public static partial class ClubHandlers
         override protected bool CanProcess()
         {
             // Failures are ignored silently: no error dialog and no popup refresh.
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<P_Club_Member_Alias_Note_Edit_RES>(
                 (popup, pk) =>
@@ -315,7 +315,7 @@ public static partial class ClubHandlers
         override protected bool CanProcess()
         {
             // Early return keeps the restrict-access popup from receiving failed data.
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
                 return true;
@@ -338,7 +338,7 @@ public static partial class ClubHandlers
         {
             // 멤버 접속 제한 위치 정보
 
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_changes_saved"), MessageBoxKind.Confirm, -1L);
             }
@@ -375,7 +375,7 @@ public static partial class ClubHandlers
 
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_removal_complete"), MessageBoxKind.Confirm, -1L);
 
@@ -435,7 +435,7 @@ public static partial class ClubHandlers
     {
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -462,7 +462,7 @@ public static partial class ClubHandlers
         {
             // The link and unlink popups, the detail popup and both member lists all get the same
             // reply so each can update its link state.
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
 
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<P_Club_Member_Agent_Upline_Link_RES>(
@@ -496,7 +496,7 @@ public static partial class ClubHandlers
         {
             // A successful start shows nothing here; tracking results arrive through the trace
             // update handler.
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
                 return true;
@@ -533,7 +533,7 @@ public static partial class ClubHandlers
 
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 // The error dialog gets -1 for the club number, as this handler does not use
                 // packet.club_no.
@@ -556,7 +556,7 @@ public static partial class ClubHandlers
 
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 if (packet.is_chat_block)
                 {
@@ -599,7 +599,7 @@ public static partial class ClubHandlers
     {
         override protected bool CanProcess()
         {
-            if (E_ERR_CD.SUCCESS != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, -1, -1L, "");
             }

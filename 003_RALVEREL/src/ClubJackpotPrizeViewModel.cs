@@ -54,7 +54,7 @@ public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
     /// </summary>
     private void OnBiggestPrizeReceive(ClubPackets3.P_Club_Lobby_Jackpot_Prize_History_RES response)
     {
-        if (response.club_no != Club.ClubNo || response.err_cd != E_ERR_CD.ERR_NONE) return;
+        if (response.club_no != Club.ClubNo || response.err_cd != ErrorCode2.no_error) return;
 
         Club.rrkpmusjwjo(response.time_zone_minute);
 

@@ -60,7 +60,7 @@ public class ClubJackpotTopUpPopup : ClubPopupViewModel
         // The mark is cleared before the error check so a failed top-up can be retried.
         _marker.ClearMark();
         
-        if (P_Club_Jackpot_TopUp_RES.err_cd != err_code.success)
+        if (P_Club_Jackpot_TopUp_RES.err_cd != ErrorCode2.no_error)
         {
             return;
         }

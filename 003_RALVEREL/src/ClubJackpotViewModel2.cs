@@ -81,7 +81,7 @@ public class ClubJackpotViewModel2 : SocketViewModel, ISpeedSetter, IValidatable
 
     private void OnGetJackpotInfoAdmin(ClubPackets3.P_Club_Jackpot_Info_Admin_RES res)
     {
-        if (res.err_cd != E_PROTOCOL_ERROR_CODE.SUCCESS) return;
+        if (res.err_cd != ErrorCode2.no_error) return;
         if (res.club_no != _clubNo) return;
 
         // A negative pool is treated as jackpot off with an empty pool, and the response object
@@ -100,7 +100,7 @@ public class ClubJackpotViewModel2 : SocketViewModel, ISpeedSetter, IValidatable
 
     private void OnGetJackpotInfo(ClubPackets3.P_Club_Jackpot_Info_RES res)
     {
-        if (res.err_cd != E_PROTOCOL_ERROR_CODE.SUCCESS) return;
+        if (res.err_cd != ErrorCode2.no_error) return;
         if (res.club_no != _clubNo) return;
 
         FetchJackpotInfo(res).Forget();

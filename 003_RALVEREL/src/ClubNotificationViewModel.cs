@@ -92,7 +92,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
     {
         // Each reply handler skips errors and other clubs, so one club's data never changes
         // another club's badges.
-        if (recvData.err_cd != Err_Cd.NONE) return;
+        if (recvData.err_cd != ErrorCode2.no_error) return;
 
         if (recvData.club_no != ClubNo) return;
 
@@ -103,7 +103,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
 
     void Recv_P_Club_Lobby_View_Start_RES(ClubPackets3.P_Club_Lobby_View_Start_RES recvData)
     {
-        if (recvData.err_cd != Err_Cd.NONE) return;
+        if (recvData.err_cd != ErrorCode2.no_error) return;
         if (recvData.club_data.club_no != ClubNo) return;
 
         IsRequestChip.Value = recvData.user_data.is_chip_request_noti;
@@ -114,7 +114,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
 
     void Recv_P_Club_Chip_Request_List_RES(ClubPackets3.P_Club_Chip_Request_List_RES resData)
     {
-        if (resData.err_cd != Err_Cd.NONE) return;
+        if (resData.err_cd != ErrorCode2.no_error) return;
         if (resData.club_no != ClubNo) return;
 
         IsRequestChip.Value = 0 < resData.total_cnt;
@@ -122,7 +122,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
 
     void Recv_P_Club_Union_Main_RES(ClubPackets3.P_Club_Union_Main_RES recvData)
     {
-        if (recvData.err_cd != Err_Cd.NONE) return;
+        if (recvData.err_cd != ErrorCode2.no_error) return;
         if (recvData.club_no != ClubNo) return;
 
         IsUnionApplicant.Value = recvData.is_applicant_noti;
@@ -147,7 +147,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
 
     void Recv_P_Club_Counter_Main_RES(ClubPackets3.P_Club_Counter_Main_RES recvData)
     {
-        if (recvData.err_cd != Err_Cd.NONE) return;
+        if (recvData.err_cd != ErrorCode2.no_error) return;
         // Only replies made for the club counter are used here.
         if (false == recvData.is_request_of_club_counter) return;
         if (recvData.club_no != ClubNo) return;
@@ -167,7 +167,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
 
     void Recv_P_Club_Applicants_RES(ClubPackets3.P_Club_Applicants_RES recvData)
     {
-        if (recvData.err_cd != Err_Cd.NONE) return;
+        if (recvData.err_cd != ErrorCode2.no_error) return;
         if (recvData.club_no != ClubNo) return;
 
         // The badge follows the pending count: zero clears it.
@@ -182,7 +182,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
 
     void Recv_P_Club_Set_Auto_Reject_Quest_RES(ClubPackets3.P_Club_Chip_Request_Set_Auto_Reject_RES recvData)
     {
-        if (recvData.err_cd != Err_Cd.NONE) return;
+        if (recvData.err_cd != ErrorCode2.no_error) return;
         if (recvData.club_no != ClubNo) return;
         // Turning auto reject off keeps the current chip badge; turning it on clears it.
         if (false == recvData.is_auto_reject) return;

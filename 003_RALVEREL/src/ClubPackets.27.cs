@@ -423,7 +423,7 @@ public partial class ClubPackets {
     /// </summary>
     [Serializable]
     public class P_Banner : tortenia.pk_encoder {
-        public BannerType banner_ty;
+        public LinkTargetType banner_ty;
         public string link_txt;
         public int link_no;
         public LevelStage link_stage;

@@ -195,7 +195,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Templ_Delete_RES : pk_encoder
     {
-        public ClubErrorCode   err_cd;      // result
+        public ErrorCode2   err_cd;      // result
         public int             club_no;     // 클럽번호
         public TableTypeId     si_no;       // 샵 게임 ID
         public int             template_no; // 템플릿 번호 
@@ -436,7 +436,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Mtt_Create_Game_RES : pk_encoder
     {
-        public ClubErrorCode   err_cd;           // result
+        public ErrorCode2   err_cd;           // result
         public int             club_no;          // 클럽번호
         public int             create_tour_cnt;  // 생성 완료된 game number
 

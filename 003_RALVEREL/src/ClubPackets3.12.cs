@@ -15,7 +15,7 @@ public partial class ClubPackets3
             // The packet direction is set before the type code, the same order every packet
             // constructor in these files follows.
             _pk_type = _e_packet_type.Req;
-            set(PK_TYPE.Club_Mtt_Templ_Save_REQ);
+            set(ClubPackets3.Club_Mtt_Templ_Save_REQ);
 
             temp = new ClubPackets._s_club_mtt_templ();
         }
@@ -199,10 +199,10 @@ public partial class ClubPackets3
         public P_Club_Mtt_Templ_Save_RES()
         {
             _pk_type = _e_packet_type.Res;
-            set(PK_TYPE.Club_Mtt_Templ_Save_RES);
+            set(ClubPackets3.Club_Mtt_Templ_Save_RES);
         }
 
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public TableTypeId si_no;
         public bool is_create;

@@ -368,7 +368,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Satellite_Upcoming_Update_INFO : tortenia.pk_encoder
     {
-        public ClubErrorCode
+        public ErrorCode2
             err_cd;
 
         public int
@@ -525,9 +525,9 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] in_byte_array, ref int offset)
         {
-            // err_cd is read through the generic int reader typed as ClubErrorCode, mirroring the
+            // err_cd is read through the generic int reader typed as ErrorCode2, mirroring the
             // (int) cast on the write side.
-            if (read_int<ClubErrorCode>(ref err_cd, in_byte_array, ref offset) == false) return false;
+            if (read_int<ErrorCode2>(ref err_cd, in_byte_array, ref offset) == false) return false;
             if (read_int<int>(ref club_no, in_byte_array, ref offset) == false) return false;
             if (read_int<int>(ref union_no, in_byte_array, ref offset) == false) return false;
             if (read_int<int>(ref tour_no, in_byte_array, ref offset) == false) return false;

@@ -204,7 +204,7 @@ public bool MatchesTourAndSession(ref P_Club_Multiday_Day1_Start_REQ other, bool
 [System.Serializable]
 public class P_Club_Multiday_Day1_Start_RES : pk_encoder
 {
-	public ClubErrorCode err_cd;
+	public ErrorCode2 err_cd;
 	public int club_no;
 	public int union_no;
 	public int tour_no;
@@ -358,7 +358,7 @@ public bool MatchesErrorCode(ref P_Club_Multiday_Day1_Start_RES other, bool flag
 	/// </summary>
 	public override bool ReadContent(byte[] byte_array, ref int offset)
 	{
-		// The ClubErrorCode enum travels as a 4-byte int on the wire, which is why it goes through
+		// The ErrorCode2 enum travels as a 4-byte int on the wire, which is why it goes through
 		// read_int.
 		if(!read_int(ref err_cd, byte_array, ref offset)) return false;
 		if(!read_int(ref club_no, byte_array, ref offset)) return false;
@@ -466,7 +466,7 @@ public bool DiffersFromErrorCode(ref P_Club_Multiday_Day1_Start_RES other, bool 
 [System.Serializable]
 public class P_Club_Multiday_Day1_Update_INFO : pk_encoder
 {
-	public ClubErrorCode err_cd;
+	public ErrorCode2 err_cd;
 	public int club_no;
 	public int union_no;
 	public int tour_no;

@@ -363,7 +363,7 @@ public partial class ClubPackets3 {
 	/// </summary>
 	[System.Serializable]
 	public class P_Club_Send_Ticket_Move_RES:pk_encoder {
-		public ClubErrorCode err_cd=(ClubErrorCode)0;
+		public ErrorCode2 err_cd=(ErrorCode2)0;
 		public int club_no=0;
 		public int union_no=0;
 		public int tour_no=0;
@@ -389,7 +389,7 @@ public partial class ClubPackets3 {
 		public override bool ReadContent(byte[] data,ref int read_pos_out)
 		{
 
-			// err_cd is a ClubErrorCode enum that travels as a plain int. WriteContent casts it
+			// err_cd is a ErrorCode2 enum that travels as a plain int. WriteContent casts it
 			// with (int) to match.
 			if( false == pk_encoder.read_int(ref err_cd,data,ref read_pos_out) ) return false;
 			if( false == pk_encoder.read_int(ref club_no,data,ref read_pos_out) ) return false;

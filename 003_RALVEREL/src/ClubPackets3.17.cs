@@ -121,7 +121,7 @@ public partial class ClubPackets3
 		/// <summary>
 		/// The result code of the listing. The scalar fields below are carried whatever its value.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int s_idx;
 		public int page_size;
 		public int total_cnt;
@@ -641,7 +641,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public partial class P_Club_Autho_Buyin_Approve_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int tour_no;
 		public int club_no;
 		public long target_user_no;

@@ -5,7 +5,7 @@ public partial class ClubPackets3 {
 		{
 			// Fields are read in the same order WriteContent writes them; changing the order or a
 			// field's width on one side desynchronizes every later field.
-			if (!read_int<ClubErrorCode>(ref this.err_cd, data, ref ReadIdx))
+			if (!read_int<ErrorCode2>(ref this.err_cd, data, ref ReadIdx))
 			{
 				return false;
 			}

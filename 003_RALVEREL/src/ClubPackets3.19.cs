@@ -225,7 +225,7 @@ public partial class ClubPackets3
 		/// The result code is sent first so the client can check for failure before reading the
 		/// echoed fields.
 		/// </summary>
-		public ClubErrorCode err_cd;															/* 에러코드 */
+		public ErrorCode2 err_cd;															/* 에러코드 */
 		public int tour_no;																		/* 토너먼트 고유번호 */
 		public int club_no;																		/* 클럽번호 */
 		/// <summary>
@@ -243,11 +243,11 @@ public partial class ClubPackets3
 		/// <summary>
 		/// The wire order is err_cd, tour_no, club_no, autho_buyin_yn, and it must stay in step
 		/// with WriteContent below. err_cd is read as an int-sized value straight into the
-		/// ClubErrorCode enum.
+		/// ErrorCode2 enum.
 		/// </summary>
 		public override bool ReadContent(byte[] data, ref int offset)									// byte[] 데이터 긁어 오기
 		{
-			if(false ==	read_int<ClubErrorCode>(ref err_cd, data, ref offset)) {
+			if(false ==	read_int<ErrorCode2>(ref err_cd, data, ref offset)) {
 				return false;
 			}
 			if(false ==	read_int<int>(ref tour_no, data, ref offset)) {

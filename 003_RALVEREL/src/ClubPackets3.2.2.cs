@@ -18,7 +18,7 @@ public partial class ClubPackets3
         public P_Club_Satellite_Candidate_Start_REQ()
         {
             _pk_type = _e_packet_type.Req;
-            set(PK_TYPE.Club_Satellite_Candidate_Start_REQ);
+            set(ClubPackets3.Club_Satellite_Candidate_Start_REQ);
         }
 
 
@@ -329,10 +329,10 @@ public partial class ClubPackets3
         public P_Club_Satellite_Candidate_Start_RES()
         {
             _pk_type = _e_packet_type.Res;
-            set(PK_TYPE.Club_Satellite_Candidate_Start_RES);
+            set(ClubPackets3.Club_Satellite_Candidate_Start_RES);
         }
 
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int union_no;
         public int s_idx;
@@ -633,7 +633,7 @@ public partial class ClubPackets3
         /// This update message has the same header fields as the start reply, plus total_cnt and a
         /// list of game data entries.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int union_no;
         public int s_idx;

@@ -15,7 +15,7 @@ public partial class ClubPackets3 {
 		/// <summary>
 		/// The result code comes first on the wire, ahead of the echoed request fields.
 		/// </summary>
-		public ClubErrorCode		err_cd;						/* 결과 코드 */
+		public ErrorCode2		err_cd;						/* 결과 코드 */
 		/// <summary>
 		/// These echo the request, so the client can tell which view and page this reply belongs
 		/// to.
@@ -36,9 +36,9 @@ public partial class ClubPackets3 {
 
 		//!@brief	PK패킷 내용부 Content (Binary → Instance)
 		public override bool ReadContent( byte[] _buf, ref int _index ) {
-			// The result code is read as an int and converted to the ClubErrorCode enum; the write
+			// The result code is read as an int and converted to the ErrorCode2 enum; the write
 			// side casts it back to int.
-			if( !read_int<ClubErrorCode>( ref err_cd, _buf, ref _index ) ) return false;
+			if( !read_int<ErrorCode2>( ref err_cd, _buf, ref _index ) ) return false;
 			if( !read_int<int>( ref view_uid, _buf, ref _index ) ) return false;
 			if( !read_int<int>( ref club_no, _buf, ref _index ) ) return false;
 			if( !read_int<int>( ref lb_no, _buf, ref _index ) ) return false;

@@ -183,7 +183,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Sng_Auto_Create_Edit_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int tour_no;
 
@@ -448,7 +448,7 @@ public partial class ClubPackets3
 		}
 
 		/// <summary>
-		/// err_cd goes out as its int value, so the numeric values of ClubErrorCode are part of the
+		/// err_cd goes out as its int value, so the numeric values of ErrorCode2 are part of the
 		/// wire format and must stay stable.
 		/// </summary>
 		public override bool WriteContent(System.Collections.ArrayList datalist)
@@ -1134,7 +1134,7 @@ public partial class ClubPackets3
 		/// The server fills err_cd; the other fields echo the request and the list holds the
 		/// entries for that page.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int tour_no;
 

@@ -376,9 +376,9 @@ public partial class ClubPackets3
 	public class P_Club_Autho_List_Update_Icon_RES : pk_encoder 
 	{
 		/// <summary>
-		/// Read and written as a 32-bit integer, so ClubErrorCode values must stay within Int32.
+		/// Read and written as a 32-bit integer, so ErrorCode2 values must stay within Int32.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		
 		public Int32  tour_no;
 		public Int32  club_no;
@@ -555,12 +555,12 @@ public partial class ClubPackets3
 		}
 		/// <summary>
 		/// Must mirror WriteContent: error code, tour, club, then the flag. The generic
-		/// read_int&lt;ClubErrorCode&gt; fills the enum field directly from the integer on the
+		/// read_int&lt;ErrorCode2&gt; fills the enum field directly from the integer on the
 		/// wire.
 		/// </summary>
 		public override bool ReadContent(byte[] buf, ref int p_offset)
 		{
-			if(read_int<ClubErrorCode>(ref err_cd, buf, ref p_offset) == false) return false;
+			if(read_int<ErrorCode2>(ref err_cd, buf, ref p_offset) == false) return false;
 			if(read_int<Int32>(ref tour_no, buf, ref p_offset) == false) return false;
 			if(read_int<Int32>(ref club_no, buf, ref p_offset) == false) return false;
 			if(read_bool(ref autho_list_yn, buf, ref p_offset) == false) return false;

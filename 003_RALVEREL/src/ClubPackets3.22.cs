@@ -10,7 +10,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Autho_Buyin_Cancel_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int tour_no;
 
@@ -198,7 +198,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public partial class P_Club_Counter_Main_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 

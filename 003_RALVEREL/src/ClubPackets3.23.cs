@@ -50,7 +50,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Member_Detail_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long member_user_no;
         public int member_club_no;
@@ -154,7 +154,7 @@ public partial class ClubPackets3
         /// The reply echoes period and date range but not member_club_no; its read and write logic
         /// sits in another part of this partial class.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long member_user_no;
         public ExpiryPeriod period;

@@ -202,7 +202,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Member_Detail_MenuPermission_Get_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long member_user_no;
         public List<ClubPackets.P_Menu_Permission> datas;
@@ -607,7 +607,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Member_Detail_MenuPermission_Set_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long member_user_no;
 
@@ -885,7 +885,7 @@ public partial class ClubPackets3
         /// err_cd is declared here, but this part of the class shows no serializer. Field order on
         /// the wire is defined wherever WriteContent and ReadContent for this partial class live.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long member_user_no;
         public string role;

@@ -599,9 +599,9 @@ public partial class ClubPackets3
 		public override bool ReadContent(byte[] data, ref int offset)
 		{
 			// The enum comes off the wire through read_int, which pairs with the (int) cast in
-			// WriteContent. ClubErrorCode members must keep the numeric values the other side
+			// WriteContent. ErrorCode2 members must keep the numeric values the other side
 			// sends, or codes will map to the wrong member.
-			if (!tortenia.pk_encoder.read_int<ClubErrorCode>(ref err_cd, data, ref offset))
+			if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref err_cd, data, ref offset))
 			{
 				return false;
 			}
@@ -1042,7 +1042,7 @@ public partial class ClubPackets3
 		/// err_cd carries the outcome. The other fields have the same names and types as in
 		/// P_Club_Member_Alias_Note_Edit_REQ.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		
 		/// <summary>
 		/// 클럽 번호

@@ -15,9 +15,9 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] read_bytes, ref int pos)
         {
-            // The error code is read as an int and stored as the ClubErrorCode enum, so its width
+            // The error code is read as an int and stored as the ErrorCode2 enum, so its width
             // on the wire is that of an int.
-            if (read_int<ClubErrorCode>(ref err_cd, read_bytes, ref pos) == false)
+            if (read_int<ErrorCode2>(ref err_cd, read_bytes, ref pos) == false)
                 return false;
             if (tortenia.pk_encoder.read_int<int>(ref club_no, read_bytes, ref pos) == false)
                 return false;
@@ -367,7 +367,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Member_AccessGame_Set_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
 
         public long target_user_no;
@@ -379,7 +379,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] read_bytes, ref int pos)
         {
-            if (read_int<ClubErrorCode>(ref err_cd, read_bytes, ref pos) == false)
+            if (read_int<ErrorCode2>(ref err_cd, read_bytes, ref pos) == false)
                 return false;
             if (tortenia.pk_encoder.read_int<int>(ref club_no, read_bytes, ref pos) == false)
                 return false;
@@ -655,7 +655,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Member_Del_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public long member_user_no;
 
@@ -738,7 +738,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] read_bytes, ref int pos)
         {
-            if (read_int<ClubErrorCode>(ref err_cd, read_bytes, ref pos) == false)
+            if (read_int<ErrorCode2>(ref err_cd, read_bytes, ref pos) == false)
                 return false;
             if (tortenia.pk_encoder.read_int<int>(ref club_no, read_bytes, ref pos) == false)
                 return false;

@@ -289,7 +289,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Member_Agent_List_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int s_idx;
 		public int page_size;
@@ -443,7 +443,7 @@ public partial class ClubPackets3
 		}
 								override public bool WriteContent( ArrayList list )
 		{
-			// err_cd is cast to int for writing, so the ClubErrorCode values must keep their
+			// err_cd is cast to int for writing, so the ErrorCode2 values must keep their
 			// numbers for the two sides to agree.
 			if( write_int(list,(int)err_cd) == false )
 				return false;
@@ -655,7 +655,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public partial class P_Club_Member_Agent_Upline_Link_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public long member_user_no;
 		public long agent_user_no;

@@ -10,7 +10,7 @@ public partial class ClubPackets3
     {
       // Only the error code is read, so a reply carrying more bytes still succeeds; the trailing
       // check just confirms the reads stayed inside the buffer.
-      return pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, buffer, ref offset) && buffer.Length >= offset;
+      return pk_encoder.read_int<ErrorCode2>(ref this.err_cd, buffer, ref offset) && buffer.Length >= offset;
     }
   }
 
@@ -46,7 +46,7 @@ public partial class ClubPackets3
   [Serializable]
   public class P_Club_Member_Detail_ChatBlock_Set_RES : pk_encoder
   {
-    public ClubErrorCode err_cd;
+    public ErrorCode2 err_cd;
     public int club_no;
     public int member_club_no;
     public long member_user_no;
@@ -58,7 +58,7 @@ public partial class ClubPackets3
     {
       // Reads run in wire order; expire time comes through read_time rather than read_long, so its
       // encoding may differ from the plain long fields.
-      return pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, buffer, ref offset) && pk_encoder.read_int<int>(ref this.club_no, buffer, ref offset) && (pk_encoder.read_int<int>(ref this.member_club_no, buffer, ref offset) && pk_encoder.read_long(ref this.member_user_no, buffer, ref offset) && (pk_encoder.read_byte<BlockDuration>(ref this.period, buffer, ref offset) && pk_encoder.read_bool(ref this.is_chat_block, buffer, ref offset) && pk_encoder.read_time(ref this.chat_block_expire_dt, buffer, ref offset))) && buffer.Length >= offset;
+      return pk_encoder.read_int<ErrorCode2>(ref this.err_cd, buffer, ref offset) && pk_encoder.read_int<int>(ref this.club_no, buffer, ref offset) && (pk_encoder.read_int<int>(ref this.member_club_no, buffer, ref offset) && pk_encoder.read_long(ref this.member_user_no, buffer, ref offset) && (pk_encoder.read_byte<BlockDuration>(ref this.period, buffer, ref offset) && pk_encoder.read_bool(ref this.is_chat_block, buffer, ref offset) && pk_encoder.read_time(ref this.chat_block_expire_dt, buffer, ref offset))) && buffer.Length >= offset;
     }
 
     public override bool WriteContent(ArrayList list)

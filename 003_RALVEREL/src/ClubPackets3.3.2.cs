@@ -11,7 +11,7 @@ public partial class ClubPackets3
         /// <summary>
         /// 처리 결과 코드
         /// </summary>
-        public ClubErrorCode err_cd;				
+        public ErrorCode2 err_cd;				
         /// <summary>
         /// 동호회 아이디
         /// </summary>

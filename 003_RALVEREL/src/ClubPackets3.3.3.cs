@@ -11,7 +11,7 @@ public partial class ClubPackets3
     [Serializable] 
     public class P_Club_Disband_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
 
         public P_Club_Disband_RES() : base()
@@ -22,7 +22,7 @@ public partial class ClubPackets3
 
         public override bool WriteContent(ArrayList wbufv3)
         {
-            // The enum is cast to int for the wire; ReadContent reads it back as ClubErrorCode in
+            // The enum is cast to int for the wire; ReadContent reads it back as ErrorCode2 in
             // the same slot.
             if(!write_int(wbufv3, (int)err_cd)) return false;
             if(!write_int(wbufv3, club_no)) return false;
@@ -30,7 +30,7 @@ public partial class ClubPackets3
         }
         public override bool ReadContent(byte[] buffer, ref int iReadPos)
         {
-            if(!read_int<ClubErrorCode>(ref err_cd, buffer, ref iReadPos)) return false;
+            if(!read_int<ErrorCode2>(ref err_cd, buffer, ref iReadPos)) return false;
             if(!read_int<int>(ref club_no, buffer, ref iReadPos)) return false;
          
             // Rejects the packet when reading has run past the end of the buffer.

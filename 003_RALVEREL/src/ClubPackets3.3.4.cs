@@ -8,7 +8,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Jackpot_Info_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
@@ -30,7 +30,7 @@ public partial class ClubPackets3
 
 		public override bool ReadContent(byte[] data, ref int readIndex)
 		{
-			if (!read_int<ClubErrorCode>(ref err_cd, data, ref readIndex))
+			if (!read_int<ErrorCode2>(ref err_cd, data, ref readIndex))
 			{
 				return false;
 			}

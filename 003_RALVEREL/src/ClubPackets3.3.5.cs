@@ -13,7 +13,7 @@ public partial class ClubPackets3 {
 	//!@brief	TLB_래더_참여중인종목랭킹_전체보기_업데이트_TCP_INFO
 	[Serializable]
 	public partial class P_Club_TLB_View_Ranking_Update_INFO : pk_encoder {
-		public ClubErrorCode		err_cd;						/* 결과 코드 */
+		public ErrorCode2		err_cd;						/* 결과 코드 */
 		public int					view_uid;					/* 조회한 고유번호 UUID */
 		public int					club_no;					/* 클럽 고유번호 */
 		public int					lb_no;						/* 종목 고유번호 */
@@ -55,7 +55,7 @@ public partial class ClubPackets3 {
 
 		//!@brief	PK패킷 내용부 Content (Binary → Instance)
 		public override bool ReadContent( byte[] _buf, ref int _index ) {
-			if( !read_int<ClubErrorCode>( ref err_cd, _buf, ref _index ) ) return false;
+			if( !read_int<ErrorCode2>( ref err_cd, _buf, ref _index ) ) return false;
 			if( !read_int<int>( ref view_uid, _buf, ref _index ) ) return false;
 			if( !read_int<int>( ref club_no, _buf, ref _index ) ) return false;
 			if( !read_int<int>( ref lb_no, _buf, ref _index ) ) return false;

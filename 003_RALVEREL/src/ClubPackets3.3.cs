@@ -65,7 +65,7 @@ public partial class ClubPackets3
 		}
 
 
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public long club_create_cost;
 		public long jewel;
 		public ClubPackets._s_club_info club_info;
@@ -167,7 +167,7 @@ public partial class ClubPackets3
 			// cost, jewel, then the nested club info. Reordering either side shifts every later
 			// field. The final length check rejects a read whose offset ran past the end of the
 			// buffer.
-			return tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset) && tortenia.pk_encoder.read_long(ref this.club_create_cost, data, ref offset) && tortenia.pk_encoder.read_long(ref this.jewel, data, ref offset) && this.club_info.ReadContent(data, ref offset) && data.Length >= offset;
+			return tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset) && tortenia.pk_encoder.read_long(ref this.club_create_cost, data, ref offset) && tortenia.pk_encoder.read_long(ref this.jewel, data, ref offset) && this.club_info.ReadContent(data, ref offset) && data.Length >= offset;
 		}
 		public bool HasChangedJewel(ref ClubPackets3.P_Club_Create_Step2_RES other, bool deep = false)
 		{
@@ -510,7 +510,7 @@ public partial class ClubPackets3
 			// Names (club, union, master) are wide strings. Ids, country code and image fields are
 			// narrow strings. membership_level is a single byte. Changing any type or position
 			// breaks every field after it.
-			return tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset) && tortenia.pk_encoder.read_string(ref this.referrer_user_id, data, ref offset) && tortenia.pk_encoder.read_bool(ref this.is_auto_approve, data, ref offset) && tortenia.pk_encoder.read_int<int>(ref this.club_no, data, ref offset) && tortenia.pk_encoder.read_string(ref this.club_id, data, ref offset) && tortenia.pk_encoder.read_wstring(ref this.club_name, data, ref offset) && tortenia.pk_encoder.read_wstring(ref this.union_name, data, ref offset) && tortenia.pk_encoder.read_string(ref this.country_code, data, ref offset) && tortenia.pk_encoder.read_string(ref this.club_img, data, ref offset) && tortenia.pk_encoder.read_string(ref this.club_img_prev, data, ref offset) && tortenia.pk_encoder.read_int<int>(ref this.club_user_cnt, data, ref offset) && tortenia.pk_encoder.read_wstring(ref this.master_name, data, ref offset) && tortenia.pk_encoder.read_byte<byte>(ref this.membership_level, data, ref offset) && data.Length >= offset;
+			return tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset) && tortenia.pk_encoder.read_string(ref this.referrer_user_id, data, ref offset) && tortenia.pk_encoder.read_bool(ref this.is_auto_approve, data, ref offset) && tortenia.pk_encoder.read_int<int>(ref this.club_no, data, ref offset) && tortenia.pk_encoder.read_string(ref this.club_id, data, ref offset) && tortenia.pk_encoder.read_wstring(ref this.club_name, data, ref offset) && tortenia.pk_encoder.read_wstring(ref this.union_name, data, ref offset) && tortenia.pk_encoder.read_string(ref this.country_code, data, ref offset) && tortenia.pk_encoder.read_string(ref this.club_img, data, ref offset) && tortenia.pk_encoder.read_string(ref this.club_img_prev, data, ref offset) && tortenia.pk_encoder.read_int<int>(ref this.club_user_cnt, data, ref offset) && tortenia.pk_encoder.read_wstring(ref this.master_name, data, ref offset) && tortenia.pk_encoder.read_byte<byte>(ref this.membership_level, data, ref offset) && data.Length >= offset;
 		}
 		public override bool WriteContent(ArrayList buffer)
 		{
@@ -520,7 +520,7 @@ public partial class ClubPackets3
 		}
 
 
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public string referrer_user_id;
 		public bool is_auto_approve;
 		/// <summary>
@@ -806,7 +806,7 @@ public partial class ClubPackets3
 		/// <summary>
 		/// Read and written as an int, like the other error codes in this file.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public bool is_auto_approve;
 		public bool HasChangedText(ref ClubPackets3.P_Club_Join_RES other, bool deep = false)
 		{
@@ -915,7 +915,7 @@ public partial class ClubPackets3
 		{
 			// The trailing length check fails the read if the offset has moved past the end of
 			// data.
-			return tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset) && tortenia.pk_encoder.read_bool(ref this.is_auto_approve, data, ref offset) && data.Length >= offset;
+			return tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset) && tortenia.pk_encoder.read_bool(ref this.is_auto_approve, data, ref offset) && data.Length >= offset;
 		}
 		/// <summary>
 		/// Reports true when other is null or when either field differs, and false only when both

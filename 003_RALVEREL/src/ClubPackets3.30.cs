@@ -47,7 +47,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Agent_Statistics_RES : pk_encoder
 	{
-		public ClubPackets3.ClubErrorCode	err_cd;
+		public ErrorCode2	err_cd;
 		public int							club_no					= 0;
 		public long							agent_user_no			= 0;
 		public int							agent_club_no			= 0;		
@@ -67,7 +67,7 @@ public partial class ClubPackets3
 //메세지 인코딩
 		public override bool WriteContent( ArrayList _NetworkBuf )
 		{
-			// The error code is sent as its int value, so renumbering ClubErrorCode changes what
+			// The error code is sent as its int value, so renumbering ErrorCode2 changes what
 			// the peer decodes.
 			if( !write_int( _NetworkBuf,			(int) err_cd ) )					return false ;
 			if( !write_int( _NetworkBuf,			club_no ) )							return false ;
@@ -219,7 +219,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public partial class P_Club_Agent_Statistics_Filter_RES : pk_encoder
 	{
-		public ClubPackets3.ClubErrorCode	err_cd;
+		public ErrorCode2	err_cd;
 		public int						club_no					= 0;														
 		public long						agent_user_no			= 0;														
 		public int						agent_club_no			= 0;														

@@ -60,7 +60,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Agent_Grant_Credit_RES : tortenia.pk_encoder
 	{
-		public ClubPackets3.ClubErrorCode err_cd; // 에러 코드
+		public ErrorCode2 err_cd; // 에러 코드
 		public int               club_no; // 클럽번호
 		public long              agent_user_no; // 대리점장 유저 번호
 		/// <summary>
@@ -879,7 +879,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public partial class P_Club_Member_Detail_ChatBlock_Before_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode     err_cd; // 에러 코드
+		public ErrorCode2     err_cd; // 에러 코드
 		public int               club_no; // 클럽 번호
 		public int               target_club_no; // 상대방 클럽번호
 		public long              target_user_no; // 유저 번호

@@ -473,7 +473,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Member_Detail_Send_Ticket_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int club_no;
 
@@ -499,7 +499,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] bytes, ref int i)
         {
-            // err_cd is read as an int into the enum field, which ties ClubErrorCode to a 4-byte
+            // err_cd is read as an int into the enum field, which ties ErrorCode2 to a 4-byte
             // wire value.
             if (!read_int(ref err_cd, bytes, ref i))
             {
@@ -1136,7 +1136,7 @@ public partial class ClubPackets3
     [Serializable]
     public partial class P_Club_Agent_Send_Out_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int club_no;
 

@@ -322,7 +322,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Agent_Claim_Back_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public long agent_user_no;
 		public long change_balance;
@@ -356,7 +356,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int offset) 
 		{
-			if(!tortenia.pk_encoder.read_int<ClubErrorCode>(ref err_cd, bytes, ref offset)) { return false; }
+			if(!tortenia.pk_encoder.read_int<ErrorCode2>(ref err_cd, bytes, ref offset)) { return false; }
 			if(!tortenia.pk_encoder.read_int<int>(ref club_no, bytes, ref offset)) { return false; }
 			if(!tortenia.pk_encoder.read_long(ref agent_user_no, bytes, ref offset)) { return false; }
 			if(!tortenia.pk_encoder.read_long(ref change_balance, bytes, ref offset)) { return false; }
@@ -664,7 +664,7 @@ public partial class ClubPackets3
 		/// These echo back the request's club_no, s_idx and page_size. total_cnt and
 		/// is_auto_approve are the values to show beside the page in data_list.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int s_idx;
 		public int page_size;
@@ -692,7 +692,7 @@ public partial class ClubPackets3
 		public override bool WriteContent(System.Collections.ArrayList buffer) 
 		{
 			// The error code goes on the wire as a plain int, and ReadContent reads it back
-			// through read_int<ClubErrorCode>. Changing the enum's underlying values changes the
+			// through read_int<ErrorCode2>. Changing the enum's underlying values changes the
 			// wire format.
 			if(!tortenia.pk_encoder.write_int(buffer, (int)err_cd)) { return false; }
 			if(!tortenia.pk_encoder.write_int(buffer, club_no)) { return false; }
@@ -713,7 +713,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int offset) 
 		{
-			if(!tortenia.pk_encoder.read_int<ClubErrorCode>(ref err_cd, bytes, ref offset)) { return false; }
+			if(!tortenia.pk_encoder.read_int<ErrorCode2>(ref err_cd, bytes, ref offset)) { return false; }
 			if(!tortenia.pk_encoder.read_int<int>(ref club_no, bytes, ref offset)) { return false; }
 			if(!tortenia.pk_encoder.read_int<int>(ref s_idx, bytes, ref offset)) { return false; }
 			if(!tortenia.pk_encoder.read_int<int>(ref page_size, bytes, ref offset)) { return false; }

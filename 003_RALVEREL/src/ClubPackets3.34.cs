@@ -68,7 +68,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Applicants_Approve_RES : pk_encoder
 	{
-		public ClubErrorCode           err_cd;
+		public ErrorCode2           err_cd;
 		public int                     club_no;
 		public System.Int64            target_user_no;
 		public ReviewDecision          approve_ty;
@@ -165,7 +165,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public partial class P_Club_Set_Auto_Approve_RES : pk_encoder
 	{
-		public ClubErrorCode           err_cd;
+		public ErrorCode2           err_cd;
 		public int                     club_no;
 		public System.Boolean          is_auto_approve;
 

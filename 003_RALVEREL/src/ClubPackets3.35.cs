@@ -58,7 +58,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Claim_Back_Pretest_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 		public ClubPackets.P_Split_v2 split_info;
@@ -68,7 +68,7 @@ public partial class ClubPackets3
 		{
 			// The error code comes first on the wire, before club_no and the paged selection, so
 			// WriteContent must emit it first too.
-			if( read_int<ClubErrorCode>(ref err_cd, data, ref readPos) == false )
+			if( read_int<ErrorCode2>(ref err_cd, data, ref readPos) == false )
 				return false;
 			
 			if( read_int( ref club_no, data, ref readPos ) == false )
@@ -160,7 +160,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Send_Out_Pretest_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 		public ClubPackets.P_Split_v2 split_info;
@@ -168,7 +168,7 @@ public partial class ClubPackets3
 
 		public override bool ReadContent( byte[] data, ref int readPos )
 		{
-			if( read_int<ClubErrorCode>(ref err_cd, data, ref readPos) == false )
+			if( read_int<ErrorCode2>(ref err_cd, data, ref readPos) == false )
 				return false;
 
 			if( read_int( ref club_no, data, ref readPos ) == false )
@@ -252,12 +252,12 @@ public partial class ClubPackets3
 		/// Only the error code and club are returned; no member data comes back with the final
 		/// reply.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 
 		public override bool ReadContent( byte[] data, ref int readPos )
 		{
-			if( read_int<ClubErrorCode>(ref err_cd, data, ref readPos) == false )
+			if( read_int<ErrorCode2>(ref err_cd, data, ref readPos) == false )
 				return false;
 			
 			if( read_int( ref club_no, data, ref readPos ) == false )

@@ -21,9 +21,9 @@ public partial class ClubPackets3
         }
         public override bool ReadContent(byte[] listBuffer, ref int readPos)
         {
-            // The error code travels as a plain int and is read back into the ClubErrorCode enum,
+            // The error code travels as a plain int and is read back into the ErrorCode2 enum,
             // so both sides must agree on the numeric values of that enum.
-            if (read_int<ClubErrorCode>(ref err_cd, listBuffer, ref readPos) == false) return false;
+            if (read_int<ErrorCode2>(ref err_cd, listBuffer, ref readPos) == false) return false;
             if (read_int<int>(ref club_no, listBuffer, ref readPos) == false) return false;
             if (read_int<int>(ref s_idx, listBuffer, ref readPos) == false) return false;
             if (read_int<int>(ref page_size, listBuffer, ref readPos) == false) return false;
@@ -85,7 +85,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool WriteContent(ArrayList listBuffer)
         {
-            // The enum is cast to int so it takes the same width that read_int<ClubErrorCode>
+            // The enum is cast to int so it takes the same width that read_int<ErrorCode2>
             // expects on the reading side.
             if (write_int(listBuffer, (int)err_cd) == false) return false;
             if (write_int(listBuffer, club_no) == false) return false;
@@ -334,7 +334,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Comes first on the wire, ahead of the echoed request fields.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public PaymentType req_ty;
         public System.Int64 req_balance;
@@ -377,7 +377,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] listBuffer, ref int readPos)
         {
-            if (read_int<ClubErrorCode>(ref err_cd, listBuffer, ref readPos) == false) return false;
+            if (read_int<ErrorCode2>(ref err_cd, listBuffer, ref readPos) == false) return false;
             if (read_int<int>(ref club_no, listBuffer, ref readPos) == false) return false;
             if (read_byte(ref req_ty, listBuffer, ref readPos) == false) return false;
             if (read_long(ref req_balance, listBuffer, ref readPos) == false) return false;

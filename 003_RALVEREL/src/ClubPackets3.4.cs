@@ -482,13 +482,13 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Notice_Edit_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public string club_notice;
 
 		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
-			if (!read_int<ClubErrorCode>(ref err_cd, buffer, ref offset))
+			if (!read_int<ErrorCode2>(ref err_cd, buffer, ref offset))
 				return false;
 			if (!read_int<int>(ref club_no, buffer, ref offset))
 				return false;
@@ -572,7 +572,7 @@ public partial class ClubPackets3
 
 		public override bool WriteContent(System.Collections.ArrayList output)
 		{
-			// err_cd goes out as a plain int and comes back through read_int<ClubErrorCode>, so
+			// err_cd goes out as a plain int and comes back through read_int<ErrorCode2>, so
 			// the enum must stay int-sized.
 			if (!write_int(output, (int) err_cd))
 				return false;
@@ -770,7 +770,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Name_Edit_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public string club_name;
 		public string club_img;
@@ -907,7 +907,7 @@ public partial class ClubPackets3
 
 		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
-			if (!read_int<ClubErrorCode>(ref err_cd, buffer, ref offset))
+			if (!read_int<ErrorCode2>(ref err_cd, buffer, ref offset))
 				return false;
 			if (!read_int<int>(ref club_no, buffer, ref offset))
 				return false;

@@ -9,7 +9,7 @@ public partial class ClubPackets3 {
 	public class P_Club_Chip_Request_Approve_RES : pk_encoder
 	{
 		public P_Club_Chip_Request_Approve_RES() { _pk_type = _e_packet_type.Res; this.set(Club_Chip_Request_Approve_RES); }
-		public ClubErrorCode err_cd = default(ClubErrorCode);                              // 오류코드
+		public ErrorCode2 err_cd = default(ErrorCode2);                              // 오류코드
 		public int club_no = default(int);                                                 // 클럽의 고유 번호
 		/// <summary>
 		/// When true the decision covers all pending requests of the club, so chip_request_idx

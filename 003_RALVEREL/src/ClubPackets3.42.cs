@@ -47,7 +47,7 @@ public partial class ClubPackets3 {
 	#region P_Club_Data_RG_Game_RES
 	[System.Serializable]
 	public class P_Club_Data_RG_Game_RES : pk_encoder{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int table_option_no;
 		public short time_zone_minute;

@@ -10,7 +10,7 @@ public partial class ClubPackets3 {
     /// </summary>
     [Serializable]
 	public class P_Club_Data_RG_Rank_RES : tortenia.pk_encoder {
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public string order_field;
 		public int s_idx;
 		public int page_size;
@@ -22,7 +22,7 @@ public partial class ClubPackets3 {
 		/// </summary>
 		public override bool ReadContent(byte[] _buf, ref int offset)
 		{
-			// err_cd is read as an int and written with an (int) cast, so ClubErrorCode values
+			// err_cd is read as an int and written with an (int) cast, so ErrorCode2 values
 			// must fit in an int on the wire.
 			if(!tortenia.pk_encoder.read_int(ref err_cd, _buf, ref offset))
 			{
@@ -182,7 +182,7 @@ public partial class ClubPackets3 {
     /// </summary>
     [Serializable]
 	public class P_Club_Data_TG_Game_RES : tortenia.pk_encoder {
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int tour_no;
 		/// <summary>

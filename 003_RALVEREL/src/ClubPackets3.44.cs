@@ -106,7 +106,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Data_TG_Rank_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int tour_no;
         public string order_field;
@@ -946,7 +946,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Data_Export_EMail_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public string email;
 

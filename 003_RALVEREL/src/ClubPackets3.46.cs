@@ -14,7 +14,7 @@ public partial class ClubPackets3
         public override bool WriteContent(ArrayList W)
         {
         	// The error code goes on the wire as a plain int through the cast, and ReadContent
-        	// turns it back into ClubErrorCode from that int.
+        	// turns it back into ErrorCode2 from that int.
         	if (write_int(W, (int)err_cd) == false)
         		return false;
         	if (write_int(W, club_no) == false)
@@ -127,7 +127,7 @@ public partial class ClubPackets3
         	// Fields are read in the same order WriteContent writes them: error code, club number,
         	// resend minutes, then the export list. Changing either side alone shifts every later
         	// field.
-        	if (read_int<ClubErrorCode>(ref err_cd, A, ref iOffset) == false)
+        	if (read_int<ErrorCode2>(ref err_cd, A, ref iOffset) == false)
         		return false;
         	if (read_int<int>(ref club_no, A, ref iOffset) == false)
         		return false;
@@ -298,7 +298,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Data_Export_History_Resend_RES : pk_encoder
     {
-    	public ClubErrorCode err_cd;
+    	public ErrorCode2 err_cd;
     	public int club_no;
     	public int export_no;
         public bool IsDifferentByClubAndExport(ref P_Club_Data_Export_History_Resend_RES a_data,bool int_check = false)
@@ -494,7 +494,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] A, ref int iOffset)
         {
-        	if (read_int<ClubErrorCode>(ref err_cd, A, ref iOffset) == false)
+        	if (read_int<ErrorCode2>(ref err_cd, A, ref iOffset) == false)
         		return false;
         	if (read_int<int>(ref club_no, A, ref iOffset) == false)
         		return false;
@@ -721,7 +721,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public partial class P_Club_Admin_Main_RES : pk_encoder
     {
-    	public ClubErrorCode err_cd;
+    	public ErrorCode2 err_cd;
     	public int club_no;
     	public GameCategory2 game_ty;
     	/// <summary>
@@ -891,7 +891,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] A, ref int iOffset)
         {
-        	if (read_int<ClubErrorCode>(ref err_cd, A, ref iOffset) == false)
+        	if (read_int<ErrorCode2>(ref err_cd, A, ref iOffset) == false)
         		return false;
         	if (read_int<int>(ref club_no, A, ref iOffset) == false)
         		return false;

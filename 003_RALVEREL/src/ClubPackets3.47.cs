@@ -542,7 +542,7 @@ public partial class ClubPackets3
         public override bool WriteContent(System.Collections.ArrayList buffer)
         {
             // The error code is sent as a plain int. The enum's numeric values are part of the
-            // wire format, so renumbering ClubErrorCode changes what the other side decodes.
+            // wire format, so renumbering ErrorCode2 changes what the other side decodes.
             if (!tortenia.pk_encoder.write_int(buffer, (int)err_cd))
             {
                 return false;
@@ -1108,7 +1108,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Admin_Main_Member_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public short time_zone_minute;
         public long join_time;
@@ -1177,7 +1177,7 @@ public partial class ClubPackets3
         {
             // The error code arrives as an int and is read directly into the enum. Values the enum
             // does not define are still stored, not rejected.
-            if (!tortenia.pk_encoder.read_int<ClubErrorCode>(ref err_cd, data, ref offset))
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref err_cd, data, ref offset))
             {
                 return false;
             }

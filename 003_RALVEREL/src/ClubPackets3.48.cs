@@ -89,7 +89,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Popup_Notice_Load_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public string title;
         public string body;
@@ -124,7 +124,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool WriteContent(ArrayList send_data)
         {
-            // The error code is sent as its underlying int value, so renumbering ClubErrorCode
+            // The error code is sent as its underlying int value, so renumbering ErrorCode2
             // members changes what the other side sees.
             if (!write_int(send_data, (int)err_cd)) return false;
             if (!write_int(send_data, club_no)) return false;
@@ -539,7 +539,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Popup_Notice_Edit_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
 
         public bool CheckErrorThenClubNo(
@@ -1009,7 +1009,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public partial class P_Club_Popup_Notice_Get_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public bool is_exist_popup_notice;	// 팝업 존재 여부
         public string title;				// 팝업-제목

@@ -12,7 +12,7 @@ public partial class ClubPackets3
     [Serializable] 
     public class P_Club_Leave_Club_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public P_Club_Leave_Club_RES() : base()
         {
@@ -22,7 +22,7 @@ public partial class ClubPackets3
 
         public override bool WriteContent(ArrayList wbufv3)
         {
-            // Cast to int on write and read back as ClubErrorCode, so the enum values must match
+            // Cast to int on write and read back as ErrorCode2, so the enum values must match
             // on both sides.
             if(!write_int(wbufv3, (int)err_cd)) return false;
             if(!write_int(wbufv3, club_no)) return false;
@@ -30,7 +30,7 @@ public partial class ClubPackets3
         }
         public override bool ReadContent(byte[] buffer, ref int iReadPos)
         {
-            if(!read_int<ClubErrorCode>(ref err_cd, buffer, ref iReadPos)) return false;
+            if(!read_int<ErrorCode2>(ref err_cd, buffer, ref iReadPos)) return false;
             if(!read_int<int>(ref club_no, buffer, ref iReadPos)) return false;
          
             // Rejects a read position beyond the buffer end.

@@ -24,7 +24,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Logo_Edit_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public string img;
 		public string cover_img;
@@ -58,9 +58,9 @@ public partial class ClubPackets3
 		}
 		public override bool ReadContent(byte[] bytes, ref int idx)
 		{
-			// The error code is read as an int and cast to ClubErrorCode, matching the (int) cast
+			// The error code is read as an int and cast to ErrorCode2, matching the (int) cast
 			// used when writing.
-			if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, bytes, ref idx)) return false;
 			if (!pk_encoder.read_int<int>(ref this.club_no, bytes, ref idx)) return false;
 			if (!pk_encoder.read_string(ref this.img, bytes, ref idx)) return false;
 			if (!pk_encoder.read_string(ref this.cover_img, bytes, ref idx)) return false;
@@ -101,7 +101,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Lobby_View_Start_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public ClubPackets._s_club_info club_data; // Club Information
 		public ClubPackets._s_club_user_info user_data; // Member Information
 		public bool use_jackpot;
@@ -113,7 +113,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int idx)
 		{
-			if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, bytes, ref idx)) return false;
 			if (!this.club_data.ReadContent(bytes, ref idx)) return false;
 			if (!this.user_data.ReadContent(bytes, ref idx)) return false;
 			if (!pk_encoder.read_bool(ref this.use_jackpot, bytes, ref idx)) return false;

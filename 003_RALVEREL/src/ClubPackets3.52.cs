@@ -306,7 +306,7 @@ public partial class ClubPackets3{
 	[Serializable]
 	public class P_Club_Game_Result_Detail_TG_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd ;
+		public ErrorCode2 err_cd ;
 		public long gc_key ;
 		public int tour_no ;
 		public int s_idx ;
@@ -550,7 +550,7 @@ public partial class ClubPackets3{
 
 		/// <summary>
 		/// Written in the order ReadContent expects. err_cd is cast to int so its width matches the
-		/// read_int&lt;ClubErrorCode&gt; on the read side.
+		/// read_int&lt;ErrorCode2&gt; on the read side.
 		/// </summary>
 		public override bool WriteContent (ArrayList output)
 		{
@@ -720,7 +720,7 @@ public partial class ClubPackets3{
 		/// </summary>
 		public override bool ReadContent (byte[] buffer, ref int offset)
 		{ 
-			if (!read_int<ClubErrorCode> (ref this.err_cd, buffer, ref offset)) {
+			if (!read_int<ErrorCode2> (ref this.err_cd, buffer, ref offset)) {
 				return false;
 			}			
 			if (!read_long (ref this.gc_key, buffer, ref offset)) {
@@ -1129,7 +1129,7 @@ public partial class ClubPackets3{
 	[Serializable]
 	public partial class P_Club_Admin_Gift_Membership_Log_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd ;
+		public ErrorCode2 err_cd ;
 		public int club_no ;
 		public string search ;
 		public int s_idx ;
@@ -1218,7 +1218,7 @@ public partial class ClubPackets3{
 
 		public override bool ReadContent (byte[] buffer, ref int offset)
 		{ 
-			if (!read_int<ClubErrorCode> (ref this.err_cd, buffer, ref offset)) {
+			if (!read_int<ErrorCode2> (ref this.err_cd, buffer, ref offset)) {
 				return false;
 			}			
 			if (!read_int<int> (ref this.club_no, buffer, ref offset)) {

@@ -115,7 +115,7 @@ public partial class ClubPackets3
 	public class P_Club_Admin_Time_Zone_Edit_RES : pk_encoder
 	{
 
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
@@ -226,7 +226,7 @@ public partial class ClubPackets3
 	public class P_Club_Get_Balance_RES : pk_encoder
 	{
 
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public long relay_gc_key;
 

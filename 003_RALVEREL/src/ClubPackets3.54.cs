@@ -289,7 +289,7 @@ public partial class ClubPackets3 {
     //! TEST ONLY - 클럽 테스트 칩 구입 응답
     [Serializable]
     public class P_Club_Test_Buy_Chip_RES : tortenia.pk_encoder {
-        public ClubErrorCode err_cd; // 에러 코드
+        public ErrorCode2 err_cd; // 에러 코드
         public int club_no; // 사내 클럽 번호 (0이면 일반 칩 충전)
 
         public bool ErrorOrClubDiffers(ref ClubPackets3.P_Club_Test_Buy_Chip_RES other, bool deep = false) {
@@ -304,7 +304,7 @@ public partial class ClubPackets3 {
             }
         }
         /// <summary>
-        /// err_cd goes on the wire as a plain Int32, so the ClubErrorCode values must fit in an
+        /// err_cd goes on the wire as a plain Int32, so the ErrorCode2 values must fit in an
         /// int. club_no follows it.
         /// </summary>
         public override bool WriteContent(ArrayList output) {
@@ -477,7 +477,7 @@ public partial class ClubPackets3 {
     //! 클럽 SNG 게임 생성 요청 응답
     [Serializable]
     public class P_Club_Sng_Create_Game_RES : tortenia.pk_encoder {
-        public ClubErrorCode err_cd; // 에러 코드
+        public ErrorCode2 err_cd; // 에러 코드
         public int club_no;
 
         /// <summary>
@@ -828,7 +828,7 @@ public partial class ClubPackets3 {
     //! 클럽 SNG 템플릿 게임 방 생성 요청 응답 (동일 템블릿 게임 방을 템플릿 번호의 일정한 규칙으로 증가시키면서 생성 할 수 있음.)
     [Serializable]
     public partial class P_Club_Sng_Templ_Create_Game_RES : tortenia.pk_encoder {
-        public ClubErrorCode err_cd; // 에러 코드
+        public ErrorCode2 err_cd; // 에러 코드
         public int club_no; // 사내 클럽 번호
         public TableTypeId SlotNumber; // SI NUMBER
         public int template_no; // 템플릿 번호

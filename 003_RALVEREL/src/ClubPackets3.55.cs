@@ -20,7 +20,7 @@ public partial class ClubPackets3
 			// Fields are read strictly in order: error code, club, slot, template. Each read
 			// starts at the offset the previous one left in _it, so reordering these lines shifts
 			// every later field.
-			if (!read_int<ClubErrorCode>(ref err_cd,_pkt, ref _it)) return false;
+			if (!read_int<ErrorCode2>(ref err_cd,_pkt, ref _it)) return false;
 			if (!read_int(	    ref club_no ,	_pkt, ref _it)) return false;
 			// In this response SlotNumber comes before template_no. In P_Club_Sng_Templ_Detail_RES
 			// it comes last. Each class must keep the order its peer writes.
@@ -181,7 +181,7 @@ public partial class ClubPackets3
 	/// </summary>
 	[Serializable] public class P_Club_Sng_Templ_Detail_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int template_no;
 		public ClubPackets._s_club_sng_templ temp;
@@ -199,7 +199,7 @@ public partial class ClubPackets3
 		public override bool WriteContent(System.Collections.ArrayList pk_data)
 		{
 			// The error code goes on the wire as a 32-bit int. ReadContent reads it back with
-			// read_int<ClubErrorCode>, so both sides must use the same width.
+			// read_int<ErrorCode2>, so both sides must use the same width.
 			if (!write_int(        pk_data, (Int32)err_cd)) return false;
 			if (!write_int(        pk_data, club_no    )) return false;
 			if (!write_int(        pk_data, template_no)) return false;
@@ -216,7 +216,7 @@ public partial class ClubPackets3
 		{
 			// Read order must mirror WriteContent exactly: err_cd, club_no, template_no, the
 			// nested template, then SlotNumber.
-			if (!read_int<ClubErrorCode>(ref err_cd,_pkt, ref _it)) return false;
+			if (!read_int<ErrorCode2>(ref err_cd,_pkt, ref _it)) return false;
 			if (!read_int(	    ref club_no ,	_pkt, ref _it)) return false;
 			if (!read_int(	    ref template_no ,_pkt, ref _it)) return false;
 			// The nested reader advances the same cursor. If it fails, the whole packet is
@@ -597,7 +597,7 @@ public partial class ClubPackets3
 
 	[Serializable] public partial class P_Club_Sng_Templ_Save_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public TableTypeId SlotNumber;
 		public bool is_create;

@@ -9,9 +9,9 @@
       /// </summary>
       public override bool ReadContent(byte[] p, ref int readIndex)
       {
-        // The error code travels as an int and is read straight into the ClubErrorCode enum. A
+        // The error code travels as an int and is read straight into the ErrorCode2 enum. A
         // value the enum does not name is still stored as that raw number.
-        if (!read_int<ClubErrorCode>(ref this.err_cd, p, ref readIndex))
+        if (!read_int<ErrorCode2>(ref this.err_cd, p, ref readIndex))
           return false;
         if (!read_int(ref this.club_no, p, ref readIndex))
           return false;
@@ -389,7 +389,7 @@
       /// <summary>
       /// Read from an int on the wire, so it can hold values the enum does not define.
       /// </summary>
-      public ClubErrorCode err_cd;
+      public ErrorCode2 err_cd;
       public int club_no;
       public byte state;
       public string union_name;
@@ -529,7 +529,7 @@
       public override bool ReadContent(byte[] p, ref int readIndex)
       {
         // The error code is read as an int into the enum.
-        if (!read_int<ClubErrorCode>(ref this.err_cd, p, ref readIndex))
+        if (!read_int<ErrorCode2>(ref this.err_cd, p, ref readIndex))
           return false;
         // The club number is read as a 4-byte int.
         if (!read_int(ref this.club_no, p, ref readIndex))
@@ -943,7 +943,7 @@
     [System.Serializable]
     public partial class P_Club_Union_Main_RES : tortenia.pk_encoder
     {
-      public ClubErrorCode err_cd;
+      public ErrorCode2 err_cd;
       public int club_no;
       public int union_no;
       public string union_name;

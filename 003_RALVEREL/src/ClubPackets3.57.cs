@@ -332,7 +332,7 @@ public partial class ClubPackets3
 	[Serializable]
     public class P_Club_Union_Create_Cancel_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode                    err_cd;
+        public ErrorCode2                    err_cd;
         public int club_no;
 
 		public P_Club_Union_Create_Cancel_RES() 	{  
@@ -427,7 +427,7 @@ public partial class ClubPackets3
 
 		public override bool WriteContent(ArrayList send_buf)
 		{
-			// err_cd goes on the wire as its int value. A change to the values of ClubErrorCode
+			// err_cd goes on the wire as its int value. A change to the values of ErrorCode2
 			// changes what the peer reads.
 			if(!write_int(send_buf, (int)err_cd)) return false;
 			if(!write_int(send_buf, club_no)) return false;
@@ -743,7 +743,7 @@ public partial class ClubPackets3
 	[Serializable]
     public partial class P_Club_Union_Join_Before_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode                    err_cd;
+        public ErrorCode2                    err_cd;
         public int club_no;
         public int union_no;
         public string uinon_id;

@@ -105,7 +105,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_RG_Detail_Update_INFO : tortenia.pk_encoder        
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int table_no;
 
@@ -220,7 +220,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
                 return false;
             if (!read_int<int>(ref this.table_no, data, ref offset))
                 return false;
@@ -281,7 +281,7 @@ public partial class ClubPackets3
 
         /// <summary>
         /// Written in the same order ReadContent expects. The error code is cast to int so it takes
-        /// the same four bytes that read_int&lt;ClubErrorCode&gt; consumes on the other side.
+        /// the same four bytes that read_int&lt;ErrorCode2&gt; consumes on the other side.
         /// </summary>
         public override bool WriteContent(ArrayList output)
         {
@@ -535,7 +535,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_RG_Detail_End_RES : tortenia.pk_encoder        
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         
         /// <summary>
         /// Most of these helpers return a constant regardless of err_cd. Only IsErrorSame,
@@ -703,7 +703,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
                 return false;
             if (data.Length < offset)
                 return false;
@@ -897,7 +897,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public partial class P_Club_RG_Detail_Wait_List_Add_RES : tortenia.pk_encoder        
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int table_no;
         public int club_no;
@@ -937,7 +937,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
                 return false;
             if (!read_int<int>(ref this.table_no, data, ref offset))
                 return false;

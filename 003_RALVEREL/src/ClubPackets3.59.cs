@@ -582,7 +582,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_RG_Detail_Wait_List_Cancel_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int  table_no;
         /// <summary>
         /// Starts false, so a reply that is built but never filled in reports the wait list as off.

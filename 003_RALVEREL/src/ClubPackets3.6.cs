@@ -380,7 +380,7 @@ public partial class ClubPackets3
         public int page_size;
         public TableVisibilityFilter hide;
         public TableTypeFilter gametype;
-        public GameCreateType createtype;
+        public AffiliationScope createtype;
         public StakesLevel tour_buyin;
         public GameVariant tour_gametype;
         public RegistrationHideReason tg_hide;

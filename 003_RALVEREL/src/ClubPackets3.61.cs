@@ -9,7 +9,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] data, ref int readIndex)
 		{
-			if (!read_int<ClubErrorCode>(ref err_cd, data, ref readIndex))
+			if (!read_int<ErrorCode2>(ref err_cd, data, ref readIndex))
 			{
 				return false;
 			}

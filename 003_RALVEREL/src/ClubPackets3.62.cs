@@ -275,7 +275,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Jackpot_Use_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int club_no;
 
@@ -427,7 +427,7 @@ public partial class ClubPackets3
 
         /// <summary>
         /// err_cd is written first as an int, so the enum travels as its numeric value. ReadContent
-        /// reads it back through read_int&lt;ClubErrorCode&gt;, so both sides must keep the same
+        /// reads it back through read_int&lt;ErrorCode2&gt;, so both sides must keep the same
         /// underlying numbering.
         /// </summary>
         public override bool WriteContent(ArrayList output)
@@ -782,7 +782,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] buffer, ref int offset)
         {
-            if (!read_int<ClubErrorCode>(ref err_cd, buffer, ref offset))
+            if (!read_int<ErrorCode2>(ref err_cd, buffer, ref offset))
             {
                 return false;
             }
@@ -1410,7 +1410,7 @@ public partial class ClubPackets3
         /// err_cd comes first, as in the jackpot-use response, followed by the request's ids and
         /// amount.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int club_no;
 

@@ -125,7 +125,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] inBuf, ref int rpos)
 		{
-			if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, inBuf, ref rpos))
+			if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, inBuf, ref rpos))
 			{
 				return false;
 			}
@@ -430,7 +430,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Jackpot_Topup_History_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int s_idx;
 		public int page_size;
@@ -455,7 +455,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] inBuf, ref int rpos)
 		{
-			if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, inBuf, ref rpos))
+			if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, inBuf, ref rpos))
 			{
 				return false;
 			}
@@ -897,7 +897,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Jackpot_Set_Rule_Payout_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public List<int> trigger_no_list;
 		public List<int> sorted_payout_list;
@@ -997,7 +997,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] inBuf, ref int rpos)
 		{
-			if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, inBuf, ref rpos))
+			if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, inBuf, ref rpos))
 			{
 				return false;
 			}

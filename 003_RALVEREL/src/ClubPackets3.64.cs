@@ -11,7 +11,7 @@ public partial class ClubPackets3{
 	[System.Serializable]
 	public class P_Club_Union_Applicant_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int s_idx;
 		public int page_size;
@@ -616,7 +616,7 @@ public partial class ClubPackets3{
 	[System.Serializable]
 	public class P_Club_Union_Applicant_Approve_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int target_club_no;
 		public bool is_approve;

@@ -312,7 +312,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool WriteContent(ArrayList output)
         {
-            // err_cd is a ClubErrorCode enum, so it is cast to int to go on the wire as a plain
+            // err_cd is a ErrorCode2 enum, so it is cast to int to go on the wire as a plain
             // int.
             if (!write_int(output, (int)err_cd))
             {
@@ -414,7 +414,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Field order here does not set the wire order; WriteContent and ReadContent do.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public List<ClubPackets.P_Select_Box_Club> datas;
     }
@@ -1449,7 +1449,7 @@ public partial class ClubPackets3
             }
             return true;
         }
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int s_idx;
         public int page_size;

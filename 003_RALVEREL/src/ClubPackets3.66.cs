@@ -224,7 +224,7 @@ public partial class ClubPackets3
 		/// <summary>
 		/// CN: 文档&lt;内部在该俱乐部进行比赛的权限设置&gt;内ClubUnionClubRestrictGameGet请求ClubUnionClubRestrictGameGet响应的错误码
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		/// <summary>
 		/// CN: 文档&lt;内部在该俱乐部进行比赛的权限设置&gt;内ClubUnionClubRestrictGameGet请求ClubUnionClubRestrictGameGet响应的关联俱乐部编号
@@ -889,7 +889,7 @@ public partial class ClubPackets3
 		/// <summary>
 		/// CN: 文档&lt;内部在该俱乐部进行比赛的权限设置&gt;内ClubUnionClubRestrictGameSet请求ClubUnionClubRestrictGameSet响应的错误码
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		/// <summary>
 		/// CN: 文档&lt;内部在该俱乐部进行比赛的权限设置&gt;内ClubUnionClubRestrictGameSet请求ClubUnionClubRestrictGameSet响应俱乐部编号

@@ -73,7 +73,7 @@ public partial class ClubPackets3
         //----------------------------
 
         // 오류 검사
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         // 클럽 번호
         public Int32 club_no;
@@ -96,7 +96,7 @@ public partial class ClubPackets3
         }
 
         /// <summary>
-        /// The error code is written first as an Int32, so ClubErrorCode values must fit in 32 bits
+        /// The error code is written first as an Int32, so ErrorCode2 values must fit in 32 bits
         /// for the cast to round-trip.
         /// </summary>
         public override bool WriteContent(ArrayList _write_byte)
@@ -246,7 +246,7 @@ public partial class ClubPackets3
         //----------------------------
 
         // 오류 검사
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         // 클럽 번호
         public Int32 club_no;
@@ -453,7 +453,7 @@ public partial class ClubPackets3
         //----------------------------
 
         // 오류 검사
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         // 클럽 번호
         public Int32 club_no;

@@ -348,7 +348,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Union_Credit_Main_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int club_no;
         public int s_idx;
@@ -436,7 +436,7 @@ public partial class ClubPackets3
         {
             // The error code travels as a plain int and is read straight into the enum, so unknown
             // codes arrive as unnamed enum values rather than failing.
-            if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
             {
                 return false;
             }
@@ -1002,10 +1002,10 @@ public partial class ClubPackets3
     public partial class P_Club_Union_Credit_Check_RES : pk_encoder
     {
         /// <summary>
-        /// Any nonzero meaning of the code is defined by ClubErrorCode, so the other fields should
+        /// Any nonzero meaning of the code is defined by ErrorCode2, so the other fields should
         /// be read with it in mind.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public int club_no;
         public long club_balance;
@@ -1187,7 +1187,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
             {
                 return false;
             }

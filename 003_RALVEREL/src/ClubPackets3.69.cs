@@ -50,11 +50,11 @@ public partial class ClubPackets3
 			_pk_type=tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Union_Send_Out_RES);
 		}
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public Int32 club_no;
 		public override bool WriteContent(ArrayList buffer)
 		{
-			// The error code goes on the wire as a 32-bit int, so ClubErrorCode values must fit in
+			// The error code goes on the wire as a 32-bit int, so ErrorCode2 values must fit in
 			// Int32.
 			if(!write_int(buffer, (Int32)err_cd)){ return false; }
 			if(!write_int(buffer, club_no)){ return false; }
@@ -106,7 +106,7 @@ public partial class ClubPackets3
 			_pk_type=tortenia._e_packet_type.Res;
 			base.set(ClubPackets3.Club_Union_Claim_Back_RES);
 		}
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public Int32 club_no;
 		public override bool WriteContent(ArrayList buffer)
 		{
@@ -130,11 +130,11 @@ public partial class ClubPackets3
 			_pk_type=tortenia._e_packet_type.Info;
 			base.set(ClubPackets3.Club_Union_Grant_Credit_INFO);
 		}
-		public GrantCreditType type;
+		public TransferAction type;
 		public Int32 club_no;
 			public override bool WriteContent( ArrayList buffer )
 			{
-				// The grant type is sent as one byte, so GrantCreditType values above 255 would be
+				// The grant type is sent as one byte, so TransferAction values above 255 would be
 				// truncated when cast.
 				if( false == write_byte( buffer, (Byte)type ) ){ return false; }
 				if( false == write_int( buffer, club_no ) ){ return false; }
@@ -159,7 +159,7 @@ public partial class ClubPackets3
 		public Int32 club_no;
 		public Int64 start_time;
 		public Int64 end_time;
-		public TradeType trade_ty;
+		public TransferAction trade_ty;
 		public Byte order;
 		/// <summary>
 		/// s_idx is the starting index of the page and page_size is the number of records asked

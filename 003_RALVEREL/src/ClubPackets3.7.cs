@@ -143,7 +143,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Game_List_Update_INFO : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int view_uid;
 
@@ -781,7 +781,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Game_List_End_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
@@ -1294,7 +1294,7 @@ public partial class ClubPackets3
 		/// Error code for the create request. option_no is the number of the option set that was
 		/// created.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int option_no;
 

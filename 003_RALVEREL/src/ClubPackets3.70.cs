@@ -125,7 +125,7 @@ public partial class ClubPackets3
     public class P_Club_Union_Trade_Record_RES : pk_encoder
     {
         // 응답결과 코드
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         // 클럽 번호
         public int club_no;
@@ -137,7 +137,7 @@ public partial class ClubPackets3
         public Int64 end_time;
 
         // 검색 거래 종류
-        public TradeType trade_ty;
+        public TransferAction trade_ty;
 
         // 검색 순서
         public byte order;
@@ -414,7 +414,7 @@ public partial class ClubPackets3
     public partial class P_Club_Union_Remove_Club_RES : pk_encoder
     {
         // 응답결과 코드
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         // 클럽 번호
         public int club_no;

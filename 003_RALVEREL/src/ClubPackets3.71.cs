@@ -293,7 +293,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Union_Leave_Union_RES : pk_encoder
     {
-        public ClubErrorCode err_cd; // 에러 코드 0 이면 OK
+        public ErrorCode2 err_cd; // 에러 코드 0 이면 OK
         public int club_no;
 
         /// <summary>
@@ -579,7 +579,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_Union_Disband_RES : pk_encoder
     {
-        public ClubErrorCode err_cd; // 에러 코드 0 이면 OK
+        public ErrorCode2 err_cd; // 에러 코드 0 이면 OK
         public int club_no;
 
         /// <summary>

@@ -14,7 +14,7 @@ public partial class ClubPackets3
         {
             // The first failed read returns false at once, leaving the fields already read filled
             // and later ones unchanged.
-            if (!tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
             {
                 return false;
             }
@@ -99,7 +99,7 @@ public partial class ClubPackets3
     public class P_Club_TLB_Template_View_RES : tortenia.pk_encoder
     {
 
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int tmp_no;
         public ClubPackets.P_Club_TLB_Template templ;
@@ -110,7 +110,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
             {
                 return false;
             }
@@ -221,7 +221,7 @@ public partial class ClubPackets3
     public class P_Club_TLB_Template_Del_RES : tortenia.pk_encoder
     {
 
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int tmp_no;
 
@@ -253,7 +253,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset))
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
             {
                 return false;
             }

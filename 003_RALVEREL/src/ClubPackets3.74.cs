@@ -36,7 +36,7 @@ public partial class ClubPackets3
         {
             // Each read moves ri forward only on success. The first failure returns false right
             // away, so later fields keep the values they had before the call.
-            if (!read_int<ClubErrorCode>(ref err_cd, pk_buff, ref ri)) return false;
+            if (!read_int<ErrorCode2>(ref err_cd, pk_buff, ref ri)) return false;
             if (!read_int<int>(ref view_uid, pk_buff, ref ri)) return false;
             if (!read_int<int>(ref club_no, pk_buff, ref ri)) return false;
             if (!read_int<int>(ref lb_no, pk_buff, ref ri)) return false;
@@ -57,7 +57,7 @@ public partial class ClubPackets3
         public override bool WriteContent(ArrayList send_buff)
         {
             // The error code goes on the wire as a plain int, which keeps it the same width that
-            // read_int<ClubErrorCode> expects on the other side.
+            // read_int<ErrorCode2> expects on the other side.
             if (!write_int(send_buff, (int)err_cd)) return false;
             if (!write_int(send_buff, view_uid)) return false;
             if (!write_int(send_buff, club_no)) return false;
@@ -489,7 +489,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_TLB_Manage_View_Ranking_Start_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int club_no;
         public int lb_no;
@@ -508,7 +508,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] pk_buff, ref int ri)
         {
-            if (!read_int<ClubErrorCode>(ref err_cd, pk_buff, ref ri)) return false;
+            if (!read_int<ErrorCode2>(ref err_cd, pk_buff, ref ri)) return false;
             if (!read_int<int>(ref view_uid, pk_buff, ref ri)) return false;
             if (!read_int<int>(ref club_no, pk_buff, ref ri)) return false;
             if (!read_int<int>(ref lb_no, pk_buff, ref ri)) return false;
@@ -576,7 +576,7 @@ public partial class ClubPackets3
         /// The same ranking page can be answered with updates over time. err_cd tells whether this
         /// update carries usable data.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int club_no;
         public int lb_no;

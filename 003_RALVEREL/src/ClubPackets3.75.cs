@@ -419,7 +419,7 @@ public partial class ClubPackets3 {
     [Serializable]
     public class P_Club_TLB_Manage_View_RES: tortenia.pk_encoder {
 
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no;
         public int lb_no;
         public string title;
@@ -510,7 +510,7 @@ public partial class ClubPackets3 {
         public override bool WriteContent(System.Collections.ArrayList output) {
 
             // err_cd is sent as an int and read back with read_int, so the enum's numeric values
-            // are the wire contract. Renumbering ClubErrorCode changes what the other side
+            // are the wire contract. Renumbering ErrorCode2 changes what the other side
             // decodes.
             if (!pk_encoder.write_int(output, (int)err_cd)) return false;
             if (!pk_encoder.write_int(output, club_no)) return false;

@@ -696,7 +696,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] recv_buf, ref int pos)
         {
-            if (!read_int<ClubErrorCode>(ref err_cd, recv_buf, ref pos))
+            if (!read_int<ErrorCode2>(ref err_cd, recv_buf, ref pos))
             {
                 return false;
             }
@@ -734,7 +734,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_TLB_List_Update_INFO : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int club_no;
         public bool is_in_progress;
@@ -1007,7 +1007,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] recv_buf, ref int pos)
         {
-            if (!read_int<ClubErrorCode>(ref err_cd, recv_buf, ref pos))
+            if (!read_int<ErrorCode2>(ref err_cd, recv_buf, ref pos))
             {
                 return false;
             }
@@ -1092,7 +1092,7 @@ public partial class ClubPackets3
 
         /// <summary>
         /// Writes the same fields in the same order that ReadContent reads them. err_cd goes out as
-        /// a plain int, so the ClubErrorCode values must fit in an int.
+        /// a plain int, so the ErrorCode2 values must fit in an int.
         /// </summary>
         public override bool WriteContent(ArrayList send_buf)
         {

@@ -128,7 +128,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_TLB_View_Detail_Start_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int club_no;
         public int lb_no;
@@ -157,7 +157,7 @@ public partial class ClubPackets3
         public override bool ReadContent(byte[] pk, ref int i)
         {
             // err_cd is read with the same 4-byte int reader that is used for the identifiers.
-            // This relies on ClubErrorCode being int-sized.
+            // This relies on ErrorCode2 being int-sized.
             if (false == read_int(ref this.err_cd, pk, ref i)) return false;
             if (false == read_int(ref this.view_uid, pk, ref i)) return false;
             if (false == read_int(ref this.club_no, pk, ref i)) return false;
@@ -388,7 +388,7 @@ public partial class ClubPackets3
     [Serializable]
     public class P_Club_TLB_View_Detail_Update_INFO : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int club_no;
         public int lb_no;

@@ -92,7 +92,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Ring_Templ_Create_Game_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no; // 클럽번호
         public TableTypeId SeatNo; // 시트번호
         public int template_no; // 템플릿번호
@@ -194,7 +194,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public partial class P_Club_Check_Password_RES : pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no; // 클럽번호
         public int tour_no; // 투어번호
         public int table_no; // 테이블번호

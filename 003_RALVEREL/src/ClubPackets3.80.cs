@@ -344,7 +344,7 @@ public partial class ClubPackets3
         /// The error code is carried first in the reply so the result can be checked before
         /// club_no, lb_no and reward_ty are used.
         /// </summary>
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int club_no = 0;
         public int lb_no = 0;
 		/// <summary>
@@ -356,7 +356,7 @@ public partial class ClubPackets3
         public override bool WriteContent(ArrayList list)
         {
 			// err_cd is sent as an int. The reading side must use the same width for
-			// ClubErrorCode.
+			// ErrorCode2.
 			if (false == tortenia.pk_encoder.write_int(list, (int)err_cd))
 				return false;
 			if (false == tortenia.pk_encoder.write_int(list, club_no))

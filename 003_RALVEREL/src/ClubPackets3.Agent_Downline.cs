@@ -388,7 +388,7 @@ public partial class ClubPackets3
 		/// err_cd is an enum. It travels as an int: written through an (int) cast and read with
 		/// read_int.
 		/// </summary>
-		public ClubErrorCode                    		err_cd;		
+		public ErrorCode2                    		err_cd;		
 		
 		public  System.Int32 club_no;
 		
@@ -1143,7 +1143,7 @@ public partial class ClubPackets3
 		/// err_cd is written as an int through a cast, so the enum's numeric values are what go on
 		/// the wire.
 		/// </summary>
-		public ClubErrorCode                    		err_cd;		
+		public ErrorCode2                    		err_cd;		
 		
 		public  System.Int32 club_no;
 		

@@ -4,7 +4,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public class P_Club_Main_Lobby_End_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
 		/// <summary>
 		/// Reads only err_cd; any trailing bytes are left unread, and the length check fails only
@@ -12,7 +12,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] array, ref int current_read_buf_offset)
 		{
-			if (!read_int<ClubErrorCode>(ref err_cd, array, ref current_read_buf_offset)) return false;
+			if (!read_int<ErrorCode2>(ref err_cd, array, ref current_read_buf_offset)) return false;
 			if (array.Length < current_read_buf_offset) { return false; }
 			return true;
 		}

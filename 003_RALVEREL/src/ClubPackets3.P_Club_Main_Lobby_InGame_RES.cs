@@ -7,7 +7,7 @@ public partial class ClubPackets3
     public class P_Club_Main_Lobby_InGame_RES : tortenia.pk_encoder
     {
         public List<ClubPackets._s_club_lobby_ingame_data> list;
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
 		/// <summary>
 		/// Field order on the wire is err_cd then list; ReadContent must read in this same order or
 		/// every later field shifts.
@@ -20,7 +20,7 @@ public partial class ClubPackets3
 		}
 		public override bool ReadContent(byte[] array, ref int current_read_buf_offset)
 		{
-			if (!read_int<ClubErrorCode>(ref err_cd, array, ref current_read_buf_offset)) return false;
+			if (!read_int<ErrorCode2>(ref err_cd, array, ref current_read_buf_offset)) return false;
 			if (!read_list<ClubPackets._s_club_lobby_ingame_data>(ref list, array, ref current_read_buf_offset)) return false;
 			// Rejects a read whose offset ran past the end of the array, so a truncated packet
 			// fails instead of succeeding.

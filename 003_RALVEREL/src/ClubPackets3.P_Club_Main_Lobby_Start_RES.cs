@@ -6,7 +6,7 @@ public partial class ClubPackets3
     public class P_Club_Main_Lobby_Start_RES : tortenia.pk_encoder
     {
         public List<ClubPackets._s_club_lobby_data> list;
-        public ClubErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int center_club_no;
         public int center_union_no;
         public bool is_requset_club_list;
@@ -40,7 +40,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent(byte[] array, ref int current_read_buf_offset)
         {
-			if (!read_int<ClubErrorCode>(ref err_cd, array, ref current_read_buf_offset)) return false;
+			if (!read_int<ErrorCode2>(ref err_cd, array, ref current_read_buf_offset)) return false;
 			if (!read_int<int>(ref center_club_no, array, ref current_read_buf_offset)) return false;
 			if (!read_int<int>(ref center_union_no, array, ref current_read_buf_offset)) return false;
 			if (!read_bool(ref is_requset_club_list, array, ref current_read_buf_offset)) return false;

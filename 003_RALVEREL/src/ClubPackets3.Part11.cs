@@ -405,7 +405,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Create_Game_Before_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public bool is_union;
 		public bool can_create_union_game;
@@ -464,7 +464,7 @@ public partial class ClubPackets3
 		public  override bool WriteContent(System.Collections.ArrayList buffer)
 		{
 			// The enum travels as a plain int. Its numeric values are part of the protocol, so
-			// reordering ClubErrorCode members changes what the peer receives.
+			// reordering ErrorCode2 members changes what the peer receives.
 			if(!pk_encoder.write_int(buffer, (int)err_cd))
 			{
 				return false;
@@ -544,7 +544,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public  override bool ReadContent(byte[] message, ref int index)
 		{
-			if(!pk_encoder.read_int<ClubErrorCode>(ref err_cd	, message, ref index))
+			if(!pk_encoder.read_int<ErrorCode2>(ref err_cd	, message, ref index))
 			{
 				return false;
 			}
@@ -961,7 +961,7 @@ public partial class ClubPackets3
 		/// the list. This differs from the request, which puts club_no first, so the two must not
 		/// be read with each other's layout.
 		/// </summary>
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public TournamentKind3 templ_game_ty;
 		public int club_no;
 		public int s_idx;
@@ -1010,7 +1010,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public  override bool ReadContent(byte[] message, ref int index)
 		{
-			if(!pk_encoder.read_int<ClubErrorCode>(ref err_cd	, message, ref index))
+			if(!pk_encoder.read_int<ErrorCode2>(ref err_cd	, message, ref index))
 			{
 				return false;
 			}

@@ -411,7 +411,7 @@ public partial class ClubPackets3
 			return true;
 		}
 		
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public string menu_name;
 		public bool HasDifferentErrorCode(ref ClubPackets3.P_Club_Member_MenuPermission_Check_RES other, bool nested = false)
@@ -973,7 +973,7 @@ public partial class ClubPackets3
 			return true;
 		}
 		
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public long targ_user_no;
 		public int targ_club_no;

@@ -12,7 +12,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_TLB_Manage_View_Detail_Start_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int view_uid;
 		public int club_no;
 		public int lb_no;
@@ -182,7 +182,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public partial class P_Club_TLB_Manage_View_Detail_Update_INFO : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int view_uid;
 		public int club_no;
 		public int lb_no;
@@ -638,7 +638,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_TLB_Manage_List_Update_INFO : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int view_uid;
 		public int club_no;
 		public bool is_create_tab;

@@ -115,7 +115,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	
 	private void OnCounterMainResponse(ClubPackets3.P_Club_Counter_Main_RES response)
 	{
-		if (response.err_cd != ELERR.OK)
+		if (response.err_cd != ErrorCode2.no_error)
 			return;
 		if (response.data_list == null)
 			return; // 에러가 존재하지 않지만 정보가 존재하지 않는 종류는 없다고 가정한다.        
@@ -224,7 +224,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 		// Continue is re-enabled even when the pretest fails. In that case the previous tour
 		// number and voucher values are kept.
 		ContinueCommand.Enabled = true;
-		if (response.err_cd != ELERR.OK)
+		if (response.err_cd != ErrorCode2.no_error)
 		{
 			return;
 		}

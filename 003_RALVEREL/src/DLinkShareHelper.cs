@@ -160,7 +160,7 @@ public static class DLinkShareHelper
             return;
         }
 
-        NetworkHub.Sender.GetBannerTour(EN_ENTERING_TYPE.tour, tournamentNo, LevelStage.none, "");
+        NetworkHub.Sender.GetBannerTour(LinkTargetType.tour, tournamentNo, LevelStage.none, "");
         
         _data.Consume();
     }

@@ -322,6 +322,8 @@ public enum ErrorCode2
     db_shop_invalid_token = -200998,
     db_sbsc_not_match_product_id = -200992,
     db_shop_already_exist_order_id = -200999,
+    // The shop shows this refusal with the localization key "-210001", the code's number.
+    err_casino_chip_free_limit = -210001,
     db_maintenance_rev = -300003,
     db_auto_login_token_expired = -350001,
     private_api_invalid_parameter = -400004,

@@ -326,7 +326,7 @@ public static class ErrorPopups
         return ErrorPopups.ShowErrorCode((int)errorCode, apiName, callbackData, gcKey, messageKey);
     }
 
-    public static bool ShowErrorCode(ErrorCode2 errorCode, string apiName, int callbackData, Int64 gcKey = -1, string messageKey = "")
+    public static bool ShowErrorCode(ErrorCode2 errorCode, string apiName, int callbackData = 0, Int64 gcKey = -1, string messageKey = "")
     {
         return ErrorPopups.ShowErrorCode((int)errorCode, apiName, callbackData, gcKey, messageKey);
     }

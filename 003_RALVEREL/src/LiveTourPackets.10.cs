@@ -45,7 +45,7 @@ public partial class LiveTourPackets
 	[System.Serializable]
 	public class P_Tour_Blinds_Latest_RES : tortenia.pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public TableTypeId Seat;
 		public List<ClubPackets.P_Blind_Pair> data_list;
 		/// <summary>
@@ -165,7 +165,7 @@ public partial class LiveTourPackets
 	[System.Serializable]
 	public class P_MTT_Tour_Enter_RES : tortenia.pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int club_no;
 		public int tour_no;
 		public int relay_table_no;

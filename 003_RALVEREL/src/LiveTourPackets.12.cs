@@ -201,7 +201,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_MTT_Prize_Start_RES : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no;
         public int club_no;
         public TournamentFeature2 award_ty;
@@ -447,7 +447,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ErrorCode>(ref err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref err_cd, data, ref offset))
             {
                 return false;
             }
@@ -900,7 +900,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_MTT_Prize_Change_INFO : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no;
         public int club_no;
         public TournamentFeature2 award_ty;
@@ -1000,7 +1000,7 @@ public partial class LiveTourPackets
 
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ErrorCode>(ref err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref err_cd, data, ref offset))
             {
                 return false;
             }
@@ -1412,7 +1412,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public partial class P_MTT_Prize_End_RES : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public long relay_gc_key;
         public int view_uid;
 

@@ -345,7 +345,7 @@ public partial class LiveTourPackets
 	[Serializable]
 	public class P_MTT_Tour_Create_RES : pk_encoder
 	{
-		public ErrorCode err_cd;                    //	오류 코드
+		public ErrorCode2 err_cd;                    //	오류 코드
 		/// <summary>
 		/// A null argument gives true. Any non-null argument gives false.
 		/// </summary>
@@ -603,7 +603,7 @@ public partial class LiveTourPackets
 	[Serializable]
 	public class P_Tour_Auto_Payout_Latest_RES : pk_encoder
 	{
-		public ErrorCode err_cd;                    //	오류 코드
+		public ErrorCode2 err_cd;                    //	오류 코드
 		public bool is_club_sng;                    //	Club Sng 대회 결과 조회 여부
 		public List<ClubPackets.P_Auto_Payout_Pair> list;
 		public long relay_gc_key;                   //	팀 gc key

@@ -337,7 +337,7 @@ public partial class LiveTourPackets
 	[Serializable]
 	public class P_Live_Tour_Redeem_Luxonpay_RES : pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public long tdollar_amount;
 
@@ -1272,7 +1272,7 @@ public partial class LiveTourPackets
 	[Serializable]
 	public partial class P_Live_Tour_Register_RES : pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public string code;
 

@@ -31,14 +31,14 @@ public partial class LiveTourPackets{
 	[System.Serializable]
     public class P_Live_Tour_Register_RALVEREL_RES : pk_encoder
     {
-	public ErrorCode err_cd;
+	public ErrorCode2 err_cd;
     public string ralverel_nickname;
     public long tdollar_amount;
 	public long tdollar;
 	public string email;
 
 	public override bool ReadContent(byte[] data, ref int offset)
-    { 	if( !read_int<ErrorCode>(ref err_cd, data, ref offset) ) return false;
+    { 	if( !read_int<ErrorCode2>(ref err_cd, data, ref offset) ) return false;
     	if( !read_wstring(ref ralverel_nickname, data, ref offset) ) return false;
     	if( !read_long(ref tdollar_amount, data, ref offset) ) return false;
 		if( !read_long(ref tdollar, data, ref offset) ) return false;
@@ -98,7 +98,7 @@ public partial class LiveTourPackets{
 	[System.Serializable]
     public class P_My_Ticket_List_RES : pk_encoder
     {
-	public ErrorCode err_cd;
+	public ErrorCode2 err_cd;
     public int s_idx;
 	public int page_size;
     public int total_cnt;
@@ -106,7 +106,7 @@ public partial class LiveTourPackets{
 
 	public override bool ReadContent(byte[] data, ref int offset)
     { 	
-		if( !read_int<ErrorCode>(ref err_cd, data, ref offset) ) return false;
+		if( !read_int<ErrorCode2>(ref err_cd, data, ref offset) ) return false;
 		if( !read_int<int>(ref s_idx, data, ref offset) ) return false;
     	if( !read_int<int>(ref page_size, data, ref offset) ) return false;
     	if( !read_int<int>(ref total_cnt, data, ref offset) ) return false;

@@ -12,7 +12,7 @@ public partial class LiveTourPackets
     [Serializable]
     public class P_Live_Tour_List_Start_RES : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int s_idx;
         public int page_size;
@@ -32,7 +32,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] msg, ref int readIdx)
         {
-            if (!tortenia.pk_encoder.read_int<ErrorCode>(ref this.err_cd, msg, ref readIdx))
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, msg, ref readIdx))
             {
                 return false;
             }
@@ -166,7 +166,7 @@ public partial class LiveTourPackets
     [Serializable]
     public class P_Live_Tour_List_Update_INFO : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public int s_idx;
         public int page_size;
@@ -182,7 +182,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] msg, ref int readIdx)
         {
-            if (!tortenia.pk_encoder.read_int<ErrorCode>(ref this.err_cd, msg, ref readIdx))
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, msg, ref readIdx))
             {
                 return false;
             }

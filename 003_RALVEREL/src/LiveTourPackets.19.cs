@@ -240,7 +240,7 @@ public partial class LiveTourPackets
 	[Serializable]
 	public class P_Live_Tour_List_Detail_RES : tortenia.pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int live_tour_no;
 
@@ -838,7 +838,7 @@ public partial class LiveTourPackets
 		/// err_cd, relay_client_val, tdollar, kyc_state and luxonpay_state are encoded in this
 		/// order, and that order is the wire layout.
 		/// </summary>
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int relay_client_val;
 

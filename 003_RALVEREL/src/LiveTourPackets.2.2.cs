@@ -15,7 +15,7 @@ public partial class LiveTourPackets
         /// Read and written as an int. WriteContent casts it explicitly, so the enum must stay
         /// int-sized to round-trip.
         /// </summary>
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no = 0;
         public int table_no = 0;
         public int relay_gc_index = 0;

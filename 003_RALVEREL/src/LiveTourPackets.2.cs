@@ -68,7 +68,7 @@ if(this.is_my_tournaments != other.is_my_tournaments) {return true;}
 	{
 /*==== member fields definition of struct, must be serialized ====*/
 		
-public	ErrorCode	err_cd	;		/* get result of this task */
+public	ErrorCode2	err_cd	;		/* get result of this task */
 public	int	s_idx	;		/* start index */
 public	int	page_size	;		/* list size per page */
 public	string	brand	;		/* 브랜드 */
@@ -194,7 +194,7 @@ if(this.view_uid != other.view_uid) {return false;}
 			
 			// Fields are read in exactly the order WriteContent writes them, with the same widths.
 			// Reordering, adding or resizing a field on one side only shifts every later read.
-			if(!read_int<ErrorCode>(ref err_cd, buffer, ref offset )) { return false; }
+			if(!read_int<ErrorCode2>(ref err_cd, buffer, ref offset )) { return false; }
 			if(!read_int<int>(ref s_idx, buffer, ref offset )) { return false; }
 			if(!read_int<int>(ref page_size, buffer, ref offset )) { return false; }
 			if(!read_wstring(ref brand,  buffer, ref offset)) { return false; }
@@ -345,14 +345,14 @@ if(this.view_uid != other.view_uid) {return false;}
 	{
 /*==== member fields definition of struct, must be serialized ====*/
 		
-public	ErrorCode	err_cd	;		/* get result of this task */
+public	ErrorCode2	err_cd	;		/* get result of this task */
 public	int	view_uid	;		/* unique view key */
 
 
 		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
 			// The error code comes first, then the view key, both as ints.
-			if(!read_int<ErrorCode>(ref err_cd, buffer, ref offset )) { return false; }
+			if(!read_int<ErrorCode2>(ref err_cd, buffer, ref offset )) { return false; }
 			if(!read_int<int>(ref view_uid, buffer, ref offset )) { return false; }
 	
 			if(buffer.Length < offset) { return false;}
@@ -538,7 +538,7 @@ if(this.relay_gc_index != other.relay_gc_index) {return false;}
 	{
 /*==== member fields definition of struct, must be serialized ====*/
 		
-public	ErrorCode	err_cd	;		/* get result of this task */
+public	ErrorCode2	err_cd	;		/* get result of this task */
 public	int	club_no	;		/* Unique Club ID */
 public	int	tour_no	;		/* Unique Tournament ID */
 public	bool	is_autho_buyin	;		/* determine to use rejoin (rebuy and addon) */
@@ -594,7 +594,7 @@ public bool is_sbsc_casino_event_reward_popup; // 이벤트 보상 이미지 여
 		{
 			// The reads mirror WriteContent field by field. A short buffer fails at the first read
 			// that cannot complete.
-			if(!read_int<ErrorCode>(ref err_cd, buffer, ref offset )) { return false; }
+			if(!read_int<ErrorCode2>(ref err_cd, buffer, ref offset )) { return false; }
 			if(!read_int<int>(ref club_no, buffer, ref offset )) { return false; }
 			if(!read_int<int>(ref tour_no, buffer, ref offset )) { return false; }
 			if(!read_bool(ref is_autho_buyin, buffer, ref offset )) { return false; }

@@ -73,7 +73,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_Satellite_Upcoming_List_Start_RES : pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int source_tour_no;
         public int s_idx;                          // 시작 인덱스
         public int page_size;                      // 전송 받을 투어 개수
@@ -145,7 +145,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public partial class P_Satellite_Upcoming_List_Update_INFO : pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int source_tour_no;
         public int relay_gc_index;
         public int s_idx;                      // 시작 인덱스

@@ -236,7 +236,7 @@ public partial class LiveTourPackets
     [Serializable]
     public class P_Satellite_Upcoming_List_End_RES : pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
 
         public P_Satellite_Upcoming_List_End_RES()
@@ -700,7 +700,7 @@ public partial class LiveTourPackets
     [Serializable]
     public class P_Ended_Tour_Load_RES : pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no;
         public List<PokerPackets2._s_open_tour_base> tour_info;
 

@@ -11,7 +11,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_MTT_Tables_Detail_Change_INFO : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tourNo = 0;
         public int table_no = 0;
         public int relay_gc_index = 0;

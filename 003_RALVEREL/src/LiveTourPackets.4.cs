@@ -1149,7 +1149,7 @@ public partial class LiveTourPackets
 	[System.Serializable]
 	public partial class P_MTT_Detail_Info_Start_RES : tortenia.pk_encoder
 	{
-		public ErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int tour_no;
 

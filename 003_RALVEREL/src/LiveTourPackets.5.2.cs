@@ -13,7 +13,7 @@ public partial class LiveTourPackets
         /// <summary>
         /// Sent as an int. WriteContent casts it explicitly.
         /// </summary>
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
 
         public override bool ReadContent(byte[] array, ref int index) {
             if (false == read_int(ref err_cd, array, ref index))

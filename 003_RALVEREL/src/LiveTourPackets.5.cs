@@ -565,7 +565,7 @@ public partial class LiveTourPackets {
     public class P_MTT_State_Start_RES : pk_encoder
     {
 
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no;
         public byte entry_no;
         public int club_no;
@@ -936,10 +936,10 @@ public partial class LiveTourPackets {
     public class P_MTT_State_Change_INFO : pk_encoder
     {
 
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no;
         public byte entry_no;
-        public TournamentState state;
+        public TableSessionEvent state;
         public RequestType lr_state;
         public int re_entrys;
         public int decided_my_rank;

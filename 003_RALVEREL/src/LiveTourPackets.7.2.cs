@@ -9,7 +9,7 @@ public partial class LiveTourPackets
         /// Returned after a payout request. It echoes the email and amount, adds a tdollar balance,
         /// and starts with an error code.
         /// </summary>
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public string email = "";
         public long tdollar_amount = 0;
         public long tdollar = 0;

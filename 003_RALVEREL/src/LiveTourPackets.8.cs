@@ -46,7 +46,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_MTT_Tables_Change_INFO : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int relay_gc_index;
         public int tourNo;
         public int s_idx;
@@ -328,7 +328,7 @@ public partial class LiveTourPackets
         public override bool WriteContent(ArrayList buffer)
         {
             // The error code goes on the wire as a plain int through this cast and is read back
-            // with read_int<ErrorCode>, so its values must fit in an int.
+            // with read_int<ErrorCode2>, so its values must fit in an int.
             if (!write_int(buffer, (int) this.err_cd))
                 return false;
             if (!write_int(buffer, this.relay_gc_index))
@@ -412,7 +412,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ErrorCode>(ref this.err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
                 return false;
             if (!read_int<int>(ref this.relay_gc_index, data, ref offset))
                 return false;
@@ -539,7 +539,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_MTT_Tables_End_RES : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int view_uid;
         public bool MatchesErrorAndView(ref LiveTourPackets.P_MTT_Tables_End_RES other, bool flag = false)
         {
@@ -621,7 +621,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!read_int<ErrorCode>(ref this.err_cd, data, ref offset))
+            if (!read_int<ErrorCode2>(ref this.err_cd, data, ref offset))
                 return false;
             if (!read_int<int>(ref this.view_uid, data, ref offset))
                 return false;
@@ -830,7 +830,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public partial class P_Tour_Blinds_Info_RES : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int tour_no;
         /// <summary>
         /// start_chips is a long, while the level fields are ints.

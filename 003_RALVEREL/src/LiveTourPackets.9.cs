@@ -227,7 +227,7 @@ public partial class LiveTourPackets
         public override bool ReadContent(byte[] buffer, ref int offset)
         {
             // The error code travels as an int and is read straight into the ErrorCode enum.
-            if (!tortenia.pk_encoder.read_int<ErrorCode>(ref this.err_cd, buffer, ref offset)) {
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, buffer, ref offset)) {
                 return false;
             }
             if (!tortenia.pk_encoder.read_int<int>(ref this.tour_no, buffer, ref offset)) {
@@ -519,7 +519,7 @@ public partial class LiveTourPackets
     [Serializable]
     public partial class P_Tour_Blinds_Detail_Info_RES : tortenia.pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public bool is_club_game;
         public int tour_no;
         public int blind_set_no;
@@ -919,7 +919,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] buffer, ref int offset)
         {
-            if (!tortenia.pk_encoder.read_int<ErrorCode>(ref this.err_cd, buffer, ref offset)) {
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, buffer, ref offset)) {
                 return false;
             }
             if (!tortenia.pk_encoder.read_bool(ref this.is_club_game, buffer, ref offset)) {

@@ -315,7 +315,7 @@ public partial class LiveTourPackets
             return true;
         }
 
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int s_idx;
         public int page_size;
         public LevelStage satl_stage;

@@ -27,7 +27,7 @@ public class LiveTourRegisterPopup : PanelViewModel, IPanelCommands
     void OnResRegisterLiveTour_Detail(LiveTourPackets.P_Live_Tour_Register_RES P_Live_Tour_Register_RES)
     {
         // On error Email keeps its previous value.
-        if (P_Live_Tour_Register_RES.err_cd != err_code.success)
+        if (P_Live_Tour_Register_RES.err_cd != ErrorCode2.no_error)
         {
             return;
         }

@@ -51,7 +51,7 @@ public static class LoginPackets
         {
             // A failed exit is only logged, and the table is removed either way, so the client
             // never stays on a table it asked to leave.
-            if (_pk.err_cd != ErrorCode.non_type)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 Logger.Error($"{GetType().Name}", $"게임 나가기 실패{_pk.err_cd.ToString()}");
             }
@@ -96,7 +96,7 @@ public static class LoginPackets
             if (tableInfo == null)
                 return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
-            if (_pk.err_cd == ErrorCode.non_type)
+            if (_pk.err_cd == ErrorCode.no_error)
             {
                 tableInfo.Session?.OnConnected();
             }
@@ -158,7 +158,7 @@ public static class LoginPackets
 
             // A version mismatch only shows a toast; the table and its session are left as they
             // are.
-            if (_pk.err_cd != ErrorCode.non_type)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 Singleton2<PopupManager3>.Instance.ShowToastMessage(tableInfo.GCKey, $"{Singleton2<LocalizationManager>.Instance.Translate("msg_need_update")}", MessageBoxKind.Warning);
             }
@@ -179,7 +179,7 @@ public static class LoginPackets
 
             // A login error cancels network work and returns to the start screen before the error
             // popup, so the popup shows on that screen.
-            if (_pk.err_cd != ErrorCode.non_type)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 Logger.Error($"{GetType().Name}", $"로그인 실패 err:{_pk.err_cd.ToString()}");
 

@@ -24,7 +24,7 @@ public class NotificationBadge_VM : SocketViewModel
 
 	private void OnNotification(P_Notification_RES arg)
 	{
-		if (arg.err_cd != EN_ERROR_CODE.success)
+		if (arg.err_cd != ErrorCode2.no_error)
 			return;
 
 		if (arg.only_refresh_bravonor_event_bahama)

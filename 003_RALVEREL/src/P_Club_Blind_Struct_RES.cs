@@ -12,7 +12,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Blind_Struct_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int s_idx;
 		public int page_size;
 		public int total_cnt;

@@ -7,7 +7,7 @@ public partial class ClubPackets3
     [System.Serializable]
     public partial class P_Club_Member_AccessGame_Get_RES : tortenia.pk_encoder
     {
-        public ClubErrorCode err_cd; // 비정상값
+        public ErrorCode2 err_cd; // 비정상값
         public int club_no; // 클럽 고유번호
         public int target_club_no; // 변경유저클럽번호
         public long ring_default_max; // 클럽 방만들때 참여가능한 최대위험머니
@@ -32,9 +32,9 @@ public partial class ClubPackets3
         /// </summary>
         public override bool WriteContent(ArrayList s_packet)
         {
-            // The enum goes out as an int and depends on the same ClubErrorCode numbering on both
+            // The enum goes out as an int and depends on the same ErrorCode2 numbering on both
             // sides.
-            if (false == tortenia.pk_encoder.write_int(s_packet, (int)err_cd)) // ClubErrorCode
+            if (false == tortenia.pk_encoder.write_int(s_packet, (int)err_cd)) // ErrorCode2
             {
                 return false;
             }

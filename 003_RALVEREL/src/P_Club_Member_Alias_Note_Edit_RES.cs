@@ -25,9 +25,9 @@ public partial class ClubPackets3
         /// </summary>
         public override bool WriteContent(ArrayList s_packet)
         {
-            // The enum is sent as its int value, so both sides must agree on the ClubErrorCode
+            // The enum is sent as its int value, so both sides must agree on the ErrorCode2
             // numbering.
-            if (false == tortenia.pk_encoder.write_int(s_packet, (int)err_cd)) // ClubErrorCode
+            if (false == tortenia.pk_encoder.write_int(s_packet, (int)err_cd)) // ErrorCode2
             {
                 return false;
             }
@@ -60,7 +60,7 @@ public partial class ClubPackets3
         /// </summary>
         public override bool ReadContent(byte[] s_packet, ref int i_p)
         {
-            if (false == tortenia.pk_encoder.read_int(ref err_cd, s_packet, ref i_p)) // ClubErrorCode
+            if (false == tortenia.pk_encoder.read_int(ref err_cd, s_packet, ref i_p)) // ErrorCode2
             {
                 return false;
             }

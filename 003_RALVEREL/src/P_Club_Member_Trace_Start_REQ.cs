@@ -106,7 +106,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Member_Trace_Start_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode		err_cd;				// 에러코드
+		public ErrorCode2		err_cd;				// 에러코드
 		public int					club_no;
 		public int					union_no;
 		public long					member_user_no;
@@ -279,7 +279,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public partial class P_Club_Member_Trace_End_RES : tortenia.pk_encoder
 	{
-		public ClubErrorCode		err_cd;					// 에러코드
+		public ErrorCode2		err_cd;					// 에러코드
 
 		public P_Club_Member_Trace_End_RES() : base()
 		{

@@ -554,7 +554,7 @@ public partial class ClubPackets3 {
 	/// </summary>
 	[System.Serializable]
 	public class P_Club_Send_Ticket_Candidate_Start_RES : tortenia.pk_encoder {
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
@@ -596,11 +596,11 @@ public partial class ClubPackets3 {
 		}
 
 		/// <summary>
-		/// err_cd is read as an int into the ClubErrorCode enum, so its wire width matches the
+		/// err_cd is read as an int into the ErrorCode2 enum, so its wire width matches the
 		/// (int) cast used in WriteContent.
 		/// </summary>
 		public override bool ReadContent(byte[] data, ref int offset) {
-			if(!tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset)) {
+			if(!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset)) {
 				return false;
 			}
 			if(!tortenia.pk_encoder.read_int<int>(ref this.club_no, data, ref offset)) {
@@ -1009,7 +1009,7 @@ public partial class ClubPackets3 {
 	/// </summary>
 	[System.Serializable]
 	public class P_Club_Send_Ticket_Candidate_Update_INFO : tortenia.pk_encoder {
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 
 		public int club_no;
 
@@ -1166,7 +1166,7 @@ public partial class ClubPackets3 {
 		}
 
 		public override bool ReadContent(byte[] data, ref int offset) {
-			if(!tortenia.pk_encoder.read_int<ClubErrorCode>(ref this.err_cd, data, ref offset)) {
+			if(!tortenia.pk_encoder.read_int<ErrorCode2>(ref this.err_cd, data, ref offset)) {
 				return false;
 			}
 			if(!tortenia.pk_encoder.read_int<int>(ref this.club_no, data, ref offset)) {

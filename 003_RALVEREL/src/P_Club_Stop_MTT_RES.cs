@@ -10,7 +10,7 @@ public partial class ClubPackets3
 	[System.Serializable]
 	public class P_Club_Stop_MTT_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;
+		public ErrorCode2 err_cd;
 		public int tour_no;
 		public int club_no;
 		public bool is_cancel;

@@ -10,7 +10,7 @@ public partial class LiveTourPackets
     [System.Serializable]
     public class P_Live_Tour_Cancel_RES : pk_encoder
     {
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public int live_tour_no;
         public string name;
         public string brand;

@@ -1274,26 +1274,26 @@ public abstract class PacketRouter
 	/// </summary>
 	public virtual void RouteByGroup(ushort g_value, ushort s_value, PacketObject packet)
 	{
-		// The cast to PACKET_GAME_TYPE does not validate the value. Any ushort that matches no
+		// The cast to PacketGroup does not validate the value. Any ushort that matches no
 		// case falls to the default.
-		switch ((PACKET_GAME_TYPE)g_value)
+		switch ((PacketGroup)g_value)
 		{
-		case PACKET_GAME_TYPE.SYS:
+		case PacketGroup.SYS:
 			DispatchSystem((MessageId)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.MTT:
+		case PacketGroup.MTT:
 			DispatchMtt((TournamentMessageId2)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.RING:
+		case PacketGroup.RING:
 			DispatchRingGame((GamePacketId)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.CLUB:
+		case PacketGroup.CLUB:
 			DispatchClub((ClubMessageCode)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.MSG:
+		case PacketGroup.MSG:
 			DispatchMessage((EventMessageId)s_value, packet);
 			break;
-		case PACKET_GAME_TYPE.SHOP:
+		case PacketGroup.SHOP:
 			DispatchShop((PurchasePacketId)s_value, packet);
 			break;
 			// error
@@ -1308,7 +1308,7 @@ public abstract class PacketRouter
 	/// </summary>
 	public virtual bool TryDispatchLocal(ushort g_value, ushort s_value, PacketObject packet)
 	{
-		// ProtocolGroup is a different enum from the PACKET_GAME_TYPE used by RouteByGroup, even
+		// ProtocolGroup is a different enum from the PacketGroup used by RouteByGroup, even
 		// where the member names match. Keep each caller on the method that matches its numbering.
 		switch ((ProtocolGroup)g_value)
 		{

@@ -19,7 +19,7 @@ public class PanelCatalog : PanelHostBase<PanelCatalog.CounterPanelKind>
   private void OnChipRequestList(
     ClubPackets3.P_Club_Chip_Request_List_RES pt)
   {
-    if (pt.err_cd != ResultCode.NORMAL)
+    if (pt.err_cd != ErrorCode2.no_error)
       return;
     // The chip request badge shows whenever at least one request is pending.
     this.Club.Notification.IsRequestChip.Value = pt.total_cnt > 0;
@@ -28,7 +28,7 @@ public class PanelCatalog : PanelHostBase<PanelCatalog.CounterPanelKind>
   private void OnTradeRecord(
     ClubPackets3.P_Club_Trade_Record_RES pt)
   {
-    if (pt.err_cd != ResultCode.NORMAL)
+    if (pt.err_cd != ErrorCode2.no_error)
       return;
     this.Club.Notification.IsRequestChip.Value = pt.is_chip_request_noti;
   }
@@ -44,7 +44,7 @@ public class PanelCatalog : PanelHostBase<PanelCatalog.CounterPanelKind>
   {
     // Only successful replies to a club counter request update state; any other counter reply is
     // ignored.
-    if (pt.err_cd != ResultCode.NORMAL || !pt.is_request_of_club_counter)
+    if (pt.err_cd != ErrorCode2.no_error || !pt.is_request_of_club_counter)
       return;
     List<ClubPackets._s_club_counter> counterData = pt.counter_data;
     // Exactly one counter entry is expected; an empty or multi-entry list leaves the badge and

@@ -47,7 +47,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 
 	void PACKET_RESULT_CLUB_MENUPERMISSION_CHECK( ClubPackets2.P_Club_MenuPermission_Check_RES rev )
 	{
-		if( rev.err_cd != eError.NONE )
+		if( rev.err_cd != ErrorCode.no_error )
 			return;
 
 		Singleton2<OptionsManager>.Instance.Sound.Play( SoundService.SoundEvent.buttun_click, -1L );
@@ -58,7 +58,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 
 	void PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET( ClubPackets2.P_Profile_Player_Get_RES rev )
 	{
-		if( rev.err_cd != eError.NONE )
+		if( rev.err_cd != ErrorCode.no_error )
 		{
 			ErrorPopups.ShowErrorCode( rev.err_cd, MethodBase.GetCurrentMethod().Name, -1, GCKey, "btn_action_grant_credit" );
 			CloseAndDispose();

@@ -213,7 +213,7 @@ public class PlayerProfileViewModel : PanelViewModel
         // Clears the pending label whatever the result; on error the view returns to the saved
         // LabelNum.
         _userInfo.TempLabelNum = -1;
-        if (res.err_cd != ErrorCode.Success)
+        if (res.err_cd != ErrorCode2.no_error)
         {
             SelectedLabel.Num = _userInfo.LabelNum;
             return;

@@ -95,7 +95,7 @@ public class PlayerStatsViewModel : PanelViewModel
     protected void OnProfileLoaded(ClubPackets2.P_Profile_Self_Get_RES packet)
     {
         // On an error the popup shows the code and closes itself, not leaving an empty view.
-        if (packet.err_cd != eERR_CD.OK)
+        if (packet.err_cd != ErrorCode.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, GCKey, "");
             CloseAndDispose();

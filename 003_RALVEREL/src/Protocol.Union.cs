@@ -16,9 +16,9 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent( byte[] iData, ref int irOffset )
 		{
-			// The error code travels as a plain int and is read back into the ClubErrorCode enum,
+			// The error code travels as a plain int and is read back into the ErrorCode2 enum,
 			// so the enum's numeric values are part of the wire format.
-			if (false == read_int<ClubErrorCode>(ref err_cd, iData, ref irOffset))
+			if (false == read_int<ErrorCode2>(ref err_cd, iData, ref irOffset))
 				return false;
 			if (false == read_int(ref this.club_no, iData, ref irOffset))
 				return false;
@@ -48,7 +48,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool WriteContent( ArrayList alData )
 		{
-			// The enum is cast to int to match the read_int<ClubErrorCode> on the read side.
+			// The enum is cast to int to match the read_int<ErrorCode2> on the read side.
 			if (false == write_int(alData, (int)this.err_cd))
 				return false;
 			if (false == write_int(alData, (int)this.club_no))
@@ -314,7 +314,7 @@ public partial class ClubPackets3
 	[Serializable]
 	public class P_Club_Union_Join_RES : pk_encoder
 	{
-		public ClubErrorCode err_cd;	
+		public ErrorCode2 err_cd;	
 		public int club_no;	
 		public int union_no;	
 
@@ -334,7 +334,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent( byte[] iData, ref int irOffset )
 		{
-			if (false == read_int<ClubErrorCode>(ref err_cd, iData, ref irOffset))
+			if (false == read_int<ErrorCode2>(ref err_cd, iData, ref irOffset))
 				return false;
 			if (false == read_int(ref this.club_no, iData, ref irOffset))
 				return false;
@@ -622,7 +622,7 @@ public partial class ClubPackets3
 		/// <summary>
 		/// Reply to a join cancel: an error code followed by the club number.
 		/// </summary>
-		public ClubErrorCode err_cd;	
+		public ErrorCode2 err_cd;	
 		public int club_no;	
 
 		/// <summary>
@@ -639,7 +639,7 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool ReadContent( byte[] iData, ref int irOffset )
 		{
-			if (false == read_int<ClubErrorCode>(ref err_cd, iData, ref irOffset))
+			if (false == read_int<ErrorCode2>(ref err_cd, iData, ref irOffset))
 				return false;
 			if (false == read_int(ref this.club_no, iData, ref irOffset))
 				return false;

@@ -53,7 +53,7 @@ public static class PurchaseResponseHandlers
 			}
 
 			// The return value of the error popup becomes the handler result.
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
 			}
@@ -119,7 +119,7 @@ public static class PurchaseResponseHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				ProjectExtensions.SendRumLog(RALVEREL.Rum.RumLogData.CreateInAppLog(Packets.ProductType2.Subscription, Packets.PurchaseCommand.Iap, StepStatus.Failed)
 					.AddText("Message", string.Format("product_id:{0} buy_ty:{1} sbsc_purchase_key:{2} err:{3}", packet.product_id, packet.buy_ty, packet.sbsc_purchase_key, packet.err_cd)), false);
@@ -158,7 +158,7 @@ public static class PurchaseResponseHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
 			}
@@ -188,7 +188,7 @@ public static class PurchaseResponseHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
 			}
@@ -225,7 +225,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.db_shop_already_exist_order_id:
 					is_confirm = true;
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					is_confirm = true;
 					break;
 			}
@@ -245,7 +245,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.shop_not_match_user_no_user_info:
 				case ErrorCode2.shop_not_match_user:
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					// Gems are added as a delta from added_jewel, never as an absolute balance, so
 					// the local jewel count must already match the server.
 					Singleton2<UserAccount>.Instance.AddJewel(packet.added_jewel);
@@ -287,7 +287,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.db_shop_already_exist_order_id:
 					is_confirm = true;
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					is_confirm = true;
 					break;
 			}
@@ -304,7 +304,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.shop_not_match_user_no_user_info:
 				case ErrorCode2.shop_not_match_user:
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<UserAccount>.Instance.AddJewel(packet.added_jewel);
 					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel, packet.product_id);
 					break;
@@ -347,7 +347,7 @@ public static class PurchaseResponseHandlers
 				switch (packet.err_cd)
 				{
 					case ErrorCode2.db_shop_already_exist_order_id:
-					case ErrorCode2.NoErr:
+					case ErrorCode2.no_error:
 						Singleton2<PurchaseManager>.Instance.ConfirmPendingPurchaseById(packet.product_id);
 						break;
 					default:
@@ -363,13 +363,13 @@ public static class PurchaseResponseHandlers
 			{
 				case ErrorCode2.db_shop_already_exist_order_id:
 				case ErrorCode2.shop_not_match_user:
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<PurchaseManager>.Instance.RemoveSubscriptionPurchase(packet.request_uid, packet.product_id);
 					break;
 			}
 
 			// A duplicate order id is treated as success for the UI and the account update.
-			if ((ErrorCode2.NoErr == packet.err_cd) || (ErrorCode2.db_shop_already_exist_order_id == packet.err_cd))
+			if ((ErrorCode2.no_error == packet.err_cd) || (ErrorCode2.db_shop_already_exist_order_id == packet.err_cd))
 			{
 				// The completion popup is driven by whichever purchase popup is open. If neither
 				// the buy popup nor the casino offer is open, no completion popup is shown.
@@ -526,7 +526,7 @@ public static class PurchaseResponseHandlers
 			switch (packet.err_cd)
 			{
 				case ErrorCode2.db_shop_already_exist_order_id:
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<PurchaseManager>.Instance.ConfirmPendingPurchaseById(packet.product_id);
 					break;
 			}
@@ -535,7 +535,7 @@ public static class PurchaseResponseHandlers
 			{
 				case ErrorCode2.db_shop_already_exist_order_id:
 				case ErrorCode2.shop_not_match_user:
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<PurchaseManager>.Instance.RemoveSubscriptionPurchase(packet.request_uid, packet.product_id);
 					// A user mismatch stops here after the pending record is removed, so the
 					// subscription and the tournaments are left untouched.
@@ -560,11 +560,11 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.apple_user_authorization_failed:
 				case ErrorCode2.apple_server_down_attempting_communicate:
 				case ErrorCode2.no_ios_subscribed_information_from_server:
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.subscription, packet.pur_sbsc.membership, packet.pur_sbsc.membership_expire, packet.curr_product_id, packet.pur_sbsc.purchased_token, false);
 
 					// Referral reward fields are taken only on a clean success.
-					if (ErrorCode2.NoErr == packet.err_cd)
+					if (ErrorCode2.no_error == packet.err_cd)
 					{
 						RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.refer_gift_info.show_referee_yn = packet.pur_sbsc.is_enable_refer_friend_referee_reward;
 						RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.refer_gift_info.referee_reward_cnt = packet.pur_sbsc.raf_reward_ticket_cnt;
@@ -629,7 +629,7 @@ public static class PurchaseResponseHandlers
 				switch (packet.err_cd)
 				{
 					case ErrorCode2.db_shop_already_exist_order_id:
-					case ErrorCode2.NoErr:
+					case ErrorCode2.no_error:
 						Singleton2<PurchaseManager>.Instance.ConfirmPendingPurchaseById(packet.product_id);
 						break;
 				}
@@ -639,12 +639,12 @@ public static class PurchaseResponseHandlers
 			{
 				case ErrorCode2.db_shop_already_exist_order_id:
 				case ErrorCode2.shop_not_match_user:
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<PurchaseManager>.Instance.RemoveSubscriptionPurchase(packet.request_uid, packet.product_id);
 					break;
 			}
 
-			if ((ErrorCode2.NoErr == packet.err_cd) || (ErrorCode2.db_shop_already_exist_order_id == packet.err_cd))
+			if ((ErrorCode2.no_error == packet.err_cd) || (ErrorCode2.db_shop_already_exist_order_id == packet.err_cd))
 			{
 				GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
 				if (null != popup)
@@ -843,7 +843,7 @@ public static class PurchaseResponseHandlers
 		/// </summary>
 		protected override bool CanProcess()
 		{
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -876,7 +876,7 @@ public static class PurchaseResponseHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -906,7 +906,7 @@ public static class PurchaseResponseHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-			if (ErrorCode2.NoErr != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -995,7 +995,7 @@ public static class PurchaseResponseHandlers
 
 			// Errors are ignored here. On success, both redeem popups are closed before the
 			// completion popup opens.
-			if (ErrorCode2.NoErr == packet.err_cd)
+			if (ErrorCode2.no_error == packet.err_cd)
 			{
 				BasePopupMonoBehaviour redeemPopup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.SlotCasinoRedeem, -1L);
 				if (redeemPopup != null)
@@ -1069,7 +1069,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.db_shop_already_exist_order_id:
 					is_confirm = true;
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					is_confirm = true;
 					break;
 			}
@@ -1088,7 +1088,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.shop_not_match_user_no_user_info:
 				case ErrorCode2.shop_not_match_user:
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<UserAccount>.Instance.SetCasinoChips(packet.after_casinochip);
 					CasinoChipPurchaseData purchaseData = new CasinoChipPurchaseData(ContextHelper.GetServiceContainer(), packet);
 					Singleton2<PopupManager3>.Instance.ShowSlotCasinoCompletedPopup(purchaseData);
@@ -1125,7 +1125,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.db_shop_already_exist_order_id:
 					is_confirm = true;
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					is_confirm = true;
 					break;
 			}
@@ -1141,7 +1141,7 @@ public static class PurchaseResponseHandlers
 				case ErrorCode2.shop_not_match_user_no_user_info:
 				case ErrorCode2.shop_not_match_user:
 					break;
-				case ErrorCode2.NoErr:
+				case ErrorCode2.no_error:
 					Singleton2<UserAccount>.Instance.SetCasinoChips(packet.after_casinochip);
 					CasinoChipPurchaseData purchaseData = new CasinoChipPurchaseData(ContextHelper.GetServiceContainer(), packet);
 					Singleton2<PopupManager3>.Instance.ShowSlotCasinoCompletedPopup(purchaseData);

@@ -21,7 +21,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     
     private void onNotify_Satellite_Upcoming_List_Update_INFO(LiveTourPackets.P_Satellite_Upcoming_List_Update_INFO inst)
     {
-        if (ErrorCode2.none_error != inst.err_cd)
+        if (ErrorCode2.no_error != inst.err_cd)
         {
             return;
         }
@@ -65,7 +65,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     }
     private void onSuccess_Satellite_Upcoming_List_Start_RES(LiveTourPackets.P_Satellite_Upcoming_List_Start_RES inst)
     {
-        if (ErrorCode2.none_error != inst.err_cd)
+        if (ErrorCode2.no_error != inst.err_cd)
         {
             // When the game server is gone, the popup closes and the main lobby is refreshed; the
             // error popup is still shown afterwards.

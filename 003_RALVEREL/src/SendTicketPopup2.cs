@@ -77,7 +77,7 @@ public class SendTicketPopup2 : PanelViewModel
     private void P_Club_Send_Ticket_Pretest_RESHandler(P_Club_Send_Ticket_Pretest_RES packetData)
     {
         // On a failed pretest the current panel stays put, so the user can correct the input.
-        if (packetData.err_cd != E_Error.NONE)
+        if (packetData.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -87,7 +87,7 @@ public class SendTicketPopup2 : PanelViewModel
 
     private void P_Club_Send_Ticket_RESHandler(P_Club_Send_Ticket_RES packetData)
     {
-        if (packetData.err_cd != E_Error.NONE)
+        if (packetData.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -105,7 +105,7 @@ public class SendTicketPopup2 : PanelViewModel
 
     private void P_Club_MemberDetail_Send_Ticket_Pretest_RESHandler(P_Club_Member_Detail_Send_Ticket_Pretest_RES packetData)
     {
-        if (packetData.err_cd != E_Error.NONE)
+        if (packetData.err_cd != ErrorCode2.no_error)
         {
             return;
         }

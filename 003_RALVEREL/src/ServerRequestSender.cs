@@ -956,7 +956,7 @@ public class ServerRequestSender
             }
         }
 
-        request.createtype = ClubGameCreateType.all;
+        request.createtype = AffiliationScope.all;
         switch (gameType)
         {
             case TableTypeFilter.mtt:
@@ -1809,7 +1809,7 @@ public class ServerRequestSender
     /// <summary>
     /// 배너 토너먼트 정보 요청
     /// </summary>
-    public void GetBannerTour(BannerType bannerType, int linkNo, LevelStage linkStage, string linkText = "")
+    public void GetBannerTour(LinkTargetType bannerType, int linkNo, LevelStage linkStage, string linkText = "")
     {
         ProtocolMessages.P_Banner_Get_Tour_REQ request = new ProtocolMessages.P_Banner_Get_Tour_REQ();
         request.banner_ty = bannerType;
@@ -2947,7 +2947,7 @@ public class ServerRequestSender
         ls_send(request);
     }
 
-    public void SendTimeout(long gcKey, TableStateKind tableState)
+    public void SendTimeout(long gcKey, TableState tableState)
     {
         ClubPackets2.P_Timeout_REQ request = new ClubPackets2.P_Timeout_REQ();
         request.tableState = (uint)tableState;
@@ -3115,7 +3115,7 @@ public class ServerRequestSender
         request.platform = AppEnvironment.Platform;
         request.client_os = AppEnvironment.OSType;
         request.client_os_version = AppEnvironment.OSVersion;
-        request.c_level = ClientLevel.nomal;
+        request.c_level = ClientCertifyLevel.nomal;
         // A relogin always asks the server to terminate the previous connection, whatever the
         // caller passes.
         request.terminate_pre_connection = (request.login_ty != LoginKind.relogin) ? terminatePreviousConnection : true;

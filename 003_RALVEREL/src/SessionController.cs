@@ -37,7 +37,7 @@ public class SessionController : DisposableViewModel
 
     private void LoginOut_CONN_Logout_RES_INFO(ProfileMessages.P_CONN_Logout_RES IN_SC_CONN_Logout_RES_INFO)
     {
-        if (ERR_CODE.errok != IN_SC_CONN_Logout_RES_INFO.err_cd)
+        if (ErrorCode2.no_error != IN_SC_CONN_Logout_RES_INFO.err_cd)
             return;
 
         OnRelease();

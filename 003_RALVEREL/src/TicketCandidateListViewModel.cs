@@ -103,7 +103,7 @@ public class TicketCandidateListViewModel : ClubViewModelBase<SelectableItemView
 
     private void onGetTicketCandidateList(P_Club_Send_Ticket_Candidate_Update_INFO info)
     {
-        if (info.err_cd != ErrorCode.success)
+        if (info.err_cd != ErrorCode2.no_error)
             return;
 
         if (info.datas == null)

@@ -33,7 +33,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnMultidayDay1Start(ClubPackets3.P_Club_Multiday_Day1_Start_RES packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
         }
@@ -50,7 +50,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnSatelliteUpcomingUpdate(ClubPackets3.P_Club_Satellite_Upcoming_Update_INFO packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             return;
@@ -100,7 +100,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnSatelliteUpcomingStart(ClubPackets3.P_Club_Satellite_Upcoming_Start_RES packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
         }
@@ -119,7 +119,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnMultidayDay1Update(ClubPackets3.P_Club_Multiday_Day1_Update_INFO packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             return;

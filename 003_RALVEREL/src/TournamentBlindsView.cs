@@ -54,7 +54,7 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 
 	private void OnTourPersonBlindInfo(LiveTourPackets.P_Tour_Blinds_Info_RES info)
 	{
-		if (info.err_cd != ErrorCode2.success)
+		if (info.err_cd != ErrorCode2.no_error)
 		{
 			// If the game server is gone, the popup closes and the main lobby is renewed before
 			// the error is shown.
@@ -81,7 +81,7 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 
 	private void OnTourStateChangeCurrentLvChanged(LiveTourPackets.P_MTT_State_Change_INFO info)
 	{
-		if (info.err_cd == ErrorCode2.success && info.tour_no == TourModel.TourNo)
+		if (info.err_cd == ErrorCode2.no_error && info.tour_no == TourModel.TourNo)
 		{
 			_currentLv = info.curr_blind_level;
 			// A hidden view only records the level. OnShowPanel requests again when the view is
@@ -95,7 +95,7 @@ public class TournamentBlindsView : ItemListViewModel<BlindItemViewModel>, IPane
 
 	private void OnTourBlindDetailInfo(LiveTourPackets.P_Tour_Blinds_Detail_Info_RES info)
 	{
-		if (info.err_cd != ErrorCode2.success)
+		if (info.err_cd != ErrorCode2.no_error)
 		{
 			ErrorPopups.ShowErrorCode(info.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
 			return;

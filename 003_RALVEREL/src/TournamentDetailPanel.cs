@@ -557,7 +557,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (packet.err_cd != ErrorCode2.ok)
+		if (packet.err_cd != ErrorCode2.no_error)
 		{
 			// A missing game server means the tournament is gone. The popup closes and the main
 			// lobby renews before the error is shown.
@@ -596,7 +596,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (packet.err_cd != ErrorCode2.ok)
+		if (packet.err_cd != ErrorCode2.no_error)
 		{
 			this.ClosePopupRequest.Raise();
 			return;

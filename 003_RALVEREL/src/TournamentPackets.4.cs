@@ -305,7 +305,7 @@ public partial class TournamentPackets
 	[global::System.Serializable]
 	public partial class P_TGM_Prize_INFO : pk_encoder
 	{
-        public AwardType award_ty;
+        public TournamentFeature2 award_ty;
 
         public long total_prize_amount;
 

@@ -38,7 +38,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
             result.club_no != TourInfo.ClubNo)
             return;
 
-        if (result.err_cd != ErrorCode2.success)
+        if (result.err_cd != ErrorCode2.no_error)
             return;
 
         _bounty = result.baseData.bounty_ty;
@@ -72,7 +72,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
     /// </summary>
     private void OnP_MTT_Prize_Start(LiveTourPackets.P_MTT_Prize_Start_RES result)
     {
-        if (result.err_cd != ErrorCode2.success)
+        if (result.err_cd != ErrorCode2.no_error)
         {
             if (ErrorCode2.no_such_game_server == result.err_cd)
             {
@@ -121,7 +121,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
 
     private void OnP_MTT_Prize_Change_INFO(LiveTourPackets.P_MTT_Prize_Change_INFO result)
     {
-        if (result.err_cd != ErrorCode2.success)
+        if (result.err_cd != ErrorCode2.no_error)
             return;
 
         if (result.tour_no != TourInfo.TourNo)

@@ -100,7 +100,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     void PlayersStartRES(LiveTourPackets.P_MTT_Players_Start_RES packet)
     {
         // 오류시
-        if (packet.err_cd != ErrorCode2.noerr)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             if (packet.err_cd == ErrorCode2.no_such_game_server)
             {
@@ -131,7 +131,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     void _ptmStateChangeINFO(LiveTourPackets.P_MTT_State_Change_INFO packet)
     {
         // 오류시
-        if (packet.err_cd != ErrorCode2.noerr)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -148,7 +148,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     void _ptmPlayersChangeInfo(LiveTourPackets.P_MTT_Players_Change_INFO packet)
     {
         // 오류시
-        if (packet.err_cd != ErrorCode2.noerr)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -209,7 +209,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
 
     void _mTT_TABLES_DETAIL_CHANGE_INFO(LiveTourPackets.P_MTT_Tables_Detail_Change_INFO msg)
     {
-        if (msg.err_cd != ErrorCode2.noerr)
+        if (msg.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -225,7 +225,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     }
     void _mTT_TABLES_DETAIL_END_RES(LiveTourPackets.P_MTT_Tables_Detail_End_RES msg)
     {
-        if (msg.err_cd != ErrorCode2.noerr)
+        if (msg.err_cd != ErrorCode2.no_error)
         {
             return;
         }

@@ -52,7 +52,7 @@ public partial class ClubPackets3
 [Serializable]
 public class P_Club_TLB_Template_List_RES : tortenia.pk_encoder
 {
-    public ClubErrorCode err_cd;
+    public ErrorCode2 err_cd;
     public int club_no;
     public int start_tmp_no;
     public int page_size;
@@ -166,7 +166,7 @@ public class P_Club_TLB_Template_Edit_REQ : tortenia.pk_encoder
 [Serializable]
 public partial class P_Club_TLB_Template_Edit_RES : tortenia.pk_encoder
 {
-    public ClubErrorCode err_cd;
+    public ErrorCode2 err_cd;
     public int club_no;
     public bool is_create;
     public ClubPackets.P_Club_TLB_Template templ;

@@ -92,7 +92,7 @@ public partial class LiveTourPackets
             // allocated here.
             detailChange = new ClubPackets.P_MTT_Lobby_Detail_Update_Data();
         }
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public Int32 tour_no;
         public Int32 club_no;
         public ClubPackets.P_MTT_Lobby_Detail_Update_Data detailChange;
@@ -159,7 +159,7 @@ public partial class LiveTourPackets
         public override bool WriteContent(ArrayList buffer)
         {
             // The enum goes out as an int, so ErrorCode values must stay within the Int32 range
-            // for the cast to round-trip through read_int<ErrorCode>.
+            // for the cast to round-trip through read_int<ErrorCode2>.
             if (!write_int(buffer, (int)err_cd)) return false;
             if (!write_int(buffer, tour_no)) return false;
             if (!write_int(buffer, club_no)) return false;
@@ -202,7 +202,7 @@ public partial class LiveTourPackets
         /// </summary>
         public override bool ReadContent(byte[] data, ref int offset)
         {
-            if (!tortenia.pk_encoder.read_int<ErrorCode>(ref err_cd, data, ref offset)) return false;
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref err_cd, data, ref offset)) return false;
             if (!tortenia.pk_encoder.read_int<Int32>(ref tour_no, data, ref offset)) return false;
             if (!tortenia.pk_encoder.read_int<Int32>(ref club_no, data, ref offset)) return false;
             if (!detailChange.ReadContent(data, ref offset)) return false;
@@ -331,7 +331,7 @@ public partial class LiveTourPackets
             _pk_type = tortenia._e_packet_type.Res;
             set(LiveTourPackets.MTT_Detail_Info_End_RES);
         }
-        public ErrorCode err_cd;
+        public ErrorCode2 err_cd;
         public Int64 relay_gc_key;
         public Int32 view_uid;
         public bool DiffersByErrorCode(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
@@ -345,7 +345,7 @@ public partial class LiveTourPackets
         {
             // err_cd is read first so the error code is known before the remaining fields are
             // parsed.
-            if (!tortenia.pk_encoder.read_int<ErrorCode>(ref err_cd, data, ref offset)) return false;
+            if (!tortenia.pk_encoder.read_int<ErrorCode2>(ref err_cd, data, ref offset)) return false;
             if (!tortenia.pk_encoder.read_long(ref relay_gc_key, data, ref offset)) return false;
             if (!tortenia.pk_encoder.read_int<Int32>(ref view_uid, data, ref offset)) return false;
             if (data.Length >= offset) return true;

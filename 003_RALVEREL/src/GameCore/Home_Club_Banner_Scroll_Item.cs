@@ -30,21 +30,21 @@ namespace RALVEREL
             // _info is only set by SetDisplay, so that must run before any tap.
             switch (_info.banner_ty)
             {
-                case BannerType.url:
+                case LinkTargetType.url:
                     Singleton2<PopupManager3>.Instance.OpenUrlCallback("BMM", _info.link_txt);
                     break;
 
-                case BannerType.shop:
+                case LinkTargetType.shop:
                     Singleton2<PopupManager3>.Instance.SendClosePopup();
                     break;
 
-                case BannerType.tour:
-                case BannerType.satellite:
-                case BannerType.brand_tour:
+                case LinkTargetType.tour:
+                case LinkTargetType.satellite:
+                case LinkTargetType.brand_tour:
                     NetworkHub.Sender.RequestBannerLink(_info.banner_ty, _info.link_no, _info.link_stage, _info.link_txt);
                     break;
 
-                case BannerType.popup:
+                case LinkTargetType.popup:
                     // Popup banners act only on this one link text. Any other value does nothing.
                     if (_info.link_txt.Equals("wsoppevent"))
                         Singleton2<PopupManager3>.Instance.ShowInviteEarnPopup();
@@ -81,7 +81,7 @@ namespace RALVEREL
             _info = banner;
             // url banners are made non-interactable here, whatever OnClickBanner would do for
             // them.
-            gameObject.GetComponent<Button>().interactable = _info.banner_ty != BannerType.url;
+            gameObject.GetComponent<Button>().interactable = _info.banner_ty != LinkTargetType.url;
 
 
         }

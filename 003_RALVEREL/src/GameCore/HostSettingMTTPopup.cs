@@ -97,7 +97,7 @@ namespace RALVEREL
                 return;
 
             // Any error from a detail change closes the popup instead of applying values.
-            if (IN_SC_CONN_Tour_Detail_Change_RES_INFO.err_cd != ERR_CODE.errok)
+            if (IN_SC_CONN_Tour_Detail_Change_RES_INFO.err_cd != ErrorCode2.no_error)
             {
                 ClosePopup(false);
                 return;

@@ -121,7 +121,7 @@ namespace RALVEREL
 		private void OnHandHistoryInfoV2Received(ClubPackets2.P_Hnd_Hst_Info_V2_RES response)
 		{
 			_send_pk = false;
-			if (response.err != QRULE_ERR.NONE)
+			if (response.err != ErrorCode.no_error)
 				return;
 			if (!response.is_recv_from_ls)
 			{

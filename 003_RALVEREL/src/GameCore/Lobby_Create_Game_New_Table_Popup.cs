@@ -49,7 +49,7 @@ namespace RALVEREL
         /// </summary>
         void HandlerP_Tour_Blinds_Latest_RES(P_Tour_Blinds_Latest_RES response)
         {
-            if (response.err_cd != Error_Code.HSERROR_OK) return;
+            if (response.err_cd != ErrorCode2.no_error) return;
 
             if (_blind_pair_list != null) return;
 
@@ -259,7 +259,7 @@ namespace RALVEREL
                 // for the panel to handle.
                 case P_Club_Mtt_Create_Game_RES res:
                 {
-                    if (res.err_cd == Error_Code.HSERROR_OK)
+                    if (res.err_cd == ErrorCode2.no_error)
                     {
                         ClosePopup();
                     }

@@ -100,7 +100,7 @@ namespace RALVEREL
         }
         private void OnRes_Time_Bank_Select(PokerPackets3.P_Time_Bank_Select_RES receiveData)
         {
-            if (receiveData.err_cd != eERROR_CODE.NONE)
+            if (receiveData.err_cd != ErrorCode.no_error)
             {
                 return;
             }

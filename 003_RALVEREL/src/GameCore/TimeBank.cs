@@ -292,7 +292,7 @@ namespace RALVEREL
 			
 			bool slider_yn = false;	// 슬라이더 연출
 			// 블라인드 연출
-			if (seat_data.TableState == TableStateCode.CO_STATE_BLIND)
+			if (seat_data.TableState == TableState.CO_STATE_BLIND)
 			{
 				slider_yn = !timer.IsMySeat;
 			}

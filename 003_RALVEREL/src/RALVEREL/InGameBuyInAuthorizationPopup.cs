@@ -100,7 +100,7 @@ namespace RALVEREL
 
         private void Procedure_Authobuyin_Processing(ClubPackets2.P_Club_Auth_Buyin_Process_RES info)
         {
-            if (info.err_cd != eERR_CODE.OK) return;
+            if (info.err_cd != ErrorCode.no_error) return;
             // The popup closes only after a successful process response that leaves no applicants.
             // A failed response keeps it open.
             if (info.is_remain_applicant) return;
@@ -112,7 +112,7 @@ namespace RALVEREL
         private void Procedure_Buyin_Edit(ClubPackets3.P_Club_Autho_Buyin_Edit_RES info)
         {
 
-            if (info.err_cd != eERR_CODE.OK) return;
+            if (info.err_cd != ErrorCode2.no_error) return;
 
             if (info.tour_no != _tour_no) return;
 
@@ -174,7 +174,7 @@ namespace RALVEREL
 
         private void Procedure_icon_Noti(ClubPackets3.P_Club_Autho_List_Update_Icon_RES info)
         {
-            if (info.err_cd != eERR_CODE.OK) return;
+            if (info.err_cd != ErrorCode2.no_error) return;
             if (info.tour_no != _tour_no) return;
 
             if (info.autho_list_yn) return;

@@ -77,7 +77,7 @@ namespace RALVEREL
         private void OnBuyInApproveReceived(ClubPackets3.P_Club_Autho_Buyin_Approve_RES res)
         {
             // On error, drop the target user's row from the list without refreshing.
-            if (res.err_cd != Err_Code.ERR_NONE)
+            if (res.err_cd != ErrorCode2.no_error)
             {
                 for (int i = 0; i < _scroll.Data.Count; i++)
                 {

@@ -166,7 +166,7 @@ namespace RALVEREL
             {
                 _blockTime = chatBefore.chat_block_expire_time;
             }
-            else if (chatBefore.err_cd == ErrorCode.ok)
+            else if (chatBefore.err_cd == ErrorCode.no_error)
             {
                 _blockTime = 0;
             }
@@ -185,7 +185,7 @@ namespace RALVEREL
                 // resend and delete.
                 resetData();
             }
-            else if (chatRes.err_cd == ErrorCode.ok)
+            else if (chatRes.err_cd == ErrorCode.no_error)
             {
                 _blockTime = 0;
             }
@@ -273,7 +273,7 @@ namespace RALVEREL
                         TimeHelpers.FormatUnixClockTime(_blockTime), TimeHelpers.FormatUnixFullMonthDayYear(_blockTime));
                 }
             }
-            else if(errorCode == ErrorCode.ok)
+            else if(errorCode == ErrorCode.no_error)
             {
                 // Table-level restriction still allows emoji, so only the text input is hidden.
                 if (_isRestrictChat)

@@ -94,7 +94,7 @@ namespace RALVEREL
 
         void ResChat(ClubPackets2.P_Chat_RES resData)
         {
-            if(resData.err_cd != err_code.success) return;
+            if(resData.err_cd != ErrorCode.no_error) return;
             // A successful emoji send closes the popup automatically; other chat types leave it
             // open.
             if(resData.type == ChatItemKind.Emoji)

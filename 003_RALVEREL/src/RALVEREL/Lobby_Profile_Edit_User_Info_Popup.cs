@@ -360,7 +360,7 @@ namespace RALVEREL
             ProfileMessages.P_Profile_Change_Before_RES response = netProtocol as ProfileMessages.P_Profile_Change_Before_RES;
             if (response != null)
             {
-                if (response.err_cd != ENUM_ERROR_CODE.ERR_CODE_OK)
+                if (response.err_cd != ErrorCode2.no_error)
                 {
                     OnClickClose();
                     return;

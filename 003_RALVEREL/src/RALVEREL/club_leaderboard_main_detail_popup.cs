@@ -256,7 +256,7 @@ namespace RALVEREL
                     list.Add(datas);
                 }
 
-                _list_panel.SetScroll(0, list.Count, 0, ref list, ResultCode.no_error);
+                _list_panel.SetScroll(0, list.Count, 0, ref list, ErrorCode2.no_error);
             }
         }
 

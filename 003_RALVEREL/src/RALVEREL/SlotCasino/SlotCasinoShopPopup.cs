@@ -148,11 +148,11 @@ namespace RALVEREL.SlotCasino
                 // Sent only after a successful claim, once the result popup has been queued.
                 ShopCommands.Sender.iiikupmprnk();
             }
-            else if (resData.err_cd == ResultCode.no_error_value_1)
+            else if (resData.err_cd == ErrorCode2.no_error_value_1)
             {
                 Singleton2<DialogManager>.Instance.ShowSlotCasinoMembership("msg_get_memebership");
             }
-            else if (resData.err_cd == ResultCode.err_casino_chip_free_limit)
+            else if (resData.err_cd == ErrorCode2.err_casino_chip_free_limit)
             {
                 // The localized text takes the maximum free amount as its {0} argument.
                 Singleton2<DialogManager>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationService>.Instance.Translate("-210001"), model.CasinoChipsVM.MaximumCasinoChipsForFreeCharge), ToastKind.Warning, -1);

@@ -1,7 +1,7 @@
 /// <summary>
 /// nomal (4) is a value that differs from the 0 default.
 /// </summary>
-public enum ServerEnvironment : byte
+public enum ClientCertifyLevel : byte
 {
     none = 0,
     tc = 1,
