@@ -1,3 +1,4 @@
+using tortenia;
 /// <summary>
 /// Base class that maps every incoming command to its handler type and runs it through the command
 /// system. Subclasses can override the public virtual entry points. The protected dispatchers stay
@@ -68,7 +69,7 @@ public abstract class PacketRouter
 		default:
 			// Unknown connection commands are logged and dropped. The packet is not retried or
 			// rethrown.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_conn : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_conn : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -298,7 +299,7 @@ public abstract class PacketRouter
 			break;
 		default:
 			// Any system command not listed above is logged and discarded.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_sys : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_sys : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -470,7 +471,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown poker table commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_co : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_co : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -573,7 +574,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown tournament game commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_tco : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_tco : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 
@@ -1106,7 +1107,7 @@ public abstract class PacketRouter
 			_cmdSystem.Excute<ClubHandlers.UnionSelectBoxClubHandler>(packet);
 			break;
 		case ClubMessageCode.Club_Union_Club_List_RES:
-			_cmdSystem.Excute<ClubHandlers.UnionClubListHandler>(packet);
+			_cmdSystem.Excute<ClubHandlers.ClubListHandler>(packet);
 			break;
 		case ClubMessageCode.Club_Union_Club_List_All_RES:
 			_cmdSystem.Excute<ClubHandlers.UnionClubListAllHandler>(packet);
@@ -1260,7 +1261,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown club commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_club : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_club : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1382,7 +1383,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown message-group commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_msg : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_msg : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1581,7 +1582,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown MTT commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_mtt : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_mtt : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1662,7 +1663,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown shop commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_shop : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_shop : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1678,51 +1679,51 @@ public abstract class PacketRouter
 		switch (cmd)
 		{
 		case ClientMessageType.GMC_Game_Setting:
-			_cmdSystem.LocalCommand<LocalSystemCommands.GameSettingCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.TourInfoCommand>(packet);
 			break;
 		case ClientMessageType.Set_No_TopMost:
-			_cmdSystem.LocalCommand<LocalSystemCommands.SetNoTopMostCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.RefreshCommand>(packet);
 			break;
 		case ClientMessageType.MyProfile_Update:
-			_cmdSystem.LocalCommand<LocalSystemCommands.MyProfileUpdateCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.UpdateProfileCommand>(packet);
 			break;
 		case ClientMessageType.Smart_Focus:
-			_cmdSystem.LocalCommand<LocalSystemCommands.SmartFocusCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.NavigateCommand>(packet);
 			break;
 		case ClientMessageType.Smart_Focus_GC:
-			_cmdSystem.LocalCommand<LocalSystemCommands.SmartFocusGcCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.DismissCommand>(packet);
 			break;
 
 		case ClientMessageType.My_Subscription_Update:
-			_cmdSystem.LocalCommand<LocalSystemCommands.MySubscriptionUpdateCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.MembershipUpdateCommand>(packet);
 			break;
 
 		case ClientMessageType.Get_Membership:
-			_cmdSystem.LocalCommand<LocalSystemCommands.GetMembershipCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.ReloadCommand>(packet);
 			break;
 
 		case ClientMessageType.GMC_Create_Channel_REQ:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CreateChannelRequestCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.ConfirmCloseCommand>(packet);
 			break;
 		case ClientMessageType.MGC_Create_Channel_RES:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CreateChannelResponseCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.SimpleCloseCommand>(packet);
 			break;
 		case ClientMessageType.MGC_Close_INFO:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CloseInfoCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.CloseInfoCommand>(packet);
 			break;
 		case ClientMessageType.GMC_Change_LayOut:
-			_cmdSystem.LocalCommand<LocalSystemCommands.ChangeLayoutCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.LoginCheckCommand>(packet);
 			break;
 		case ClientMessageType.GMC_Notice:
-			_cmdSystem.LocalCommand<LocalSystemCommands.NoticeCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.KycVerifyCommand>(packet);
 			break;
 		case ClientMessageType.GMC_Close_REQ:
-			_cmdSystem.LocalCommand<LocalSystemCommands.CloseRequestCommand>(packet);
+			_cmdSystem.LocalCommand<CommandRegistry.LoggedInCommand>(packet);
 			break;
 			// error
 		default:
 			// Unknown local system commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_sys : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_sys : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1960,7 +1961,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown play commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_play : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_play : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2010,7 +2011,7 @@ public abstract class PacketRouter
 			_cmdSystem.Excute<RingGameResponseHandlers.TableInfoStartHandler>(packet);
 			break;
 		case GamePacketId.RingGame_Table_Change_INFO:
-			_cmdSystem.Excute<RingGameResponseHandlers.TableChangeInfoHandler>(packet);
+			_cmdSystem.Excute<RingGameResponseHandlers.TableChangeHandler>(packet);
 			break;
 		case GamePacketId.RingGame_Table_Info_End_RES:
 			_cmdSystem.Excute<RingGameResponseHandlers.TableInfoEndHandler>(packet);
@@ -2064,7 +2065,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown ring game commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_ring : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_ring : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2134,7 +2135,7 @@ public abstract class PacketRouter
 			break;
 		default:
 			// Unknown local holdem commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_holdem : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_holdem : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2158,7 +2159,7 @@ public abstract class PacketRouter
 
 		default:
 			// Unknown local slot casino commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_slotcasino : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_slotcasino : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}

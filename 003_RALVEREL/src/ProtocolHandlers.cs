@@ -310,8 +310,8 @@ public static class ProtocolHandlers
 				ClubPermissions.KeyRegistry.Register(0, packet.table_no);
 			}
 
-			TableRelayRequest data;
-			if (NetworkHub.Relay.TryPop<TableRelayRequest>(packet.request_uid, out data))
+			GsInfoRelayRequest data;
+			if (NetworkHub.Relay.TryTake<GsInfoRelayRequest>(packet.request_uid, out data))
 			{
 				Singleton2<TableManager>.Instance.CreateHoldemTable(data.CreateTableRelayData);
 			}
@@ -1306,7 +1306,7 @@ public static class ProtocolHandlers
 			if (string.IsNullOrEmpty(packet.server) || packet.port == 0)
 				return true;
 
-			NetworkHub.Domains.SetServers(packet.server, packet.server_2nd, packet.port, packet.is_dns);
+			NetworkHub.Domains.ConnectWithDomains(packet.server, packet.server_2nd, packet.port, packet.is_dns);
 
 			// 서버의 즉시적용을 체크한다.
 			if (packet.apply_immediately)

@@ -111,7 +111,7 @@ namespace RALVEREL
                 case StartSequence.start:
                     {
                         // Domains are cleared before SendCommandNetwork initializes them again.
-                        NetworkHub.Domains.ClearDomains();
+                        NetworkHub.Domains.ClearSwapState();
                         SendCommandNetwork().Forget();
 
                         break;
@@ -159,7 +159,7 @@ namespace RALVEREL
         // Step 1
         async UniTaskVoid SendCommandNetwork()
         {
-            ApiClient.Domains.Initialize();
+            ApiClient.Domains.InitFirstUse();
 
             UniTask<ApiClient.ApiResult<ApiClient.Endpoints.ClientInfoApi.ClientInfoResponse>> task = Singleton2<MembershipService>.Instance.FetchClientConfig();
 
