@@ -9,18 +9,18 @@ public partial class PurchasePackets
 	/// Each id combines the STORE service type with a number, so the numbers only have to be unique
 	/// within STORE. A response takes the number after its request, for example 1001 and 1002.
 	/// </summary>
-	public static uint Purchase_Subscription_Before_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1001);
-	public static uint Purchase_Subscription_Before_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1002);
+	public static uint Purchase_Subscription_Before_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1001);
+	public static uint Purchase_Subscription_Before_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1002);
 
 	/// <summary>
 	/// These are public static fields rather than const and can be reassigned at run time. Anything
 	/// that caches an id holds the value it saw when it read it.
 	/// </summary>
-	public static uint Purchase_Subscription_Step1_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1003);
-	public static uint Purchase_Subscription_Step1_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1004);
+	public static uint Purchase_Subscription_Step1_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1003);
+	public static uint Purchase_Subscription_Step1_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1004);
 
-	public static uint Purchase_Subscription_StepReset_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1005);
-	public static uint Purchase_Subscription_StepReset_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1006);
+	public static uint Purchase_Subscription_StepReset_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1005);
+	public static uint Purchase_Subscription_StepReset_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1006);
 
 	[Serializable]
 	public class P_Purchase_Subscription_Before_REQ : tortenia.pk_encoder
@@ -680,28 +680,28 @@ public partial class PurchasePackets
 	/// Plain purchase messages use numbers in the 1011 range, Android ones in the 1100s and iOS
 	/// ones in the 2000s. A new message needs a number that no other STORE message uses.
 	/// </summary>
-	public static uint Purchase_Before_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1011);
-	public static uint Purchase_Before_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1012);
+	public static uint Purchase_Before_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1011);
+	public static uint Purchase_Before_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1012);
 
-	public static uint Purchase_AOS_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1111);
-	public static uint Purchase_AOS_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1112);
+	public static uint Purchase_AOS_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1111);
+	public static uint Purchase_AOS_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1112);
 
-	public static uint AOS_Purchase_Subscription_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1121);
-	public static uint AOS_Purchase_Subscription_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 1122);
+	public static uint AOS_Purchase_Subscription_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1121);
+	public static uint AOS_Purchase_Subscription_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 1122);
 
-	public static uint IOS_Purchase_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2001);
-	public static uint IOS_Purchase_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2002);
+	public static uint IOS_Purchase_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2001);
+	public static uint IOS_Purchase_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2002);
 
-	public static uint IOS_Purchase_Subscription_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2011);
-	public static uint IOS_Purchase_Subscription_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2012);
+	public static uint IOS_Purchase_Subscription_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2011);
+	public static uint IOS_Purchase_Subscription_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2012);
 
-    public static uint IOS_Subscription_Renew_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2021);
-    public static uint IOS_Subscription_Renew_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2022);
+    public static uint IOS_Subscription_Renew_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2021);
+    public static uint IOS_Subscription_Renew_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2022);
 
     /// <summary>
     /// This is an INFO message with no REQ or RES partner, so no reply is paired with it by id.
     /// </summary>
-    public static uint Xsolla_Purchase_INFO = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 2101);
+    public static uint Xsolla_Purchase_INFO = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 2101);
 
 	#endregion
 
@@ -711,14 +711,14 @@ public partial class PurchasePackets
 	/// Club membership messages keep to the 3000s, following the same request number, response
 	/// number plus one pattern.
 	/// </summary>
-	public static uint Club_Membership_Info_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 3001);
-	public static uint Club_Membership_Info_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 3002);
+	public static uint Club_Membership_Info_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 3001);
+	public static uint Club_Membership_Info_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 3002);
 
-	public static uint Club_Membership_Purchase_Step1_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 3011);
-	public static uint Club_Membership_Purchase_Step1_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 3012);
+	public static uint Club_Membership_Purchase_Step1_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 3011);
+	public static uint Club_Membership_Purchase_Step1_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 3012);
 
-	public static uint Club_Membership_Purchase_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 3021);
-	public static uint Club_Membership_Purchase_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 3022);
+	public static uint Club_Membership_Purchase_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 3021);
+	public static uint Club_Membership_Purchase_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 3022);
 
 	#endregion
 
@@ -729,28 +729,28 @@ public partial class PurchasePackets
 	/// instead of at an odd number, so the parity of a number does not tell a request from a
 	/// response.
 	/// </summary>
-	public static uint CasinoChip_Free_Info_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4001);
-	public static uint CasinoChip_Free_Info_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4002);
+	public static uint CasinoChip_Free_Info_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4001);
+	public static uint CasinoChip_Free_Info_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4002);
 
-	public static uint CasinoChip_Free_Set_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4003);
-	public static uint CasinoChip_Free_Set_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4004);
+	public static uint CasinoChip_Free_Set_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4003);
+	public static uint CasinoChip_Free_Set_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4004);
 
-    public static uint CasinoChip_Redeem_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4005);
-	public static uint CasinoChip_Redeem_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4006);
+    public static uint CasinoChip_Redeem_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4005);
+	public static uint CasinoChip_Redeem_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4006);
 
-	public static uint Purchase_CasinoChip_Before_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4011);
-	public static uint Purchase_CasinoChip_Before_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4012);
+	public static uint Purchase_CasinoChip_Before_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4011);
+	public static uint Purchase_CasinoChip_Before_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4012);
 
-	public static uint AOS_Purchase_CasinoChip_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4100);
-	public static uint AOS_Purchase_CasinoChip_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4101);
+	public static uint AOS_Purchase_CasinoChip_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4100);
+	public static uint AOS_Purchase_CasinoChip_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4101);
 
-	public static uint IOS_Purchase_CasinoChip_REQ = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4200);
-	public static uint IOS_Purchase_CasinoChip_RES = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4201);
+	public static uint IOS_Purchase_CasinoChip_REQ = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4200);
+	public static uint IOS_Purchase_CasinoChip_RES = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4201);
 
 	/// <summary>
 	/// This is also a standalone INFO id in the casino chip range, with no response paired with it.
 	/// </summary>
-	public static uint Xsolla_Purchase_CasinoChip_INFO = BitConversionHelper.MAKE_WDORD((ushort)CGDefine.CGServiceType.STORE, 4301);
+	public static uint Xsolla_Purchase_CasinoChip_INFO = BitConversionHelper.MAKE_WDORD((ushort)PacketGroup.SHOP, 4301);
 
 	#endregion
 }
