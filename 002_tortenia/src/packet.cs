@@ -461,6 +461,30 @@ namespace tortenia
             }
             return true;
         }
+        /// <summary>
+        /// As read_string, but a length prefix above max_length_ (which counts the terminator)
+        /// fails the read.
+        /// </summary>
+        public static bool read_string(ref string target_, byte[] buf_, ref int idx_, int max_length_)
+        {
+            ushort length = 0;
+            int peek = idx_;
+            if (!read_ushort(ref length, buf_, ref peek) || max_length_ < length)
+                return false;
+            return read_string(ref target_, buf_, ref idx_);
+        }
+        /// <summary>
+        /// ReadContent helpers: a field that could not be read, and a read that ran past the end of
+        /// the buffer. Both end the read as failed.
+        /// </summary>
+        public static bool fail(string field_)
+        {
+            return false;
+        }
+        public static bool pack_over()
+        {
+            return false;
+        }
         public static bool read_wstring(ref string target_, byte[] buf_, ref int idx_)
         {
             ushort length = 0;
