@@ -36,7 +36,7 @@ public partial class ClubPackets
 		}
 		public P_Blind()
 		{
-			_pk_type = GAME_SERVER;
+			_pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		/// <summary>
@@ -310,7 +310,7 @@ public partial class ClubPackets
 		}
 		public P_Blind_Pair()
 		{
-			_pk_type = GAME_SERVER;
+			_pk_type = tortenia._e_packet_type.Etc;
 		}
 
 		/// <summary>

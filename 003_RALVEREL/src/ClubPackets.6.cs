@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using tortenia;
 using UnityEngine.Networking;
-using Loxodon.Framework.Localizations;
 
 public partial class ClubPackets
 {

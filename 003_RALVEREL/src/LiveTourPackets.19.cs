@@ -66,7 +66,7 @@ public partial class LiveTourPackets
 		public P_Live_Tour_List_End_INFO()
 		{
 			_pk_type = tortenia._e_packet_type.Info;
-			set(ErrorCode.Live_Tour_List_End_INFO);
+			set(LiveTourPackets.Live_Tour_List_End_INFO);
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ public partial class LiveTourPackets
 		public P_Live_Tour_List_Detail_REQ()
 		{
 			_pk_type = tortenia._e_packet_type.Req;
-			set(ErrorCode.Live_Tour_List_Detail_REQ);
+			set(LiveTourPackets.Live_Tour_List_Detail_REQ);
 		}
 
 		/// <summary>
@@ -582,7 +582,7 @@ public partial class LiveTourPackets
 		public P_Live_Tour_List_Detail_RES()
 		{
 			_pk_type = tortenia._e_packet_type.Res;
-			set(ErrorCode.Live_Tour_List_Detail_RES);
+			set(LiveTourPackets.Live_Tour_List_Detail_RES);
 			// Every string field starts as empty rather than null, so a freshly built response can
 			// be written by WriteContent without any string having been assigned first.
 			name = "";
@@ -798,7 +798,7 @@ public partial class LiveTourPackets
 		public P_Live_Tour_Redeem_Before_REQ()
 		{
 			_pk_type = tortenia._e_packet_type.Req;
-			set(ErrorCode.Live_Tour_Redeem_Before_REQ);
+			set(LiveTourPackets.Live_Tour_Redeem_Before_REQ);
 		}
 
 		/// <summary>
@@ -1154,7 +1154,7 @@ public partial class LiveTourPackets
 		public P_Live_Tour_Redeem_Before_RES()
 		{
 			_pk_type = tortenia._e_packet_type.Res;
-			set(ErrorCode.Live_Tour_Redeem_Before_RES);
+			set(LiveTourPackets.Live_Tour_Redeem_Before_RES);
 		}
 
 		public bool ResultLuxonpayEqual(ref P_Live_Tour_Redeem_Before_RES other, bool flag = false)

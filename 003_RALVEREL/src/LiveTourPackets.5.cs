@@ -940,7 +940,7 @@ public partial class LiveTourPackets {
         public int tour_no;
         public byte entry_no;
         public TableSessionEvent state;
-        public RequestType lr_state;
+        public TimerState lr_state;
         public int re_entrys;
         public int decided_my_rank;
         public long relay_gc_key;

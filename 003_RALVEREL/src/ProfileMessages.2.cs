@@ -25,7 +25,7 @@ public partial class ProfileMessages
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_string(ref cyverel_account_type, szBuffer, ref nFromIndex))
+			if (!tortenia.pk_encoder.read_string(ref ggpass_account_type, szBuffer, ref nFromIndex))
 			{
 				return false;
 			}

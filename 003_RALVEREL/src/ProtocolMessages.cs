@@ -262,7 +262,7 @@ public class ProtocolMessages
 	[System.Serializable()]
 	public class P_Banner_Get_Tour_REQ : pk_encoder
 	{
-	  public otljupnttin banner_ty;
+	  public LinkTargetType banner_ty;
 	  public int link_no;
 	  public LevelStage link_stage;
 	  public string link_txt;
@@ -298,7 +298,7 @@ public class ProtocolMessages
 	
 	  public override bool ReadContent( byte[] buffer , ref int s )
 	  {
-		if( !read_byte<otljupnttin>( ref banner_ty, buffer, ref s) )
+		if( !read_byte<LinkTargetType>( ref banner_ty, buffer, ref s) )
 		{
 			return false;
 		}
@@ -355,7 +355,7 @@ public class ProtocolMessages
 	public class P_Banner_Get_Tour_RES : pk_encoder
 	{
 	  public ErrorCode2 err_cd;
-	  public otljupnttin banner_ty;
+	  public LinkTargetType banner_ty;
 	  public int link_no;
 	  public LevelStage link_stage;
 	  public List<PokerPackets2._s_open_tour_base> find_tour;
@@ -399,7 +399,7 @@ public class ProtocolMessages
 		{
 			return false;
 		}
-		if( !read_byte<otljupnttin>( ref banner_ty, buffer, ref s) )
+		if( !read_byte<LinkTargetType>( ref banner_ty, buffer, ref s) )
 		{
 			return false;
 		}
@@ -1214,7 +1214,7 @@ public class ProtocolMessages
 	  public long start_dt;
 	  public long end_dt;
 	  public string img;
-	  public otljupnttin banner_ty;
+	  public LinkTargetType banner_ty;
 	  public string link_txt;
 	 
 	  public P_Subscription_Trial_Event_Popup_INFO()
@@ -1273,7 +1273,7 @@ public class ProtocolMessages
 		{
 			return false;
 		}
-		if( !read_byte<otljupnttin>( ref banner_ty, buffer, ref s) )
+		if( !read_byte<LinkTargetType>( ref banner_ty, buffer, ref s) )
 		{
 			return false;
 		}
