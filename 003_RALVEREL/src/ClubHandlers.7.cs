@@ -57,7 +57,7 @@ public static partial class ClubHandlers
                 // On failure the symbol is reset to relay_prev_symbol before any message appears.
                 // This keeps the shown chip display on the old symbol whichever error branch
                 // follows.
-                Singleton2<ClubLobbyManager>.Instance.ijvirwqokrm(this.packet.club_no, this.packet.relay_prev_symbol);
+                Singleton2<ClubLobbyManager>.Instance.SetCurrencySymbolByUnion(this.packet.club_no, this.packet.relay_prev_symbol);
                 // club_exist_home_game gets its own localized warning. Every other error code goes
                 // through the generic error popup.
                 if (ErrorCode2.club_exist_home_game == this.packet.err_cd)
@@ -84,7 +84,7 @@ public static partial class ClubHandlers
         {
             // This INFO push has no err_cd check and always applies curr_symbol. It is keyed by
             // union_no, whereas the edit reply passes club_no to the same call.
-            Singleton2<ClubLobbyManager>.Instance.ijvirwqokrm(this.packet.union_no, this.packet.curr_symbol);
+            Singleton2<ClubLobbyManager>.Instance.SetCurrencySymbolByUnion(this.packet.union_no, this.packet.curr_symbol);
             return true;
         }
     }

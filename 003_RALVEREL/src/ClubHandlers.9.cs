@@ -331,13 +331,13 @@ public static partial class ClubHandlers
             {
                 // GetClubInstance's result is used without a null check, so every club_no in the
                 // reply must resolve to an instance.
-                Singleton2<ClubLobbyManager>.Instance.GetClubInstance(balance.club_no).UpdateClubBalanceInfo(balance);
+                Singleton2<ClubLobbyManager>.Instance.GetLobbyData(balance.club_no).SetClubBalance(balance);
             }
             EventRouter.Dispatch(SignalNames.ClubGetBalance, new HSVariant2().Set("data", (object)packet));
             foreach (ClubPackets.P_Club_Balance balance in packet.datas)
             {
                 // The lobby data entry may be missing for a club; such entries are skipped.
-                ClubPackets._s_club_lobby_data clubdata = Singleton2<ClubLobbyManager>.Instance.GetClubDataInfo(balance.club_no);
+                ClubPackets._s_club_lobby_data clubdata = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(balance.club_no);
                 if (clubdata != null)
                 {
                     clubdata.club_chip = balance.club_chip;
@@ -358,7 +358,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess() 
         {
            
-            Singleton2<ClubLobbyManager>.Instance.UpdateClubMembershipInfo(packet.club_no, packet.membership_level, packet.membership_expire_time);
+            Singleton2<ClubLobbyManager>.Instance.SetMembership(packet.club_no, packet.membership_level, packet.membership_expire_time);
             RALVEREL.PageController pageController;
             // The page controller may not exist, such as outside the lobby, so the refresh is
             // skipped then.

@@ -17,12 +17,12 @@ public static partial class ClubHandlers
 			if(AppEnvironment.IsGameProcess())
 			{
 				if(ErrorCode2.no_error_value == packet.err_cd)
-					Singleton2<ClubLobbyManager>.Instance.UpdateInGameClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 			} else
 			{
 				if(ErrorCode2.no_error_value == packet.err_cd)
 				{
-					Singleton2<ClubLobbyManager>.Instance.UpdateInGameClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 							
 					var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameMultiTable) as In_Game_Multi_Table_Popup;
 					if(null != popup)
@@ -48,7 +48,7 @@ public static partial class ClubHandlers
 			{
 				if (true == packet.is_requset_club_list)
 				{
-					Singleton2<ClubLobbyManager>.Instance.SetClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyList_v3(packet.list);
 				}
 			} else
 			{
@@ -58,7 +58,7 @@ public static partial class ClubHandlers
 					// uninitialised before this list arrived.
 					bool first_init = !Singleton2<ClubLobbyManager>.Instance._initialized;
 
-					Singleton2<ClubLobbyManager>.Instance.SetClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyList_v3(packet.list);
 					Singleton2<GameViewRegistry>.Instance.GetPageController().RefreshMainLobby(first_init);
 					Singleton2<GameViewRegistry>.Instance.GetPageController().LobbyCareerPanelSetting();
 				}
@@ -127,7 +127,7 @@ public static partial class ClubHandlers
 
 			// The club is cached before the create popup closes, so the completion popup and lobby
 			// see it.
-			Singleton2<ClubLobbyManager>.Instance.AddClub(packet.club_info);
+			Singleton2<ClubLobbyManager>.Instance.ApplyClubInfo(packet.club_info);
 			if(!AppEnvironment.IsGameProcess())
 			{
 				{
@@ -253,7 +253,7 @@ public static partial class ClubHandlers
 			}
 
 			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_change_has_been_saved"), MessageBoxKind.Confirm);
-			Singleton2<ClubLobbyManager>.Instance.SetClubNotice(packet.club_no, packet.club_notice);
+			Singleton2<ClubLobbyManager>.Instance.UpdateClubLogoImgURL(packet.club_no, packet.club_notice);
 			return true;
 		}
 	}
@@ -380,7 +380,7 @@ public static partial class ClubHandlers
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
 
-			Singleton2<ClubLobbyManager>.Instance.SetLobbyViewStart(packet);
+			Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyView_v3(packet);
 
 			Run();
 			// The same is_inbox_noti value is passed for both inbox flags.
@@ -423,7 +423,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			Singleton2<ClubLobbyManager>.Instance.UpdateClubLobbyInfo(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
+			Singleton2<ClubLobbyManager>.Instance.UpdateChipAndTibjeAndPrdp(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
 			
 			EventRouter.Dispatch(SignalNames.UpdateAlert, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_no));
 			EventRouter.Dispatch(SignalNames.ClubLobbyViewUpdateINFO, new HSVariant2().Set("update", packet));

@@ -48,7 +48,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
 
     public void ApplyClubInfo (ClubPackets._s_club_info club_info)
     {
-        _clubInfoTable.ApplyClubInfo(club_info);
+        _clubInfoTable.ApplyClubInfoNoCurrency(club_info);
     }
 
     /// <summary>
@@ -115,6 +115,32 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return TimeHelpers.DaysUntil(TimeHelpers.UnixToLocalDate(lexpired, false));
 
         return 0;
+    }
+
+    /// <summary>
+    /// A listed club whose membership end time has passed; an unknown club is not expired.
+    /// </summary>
+    public bool IsClubMembershipExpired (int club_no)
+    {
+        if (_clubInfoTable.TryGetMembershipExpireTime(club_no, out long lexpired))
+            return TimeHelpers.WholeSecondsUntil(TimeHelpers.UnixToLocalDate(lexpired, false)) <= 0;
+
+        return false;
+    }
+
+    /// <summary>
+    /// A club that shows its chips in an alternate currency instead of plain chips.
+    /// </summary>
+    public bool IsHighStakesAlternateCurrencyFromClubNo (int club_no)
+    {
+        return GetCurrencySymbol(club_no) != CurrencyCode.none;
+    }
+
+    /// <summary>
+    /// Analytics is not rebuilt outside the player, so the filter setting is not reported.
+    /// </summary>
+    public void Firebase_Event_Send_Filter_Setting (int club_no)
+    {
     }
 
     public string[] GetClubLogoList()
@@ -255,7 +281,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
 
     public void ApplyClubLobbyChip (List<ClubPackets._s_club_lobby_ingame_data> ingame_data_list)
     {
-        _clubInfoTable.ApplyClubLobbyChip(ingame_data_list);
+        _clubInfoTable.UpdateIngameClubs(ingame_data_list);
     }
 
     /// <summary>
@@ -273,10 +299,10 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     public bool TryGetClubLobbyView_v3 (int club_no, out ClubPackets3.P_Club_Lobby_View_Start_RES club_data)
     {
         club_data = null;
-        if (_clubInfoTable.TryGetClubByNo(club_no, out ClubEntry child) == false || child.GetLobbyView() == null)
+        if (_clubInfoTable.TryGetClubByNo(club_no, out ClubEntry child) == false || child.GetDetailResponse() == null)
             return true;
 
-        club_data = child.GetLobbyView();
+        club_data = child.GetDetailResponse();
         return false;
     }
 
@@ -296,7 +322,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     /// </summary>
     public bool CheckMemberShipExpires (int club_no, bool isMasterOfUnion)
     {
-        if (0 < GetClubPlayerCount(club_no) && !isMasterOfUnion)
+        if (0 < GetUnionNo(club_no) && !isMasterOfUnion)
             return false;
 
         return ClubPermissions.IsManagerOrMaster(GetClubInfo(club_no));
@@ -304,7 +330,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
 
     public bool HasManagePermission (int club_no, bool isMasterOfUnion)
     {
-        if (0 < GetClubPlayerCount(club_no) && !isMasterOfUnion)
+        if (0 < GetUnionNo(club_no) && !isMasterOfUnion)
             return false;
 
         return ClubPermissions.IsManagerOrMaster(GetClubInfo(club_no));
@@ -314,7 +340,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     /// Returns the union number from the registry; callers treat a value above 0 as "the club is in
     /// a union".
     /// </summary>
-    public int GetClubPlayerCount (int club_no)
+    public int GetUnionNo (int club_no)
     {
         return _clubInfoTable.GetUnionNo(club_no);
     }
@@ -340,7 +366,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     /// </summary>
     public MembershipRole GetMembershipType (int club_no)
     {
-        if (GetClubPlayerCount(club_no) <= 0)
+        if (GetUnionNo(club_no) <= 0)
             return MembershipRole.Club;
 
         if (!IsUnionMaster(club_no))

@@ -74,12 +74,12 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     /// </summary>
     public void SetGFilterTourGameTypes (GameVariant gameType, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).mtt.tour_filter_gametype_ = gameType;
+        _clubGameFilterTable.LookupItem(club_no).MttFilter.tour_filter_gametype_ = gameType;
     }
 
     public void SetGFilterTourGameTypesSnG (GameVariant gameType, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).sng.tour_filter_gametype_ = gameType;
+        _clubGameFilterTable.LookupItem(club_no).SngFilter.tour_filter_gametype_ = gameType;
     }
 
     public GameVariant GFilterTourGameTypes (int club_no)
@@ -89,7 +89,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return GameVariant.none;
         }
 
-        return cfHide.mtt.tour_filter_gametype_;
+        return cfHide.MttFilter.tour_filter_gametype_;
     }
 
     public GameVariant GFilterTourGameTypesSnG (int club_no)
@@ -99,7 +99,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return GameVariant.none;
         }
 
-        return cfHide.sng.tour_filter_gametype_;
+        return cfHide.SngFilter.tour_filter_gametype_;
     }
 
     #endregion
@@ -108,17 +108,17 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
 
     public void SetGFilterTourFilters (StakesLevel filters, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).mtt.tour_filter_ = filters;
+        _clubGameFilterTable.LookupItem(club_no).MttFilter.tour_filter_ = filters;
     }
 
     public void SetGFilterTourFiltersSnG (StakesLevel filters, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).sng.tour_filter_ = filters;
+        _clubGameFilterTable.LookupItem(club_no).SngFilter.tour_filter_ = filters;
     }
 
     public void SetGFilterTourStakesSnG (StakesLevel filters, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).sng.tour_filter_ = filters;
+        _clubGameFilterTable.LookupItem(club_no).SngFilter.tour_filter_ = filters;
     }
 
     public StakesLevel GFilterTourFilters (int club_no)
@@ -128,7 +128,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return StakesLevel.none;
         }
 
-        return cfHide.mtt.tour_filter_;
+        return cfHide.MttFilter.tour_filter_;
     }
 
     /// <summary>
@@ -142,7 +142,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return StakesLevel.freeroll;
         }
 
-        return cfHide.sng.tour_filter_;
+        return cfHide.SngFilter.tour_filter_;
     }
 
     public StakesLevel GFilterTourStakesSnG (int club_no)
@@ -152,7 +152,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return StakesLevel.none;
         }
 
-        return cfHide.sng.tour_filter_;
+        return cfHide.SngFilter.tour_filter_;
     }
 
     #endregion
@@ -161,12 +161,12 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
 
     public void SetGFilterTourFullHides (RegistrationHideReason full_hide, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).mtt.tour_full_hide_ = full_hide;
+        _clubGameFilterTable.LookupItem(club_no).MttFilter.tour_full_hide_ = full_hide;
     }
 
     public void SetGFilterTourFullHidesSnG (RegistrationHideReason full_hide, int club_no)
     {
-        _clubGameFilterTable.LookupItem(club_no).sng.tour_full_hide_ = full_hide;
+        _clubGameFilterTable.LookupItem(club_no).SngFilter.tour_full_hide_ = full_hide;
     }
 
     public RegistrationHideReason GFilterTourFullHides (int club_no)
@@ -176,7 +176,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return RegistrationHideReason.none;
         }
 
-        return cfHide.mtt.tour_full_hide_;
+        return cfHide.MttFilter.tour_full_hide_;
     }
 
     public RegistrationHideReason GFilterTourFullHidesSnG (int club_no)
@@ -186,7 +186,7 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
             return RegistrationHideReason.none;
         }
 
-        return cfHide.sng.tour_full_hide_;
+        return cfHide.SngFilter.tour_full_hide_;
     }
 
     #endregion

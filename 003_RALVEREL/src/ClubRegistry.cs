@@ -224,7 +224,7 @@ public class ClubRegistry
         }
 
         // 소속클럽 체크
-        if (club.GetUnionNo() == 0)
+        if (club.ReadUnionNo() == 0)
         {
             return ClubPermissions.IsManagerOrMaster(club.LobbyData.role);
         }
@@ -414,7 +414,7 @@ public class ClubRegistry
     public void SetClubLobbyView(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyLobbyView(packet);
+        club.ApplyClubUnion(packet);
     }
 
     /// <summary>
@@ -427,10 +427,10 @@ public class ClubRegistry
         {
             foreach (var club in _clubInfos)
             {
-                if (club.GetClubNo() == clubNo)
+                if (club.ReadClubNo() == clubNo)
                 {
                     // 또는 연맹장이다.
-                    return (club.GetUnionNo() == 0) || (club.LobbyData.is_union_master);
+                    return (club.ReadUnionNo() == 0) || (club.LobbyData.is_union_master);
                 }
             }
         }
@@ -499,9 +499,9 @@ public class ClubRegistry
         {
             foreach (var club in _clubInfos)
             {
-                if (club.GetClubNo() == clubNo)
+                if (club.ReadClubNo() == clubNo)
                 {
-                    return club.GetUnionNumber();
+                    return club.ReadUnionNoAlt();
                 }
             }
         }
@@ -512,7 +512,7 @@ public class ClubRegistry
     public void SetClubDetailView(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyDetailView(packet);
+        club.ApplyStartResponse(packet);
     }
 
     public bool TryGetClubAtIndex(int index, out ClubEntry result)
@@ -640,7 +640,7 @@ public class ClubRegistry
     public void SetClubDetailViewState(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyDetailView(packet);
+        club.ApplyStartResponse(packet);
     }
 
     /// <summary>
@@ -662,7 +662,7 @@ public class ClubRegistry
     public void SetClubLobbyViewState(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyLobbyView(packet);
+        club.ApplyClubUnion(packet);
     }
 
     /// <summary>

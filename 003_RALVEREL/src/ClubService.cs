@@ -145,7 +145,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
         else
         {
           club.Jackpot.SetUseJackpot(false, true);
-          if (Singleton2<ClubLobbyManager>.Instance.TryGetLobbyView(club.ClubNo, out ClubPackets3.P_Club_Lobby_View_Start_RES lobbyView)) lobbyView.use_jackpot = false;
+          if (Singleton2<ClubLobbyManager>.Instance.TryGetClubMyData(club.ClubNo, out ClubPackets3.P_Club_Lobby_View_Start_RES lobbyView)) lobbyView.use_jackpot = false;
         }
       }
     }

@@ -118,7 +118,7 @@ public class ClubTicketViewModel : PanelViewModel, IPanelCommands
             MaxDigit = 12,
             IsDot = true,
             DotDigit = 2,
-            Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency_CurrencyID(Club.ClubNo)),
+            Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(Club.ClubNo)),
         };
         Singleton2<PopupManager3>.Instance.ShowVoucherKeypad(NumberKeypadInfo, OnClick_ChangeAssetsHandler, changeResult => { }, () => { }, ThemeMode.Auto);
     }

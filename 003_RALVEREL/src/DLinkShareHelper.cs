@@ -122,7 +122,7 @@ public static class DLinkShareHelper
                 || UnityExtensions.IsValid(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.SetPassword, -1L)))
             return;
 
-        var clubData = Singleton2<ClubLobbyManager>.Instance.GetMyClubInfo(_data.value);
+        var clubData = Singleton2<ClubLobbyManager>.Instance.GetLobbyClubData(_data.value);
         // If the club is not one of the user's clubs, a join search is sent; if it is, its lobby
         // opens directly.
         if (clubData == null)

@@ -227,7 +227,7 @@ public class HoldemTableViewModel : SocketReceiverContext
 
     public bool CanMakeUnionGame()
     {
-        if (Singleton2<ClubLobbyManager>.Instance.GetClubRole(ClubNo) == 0)
+        if (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(ClubNo) == 0)
             return false;
         if (ClubDataInfo == null)
             return false;

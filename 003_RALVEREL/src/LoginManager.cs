@@ -277,7 +277,7 @@ public class LoginManager : Singleton2<LoginManager>
             // 각종 데이터 매니저 정리
             DataManager.Instance.Clear();
             Singleton2<TableManager>.Instance.ClearTables();
-            Singleton2<ClubLobbyManager>.Instance.svjmltwuslr();
+            Singleton2<ClubLobbyManager>.Instance.Clear();
             Singleton2<TournamentRegistry>.Instance.ResetRegistrations();
             Singleton2<LuckyDrawController>.Instance.ClearEvent();
             ClubPermissions.KeyRegistry.Reset();

@@ -100,7 +100,7 @@ public class PlayerProfileViewModel : PanelViewModel
         AvatarBlocked = Singleton2<OptionsManager>.Instance.Setting.IsAvatarBlocked(_userInfo.No);
         // Kick out is offered only when the club lobby allows it for this table's club and union
         // setting.
-        KickOutEnabled.Value = Singleton2<ClubLobbyManager>.Instance.CanKickOut(tableVm.ClubNo, tableVm.CanMakeUnionGame());
+        KickOutEnabled.Value = Singleton2<ClubLobbyManager>.Instance.HasManagePermission(tableVm.ClubNo, tableVm.CanMakeUnionGame());
         KickOutCommand = new SimpleCommand(kickOut);
         ClickNoteCommand = new SimpleCommand(ClickNote);
                 

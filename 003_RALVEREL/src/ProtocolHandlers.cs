@@ -391,7 +391,7 @@ public static class ProtocolHandlers
 			switch (packet.view_ty)
 			{
 				case GameListType.club_game_list:
-					Singleton2<ClubLobbyManager>.Instance.UpdateLevel((int)packet.param_1);
+					Singleton2<ClubLobbyManager>.Instance.OnUnloadClubLobby((int)packet.param_1);
 					Singleton2<GameViewRegistry>.Instance.ForwardClubLobbyResponse(packet);
 					Singleton2<PopupManager3>.Instance.InvokeOnPopups<ProfileMessages.P_View_Redraw_INFO>(
 							(popup, pk) =>

@@ -850,7 +850,7 @@ public static class PurchaseResponseHandlers
 			else
 			{
 				Singleton2<UserAccount>.Instance.SetJewel(packet.jewel);
-				Singleton2<ClubLobbyManager>.Instance.SetMembershipInfoUpdate(packet.club_no, packet.membership_level, packet.membership_expire_time);
+				Singleton2<ClubLobbyManager>.Instance.SetMembership(packet.club_no, packet.membership_level, packet.membership_expire_time);
 
 				BasePopupMonoBehaviour o = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Membership_Popup, -1L);
 				if (null != o)
@@ -925,7 +925,7 @@ public static class PurchaseResponseHandlers
 				{
 					o.ResDataInfo(packet);
 				}
-				Singleton2<ClubLobbyManager>.Instance.SetMembershipInfoUpdate(packet.club_no, packet.membership_level, packet.membership_expire_time);
+				Singleton2<ClubLobbyManager>.Instance.SetMembership(packet.club_no, packet.membership_level, packet.membership_expire_time);
 
 				Singleton2<PopupManager3>.Instance.ShowMembershipPurchaseComplete(packet.club_no, packet.relay_new_member_limit);
 			}

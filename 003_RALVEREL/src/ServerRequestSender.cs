@@ -931,25 +931,25 @@ public class ServerRequestSender
         request.view_uid = viewUid;
         if (gameType == TableTypeFilter.all)
         {
-            request.hide = Singleton2<ClubLobbyManager>.Instance.GetHideAll(clubNo);
+            request.hide = Singleton2<ClubLobbyManager>.Instance.GFilterRingHideAll(clubNo);
         }
         else if (gameType == TableTypeFilter.nlh)
         {
-            request.hide = Singleton2<ClubLobbyManager>.Instance.GetHideNlh(clubNo);
+            request.hide = Singleton2<ClubLobbyManager>.Instance.GFilterNLHCards(clubNo);
         }
         else if (gameType == TableTypeFilter.sho)
         {
-            request.hide = Singleton2<ClubLobbyManager>.Instance.GetHideSho(clubNo);
+            request.hide = Singleton2<ClubLobbyManager>.Instance.GFilterSixPlusCards(clubNo);
         }
         else
         {
-            request.hide = Singleton2<ClubLobbyManager>.Instance.GetHideOther(clubNo);
+            request.hide = Singleton2<ClubLobbyManager>.Instance.GFilterRingHidePlo(clubNo);
         }
 
         request.gametype = gameType;
         if (gameType == TableTypeFilter.plo4)
         {
-            request.gametype = Singleton2<ClubLobbyManager>.Instance.GetPloGameType(clubNo);
+            request.gametype = Singleton2<ClubLobbyManager>.Instance.GetLobbyUserFilterFlags(clubNo);
             if ((int)request.gametype == 0)
             {
                 request.gametype = TableTypeFilter.plo_group;
@@ -960,30 +960,30 @@ public class ServerRequestSender
         switch (gameType)
         {
             case TableTypeFilter.mtt:
-                request.tour_buyin = Singleton2<ClubLobbyManager>.Instance.GetMttBuyinFilter(clubNo);
-                request.tour_gametype = Singleton2<ClubLobbyManager>.Instance.GetMttGameTypeFilter(clubNo);
-                request.tg_hide = Singleton2<ClubLobbyManager>.Instance.GetMttHide(clubNo);
+                request.tour_buyin = Singleton2<ClubLobbyManager>.Instance.GFilterTourFilters(clubNo);
+                request.tour_gametype = Singleton2<ClubLobbyManager>.Instance.GFilterTourGameTypes(clubNo);
+                request.tg_hide = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHides(clubNo);
                 break;
             case TableTypeFilter.sng:
-                request.tour_buyin = Singleton2<ClubLobbyManager>.Instance.GetSngBuyinFilter(clubNo);
-                request.tour_gametype = Singleton2<ClubLobbyManager>.Instance.GetSngGameTypeFilter(clubNo);
-                request.tg_hide = Singleton2<ClubLobbyManager>.Instance.GetSngHide(clubNo);
+                request.tour_buyin = Singleton2<ClubLobbyManager>.Instance.GFilterTourStakesSnG(clubNo);
+                request.tour_gametype = Singleton2<ClubLobbyManager>.Instance.GFilterTourGameTypesSnG(clubNo);
+                request.tg_hide = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(clubNo);
                 break;
         }
 
         switch (gameType)
         {
             case TableTypeFilter.all:
-                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.GetStakeListAll(clubNo);
+                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.AllFilterSelectList(clubNo);
                 break;
             case TableTypeFilter.nlh:
-                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.GetStakeListNlh(clubNo);
+                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.NLHFilterSelectList(clubNo);
                 break;
             case TableTypeFilter.sho:
-                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.GetStakeListSho(clubNo);
+                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectList(clubNo);
                 break;
             default:
-                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.GetStakeListOther(clubNo);
+                request.rg_stake_bb_list = Singleton2<ClubLobbyManager>.Instance.PLOFilterSelectList(clubNo);
                 break;
         }
 
@@ -4161,9 +4161,9 @@ public class ServerRequestSender
         // When no club is named and the user has clubs, the lobby centers on the club saved under
         // the Opt_Lobby_Club_No preference, if that club is still in the lobby list. Otherwise the
         // arguments are used as given.
-        if (Singleton2<ClubLobbyManager>.Instance.GetClubCount() > 0 && clubNo == 0)
+        if (Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount() > 0 && clubNo == 0)
         {
-            ClubPackets._s_club_lobby_data lobbyClub = Singleton2<ClubLobbyManager>.Instance.FindLobbyClub(PrefsStore.GetInt("Opt_Lobby_Club_No", 0));
+            ClubPackets._s_club_lobby_data lobbyClub = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(PrefsStore.GetInt("Opt_Lobby_Club_No", 0));
             if (lobbyClub != null)
             {
                 centerClubNo = lobbyClub.club_no;

@@ -81,7 +81,7 @@ public class TableTitleViewModel : PanelViewModel
         // Host if the player has club permission with member level zero or below, or may create
         // union games.
         IsHost.Value =
-            (ClubPermissions.HasClubPermission(Singleton2<ClubLobbyManager>.Instance.GetMyClubInfo(tableView.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetMyMemberLevel(tableView.ClubNo) <= 0)
+            (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(tableView.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetUnionNo(tableView.ClubNo) <= 0)
             || tableView.CanMakeUnionGame();
     }
     

@@ -671,7 +671,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	{
 		this._viewId = RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
 		base.OnActivated();
-		NetworkHub.Sender.SubscribeMtt(this.GCKey, this.TourNo, (byte)this.TourInfo.EntryNo, this.ClubNo, ClubPermissions.HasClubPermission(Singleton2<ClubLobbyManager>.Instance.GetMyGrade(this.ClubNo)), this._viewId);
+		NetworkHub.Sender.SubscribeMtt(this.GCKey, this.TourNo, (byte)this.TourInfo.EntryNo, this.ClubNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(this.ClubNo)), this._viewId);
 		this.RenewalTime().Forget();
 	}
 

@@ -25,7 +25,7 @@ namespace RALVEREL
             // The keypad shows the club's chip currency name. It is cleared so an amount from an
             // earlier view model does not carry over.
             _banner.SetViewModel(viewModel.BBJBanner);
-            _keyPad.SetCurrency(NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetChipCurrencyName(viewModel.Club.ClubNo)));
+            _keyPad.SetCurrency(NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(viewModel.Club.ClubNo)));
             _keyPad.Clear();
         }
 

@@ -106,7 +106,7 @@ namespace RALVEREL
 			
 			// Names not in the buddy texture list are loaded through the loader, and the image
 			// stays hidden until Receive runs. Listed names use the "ggi_Big" sprite directly.
-			if (false == Singleton2<ClubLobbyManager>.Instance.CheckBuddyTextureKeyList(imageName))
+			if (false == Singleton2<ClubLobbyManager>.Instance.IsBasicClubLogo(imageName))
 			{
 				_clubImageName = imageName;
 				_image.gameObject.SetActive(false);

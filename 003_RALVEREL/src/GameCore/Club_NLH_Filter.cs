@@ -42,7 +42,7 @@ namespace RALVEREL
         /// </summary>
         public void OnChangeValueToggle()
         {
-            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_get_table_list_filter_hide(_club_no);
+            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GFilterNLHCards(_club_no);
             
             if (_full_table_toggle.isOn)
             {
@@ -55,7 +55,7 @@ namespace RALVEREL
                 flag &= ~TableVisibilityFilter.hide_full_table;
             }
 
-            Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_set_table_list_filter_hide(flag, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterNLHCards(flag, _club_no);
             ResetScroll();
         }
 
@@ -92,7 +92,7 @@ namespace RALVEREL
 
         public void ButtonUpdate()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_table_list_is_select_club_filter(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.IsExistNLHSelect(_club_no))
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(true);
@@ -121,14 +121,14 @@ namespace RALVEREL
             _running_table_toggle.isOn = false;
             
             TableVisibilityFilter flag = TableVisibilityFilter.none;
-            Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_set_table_list_filter_hide(flag, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterNLHCards(flag, _club_no);
         }
 
         public void Load_Filter(Lobby_Club_Game_List_filter_Item item)
         {
             _parent = item;
 				
-            TableVisibilityFilter club_filter_type = Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_get_table_list_filter_hide(_club_no);
+            TableVisibilityFilter club_filter_type = Singleton2<ClubLobbyManager>.Instance.GFilterNLHCards(_club_no);
 				
             bool isFullOn =
                 (TableVisibilityFilter.hide_full_table ==
@@ -151,7 +151,7 @@ namespace RALVEREL
         /// </summary>
         public void OnChangeRunningToggle()
         {
-            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_get_table_list_filter_hide(_club_no);
+            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GFilterNLHCards(_club_no);
             
             if (_running_table_toggle.isOn)
             {
@@ -162,7 +162,7 @@ namespace RALVEREL
                 flag &= ~TableVisibilityFilter.hide_empty_table;
             }
             
-            Singleton2<ClubLobbyManager>.Instance.Client_Partner_ClubMenu_set_table_list_filter_hide(flag, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterNLHCards(flag, _club_no);
             ResetScroll();
         }
 

@@ -48,14 +48,14 @@ public class Club_SHORTDECK_Filter_Expand_Sub_Item : MonoBehaviour
     /// </summary>
     public void OnClickRangeOffButtonClick()
     {
-        Singleton2<ClubLobbyManager>.Instance.GameFilter_NLH_BB_Add(_filter_data_sb, _club_no);
+        Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListAdd(_filter_data_sb, _club_no);
         UpdateFilterButtonViewer(true);
         GameListUpdate_NLH();
     }
 
     public void OnClickRangeOnButtonClick()
     {
-        Singleton2<ClubLobbyManager>.Instance.GameFilter_NLH_BB_Remove(_filter_data_sb, _club_no);
+        Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListRemove(_filter_data_sb, _club_no);
         UpdateFilterButtonViewer(false);
         GameListUpdate_NLH();
     }
@@ -79,7 +79,7 @@ public class Club_SHORTDECK_Filter_Expand_Sub_Item : MonoBehaviour
         _nlh_range_on_button.transform.Find("Text").GetComponent<Text>().text = string.Format("{0}({1})", NumberFormatting.FormatChipsForMode(false, club_no, data.sb), NumberFormatting.FormatChipsForMode(false, club_no, data.sb));
 
         // 필터등록되어있는 정보가 아니라면 (active=false)
-        if(Singleton2<ClubLobbyManager>.Instance.GameFilter_NLH_BB_index(_filter_data_sb, _club_no) == -1)
+        if(Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListHistory(_filter_data_sb, _club_no) == -1)
         {
             UpdateFilterButtonViewer(false);
         }
@@ -103,7 +103,7 @@ public class Club_SHORTDECK_Filter_Expand_Sub_Item : MonoBehaviour
         _nlh_range_on_button.transform.Find("-").GetComponent<Text>().text = string.Format("Lobby/popup_instantiate_fullscreen_Game_Setting_W", NumberFormatting.FormatChipsForMode(false, club_no, data.sb), NumberFormatting.FormatChipsForMode(true, club_no, data.sb));
 
         // 필터등록되어있는 정보가 아니라면 (active=false)
-        if (Singleton2<ClubLobbyManager>.Instance.GameFilter_NLH_BB_index(_filter_data_sb, _club_no) == -1)
+        if (Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListHistory(_filter_data_sb, _club_no) == -1)
         {
             UpdateFilterButtonViewer(false);
         }
@@ -119,7 +119,7 @@ public class Club_SHORTDECK_Filter_Expand_Sub_Item : MonoBehaviour
     /// </summary>
     public void RemoveRangeFilter()
     {
-        Singleton2<ClubLobbyManager>.Instance.GameFilter_NLH_BB_Remove(_filter_data_sb, _club_no);
+        Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListRemove(_filter_data_sb, _club_no);
         UpdateFilterButtonViewer(false);
         GameListUpdate_NLH();
     }
@@ -145,7 +145,7 @@ public class Club_SHORTDECK_Filter_Expand_Sub_Item : MonoBehaviour
         _nlh_range_off_button.transform.Find("play_tour").GetComponent<Text>().text = string.Format("Load", NumberFormatting.FormatChipsForMode(false, club_no, data.sb), NumberFormatting.FormatChipsForMode(false, club_no, data.sb));
         _nlh_range_on_button.transform.Find("Tournament/popup_instantiate_layer_SNG_HostSetting").GetComponent<Text>().text = string.Format("", NumberFormatting.FormatChipsForMode(true, club_no, data.sb), NumberFormatting.FormatChipsForMode(false, club_no, data.sb));
         // 필터등록되어있는 정보가 아니라면 (active=false)
-        if (Singleton2<ClubLobbyManager>.Instance.GameFilter_NLH_BB_index(_filter_data_sb, _club_no) == -1)
+        if (Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListHistory(_filter_data_sb, _club_no) == -1)
         {
             SetRangeButtonsActive(false);
         }

@@ -65,22 +65,22 @@ namespace RALVEREL
         {
             // The setting is written, and the list scroll reset, only when the value really
             // changes. This avoids reloading the list when nothing changed.
-            RegistrationHideReason before = Singleton2<ClubLobbyManager>.Instance.GetFilter(_club_no);
+            RegistrationHideReason before = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no);
             RegistrationHideReason next = _running_mtt_toggle.isOn ? RegistrationHideReason.hide_running : RegistrationHideReason.none;
             if (before != next)
             {
-                Singleton2<ClubLobbyManager>.Instance.SetFilter(next, _club_no);
+                Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHidesSnG(next, _club_no);
                 ResetScroll();
             }
         }
 
         public void ApplyNoneFilter()
         {
-            RegistrationHideReason before = Singleton2<ClubLobbyManager>.Instance.GetFilter(_club_no);
+            RegistrationHideReason before = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no);
             RegistrationHideReason next = _running_mtt_toggle.isOn ? RegistrationHideReason.none : RegistrationHideReason.none;
             if (before != next)
             {
-                Singleton2<ClubLobbyManager>.Instance.SetFilter(next, _club_no);
+                Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHidesSnG(next, _club_no);
                 ResetScroll();
             }
         }
@@ -93,7 +93,7 @@ namespace RALVEREL
         {
             _running_mtt_toggle.isOn = true;
             RegistrationHideReason next = RegistrationHideReason.hide_running;
-            Singleton2<ClubLobbyManager>.Instance.SetFilter(next, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHidesSnG(next, _club_no);
         }
 
 
@@ -101,7 +101,7 @@ namespace RALVEREL
 
         public void ShowButtonsForState()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.HideRunning(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no) == RegistrationHideReason.hide_running)
             {
                 _off_button_obj.SetActive(true);
                 _on_button_obj.SetActive(false);
@@ -121,13 +121,13 @@ namespace RALVEREL
             _running_mtt_toggle.isOn = false;
             RegistrationHideReason next = RegistrationHideReason.none;
 
-            Singleton2<ClubLobbyManager>.Instance.SetFilter(next, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHidesSnG(next, _club_no);
         }
 
 
         public void ShowAllButtons()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.HideRunning(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no) == RegistrationHideReason.hide_running)
             {
                 _off_button_obj.SetActive(true);
                 _on_button_obj.SetActive(true);
@@ -141,7 +141,7 @@ namespace RALVEREL
 
         public void HideButtonsWhenRunning()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.HideRunning(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no) == RegistrationHideReason.hide_running)
             {
                 _off_button_obj.SetActive(true);
                 _on_button_obj.SetActive(false);
@@ -155,7 +155,7 @@ namespace RALVEREL
 
         public void HideAllButtons()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.HideRunning(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no) == RegistrationHideReason.hide_running)
             {
                 _off_button_obj.SetActive(true);
                 _on_button_obj.SetActive(false);
@@ -169,7 +169,7 @@ namespace RALVEREL
 
         public void UpdateButtonVisibility()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.HideRunning(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no) == RegistrationHideReason.hide_running)
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(false);
@@ -188,7 +188,7 @@ namespace RALVEREL
         {
             // When running tournaments are hidden, the on button shows. Otherwise the off button
             // shows. Exactly one of the two is active.
-            if (Singleton2<ClubLobbyManager>.Instance.HideRunning(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no) == RegistrationHideReason.hide_running)
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(true);
@@ -300,14 +300,14 @@ namespace RALVEREL
             _parent = parent;
             // The toggle is synced from the stored filter before the buttons are drawn, so the two
             // agree.
-            _running_mtt_toggle.isOn = RegistrationHideReason.hide_running == Singleton2<ClubLobbyManager>.Instance.GetFilter(_club_no);
+            _running_mtt_toggle.isOn = RegistrationHideReason.hide_running == Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no);
             ButtonUpdate();
         }
 
         public void LoadFilterAndHide(Lobby_Club_Game_List_filter_Item parent)
         {
             _parent = parent;
-            _running_mtt_toggle.isOn = RegistrationHideReason.hide_running == Singleton2<ClubLobbyManager>.Instance.GetFilter(_club_no);
+            _running_mtt_toggle.isOn = RegistrationHideReason.hide_running == Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHidesSnG(_club_no);
             HideButtonsWhenRunning();
         }
 

@@ -116,7 +116,7 @@ namespace RALVEREL
             _is_medium   = false;
             _is_high     = false;
 
-            var game_type = Singleton2<ClubLobbyManager>.Instance.GetFilterType( _club_sng_filter.Club_No );
+            var game_type = Singleton2<ClubLobbyManager>.Instance.GFilterTourGameTypesSnG( _club_sng_filter.Club_No );
             foreach ( var button in _filterButtons )
             {
                 // Clearing IsBase makes any saved "on" flag count as a change, so opening with
@@ -126,7 +126,7 @@ namespace RALVEREL
                 button.IsOn = ( game_type & button.GameType ) > 0;
             }
 
-            var buyin_type = Singleton2<ClubLobbyManager>.Instance.GetFilterBuyinType( _club_sng_filter.Club_No );
+            var buyin_type = Singleton2<ClubLobbyManager>.Instance.GFilterTourStakesSnG( _club_sng_filter.Club_No );
             if ( ( buyin_type & StakesLevel.Micro ) > 0 )
             {
                 _is_micro = true;
@@ -191,8 +191,8 @@ namespace RALVEREL
                                        | ( _is_high ? StakesLevel.High : (StakesLevel)0 );
 
 
-            Singleton2<ClubLobbyManager>.Instance.SetFilterType( game_type, _club_sng_filter.Club_No );
-            Singleton2<ClubLobbyManager>.Instance.SetFilterBuyinType( buyin_type, _club_sng_filter.Club_No );
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterTourGameTypesSnG( game_type, _club_sng_filter.Club_No );
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterTourStakesSnG( buyin_type, _club_sng_filter.Club_No );
             _club_sng_filter.ButtonUpdate();
 
             UpdateFilterButtonViewer();

@@ -413,7 +413,7 @@ namespace RALVEREL
 
 			public bool IsLeaderboardEnabled(int club_id)
 			{
-				string member_role = Singleton2<ClubLobbyManager>.Instance.GetMemberRole(club_id);
+				string member_role = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(club_id);
 				// Player, agent and super agent roles never get the button, whatever the
 				// preference says.
 				if (ClubPermissions.IsPlayer(member_role) || ClubPermissions.IsAgent(member_role) || ClubPermissions.IsSuperAgentRole(member_role))
@@ -439,7 +439,7 @@ namespace RALVEREL
 			}
 			public bool CheckLeaderboardEnabled(int club_id)
 			{
-				string member_role = Singleton2<ClubLobbyManager>.Instance.GetMemberRole(club_id);
+				string member_role = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(club_id);
 				if (ClubPermissions.IsPlayer(member_role) || ClubPermissions.IsAgent(member_role) || ClubPermissions.IsSuperAgentRole(member_role))
 				{
 					return false;
@@ -448,7 +448,7 @@ namespace RALVEREL
 			}
 			public bool IsLeaderboardLockedOrBlocked(int club_id)
 			{
-				string member_role = Singleton2<ClubLobbyManager>.Instance.GetMemberRole(club_id);
+				string member_role = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(club_id);
 				// For these roles the result is true, the opposite of the enabled checks; other
 				// roles get the stored preference.
 				if (ClubPermissions.IsPlayer(member_role) || ClubPermissions.IsAgent(member_role) || ClubPermissions.IsSuperAgentRole(member_role))
@@ -463,7 +463,7 @@ namespace RALVEREL
 			}
 			public bool IsLeaderboardAvailable(int club_id)
 			{
-				string member_role = Singleton2<ClubLobbyManager>.Instance.GetMemberRole(club_id);
+				string member_role = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(club_id);
 				if (ClubPermissions.IsPlayer(member_role) || ClubPermissions.IsAgent(member_role) || ClubPermissions.IsSuperAgentRole(member_role))
 				{
 					return false;

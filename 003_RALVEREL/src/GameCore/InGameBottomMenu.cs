@@ -202,7 +202,7 @@ namespace RALVEREL
 
 			// Host options show for a manager or master whose member level is zero or less, or
 			// whenever a union game can be made.
-			bool isCreator = (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(_tableInfo.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetMemberLevel(_tableInfo.ClubNo) <= 0) || _tableInfo.CanMakeUnionGame();
+			bool isCreator = (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_tableInfo.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_tableInfo.ClubNo) <= 0) || _tableInfo.CanMakeUnionGame();
 
 			// True when club data exists and either the player cannot sit out or the club has
 			// straddle turned off; it drives the disabled overlay on the straddle item. With no
@@ -308,7 +308,7 @@ namespace RALVEREL
 
 			int clubNo = _tableInfo.ClubNo;
 			// Players get the chip screen and any other grade gets the counter trade screen.
-			if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(clubNo)))
+			if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(clubNo)))
 			{
 				Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(clubNo, true);
 			}

@@ -36,7 +36,7 @@ namespace RALVEREL
         {
             base.HandleConfirm();
 
-            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_club_no)))
+            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)))
             {
                 Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(_club_no, true);
                 return;
@@ -135,7 +135,7 @@ namespace RALVEREL
 
         private bool isChipApplicationButtonStatus()
         {
-            return !ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_club_no));
+            return !ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no));
         }
 
         /// <summary>

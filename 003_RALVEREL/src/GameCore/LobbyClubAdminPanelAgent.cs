@@ -67,7 +67,7 @@ namespace RALVEREL
             base.InitData(clubNo, str);
 
             // Only the club master sees the disband button; everyone else sees the leave button.
-            bool isOwner = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubAuth(_clubNo));
+            bool isOwner = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo));
 
             _holder._leaveClubButton.gameObject.SetActive(!isOwner);
             _holder._disbandClubButton.gameObject.SetActive(isOwner);

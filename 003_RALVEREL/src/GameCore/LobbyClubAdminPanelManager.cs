@@ -28,7 +28,7 @@ namespace RALVEREL
 
 			// Join-union is offered only to a master of a club that has no union, where a union
 			// number of zero or less means none.
-			bool flag = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetMyGrade(_clubNo)) && Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo) <= 0;
+			bool flag = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo)) && Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo) <= 0;
 			// The jackpot button shows for clubs outside a union, or for the union master when the
 			// club is in one.
 			_holder._bbjButton.gameObject.SetActive(Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo) <= 0 || Singleton2<ClubLobbyManager>.Instance.IsUnionMaster(clubNo));
@@ -80,15 +80,15 @@ namespace RALVEREL
 
 		private void DrawMembershipImg()
 		{
-			int membershipIdx = Singleton2<ClubLobbyManager>.Instance.GetMembershipIdx(_clubNo);
+			int membershipIdx = Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_clubNo);
 			// A membership index of zero or less hides the badge and leaves its sprite and date
 			// untouched.
 			bool activeRefundFloatGo = 0 < membershipIdx;
 			_memberShipGo.SetActive(activeRefundFloatGo);
 			if (activeRefundFloatGo)
 			{
-				_memberShipImg.sprite = SpriteAtlasUGUIManager.Instance.GetNAtlasSprite("NoCompress", Singleton2<ClubLobbyManager>.Instance.GetMembershipImageID(membershipIdx));
-				_memberShipDayText.text = Singleton2<ClubLobbyManager>.Instance.GetDrawDateMembership(_clubNo);
+				_memberShipImg.sprite = SpriteAtlasUGUIManager.Instance.GetNAtlasSprite("NoCompress", Singleton2<ClubLobbyManager>.Instance.GetMembershipLevelName(membershipIdx));
+				_memberShipDayText.text = Singleton2<ClubLobbyManager>.Instance.GetMemberShipText(_clubNo);
 			}
 		}
 

@@ -152,8 +152,8 @@ namespace RALVEREL
             
             _timeZone = timeZone;
 
-            _role = Singleton2<ClubLobbyManager>.Instance.GetClubMyRank(_clubNo);
-            _clubState = Singleton2<ClubLobbyManager>.Instance.GetMyStatus(_clubNo);
+            _role = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo);
+            _clubState = Singleton2<ClubLobbyManager>.Instance.GetMembershipType(_clubNo);
 
             foreach (var item in _items)
             {

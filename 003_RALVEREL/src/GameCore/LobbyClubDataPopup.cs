@@ -43,7 +43,7 @@ namespace RALVEREL
         {
             // The export gets the owner flag only when the club has member data and the role is
             // manager or master.
-            var isClubOwner = 0 < Singleton2<ClubLobbyManager>.Instance.GetClubTotalMemberData(_clubNo) && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubRoleInfo(_clubNo));
+            var isClubOwner = 0 < Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo) && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo));
             Singleton2<PopupManager3>.Instance.OpenClubDataExport(_clubNo, isClubOwner, _timeZone);
         }
 

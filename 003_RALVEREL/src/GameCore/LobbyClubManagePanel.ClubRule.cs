@@ -84,7 +84,7 @@ namespace RALVEREL
                     Min = Min,
                     Max = Max,
                     Current = allowMin,
-                    Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetMembershipPoint(_clubNo)),
+                    Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo)),
                     Title = $"<color={titleColor}>{gameString}</color> - {Singleton2<LocalizationManager>.Instance.Translate("label_min")}",
                     AllowedInputZero = true,
                 },
@@ -95,7 +95,7 @@ namespace RALVEREL
                     Min = Min,
                     Max = Max,
                     Current = allowMax,
-                    Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetMembershipPoint(_clubNo)),
+                    Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo)),
                     Title = $"<color={titleColor}>{gameString}</color> - {Singleton2<LocalizationManager>.Instance.Translate("label_preset_max")}",
                     AllowedInputZero = true,
                 });

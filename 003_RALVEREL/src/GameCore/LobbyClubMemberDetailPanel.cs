@@ -149,7 +149,7 @@ namespace RALVEREL
             {
                 // Unlimited chips are only shown for a manager or master of this club in a club
                 // that has unlimited chips; everyone else sees the numeric balance.
-                if (ClubPermissions.IsManagerOrMaster(_profile.member.role) && Singleton2<ClubLobbyManager>.Instance.IsUnlimitedChip(_clubNo) && _memberClubNo == _clubNo)
+                if (ClubPermissions.IsManagerOrMaster(_profile.member.role) && Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo) && _memberClubNo == _clubNo)
                 {
                     _holder._playerClubBalanceText.text = Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited");
                 }
@@ -190,7 +190,7 @@ namespace RALVEREL
             }
 
             // 멤버 권한
-            var userRole = Singleton2<ClubLobbyManager>.Instance.GetUserRole(_clubNo);
+            var userRole = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo);
             // Note the pairing: CanRestrictRole controls the role object and CanEditMemberRole
             // controls the removal button.
             if (ClubPermissions.CanRestrictRole(Role, userRole, isSelf))
@@ -256,7 +256,7 @@ namespace RALVEREL
 
             if (_clubNo == _memberClubNo)
             {
-                _filterInfo = ClubPermissions.GetRoleFilter(Singleton2<ClubLobbyManager>.Instance.GetUserRole(clubNo));
+                _filterInfo = ClubPermissions.GetRoleFilter(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(clubNo));
             }
             else
             {
@@ -381,7 +381,7 @@ namespace RALVEREL
                         _profile.time_zone_minute = response.time_zone_minute;
                         _profile.chat_block_expire_time = response.chat_block_expire_dt;
 
-                        _holder._manageGroup.SetUIBanChat(Singleton2<ClubLobbyManager>.Instance.GetUserRole(_clubNo), Role, _profile, _clubNo == _memberClubNo);
+                        _holder._manageGroup.SetUIBanChat(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo), Role, _profile, _clubNo == _memberClubNo);
                         
                         if (_profile.is_chat_block)
                         {
@@ -593,7 +593,7 @@ namespace RALVEREL
         protected virtual void UpdateManageButtons()
         {
             var isSelf = _clubNo == _memberClubNo;
-            var userRole = Singleton2<ClubLobbyManager>.Instance.GetUserRole(_clubNo);
+            var userRole = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo);
             // True when the viewer is this member, which the restrict settings use to keep a user
             // from restricting themselves.
             var isMine = Singleton2<UserAccount>.Instance.GetUserNo() == _memberUserNo;
@@ -624,7 +624,7 @@ namespace RALVEREL
                 , Role
                 , _profile
                 , isSelf
-                , Singleton2<ClubLobbyManager>.Instance.IsFreePass(_clubNo)
+                , Singleton2<ClubLobbyManager>.Instance.IsUnionMaster(_clubNo)
                 , isMine
             );
 

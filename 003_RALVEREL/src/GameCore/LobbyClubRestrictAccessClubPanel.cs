@@ -69,7 +69,7 @@ namespace RALVEREL
 
             }
 
-            global::NetworkHub.Sender.ClubRestrictPut(_clubNo, Singleton2<global::ClubLobbyManager>.Instance.MyClubMemberNo(_clubNo), _targetClubNo, _datas);
+            global::NetworkHub.Sender.ClubRestrictPut(_clubNo, Singleton2<global::ClubLobbyManager>.Instance.GetUnionNo(_clubNo), _targetClubNo, _datas);
         }
 
         protected override void ShowGuide()

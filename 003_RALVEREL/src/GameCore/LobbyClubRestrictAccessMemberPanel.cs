@@ -38,7 +38,7 @@ namespace RALVEREL
                 item.min = _itemDict[item.Seat].Min;
                 item.max = _itemDict[item.Seat].Max;
             }
-            NetworkHub.Sender.ReqClubAccessTournamentSet(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetMyUserRole(_clubNo), _targeetUserNo, _targetClubNo, _datas);
+            NetworkHub.Sender.ReqClubAccessTournamentSet(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), _targeetUserNo, _targetClubNo, _datas);
         }
 
         public override void ResDataInfo(tortenia.pk_encoder result)

@@ -36,7 +36,7 @@ namespace RALVEREL
             _targetClub = targetClub;
             // The management controls are hidden when the viewed club is the viewer's own club.
             _masterObj.SetActive(_clubNo == _targetClub ? false : true);
-            bool isMaster = Singleton2<ClubLobbyManager>.Instance.IsJoinedClubMaster(_targetClub);
+            bool isMaster = Singleton2<ClubLobbyManager>.Instance.IsUnionMaster(_targetClub);
 
             // The removal button is hidden when the target club's master is the current user.
             _removalButton.gameObject.SetActive(!isMaster);

@@ -132,7 +132,7 @@ namespace RALVEREL
         private void OnResClubUnionCreditMain(ClubPackets3.P_Club_Union_Credit_Main_RES datas)
         {
             _unionMemberCreditText.text = NumberFormatting.FormatClubChip(datas.club_no, datas.total_club_balance, ScalingMode.Auto);
-            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsUnlimitedChip(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(datas.club_no, datas.club_balance, ScalingMode.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(datas.club_no, datas.club_balance, ScalingMode.Auto);
 
             // idx가 0이면 초기화
             if (datas.s_idx == 0) _recvDataIdx = 0;

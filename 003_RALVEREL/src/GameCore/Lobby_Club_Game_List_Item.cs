@@ -541,7 +541,7 @@ namespace RALVEREL
                 // true and no stage info.
                 if (!_pk.private_yn || ClubPermissions.KeyRegistry.IsRegistered(_pk.tour_no, 0))
                 {
-                    NetworkHub.Sender.REQ_CLUB_TOUR_JOIN(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetClubHashKey(_club_no), _club_no,
+                    NetworkHub.Sender.REQ_CLUB_TOUR_JOIN(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no), _club_no,
                                                                     FSMonoSingleton<DataManager>.Instance.alloc_sequential_key(),
                                                                     true,
                                                                     false,
@@ -549,7 +549,7 @@ namespace RALVEREL
                 }
                 else
                 {
-                    NetworkHub.Sender.REQ_CLUB_TOUR_JOIN(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetClubHashKey(_club_no), _club_no,
+                    NetworkHub.Sender.REQ_CLUB_TOUR_JOIN(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no), _club_no,
                                                                     FSMonoSingleton<DataManager>.Instance.alloc_sequential_key(),
                                                                     true,
                                                                     true,

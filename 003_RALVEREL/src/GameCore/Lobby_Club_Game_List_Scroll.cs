@@ -200,7 +200,7 @@ namespace RALVEREL
         // 필터화면 홀덤 선택(토너먼트, 홀덤)(_game_type_button_index)
         public void SetGameFilterView(int game_type_button_index)
         {
-            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo);
+            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo);
             clubs.Filter._game_type_button_index = game_type_button_index;
             ResetFilterExpand();
             GameListHolderBase holder = GetItemViewsHolderIfVisible(FilterIndex);
@@ -214,18 +214,18 @@ namespace RALVEREL
 
         public void RenameClub(int club_no)
         {
-            if (Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo.club_data is null)
+            if (Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo.club_data is null)
                 return;
 
-            if (Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo.club_data.club_no == club_no)
+            if (Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo.club_data.club_no == club_no)
             {
-                ClubPackets._s_club_lobby_data temp = Singleton2<ClubLobbyManager>.Instance.GetMyClub(club_no);
+                ClubPackets._s_club_lobby_data temp = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club_no);
                 if (temp != null)
                 {
-                    Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo.club_data.club_name = temp.club_name;
+                    Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo.club_data.club_name = temp.club_name;
                     GameListHolderBase holder = GetItemViewsHolderIfVisible(ClubInfoIndex);
                     if (holder != null)
-                        holder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo);
+                        holder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo);
                 }
             }
 
@@ -279,8 +279,8 @@ namespace RALVEREL
                 ClubListItemView target = holder as ClubListItemView;
                 if (target != null)
                 {
-                    target.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo);
-                    RefreshVisibleItemSize(ClubInfoIndex, Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo);
+                    target.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo);
+                    RefreshVisibleItemSize(ClubInfoIndex, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo);
                 }
             }
         }
@@ -308,7 +308,7 @@ namespace RALVEREL
 
         public void SetDispFilter(ClubPackets3.P_Club_Game_List_Update_INFO info)
         {
-            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo);
+            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo);
             clubs.Filter._club_game_list = info;
             GameListHolderBase holder = GetItemViewsHolderIfVisible(FilterIndex);
             if (holder != null)
@@ -323,8 +323,8 @@ namespace RALVEREL
 
             // The club header is left out of the subtraction; only the filter and create rows are
             // subtracted from the viewport height.
-            float f_size = GetModelCurrentSize(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter);
-            float c_size = GetModelCurrentSize(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CreateGameInfo);
+            float f_size = GetModelCurrentSize(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter);
+            float c_size = GetModelCurrentSize(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CreateGameInfo);
             // Worked example: viewport 1000, filter 100, create 100, two collapsed rows of 150
             // give 1000 - 200 - 300 = 400. A negative result is clamped to 0.
             float result = Content.rect.height - f_size - c_size;
@@ -387,8 +387,8 @@ namespace RALVEREL
                 GameListCreateGameHolder target = holder as GameListCreateGameHolder;
                 if (target != null)
                 {
-                    target.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CreateGameInfo);
-                    RefreshVisibleItemSize(CreateGameIndex, Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CreateGameInfo);
+                    target.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CreateGameInfo);
+                    RefreshVisibleItemSize(CreateGameIndex, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CreateGameInfo);
                 }
             }
         }
@@ -429,22 +429,22 @@ namespace RALVEREL
         // 클럽 이름 갱신(재전송을 하지 않음으로써 네트워크 트래픽 줄임)
         public void EditTourName(int tour_no)
         {
-            if (Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo.GetClubInfo() is null)
+            if (Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo.GetClubInfo() is null)
                 return;
 
             // The name compares tour_no with the club number. The check and the lookup use the
             // same value, so the header is only refreshed when that number matches the current
             // club.
-            if (Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo.club_data.club_no == tour_no)
+            if (Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo.club_data.club_no == tour_no)
             {
-                ClubPackets._s_club_lobby_data temp = Singleton2<ClubLobbyManager>.Instance.GetMyClub(tour_no);
+                ClubPackets._s_club_lobby_data temp = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(tour_no);
                 if (temp != null)
                 {
                     // 이름 변경
-                    Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo.GetClubInfo().club_name = temp.club_name;
+                    Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo.GetClubInfo().club_name = temp.club_name;
                     GameListHolderBase holder = GetItemViewsHolderIfVisible(ClubInfoIndex);
                     if (holder != null)
-                        holder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).CurrentClubInfo);
+                        holder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).CurrentClubInfo);
                 }
             }
         }
@@ -712,7 +712,7 @@ namespace RALVEREL
         // game_cnt 수정처리 -> offset처리
         private void UpdateEmptyItemSize(int cur_game_cnt, bool wait_list_yn = true)
         {
-            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo);
+            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo);
             if (clubs.Empty.TrySetHeight(GetEmpty(cur_game_cnt))
                 && true == wait_list_yn && 0 < GetItemsCount())
                 RefreshVisibleItemSize(GetItemsCount() - 1, clubs.Empty);
@@ -740,7 +740,7 @@ namespace RALVEREL
                 {
                     _ExpandCollapseAnimation_filter.ForceFinish();
                     _ExpandCollapseAnimation_filter = null;
-                    Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount = 1;
+                    Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount = 1;
                     _expand_filter_yn = true;
                 }
             }
@@ -763,7 +763,7 @@ namespace RALVEREL
                     int last_idx = EmptyIndex;
                     GameListHolderBase holder = GetItemViewsHolderIfVisible(last_idx);
                     if (holder != null)
-                        holder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Empty);
+                        holder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Empty);
                 }
             }
             else
@@ -903,7 +903,7 @@ namespace RALVEREL
                 return null;
             }
 
-            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo);
+            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo);
             // The fixed indices are checked before EmptyIndex. With no games EmptyIndex is 3, and
             // it still resolves to the filler.
             if (itemIndex == 0)
@@ -926,7 +926,7 @@ namespace RALVEREL
         // IFilterView interface -------------------------------
         public void UpdateModels(IItemSelectable itemsHolder)
         {
-            itemsHolder.OnItemSelected(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter, this);
+            itemsHolder.OnItemSelected(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter, this);
         }
 
         /// <summary>
@@ -1210,8 +1210,8 @@ namespace RALVEREL
                         itemsDesc[i] = (double)clubInfoRow.ComputeTableHeight(_multiview_scroll_yn);
                         break;
                     case ClubGameFilter _:
-                        itemsDesc[i] = Mathf.Lerp(_Params.Filter.Height, _Params.expandableItemExpandFactor_filter[Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter._game_type_button_index]
-                            , Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount);
+                        itemsDesc[i] = Mathf.Lerp(_Params.Filter.Height, _Params.expandableItemExpandFactor_filter[Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter._game_type_button_index]
+                            , Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount);
                         break;
                     case CreateGameModel createGameRow:
                         itemsDesc[i] = (double)createGameRow.ComputeTableHeight(_multiview_scroll_yn);
@@ -1220,7 +1220,7 @@ namespace RALVEREL
                         itemsDesc[i] = (double)_Params.GameTable.Height;
                         break;
                     case HeightLimiter _:
-                        itemsDesc[i] = (double)Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Empty.GetHeight();
+                        itemsDesc[i] = (double)Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Empty.GetHeight();
                         break;
                 }
             }
@@ -1233,7 +1233,7 @@ namespace RALVEREL
         {
             // 필터쪽 움직임 처리
             int item_ind = _ExpandCollapseAnimation_filter.itemIndex;
-            ClubGameFilter filter_model = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter;
+            ClubGameFilter filter_model = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter;
 
             // 출력되서 움직일 row 사이즈
             filter_model.ExpandedAmount = _ExpandCollapseAnimation_filter.CurrentExpandedAmount;
@@ -1273,7 +1273,7 @@ namespace RALVEREL
 
                 GameListHolderBase targetHolder = GetItemViewsHolderIfVisible(item_ind);
                 if (targetHolder != null)
-                    targetHolder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter);
+                    targetHolder.UpdateViews2(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter);
             }
             _stick_header.UpdateHeaderViews();
         }
@@ -1325,7 +1325,7 @@ namespace RALVEREL
             if (!pData.is_req_rg_blind_list)
                 return;
 
-            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo);
+            ClubViewModel2 clubs = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo);
             clubs.Filter._rg_blind_list = pData.rg_blind_list;
             GameListHolderBase holder = GetItemViewsHolderIfVisible(FilterIndex);
             if (holder != null)
@@ -1366,20 +1366,20 @@ namespace RALVEREL
             if (_ExpandCollapseAnimation_filter != null)
             {
                 _ExpandCollapseAnimation_filter.ForceFinish();
-                Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount = _ExpandCollapseAnimation_filter.CurrentExpandedAmount;
-                RefreshVisibleItemSize(FilterIndex, Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter);
+                Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount = _ExpandCollapseAnimation_filter.CurrentExpandedAmount;
+                RefreshVisibleItemSize(FilterIndex, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter);
                 _ExpandCollapseAnimation_filter = null;
                 _stick_header.UpdateHeaderViews();
             }
             ExpandCollapseAnimationState animState = new ExpandCollapseAnimationState(_Params.UseUnscaledTime);
-            animState.initialExpandedAmount = Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount;
+            animState.initialExpandedAmount = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount;
             animState.duration = ani_secs;
             // A filter that is fully open collapses. Anything else expands from about 0.
-            if (Math.Abs(Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount - 1) < float.Epsilon)
+            if (Math.Abs(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount - 1) < float.Epsilon)
                 animState.targetExpandedAmount = 0f;
             else
             {
-                Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount
+                Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount
                     = 0.001f; // very close to zero; zero avoided to keep managers active, it 'pops' when refreshed at animation end, from very low to 0
                 animState.targetExpandedAmount = 1f;
             }
@@ -1393,7 +1393,7 @@ namespace RALVEREL
             GetItemViewsHolderIfVisible(FilterIndex)?.root.GetComponent<Lobby_Club_Game_List_filter_Item>().SetExpand(true);
 
             // 변경될 값을 넣어두고 실제 height를 적용시킴
-            RefreshVisibleItemSize(FilterIndex, Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter);
+            RefreshVisibleItemSize(FilterIndex, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter);
 
             // 최상단 필터 라인의 맨 뒤쪽 배경을 stick_header 스크립트에서 처리
             _stick_header.UpdateHeaderViews();
@@ -1471,7 +1471,7 @@ namespace RALVEREL
             {
                 // Games for the currently selected sub-list of this club. Every use goes through
                 // the manager, so it follows sub-list changes.
-                return Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).GetSelectedSubData();
+                return Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).GetSelectedSubData();
             }
         }
         #endregion
@@ -1501,11 +1501,11 @@ namespace RALVEREL
             if (_ExpandCollapseAnimation_filter != null)
             {
                 _ExpandCollapseAnimation_filter.ForceFinish();
-                RefreshVisibleItemSize(FilterIndex, Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter);
+                RefreshVisibleItemSize(FilterIndex, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter);
                 _ExpandCollapseAnimation_filter = null;
             }
             _expand_filter_yn = false;
-            Singleton2<ClubLobbyManager>.Instance.GetOrCreateClub(_clubNo).Filter.ExpandedAmount = 0;
+            Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.ExpandedAmount = 0;
         }
 
         private void OnApplicationQuit(WalletProviders.ThirdWalletProvider message)

@@ -44,7 +44,7 @@ namespace RALVEREL
             // The owner block is shown only when viewing another club, not the viewer's own.
             _masert_obj.SetActive(_club_no == _target_club_no ? false : true);
 
-            bool isMaster = Singleton2<ClubLobbyManager>.Instance.IsMyClub(_target_club_no);
+            bool isMaster = Singleton2<ClubLobbyManager>.Instance.IsUnionMaster(_target_club_no);
             _club_removal_obj.SetActive(!isMaster);
 
             // The key is scoped to both the viewing club and the target club, e.g. Prefix +

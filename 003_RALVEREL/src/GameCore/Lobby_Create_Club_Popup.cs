@@ -41,12 +41,12 @@ namespace RALVEREL
             _customItem.SetSelect(false, true);
             _customItem.SetActive(false); //커스텀 아이템은 이미지가 등록된 이후에 나타난다.
 
-            for (int i = 0, length = Singleton2<ClubLobbyManager>.Instance.GetClubLogoImages().Length; i < length; i++)
+            for (int i = 0, length = Singleton2<ClubLobbyManager>.Instance.GetClubLogoList().Length; i < length; i++)
             {
                 var obj = UnitySpawn();
                 _items.Add(obj);
                 
-                obj.SetLocalSprite(Singleton2<ClubLobbyManager>.Instance.GetClubLogoImages()[i]);
+                obj.SetLocalSprite(Singleton2<ClubLobbyManager>.Instance.GetClubLogoList()[i]);
             }
             
             // The first built-in logo is preselected so _selectedItem is never null when Create is
@@ -151,7 +151,7 @@ namespace RALVEREL
         {
             // A sprite name the manager does not recognize means the custom photo, which must be
             // uploaded first; the upload then sends the request.
-            if (false == Singleton2<ClubLobbyManager>.Instance.IsSecurityReferanceHashString(_selectedItem.SpriteName))
+            if (false == Singleton2<ClubLobbyManager>.Instance.IsBasicClubLogo(_selectedItem.SpriteName))
             {
                 SetCustomImage(_customSprite.texture).Forget();
                 return;

@@ -266,7 +266,7 @@ namespace RALVEREL
             }
             else
             {
-                long value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+                long value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string buyInStr = NumberFormatting.FormatClubChip(ItemKind.PDT_TOURNAMENT_NAME_SET, CurrencyCode.FST_LOW, value);
                 // The input field is given the value without thousands separators, so the decimal
                 // checks in the value-changed handler see plain digits.
@@ -303,8 +303,8 @@ namespace RALVEREL
 
             // The cap is parsed with the same club gold type as the input, so both values share
             // one unit before they are compared.
-            long maxLimitValue = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
-            long buyInValue = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+            long maxLimitValue = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
+            long buyInValue = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             // An over-cap entry restores the last accepted text without firing another change
             // event.
@@ -341,7 +341,7 @@ namespace RALVEREL
                 return;
             }
 
-            long totalValue = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+            long totalValue = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
             // Any positive total below 10 is raised to 10. A zero total is handled by the
             // empty-text branch or passes through as 0.
             if (totalValue > 0 && totalValue < 10) // 최소 10
@@ -365,9 +365,9 @@ namespace RALVEREL
             _fee_inputfield.gameObject.SetActive(false);
             _fee_textfield.SetActive(true);
 
-            long totalValue = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+            long totalValue = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
-            long buyin_value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+            long buyin_value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
             // The fee is clamped to at most half the total and at least 1 whenever the total is
             // non-zero. With a total of 10,000, a typed fee of 7,000 becomes 5,000 and a typed fee
             // of 0 becomes 1. A zero total forces a zero fee.
@@ -397,7 +397,7 @@ namespace RALVEREL
             }
             else
             {
-                long value = NumberFormatting.ParseChipAmount(_fee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+                long value = NumberFormatting.ParseChipAmount(_fee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string feeStr = NumberFormatting.FormatClubChip(ItemKind.PDT_TOURNAMENT_NAME_SET, CurrencyCode.FST_LOW, value);
                 // Separators are stripped for the same reason as in the total buy-in input.
                 feeStr = feeStr.Replace(",", "");
@@ -427,12 +427,12 @@ namespace RALVEREL
                 return;
             }
 
-            long fee = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
-            long totalValue = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+            long fee = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
+            long totalValue = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
             // The over-cap check is applied to the buy-in that would remain for this fee.
             long buyIn = totalValue < fee ? NumberFormatting.ApplyPercent(fee, 900) : totalValue - fee;
 
-            long maxValue = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no));
+            long maxValue = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
             if (maxValue < buyIn)
             {
                 _fee_inputfield.text = fee_before_value_tmp;
@@ -801,7 +801,7 @@ namespace RALVEREL
 
             // A union game is the default only when union creation is allowed and the club has a
             // union.
-            _is_union_game = _is_can_create_union_game == false ? false : (Singleton2<ClubLobbyManager>.Instance.HasUnion(_club_no) > 0 ? true : false);
+            _is_union_game = _is_can_create_union_game == false ? false : (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) > 0 ? true : false);
             ResetTableDefaults();
 
             ButtonLongTouchCallbackReg();
@@ -898,7 +898,7 @@ namespace RALVEREL
             // Otherwise they are rebuilt from the stored buy-in and fee, so the display always
             // reflects the stored values and not partially typed text.
             if (string.IsNullOrEmpty(_total_buy_in_inputfield.text) ||
-                NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetGoldTypeByClubNo(_club_no)) <= 0)
+                NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no)) <= 0)
             {
                 _total_buy_in_inputfield.text = NumberFormatting.FormatClubChip(_club_no, 0, ScalingMode.Auto);
                 _total_buy_in_text.text = NumberFormatting.FormatClubChip(_club_no, 0, ScalingMode.Auto);
@@ -951,7 +951,7 @@ namespace RALVEREL
             #endregion
             _union_select_tab_obj.SetActive(false);
             _content_rect.offsetMax = new Vector2(_content_rect.offsetMax.x, 0f);
-            _is_union_game = _is_can_create_union_game == false ? false : (Singleton2<ClubLobbyManager>.Instance.HasUnion(club_no) > 0 ? true : false);
+            _is_union_game = _is_can_create_union_game == false ? false : (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(club_no) > 0 ? true : false);
 
             _table_name_set = _parent_popup._sng_templete_pk.temp.name;
             if (true == PokerGameExtensions.IsOmaha(GetParentGameType()))

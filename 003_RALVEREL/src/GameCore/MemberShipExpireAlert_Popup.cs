@@ -81,7 +81,7 @@ public class MemberShipExpireAlert_Popup : BasePopupMonoBehaviour
             // The club number comes from the popup parameters. Until this runs, the button
             // handlers would pass -1.
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
-            _content_text.text = Singleton2<ClubLobbyManager>.Instance.MemberShipExpireAlertMessage(_club_no);
+            _content_text.text = Singleton2<ClubLobbyManager>.Instance.GetExpiredNoticeString(_club_no);
 
             return (true);
         }

@@ -67,7 +67,7 @@ namespace RALVEREL
                 int clubMemberLimit = 0;
                 foreach (var info in lstInfo)
                 {
-                    if (info.lv == Singleton2<ClubLobbyManager>.Instance.GetCurrentClubID(_modelData.clubNo))
+                    if (info.lv == Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_modelData.clubNo))
                         clubMemberLimit = info.member;
                 }      
                 // Level is narrowed to a byte, so only levels from 0 to 255 reach the request

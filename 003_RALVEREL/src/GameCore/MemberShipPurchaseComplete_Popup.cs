@@ -63,7 +63,7 @@ namespace RALVEREL
                 if (UnityExtensions.IsValid(_clubImg))
                 {
                     _clubImg.SetClubImg(club_info.club_no, club_info.club_img);
-                    _clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
+                    _clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_club_no));
                 }
 
                 // 클럽명 설정
@@ -82,7 +82,7 @@ namespace RALVEREL
                 _membership_user_cnt_text.text = NumberFormatting.FormatGrouped(_vParam.GetInt("member_limit"));
 
                 // 큐장직원 만료일 설정
-                var _expireDate = TimeHelpers.UnixToLocalDate(Singleton2<ClubLobbyManager>.Instance.GetMembershipExpireDate(_club_no), false);
+                var _expireDate = TimeHelpers.UnixToLocalDate(Singleton2<ClubLobbyManager>.Instance.GetClubMembershipExpired(_club_no), false);
                 _membership_expire_date_text.text = TimeHelpers.ToDateTimeString(_expireDate, false);
             }
             return true;

@@ -129,9 +129,9 @@ namespace RALVEREL {
 			    // A user with no member grade in the club qualifies only as a manager or master
 			    // role; a graded member qualifies when the table can make a union game. Both cases
 			    // require a cash table.
-			    if (Singleton2<ClubLobbyManager>.Instance.GetMyClubGrade(table.ClubNo) == eMemberGrade.NONE) {
+			    if (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(table.ClubNo) <= 0) {
 
-					shouldActive = PokerGameExtensions.IsCashTable(table.SiNo) == true && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(table.ClubNo)) == true;
+					shouldActive = PokerGameExtensions.IsCashTable(table.SiNo) == true && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(table.ClubNo)) == true;
 
 				} else {
 

@@ -834,7 +834,7 @@ namespace RALVEREL
                     return;
                 }
 
-                Singleton2<PopupManager3>.Instance.ShowProfilePopup(popup, _gcKey, userInfo.No, profileData, userInfo.Id, userInfo.LabelNum, Singleton2<ClubLobbyManager>.Instance.qvsippusppw(tableInfo.ClubNo, tableInfo.CanMakeUnionGame()),
+                Singleton2<PopupManager3>.Instance.ShowProfilePopup(popup, _gcKey, userInfo.No, profileData, userInfo.Id, userInfo.LabelNum, Singleton2<ClubLobbyManager>.Instance.HasManagePermission(tableInfo.ClubNo, tableInfo.CanMakeUnionGame()),
                     tableInfo.SiNo, tableInfo.SiNo.IsTournamentOrSng() ? tableInfo.Tournament.DataInfo.satellite_stage : LevelStage.none);
             }
         }

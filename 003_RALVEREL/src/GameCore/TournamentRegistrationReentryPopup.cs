@@ -88,7 +88,7 @@ namespace RALVEREL
                 // plain registration.
                 if (_registrationRes.do_autho_buyin_register)
                 {
-                    NetworkHub.Sender.Send_Req_MTT_Club_Buyin_Before(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetMyClubMembershipNo(_clubNo), (int)_gcKey);
+                    NetworkHub.Sender.Send_Req_MTT_Club_Buyin_Before(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), (int)_gcKey);
                 }
                 else
                 {

@@ -360,7 +360,7 @@ namespace RALVEREL
 
             DispUnionLeaderBoardText();
 
-            if (false == Singleton2<ClubLobbyManager>.Instance.IsUnionClub(GetClubNo()))
+            if (0 >= Singleton2<ClubLobbyManager>.Instance.GetUnionNo(GetClubNo()))
             {
                 _union_leaderboard_off_obj.SetActive(false);
                 _union_leaderboard_on_obj.SetActive(false);
@@ -469,7 +469,7 @@ namespace RALVEREL
 
             DispUnionLeaderBoardText();
 
-            if (Singleton2<ClubLobbyManager>.Instance.IsUnionClub(GetClubNo()) == false)
+            if (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(GetClubNo()) <= 0)
             {
                 SetObjectActiveScrollRectSize(_union_leaderboard_off_obj, false);
                 SetObjectActiveScrollRectSize(_union_leaderboard_on_obj, false);

@@ -94,7 +94,7 @@ namespace RALVEREL
             _onObj.SetActive(_isOn);
             _offObj.SetActive(!_isOn);
 
-            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubUnitType(_clubNo));
+            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
             {
                 _onCurrency.SetCurrency(_currency, UnitStr, true);
@@ -114,7 +114,7 @@ namespace RALVEREL
             _onObj.SetActive(_isOn);
             _offObj.SetActive(!_isOn);
 
-            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.none, Singleton2<ClubLobbyManager>.Instance.GetClubUnitType(_clubNo));
+            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.none, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
             {
                 _onCurrency.SetCurrency(_currency, UnitStr, true);
@@ -132,7 +132,7 @@ namespace RALVEREL
             _onObj.SetActive(_isOn);
             _offObj.SetActive(_isOn == isOn);
 
-            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubUnitType(_clubNo));
+            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
             {
                 _onCurrency.SetCurrency(_currency, UnitStr, false);

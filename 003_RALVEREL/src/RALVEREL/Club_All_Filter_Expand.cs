@@ -39,7 +39,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickResetButton()
         {
-            ClubLobbyManager.Instance.ResetClubFilter(_club_all_filter.Club_No);
+            ClubLobbyManager.Instance.AllFilterSelectListClear(_club_all_filter.Club_No);
             _club_all_filter.ResetToggle();
             ScrollDisplay();
             SendFilterGameListUpdate();

@@ -39,14 +39,14 @@ namespace RALVEREL
         /// </summary>
         public void OnClickRangeOffButtonClick()
         {
-            Singleton2<ClubLobbyManager>.Instance.AddBlindFilter(_filter_data_bb, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.AllFilterSelectListAdd(_filter_data_bb, _club_no);
             UpdateFilterButtonViewer(tRangeOnOff: true);
             GameListUpdate_All();
         }
 
         public void OnClickRangeOnButtonClick()
         {
-            Singleton2<ClubLobbyManager>.Instance.RemoveBlindFilter(_filter_data_bb, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.AllFilterSelectListRemove(_filter_data_bb, _club_no);
             UpdateFilterButtonViewer(tRangeOnOff: false);
             GameListUpdate_All();
         }
@@ -68,7 +68,7 @@ namespace RALVEREL
                     NumberFormatting.FormatChipsForMode(false, clubNo, blind.bb));
             // Initial state comes from the stored filter list, so a reused item shows the current
             // selection for this blind.
-            if (Singleton2<ClubLobbyManager>.Instance.FindBlindFilterIndex(_filter_data_bb, _club_no) == -1)
+            if (Singleton2<ClubLobbyManager>.Instance.AllFilterSelectListHistory(_filter_data_bb, _club_no) == -1)
             {
                 UpdateFilterButtonViewer(tRangeOnOff: false);
             }

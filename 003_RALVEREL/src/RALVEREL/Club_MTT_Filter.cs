@@ -40,28 +40,28 @@ namespace RALVEREL
         {
             // Stores and rescrolls only when the toggle differs from the stored setting, so a
             // repeated event does not reset the list.
-            RegistrationHideReason club_check = Singleton2<ClubLobbyManager>.Instance.GetClubMttFilterSetting(_club_no);
+            RegistrationHideReason club_check = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHides(_club_no);
             RegistrationHideReason filter_check =
                 (_running_mtt_toggle.isOn ? RegistrationHideReason.hide_running
                 : RegistrationHideReason.none);
 
             if (club_check != filter_check)
             {
-                Singleton2<ClubLobbyManager>.Instance.SetClubMttFilterSetting(filter_check, _club_no);
+                Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHides(filter_check, _club_no);
                 ResetScroll();
             }
         }
 
         public void ApplyRunningMttFilter()
         {
-            RegistrationHideReason club_check = Singleton2<ClubLobbyManager>.Instance.GetClubMttFilterSetting(_club_no);
+            RegistrationHideReason club_check = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHides(_club_no);
             RegistrationHideReason filter_check =
                 (_running_mtt_toggle.isOn ? RegistrationHideReason.none
                 : RegistrationHideReason.none);
 
             if (club_check != filter_check)
             {
-                Singleton2<ClubLobbyManager>.Instance.SetClubMttFilterSetting(filter_check, _club_no);
+                Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHides(filter_check, _club_no);
                 ResetScroll();
             }
         }
@@ -104,7 +104,7 @@ namespace RALVEREL
             _running_mtt_toggle.isOn = false;
 
             RegistrationHideReason club_check = RegistrationHideReason.none;
-            Singleton2<ClubLobbyManager>.Instance.SetClubMttFilterSetting(club_check, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFullHides(club_check, _club_no);
         }
 
         public void ResetScroll()
@@ -134,7 +134,7 @@ namespace RALVEREL
 
         public void ButtonUpdate()
         {
-            if (Singleton2<ClubLobbyManager>.Instance.IsLobbyFilterActive(_club_no) == true)
+            if (Singleton2<ClubLobbyManager>.Instance.IsOnUsingFilter(_club_no) == true)
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(true);
@@ -163,7 +163,7 @@ namespace RALVEREL
         {
             _parent = _item;
             // The toggle is on only for hide_running. Any other stored value shows it off.
-            _running_mtt_toggle.isOn = (Singleton2<ClubLobbyManager>.Instance.GetClubMttFilterSetting(_club_no) == RegistrationHideReason.hide_running);
+            _running_mtt_toggle.isOn = (Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHides(_club_no) == RegistrationHideReason.hide_running);
             ButtonUpdate();
         }
 

@@ -87,7 +87,7 @@ namespace RALVEREL
             {
                 // Button looks are redrawn from the manager's stored state for this club, not from
                 // local state.
-                this.SetButtonState(index3, Singleton2<ClubLobbyManager>.Instance.nhinookpjnw(this._game_types[index3], this._club_plo_filter.Club_No));
+                this.SetButtonState(index3, Singleton2<ClubLobbyManager>.Instance.IsLobbyUserFilterFlag(this._game_types[index3], this._club_plo_filter.Club_No));
                 index3++;
             }
         }
@@ -101,7 +101,7 @@ namespace RALVEREL
         {
             // The manager is cleared for this club before the toggles are reset and the buttons
             // redrawn.
-            Singleton2<ClubLobbyManager>.Instance.osojpqmsvwm(this._club_plo_filter.Club_No);
+            Singleton2<ClubLobbyManager>.Instance.PLOFilterSelectListClear(this._club_plo_filter.Club_No);
             this._club_plo_filter.ResetToggle();
             int index1 = 0;
             int gameTypeCount1 = this._gameTypeCount;
@@ -109,7 +109,7 @@ namespace RALVEREL
             {
                 // Each game type is switched off in the manager as well, so ScrollDisplay draws
                 // all of them as off.
-                Singleton2<ClubLobbyManager>.Instance.mwvrrpojlpk(this._game_types[index1], false, this._club_plo_filter.Club_No);
+                Singleton2<ClubLobbyManager>.Instance.SetlobbyUserFilterFlag(this._game_types[index1], false, this._club_plo_filter.Club_No);
                 index1++;
             }
 
@@ -134,9 +134,9 @@ namespace RALVEREL
         {
             // The new state is the inverse of the stored one; the look and the stored value change
             // together.
-            bool isActive = Singleton2<ClubLobbyManager>.Instance.nhinookpjnw(this._game_types[index], this._club_plo_filter.Club_No);
+            bool isActive = Singleton2<ClubLobbyManager>.Instance.IsLobbyUserFilterFlag(this._game_types[index], this._club_plo_filter.Club_No);
             this.SetButtonState(index, !isActive);
-            Singleton2<ClubLobbyManager>.Instance.mwvrrpojlpk(this._game_types[index], !isActive, this._club_plo_filter.Club_No);
+            Singleton2<ClubLobbyManager>.Instance.SetlobbyUserFilterFlag(this._game_types[index], !isActive, this._club_plo_filter.Club_No);
             this.SendFilterGameListUpdate(true);
         }
     }

@@ -44,14 +44,14 @@ namespace RALVEREL
         {
             // Starts from the stored flags so that changing this toggle leaves the
             // hide_empty_table bit alone.
-            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GetFilterOnOff(_club_no);
+            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GFilterSixPlusCards(_club_no);
             //toggle 조건 추가
             if (_full_table_toggle.isOn)
                 flag |= TableVisibilityFilter.hide_full_table;
             else
                 flag &= ~TableVisibilityFilter.hide_full_table;
 
-            Singleton2<ClubLobbyManager>.Instance.SetFilterValue(flag, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterSixPlusCards(flag, _club_no);
 
             ResetScroll();
         }
@@ -60,13 +60,13 @@ namespace RALVEREL
         {
             // Starts from the stored flags so that changing this toggle leaves the hide_full_table
             // bit alone.
-            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GetFilterOnOff(_club_no);
+            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GFilterSixPlusCards(_club_no);
             if (_running_table_toggle.isOn)
                 flag |= TableVisibilityFilter.hide_empty_table;
             else
                 flag &= ~TableVisibilityFilter.hide_empty_table;
 
-            Singleton2<ClubLobbyManager>.Instance.SetFilterValue(flag, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterSixPlusCards(flag, _club_no);
 
             ResetScroll();
         }
@@ -80,7 +80,7 @@ namespace RALVEREL
             _full_table_toggle.isOn        = false;
             _running_table_toggle.isOn     = false;
             TableVisibilityFilter flag     = TableVisibilityFilter.none;
-            Singleton2<ClubLobbyManager>.Instance.SetFilterValue(flag, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterSixPlusCards(flag, _club_no);
         }
         
         /// <summary>
@@ -92,7 +92,7 @@ namespace RALVEREL
             _parent = lobby_Club_Game_List_filter_Item;
             // Reads the filter for the current _club_no, so Club_No must be set before this is
             // called.
-            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GetFilterOnOff(_club_no);
+            TableVisibilityFilter flag = Singleton2<ClubLobbyManager>.Instance.GFilterSixPlusCards(_club_no);
             
             bool _full_table_Toggle = ((flag & TableVisibilityFilter.hide_full_table) == TableVisibilityFilter.hide_full_table);
             _full_table_toggle.SetIsOnWithoutNotify(_full_table_Toggle);    
@@ -114,7 +114,7 @@ namespace RALVEREL
         /// </summary>
         public void ButtonUpdate()
         {
-            if(Singleton2<ClubLobbyManager>.Instance.isFilterSet(_club_no))
+            if(Singleton2<ClubLobbyManager>.Instance.IsExistSnGSelect(_club_no))
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(true);

@@ -2817,13 +2817,13 @@ namespace RALVEREL
 
             if (_tableInfo.ClubDataInfo.authorized_buyin_on == true)
             {
-                var requestCount = Singleton2<ClubLobbyManager>.Instance.GetBuyInAuthorizationRequestCount(_tableInfo.ClubNo);
+                var requestCount = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_tableInfo.ClubNo);
                 // With no pending requests, only managers or masters see the button on a cash
                 // table. With requests, union permission decides.
                 if (requestCount == 0)
                 {
                     bActive = PokerGameExtensions.IsCashTable(_tableInfo.SiNo)
-                        && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberType(_tableInfo.ClubNo));
+                        && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_tableInfo.ClubNo));
                 }
                 else
                 {

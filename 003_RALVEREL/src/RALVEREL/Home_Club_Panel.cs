@@ -71,7 +71,7 @@ namespace RALVEREL
         {
             // At 40 or more from the club manager's count, search is refused with an error popup
             // instead of opening.
-            if (40 <= Singleton2<ClubLobbyManager>.Instance.ijutusmupno())
+            if (40 <= Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount())
             {
                 ErrorPopups.ShowErrorCode(-200414, "", 0, -1L, "");
                 return;
@@ -204,10 +204,10 @@ namespace RALVEREL
 
             // With at least one club, the saved lobby club number is checked against the current
             // list before it is used.
-            if(Singleton2<ClubLobbyManager>.Instance.ijutusmupno() > 0)
+            if(Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount() > 0)
             {
                 int selectedClubNo = PrefsStore.GetInt("Opt_Lobby_Club_No", 0);
-                var clubData = Singleton2<ClubLobbyManager>.Instance.jiviqntulur(selectedClubNo);
+                var clubData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(selectedClubNo);
                 // A saved club that is no longer listed is reset to 0 and stored, so the next load
                 // does not look it up again.
                 if (null == clubData)
@@ -216,12 +216,12 @@ namespace RALVEREL
                     PrefsStore.SetInt("Opt_Lobby_Club_No", selectedClubNo);
                 }
 
-                var clubIndex = Singleton2<ClubLobbyManager>.Instance.unvqvimkqrm(selectedClubNo);
+                var clubIndex = Singleton2<ClubLobbyManager>.Instance.FindClubIndex(selectedClubNo);
                 if (bInit)
                 {
                     // The index is clamped to 0 up to the club count; with 3 clubs an index of 7
                     // scrolls to page 3.
-                    _home_club_scroll.ScrollToPage(Mathf.Clamp(clubIndex, 0, Singleton2<ClubLobbyManager>.Instance.ijutusmupno()));
+                    _home_club_scroll.ScrollToPage(Mathf.Clamp(clubIndex, 0, Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount()));
                     _home_club_scroll.OnScrollEnd();
                   
                 }

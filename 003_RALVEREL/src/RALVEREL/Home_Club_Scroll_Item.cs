@@ -127,7 +127,7 @@ namespace RALVEREL
                  {
                      // The last argument tells the share helper whether the current user is a
                      // super agent in this club.
-                     DLinkShareHelper.ShareClubLink(data.club_name, data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMyRole(_clubNo)));
+                     DLinkShareHelper.ShareClubLink(data.club_name, data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo)));
                  }
             }
         #endregion

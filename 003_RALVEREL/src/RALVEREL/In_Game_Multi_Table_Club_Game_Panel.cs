@@ -179,7 +179,7 @@ namespace RALVEREL
 			int newIndex = Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + navigationDirection;
 			// Navigation stops at either end of the list rather than wrapping.
 			if (0 > newIndex
-				|| newIndex >= Singleton2<ClubLobbyManager>.Instance.GetLobbyNavigationCount())
+				|| newIndex >= Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount())
 			{
 				return;
 			}
@@ -236,13 +236,13 @@ namespace RALVEREL
 			{
 				_club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
 			}
-			NetworkHub.Sender.Send_P_Club_Game_List_Update_INFO_ASK(this._clubNo, s_idx, e_idx, isRefresh, this._game_type, Singleton2<ClubLobbyManager>.Instance.GetGradeUser(this._clubNo), _club_game_list_key, bReloadPassword);
+			NetworkHub.Sender.Send_P_Club_Game_List_Update_INFO_ASK(this._clubNo, s_idx, e_idx, isRefresh, this._game_type, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(this._clubNo), _club_game_list_key, bReloadPassword);
 		}
 
 		public void OnClickCreateClubGame()
 		{
 			// A grade of 0 sends false; any other grade sends true.
-			NetworkHub.Sender.Send_P_Club_Create_ASK(this._clubNo, Singleton2<ClubLobbyManager>.Instance.GetGradeUser(this._clubNo) == 0 ? false : true);
+			NetworkHub.Sender.Send_P_Club_Create_ASK(this._clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(this._clubNo) == 0 ? false : true);
 		}
 		
 		void SetGameTypeTabIndex(int i)
@@ -297,7 +297,7 @@ namespace RALVEREL
 
 		public void DisplayClubInfo(int prevClubNo = -1)
 		{
-			if( Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex >= Singleton2<ClubLobbyManager>.Instance.GetLobbyNavigationCount())
+			if( Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex >= Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount())
 			{
 				return;
 			}
@@ -315,7 +315,7 @@ namespace RALVEREL
 
 			_scroll.ResetScroll(true);
 			// Non-members are shown the cached views instead of the updated ones.
-			if (Singleton2<ClubLobbyManager>.Instance.IsClubMember(this._clubNo))
+			if (Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(this._clubNo) != null)
 			{
 				_scroll.UpdateViewsClubInfoViewHolder();
 				_scroll.UpdateViewsCreateGameViewHolder();
@@ -335,7 +335,7 @@ namespace RALVEREL
 			_unionNo = unionNo;
 			_scroll.SetClubNo(clubNo);
 			// Restores the tab this club last used from its saved list filter.
-			SetGameTypeTabIndex(Singleton2<ClubLobbyManager>.Instance.GetClubListPanelFilter(clubNo).Filter._game_type_button_index);
+			SetGameTypeTabIndex(Singleton2<ClubLobbyManager>.Instance.GetLobbyData(clubNo).Filter._game_type_button_index);
 		}
 
 		public void OnTabSlider(bool plus)

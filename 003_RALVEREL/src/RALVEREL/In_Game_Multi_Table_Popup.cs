@@ -47,10 +47,10 @@ namespace RALVEREL
             // With at least one club in the user's list, the first club (index 0) becomes the
             // default selection. With none, the club tab is disabled rather than left opening an
             // empty panel.
-            if (0 < Singleton2<ClubLobbyManager>.Instance.Get_Club_User_List_Count())
+            if (0 < Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount())
             {
                 Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex = 0;
-                var clubData = Singleton2<ClubLobbyManager>.Instance.Get_Club_Lobby_User_Item_By_Index(0);
+                var clubData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(0);
                 _club_game_panel.SetClubNo(clubData.club_no, clubData.union_no);
             }
             else
@@ -124,7 +124,7 @@ namespace RALVEREL
                         // The navigation index is pointed at the selected club before the panel is
                         // given the club number. Manage_Club_Game_State is skipped on this path,
                         // so the club button keeps its current interactable state.
-                        Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex = Singleton2<ClubLobbyManager>.Instance.Get_Club_Lobby_User_Item_Index_By_Club_No(selectedClubNo);
+                        Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex = Singleton2<ClubLobbyManager>.Instance.FindClubIndex(selectedClubNo);
                         // If ClubService has no record for the club, the union number falls back
                         // to 0.
                         _club_game_panel.SetClubNo(selectedClubNo,

@@ -34,7 +34,7 @@ namespace RALVEREL
             base.InitData(clubNo, myRole);
             // The master cannot leave the club, only disband it; everyone else sees leave instead
             // of disband.
-            bool amMaster = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetMasterId(_clubNo));
+            bool amMaster = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo));
             _holder._leaveClubButton.gameObject.SetActive(!amMaster);
             _holder._disbandClubButton.gameObject.SetActive(amMaster);
 

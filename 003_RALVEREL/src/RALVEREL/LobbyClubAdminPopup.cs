@@ -38,7 +38,7 @@ namespace RALVEREL
 			// The club number must be read before the grade, because the grade lookup is per club.
 			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 
-            string strMyClubGrade = Singleton2<ClubLobbyManager>.Instance.GetMyClubGrade(_clubNo);
+            string strMyClubGrade = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo);
 
 			_titleText.text = ClubPermissions.GetClubAdminTitle(strMyClubGrade, "");
 

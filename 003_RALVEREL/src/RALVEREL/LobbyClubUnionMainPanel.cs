@@ -125,14 +125,14 @@ namespace RALVEREL
         void OnAlternativeChipSettingUpdate()
 		{
             // Checks the member level in the club named by the response, not _clubNo.
-            bool value = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubMemberLevel(_unionMainPk.club_no));
+            bool value = ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_unionMainPk.club_no));
             // SetActive is called only when the state actually changes.
             if (value != _alterChipObj.activeSelf) _alterChipObj.SetActive(value);
         }		
 
 		void OnChipDisplayButtonClicked()
 		{
-            CurrencyCode setting = Singleton2<ClubLobbyManager>.Instance.GetAlternateChipSettings(_clubNo);
+            CurrencyCode setting = Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo);
             // If no entry matches, the previous _selectFilterIdx stays as the preselected item; if
             // several match, the last one wins.
             for (int i = 0; i < _filterInfo.data.Length; i++)
@@ -198,14 +198,14 @@ namespace RALVEREL
 			// applicant marker are refreshed; the leave button is left as it was.
 			if (_unionMainPk.is_union_master_club)
 			{
-				_disbandButton.gameObject.SetActive(ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubMemberLevel(_clubNo)));
+				_disbandButton.gameObject.SetActive(ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo)));
 				OnAlternativeChipSettingUpdate();
 				OnUnionMasterApplicantNewMarkObjStatePush(_unionMainPk.is_applicant_noti);
 				return;
             }
 
             // Non-master club: only a club master can see leave; disband is left as it was.
-            _leaveButton.gameObject.SetActive(ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubMemberLevel(_clubNo)));
+            _leaveButton.gameObject.SetActive(ClubPermissions.IsMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo)));
 		}
 		#endregion		
 	}

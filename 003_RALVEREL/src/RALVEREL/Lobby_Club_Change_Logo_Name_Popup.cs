@@ -54,7 +54,7 @@ namespace RALVEREL
             // Both the previous and current image names start from the same value, so nothing
             // counts as changed until the user acts.
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
-            _prevClubImage = _currentClubImageName = Singleton2<ClubLobbyManager>.Instance.get_club_image(_club_no);
+            _prevClubImage = _currentClubImageName = Singleton2<ClubLobbyManager>.Instance.GetClubLogoImgURL(_club_no);
             _prevClubName = _vParam.GetVal("club_name_");
 
             if (_club_name_input_field != null)
@@ -70,7 +70,7 @@ namespace RALVEREL
             // The upload slot shows the server image when the current image is not a custom file.
             // It shows the locally cached copy when one exists for this club, and it is hidden
             // otherwise.
-            if (!Singleton2<ClubLobbyManager>.Instance.check_customImgFile(_currentClubImageName))
+            if (!Singleton2<ClubLobbyManager>.Instance.IsBasicClubLogo(_currentClubImageName))
             {
                 _uploadImage.SetClubImage(_club_no,_currentClubImageName);
                 _uploadGo.SetActive(true);
@@ -91,12 +91,12 @@ namespace RALVEREL
 
             // _logo_imgs[0] is the upload slot, so stock logo i is drawn into slot i + 1.
             // _logo_imgs must therefore hold at least one more entry than the logo list.
-            for (int i = 0; i < Singleton2<ClubLobbyManager>.Instance.get_logo_list().Length; i++)
+            for (int i = 0; i < Singleton2<ClubLobbyManager>.Instance.GetClubLogoList().Length; i++)
             {
-                set_logo_sprite(Singleton2<ClubLobbyManager>.Instance.get_logo_list()[i], _logo_imgs[i + 1]);
+                set_logo_sprite(Singleton2<ClubLobbyManager>.Instance.GetClubLogoList()[i], _logo_imgs[i + 1]);
             }
 
-            OnClickLogo(Singleton2<ClubLobbyManager>.Instance.get_club_image_idx(_currentClubImageName));
+            OnClickLogo(Singleton2<ClubLobbyManager>.Instance.GetClubLogoIndex(_currentClubImageName));
 
             return true;
         }
@@ -274,14 +274,14 @@ namespace RALVEREL
             if (logoListIndex < 0)
                 return Path.GetFileNameWithoutExtension(_uploaded_sprite_name);
 
-            return Singleton2<ClubLobbyManager>.Instance.get_logo_list()[logoListIndex];
+            return Singleton2<ClubLobbyManager>.Instance.GetClubLogoList()[logoListIndex];
         }
 
         public void OnClickChangeClub()
         {
             // A new custom image goes through the upload path. Any name change is then not sent
             // here, since ChangeClubImage sends only the image edit.
-            if (!_prevClubImage.Equals(_currentClubImageName) && !Singleton2<ClubLobbyManager>.Instance.check_customImgFile(_currentClubImageName) && _customSprite != null)
+            if (!_prevClubImage.Equals(_currentClubImageName) && !Singleton2<ClubLobbyManager>.Instance.IsBasicClubLogo(_currentClubImageName) && _customSprite != null)
             {
                 _ = ChangeClubImage(_customSprite.texture);
             }

@@ -32,7 +32,7 @@ namespace RALVEREL {
         public override bool ShowPopup() {
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
-            var club_data = Singleton2<ClubLobbyManager>.Instance.get_club_lobby_data(_club_no);
+            var club_data = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_club_no);
             // With no cached lobby data the texts keep their previous values, but the lobby
             // refresh below is still requested.
             if (club_data != null) {

@@ -470,7 +470,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total_chip = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total_chip = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
                 // Group separators are removed so the input field holds plain digits.
                 buffer = buffer.Replace(",", "");
@@ -491,9 +491,9 @@ namespace RALVEREL
             _reentry_fee_list_textfield[_index].SetActive(true);
             _reentry_fee_list_text[_index].gameObject.SetActive(true);
 
-            long _fee_Input_value = NumberFormatting.ParseChipAmount(_reentry_fee_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _fee_Input_value = NumberFormatting.ParseChipAmount(_reentry_fee_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
-            long _Total_value = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_text[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _Total_value = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_text[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             // The fee is held between 1 and half the total, and is 0 only when the total is 0. For
             // example, a total of 10000 with 7000 typed gives a fee of 5000 and a buy-in of 5000,
@@ -644,8 +644,8 @@ namespace RALVEREL
 
 
             // The total buy-in is capped at 10,000,000 in the club's currency.
-            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
-            long _value = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
+            long _value = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             if (_max_Chip < _value)
             {
@@ -676,15 +676,15 @@ namespace RALVEREL
             }
 
 
-            long fee = NumberFormatting.ParseChipAmount(_reentry_fee_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long fee = NumberFormatting.ParseChipAmount(_reentry_fee_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
-            long buyInFee = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_text[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long buyInFee = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_text[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             // When the fee exceeds the total, the amount checked against the cap is the fee
             // through ApplyPercent with 900. Otherwise it is the buy-in that would remain.
             long val = (buyInFee < fee) ? NumberFormatting.ApplyPercent(fee, 900) : buyInFee - fee;
 
-            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             if (_max_Chip < val)
             {
@@ -775,7 +775,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 // Any total from 1 to 9 is raised to 10, the same floor the main buy-in uses.
                 if (_total > 0 && _total < 10)
                     _total = 10;
@@ -846,15 +846,15 @@ namespace RALVEREL
             }
 
 
-            long fee = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long fee = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
-            long buyInFee = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long buyInFee = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             // Same cap check as for re-entry fees: an oversized fee is measured through
             // ApplyPercent with 900, and a normal one by the remaining buy-in.
             long val = (buyInFee < fee) ? NumberFormatting.ApplyPercent(fee, 900) : buyInFee - fee;
 
-            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             if (_max_Chip < val)
             {
@@ -930,9 +930,9 @@ namespace RALVEREL
             _fee_inputfield.gameObject.SetActive(false);
             _fee_textfield.SetActive(true);
 
-            long _fee_Input_value = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _fee_Input_value = NumberFormatting.ParseChipAmount(_fee_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
-            long _Total_value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _Total_value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             // Same rule as for re-entry fees: the fee is held between 1 and half the total, and is
             // 0 only for a zero total. For example, a total of 100 with a typed fee of 80 stores a
@@ -962,7 +962,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total_chip = NumberFormatting.ParseChipAmount(_guarantee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total_chip = NumberFormatting.ParseChipAmount(_guarantee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
                 buffer = buffer.Replace(",", "");
                 _guarantee_input_field.text = buffer;
@@ -1000,7 +1000,7 @@ namespace RALVEREL
             }
             else
             {
-                _guarantee_prize_set = NumberFormatting.ParseChipAmount(_guarantee_input_field.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                _guarantee_prize_set = NumberFormatting.ParseChipAmount(_guarantee_input_field.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 _guarantee_text.text = NumberFormatting.FormatClubChip(_club_no, _guarantee_prize_set, ScalingMode.Auto);
             }
 
@@ -1031,7 +1031,7 @@ namespace RALVEREL
             // A bounty game needs a nonzero buy-in. An empty or zero entry is replaced with 100
             // after the warning, so the parsing below never sees zero.
             if (_isBounty && (string.IsNullOrEmpty(_total_buy_in_inputfield.text) || 0 == NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text,
-                                 ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no))))
+                                 ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no))))
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_freeroll_bounty_error"),
                                                                         MessageBoxKind.Warning, -1L);
@@ -1050,7 +1050,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total = NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 // Any total from 1 to 9 is raised to 10 so the split below can still leave a
                 // buy-in and a fee. A total of 0 stays 0 and so marks a freeroll.
                 if (_total > 0 && _total < 10)
@@ -1106,7 +1106,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total_chip = NumberFormatting.ParseChipAmount(_fee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total_chip = NumberFormatting.ParseChipAmount(_fee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
                 buffer = buffer.Replace(",", "");
                 _fee_inputfield.text = buffer;
@@ -1168,7 +1168,7 @@ namespace RALVEREL
             // An empty or non-positive total shows zero for the total, buy-in and fee, whatever
             // the stored values are.
             bool noBuyIn = string.IsNullOrEmpty(_total_buy_in_inputfield.text) ||
-                           NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no)) <= 0;
+                           NumberFormatting.ParseChipAmount(_total_buy_in_inputfield.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no)) <= 0;
             long shownBuyIn = noBuyIn ? 0 : _buy_in_set_value;
             long shownFee = noBuyIn ? 0 : _fee_set_value;
 
@@ -2034,9 +2034,9 @@ namespace RALVEREL
             }
 
 
-            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _max_Chip = NumberFormatting.ParseChipAmount("10,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
-            long _value = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+            long _value = NumberFormatting.ParseChipAmount(_reentry_total_buy_in_list_inputfield[_index].text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
             if (_max_Chip < _value)
             {
@@ -2131,7 +2131,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total_chip = NumberFormatting.ParseChipAmount(__buy_In_Text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total_chip = NumberFormatting.ParseChipAmount(__buy_In_Text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
                 buffer = buffer.Replace(",", "");
                 __buy_In_Input.text = buffer;
@@ -2169,8 +2169,8 @@ namespace RALVEREL
                 }
 
 
-                long _max_Chip = NumberFormatting.ParseChipAmount("100,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
-                long _value_Chip = NumberFormatting.ParseChipAmount(_guarantee_input_field.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _max_Chip = NumberFormatting.ParseChipAmount("100,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
+                long _value_Chip = NumberFormatting.ParseChipAmount(_guarantee_input_field.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
 
                 if (_max_Chip < _value_Chip)
                 {
@@ -2204,7 +2204,7 @@ namespace RALVEREL
 
             // This is a union game only when the club belongs to a union and union games are
             // allowed.
-            _is_union_game = Singleton2<ClubLobbyManager>.Instance.GetUnionClubCount(_club_no) <= 0 || !_is_can_create_union_game ? false : true;     // 클럽 소속 size 1보다 작다면 연맹에 소속되지 않은 클럽
+            _is_union_game = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) <= 0 || !_is_can_create_union_game ? false : true;     // 클럽 소속 size 1보다 작다면 연맹에 소속되지 않은 클럽
             ResetTableDefaults();
             ButtonLongTouchCallbackReg();
 
@@ -2399,7 +2399,7 @@ namespace RALVEREL
             _content_rect.offsetMax = new Vector2(_content_rect.offsetMax.x, 0);
 
 
-            _is_union_game = Singleton2<ClubLobbyManager>.Instance.GetUnionClubCount(_club_no) <= 0 || !_is_can_create_union_game ? false : true;     // 클럽 소속 size 1보다 작다면 연맹에 소속되지 않은 클럽
+            _is_union_game = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) <= 0 || !_is_can_create_union_game ? false : true;     // 클럽 소속 size 1보다 작다면 연맹에 소속되지 않은 클럽
 
 
             _table_name_set = _parent_popup._mtt_templete_pk.temp.name;
@@ -2719,7 +2719,7 @@ namespace RALVEREL
             }
             else
             {
-                long _total_chip = NumberFormatting.ParseChipAmount(__fee_Text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencyCode(_club_no));
+                long _total_chip = NumberFormatting.ParseChipAmount(__fee_Text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
                 string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
                 buffer = buffer.Replace(",", "");
                 __fee_Input.text = buffer;

@@ -119,7 +119,7 @@ namespace RALVEREL
         
         void HandleClubInfoUpdate(PurchasePackets.P_Club_Membership_Info_RES pkt)
         {
-            ClubPackets._s_club_lobby_data club = Singleton2<ClubLobbyManager>.Instance.GetClub(_clubNo);
+            ClubPackets._s_club_lobby_data club = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_clubNo);
             // If the lobby manager has no data for this club, nothing on the screen is updated,
             // including diamonds and expiry.
             if (!(club is null))

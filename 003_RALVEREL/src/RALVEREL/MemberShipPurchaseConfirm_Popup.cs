@@ -132,14 +132,14 @@ namespace RALVEREL
             _used_diamond = _vParam.GetInt("need_diamond");
             _buy_days = _vParam.GetInt("day");
             _add_days = _vParam.GetInt("add_day");
-            var club = Singleton2<ClubLobbyManager>.Instance.GetClub(_club_no);
+            var club = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_club_no);
 
             if (club != null)
             {
                 if (UnityExtensions.IsValid(_clubImgCur))
                 {
                     _clubImgCur.SetClubImg(club.club_no, club.club_img);
-                    _clubImgCur.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
+                    _clubImgCur.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_club_no));
                 }
 
                 if (UnityExtensions.IsValid(_clubImgNext))

@@ -51,10 +51,10 @@ namespace RALVEREL.Credit
             if (_vParam.ContainsKey("club_balance"))
             {
                 _clubBalance = _vParam.GetNotNullLong("club_balance");
-                _holder._clubManagerChipText.text = Singleton2<ClubLobbyManager>.Instance.IsClubChipLimitInfinity(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubNo, _clubBalance, ScalingMode.Auto);
+                _holder._clubManagerChipText.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubNo, _clubBalance, ScalingMode.Auto);
             }
 
-            var currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.IsMeScrollClubChip(_clubNo));
+            var currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             _holder._keypad.SetCurrency(currency);
 
             return ShowPopupUnspaced();

@@ -54,7 +54,7 @@ namespace RALVEREL.Credit
             // An unlimited club shows a label instead of a number, so balance formatting is
             // skipped for it.
             _unionTotalCreditText.text =
-                Singleton2<ClubLobbyManager>.Instance.IsClubChipUnlimited(_clubNo)
+                Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo)
                     ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited")
                     : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
