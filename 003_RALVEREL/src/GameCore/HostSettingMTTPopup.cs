@@ -30,7 +30,7 @@ namespace RALVEREL
         int _tour_no = 0;
         long _start_time = 0L;
         long _reg_time = 0L;
-        TourPhase _tour_state;
+        TableSessionEvent _tour_state;
         int _multiDay = 0;
         ReservedValue<bool> _reservationPin;
         ReservedValue<bool> _reservationAutho;
@@ -52,7 +52,7 @@ namespace RALVEREL
             _club_no = _vParam.GetClubNo(0);
             _start_time = _vParam.GetLong("start_time");
             _reg_time = _vParam.GetLong("reg_time");
-            _tour_state = (TourPhase)_vParam.GetByte("tour_state");
+            _tour_state = (TableSessionEvent)_vParam.GetByte("tour_state");
             _multiDay = _vParam.GetInt("multiDay");
             bool isPinToTheTop = _vParam.GetLong("pinToTheTop") == 1;
             bool authorized = _vParam.GetLong("authorized") == 1;
@@ -75,7 +75,7 @@ namespace RALVEREL
             OnTurnEndTime(_reg_time, _reg_time_text);
 
             // While in play the button stops the tournament; in any other phase it cancels it.
-            if (TourPhase.play == _tour_state)
+            if (TableSessionEvent.Playing == _tour_state)
                 _cancel_btn_text.text = Singleton2<LocalizationService>.Instance.Translate("btn_stop_mtt");
             else
                 _cancel_btn_text.text = Singleton2<LocalizationService>.Instance.Translate("btn_cancel_mtt");
@@ -112,7 +112,7 @@ namespace RALVEREL
         private void OnClickStart()
         {
             // Start time cannot change once play has begun.
-            if (TourPhase.play == _tour_state)
+            if (TableSessionEvent.Playing == _tour_state)
             {
                 Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200801"), ToastKind.Confirm, -1L);
                 return;
@@ -133,14 +133,14 @@ namespace RALVEREL
 
         private void Onregist()
         {
-            if (TourPhase.play == _tour_state)
+            if (TableSessionEvent.Playing == _tour_state)
             {
                 Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200801"), ToastKind.Confirm, -1L);
                 return;
             }
 
             // Registration time cannot change during registration either.
-            if (TourPhase.reg == _tour_state)
+            if (TableSessionEvent.Registration == _tour_state)
             {
                 Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200807"), ToastKind.Warning, -1L);
                 return;
@@ -333,7 +333,7 @@ namespace RALVEREL
 
             // The last argument is true when the tournament is not in play, so one request serves
             // both stop and cancel.
-            PacketHub.Sender.SendMTTStopReq(_tour_no, _club_no, TourPhase.play == _tour_state == false);
+            PacketHub.Sender.SendMTTStopReq(_tour_no, _club_no, TableSessionEvent.Playing == _tour_state == false);
             Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.TourInfo, false);
         }
 
@@ -347,10 +347,10 @@ namespace RALVEREL
 
         private void OnClickStop()
         {
-            string tourName = TourPhase.play == _tour_state ? Singleton2<LocalizationService>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationService>.Instance.Translate("title_mtt_cancel_popup");
+            string tourName = TableSessionEvent.Playing == _tour_state ? Singleton2<LocalizationService>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationService>.Instance.Translate("title_mtt_cancel_popup");
             string contentMsg = string.Empty;
 
-            if (TourPhase.play == _tour_state)
+            if (TableSessionEvent.Playing == _tour_state)
             {
                 if (_multiDay == 1)
                     contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_stop_day1s");

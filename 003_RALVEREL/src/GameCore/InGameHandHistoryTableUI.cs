@@ -52,14 +52,14 @@ namespace RALVEREL
             foreach (GameObject obj in _logo_pko_objs)
             {
                 // PKO logo objects show only for PKO bounties, not for other bounty types.
-                obj.SetActive(showData.BountyTy == BountyValue.pko);
+                obj.SetActive(showData.BountyTy == CountryGroup.Progressive);
             }
 
             // A zero club number marks a public game; every other path is a club table.
             if (ChipFormatter.IsZero(showData.ClubNo))
             {
                 isPublic = true;
-                if (showData.BountyTy != BountyValue.none)
+                if (showData.BountyTy != CountryGroup.None2)
                 {
                     backBgKey = "ggi_HH_Table_Bounty_Bg_Tournament";
                     tableBgKey = "ggi_HH_Table_Bounty";
@@ -101,7 +101,7 @@ namespace RALVEREL
             {
                 // Club tables pick the logo by game variant; unlisted variants leave logoKey empty
                 // and show no logo.
-                switch (BlindLevelUtil.GetVariant(showData.SiNo))
+                switch (PokerGameExtensions.GetVariant(showData.SiNo))
                 {
                     case GameType2.Holdem:
                         logoKey = "ggi_HH_table_logo_NLH";
@@ -135,7 +135,7 @@ namespace RALVEREL
                     backBgKey = "ggi_HH_Table_Final_BG";
                     tableBgKey = "ggi_HH_Table_Final";
                 }
-                else if (showData.BountyTy != BountyValue.none)
+                else if (showData.BountyTy != CountryGroup.None2)
                 {
                     backBgKey = "ggi_HH_Table_Bounty_Bg_Tournament";
                     tableBgKey = "ggi_HH_Table_Bounty";
@@ -144,45 +144,45 @@ namespace RALVEREL
                 {
                     switch (showData.SiNo)
                     {
-                        case BlindSchedule.HO_RING:
+                        case TableTypeId.HO_RING:
                             backBgKey = "ggi_HH_Table_NLH_Bg_RingGame";
                             tableBgKey = "ggi_HH_Table_NLH";
                             break;
-                        case BlindSchedule.HO_MTT:
-                        case BlindSchedule.HO_SNG:
+                        case TableTypeId.HO_MTT:
+                        case TableTypeId.HO_SNG:
                             backBgKey = "ggi_HH_Table_NLH_Bg_Tournament";
                             tableBgKey = "ggi_HH_Table_NLH";
                             break;
-                        case BlindSchedule.SHO_RING:
+                        case TableTypeId.SHO_RING:
                             backBgKey = "ggi_HH_Table_ShortDeck_Bg_RingGame";
                             tableBgKey = "ggi_HH_Table_ShortDeck";
                             break;
-                        case BlindSchedule.SHO_MTT:
-                        case BlindSchedule.SHO_SNG:
+                        case TableTypeId.SHO_MTT:
+                        case TableTypeId.SHO_SNG:
                             backBgKey = "ggi_HH_Table_ShortDeck_Bg_Tournament";
                             tableBgKey = "ggi_HH_Table_ShortDeck";
                             break;
-                        case BlindSchedule.OM4_RING:
-                        case BlindSchedule.OM5_RING:
-                        case BlindSchedule.OM6_RING:
-                        case BlindSchedule.OM4HL_RING:
-                        case BlindSchedule.OM5HL_RING:
-                        case BlindSchedule.OM6HL_RING:
+                        case TableTypeId.OM4_RING:
+                        case TableTypeId.OM5_RING:
+                        case TableTypeId.OM6_RING:
+                        case TableTypeId.OM4HL_RING:
+                        case TableTypeId.OM5HL_RING:
+                        case TableTypeId.OM6HL_RING:
                             backBgKey = "ggi_HH_Table_PLO_Bg_RingGame";
                             tableBgKey = "ggi_HH_Table_PLO";
                             break;
-                        case BlindSchedule.OM4_MTT:
-                        case BlindSchedule.OM5_MTT:
-                        case BlindSchedule.OM6_MTT:
-                        case BlindSchedule.OM4HL_MTT:
-                        case BlindSchedule.OM5HL_MTT:
-                        case BlindSchedule.OM6HL_MTT:
-                        case BlindSchedule.OM4_SNG:
-                        case BlindSchedule.OM5_SNG:
-                        case BlindSchedule.OM6_SNG:
-                        case BlindSchedule.OM4HL_SNG:
-                        case BlindSchedule.OM5HL_SNG:
-                        case BlindSchedule.OM6HL_SNG:
+                        case TableTypeId.OM4_MTT:
+                        case TableTypeId.OM5_MTT:
+                        case TableTypeId.OM6_MTT:
+                        case TableTypeId.OM4HL_MTT:
+                        case TableTypeId.OM5HL_MTT:
+                        case TableTypeId.OM6HL_MTT:
+                        case TableTypeId.OM4_SNG:
+                        case TableTypeId.OM5_SNG:
+                        case TableTypeId.OM6_SNG:
+                        case TableTypeId.OM4HL_SNG:
+                        case TableTypeId.OM5HL_SNG:
+                        case TableTypeId.OM6HL_SNG:
                             backBgKey = "ggi_HH_Table_PLO_Bg_Tournament";
                             tableBgKey = "ggi_HH_Table_PLO";
                             break;

@@ -99,15 +99,15 @@ namespace RALVEREL
         /// Phase decides first: view, reg and end each map straight to one group, and the reason is
         /// ignored for them. Any other phase is read as running, and the reason then refines it.
         /// </summary>
-        public TourStateColors SelectByPhaseNamedReason(TourPhase phase, StateReason reason)
+        public TourStateColors SelectByPhaseNamedReason(TableSessionEvent phase, StateReason reason)
         {
             switch (phase)
             {
-                case TourPhase.view:
+                case TableSessionEvent.view:
                     return this.Announced;
-                case TourPhase.reg:
+                case TableSessionEvent.Registration:
                     return this.Reg;
-                case TourPhase.end:
+                case TableSessionEvent.end:
                     return this.Ended;
                 // Here time means late registration and standby means standby; any other reason,
                 // including new enum values, falls back to Running, so the method never returns a

@@ -18,7 +18,7 @@ namespace RALVEREL
 		[SerializeField]
 		private Toggle[] _blindToggles;
 
-		private BlindSchedule _siNo;
+		private TableTypeId _siNo;
 
 		private AnimationSpeed _blindUpSpeedSet;
 
@@ -138,7 +138,7 @@ namespace RALVEREL
 		/// <summary>
 		/// Must run before Start so the toggle for the initial speed is turned on.
 		/// </summary>
-		public void Init(int clubNo, BlindSchedule _siNo, AnimationSpeed upSpeedInit)
+		public void Init(int clubNo, TableTypeId _siNo, AnimationSpeed upSpeedInit)
 		{
 			base.Init(clubNo);
 			_clubNo = clubNo;
@@ -146,7 +146,7 @@ namespace RALVEREL
 			_blindUpSpeedSet = upSpeedInit;
 		}
 
-		public void InitBlindsPanel(int clubNo, BlindSchedule _siNo, AnimationSpeed upSpeedInit)
+		public void InitBlindsPanel(int clubNo, TableTypeId _siNo, AnimationSpeed upSpeedInit)
 		{
 			base.Init(clubNo);
 			_clubNo = clubNo;

@@ -36,7 +36,7 @@ namespace RALVEREL
 		/// The avatar, name and country come from the current UserSession, not from rewardInfo, so
 		/// this panel only ever describes the local player.
 		/// </summary>
-		public void UpdateStandbyUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateStandbyUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			// The avatar is optional on the prefab, so it is skipped when absent. The rank, total,
 			// prize, title, date and time fields have no such guard and must be assigned.
@@ -66,7 +66,7 @@ namespace RALVEREL
 		/// This is the base variant: it shows "-" for an unranked result and "/" before the total,
 		/// so a result reads like "12/340".
 		/// </summary>
-		public void UpdateUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -90,7 +90,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
 		}
 
-		public void UpdatePurchaseDaysUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdatePurchaseDaysUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -110,7 +110,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
 		}
 
-		public void UpdateLiveUrlUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateLiveUrlUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -128,7 +128,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
 		}
 
-		public void UpdateMttStartUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateMttStartUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -146,7 +146,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
-		public void UpdateTypeUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateTypeUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -164,7 +164,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
-		public void UpdateLocationUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateLocationUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -182,7 +182,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
 		}
 
-		public void UpdateUIREPeatComulationReward(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateUIREPeatComulationReward(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -200,7 +200,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
 		}
 
-		public void UpdateBlindsUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateBlindsUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -219,7 +219,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
 		}
 
-		public void UpdateMembershipUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateMembershipUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -237,7 +237,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
 		}
 
-		public void UpdateTradeFilterUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateTradeFilterUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
@@ -255,7 +255,7 @@ namespace RALVEREL
 			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
 		}
 
-		public void UpdateClubDataUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
+		public void UpdateClubDataUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{

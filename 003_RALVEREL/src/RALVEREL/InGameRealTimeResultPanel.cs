@@ -30,7 +30,7 @@ namespace RALVEREL
 
         private long _gcKey;
 
-        private BlindSchedule _siNo;
+        private TableTypeId _siNo;
         private bool _isTour;
         private int _gsNo;
         private int _tableNo;
@@ -175,7 +175,7 @@ namespace RALVEREL
             _scrollSpc.SmoothScrollTo(_selectCardIdx, 0.1f);
         }
 
-        public void Init(int clubNo, long gcKey, BlindSchedule siNo, bool isTour, int gsNo, int TableNo)
+        public void Init(int clubNo, long gcKey, TableTypeId siNo, bool isTour, int gsNo, int TableNo)
         {
             _gcKey = gcKey;
             _siNo = siNo;

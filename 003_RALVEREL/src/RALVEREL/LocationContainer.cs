@@ -21,7 +21,7 @@ namespace RALVEREL
         /// </summary>
         public void Initialize(TableSize tableSize, GameType2 gameType, float canvasScale)
         {
-            _seatLocationTable.Load(BlindLevelUtil.GetCardCountMode(gameType));
+            _seatLocationTable.Load(PokerGameExtensions.GetCardCountMode(gameType));
 
             _seatSeatGroup = _seatLocationTable.SelectGroup(tableSize);
             _seatSeatGroup.UpdateScale(canvasScale);

@@ -23,7 +23,7 @@ namespace RALVEREL
             // those enum values.
             var index = ParamReader.GetClubNo(_vParam, 0);
             var blind = (AnimationSpeed) _vParam.Get("Blind_Set_Speed");
-            var touType = (BlindSchedule) _vParam.Get("si_no");
+            var touType = (TableTypeId) _vParam.Get("si_no");
 
             _panel.Init(index, touType, blind);
             _panel.Enter();

@@ -9,7 +9,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
     /// Binds one tournament view model to the main, sub, play and stage child views of a scroll
     /// item.
     /// </summary>
-    public class TourInfoDetailItemView : RALVEREL.LoxodonOSAScrollItemFitterView<TourInfoDetailViewModel>
+    public class TourInfoDetailItemView : RALVEREL.LoxodonOSAScrollItemFitterView<TournamentDetailPanel>
     {
         [SerializeField] private TourInfoDetailMainView _mainView;
         [SerializeField] private TourInfoDetailSubView _subView;
@@ -38,7 +38,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             }
         }
 
-        protected override void HandleItemDataBinding(TourInfoDetailViewModel itemModel)
+        protected override void HandleItemDataBinding(TournamentDetailPanel itemModel)
         {
             base.HandleItemDataBinding(itemModel);
 

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
 {
-    public class TourInfoDetailMainView : RALVEREL.ViewBase<TourInfoDetailViewModel>
+    public class TourInfoDetailMainView : RALVEREL.ViewBase<TournamentDetailPanel>
     {
         [SerializeField] private MPImage _statusImage = default;
         [SerializeField] private Text _statusText = default;
@@ -17,7 +17,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
         [SerializeField] private RALVEREL.GGMultiCurrency3 _firstMultiCurrency = default;
         [SerializeField] private RALVEREL.GGMultiCurrency3 _nextMultiCurrency = default;
         [SerializeField] private RALVEREL.SerializableDictionary<PrizeInfoFlags, FieldView> _field = default;
-        private TourInfoDetailViewModel.TournamentStatus _status;
+        private TournamentDetailPanel.TournamentStatus _status;
 
         private string SeachTime(long time)
         {
@@ -33,7 +33,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             return TimeHelpers.FormatHoursMinutesSeconds(TimeHelpers.SecondsSince(TimeHelpers.UnixToLocalDate(time, true)));
         }
 
-        protected override void OnRebindViewModel(TourInfoDetailViewModel viewModel)
+        protected override void OnRebindViewModel(TournamentDetailPanel viewModel)
         {
             base.OnRebindViewModel(viewModel);
 
@@ -47,7 +47,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             }
         }
 
-        public TourInfoDetailViewModel.TournamentStatus Status
+        public TournamentDetailPanel.TournamentStatus Status
         {
             get => _status;
             set
@@ -56,28 +56,28 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
                 if (_status == value) return;
                 _status = value;
                 // The status image is shown for every status except None.
-                UnityExtensions.SetActiveIfChanged(_statusImage.gameObject, _status != TourInfoDetailViewModel.TournamentStatus.None);
+                UnityExtensions.SetActiveIfChanged(_statusImage.gameObject, _status != TournamentDetailPanel.TournamentStatus.None);
                 // Each formatter rewrites _statusDescText on every tick, which replaces the
                 // StatusHead binding. Statuses with no case, None included, keep the previous
                 // formatter.
                 switch (_status)
                 {
-                    case TourInfoDetailViewModel.TournamentStatus.Announced:
+                    case TournamentDetailPanel.TournamentStatus.Announced:
                         _countDownTime.OnTimeFormat = OnTimeFormatRegIn;
                         break;
-                    case TourInfoDetailViewModel.TournamentStatus.Register:
+                    case TournamentDetailPanel.TournamentStatus.Register:
                         _countDownTime.OnTimeFormat = OnTimeFormatRegTime;
                         break;
-                    case TourInfoDetailViewModel.TournamentStatus.Running:
+                    case TournamentDetailPanel.TournamentStatus.Running:
                         _countDownTime.OnTimeFormat = OnTimeFormatRun;
                         break;
-                    case TourInfoDetailViewModel.TournamentStatus.LateReg:
+                    case TournamentDetailPanel.TournamentStatus.LateReg:
                         _countDownTime.OnTimeFormat = OnTimeFormatLR;
                         break;
-                    case TourInfoDetailViewModel.TournamentStatus.Standby:
+                    case TournamentDetailPanel.TournamentStatus.Standby:
                         _countDownTime.OnTimeFormat = SeachTime;
                         break;
-                    case TourInfoDetailViewModel.TournamentStatus.End:
+                    case TournamentDetailPanel.TournamentStatus.End:
                         // End sets the header once and assigns no formatter, so the last formatter
                         // set stays on the countdown.
                         _statusDescText.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_ended_at");
@@ -102,7 +102,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             return TimeHelpers.FormatCountdown(time, true, false);
         }
 
-        protected override void MakeBindings(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.ViewBase<TourInfoDetailViewModel>, TourInfoDetailViewModel> bindingSet)
+        protected override void MakeBindings(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.ViewBase<TournamentDetailPanel>, TournamentDetailPanel> bindingSet)
         {
             bindingSet.Bind(this).For(v => v.Status).To(vm => vm.Status).OneWay();
 

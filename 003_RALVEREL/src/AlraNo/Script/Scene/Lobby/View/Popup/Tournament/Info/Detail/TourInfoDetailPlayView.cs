@@ -11,7 +11,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
     /// Passes each slot's entry from viewModel.PlayModel.Field to the field view assigned to that
     /// slot in the inspector.
     /// </summary>
-    public class TourInfoDetailPlayView : ViewBase<TourInfoDetailViewModel>
+    public class TourInfoDetailPlayView : ViewBase<TournamentDetailPanel>
     {
         [SerializeField] SerializableDictionary<FieldSlot, FieldView> _field = default;
         [SerializeField] Text _currentBlindText = default;
@@ -27,7 +27,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
         [SerializeField] MPUIKIT.MPImage _underLineImage;
         [SerializeField] GameObjectsWrapper _endGo;
         [SerializeField] GameObjectsWrapper _lineGo;
-        protected override void OnViewModelUpdated(TourInfoDetailViewModel viewModel)
+        protected override void OnViewModelUpdated(TournamentDetailPanel viewModel)
         {
             base.OnViewModelUpdated(viewModel);
 

@@ -11,7 +11,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
 /// Tournament detail view. It binds the multi-day stack marker and three buttons, then passes each
 /// detail field its own view model.
 /// </summary>
-public class TourInfoDetailSubView : ViewBase<TourInfoDetailViewModel>
+public class TourInfoDetailSubView : ViewBase<TournamentDetailPanel>
 {
    [SerializeField]
    private GameObjectWrapper _stackGo;
@@ -24,17 +24,17 @@ public class TourInfoDetailSubView : ViewBase<TourInfoDetailViewModel>
    [SerializeField]
    private Button _bountyButton;
 
-   protected override void BindRowFields(BindingSet<ViewBase<TourInfoDetailViewModel>, TourInfoDetailViewModel> set)
+   protected override void BindRowFields(BindingSet<ViewBase<TournamentDetailPanel>, TournamentDetailPanel> set)
    {
       // OneWay binding: the stack object follows IsMultiDayStack, and the view never writes the
       // value back.
-      set.Bind<GameObjectWrapper>(_stackGo).For<bool>((Expression<System.Func<GameObjectWrapper, bool>>)(v => v.Active)).To<ObsProperty<bool>>((Expression<System.Func<TourInfoDetailViewModel, ObsProperty<bool>>>)(vm => vm.IsMultiDayStack)).OneWay();
-      set.Bind<Button>(_targetButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TourInfoDetailViewModel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowTargetTourCommand));
-      set.Bind<Button>(_hitRunGuideButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TourInfoDetailViewModel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideHitRunCommand));
-      set.Bind<Button>(_bountyButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TourInfoDetailViewModel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideBountyCommand));
+      set.Bind<GameObjectWrapper>(_stackGo).For<bool>((Expression<System.Func<GameObjectWrapper, bool>>)(v => v.Active)).To<ObsProperty<bool>>((Expression<System.Func<TournamentDetailPanel, ObsProperty<bool>>>)(vm => vm.IsMultiDayStack)).OneWay();
+      set.Bind<Button>(_targetButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TournamentDetailPanel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowTargetTourCommand));
+      set.Bind<Button>(_hitRunGuideButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TournamentDetailPanel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideHitRunCommand));
+      set.Bind<Button>(_bountyButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TournamentDetailPanel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideBountyCommand));
    }
 
-   protected override void OnUpdateUI(TourInfoDetailViewModel vm)
+   protected override void OnUpdateUI(TournamentDetailPanel vm)
    {
       base.OnUpdateUI(vm);
 
