@@ -8,7 +8,7 @@ using RALVEREL;
 /// Lists upcoming satellite tournaments for one source tour and keeps the first target tournament,
 /// which can be opened from the panel.
 /// </summary>
-public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCommands
+public class SatelliteTourPanel : ItemListViewModel<LimitedRingVM>, IPanelCommands
 {
     public Loxodon.Framework.Commands.SimpleCommand ShowTargetTournamentCommand;
     private readonly LabelViewModel _targetEvent;
@@ -132,10 +132,10 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     public LabelViewModel TargetEvent => _targetEvent;
     public LabelViewModel GetTargetEventPanel() => _targetEvent;
     public LabelViewModel GetTargetEventView() => _targetEvent;
-    protected override TourItemViewModel CreateItemViewModel()
+    protected override LimitedRingVM CreateItemViewModel()
     {
         // Items are created with key -1; tapping any item only closes the popup.
-        TourItemViewModel view = new(_container, -1);
+        LimitedRingVM view = new(_container, -1);
         view.OnClickEvent.AddListener(onClick_game_view);
         return view;
     }

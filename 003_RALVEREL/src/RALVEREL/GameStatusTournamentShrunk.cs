@@ -7,7 +7,7 @@ namespace RALVEREL
     /// Compact tournament status with four title/content pairs, placed as LT, LB, RT and RB in the
     /// view model's Shrunks group.
     /// </summary>
-    public class GameStatusTournamentShrunk : ViewBase<TournamentStatusViewModel>
+    public class GameStatusTournamentShrunk : ViewBase<TournamentInfoViewModel>
     {
         [System.Serializable]
         public class FieldView
@@ -29,7 +29,7 @@ namespace RALVEREL
         /// All bindings are OneWay, so the labels only follow the view model and never write back.
         /// Each content label binds both its text and its color.
         /// </summary>
-        protected override void BindFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TournamentStatusViewModel>, TournamentStatusViewModel> bindings)
+        protected override void BindFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TournamentInfoViewModel>, TournamentInfoViewModel> bindings)
         {
             bindings.Bind(_lt.Title).For(v => v.text).To(vm => vm.Shrunks.LT.Title).OneWay();
             bindings.Bind(_lt.Content).For(v => v.text).To(vm => vm.Shrunks.LT.Content).OneWay();
