@@ -13,7 +13,7 @@ public class ClubCommonEntry : NodeProcessor
     {
     }
 
-    protected override void OnProcessNode(ClubNetworkInfo clubNetworkInfo, ClubNetworkInfo args)
+    protected override void OnProcessNode(ClubGroupSet clubNetworkInfo, ClubGroupSet args)
     {
         base.OnProcessNode(clubNetworkInfo, args);
         _change.FindChanges(clubNetworkInfo, args);
@@ -63,7 +63,7 @@ public class ClubCommonEntry : NodeProcessor
             _toNoUnionCacheDict.Clear();
         }
 
-        public void FindChanges(ClubNetworkInfo from, ClubNetworkInfo to)
+        public void FindChanges(ClubGroupSet from, ClubGroupSet to)
         {
             // Must run first: Changes and the caches still hold the previous diff.
             ClearCache();

@@ -24,14 +24,14 @@ public class ClubEntryDispatcher
         // The timer restarts before the rebuild, so a second call in the same interval is skipped
         // even if this one throws.
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         // -1 means no club has been entered, so only positive numbers are looked up.
         if (_enteredClubNo > 0)
         {
             // GetClubInfo is dereferenced with no null check, so the entered club number must be
             // known to the club service.
-            num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         // Tables with no club (ClubNo 0 or less) are left out; a table whose club is also the
@@ -45,7 +45,7 @@ public class ClubEntryDispatcher
         }
 
         // The common entry gets its own copy, so whatever it does to that list cannot reach num.
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -72,7 +72,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         // This variant uses > 1, so club number 1 is never registered as the entered club here.
         if (_enteredClubNo > 1)
@@ -88,7 +88,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -115,7 +115,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         if (_enteredClubNo > 1)
         {
@@ -126,11 +126,11 @@ public class ClubEntryDispatcher
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClubAboveOne(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -157,7 +157,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.RestartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         if (_enteredClubNo > 0)
         {
@@ -172,7 +172,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -210,11 +210,11 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
@@ -225,7 +225,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -248,22 +248,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClubAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 1)
             {
-                num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -287,7 +287,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.RestartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         if (_enteredClubNo > 1)
         {
@@ -298,11 +298,11 @@ public class ClubEntryDispatcher
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClubAboveOne(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -321,11 +321,11 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubGroupSet num = new ClubGroupSet();
 
         if (_enteredClubNo > 0)
         {
-            num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
@@ -336,7 +336,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubGroupSet res = new ClubGroupSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 

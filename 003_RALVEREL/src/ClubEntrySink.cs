@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 public class ClubEntrySink : NodeProcessor
 {
-    private OldClubNotify _cache = new OldClubNotify();
+    private ClubGroupSet _cache = new ClubGroupSet();
     public ClubEntrySink(ClubService service) : base(service)
     {
     }
 
-    protected override void OnProcessNode(OldClubNotify o, OldClubNotify n)
+    protected override void OnProcessNode(ClubGroupSet o, ClubGroupSet n)
     {
         base.OnProcessNode(o, n);
         var list = new List<PokerPackets2.P_Club_Union>();
@@ -45,7 +45,7 @@ public class ClubEntrySink : NodeProcessor
         NetworkHub.Sender.ReqRoomInfos(list);
     }
 
-    public override void Process(OldClubNotify oldVal)
+    public override void Process(ClubGroupSet oldVal)
     {
         _cache.ResetGroups();
         foreach (var item in oldVal.Clubs)
