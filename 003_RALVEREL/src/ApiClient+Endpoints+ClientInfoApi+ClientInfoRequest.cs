@@ -145,7 +145,7 @@ public class ClientInfoResponse : WC.ApiResponse2 {
     /// </summary>
     [JsonProperty("list")]
     public List<ProductEntry> ConfigGroups      { get;set; }
-    public List<tsthiomrkmt> list3 { get; set; }
+    public List<CasinoChipProduct> list3 { get; set; }
 }
 
 /// <summary>

@@ -16,7 +16,7 @@ public class CasinoChipViewModel : FreeChipItemBase
     /// QuantityText adds the bonus with integer math and truncates. For example, 1000 at 15% gives
     /// 1150, and 999 at 10% gives 109890 / 100 = 1098.
     /// </summary>
-    private casino_chip casinoChip;
+    private CasinoChipProduct casinoChip;
 
     /// <summary>
     /// 결제요청
@@ -24,7 +24,7 @@ public class CasinoChipViewModel : FreeChipItemBase
     private readonly SimpleCommand _purchaseCommand;
     public SimpleCommand PurchaseCommand => this._purchaseCommand;
 
-    public CasinoChipViewModel(IServiceContainer container, int index, casino_chip chip) : base(container, index)
+    public CasinoChipViewModel(IServiceContainer container, int index, CasinoChipProduct chip) : base(container, index)
     {
         casinoChip = chip;
         _purchaseCommand = new SimpleCommand(OnClickPurchaseCallback, false);

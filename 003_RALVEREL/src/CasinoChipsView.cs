@@ -8,7 +8,7 @@ public class CasinoChipsView : PanelHostBase<CasinoChipsView.ViewTab>
 {
     public FreeChipChargeView CasinoChipsVM;
     public CasinoChipsView(IServiceContainer container,
-        List<tsthiomrkmt> years = null,
+        List<CasinoChipProduct> years = null,
         PurchasePackets.P_CasinoChip_Free_Info_RES WheelInfo = null
     ) : base(container, -1L)
     {

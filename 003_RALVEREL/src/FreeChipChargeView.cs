@@ -62,7 +62,7 @@ public class FreeChipChargeView : ItemListViewModel<FreeChipItemBase>
     /// <summary>
     /// res is dereferenced right away, so callers must pass it even though it defaults to null.
     /// </summary>
-    public FreeChipChargeView(IServiceContainer container, List<ToChipMoneyViewModel> _toChipMoneyItems = null, PurchasePackets.P_CasinoChip_Free_Info_RES res = null) : base(container, -1)
+    public FreeChipChargeView(IServiceContainer container, List<CasinoChipProduct> _toChipMoneyItems = null, PurchasePackets.P_CasinoChip_Free_Info_RES res = null) : base(container, -1)
     {
       
       this._lDollarTransRate = res.ldollar_trans_rate;

@@ -62,7 +62,7 @@ namespace RALVEREL
 			base.OnBind(bindingSet);
 			bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ApplicationCommand);
 			bindingSet.Bind(_chipInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.ChipInput).TwoWay();
-			bindingSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();
+			bindingSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(FormatterRegistry.ChipImage).OneTime();
 			bindingSet.Bind(_displayText).For(v => v.text).To(vm => vm.Chip.Display).OneWay();
 
 			_chipInput.onValidateInput += validation;

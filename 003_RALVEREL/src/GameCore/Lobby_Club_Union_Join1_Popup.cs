@@ -9,7 +9,7 @@ namespace RALVEREL
 
 		private int _club_no;
 
-		void on_keypad_number(ChipValue number)
+		void on_keypad_number(StringLongPair number)
 		{
 			PacketHub.Sender.Send_Club_Union_Join(_club_no, number.StringValue);
 		}

@@ -158,7 +158,7 @@ namespace RALVEREL
                 case ButtonAvailability.disable_by_user_membership:
 
                     // 멤버쉽이 없다면
-                    if (MembershipStatus.GetMembershipChecked() == MembershipV2Type.None)
+                    if (MembershipStatus.GetMembershipChecked() == TicketTier.none)
                     {
                         SetDisp_has_memgerShip();
                     }
@@ -272,7 +272,7 @@ namespace RALVEREL
                 case ButtonAvailability.disable_by_user_membership:
 
                     // 멤버쉽이 없다면
-                    if (MembershipStatus.GetMembershipChecked() == MembershipV2Type.None)
+                    if (MembershipStatus.GetMembershipChecked() == TicketTier.none)
                     {
                         SetDisp_has_memgerShip();
                     }
@@ -341,7 +341,7 @@ namespace RALVEREL
                 case ButtonAvailability.disable_by_user_membership:
 
                     // This variant reads GetMembership, not GetMembershipChecked as SetDisp does.
-                    if (MembershipStatus.GetMembership() == MembershipV2Type.None)
+                    if (MembershipStatus.GetMembership() == TicketTier.none)
                     {
                         SetDisp_has_memgerShip();
                     }

@@ -32,7 +32,7 @@ namespace RALVEREL
             
             bindSet.Bind(_keypad).For(v => v.onComplete).To(vm => vm.ApplicationCommand);
             bindSet.Bind(_keypad).For(v => v.onChangeValue).To(vm => vm.OnChangeKeyPadCommand);
-            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();
+            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(FormatterRegistry.ChipImage).OneTime();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace RALVEREL
             bindingSet.Bind(_detailButton).For(v => v.onClick).To(vm => vm.ClickCommand);
             bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();
             // One-way bindings; edits to the text never flow back to the view model.
-            bindingSet.Bind(_dateText).For(v => v.text).To(vm => vm.Time).WithConversion(ChipConverters.LocalTime_YYMMDDHHMMSS_Dash).OneWay();
+            bindingSet.Bind(_dateText).For(v => v.text).To(vm => vm.Time).WithConversion(FormatterRegistry.LocalTime_YYMMDDHHMMSS_Dash).OneWay();
         }
 
         [SerializeField] private Button _detailButton;

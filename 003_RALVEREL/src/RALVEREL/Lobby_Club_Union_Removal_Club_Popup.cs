@@ -22,7 +22,7 @@ namespace RALVEREL
 			_keypad.Clear();
 		}
 
-		public void OnClickConfirm(ChipValue data)
+		public void OnClickConfirm(StringLongPair data)
 		{
 			// Sends the keypad input as a string, together with the club numbers that ShowPopup
 			// read.

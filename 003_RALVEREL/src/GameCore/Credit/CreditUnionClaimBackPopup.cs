@@ -43,7 +43,7 @@ namespace RALVEREL.Credit {
         #endregion
 
         #region 성공 콜백
-        protected override void SendSelectedClubs(ChipValue chipValue) {
+        protected override void SendSelectedClubs(StringLongPair chipValue) {
             PacketHub.Sender.ReqCreditClaimBack(_clubNo,
                 _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
                 chipValue.LongValue);

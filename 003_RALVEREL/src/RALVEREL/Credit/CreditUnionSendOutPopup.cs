@@ -17,7 +17,7 @@ namespace RALVEREL.Credit
         List<int> _clubNoList;
         public override PopupType2 PopupType => PopupType2.Union_Grant_SendOut;
 
-        protected override void SubmitGrant(ChipValue value)
+        protected override void SubmitGrant(StringLongPair value)
         {
             // Selected item ids are cast to int club numbers; the keypad value is sent once and
             // the server applies it to each club.

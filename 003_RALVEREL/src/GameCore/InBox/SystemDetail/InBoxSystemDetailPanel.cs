@@ -25,7 +25,7 @@ namespace RALVEREL.InBox.SystemDetail
             bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();
             bindingSet.Bind(_bodyText).For(v => v.text).To(vm => vm.Body).OneWay();
             // The receive time is shown through a converter into local year-month-day time text.
-            bindingSet.Bind(_dateText).For(v => v.text).To(vm => vm.ReceiveTime).WithConversion(ChipConverters.LocalTime_YYMMDDHHMMSS_Dash).OneWay();
+            bindingSet.Bind(_dateText).For(v => v.text).To(vm => vm.ReceiveTime).WithConversion(FormatterRegistry.LocalTime_YYMMDDHHMMSS_Dash).OneWay();
             bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.HidePanelCommand);
         }
     }
