@@ -13,7 +13,7 @@ public class ClubCommonEntry : NodeProcessor
     {
     }
 
-    protected override void OnProcessNode(ClubGroupSet clubNetworkInfo, ClubGroupSet args)
+    protected override void OnProcessNode(ClubNodeSet clubNetworkInfo, ClubNodeSet args)
     {
         base.OnProcessNode(clubNetworkInfo, args);
         _change.FindChanges(clubNetworkInfo, args);
@@ -63,7 +63,7 @@ public class ClubCommonEntry : NodeProcessor
             _toNoUnionCacheDict.Clear();
         }
 
-        public void FindChanges(ClubGroupSet from, ClubGroupSet to)
+        public void FindChanges(ClubNodeSet from, ClubNodeSet to)
         {
             // Must run first: Changes and the caches still hold the previous diff.
             ClearCache();

@@ -24,7 +24,7 @@ public class ClubEntryDispatcher
         // The timer restarts before the rebuild, so a second call in the same interval is skipped
         // even if this one throws.
         _entryUpdateTimer.StartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         // -1 means no club has been entered, so only positive numbers are looked up.
         if (_enteredClubNo > 0)
@@ -45,7 +45,7 @@ public class ClubEntryDispatcher
         }
 
         // The common entry gets its own copy, so whatever it does to that list cannot reach num.
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -72,7 +72,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         // This variant uses > 1, so club number 1 is never registered as the entered club here.
         if (_enteredClubNo > 1)
@@ -88,7 +88,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -115,7 +115,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
@@ -130,7 +130,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -157,7 +157,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.RestartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 0)
         {
@@ -172,7 +172,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -210,7 +210,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
@@ -225,7 +225,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -248,7 +248,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
@@ -263,7 +263,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -287,7 +287,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.RestartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
@@ -302,7 +302,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -321,7 +321,7 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubGroupSet num = new ClubGroupSet();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 0)
         {
@@ -336,7 +336,7 @@ public class ClubEntryDispatcher
             }
         }
 
-        ClubGroupSet res = new ClubGroupSet();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 

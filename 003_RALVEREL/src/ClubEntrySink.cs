@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 public class ClubEntrySink : NodeProcessor
 {
-    private ClubGroupSet _cache = new ClubGroupSet();
+    private ClubNodeSet _cache = new ClubNodeSet();
     public ClubEntrySink(ClubService service) : base(service)
     {
     }
 
-    protected override void OnProcessNode(ClubGroupSet o, ClubGroupSet n)
+    protected override void OnProcessNode(ClubNodeSet o, ClubNodeSet n)
     {
         base.OnProcessNode(o, n);
         var list = new List<PokerPackets2.P_Club_Union>();
@@ -45,7 +45,7 @@ public class ClubEntrySink : NodeProcessor
         NetworkHub.Sender.ReqRoomInfos(list);
     }
 
-    public override void Process(ClubGroupSet oldVal)
+    public override void Process(ClubNodeSet oldVal)
     {
         _cache.ResetGroups();
         foreach (var item in oldVal.Clubs)

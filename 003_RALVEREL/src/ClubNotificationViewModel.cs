@@ -25,7 +25,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
     /// </summary>
     public readonly ObservableProperty<bool> IsMasterOrManager = new ObservableProperty<bool>(false);
 
-    public ClubNotificationViewModel(Loxodon.Framework.Messaging.IMessenger messenger, int clubNo, Loxodon.Framework.Services.IServiceContainer container, NotificationModel model) : base(messenger, container)
+    public ClubNotificationViewModel(Loxodon.Framework.Messaging.IMessenger messenger, int clubNo, Loxodon.Framework.Services.IServiceContainer container, NotificationBadge_VM model) : base(messenger, container)
     {
         ClubNo = clubNo;
 
@@ -55,7 +55,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
         OnChangedValue(null, null);
     }
 
-    private readonly NotificationModel _notificationModel;
+    private readonly NotificationBadge_VM _notificationModel;
 
     protected override void OnDisposed()
     {

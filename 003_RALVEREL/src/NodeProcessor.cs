@@ -1,14 +1,14 @@
 public abstract class NodeProcessor
 {
     protected readonly ClubService _service;
-    protected readonly ClubGroupSet Visited = new ClubGroupSet();
+    protected readonly ClubNodeSet Visited = new ClubNodeSet();
 
     public NodeProcessor(ClubService service)
     {
         _service = service;
     }
 
-    public virtual void Process(ClubGroupSet node)
+    public virtual void Process(ClubNodeSet node)
     {
         // OnProcessNode runs only when node lacks some visited club, and then Visited takes node's
         // contents.
@@ -19,7 +19,7 @@ public abstract class NodeProcessor
         }
     }
 
-    protected virtual void OnProcessNode(ClubGroupSet previous, ClubGroupSet current)
+    protected virtual void OnProcessNode(ClubNodeSet previous, ClubNodeSet current)
     {
     }
 }

@@ -11,11 +11,11 @@ public class NotificationItemViewModelFactory : KeyedRepository<ClubNotification
     private readonly Loxodon.Framework.Messaging.Messenger _messenger;
     private readonly Loxodon.Framework.Services.IServiceContainer _container;
 
-    private readonly NotificationModel _notificationModel;
+    private readonly NotificationBadge_VM _notificationModel;
 
     public NotificationItemViewModelFactory(Loxodon.Framework.Messaging.Messenger messenger
         , Loxodon.Framework.Services.IServiceContainer container
-        , NotificationModel notificationModel)
+        , NotificationBadge_VM notificationModel)
     {
         _messenger   = messenger;
         _container   = container;

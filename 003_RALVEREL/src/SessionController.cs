@@ -13,7 +13,7 @@ public class SessionController : DisposableViewModel
             .RegistHandler<ProfileMessages.P_CONN_Logout_RES>(LoginOut_CONN_Logout_RES_INFO);
 
         // The model is created before the factory because the factory takes it as an argument.
-        Model = new NotificationModel(Messenger, container);
+        Model = new NotificationBadge_VM(Messenger, container);
 
         _cache = new NotificationItemViewModelFactory(Messenger, container, Model);
     }
@@ -55,5 +55,5 @@ public class SessionController : DisposableViewModel
         return _cache.Resolve(Idx);
     }
 
-    public NotificationModel Model { get; private set; }
+    public NotificationBadge_VM Model { get; private set; }
 }

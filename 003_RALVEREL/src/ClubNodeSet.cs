@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-public class ClubGroupSet
+public class ClubNodeSet
 {
     /// <summary>
     /// Clubs holds every registered club id once. Each club is also listed under NotUnionClubs or
@@ -18,7 +18,7 @@ public class ClubGroupSet
         this.UnionClubs.Clear();
     }
 
-    public void CopyFrom(ClubGroupSet other)
+    public void CopyFrom(ClubNodeSet other)
     {
         // Lists are copied into new lists, so later changes to other do not affect this set.
         this.ResetGroups();
@@ -59,14 +59,14 @@ public class ClubGroupSet
     /// This checks for the same groups, not a subset: it has the same result as the negation of
     /// DiffersFrom. Clubs is not compared.
     /// </summary>
-    public bool ContainsAllClubs(ClubGroupSet other)
+    public bool ContainsAllClubs(ClubNodeSet other)
     {
         if (!AreSame(other.NotUnionClubs, this.NotUnionClubs) || !AreSame(other.UnionClubs, this.UnionClubs))
             return false;
         return true;
     }
 
-    public bool DiffersFrom(ClubGroupSet other)
+    public bool DiffersFrom(ClubNodeSet other)
     {
         if (!AreSame(other.NotUnionClubs, this.NotUnionClubs) || !AreSame(other.UnionClubs, this.UnionClubs))
             return true;
