@@ -25,7 +25,7 @@ public abstract class ClubCommandBase : AccountViewModel {
         // Club is fetched once here and never refreshed, so it keeps the club the command was
         // built for.
         _service = container.Resolve<ClubService>();
-        Club     = _service.getClub(clubId);
+        Club     = _service.GetClubModel(clubId);
 
         _clubSubscirber = new MessageSubscriber(_service.Messenger);
     }

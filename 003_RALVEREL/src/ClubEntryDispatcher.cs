@@ -31,7 +31,7 @@ public class ClubEntryDispatcher
         {
             // GetClubInfo is dereferenced with no null check, so the entered club number must be
             // known to the club service.
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         // Tables with no club (ClubNo 0 or less) are left out; a table whose club is also the
@@ -40,7 +40,7 @@ public class ClubEntryDispatcher
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -77,14 +77,14 @@ public class ClubEntryDispatcher
         // This variant uses > 1, so club number 1 is never registered as the entered club here.
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -119,14 +119,14 @@ public class ClubEntryDispatcher
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -161,14 +161,14 @@ public class ClubEntryDispatcher
 
         if (_enteredClubNo > 0)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -214,14 +214,14 @@ public class ClubEntryDispatcher
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -252,14 +252,14 @@ public class ClubEntryDispatcher
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 1)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -291,14 +291,14 @@ public class ClubEntryDispatcher
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
@@ -325,14 +325,14 @@ public class ClubEntryDispatcher
 
         if (_enteredClubNo > 0)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 

@@ -50,7 +50,7 @@ public class ClubEntrySink : NodeProcessor
         _cache.ResetGroups();
         foreach (var item in oldVal.Clubs)
         {
-            var club = _service.GetClubValue(item);
+            var club = _service.GetClubModel(item);
             if (club.Jackpot.UseJackpot)
             {
                 _cache.RegisterClub(RALVEREL.ObsProperty<int>.ImplicitToValue(club.UnionNo), club.ClubNo);

@@ -22,7 +22,7 @@ public static partial class ClubHandlers
 
                 // The club may not be cached locally, so the refresh is skipped on null rather
                 // than failing the handler.
-                ClubViewModel ClubData = ContextHelper.GetServiceContainer().Resolve<ClubService>().svkrjulwqmm(packet.club_no);
+                ClubViewModel ClubData = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(packet.club_no);
                 if (null != ClubData) ClubData.Jackpot.ovihpvrjrlm().Forget();
             }
             else

@@ -410,7 +410,7 @@ public static class ClubPermissions
                 // Description2 is read as space-separated two-character tokens, rank first and
                 // suit second. Tokens of any other length are skipped, and both characters are
                 // upper-cased.
-                var splitedCard = _push.Description2.Split(" ").Where(x => !string.IsNullOrWhiteSpace(x) && x.Length == 2)
+                var splitedCard = _push.Description2.Split(' ').Where(x => !string.IsNullOrWhiteSpace(x) && x.Length == 2)
                                         .Select(x => new Pair<string, string>(x[0].ToString().ToUpper(),
                                                     x[1].ToString().ToUpper()));
                 // The query is lazy and is enumerated twice, once here and once for Suited. For
@@ -461,7 +461,7 @@ public static class ClubPermissions
         public readonly Dictionary<TableTypeId, BadBeatTrigger> BBJTriggerDefaults;
 
         private static BlindStructure _instance;
-        private BlindStructure(ApiClient.Endpoints.RingGameInfoApi.QueryBBJTimerSettingResp _resp)
+        private BlindStructure(ApiClient.Endpoints.RingGameInfoApi.RingGameInfoResponse _resp)
         {
             // Index 0 to 3 is Micro, Low, Medium, High. Blinds with any other type string are
             // dropped, and an unused type leaves an empty row.

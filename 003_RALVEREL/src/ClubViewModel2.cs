@@ -48,7 +48,7 @@ public class ClubViewModel2
         Empty = new HeightLimiter(0, 200);
         CreateGameInfo = new CreateGameModel();
         // Init runs after every slot exists.
-        _subDatas.ForEach(x => x.Init());
+        _subDatas.ForEach(x => x.ResetState());
     }
 
     /// <summary>
@@ -149,11 +149,11 @@ public class ClubViewModel2
     /// </summary>
     public void ResetAllSubData()
     {
-        _subDatas.ForEach(x => x.Init());
+        _subDatas.ForEach(x => x.ResetState());
     }
 
     public void ClearAllSubData()
     {
-        _subDatas.ForEach(x => x.Init());
+        _subDatas.ForEach(x => x.ResetState());
     }
 }

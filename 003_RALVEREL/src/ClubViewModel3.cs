@@ -20,6 +20,6 @@ public class ClubViewModel3<T> : ViewModelBase3<T>
     {
         _clubService = container.Resolve<ClubService>();
         // Club is fixed here; a different club needs a new view-model.
-        Club = _clubService.svkrjulwqmm(clubNo);
+        Club = _clubService.GetClubModel(clubNo);
     }
 }

@@ -9,7 +9,7 @@ public abstract class ClubViewModelBase<TItemViewModel> : ItemListViewModel<TIte
         : base(container, -1L)
     {
         ClubService clubService = _container.Resolve<ClubService>();
-        Club = clubService.svkrjulwqmm(clubNo);
+        Club = clubService.GetClubModel(clubNo);
     }
 
     public readonly ClubViewModel Club;

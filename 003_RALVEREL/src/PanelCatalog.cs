@@ -62,7 +62,7 @@ public class PanelCatalog : PanelHostBase<PanelCatalog.CounterPanelKind>
     IServiceLocator serviceLocator = (IServiceLocator) svc;
     
     ClubService o = serviceLocator.Resolve<ClubService>();
-    this.Club = o.GetClub(clubNo);
+    this.Club = o.GetClubModel(clubNo);
     this.ClubChipVM = new ClubChipViewModel2(this.Club, false);
     this.Trade = new ClubCounterViewModel(this.Club, this.ClubChipVM, svc);
     this.SendTicket = new ClubPanel2(this.Club, this.ClubChipVM, svc, 0L, 0);

@@ -23,10 +23,10 @@ public class RingGameModel : BaseBetInfo
         Cards = triggerData.RingGameInfo.Cards;
         // Short-deck tables show the localized short-deck label instead of the table's game name.
         GameTypeString.Value = string.Format(FormatGameType,
-            PokerGameExtensions.GetTableColor(triggerData.RingGameInfo.SiNo),
-            PokerGameExtensions.IsShortDeckTable(triggerData.RingGameInfo.SiNo)
+            PokerGameExtensions.GetTableColor(triggerData.RingGameInfo.SeatNumber),
+            PokerGameExtensions.IsShortDeckTable(triggerData.RingGameInfo.SeatNumber)
                 ? Singleton2<LocalizationManager>.Instance.Translate("label_game_sd")
-                : PokerGameExtensions.GetTableGameName(triggerData.RingGameInfo.SiNo));
+                : PokerGameExtensions.GetTableGameName(triggerData.RingGameInfo.SeatNumber));
         // The chosen localized text is itself the format string, so it must contain {0} to show
         // CardsString.
         DetailString.Value = string.Format(triggerData.RingGameInfo.Suited

@@ -170,7 +170,7 @@ public static class ServerCommandHandlers
                 // This assumes GetClub finds the club, because club.Jackpot is read without a null
                 // check.
                 ClubService clubService = ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>();
-                ClubViewModel club = clubService.GetClub(packet.club_no);
+                ClubViewModel club = clubService.GetClubModel(packet.club_no);
                 // When the jackpot is on, the cached pool goes back with error_code 0.
                 if (club.Jackpot.UseJackpot)
                 {
@@ -190,7 +190,7 @@ public static class ServerCommandHandlers
                     // pool.
                     club.UnionNo.Value = packet.union_no;
                     club.Jackpot.Refresh(true, true);
-                    clubService.NotifyChanged();
+                    clubService.RefreshClubEntryTable();
                     client.SendPacket<LobbyPacketIds.JackpotInfoResponse>(new LobbyPacketIds.JackpotInfoResponse
                     {
                         error_code = 1,

@@ -1900,7 +1900,7 @@ public class ServerRequestSender
 
     public void EndClubLobbyView()
     {
-        ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()?.OnClubLobbyViewEnd();
+        ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()?.ResetClubEntries();
         ClubPackets3.P_Club_Lobby_View_End_REQ request = new ClubPackets3.P_Club_Lobby_View_End_REQ();
         ls_send(request);
     }
@@ -2202,7 +2202,7 @@ public class ServerRequestSender
         // Unlike EndClubLobbyView, this sends the packet first and then notifies the local
         // service.
         ls_send(request);
-        ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()?.OnClubLobbyViewStart(clubNo);
+        ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()?.SelectClub(clubNo);
     }
 
     /// <summary>

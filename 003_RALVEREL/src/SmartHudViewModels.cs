@@ -326,7 +326,7 @@ public static class SmartHudViewModels
             {
                 // The club is looked up by ClubNo at call time, so the club must be known to
                 // ClubService when the amount is set.
-                Amount.Value = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClub(ClubNo.Value).Converters.ClubChip.Convert(amount);
+                Amount.Value = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(ClubNo.Value).Converters.ClubChip.Convert(amount);
             }
         }
 

@@ -40,7 +40,7 @@ public class TournamentInfo2 : PanelViewModel
         var clubService = container.Resolve<ClubService>();
         // The club model is resolved once at construction. Changes made to the club number later
         // do not reach it, because ClubNo has no setter.
-        Club = clubService.GetMasterModel(ClubNo);
+        Club = clubService.GetClubModel(ClubNo);
         _registerService = container.Resolve<TourRegistry>();
     }
 

@@ -96,7 +96,7 @@ namespace RALVEREL
 		{
 			base.Start();
 			ClubViewModel clubViewModel = Loxodon.Framework.Contexts.Context.GetApplicationContext().GetContainer().Resolve<ClubService>()
-				.GetClubViewModel(_clubNo);
+				.GetClubModel(_clubNo);
 			this._holder._bbjButton.onClick.AddListener(() =>
 			{
 				// While a permission check is pending, further taps are ignored so only one

@@ -129,7 +129,7 @@ namespace RALVEREL
                         // to 0.
                         _club_game_panel.SetClubNo(selectedClubNo,
                             ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()
-                                .FindByClubNo(selectedClubNo)?.UnionNo.Value ?? 0);
+                                .GetClubModel(selectedClubNo)?.UnionNo.Value ?? 0);
                         On_Clicked_Club();
                     }
                     else

@@ -2344,7 +2344,7 @@ namespace RALVEREL
             _blindUpSlider.onValueChanged.AddListener(OnBlindUpSliderChanged);
 
 
-            ClubViewModel clubViewModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubViewModel(_club_no);
+            ClubViewModel clubViewModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(_club_no);
             if (_clubSubscriber != null) _clubSubscriber.Dispose();
             _clubSubscriber = new MessageSubscriber(clubViewModel.Messenger as Messenger);
             _clubSubscriber.Subscribe<ClubModels.ClubGameInfo>(OnSatelliteTargetReceived);
