@@ -7,7 +7,7 @@ namespace RALVEREL {
     /// <summary>
     /// 카드게임족보보조 뷰
     /// </summary>
-    public class BBJTriggerItem : ViewBase<TriggerItem> {
+    public class BBJTriggerItem : ViewBase<RingGameModel> {
         [SerializeField] private Text   _textGameType;
         [SerializeField] private Image[]   _cards;
         [SerializeField] private Text  _details;
@@ -35,7 +35,7 @@ namespace RALVEREL {
             }
         }
 
-        protected override void OnBind(BindingSet<ViewBase<TriggerItem>, TriggerItem> bindingSet) {
+        protected override void OnBind(BindingSet<ViewBase<RingGameModel>, RingGameModel> bindingSet) {
             bindingSet.Bind(_textGameType).For(v => v.text).To(vm => vm.GameTypeString).OneWay();
             // Binding to this property, rather than straight to the images, makes each new card
             // list go through the setter.

@@ -7,12 +7,12 @@ using Com.TheFallenGames.OSA.DataHelpers;
 
 namespace RALVEREL
 {
-    public class BBJTriggerView : ViewBase<TriggerViewModel>
+    public class BBJTriggerView : ViewBase<ClubTriggerHandler>
     {
         [SerializeField]
         private LoxodonLayoutItemHolder _layoutItemHolder;
 
-        protected override void BindTriggers(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TriggerViewModel>, TriggerViewModel> bindingSet)
+        protected override void BindTriggers(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubTriggerHandler>, ClubTriggerHandler> bindingSet)
         {
             // One way only: changes to the view model's Triggers refill the layout holder, while
             // edits made in the view are never written back.
