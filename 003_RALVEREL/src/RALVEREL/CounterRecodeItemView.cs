@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-    public class CounterRecodeItemView : LoxodonOSAScrollItemFixedView<ClubMemberViewModel>
+    public class CounterRecodeItemView : LoxodonOSAScrollItemFixedView<RecodeItemViewModel>
     {
         #region Serialized Fields
         [SerializeField]
@@ -88,7 +88,7 @@ namespace RALVEREL
         }
         #endregion
         #region BindingOSAItemViewBase
-        protected override void OnCreateBindings(BindingSet<ViewBase<ClubMemberViewModel>, ClubMemberViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<ViewBase<RecodeItemViewModel>, RecodeItemViewModel> bindingSet)
         {
             // Assigning RecodeItemData runs the visibility logic above whenever vm.Data changes.
             bindingSet.Bind(this).For(v => v.RecodeItemData).To(vm => vm.Data).OneWay();
@@ -104,7 +104,7 @@ namespace RALVEREL
         #endregion
 
         #region BindingScrollItem
-        protected override void OnSetData(ClubMemberViewModel data)
+        protected override void OnSetData(RecodeItemViewModel data)
         {
             base.OnSetData(data);
             // The left avatar is the manager and the right one is the member, set on each data
