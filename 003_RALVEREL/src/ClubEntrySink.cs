@@ -2,12 +2,12 @@ using System.Collections.Generic;
 
 public class ClubEntrySink : NodeProcessor
 {
-    private OldClubNotify _cache = new OldClubNotify();
+    private ClubNodeSet _cache = new ClubNodeSet();
     public ClubEntrySink(ClubService service) : base(service)
     {
     }
 
-    protected override void OnProcessNode(OldClubNotify o, OldClubNotify n)
+    protected override void OnProcessNode(ClubNodeSet o, ClubNodeSet n)
     {
         base.OnProcessNode(o, n);
         var list = new List<PokerPackets2.P_Club_Union>();
@@ -45,12 +45,12 @@ public class ClubEntrySink : NodeProcessor
         NetworkHub.Sender.ReqRoomInfos(list);
     }
 
-    public override void Process(OldClubNotify oldVal)
+    public override void Process(ClubNodeSet oldVal)
     {
         _cache.ResetGroups();
         foreach (var item in oldVal.Clubs)
         {
-            var club = _service.GetClubValue(item);
+            var club = _service.GetClubModel(item);
             if (club.Jackpot.UseJackpot)
             {
                 _cache.RegisterClub(RALVEREL.ObsProperty<int>.ImplicitToValue(club.UnionNo), club.ClubNo);

@@ -17,7 +17,7 @@ namespace RALVEREL.Credit
         List<int> _clubNoList;
         public override PopupType2 PopupType => PopupType2.Union_Grant_SendOut;
 
-        protected override void SubmitGrant(ChipValue value)
+        protected override void SubmitGrant(StringLongPair value)
         {
             // Selected item ids are cast to int club numbers; the keypad value is sent once and
             // the server applies it to each club.
@@ -54,7 +54,7 @@ namespace RALVEREL.Credit
             // An unlimited club shows a label instead of a number, so balance formatting is
             // skipped for it.
             _unionTotalCreditText.text =
-                Singleton2<ClubLobbyManager>.Instance.IsClubChipUnlimited(_clubNo)
+                Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo)
                     ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited")
                     : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
