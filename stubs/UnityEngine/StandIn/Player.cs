@@ -27,6 +27,7 @@ namespace UnityEngine.StandIn
             s_Posted.Enqueue(action);
         }
 
+        // Build index = registration order; registering a name again replaces that scene's behaviours.
         public static void RegisterScene(string name, params Type[] rootBehaviours)
         {
             SceneManager.Register(name, rootBehaviours);
@@ -104,7 +105,6 @@ namespace UnityEngine.StandIn
         internal static void Quit()
         {
             SendToAll("OnApplicationQuit", null);
-            Application.RaiseQuitting();
             foreach (GameObject go in Lifecycle.AllGameObjects())
             {
                 if (go.transform.m_Parent == null)
@@ -119,7 +119,6 @@ namespace UnityEngine.StandIn
         public static void ApplicationFocus(bool hasFocus)
         {
             Application.isFocused = hasFocus;
-            Application.RaiseFocusChanged(hasFocus);
             SendToAll("OnApplicationFocus", hasFocus);
         }
 
