@@ -163,7 +163,7 @@ public class JackpotShareDialog : ClubDialogViewModel
 
     private void OnShare()
     {
-        Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         // Forget runs the share without awaiting it. A second tap before the first upload finishes
         // starts another capture, because _fileName is still empty at that point.
         ShareScreenshotAsync().Forget();
@@ -171,13 +171,13 @@ public class JackpotShareDialog : ClubDialogViewModel
 
     private void OnShareWithOpponentSound()
     {
-        Singleton2<OptionsManager>.Instance.Sound.PlaySoundExclusive(SoundService.SoundEvent.OpponentResult, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.OpponentResult, -1L);
         ShareScreenshotAsync().Forget();
     }
 
     private void OnShareWithWaitSound()
     {
-        Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.wait_other_players_action, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.wait_other_players_action, -1L);
         ShareScreenshotAsync().Forget();
     }
 

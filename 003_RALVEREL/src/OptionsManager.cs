@@ -22,21 +22,21 @@ public class OptionsManager : Singleton2<OptionsManager>
         DLink = new DynamicLinkService();
     }
 
-    public override void Unsubscribe()
+    public override void Reset()
     {
-        base.Unsubscribe();
+        base.Reset();
         // Only these two handlers are removed; the other handlers the register variants attach
         // stay subscribed.
-        Setting.OnChangeSoundEffect -= Sound.hwqphvtnmwn;
-        Setting.OnChangeVibration -= Vibration.hwqphvtnmwn;
+        Setting.OnChangeSoundEffect -= Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration -= Vibration.SetHapticsEnabled;
     }
 
     public void ApplyBindings()
     {
         // Handlers are attached before LoadSettings, so loading fires them and applies the stored
         // values at startup.
-        Setting.OnChangeSoundEffect += Sound.hwqphvtnmwn;
-        Setting.OnChangeVibration += Vibration.hwqphvtnmwn;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration += Vibration.SetHapticsEnabled;
 
         Setting.LoadSettings();
     }
@@ -45,60 +45,60 @@ public class OptionsManager : Singleton2<OptionsManager>
     {
         // The sound handler is added to the current delegate and the result set back, which keeps
         // any handlers already present.
-        Setting.SetOnChangeSoundEffect(Setting.OnChangeSoundEffect + Sound.hwqphvtnmwn);
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
         // Each register variant hooks a different vibration handler; calling more than one stacks
         // them on the same event.
-        Setting.OnChangeVibration += Vibration.hpjrmktrnmn;
+        Setting.OnChangeVibration += Vibration.EnableHaptics;
 
         Setting.LoadSettings();
     }
 
     public void AssignSoundAndVibrationHandlersOnLoad()
     {
-        Setting.OnChangeSoundEffect += Sound.hwqphvtnmwn;
-        Setting.OnChangeVibration += Vibration.hwqphvtnmwn;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration += Vibration.SetHapticsEnabled;
 
         Setting.LoadSettings();
     }
 
     public void RegisterSoundAndVibrationThenApply()
     {
-        Setting.SetOnChangeSoundEffect(Setting.OnChangeSoundEffect + Sound.hwqphvtnmwn);
-        Setting.OnChangeVibration += Vibration.osnjlrrvwuv;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration += Vibration.ToggleHaptics;
 
         Setting.LoadSettings();
     }
 
     public void RegisterSoundAndVibrationOnLoad()
     {
-        Setting.SetOnChangeSoundEffect(Setting.OnChangeSoundEffect + Sound.hwqphvtnmwn);
-        Setting.OnChangeVibration += Vibration.osnjlrrvwuv;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration += Vibration.ToggleHaptics;
 
         Setting.LoadSettings();
     }
 
     public void RegisterSoundAndVibrationNwu()
     {
-        Setting.SetOnChangeSoundEffect(Setting.OnChangeSoundEffect + Sound.hwqphvtnmwn);
-        Setting.OnChangeVibration += Vibration.nwuroiloiul;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration += Vibration.ApplyHapticsEnabled;
 
         Setting.LoadSettings();
     }
 
     public void RegisterSoundAndVibrationHandlerApply()
     {
-        Setting.SetOnChangeSoundEffect(Setting.OnChangeSoundEffect + Sound.hwqphvtnmwn);
-        Setting.OnChangeVibration += Vibration.hwqphvtnmwn;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
+        Setting.OnChangeVibration += Vibration.SetHapticsEnabled;
 
         Setting.LoadSettings();
     }
 
     public void AssignSoundAndVibrationHandlers()
     {
-        Setting.OnChangeSoundEffect += Sound.hwqphvtnmwn;
+        Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
         // Calling this after another register method adds the sound handler again, so it runs
         // twice per change.
-        Setting.OnChangeVibration += Vibration.osnjlrrvwuv;
+        Setting.OnChangeVibration += Vibration.ToggleHaptics;
         Setting.LoadSettings();
     }
 }

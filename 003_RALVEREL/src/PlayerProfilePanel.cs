@@ -50,7 +50,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		if( rev.err_cd != eError.NONE )
 			return;
 
-		Singleton2<OptionsManager>.Instance.Sound.Play( SoundService.SoundEvent.buttun_click, -1L );
+		Singleton2<OptionsManager>.Instance.Sound.PlayInfoData( SoundService.SoundEvent.buttun_click, -1L );
 		// This panel is closed before the player menu opens, so any note edit is sent first.
 		CloseAndDispose();
 		Singleton2<PopupManager3>.Instance.OpenPlayerMenu( TableExtensions.GetTablePopupById( GCKey ), GCKey, _userNo, _userId, _avatar );

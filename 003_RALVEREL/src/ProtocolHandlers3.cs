@@ -301,11 +301,11 @@ public static class ProtocolHandlers3
 					// builds pass the decision to PlaySoundIfEnabled.
 					if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundOn())
 					{
-						Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.Turn);
+						Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Turn);
 					}
 					else
 					{
-						Singleton2<OptionsManager>.Instance.Sound.PlaySoundIfEnabled(SoundService.SoundEvent.Turn, -1L);
+						Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Turn, -1L);
 					}
 
 					// This vibration call runs whenever the refresh flag is clear, whatever the

@@ -142,7 +142,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
 
         OpenTableCommand     = new SimpleCommand(() =>
         {
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
             // -1 means no open table client matches this tournament and table number, so a join is
             // sent; otherwise the existing table is brought forward.

@@ -168,7 +168,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void OnCancelAutho()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         // The current auto buy-in setting for the club is sent along with the edit request, and
         // the server answers with the new value.
         NetworkHub.Sender.ReqClubAutoBuyinEdit(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
@@ -176,7 +176,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void OnShowAuth()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         Singleton2<PopupManager3>.Instance.ShowBuyinAuthorization(ClubNo, TourNo);
     }
 
@@ -303,7 +303,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void ReqRegistration()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
         // This path is for non-club tournaments. The existing-table check is sent before any
         // popup. A busted player is offered re-entry instead of a fresh registration.
@@ -329,7 +329,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void UnRegistration()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
         Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_tournament_cancellation"), TourInfo.TourName + "\n\n" + Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_registeration_cancel"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), new ModelEventHandler(OnConfirmUnregieter), null, SizeCategory.Small, PopupCode.MTT_Unregistration);
     }
@@ -341,7 +341,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void OnEnter()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
         // -1 means no table is open for this tournament yet. A join request is sent, and the list
         // popup closes while the wait popup is shown.

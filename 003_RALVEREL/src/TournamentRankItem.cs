@@ -38,7 +38,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
     public TournamentRankItem(TournamentInfo2 tourInfo, Loxodon.Framework.Services.IServiceContainer container) : base(container, -1L) {
         TourInfo = tourInfo;
         OpenTableCommand = new Loxodon.Framework.Commands.SimpleCommand(() => {
-            Singleton2<OptionsManager>.Instance.Sound.PlayAudioClip(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // A result of -1 means no table of this tournament with that number is open locally,
             // so an enter request goes to the server; otherwise the already open table is brought
             // forward.

@@ -74,7 +74,7 @@ public abstract class WindowViewModel : SocketViewModel
 	{
 		Focused.Value = focused;
 		// Sound follows window focus, so an unfocused window goes quiet.
-		Singleton2<OptionsManager>.Instance.Sound.vpuumrlurmu(focused);
+		Singleton2<OptionsManager>.Instance.Sound.SetAllSound(focused);
 	}
 
 	protected virtual void OnToLobby()

@@ -686,7 +686,7 @@ namespace RALVEREL
 
         public void OnClickBuyInsurance()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             sendResultAIIInfo(PurchaseState.buy);
 
             StopCoroutine();
@@ -839,7 +839,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             sendResultAIIInfo(PurchaseState.cancel);
 
             StopCoroutine();

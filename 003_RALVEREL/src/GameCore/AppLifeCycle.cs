@@ -130,7 +130,7 @@ namespace RALVEREL
                 Singleton2<AppLifecycle>.WarmUp();
 
 				StepManager.Instance.BeginProcessingLate();
-				GameManager.Instance.ApplyBindings();
+				OptionsManager.Instance.ApplyBindings();
 
                 LogWriter.Initialize();
                 RumLogService.Instance.Resume();

@@ -31,7 +31,7 @@ namespace RALVEREL
                 return false;
             }
 
-            Singleton2<OptionsManager>.Instance.Sound.PlayAudio(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             return true;
         }
@@ -50,7 +50,7 @@ namespace RALVEREL
         }
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayAudio(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             this.ClosePopup();
         }
 

@@ -164,7 +164,7 @@ namespace RALVEREL
             }
 
             OnObserveSignal(true);
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
             return true;
         }
         public override void ClosePopup(bool isLateClubDetailMenu = false)
@@ -314,7 +314,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickMinimumButton()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // Min and max do nothing when the range is empty or inverted.
             if (_minimum < _maximum)
             {
@@ -462,7 +462,7 @@ namespace RALVEREL
         }
         public void OnClickMaximumButton()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             if (_minimum < _maximum)
             {
                 _sliderBuyIn.value = 1;

@@ -94,7 +94,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
             }
 
-            Singleton2<OptionsManager>.Instance.Sound.SoundSFXPlay(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             // Records the avatar in use when the popup opens. check_AvatarType and later clicks
             // read and overwrite this value.

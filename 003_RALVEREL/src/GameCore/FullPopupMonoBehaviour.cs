@@ -9,7 +9,7 @@ namespace RALVEREL {
 
 		public override void OnClickClose() {
 			// The click sound plays before the exit animation, so it is heard at once.
-			Singleton2<OptionsManager>.Instance.Sound.PlayButtonClickSound(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			StartCoroutine(CloseAnimation());
 		}
 

@@ -34,7 +34,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // Closes only after the full-screen hide animation. Without that animator it closes at
             // once.
@@ -43,7 +43,7 @@ namespace RALVEREL
 
         public void OnClickGetMembership()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             OnClickClose();
         }

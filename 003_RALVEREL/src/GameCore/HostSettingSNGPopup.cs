@@ -265,7 +265,7 @@ namespace RALVEREL
 
         public void OnClickCancelTournament()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             string title_text = _tour_state == TableSessionEvent.Playing ? Singleton2<LocalizationManager>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationManager>.Instance.Translate("title_mtt_cancel_popup");
             string msg = _tour_state == TableSessionEvent.Playing ? Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_stop") : Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_cancel");
             Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, title_text,msg,

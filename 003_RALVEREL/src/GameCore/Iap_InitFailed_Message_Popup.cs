@@ -19,7 +19,7 @@ namespace RALVEREL
         public void                                             OnClickConfirm()
         {
             // Confirm retries the store immediately rather than waiting for the network.
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup(false);
             // The store retry runs after the popup is closed, so a second failure can open this
             // popup again.
@@ -49,7 +49,7 @@ namespace RALVEREL
         }
 
         public void OnClickWebLink() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The retry is queued to run when the network hub activates, not run now; the popup
             // closes right away either way.
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
@@ -60,67 +60,67 @@ namespace RALVEREL
 
 		#region 버튼
         public void OnCloseButton() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundOnce(SoundService.SoundEvent.Card_Showdown, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, -1L);
             ClosePopup(false);
             Singleton2<PurchaseManager>.Instance.InitializeStore();
         }
 
         public void OnPositiveClose() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffect(SoundService.SoundEvent.FlipCard, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.FlipCard, -1L);
             // Closes with true, unlike the confirm handler; the retry still runs immediately.
             ClosePopup(true);
             Singleton2<PurchaseManager>.Instance.InitializeStore();
         }
 
         public void OnDismissClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundClip(SoundService.SoundEvent.GetLobbyBackBuildIn, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.GetLobbyBackBuildIn, -1L);
             ClosePopup(false);
             Singleton2<PurchaseManager>.Instance.InitializeStore();
         }
 
         public void OnAcceptClose() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.PopUpLobby_up, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.PopUpLobby_up, -1L);
             ClosePopup(true);
             Singleton2<PurchaseManager>.Instance.InitializeStore();
         }
 
 		public void OnTicketClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundOnce(SoundService.SoundEvent.TossCard_Showdown, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.TossCard_Showdown, -1L);
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
             ClosePopup(false);
             NumberFormatting.NoOp("telrenia_ticketg2");
         }
 
         public void OnPageLinkClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_normal, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_normal, -1L);
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
             ClosePopup(false);
             NumberFormatting.NoOp("p8");
         }
 
         public void OnTableHandsClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.call_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.call_click, -1L);
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
             ClosePopup(false);
             NumberFormatting.NoOp("label_bp_db_table_hands");
         }
 
         public void OnShareResultClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundClip(SoundService.SoundEvent.FoldCard, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.FoldCard, -1L);
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
             ClosePopup(true);
             NumberFormatting.NoOp("social_share_mtt_result_content");
         }
 
         public void OnColorLinkClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffect(SoundService.SoundEvent.Hand_Equip, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Hand_Equip, -1L);
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
             ClosePopup(true);
             NumberFormatting.NoOp("#F0360B");
         }
 
         public void OnRaiseLinkClick() {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffect(SoundService.SoundEvent.Action_Raise, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Action_Raise, -1L);
             NetworkHub.QueueOnActivated(() => Singleton2<PurchaseManager>.Instance.InitializeStore());
             ClosePopup(true);
             NumberFormatting.NoOp(".iii");

@@ -115,14 +115,14 @@ namespace RALVEREL
 		}
 		void SetSitOut(bool isOff)
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			if (_tableInfo == null) return;
 			_tableInfo.SetSitOutNextBB(isOff);
 		}
 
 		void OnClickStandUp()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			if (_tableInfo == null) return;
 
 			if (!_tableInfo.Model.IsStandUpRequested)
@@ -243,7 +243,7 @@ namespace RALVEREL
 
 		void OnClickDetailInfoPopupButton()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -255,7 +255,7 @@ namespace RALVEREL
 
 		void OnClickHandHistory()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -266,7 +266,7 @@ namespace RALVEREL
 
 		void OnClickChatting()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 
 			if (!UnityExtensions.IsValid(_gameTable) || _gameTable.ViewModel == null)
@@ -278,7 +278,7 @@ namespace RALVEREL
 			
 		void OnClickHostSetting()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -289,7 +289,7 @@ namespace RALVEREL
 
 		void OnClickGameSetting()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -300,7 +300,7 @@ namespace RALVEREL
 
 		void OnClickCounter()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 
 			if (_tableInfo == null)
@@ -320,7 +320,7 @@ namespace RALVEREL
 
 		void OnClickExitTable()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_tableInfo == null)
 			{
@@ -341,7 +341,7 @@ namespace RALVEREL
 
 		void OnClickTopUp()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -353,7 +353,7 @@ namespace RALVEREL
 		void OnClickBbDisplay()
         {
 
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			// Returns early when the toggle already matches the stored setting, so a click that
 			// changes nothing sends no reload.
 			if (_displayBbToggle.IsSelected() == Singleton2<OptionsManager>.Instance.Setting.IsReplaceBB()) return;
@@ -383,7 +383,7 @@ namespace RALVEREL
 
 		void OnClickStraddle()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
 			if (_gameTable == null)
 			{

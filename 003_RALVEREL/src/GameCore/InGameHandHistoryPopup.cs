@@ -72,7 +72,7 @@ namespace RALVEREL
 		}
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			// The popup slides off to the left, then closes when the tween completes. The
 			// coroutine path closes without the slide when the panel is gone.
 			if (UnityExtensions.IsValid(_move_obj))

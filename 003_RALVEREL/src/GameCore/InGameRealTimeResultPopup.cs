@@ -164,7 +164,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // The desktop client slides out along the anchored X axis and the other clients along
             // the local X axis. ClosePopup runs only once the 0.5 s tween finishes, so a second

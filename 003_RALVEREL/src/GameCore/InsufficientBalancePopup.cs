@@ -106,7 +106,7 @@ namespace RALVEREL
                                 Singleton2<LocalizationManager>.Instance.Translate("btn_counter")
                               : Singleton2<LocalizationManager>.Instance.Translate("btn_chip_application");
 
-            Singleton2<OptionsManager>.Instance.Sound.PlayUISfx(SoundService.SoundEvent.show_popup, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1);
             return true;
         }
 

@@ -173,7 +173,7 @@ namespace RALVEREL
             }
             UpdateImgState();
             
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.show_popup);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
 
             return true;
         }
@@ -421,7 +421,7 @@ namespace RALVEREL
         
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             
             if(FSMonoSingleton<DataManager>.Instance.refer_gift_info.show_referee_yn)
             {

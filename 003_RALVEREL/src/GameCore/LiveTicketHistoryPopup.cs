@@ -92,7 +92,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             StartCoroutine(ClosePopupAfterAnimation());
         }
 

@@ -38,7 +38,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.UserInterface(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             ClosePopup();
         }
 

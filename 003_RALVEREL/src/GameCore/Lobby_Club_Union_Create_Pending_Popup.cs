@@ -65,8 +65,8 @@ namespace RALVEREL
       public override void OnClickClose ()
       {
           // The click sound plays first, then the popup closes.
-          var uiSsfx = Singleton2<GameManager>.Instance.Sound;
-          uiSsfx.PlayOneShotSfx(SoundEffects.PopupSounds
+          var uiSsfx = Singleton2<OptionsManager>.Instance.Sound;
+          uiSsfx.PlayInfoData(SoundService.SoundEvent
               .buttun_click, -1L);
          // 팝업을 끈다.
          ClosePopup ();

@@ -363,7 +363,7 @@ namespace RALVEREL
         #region 버튼
         public void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             StartCoroutine(Co_CloseClubView());
         }
 

@@ -138,7 +138,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             _ring_templete_pk = null;
             _mtt_templete_pk = null;
             _sng_templete_pk = null;

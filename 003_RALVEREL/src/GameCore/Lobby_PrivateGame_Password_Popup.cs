@@ -56,7 +56,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // With the full-screen animator the close is deferred to the coroutine; returning here
             // stops ClosePopup from running twice.
@@ -106,7 +106,7 @@ namespace RALVEREL
 
         public void OnClickConfirm()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             if (string.IsNullOrEmpty(_password_inputfield.text))
             {

@@ -46,7 +46,7 @@ namespace RALVEREL
 
         public void OnClickLoginComplete()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             if(_CheckSnsLoginResultCoroutine != null)
             {
@@ -123,7 +123,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             StartCoroutine(MoveOutPopUp());
         }
 

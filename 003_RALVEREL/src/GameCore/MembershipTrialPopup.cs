@@ -91,7 +91,7 @@ namespace RALVEREL
 			// Must follow the read of "img" above, because the image name comes from the
 			// parameters.
 			LoadBannerImage();
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			return true;
 		}
 
@@ -116,7 +116,7 @@ namespace RALVEREL
 		/// </summary>
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			ClosePopup();
 		}
 

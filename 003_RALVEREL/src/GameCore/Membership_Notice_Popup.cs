@@ -27,7 +27,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rt);
             }
 
-            Singleton2<msPopupManager>.Instance.Sound.Play(msSoundManager.SoundEvent.show_popup);
+            Singleton2<msPopupManager>.Instance.Sound.PlayInfoData(msSoundManager.SoundEvent.show_popup);
 
             // The "content" text is always set; the button keeps its prefab text unless "btn_text"
             // is given and not empty.
@@ -47,7 +47,7 @@ namespace RALVEREL
         }
         public override void OnClickClose()
         {
-            Singleton2<msPopupManager>.Instance.Sound.Play(msSoundManager.SoundEvent.buttun_click);
+            Singleton2<msPopupManager>.Instance.Sound.PlayInfoData(msSoundManager.SoundEvent.buttun_click);
             // Close plays the click sound and calls the snap's swipe-end handler instead of
             // calling ClosePopup directly.
             _lean_snap.OnSwipeEnd();

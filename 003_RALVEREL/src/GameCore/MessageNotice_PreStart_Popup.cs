@@ -79,7 +79,7 @@ namespace RALVEREL
 		public override void OnClickClose()
         {
             base.OnClickClose();
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			ClosePopup();
 		}
         #endregion

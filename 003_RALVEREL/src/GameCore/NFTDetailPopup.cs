@@ -84,7 +84,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
 
@@ -103,7 +103,7 @@ namespace RALVEREL
 
         public void OnShowMoreDetail()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             if ( AppEnvironment.IsWindowsPlatform() )
             {
                 ApiClient.OpenInBrowser( _permalink );
@@ -142,7 +142,7 @@ namespace RALVEREL
 
         public void OnClickViewPermalink()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.popup_open, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.popup_open, -1L);
             if ( AppEnvironment.IsWindowsPlatform() )
             {
                 ApiClient.OpenInBrowser( _permalink );

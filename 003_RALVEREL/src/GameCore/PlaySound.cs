@@ -1,12 +1,12 @@
 using UnityEngine;
 
-using GameSound = Singleton2<RALVEREL.GameManager>;
+using GameSound = Singleton2<OptionsManager>;
 
 namespace RALVEREL
 {
     public class PlaySound : MonoBehaviour
     {
-        [SerializeField] private SoundEffects.PopupSounds _effect;
+        [SerializeField] private SoundService.SoundEvent _effect;
 
         /// <summary>
         /// -1 until a game index is assigned; it is passed through with every sound request.
@@ -43,13 +43,13 @@ namespace RALVEREL
         public void Play()
         {
             if (_enabled)
-                GameSound.Instance.Sound.lsukhhskrlp(_effect, _gcIndex);
+                GameSound.Instance.Sound.PlayInfoData(_effect, _gcIndex);
         }
 
         public void TriggerSound()
         {
             if (_enabled)
-                GameSound.Instance.Sound.triilikljlt(_effect, _gcIndex);
+                GameSound.Instance.Sound.PlayInfoDataOneShot(_effect, _gcIndex);
         }
     }
 }

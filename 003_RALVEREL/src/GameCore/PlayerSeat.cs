@@ -763,7 +763,7 @@ namespace RALVEREL
             // point, not when the method is called.
             sequence.AppendCallback(() =>
             {
-                Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(Singleton2<OptionsManager>.Instance.Sound.tquvqnomlhk(action), tableInfo.GCIndex);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(Singleton2<OptionsManager>.Instance.Sound.GetActionSoundIndex(action), tableInfo.GCIndex);
                 DisplayChips();
                 if (_gameTable != null && _gameTable.GetChipsController() != null)
                 { 
@@ -791,7 +791,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             var popup = TableExtensions.GetTablePopupById(_gcKey);
             if (popup == null)
             {
@@ -877,7 +877,7 @@ namespace RALVEREL
             }
 
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(Singleton2<OptionsManager>.Instance.Sound.tquvqnomlhk(action), tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(Singleton2<OptionsManager>.Instance.Sound.GetActionSoundIndex(action), tableInfo.GCIndex);
 
             if (_lastAction != null)
             {

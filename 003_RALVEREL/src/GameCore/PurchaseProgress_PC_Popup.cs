@@ -35,7 +35,7 @@ namespace RALVEREL
         
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffectOnce(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             StartCoroutine(ClosePopupAfterAnimationEnd());
         }
@@ -57,7 +57,7 @@ namespace RALVEREL
 
         public void OnClickLoginComplete()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffectOnce(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // Each type has its own outcome popup, all given NoErr; any type other than 1 or 3
             // gets the membership dialog.

@@ -466,7 +466,7 @@ namespace RALVEREL
                                 {
                                     tween.OnStart(new TweenCallback(() =>
                                     {
-                                        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.Chip_Move_To_Winner, tableInfo.GCIndex);
+                                        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Chip_Move_To_Winner, tableInfo.GCIndex);
                                     }));
                                     isPlayChipSound = true;
                                 }
@@ -477,7 +477,7 @@ namespace RALVEREL
                                 {
                                     tween.OnStart(new TweenCallback(() =>
                                     {
-                                        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.Chip_Move_To_Winner, tableInfo.GCIndex);
+                                        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Chip_Move_To_Winner, tableInfo.GCIndex);
                                     }));
                                     isPlayChipSoundLow = true;
                                 }
@@ -602,7 +602,7 @@ namespace RALVEREL
                 // 10000 or more chips qualifies. A BB of zero or less always uses the normal
                 // sound.
                 var winnerSound = (bb > 0 && totalAmount >= bb * 50) ? SoundService.SoundEvent.winner_jackpot : SoundService.SoundEvent.winner;
-                Singleton2<OptionsManager>.Instance.Sound.Play(
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(
                     winnerSound,
                     tableInfo.GCIndex);
             }

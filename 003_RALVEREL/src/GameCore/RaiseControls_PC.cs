@@ -80,7 +80,7 @@ namespace RALVEREL
 
 		public void OnClickCloseArea()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			if (UnityExtensions.IsValid(_inputController))
 			{
 				_inputController.GetActionControls().ShowRaiseController(show: false);

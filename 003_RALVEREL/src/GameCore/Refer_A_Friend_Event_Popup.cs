@@ -72,7 +72,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // Closing runs as a coroutine so the slide-out can finish before the popup is closed.
             StartCoroutine(Co_CloseAnimationAndClosePopup());
         }

@@ -413,7 +413,7 @@ namespace RALVEREL
 		/// </summary>
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
 			if (_type == RunItState.propose_decide)
 			{

@@ -44,7 +44,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rectTransform);
             }
 
-            Singleton2<OptionsManager>.Instance.Sound.VoiceSound(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             UiTextHelpers.SetTextTruncated(_possible_tournament_title_text, _vParam.getstring("title"));
             UiTextHelpers.SetTextTruncated(_possible_eligible_text, _vParam.getstring("eligible"));

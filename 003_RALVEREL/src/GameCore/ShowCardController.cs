@@ -166,7 +166,7 @@ namespace RALVEREL
         /// </summary>
         private void SetPressed(CoButtonFlags action, List<ushort> cards)
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShotSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             NetworkHub.Sender.CONN_REQ_PlayerPressedActionButton_V2(_inputController.GetGCKey(), action,
                 cards);
             _inputController.ShowShowCardButton(false);

@@ -127,7 +127,7 @@ namespace RALVEREL
         
         private void disband_table()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
             if (gc != null)
                 Singleton2<DialogManager>.Instance.ShowMessageBox(gc.GCKey, DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_disband_table"),

@@ -50,7 +50,7 @@ namespace RALVEREL
         public override bool ShowPopup()
         {
             base.ShowPopup();
-            Singleton2<OptionsManager>.Instance.Sound.VoiceSound(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             // 유효하지 않은 인자
             if (_vParam == null)
@@ -220,7 +220,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickOKButton()
         {
-            Singleton2<OptionsManager>.Instance.Sound.VoiceSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The popup closes first, and the settings below are still applied from its fields.
             this.OnClickClose();
 

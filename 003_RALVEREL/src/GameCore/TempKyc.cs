@@ -498,7 +498,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // Closing the popup also opens the refer-a-friend popup when the referee flag is set.
             if(FSMonoSingleton<DataManager>.Instance.refer_gift_info.show_referee_yn)
@@ -666,7 +666,7 @@ namespace RALVEREL
             }
             MainPanelCondition();
 
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
             return true;
         }
 

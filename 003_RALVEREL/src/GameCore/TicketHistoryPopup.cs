@@ -111,7 +111,7 @@ namespace RALVEREL
         }
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffect(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             StartCoroutine(IEClosePopup());
         }
 

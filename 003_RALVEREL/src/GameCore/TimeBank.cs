@@ -200,11 +200,11 @@ namespace RALVEREL
 			{
 				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.IsSingleSoundOutput())
 				{
-					Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.Time_Alert);
+					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert);
 				}
 				else
 				{
-					Singleton2<OptionsManager>.Instance.Sound.PlayAtTable(SoundService.SoundEvent.Time_Alert, data.GCIndex);
+					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert, data.GCIndex);
 				}
 			}
 		}

@@ -63,7 +63,7 @@ namespace RALVEREL
 
         public override bool ShowPopup()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             var content_rt = transform.GetComponent<RectTransform>();
             if (null != content_rt)

@@ -52,7 +52,7 @@ namespace RALVEREL
         public override void OnClickClose()
         {
             //효과음 재생
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // Closing goes through the coroutine so the slide-out animation finishes before the
             // popup closes and the callback runs.
@@ -65,7 +65,7 @@ namespace RALVEREL
         public void OnClickYES()
         {
             //효과음 재생
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // Set the result before closing, because ClosePopup passes it to the callback and then
             // resets it.
@@ -80,7 +80,7 @@ namespace RALVEREL
         public void OnClickNO()
         {
             //효과음 재생
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             _returnCode = YesNoUnknown.No2;
 

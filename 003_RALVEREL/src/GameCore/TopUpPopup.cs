@@ -242,7 +242,7 @@ namespace RALVEREL
 		protected override void HandleConfirm()
 		{
 			base.HandleConfirm();	
-			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			PacketHub.Sender.ClubSend(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
 		}
 

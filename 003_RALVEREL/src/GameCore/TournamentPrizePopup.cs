@@ -306,7 +306,7 @@ namespace RALVEREL
             {
                 e.Dispose();
             }
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             this.ClosePopup(false);
         }
 
@@ -317,7 +317,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickReEntry()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             ClosePopup(false);
             Singleton2<PopupManager3>.Instance.ShowReEntry(_data.club_no, _tour_no, _gcKey, _data.tournament_name);
         }
@@ -325,7 +325,7 @@ namespace RALVEREL
 
         public void OnClickShare()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
             var e = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             // A club link is used only for a non-public table with a club number. A missing table

@@ -137,7 +137,7 @@ namespace RALVEREL
 
 		public override void OnClickClose()
 		{
-			Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			// Cleared before the close animation so a reopened popup does not reuse the old
 			// template.
 			_template_info = null;

@@ -84,7 +84,7 @@ namespace RALVEREL
 
             ShowRewardPanel();
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             return true;
         }
@@ -95,7 +95,7 @@ namespace RALVEREL
             // acknowledged for this leaderboard.
             NetworkHub.Sender.ihrrhospnnp(_club_no, _data.lb_no);
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             ClosePopup(false);
         }

@@ -58,7 +58,7 @@ namespace RALVEREL
                 case CoButtonFlags.CO_BTN_BET:
                     // Bet and raise play the click again here, on top of the one in OnClick, so
                     // they sound twice.
-                    Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click);
+                    Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
                     // _raise_action becomes Slider once SetMoney is called from the slider, and
                     // SetButton resets it to Normal, so each new decision starts as Normal.
                     if (SendActionSelect(_raise_action, CoButtonFlags.CO_BTN_BET, _money))
@@ -73,7 +73,7 @@ namespace RALVEREL
                     }
                     break;
                 case CoButtonFlags.CO_BTN_RAISE:
-                    Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click);
+                    Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
                     if (SendActionSelect(this._raise_action, CoButtonFlags.CO_BTN_RAISE, _money))
                     {
                         enableControls = false;
@@ -121,7 +121,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickFreeSize()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
 
             if (null != _raise_controls)
             {
@@ -131,7 +131,7 @@ namespace RALVEREL
 
         public void OnClick()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             ExecuteAction();
         }
 

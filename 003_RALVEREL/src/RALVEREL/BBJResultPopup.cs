@@ -23,7 +23,7 @@ namespace RALVEREL
         /// </summary>
         public override void ClosePopup(bool immediately = false)
         {
-            Singleton2<OptionsManager>.Instance.Sound.StopSoundUseToken(SoundService.SoundEvent.CoinDrop, _soundToken);
+            Singleton2<OptionsManager>.Instance.Sound.StopSoundOne(SoundService.SoundEvent.CoinDrop, BundleExtensions.GetGcIndex(_vParam, -1L), _soundToken);
             base.ClosePopup(immediately);
         }
 
@@ -51,7 +51,7 @@ namespace RALVEREL
             _restOfPlayersPanel.ShowPanel();
             // Plays after base.ShowPopup and the rest-of-players panel, with a group index from
             // the popup parameters defaulting to -1.
-            _soundToken = Singleton2<OptionsManager>.Instance.Sound.PlaySoundFadeIn(SoundService.SoundEvent.CoinDrop, BundleExtensions.GetGcIndex(_vParam, -1L));
+            _soundToken = Singleton2<OptionsManager>.Instance.Sound.PlayInfoDataOne(SoundService.SoundEvent.CoinDrop, BundleExtensions.GetGcIndex(_vParam, -1L));
             
             return true;
         }

@@ -54,7 +54,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			StartCoroutine(CloseCoroutine());
 		}
 

@@ -36,14 +36,14 @@ namespace RALVEREL
 
 		public void OnClickYES()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			_returnCode = YesNoUnknown.Yes;
 			ClosePopup();
 		}
 
 		public void OnClickNO()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			_returnCode = YesNoUnknown.No2;
 			ClosePopup();
 		}

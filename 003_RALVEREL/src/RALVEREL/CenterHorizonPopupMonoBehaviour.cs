@@ -48,7 +48,7 @@ namespace RALVEREL
             base.ShowPopup();
 
             SoundService.SoundEvent soundType = SoundService.SoundEvent.show_popup;
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(soundType, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(soundType, -1L);
 
             if (AppEnvironment.IsDesktopGameClient())
             {
@@ -72,7 +72,7 @@ namespace RALVEREL
         public override void OnClickClose()
         {
             SoundService.SoundEvent soundType = SoundService.SoundEvent.buttun_click;
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(soundType, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(soundType, -1L);
 
             // With a LeanSnap present, closing ends the swipe so the snap move-ended handler
             // performs the close; otherwise the popup closes at once.

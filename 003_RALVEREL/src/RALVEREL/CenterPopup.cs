@@ -32,7 +32,7 @@ namespace RALVEREL
         {
             base.ShowPopup();
             // -1 is passed unchanged as the sound call's second argument.
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             if (AppEnvironment.IsDesktopGameClient())
             {
@@ -67,7 +67,7 @@ namespace RALVEREL
             if (gameObject.activeSelf == false)
                 return;
 
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             if (UnityExtensions.IsValid(_leanSnap))
             {

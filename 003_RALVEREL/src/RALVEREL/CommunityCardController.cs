@@ -233,7 +233,7 @@ namespace RALVEREL
 
             _boards.UpdateBoardPosition();
             // The sound plays while the sequence is being built, not when its callback runs.
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.Card_Turn_River, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Turn_River, _tableInfo.GCIndex);
             seq.AppendInterval(0.25f);
             // This check must match the one above so step 2 runs only on boards that had step 1.
             for (int i = 0, len = _boards.Length; i < len; ++i)
@@ -449,7 +449,7 @@ namespace RALVEREL
             }
 
             _boards.UpdateBoardPosition();
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.Card_Flop, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Flop, _tableInfo.GCIndex);
             seq.AppendInterval(0.6f);
             // Equity check runs 0.6 s after the deal; the next hold is 1.6 s when everyone is
             // all-in, otherwise 0.7 s.
@@ -496,7 +496,7 @@ namespace RALVEREL
             }
 
             _boards.UpdateBoardPosition();
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.Card_Turn_River, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Turn_River, _tableInfo.GCIndex);
             // River flip steps are 0.4 s apart, slower than the 0.25 s used for the turn.
             seq.AppendInterval(0.4f);
             for (int i = 0, len = _boards.Length; i < len; ++i)

@@ -18,7 +18,7 @@ namespace RALVEREL
             if (NetworkBridge.TryGetSocket(out client))
                 client.ReconnectTable();
             
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             // The callback runs before the popup closes.
             this._reconnectCallback?.Invoke();
             OnClickClose();
@@ -88,7 +88,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             ClosePopup(false);
         }
     }

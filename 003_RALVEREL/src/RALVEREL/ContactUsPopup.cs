@@ -92,7 +92,7 @@ namespace RALVEREL
 
 			UpdateUploadStatus();
 
-			Singleton2<OptionsManager>.Instance.Sound.PlayUISFX(SoundService.SoundEvent.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			
 			return base.ShowPopup();
 		}
@@ -111,7 +111,7 @@ namespace RALVEREL
 
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayUISFX(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
 			StartCoroutine(MoveOutPopup());
 		}
@@ -173,7 +173,7 @@ namespace RALVEREL
 
 		public void OnClickSend()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayUISFX(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
 			// The same button sends on the input step and closes on the completion step.
 			if (_step_objs[0].activeSelf == true)

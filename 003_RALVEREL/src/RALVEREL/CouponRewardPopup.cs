@@ -63,7 +63,7 @@ namespace RALVEREL
             _rewards = (List<ClubPackets.P_Coupon_Reward>)_vParam.vjtjqwqhmsu("info");
             RefreshRewards();
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             return true;
         }

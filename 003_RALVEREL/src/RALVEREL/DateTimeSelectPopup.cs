@@ -44,7 +44,7 @@ namespace RALVEREL
         public override bool ShowPopup()
         {
             base.ShowPopup();
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
             _popupType = (DateTimePopupType) _vParam.GetValue("type");
 
             if (_vParam.HasKey("time_type"))

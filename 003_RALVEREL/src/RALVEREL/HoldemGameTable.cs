@@ -933,7 +933,7 @@ namespace RALVEREL
         {
             _sequences.Main.RestartSequence();
 
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
 
             foreach (var data in pkt.showDataList)
             {
@@ -1173,7 +1173,7 @@ namespace RALVEREL
                 long bb = _tableInfo.BB;
                 // For example, with BB 100 a gain of 5,000 or more (50 × BB) selects event 101,
                 // and a smaller gain selects 100. A BB of zero always selects 100.
-                Singleton2<OptionsManager>.Instance.Sound.PlaySfx((SoundService.SoundEvent)(bb > 0 && gainChips >= 50 * bb ? 101 : 100), _tableInfo.GCIndex);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData((SoundService.SoundEvent)(bb > 0 && gainChips >= 50 * bb ? 101 : 100), _tableInfo.GCIndex);
             }
         }
 
@@ -1627,7 +1627,7 @@ namespace RALVEREL
 
         void PlayerChipSFX()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Chip_Move_To_Winner, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Chip_Move_To_Winner, _tableInfo.GCIndex);
         }
 
         private void OnHitAndRunWinner(TournamentPackets.P_TGM_Hit_And_Run_Winner_NOTI pkt)
@@ -2156,7 +2156,7 @@ namespace RALVEREL
             // the packet is ignored.
             if (playerSeat.IsValid() && playerSeat.HoleCards.IsValid() && _sequences.Showdowns.TryGetSequence(idx, out tween))
             {
-                Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
                 playerSeat.HoleCards.PlayOpenAll_ShowCard(_tableInfo.GCIndex, SequenceHolder.ExtractSequence(tween), PokerGameExtensions.IsNHPLO(_tableInfo.Game));
             }
         }
@@ -3367,7 +3367,7 @@ namespace RALVEREL
         public void Draw_P_PCard_Show_INFO(PokerPackets3.P_PCard_Show_INFO pkt)
         {
             _sequences.Main.RestartSequence();
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
 
             int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);

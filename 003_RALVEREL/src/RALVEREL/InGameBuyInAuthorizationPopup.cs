@@ -233,7 +233,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             if (UnityExtensions.IsValid(_slideMove))
                 _slideMove.DOAnchorPosX(-1200, 0.5f, false).SetEase(Ease.OutQuad)

@@ -51,7 +51,7 @@ namespace RALVEREL
 
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			// Waits for the slide-out animation, if the component is present, before the popup is
 			// closed.
 			StartCoroutine(IEClosePopup());

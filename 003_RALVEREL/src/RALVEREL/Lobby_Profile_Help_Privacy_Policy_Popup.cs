@@ -9,7 +9,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             StartCoroutine(RunCoClosePopup());
         }
         public override PopupType2 PopupType => PopupType2.PrivacyPolicy;

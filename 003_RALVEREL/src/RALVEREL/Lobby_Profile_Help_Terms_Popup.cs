@@ -72,7 +72,7 @@ public class Lobby_Profile_Help_Terms_Popup : BasePopupMonoBehaviour
 
     public override void OnClickClose()
     {
-			Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
       StartCoroutine(CloseCoroutine());
     }
     bool OnWebViewShouldClosed(UniWebView webView)

@@ -35,7 +35,7 @@ namespace RALVEREL
 
 		private void OnClickSearchClub()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			if (!this._clubIdArea.KeyPadField.FullyEntered)
 			{
 				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_input_clubname"), MessageBoxKind.Warning, -1L);

@@ -29,7 +29,7 @@ namespace RALVEREL
 
             _panel.Init(this, -1, 0L, locklist);
 
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.show_popup, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1);
 
             this.gameObject.SetActive(true);
 
@@ -42,7 +42,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_info"),
                 "We will safely return the amount tied to the game in progress.", null, null, new ModelEventHandler(OnCloseDlgCallback), null, SizeCategory.Small, PopupCode.Common);
         }
@@ -91,7 +91,7 @@ namespace RALVEREL
 
         public void OnClickConfirm()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             saveLockList();
             ClosePopup(false);
         }
@@ -158,7 +158,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickApply()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundList(SoundService.SoundEvent.symbol_common_01, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.symbol_common_01, -1);
             saveLockList();
             ClosePopup(true);
         }

@@ -117,7 +117,7 @@ namespace RALVEREL
 
         private void OnClickForgetPassword()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             Singleton2<PopupManager3>.Instance.ShowForgotPassword();
         }
 
@@ -133,7 +133,7 @@ namespace RALVEREL
 
         private void OnSignUpButton()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             Singleton2<AnalyticsManager>.Instance.TrackEvent(new CreateAccountRequest(CreateAccountRequest.SignUpAction.sign_up_btn));
             Singleton2<PopupManager3>.Instance.ShowGGPassSignUp();
         }
@@ -225,7 +225,7 @@ namespace RALVEREL
             }
 
             // The click sound plays only after both fields pass validation.
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             // The provider and id are stored before verification starts, so the request runs for
             // the account just typed.
             Singleton2<LoginManager>.Instance.WithAccount(LoginProvider2.email, userInputId);

@@ -20,7 +20,7 @@ namespace RALVEREL
 				LayoutFitter.Apply(rt);
 			}
 
-			Singleton2<GameManager>.Instance.Sound.PlayEffSound(SoundEffects.PopupSounds.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			
 			int index = ParamReader.ToInt(_vParam, 0);
 			

@@ -36,7 +36,7 @@ namespace RALVEREL
             _qrCodeLoader.LoadQrCodePoint(SetQRCode);
             OnValueChangeInput();
 
-            Singleton2<OptionsManager>.Instance.Sound.playSoundEffect(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
             return base.ShowPopup();
         }
         public void ReloadQrCode()

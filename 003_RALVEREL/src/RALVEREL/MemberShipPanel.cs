@@ -73,7 +73,7 @@ namespace RALVEREL
         /// </summary>
         async void OnClickDiamondShopOpen()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             try
             {
                 // Pending diamonds are sent before the shop opens, so the shop opens only if that

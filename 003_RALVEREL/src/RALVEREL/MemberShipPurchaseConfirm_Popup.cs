@@ -66,7 +66,7 @@ namespace RALVEREL
                 // The wait overlay goes up before the balance check, so every early exit and the
                 // catch below must hide it again.
                 Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickConfirm");
-                Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
                 // The balance check is made locally against the current total; an insufficient
                 // balance shows a notice instead of sending.

@@ -29,7 +29,7 @@ namespace RALVEREL
             }
             _text.text = ChipFormatter.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
 
-            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.show_popup);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
             return true;
         }
 
@@ -50,7 +50,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
 
             PacketHub.Sender.tswkiqmlirn(CurrencyFlags.BuyInAction);
 

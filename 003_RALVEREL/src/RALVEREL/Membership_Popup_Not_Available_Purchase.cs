@@ -31,7 +31,7 @@ namespace RALVEREL
 
         public void OnClickWebLink()
         {
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             // The popup closes without animation before the external link opens.
             ClosePopup(is_animation: false);
             // The URL itself is a localisation entry, so each language can point to its own page.

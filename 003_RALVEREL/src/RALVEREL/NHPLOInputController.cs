@@ -421,7 +421,7 @@ namespace RALVEREL
 
         public void OnClickWaitForBB()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // On mobile the click is forwarded to the checkbox first so it toggles before its
             // state is read; the desktop checkbox handles its own toggle.
@@ -459,7 +459,7 @@ namespace RALVEREL
 
         public void OnClickComeback()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The button hides right away even if no table is found for the key.
             HideComebackButton();
 

@@ -154,7 +154,7 @@ namespace RALVEREL
             }
 
             _multitableButtons.OnChangeTab(prevGCIndex, Singleton2<TableManager>.Instance.FocusedGCIndex);
-            Singleton2<OptionsManager>.Instance.Sound.SetFocusedTable(Singleton2<TableManager>.Instance.FocusedGCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.SetStopSoundLoopSpecific(Singleton2<TableManager>.Instance.FocusedGCIndex);
         }
 
         /// <summary>

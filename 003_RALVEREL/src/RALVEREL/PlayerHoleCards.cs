@@ -539,7 +539,7 @@ namespace RALVEREL
 
             // The sound plays after all flips in the sequence are done, keyed to the picked index.
             gameTweenMake.AppendCallback(() =>
-                Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.Card_Showcard,
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showcard,
                     gcIndex));
 
             return true;

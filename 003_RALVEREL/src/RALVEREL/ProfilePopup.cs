@@ -85,7 +85,7 @@ namespace RALVEREL
                 // success; the mark is cleared in every case so a failed check allows another try.
                 if (_checkMarker.Marked && res.err_cd == 0)
                 {
-                    Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+                    Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
                     // This popup closes before the kick-out popup opens, which also sends any
                     // pending note edit.
                     ClosePopup();

@@ -283,7 +283,7 @@ namespace RALVEREL
 
 		public void OnClickCloseArea()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			if(true == UnityExtensions.IsValid(_inputController))
 			{
 				_inputController.GetActionControls().ShowRaiseController(false);

@@ -65,7 +65,7 @@ namespace RALVEREL
 			{
 				UiTextHelpers.ResetOffsets(rt);
 			}
-			Singleton2<OptionsManager>.Instance.Sound.PlaySFXLocal(SoundService.SoundEvent.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			_tour_no = _vParam.GetInt("tour_no");
 			UiTextHelpers.SetTextTruncated(_title_text, _vParam.GetText("title"));
 			var membership = MembershipStatus.GetMembershipChecked();

@@ -31,7 +31,7 @@ namespace RALVEREL
         {
             // The close sound plays here as well, so OnClickNO and OnClickYES play the click
             // twice.
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             StartCoroutine(CWaitClosePopup());
         }
 
@@ -62,7 +62,7 @@ namespace RALVEREL
 
         public void OnClickNO()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The answer must be set before closing because ClosePopup reads it.
             _returnCode = YesNoUnknown.No2;
             OnClickClose();
@@ -70,14 +70,14 @@ namespace RALVEREL
 
         public void OnClickYesWithSound()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.bucket_3_water, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.bucket_3_water, -1L);
             _returnCode = YesNoUnknown.Yes;
             OnClickClose();
         }
 
         public void OnClickYES()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             _returnCode = YesNoUnknown.Yes;
             OnClickClose();
         }

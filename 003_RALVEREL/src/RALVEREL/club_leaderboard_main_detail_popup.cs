@@ -121,7 +121,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The slide-out animation finishes before the popup closes. Without an animator the
             // popup closes at once.
             StartCoroutine(MoveOutCoroutine());

@@ -37,7 +37,7 @@ namespace Game.UI
 
         public void OnWaitForBBClick()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySe(SoundService.SoundEvent.buttun_effect, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_effect, -1L);
             // Uses the wait-for-big-blind flag, not the straddle flag, with the current toggle
             // state.
             NetworkHub.Sender.RequestWaitForBB(_gcKey,
@@ -68,7 +68,7 @@ namespace Game.UI
 
         public void OnClick()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayUISe(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             NetworkHub.Sender.RequestWaitForBB(_gcKey, SeatFlag.first_straddler, _checkBox.isOn);
         }
     }

@@ -35,7 +35,7 @@ namespace RALVEREL.SlotCasino
                 LogSettings.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
                 return false;
             }
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
             return true;
         }
 
@@ -51,7 +51,7 @@ namespace RALVEREL.SlotCasino
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The close report is sent after the popup has closed.
             ClosePopup(false);
             ShopCommands.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);

@@ -114,7 +114,7 @@ namespace Lobby.UI.Club
 		
 		public void OnClickDiamondShopOpen ()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayClick (SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData (SoundService.SoundEvent.buttun_click, -1L);
 			NetworkHub.Sender.DiamondShopRequest ();
 		}
 		
