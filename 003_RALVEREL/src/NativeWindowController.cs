@@ -70,7 +70,7 @@ public class NativeWindowController : IDisposable {
     public NativeWindowController(Action exit) {
         _instance = this;
         _exit = exit;
-        var handle = ItemFactory.FindWindowByProcessId(ContextProvider.GetCurrentProcessId());
+        var handle = ItemFactory.GetNativeHandle(ContextProvider.GetCurrentProcessId());
         if (handle == IntPtr.Zero) {
             throw new Exception("Can not get handle myself.");
         }
@@ -174,7 +174,7 @@ public class NativeWindowController : IDisposable {
                 Vector2 mousePosition = new Vector2((float) BitConversionHelper.ReadLowInt16((int) lParam),
                     (float) BitConversionHelper.ToHighInt16((int) lParam));
                 if (ret == (IntPtr) HTCLIENT) {
-                    NativeWindows.GetWindowRect(hMainWindow.Handle, out var rect);
+                    NativeWindows.GetWindowRect(hMainWindow.Handle, out NativeRect rect);
                     // The four 20-pixel corner triangles are tested before the 3-pixel edge
                     // strips, so corners take precedence. For example, a point at (Left+5, Top+5)
                     // satisfies 5+5 ≤ 20 and becomes HTTOPLEFT, even though it also lies in the
@@ -457,7 +457,7 @@ public class NativeWindowController : IDisposable {
 
         var taskBarSize = new GridPoint();
         var data = new AppBarInfo();
-        NativeWindows.GetWindowRect(tk, out var taskBarRect);
+        NativeWindows.GetWindowRect(tk, out NativeRect taskBarRect);
         taskBarSize.x = taskBarRect.Right - taskBarRect.Left;
         taskBarSize.y = taskBarRect.Bottom - taskBarRect.Top;
         data.cbSize = Marshal.SizeOf(data);
@@ -481,7 +481,7 @@ public class NativeWindowController : IDisposable {
     }
 
     public bool ActivateWindow(int processId) {
-        return ActivateWindow(ItemFactory.FindWindowByProcessId(processId));
+        return ActivateWindow(ItemFactory.GetNativeHandle(processId));
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ public class NativeWindowController : IDisposable {
             return false;
         }
 
-        if (NativeWindows.GetWindowRect(hMainWindow.Handle, out var windowRect)) {
+        if (NativeWindows.GetWindowRect(hMainWindow.Handle, out NativeRect windowRect)) {
             rect = new Rect(windowRect.X, windowRect.Y, windowRect.Width, windowRect.Height);
             return true;
         }
@@ -570,7 +570,7 @@ public class NativeWindowController : IDisposable {
             Length = Marshal.SizeOf(new DragRangeInfo())
         };
         NativeWindows.GetWindowPlacement(hMainWindow.Handle, ref state);
-        return state.Command == WindowState.Normalable;
+        return state.Command == WindowState.Minimized;
     }
 
     public bool IsMaximizedByCommand() {
@@ -578,7 +578,7 @@ public class NativeWindowController : IDisposable {
             Length = Marshal.SizeOf(new DragRangeInfo())
         };
         NativeWindows.GetWindowPlacement(hMainWindow.Handle, ref state);
-        return state.Command == WindowState.Fullscreenable;
+        return state.Command == WindowState.Maximized;
     }
 
     public bool IsMaximized() {
@@ -607,7 +607,7 @@ public class NativeWindowController : IDisposable {
         if (args is GameProcessLaunchInfo) {
             var exe = (GameProcessLaunchInfo)args;
             _mcProcessId = exe.MCProcID;
-            MCHandle = ItemFactory.FindWindowByProcessId(_mcProcessId);
+            MCHandle = ItemFactory.GetNativeHandle(_mcProcessId);
         }
         else {
             //整合包模式
@@ -947,7 +947,7 @@ public class NativeWindowController : IDisposable {
                 return true;
             }
 
-            var h = ItemFactory.FindWindowByProcessId(_mcProcessId);
+            var h = ItemFactory.GetNativeHandle(_mcProcessId);
             return h.ToInt32() != 0;
         }
         catch {

@@ -29,7 +29,7 @@ public class WindowHandle
     /// </summary>
     public WindowHandle(ArgumentPayload payload)
     {
-        IntPtr ownHandle = ItemFactory.GetWindowHandle(ContextProvider.GetProcessId());
+        IntPtr ownHandle = ItemFactory.GetNativeHandle(ContextProvider.GetProcessId());
         if (ownHandle == IntPtr.Zero)
         {
             throw new Exception("Can not get handle myself.");
@@ -39,7 +39,7 @@ public class WindowHandle
 
         var launchInfo = payload as GameProcessLaunchInfo;
         IntPtr parentHandle = launchInfo != null
-            ? ItemFactory.GetWindowHandle(launchInfo.MCProcID)
+            ? ItemFactory.GetNativeHandle(launchInfo.MCProcID)
             : Ref.Handle;
         _mcRef = new HandleRef(null, parentHandle);
 
