@@ -103,14 +103,14 @@ public class ColorTheme3
     {
         CLUB_GAME_LIST = new GameProfileResolver()
         {
-            DEFAULT = new GameColorSet("#FFFFFF", "#FFFFFF", "#22ed85", "#0e7b43"),
-            HoldemProfile = new GameColorSet("#10CB78", "#0A7746", "#22ed85", "#0e7b43"),
-            Omaha4Profile = new GameColorSet("#56A2FF", "#155CB3", "#56a2ff", "#2d64a8"),
-            Omaha5Profile = new GameColorSet("#28D2F0", "#1b9ccc", "#28d2f0", "#18869a"),
-            SixPlusProfile = new GameColorSet("#EF4928", "#952F22", "#ef4928", "#922c17"),
-            TournamentProfile = new GameColorSet("#F49309", "#985214"  , "#f49309", "#955d0d"),
-            Omaha6Profile = new GameColorSet("#00CEB8", "#15bab8", "#00ceb8", "#0d766b"),
-            SitAndGoProfile = new GameColorSet("#E0BE56", "#927C4C", "#e0be56", "#87712e"),
+            DEFAULT = new GameProfile("#FFFFFF", "#FFFFFF", "#22ed85", "#0e7b43"),
+            HoldemProfile = new GameProfile("#10CB78", "#0A7746", "#22ed85", "#0e7b43"),
+            Omaha4Profile = new GameProfile("#56A2FF", "#155CB3", "#56a2ff", "#2d64a8"),
+            Omaha5Profile = new GameProfile("#28D2F0", "#1b9ccc", "#28d2f0", "#18869a"),
+            SixPlusProfile = new GameProfile("#EF4928", "#952F22", "#ef4928", "#922c17"),
+            TournamentProfile = new GameProfile("#F49309", "#985214"  , "#f49309", "#955d0d"),
+            Omaha6Profile = new GameProfile("#00CEB8", "#15bab8", "#00ceb8", "#0d766b"),
+            SitAndGoProfile = new GameProfile("#E0BE56", "#927C4C", "#e0be56", "#87712e"),
 
             TOUR_TXT = new string[] { "#ad9b82", "#80ec37", "#ef4928", "#0cdaff" , "#707070", "76797E" },
 
@@ -130,14 +130,14 @@ public class ColorTheme3
     {
         CLUB_GAME_LIST = new GameProfileResolver()
         {
-            DEFAULT = new GameColorSet("#36373A", "#36373A", "#22ed85", "#0e7b43"),
-            HoldemProfile = new GameColorSet("#019A57", "#22A56B", "#22ed85", "#0e7b43"),
-            Omaha4Profile = new GameColorSet("#0F5DC4", "#2278E0", "#56a2ff", "#2d64a8"),
-            Omaha5Profile = new GameColorSet("#1AA6EE", "#1b9ccc", "#28d2f0", "#18869a"),
-            SixPlusProfile = new GameColorSet("#C53415", "#E36E52", "#ef4928", "#922c17"),
-            TournamentProfile = new GameColorSet("#F49309", "#E9974F", "#f49309", "#955d0d"),
-            Omaha6Profile = new GameColorSet("#0BA695", "#15bab8", "#00ceb8", "#0d766b"),
-            SitAndGoProfile = new GameColorSet("#E0BE56", "#BB9931", "#e0be56", "#87712e"),
+            DEFAULT = new GameProfile("#36373A", "#36373A", "#22ed85", "#0e7b43"),
+            HoldemProfile = new GameProfile("#019A57", "#22A56B", "#22ed85", "#0e7b43"),
+            Omaha4Profile = new GameProfile("#0F5DC4", "#2278E0", "#56a2ff", "#2d64a8"),
+            Omaha5Profile = new GameProfile("#1AA6EE", "#1b9ccc", "#28d2f0", "#18869a"),
+            SixPlusProfile = new GameProfile("#C53415", "#E36E52", "#ef4928", "#922c17"),
+            TournamentProfile = new GameProfile("#F49309", "#E9974F", "#f49309", "#955d0d"),
+            Omaha6Profile = new GameProfile("#0BA695", "#15bab8", "#00ceb8", "#0d766b"),
+            SitAndGoProfile = new GameProfile("#E0BE56", "#BB9931", "#e0be56", "#87712e"),
 
             TOUR_TXT = new string[] { "#aa9475", "#3cb30d", "#e54242", "#0bb4d2", "#707070", "76797E" },
 

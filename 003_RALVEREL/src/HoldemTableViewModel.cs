@@ -11,7 +11,7 @@ using UnityEngine;
 /// <summary>
 /// 테이블 관련 기초 실행코어
 /// </summary>
-public class HoldemTableViewModel : SocketReceiverContext
+public class HoldemTableViewModel : ContentUnit
 {
     public readonly BigBlindWaitController Model;
     public readonly TableConnector Session;
@@ -108,9 +108,9 @@ public class HoldemTableViewModel : SocketReceiverContext
     public bool IsChatSending { get; set; }
     public int BlindOptionNo { get; private set; }
     public BettingLimit GameLimit { get; set; }
-    public GameOptionKind GameOptionType { get; set; }
-    public TableStateFlags CmdState { get; set; }
-    public TableStateFlags TableState { get; set; }
+    public GameOptionType GameOptionType { get; set; }
+    public TableState CmdState { get; set; }
+    public TableState TableState { get; set; }
     public AiiData AiiData { get; set; }
     public HoldemGameTable View { get; private set; }
     public List<long> SidePots { get; set; } = new List<long>();
@@ -252,12 +252,12 @@ public class HoldemTableViewModel : SocketReceiverContext
         return count;
     }
 
-    public bool HasTableState(TableStateFlags state)
+    public bool HasTableState(TableState state)
     {
         return (TableState & state) != 0;
     }
 
-    public bool HasTableStateFlag(TableStateFlags state)
+    public bool HasTableStateFlag(TableState state)
     {
         return (TableState & state) != 0;
     }
@@ -437,7 +437,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         SeatInfo mySeat = GetMySeat();
         if (mySeat == null || mySeat.IsSitOut() || mySeat.IsWaiting())
             return false;
-        return TableState != TableStateFlags.CO_STATE_NONE && !IsShowdownOrEnd();
+        return TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd();
     }
 
     /// <summary>
@@ -449,7 +449,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         if (PokerGameExtensions.IsTournamentOrSng(SiNo) && HasMySeat())
             return true;
 
-        if (Game != GameVariant2.None && TableState != TableStateFlags.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
+        if (Game != GameVariant2.None && TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
         {
             SeatInfo mySeat = GetMySeat();
             if (mySeat != null && mySeat.IsSitOut())
@@ -470,7 +470,7 @@ public class HoldemTableViewModel : SocketReceiverContext
 
     private bool IsShowdownOrEnd()
     {
-        return TableState == TableStateFlags.CO_STATE_SHOW || TableState == TableStateFlags.CO_STATE_END;
+        return TableState == TableState.CO_STATE_SHOW || TableState == TableState.CO_STATE_END;
     }
 
     private bool HasBoardCards()
@@ -658,8 +658,8 @@ public class HoldemTableViewModel : SocketReceiverContext
     public void ResetTableState()
     {
         StageNo = 0L;
-        TableState = TableStateFlags.CO_STATE_NONE;
-        CmdState = TableStateFlags.CO_STATE_NONE;
+        TableState = TableState.CO_STATE_NONE;
+        CmdState = TableState.CO_STATE_NONE;
         DealerSeat = -1;
         SeatRingViewModel.OnDisposing();
         SmartHUDMyBox.ResetHandRank();
@@ -671,8 +671,8 @@ public class HoldemTableViewModel : SocketReceiverContext
     public void ResetTableBasics()
     {
         StageNo = 0L;
-        TableState = TableStateFlags.CO_STATE_NONE;
-        CmdState = TableStateFlags.CO_STATE_NONE;
+        TableState = TableState.CO_STATE_NONE;
+        CmdState = TableState.CO_STATE_NONE;
         DealerSeat = -1;
         SeatRingViewModel.OnDisposing();
         BuyinCmd = null;
@@ -1123,7 +1123,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         ResetTableBasics();
         ResetBoardAndPots();
         StageNo = info.stageNo;
-        TableState = (TableStateFlags)info.tableState;
+        TableState = (TableState)info.tableState;
         DealerSeat = info.dealerSeatIdx;
         all_allin = info.is_all_allin;
         // self_seat must be present in every table snapshot, since it is read without a check.

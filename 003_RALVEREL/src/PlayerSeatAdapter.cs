@@ -12,17 +12,17 @@ public class PlayerSeatAdapter : ISeatProvider
 
 	public int SeatCount => _playerSeatController.SeatCount;
 
-	public SplashTarget GetSeat(sbyte seatIndex)
+	public IUiTransformHolder GetSeat(sbyte seatIndex)
 	{
 		return _targetFactory.FindSeat(seatIndex);
 	}
 
-	public SplashTarget GetSeatTargetAt(sbyte seatIndex)
+	public IUiTransformHolder GetSeatTargetAt(sbyte seatIndex)
 	{
 		return _targetFactory.FindSeat(seatIndex);
 	}
 
-	public SplashTarget GetSeatTargetFor(sbyte seatIndex)
+	public IUiTransformHolder GetSeatTargetFor(sbyte seatIndex)
 	{
 		return _targetFactory.FindSeat(seatIndex);
 	}
@@ -55,12 +55,12 @@ public class PlayerSeatAdapter : ISeatProvider
 	/// </summary>
 	public sbyte? MySeatId => GetMySeatId();
 
-	public SplashTarget GetSeatTargetOf(sbyte seatIndex)
+	public IUiTransformHolder GetSeatTargetOf(sbyte seatIndex)
 	{
 		return _targetFactory.FindSeat(seatIndex);
 	}
 
-	public SplashTarget GetSeatTargetIndex(sbyte seatIndex)
+	public IUiTransformHolder GetSeatTargetIndex(sbyte seatIndex)
 	{
 		return _targetFactory.FindSeat(seatIndex);
 	}
@@ -73,7 +73,7 @@ public class PlayerSeatAdapter : ISeatProvider
 		_targetFactory = new PlayerSeatView.PlayerSeatViewFactory(tableViewModel, playerSeatController);
 	}
 
-	public SplashTarget GetSeatTargetById(sbyte seatIndex)
+	public IUiTransformHolder GetSeatTargetById(sbyte seatIndex)
 	{
 		return _targetFactory.FindSeat(seatIndex);
 	}

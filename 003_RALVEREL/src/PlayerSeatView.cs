@@ -5,7 +5,7 @@ using UnityEngine;
 /// Wraps one seated user for effects and finds the seat again by user number, so the view follows
 /// the player if the seat object changes.
 /// </summary>
-public class PlayerSeatView : SplashTarget, IUiTransformHolder
+public class PlayerSeatView : IUiTransformHolder
 {
 	public class PlayerSeatViewFactory : ponjhwosoon
 	{
@@ -23,7 +23,7 @@ public class PlayerSeatView : SplashTarget, IUiTransformHolder
 		/// All six factory methods are the same lookup. They return null for an empty seat (user
 		/// number 0), because the constructor throws on 0.
 		/// </summary>
-		public SplashTarget CreateViewAtSeat(sbyte seatId)
+		public IUiTransformHolder CreateViewAtSeat(sbyte seatId)
 		{
 			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
@@ -34,7 +34,7 @@ public class PlayerSeatView : SplashTarget, IUiTransformHolder
 			return new PlayerSeatView(_playerSeatController, userNo);
 		}
 
-		public SplashTarget FindSeat(sbyte seatId)
+		public IUiTransformHolder FindSeat(sbyte seatId)
 		{
 			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
@@ -45,7 +45,7 @@ public class PlayerSeatView : SplashTarget, IUiTransformHolder
 			return new PlayerSeatView(_playerSeatController, userNo);
 		}
 
-		public SplashTarget CreateViewForSeat(sbyte seatId)
+		public IUiTransformHolder CreateViewForSeat(sbyte seatId)
 		{
 			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
@@ -56,7 +56,7 @@ public class PlayerSeatView : SplashTarget, IUiTransformHolder
 			return new PlayerSeatView(_playerSeatController, userNo);
 		}
 
-		public SplashTarget CreateViewBySeatId(sbyte seatId)
+		public IUiTransformHolder CreateViewBySeatId(sbyte seatId)
 		{
 			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
@@ -67,7 +67,7 @@ public class PlayerSeatView : SplashTarget, IUiTransformHolder
 			return new PlayerSeatView(_playerSeatController, userNo);
 		}
 
-		public SplashTarget CreateViewByIndex(sbyte seatId)
+		public IUiTransformHolder CreateViewByIndex(sbyte seatId)
 		{
 			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
@@ -78,7 +78,7 @@ public class PlayerSeatView : SplashTarget, IUiTransformHolder
 			return new PlayerSeatView(_playerSeatController, userNo);
 		}
 
-		public SplashTarget CreateViewFromSeat(sbyte seatId)
+		public IUiTransformHolder CreateViewFromSeat(sbyte seatId)
 		{
 			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;

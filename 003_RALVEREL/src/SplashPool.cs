@@ -73,7 +73,7 @@ public class SplashPool : ITableEventHandler, IManualUpdatable
         }
     }
 
-	public void StartSplashMonitor(SplashInfo splash)
+	public void StartSplashMonitor(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{
@@ -111,7 +111,7 @@ public bool AllSplashesFinished()
 		}
 	}
 
-	public void StartSplash(SplashInfo splash)
+	public void StartSplash(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{
@@ -147,7 +147,7 @@ public bool AllSplashesFinished()
         }
     }
 
-	public void Refresh(SplashInfo splash)
+	public void Refresh(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{
@@ -177,7 +177,7 @@ public bool AllSplashesFinished()
 		}
 	}
 
-	public void StartSplashLocked(SplashInfo splash)
+	public void StartSplashLocked(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{
@@ -191,7 +191,7 @@ public bool AllSplashesFinished()
 		}
 	}
 
-	public void StartSplashPooled(SplashInfo splash)
+	public void StartSplashPooled(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{
@@ -223,7 +223,7 @@ public bool AllSplashesFinished()
 		}
 	}
 
-	public void PlaySplashPooled(SplashInfo splashInfo)
+	public void PlaySplashPooled(SplashTransitionRequest splashInfo)
 	{
 		lock (_listLock)
 		{
@@ -280,7 +280,7 @@ public bool AllSplashesFinished()
 		}
 	}
 
-	public void PlaySplashNow(SplashInfo splash)
+	public void PlaySplashNow(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{
@@ -331,7 +331,7 @@ public bool AllSplashesFinished()
 		}
 	}
 
-	public void PlaySplashMonitored(SplashInfo splash)
+	public void PlaySplashMonitored(SplashTransitionRequest splash)
 	{
 		lock (_listLock)
 		{

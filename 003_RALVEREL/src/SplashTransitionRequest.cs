@@ -4,8 +4,8 @@
 /// </summary>
 public struct SplashTransitionRequest
 {
-    public SplashTarget From;
-    public SplashTarget To;
+    public IUiTransformHolder From;
+    public IUiTransformHolder To;
     public int LaunchingIndex;
     public bool PlaySound;
     public bool PlayVibration;

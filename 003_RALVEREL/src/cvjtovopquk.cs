@@ -617,7 +617,7 @@ public interface ITableEventHandler : IManualUpdatable
 {
     void Show();
     void Hide();
-    void Refresh(TableEventData data);
+    void Refresh(SplashTransitionRequest data);
     void Reset();
 }
 
@@ -657,7 +657,7 @@ public interface ISeatProvider
     /// <summary>
     /// Looks up the splash target for the given seat id.
     /// </summary>
-    SplashTarget GetSeat(sbyte seatId);
+    IUiTransformHolder GetSeat(sbyte seatId);
     System.Nullable<sbyte> MySeatId { get; }
     int SeatCount { get; }
 }
@@ -959,5 +959,5 @@ public enum PokerMessageType
 
 public interface ISeatFinder
 {
-    SplashTarget FindSeat(sbyte seatId);
+    IUiTransformHolder FindSeat(sbyte seatId);
 }

@@ -4,7 +4,7 @@ namespace RALVEREL {
     /// <summary>
     /// 현재 테이블 타입에 상태에 따라서 UI 처리할 부분이 많아서 TableBase를 새로 만듦
     /// </summary>
-    public abstract class TableBase<T> : ViewBase<T>, ITableViewBindable where T : TableViewModelBase {
+    public abstract class TableBase<T> : ViewBase<T>, ITableViewBindable where T : ContentUnit {
         /// <summary>
         /// 인게임 사이드 팝업 중 TableBase의 스택을 타지 않는 팝업에 대한 컨트롤러
         /// <para>ClosePopup()으로 팝업을 닫을 수는 없지만, BackButton이나 SetActive() 사용을 통해서 팝업을 닫을 때 각각의 스택을 가진 팝업을 닫을 수 있음</para>

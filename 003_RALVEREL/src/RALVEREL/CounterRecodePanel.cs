@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<RecordViewModel>, IGameObjectHost
+	public class CounterRecodePanel : PanelScrollBase<RecordViewModel>, IPanelView
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -24,9 +24,9 @@ namespace RALVEREL
 		public UITab Tab => _tab;
 
 		/// <summary>
-		/// Explicit implementation exposes this component's GameObject through IGameObjectHost.
+		/// Explicit implementation exposes this component's GameObject through IPanelView.
 		/// </summary>
-		GameObject IGameObjectHost.gameObject => base.gameObject;
+		GameObject IPanelView.gameObject => base.gameObject;
 
 		protected override void BindViewModel(BindingSet<ViewBase<RecordViewModel>, RecordViewModel> bindingSet)
 		{

@@ -254,7 +254,7 @@ namespace RALVEREL
 
             // Straddle controls are only fed while blinds are posted and this client is playing in
             // the hand.
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_BLIND)
+            if (_tableInfo.TableState == TableState.CO_STATE_BLIND)
             {
                 var seatInfo = _tableInfo.GetMySeat();
                 if (seatInfo != null && seatInfo.IsPlaying())
@@ -290,7 +290,7 @@ namespace RALVEREL
 
             // Straddle controls are only fed while blinds are posted and this client is playing in
             // the hand.
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_BLIND)
+            if (_tableInfo.TableState == TableState.CO_STATE_BLIND)
             {
                 var seatInfo = _tableInfo.GetMySeat();
                 if (seatInfo != null && seatInfo.IsPlaying())
@@ -326,7 +326,7 @@ namespace RALVEREL
             GetTablePopupController().ClosePopup(PopupType2.TourInfo);
             // A turn-card proposal is shown as the third betting round, anything else as the
             // second.
-            Singleton2<PopupManager3>.Instance.ShowAllInInsurance(GetTablePopupController(), GCKey, _tableInfo.ClubNo, _tableInfo.StageNo, (pkt.isTurnCard) ? CO_STATE.CO_STATE_BET_THIRD : CO_STATE.CO_STATE_BET_SECOND, _tableInfo.Game, pkt);
+            Singleton2<PopupManager3>.Instance.ShowAllInInsurance(GetTablePopupController(), GCKey, _tableInfo.ClubNo, _tableInfo.StageNo, (pkt.isTurnCard) ? TableState.CO_STATE_BET_THIRD : TableState.CO_STATE_BET_SECOND, _tableInfo.Game, pkt);
         }
 
         /// <summary>
@@ -891,7 +891,7 @@ namespace RALVEREL
             // The main pot is shown only during a live hand and when no RIT result is pending. The
             // same check appears in Draw_P_Table_State_INFO and RefreshAllOnResume and should be
             // kept in step.
-            if (_tableInfo.TableState != CO_STATE.CO_STATE_NONE && _tableInfo.TableState != CO_STATE.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
+            if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
             {
                 _chipsController.ShowMainPot();
                 _chipsController.UpdatePosMainPot(_tableInfo.BoardCount == 2);
@@ -1812,7 +1812,7 @@ namespace RALVEREL
             if (_communityCardController.IsValid())
             {
                 // 플랍
-                if (CO_STATE.CO_STATE_BET_SECOND == _tableInfo.TableState)
+                if (TableState.CO_STATE_BET_SECOND == _tableInfo.TableState)
                 {
                     _sequences.Main.RestartSequence();
                     if (_communityCardController.FlopCardDealing(SequenceHolder.ExtractSequence(_sequences.Main)))
@@ -1822,7 +1822,7 @@ namespace RALVEREL
                     }
                 }
                 // 턴
-                else if (CO_STATE.CO_STATE_BET_THIRD == _tableInfo.TableState)
+                else if (TableState.CO_STATE_BET_THIRD == _tableInfo.TableState)
                 {
                     _sequences.Main.RestartSequence();
                     if (_communityCardController.TurnCardDealing(SequenceHolder.ExtractSequence(_sequences.Main)))
@@ -1832,7 +1832,7 @@ namespace RALVEREL
                     }
                 }
                 // 리버
-                else if (CO_STATE.CO_STATE_BET_LAST == _tableInfo.TableState)
+                else if (TableState.CO_STATE_BET_LAST == _tableInfo.TableState)
                 {
                     // If a squeeze is in progress on the river, the squeeze is ended instead of
                     // dealing a river card animation. In that case no unlock or play-end is sent
@@ -2424,7 +2424,7 @@ namespace RALVEREL
 
         public void Draw_P_Table_State_INFO(PokerPackets3.P_Table_State_INFO pkt)
         {
-            if (_tableInfo.TableState != CO_STATE.CO_STATE_NONE && _tableInfo.TableState != CO_STATE.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
+            if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
             {
                 _chipsController.ShowMainPot();
                 _chipsController.UpdatePosMainPot(_tableInfo.BoardCount == 2);
@@ -2440,24 +2440,24 @@ namespace RALVEREL
 
             switch (_tableInfo.TableState)
             {
-                case CO_STATE.CO_STATE_BET_FIRST:
+                case TableState.CO_STATE_BET_FIRST:
                     _playerSeatController.HideTurnNoticeAll();
                     break;
-                case CO_STATE.CO_STATE_BET_SECOND:
+                case TableState.CO_STATE_BET_SECOND:
                     _playerSeatController.HideStraddleBubbleAll(false);
                     break;
-                case CO_STATE.CO_STATE_END:
+                case TableState.CO_STATE_END:
                     _playerSeatController.HideStraddleBubbleAll(true);
                     break;
             }
 
             // All-in insurance visuals are reset between hands.
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_NONE || _tableInfo.TableState == CO_STATE.CO_STATE_START_TIME)
+            if (_tableInfo.TableState == TableState.CO_STATE_NONE || _tableInfo.TableState == TableState.CO_STATE_START_TIME)
             {
                 _aii.Clear();
             }
 
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_START_TIME)
+            if (_tableInfo.TableState == TableState.CO_STATE_START_TIME)
             {
                 if (_tableInfo.Tournament.FinalTableInfo != null)
                 {
@@ -2465,14 +2465,14 @@ namespace RALVEREL
                     GetTablePopupController().ClosePopup(PopupType2.InGameFinalTable);
                 }
             }
-            else if (_tableInfo.HasTableState(CO_STATE.CO_STATE_SHOW))
+            else if (_tableInfo.HasTableState(TableState.CO_STATE_SHOW))
             {
                 if (_inputController != null)
                 {
                     _inputController.OnEnterShowDown();
                 }
             }
-            else if (_tableInfo.HasTableState(CO_STATE.CO_STATE_END))
+            else if (_tableInfo.HasTableState(TableState.CO_STATE_END))
             {
                 _playerSeatController.StopTimeBankAll();
             }
@@ -3474,7 +3474,7 @@ namespace RALVEREL
             {
                 ShowLoading(false, true);
                 RefreshAllOnResume();
-                _allin_tour_msg.SetActive(GameOptionKind.allin == _tableInfo.GameOptionType);
+                _allin_tour_msg.SetActive(GameOptionType.allin == _tableInfo.GameOptionType);
             }
         }
 
@@ -3688,7 +3688,7 @@ namespace RALVEREL
                 NetworkHub.Sender.object_subscribe(this.GCKey, _playerSeatController.GetUserNoAll());
             }
 
-            if (_tableInfo.TableState != CO_STATE.CO_STATE_NONE && _tableInfo.TableState != CO_STATE.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
+            if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
             {
                 _chipsController.ShowMainPot();
                 _chipsController.UpdatePosMainPot(_tableInfo.BoardCount == 2);

@@ -235,7 +235,7 @@ namespace RALVEREL
             // A game process reuses the key it was given by the environment; any other process
             // draws the next value from the counter, which runs from 1 up to long.MaxValue.
             gcKey = AppEnvironment.IsGameProcess() ? AppEnvironment.GcKey : _gcKeyToken.GetServerTime();
-            var tableInfo = TableInfoFactory.Create(gcKey, gcIndex, seatIndex, createData);
+            var tableInfo = TableFactory.CreateTable(gcKey, gcIndex, seatIndex, createData);
             if (tableInfo == null)
             {
                 RumLogData rumLogData = RumLogData.CreateGameLog(SeatRequestKinds.SeatRequestKind.CreateTable, SeatRequestKinds.TableEntryKind.CreateTable, StepStatus.Failed).SetMessage("Failed To Create TableInfo. ICreateTableData is not validated.");

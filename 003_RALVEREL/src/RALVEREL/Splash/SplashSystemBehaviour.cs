@@ -207,7 +207,7 @@ namespace RALVEREL.Splash
 
         public void Play(int itemId, sbyte fromSeat, List<sbyte> targetSeats)
         {
-            SplashTarget from = TargetController.GetSeat(fromSeat);
+            IUiTransformHolder from = TargetController.GetSeat(fromSeat);
 
             if (from == null)
             {
@@ -328,7 +328,7 @@ namespace RALVEREL.Splash
 
         #region Helper Structure
 
-        private class RectTransformTarget : SplashTarget, IUiTransformHolder
+        private class RectTransformTarget : IUiTransformHolder
         {
             private RectTransform _rectTransform;
             private Transform _transform;

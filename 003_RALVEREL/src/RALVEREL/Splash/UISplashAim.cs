@@ -17,14 +17,14 @@ namespace RALVEREL.Splash
         
         private Color _colorOnHide = new Color(1, 1, 1, 0);
 
-        private SplashTarget _target;
+        private IUiTransformHolder _target;
 
         /// <summary>
         /// Cached so the tracking loop does not allocate a new wait object on every tick.
         /// </summary>
         private WaitForSeconds _cachedWaitForSeconds = new WaitForSeconds(0.5f);
 
-        public void Show(SplashTarget target)
+        public void Show(IUiTransformHolder target)
         {
             _target = target;
             
@@ -98,7 +98,7 @@ namespace RALVEREL.Splash
             }
         }
 
-        public void InitTargetHidden(SplashTarget _target)
+        public void InitTargetHidden(IUiTransformHolder _target)
         {
             this._target = _target;
             
@@ -118,7 +118,7 @@ namespace RALVEREL.Splash
             _afterImage.color = _colorOnHide;
         }
 
-        public void SetTargetHidden(SplashTarget _target)
+        public void SetTargetHidden(IUiTransformHolder _target)
         {
             this._target = _target;
             
@@ -136,7 +136,7 @@ namespace RALVEREL.Splash
             _afterImage.color = _colorOnHide;
         }
 
-        public void ShowTargetLoop(SplashTarget _target)
+        public void ShowTargetLoop(IUiTransformHolder _target)
         {
             this._target = _target;
             
@@ -147,7 +147,7 @@ namespace RALVEREL.Splash
             StartCoroutine(nameof(trackPlayer));
         }
 
-        public void SetTargetVisible(SplashTarget _target)
+        public void SetTargetVisible(IUiTransformHolder _target)
         {
             this._target = _target;
             

@@ -37,7 +37,7 @@ namespace RALVEREL.Splash
 		private Action _onInfo;
 
 
-		public void SetData(int itemId, SplashTarget startItemRect, Action<int> onLaunch, Action onCancel, Action onInfo)
+		public void SetData(int itemId, IUiTransformHolder startItemRect, Action<int> onLaunch, Action onCancel, Action onInfo)
 		{
 			_onLaunch = onLaunch;
 			_onCancel = onCancel;
@@ -82,7 +82,7 @@ namespace RALVEREL.Splash
 			}
 		}
 
-		public void Aim(SplashTarget startItemRect, int ballType)
+		public void Aim(IUiTransformHolder startItemRect, int ballType)
 		{
 			if (!gameObject.activeSelf)
 			{
