@@ -1,7 +1,7 @@
 using Cysharp.Threading.Tasks;
 
 
-public class CasinoGameEntry : GameFromData
+public class CasinoGameEntry : ContentUnit
 {
     public SlotCasinoKind GameType;
     public int Id;

@@ -10,7 +10,7 @@ namespace RALVEREL
 	public class CardBase : UIMonoBehaviour
 	{
 		// State
-		private readonly Card _card = new Card(CardNumber.None, CardSuit.None);
+		private readonly Card _card = new Card(CardRank.None, CardSuit.None);
 
 		/// <summary>
 		/// Size mode passed to the sprite lookup; the reset methods put it back to Basic or to the
@@ -43,7 +43,7 @@ namespace RALVEREL
 
 		protected void ApplyCardSpriteAuto()
 		{
-			_imageLargeCard.sprite = CardSpriteProvider.GetCardSpriteByType(_card, _category, CardImageMode.Auto);
+			_imageLargeCard.sprite = CardExtensions.GetCardSpriteByType(_card, _category, ThemeStyle.Auto);
 		}
 
 		/// <summary>
@@ -104,7 +104,7 @@ namespace RALVEREL
 			_imageLargeCard.transform.localPosition = Vector3.zero;
 			_imageLargeCard.transform.localRotation = Quaternion.Euler(Vector3.zero);
 
-			_card.SetNumberAndSuit(CardNumber.None, CardSuit.None);
+			_card.SetNumberAndSuit(CardRank.None, CardSuit.None);
 
 			_category = SizeMode.Basic;
 		}
@@ -128,7 +128,7 @@ namespace RALVEREL
 			_imageLargeCard.transform.localPosition = Vector3.zero;
 			_imageLargeCard.transform.localRotation = Quaternion.Euler(Vector3.zero);
 
-			_card.SetNumberAndSuit(CardNumber.None, CardSuit.None);
+			_card.SetNumberAndSuit(CardRank.None, CardSuit.None);
 
 			// Unlike ClearStageEnd this takes the enum default, which equals Basic only if Basic
 			// is the first member.
@@ -154,7 +154,7 @@ namespace RALVEREL
 			_imageLargeCard.transform.localPosition = Vector3.zero;
 			_imageLargeCard.transform.localRotation = Quaternion.Euler(Vector3.zero);
 
-			_card.SetNumberAndSuit(CardNumber.None, CardSuit.None);
+			_card.SetNumberAndSuit(CardRank.None, CardSuit.None);
 
 			_category = SizeMode.Basic;
 		}
@@ -182,7 +182,7 @@ namespace RALVEREL
 			_imageLargeCard.transform.localPosition = Vector3.zero;
 			_imageLargeCard.transform.localRotation = Quaternion.Euler(Vector3.zero);
 
-			_card.SetNumberAndSuit(CardNumber.None, CardSuit.None);
+			_card.SetNumberAndSuit(CardRank.None, CardSuit.None);
 
 			_category = default(SizeMode);
 		}
@@ -396,7 +396,7 @@ namespace RALVEREL
 
 		protected void ApplyCardSprite()
 		{
-			_imageLargeCard.sprite = CardSpriteProvider.GetCardSpriteByType(_card, _category, CardImageMode.Auto);
+			_imageLargeCard.sprite = CardExtensions.GetCardSpriteByType(_card, _category, ThemeStyle.Auto);
 		}
 
 		/// <summary>

@@ -7,7 +7,7 @@ namespace RALVEREL
     /// Holds at most one table panel; the CanvasGroup is required because SetActivate toggles it.
     /// </summary>
     [RequireComponent(typeof(CanvasGroup))]
-    public class GameTableHolderSingle : UIMonoBehaviour, GameTableHolder
+    public class GameTableHolderSingle : UIMonoBehaviour, IPanelStack
     {
         [SerializeField]
         private Transform _parent;
@@ -88,7 +88,7 @@ namespace RALVEREL
             }
         }
 
-        GameObject GameTableHolder.gameObject { get { return base.gameObject; } }
+        GameObject IPanelStack.gameObject { get { return base.gameObject; } }
 
         readonly private UnityEvent<int> _onPanelChanged = new UnityEvent<int>();
     }

@@ -111,7 +111,7 @@ namespace RALVEREL
 
         private void OnClickBet(long money)
         {
-            BuyinContext player = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            HoldemTableViewModel player = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 
             // The table may have closed while the keypad was open; then nothing is sent.
             if (player == null)

@@ -34,12 +34,12 @@ namespace RALVEREL
                 this.ApplyActiveState(true);
             }
         }
-        public void ShowBubble(StraddleBubbleKind kind, long currUserBet, int bubbleSeatId, long bubbleShowTime)
+        public void ShowBubble(StraddleOption kind, long currUserBet, int bubbleSeatId, long bubbleShowTime)
         {
             // The bubble root is turned on before either child, so the chosen child becomes
             // visible as soon as it is activated.
             this.SetActive(true);
-            if (kind == StraddleBubbleKind.straddle)
+            if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(true);
@@ -118,10 +118,10 @@ namespace RALVEREL
             this._straddleImage.transform.localRotation = Quaternion.Euler(1930, side == HorizontalSide.Left ? 0 : -151, 1179);
             this._allinImage.transform.localRotation = Quaternion.Euler(1241, side == HorizontalSide.Left ? 0 : -16, 1737);
         }
-        public void RefreshBubbleAuto(StraddleBubbleKind kind, long bb_bet, int bb_seat, long currUserBet)
+        public void RefreshBubbleAuto(StraddleOption kind, long bb_bet, int bb_seat, long currUserBet)
         {
             SetActiveStateDirect(false);
-            if (kind == StraddleBubbleKind.straddle)
+            if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(false);
@@ -162,12 +162,12 @@ namespace RALVEREL
             // Wired in Start, so the listener is added once per component instance.
             this._button.onClick.AddListener(OnCloseClicked);
         }
-        public void RefreshBubbleChips(StraddleBubbleKind kind, long bb_bet, int bb_seat, long currUserBet)
+        public void RefreshBubbleChips(StraddleOption kind, long bb_bet, int bb_seat, long currUserBet)
         {
             // The bubble is deactivated before the children are set up, so it stays hidden until a
             // Show call turns it on.
             ApplyActiveState(false);
-            if (kind == StraddleBubbleKind.straddle)
+            if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(true);

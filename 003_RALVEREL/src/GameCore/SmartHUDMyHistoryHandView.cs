@@ -48,7 +48,7 @@ namespace RALVEREL
                         // Each card value is wrapped in a Card before its sprite is looked up. A
                         // layout is only filled when its image count equals the card count, so the
                         // index always stays in range.
-                        hc.Images[i].sprite = CardExtensions.GetCardSprite(new Card(_cards[i]), CardImageMode.Auto);
+                        hc.Images[i].sprite = CardExtensions.GetCardSprite(new Card(_cards[i]), ThemeStyle.Auto);
                     }
                 }
             }

@@ -111,7 +111,7 @@ namespace RALVEREL
 			base.ShowPopup();
 
 			// Without a table context the popup cannot work out blinds, so showing fails.
-			BuyinContext gl = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+			HoldemTableViewModel gl = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 			if (gl == null)
 			{
 				return false;
@@ -168,7 +168,7 @@ namespace RALVEREL
 				{
 					if (_club_no == data.club_no)
 					{
-						BuyinContext context = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+						HoldemTableViewModel context = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 						if (context != null)
 						{
 							UpdateUI(context, data.club_chip, GetCounter(context), context.MinBuyin, context.MaxBuyin);
@@ -179,7 +179,7 @@ namespace RALVEREL
 		}
 
 		//==============================================================================
-		private void UpdateUI(BuyinContext gl, Int64 clubChip, Int64 tableChip, Int64 minBuyin, Int64 maxBuyin)
+		private void UpdateUI(HoldemTableViewModel gl, Int64 clubChip, Int64 tableChip, Int64 minBuyin, Int64 maxBuyin)
 		{
 			if (gl == null)
 			{
@@ -247,7 +247,7 @@ namespace RALVEREL
 		}
 
 		//==============================================================================
-		private Int64 GetCounter(BuyinContext gl)
+		private Int64 GetCounter(HoldemTableViewModel gl)
 		{
 			// With no seat the table stack counts as zero, so the whole buy-in cap is available.
 			SeatInfo userContext = gl.GetMySeat();

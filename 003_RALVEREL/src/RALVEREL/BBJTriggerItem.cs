@@ -30,7 +30,7 @@ namespace RALVEREL {
                 for (int i = 0, n = _cardValues.Count; i < n; ++i) {
                     UnityExtensions.SetActiveIfChanged(_cards[i].gameObject, true);
                     _cards[i].sprite = CardExtensions.GetCardSprite(new Card(_cardValues[i]),
-                                                                    CardImageMode.Auto);
+                                                                    ThemeStyle.Auto);
                 }
             }
         }

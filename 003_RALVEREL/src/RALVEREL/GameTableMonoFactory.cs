@@ -22,11 +22,11 @@ namespace RALVEREL
         [SerializeField] private GameTableHolderScroll _holderScroll;
         [SerializeField] private GameTableHolderSingle _holderSingle;
 
-        private GameTableHolder _holder;
+        private IPanelStack _holder;
 
         public readonly UnityEvent<int> onPanelChanged = new();
 
-        public bool CreateTable(GameTableInfo viewModel)
+        public bool CreateTable(IPooledTableView viewModel)
         {
             // Rejects once the holder is full.
             if (!_holder.CanAdd()) return false;
@@ -40,10 +40,10 @@ namespace RALVEREL
 
             switch (viewModel)
             {
-                case BuyinContext holdemTableInfo:
-                    return CreateTableInternal<BuyinContext, HoldemGameTable>(createIndex, holdemTableInfo, _holdem);
-                case SlotCasinoTableInfo slotCasinoTableInfo:
-                    return CreateTableInternal<SlotCasinoTableInfo, SlotCasinoGameTable>(createIndex, slotCasinoTableInfo, _slotCasino);
+                case HoldemTableViewModel holdemTableInfo:
+                    return CreateTableInternal<HoldemTableViewModel, HoldemGameTable>(createIndex, holdemTableInfo, _holdem);
+                case CasinoGameEntry slotCasinoTableInfo:
+                    return CreateTableInternal<CasinoGameEntry, SlotCasinoGameTable>(createIndex, slotCasinoTableInfo, _slotCasino);
                 default:
                     // Unknown table types are reported as created although nothing is added.
                     return true;
@@ -61,8 +61,8 @@ namespace RALVEREL
         }
 
         private bool CreateTableInternal<TTableInfo, TGameTable>(int index, TTableInfo viewModel, GameTablePrefabs prefabSet)
-            where TTableInfo : GameTableInfo
-            where TGameTable : GameTableBase
+            where TTableInfo : IPooledTableView
+            where TGameTable : ITableViewBindable
         {
             // Desktop clients use the horizontal prefab, others the vertical one.
             var newTable = _holder.AddToBack(index, AppQuitter.IsDesktopGameClient() ? prefabSet.Horizontal : prefabSet.Vertical);

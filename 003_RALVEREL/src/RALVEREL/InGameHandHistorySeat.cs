@@ -278,7 +278,7 @@ namespace RALVEREL
                     if (ps.seat_type == SeatType.straddle) // ストラドルの場合
                     {
                         // Every straddle seat gets the no_look_allin bubble with an amount of 0.
-                        _playerSeats[displaySeat].SetStraddleBubble(StraddleBubbleKind.no_look_allin, 0L);
+                        _playerSeats[displaySeat].SetStraddleBubble(StraddleOption.no_look_allin, 0L);
                     }
                     else
                     {

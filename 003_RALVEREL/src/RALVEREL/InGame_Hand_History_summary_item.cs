@@ -92,7 +92,7 @@ namespace RALVEREL
                     bool isOn = false;
                     if (i < cards.Count)
                     {
-                        _cards_img[i].sprite = CardSpriteProvider.GetCardSprite(new Card(cards[i]), CardImageMode.Auto);
+                        _cards_img[i].sprite = CardExtensions.GetCardSprite(new Card(cards[i]), ThemeStyle.Auto);
                         isOn = true;
                     }
 

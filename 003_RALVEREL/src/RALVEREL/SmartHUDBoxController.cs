@@ -174,7 +174,7 @@ namespace RALVEREL
 
         #endregion
 
-        private BuyinContext _tableVm;
+        private HoldemTableViewModel _tableVm;
 
 
         public override void ClearAllAni()

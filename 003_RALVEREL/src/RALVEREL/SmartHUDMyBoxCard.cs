@@ -74,7 +74,7 @@ namespace RALVEREL
             if (!Card.IsBackCard())
             {
                 _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyle();
-                _image.sprite = CardSpriteProvider.GetCardSprite(Card, CardImageMode.Auto);
+                _image.sprite = CardExtensions.GetCardSprite(Card, ThemeStyle.Auto);
 
                 _image.DOFade(1f, ShowDuration).SetDelay(delay);
             }            
@@ -87,7 +87,7 @@ namespace RALVEREL
             if (Card != null && !Card.IsBackCard() && _recentCardStyle != Singleton2<OptionsManager>.Instance.Setting.GetCardStyle())
             {
                 _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyle();
-                _image.sprite = CardSpriteProvider.GetCardSprite(Card, CardImageMode.Auto);
+                _image.sprite = CardExtensions.GetCardSprite(Card, ThemeStyle.Auto);
             }
         }
 
