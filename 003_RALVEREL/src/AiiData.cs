@@ -4,11 +4,11 @@
 public class AiiData
 {
     public readonly long StageNo;
-    public readonly bingokoreanGameState TableState;
+    public readonly TableState TableState;
     public readonly long PremiumAmount;
     public readonly long Investment;
 
-    public AiiData(long stageNo, bingokoreanGameState tableState, long premiumAmount, long investment)
+    public AiiData(long stageNo, TableState tableState, long premiumAmount, long investment)
     {
         StageNo = stageNo;
         TableState = tableState;

@@ -40,7 +40,7 @@ namespace RALVEREL
             }
 
             _gameTitleText.SetText(param.data.name);
-            _gameState.SetDisp((GameStateInfo)param.data.state);
+            _gameState.SetDisp((DownloadStatus)param.data.state);
 
             // Cash tables title this slot as blinds, with a separate label for SixPlusHo. Other
             // tables put the buy-in here instead.

@@ -16,7 +16,7 @@ namespace RALVEREL
         /// Status label and gradient are both derived from the same state so text and colour stay
         /// consistent.
         /// </summary>
-        public void SetDisp(GameStateInfo flag)
+        public void SetDisp(DownloadStatus flag)
         {
             _text.text = BlindLevelUtil.GetGameStatusLabel(flag);
             _image.GradientEffect = BlindLevelUtil.GetStatusGradient(flag);

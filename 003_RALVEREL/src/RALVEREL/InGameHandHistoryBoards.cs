@@ -14,7 +14,7 @@ namespace RALVEREL
         /// Each call hides every board first so no boards stay shown from an earlier hand. The loop
         /// then indexes _boards, so Board.Count must not be more than its length.
         /// </summary>
-        public void Display(InGameHandHistoryPopup.HandHistoryShowData game, HandHistoryResult street)
+        public void Display(InGameHandHistoryPopup.HandHistoryShowData game, HandHistoryLoader street)
         {
             foreach(var board in _boards)
             {
@@ -43,7 +43,7 @@ namespace RALVEREL
 
         }
 
-        public void DisplayFromSecondBoard(InGameHandHistoryPopup.HandHistoryShowData game, HandHistoryResult street)
+        public void DisplayFromSecondBoard(InGameHandHistoryPopup.HandHistoryShowData game, HandHistoryLoader street)
         {
             foreach(var board in _boards)
             {
@@ -59,7 +59,7 @@ namespace RALVEREL
             }
         }
         
-        public void ShowBoardsFromStart(InGameHandHistoryPopup.HandHistoryShowData game, HandHistoryResult street)
+        public void ShowBoardsFromStart(InGameHandHistoryPopup.HandHistoryShowData game, HandHistoryLoader street)
         {
             InGameHandHistoryBoard[] boards = _boards;
             // The hiding loop skips index 0, so the first board keeps its current state.

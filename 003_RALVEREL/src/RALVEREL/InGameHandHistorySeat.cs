@@ -231,7 +231,7 @@ namespace RALVEREL
         /// Requires Initialize to have run with the same MaxSeat, and UserGroup to hold at least
         /// MaxSeat entries, where null means an empty seat.
         /// </summary>
-        public void Display(InGameHandHistoryPopup.HandHistoryShowData showData, HandHistoryResult result)
+        public void Display(InGameHandHistoryPopup.HandHistoryShowData showData, HandHistoryLoader result)
         {
             //
             // display
@@ -275,7 +275,7 @@ namespace RALVEREL
                     // 座席情報
                     _playerSeats[displaySeat].SetSeatInfo(ps.Seat);
                     _playerSeats[displaySeat].Refresh(true);
-                    if (ps.seat_type == SeatType.straddle) // ストラドルの場合
+                    if (ps.seat_type == BlindType.straddle) // ストラドルの場合
                     {
                         // Every straddle seat gets the no_look_allin bubble with an amount of 0.
                         _playerSeats[displaySeat].SetStraddleBubble(StraddleOption.no_look_allin, 0L);
@@ -305,18 +305,18 @@ namespace RALVEREL
                     {
                         // No win marker unless WinYn is set and ScoopYn has a value; true gives
                         // Scoop, false gives Hand.
-                        statusPanel.DisplayWin((ps.ScoopYn.Value ? WinDisplayKind.Scoop : WinDisplayKind.Hand));
+                        statusPanel.DisplayWin((ps.ScoopYn.Value ? PotPriority.scoop : PotPriority.normal));
                     }
                     // ラベル
                     statusPanel.ShowLabelInfoHH(showData.MaxSeat, _playerSeats[displaySeat].DisplayIndex);
 
 
                     // ディーラーマーク設定
-                    _dealerMarks[displaySeat].SetActive(ps.seat_type == SeatType.dealer
+                    _dealerMarks[displaySeat].SetActive(ps.seat_type == BlindType.dealer
                                                ||
-                                               ps.seat_type == SeatType.sb_and_dealer
+                                               ps.seat_type == BlindType.sb_and_dealer
                                                ||
-                                               ps.seat_type == SeatType.button_blind);
+                                               ps.seat_type == BlindType.button_blind);
 
                     //
                     // Chat

@@ -203,7 +203,7 @@ namespace RALVEREL.UI
                 input.compositionCursorPos = cursorScreenPosition;
         }
 
-        protected override HandleInputEvent HandleKeyEvent(Event e)
+        protected override EditState HandleKeyEvent(Event e)
         {
             var modifiers = e.modifiers;
             // Command on macOS and Control elsewhere act as the word-jump and select modifier.
@@ -214,7 +214,7 @@ namespace RALVEREL.UI
             var shift = ((modifiers & EventModifiers.Shift) != 0);
 
             if (EventSystem.current == null)
-                return HandleInputEvent.Finish;
+                return EditState.Finish;
             switch (e.keyCode)
             {
                 // Tab moves focus to the selectable below, if any, and still returns Continue.
@@ -225,7 +225,7 @@ namespace RALVEREL.UI
                     {
                         EventSystem.current.SetSelectedGameObject(next.gameObject);
                     }
-                    return HandleInputEvent.Continue;
+                    return EditState.Continue;
                 }
                 case KeyCode.LeftArrow:
                 {
@@ -235,7 +235,7 @@ namespace RALVEREL.UI
                         ArrowRight(shift, ctrl);
                     else
                         ArrowLeft(shift, ctrl);
-                    return HandleInputEvent.Continue;
+                    return EditState.Continue;
                 }
                 case KeyCode.RightArrow:
                 {
@@ -243,7 +243,7 @@ namespace RALVEREL.UI
                         ArrowRight(shift, ctrl);
                     else
                         ArrowLeft(shift, ctrl);
-                    return HandleInputEvent.Continue;
+                    return EditState.Continue;
                 }
                 default:
                     return base.HandleKeyEvent(e);

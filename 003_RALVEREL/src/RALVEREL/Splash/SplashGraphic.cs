@@ -6,7 +6,7 @@ namespace RALVEREL.Splash
    /// <summary>
    /// Splash에서 사용할 그래픽(ex: Text) 단일 제어 용도
    /// </summary>
-   public class SplashGraphic<T> : DisposableMonoBehaviour, ISplashItem where T : UnityEngine.Behaviour 
+   public class SplashGraphic<T> : DisposableMonoBehaviour, IToggleSwitch where T : UnityEngine.Behaviour 
    {
       [SerializeField] 
       private bool _enableOnAwake = false;

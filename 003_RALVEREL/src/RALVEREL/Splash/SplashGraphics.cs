@@ -22,7 +22,7 @@ namespace RALVEREL.Splash
 		[ReadOnly]
 		[SerializeField] private int _referenceCount;
 
-		private List<ISplashItem> _graphics = new List<ISplashItem>();
+		private List<IToggleSwitch> _graphics = new List<IToggleSwitch>();
 		private RenderTextureHandle _splashRenderTexture;
 		private WaitForSeconds _waitForSecondsCache = new WaitForSeconds(1f);
 		private Vector2 _cachedRectSize;
