@@ -69,26 +69,26 @@ public class HoldemTableViewModel : ContentUnit
 
         // Every handler below runs only when Model.Validate passes, and each is keyed by gcKey so
         // packets for other tables never reach this one.
-        _socketSubscriber.SetCondition(Model.Validate)
-            .Subscribe<PokerPackets3.P_Table_Data_INFO>(gcKey, OnTableDataInfo)
-            .Subscribe<PokerPackets3.P_Ante_INFO>(gcKey, OnAnteInfo)
-            .Subscribe<PokerPackets3.P_BCard_INFO>(gcKey, OnBoardCardInfo)
-            .Subscribe<PokerPackets3.P_Blind_CMD>(gcKey, OnBlindCmd)
-            .Subscribe<PokerPackets3.P_Blind_INFO>(gcKey, OnBlindInfo)
-            .Subscribe<PokerPackets3.P_PCard_INFO>(gcKey, OnPCardInfo)
-            .Subscribe<PokerPackets3.P_Self_PCard_INFO>(gcKey, OnSelfPCardInfo)
-            .Subscribe<PokerPackets3.P_PCard_Show_INFO>(gcKey, OnPCardShowInfo)
-            .Subscribe<PokerPackets3.P_CardHand_INFO>(gcKey, OnCardHandInfo)
-            .Subscribe<PokerPackets3.P_ChipTable_INFO>(gcKey, OnChipTableInfo)
-            .Subscribe<PokerPackets3.P_Dealer_Seat_INFO>(gcKey, OnDealerSeatInfo)
-            .Subscribe<PokerPackets3.P_Result_INFO>(gcKey, OnResultInfo)
-            .Subscribe<PokerPackets3.P_RIT_PROPOSE_CMD>(gcKey, OnRitProposeCmd)
-            .Subscribe<PokerPackets3.P_RIT_PROPOSE_RES>(gcKey, OnRitProposeRes)
-            .Subscribe<PokerPackets3.P_RIT_PROPOSE_INFO>(gcKey, OnRitProposeInfo)
-            .Subscribe<PokerPackets3.P_RIT_CONFIRM_CMD>(gcKey, OnRitConfirmCmd)
-            .Subscribe<ClubPackets2.P_Seat_INFO>(gcKey, OnSeatInfo)
-            .Subscribe<ClubPackets2.P_Table_Enter_Start_INFO>(gcKey, OnTableEnterStart)
-            .Subscribe<TournamentPackets.P_TGM_Level_NOTI>(gcKey, OnLevelNotice);
+        _socketSubscriber.WithCondition(Model.Validate)
+            .SubscribeGcWithKey<PokerPackets3.P_Table_Data_INFO>(gcKey, OnTableDataInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Ante_INFO>(gcKey, OnAnteInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_BCard_INFO>(gcKey, OnBoardCardInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Blind_CMD>(gcKey, OnBlindCmd)
+            .SubscribeGcWithKey<PokerPackets3.P_Blind_INFO>(gcKey, OnBlindInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_PCard_INFO>(gcKey, OnPCardInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Self_PCard_INFO>(gcKey, OnSelfPCardInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_PCard_Show_INFO>(gcKey, OnPCardShowInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_CardHand_INFO>(gcKey, OnCardHandInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_ChipTable_INFO>(gcKey, OnChipTableInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Dealer_Seat_INFO>(gcKey, OnDealerSeatInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Result_INFO>(gcKey, OnResultInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_PROPOSE_CMD>(gcKey, OnRitProposeCmd)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_PROPOSE_RES>(gcKey, OnRitProposeRes)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_PROPOSE_INFO>(gcKey, OnRitProposeInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_CONFIRM_CMD>(gcKey, OnRitConfirmCmd)
+            .SubscribeGcWithKey<ClubPackets2.P_Seat_INFO>(gcKey, OnSeatInfo)
+            .SubscribeGcWithKey<ClubPackets2.P_Table_Enter_Start_INFO>(gcKey, OnTableEnterStart)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Level_NOTI>(gcKey, OnLevelNotice);
     }
 
     public bool all_allin { get; set; }

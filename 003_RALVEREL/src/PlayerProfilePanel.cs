@@ -17,8 +17,8 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		EditUser = new PlayerProfileViewModel( _userInfo, avatar, tableViewModel, container, tableViewModel.GCKey );
 
 		_socketSubscriber
-			.Subscribe<ClubPackets2.P_Club_MenuPermission_Check_RES>( GCKey, PACKET_RESULT_CLUB_MENUPERMISSION_CHECK )
-			.Subscribe<ClubPackets2.P_Profile_Player_Get_RES>( GCKey, PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET );
+			.SubscribeGcWithKey<ClubPackets2.P_Club_MenuPermission_Check_RES>(GCKey, PACKET_RESULT_CLUB_MENUPERMISSION_CHECK )
+			.SubscribeGcWithKey<ClubPackets2.P_Profile_Player_Get_RES>(GCKey, PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET );
 	}
 
 	protected override void SendGameTypeUpdate( GameTypeStageItem gameType )
