@@ -394,7 +394,7 @@ public class HoldemTableViewModel : ContentUnit
     {
         SeatInfo seat = SeatRingViewModel.FindSeatByRealIndex(seatIdx);
         if (seat != null)
-            seat.SetActionTimer(ActionTimerType.None2, null);
+            seat.SetTimer(ActionTimerType.None2, null);
     }
 
     public bool IsCallTimeActivated()
@@ -406,7 +406,7 @@ public class HoldemTableViewModel : ContentUnit
     public bool IsCallTimeAvailable()
     {
         SeatInfo mySeat = GetMySeat();
-        return mySeat != null && mySeat.CallTimeData.IsAvailable();
+        return mySeat != null && mySeat.CallTimeData.Activated;
     }
 
     /// <summary>
@@ -435,7 +435,7 @@ public class HoldemTableViewModel : ContentUnit
         if (!PokerGameExtensions.IsCashTable(SiNo))
             return false;
         SeatInfo mySeat = GetMySeat();
-        if (mySeat == null || mySeat.IsSitOut() || mySeat.IsWaiting())
+        if (mySeat == null || mySeat.IsSittingOut() || mySeat.IsReserved())
             return false;
         return TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd();
     }
@@ -449,10 +449,10 @@ public class HoldemTableViewModel : ContentUnit
         if (PokerGameExtensions.IsTournamentOrSng(SiNo) && HasMySeat())
             return true;
 
-        if (Game != GameVariant2.None && TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
+        if (Game != GameVariant2.None2 && TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
         {
             SeatInfo mySeat = GetMySeat();
-            if (mySeat != null && mySeat.IsSitOut())
+            if (mySeat != null && mySeat.IsSittingOut())
                 return false;
             return true;
         }
@@ -741,7 +741,7 @@ public class HoldemTableViewModel : ContentUnit
         Model.CancelStandUpRequest();
         TableName = string.Empty;
         if (GCKey != -1L)
-            Singleton2<PopupManager3>.Instance.Seq.Clear(GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ClearReserved(GCKey);
     }
 
     public void Reserved()
@@ -818,7 +818,7 @@ public class HoldemTableViewModel : ContentUnit
     {
         if (UnityExtensions.IsValid(View))
         {
-            Singleton2<PopupManager3>.Instance.Seq.Clear(GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ClearReserved(GCKey);
             Singleton2<PopupManager3>.Instance.SyncSystem(Tournament.No, TableNo, true);
             View.GetTablePopupController().ClosePopups(Tournament.No, TableNo, true);
         }
@@ -935,8 +935,8 @@ public class HoldemTableViewModel : ContentUnit
                 // cards. With no board or a full five-card board the draw text is cleared.
                 if (boardCount > 0 && boardCount < 5)
                 {
-                    hands.First.DrawText.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateNoSpecialDraw(hands.First.Rank, mySeat.HoleCards, board, deadCards));
-                    hands.Second.DrawText.Value = DrawHelpers.GetSpecialDrawLabel(DrawHelpers.EvaluateNoWrapDraw(hands.Second.Rank, mySeat.HoleCards, board, deadCards));
+                    hands.First.DrawText.Value = DrawHelpers.GetSpecialDrawLabel(DrawHelpers.EvaluateNoSpecialDraw(hands.First.Rank, mySeat.HoleCards, board, deadCards));
+                    hands.Second.DrawText.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateNoWrapDraw(hands.Second.Rank, mySeat.HoleCards, board, deadCards));
                 }
                 else
                 {
@@ -965,7 +965,7 @@ public class HoldemTableViewModel : ContentUnit
 
                     int boardCount = board.Count;
                     if (boardCount > 0 && boardCount < 5)
-                        hand.DrawText.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
+                        hand.DrawText.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
                     else
                         hand.DrawText.Value = string.Empty;
 
@@ -1021,7 +1021,7 @@ public class HoldemTableViewModel : ContentUnit
                             else
                                 deadCards.AddRange(boards[i]);
                         }
-                        hand.DrawText.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
+                        hand.DrawText.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
                     }
                     else
                     {
@@ -1201,7 +1201,7 @@ public class HoldemTableViewModel : ContentUnit
             {
                 SeatInfo seat = GetSeat(bet.Seat);
                 if (seat != null)
-                    seat.WinProbs[pair.Key].SetWinProb(true, bet.Amount, bet.Type);
+                    seat.WinProbs[pair.Key].SetResult(true, bet.Amount, bet.Type);
             }
         }
 
@@ -1234,7 +1234,7 @@ public class HoldemTableViewModel : ContentUnit
             PlayerProfile user = seat.UserInfo;
             if (user != null)
                 user.SetChip(info.userChip);
-            seat.SetActionTimer(ActionTimerType.None2, null);
+            seat.SetTimer(ActionTimerType.None2, null);
             if (seat.IsMySeat)
                 Singleton2<GameViewRegistry>.Instance.GetMultiTableButtons().Refresh();
         }
@@ -1276,7 +1276,7 @@ public class HoldemTableViewModel : ContentUnit
             seat.SetHoleCards(info.rPCard.cards);
             // Show entries are matched to WinProbs by position, entry i being board i.
             for (int i = 0, count = info.winProbList.Count; i < count; i++)
-                seat.WinProbs[i].SetWinProb(info.winProbList[i].isValidWinProb, info.winProbList[i].prob10k, GameResult.None);
+                seat.WinProbs[i].SetResult(info.winProbList[i].isValidWinProb, info.winProbList[i].prob10k, GameResult.None);
         }
 
         if (UnityExtensions.IsValid(View))
@@ -1348,7 +1348,7 @@ public class HoldemTableViewModel : ContentUnit
         {
             SeatInfo seat = GetSeat(bet.Seat);
             if (seat != null)
-                seat.WinProbs[0].SetWinProb(true, bet.Amount, bet.Type);
+                seat.WinProbs[0].SetResult(true, bet.Amount, bet.Type);
         }
 
         if (UnityExtensions.IsValid(View))
@@ -1385,7 +1385,7 @@ public class HoldemTableViewModel : ContentUnit
         {
             SeatInfo seat = GetSeat(bet.Seat);
             if (seat != null)
-                seat.WinProbs[0].SetWinProb(true, bet.Amount, bet.Type);
+                seat.WinProbs[0].SetResult(true, bet.Amount, bet.Type);
         }
 
         if (UnityExtensions.IsValid(View))
