@@ -301,11 +301,11 @@ public static class ProtocolHandlers3
 					// builds pass the decision to PlaySoundIfEnabled.
 					if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundOn())
 					{
-						Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.Turn);
+						Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Turn);
 					}
 					else
 					{
-						Singleton2<OptionsManager>.Instance.Sound.PlaySoundIfEnabled(SoundService.SoundEvent.Turn, -1L);
+						Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Turn, -1L);
 					}
 
 					// This vibration call runs whenever the refresh flag is clear, whatever the
@@ -788,7 +788,7 @@ public static class ProtocolHandlers3
 					{
 						// WinProbs is indexed by hand index, so it must have a slot for every
 						// index the server sends, including the copied index 1.
-						seat.WinProbs[probInfoKvp.Key].SetWinProb(true, probSeatInfo.Amount, probSeatInfo.Type);
+						seat.WinProbs[probInfoKvp.Key].SetResult(true, probSeatInfo.Amount, probSeatInfo.Type);
 					}
 				}
 			}
