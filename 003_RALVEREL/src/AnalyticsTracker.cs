@@ -114,7 +114,7 @@ public class AnalyticsTracker : DisposableViewModel
 	{
 		// Sends only while the Login scene is current, so login responses arriving in other scenes
 		// are not tracked.
-		if (SceneRouter.qjnlhpnrqvi(AppScene.Login) && !AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
+		if (SceneRouter.IsCurrentScene(AppScene.Login) && !AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
 			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.nwjokrmukpj().uivvkmmjwpr(Singleton2<LoginManager>.Instance.Account.ToString())
 				.murqkjvqpvw(Singleton2<UserAccount>.Instance.GetUserNo().ToString())
@@ -137,7 +137,7 @@ public class AnalyticsTracker : DisposableViewModel
 	/// </summary>
 	public void OnIntroMessage(LoginMessageTypes.LoginResponseMessage message)
 	{
-		if (SceneRouter.qjnlhpnrqvi(AppScene.Intro) && !AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
+		if (SceneRouter.IsCurrentScene(AppScene.Intro) && !AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
 			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.rrkihnoswsl().uivvkmmjwpr(Singleton2<LoginManager>.Instance.Account.ToString())
 				.rjlmvowskro(Singleton2<UserAccount>.Instance.GetUserNo().ToString())

@@ -35,7 +35,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
     {
         startController = null;
         // Hands out the start controller only while the Start scene is active.
-        if (SceneRouter.CheckSceneName(AppScene.Start))
+        if (SceneRouter.IsCurrentScene(AppScene.Start))
         {
             startController = _startController;
             return  startController.IsValid();
@@ -177,7 +177,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
     {
         startController = null;
         // Unlike TryGetStartScreen, this one needs the Main scene to be active.
-        if (SceneRouter.CheckSceneName(AppScene.Main))
+        if (SceneRouter.IsCurrentScene(AppScene.Main))
         {
             startController = _startController;
             return startController.IsValid();
@@ -189,7 +189,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
     public bool TryGetMainStartStrict(out RALVEREL.StartController startController)
     {
         startController = null;
-        if (SceneRouter.CheckSceneName(AppScene.Main))
+        if (SceneRouter.IsCurrentScene(AppScene.Main))
         {
             startController = _startController;
             return startController.IsValid();
@@ -220,7 +220,7 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
 
     public RALVEREL.StartController GetStartControllerIfActive()
     {
-        if (SceneRouter.CheckSceneName(AppScene.Start))
+        if (SceneRouter.IsCurrentScene(AppScene.Start))
             return _startController;
 
         return null;

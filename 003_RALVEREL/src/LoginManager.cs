@@ -221,7 +221,7 @@ public class LoginManager : Singleton2<LoginManager>
         
         while (DateTime.UtcNow < endTime)
         {
-            if (!SceneRouter.qjnlhpnrqvi(AppScene.Main) || string.IsNullOrWhiteSpace(SessionKey))
+            if (!SceneRouter.IsCurrentScene(AppScene.Main) || string.IsNullOrWhiteSpace(SessionKey))
             {
                 // A session key emptied by Logout or ResetSessionKey, or a scene change away from
                 // Main, ends the loop as a non-failure, so no connection-failed popup is shown
@@ -292,7 +292,7 @@ public class LoginManager : Singleton2<LoginManager>
         CurState = ConnectionState.None;
 
         NetworkBridge.Cancel();
-        SceneRouter.mlwisoqkuhl(AppScene.Start);
+        SceneRouter.LoadScene(AppScene.Start);
     }
 
     private async UniTask<bool> ServerLoginAsync(LoginKind loginType, string accessToken, bool terminatePreConnection)
@@ -387,10 +387,10 @@ public class LoginManager : Singleton2<LoginManager>
 
         // Moving to Main happens only when the login scene is current; a relogin from inside the
         // game stays in place.
-        if (SceneRouter.qjnlhpnrqvi(AppScene.Login))
+        if (SceneRouter.IsCurrentScene(AppScene.Login))
         {
             Singleton2<LocalizationManager>.Instance.ApplyLanguage(rsp.lang);
-            SceneRouter.mlwisoqkuhl(AppScene.Main);
+            SceneRouter.LoadScene(AppScene.Main);
         }
 
         // 연결 끊어졌을 때 재접속 활성화.

@@ -96,7 +96,7 @@ public abstract class WindowViewModel : SocketViewModel
 		{
 			_exit = true;
 			AppEnvironment.Shutdown();
-			SceneRouter.mlwisoqkuhl(AppScene.Empty);
+			SceneRouter.LoadScene(AppScene.Empty);
 		}
 	}
 

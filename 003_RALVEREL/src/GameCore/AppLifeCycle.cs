@@ -19,7 +19,7 @@ namespace RALVEREL
         {
             if(TryBoot() == false)
             {
-                ScreenStateChecker.ChangeScene(SceneName.Empty);
+                SceneRouter.LoadScene(AppScene.Empty);
                 return;
             }
 
@@ -151,7 +151,7 @@ namespace RALVEREL
 
                 await ImageLoader.InitializeAddressables();
 
-                ScreenStateChecker.ChangeScene(SceneName.Init);
+                SceneRouter.LoadScene(AppScene.Init);
 
                 LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Succeeded)
                 .SetPacket(new RALVEREL.Rum.DeviceInfo 
@@ -162,14 +162,14 @@ namespace RALVEREL
                     Graphics  = AppQuitter.Graphics
                 }));
 
-                ScreenStateChecker.ChangeScene(SceneName.Init);
+                SceneRouter.LoadScene(AppScene.Init);
             }
             catch(Exception e)
             {
                 LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Exception)
                 .AddExceptionDetail(e), true);
 
-                ScreenStateChecker.ChangeScene(SceneName.Empty);
+                SceneRouter.LoadScene(AppScene.Empty);
             }
         }
 

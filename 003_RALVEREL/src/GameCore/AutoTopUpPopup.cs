@@ -56,10 +56,10 @@ namespace RALVEREL
 
 		void RefreshText()
 		{
-			_set_a_text.text 	= string.Format( Singleton2<LocalizationService>.Instance.Translate("label_fall_under"),  (int)_set_a_slider.value);
-			_set_b_text.text 	= string.Format( Singleton2<LocalizationService>.Instance.Translate("label_auto_add"),  (int)_set_b_slider.value);
+			_set_a_text.text 	= string.Format( Singleton2<LocalizationManager>.Instance.Translate("label_fall_under"),  (int)_set_a_slider.value);
+			_set_b_text.text 	= string.Format( Singleton2<LocalizationManager>.Instance.Translate("label_auto_add"),  (int)_set_b_slider.value);
 			_msg_text.text = string.Format(
-				Singleton2<LocalizationService>.Instance.Translate("info_auto_top_up_2_v2"), 
+				Singleton2<LocalizationManager>.Instance.Translate("info_auto_top_up_2_v2"), 
 				(int)_set_a_slider.value, (int)_set_b_slider.value, 36, 36);
 		}
 

@@ -257,10 +257,10 @@ namespace RALVEREL
         
         private void UpdateTexts()
         {
-            _set_a_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_fall_under"), (int)_set_a_slider.value);
-            _set_b_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_auto_add"), (int)_set_b_slider.value);
+            _set_a_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_fall_under"), (int)_set_a_slider.value);
+            _set_b_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_auto_add"), (int)_set_b_slider.value);
             // The message format receives four arguments: A, B and the constant 36 twice.
-            _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("info_auto_top_up_2_v2"), (int)_set_a_slider.value, (int)_set_b_slider.value, 36, 36);
+            _msg_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("info_auto_top_up_2_v2"), (int)_set_a_slider.value, (int)_set_b_slider.value, 36, 36);
         }
 
         public void ResetSetBMinimum()

@@ -131,7 +131,7 @@ namespace RALVEREL
             // toggled.
             if (ObjectValidator.IsValid(_parent) && _parent.FilterModel !=null && _parent.FilterModel._club_game_list != null && _parent.FilterModel._club_game_list.is_view_none == false)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("msg_no_table_list"), ToastKind.Warning, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_no_table_list"), MessageBoxKind.Warning, -1L);
                 return;
             }
             if (ObjectValidator.IsValid(_scroll))

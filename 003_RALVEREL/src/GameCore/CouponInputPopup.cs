@@ -43,19 +43,19 @@ namespace RALVEREL
             switch (errorcode)
             {
                 case -201101:
-                    _error_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_error_coupon_1");
+                    _error_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_error_coupon_1");
                     break;
                 case -201102:
-                    _error_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_error_coupon_2");
+                    _error_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_error_coupon_2");
                     break;
                 case -201103:
-                    _error_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_error_coupon_3");
+                    _error_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_error_coupon_3");
                     break;
                 case -201104:
-                    _error_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_error_coupon_4");
+                    _error_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_error_coupon_4");
                     break;
                 case -201105:
-                    _error_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_error_coupon_5");
+                    _error_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_error_coupon_5");
                     break;
                 default:
                     _error_text.text = "";

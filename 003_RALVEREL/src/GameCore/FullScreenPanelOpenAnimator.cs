@@ -102,8 +102,8 @@ namespace RALVEREL
 			((RectTransform)_move_obj.transform).anchoredPosition = new Vector2(LayoutManager.CurrentStyle.AdjustSize.x, 0f);
 			// The network wait dialog is hidden and the loading overlay shown before the object
 			// check, so they change even when nothing moves.
-			Singleton2<DialogManager>.Instance.HideNetworkWait(true);
-			Singleton2<DialogManager>.Instance.ShowLoading(false, true, "", true, 11f);
+			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
+			Singleton2<PopupManager3>.Instance.ShowLoading(false, true, "", true, 11f);
 			if (ObjectValidator.IsValid(_move_obj))
 			{
 				yield return TimeUtil.GetWaitForSeconds(_wait_duration);

@@ -68,8 +68,8 @@ namespace RALVEREL
             _downReserve = _vParam.TryGetValue("isDownReserve");
             _isBraintreeOfPsp = _vParam.TryGetValue("isBraintreeOfPsp");
 
-            _webviewTitleTxt.text = _actionType == GetMemberShipBuyPopup.MembershipActionType.Purchase ? Singleton2<LocalizationService>.Instance.Translate("label_get_memberships") :
-                                                                                               Singleton2<LocalizationService>.Instance.Translate("title_manage_membership");
+            _webviewTitleTxt.text = _actionType == GetMemberShipBuyPopup.MembershipActionType.Purchase ? Singleton2<LocalizationManager>.Instance.Translate("label_get_memberships") :
+                                                                                               Singleton2<LocalizationManager>.Instance.Translate("title_manage_membership");
 
             // Only the braintree manage page gets the tinted background; every other case uses
             // white.
@@ -134,7 +134,7 @@ namespace RALVEREL
                 if (arg.Url.StartsWith(GetResultUrlPrefix()))
                 {
                     // The buy popup is closed first so neither popup remains once this one closes.
-                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
+                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
                     if (null != popup)
                     {
                         popup.OnClickClose();
@@ -143,7 +143,7 @@ namespace RALVEREL
                 }
                 else if (arg.Url.StartsWith(GetContactUsUrlPrefix()))
                 {
-                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
+                    GetMemberShipBuyPopup popup = (GetMemberShipBuyPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.GetMemberShipBuyPopup, -1L);
                     if (null != popup)
                     {
                         popup.OnClickClose();
@@ -151,7 +151,7 @@ namespace RALVEREL
                     OnClickClose();
                     // Support opens after both popups close, using the localized contact address
                     // rather than the page URL.
-                    AsyncRequestHelper.OpenExternalUrl(Singleton2<LocalizationService>.Instance.Translate("url_contact_us"));
+                    AsyncRequestHelper.OpenExternalUrl(Singleton2<LocalizationManager>.Instance.Translate("url_contact_us"));
                 }
             }
             catch (Exception e)

@@ -76,9 +76,9 @@ namespace RALVEREL
 
             // While in play the button stops the tournament; in any other phase it cancels it.
             if (TourPhase.play == _tour_state)
-                _cancel_btn_text.text = Singleton2<LocalizationService>.Instance.Translate("btn_stop_mtt");
+                _cancel_btn_text.text = Singleton2<LocalizationManager>.Instance.Translate("btn_stop_mtt");
             else
-                _cancel_btn_text.text = Singleton2<LocalizationService>.Instance.Translate("btn_cancel_mtt");
+                _cancel_btn_text.text = Singleton2<LocalizationManager>.Instance.Translate("btn_cancel_mtt");
 
             return true;
         }
@@ -114,7 +114,7 @@ namespace RALVEREL
             // Start time cannot change once play has begun.
             if (TourPhase.play == _tour_state)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200801"), ToastKind.Confirm, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200801"), MessageBoxKind.Confirm, -1L);
                 return;
             }
 
@@ -123,11 +123,11 @@ namespace RALVEREL
             // others open the full time-setting popup with mode 0 (start).
             if (_multiDay != 0)
             {
-                Singleton2<DialogManager>.Instance.OpenDateTimeSelectPopup(DateTimeSelectPopup.DateTimePopupType.create_table_multiday, DateTimeSelectPopup.TimeSlot.start, _start_time, 0, Multi_TimeSelectCB);
+                Singleton2<PopupManager3>.Instance.OpenDateTimeSelectPopup(DateTimeSelectPopup.DateTimePopupType.create_table_multiday, DateTimeSelectPopup.TimeSlot.start, _start_time, 0, Multi_TimeSelectCB);
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 0);
+            Singleton2<PopupManager3>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 0);
             ClosePopup(false);
         }
 
@@ -135,14 +135,14 @@ namespace RALVEREL
         {
             if (TourPhase.play == _tour_state)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200801"), ToastKind.Confirm, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200801"), MessageBoxKind.Confirm, -1L);
                 return;
             }
 
             // Registration time cannot change during registration either.
             if (TourPhase.reg == _tour_state)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200807"), ToastKind.Warning, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200807"), MessageBoxKind.Warning, -1L);
                 return;
             }
 
@@ -150,7 +150,7 @@ namespace RALVEREL
             // This one closes before opening the time setting, the reverse of OnClickStart; the
             // trailing 1 selects the registration time slot.
             ClosePopup(false);
-            Singleton2<DialogManager>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 1);
+            Singleton2<PopupManager3>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 1);
         }
 
         private void ViewClubOption(ClubPackets2.P_Club_Option_Change_INFO IN_SC_CONN_Tour_Detail_Change_RES_INFO)
@@ -326,15 +326,15 @@ namespace RALVEREL
             PacketHub.Sender.SendMTTAuthorzationRequest(_tour_no, _club_no, _authorized);
         }
 
-        private void WarningCB(DialogResult btn, object param)
+        private void WarningCB(YesNoUnknown btn, object param)
         {
-            if (DialogResult.ok != btn)
+            if (YesNoUnknown.Yes != btn)
                 return;
 
             // The last argument is true when the tournament is not in play, so one request serves
             // both stop and cancel.
             PacketHub.Sender.SendMTTStopReq(_tour_no, _club_no, TourPhase.play == _tour_state == false);
-            Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.TourInfo, false);
+            Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
         }
 
         private void Multi_TimeSelectCB(long[] _data)
@@ -347,26 +347,26 @@ namespace RALVEREL
 
         private void OnClickStop()
         {
-            string tourName = TourPhase.play == _tour_state ? Singleton2<LocalizationService>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationService>.Instance.Translate("title_mtt_cancel_popup");
+            string tourName = TourPhase.play == _tour_state ? Singleton2<LocalizationManager>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationManager>.Instance.Translate("title_mtt_cancel_popup");
             string contentMsg = string.Empty;
 
             if (TourPhase.play == _tour_state)
             {
                 if (_multiDay == 1)
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_stop_day1s");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_stop_day1s");
                 else
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_stop");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_stop");
             }
             else
             {
                 if (_multiDay > 1)
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_cancel_day2_after");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_cancel_day2_after");
                 else
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_cancel");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_cancel");
             }
 
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YesNo, tourName, contentMsg
-                , Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), Singleton2<LocalizationService>.Instance.Translate("btn_cancel"), WarningCB, null, DialogSize.Small, DialogStyle.Common);
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, tourName, contentMsg
+                , Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), WarningCB, null, SizeCategory.Small, PopupCode.Common);
         }
     }
 }

@@ -78,7 +78,7 @@ namespace RALVEREL
 
             // Playback waits while the bounty phase popup is open; this check repeats every frame
             // until it is gone.
-            if (Singleton2<DialogManager>.Instance.TryGetPopup<InGameBountyPhasePopup>(PopupType2.InGameBountyPhase, out InGameBountyPhasePopup popup, this._gcKey))
+            if (Singleton2<PopupManager3>.Instance.TryGetPopup<InGameBountyPhasePopup>(PopupType2.InGameBountyPhase, out InGameBountyPhasePopup popup, this._gcKey))
             {
                 return;
             }

@@ -98,7 +98,7 @@ namespace RALVEREL
             _maxMoney      = maxBet;
 
             // Only CO_BTN_BET labels the enter key as a bet; every other kind reads as a raise-to.
-            _keypad_enter_text.text = ButtonKind.CO_BTN_BET == flag ? Singleton2<LocalizationService>.Instance.Translate("btn_action_bet") : Singleton2<LocalizationService>.Instance.Translate("label_raise_to");
+            _keypad_enter_text.text = ButtonKind.CO_BTN_BET == flag ? Singleton2<LocalizationManager>.Instance.Translate("btn_action_bet") : Singleton2<LocalizationManager>.Instance.Translate("label_raise_to");
             _inputController        = inputController;
         }
 	

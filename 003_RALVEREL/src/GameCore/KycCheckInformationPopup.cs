@@ -55,7 +55,7 @@ namespace RALVEREL
                     // leaving the area blank.
                     _countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(_country, out var country)
                         ? country.Name
-                        : Singleton2<LocalizationService>.Instance.Translate("label_country_unknown");
+                        : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
                 }
             }
         }

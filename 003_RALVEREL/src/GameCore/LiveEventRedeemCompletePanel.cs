@@ -23,7 +23,7 @@ namespace RALVEREL
         private void Start()
         {
             // Passes false as the second argument to ClosePopup.
-            _confirmButton.onClick.AddListener(() => Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.LiveEventRedeemPopup, false));
+            _confirmButton.onClick.AddListener(() => Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.LiveEventRedeemPopup, false));
         }
 
         public void SetEmail(string email)

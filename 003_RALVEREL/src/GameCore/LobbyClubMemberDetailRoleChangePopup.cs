@@ -75,7 +75,7 @@ namespace RALVEREL
 			if (_content_text)
 			{
 				// The role label fills the placeholder in the localized message.
-				_content_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
+				_content_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
 			}
 			return true;
 		}

@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -135,12 +135,12 @@ namespace RALVEREL
 		/// </summary>
 		public void OpenClubDetail()
 		{
-			Singleton2<DialogManager>.Instance.ShowLeaderboardPopup(_club_no);
+			Singleton2<PopupManager3>.Instance.ShowLeaderboardPopup(_club_no);
 		}
 
         public void OnClickLeaderBoard()
 		{
-			Singleton2<DialogManager>.Instance.ShowLeaderboardPopup(_club_no);
+			Singleton2<PopupManager3>.Instance.ShowLeaderboardPopup(_club_no);
 		}
 
 		/// <summary>
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
                 }
             }
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationService>.Instance.Translate("target_user_no") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
 					}
 				}
 			}

@@ -61,12 +61,12 @@ namespace RALVEREL
 
         public void OnClickClubData()
         {
-            Singleton2<DialogManager>.Instance.ShowClubData(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowClubData(_clubNo);
         }
 
         public void OnClickInBox()
         {
-            Singleton2<DialogManager>.Instance.ShowInBoxPopup(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowInBoxPopup(_clubNo);
         }
 
 
@@ -146,7 +146,7 @@ namespace RALVEREL
             // use the same storage for the daily limit to hold.
             Preferences.SetString($"membership_alert_{_clubNo}", date);
 
-            Singleton2<DialogManager>.Instance.ShowMembershipExpireAlert(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowMembershipExpireAlert(_clubNo);
 
         }
 
@@ -281,13 +281,13 @@ namespace RALVEREL
 
         public void OnClickClubCashier()
         {
-            BasePopupMonoBehaviour popup = Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubCounter, -1);
+            BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCounter, -1);
             if (null != popup)
             {
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.ShowCounterTrade(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowCounterTrade(_clubNo);
         }
 
         public void CloseExpand(int rg_no)
@@ -297,7 +297,7 @@ namespace RALVEREL
 
         public void OnClickAdmin()
         {
-            Singleton2<DialogManager>.Instance.ShowAdminClubAdmin(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowAdminClubAdmin(_clubNo);
         }
 
         public void ExpandFilter()
@@ -371,12 +371,12 @@ namespace RALVEREL
         {
             if (_lobby_view_pck == null)
                 return;
-            Singleton2<DialogManager>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubSession>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
+            Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubSession>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
         }
 
         public void OnClickClubMemberList()
         {
-            Singleton2<DialogManager>.Instance.OpenClubMemberPopup(_clubNo);
+            Singleton2<PopupManager3>.Instance.OpenClubMemberPopup(_clubNo);
         }
 
         public void Refresh()

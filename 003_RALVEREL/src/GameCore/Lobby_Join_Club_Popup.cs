@@ -41,7 +41,7 @@ namespace RALVEREL
             _buttonConfirm.onClick.AddListener(OnClickClose);
             // Filled once per instance rather than in ShowPopup, so a reopened instance keeps
             // whatever text the player last typed.
-            _informationArea.InputField.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_join_club_msg"), Singleton2<UserSession>.Instance.GetNickname());
+            _informationArea.InputField.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_join_club_msg"), Singleton2<UserSession>.Instance.GetNickname());
         }
 
         //!===============================================================================================
@@ -62,7 +62,7 @@ namespace RALVEREL
             // An empty union name is passed as null, so the formatter never gets an empty string.
             _club_no_club_id_text.text = ChipFormatter.FormatMemberId(_pk.club_id, string.IsNullOrEmpty(_pk.union_name) ? null : _pk.union_name);
             _masterArea.text = _pk.master_name;
-            _memberArea.text = ChipFormatter.FormatGrouped(_pk.club_user_cnt) + " " + Singleton2<LocalizationService>.Instance.Translate("label_club_lobby_players");
+            _memberArea.text = ChipFormatter.FormatGrouped(_pk.club_user_cnt) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_club_lobby_players");
             // Each show resets to the pre-request state: join button and message input visible,
             // confirm button hidden.
             _buttonJoin.gameObject.SetActive(true);
@@ -93,10 +93,10 @@ namespace RALVEREL
                 // Sender for referesh on club search popup
                 PacketHub.Sender.SendClubSearch(0, 0, true);
 
-                Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubSearch, -1);
+                Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubSearch, -1);
                 if (null != popup)
                 {
-                    Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.ClubSearch, false);
+                    Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.ClubSearch, false);
                 }
             }
 
@@ -122,7 +122,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickJoinClub");
+            Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickJoinClub");
             Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1);
 
             // Trim removes zero-width spaces only at the ends of the message; any inside it are
@@ -144,13 +144,13 @@ namespace RALVEREL
             // texts.
             if (games.is_auto_approve == true)
             {
-                _auth_message_title_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_join_approved1");
-                _auth_message_message_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_join_approved2");
+                _auth_message_title_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_join_approved1");
+                _auth_message_message_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_join_approved2");
             }
             else
             {
-                _auth_message_title_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_join_waiting1");
-                _auth_message_message_text.text = Singleton2<LocalizationService>.Instance.Translate("msg_join_waiting2");
+                _auth_message_title_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_join_waiting1");
+                _auth_message_message_text.text = Singleton2<LocalizationManager>.Instance.Translate("msg_join_waiting2");
             }
         }
 

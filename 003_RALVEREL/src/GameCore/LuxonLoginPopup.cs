@@ -60,10 +60,10 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
                 case "CANCELLED":
                     break;
                 default:
-                    Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK,
-                        Singleton2<LocalizationService>.Instance.Translate("title_luxon_redeem"), Singleton2<LocalizationService>.Instance.Translate("msg_luxon_complete"),
-                        Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), "", null, null, DialogSize.Small,
-                        DialogStyle.Common);
+                    Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK,
+                        Singleton2<LocalizationManager>.Instance.Translate("title_luxon_redeem"), Singleton2<LocalizationManager>.Instance.Translate("msg_luxon_complete"),
+                        Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), "", null, null, SizeCategory.Small,
+                        PopupCode.Common);
                     PacketHub.Sender.NoticeReconnect();
                     break;                                                                                                              
             }

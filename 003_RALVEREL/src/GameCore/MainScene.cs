@@ -6,7 +6,7 @@ namespace RALVEREL
 {
     public class MainScene : SceneBase
     {
-        protected override SceneName SceneType => SceneName.Main;
+        protected override AppScene SceneType => AppScene.Main;
 
         [SerializeField] private MainView _mainView;
         protected override void Awake()

@@ -117,7 +117,7 @@ namespace RALVEREL
 		public void Update()
 		{
 			if (Input.GetKeyDown(KeyCode.Escape))
-				SceneRouter.OnBackPressed();
+				SceneRouter.HandleBackKey();
 		}
 
 		private bool IsMyCustomization()

@@ -24,21 +24,21 @@ namespace RALVEREL
         /// Stays Unknown unless YES or NO was clicked, so a close by any other path reports
         /// Unknown.
         /// </summary>
-        private DialogResult _returnCode = DialogResult.Unknown;
+        private YesNoUnknown _returnCode = YesNoUnknown.Unknown;
 
         public void OnClickNO()
         {
             Singleton2<GameManager>.Instance.Sound.PlayButton(SoundEffects.PopupSounds.buttun_click);
             // The result is set before closing because ClosePopup reads it when it invokes the
             // callback.
-            _returnCode = DialogResult.No;
+            _returnCode = YesNoUnknown.No2;
             OnClickClose();
         }
 
         public void OnClickYES()
         {
             Singleton2<GameManager>.Instance.Sound.PlayButton(SoundEffects.PopupSounds.buttun_click);
-            _returnCode = DialogResult.Yes;
+            _returnCode = YesNoUnknown.Yes;
             OnClickClose();
         }
 
@@ -62,15 +62,15 @@ namespace RALVEREL
         /// This reads the data from the last ShowPopup, so it is only valid after a successful
         /// show.
         /// </summary>
-        public DialogStyle Type => _showData.Type;
+        public PopupCode Type => _showData.Type;
 
         public override PopupType2 PopupType => PopupType2.MessageBox;
 
         public class PopupShowData
         {
-            public PopupShowData(DialogButton buttons, string title, string content, string ok_btn, string cancel_btn,
-                ConfirmHandler OnReturnCode, object callback_data, DialogSize size,
-                DialogStyle type)
+            public PopupShowData(DialogButtons buttons, string title, string content, string ok_btn, string cancel_btn,
+                ModelEventHandler OnReturnCode, object callback_data, SizeCategory size,
+                PopupCode type)
             {
                 Type = type;
                 Buttons = buttons;
@@ -83,15 +83,15 @@ namespace RALVEREL
                 Size = size;
             }
 
-            public readonly DialogStyle Type;
-            public readonly DialogButton Buttons;
+            public readonly PopupCode Type;
+            public readonly DialogButtons Buttons;
             public readonly string Title;
             public readonly string Content;
             public readonly string BtnOk;
             public readonly string BtnCancel;
             public readonly System.Object CallbackData;
-            public readonly DialogSize Size;
-            public ConfirmHandler OnReturnCode { get; set; }
+            public readonly SizeCategory Size;
+            public ModelEventHandler OnReturnCode { get; set; }
         }
 
         public override bool ShowPopup()
@@ -125,30 +125,30 @@ namespace RALVEREL
             _title_text.text = _showData.Title;
             _msg_text.text = _showData.Content;
             // Small dialogs get a background height of 869, all other sizes 1249.
-            LayoutFitter.SetHeight(_bg, _showData.Size == DialogSize.small ? 869 : 1249);
+            LayoutFitter.SetHeight(_bg, _showData.Size == SizeCategory.Small ? 869 : 1249);
 
             if (ObjectValidator.IsValid(_goOK))
             {
                 // Only the group matching the requested buttons is shown. A value that is neither
                 // OK nor YESNO leaves both groups hidden.
-                ObjectValidator.SetActiveIfChanged(_goOK, _showData.Buttons == DialogButton.OK);
+                ObjectValidator.SetActiveIfChanged(_goOK, _showData.Buttons == DialogButtons.OK);
             }
             if (ObjectValidator.IsValid(_goYESNO))
             {
-                ObjectValidator.SetActiveIfChanged(_goYESNO, _showData.Buttons == DialogButton.YESNO);
+                ObjectValidator.SetActiveIfChanged(_goYESNO, _showData.Buttons == DialogButtons.YesNo);
             }
 
             switch (_showData.Buttons)
             {
-                case DialogButton.OK:
+                case DialogButtons.OK:
                     // A null, empty or whitespace-only label falls back to the localized confirm
                     // text.
-                    _ok_text.text = string.IsNullOrWhiteSpace(_showData.BtnOk) == false ? _showData.BtnOk : Singleton2<LocalizationService>.Instance.Translate("btn_confirm");
+                    _ok_text.text = string.IsNullOrWhiteSpace(_showData.BtnOk) == false ? _showData.BtnOk : Singleton2<LocalizationManager>.Instance.Translate("btn_confirm");
                     break;
 
-                case DialogButton.YESNO:
-                    _yes_text.text = string.IsNullOrWhiteSpace(_showData.BtnOk) == false ? _showData.BtnOk : Singleton2<LocalizationService>.Instance.Translate("btn_confirm");
-                    _no_text.text = string.IsNullOrWhiteSpace(_showData.BtnCancel) == false ? _showData.BtnCancel : Singleton2<LocalizationService>.Instance.Translate("btn_cancel");
+                case DialogButtons.YesNo:
+                    _yes_text.text = string.IsNullOrWhiteSpace(_showData.BtnOk) == false ? _showData.BtnOk : Singleton2<LocalizationManager>.Instance.Translate("btn_confirm");
+                    _no_text.text = string.IsNullOrWhiteSpace(_showData.BtnCancel) == false ? _showData.BtnCancel : Singleton2<LocalizationManager>.Instance.Translate("btn_cancel");
                     break;
             }
 
@@ -171,7 +171,7 @@ namespace RALVEREL
             _showData.OnReturnCode?.Invoke(_returnCode, _showData.CallbackData);
             // Clearing the handler here is what makes the callback fire only once per showing.
             _showData.OnReturnCode = null;
-            _returnCode = DialogResult.Unknown;
+            _returnCode = YesNoUnknown.Unknown;
         }
     }
 }

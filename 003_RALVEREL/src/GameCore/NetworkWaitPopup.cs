@@ -84,11 +84,11 @@ namespace RALVEREL
             // not resume within 180 seconds, a notice is shown and the overlay is cleared.
             yield return new WaitForSeconds(180f);
             
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK,
-                                                              Singleton2<LocalizationService>.Instance.Translate("title_notice"),
-                                                              Singleton2<LocalizationService>.Instance.Translate("msg_purchase_loading_error"),
-                                                              Singleton2<LocalizationService>.Instance.Translate("btn_confirm"),
-                                                              "", null, null, DialogSize.Small, DialogStyle.Common);
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK,
+                                                              Singleton2<LocalizationManager>.Instance.Translate("title_notice"),
+                                                              Singleton2<LocalizationManager>.Instance.Translate("msg_purchase_loading_error"),
+                                                              Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"),
+                                                              "", null, null, SizeCategory.Small, PopupCode.Common);
             Clear();
         }
         
@@ -134,7 +134,7 @@ namespace RALVEREL
         {
             // When the dialog manager's loading view is active, this overlay clears itself every
             // frame, so the two are never left up together.
-            if (!Singleton2<DialogManager>.Instance.IsLoadingActive())
+            if (!Singleton2<PopupManager3>.Instance.IsLoadingActive())
                 return;
             Clear();
         }

@@ -14,7 +14,7 @@ namespace RALVEREL
 
         private void onClickKeyPadButton()
         {
-            Singleton2<DialogManager>.Instance.ShowRedeemKeypad(_redeemAmount, OnCallBackKeypad, true);
+            Singleton2<PopupManager3>.Instance.ShowRedeemKeypad(_redeemAmount, OnCallBackKeypad, true);
         }
 
         private void onValueChanged_NickNameInputField(string text)
@@ -37,7 +37,7 @@ namespace RALVEREL
             }
 
             // Reached only when the base check passes; the nickname goes as typed, untrimmed.
-            Singleton2<DialogManager>.Instance.ShowLiveEventRedeemPopup(_brand, _redeemAmount, _nickNameInputField.text, string.Empty);
+            Singleton2<PopupManager3>.Instance.ShowLiveEventRedeemPopup(_brand, _redeemAmount, _nickNameInputField.text, string.Empty);
             return true;
         }
         

@@ -33,7 +33,7 @@ namespace RALVEREL
             {
                 // The keypad opens on the current amount, and the chosen value comes back through
                 // OnRedeemAmountSelected.
-                DialogManager.Instance.ShowRedeemKeypad(_redeemAmount, OnRedeemAmountSelected, true);
+                Singleton2<PopupManager3>.Instance.ShowRedeemKeypad(_redeemAmount, OnRedeemAmountSelected, true);
             });
         }
 
@@ -51,63 +51,63 @@ namespace RALVEREL
             {
                 case RequestState.none:
                     {
-                        DialogManager.Instance.ShowMessageBox(
-                            DialogButton.YesNo,
-                            LocalizationService.Instance.Translate("title_luxon_redeem"),
-                            LocalizationService.Instance.Translate("msg_luxon_request"),
-                            LocalizationService.Instance.Translate("btn_connect_luxon"),
+                        Singleton2<PopupManager3>.Instance.ShowMessageBox(
+                            DialogButtons.YesNo,
+                            Singleton2<LocalizationManager>.Instance.Translate("title_luxon_redeem"),
+                            Singleton2<LocalizationManager>.Instance.Translate("msg_luxon_request"),
+                            Singleton2<LocalizationManager>.Instance.Translate("btn_connect_luxon"),
                             string.Empty,
                             (code, data) =>
                             {
-                                if (code == DialogResult.OK)
+                                if (code == YesNoUnknown.Yes)
                                 {
-                                    DialogManager.Instance.ShowLuxonWebViewPopup();
+                                    Singleton2<PopupManager3>.Instance.ShowLuxonWebViewPopup();
                                 }
                             },
                             null,
-                            DialogSize.Small,
-                            DialogStyle.Common
+                            SizeCategory.Small,
+                            PopupCode.Common
                         );
                     }
                     break;
                 case RequestState.ask:
                     {
-                        DialogManager.Instance.ShowMessageBox(
-                            DialogButton.OK,
-                            LocalizationService.Instance.Translate("title_luxon_redeem"),
-                            LocalizationService.Instance.Translate("msg_luxon_pending"),
-                            LocalizationService.Instance.Translate("btn_confirm"),
+                        Singleton2<PopupManager3>.Instance.ShowMessageBox(
+                            DialogButtons.OK,
+                            Singleton2<LocalizationManager>.Instance.Translate("title_luxon_redeem"),
+                            Singleton2<LocalizationManager>.Instance.Translate("msg_luxon_pending"),
+                            Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"),
                             string.Empty,
                             null,
                             null,
-                            DialogSize.Small,
-                            DialogStyle.Common
+                            SizeCategory.Small,
+                            PopupCode.Common
                         );
                     }
                     break;
                 case RequestState.success:
                     {
-                        DialogManager.Instance.ShowLiveEventRedeemPopup(_brand, _redeemAmount, string.Empty, string.Empty);
+                        Singleton2<PopupManager3>.Instance.ShowLiveEventRedeemPopup(_brand, _redeemAmount, string.Empty, string.Empty);
                     }
                     break;
                 case RequestState.failure:
                     {
-                        DialogManager.Instance.ShowMessageBox(
-                            DialogButton.YesNo,
-                            LocalizationService.Instance.Translate("title_luxon_redeem"),
-                            LocalizationService.Instance.Translate("msg_luxon_reject"),
-                            LocalizationService.Instance.Translate("btn_connect_luxon"),
+                        Singleton2<PopupManager3>.Instance.ShowMessageBox(
+                            DialogButtons.YesNo,
+                            Singleton2<LocalizationManager>.Instance.Translate("title_luxon_redeem"),
+                            Singleton2<LocalizationManager>.Instance.Translate("msg_luxon_reject"),
+                            Singleton2<LocalizationManager>.Instance.Translate("btn_connect_luxon"),
                             string.Empty,
                             (code, data) =>
                             {
-                                if (code == DialogResult.OK)
+                                if (code == YesNoUnknown.Yes)
                                 {
-                                    DialogManager.Instance.ShowLuxonWebViewPopup();
+                                    Singleton2<PopupManager3>.Instance.ShowLuxonWebViewPopup();
                                 }
                             },
                             null,
-                            DialogSize.Small,
-                            DialogStyle.Common
+                            SizeCategory.Small,
+                            PopupCode.Common
                         );
                     }
                     break;

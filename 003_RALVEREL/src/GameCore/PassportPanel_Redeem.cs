@@ -54,7 +54,7 @@ namespace RALVEREL
 
             if (Singleton2<UserSession>.Instance.GetActiveMembership() == default)
             {
-                Singleton2<DialogManager>.Instance.ShowMembershipRequired(Singleton2<LocalizationService>.Instance.Translate(_redeemTitle));
+                Singleton2<PopupManager3>.Instance.ShowMembershipRequired(Singleton2<LocalizationManager>.Instance.Translate(_redeemTitle));
                 return false;
             }
 
@@ -63,17 +63,17 @@ namespace RALVEREL
             switch (res.kyc_state)
             {
                 case ReviewStatus.review:
-                    Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK, Singleton2<LocalizationService>.Instance.Translate(_redeemTitle), Singleton2<LocalizationService>.Instance.Translate("msg_kyc_pending"), Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), "", null, null, DialogSize.Small, DialogStyle.Common);
+                    Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate(_redeemTitle), Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_pending"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), "", null, null, SizeCategory.Small, PopupCode.Common);
                     return false;
                 case ReviewStatus.none:
                 case ReviewStatus.reject:
-                    Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YESNO, Singleton2<LocalizationService>.Instance.Translate(_redeemTitle), Singleton2<LocalizationService>.Instance.Translate("msg_not_verified"), Singleton2<LocalizationService>.Instance.Translate("btn_verify_id"), null, (code, data) =>
+                    Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate(_redeemTitle), Singleton2<LocalizationManager>.Instance.Translate("msg_not_verified"), Singleton2<LocalizationManager>.Instance.Translate("btn_verify_id"), null, (code, data) =>
                     {
-                        if (code == DialogResult.Success)
+                        if (code == YesNoUnknown.Yes)
                         {
-                            Singleton2<DialogManager>.Instance.ShowKycVerifyIdentityPopup(false);
+                            Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                         }
-                    }, null, DialogSize.Small, DialogStyle.Common);
+                    }, null, SizeCategory.Small, PopupCode.Common);
                     return false;
                 default:
                     return true;
@@ -181,24 +181,24 @@ namespace RALVEREL
             // a verification prompt.
             if (Singleton2<UserSession>.Instance.GetActiveMembership() == default)
             {
-                Singleton2<DialogManager>.Instance.ShowMembershipRequired(Singleton2<LocalizationService>.Instance.GetLocalizedText(_redeemTitle));
+                Singleton2<PopupManager3>.Instance.ShowMembershipRequired(Singleton2<LocalizationManager>.Instance.GetLocalizedText(_redeemTitle));
                 return false;
             }
 
             switch (res.kyc_state)
             {
                 case ReviewStatus.review:
-                    Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.Unknown, Singleton2<LocalizationService>.Instance.Translate(_redeemTitle), Singleton2<LocalizationService>.Instance.Translate("A"), Singleton2<LocalizationService>.Instance.Translate("TournamentPayOutPopup"), "err_cd:{0} verifyPurchaseProcessKey:{1} productId:{2} isConfirm:{3}", null, null, DialogSize.Small, DialogStyle.Common);
+                    Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.Unknown, Singleton2<LocalizationManager>.Instance.Translate(_redeemTitle), Singleton2<LocalizationManager>.Instance.Translate("A"), Singleton2<LocalizationManager>.Instance.Translate("TournamentPayOutPopup"), "err_cd:{0} verifyPurchaseProcessKey:{1} productId:{2} isConfirm:{3}", null, null, SizeCategory.Small, PopupCode.Common);
                     return false;
                 case ReviewStatus.none:
                 case ReviewStatus.reject:
-                    Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.MAX, Singleton2<LocalizationService>.Instance.GetLocalizedText(_redeemTitle), Singleton2<LocalizationService>.Instance.GetLocalizedText("v"), Singleton2<LocalizationService>.Instance.GetLocalizedText("btn_custom"), null, (code, data) =>
+                    Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.MAX, Singleton2<LocalizationManager>.Instance.GetLocalizedText(_redeemTitle), Singleton2<LocalizationManager>.Instance.GetLocalizedText("v"), Singleton2<LocalizationManager>.Instance.GetLocalizedText("btn_custom"), null, (code, data) =>
                     {
-                        if (code == DialogResult.Success)
+                        if (code == YesNoUnknown.Yes)
                         {
-                            Singleton2<DialogManager>.Instance.ShowKycVerifyIdentityPopup(false);
+                            Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                         }
-                    }, null, DialogSize.Large, DialogStyle.MustExitTable);
+                    }, null, SizeCategory.Large, PopupCode.MustExitTable);
                     // Unlike ValidateRedeemBefore, this path reports success after showing the
                     // verification prompt.
                     return true;

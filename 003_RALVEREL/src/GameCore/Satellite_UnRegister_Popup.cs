@@ -15,7 +15,7 @@ namespace RALVEREL
         [SerializeField] private GameObject _unregistration_complete_obj;
         [SerializeField] private GameObject _buttonCompleteObj;
 
-        private ConfirmHandler _closeMessageBox;
+        private ModelEventHandler _closeMessageBox;
 
         /// <summary>
         /// The callback is cleared after one call, so a repeated click cannot fire it twice.
@@ -24,7 +24,7 @@ namespace RALVEREL
         {
             if (_closeMessageBox != null)
             {
-                _closeMessageBox(DialogResult.Yes, null);
+                _closeMessageBox(YesNoUnknown.Yes, null);
             }
 
             _closeMessageBox = null;
@@ -57,7 +57,7 @@ namespace RALVEREL
         {
             if (_closeMessageBox != null)
             {
-                _closeMessageBox(DialogResult.Yes, null);
+                _closeMessageBox(YesNoUnknown.Yes, null);
             }
 
             _closeMessageBox = null;
@@ -77,9 +77,9 @@ namespace RALVEREL
 
             Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
 
-            // The cast throws if "callback" holds something other than a ConfirmHandler; a null
+            // The cast throws if "callback" holds something other than a ModelEventHandler; a null
             // value only means the clicks do nothing.
-            _closeMessageBox = (ConfirmHandler)_vParam.GetVar("callback");
+            _closeMessageBox = (ModelEventHandler)_vParam.GetVar("callback");
 
 
             // Every show starts in the prompt state, whatever state the popup was closed in.

@@ -240,7 +240,7 @@ namespace RALVEREL
         private void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape))
-                SceneRouter.BackButtonClicked();
+                SceneRouter.HandleBackKey();
 
             // The timer only advances during start, so the fade pauses in every other step.
             if (StartSequence.start != _sequece)

@@ -6,6 +6,6 @@ namespace RALVEREL
     /// </summary>
     public class StartScene : SceneBase
     {
-        protected override SceneName SceneType => SceneName.Start;
+        protected override AppScene SceneType => AppScene.Start;
     }
 }

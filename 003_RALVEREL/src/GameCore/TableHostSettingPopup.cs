@@ -58,7 +58,7 @@ namespace RALVEREL
 
         private void auto_extention_value_change(int auto_extention_value)
         {
-            _auto_extention_text.text = string.Format((1 >= auto_extention_value)?Singleton2<LocalizationService>.Instance.Translate("label_auto_extension_time"):Singleton2<LocalizationService>.Instance.Translate("label_auto_extension_times"), auto_extention_value);
+            _auto_extention_text.text = string.Format((1 >= auto_extention_value)?Singleton2<LocalizationManager>.Instance.Translate("label_auto_extension_time"):Singleton2<LocalizationManager>.Instance.Translate("label_auto_extension_times"), auto_extention_value);
         }
 
         private void auto_extention_slider_value(float value)
@@ -113,7 +113,7 @@ namespace RALVEREL
 
         private void extend_table_time_value_change(int value)
         {
-            _extend_table_text.text = string.Format((1 >= value)?Singleton2<LocalizationService>.Instance.Translate("label_extend_duration_hour"):Singleton2<LocalizationService>.Instance.Translate("label_extend_duration_hours"), value);
+            _extend_table_text.text = string.Format((1 >= value)?Singleton2<LocalizationManager>.Instance.Translate("label_extend_duration_hour"):Singleton2<LocalizationManager>.Instance.Translate("label_extend_duration_hours"), value);
         }
 
         private int get_extend_table_slider_time()
@@ -130,10 +130,10 @@ namespace RALVEREL
             Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1);
             var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
             if (gc != null)
-                Singleton2<DialogManager>.Instance.ShowMessageBox(gc.GCKey, DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_disband_table"),
-                    Singleton2<LocalizationService>.Instance.Translate("info_disband_table"),
-                    Singleton2<LocalizationService>.Instance.Translate("btn_disband"),
-                    Singleton2<LocalizationService>.Instance.Translate("btn_cancel"), disband_message_callback, null, DialogSize.Small, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(gc.GCKey, DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_disband_table"),
+                    Singleton2<LocalizationManager>.Instance.Translate("info_disband_table"),
+                    Singleton2<LocalizationManager>.Instance.Translate("btn_disband"),
+                    Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), disband_message_callback, null, SizeCategory.Small, PopupCode.Common);
         }
 
         private int get_auto_extention_value()
@@ -182,7 +182,7 @@ namespace RALVEREL
                 if (_pk.auto_extension_max_cnt == 0)
                 {
                     _auto_extention.SetSelect(false);
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-150201"), ToastKind.Confirm, -1);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-150201"), MessageBoxKind.Confirm, -1);
                 }
                 else
                 {
@@ -228,9 +228,9 @@ namespace RALVEREL
             PacketHub.Sender.SendClubOption(_gcKey, false, true, is_on, false, 0, 0);
         }
 
-        private void disband_message_callback(DialogResult button, object object_data)
+        private void disband_message_callback(YesNoUnknown button, object object_data)
         {
-            if (button == DialogResult.Yes)
+            if (button == YesNoUnknown.Yes)
             {
                 ClosePopup(false);
                 PacketHub.Sender.SendClubOption(_gcKey, true, false, false, false, 0, 0);

@@ -139,7 +139,7 @@ namespace RALVEREL
 		{
 			if (BlindLevelUtil.GetVariant(siNo).Equals(GameType2.SixPlusHo))
 			{
-				_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
+				_textBlind.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
 				return;
 			}
 
@@ -149,7 +149,7 @@ namespace RALVEREL
 				return;
 			}
 
-			_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb) + "/" + ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, bb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
+			_textBlind.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb) + "/" + ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, bb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
 		}
 
 		//==============================================================================
@@ -197,8 +197,8 @@ namespace RALVEREL
 			_isEnableTopUp = (tableChip < maxBuyin) && ( _minimum <= clubChip);
 
 			_textMsg.text = _minimum <= clubChip
-				? Singleton2<LocalizationService>.Instance.Translate("msg_top_up_new")
-				: "<color=#E12C08>" + Singleton2<LocalizationService>.Instance.Translate("msg_authorization_insufficient_balance") + "</color>";
+				? Singleton2<LocalizationManager>.Instance.Translate("msg_top_up_new")
+				: "<color=#E12C08>" + Singleton2<LocalizationManager>.Instance.Translate("msg_authorization_insufficient_balance") + "</color>";
 
 			UpdateCounter(clubChip);
 

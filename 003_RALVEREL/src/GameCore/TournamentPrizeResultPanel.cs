@@ -59,7 +59,7 @@ namespace RALVEREL
 			// The date is the device clock at the moment the panel is filled, not a time sent by
 			// the server. Calling this later shows a later date.
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("C")}vm{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_lets_3times";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("C")}vm{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_lets_3times";
 		}
 
 		/// <summary>
@@ -87,7 +87,7 @@ namespace RALVEREL
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			// The duration is tinted with a rich-text color tag, so _tourTimeText needs Rich Text
 			// turned on for the tag not to show.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
 		}
 
 		public void UpdatePurchaseDaysUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -107,7 +107,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
 		}
 
 		public void UpdateLiveUrlUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -125,7 +125,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
 		}
 
 		public void UpdateMttStartUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -143,7 +143,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
 		public void UpdateTypeUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -161,7 +161,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
 		public void UpdateLocationUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -179,7 +179,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
 		}
 
 		public void UpdateUIREPeatComulationReward(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -197,7 +197,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
 		}
 
 		public void UpdateBlindsUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -216,7 +216,7 @@ namespace RALVEREL
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			// The "\n" puts the play time on its own line under the localized label.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
 		}
 
 		public void UpdateMembershipUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -234,7 +234,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
 		}
 
 		public void UpdateTradeFilterUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -252,7 +252,7 @@ namespace RALVEREL
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
 		}
 
 		public void UpdateClubDataUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
@@ -271,7 +271,7 @@ namespace RALVEREL
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			// The doubled braces print the literal "{0} / {1}" between the label and the duration.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnLongPress")}{{0}} / {{1}}{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}v";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("OnLongPress")}{{0}} / {{1}}{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}v";
 		}
 	}
 }

@@ -69,14 +69,14 @@ namespace RALVEREL
 			else if (remainTime.TotalDays < 1.0)
 			{
 				// Only the whole-hours part is shown, e.g. 3 h 59 min shows 3.
-				_timeText.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_extend_duration_hours"), remainTime.Hours);
+				_timeText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_extend_duration_hours"), remainTime.Hours);
 				_timeText.color = Color.white;
 				return;
 			}
 			else
 			{
 				// TotalDays is fractional, and "##,###" rounds it, e.g. 2.6 days shows 3.
-				_timeText.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_membership_days"), remainTime.TotalDays.ToString("##,###"));
+				_timeText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_membership_days"), remainTime.TotalDays.ToString("##,###"));
 				_timeText.color = Color.white;
 				return;
 			}

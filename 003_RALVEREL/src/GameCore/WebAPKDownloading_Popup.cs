@@ -11,9 +11,9 @@ namespace RALVEREL
 		[SerializeField]
 		private Text _download_per_text = default;
 
-		public void OnCloseQuitMessageBox(DialogResult button, object context)
+		public void OnCloseQuitMessageBox(YesNoUnknown button, object context)
 		{
-			if (button == DialogResult.YES)
+			if (button == YesNoUnknown.Yes)
 				AppQuitter.ShutdownSafely();
 		}
 
@@ -47,7 +47,7 @@ namespace RALVEREL
         public void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape))
-                ScreenStateChecker.HandleBackKey();
+                SceneRouter.HandleBackKey();
         }
 	}
 }

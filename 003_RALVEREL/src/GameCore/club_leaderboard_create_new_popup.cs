@@ -106,7 +106,7 @@ namespace RALVEREL
 			Edit_yn = _vParam.IsTruePropAtDict("edit_yn");
 			Announce_yn = _vParam.IsTruePropAtDict("announce_yn");
 			
-			_title.text = Edit_yn ? Singleton2<LocalizationService>.Instance.Translate("title_edit_leaderboard") : Singleton2<LocalizationService>.Instance.Translate("title_leaderboard_create");
+			_title.text = Edit_yn ? Singleton2<LocalizationManager>.Instance.Translate("title_edit_leaderboard") : Singleton2<LocalizationManager>.Instance.Translate("title_leaderboard_create");
 			
 			if (Edit_yn)
 			{

@@ -48,15 +48,15 @@ namespace RALVEREL
             switch (_item_info.reward_ty)
             {
                 case ItemKind.club_chip:
-                    _reward_type_text.text = Singleton2<LocalizationService>.Instance.Translate("label_mtt_info_players_chips");
+                    _reward_type_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
                     _parent.Reward_Edit(_item_idx, ItemKind.club_chip, _item_info.reward_amount, "");
                     break;
                 case ItemKind.merchandise:
-                    _reward_type_text.text = Singleton2<LocalizationService>.Instance.Translate("label_reward_merchandise");
+                    _reward_type_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_reward_merchandise");
                     _parent.Reward_Edit(_item_idx, ItemKind.merchandise, 0, _item_info.reward_txt);
                     break;
                 case ItemKind.membership:
-                    _reward_type_text.text = Singleton2<LocalizationService>.Instance.Translate("label_reward_membership");
+                    _reward_type_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_reward_membership");
                     _parent.Reward_Edit(_item_idx, ItemKind.membership, _item_info.reward_amount, "");
                     break;
                 // An unknown kind logs and returns before the panels are toggled, so the previous
@@ -95,9 +95,9 @@ namespace RALVEREL
             // Opens the list on the current tier by gp_no, or on the first entry when no tier
             // matches.
             var open_idx = GeneralExtensions.NonNegativeOr(GeneralExtensions.FindIndex(member_ship, item => item.gp_no == _item_info.reward_amount), 0);
-            Singleton2<DialogManager>.Instance.ShowFilterPopup(new FilterInfo()
+            Singleton2<PopupManager3>.Instance.ShowFilterPopup(new FilterInfo()
             {
-                title = Singleton2<LocalizationService>.Instance.Translate("label_reward_membership")
+                title = Singleton2<LocalizationManager>.Instance.Translate("label_reward_membership")
                 ,data = member_ship.Select((x) => new FilterInfo.Data { field = DataManager.SendMembership.GetMembershipRewardLabel(x.grade, x.day, false, false) }).ToArray()
             }, open_idx, UpdateMembership, KeyPadLayout.Dark);
         }
@@ -142,7 +142,7 @@ namespace RALVEREL
 
         private bool Can_Edit()
         {
-            var p = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1);
+            var p = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1);
             // Editing is blocked only when the popup is in edit mode and not in announce mode;
             // with no popup open the row stays editable.
             if (null != p && true == p.Edit_yn && false == p.Announce_yn)
@@ -237,7 +237,7 @@ namespace RALVEREL
             // Matches filter entries by the RewardType stored in etc; falls back to the first
             // entry when there is no match.
             var open_idx = GeneralExtensions.NonNegativeOr(GeneralExtensions.FindIndex(filterInfo.data, v => GetClubLeaderboardTypeByItemRewardInfo() == (RewardType)v.etc), 0);
-            Singleton2<DialogManager>.Instance.ShowFilterPopup(filterInfo, open_idx, UpdateRewardType, KeyPadLayout.Dark);
+            Singleton2<PopupManager3>.Instance.ShowFilterPopup(filterInfo, open_idx, UpdateRewardType, KeyPadLayout.Dark);
         }
 
         public void OnClickDelete()

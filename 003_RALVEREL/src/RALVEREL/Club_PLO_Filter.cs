@@ -104,7 +104,7 @@ namespace RALVEREL
             // state is left unchanged.
             if (null != _parent && !_parent.FilterModel._club_game_list.is_view_none)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("msg_no_table_list"), ToastKind.Warning, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_no_table_list"), MessageBoxKind.Warning, -1L);
                 return;
             }
 

@@ -92,7 +92,7 @@ namespace RALVEREL
                 }
                 return;
             }
-            Singleton2<DialogManager>.Instance.ShowPopupWithOptions(res.is_approve ? Singleton2<LocalizationService>.Instance.Translate("msg_acceptance_complete") : Singleton2<LocalizationService>.Instance.Translate("msg_reject_complete"), ToastKind.Confirm, -1L);
+            Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(res.is_approve ? Singleton2<LocalizationManager>.Instance.Translate("msg_acceptance_complete") : Singleton2<LocalizationManager>.Instance.Translate("msg_reject_complete"), MessageBoxKind.Confirm, -1L);
             if (res.is_remain_list)
                 RefreshBuyInData();
         }

@@ -27,10 +27,10 @@ namespace RALVEREL
                 switch (boardIndex)
                 {
                     case 1:
-                        _boardIndexText.text = Singleton2<LocalizationService>.Instance.Translate("label_db_board_1");
+                        _boardIndexText.text = Singleton2<LocalizationManager>.Instance.Translate("label_db_board_1");
                         break;
                     case 2:
-                        _boardIndexText.text = Singleton2<LocalizationService>.Instance.Translate("label_db_board_2");
+                        _boardIndexText.text = Singleton2<LocalizationManager>.Instance.Translate("label_db_board_2");
                         break;
                     default:
                         _boardIndexText.text = string.Empty;
@@ -44,31 +44,31 @@ namespace RALVEREL
             switch (boardWinType)
             {
                 case 1:
-                    _winTypeText.text = Singleton2<LocalizationService>.Instance.Translate("lable_hh_high_wins");
+                    _winTypeText.text = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_high_wins");
                     _moneyText.text = multiplier;
                     (_winTypeText.transform as RectTransform).localPosition = new Vector3(0, 32);
                     _moneyText.transform.parent.gameObject.SetActive(true);
                     break;
                 case 2:
-                    _winTypeText.text = Singleton2<LocalizationService>.Instance.Translate("lable_hh_low_wins");
+                    _winTypeText.text = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_low_wins");
                     _moneyText.text = multiplier;
                     (_winTypeText.transform as RectTransform).localPosition = new Vector3(0, 32);
                     _moneyText.transform.parent.gameObject.SetActive(true);
                     break;
                 case 3:
-                    _winTypeText.text = Singleton2<LocalizationService>.Instance.Translate("label_bbj_winner");
+                    _winTypeText.text = Singleton2<LocalizationManager>.Instance.Translate("label_bbj_winner");
                     _moneyText.text = multiplier;
                     (_winTypeText.transform as RectTransform).localPosition = Vector3.zero;
                     _moneyText.transform.parent.gameObject.SetActive(true);
                     break;
                 case 4:
-                    _winTypeText.text = Singleton2<LocalizationService>.Instance.Translate("label_bbj_opponent");
+                    _winTypeText.text = Singleton2<LocalizationManager>.Instance.Translate("label_bbj_opponent");
                     _moneyText.text = multiplier;
                     (_winTypeText.transform as RectTransform).localPosition = Vector3.zero;
                     _moneyText.transform.parent.gameObject.SetActive(true);
                     break;
                 default:
-                    _winTypeText.text = string.Format(WinsTextFormat, Singleton2<LocalizationService>.Instance.Translate("lable_hh_wins"), multiplier);
+                    _winTypeText.text = string.Format(WinsTextFormat, Singleton2<LocalizationManager>.Instance.Translate("lable_hh_wins"), multiplier);
                     (_winTypeText.transform as RectTransform).localPosition = Vector3.zero;
                     _moneyText.transform.parent.gameObject.SetActive(false);
                     break;

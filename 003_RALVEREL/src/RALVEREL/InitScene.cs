@@ -12,7 +12,7 @@ namespace RALVEREL {
         protected override void Start() {
             base.Start();
 
-            SceneRouter.SetScene(AppScene.Start);
+            SceneRouter.LoadScene(AppScene.Start);
 
             // The braces only group the registrations and add no separate scope.
             IServiceContainer container =Context.GetApplicationContext().GetContainer();

@@ -21,15 +21,15 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
     {
         Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
         PacketHub.Sender.tohkvwkvswt();
-        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
+        if (Singleton2<PopupManager3>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
         {
             kycVerifyYourIdentityPopup.OnClickClose();
         }
-        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycProofOfIdentityPopup>(PopupType2.KYCProofYourIdentity, out KycProofOfIdentityPopup kycProofOfIdentityPopup))
+        if (Singleton2<PopupManager3>.Instance.TryGetPopup<KycProofOfIdentityPopup>(PopupType2.KYCProofYourIdentity, out KycProofOfIdentityPopup kycProofOfIdentityPopup))
         {
             kycProofOfIdentityPopup.OnClickClose();
         }
-        if (Singleton2<DialogManager>.Instance.TryGetPopup<KycCheckInformationPopup>(PopupType2.KYCCheckInformation, out KycCheckInformationPopup kycCheckInformationPopup))
+        if (Singleton2<PopupManager3>.Instance.TryGetPopup<KycCheckInformationPopup>(PopupType2.KYCCheckInformation, out KycCheckInformationPopup kycCheckInformationPopup))
         {
             kycCheckInformationPopup.OnClickClose();
         }
@@ -37,7 +37,7 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
         // The referral reward popup opens before this popup's own base close runs.
         if (FSMonoSingleton<DataManager>.Instance.refer_gift_info.show_referee_yn)
         {
-            Singleton2<DialogManager>.Instance.OpenReferAFriend(FSMonoSingleton<DataManager>.Instance.refer_gift_info.referee_reward_cnt);
+            Singleton2<PopupManager3>.Instance.OpenReferAFriend(FSMonoSingleton<DataManager>.Instance.refer_gift_info.referee_reward_cnt);
         }
 
         base.OnClickClose();

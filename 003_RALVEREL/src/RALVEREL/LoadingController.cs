@@ -69,18 +69,18 @@ namespace RALVEREL
         /// Outside the Main scene only a manual show keeps the overlay up; in Main it also stays up
         /// while the user is not logged in.
         /// </summary>
-        private bool CanShow() => !ScreenStateChecker.IsCurrentScene(SceneName.Main) ? _isManualShow : !Singleton2<UserSession2>.Instance.IsLogined || _isManualShow;
+        private bool CanShow() => !SceneRouter.IsCurrentScene(AppScene.Main) ? _isManualShow : !Singleton2<UserSession2>.Instance.IsLogined || _isManualShow;
 
         IEnumerator _Coroutine_FailHidding(string msg, float delayTime)
         {
             yield return TimeUtil.GetWaitForSeconds(delayTime);
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_notice"), Singleton2<LocalizationService>.Instance.Translate("msg_connection_failed"), Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), Singleton2<LocalizationService>.Instance.Translate("btn_exit"), (returnCode, data) =>
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_notice"), Singleton2<LocalizationManager>.Instance.Translate("msg_connection_failed"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_exit"), (returnCode, data) =>
             {
                 // Only the second button quits the app; the first just dismisses the box and
                 // leaves the overlay as it is.
-                if (returnCode == DialogResult.No2)
+                if (returnCode == YesNoUnknown.No2)
                     AppQuitter.ShutdownSafely();
-            }, msg, DialogSize.Small, DialogStyle.Common);
+            }, msg, SizeCategory.Small, PopupCode.Common);
         }
 
         private void Update()

@@ -90,15 +90,15 @@ namespace RALVEREL
 			{
 			case 1:
 				_panel = _recodePanel;
-				_titleText.text = Singleton2<LocalizationService>.Instance.Translate("title_union_credit_grant");
+				_titleText.text = Singleton2<LocalizationManager>.Instance.Translate("title_union_credit_grant");
 				break;
 			case 2:
 				_panel = _recodePlayerPanel;
-				_titleText.text = Singleton2<LocalizationService>.Instance.Translate("title_union_trade_record");
+				_titleText.text = Singleton2<LocalizationManager>.Instance.Translate("title_union_trade_record");
 				break;
 			default:
 				_panel = _creditPanel;
-				_titleText.text = Singleton2<LocalizationService>.Instance.Translate("title_union_credit_grant");
+				_titleText.text = Singleton2<LocalizationManager>.Instance.Translate("title_union_credit_grant");
 				break;
 			}
 			_panel.gameObject.SetActive(value: true);

@@ -65,7 +65,7 @@ namespace RALVEREL
             string union_name = _create_union_name_input_field.text.Trim('\u200B');
             if (union_name.Length == 0 || string.IsNullOrEmpty(union_name))
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("msg_union_no_name"), ToastKind.Warning, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_union_no_name"), MessageBoxKind.Warning, -1L);
                 return;
             }
 
@@ -74,7 +74,7 @@ namespace RALVEREL
                 // The accepted range is 4 to 16 characters inclusive after trimming; the request
                 // is sent only inside it.
                 if(union_name.Length < 4 || union_name.Length > 16){
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200451"), ToastKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200451"), MessageBoxKind.Warning, -1L);
                     return;
                 }
             }

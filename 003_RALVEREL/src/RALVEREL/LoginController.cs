@@ -9,7 +9,7 @@ namespace RALVEREL
             if (Input.GetKeyDown(KeyCode.Escape))
             {
                 // Escape is read every frame while this component is enabled.
-                ScreenStateChecker.DisableEmpty();
+                SceneRouter.HandleBackKey();
             }
         }
     }

@@ -64,7 +64,7 @@ namespace RALVEREL
                 Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer);
                 Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer_complete);
                 Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.membership_trial);
-                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<DialogManager>.Instance.ShowSlotCasinoOfferCompleted));
+                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
             }
         }
     }

@@ -17,7 +17,7 @@ namespace RALVEREL
 		public void Link(AppLinkInfo wallet)
 		{
 			// The wallet name fills the first placeholder of the translated connect message.
-			_info.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_wallet_connect_mo"), wallet.name);
+			_info.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_wallet_connect_mo"), wallet.name);
 			// The connector is switched off and on again before the new wallet is set, so each
 			// link starts from a fresh activation.
 			_cb.SetActive(false);
@@ -25,7 +25,7 @@ namespace RALVEREL
 			// The wallet must be set before Connect, which opens the chooser titled by the
 			// translated string.
 			_cb.SetWallet(wallet);
-			_cb.Connect(Singleton2<LocalizationService>.Instance.Translate("title_choose_wallet"));
+			_cb.Connect(Singleton2<LocalizationManager>.Instance.Translate("title_choose_wallet"));
 		}
 	}
 	public class LobbyClubDataDetailItem : LobbyClubDataDetailScroll.Item
@@ -79,7 +79,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						strOrderFieldValue = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_entry_to"), "\n" + data.autoRegisterTourName);
+						strOrderFieldValue = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_entry_to"), "\n" + data.autoRegisterTourName);
 					}
 					break;
 				case "insurance":

@@ -4,7 +4,7 @@ namespace RALVEREL
 {
     public abstract class SceneBase : MonoBehaviour
     {
-        protected abstract SceneName SceneType { get; }
+        protected abstract AppScene SceneType { get; }
 
         /// <summary>
         /// Reports a scene start using the scene type each subclass supplies.
@@ -19,7 +19,7 @@ namespace RALVEREL
         /// </summary>
         protected virtual void Awake()
         {
-            ScreenStateChecker.SetCurrentScene(SceneType);
+            SceneRouter.SetCurrentScene(SceneType);
         }
     }
 }

@@ -160,12 +160,12 @@ namespace RALVEREL
             {
                 if (null == _selected_clubs || 0 == _selected_clubs.Count)
                 {
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-201002"), ToastKind.Confirm, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-201002"), MessageBoxKind.Confirm, -1L);
                     return;
                 }
             }
             
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1L);
             if (null != create_)    
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -183,13 +183,13 @@ namespace RALVEREL
             {
                 if (null == _selected_clubs || 0 == _selected_clubs.Count)
                 {
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.GetLocalizedText("CreateGame/popup_instantiate_layer_Create_Templete_Lock"), ToastKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.GetLocalizedText("CreateGame/popup_instantiate_layer_Create_Templete_Lock"), MessageBoxKind.Warning, -1L);
                     return;
                 }
             }
 
             // The popup is looked up as ClubMemberSendOut but cast to the create-new popup type.
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberSendOut, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberSendOut, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -259,12 +259,12 @@ namespace RALVEREL
             {
                 if (null == _selected_clubs || 0 == _selected_clubs.Count)
                 {
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.GetLocalizedText(""), ToastKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.GetLocalizedText(""), MessageBoxKind.Warning, -1L);
                     return;
                 }
             }
 
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberClaimBack, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberClaimBack, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheckActive(), _selected_club_name, ref _selected_clubs);
 

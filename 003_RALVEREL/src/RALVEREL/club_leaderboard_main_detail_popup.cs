@@ -110,13 +110,13 @@ namespace RALVEREL
             // State object 1 is the in-progress state.
             if (_state_objs[1].activeSelf)
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK, Singleton2<LocalizationService>.Instance.Translate("vm"), Singleton2<LocalizationService>.Instance.GetLocalizedText(""),
-                Singleton2<LocalizationService>.Instance.GetLocalizedText("label_sng"), Singleton2<LocalizationService>.Instance.GetLocalizedText("PostAsync"), new ConfirmHandler(callback_Delete), null, DialogSize.Large, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("vm"), Singleton2<LocalizationManager>.Instance.GetLocalizedText(""),
+                Singleton2<LocalizationManager>.Instance.GetLocalizedText("label_sng"), Singleton2<LocalizationManager>.Instance.GetLocalizedText("PostAsync"), new ModelEventHandler(callback_Delete), null, SizeCategory.Large, PopupCode.Common);
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.Unknown, Singleton2<LocalizationService>.Instance.GetLocalizedText("label_ante_bb"), Singleton2<LocalizationService>.Instance.GetLocalizedText("X"),
-            Singleton2<LocalizationService>.Instance.Translate("multiDay"), "v", null, null, DialogSize.Large, DialogStyle.Common);
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.Unknown, Singleton2<LocalizationManager>.Instance.GetLocalizedText("label_ante_bb"), Singleton2<LocalizationManager>.Instance.GetLocalizedText("X"),
+            Singleton2<LocalizationManager>.Instance.Translate("multiDay"), "v", null, null, SizeCategory.Large, PopupCode.Common);
         }
 
         public override void OnClickClose()
@@ -141,7 +141,7 @@ namespace RALVEREL
         public void OnClickEdit()
         {
             // The wait overlay stays until the edit reply arrives.
-            Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
+            Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
             PacketHub.Sender.LeaderBoardSendViewEdit_TLB_2022(club_no, lb_no);
         }
 
@@ -179,7 +179,7 @@ namespace RALVEREL
             LayoutFitter.SetTextTruncated(_title_text, res.lb_data.title);
 
             if (!res.lb_data.is_union)
-                _union_info_text.text = Singleton2<LocalizationService>.Instance.Translate("label_off");
+                _union_info_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_off");
             else
             {
                 _union_info_text.text = ChipFormatter.ClubFilterLabel(res.lb_data.all_club_at_union,
@@ -188,7 +188,7 @@ namespace RALVEREL
             
             _period_text.text = $"{TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
             _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
-            _participants_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
+            _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
 
             _tourtype_text.text = BlindLevelUtil.GetTourKindLabel(res.lb_data.tour_ty);
             _gametype_text.text = BlindLevelUtil.JoinGameNames(res.lb_data.game_list);
@@ -309,22 +309,22 @@ namespace RALVEREL
             // message with no handler is shown.
             if(_state_objs[0].activeSelf)               // 발표중일땐 정말로 삭제하시겠습니까?
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox( DialogButton.YESNO, Singleton2<LocalizationService>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationService>.Instance.Translate("msg_delete_leaderboard_announced"),
-                Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), Singleton2<LocalizationService>.Instance.Translate("btn_cancel"), new ConfirmHandler(callback_Delete), null, DialogSize.Small, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox( DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationManager>.Instance.Translate("msg_delete_leaderboard_announced"),
+                Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), new ModelEventHandler(callback_Delete), null, SizeCategory.Small, PopupCode.Common);
             }
             else                                        // 진행 중일땐 리더보드가 진행중이기 때문에 중지하실수 없습니다. + 마감 후 삭제가 가능합니다. 
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox( DialogButton.OK, Singleton2<LocalizationService>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationService>.Instance.Translate("msg_delete_leaderboard_progress"),
-                Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), "", null, null, DialogSize.Small, DialogStyle.Common );
+                Singleton2<PopupManager3>.Instance.ShowMessageBox( DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationManager>.Instance.Translate("msg_delete_leaderboard_progress"),
+                Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), "", null, null, SizeCategory.Small, PopupCode.Common );
             }
         }
 
-        public void callback_Delete(DialogResult button_index, object param)
+        public void callback_Delete(YesNoUnknown button_index, object param)
         {
             // Only Yes sends the delete. Any other result does nothing.
-            if (button_index == DialogResult.Yes)
+            if (button_index == YesNoUnknown.Yes)
             {
-                Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
+                Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
                 PacketHub.Sender.LeaderBoardSendDelete_TLB_2022(club_no, lb_no);
             }
         }
@@ -333,13 +333,13 @@ namespace RALVEREL
         {
             if( _state_objs[0].activeSelf )
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YESNO, Singleton2<LocalizationService>.Instance.Translate("btn_purchase"), Singleton2<LocalizationService>.Instance.Translate("All-In"), Singleton2<LocalizationService>.Instance.Translate(" t0_.y:"), Singleton2<LocalizationService>.Instance.Translate("label_sort_winnings"),
-                new ConfirmHandler(callback_Delete), null, DialogSize.Large, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("btn_purchase"), Singleton2<LocalizationManager>.Instance.Translate("All-In"), Singleton2<LocalizationManager>.Instance.Translate(" t0_.y:"), Singleton2<LocalizationManager>.Instance.Translate("label_sort_winnings"),
+                new ModelEventHandler(callback_Delete), null, SizeCategory.Large, PopupCode.Common);
             }
             else
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK, Singleton2<LocalizationService>.Instance.GetLocalizedText("label_reward_s_membership_90"), Singleton2<LocalizationService>.Instance.Translate(","), Singleton2<LocalizationService>.Instance.GetLocalizedText("player_id"),
-                "#f7f7f7", null, null, DialogSize.Large, DialogStyle.MustExitTable);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.GetLocalizedText("label_reward_s_membership_90"), Singleton2<LocalizationManager>.Instance.Translate(","), Singleton2<LocalizationManager>.Instance.GetLocalizedText("player_id"),
+                "#f7f7f7", null, null, SizeCategory.Large, PopupCode.MustExitTable);
             }
         }
 

@@ -96,17 +96,17 @@ namespace RALVEREL.SlotCasino
             // 멤버쉽이 없으므로 멤버쉽 팝업 띄움
             if (resData.is_membership == false)
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_notice"),
-                    Singleton2<LocalizationService>.Instance.Translate("msg_get_membership_casino"), Singleton2<LocalizationService>.Instance.Translate("btn_get_membership"), "",
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_notice"),
+                    Singleton2<LocalizationManager>.Instance.Translate("msg_get_membership_casino"), Singleton2<LocalizationManager>.Instance.Translate("btn_get_membership"), "",
                     (result, data) =>
                     {
                         // Result 0 is the confirm button; any other choice closes the dialog
                         // without further action.
                         if (result == 0)
                         {
-                            Singleton2<DialogManager>.Instance.ShowSlotCasinoMembership(null);
+                            Singleton2<PopupManager3>.Instance.ShowSlotCasinoMembership(null);
                         }
-                    }, null, DialogSize.Small, DialogStyle.Common
+                    }, null, SizeCategory.Small, PopupCode.Common
                 );
                 return;
             }
@@ -120,11 +120,11 @@ namespace RALVEREL.SlotCasino
                 {
                     if (resData.is_braintree_of_psp is true)
                     {
-                        Singleton2<DialogManager>.Instance.OpenBraintreeShopAltPopup(casinoChipsProductId);
+                        Singleton2<PopupManager3>.Instance.OpenBraintreeShopAltPopup(casinoChipsProductId);
                     }
                     else
                     {
-                        Singleton2<DialogManager>.Instance.OpenPurchaseProgressSecondaryPopup(casinoChipsProductId);
+                        Singleton2<PopupManager3>.Instance.OpenPurchaseProgressSecondaryPopup(casinoChipsProductId);
                     }
 
                     return;
@@ -143,19 +143,19 @@ namespace RALVEREL.SlotCasino
             {
                 var showResultModel = new CasinoChipPurchaseData(AppContext.GetServiceContainer(), resData);
 
-                Singleton2<DialogManager>.Instance.ShowSlotCasinoCompletedPopup(showResultModel);
+                Singleton2<PopupManager3>.Instance.ShowSlotCasinoCompletedPopup(showResultModel);
 
                 // Sent only after a successful claim, once the result popup has been queued.
                 ShopCommands.Sender.iiikupmprnk();
             }
             else if (resData.err_cd == ResultCode.no_error_value_1)
             {
-                Singleton2<DialogManager>.Instance.ShowSlotCasinoMembership("msg_get_memebership");
+                Singleton2<PopupManager3>.Instance.ShowSlotCasinoMembership("msg_get_memebership");
             }
             else if (resData.err_cd == ResultCode.err_casino_chip_free_limit)
             {
                 // The localized text takes the maximum free amount as its {0} argument.
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationService>.Instance.Translate("-210001"), model.CasinoChipsVM.MaximumCasinoChipsForFreeCharge), ToastKind.Warning, -1);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("-210001"), model.CasinoChipsVM.MaximumCasinoChipsForFreeCharge), MessageBoxKind.Warning, -1);
             }
         }
 

@@ -62,18 +62,18 @@ namespace RALVEREL.CyveRel.AccountLinkage
                 {
                     case LoginProvider.google:
                         _snsIconImage.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", "ggi_icon_social_google");
-                        _buttonText.text = Singleton2<LocalizationService>.Instance.Translate("btn_google_login");
-                        _descText.text = Singleton2<LocalizationService>.Instance.Translate("info_account_link_google");
+                        _buttonText.text = Singleton2<LocalizationManager>.Instance.Translate("btn_google_login");
+                        _descText.text = Singleton2<LocalizationManager>.Instance.Translate("info_account_link_google");
                         break;
                     case LoginProvider.facebook:
                         _snsIconImage.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", "ggi_icon_social_facebook");
-                        _buttonText.text = Singleton2<LocalizationService>.Instance.Translate("btn_facebook_login");
-                        _descText.text = Singleton2<LocalizationService>.Instance.Translate("info_account_link_facebook");
+                        _buttonText.text = Singleton2<LocalizationManager>.Instance.Translate("btn_facebook_login");
+                        _descText.text = Singleton2<LocalizationManager>.Instance.Translate("info_account_link_facebook");
                         break;
                     case LoginProvider.apple:
                         _snsIconImage.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", "ggi_icon_social_apple");
-                        _buttonText.text = Singleton2<LocalizationService>.Instance.Translate("btn_apple_login");
-                        _descText.text = Singleton2<LocalizationService>.Instance.Translate("info_account_link_apple");
+                        _buttonText.text = Singleton2<LocalizationManager>.Instance.Translate("btn_apple_login");
+                        _descText.text = Singleton2<LocalizationManager>.Instance.Translate("info_account_link_apple");
                         break;
                     default:
                         break;
