@@ -301,6 +301,14 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // whether it closed.
         return _system.TryCloseTopPopup(popupId, force);
     }
+
+    /// <summary>
+    /// Closes the topmost popup as the back key would; popups that refuse a back stay open.
+    /// </summary>
+    public void BackKeyClosePopup()
+    {
+        _system.TryCloseTopPopup(_system.GetTopPopupIdx(), true);
+    }
     
     public bool OpenNftDetailPopup(TablePopupController controller, long userNo, string userId)
     {

@@ -95,7 +95,7 @@ public static class PurchaseResponseHandlers
 			}
 			else
 			{
-				Singleton2<PopupManager3>.Instance.ShowMembershipPurchasePopup(packet.is_braintree_of_psp, packet.is_xsolla_of_sbsc, packet.is_unable_pruchase, packet.is_down_reserve, packet.can_no_more_up_down_for_pc);
+				Singleton2<PopupManager3>.Instance.ShowGetMemberShipBuyPopup(packet.is_braintree_of_psp, packet.is_xsolla_of_sbsc, packet.is_unable_pruchase, packet.is_down_reserve, packet.can_no_more_up_down_for_pc);
 			}
 
 			return true;
@@ -249,7 +249,7 @@ public static class PurchaseResponseHandlers
 					// Gems are added as a delta from added_jewel, never as an absolute balance, so
 					// the local jewel count must already match the server.
 					Singleton2<UserAccount>.Instance.AddJewel(packet.added_jewel);
-					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel, packet.product_id);
+					Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel, packet.product_id);
 					break;
 				default:
 					// Any code not listed above counts as a real failure and is the only path that
@@ -306,7 +306,7 @@ public static class PurchaseResponseHandlers
 					break;
 				case ErrorCode2.NoErr:
 					Singleton2<UserAccount>.Instance.AddJewel(packet.added_jewel);
-					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel, packet.product_id);
+					Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel, packet.product_id);
 					break;
 				default:
 					Singleton2<PopupManager3>.Instance.ShowPurchaseFail(PurchaseErrorCode.NoErr);
@@ -812,12 +812,12 @@ public static class PurchaseResponseHandlers
 				{
 					popup.close_callback = () =>
 					{
-						Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel_cnt, packet.product_id);
+						Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel_cnt, packet.product_id);
 					};
 				}
 				else
 				{
-					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel_cnt, packet.product_id);
+					Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel_cnt, packet.product_id);
 				}
 
 				Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.PurchaseProgressPCPopup, false);

@@ -69,13 +69,9 @@ public static class SceneRouter
         return Array.IndexOf(scenes, _current) >= 0;
     }
 
-    /// <summary>
-    /// The back key goes to the topmost popup, which closes unless it refuses a back.
-    /// </summary>
     public static void HandleBackKey()
     {
-        PopupManager3 popups = Singleton2<PopupManager3>.Instance;
-        popups.CanSystemProceed(popups.GetSystemId(), true);
+        Singleton2<PopupManager3>.Instance.BackKeyClosePopup();
     }
 
     public static void ClearFocus()

@@ -180,7 +180,7 @@ public class TwoFactorAuthViewModel : PanelViewModel
                 // for result 1 either way.
                 if (result.Resp.popup2 == 3)
                 {
-                    Singleton2<PopupManager3>.Instance.ShowCyverelResetPassword(new ResetPasswordViewModel(
+                    Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new ResetPasswordViewModel(
                         ContextHelper.GetServiceContainer(),
                         string.Empty,
                         string.Empty,

@@ -45,7 +45,7 @@ namespace RALVEREL
 
             this._bgSafeArea.Top = true;
             // The lobby keeps a zero top offset; at a table the top edge is pulled down 144 units.
-            LayoutFitter.SetOffsets(this.rectTransform, 0.0f, pageController.IsLobbyLayoutActive() == true ? 0.0f : -144.0f, 0.0f, 0.0f);
+            UiTextHelpers.SetOffsets(this.rectTransform, 0.0f, pageController.IsLobbyLayoutActive() == true ? 0.0f : -144.0f, 0.0f, 0.0f);
 
             // These objects are only hidden here, never shown again, so the caller must restore
             // them.

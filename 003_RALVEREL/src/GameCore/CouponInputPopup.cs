@@ -145,7 +145,7 @@ namespace RALVEREL
                 return true;
             }
 
-            LayoutFitter.ResetOffsets(rect);
+            UiTextHelpers.ResetOffsets(rect);
 
             return true;
         }

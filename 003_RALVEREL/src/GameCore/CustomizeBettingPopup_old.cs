@@ -103,7 +103,7 @@ namespace RALVEREL
             var rt_this = this.transform.GetComponent<RectTransform>();
             if (rt_this is not null)
             {
-                LayoutFitter.ResetOffsets(rt_this);
+                UiTextHelpers.ResetOffsets(rt_this);
             }
 
             _opening_bet_panel.InitialSetting();

@@ -197,7 +197,7 @@ namespace RALVEREL
 			EventRouter.Register(flag, SignalNames.DisplayChipBB, new NamedSignal.SignalHandler(ChioPotUpdated));
 		}
 
-		private void ChioPotUpdated(PopupParams args)
+		private void ChioPotUpdated(HSVariant2 args)
 		{
 			RefreshBetChip();
 		}
@@ -264,7 +264,7 @@ namespace RALVEREL
 		/// </summary>
 		private void SetMovedChipTypePosition()
 		{
-			LayoutFitter.FitContainerToText(_pot_obj, _pot_text, 30, 33, _spareWidth, 0);
+			UiTextHelpers.FitContainerToText(_pot_obj, _pot_text, 30, 33, _spareWidth, 0);
 		}
 	}
 }

@@ -51,7 +51,7 @@ namespace RALVEREL
             // holder.
             rt.anchorMin = Vector2.zero;
             rt.anchorMax = Vector2.one;
-            LayoutFitter.SetOffsetsUniform(rt, 0f);
+            UiTextHelpers.SetOffsetsUniform(rt, 0f);
 
             _created = instance;
             return instance;

@@ -57,7 +57,7 @@ namespace RALVEREL
             var targetTrans = gameObject.transform.GetComponent<RectTransform>();
             if (null != targetTrans)
             {
-                LayoutFitter.ResetOffsets(targetTrans);
+                UiTextHelpers.ResetOffsets(targetTrans);
             }
             // Popup parameters are read as byte and then cast to the enum, so they must be stored
             // as byte values.

@@ -67,7 +67,7 @@ namespace RALVEREL
         {
             RectTransform rect = this.transform.GetComponent<RectTransform>();
             if(rect is not null)
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             
             // The role from the parameters picks the first panel. SetDefaultUI then fills it from
             // the avatar data before the detail reply arrives.

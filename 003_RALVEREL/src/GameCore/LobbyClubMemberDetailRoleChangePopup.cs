@@ -56,7 +56,7 @@ namespace RALVEREL
 			RectTransform component = transform.GetComponent<RectTransform>();
 			if (!ReferenceEquals(component, null))
 			{
-				LayoutFitter.ResetOffsets(component);
+				UiTextHelpers.ResetOffsets(component);
 			}
 			// Club, player and role must be read here, before any button sends the request with
 			// them.

@@ -38,7 +38,7 @@ namespace RALVEREL
             }
             else
             {
-                LayoutFitter.ResetOffsets(rectTransform);
+                UiTextHelpers.ResetOffsets(rectTransform);
             }
 
             _clubNo = ParamReader.GetClubNo(_vParam, 0);

@@ -18,11 +18,11 @@ namespace RALVEREL
         
         public override bool ShowPopup()
         {
-            // LayoutFitter.ResetOffsets runs first so the popup is laid out before its text is
+            // UiTextHelpers.ResetOffsets runs first so the popup is laid out before its text is
             // filled in; with no RectTransform that step is skipped.
             RectTransform rt = transform.GetComponent<RectTransform>();
             if (rt != null)
-                LayoutFitter.ResetOffsets(rt);
+                UiTextHelpers.ResetOffsets(rt);
         
             // A missing club number reads as 0, and a missing union name falls back to the
             // reader's default string.

@@ -38,7 +38,7 @@ namespace RALVEREL
             var safeArea = transform.GetComponent<RectTransform>();
             if (safeArea != null)
             {
-                LayoutFitter.SetSafeAreaPadding(safeArea);
+                UiTextHelpers.ResetOffsets(safeArea);
             }
 
             // Requires the show parameter under this key. A value of another type throws

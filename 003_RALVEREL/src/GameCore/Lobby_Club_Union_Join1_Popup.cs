@@ -29,7 +29,7 @@ namespace RALVEREL
 		{
 			RectTransform rt = transform.GetComponent<RectTransform>();
 			if (rt != null)
-			{ LayoutFitter.FullAnchor(rt); }
+			{ UiTextHelpers.ResetOffsets(rt); }
 
 			// The club number is read from popup parameter 0 each time the popup is shown.
 			_club_no = ParamReader.GetParam_int(_vParam, 0);

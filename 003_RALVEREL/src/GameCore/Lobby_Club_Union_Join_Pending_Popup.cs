@@ -84,7 +84,7 @@ namespace RALVEREL
 		{
 			var rect = transform.GetComponent<RectTransform>();
 			if (rect != null)
-				LayoutFitter.ResetOffsets(rect);
+				UiTextHelpers.ResetOffsets(rect);
 
 			// The popup expects its parameters to hold a P_Club_Union_Main_Before_RES under
 			// "Club_Union_Main_Before_RES". Any other type makes this cast throw before anything

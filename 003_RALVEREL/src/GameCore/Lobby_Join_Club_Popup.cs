@@ -50,7 +50,7 @@ namespace RALVEREL
             var pt = transform.GetComponent<RectTransform>();
             if (pt is null == false)
             {
-                LayoutFitter.ResetOffsets(pt);
+                UiTextHelpers.ResetOffsets(pt);
             }
 
             // The popup requires a "data" parameter holding the search result; every later step

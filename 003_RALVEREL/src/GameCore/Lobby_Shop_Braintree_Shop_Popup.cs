@@ -26,7 +26,7 @@ namespace RALVEREL
 
             if (rectTransform != null)
             {
-                LayoutFitter.ResetOffsets(rectTransform);
+                UiTextHelpers.ResetOffsets(rectTransform);
             }
 
             // p values 1 and 3 are diamond purchases. Any other value is a membership purchase

@@ -18,7 +18,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         if (rectTransform == null)
             return true;
         
-        LayoutFitter.ResetOffsets(rectTransform);
+        UiTextHelpers.ResetOffsets(rectTransform);
         
         return true;
     }

@@ -13,7 +13,7 @@ namespace RALVEREL
             var rt = transform.GetComponent<RectTransform>();
             // ReferenceEquals skips Unity's destroyed-object check, so only a true null is caught.
             if (!ReferenceEquals(rt, null))
-                LayoutFitter.ResetOffsets(rt);
+                UiTextHelpers.ResetOffsets(rt);
 
             // Falls back to club number 0 when the parameter is absent.
             int defaultIndex = ParamReader.GetClubNo(_vParam, 0);

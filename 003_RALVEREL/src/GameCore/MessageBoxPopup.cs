@@ -125,7 +125,7 @@ namespace RALVEREL
             _title_text.text = _showData.Title;
             _msg_text.text = _showData.Content;
             // Small dialogs get a background height of 869, all other sizes 1249.
-            LayoutFitter.SetHeight(_bg, _showData.Size == SizeCategory.Small ? 869 : 1249);
+            UiTextHelpers.SetHeight(_bg, _showData.Size == SizeCategory.Small ? 869 : 1249);
 
             if (ObjectValidator.IsValid(_goOK))
             {

@@ -71,7 +71,7 @@ namespace RALVEREL
         {
             RectTransform rect = this.transform.GetComponent<RectTransform>();
             if(rect is not null)
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             // Any ConnectMessage clears the overlay, however many requests are still counted.
             _socketSubscriber = new MessageSubscriber(PacketHub.Messenger);
             _socketSubscriber.Subscribe<NetworkMessages.ConnectMessage>(OnSocketConnectFailHandler);

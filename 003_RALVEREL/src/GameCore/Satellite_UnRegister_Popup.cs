@@ -72,7 +72,7 @@ namespace RALVEREL
             var halfSafeBottom = transform.GetComponent<RectTransform>();
             if (!ReferenceEquals(halfSafeBottom, null))
             {
-                LayoutFitter.ResetOffsets(halfSafeBottom);
+                UiTextHelpers.ResetOffsets(halfSafeBottom);
             }
 
             Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
@@ -90,7 +90,7 @@ namespace RALVEREL
 
 
             // The title is truncated to fit the text box instead of overflowing it.
-            LayoutFitter.SetTextTruncated(_title, _vParam.GetString("title"));
+            UiTextHelpers.SetTextTruncated(_title, _vParam.GetString("title"));
 
             return true;
         }

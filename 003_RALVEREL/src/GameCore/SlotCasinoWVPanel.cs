@@ -33,11 +33,11 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				LayoutFitter.SetOffsetsUniform(rectTransform, 10000f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);	
 			}
 			else
 			{
-				LayoutFitter.ResetOffsets(rectTransform);
+				UiTextHelpers.ResetOffsets(rectTransform);
 			}
 			
 			if (SelectedIndex >= 0 && SelectedIndex < _tabPanels.Length)
@@ -71,7 +71,7 @@ namespace RALVEREL
 			// Starts shifted with the same 10000 offset that UpdateShift uses, so the first flip
 			// to visible goes through ResetOffsets.
 			_shifted = true;
-			LayoutFitter.SetOffsetsUniform(rectTransform, 10000f);
+			UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);
 		}
 
 		/// <summary>
@@ -125,11 +125,11 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				LayoutFitter.SetOffsetsUniform(rectTransform, 371f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 371f);	
 			}
 			else
 			{
-				LayoutFitter.ResetOffsets(rectTransform);
+				UiTextHelpers.ResetOffsets(rectTransform);
 			}
 			
 			if (SelectedIndex >= 0 && SelectedIndex < _tabPanels.Length)

@@ -54,7 +54,7 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			// The title is truncated to fit its text box, so a long tournament name never wraps or
 			// overflows the layout.
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			// The date is the device clock at the moment the panel is filled, not a time sent by
 			// the server. Calling this later shows a later date.
@@ -80,7 +80,7 @@ namespace RALVEREL
 			// With allEntry 340 and rank 12, the two texts together read "12" and "/340".
 			_rankTotalText.text = $"/{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			// Unlike most variants, this one passes false to ToUnixSeconds. Keep the flag if the
 			// displayed date must match the base layout.
@@ -104,7 +104,7 @@ namespace RALVEREL
 			// before the grouped total.
 			_rankTotalText.text = $"{{0}} ~ {{1}}{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
@@ -122,7 +122,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "client_os_type": ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"v{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
@@ -140,7 +140,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "label_mtt_start_at": ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"vm{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
@@ -158,7 +158,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "https://rum-api.example/" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"type{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
@@ -176,7 +176,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "GC Memory " : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"client_location{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
@@ -194,7 +194,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "audio/wav": ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $".avcs{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
@@ -212,7 +212,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? ".wlpginstall" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"message{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			// The "\n" puts the play time on its own line under the localized label.
@@ -231,7 +231,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "msg_membership_expiration_union2" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"vm{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
@@ -249,7 +249,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "label_trade_filter_today" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
@@ -267,7 +267,7 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "vm" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"label_club_data{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			// The doubled braces print the literal "{0} / {1}" between the label and the duration.

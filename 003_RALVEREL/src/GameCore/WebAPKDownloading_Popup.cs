@@ -39,7 +39,7 @@ namespace RALVEREL
 		{
 			var rt = transform.GetComponent<RectTransform>();
 			if (rt != null)
-				LayoutFitter.ResetOffsets(rt);
+				UiTextHelpers.ResetOffsets(rt);
 
 			return true;
 		}

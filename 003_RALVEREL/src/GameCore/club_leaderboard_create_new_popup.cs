@@ -100,7 +100,7 @@ namespace RALVEREL
 			var rect = transform.GetComponent<RectTransform>();
 			if (rect != null)
 			{
-				LayoutFitter.ResetOffsets(rect);
+				UiTextHelpers.ResetOffsets(rect);
 			}
 			club_no = ParamReader.GetClubNo(_vParam, 0);
 			Edit_yn = _vParam.IsTruePropAtDict("edit_yn");

@@ -118,7 +118,7 @@ namespace RALVEREL
             {
                 return;
             }
-            LayoutFitter.ResetOffsets(rect);
+            UiTextHelpers.ResetOffsets(rect);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace RALVEREL
         {
             var uiTransform = transform.GetComponent<RectTransform>();
             if (!ReferenceEquals(uiTransform, null))
-                LayoutFitter.ResetOffsets(uiTransform);
+                UiTextHelpers.ResetOffsets(uiTransform);
 
             // Falls back to 0 when the popup parameter carries no club number.
             _club_no = ParamReader.GetClubNo(_vParam, 0);

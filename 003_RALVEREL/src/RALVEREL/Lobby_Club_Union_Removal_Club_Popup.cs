@@ -35,7 +35,7 @@ namespace RALVEREL
 		{
 			var transression = this.transform.GetComponent<RectTransform>();
 			if (transression != null)
-				LayoutFitter.ResetOffsets(transression);
+				UiTextHelpers.ResetOffsets(transression);
 
 			// Falls back to 0 when no club number is given. This must run before the keypad
 			// confirms.

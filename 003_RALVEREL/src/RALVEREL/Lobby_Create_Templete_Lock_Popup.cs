@@ -14,7 +14,7 @@ namespace RALVEREL
             var rect = transform.GetComponent<RectTransform>();
             if (rect != null)
             {
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             }
 
             return true;

@@ -17,7 +17,7 @@ namespace RALVEREL
 			// equality.
 			if(null != (object)rt)
 			{
-				LayoutFitter.Apply(rt);
+				UiTextHelpers.ResetOffsets(rt);
 			}
 
 			Singleton2<GameManager>.Instance.Sound.PlayEffSound(SoundEffects.PopupSounds.show_popup, -1L);

@@ -16,7 +16,7 @@ namespace RALVEREL
             var popupPanel = transform.GetComponent<RectTransform>();
             if (popupPanel != null)
             {
-                LayoutFitter.ResetOffsets(popupPanel);
+                UiTextHelpers.ResetOffsets(popupPanel);
             }
 
 

@@ -124,7 +124,7 @@ namespace RALVEREL
 			// skipped here.
 			if ((object)popupRect != null)
 			{
-				LayoutFitter.ResetOffsets(popupRect);
+				UiTextHelpers.ResetOffsets(popupRect);
 			}
 
 			// The club number comes from the popup parameters, with 0 as the fallback.

@@ -16,7 +16,7 @@ namespace RALVEREL
             var rect = this.transform.GetComponent<RectTransform>();
             if (rect != null)
             {
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             }
 
             // Club number falls back to 0 when absent; the two casts expect the other keys to hold

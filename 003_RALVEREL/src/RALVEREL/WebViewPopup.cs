@@ -16,7 +16,7 @@ namespace RALVEREL
             var ll = gameObject.transform.GetComponent<RectTransform>();
             if (ll != null)
             {
-                LayoutFitter.Apply(ll);
+                UiTextHelpers.ResetOffsets(ll);
             }
 
             _title_text.text = _vParam.GetValue("title");

@@ -59,7 +59,7 @@ namespace RALVEREL
             // a known layout.
             RectTransform rt = transform.GetComponent<RectTransform>();
             if (rt != null)
-                LayoutFitter.ResetOffsets(rt);
+                UiTextHelpers.ResetOffsets(rt);
 
             // club_no must be set before ShowPartipants, because the union check reads it.
             club_no = ParamReader.GetClubNo(_vParam, 0);
@@ -176,7 +176,7 @@ namespace RALVEREL
 
         private void DrawData(ClubPackets3.P_Club_TLB_Manage_View_Detail_Update_INFO res)
         {
-            LayoutFitter.SetTextTruncated(_title_text, res.lb_data.title);
+            UiTextHelpers.SetTextTruncated(_title_text, res.lb_data.title);
 
             if (!res.lb_data.is_union)
                 _union_info_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_off");

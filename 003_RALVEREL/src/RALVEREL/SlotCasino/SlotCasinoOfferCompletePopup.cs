@@ -28,7 +28,7 @@ namespace RALVEREL.SlotCasino
             // is skipped here.
             if (!ReferenceEquals(rectTransform, null))
             {
-                LayoutFitter.ResetOffsets(rectTransform);
+                UiTextHelpers.ResetOffsets(rectTransform);
             }
             if (_vParam == null)
             {
