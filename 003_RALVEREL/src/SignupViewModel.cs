@@ -12,7 +12,7 @@ using SimpleCommand = Loxodon.Framework.Commands.SimpleCommand;
 /// Signup screen state: nickname, referral code, country and chosen avatar, plus the command that
 /// submits them and the avatar sub-pages.
 /// </summary>
-public class SignupViewModel : PanelHostBase<SignupWorld_Panel.PanelEnum>
+public class SignupViewModel : PanelHostBase<AvatarPageState>
 {
     public ObsProperty<string> NickName = new(string.Empty);
     public ObsProperty<string> ReferralCode = new(string.Empty);
@@ -55,7 +55,7 @@ public class SignupViewModel : PanelHostBase<SignupWorld_Panel.PanelEnum>
         // preview.
         DefaultVM.SelectAvatar = SelectAvatar;
 
-        SelectPanelName = SignupWorld_Panel.PanelEnum.Default.ToString();
+        SelectPanelName = AvatarPageState.Default.ToString();
         Panel.ValueChanged += (sender, args) =>
         {
             // Default panel uses the avatar tab as the index; other panels map to 6 + panel value,
@@ -142,16 +142,16 @@ public class SignupViewModel : PanelHostBase<SignupWorld_Panel.PanelEnum>
     {
         switch (panelName)
         {
-            case nameof(SignupWorld_Panel.PanelEnum.Custom):
-                SelectPanelName = SignupWorld_Panel.PanelEnum.Custom.ToString();
+            case nameof(AvatarPageState.Custom):
+                SelectPanelName = AvatarPageState.Custom.ToString();
                 DefaultVM.CurTab.Value = AvatarSelectPage.AvatarTab.None;
                 break;
-            case nameof(SignupWorld_Panel.PanelEnum.Nft):
-                SelectPanelName = SignupWorld_Panel.PanelEnum.Nft.ToString();
+            case nameof(AvatarPageState.Nft):
+                SelectPanelName = AvatarPageState.Nft.ToString();
                 DefaultVM.CurTab.Value = AvatarSelectPage.AvatarTab.None;
                 break;
             default:
-                SelectPanelName = SignupWorld_Panel.PanelEnum.Default.ToString();
+                SelectPanelName = AvatarPageState.Default.ToString();
                 // Any other name must parse as an AvatarTab, otherwise Enum.Parse throws.
                 DefaultVM.CurTab.Value = Enum.Parse<AvatarSelectPage.AvatarTab>(panelName);
                 break;

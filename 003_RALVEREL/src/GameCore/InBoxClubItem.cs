@@ -53,7 +53,7 @@ namespace RALVEREL
 				_avata_obj.SetActive(true);
 				_unionLogo.SetActive(false);
 				if (_avatarUi.IsValid())
-					_avatarUi.SetProfileImage(new UserAvatar("ggi_alrano_inbox_icon", MembershipTier.None));
+					_avatarUi.SetProfileImage(new ProfileImage("ggi_alrano_inbox_icon", MembershipTier.None));
 				_from_text.text = "AlraNo";
 			}
 			else if (MessageSender.send_union == data.sender_ty) // 명예의전당(연합우승) = GG로고
@@ -72,7 +72,7 @@ namespace RALVEREL
 				_unionLogo.SetActive(false);
 				if (_avatarUi.IsValid())
 				{
-					_avatarUi.SetProfileImage(new UserAvatar(data.img, data.user_membership));
+					_avatarUi.SetProfileImage(new ProfileImage(data.img, data.user_membership));
 					_avatarUi.SetNickName(data.name);
 				}
 

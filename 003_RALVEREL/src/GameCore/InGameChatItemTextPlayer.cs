@@ -21,7 +21,7 @@ namespace RALVEREL
             // The avatar widget is optional; the name label below is not guarded the same way.
             if(ObjectValidator.IsValid(_avatarUi))
             {
-                _avatarUi.SetProfileImage(new UserAvatar(info.avatar, info.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(info.avatar, info.membership));
                 _avatarUi.SetNickName(info.nickname);
             }
 

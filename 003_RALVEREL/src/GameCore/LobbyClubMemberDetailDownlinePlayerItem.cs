@@ -67,7 +67,7 @@ namespace RALVEREL
 			}
 			if (ObjectValidator.IsValid(this._clubMemberBasic.UIAvatar))
 			{
-				this._clubMemberBasic.UIAvatar.SetProfileImage(new UserAvatar(data.member, data.member.user_membership));
+				this._clubMemberBasic.UIAvatar.SetProfileImage(new ProfileImage(data.member, data.member.user_membership));
 				this._clubMemberBasic.UIAvatar.SetNickName(data.member.user_name);
 				this._clubMemberBasic.UIAvatar.SetUid(data.member.user_id);
 				this._clubMemberBasic.UIAvatar.SetCountryCode(data.member.country_code);

@@ -42,7 +42,7 @@ namespace RALVEREL
 			// prize, title, date and time fields have no such guard and must be assigned.
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -70,7 +70,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -94,7 +94,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -114,7 +114,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -132,7 +132,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -150,7 +150,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -168,7 +168,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -186,7 +186,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -204,7 +204,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -223,7 +223,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -241,7 +241,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
@@ -259,7 +259,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}

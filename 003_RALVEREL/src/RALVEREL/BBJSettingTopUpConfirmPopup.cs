@@ -9,7 +9,7 @@ namespace RALVEREL
 	/// <summary>
 	/// Confirms a jackpot top-up. The view model supplies the amount text and the confirm action.
 	/// </summary>
-	public class BBJSettingTopUpConfirmPopup : FullPopup<TopUpConfirmViewModel>
+	public class BBJSettingTopUpConfirmPopup : FullPopup<ClubJackpotTopUpPopup>
 	{
 		[SerializeField]
 		private BBJBanner _banner;
@@ -22,17 +22,17 @@ namespace RALVEREL
 
 		public override PopupType2 PopupType => PopupType2.BBJSettingTopUpConfirm;
 
-		protected override void BindPopupControls(BindingSet<PopupBase<TopUpConfirmViewModel>, TopUpConfirmViewModel> bindingSet)
+		protected override void BindPopupControls(BindingSet<PopupBase<ClubJackpotTopUpPopup>, ClubJackpotTopUpPopup> bindingSet)
 		{
 			base.BindPopupControls(bindingSet);
 			// Clicks run ConfirmCommand through the binding, so this class adds no click handler.
-			bindingSet.Bind(_confirmButton).For((Expression<Func<Button, Button.ButtonClickedEvent>>)((Button v) => v.onClick)).To((Expression<Func<TopUpConfirmViewModel, Loxodon.Framework.Commands.SimpleCommand>>)((TopUpConfirmViewModel vm) => vm.ConfirmCommand));
+			bindingSet.Bind(_confirmButton).For((Expression<Func<Button, Button.ButtonClickedEvent>>)((Button v) => v.onClick)).To((Expression<Func<ClubJackpotTopUpPopup, Loxodon.Framework.Commands.SimpleCommand>>)((ClubJackpotTopUpPopup vm) => vm.ConfirmCommand));
 			// One-way, so the text tracks TopUpChip.Display but never writes back.
-			bindingSet.Bind(_text).For((Expression<Func<Text, string>>)((Text v) => v.text)).To((Expression<Func<TopUpConfirmViewModel, string>>)((TopUpConfirmViewModel vm) => vm.TopUpChip.Display))
+			bindingSet.Bind(_text).For((Expression<Func<Text, string>>)((Text v) => v.text)).To((Expression<Func<ClubJackpotTopUpPopup, string>>)((ClubJackpotTopUpPopup vm) => vm.TopUpChip.Display))
 				.OneWay();
 		}
 
-		protected override void BindCustomViewModel(TopUpConfirmViewModel vm)
+		protected override void BindCustomViewModel(ClubJackpotTopUpPopup vm)
 		{
 			base.BindCustomViewModel(vm);
 			// The banner gets its own child view model each time a view model is bound.

@@ -9,21 +9,29 @@ namespace RALVEREL
 	/// Hosts one child button per table kind and keeps only the one matching the table at this slot
 	/// active.
 	/// </summary>
-	public class MultiTableButton : UIMonoBehaviour, ITableButton, IButtonHost
+	public class MultiTableButton : UIMonoBehaviour, IScreenView
 	{
+		private enum ButtonType
+		{
+			None,
+			Empty,
+			Holdem,
+			SlotCasino,
+		}
+
 		[SerializeField] private MultiTableButton_Empty _empty;
 		[SerializeField] private MultiTableButton_Holdem _holdem;
 		[SerializeField] private MultiTableButton_SlotCasino _slotCasino;
 
 		private int _buttonIndex;
 
-		private Dictionary<ButtonType, ITableButton> All
+		private Dictionary<ButtonType, IScreenView> All
 		{
 			get
 			{
 				// Built lazily so serialized fields are already assigned when the map is first
 				// read.
-				_all ??= new Dictionary<ButtonType, ITableButton>
+				_all ??= new Dictionary<ButtonType, IScreenView>
 				{
 					{ ButtonType.Empty, _empty },
 					{ ButtonType.Holdem, _holdem },
@@ -34,14 +42,14 @@ namespace RALVEREL
 			}
 		}
 
-		private Dictionary<ButtonType, ITableButton> _all;
+		private Dictionary<ButtonType, IScreenView> _all;
 
 		// Current Setting State
 		private ButtonType _currentButtonType;
 
-		Transform IButtonHost.transform => base.transform;
+		Transform IActivatableView.transform => base.transform;
 
-		GameObject IButtonHost.gameObject => base.gameObject;
+		GameObject IActivatableView.gameObject => base.gameObject;
 
 		public void Initialize(int index, Action<int> moveToEmptyRoomActionCallback)
 		{

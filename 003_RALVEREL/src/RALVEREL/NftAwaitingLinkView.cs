@@ -51,7 +51,7 @@ namespace RALVEREL
 
 			if (ObjectValidator.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new UserAvatar(data.UserInfo,data.UserInfo.user_membership));
+				_avatarUi.SetProfileImage(new ProfileImage(data.UserInfo,data.UserInfo.user_membership));
 				_avatarUi.SetNickName(data.UserInfo.nickname);
 				_avatarUi.SetCountryCode(data.UserInfo.country_code);
 				_avatarUi.SetUid(data.UserInfo.user_id);

@@ -14,7 +14,7 @@ namespace RALVEREL
         /// The container method chosen decides which box view model is bound. The player info is
         /// applied before SetViewModel and Show, so the box is filled in before it becomes visible.
         /// </summary>
-        public void ShowNewBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowNewBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetNewBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
@@ -27,7 +27,7 @@ namespace RALVEREL
             _boxes[index].SetShown();
         }
 
-        public void UpdateOpponentBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void UpdateOpponentBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
@@ -52,7 +52,7 @@ namespace RALVEREL
             _boxes[index].Hide();
         }
 
-        public void ShowSeatBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowSeatBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetSeatBoxVM(profile);
             boxVM.UpdatePlayerInfo(eventData);
@@ -65,7 +65,7 @@ namespace RALVEREL
             _boxes[index].Hide();
         }
 
-        public void RefreshSeatBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void RefreshSeatBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetRefreshSeatBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
@@ -73,7 +73,7 @@ namespace RALVEREL
             _boxes[index].Show();
         }
 
-        public void Show(int index, PlayerProfile profile, DisplayData eventData)
+        public void Show(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
@@ -81,7 +81,7 @@ namespace RALVEREL
             _boxes[index].Show();
         }
 
-        public void ShowPlayerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowPlayerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetPlayerBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
@@ -89,7 +89,7 @@ namespace RALVEREL
             _boxes[index].Show();
         }
 
-        public void UpdatePlayerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void UpdatePlayerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
@@ -97,7 +97,7 @@ namespace RALVEREL
             _boxes[index].Show();
         }
 
-        public void ShowDealerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowDealerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetDealerBoxVM(profile);
             boxVM.UpdatePlayerInfo(eventData);
@@ -105,7 +105,7 @@ namespace RALVEREL
             _boxes[index].Show();
         }
 
-        public void RefreshDealerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void RefreshDealerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);

@@ -22,9 +22,9 @@ namespace RALVEREL
         [SerializeField] private Text _currency;
         [SerializeField] private Text _note;
         //
-        private DisplayData _chipDispData = null;
+        private ITextFormatter _chipDispData = null;
 
-        public DisplayData ChipDispData
+        public ITextFormatter ChipDispData
         {
             get => _chipDispData;
             set
