@@ -278,7 +278,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     // 국가 선택팝업
     public void OpenSelectCountry(string countryCode, Action<string> onclick)
     {
-        SelectCountryViewModel viewModel = new SelectCountryViewModel(countryCode, ContextHelper.GetServiceContainer(), onclick);
+        CountrySelectViewModel viewModel = new CountrySelectViewModel(countryCode, ContextHelper.GetServiceContainer(), onclick);
         HSVariant2 param = BundleExtensions.SetDataContext(this.CreatePopupData("Lobby/popup_instantiate_layer_SelectCountry_W"), viewModel);
 
         OpenPopup2(param, WindowLayer.Normal, null);

@@ -120,7 +120,7 @@ public abstract class WindowViewModel : SocketViewModel
 		OnMenuClose();
 	}
 
-	private void OnScreenChanged(ViewArgsHolder.jkkpisutoou args)
+	private void OnScreenChanged(ViewArgsHolder.AreaChangedArgs args)
 	{
 		RefreshMaximized();
 	}
@@ -142,7 +142,7 @@ public abstract class WindowViewModel : SocketViewModel
 
 	protected virtual void SubscribeScreenEvents()
 	{
-		_screenSubscriber.Subscribe<ViewArgsHolder.jkkpisutoou>(OnScreenChanged);
+		_screenSubscriber.Subscribe<ViewArgsHolder.AreaChangedArgs>(OnScreenChanged);
 	}
 
 	/// <summary>

@@ -20,7 +20,7 @@ namespace RALVEREL
         private NHPLOInputController _inputController;
 	
         private bool       _is_tour;
-        private ButtonKind _flag;
+        private CoButtonFlags _flag;
 
         private long        _bb;
         private long        _minMoney;
@@ -86,7 +86,7 @@ namespace RALVEREL
                 true);
         }
 
-        public void SetData(long gcKey, int clubNo, bool isTour, ButtonKind flag, long bb, long minBet, long maxBet,
+        public void SetData(long gcKey, int clubNo, bool isTour, CoButtonFlags flag, long bb, long minBet, long maxBet,
             NHPLOInputController inputController)
         {
             _gcKey         = gcKey;
@@ -98,7 +98,7 @@ namespace RALVEREL
             _maxMoney      = maxBet;
 
             // Only CO_BTN_BET labels the enter key as a bet; every other kind reads as a raise-to.
-            _keypad_enter_text.text = ButtonKind.CO_BTN_BET == flag ? Singleton2<LocalizationManager>.Instance.Translate("btn_action_bet") : Singleton2<LocalizationManager>.Instance.Translate("label_raise_to");
+            _keypad_enter_text.text = CoButtonFlags.CO_BTN_BET == flag ? Singleton2<LocalizationManager>.Instance.Translate("btn_action_bet") : Singleton2<LocalizationManager>.Instance.Translate("label_raise_to");
             _inputController        = inputController;
         }
 	

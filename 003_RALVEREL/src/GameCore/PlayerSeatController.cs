@@ -257,7 +257,7 @@ namespace RALVEREL
                 // Seats are skipped when they have no info or cards, when the player folded, or
                 // when the cards are already open, so this can be called repeatedly without
                 // replaying flips.
-                if (info == null || info.HoleCards.Count == 0 || info.LastAction == ButtonKind.CO_BTN_FOLD ||
+                if (info == null || info.HoleCards.Count == 0 || info.LastAction == CoButtonFlags.CO_BTN_FOLD ||
                     info.IsHoleCardOpen)
                 {
                     continue;

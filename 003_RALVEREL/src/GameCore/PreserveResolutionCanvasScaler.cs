@@ -37,7 +37,7 @@ namespace RALVEREL
 			// pass.
 			ApplyStyle();
 			_screenSubscriber = new MessageSubscriber(LayoutManager.Messenger);
-			_screenSubscriber.Subscribe<ViewArgsHolder.jkkpisutoou>(OnScreenAreaChanged);
+			_screenSubscriber.Subscribe<ViewArgsHolder.AreaChangedArgs>(OnScreenAreaChanged);
 		}
 
 		private void ApplyTopInset(Rect area)
@@ -95,7 +95,7 @@ namespace RALVEREL
 			}
 		}
 
-		private void OnScreenAreaChanged(ViewArgsHolder.jkkpisutoou args)
+		private void OnScreenAreaChanged(ViewArgsHolder.AreaChangedArgs args)
 		{
 			ApplyTopInset(args.Rect);
 		}

@@ -27,7 +27,7 @@ namespace RALVEREL
 
         public bool init_yn { get; private set; } = false;
 
-        public void InitPanel(bool is_owner_manager, ScrollInitOptions base_option)
+        public void InitPanel(bool is_owner_manager, EventStatus base_option)
         {
             init_yn = true;
 
@@ -38,7 +38,7 @@ namespace RALVEREL
             _list_scroll.SendUpdate(true);
         }
 
-        public void ResetPanel(bool is_owner_manager, ScrollInitOptions base_option)
+        public void ResetPanel(bool is_owner_manager, EventStatus base_option)
         {
             init_yn = false;
 

@@ -3,11 +3,11 @@ using UnityEngine.Pool;
 
 namespace RALVEREL
 {
-    public abstract class InGameHandHistoryItem : UIMonoBehaviour, IPoolItem
+    public abstract class InGameHandHistoryItem : UIMonoBehaviour, IPoolable
     {
-        private IObjectPool<IPoolItem> _pool;
+        private IObjectPool<IPoolable> _pool;
 
-        Transform IPoolItem.transform => transform;
+        Transform IPoolable.transform => transform;
 
         /// <summary>
         /// Returns this row to the pool that created it; it does nothing when no pool has been set.
@@ -17,7 +17,7 @@ namespace RALVEREL
             _pool?.Release(this);
         }
 
-        public void SetPool(IObjectPool<IPoolItem> pool)
+        public void SetPool(IObjectPool<IPoolable> pool)
         {
             _pool = pool;
         }

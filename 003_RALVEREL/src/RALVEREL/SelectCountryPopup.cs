@@ -8,7 +8,7 @@ using Loxodon.Framework.Views;
 
 namespace RALVEREL
 {
-    public class SelectCountryPopup : BottomPopup<SelectCountryPopupViewModel>
+    public class SelectCountryPopup : BottomPopup<CountrySelectViewModel>
     {
         [SerializeField] private SelectCountryPanel _panel;
 
@@ -24,7 +24,7 @@ namespace RALVEREL
             return base.ShowPopup();
         }
 
-        protected override void OnBindingCreated(BindingSet<PopupBase<SelectCountryPopupViewModel>, SelectCountryPopupViewModel> bindingSet)
+        protected override void OnBindingCreated(BindingSet<PopupBase<CountrySelectViewModel>, CountrySelectViewModel> bindingSet)
         {
             base.OnBindingCreated(bindingSet);
             // OneWay binding: the button's click is wired to the confirm command; nothing flows
@@ -32,7 +32,7 @@ namespace RALVEREL
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClickConfirmCommand).OneWay();
         }
 
-        protected override void RefreshWindow(SelectCountryPopupViewModel viewModel)
+        protected override void RefreshWindow(CountrySelectViewModel viewModel)
         {
             base.RefreshWindow(viewModel);
             // Hands the scroll view model to the panel each refresh so the list follows the

@@ -197,19 +197,19 @@ namespace RALVEREL
             LeaderboardDetailState nState = LeaderboardDetailState.announced;
             switch (res.lb_data.lb_state)
             {
-                case ScrollInitOptions.announced:
+                case EventStatus.announced:
                     nState = LeaderboardDetailState.announced;
                     break;
 
-                case ScrollInitOptions.in_progress:
+                case EventStatus.in_progress:
                     nState = LeaderboardDetailState.in_progress;
                     break;
 
-                case ScrollInitOptions.ended:
+                case EventStatus.ended:
                     nState = LeaderboardDetailState.ended;
                     break;
 
-                case ScrollInitOptions.deleted:
+                case EventStatus.deleted:
                     nState = LeaderboardDetailState.deleted;
                     break;
 
