@@ -7,7 +7,7 @@ using UnityEngine;
 /// Lists system inbox messages for a club, filled from the socket response to
 /// RequestInboxSystemList.
 /// </summary>
-public class InboxPresenter : ClubViewModelBase<InboxItemViewModel>
+public class InboxPresenter : ClubViewModelBase<InboxSysInfoItemViewModel>
 {
     public InboxPresenter(int clubNo, IServiceContainer container) : base(clubNo, container)
     {
@@ -50,9 +50,9 @@ public class InboxPresenter : ClubViewModelBase<InboxItemViewModel>
         NetworkHub.Sender.RequestInboxSystemList(LanguageCode.english);
     }
 
-    protected override InboxItemViewModel CreateItemViewModel()
+    protected override InboxSysInfoItemViewModel CreateItemViewModel()
     {
-        return new InboxItemViewModel(Club.ClubNo, this._container);
+        return new InboxSysInfoItemViewModel(Club.ClubNo, this._container);
     }
 
     public readonly InteractionRequest ResizeRequest = new InteractionRequest();

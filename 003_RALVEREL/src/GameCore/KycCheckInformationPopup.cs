@@ -16,7 +16,7 @@ namespace RALVEREL
     /// button bound to the view model's command.
     /// </summary>
     public class KycCheckInformationPopup :
-        FullPopup<KycViewModel>
+        FullPopup<KycUploadViewModel>
     {
         [SerializeField]
         private GGDisplayArea _fullNameArea;
@@ -60,8 +60,8 @@ namespace RALVEREL
             }
         }
 
-        protected override void OnBindings(BindingSet<PopupBase<KycViewModel>, 
-            KycViewModel> bindingSet)
+        protected override void OnBindings(BindingSet<PopupBase<KycUploadViewModel>, 
+            KycUploadViewModel> bindingSet)
         {
             base.OnBindings(bindingSet);
 

@@ -5,7 +5,7 @@ using Button = UnityEngine.UI.Button;
 
 namespace RALVEREL
 {
-    public class AccountDeleteCancelPopup : CenterPopup<AccountDeleteCancelViewModel>
+    public class AccountDeleteCancelPopup : CenterPopup<ConfirmPopupViewModel>
     {
         public override PopupType2 PopupType => PopupType2.GGPassAccountDeleteCancel;
 
@@ -13,7 +13,7 @@ namespace RALVEREL
         /// Base bindings run first, and then both buttons' onClick events are bound to the view
         /// model's commands.
         /// </summary>
-        protected override void OnCreateBindings(BindingSet<PopupBase<AccountDeleteCancelViewModel>, AccountDeleteCancelViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<ConfirmPopupViewModel>, ConfirmPopupViewModel> bindingSet)
         {
             base.OnCreateBindings(bindingSet);
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClickConfirmCommand);

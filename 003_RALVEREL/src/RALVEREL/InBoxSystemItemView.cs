@@ -12,9 +12,9 @@ namespace RALVEREL
     /// Inbox row: the button runs the click command, and the date is converted to local time as
     /// year-month-day-hour-minute-second text.
     /// </summary>
-    public class InBoxSystemItemView : LoxodonOSAScrollItemFitterView<InBoxSystemItemViewModel>
+    public class InBoxSystemItemView : LoxodonOSAScrollItemFitterView<InboxSysInfoItemViewModel>
     {
-        protected override void BindViewModel(BindingSet<ViewBase<InBoxSystemItemViewModel>, InBoxSystemItemViewModel> bindingSet)
+        protected override void BindViewModel(BindingSet<ViewBase<InboxSysInfoItemViewModel>, InboxSysInfoItemViewModel> bindingSet)
         {
             bindingSet.Bind(_detailButton).For(v => v.onClick).To(vm => vm.ClickCommand);
             bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();

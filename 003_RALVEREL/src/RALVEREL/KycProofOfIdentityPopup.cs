@@ -6,7 +6,7 @@ using Loxodon.Framework.Observables;
 
 namespace RALVEREL
 {
-	public class KycProofOfIdentityPopup : FullPopup<KycProofViewModel>
+	public class KycProofOfIdentityPopup : FullPopup<KycUploadViewModel2>
 	{
 		[SerializeField]
 		private LoxodonLayoutItemHolder _layout;
@@ -23,7 +23,7 @@ namespace RALVEREL
 		/// Base bindings run first. The item list and both button clicks bind one way, so the view
 		/// model supplies the items and receives the upload and next commands.
 		/// </summary>
-		protected override void OnBind(BindingSet<PopupBase<KycProofViewModel>, KycProofViewModel> bindingSet)
+		protected override void OnBind(BindingSet<PopupBase<KycUploadViewModel2>, KycUploadViewModel2> bindingSet)
 		{
 			base.OnBind(bindingSet);
 

@@ -7,7 +7,7 @@ namespace RALVEREL.CyveRel.Avatar
     public class AvatarDefaultPanel : PanelScrollBase_Grid<AvatarSelectPage>
     {
         [SerializeField] private Button _customButton;
-        public override string PanelName => AvatarPanelContentsType.Default.ToString();
+        public override string PanelName => AvatarPageState.Default.ToString();
 
         protected override void BindData(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
         {

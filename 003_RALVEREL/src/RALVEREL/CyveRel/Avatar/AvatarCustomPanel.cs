@@ -5,14 +5,14 @@ using UnityEngine.UI;
 
 namespace RALVEREL.CyveRel.Avatar
 {
-    public class AvatarCustomPanel : PanelBase<AvatarChangeView>
+    public class AvatarCustomPanel : PanelBase<CustomAvatarViewModel>
     {
         /***********************************************
          * Unity Member
          * ********************************************/
         [SerializeField] private Button[] _customButtons;
 
-        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<AvatarChangeView>, AvatarChangeView> bindingSet)
+        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<CustomAvatarViewModel>, CustomAvatarViewModel> bindingSet)
         {
             base.BindCommands(bindingSet);
             foreach (var item in _customButtons)
@@ -23,6 +23,6 @@ namespace RALVEREL.CyveRel.Avatar
             }
         }
         
-        public override string PanelName => panelKey.Custom.ToString();
+        public override string PanelName => AvatarPageState.Custom.ToString();
     }
 }

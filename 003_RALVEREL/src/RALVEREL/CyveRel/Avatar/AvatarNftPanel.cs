@@ -40,7 +40,7 @@ public class AvatarNftPanel : PanelBase<NftAvatarViewModel>
 
 	private BrowserMode _nftAvatarView;
 
-	public override string PanelName => AvatarPanelIds.Nft.ToString();
+	public override string PanelName => AvatarPageState.Nft.ToString();
 
 	public BrowserMode NftAvatarView
 	{
