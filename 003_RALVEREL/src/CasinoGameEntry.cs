@@ -16,7 +16,7 @@ public class CasinoGameEntry : GameFromData
         private set { _clgTable = value; }
     }
 
-    public WebView2DModel WV;
+    public SlotCasinoWebViewModel WV;
 
     public CasinoGameEntry(long parentId, int gcIndex, int gcKey, RALVEREL.SlotCasinoTableCreateData gameInfo) : base(parentId, gcIndex, gcKey)
     {
@@ -28,7 +28,7 @@ public class CasinoGameEntry : GameFromData
         
         // The index is passed as a delegate so the model reads the current GCIndex each time
         // instead of a copy.
-        WV = new WebView2DModel(GetGameIndex, LaunchUrl, _container, GCKey);
+        WV = new SlotCasinoWebViewModel(GetGameIndex, LaunchUrl, _container, GCKey);
         WV.GameType.Value = gameInfo.GameType;
         // Drawing is enabled only when running in the game process.
         WV.Draw.Value = AppEnvironment.IsGameProcess();

@@ -10,7 +10,7 @@ namespace RALVEREL
     /// Web-view panel that is moved off-screen until the page has loaded and drawing is enabled.
     /// Both are fed from the view model through one-way bindings.
     /// </summary>
-    public class SlotCasinoWVPanel : PanelBase<SlotCasinoWVViewModel>
+    public class SlotCasinoWVPanel : PanelBase<SlotCasinoWebViewModel>
 	{
 		private bool _draw;
 		private bool _pageFinished;
@@ -49,7 +49,7 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void OnBindViewModel(SlotCasinoWVViewModel viewModel)
+		protected override void OnBindViewModel(SlotCasinoWebViewModel viewModel)
 		{
 			base.OnBindViewModel(viewModel);
 
@@ -84,7 +84,7 @@ namespace RALVEREL
 			UpdateShiftAlt();
 		}
 
-		protected override void RegisterBindings(BindingSet<ViewBase<SlotCasinoWVViewModel>, SlotCasinoWVViewModel> bindingSet)
+		protected override void RegisterBindings(BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
 		{
 			base.RegisterBindings(bindingSet);
 

@@ -5,7 +5,7 @@ using Vuplex.WebView;
 
 namespace RALVEREL.WebView
 {
-    public class SlotCasinoVuplexPanel : VuplexPanelBase<SlotCasinoVuplexPanel_VM>
+    public class SlotCasinoVuplexPanel : VuplexPanelBase<SlotCasinoWebViewModel>
     {
         public readonly UnityEvent<BridgeMessage2> OnRecvGameMessage = new UnityEvent<BridgeMessage2>();
 
@@ -30,7 +30,7 @@ namespace RALVEREL.WebView
 
         protected override void OnConsoleMessage(object sender, ConsoleMessageEventArgs e) { }
 
-		protected override void OnBindingViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoVuplexPanel_VM>, SlotCasinoVuplexPanel_VM> bindingSet)
+		protected override void OnBindingViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
 		{
 			base.OnBindingViewModel(bindingSet);
 			bindingSet.Bind(this).For(v => v.OnRecvGameMessage).To(vm => vm.RecvGameMessageCommand).OneWay();

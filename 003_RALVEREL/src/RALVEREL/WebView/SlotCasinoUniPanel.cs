@@ -3,7 +3,7 @@ using UnityEngine.Events;
 
 namespace RALVEREL.WebView
 {
-    public class SlotCasinoUniPanel : UniPanelBase<SlotCasinoUniPanelVM>
+    public class SlotCasinoUniPanel : UniPanelBase<SlotCasinoWebViewModel>
     {
         #region Binding
 
@@ -20,7 +20,7 @@ namespace RALVEREL.WebView
             this.SendGameMessage(msg);
         }
 
-        protected override void OnBind(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoUniPanelVM>, SlotCasinoUniPanelVM> bindingSet)
+        protected override void OnBind(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
         {
             base.OnBind(bindingSet);
             bindingSet.Bind(this).For(v => v.OnRecvGameMessage).To(vm => vm.RecvGameMessageCommand).OneWay();

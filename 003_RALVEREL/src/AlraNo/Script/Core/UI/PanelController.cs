@@ -13,7 +13,7 @@ namespace AlraNo.Script.Core.UI
     /// </summary>
     public class PanelController : RALVEREL.UIMonoBehaviour
     {
-        private readonly Dictionary<string, PanelView> _panelViews = new Dictionary<string, PanelView>();
+        private readonly Dictionary<string, IUiPanel> _panelViews = new Dictionary<string, IUiPanel>();
         private readonly UnityEvent _onInit = new UnityEvent();
         private string _selectPanelName;
 
@@ -68,7 +68,7 @@ namespace AlraNo.Script.Core.UI
         /// <summary>
         /// Call before Start, otherwise the bound init command misses the Start-time invocation.
         /// </summary>
-        public void SetBindingViewModel(IList<PanelView> panels, PanelViewModel viewModel)
+        public void SetBindingViewModel(IList<IUiPanel> panels, PanelViewModel viewModel)
         {
             var bindingSet = this.CreateBindingSet(viewModel);
             bindingSet.Bind().For(v => v.SelectPanelName).To(vm => vm.SelectPanelName2).OneWay();
