@@ -200,11 +200,11 @@ public static partial class ClubHandlers
                 // nothing and still returns true.
                 if (this.packet.state == 0)
                 {
-                    Singleton2<PopupManager3>.Instance.qisssotulrk(this.packet);
+                    Singleton2<PopupManager3>.Instance.OpenUnionDescriptionPopup(this.packet);
                 }
                 else if (this.packet.state == 1)
                 {
-                    Singleton2<PopupManager3>.Instance.muvinnojhtr(this.packet);
+                    Singleton2<PopupManager3>.Instance.ShowUnionMain(this.packet);
                 }
                 else if (this.packet.state == 2)
                 {

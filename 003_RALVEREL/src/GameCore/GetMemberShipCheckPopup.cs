@@ -72,7 +72,7 @@ namespace RALVEREL {
 		public void OnClickConfirm() {
 			OnClickClose();
 
-			Singleton2<PopupManager3>.Instance.phuuipsnsit(_vParam.uphmkvqlvll("isBraintreeOfPsp"), _vParam.uphmkvqlvll("isXsollaOfSbsc"), _vParam.uphmkvqlvll("is_unable_purchase"),
+			Singleton2<PopupManager3>.Instance.ShowGetMemberShipBuyPopup(_vParam.uphmkvqlvll("isBraintreeOfPsp"), _vParam.uphmkvqlvll("isXsollaOfSbsc"), _vParam.uphmkvqlvll("is_unable_purchase"),
 				_vParam.uphmkvqlvll("isDownReserve"), _vParam.uphmkvqlvll("canNoMoreUpDownForPC"));
 		}
 
