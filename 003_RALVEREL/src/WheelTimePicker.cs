@@ -55,8 +55,8 @@ public class WheelTimePicker : MonoBehaviour, ITimeHolder
     {
         updatingPicker = false;
         _time = value;
-        hour.ltnhhhhtwqn(_time.Hours);
-        minute.ltnhhhhtwqn(_time.Minutes);
+        hour.Select(_time.Hours);
+        minute.Select(_time.Minutes);
         updatingPicker = true;
         RegenerateTimeWithSecond();
     }
@@ -65,8 +65,8 @@ public class WheelTimePicker : MonoBehaviour, ITimeHolder
     {
         updatingPicker = true;
         _time = value;
-        hour.kwsmmotnlts(_time.Hours);
-        minute.kwsmmotnlts(_time.Minutes);
+        hour.Select(_time.Hours);
+        minute.Select(_time.Minutes);
         updatingPicker = false;
         RegenerateTimeWithSecond();
     }
@@ -119,8 +119,8 @@ public class WheelTimePicker : MonoBehaviour, ITimeHolder
 
     void Awake()
     {
-        hour.ntnwuqnvkis += OnWheelValueChanged;
-        minute.ntnwuqnvkis += OnWheelValueChanged;
+        hour.OnValChange += OnWheelValueChanged;
+        minute.OnValChange += OnWheelValueChanged;
 
         // The wheel index equals the value, so SelectedItem maps straight to hours and minutes.
         string[] hours = new string[24];
