@@ -19,7 +19,7 @@ namespace RALVEREL
 
         public override bool ShowPopup()
         {
-            _messageText.text = _vParam.SafeGetString("message");
+            _messageText.text = _vParam.GetText("message");
             StartCoroutine(ShowQueued());
             return true;
         }
