@@ -109,7 +109,7 @@ public class AvatarSelectPopupViewModel : PanelHostBase<AvatarPageState>
                 {
                     this.SelectPanelName = AvatarPageState.Default.ToString();
                     // Any other panel name must match an AvatarTab member, or Enum.Parse throws.
-                    DefaultVM.CurTab.Value = System.Enum.Parse<AvatarSelectPage.AvatarTab>(panelName);
+                    DefaultVM.CurTab.Value = (AvatarSelectPage.AvatarTab)System.Enum.Parse(typeof(AvatarSelectPage.AvatarTab), panelName);
                     break;
                 }
         }

@@ -24,7 +24,7 @@ public abstract class PanelHostBase<TPanelType> : PanelViewModel where TPanelTyp
         if (e.PropertyName == "SelectPanelName")
         {
             // Throws if SelectPanelName is not a TPanelType member name.
-            Panel.Value = Enum.Parse<TPanelType>(SelectPanelName);
+            Panel.Value = (TPanelType)Enum.Parse(typeof(TPanelType), SelectPanelName);
         }
     }
 

@@ -153,7 +153,7 @@ public class SignupViewModel : PanelHostBase<AvatarPageState>
             default:
                 SelectPanelName = AvatarPageState.Default.ToString();
                 // Any other name must parse as an AvatarTab, otherwise Enum.Parse throws.
-                DefaultVM.CurTab.Value = Enum.Parse<AvatarSelectPage.AvatarTab>(panelName);
+                DefaultVM.CurTab.Value = (AvatarSelectPage.AvatarTab)Enum.Parse(typeof(AvatarSelectPage.AvatarTab), panelName);
                 break;
         }
     }
