@@ -8,7 +8,7 @@ namespace RALVEREL
     /// for rebuild.
     /// </summary>
     [RequireComponent(typeof(ContentSizeFitter))]
-    public abstract class LoxodonOSAScrollItemFitterView<T> : LoxodonOSAScrollItemView<T> where T : IScrollItemData, IViewTyped
+    public abstract class LoxodonOSAScrollItemFitterView<T> : LoxodonOSAScrollItemView<T> where T : PanelViewModel, IClickableItem
     {
         private ContentSizeFitter _contentSizeFitter;
         private ContentSizeFitter ContentSizeFitter

@@ -9,7 +9,7 @@ namespace RALVEREL
     /// When a FullScreenPopupOpenAnimator is on the same object, its move-out animation runs before
     /// the popup closes.
     /// </summary>
-    public abstract class FullPopup<T> : PopupBase<T> where T : IScrollItemData
+    public abstract class FullPopup<T> : PopupBase<T> where T : PanelViewModel
     {
         [SerializeField] 
         protected Button _closeButton;

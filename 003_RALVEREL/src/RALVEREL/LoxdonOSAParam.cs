@@ -13,7 +13,7 @@ namespace RALVEREL
 		[Header("Loxodon OSA")]
 		public bool contentPanelEndEdgeStationary;
 		/// <summary>
-		/// Indexed by IViewTyped.ViewType, so each view type must have a prefab at the matching
+		/// Indexed by IClickableItem.ViewType, so each view type must have a prefab at the matching
 		/// index.
 		/// </summary>
 		public GameObject[] Prefabs;
@@ -34,12 +34,12 @@ namespace RALVEREL
 		}
 
 		/// <summary>
-		/// Returns null for sources that are not IViewTyped; a ViewType outside the Prefabs range
+		/// Returns null for sources that are not IClickableItem; a ViewType outside the Prefabs range
 		/// throws IndexOutOfRangeException.
 		/// </summary>
 		public GameObject GetPrefabForViewA(object src)
 		{
-			IViewTyped item = src as IViewTyped;
+			IClickableItem item = src as IClickableItem;
 			if (null == item)
 				return null;
 			else
@@ -58,7 +58,7 @@ namespace RALVEREL
 
 		public GameObject GetPrefabForViewB(object src)
 		{
-			IViewTyped item = src as IViewTyped;
+			IClickableItem item = src as IClickableItem;
 			if (null == item)
 				return null;
 			else
@@ -67,7 +67,7 @@ namespace RALVEREL
 
 		public GameObject GetPrefabForViewC(object src)
 		{
-			IViewTyped item = src as IViewTyped;
+			IClickableItem item = src as IClickableItem;
 			if (null == item)
 				return null;
 			else
@@ -76,7 +76,7 @@ namespace RALVEREL
 
 		public GameObject GetPrefabForViewD(object src)
 		{
-			IViewTyped item = src as IViewTyped;
+			IClickableItem item = src as IClickableItem;
 			if (null == item)
 				return null;
 			else
@@ -90,7 +90,7 @@ namespace RALVEREL
 
 		public GameObject GetPrefabForViewE(object src)
 		{
-			IViewTyped item = src as IViewTyped;
+			IClickableItem item = src as IClickableItem;
 			if (null == item)
 				return null;
 			else

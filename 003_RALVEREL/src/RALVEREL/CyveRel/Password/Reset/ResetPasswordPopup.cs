@@ -5,12 +5,12 @@ namespace RALVEREL.CyveRel.Password.Reset
 	/// <summary>
 	/// reset password popup
 	/// </summary>
-	public class ResetPasswordPopup : FullPopup<IViewModel> 
+	public class ResetPasswordPopup : FullPopup<PasswordChangeViewModel> 
 	{
 		[SerializeField]
 		private ResetPasswordPanel _panel;
 
-		protected override void OnChangedViewModel(IViewModel newViewModel) {
+		protected override void OnChangedViewModel(PasswordChangeViewModel newViewModel) {
 			base.OnChangedViewModel(newViewModel);
 			_panel.SetViewModel(newViewModel);
         }
