@@ -354,7 +354,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
         popup.Set("showData", new MessageBoxPopup.PopupShowData(buttonType, title, msg, str_BtnGreen, str_BtnRed, pressOkEvent, messageBoxObject, size, bgType));
 
-        Seq.CreatePopup(tableNo, popup, WindowLayer.TopMost, null);
+        Seq.AutoPopup(tableNo, popup, WindowLayer.TopMost, null);
     }
     public void ShowUnionLeave(int clubNo)
     {

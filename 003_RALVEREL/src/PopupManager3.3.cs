@@ -624,7 +624,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		item.SetBool("kyc_proof_of_identity_popup", kyc_proof_of_identity_popup);
 		// Unlike the other table popups, this one is handed to the Seq manager with the table
 		// number instead of opening directly on the controller.
-		this.Seq.solsoojtwnt(tableNo, item, WindowLayer.TopMost, null);
+		this.Seq.AutoPopup(tableNo, item, WindowLayer.TopMost, null);
 
 		return true;
 	}

@@ -371,11 +371,11 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         _system.CloseOtherPopupsOfType(popupType, popup, immediately);
     }
 
-    public override void OnRelease()
+    public override void Reset()
     {
         // The base release runs first, then the message subscription is disposed, so no message
         // handler runs on a released manager.
-        base.OnRelease();
+        base.Reset();
         _subscriber.Dispose();
     }
 
@@ -599,7 +599,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         {
             return controller.TryGetPopup<T>(popupType, out popup);
         }
-        return _system.TryGetPopup<T>(popupType, out popup);
+        return _system.TryGetPopupByType<T>(popupType, out popup);
     }
 
     #region [--------- UnionPendingJoin ---------]

@@ -84,7 +84,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     
     public int GetSystemStatus()
     {
-        return _system.WaitListSum();
+        return _system.GetCount();
     }
     
     public void OpenLeaderboardCreatePopup(int clubNo, ClubPackets.P_Club_TLB_Template template = null)
@@ -543,7 +543,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         
         // Game results open through the sequence helper keyed by gcKey instead of OpenPopup2, and
         // at TopMost so they sit above the table.
-        Seq.ShowPopupSeq(gcKey, buffer, WindowLayer.TopMost, null);
+        Seq.AutoPopup(gcKey, buffer, WindowLayer.TopMost, null);
     }
 
     public void OpenBuyInAuthorizationPopup(int tournament_no, string title, string message, string okBtnText = "", string cancelBtnText = "", ModelEventHandler callback = null)

@@ -137,7 +137,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         param.Set("disp_data", displayData);
 
         // TopMost keeps the raise prompt above the other table popups.
-        Seq.OpenTablePopup(gcKey, param, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, param, WindowLayer.TopMost);
     }
 
     /// <summary>
@@ -315,7 +315,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// </summary>
     public void OnConfirmResult(YesNoUnknown result, object userData)
     {
-        if (result == YesNoUnknown.OK_BTN) { SendClosePopup(); }
+        if (result == YesNoUnknown.Yes) { SendClosePopup(); }
     }
 
     public void ShowGgpassSnsAuth(DeepLinkWebView webView)
@@ -464,7 +464,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         BundleExtensions.SetPrefabPath(param, "System/popup_instantiate_layer_Toast_message");
         param.SetInt("toast_type", (int)toastType);
         param.SetText("message", message);
-        Seq.OpenTablePopup(gcKey, param, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, param, WindowLayer.TopMost);
     }
 
     /// <summary>
@@ -547,7 +547,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         string prefabName = "popup_instantiate_layer_InGameTournamentStoped";
         BundleExtensions.SetPrefabPath(param, prefabName);
         param.SetText("msg", message);
-        Seq.OpenTablePopup(gcKey, param, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, param, WindowLayer.TopMost);
     }
 
     public void ShowTimeZoneSelect(int clubNo, int timeZoneMinute)

@@ -8,7 +8,7 @@ using tortenia;
 namespace RALVEREL
 {
     // 모든 Popup의 기본
-    public abstract class BasePopupMonoBehaviour : MonoBehaviour, IPopupView
+    public abstract class BasePopupMonoBehaviour : MonoBehaviour, IResDataInfoReceiver
     {
         protected HSVariant2 _vParam;                    //popup 데이터
 

@@ -5,7 +5,7 @@ namespace RALVEREL
     /// <summary>
     /// Base for club popup views. Init stores the club number, which the union lookup then uses.
     /// </summary>
-    public abstract class BaseView : UIMonoBehaviour, IPopupView
+    public abstract class BaseView : UIMonoBehaviour, IResDataInfoReceiver
     {
 
         protected int _clubNo;

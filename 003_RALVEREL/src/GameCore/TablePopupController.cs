@@ -251,7 +251,7 @@ namespace RALVEREL
         // 특정 타입의 팝업을 얻음
         public bool TryGetPopup<T>(PopupType2 name, out T popup) where T : BasePopupMonoBehaviour
         {
-            return _controller.TryGetPopup<T>(name, out popup);
+            return _controller.TryGetPopupByType<T>(name, out popup);
         }
 
         /// <summary>
