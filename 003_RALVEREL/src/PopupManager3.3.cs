@@ -634,9 +634,9 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		BBJInformationBottomPopup BBJInfo_popup;
 		// Only popups on the main layer are searched. The same club's info popup is left open and
 		// nothing happens; a different club's popup is closed and then replaced.
-		if (this.TryGetPopup<BBJInformationBottomPopup>(PopupType2.BBJInformationBottom, out BBJInfo_popup, -1L))
+		if (this.TryGetPopup<BBJInformationBottomPopup>(PopupType2.BBJInformation, out BBJInfo_popup, -1L))
 		{
-			if (BBJInfo_popup.tnwlrwwtpko() == clubNo)
+			if (BBJInfo_popup.ClubNo == clubNo)
 			{
 				return;
 			}

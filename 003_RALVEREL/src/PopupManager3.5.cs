@@ -92,7 +92,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Number"
@@ -502,7 +502,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Date"
