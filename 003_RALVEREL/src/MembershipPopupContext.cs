@@ -1,3 +1,5 @@
+using RALVEREL;
+
 /// <summary>
 /// Keeps the membership purchase result until the lobby runs the membership-complete popup
 /// condition.
