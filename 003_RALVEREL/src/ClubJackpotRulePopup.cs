@@ -11,7 +11,7 @@ using System.Linq;
 /// Dialog model for editing jackpot trigger hands and payout blind ranges; edits stay local until
 /// Confirm sends them, and closing with unsaved edits asks first.
 /// </summary>
-public class ClubJackpotRulePopup : BasePopupViewModel
+public class ClubJackpotRulePopup : ClubCommandBase
 {
     public readonly SimpleCommand ResetTriggersCommand;
     public readonly SimpleCommand ResetPayoutsCommand;

@@ -6,7 +6,7 @@ using Loxodon.Framework.Services;
 /// <summary>
 /// 클럽 BBJ 잭팟 충전
 /// </summary>
-public class ClubJackpotTopUpPopup : ClubPopupViewModel
+public class ClubJackpotTopUpPopup : ClubCommandBase
 {
     protected override void UnsubscribeAll()
     {

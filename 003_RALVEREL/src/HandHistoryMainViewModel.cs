@@ -8,7 +8,7 @@ using Random = UnityEngine.Random;
 /// <summary>
 /// 핸드히스토리 메인씬의 부모 뷰모델。
 /// </summary>
-public class HandHistoryMainViewModel : MainViewModel
+public class HandHistoryMainViewModel : ClubCommandBase
 {
     /// <summary>
     /// 서버에서 전송된 핸드 정보와 관련된 뷰모델。

@@ -4,7 +4,7 @@ using Loxodon.Framework.Services;
 /// <summary>
 /// Display strings for one ring-game blind preset, built once in the constructor.
 /// </summary>
-public class RingGameInfoDisplay : ItemViewModel
+public class RingGameInfoDisplay : ClubCommandBase
 {
     private const string BlindFormat = "{0}/{1}";
     private const string BlindsFormat = "{0}\n~\n{1}";

@@ -14,7 +14,7 @@ using DG.Tweening;
 
 using RALVEREL;
 
-public class SelectionDialog : PopupActivity
+public class SelectionDialog : ClubCommandBase
 {
 	public readonly Loxodon.Framework.Observables.ObservableList<BbjHandItem> Items;
 	public readonly Loxodon.Framework.Commands.SimpleCommand ConfirmCommand;
