@@ -7,16 +7,16 @@ namespace RALVEREL
     {
         [UnityEngine.SerializeField]
         private UnityEngine.GameObject _panelView;
-        public IGameObjectHost PanelView => _panelView.GetComponent<IGameObjectHost>();
+        public IUiPanel PanelView => _panelView.GetComponent<IUiPanel>();
         public override string PanelName => PanelView.PanelName;
 
         /// <summary>
         /// Unity calls this when the component is added or reset in the editor. It takes the first
-        /// IGameObjectHost in the children, inactive ones included.
+        /// IUiPanel in the children, inactive ones included.
         /// </summary>
         private void Reset()
         {
-            _panelView = GetComponentInChildren<IGameObjectHost>(true).gameObject;
+            _panelView = GetComponentInChildren<IUiPanel>(true).gameObject;
         }
 
         protected override void OnSetDataContext(PanelScrollItem value)
@@ -27,7 +27,7 @@ namespace RALVEREL
 
             base.OnSetDataContext(value);
 
-            _panelView.GetComponent<IGameObjectHost>().SetViewModel(value.Data.PanelVM);
+            _panelView.GetComponent<IUiPanel>().SetViewModel(value.Data.PanelVM);
         }
 
         protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<PanelScrollItem>, PanelScrollItem> bindingSet)

@@ -9,7 +9,7 @@ namespace RALVEREL
 	/// Jackpot winners panel: scroll list of winners, a biggest-winner section with one or two
 	/// avatars, and the prize, blind, date and share info.
 	/// </summary>
-	public class BBJInformationWinnersPanel : PanelScrollBase<WinnerItemView>, IGameObjectHolder
+	public class BBJInformationWinnersPanel : PanelScrollBase<WinnerItemView>, IUiPanel
 	{
 		[Header("Tab")] [SerializeField] private UITab _tab;
 
@@ -56,6 +56,6 @@ namespace RALVEREL
 		[Space]
 		[SerializeField] private Loxodon.Framework.Views.UI.LoxodonOSAScroll _loxodonOsaScroll;
 
-		GameObject IGameObjectHolder.gameObject => gameObject;
+		GameObject IUiPanel.gameObject => gameObject;
 	}
 }

@@ -7,9 +7,9 @@ namespace RALVEREL
     /// <summary>
     /// 멀티 게임 셀렉트 팝업의 추가 버튼
     /// </summary>
-    public class MultiTableButton_Empty : UIMonoBehaviour, UIMonoBehaviour.IGameObjectHolder, IScreenView
+    public class MultiTableButton_Empty : UIMonoBehaviour, IScreenView
     {
-        Transform UIMonoBehaviour.IGameObjectHolder.transform
+        Transform IActivatableView.transform
         {
             get
             {
@@ -17,7 +17,7 @@ namespace RALVEREL
             }
         }
 
-        GameObject UIMonoBehaviour.IGameObjectHolder.gameObject
+        GameObject IActivatableView.gameObject
         {
             get
             {
