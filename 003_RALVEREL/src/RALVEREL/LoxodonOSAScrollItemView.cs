@@ -6,7 +6,7 @@ namespace RALVEREL
     /// Base for list item views shown inside an OSA scroll; it carries the scroll params and the
     /// view type taken from the bound model.
     /// </summary>
-    public abstract class LoxodonOSAScrollItemView<T> : ViewBase<T>, IPanelView, IGGPScrollItem
+    public abstract class LoxodonOSAScrollItemView<T> : ViewBase<T>, IPanelView, IItemView
         where T : PanelViewModel, IClickableItem
     {
         #region IGGPScrollItem 구혌
