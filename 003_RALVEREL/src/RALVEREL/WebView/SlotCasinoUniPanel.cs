@@ -7,15 +7,15 @@ namespace RALVEREL.WebView
     {
         #region Binding
 
-        private GameKind _gameType;
+        private SlotCasinoKind _gameType;
 
         /// <summary>
-        /// Only requests whose context is a GameMessage are sent. Anything else is dropped
+        /// Only requests whose context is a BridgeMessage2 are sent. Anything else is dropped
         /// silently.
         /// </summary>
         private void OnSendGameMessageRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs e)
         {
-            if (!(e.Context is GameMessage msg))
+            if (!(e.Context is BridgeMessage2 msg))
                 return;
             this.SendGameMessage(msg);
         }
@@ -29,10 +29,10 @@ namespace RALVEREL.WebView
         }
         #endregion
 
-        public readonly UnityEvent<GameMessage> OnRecvGameMessage = new UnityEvent<GameMessage>();
-        public GameKind GameType { get => _gameType; set => _gameType = value; }
+        public readonly UnityEvent<BridgeMessage2> OnRecvGameMessage = new UnityEvent<BridgeMessage2>();
+        public SlotCasinoKind GameType { get => _gameType; set => _gameType = value; }
 
-        public void SetGameType(GameKind value)
+        public void SetGameType(SlotCasinoKind value)
         {
             _gameType = value;
         }
@@ -41,22 +41,22 @@ namespace RALVEREL.WebView
         {
             // Parsed game messages go to OnRecvGameMessage. Anything unparsable goes out raw
             // through OnPostMessage.
-            if (GameMessage.TryParse(message, out var gameMessage))
+            if (BridgeMessage2.TryParseMessageVariant6(message, out var gameMessage))
                 OnRecvGameMessage?.Invoke(gameMessage);
             else
                 this.OnPostMessage?.Invoke(message.RawMessage);
         }
 
-        private void SendGameMessage(GameMessage gameMsg)
+        private void SendGameMessage(BridgeMessage2 gameMsg)
         {
             // Slot games are posted to window.top and casino games to their own window. Any other
             // GameType sends nothing.
             switch (_gameType)
             {
-                case GameKind.Slot:
+                case SlotCasinoKind.Slot:
                     this._webView.EvaluateJavaScript($"window.top.postMessage({gameMsg.ToJson()})");
                     break;
-                case GameKind.Casino:
+                case SlotCasinoKind.Casino:
                     this._webView.EvaluateJavaScript($"window.postMessage({gameMsg.ToJson()})");
                     break;
                 default:
