@@ -624,7 +624,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		item.SetBool("kyc_proof_of_identity_popup", kyc_proof_of_identity_popup);
 		// Unlike the other table popups, this one is handed to the Seq manager with the table
 		// number instead of opening directly on the controller.
-		this.Seq.solsoojtwnt(tableNo, item, WindowLayer.TopMost, null);
+		this.Seq.AutoPopup(tableNo, item, WindowLayer.TopMost, null);
 
 		return true;
 	}
@@ -634,9 +634,9 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		BBJInformationBottomPopup BBJInfo_popup;
 		// Only popups on the main layer are searched. The same club's info popup is left open and
 		// nothing happens; a different club's popup is closed and then replaced.
-		if (this.TryGetPopup<BBJInformationBottomPopup>(PopupType2.BBJInformationBottom, out BBJInfo_popup, -1L))
+		if (this.TryGetPopup<BBJInformationBottomPopup>(PopupType2.BBJInformation, out BBJInfo_popup, -1L))
 		{
-			if (BBJInfo_popup.tnwlrwwtpko() == clubNo)
+			if (BBJInfo_popup.ClubNo == clubNo)
 			{
 				return;
 			}

@@ -92,7 +92,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Number"
@@ -502,7 +502,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Date"
@@ -561,7 +561,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // Unlike the cash-game result, the tournament result is queued per table key through Seq
         // instead of opened at once, so several results for one table show one after another
         // rather than stacking.
-        Seq.EnqueuePopup(gcKey, args, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, args, WindowLayer.TopMost);
     }
 
     public void ShowBBJTopUpHistory(int clubNo)

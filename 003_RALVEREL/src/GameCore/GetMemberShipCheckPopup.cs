@@ -72,7 +72,7 @@ namespace RALVEREL {
 		public void OnClickConfirm() {
 			OnClickClose();
 
-			Singleton2<PopupManager3>.Instance.phuuipsnsit(_vParam.IsTrue("isBraintreeOfPsp"), _vParam.IsTrue("isXsollaOfSbsc"), _vParam.IsTrue("is_unable_purchase"),
+			Singleton2<PopupManager3>.Instance.ShowGetMemberShipBuyPopup(_vParam.IsTrue("isBraintreeOfPsp"), _vParam.IsTrue("isXsollaOfSbsc"), _vParam.IsTrue("is_unable_purchase"),
 				_vParam.IsTrue("isDownReserve"), _vParam.IsTrue("canNoMoreUpDownForPC"));
 		}
 

@@ -16,7 +16,7 @@ namespace RALVEREL
     /// button bound to the view model's command.
     /// </summary>
     public class KycCheckInformationPopup :
-        FullPopup<KycViewModel>
+        FullPopup<KycUploadViewModel>
     {
         [SerializeField]
         private GGDisplayArea _fullNameArea;
@@ -55,13 +55,13 @@ namespace RALVEREL
                     // leaving the area blank.
                     _countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(_country, out var country)
                         ? country.Name
-                        : Singleton2<LocalizationService>.Instance.Translate("label_country_unknown");
+                        : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
                 }
             }
         }
 
-        protected override void OnBindings(BindingSet<PopupBase<KycViewModel>, 
-            KycViewModel> bindingSet)
+        protected override void OnBindings(BindingSet<PopupBase<KycUploadViewModel>, 
+            KycUploadViewModel> bindingSet)
         {
             base.OnBindings(bindingSet);
 

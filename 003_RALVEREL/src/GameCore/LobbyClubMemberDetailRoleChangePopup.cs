@@ -56,7 +56,7 @@ namespace RALVEREL
 			RectTransform component = transform.GetComponent<RectTransform>();
 			if (!ReferenceEquals(component, null))
 			{
-				LayoutFitter.ResetOffsets(component);
+				UiTextHelpers.ResetOffsets(component);
 			}
 			// Club, player and role must be read here, before any button sends the request with
 			// them.
@@ -66,7 +66,7 @@ namespace RALVEREL
 			PokerPackets2.P_CLUB_USER_DATA value = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
 			if (ObjectValidator.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new UserAvatar(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
+				_avatarUi.SetProfileImage(new ProfileImage(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
 				_avatarUi.SetNickName(_vParam.GetString("player_nickname"));
 				_avatarUi.SetCountryCode(_vParam.GetString("flag_img"));
 				_avatarUi.SetRole(_vParam.GetString("role_img"));
@@ -75,7 +75,7 @@ namespace RALVEREL
 			if (_content_text)
 			{
 				// The role label fills the placeholder in the localized message.
-				_content_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
+				_content_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
 			}
 			return true;
 		}

@@ -163,7 +163,7 @@ namespace RALVEREL
         
         
         // 전체화면 팝업을 나타냄
-        public bool OpenPopup(PopupParams name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
+        public bool OpenPopup(HSVariant2 name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
         {
             // The layer object becomes the new pop-up's parent, so the layer decides which group
             // of windows it is drawn with.
@@ -251,7 +251,7 @@ namespace RALVEREL
         // 특정 타입의 팝업을 얻음
         public bool TryGetPopup<T>(PopupType2 name, out T popup) where T : BasePopupMonoBehaviour
         {
-            return _controller.TryGetPopup<T>(name, out popup);
+            return _controller.TryGetPopupByType<T>(name, out popup);
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace RALVEREL
 			// prize, title, date and time fields have no such guard and must be assigned.
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -54,12 +54,12 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			// The title is truncated to fit its text box, so a long tournament name never wraps or
 			// overflows the layout.
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			// The date is the device clock at the moment the panel is filled, not a time sent by
 			// the server. Calling this later shows a later date.
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("C")}vm{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_lets_3times";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("C")}vm{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_lets_3times";
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace RALVEREL
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -80,21 +80,21 @@ namespace RALVEREL
 			// With allEntry 340 and rank 12, the two texts together read "12" and "/340".
 			_rankTotalText.text = $"/{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			// Unlike most variants, this one passes false to ToUnixSeconds. Keep the flag if the
 			// displayed date must match the base layout.
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			// The duration is tinted with a rich-text color tag, so _tourTimeText needs Rich Text
 			// turned on for the tag not to show.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
 		}
 
 		public void UpdatePurchaseDaysUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -104,17 +104,17 @@ namespace RALVEREL
 			// before the grouped total.
 			_rankTotalText.text = $"{{0}} ~ {{1}}{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
 		}
 
 		public void UpdateLiveUrlUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -122,17 +122,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "client_os_type": ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"v{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
 		}
 
 		public void UpdateMttStartUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -140,17 +140,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "label_mtt_start_at": ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"vm{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
 		public void UpdateTypeUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -158,17 +158,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "https://rum-api.example/" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"type{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
 		public void UpdateLocationUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -176,17 +176,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "GC Memory " : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"client_location{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
 		}
 
 		public void UpdateUIREPeatComulationReward(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -194,17 +194,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "audio/wav": ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $".avcs{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
 		}
 
 		public void UpdateBlindsUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -212,18 +212,18 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? ".wlpginstall" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"message{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
 			// The "\n" puts the play time on its own line under the localized label.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
 		}
 
 		public void UpdateMembershipUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -231,17 +231,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "msg_membership_expiration_union2" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"vm{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
 		}
 
 		public void UpdateTradeFilterUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -249,17 +249,17 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "label_trade_filter_today" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
 		}
 
 		public void UpdateClubDataUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, CountryGroup rank_FPP)
 		{
 			if (ObjectValidator.IsValid(_uiAvatar))
 			{
-				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
+				_uiAvatar.SetProfileImage(new ProfileImage(Singleton2<UserAccount>.Instance.Data._avatarData, Singleton2<UserAccount>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserAccount>.Instance.GetNickname());
 				_uiAvatar.SetCountryCode(Singleton2<UserAccount>.Instance.GetCountryCode());
 			}
@@ -267,11 +267,11 @@ namespace RALVEREL
 			_rankText.text = (rewardInfo.rank == 0) ? "vm" : ChipFormatter.FormatGrouped(rewardInfo.rank);
 			_rankTotalText.text = $"label_club_data{ChipFormatter.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
-			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
+			UiTextHelpers.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
 			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
 			// The doubled braces print the literal "{0} / {1}" between the label and the duration.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnLongPress")}{{0}} / {{1}}{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}v";
+			_tourTimeText.text = $"{Singleton2<LocalizationManager>.Instance.GetLocalizedText("OnLongPress")}{{0}} / {{1}}{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}v";
 		}
 	}
 }

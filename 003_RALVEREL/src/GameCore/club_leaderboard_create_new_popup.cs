@@ -100,13 +100,13 @@ namespace RALVEREL
 			var rect = transform.GetComponent<RectTransform>();
 			if (rect != null)
 			{
-				LayoutFitter.ResetOffsets(rect);
+				UiTextHelpers.ResetOffsets(rect);
 			}
 			club_no = ParamReader.GetClubNo(_vParam, 0);
 			Edit_yn = _vParam.IsTrue("edit_yn");
 			Announce_yn = _vParam.IsTrue("announce_yn");
 			
-			_title.text = Edit_yn ? Singleton2<LocalizationService>.Instance.Translate("title_edit_leaderboard") : Singleton2<LocalizationService>.Instance.Translate("title_leaderboard_create");
+			_title.text = Edit_yn ? Singleton2<LocalizationManager>.Instance.Translate("title_edit_leaderboard") : Singleton2<LocalizationManager>.Instance.Translate("title_leaderboard_create");
 			
 			if (Edit_yn)
 			{

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<RecordViewModel>, IPanelView
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IPanelView
 	{
 		[SerializeField]
 		private UITab _tab;

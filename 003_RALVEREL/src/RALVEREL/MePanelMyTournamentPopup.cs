@@ -17,7 +17,7 @@ namespace RALVEREL
 			// equality.
 			if(null != (object)rt)
 			{
-				LayoutFitter.Apply(rt);
+				UiTextHelpers.ResetOffsets(rt);
 			}
 
 			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);

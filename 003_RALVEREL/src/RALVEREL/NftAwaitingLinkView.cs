@@ -17,7 +17,7 @@ namespace RALVEREL
 		public void Link(AppLinkInfo wallet)
 		{
 			// The wallet name fills the first placeholder of the translated connect message.
-			_info.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_wallet_connect_mo"), wallet.name);
+			_info.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_wallet_connect_mo"), wallet.name);
 			// The connector is switched off and on again before the new wallet is set, so each
 			// link starts from a fresh activation.
 			_cb.SetActive(false);
@@ -25,7 +25,7 @@ namespace RALVEREL
 			// The wallet must be set before Connect, which opens the chooser titled by the
 			// translated string.
 			_cb.SetWallet(wallet);
-			_cb.Connect(Singleton2<LocalizationService>.Instance.Translate("title_choose_wallet"));
+			_cb.Connect(Singleton2<LocalizationManager>.Instance.Translate("title_choose_wallet"));
 		}
 	}
 	public class LobbyClubDataDetailItem : LobbyClubDataDetailScroll.Item
@@ -51,7 +51,7 @@ namespace RALVEREL
 
 			if (ObjectValidator.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new UserAvatar(data.UserInfo,data.UserInfo.user_membership));
+				_avatarUi.SetProfileImage(new ProfileImage(data.UserInfo,data.UserInfo.user_membership));
 				_avatarUi.SetNickName(data.UserInfo.nickname);
 				_avatarUi.SetCountryCode(data.UserInfo.country_code);
 				_avatarUi.SetUid(data.UserInfo.user_id);
@@ -79,7 +79,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						strOrderFieldValue = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_entry_to"), "\n" + data.autoRegisterTourName);
+						strOrderFieldValue = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_entry_to"), "\n" + data.autoRegisterTourName);
 					}
 					break;
 				case "insurance":
@@ -124,7 +124,7 @@ namespace RALVEREL
 			// skipped here.
 			if ((object)popupRect != null)
 			{
-				LayoutFitter.ResetOffsets(popupRect);
+				UiTextHelpers.ResetOffsets(popupRect);
 			}
 
 			// The club number comes from the popup parameters, with 0 as the fallback.
