@@ -584,7 +584,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         IServiceContainer container = ContextHelper.GetServiceContainer();
         // The club is resolved before building the view models, and the same club instance is
         // shared by the title and the popup models.
-        ClubViewModel clubModel = container.Resolve<ClubService>().GetClub(clubNo);
+        ClubViewModel clubModel = container.Resolve<ClubService>().GetClubModel(clubNo);
         
         var titleVM = new ClubChipViewModel2(clubModel, bIsBuddyMember);
         

@@ -11,6 +11,14 @@ namespace RALVEREL
 	/// </summary>
 	public class MultiTableButton : UIMonoBehaviour, IScreenView, IActivatableView
 	{
+		private enum ButtonType
+		{
+			None,
+			Empty,
+			Holdem,
+			SlotCasino,
+		}
+
 		[SerializeField] private MultiTableButton_Empty _empty;
 		[SerializeField] private MultiTableButton_Holdem _holdem;
 		[SerializeField] private MultiTableButton_SlotCasino _slotCasino;
