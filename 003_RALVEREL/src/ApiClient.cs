@@ -425,7 +425,7 @@ public static partial class ApiClient
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("snsLogin", "An error occurred: " + ex.Message);
+                    Logger.LogError("snsLogin", "An error occurred: " + ex.Message);
                     return string.Empty;
                 }
             }
@@ -556,7 +556,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Exception("RequestBase+ToUri", e);
+                Logger.LogException("RequestBase+ToUri", e);
                 return null;
             }
         }
@@ -594,7 +594,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Error("api_req : Serialization Failed", e.Message);
+                Logger.LogError("api_req : Serialization Failed", e.Message);
             }
 
             return string.Empty;

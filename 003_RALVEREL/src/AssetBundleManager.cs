@@ -104,7 +104,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
             // part, "." or ".." keeps every write inside the assetbundle folder.
             if (!isPackSystem && !IsPlainFileName(bundle.filenm))
             {
-                Logger.Log("assetbundle_test", "{0} Error:Invalid file name", bundle.filenm_cdn);
+                Logger.LogLine("assetbundle_test", "{0} Error:Invalid file name", bundle.filenm_cdn);
                 item.Complete(false);
                 continue;
             }
@@ -148,11 +148,11 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
             {
                 case UnityWebRequest.Result.ConnectionError:
                 case UnityWebRequest.Result.DataProcessingError:
-                    Logger.Log("assetbundle_test", "{0} Error:{1}", bundle.filenm_cdn,
+                    Logger.LogLine("assetbundle_test", "{0} Error:{1}", bundle.filenm_cdn,
                         webRequest.error);
                     break;
                 case UnityWebRequest.Result.ProtocolError:
-                    Logger.Log("assetbundle_test", "{0} HTTP Error:{1}", bundle.filenm_cdn,
+                    Logger.LogLine("assetbundle_test", "{0} HTTP Error:{1}", bundle.filenm_cdn,
                         webRequest.error);
                     break;
                 case UnityWebRequest.Result.Success:
@@ -179,18 +179,18 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                 case UnityWebRequest.Result.InProgress:
                     if (isTimeouted)
                     {
-                        Logger.Log("assetbundle_test",
+                        Logger.LogLine("assetbundle_test",
                             $"{{0}} Error:Freeze over {FreezeTimeoutSeconds} Seconds", bundle.filenm_cdn);
                     }
                     else
                     {
-                        Logger.Log("assetbundle_test", "{0} Unknown Error:{1}",
+                        Logger.LogLine("assetbundle_test", "{0} Unknown Error:{1}",
                             bundle.filenm_cdn, webRequest.error);
                     }
 
                     break;
                 default:
-                    Logger.Log("assetbundle_test", "{0} Unknown Error:{1}",
+                    Logger.LogLine("assetbundle_test", "{0} Unknown Error:{1}",
                         bundle.filenm_cdn, webRequest.error);
                     break;
             }
@@ -501,7 +501,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         }
         catch (System.Exception ex)
         {
-            Logger.Log("load_assetbundle", ex.Message ?? "",
+            Logger.LogLine("load_assetbundle", ex.Message ?? "",
                 System.Array.Empty<object>());
             return false;
         }

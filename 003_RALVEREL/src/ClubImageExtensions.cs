@@ -100,7 +100,7 @@ public static class ClubImageExtensions
             var isSuccessWrite = await ManagedFolderCleaner.WriteBytesAsyncOne(setting.LocalPath, outcome.Data, (int)outcome.DownloadBytes);
             if (!isSuccessWrite)
             {
-                Logger.Debug("DownloadImage", "failed to write file {0}", setting.FileName);
+                Logger.LogDebugNoOp("DownloadImage", "failed to write file {0}", setting.FileName);
             }
             return new ImageLoadResult(true, cacheContainer.GetOrAddTexture(setting.SendName, tex));
         }

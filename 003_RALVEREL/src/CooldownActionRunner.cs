@@ -116,7 +116,7 @@ public class CooldownActionRunner {
         catch (Exception exception)
         {
             // Exceptions are logged and swallowed so that _onAwating is still reset afterwards.
-            Logger.npmsksvjjst("AwaitExecutorAfter", exception);
+            Logger.LogException("AwaitExecutorAfter", exception);
             return false;
         }
     }

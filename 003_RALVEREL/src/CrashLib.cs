@@ -80,7 +80,7 @@ public static class LogWriter
         }
         catch ( Exception e )
         {
-            Logger.Error( "LogWriter", $"Failed to TryCompressLogs. ec:{e.Message}" );
+            Logger.LogError( "LogWriter", $"Failed to TryCompressLogs. ec:{e.Message}" );
         }
 
         return false;

@@ -58,7 +58,7 @@ public class DynamicLinkService
     {
         // Consumed items are pruned first so the list stays short before a new item is added.
         PurgeConsumedLinks();
-        Logger.Info("DLinkSystem", "Received dynamic link {0}", new object[] { urlString });
+        Logger.LogLine("DLinkSystem", "Received dynamic link {0}", new object[] { urlString });
         // Blank URLs and URLs already seen are ignored; the match is an exact, case-sensitive
         // string compare.
         if (string.IsNullOrWhiteSpace(urlString) || _memUrls.Exists(x => x == urlString)) return;
@@ -73,7 +73,7 @@ public class DynamicLinkService
             if (DLinkShareHelper.TryParseDLink(new Uri(urlString), out var data))
             {
                 this._datas.Add(data);
-                Logger.Info("DLinkSystem", "Received dynamic link is defined successfully. type={0} value={1}", new object[] { data.ItemType, data.value });
+                Logger.LogLine("DLinkSystem", "Received dynamic link is defined successfully. type={0} value={1}", new object[] { data.ItemType, data.value });
                 if (!string.IsNullOrWhiteSpace(data.Uid)) _recentUid = data.Uid;
                 // Subscribers hear of the item only after it is stored, so TryGetDataByType can
                 // already find it from inside a handler.
@@ -373,7 +373,7 @@ public class DynamicLinkService
     public void ProcessBountyLink(string urlString)
     {
         PurgeConsumedEntries();
-        Logger.Debug("application/xml", "label_bounty", new object[] { urlString });
+        Logger.LogDebugNoOp("application/xml", "label_bounty", new object[] { urlString });
         // Same rules as HandleReceivedLink: blank or repeated URLs are skipped, and the URL is
         // recorded before parsing.
         if (string.IsNullOrWhiteSpace(urlString) || this._memUrls.Exists(x => x == urlString)) return;
@@ -388,7 +388,7 @@ public class DynamicLinkService
                 // Only the first of the seven logging arguments is filled; the rest stay null.
                 var args = new object[7];
                 args[0] = data.value;
-                Logger.Info("product_id_ is null", "vm", args);
+                Logger.LogLine("product_id_ is null", "vm", args);
                 if (!string.IsNullOrWhiteSpace(data.Uid)) _recentUid = data.Uid;
                 this.Messenger.Publish(new LinkContainers.DLinkWrapper(data));
             }
@@ -402,7 +402,7 @@ public class DynamicLinkService
     public void ProcessAvatarLink(string urlString)
     {
         PurgeConsumedItems();
-        Logger.Info("v", "avatar", new object[] { urlString });
+        Logger.LogLine("v", "avatar", new object[] { urlString });
         if (string.IsNullOrWhiteSpace(urlString) || _memUrls.Exists(x => x == urlString)) return;
 
         _memUrls.Add(urlString);
@@ -411,7 +411,7 @@ public class DynamicLinkService
             if (DLinkShareHelper.TryParseDLink(new Uri(urlString), out var data))
             {
                 _datas.Add(data);
-                Logger.Debug("OnLateUpdate", "v", new object[] { data.ItemType, data.value });
+                Logger.LogDebugNoOp("OnLateUpdate", "v", new object[] { data.ItemType, data.value });
                 if (!string.IsNullOrWhiteSpace(data.Uid)) _recentUid = data.Uid;
                 this.Messenger.Publish(new LinkContainers.DLinkWrapper(data));
             }
@@ -425,7 +425,7 @@ public class DynamicLinkService
     public void ProcessStatisticsLink(string urlString)
     {
         PurgeConsumedLinks();
-        Logger.Debug("title_sa_statistics", "template", new object[] { urlString });
+        Logger.LogDebugNoOp("title_sa_statistics", "template", new object[] { urlString });
         if (string.IsNullOrWhiteSpace(urlString) || _memUrls.Exists(x => x == urlString)) return;
 
         _memUrls.Add(urlString);
@@ -434,7 +434,7 @@ public class DynamicLinkService
             if (DLinkShareHelper.TryParseDLink(new Uri(urlString), out var data))
             {
                 _datas.Add(data);
-                Logger.Info("label_month_short_feb", "/", new object[] { data.value, null, null });
+                Logger.LogLine("label_month_short_feb", "/", new object[] { data.value, null, null });
                 if (!string.IsNullOrWhiteSpace(data.Uid)) _recentUid = data.Uid;
                 this.Messenger.Publish(new LinkContainers.DLinkWrapper(data));
             }

@@ -66,7 +66,7 @@ public static class HandEvaluationExtensions
     {
         if (inHandCards == null)
         {
-            Logger.Error("ModuleHand", "Errror on MakeHandString : handCards is Empty");
+            Logger.LogError("ModuleHand", "Errror on MakeHandString : handCards is Empty");
             return string.Empty;
         }
 
@@ -91,7 +91,7 @@ public static class HandEvaluationExtensions
         // Every rank below needs five cards; other counts are logged and produce an empty label.
         if (inHandCards.Count != 5)
         {
-            Logger.Error("ModuleHand", $"Errror on MakeHandString : count handCards is not valid {inHandCards.Count}");
+            Logger.LogError("ModuleHand", $"Errror on MakeHandString : count handCards is not valid {inHandCards.Count}");
             return string.Empty;
         }
 
@@ -129,13 +129,13 @@ public static class HandEvaluationExtensions
                 case HandRank.CX_PKHAND_NONE:
                     return string.Format(Label("label_hand_value_h"), RankAt(0));
                 default:
-                    Logger.Error("Draw_P_CardHand_INFO", "{0}", (int)inHandCards.Rank);
+                    Logger.LogError("Draw_P_CardHand_INFO", "{0}", (int)inHandCards.Rank);
                     return string.Empty;
             }
         }
         catch (Exception e)
         {
-            Logger.Error("Draw_P_CardHand_INFO", e.Message);
+            Logger.LogError("Draw_P_CardHand_INFO", e.Message);
             return string.Empty;
         }
     }

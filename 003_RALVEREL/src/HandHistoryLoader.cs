@@ -152,7 +152,7 @@ public class HandHistoryLoader
                         // The entry is still applied after the error is logged.
                         if (!int.TryParse(item.Text1, out int result))
                         {
-                            Logger.qlhsujjuvtl("HandHistory", "Parse Error logCode: {0} str1:{1}", item.logCode, item.Text1);
+                            Logger.LogLine("HandHistory", "Parse Error logCode: {0} str1:{1}", item.logCode, item.Text1);
                         }
 
                         UserGroup[index3].Seat.UserInfo.AvatarImageName = item.Text2;

@@ -1089,7 +1089,7 @@ public class HoldemTableViewModel : SocketReceiverContext
 
         // A seat-count mismatch is only logged; the client's seat ring size is kept.
         if (info.max_seat != SeatRingViewModel.Max)
-            Logger.Warn(GetType().Name, "max_seat not match. cl:{0}, sv:{1}", new object[] { SeatRingViewModel.Max, info.max_seat });
+            Logger.LogWarning(GetType().Name, "max_seat not match. cl:{0}, sv:{1}", new object[] { SeatRingViewModel.Max, info.max_seat });
 
         // For cash games a table_no mismatch is logged and the handler stops, so the table number
         // is never overwritten by the server. For sit-and-go it is taken as given, and for MTT it
@@ -1099,7 +1099,7 @@ public class HoldemTableViewModel : SocketReceiverContext
             case GameFormat.none:
                 if (info.table_no != TableNo)
                 {
-                    Logger.Warn(GetType().Name, "table_no not match. cl:{0}, sv:{1}", new object[] { TableNo, info.table_no });
+                    Logger.LogWarning(GetType().Name, "table_no not match. cl:{0}, sv:{1}", new object[] { TableNo, info.table_no });
                     return;
                 }
                 break;
@@ -1108,7 +1108,7 @@ public class HoldemTableViewModel : SocketReceiverContext
                 return;
             case GameFormat.mtt_game:
                 if (info.tournament_id != Tournament.No)
-                    Logger.Warn(GetType().Name, "tournament_id not match. cl:{0}, sv:{1}", new object[] { Tournament.No, info.tournament_id });
+                    Logger.LogWarning(GetType().Name, "tournament_id not match. cl:{0}, sv:{1}", new object[] { Tournament.No, info.tournament_id });
                 TableNo = info.table_no;
                 break;
         }

@@ -241,7 +241,7 @@ public class ImageCacheDispatcher
                 }
                 catch (Exception e)
                 {
-                    Logger.ErrorFormat("DownloadImage", "exception on SendToReceiver\n{0}", new object[] { e });
+                    Logger.LogError("DownloadImage", "exception on SendToReceiver\n{0}", new object[] { e });
                 }
             }
             // Clearing after the loop makes delivery one-shot even for receivers that threw.

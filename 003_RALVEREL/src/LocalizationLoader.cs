@@ -111,7 +111,7 @@ public static class LocalizationLoader
         }
         catch (Exception ex)
         {
-            Logger.iktouqjwuhl("localization", "LoadFile_Internal+ Caught unexpected exception\n{0}", new object[] { ex });
+            Logger.LogError("localization", "LoadFile_Internal+ Caught unexpected exception\n{0}", new object[] { ex });
             return string.Empty;
         }
     }
@@ -129,7 +129,7 @@ public static class LocalizationLoader
         }
         catch (Exception ex)
         {
-            Logger.iktouqjwuhl("localization", "LoadFile_External+ Caught unexpected exception\n{0}", new object[] { ex });
+            Logger.LogError("localization", "LoadFile_External+ Caught unexpected exception\n{0}", new object[] { ex });
             return string.Empty;
         }
     }

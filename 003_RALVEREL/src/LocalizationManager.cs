@@ -86,7 +86,7 @@ public class LocalizationManager : Singleton2<LocalizationManager>, IConverter<s
         {
             // Any failure leaves the model as it was; callers still get a model, and Translate
             // then returns the key itself.
-            Logger.Log("localization", "TryLoadModel+Caught unexpected exception\n{0}", e);
+            Logger.LogLine("localization", "TryLoadModel+Caught unexpected exception\n{0}", e);
         }
     }
     

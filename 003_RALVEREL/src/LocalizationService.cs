@@ -76,7 +76,7 @@ public class LocalizationService
             // and Loaded flag unchanged.
             if (string.IsNullOrWhiteSpace(sheetText))
             {
-                Logger.Error("localization", "Failed to load Localization Model. Sheet is empty or whitespace", Array.Empty<object>());
+                Logger.LogError("localization", "Failed to load Localization Model. Sheet is empty or whitespace", Array.Empty<object>());
                 return false;
             }
 
@@ -95,7 +95,7 @@ public class LocalizationService
         {
             // Any parse failure is logged and turned into false. Fields that were assigned before
             // the throw keep their new values.
-            Logger.Error("localization", "Failed to load Localization Model\n{0}", new object[] { e });
+            Logger.LogError("localization", "Failed to load Localization Model\n{0}", new object[] { e });
             return false;
         }
     }

@@ -23,7 +23,7 @@ public class Logger
 	private const string ErrorFormat = "[{0}] {1} <Err>{2}";
 	private const string ExceptionFormat = "[{0}] {1} <Exception>{2}";
 
-	public static bool LogWarning(string sClassName, string format, object[] args)
+	public static bool LogWarning(string sClassName, string format, params object[] args)
 	{
 		string msg;
 		if (args != null)
@@ -50,7 +50,7 @@ public class Logger
     /// <summary>
     /// Does nothing with its input, but the caller still builds the args array.
     /// </summary>
-    public static void LogDebugNoOp(string sClassName, string format, object[] args)
+    public static void LogDebugNoOp(string sClassName, string format, params object[] args)
     {
     }
     /// <summary>

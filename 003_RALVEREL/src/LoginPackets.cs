@@ -9,7 +9,7 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
             
             // Only this segment, offset and multi_login code close the table; any other error is
             // accepted with no action.
@@ -53,7 +53,7 @@ public static class LoginPackets
             // never stays on a table it asked to leave.
             if (_pk.err_cd != ErrorCode.non_type)
             {
-                Logger.Error($"{GetType().Name}", $"게임 나가기 실패{_pk.err_cd.ToString()}");
+                Logger.LogError($"{GetType().Name}", $"게임 나가기 실패{_pk.err_cd.ToString()}");
             }
             
             Singleton2<GameViewRegistry>.Instance.GetPageController().RemoveTableByGCKey(_gcKey);
@@ -73,7 +73,7 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
             // The table is pointed at the new server and table number before scheduling, so the
             // reconnect uses the new target.
@@ -94,7 +94,7 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
             if (_pk.err_cd == ErrorCode.non_type)
             {
@@ -154,7 +154,7 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
             // A version mismatch only shows a toast; the table and its session are left as they
             // are.
@@ -174,14 +174,14 @@ public static class LoginPackets
             HoldemTableViewModel res = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (res == null)
             {
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
             }
 
             // A login error cancels network work and returns to the start screen before the error
             // popup, so the popup shows on that screen.
             if (_pk.err_cd != ErrorCode.non_type)
             {
-                Logger.Error($"{GetType().Name}", $"로그인 실패 err:{_pk.err_cd.ToString()}");
+                Logger.LogError($"{GetType().Name}", $"로그인 실패 err:{_pk.err_cd.ToString()}");
 
                 NetworkBridge.Cancel();
                 SceneRouter.LoadScene(AppScene.Start);

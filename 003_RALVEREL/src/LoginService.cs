@@ -76,7 +76,7 @@ public class LoginService
                 // Records the current step so an exception can be reported against the step that
                 // was running.
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -135,7 +135,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -191,7 +191,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -247,7 +247,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -303,7 +303,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -359,7 +359,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -415,7 +415,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -471,7 +471,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -527,7 +527,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -583,7 +583,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -639,7 +639,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -695,7 +695,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -751,7 +751,7 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }

@@ -98,11 +98,11 @@ public class ManagedFolderCleaner : Singleton2<ManagedFolderCleaner>, IProgressR
         catch (IOException e)
         {
             // Masking with 0xFFFF keeps only the low 16 bits of HResult, the platform error code.
-            Logger.iktouqjwuhl("ManagerDownloadFolder", "An exception occurred:\nError code: " + string.Format("{0}\nMessage: {1}", e.HResult & 0xFFFF, e.Message));
+            Logger.LogError("ManagerDownloadFolder", "An exception occurred:\nError code: " + string.Format("{0}\nMessage: {1}", e.HResult & 0xFFFF, e.Message));
         }
         catch (System.Exception e)
         {
-            Logger.iktouqjwuhl("ManagerDownloadFolder.PopupRequested_callback", "Exception : " + e.Message);
+            Logger.LogError("ManagerDownloadFolder.PopupRequested_callback", "Exception : " + e.Message);
         }
     }
 
@@ -156,15 +156,15 @@ public class ManagedFolderCleaner : Singleton2<ManagedFolderCleaner>, IProgressR
         }
         catch (System.UnauthorizedAccessException err)
         {
-            return Logger.iktouqjwuhl("FileIO", "UnauthorizedAccessException : err:" + err.Message + ", fileName:" + fileFullPath);
+            return Logger.LogError("FileIO", "UnauthorizedAccessException : err:" + err.Message + ", fileName:" + fileFullPath);
         }
         catch (FileNotFoundException err)
         {
-            return Logger.iktouqjwuhl("FileIO", "FileNotFoundException : err:" + err.Message + ", fileName:" + fileFullPath);
+            return Logger.LogError("FileIO", "FileNotFoundException : err:" + err.Message + ", fileName:" + fileFullPath);
         }
         catch (IOException err)
         {
-            return Logger.iktouqjwuhl("FileIO", "IOException : err:" + err.Message + ", fileName:" + fileFullPath);
+            return Logger.LogError("FileIO", "IOException : err:" + err.Message + ", fileName:" + fileFullPath);
         }
 
         return true;
@@ -226,15 +226,15 @@ public class ManagedFolderCleaner : Singleton2<ManagedFolderCleaner>, IProgressR
         }
         catch (System.UnauthorizedAccessException err)
         {
-            return Logger.iktouqjwuhl("FileIO", "UnauthorizedAccessException : err:" + err.Message + ", fileName:" + fileFullPath);
+            return Logger.LogError("FileIO", "UnauthorizedAccessException : err:" + err.Message + ", fileName:" + fileFullPath);
         }
         catch (FileNotFoundException err)
         {
-            return Logger.iktouqjwuhl("FileIO", "FileNotFoundException : err:" + err.Message + ", fileName:" + fileFullPath);
+            return Logger.LogError("FileIO", "FileNotFoundException : err:" + err.Message + ", fileName:" + fileFullPath);
         }
         catch (IOException err)
         {
-            return Logger.iktouqjwuhl("FileIO", "IOException : err:" + err.Message + ", fileName:" + fileFullPath);
+            return Logger.LogError("FileIO", "IOException : err:" + err.Message + ", fileName:" + fileFullPath);
         }
 
         return true;
@@ -274,18 +274,18 @@ public class ManagedFolderCleaner : Singleton2<ManagedFolderCleaner>, IProgressR
                     }
                     catch (System.Exception e)
                     {
-                        Logger.iktouqjwuhl("ManagerDownloadFolder", "1 Exception : " + e.Message);
+                        Logger.LogError("ManagerDownloadFolder", "1 Exception : " + e.Message);
                     }
                 }
             }
         }
         catch (IOException e)
         {
-            Logger.iktouqjwuhl("ManagerDownloadFolder", "An exception occurred:\nError code: " + string.Format("{0}\nMessage: {1}", e.HResult & 0xFFFF, e.Message));
+            Logger.LogError("ManagerDownloadFolder", "An exception occurred:\nError code: " + string.Format("{0}\nMessage: {1}", e.HResult & 0xFFFF, e.Message));
         }
         catch (System.Exception e)
         {
-            Logger.iktouqjwuhl("ManagerDownloadFolder", "2 Exception : " + e.Message);
+            Logger.LogError("ManagerDownloadFolder", "2 Exception : " + e.Message);
         }
     }
 }

@@ -105,7 +105,7 @@ public class NamedSignal
             {
                 // The first exception stops dispatch, so handlers after the one that threw are not
                 // called.
-                Logger.Warning("msg_bbj_info_10", "membership_purchase_notes", null, ex, null, null, null, null, null, null);
+                Logger.LogWarning("msg_bbj_info_10", "membership_purchase_notes", null, ex, null, null, null, null, null, null);
             }
         }
     }
@@ -136,7 +136,7 @@ public class NamedSignal
             }
             catch (System.Exception ex)
             {
-                Logger.Error("{0}d {1:00}:{2:00}:{3:00}", "", null, ex, null, null, null);
+                Logger.LogError("{0}d {1:00}:{2:00}:{3:00}", "", null, ex, null, null, null);
             }
         }
     }
@@ -165,7 +165,7 @@ public class NamedSignal
             }
             catch (System.Exception ex)
             {
-                Logger.Warning("</size></color><b>", "vm", ex, _name, null, null, null);
+                Logger.LogWarning("</size></color><b>", "vm", ex, _name, null, null, null);
             }
         }
     }
@@ -205,7 +205,7 @@ public class NamedSignal
             }
             catch (System.Exception ex)
             {
-                Logger.Error("v", "vm", ex, _name);
+                Logger.LogError("v", "vm", ex, _name);
             }
         }
     }
@@ -238,7 +238,7 @@ public class NamedSignal
             }
             catch (System.Exception ex)
             {
-                Logger.Error("FSSignal", "Emit failed {0}\n{1}", _name, ex);
+                Logger.LogError("FSSignal", "Emit failed {0}\n{1}", _name, ex);
             }
         }
     }
@@ -280,7 +280,7 @@ public class NamedSignal
             }
             catch (System.Exception ex)
             {
-                Logger.Warning("Lobby/popup_instantiate_layer_PrivateGame_Password", "title_sort_filter", null, ex, null, null, null);
+                Logger.LogWarning("Lobby/popup_instantiate_layer_PrivateGame_Password", "title_sort_filter", null, ex, null, null, null);
             }
         }
     }
@@ -373,7 +373,7 @@ public class NamedSignal
             }
             catch (System.Exception ex)
             {
-                Logger.Warning("{0} - {1}", "vm", ex, _name);
+                Logger.LogWarning("{0} - {1}", "vm", ex, _name);
             }
         }
     }

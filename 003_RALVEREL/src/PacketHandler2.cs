@@ -25,7 +25,7 @@ public class PacketHandler2<T> : MessageHandlerBase where T : pk_encoder, new()
         // runs for a bad packet.
         if (!_pk.read_relay(packet))
         {
-            Logger.iktouqjwuhl(typeof(T).ToString(), "Read data Error!!! [{0}]", _pk.GetType().Name);
+            Logger.LogError(typeof(T).ToString(), "Read data Error!!! [{0}]", _pk.GetType().Name);
             return false;
         }
         OnBeforeHandle();

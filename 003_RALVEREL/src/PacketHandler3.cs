@@ -16,7 +16,7 @@ public class PacketHandler3<T> : MessageHandlerBase where T : pk_encoder, new()
         // follows does not run for this packet.
         if (!packet.read(packetObject))
         {
-            Logger.Error(typeof(T).ToString(), "Read data Error!!! [{0}]", packet.GetType().Name);
+            Logger.LogError(typeof(T).ToString(), "Read data Error!!! [{0}]", packet.GetType().Name);
             return false;
         }
 

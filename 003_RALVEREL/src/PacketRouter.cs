@@ -68,7 +68,7 @@ public abstract class PacketRouter
 		default:
 			// Unknown connection commands are logged and dropped. The packet is not retried or
 			// rethrown.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_conn : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_conn : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -298,7 +298,7 @@ public abstract class PacketRouter
 			break;
 		default:
 			// Any system command not listed above is logged and discarded.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_sys : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_sys : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -470,7 +470,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown poker table commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_co : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_co : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -573,7 +573,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown tournament game commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_tco : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_tco : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 
@@ -1260,7 +1260,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown club commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_club : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_club : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1382,7 +1382,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown message-group commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_msg : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_msg : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1581,7 +1581,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown MTT commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_mtt : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_mtt : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1662,7 +1662,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown shop commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_shop : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_shop : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1722,7 +1722,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown local system commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_sys : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_sys : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -1960,7 +1960,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown play commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_gcs_play : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_gcs_play : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2064,7 +2064,7 @@ public abstract class PacketRouter
 			// error
 		default:
 			// Unknown ring game commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_lcs_ring : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_lcs_ring : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2134,7 +2134,7 @@ public abstract class PacketRouter
 			break;
 		default:
 			// Unknown local holdem commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_holdem : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_holdem : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}
@@ -2158,7 +2158,7 @@ public abstract class PacketRouter
 
 		default:
 			// Unknown local slot casino commands are logged and dropped.
-			Logger.Log_Error("Error On PkProcess+Run_local_slotcasino : ", "Cmd not found {0}", cmd.ToString());
+			Logger.LogError("Error On PkProcess+Run_local_slotcasino : ", "Cmd not found {0}", cmd.ToString());
 			break;
 		}
 	}

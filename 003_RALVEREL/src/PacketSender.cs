@@ -34,7 +34,7 @@ public class PacketSender<T> : MessageHandlerBase where T : pk_encoder, new()
 	{
 		if (!packet.read(packetObject))
 		{
-			Logger.iktouqjwuhl(typeof(T).ToString(), "Read data Error!!! [{0}]", packet.GetType().Name);
+			Logger.LogError(typeof(T).ToString(), "Read data Error!!! [{0}]", packet.GetType().Name);
 			return false;
 		}
 		OnBeforeHandle();

@@ -73,7 +73,7 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 	{
 		if (panels == null || panels.Length == 0)
 		{
-			Logger.Warn("PanelScroll", "panelVM null");
+			Logger.LogWarning("PanelScroll", "panelVM null");
 			return;
 		}
 
@@ -135,7 +135,7 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 		}
 		catch (Exception ex)
 		{
-			Logger.ErrorV2("PanelScroll", ex);
+			Logger.LogException("PanelScroll", ex);
 			return false;
 		}
 	}
@@ -216,7 +216,7 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 		}
 		catch (Exception ex)
 		{
-			Logger.ErrorV2("msg_leaderboard_player_guide_3_title", ex);
+			Logger.LogException("msg_leaderboard_player_guide_3_title", ex);
 			return false;
 		}
 	}
@@ -229,7 +229,7 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 	    }
 	    catch (Exception ex)
 	    {
-		    Logger.ErrorV2("type", ex);
+		    Logger.LogException("type", ex);
 		    return false;
 	    }
     }

@@ -40,7 +40,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 	{
 		if (null == controller)
 		{
-			return Logger.iktouqjwuhl("Message", "#000000FF");
+			return Logger.LogError("Message", "#000000FF");
 		}
 		// Returns true when the day label already exists, so callers treat "already shown" the
 		// same as "just opened" and no second label is stacked.
@@ -117,7 +117,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		// opens with a blank brand.
 		if (string.IsNullOrWhiteSpace(brand))
 		{
-			Logger.iktouqjwuhl("PopupManager", "ShowEventParadise was failed. brand name was empty");
+			Logger.LogError("PopupManager", "ShowEventParadise was failed. brand name was empty");
 			return;
 		}
 		
@@ -317,7 +317,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 	{
 		if (null == controller)
 		{
-			return Logger.iktouqjwuhl("TablePopupController", "controller is null");
+			return Logger.LogError("TablePopupController", "controller is null");
 		}
 		// An existing host-setting popup counts as success, and a new one is not opened.
 		var find = controller.GetPopup(PopupType2.InGameTableHostSetting);
@@ -600,14 +600,14 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 	{
 		if (null == controller)
 		{
-			return Logger.iktouqjwuhl("TablePopupController", "controller is null");
+			return Logger.LogError("TablePopupController", "controller is null");
 		}
 		// A prize popup already open is logged and reported through the logger's return value
 		// rather than being replaced.
 		var find = controller.GetPopup(PopupType2.TournamentPrize);
 		if (UnityExtensions.IsValid(find))
 		{
-			return Logger.iktouqjwuhl("TablePopupController", "Already PrizePopup");
+			return Logger.LogError("TablePopupController", "Already PrizePopup");
 		}
 		HSVariant2 item = new HSVariant2();
 		string prefabPath = "Tournament/popup_instantiate_layer_TournamentPrize";

@@ -193,7 +193,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         {
             // Logger.Error's result is returned as this method's result, so a null controller
             // makes the call fail without opening anything.
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         // Only one public bounty popup is shown per table; if one is already open, this returns
@@ -226,7 +226,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -333,7 +333,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -385,7 +385,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();

@@ -307,7 +307,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // Logger.Error's return value is returned directly, so the result on a null controller is
         // whatever that call yields rather than a literal false.
         if(null == controller)
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         
         var buffer = new HSVariant2();
 
@@ -444,14 +444,14 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // through this path fails quietly with a logged error and a null result.
         if (!UnityExtensions.IsValid(_viewHolder))
         {
-            Logger.Error("PopupManager", "viewHolder is not assigned");
+            Logger.LogError("PopupManager", "viewHolder is not assigned");
             return null;
         }
         
         var parentObj = _viewHolder.GetParentObj(popupDepth);
         if (!UnityExtensions.IsValid(parentObj))
         {
-            Logger.Error("PopupManager", "popup parent is not assigned");
+            Logger.LogError("PopupManager", "popup parent is not assigned");
             return null;
         }
         
@@ -470,7 +470,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
                     popup.close_callback = closeCallback;
                 return popup;
             default:
-                Logger.Error("PopupManager", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(param, null), result.ToString());
+                Logger.LogError("PopupManager", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(param, null), result.ToString());
                 return null;
         }
     }

@@ -599,7 +599,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         , int seatIndex = -1, PokerPackets._s_timer timer = null
         )
     {
-        if (null == controller) { return Logger.Error("TablePopupController", "controller is null"); }
+        if (null == controller) { return Logger.LogError("TablePopupController", "controller is null"); }
         // Closing before opening keeps at most one RunItMultiTime popup on this table, so a new
         // state or timer always replaces the old one instead of stacking on top of it.
         controller.ClosePopup(PopupType2.RunItMultiTime);
@@ -639,7 +639,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// </summary>
     public bool ShowBuyinAuthorizationRequest(TablePopupController controller)
     {
-        if (null == controller) { return Logger.Error("TablePopupController", "controller is null"); }
+        if (null == controller) { return Logger.LogError("TablePopupController", "controller is null"); }
         // IsValid is checked rather than a null test, so a popup reference that is no longer valid
         // does not block a new request.
         if (UnityExtensions.IsValid(controller.GetPopup(PopupType2.InGameBuyInAuthRequestPopup))) return false;

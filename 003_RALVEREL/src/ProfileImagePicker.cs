@@ -188,7 +188,7 @@ public class ProfileImagePicker
         }
         catch (Exception e)
         {
-            Logger.Exception("DeviceGalleryImage", e);
+            Logger.LogException("DeviceGalleryImage", e);
         }
     }
 
@@ -305,7 +305,7 @@ public class ProfileImagePicker
             }
             catch (Exception e)
             {
-                Logger.Error("DeviceGalleryImage+ScreenShotAsync", e.Message);
+                Logger.LogError("DeviceGalleryImage+ScreenShotAsync", e.Message);
                 this.result.SetException(e);
             }
         }

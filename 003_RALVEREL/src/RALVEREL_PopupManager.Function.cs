@@ -50,13 +50,13 @@ public class PopupManager
         // parameter through HasPathPrefab.
         if (vParam_ == null)
         {
-            Logger.iLog("InstantiatePopupController", "CreatePopup - vParam_ is null");
+            Logger.LogError("InstantiatePopupController", "CreatePopup - vParam_ is null");
             return ShowPrefabResult.EmptyParameter;
         }
 
         if (BundleExtensions.HasPathPrefab(vParam_) == false)
         {
-            Logger.iLog("PopupController", "CreatePopup - vParam.IsExistKey(sourceObject_path) is false");
+            Logger.LogError("PopupController", "CreatePopup - vParam.IsExistKey(sourceObject_path) is false");
             return ShowPrefabResult.EmptyPath;
         }
         string _prefabPath = BundleExtensions.GetPrefabPath(vParam_, null);
@@ -72,7 +72,7 @@ public class PopupManager
         BasePopupMonoBehaviour popupController = popupObj.GetComponent<BasePopupMonoBehaviour>();
         if (popupController == null)
         {
-            Logger.iLog("TablePopupController", "CreatePopup - 팝업 생성 실패");
+            Logger.LogError("TablePopupController", "CreatePopup - 팝업 생성 실패");
 
             GameObject.DestroyImmediate(popupObj);
             return ShowPrefabResult.FailToShow;
@@ -95,7 +95,7 @@ public class PopupManager
 
         if (popupController.ShowPopup() == false)
         {
-            Logger.iLog("TablePopupController", "CreatePopup - 팝업 열기 실패");
+            Logger.LogError("TablePopupController", "CreatePopup - 팝업 열기 실패");
             // A key of -1 is passed when the popup was never shown.
             ClosePopupAndRelease(-1, popupController, false);
             return ShowPrefabResult.FailToShow;
@@ -116,7 +116,7 @@ public class PopupManager
     {
         // Returns whatever Logger.iLog returns for a null item.
         if (item == null)
-            return Logger.iLog("PopupManager", $"ClosePopup - item is null");
+            return Logger.LogError("PopupManager", $"ClosePopup - item is null");
 
         // Removal happens before the count check below, so closing the last popup sees a count of
         // zero.

@@ -199,7 +199,7 @@ public class RelaySessionManager
             if (error != NoError)
             {
                 // The logger's return value is returned, so failure results depend on it.
-                return Logger.LogErrorFormat("SocketClient", "session connect error. gc_key:{0} err:{1}", new object[] { gcKey, error.ToString() });
+                return Logger.LogError("SocketClient", "session connect error. gc_key:{0} err:{1}", new object[] { gcKey, error.ToString() });
             }
         }
         catch (Exception e)
@@ -213,7 +213,7 @@ public class RelaySessionManager
             {
                 // The session was created, so it is closed before reporting the connect failure.
                 CloseSession(gcKey);
-                return Logger.LogErrorFormat("SocketClient", "session connect error. gc_key:{0} err:{1}", new object[] { gcKey, error.ToString() });
+                return Logger.LogError("SocketClient", "session connect error. gc_key:{0} err:{1}", new object[] { gcKey, error.ToString() });
             }
         }
         catch (Exception e)

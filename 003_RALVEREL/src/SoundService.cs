@@ -103,7 +103,7 @@ public class SoundService
     {
         if (_soundInfoTable == null)
         {
-            Logger.WarningFormat("SoundService", "_soundInfoTable is null");
+            Logger.LogWarning("SoundService", "_soundInfoTable is null");
             return;
         }
 
@@ -173,7 +173,7 @@ public class SoundService
     {
         if (_soundInfoTable == null)
         {
-            Logger.WarningFormat("SoundService", "_soundInfoTable is null");
+            Logger.LogWarning("SoundService", "_soundInfoTable is null");
             soundInfo = null;
             return false;
         }

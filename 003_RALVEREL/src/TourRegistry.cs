@@ -157,7 +157,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -193,7 +193,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -273,7 +273,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -292,7 +292,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -313,7 +313,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -334,7 +334,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
     
@@ -355,7 +355,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -374,7 +374,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 
@@ -402,7 +402,7 @@ public class TourRegistry : DisposableViewModel
         }
         catch (Exception e)
         {
-            Logger.Exception("TourInfo", e);
+            Logger.LogException("TourInfo", e);
         }
     }
 

@@ -450,7 +450,7 @@ public class UserAccount : Singleton2<UserAccount>, IProgressReceiver, IValidata
 			this._data._balances[6] = bal;
 			return;
 		default:
-			Logger.Error("balance", string.Format("no process. type:{0}", bal.curr_ty), new object[0]);
+			Logger.LogError("balance", string.Format("no process. type:{0}", bal.curr_ty), new object[0]);
 			return;
 		}
 	}

@@ -61,7 +61,7 @@ public abstract class WebViewBase : PanelHostBase<WebViewBackend>
                 case MessageSeverity.Warn:
                     break;
                 case MessageSeverity.Error:
-                    Logger.Log("WEB_VIEW", "ConsoleLog {0}", log.Message);
+                    Logger.LogLine("WEB_VIEW", "ConsoleLog {0}", log.Message);
                     break;
             }
         }

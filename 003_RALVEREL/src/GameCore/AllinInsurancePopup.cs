@@ -452,7 +452,7 @@ namespace RALVEREL
         {
             if (null == gameObject)
             {
-                Logger.Warning("RunItMultiTimePopup", "ClosePopup - gameObject is null");
+                Logger.LogWarning("RunItMultiTimePopup", "ClosePopup - gameObject is null");
                 return;
             }
 

@@ -31,7 +31,7 @@ namespace RALVEREL
             try
             {
                 // 유니티 웹 런처 대기 화면때문에 여기서 시간 체크
-                LogSettings.LogLine("App", "Boot : {0}", new object[] { UnityEngine.Time.realtimeSinceStartup });
+                Logger.LogLine("App", "Boot : {0}", new object[] { UnityEngine.Time.realtimeSinceStartup });
 
                 UnityEngine.Application.runInBackground = true;
                 UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
@@ -43,7 +43,7 @@ namespace RALVEREL
                 UnityEngine.QualitySettings.vSyncCount = 1;
 #endif
 
-                AppQuitter.LoadProcessInfo();
+                AppEnvironment.LoadProcessInfo();
                 new BindingServiceBundle(Context.GetApplicationContext().GetContainer()).Start();
 
                 NetworkBridge.Initialize();
@@ -53,7 +53,7 @@ namespace RALVEREL
                 SplashScenePresenter splashPresenter = new SplashScenePresenter(ContextHelper.GetServiceContainer());
                 this._appSplash.SetViewModel(splashPresenter);
 
-                switch (AppQuitter.DetailedProcessType)
+                switch (AppEnvironment.DetailedProcessType)
                 {
                     case PlatformType.Mobile : 
                         WebViewUtility.ClearWebData();
@@ -73,25 +73,25 @@ namespace RALVEREL
                         break;
                 }
 
-                if (AppQuitter.IsOfflineMode() == false && AppQuitter.IsStandaloneBuild() == true)
+                if (AppEnvironment.IsOfflineMode() == false && AppEnvironment.IsStandaloneBuild() == true)
                 {
                     Instantiate(_pcFrame, Vector3.one, Quaternion.identity, transform)
                         .transform.localScale = Vector3.one;
                 }
 
-                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Succeeded)
+                ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, StepStatus.Succeeded)
                 .SetPacket(new RALVEREL.Rum.DeviceInfo
                 {
-                    Model = AppQuitter.DeviceModel,
-                    OSVersion = AppQuitter.OSVersion,
-                    Processor = AppQuitter.Processor,
-                    Graphics = AppQuitter.Graphics
+                    Model = AppEnvironment.DeviceModel,
+                    OSVersion = AppEnvironment.OSVersion,
+                    Processor = AppEnvironment.Processor,
+                    Graphics = AppEnvironment.Graphics
                 }));
                 return true;
             }
             catch(Exception e)
             {
-                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Exception)
+                ProjectExtensions.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, StepStatus.Exception)
                 .AddExceptionDetail(e), true);
                 return false;
             }
@@ -104,7 +104,7 @@ namespace RALVEREL
                 return;
             }
 
-            AppQuitter.Shutdown();
+            AppEnvironment.Shutdown();
 
             _disposed = true;
         }
@@ -143,7 +143,7 @@ namespace RALVEREL
                 await NetworkBridge.ConnectAsync();
 
 				// NOTE : 햅틱 초기화(앱이 켜지는 시점으로 변경, iOS 앱 켤 때마다 Dealloc Crash 이슈)
-				AppQuitter.NotifyAppInitialized();
+				AppEnvironment.NotifyAppInitialized();
 
                 await UniTask.DelayFrame(1);
 
@@ -153,20 +153,20 @@ namespace RALVEREL
 
                 ScreenStateChecker.ChangeScene(SceneName.Init);
 
-                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Succeeded)
+                ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, StepStatus.Succeeded)
                 .SetPacket(new RALVEREL.Rum.DeviceInfo 
                 {
-                    Model = AppQuitter.DeviceModel,
-                    OSVersion = AppQuitter.OSVersion ,
-                    Processor = AppQuitter.Processor ,
-                    Graphics  = AppQuitter.Graphics
+                    Model = AppEnvironment.DeviceModel,
+                    OSVersion = AppEnvironment.OSVersion ,
+                    Processor = AppEnvironment.Processor ,
+                    Graphics  = AppEnvironment.Graphics
                 }));
 
                 ScreenStateChecker.ChangeScene(SceneName.Init);
             }
             catch(Exception e)
             {
-                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Exception)
+                ProjectExtensions.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, StepStatus.Exception)
                 .AddExceptionDetail(e), true);
 
                 ScreenStateChecker.ChangeScene(SceneName.Empty);

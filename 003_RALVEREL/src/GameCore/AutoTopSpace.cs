@@ -16,7 +16,7 @@ namespace RALVEREL
         public bool TrySpacing(VisibilityMode type)
         {
             PageController pageController = Singleton2<GameViewRegistry>.Instance.GetPageController();
-            if (pageController == null || AppQuitter.IsDesktopGameClient() == true)
+            if (pageController == null || AppEnvironment.IsDesktopGameClient() == true)
             {
                 return false;
             }
@@ -51,7 +51,7 @@ namespace RALVEREL
             // them.
             foreach (var VARIABLE in this._hideOnSpacingObjs)
             {
-                ObjectValidator.SetActiveIfChanged(VARIABLE, false);
+                UnityExtensions.SetActiveIfChanged(VARIABLE, false);
             }
             return true;
         }

@@ -32,7 +32,7 @@ namespace RALVEREL
 				
 			if(_vParam == null)
 			{
-				LogSettings.Error("BuyInPopup", "ShowPopup - _vParam is null");
+				Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
 				return false;
 			}
 			UpdateViewData();

@@ -234,7 +234,7 @@ namespace RALVEREL
 
             if (_vParam == null)
             {
-                LogSettings.Error("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return default;
             }
             

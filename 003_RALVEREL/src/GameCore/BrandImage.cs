@@ -18,7 +18,7 @@ namespace RALVEREL
         {
             // A callback for an earlier name is dropped, so the latest request wins. A failed load
             // keeps the current sprite.
-            if (!ObjectValidator.IsValid(_image) || !imageName.Equals(_imageName))
+            if (!UnityExtensions.IsValid(_image) || !imageName.Equals(_imageName))
                 return;
             
             if (!success)
@@ -56,7 +56,7 @@ namespace RALVEREL
                 // earlier request.
                 Singleton2<LoaderManager>.Instance.Brand.Unregister(this);
                 // 혹시나하는 방어 코드
-                if (!ObjectValidator.IsValid(_image))    
+                if (!UnityExtensions.IsValid(_image))    
                     return;
                 _imageName = imageName;
                 // Cleared before the request, so until Receive runs the cache does not hold a
@@ -105,7 +105,7 @@ namespace RALVEREL
             {
                 Singleton2<LoaderManager>.Instance.BannerLoaderTwo().Register(this);
                 // 혹시나하는 방어 코드
-                if (!ObjectValidator.IsValid(_image))    
+                if (!UnityExtensions.IsValid(_image))    
                     return;
                 _imageName = imageName;
                 _spriteCache = null;

@@ -92,7 +92,7 @@ namespace RALVEREL
 			}
 			catch(Exception e)
 			{
-				Logger.Error("CBConnectorPopup.UrlChanged_callback", e.Message);
+				Logger.LogError("CBConnectorPopup.UrlChanged_callback", e.Message);
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace RALVEREL
 			}
 			catch(Exception e)
 			{
-				Logger.Error("CBConnectorPopup.UrlChanged_callback", e.Message);
+				Logger.LogError("CBConnectorPopup.UrlChanged_callback", e.Message);
 				// Any failure reading the URL also closes the popup.
 				ClosePopup();
 			}

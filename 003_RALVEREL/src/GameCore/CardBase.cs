@@ -307,7 +307,7 @@ namespace RALVEREL
 		public void Dimmed(bool b)
 		{
 			IsDimmed = b;
-			if (ObjectValidator.IsValid(_imageLargeCard))
+			if (UnityExtensions.IsValid(_imageLargeCard))
 			{
 				if (b)
 				{
@@ -325,7 +325,7 @@ namespace RALVEREL
 		public void SetDimmedState(bool b)
 		{
 			IsDimmed = b;
-			if (ObjectValidator.IsValid(_imageLargeCard))
+			if (UnityExtensions.IsValid(_imageLargeCard))
 			{
 				if (b)
 				{
@@ -341,7 +341,7 @@ namespace RALVEREL
 
 		public void SetColor(ColorMode colorType)
 		{
-			if (ObjectValidator.IsValid(_imageLargeCard))
+			if (UnityExtensions.IsValid(_imageLargeCard))
 			{
 				// Stored even while dimmed, so the color shows once Dimmed(false) is called.
 				LastColorType = colorType;
@@ -369,7 +369,7 @@ namespace RALVEREL
 
 		public void SetColorType(ColorMode colorType)
 		{
-			if (ObjectValidator.IsValid(_imageLargeCard))
+			if (UnityExtensions.IsValid(_imageLargeCard))
 			{
 				LastColorType = colorType;
 				if (IsDimmed)

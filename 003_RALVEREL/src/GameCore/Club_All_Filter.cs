@@ -129,12 +129,12 @@ namespace RALVEREL
         {
             // While is_view_none is false, a no-table warning is shown and expand/collapse is not
             // toggled.
-            if (ObjectValidator.IsValid(_parent) && _parent.FilterModel !=null && _parent.FilterModel._club_game_list != null && _parent.FilterModel._club_game_list.is_view_none == false)
+            if (UnityExtensions.IsValid(_parent) && _parent.FilterModel !=null && _parent.FilterModel._club_game_list != null && _parent.FilterModel._club_game_list.is_view_none == false)
             {
                 Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("msg_no_table_list"), ToastKind.Warning, -1L);
                 return;
             }
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
             {
                 _scroll.GetComponent<IFilterView>().OnFilterExpandCollapseButtonClicked();
             }

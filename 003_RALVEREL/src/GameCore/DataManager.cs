@@ -193,7 +193,7 @@ namespace RALVEREL
 			// that is logged and falls back to center.
 			if (2 > max_seat_ || 9 < max_seat_ || 8 < seat_index_)
 			{
-				Logger.PrintError("DataManager.to_arrange_type", "max_seat_ : {0}, seat_index_ : {1}", max_seat_, seat_index_);
+				Logger.LogError("DataManager.to_arrange_type", "max_seat_ : {0}, seat_index_ : {1}", max_seat_, seat_index_);
 				return Alignment.center;
 			}
 
@@ -496,7 +496,7 @@ namespace RALVEREL
 			}
 			catch (Exception ex)
 			{
-				Logger.PrintError("DBManager", "Load - Message::{0}", ex.Message);
+				Logger.LogError("DBManager", "Load - Message::{0}", ex.Message);
 				return; // 로드 실패하면 플레그 세트 안하고 리턴
 			}
 			_isLoaded = true;
@@ -909,7 +909,7 @@ namespace RALVEREL
                 }
                 catch (System.Exception ex)
                 {
-                    Logger.PrintError("Paradise", string.Format("Deserialize Error \n{0}", ex));
+                    Logger.LogError("Paradise", string.Format("Deserialize Error \n{0}", ex));
 
                     // On a parse failure, start is MaxValue and end is MinValue, so IsRunEvent and
                     // IsEndTimeFuture both report false.

@@ -17,7 +17,7 @@ namespace RALVEREL
             get
             {
                 // Re-fetches the CanvasGroup when the cached reference is no longer valid.
-                if (!ObjectValidator.IsValid(this._canvasGroup))
+                if (!UnityExtensions.IsValid(this._canvasGroup))
                 {
                     this._canvasGroup = GetComponent<CanvasGroup>();
                 }

@@ -71,12 +71,12 @@ namespace RALVEREL
 		/// </summary>
 		public IEnumerator MoveOutFullScreen()
 		{
-			if (ObjectValidator.IsValid(_move_obj))
+			if (UnityExtensions.IsValid(_move_obj))
 			{
 				_move_obj.transform.DOLocalMoveX(LayoutManager.CurrentStyle.AdjustSize.x, _move_duration2);
 				// Waits a fixed time rather than the tween's completion, so onOutEnd fires even if
 				// the tween is killed early.
-				yield return TimeUtil.GetWaitForSeconds(_move_duration2);
+				yield return WaitForSecondsCache.GetWaitForSeconds(_move_duration2);
 				onOutEnd?.Invoke();
 			}
 		}
@@ -104,9 +104,9 @@ namespace RALVEREL
 			// check, so they change even when nothing moves.
 			Singleton2<DialogManager>.Instance.HideNetworkWait(true);
 			Singleton2<DialogManager>.Instance.ShowLoading(false, true, "", true, 11f);
-			if (ObjectValidator.IsValid(_move_obj))
+			if (UnityExtensions.IsValid(_move_obj))
 			{
-				yield return TimeUtil.GetWaitForSeconds(_wait_duration);
+				yield return WaitForSecondsCache.GetWaitForSeconds(_wait_duration);
 				// onMoveEnd fires only when this tween completes.
 				_move_obj.transform.DOLocalMoveX(0f, _move_duration2).OnComplete(PanelMoveEndEvent);
 			}

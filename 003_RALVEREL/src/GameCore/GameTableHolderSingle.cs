@@ -35,7 +35,7 @@ namespace RALVEREL
         public GameObject AddToBack(int gameType, GameObject prefab)
         {
             // Returns null while a panel exists; callers should check CanAdd first.
-            if (ObjectValidator.IsValid(_created))
+            if (UnityExtensions.IsValid(_created))
             {
                 return null;
             }
@@ -61,7 +61,7 @@ namespace RALVEREL
         {
             get
             {
-                if (ObjectValidator.IsValid(_created))
+                if (UnityExtensions.IsValid(_created))
                 {
                     return 1;
                 }
@@ -79,7 +79,7 @@ namespace RALVEREL
 
         public void Destroy(int index)
         {
-            if (ObjectValidator.IsValid(_created))
+            if (UnityExtensions.IsValid(_created))
             {
                 // Destroyed immediately so ChildCount and CanAdd report zero in the same frame;
                 // the index is ignored.

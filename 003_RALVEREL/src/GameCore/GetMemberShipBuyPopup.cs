@@ -553,7 +553,7 @@ namespace RALVEREL
             _actionType = GetActionType(currentType, selectType2, isGift, ios);
             
             if(MembershipActionType.None == _actionType)
-                Logger.Log("GetMembershipPopup", $"EBtnActionType is None. downReserve:{_downReserve}, currentType:{currentType}, selectedType:{selectType2}, giftYn:{isGift}, iosYn:{ios}");
+                Logger.LogLine("GetMembershipPopup", $"EBtnActionType is None. downReserve:{_downReserve}, currentType:{currentType}, selectedType:{selectType2}, giftYn:{isGift}, iosYn:{ios}");
             
             DataBind_ButtonStatus();
         }

@@ -47,7 +47,7 @@ namespace RALVEREL
             {
                 _panelHeight = value;
                 // If the snap object is not valid, only the stored height changes.
-                if (ObjectValidator.IsValid(_leanSnap))
+                if (UnityExtensions.IsValid(_leanSnap))
                 {
                     var rectTransform = _leanSnap.GetComponent<RectTransform>();
                     var size = rectTransform.sizeDelta;

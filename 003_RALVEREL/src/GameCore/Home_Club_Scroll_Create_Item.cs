@@ -12,7 +12,7 @@ namespace RALVEREL
         [SerializeField] private GameObject _noCrateClubObj;
         private void Awake()
         {
-            if (true == ObjectValidator.IsValid(_buttonCreate))
+            if (true == UnityExtensions.IsValid(_buttonCreate))
                 _buttonCreate.onClick.AddListener(MoveToCreatePanel);
         }
 
@@ -21,7 +21,7 @@ namespace RALVEREL
             // Does nothing when the page controller, the club panel or its Home_Club_Panel
             // component is missing.
             var HomePanel = Singleton2<GameViewRegistry>.Instance.GetPageController()?.GetMainLobbyPanel(LobbyTab.club);
-            if (true == ObjectValidator.IsValid(HomePanel) && true == HomePanel.TryGetComponent(out Home_Club_Panel homeClubPanel))
+            if (true == UnityExtensions.IsValid(HomePanel) && true == HomePanel.TryGetComponent(out Home_Club_Panel homeClubPanel))
                 homeClubPanel.OnClickCreateClub();
         }
     }

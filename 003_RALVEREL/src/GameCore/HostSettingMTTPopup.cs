@@ -231,9 +231,9 @@ namespace RALVEREL
 
         private void OnTurnEndTime(long time, UnityEngine.UI.Text target)
         {
-            var dateTime = TimeFormatUtil.UnixToLocalDate(time, false);
+            var dateTime = TimeHelpers.UnixToLocalDate(time, false);
 
-            string strDate = TimeFormatUtil.GetDayName(dateTime.DayOfWeek);
+            string strDate = TimeHelpers.GetDayName(dateTime.DayOfWeek);
             // Example: 2024-03-05 Tue 09:07; month, day, hour and minute are zero-padded to two
             // digits.
             target.text = string.Format("{0}-{1}-{2} {3} {4}:{5}", dateTime.Year.ToString(), dateTime.Month.ToString("D2"), dateTime.Day.ToString("D2"), strDate, dateTime.Hour.ToString("D2"), dateTime.Minute.ToString("D2"));

@@ -39,7 +39,7 @@ namespace RALVEREL
                 null == _contents ||
                 null == _weblink)
             {
-                Logger.Error("Iap_InitFailed_Message_Popup.ShowPopup", $"gameObject : {gameObject}, _contents : {_contents}, _weblink : {_weblink}");
+                Logger.LogError("Iap_InitFailed_Message_Popup.ShowPopup", $"gameObject : {gameObject}, _contents : {_contents}, _weblink : {_weblink}");
                 return false;
             }
 

@@ -19,7 +19,7 @@ namespace RALVEREL
             ChatMessage info = dataModel.modelData.info;
             if (info == null) return;
             // The avatar widget is optional; the name label below is not guarded the same way.
-            if(ObjectValidator.IsValid(_avatarUi))
+            if(UnityExtensions.IsValid(_avatarUi))
             {
                 _avatarUi.SetProfileImage(new UserAvatar(info.avatar, info.membership));
                 _avatarUi.SetNickName(info.nickname);

@@ -106,7 +106,7 @@ namespace RALVEREL
             foreach (BaseView p in this._panels)
             {
                 p.gameObject.SetActive(false);
-                if (ObjectValidator.IsValid(p))
+                if (UnityExtensions.IsValid(p))
                 {
                     if (p is InGameFinalTablePanel ip)
                     {

@@ -524,7 +524,7 @@ namespace RALVEREL
 		{
 			if (!UnityExtensions.IsValid(base.gameObject))
 			{
-				Logger.iktouqjwuhl("InGame_Hand_History_Popup", "ClosePopup - gameObject is null");
+				Logger.LogError("InGame_Hand_History_Popup", "ClosePopup - gameObject is null");
 			}
 			else
 			{

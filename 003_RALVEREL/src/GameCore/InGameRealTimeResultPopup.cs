@@ -169,7 +169,7 @@ namespace RALVEREL
             // The desktop client slides out along the anchored X axis and the other clients along
             // the local X axis. ClosePopup runs only once the 0.5 s tween finishes, so a second
             // click during the slide starts another tween.
-            if (AppQuitter.IsDesktopGameClient())
+            if (AppEnvironment.IsDesktopGameClient())
             {
                 _slideMove.DOAnchorPosX(-1200f, 0.5f)
                     .SetEase(Ease.OutQuad)
@@ -195,13 +195,13 @@ namespace RALVEREL
 
         private void SetClickEvent()
         {
-            if (ObjectValidator.IsValid(_dimButton))
+            if (UnityExtensions.IsValid(_dimButton))
             {
                 // Both the dim background and the close button lead to the same animated close.
                 _dimButton.onClick.AddListener(OnClickClose);
             }
 
-            if (ObjectValidator.IsValid(_closeButton))
+            if (UnityExtensions.IsValid(_closeButton))
             {
                 _closeButton.onClick.AddListener(OnClickClose);
             }
@@ -214,13 +214,13 @@ namespace RALVEREL
                 // An end time of zero means the game has no deadline yet, so the full game length
                 // is shown instead. GameLength is in minutes, so 90 becomes 5400 seconds, shown as
                 // 1:30:00.
-                _remaining_time_text.text = TimeFormatUtil.FormatHoursMinutesSeconds(_showData.GameLength * 60);
+                _remaining_time_text.text = TimeHelpers.FormatHoursMinutesSeconds(_showData.GameLength * 60);
             }
             else {
                 // When an end time is known, the remaining time is counted down from that Unix end
                 // time converted to local time. The label is refreshed only when this runs, here
                 // on open or on an auto-start packet, so it does not tick on its own.
-                _remaining_time_text.text = TimeFormatUtil.FormatHoursMinutesSeconds(TimeFormatUtil.WholeSecondsUntil(TimeFormatUtil.UnixToLocalDate(_showData.EndTime, false)));
+                _remaining_time_text.text = TimeHelpers.FormatHoursMinutesSeconds(TimeHelpers.WholeSecondsUntil(TimeHelpers.UnixToLocalDate(_showData.EndTime, false)));
             }
         }
 

@@ -101,7 +101,7 @@ namespace RALVEREL
             // keeps the total on-screen time unchanged.
             DateTime endTime = DateTime.UtcNow;
 
-            yield return TimeUtil.GetWaitForSeconds(CanSkipTime);
+            yield return WaitForSecondsCache.GetWaitForSeconds(CanSkipTime);
             // Clears taps made during the first CanSkipTime seconds, so a tap that landed during
             // fade-in or on the previous message cannot skip this one.
             _skipRequested = false;
@@ -119,12 +119,12 @@ namespace RALVEREL
 
                 // Skip taps are polled every CheckCoolTimeSec, so a skip can take up to 0.05
                 // seconds to act.
-                yield return TimeUtil.GetWaitForSeconds(CheckCoolTimeSec);
+                yield return WaitForSecondsCache.GetWaitForSeconds(CheckCoolTimeSec);
             }
             
             _tweener.FadeOutThenHide();
             // Waits for the fade-out to finish before the next message replaces the text.
-            yield return TimeUtil.GetWaitForSeconds(_tweener.Duration);
+            yield return WaitForSecondsCache.GetWaitForSeconds(_tweener.Duration);
         }
 
         private IEnumerator PlayCoroutine()

@@ -139,7 +139,7 @@ namespace RALVEREL
                 player.SelectCmd = null;
 
                 // Resets the seat controls to no action once the bet has been sent.
-                if (ObjectValidator.IsValid(_inputController))
+                if (UnityExtensions.IsValid(_inputController))
                     _inputController.SetControls(SeatAction.None, true);
             }
         }

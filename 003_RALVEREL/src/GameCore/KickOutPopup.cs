@@ -41,7 +41,7 @@ namespace RALVEREL
             // Read before the texts are set, so the confirm button always targets the user shown.
             this._user_no = this._vParam.OneLong("user_no");
             var avatarData = this._vParam.One<UserProfile>("avatar");
-            if (ObjectValidator.IsValid(this._avatarUi))
+            if (UnityExtensions.IsValid(this._avatarUi))
             {
                 this._avatarUi.SetAvatarData(avatarData);
             }

@@ -44,8 +44,8 @@ namespace RALVEREL
 				this._clubMemberBasic.ChipIconObj.SetActive(false);
 				if (data.orderFieldValue > 0L)
 				{
-					DateTime timestamp = TimeFormatUtil.UnixToLocalDate(data.orderFieldValue, false);
-					this._clubMemberBasic.TextChip.text = TimeFormatUtil.ToDateTimeSecondsString(timestamp);
+					DateTime timestamp = TimeHelpers.UnixToLocalDate(data.orderFieldValue, false);
+					this._clubMemberBasic.TextChip.text = TimeHelpers.ToDateTimeSecondsString(timestamp);
 				}
 				else
 				{
@@ -65,7 +65,7 @@ namespace RALVEREL
 				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
-			if (ObjectValidator.IsValid(this._clubMemberBasic.UIAvatar))
+			if (UnityExtensions.IsValid(this._clubMemberBasic.UIAvatar))
 			{
 				this._clubMemberBasic.UIAvatar.SetProfileImage(new UserAvatar(data.member, data.member.user_membership));
 				this._clubMemberBasic.UIAvatar.SetNickName(data.member.user_name);

@@ -64,7 +64,7 @@ namespace RALVEREL
 			_playerNo = _vParam.GetLong("player_no");
 			_changeRole = _vParam.GetString("change_role");
 			PokerPackets2.P_CLUB_USER_DATA value = _vParam.GetObject<PokerPackets2.P_CLUB_USER_DATA>("avatar");
-			if (ObjectValidator.IsValid(_avatarUi))
+			if (UnityExtensions.IsValid(_avatarUi))
 			{
 				_avatarUi.SetProfileImage(new UserAvatar(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
 				_avatarUi.SetNickName(_vParam.GetString("player_nickname"));

@@ -49,7 +49,7 @@ namespace RALVEREL
 
             ClubPackets.P_Union_Applicant_Club data = sData.data;
 
-            if (ObjectValidator.IsValid(_clubImg))
+            if (UnityExtensions.IsValid(_clubImg))
             {
                 _clubImg.SetClubImg(data.club_no,data.club_img);
                 _clubImg.SetMembershipGrade(data.membership_level);

@@ -29,7 +29,7 @@ namespace RALVEREL
             // The union number sent when applying is derived from the list position: index 0 gives
             // union 1. It therefore depends on the scroll order matching the numbering.
             _unionNo = sData.index + 1;
-            if (ObjectValidator.IsValid(_clubImg))
+            if (UnityExtensions.IsValid(_clubImg))
             {
                 _clubImg.SetClubImg(unionData.club_no,unionData.club_img);
                 _clubImg.SetMembershipGrade(unionData.membership_level);

@@ -37,7 +37,7 @@ namespace RALVEREL
 
         public void Draw_P_Club_RG_Detail_Update_INFO(ClubPackets3.P_Club_RG_Detail_Update_INFO pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.Draw_P_Club_RG_Detail_Update_INFO(pck);
         }
 
@@ -136,7 +136,7 @@ namespace RALVEREL
 
             // The alert is shown at most once per calendar day per club, keyed by a per-club date
             // string.
-            var date = TimeFormatUtil.ToIsoDateString(DateTime.Now);
+            var date = TimeHelpers.ToIsoDateString(DateTime.Now);
             var pref = StringPreference.GetString($"membership_alert_{_clubNo}", "");
 
             if (date == pref)
@@ -202,7 +202,7 @@ namespace RALVEREL
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.TourOpenDetailPopup(pck.tour_no);
         }
 
@@ -246,7 +246,7 @@ namespace RALVEREL
 
         void OnCheckPasswordRes(ClubPackets3.P_Club_Check_Password_RES pck)
         {
-            if (!ObjectValidator.IsValid(_scroll))
+            if (!UnityExtensions.IsValid(_scroll))
                 return;
 
             // A zero tour number means the password was for a ring game table, so that table row
@@ -335,7 +335,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES)msg.Get("add_res");
 
-                if (pck.club_no == _clubNo && ObjectValidator.IsValid(_scroll))
+                if (pck.club_no == _clubNo && UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Add_RES(pck);
                 }
@@ -344,7 +344,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES)msg.Get("cancel_res");
 
-                if (ObjectValidator.IsValid(_scroll))
+                if (UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Cancel_RES(pck);
                 }
@@ -465,7 +465,7 @@ namespace RALVEREL
 
         void OnRgDetailStart(ClubPackets3.P_Club_RG_Detail_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
             {
                 _scroll.ExpandRGItem(pck.table_no);
             }
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            PacketHub.Sender.HSISendClubLobbyTime(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            PacketHub.Sender.HSISendClubLobbyTime(clubNo, TimeHelpers.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

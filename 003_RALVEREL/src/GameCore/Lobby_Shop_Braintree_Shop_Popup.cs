@@ -83,8 +83,8 @@ namespace RALVEREL
         {
             try
             {
-                RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, LogResult.Start).AddText("Type", "braintree");
-                LogService.SendRumLogNow(startRum, false);
+                RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree");
+                ProjectExtensions.SendRumLogNow(startRum, false);
 
                 var shopUrl = "";
                 // The diamond URLs carry the login session key; the membership URL carries the
@@ -130,13 +130,13 @@ namespace RALVEREL
                 _webView.OnPopupUrlChanged.AddListener(CheckBrainTreeResult);
 
                 // The URL is logged with the session key masked.
-                RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, LogResult.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
-                LogService.SendRumLogNow(endRum, false);
+                RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
+                ProjectExtensions.SendRumLogNow(endRum, false);
             }
             catch (System.Exception ex)
             {
-                var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
-                LogService.SendRumLog(faileRum, false);
+                var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
+                ProjectExtensions.SendRumLog(faileRum, false);
             }
         }
 
@@ -144,8 +144,8 @@ namespace RALVEREL
         {
             try
             {
-                RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
-                LogService.SendRumLogNow(consumableData, false);
+                RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
+                ProjectExtensions.SendRumLogNow(consumableData, false);
 
                 // Any URL starting with the shop base plus "/braintree_res" ends the checkout; the
                 // page itself shows the result.
@@ -156,8 +156,8 @@ namespace RALVEREL
             }
             catch (System.Exception ex)
             {
-                RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
-                LogService.SendRumLog(exceptionData, false);
+                RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
+                ProjectExtensions.SendRumLog(exceptionData, false);
 
                 // Even if logging the navigation fails, the popup closes, so the user is not left
                 // stuck in the checkout.

@@ -72,7 +72,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         }
         catch (Exception e)
         {
-            LogSettings.LogWarning("LuxonLoginPopup.UrlChanged_callback", e.Message);
+            Logger.LogWarning("LuxonLoginPopup.UrlChanged_callback", e.Message);
             ClosePopup(false);
         }    
     }

@@ -14,7 +14,7 @@ namespace RALVEREL
             base.Awake();
             // The main view gets a scope over the global service container; -1 is passed as its
             // id.
-            _mainView.SetViewModel(new ServiceScope(ContextHelper.GetServiceContainer(), -1L));
+            _mainView.SetViewModel(new SimplePanelViewModel(ContextHelper.GetServiceContainer(), -1L));
         }
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace RALVEREL
 {
-	public class MainView : ViewBase<ServiceScope>
+	public class MainView : ViewBase<SimplePanelViewModel>
 	{
 		private bool _checkPcEnter;
 		private DateTime _svUpdateTime;
@@ -76,7 +76,7 @@ namespace RALVEREL
 			this.RefreshLobbyReStartUI();
 		}
 
-		protected override void BindRowFields(BindingSet<ViewBase<ServiceScope>, ServiceScope> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<SimplePanelViewModel>, SimplePanelViewModel> bindingSet)
 		{
 		}
 

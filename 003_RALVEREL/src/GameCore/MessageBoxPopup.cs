@@ -47,12 +47,12 @@ namespace RALVEREL
             base.Awake();
 
             // Both button groups start hidden until ShowPopup picks one.
-            if (ObjectValidator.IsValid(_goOK))
+            if (UnityExtensions.IsValid(_goOK))
             {
                 _goOK.SetActive(false);
             }
 
-            if (ObjectValidator.IsValid(_goYESNO))
+            if (UnityExtensions.IsValid(_goYESNO))
             {
                 _goYESNO.SetActive(false);
             }
@@ -98,7 +98,7 @@ namespace RALVEREL
         {
             base.ShowPopup();
 
-            if (!ObjectValidator.IsValid(gameObject))
+            if (!UnityExtensions.IsValid(gameObject))
             {
                 return false;
             }
@@ -108,13 +108,13 @@ namespace RALVEREL
 
             if (_vParam == null)
             {
-                LogSettings.LogError("MessageBoxPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam is null");
                 return false;
             }
 
             if (_vParam.IsExistKey("showData") == false)
             {
-                LogSettings.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
+                Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
                 return false;
             }
 
@@ -127,15 +127,15 @@ namespace RALVEREL
             // Small dialogs get a background height of 869, all other sizes 1249.
             LayoutFitter.SetHeight(_bg, _showData.Size == DialogSize.small ? 869 : 1249);
 
-            if (ObjectValidator.IsValid(_goOK))
+            if (UnityExtensions.IsValid(_goOK))
             {
                 // Only the group matching the requested buttons is shown. A value that is neither
                 // OK nor YESNO leaves both groups hidden.
-                ObjectValidator.SetActiveIfChanged(_goOK, _showData.Buttons == DialogButton.OK);
+                UnityExtensions.SetActiveIfChanged(_goOK, _showData.Buttons == DialogButton.OK);
             }
-            if (ObjectValidator.IsValid(_goYESNO))
+            if (UnityExtensions.IsValid(_goYESNO))
             {
-                ObjectValidator.SetActiveIfChanged(_goYESNO, _showData.Buttons == DialogButton.YESNO);
+                UnityExtensions.SetActiveIfChanged(_goYESNO, _showData.Buttons == DialogButton.YESNO);
             }
 
             switch (_showData.Buttons)
@@ -157,9 +157,9 @@ namespace RALVEREL
 
         public override void ClosePopup(bool playingCloseAni = false)
         {
-            if (!ObjectValidator.IsValid(gameObject))
+            if (!UnityExtensions.IsValid(gameObject))
             {
-                LogSettings.LogError("TestInstantiatePopup", "ClosePopup - gameObject is null");
+                Logger.LogError("TestInstantiatePopup", "ClosePopup - gameObject is null");
                 return;
             }
 

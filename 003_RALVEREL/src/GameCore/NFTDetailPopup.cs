@@ -42,7 +42,7 @@ namespace RALVEREL
         public override void ClosePopup(bool isPush = false)
         {
             if (gameObject == null) {
-                Logger.e("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
 

@@ -37,7 +37,7 @@ namespace RALVEREL
         private MessageSubscriber _socketSubscriber = null;
         private void OnEnable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded)
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         
@@ -64,7 +64,7 @@ namespace RALVEREL
             // Replies that arrive within 0.6 seconds clear the overlay before _show_obj appears,
             // so quick requests show no spinner.
             yield return new WaitForSeconds(0.6f);
-            ObjectValidator.SetActiveIfChanged(_show_obj, true);
+            UnityExtensions.SetActiveIfChanged(_show_obj, true);
         }
         
         private void Awake()
@@ -126,7 +126,7 @@ namespace RALVEREL
             }
             StopNetworkErrorPopup();
             
-            ObjectValidator.SetActiveIfChanged(_show_obj, false);
+            UnityExtensions.SetActiveIfChanged(_show_obj, false);
             SetActive(false);
         }
         
@@ -143,7 +143,7 @@ namespace RALVEREL
         {
             // Goes fully transparent while _loadingController is active, so it does not stack on
             // that indicator, but it stays active.
-            if (ObjectValidator.IsValid(_loadingController))
+            if (UnityExtensions.IsValid(_loadingController))
                 _canvasGroup.alpha = _loadingController.activeSelf ? 0 : 1;
             else
                 _canvasGroup.alpha = 1;
@@ -161,7 +161,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded)
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         

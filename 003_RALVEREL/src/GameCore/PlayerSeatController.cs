@@ -174,7 +174,7 @@ namespace RALVEREL
         {
             foreach (var component in _playerSeats)
             {
-                if (ObjectValidator.IsValid(component.PlayerStatusPanel))
+                if (UnityExtensions.IsValid(component.PlayerStatusPanel))
                 {
                     component.PlayerStatusPanel.HideWin();
                 }
@@ -187,9 +187,9 @@ namespace RALVEREL
             {
                 // The turn notice is hidden only on seats held by a real user; empty or user-less
                 // seats are skipped.
-                if (ObjectValidator.IsValid(component) && component.SeatInfo != null && !component.SeatInfo.IsEmptyUser())
+                if (UnityExtensions.IsValid(component) && component.SeatInfo != null && !component.SeatInfo.IsEmptyUser())
                 {
-                    if (ObjectValidator.IsValid(component.TimeBank))
+                    if (UnityExtensions.IsValid(component.TimeBank))
                     {
                         component.TimeBank.HideTurnNotice();
                     }
@@ -204,7 +204,7 @@ namespace RALVEREL
         {
             foreach (var component in _playerSeats)
             {
-                if (ObjectValidator.IsValid(component) && ObjectValidator.IsValid(component.TimeBank))
+                if (UnityExtensions.IsValid(component) && UnityExtensions.IsValid(component.TimeBank))
                 {
                     // For Holdem and SixPlusHo the timer is stopped only on seats that have seat
                     // info. Other game types stop every seat's timer and clear the action mark
@@ -237,7 +237,7 @@ namespace RALVEREL
         {
             if (seatNo >= _playerSeats.Count ||
                 _playerSeats[seatNo] == null ||
-                !ObjectValidator.IsValid(_playerSeats[seatNo]))
+                !UnityExtensions.IsValid(_playerSeats[seatNo]))
             {
                 return true;
             }
@@ -264,7 +264,7 @@ namespace RALVEREL
                 }
 
                 var cards = seat.HoleCards;
-                if (ObjectValidator.IsValid(cards))
+                if (UnityExtensions.IsValid(cards))
                 {
                     cards.PlayOpenAll(true);
                 }
@@ -281,7 +281,7 @@ namespace RALVEREL
         {
             foreach (var component in _playerSeats)
             {
-                if (!ObjectValidator.IsValid(component)) continue;
+                if (!UnityExtensions.IsValid(component)) continue;
                 var seatInfo = component.SeatInfo;
                 // Only the first seat matching userNo is returned. UserInfo is not null-checked
                 // here, unlike in GetUserNoAll.
@@ -303,7 +303,7 @@ namespace RALVEREL
             var userNoList = new List<long>();
             foreach (var playerSeat in _playerSeats)
             {
-                if (!ObjectValidator.IsValid(playerSeat) || playerSeat.SeatInfo == null ||
+                if (!UnityExtensions.IsValid(playerSeat) || playerSeat.SeatInfo == null ||
                     playerSeat.SeatInfo.UserInfo == null)
                 {
                     continue;
@@ -336,7 +336,7 @@ namespace RALVEREL
             // Returns null when no seat is flagged IsMySeat, for example while watching.
             foreach (var component in _playerSeats)
             {
-                if (!ObjectValidator.IsValid(component) || component.SeatInfo == null)
+                if (!UnityExtensions.IsValid(component) || component.SeatInfo == null)
                 {
                     continue;
                 }
@@ -370,7 +370,7 @@ namespace RALVEREL
         {
             foreach (var component in _playerSeats)
             {
-                if (ObjectValidator.IsValid(component))
+                if (UnityExtensions.IsValid(component))
                 {
                     component.HideStraddleBubble(isForce);
                 }

@@ -387,7 +387,7 @@ namespace RALVEREL
 		{
 			if (null == gameObject)
 			{
-				Logger.EditTrace("RunItMultiTimeWaitPopup", "ClosePopup - gameObject is null");
+				Logger.LogLine("RunItMultiTimeWaitPopup", "ClosePopup - gameObject is null");
 				return;
 			}
 

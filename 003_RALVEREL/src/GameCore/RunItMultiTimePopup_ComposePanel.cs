@@ -51,7 +51,7 @@ namespace RALVEREL
         public void SetData(long gcKey, PokerPackets._s_timer timer)
         {
             _gcKey = gcKey;
-            int duration = TimeFormatUtil.GetRemainingSeconds(timer);
+            int duration = TimeHelpers.GetRemainingSeconds(timer);
 
             _time_slider.fillAmount = 1;
 

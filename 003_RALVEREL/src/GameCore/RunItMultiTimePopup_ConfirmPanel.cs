@@ -67,7 +67,7 @@ namespace RALVEREL
                 _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_twice"), _nickname, ChipFormatter.ToHexColor(ColorPalettes.Color.COLOR_Ask));
             }
             // The bar drains from full to empty over the seconds left on the server timer.
-            int remainTime = TimeFormatUtil.GetRemainingSeconds(timer); // sec
+            int remainTime = TimeHelpers.GetRemainingSeconds(timer); // sec
             _time_slider.fillAmount = 1f;
             // Each call builds a new sequence without killing an earlier one, so SetData should
             // follow a disable.

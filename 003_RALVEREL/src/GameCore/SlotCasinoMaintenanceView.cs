@@ -34,7 +34,7 @@ namespace RALVEREL
 			long lastSec = Math.Max(0,
 				GeneralExtensions.ToUnixSeconds(endTime.Value) - GeneralExtensions.ToUnixSeconds(DateTime.UtcNow));
 			//残り時間表示部分　
-			_leftTimeText.text = TimeFormatUtil.FormatHoursMinutesSeconds(lastSec);
+			_leftTimeText.text = TimeHelpers.FormatHoursMinutesSeconds(lastSec);
 		}
 
 		public DateTime? GetEndTimeValue()

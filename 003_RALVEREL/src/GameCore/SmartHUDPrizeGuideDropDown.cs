@@ -49,7 +49,7 @@ namespace RALVEREL
 		/// </summary>
 		private void Update()
 		{
-			if (ObjectValidator.IsValid(_traceTarget))
+			if (UnityExtensions.IsValid(_traceTarget))
 			{
 				transform.position = _traceTarget.position;
 			}

@@ -97,7 +97,7 @@ namespace RALVEREL
             // returning null.
             if ((atlas = _atlas.GetSignal(atlas_name)) == null)
             {
-                LogSettings.LogErrorFormat("label_date_of_birth", ".mpp", new object[] { atlas_name });
+                Logger.LogError("label_date_of_birth", ".mpp", new object[] { atlas_name });
                 return null;
             }
 
@@ -112,7 +112,7 @@ namespace RALVEREL
 
             if (null == sprite)
             {
-                LogSettings.LogFormat("\n", "{0}/{1}", new object[] { atlas_name, sprite_name });
+                Logger.LogLine("\n", "{0}/{1}", new object[] { atlas_name, sprite_name });
             }
 
             return sprite;
@@ -124,7 +124,7 @@ namespace RALVEREL
 
             if ((atlas = _atlas.GetSignal(atlas_name)) == null)
             {
-                LogSettings.LogErrorFormat("<b>{0}</b>", "Type", new object[] { atlas_name });
+                Logger.LogError("<b>{0}</b>", "Type", new object[] { atlas_name });
                 return null;
             }
 
@@ -137,7 +137,7 @@ namespace RALVEREL
 
             if (null == sprite)
             {
-                LogSettings.LogErrorFormat("Load", "\\n", new object[] { atlas_name, sprite_name });
+                Logger.LogError("Load", "\\n", new object[] { atlas_name, sprite_name });
             }
 
             return sprite;
@@ -149,7 +149,7 @@ namespace RALVEREL
 
             if ((atlas = _atlas.GetSignal(atlas_name)) == null)
             {
-                LogSettings.LogFormat("AtlasManager", "GetNAtlasSprite() no atlas:{0}", new object[] { atlas_name });
+                Logger.LogLine("AtlasManager", "GetNAtlasSprite() no atlas:{0}", new object[] { atlas_name });
                 return null;
             }
 
@@ -161,7 +161,7 @@ namespace RALVEREL
             Sprite sprite = atlas.GetSprite(sprite_name);
             if (null == sprite)
             {
-                LogSettings.LogFormat("AtlasManager", "GetNAtlasSprite() no sprite atlas:{0} sprite:{1}", new object[] { atlas_name, sprite_name });
+                Logger.LogLine("AtlasManager", "GetNAtlasSprite() no sprite atlas:{0} sprite:{1}", new object[] { atlas_name, sprite_name });
             }
 
             return sprite;

@@ -170,7 +170,7 @@ namespace RALVEREL
             GameObject parent = GetChildObject(controller);
             if (!UnityExtensions.IsValid(parent))
             {
-                Logger.Error("TablePopupController", "popup parent is null");
+                Logger.LogError("TablePopupController", "popup parent is null");
                 return false;
             }
 
@@ -182,7 +182,7 @@ namespace RALVEREL
 
             if (result != ShowPrefabResult.Succeeded)
             {
-                Logger.Error("TablePopupOpenController", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(name, null), result.ToString());
+                Logger.LogError("TablePopupOpenController", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(name, null), result.ToString());
                 return false;
             }
 

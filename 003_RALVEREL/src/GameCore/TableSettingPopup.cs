@@ -55,7 +55,7 @@ namespace RALVEREL
             // 유효하지 않은 인자
             if (_vParam == null)
             {
-                Logger.E("TableSettingPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("TableSettingPopup", "ShowPopup - _vParam is null");
                 // Returning false after base.ShowPopup has already run and played the sound.
                 return false;
             }

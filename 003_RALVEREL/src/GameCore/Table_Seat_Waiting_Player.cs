@@ -28,7 +28,7 @@ namespace RALVEREL
             {
                 for (int i = 0; i < _players.Length; i++)
                 {
-                    if (ObjectValidator.IsValid(_players[i]))
+                    if (UnityExtensions.IsValid(_players[i]))
                         _players[i].gameObject.SetActive(false);
                 }
             }
@@ -37,7 +37,7 @@ namespace RALVEREL
             {
                 for (int i = 0; i < _blind_pos.Length; i++)
                 {
-                    if (ObjectValidator.IsValid(_blind_pos[i]))
+                    if (UnityExtensions.IsValid(_blind_pos[i]))
                         _blind_pos[i].gameObject.SetActive(false);
                 }
             }

@@ -554,7 +554,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                Logger.LogEx("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
             base.ClosePopup(animation);
@@ -649,7 +649,7 @@ namespace RALVEREL
             // country and guide message are set only after this check.
             if (_vParam == null)
             {
-                Logger.LogEx("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
 

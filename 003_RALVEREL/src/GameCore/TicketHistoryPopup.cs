@@ -158,7 +158,7 @@ namespace RALVEREL
                 // gap, so the reply is logged and the rest is skipped.
                 if (real_pos != 0 && real_pos > _group_list.Count - _group_item_count)
                 {
-                    Logger.IKTicket("TDollar_History", string.Format("Draw_P_ME_Ticket_History_RES real_pos:{0} pre_list_cnt:{1}", real_pos, _group_list.Count - _group_item_count));
+                    Logger.LogLine("TDollar_History", string.Format("Draw_P_ME_Ticket_History_RES real_pos:{0} pre_list_cnt:{1}", real_pos, _group_list.Count - _group_item_count));
                     return;
                 }
 

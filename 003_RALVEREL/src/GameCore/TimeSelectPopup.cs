@@ -148,7 +148,7 @@ namespace RALVEREL
             }
             else
             {
-                Logger.Debug("DateTime", "Parse Error " + datestring);
+                Logger.LogDebugNoOp("DateTime", "Parse Error " + datestring);
             }
         }
 

@@ -86,7 +86,7 @@ namespace RALVEREL
 
 			if (gameObject == null)
 			{
-				LogSettings.Error(@"TopUpPopup", @"ClosePopup - gameObject is null");
+				Logger.LogError(@"TopUpPopup", @"ClosePopup - gameObject is null");
 				return;
 			}
 

@@ -40,7 +40,7 @@ namespace RALVEREL
 		{
 			// The avatar is optional on the prefab, so it is skipped when absent. The rank, total,
 			// prize, title, date and time fields have no such guard and must be assigned.
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -58,8 +58,8 @@ namespace RALVEREL
 
 			// The date is the device clock at the moment the panel is filled, not a time sent by
 			// the server. Calling this later shows a later date.
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("C")}vm{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_lets_3times";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, true));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("C")}vm{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_lets_3times";
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace RALVEREL
 		/// </summary>
 		public void UpdateUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -84,15 +84,15 @@ namespace RALVEREL
 
 			// Unlike most variants, this one passes false to ToUnixSeconds. Keep the flag if the
 			// displayed date must match the base layout.
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, false));
 			// The duration is tinted with a rich-text color tag, so _tourTimeText needs Rich Text
 			// turned on for the tag not to show.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_play_time")} <color=#f8d090>{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}</color>";
 		}
 
 		public void UpdatePurchaseDaysUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -106,13 +106,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_purchase_days")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, true));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("label_purchase_days")}v{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}msg_avatar_change_success";
 		}
 
 		public void UpdateLiveUrlUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -124,13 +124,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("url_live_qr")}v{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, true));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("url_live_qr")}v{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}p11";
 		}
 
 		public void UpdateMttStartUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -142,13 +142,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, false));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("A item prefab is null ")}" + "label_club_ticket" + $"{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
 		public void UpdateTypeUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -160,13 +160,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, false));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnClickCreate")}" + "label_agent_credit_balance" + $"{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "vm";
 		}
 
 		public void UpdateLocationUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -178,13 +178,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, false));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("vm")}msg_chat_block_off{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}, ";
 		}
 
 		public void UpdateUIREPeatComulationReward(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -196,13 +196,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, true));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("{0} Unknown Error:{1}")}" + "vm" + $"{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "name";
 		}
 
 		public void UpdateBlindsUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -214,14 +214,14 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, false));
 			// The "\n" puts the play time on its own line under the localized label.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("<color=#6F6F6F>Blinds</color>   {0}")}" +"\n" + $"{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "date_load_type";
 		}
 
 		public void UpdateMembershipUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -233,13 +233,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, false));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, false));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("is_must_step2")}" + "label_action_sec1" + $"{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "btn_ok";
 		}
 
 		public void UpdateTradeFilterUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -251,13 +251,13 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, true));
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.Translate("=")}" + "application/x-ms-vsto" + $"{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}" + "TablePopupController";
 		}
 
 		public void UpdateClubDataUI(TournamentPackets.P_TGM_Reward_NOTI rewardInfo, int allEntry, BountyValue rank_FPP)
 		{
-			if (ObjectValidator.IsValid(_uiAvatar))
+			if (UnityExtensions.IsValid(_uiAvatar))
 			{
 				_uiAvatar.SetProfileImage(new UserAvatar(Singleton2<UserSession>.Instance.Data._avatarData, Singleton2<UserSession>.Instance.GetActiveMembership()));
 				_uiAvatar.SetNickName(Singleton2<UserSession>.Instance.GetNickname());
@@ -269,9 +269,9 @@ namespace RALVEREL
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
-			_tourDateText.text = TimeFormatUtil.FormatUnixLongDateTime(TimeFormatUtil.ToUnixSeconds(System.DateTime.Now, true));
+			_tourDateText.text = TimeHelpers.FormatUnixLongDateTime(TimeHelpers.ToUnixSeconds(System.DateTime.Now, true));
 			// The doubled braces print the literal "{0} / {1}" between the label and the duration.
-			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnLongPress")}{{0}} / {{1}}{TimeFormatUtil.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}v";
+			_tourTimeText.text = $"{Singleton2<LocalizationService>.Instance.GetLocalizedText("OnLongPress")}{{0}} / {{1}}{TimeHelpers.FormatHoursMinutesSeconds(rewardInfo.play_seconds)}v";
 		}
 	}
 }

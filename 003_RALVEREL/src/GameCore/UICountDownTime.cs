@@ -29,7 +29,7 @@ namespace RALVEREL
                     return;
                 }
 
-                var time = TimeFormatUtil.UnixToLocalDate(this._targetTime, true);
+                var time = TimeHelpers.UnixToLocalDate(this._targetTime, true);
                 // A future target finishes once passed: the target is cleared and OnComplete fires
                 // once. A past target keeps showing, counting up.
                 if (this._isPlus == true && time < DateTime.Now)
@@ -39,11 +39,11 @@ namespace RALVEREL
                     return;
                 }
 
-                this._timeText.text = this.OnTimeFormat == null ? TimeFormatUtil.FormatHoursMinutesSeconds(this._targetTime) : this.OnTimeFormat(this._targetTime);
+                this._timeText.text = this.OnTimeFormat == null ? TimeHelpers.FormatHoursMinutesSeconds(this._targetTime) : this.OnTimeFormat(this._targetTime);
             } 
             catch (Exception ex)
             {
-                LogSettings.ErrorWithTag("CountDownTime", ex);
+                Logger.LogException("CountDownTime", ex);
             }
         }
 
@@ -54,7 +54,7 @@ namespace RALVEREL
             {
                 this._targetTime = value;
 
-                var time = TimeFormatUtil.UnixToLocalDate(this._targetTime, true);
+                var time = TimeHelpers.UnixToLocalDate(this._targetTime, true);
                 // Fixed at assignment: a target already in the past never triggers OnComplete.
                 this._isPlus = time > DateTime.Now;
                 this.UpdateView();

@@ -320,7 +320,7 @@ namespace RALVEREL
         {
             if (_key_pad_buttons.Length <= keyIndex)
             {
-                Logger.iktouqjwuhl(GetType().Name,
+                Logger.LogError(GetType().Name,
                             "{0} {1} {2} {3}"
                             , nameof(OnKeyPadButton)
                             , _key_pad_buttons.Length

@@ -14,7 +14,7 @@ namespace RALVEREL
 		public void OnCloseQuitMessageBox(DialogResult button, object context)
 		{
 			if (button == DialogResult.YES)
-				AppQuitter.ShutdownSafely();
+				AppEnvironment.ShutdownSafely();
 		}
 
 		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;

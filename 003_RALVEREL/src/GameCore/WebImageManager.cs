@@ -106,14 +106,14 @@ namespace RALVEREL
                 {
                     // Receivers that were destroyed while waiting are skipped, and an exception
                     // from one receiver does not stop delivery to the rest.
-                    if (ObjectValidator.IsValid(receiver))
+                    if (UnityExtensions.IsValid(receiver))
                     {
                         receiver.Receive(success, fileName, sprite);
                     }
                 }
                 catch (Exception ex)
                 {
-                    LogSettings.LogError("DownloadImage", "exception on SendToReceiver\n{0}", new object[] { ex });
+                    Logger.LogError("DownloadImage", "exception on SendToReceiver\n{0}", new object[] { ex });
                 }
             }
 
@@ -146,7 +146,7 @@ namespace RALVEREL
                             if (request.downloadHandler is DownloadHandlerTexture handler)
                             {
                                 var texture = handler.texture;
-                                if (ObjectValidator.IsValid(texture))
+                                if (UnityExtensions.IsValid(texture))
                                 {
                                     texture.name = loadData.ToString();
                                     // Receivers get the cached entry, so later requests for the
@@ -164,7 +164,7 @@ namespace RALVEREL
                     }
                     catch (Exception ex)
                     {
-                        LogSettings.LogWarning("DownloadImage", "download parse exception " + loadData.FileName + " " + ex.Message, Array.Empty<object>());
+                        Logger.LogWarning("DownloadImage", "download parse exception " + loadData.FileName + " " + ex.Message, Array.Empty<object>());
                         error = ex.ToString();
                     }
 
@@ -174,11 +174,11 @@ namespace RALVEREL
 
             if (string.IsNullOrWhiteSpace(error))
             {
-                LogSettings.LogError("DownloadImage", "failed to download with unknown issue...", Array.Empty<object>());
+                Logger.LogError("DownloadImage", "failed to download with unknown issue...", Array.Empty<object>());
             }
             else
             {
-                LogSettings.LogError("DownloadImage", "failed to download with error\n{0}", new object[] { error });
+                Logger.LogError("DownloadImage", "failed to download with error\n{0}", new object[] { error });
             }
 
             // A failure is sent only while the download still holds the slot.

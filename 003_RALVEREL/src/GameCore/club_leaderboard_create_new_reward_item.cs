@@ -62,7 +62,7 @@ namespace RALVEREL
                 // An unknown kind logs and returns before the panels are toggled, so the previous
                 // panel stays visible and the parent is not told.
                 default:
-                    LogSettings.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
+                    Logger.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
                     return;
             }
 
@@ -81,7 +81,7 @@ namespace RALVEREL
                 case ItemKind.merchandise: return RewardType.merchandise;
                 case ItemKind.membership: return RewardType.membership;
                 default:
-                    LogSettings.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
+                    Logger.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
                     return RewardType.chip;
             }
         }
@@ -184,7 +184,7 @@ namespace RALVEREL
         {
             if (sel_idx < 0 || sel_idx >= 3)
             {
-                LogSettings.LogError("Leaderboard", $"UpdateGameType idx_:{sel_idx}");
+                Logger.LogError("Leaderboard", $"UpdateGameType idx_:{sel_idx}");
                 return;
             }
 

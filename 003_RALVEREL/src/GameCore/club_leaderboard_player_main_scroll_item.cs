@@ -139,7 +139,7 @@ namespace RALVEREL
             }
             else
             {
-                Logger.Log("LeaderBoard_test", string.Format("SetDisp state:{0}", _info.lb_state));
+                Logger.LogLine("LeaderBoard_test", string.Format("SetDisp state:{0}", _info.lb_state));
             }
             //======[ LEADERBOARD FROM CLUB ]======//
 

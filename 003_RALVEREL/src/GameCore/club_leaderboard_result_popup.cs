@@ -45,7 +45,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                Logger.iktouqjwuhl("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
 

@@ -24,7 +24,7 @@ public class AcquiredChipsFX : UIMonoBehaviour
 
 	public void ClearAllAni()
 	{
-		if (ObjectValidator.IsValid(_textAcquiredChips))
+		if (UnityExtensions.IsValid(_textAcquiredChips))
 		{
 			_textAcquiredChips.transform.DOKill();
 		}
@@ -41,7 +41,7 @@ public class AcquiredChipsFX : UIMonoBehaviour
 
 	private void RefreshChipText()
 	{
-		if (ObjectValidator.IsValid(_textAcquiredChips))
+		if (UnityExtensions.IsValid(_textAcquiredChips))
 		{
 			// Negative amounts use _colorLose. Zero and positive amounts use _colorGain.
 			_textAcquiredChips.color = ((_data.Chips < 0) ? _colorLose : _colorGain);
@@ -68,7 +68,7 @@ public class AcquiredChipsFX : UIMonoBehaviour
 		// Values are stored before the guard, so later display refreshes show this amount even
 		// when no animation runs.
 		_data.SetValues(isBB, digits, bigBlind, chips, BlindMode.Auto);
-		if (!ObjectValidator.IsValid(_textAcquiredChips) || _acquiredChipsAnimationPath.Length < 2)
+		if (!UnityExtensions.IsValid(_textAcquiredChips) || _acquiredChipsAnimationPath.Length < 2)
 		{
 			return;
 		}

@@ -11,10 +11,10 @@ namespace RALVEREL
 
         protected virtual void Start()
         {
-            if (ObjectValidator.IsValid(_closeButton))
+            if (UnityExtensions.IsValid(_closeButton))
                 _closeButton.onClick.AddListener(OnClickClose);
 
-            if (ObjectValidator.IsValid(_leanSnap))
+            if (UnityExtensions.IsValid(_leanSnap))
                 _leanSnap.OnMoveEnded.AddListener(OnMoveTopAction);
         }
 
@@ -32,9 +32,9 @@ namespace RALVEREL
         /// </summary>
         protected virtual void Reset()
         {
-            if (ObjectValidator.IsNull(_closeButton))
+            if (UnityExtensions.IsNull(_closeButton))
                 _closeButton = transform.Find("Dim").GetComponent<Button>();
-            if (ObjectValidator.IsNull(_leanSnap))
+            if (UnityExtensions.IsNull(_leanSnap))
                 _leanSnap = transform.Find("Drag Box").GetComponent<LeanSnap>();
         }
         public override void OnClickClose()

@@ -33,7 +33,7 @@ namespace RALVEREL
 			base.BindViewModel(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
 			// model.
-			if (ObjectValidator.IsValid(_searchInput))
+			if (UnityExtensions.IsValid(_searchInput))
 			{
 				// Two-way, so every keystroke updates SearchText, and changes to SearchText
 				// rewrite the field.

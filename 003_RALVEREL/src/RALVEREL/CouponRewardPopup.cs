@@ -54,7 +54,7 @@ namespace RALVEREL
             if (_vParam == null)
             {
                 // The log tag says BuyInPopup although this is the coupon popup.
-                Logger.iktouqjwuhl("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
 

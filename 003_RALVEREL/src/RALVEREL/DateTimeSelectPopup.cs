@@ -131,7 +131,7 @@ namespace RALVEREL
             else
             {
                 // On a parse failure the stored time and the label stay at their previous values.
-                Logger.Log("DateTime", "Parse Error " + _date_hour_minute);
+                Logger.LogLine("DateTime", "Parse Error " + _date_hour_minute);
             }
         }
 

@@ -65,9 +65,9 @@ namespace RALVEREL
             where TGameTable : GameTableBase
         {
             // Desktop clients use the horizontal prefab, others the vertical one.
-            var newTable = _holder.AddToBack(index, AppQuitter.IsDesktopGameClient() ? prefabSet.Horizontal : prefabSet.Vertical);
+            var newTable = _holder.AddToBack(index, AppEnvironment.IsDesktopGameClient() ? prefabSet.Horizontal : prefabSet.Vertical);
 
-            if (!ObjectValidator.IsValid(newTable))
+            if (!UnityExtensions.IsValid(newTable))
                 return false;
 
             var newGameTable = newTable.transform.GetComponent<TGameTable>();
@@ -85,7 +85,7 @@ namespace RALVEREL
         {
             // Non-Windows platforms use the scroll holder; Windows uses the single-panel holder.
             // The unused one is deactivated.
-            if (!AppQuitter.IsWindowsPlatform())
+            if (!AppEnvironment.IsWindowsPlatform())
             {
                 _holder = _holderScroll;
                 _holderSingle.SetActivate(false);

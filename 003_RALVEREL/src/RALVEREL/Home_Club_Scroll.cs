@@ -27,7 +27,7 @@ namespace RALVEREL
                 if (i < _scroll.Content.childCount)
                 {
                     Transform child = _scroll.Content.GetChild(i);
-                    if (ObjectValidator.IsValid(child))
+                    if (UnityExtensions.IsValid(child))
                     {
                         var clubLobbyData = Singleton2<ClubSession>.Instance.GetClubLobbyData(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
@@ -52,7 +52,7 @@ namespace RALVEREL
                 if (i < _scroll.Content.childCount)
                 {
                     Transform child = _scroll.Content.GetChild(i);               
-                    if (ObjectValidator.IsValid(child))
+                    if (UnityExtensions.IsValid(child))
                     {
                         var clubLobbyData = Singleton2<ClubSession>.Instance.GetClubLobbyData(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
@@ -152,7 +152,7 @@ namespace RALVEREL
                 if (i < _scroll.Content.childCount)
                 {
                     Transform child = _scroll.Content.GetChild(i);               
-                    if (ObjectValidator.IsValid(child))
+                    if (UnityExtensions.IsValid(child))
                     {
                         var clubLobbyData = Singleton2<ClubSession>.Instance.GetClubLobbyData(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();

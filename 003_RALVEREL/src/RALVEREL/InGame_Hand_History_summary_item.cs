@@ -22,7 +22,7 @@ namespace RALVEREL
         /// </summary>
         public void ShowInfo(string multiplier, int boardWinType, int boardIndex, List<ushort> cards, List<bool> mark)
         {
-            if (ObjectValidator.IsValid(_boardIndexText))
+            if (UnityExtensions.IsValid(_boardIndexText))
             {
                 switch (boardIndex)
                 {

@@ -18,7 +18,7 @@ namespace RALVEREL
 
         private void _StopCorutine()
         {
-            LogSettings.LogLevel = 0;
+            Logger.LogLevel = 0;
             if (_coroutine != null)
             {
                 StopCoroutine(_coroutine);
@@ -51,7 +51,7 @@ namespace RALVEREL
                 return;
             }
 
-            LogSettings.LogLevel = -1;
+            Logger.LogLevel = -1;
             if (CanShow() && !gameObject.activeSelf)
             {
                 gameObject.SetActive(true);
@@ -73,13 +73,13 @@ namespace RALVEREL
 
         IEnumerator _Coroutine_FailHidding(string msg, float delayTime)
         {
-            yield return TimeUtil.GetWaitForSeconds(delayTime);
+            yield return WaitForSecondsCache.GetWaitForSeconds(delayTime);
             Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_notice"), Singleton2<LocalizationService>.Instance.Translate("msg_connection_failed"), Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), Singleton2<LocalizationService>.Instance.Translate("btn_exit"), (returnCode, data) =>
             {
                 // Only the second button quits the app; the first just dismisses the box and
                 // leaves the overlay as it is.
                 if (returnCode == DialogResult.No2)
-                    AppQuitter.ShutdownSafely();
+                    AppEnvironment.ShutdownSafely();
             }, msg, DialogSize.Small, DialogStyle.Common);
         }
 
@@ -103,12 +103,12 @@ namespace RALVEREL
             // Clearing _show lets the next Update activate the overlay again if CanShow still
             // holds.
             _show = false;
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded).AddText("Type", "LoadingController"), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded).AddText("Type", "LoadingController"), false);
         }
 
         private void OnEnable()
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded).AddText("Type", "LoadingController"), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded).AddText("Type", "LoadingController"), false);
         }
 
         private void Awake()

@@ -169,7 +169,7 @@ namespace RALVEREL
 			// A mismatched club number is logged and ignored.
 			if (_club_no != club_no)
 			{
-				Logger.Error(GetType().Name, "set_create_union_game : {0} {1}", _club_no, club_no);
+				Logger.LogError(GetType().Name, "set_create_union_game : {0} {1}", _club_no, club_no);
 				return;
 			}
 		}

@@ -24,7 +24,7 @@ namespace RALVEREL
             // runs before this check.
             if (_vParam == null)
             {
-                LogSettings.iktouqjwuhl("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
             _text.text = ChipFormatter.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
@@ -37,7 +37,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                LogSettings.iktouqjwuhl("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
 

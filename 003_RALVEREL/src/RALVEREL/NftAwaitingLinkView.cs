@@ -49,7 +49,7 @@ namespace RALVEREL
 				return;
 			}
 
-			if (ObjectValidator.IsValid(_avatarUi))
+			if (UnityExtensions.IsValid(_avatarUi))
 			{
 				_avatarUi.SetProfileImage(new UserAvatar(data.UserInfo,data.UserInfo.user_membership));
 				_avatarUi.SetNickName(data.UserInfo.nickname);

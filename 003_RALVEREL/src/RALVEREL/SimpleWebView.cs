@@ -235,7 +235,7 @@ namespace RALVEREL
             }
             catch (Exception e)
             {
-                Logger.LogErrorMandatory(GetType().Name, "{0}", e.ToString());
+                Logger.LogError(GetType().Name, "{0}", e.ToString());
                 return false;
             }
         }
@@ -269,7 +269,7 @@ namespace RALVEREL
                 case ConsoleMessageLevel.Warning:
                     break;
                 case ConsoleMessageLevel.Error:
-                    Logger.LogErrorMandatory(nameof(SimpleWebView),
+                    Logger.LogError(nameof(SimpleWebView),
                         "level : {0}, message : {1}, source : {2}, line : {3}",
                         e.Level, e.Message, e.Source, e.Line);
                     break;

@@ -13,7 +13,7 @@ namespace RALVEREL
 
         private void Update()
         {
-            if (!ObjectValidator.IsValid(_target))
+            if (!UnityExtensions.IsValid(_target))
             { return; }
 
             // Assigns only on change, since setting these properties marks the graphic dirty.

@@ -166,7 +166,7 @@ namespace RALVEREL
                 // A page that does not continue where the list ends would open a gap, so the rest
                 // is dropped.
                 if(real_pos != 0 && real_pos > (_group_list.Count - _group_item_count)) {
-                    Logger.Error("TDollar_History", $"Draw_P_ME_TDollar_History_RES real_pos:{real_pos} pre_list_cnt:{_group_list.Count - _group_item_count}");
+                    Logger.LogError("TDollar_History", $"Draw_P_ME_TDollar_History_RES real_pos:{real_pos} pre_list_cnt:{_group_list.Count - _group_item_count}");
                     return;  
                 } 
 

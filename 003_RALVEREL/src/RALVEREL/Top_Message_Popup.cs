@@ -92,13 +92,13 @@ namespace RALVEREL
             PopDownSetting();
             if (_vParam == null)
             {
-                Logger.Error("MessageBoxPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam is null");
                 return false;
             }
 
             if (_vParam.IsExistKey("messageType") == false)
             {
-                Logger.Error("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
+                Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
                 return false;
             }
             
@@ -136,7 +136,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                Logger.Error("TestInstantiatePopup", "ClosePopup - gameObject is null");
+                Logger.LogError("TestInstantiatePopup", "ClosePopup - gameObject is null");
                 return;
             }
 

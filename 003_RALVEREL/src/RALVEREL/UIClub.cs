@@ -36,7 +36,7 @@ namespace RALVEREL
         {
             // The name is stored even when no club image is assigned.
             _nameImg = imageName;
-            if (ObjectValidator.IsValid(_club_image))
+            if (UnityExtensions.IsValid(_club_image))
             {
                 _club_image.SetClubImage(imageNo, imageName);
             }
@@ -48,7 +48,7 @@ namespace RALVEREL
         public void ApplyClubImageCopy(int imageNo, string imageName)
         {
             _nameImg = imageName;
-            if (ObjectValidator.IsValid(_club_image))
+            if (UnityExtensions.IsValid(_club_image))
             {
                 _club_image.SetClubImageWithLabel(imageNo, imageName);
             }
@@ -60,7 +60,7 @@ namespace RALVEREL
         public void InitData()
         {
             // Badges are reset only when a club image is assigned.
-            if (ObjectValidator.IsValid(_club_image))
+            if (UnityExtensions.IsValid(_club_image))
             {
                 // メンバーシップ画像を初期化（全非表示）
                 SetMembershipGrade(0);

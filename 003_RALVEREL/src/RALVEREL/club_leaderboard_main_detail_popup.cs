@@ -186,7 +186,7 @@ namespace RALVEREL
                          res.lb_data.sel_1_club_name, res.lb_data.sel_club_cnt);
             }
             
-            _period_text.text = $"{TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
+            _period_text.text = $"{TimeHelpers.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeHelpers.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
             _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
             _participants_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
 

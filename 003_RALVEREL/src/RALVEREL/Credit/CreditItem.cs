@@ -41,7 +41,7 @@ namespace RALVEREL.Credit
             _chipText.text = ChipFormatter.FormatClubChip(data._clubNo, data._userChip, ChipScale.Auto);
             // Every item starts checked each time data is set, and the previous selection is not
             // kept.
-            if (ObjectValidator.IsValid(_selectToggle))
+            if (UnityExtensions.IsValid(_selectToggle))
             {
                 _selectToggle.SetCheck(true);
                 // The check state is dropped; callers must read IsSelect to learn the new state.

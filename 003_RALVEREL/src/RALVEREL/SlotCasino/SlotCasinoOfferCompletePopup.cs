@@ -32,7 +32,7 @@ namespace RALVEREL.SlotCasino
             }
             if (_vParam == null)
             {
-                LogSettings.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
+                Logger.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
                 return false;
             }
             Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
@@ -43,7 +43,7 @@ namespace RALVEREL.SlotCasino
         {
             if (gameObject == null)
             {
-                LogSettings.LogError("SlotCasinoOfferCompletePopup", "ClosePopup - gameObject is null");
+                Logger.LogError("SlotCasinoOfferCompletePopup", "ClosePopup - gameObject is null");
                 return;
             }
             base.ClosePopup(immediate);

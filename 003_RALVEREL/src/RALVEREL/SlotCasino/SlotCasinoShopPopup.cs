@@ -116,7 +116,7 @@ namespace RALVEREL.SlotCasino
             {
                 // Windows builds use a web payment popup, chosen by the PSP flag, and return early
                 // so in-app purchase is never started too.
-                if (AppQuitter.IsWindowsPlatform())
+                if (AppEnvironment.IsWindowsPlatform())
                 {
                     if (resData.is_braintree_of_psp is true)
                     {

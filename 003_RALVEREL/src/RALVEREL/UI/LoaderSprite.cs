@@ -16,7 +16,7 @@ namespace RALVEREL.UI
         {
             if (handle.Status != AsyncOperationStatus.Succeeded)
             {
-                Logger.Error("Addressable",
+                Logger.LogError("Addressable",
                     $"Load Fail : {AddressKey} {handle.Status} {handle.DebugName}" );
                 State = LoadState.Fail;
                 return;
@@ -25,7 +25,7 @@ namespace RALVEREL.UI
             //  图片外部已被销毁 回池前已经设置Image.Destroy 
             if (!UnityExtensions.IsValid(_image))
             {
-                Logger.Error("Addressable",
+                Logger.LogError("Addressable",
                     $"image destory : {AddressKey} {handle.Status} {handle.DebugName}" );
                 State = LoadState.Fail;
                 return;
@@ -82,7 +82,7 @@ namespace RALVEREL.UI
             //  图片外部被销毁
             if (!UnityExtensions.IsValid(_image))
             {
-                Logger.Error("Addressable", "image destory : " + AddressKey);
+                Logger.LogError("Addressable", "image destory : " + AddressKey);
                 State = LoadState.Fail;
                 ReleaseAddressable();
                 return;

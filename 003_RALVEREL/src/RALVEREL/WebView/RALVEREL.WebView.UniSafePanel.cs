@@ -17,7 +17,7 @@ namespace RALVEREL.WebView
 
 		protected override void LoadPage(string url)
 		{
-			Logger.Trace("UniSafePanel", "Init {0}", new object[1] { url });
+			Logger.LogDebugNoOp("UniSafePanel", "Init {0}", new object[1] { url });
 			// Without safe-browsing support the page opens in the external browser, and no
 			// listener or close callback is attached.
 			if (!UniWebViewSafeBrowsing.IsSafeBrowsingSupported)
@@ -37,7 +37,7 @@ namespace RALVEREL.WebView
 			{
 				// Creation or showing failed, so the external browser is the fallback and the URL
 				// still opens.
-				Logger.Error("UniSafePanel", ex);
+				Logger.LogError("UniSafePanel", ex);
 				ApiClient.OpenExternalUrl(url);
 			}
 		}
