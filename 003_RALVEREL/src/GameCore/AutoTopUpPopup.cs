@@ -110,15 +110,15 @@ namespace RALVEREL
 				return;
 			}
 			JsonNode2 ggs = JsonParser.Parse(res.setting_json);
-			if( ChipFormatter.HasKey(ggs, "atu_set1"))
+			if( NumberFormatting.HasKey(ggs, "atu_set1"))
 			{
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.FallUnder = JsonNode2.ConvertInt(ggs["atu_set1"]);
 			}
-			if( ChipFormatter.HasKey(ggs, "atu_set2"))
+			if( NumberFormatting.HasKey(ggs, "atu_set2"))
 			{
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.AutoAdd = JsonNode2.ConvertInt(ggs["atu_set2"]);
 			}
-			if( ChipFormatter.HasKey(ggs, "atu_use"))
+			if( NumberFormatting.HasKey(ggs, "atu_use"))
 			{
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = JsonNode2.ConvertInt(ggs["atu_use"]);
 			}

@@ -410,7 +410,7 @@ namespace RALVEREL
             if (num != 0)
             {
                 rows.Add(new InfoLine<InfoRowKind>(InfoRowKind.VPIP, string.Format(LocalizationManager.Instance.Translate("label_table_info_vpip"),
-                    NumberFormatting.tltpruswrpr((ushort) num)), false));
+                    NumberFormatting.MakeVPIPStr((ushort) num)), false));
             }
 
             if (table.ClubDataInfo.double_board_yn)

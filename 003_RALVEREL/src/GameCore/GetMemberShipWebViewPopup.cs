@@ -75,13 +75,13 @@ namespace RALVEREL
             // white.
             if (_actionType == GetMemberShipBuyPopup.MembershipActionType.ManagePage && _isBraintreeOfPsp)
             {
-                _webviewTitleImg.color = ChipFormatter.ParseHexColor("#E7F1F9", "#000000FF");
-                _webviewObj.GetComponent<Image>().color = ChipFormatter.ParseHexColor("#E7F1F9", "#000000FF");
+                _webviewTitleImg.color = NumberFormatting.ParseHexColor("#E7F1F9", "#000000FF");
+                _webviewObj.GetComponent<Image>().color = NumberFormatting.ParseHexColor("#E7F1F9", "#000000FF");
             }
             else
             {
-                _webviewTitleImg.color = ChipFormatter.ParseHexColor("#FFFFFF", "#000000FF");
-                _webviewObj.GetComponent<Image>().color = ChipFormatter.ParseHexColor("#FFFFFF", "#000000FF");
+                _webviewTitleImg.color = NumberFormatting.ParseHexColor("#FFFFFF", "#000000FF");
+                _webviewObj.GetComponent<Image>().color = NumberFormatting.ParseHexColor("#FFFFFF", "#000000FF");
             }
             _webviewObj.SetActive(true);
             return true;
@@ -94,7 +94,7 @@ namespace RALVEREL
             {
                 // Sent before anything can throw, so a "Start" log exists even when setup fails.
                 ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree"), false);
-                var param = ChipFormatter.BuildMembershipPurchaseQuery(_vParam);
+                var param = NumberFormatting.BuildMembershipPurchaseQuery(_vParam);
 
                 // The query comes from the same popup parameters that ShowPopup read.
                 var url = $"{AsyncRequestHelper.Domains.ExternalWebUrl}/braintree?{param}";

@@ -82,7 +82,7 @@ namespace RALVEREL
 			// data.time is Unix time and is shown in the device's local time.
 			_date_text.text = TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToLocalDate(data.time));
 
-			if (ChipFormatter.TryGetInboxText(data, out var title, out var msg))
+			if (NumberFormatting.TryGetInboxText(data, out var title, out var msg))
 			{
 				_title_text.text = title;
 				// For codes 385 and 402, only the third line is cut to the text width and ends

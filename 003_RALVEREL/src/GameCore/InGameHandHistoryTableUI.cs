@@ -56,7 +56,7 @@ namespace RALVEREL
             }
 
             // A zero club number marks a public game; every other path is a club table.
-            if (ChipFormatter.IsZero(showData.ClubNo))
+            if (NumberFormatting.IsZero(showData.ClubNo))
             {
                 isPublic = true;
                 if (showData.BountyTy != BountyValue.none)

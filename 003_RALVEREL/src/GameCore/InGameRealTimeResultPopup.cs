@@ -157,9 +157,9 @@ namespace RALVEREL
 
         private void OnRealtimeResultPacket(ClubPackets2.P_Realtime_Result_Player_INFO packet)
         {
-            _buyin_text.text = ChipFormatter.FormatChipsForMode(_showData.IsTour, _showData.ClubNo, packet.sum_buyin);
-            _winnings_text.text = ChipFormatter.FormatColoredChips(_showData.IsTour, _showData.ClubNo, packet.winnings);
-            _vpip_text.text = ChipFormatter.FormatVpip(packet.cur_vpip_bps);
+            _buyin_text.text = NumberFormatting.FormatChipsForMode(_showData.IsTour, _showData.ClubNo, packet.sum_buyin);
+            _winnings_text.text = NumberFormatting.FormatColoredChips(_showData.IsTour, _showData.ClubNo, packet.winnings);
+            _vpip_text.text = NumberFormatting.FormatVpip(packet.cur_vpip_bps);
         }
 
         public override void OnClickClose()

@@ -54,13 +54,13 @@ namespace RALVEREL
             // typed value without retyping.
             if (Singleton2<GameManager>.Instance.Setting.IsDisplayChipBB())
             {
-                _key_pad_viewer.text = ChipFormatter.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
+                _key_pad_viewer.text = NumberFormatting.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
                 return;
             }
 
             // Chip mode prefixes the currency subtitle for tour or club chips to the raw typed
             // string.
-            _key_pad_viewer.text = string.Format("{0}{1}", ChipFormatter.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetClubCurrency(_club_no)), _currentValue);
+            _key_pad_viewer.text = string.Format("{0}{1}", NumberFormatting.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetClubCurrency(_club_no)), _currentValue);
         }
 
         public void ShowKeyPad(bool isActive)
@@ -127,7 +127,7 @@ namespace RALVEREL
                     // scale and multiplied by the big blind; e.g. bb 200, value 2.5 BB scaled by
                     // 100 as 250 gives 500 chips. Going through float can lose precision on very
                     // large amounts.
-                    money = (long)(_bb * (money / (float)ChipFormatter.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
+                    money = (long)(_bb * (money / (float)NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
                 }
 
                 PacketHub.Sender.SendGameAction(_gcKey,

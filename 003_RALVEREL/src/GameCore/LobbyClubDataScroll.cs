@@ -117,7 +117,7 @@ namespace RALVEREL
         {
             // One more than the rows that fit in the view, so a partly visible row is also
             // counted.
-            return ChipFormatter.CalcPageCount(this._Params._itemPrefab.gameObject) + 1;
+            return NumberFormatting.CalcPageCount(this._Params._itemPrefab.gameObject) + 1;
         }
 
         protected override void Awake()

@@ -30,13 +30,13 @@ namespace RALVEREL
 			if (orderField == "winnings")
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(true);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatChipDeltaColored(data.clubNo, data.orderFieldValue);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatChipDeltaColored(data.clubNo, data.orderFieldValue);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			else if (orderField == "play_hands")
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(false);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatGroupedLong(data.orderFieldValue);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatGroupedLong(data.orderFieldValue);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			else if (orderField == "last_login" || orderField == "last_played")
@@ -56,13 +56,13 @@ namespace RALVEREL
 			else if (orderField == "play_tour")
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(false);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatGroupedLong(data.orderFieldValue);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatGroupedLong(data.orderFieldValue);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			else
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(true);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			if (UnityExtensions.IsValid(this._clubMemberBasic.UIAvatar))

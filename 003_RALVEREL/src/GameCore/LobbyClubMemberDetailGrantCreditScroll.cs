@@ -43,7 +43,7 @@ namespace RALVEREL
 
 		public int GetPageCount()
 		{
-			return ChipFormatter.CalcPageCount(_Params.ItemPrefab.gameObject);
+			return NumberFormatting.CalcPageCount(_Params.ItemPrefab.gameObject);
 		}
 
 		protected override LobbyClubMemberDetailGrantCreditScroll.GrantCreditViewsHolder CreateViewsHolder(int itemIndex)

@@ -62,7 +62,7 @@ namespace RALVEREL
 
             if (_clubIdText)
             {
-                _clubIdText.text = ChipFormatter.FormatMemberId(data.club_id, null);
+                _clubIdText.text = NumberFormatting.FormatMemberId(data.club_id, null);
             }
 
             if (_clubMasterNameText)
@@ -72,13 +72,13 @@ namespace RALVEREL
                 _clubMasterNameText.text = String.Format(
                     "{0} <size=20><color=#7f8084>{1}</color></size>", 
                     data.master_nickname,
-                    ChipFormatter.FormatMemberId(data.master_user_id, null)
+                    NumberFormatting.FormatMemberId(data.master_user_id, null)
                     );
             }
 
             if (_clubUserCountText)
             {
-                _clubUserCountText.text = ChipFormatter.FormatGrouped(data.member_cnt);
+                _clubUserCountText.text = NumberFormatting.FormatGrouped(data.member_cnt);
             }
         }
 

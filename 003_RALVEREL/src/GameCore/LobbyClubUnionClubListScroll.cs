@@ -133,7 +133,7 @@ namespace RALVEREL
         #endregion
         public int GetPageCount()
         {
-            return ChipFormatter.CalcPageCount(_Params.ItemPrefab.gameObject);
+            return NumberFormatting.CalcPageCount(_Params.ItemPrefab.gameObject);
         }
         #region Data
         #region ClubListItem

@@ -42,7 +42,7 @@ namespace RALVEREL
 
             if (_clubIdText)
             {
-                _clubIdText.text = ChipFormatter.FormatMemberId(unionData.club_id, null);
+                _clubIdText.text = NumberFormatting.FormatMemberId(unionData.club_id, null);
             }
 
             if (_clubMasterNameText)
@@ -50,7 +50,7 @@ namespace RALVEREL
                 _clubMasterNameText.text = String.Format(
                     "{0} <size=20><color=\"#7f8084\">{1}</color></size>",
                     unionData.master_nickname,
-                    ChipFormatter.FormatMemberId(unionData.master_user_id, null)
+                    NumberFormatting.FormatMemberId(unionData.master_user_id, null)
                     );
             }
 

@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -114,7 +114,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
 				}
 			}
 		}
@@ -367,7 +367,7 @@ namespace RALVEREL
 			// 클럽 방 번호
 			if (this._club_room_no_text != null)
 			{
-				this._club_room_no_text.text = ChipFormatter.FormatMemberId(_clubInfoModel.club_data.club_id, null);
+				this._club_room_no_text.text = NumberFormatting.FormatMemberId(_clubInfoModel.club_data.club_id, null);
 			}
 			// 클럽 공지
             if (this._club_message_input != null && _clubInfoModel.user_data != null)
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
                 }
             }
@@ -417,7 +417,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
 				}
 			}
 
@@ -479,14 +479,14 @@ namespace RALVEREL
             // 클럽 방 번호
             if (this._club_room_no_text != null)
             {
-                this._club_room_no_text.text = ChipFormatter.FormatMemberId(data.club_id, null);
+                this._club_room_no_text.text = NumberFormatting.FormatMemberId(data.club_id, null);
             }
 
 
 			// 나의 칩량
 			if(this._my_club_chips_text != null)
 			{
-				this._my_club_chips_text.text = ChipFormatter.FormatClubChip(data.club_no, data.club_chip, ChipScale.Auto);
+				this._my_club_chips_text.text = NumberFormatting.FormatClubChip(data.club_no, data.club_chip, ChipScale.Auto);
 			}
 			// 클럽 인원
 			if(this._total_player_text != null)
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationService>.Instance.Translate("target_user_no") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationService>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -563,7 +563,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_chip, ChipScale.Auto);
 				}
 			}
 		}

@@ -95,16 +95,16 @@ namespace RALVEREL
 			_first_create_union_name_text.text = _union_main_pk.union_name;
 			// Both panels show the same union id and master in the same format, so the two copies
 			// must be changed together.
-			_first_create_union_id_text.text = ChipFormatter.FormatMemberId(_union_main_pk.uinon_id, null);
+			_first_create_union_id_text.text = NumberFormatting.FormatMemberId(_union_main_pk.uinon_id, null);
 			// The master's id is appended in grey after the nickname, so the label needs Rich Text
 			// turned on.
 			_first_create_master_nickname_text.text =
-				$"{_union_main_pk.master_nickname}<color=#686868>{ChipFormatter.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
+				$"{_union_main_pk.master_nickname}<color=#686868>{NumberFormatting.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
 
 			_second_create_union_name_text.text = _union_main_pk.union_name;
-			_second_create_union_id_text.text = ChipFormatter.FormatMemberId(_union_main_pk.uinon_id, null);
+			_second_create_union_id_text.text = NumberFormatting.FormatMemberId(_union_main_pk.uinon_id, null);
 			_second_create_master_nickname_text.text =
-				$"{_union_main_pk.master_nickname}<color=#686868>{ChipFormatter.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
+				$"{_union_main_pk.master_nickname}<color=#686868>{NumberFormatting.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
 
 			_second_create_union_name_text.text = _union_main_pk.union_name;
 

@@ -60,9 +60,9 @@ namespace RALVEREL
             _clubImg.SetMembershipGrade(_pk.membership_level);
             _club_name_text.text = _pk.club_name;
             // An empty union name is passed as null, so the formatter never gets an empty string.
-            _club_no_club_id_text.text = ChipFormatter.FormatMemberId(_pk.club_id, string.IsNullOrEmpty(_pk.union_name) ? null : _pk.union_name);
+            _club_no_club_id_text.text = NumberFormatting.FormatMemberId(_pk.club_id, string.IsNullOrEmpty(_pk.union_name) ? null : _pk.union_name);
             _masterArea.text = _pk.master_name;
-            _memberArea.text = ChipFormatter.FormatGrouped(_pk.club_user_cnt) + " " + Singleton2<LocalizationService>.Instance.Translate("label_club_lobby_players");
+            _memberArea.text = NumberFormatting.FormatGrouped(_pk.club_user_cnt) + " " + Singleton2<LocalizationService>.Instance.Translate("label_club_lobby_players");
             // Each show resets to the pre-request state: join button and message input visible,
             // confirm button hidden.
             _buttonJoin.gameObject.SetActive(true);

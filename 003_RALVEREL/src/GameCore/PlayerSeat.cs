@@ -454,7 +454,7 @@ namespace RALVEREL
                 // players only see the notice below and may still sit.
                 if (useVpip && tableInfo.ClubDataInfo.not_sitdown_by_vpip)
                 {
-                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_vpip_required_fail"), NumberFormatting.tltpruswrpr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps)), MessageBoxKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_vpip_required_fail"), NumberFormatting.MakeVPIPStr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps)), MessageBoxKind.Warning, -1L);
                     DisplaySeatType(false);
                     return false;
                 }
@@ -463,7 +463,7 @@ namespace RALVEREL
                 {
                     //vpip 체크 팝업
                     var asyncResult = new AsyncResult();
-                    Singleton2<PopupManager3>.Instance.TryOpenOptionNoticePopup(_gcKey, PopupFactory.CreatePopup(TimeBankMode.VipRequired, _gcKey, () => asyncResult.SetResult(), new string[] { NumberFormatting.tltpruswrpr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps), string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_hands2"), tableInfo.ClubDataInfo.restrict_vpip_hand) }));
+                    Singleton2<PopupManager3>.Instance.TryOpenOptionNoticePopup(_gcKey, PopupFactory.CreatePopup(TimeBankMode.VipRequired, _gcKey, () => asyncResult.SetResult(), new string[] { NumberFormatting.MakeVPIPStr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps), string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_hands2"), tableInfo.ClubDataInfo.restrict_vpip_hand) }));
                     // Waits until the notice popup invokes its callback, so the next step does not
                     // open over it.
                     await asyncResult;

@@ -44,7 +44,7 @@ namespace RALVEREL
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(true);
                 // The straddle path returns early so the all-in text is left untouched.
-                this._straddleText.text = ChipFormatter.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
+                this._straddleText.text = NumberFormatting.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
                 return;
             }
             this._allinGo.SetActive(true);
@@ -55,7 +55,7 @@ namespace RALVEREL
             {
                 // The all-in text is formatted with _straddleText passed as the text target
                 // argument.
-                this._allinText.text = ChipFormatter.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
+                this._allinText.text = NumberFormatting.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
                 this._allinText.gameObject.SetActive(true);
             }
             else
@@ -125,7 +125,7 @@ namespace RALVEREL
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(false);
-                this._straddleText.text = ChipFormatter.FormatStackLabel(false, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
+                this._straddleText.text = NumberFormatting.FormatStackLabel(false, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
                 return;
             }
             this._allinGo.SetActive(false);
@@ -134,7 +134,7 @@ namespace RALVEREL
             // threshold above 0.
             if (bb_bet > 1)
             {
-                this._allinText.text = ChipFormatter.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
+                this._allinText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
                 this._allinText.gameObject.SetActive(true);
             }
             else
@@ -172,14 +172,14 @@ namespace RALVEREL
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(true);
                 // The straddle text uses Chips mode, while the other refresh path uses Auto.
-                this._straddleText.text = ChipFormatter.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
+                this._straddleText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
                 return;
             }
             this._allinGo.SetActive(false);
             this._straddleGo.SetActive(false);
             if (bb_bet > 0)
             {
-                this._allinText.text = ChipFormatter.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
+                this._allinText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
                 this._allinText.gameObject.SetActive(true);
             }
             else

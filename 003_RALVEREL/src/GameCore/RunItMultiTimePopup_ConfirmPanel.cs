@@ -60,11 +60,11 @@ namespace RALVEREL
             // place.
             if (_times == 3)
             {
-                _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_3times"), _nickname, ChipFormatter.ToHexColor(ColorPalettes.Color.COLOR_Ask));
+                _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_3times"), _nickname, NumberFormatting.ToHexColor(ColorPalettes.Color.COLOR_Ask));
             }
             else if (_times == 2)
             {
-                _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_twice"), _nickname, ChipFormatter.ToHexColor(ColorPalettes.Color.COLOR_Ask));
+                _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_twice"), _nickname, NumberFormatting.ToHexColor(ColorPalettes.Color.COLOR_Ask));
             }
             // The bar drains from full to empty over the seconds left on the server timer.
             int remainTime = TimeHelpers.GetRemainingSeconds(timer); // sec

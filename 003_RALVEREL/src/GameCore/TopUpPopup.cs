@@ -42,7 +42,7 @@ namespace RALVEREL
 			// Confirm is only allowed once at least one step is chosen, so a zero top-up is never
 			// sent.
 			_confirmButton.interactable = (0.0f != v);
-			_textAmountValue.text = ChipFormatter.FormatClubChip(_club_no, _sendAmount, ChipScale.Auto);
+			_textAmountValue.text = NumberFormatting.FormatClubChip(_club_no, _sendAmount, ChipScale.Auto);
 		}
 
 		//==============================================================================
@@ -139,17 +139,17 @@ namespace RALVEREL
 		{
 			if (BlindLevelUtil.GetVariant(siNo).Equals(GameType2.SixPlusHo))
 			{
-				_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
+				_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, ante));
 				return;
 			}
 
 			if (ante == 0)
 			{
-				_textBlind.text = string.Format("<color=#FFFFFF>{0} / {1}</color>", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, bb));
+				_textBlind.text = string.Format("<color=#FFFFFF>{0} / {1}</color>", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, bb));
 				return;
 			}
 
-			_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb) + "/" + ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, bb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
+			_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb) + "/" + NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, bb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, ante));
 		}
 
 		//==============================================================================
@@ -208,7 +208,7 @@ namespace RALVEREL
 		//==============================================================================
 		private void UpdateCounter(Int64 chip)
 		{
-			_textAvailableBalance.text = ChipFormatter.FormatClubChip(_club_no, chip, ChipScale.Auto);
+			_textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, chip, ChipScale.Auto);
 		}
 
 		//==============================================================================
@@ -216,11 +216,11 @@ namespace RALVEREL
 		{
 			var colorsheme = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetClubGameListBgColorSheme(siNo, true, true);
 
-			_textGameType.color = ChipFormatter.ParseHexColor(colorsheme.BUYIN_TEXT, "#000000FF");
+			_textGameType.color = NumberFormatting.ParseHexColor(colorsheme.BUYIN_TEXT, "#000000FF");
 
 			_textGameType.text = BlindLevelUtil.GetTableTypeLabel(siNo, false);
 
-			_imageGameTypeLine.OutlineColor = ChipFormatter.ParseHexColor(colorsheme.BUYIN_LINE_TEXT, "#000000FF");
+			_imageGameTypeLine.OutlineColor = NumberFormatting.ParseHexColor(colorsheme.BUYIN_LINE_TEXT, "#000000FF");
 		}
 
 

@@ -49,8 +49,8 @@ namespace RALVEREL
 
 			// Rank 0 means there is no final position yet. Any other value is shown with digit
 			// grouping, for example 1234 becomes "1,234".
-			_rankText.text = (rewardInfo.rank == 0) ? "label_standby": ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"D2{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "label_standby": NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"D2{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			// The title is truncated to fit its text box, so a long tournament name never wraps or
 			// overflows the layout.
@@ -76,9 +76,9 @@ namespace RALVEREL
 			}
 
 			// A dash stands in for rank 0, so the player never sees "0" as a position.
-			_rankText.text = (rewardInfo.rank == 0) ? "-": ChipFormatter.FormatGrouped(rewardInfo.rank);
+			_rankText.text = (rewardInfo.rank == 0) ? "-": NumberFormatting.FormatGrouped(rewardInfo.rank);
 			// With allEntry 340 and rank 12, the two texts together read "12" and "/340".
-			_rankTotalText.text = $"/{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankTotalText.text = $"/{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -99,10 +99,10 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "email": ChipFormatter.FormatGrouped(rewardInfo.rank);
+			_rankText.text = (rewardInfo.rank == 0) ? "email": NumberFormatting.FormatGrouped(rewardInfo.rank);
 			// The doubled braces in this interpolated string produce the literal text "{0} ~ {1}"
 			// before the grouped total.
-			_rankTotalText.text = $"{{0}} ~ {{1}}{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankTotalText.text = $"{{0}} ~ {{1}}{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -119,8 +119,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "client_os_type": ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"v{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "client_os_type": NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"v{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -137,8 +137,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "label_mtt_start_at": ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"vm{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "label_mtt_start_at": NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"vm{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -155,8 +155,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "https://rum-api.example/" : ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"type{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "https://rum-api.example/" : NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"type{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -173,8 +173,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "GC Memory " : ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"client_location{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "GC Memory " : NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"client_location{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -191,8 +191,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "audio/wav": ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $".avcs{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "audio/wav": NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $".avcs{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -209,8 +209,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? ".wlpginstall" : ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"message{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? ".wlpginstall" : NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"message{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -228,8 +228,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "msg_membership_expiration_union2" : ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"vm{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "msg_membership_expiration_union2" : NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"vm{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -246,8 +246,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "label_trade_filter_today" : ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "label_trade_filter_today" : NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 
@@ -264,8 +264,8 @@ namespace RALVEREL
 				_uiAvatar.SetCountryCode(Singleton2<UserSession>.Instance.GetCountryCode());
 			}
 
-			_rankText.text = (rewardInfo.rank == 0) ? "vm" : ChipFormatter.FormatGrouped(rewardInfo.rank);
-			_rankTotalText.text = $"label_club_data{ChipFormatter.FormatGrouped(allEntry)}";
+			_rankText.text = (rewardInfo.rank == 0) ? "vm" : NumberFormatting.FormatGrouped(rewardInfo.rank);
+			_rankTotalText.text = $"label_club_data{NumberFormatting.FormatGrouped(allEntry)}";
 			_prizePanel.UpdateUI(rewardInfo, rank_FPP);
 			LayoutFitter.SetTextTruncated(_tourTitleText, rewardInfo.tournament_name);
 

@@ -25,8 +25,8 @@ namespace RALVEREL {
             _club_no = clubNo;
             // Both buttons show the same label, for example "sb/bb", so either state reads the
             // same.
-            _nlh_range_off_button.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = string.Format("{0}/{1}", ChipFormatter.FormatChipsForMode(false, clubNo, blind.sb), ChipFormatter.FormatChipsForMode(false, clubNo, blind.bb));
-            _nlh_range_on_button.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = string.Format("{0}/{1}", ChipFormatter.FormatChipsForMode(false, clubNo, blind.sb), ChipFormatter.FormatChipsForMode(false, clubNo, blind.bb));
+            _nlh_range_off_button.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = string.Format("{0}/{1}", NumberFormatting.FormatChipsForMode(false, clubNo, blind.sb), NumberFormatting.FormatChipsForMode(false, clubNo, blind.bb));
+            _nlh_range_on_button.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = string.Format("{0}/{1}", NumberFormatting.FormatChipsForMode(false, clubNo, blind.sb), NumberFormatting.FormatChipsForMode(false, clubNo, blind.bb));
             // Index -1 means this big blind is not in the club's filter list, so the off button is
             // shown.
             if (Singleton2<ClubSession>.Instance.FindRingBlindFilterIndex(_filter_data_bb, _club_no) == -1) {

@@ -26,7 +26,7 @@ namespace RALVEREL {
 		private void UpdateDownlineAgentText(ClubPackets3.P_Club_Agent_Member_RES param1)
 		{
 			// initialize text
-			_holder._manageGroup.DonwlineAgent.TextStatus.text = ChipFormatter.FormatGrouped(_profile.agent_downline_members);
+			_holder._manageGroup.DonwlineAgent.TextStatus.text = NumberFormatting.FormatGrouped(_profile.agent_downline_members);
 		}
 	}           
 }

@@ -27,7 +27,7 @@ namespace RALVEREL
                 Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
-            _text.text = ChipFormatter.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
+            _text.text = NumberFormatting.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
 
             Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.show_popup);
             return true;

@@ -58,7 +58,7 @@ namespace RALVEREL
 			}
 			if (_winningsText)
 			{
-				_winningsText.text = ChipFormatter.FormatColoredChips(false, data.clubNo, data.winnings);
+				_winningsText.text = NumberFormatting.FormatColoredChips(false, data.clubNo, data.winnings);
 			}
 
 			// An order field not listed below leaves the sort text empty.
@@ -68,14 +68,14 @@ namespace RALVEREL
 				case "fee":
 				case "buyin":
 				case "reentry":
-					strOrderFieldValue = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+					strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 					break;
 				case "prize":
 					// A prize that auto-registers into a tournament shows the entry label with the
 					// tournament name on its own line, not an amount.
 					if (string.IsNullOrWhiteSpace(data.autoRegisterTourName))
 					{
-						strOrderFieldValue = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+						strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 					}
 					else
 					{
@@ -83,10 +83,10 @@ namespace RALVEREL
 					}
 					break;
 				case "insurance":
-					strOrderFieldValue = ChipFormatter.FormatColoredChips(false,data.clubNo, data.orderFieldValue);
+					strOrderFieldValue = NumberFormatting.FormatColoredChips(false,data.clubNo, data.orderFieldValue);
 					break;
 				case "hands":
-					strOrderFieldValue = ChipFormatter.FormatGroupedLong(data.orderFieldValue);
+					strOrderFieldValue = NumberFormatting.FormatGroupedLong(data.orderFieldValue);
 					break;
 			}
 

@@ -182,13 +182,13 @@ namespace RALVEREL
                 _union_info_text.text = Singleton2<LocalizationService>.Instance.Translate("label_off");
             else
             {
-                _union_info_text.text = ChipFormatter.ClubFilterLabel(res.lb_data.all_club_at_union,
+                _union_info_text.text = NumberFormatting.ClubFilterLabel(res.lb_data.all_club_at_union,
                          res.lb_data.sel_1_club_name, res.lb_data.sel_club_cnt);
             }
             
             _period_text.text = $"{TimeHelpers.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeHelpers.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
-            _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
-            _participants_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
+            _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
+            _participants_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_autostart_players"), NumberFormatting.FormatGrouped(res.lb_data.joined_player_cnt));
 
             _tourtype_text.text = BlindLevelUtil.GetTourKindLabel(res.lb_data.tour_ty);
             _gametype_text.text = BlindLevelUtil.JoinGameNames(res.lb_data.game_list);

@@ -69,7 +69,7 @@ namespace RALVEREL
 
                 // Adjusts the view index and page size in place, by reference; the result is
                 // compared with the last request so that an identical one is not sent again.
-                NumberFormatting.uljtonrmuin(ref val_a, ref val_b);
+                NumberFormatting.AdjustPageRange(ref val_a, ref val_b);
 
                 if (_sended_view_index == val_a && val_b == _sended_page_cnt)
                     return;

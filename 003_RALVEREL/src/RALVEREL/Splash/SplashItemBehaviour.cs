@@ -27,8 +27,8 @@ namespace RALVEREL.Splash
         protected float _currentDuration;
         protected SharedUiHandles _dependency;
         protected SplashPlaySetting _playSetting;
-        protected TrackedTarget _from;
-        protected TrackedTarget _to;
+        protected SplashTarget _from;
+        protected SplashTarget _to;
         protected List<InstantSettingKey> _soundTokens = new List<InstantSettingKey>();
 
         public bool IsPlaying()
