@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+
 /// <summary>
 /// The NumberFormatting members that read game types and services.
 /// </summary>
@@ -18,4 +21,30 @@ public static partial class NumberFormatting
     /// A card id as rank and suit letters, e.g. "AS".
     /// </summary>
     public static string CardToString(ushort card) => new RALVEREL.Card(card).ToString();
+
+    public static string FormatClubChip(ItemKind kind, CurrencyCode code, long value) => FormatChipValue(value, kind, code, ScalingMode.Auto);
+
+    public static string FormatChipValue(long value, ItemKind kind, CurrencyCode code, ScalingMode mode)
+    {
+        string text = FormatChipText(value, mode);
+        return code == CurrencyCode.USD ? "$" + text : text;
+    }
+
+    public static string FormatSendOutDelta(long clubNo, TransferAction2 action, long value)
+    {
+        return FormatSignedChipsByType(clubNo, action == TransferAction2.claim_back, value);
+    }
+
+    public static long GetChipScale(ItemKind kind, CurrencyCode code) => kind == ItemKind.club_chip ? ChipScale : 1L;
+
+    /// <summary>
+    /// Parses typed chips ("1,234.5") into hundredths (123450); empty or bad text gives 0.
+    /// </summary>
+    public static long ParseChipAmount(string text, ItemKind kind, CurrencyCode code)
+    {
+        decimal value;
+        if (string.IsNullOrEmpty(text) || !decimal.TryParse(text.Replace(",", "").Trim(), NumberStyles.Number, Invariant, out value))
+            return 0L;
+        return (long)Math.Round(value * GetChipScale(kind, code), MidpointRounding.AwayFromZero);
+    }
 }

@@ -71,15 +71,7 @@ public static partial class NumberFormatting
 
     public static string FormatClubChip(long clubNo, long value, ScalingMode mode) => FormatChipText(value, mode);
 
-    public static string FormatClubChip(ItemKind kind, CurrencyCode code, long value) => FormatChipValue(value, kind, code, ScalingMode.Auto);
-
     public static string FormatBlindOrChips(long clubNo, long value, ScalingMode mode) => FormatChipText(value, mode);
-
-    public static string FormatChipValue(long value, ItemKind kind, CurrencyCode code, ScalingMode mode)
-    {
-        string text = FormatChipText(value, mode);
-        return code == CurrencyCode.USD ? "$" + text : text;
-    }
 
     /// <summary>
     /// Tournament chips are whole numbers; club chips are hundredths.
@@ -105,11 +97,6 @@ public static partial class NumberFormatting
     public static string FormatSignedChipsByType(long clubNo, bool isPlus, long value)
     {
         return (isPlus ? "+" : "-") + FormatClubChip(clubNo, Math.Abs(value), ScalingMode.Auto);
-    }
-
-    public static string FormatSendOutDelta(long clubNo, TransferAction2 action, long value)
-    {
-        return FormatSignedChipsByType(clubNo, action == TransferAction2.claim_back, value);
     }
 
     /// <summary>
@@ -167,19 +154,6 @@ public static partial class NumberFormatting
     /// Amounts as big blinds: 500 chips at a big blind of 200 give 2.5; a big blind of 0 gives 0.
     /// </summary>
     public static double ComputeFillRatio(long bb, long value) => bb == 0L ? 0.0 : (double)value / bb;
-
-    public static long GetChipScale(ItemKind kind, CurrencyCode code) => kind == ItemKind.club_chip ? ChipScale : 1L;
-
-    /// <summary>
-    /// Parses typed chips ("1,234.5") into hundredths (123450); empty or bad text gives 0.
-    /// </summary>
-    public static long ParseChipAmount(string text, ItemKind kind, CurrencyCode code)
-    {
-        decimal value;
-        if (string.IsNullOrEmpty(text) || !decimal.TryParse(text.Replace(",", "").Trim(), NumberStyles.Number, Invariant, out value))
-            return 0L;
-        return (long)Math.Round(value * GetChipScale(kind, code), MidpointRounding.AwayFromZero);
-    }
 
     public static long ParseLongOrZero(string text)
     {
