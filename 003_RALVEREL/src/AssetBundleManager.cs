@@ -43,7 +43,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         return NumberFormatting.ResolveAppFilePathWithSuffix("assetbundle", fileName);
     }
 
-    public UniTask<List<BundleInfo>> CollectOutdatedBundlesAsync()
+    public UniTask<List<ApiClient.BrandInfo>> CollectOutdatedBundlesAsync()
     {
         return this.CollectOutdatedBundlesTask();
     }
@@ -75,7 +75,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
     /// while one is running get DownloadResult.Empty at once, so two runs never write the same
     /// files.
     /// </summary>
-    public async UniTask<DownloadResult> DownloadBundlesAsync(List<BundleInfo> datas, bool backgroundYn)
+    public async UniTask<DownloadResult> DownloadBundlesAsync(List<ApiClient.BrandInfo> datas, bool backgroundYn)
     {
         if (this._onDownloading)
         {
@@ -246,9 +246,9 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
     /// Marks a file outdated when the SHA-256 of the local copy differs from the server hash. A
     /// failed call or a non-zero result code gives an empty list, so nothing is downloaded.
     /// </summary>
-    public async UniTask<List<BundleInfo>> CollectOutdatedBundlesTask()
+    public async UniTask<List<ApiClient.BrandInfo>> CollectOutdatedBundlesTask()
     {
-        var outdated = new List<BundleInfo>();
+        var outdated = new List<ApiClient.BrandInfo>();
         ApiClient.ApiResult<ApiClient.Endpoints.BrandInfoEndpoint.BrandInfoResponse> apiResult = await
             ApiClient.Endpoints.BrandInfoEndpoint.FetchBrandInfoList((byte) AppEnvironment.Platform, false);
 
@@ -285,7 +285,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid RunBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             DownloadResult result = await this.DownloadBundlesAsync(datas, true);
@@ -344,7 +344,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid StartBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             await this.DownloadBundlesAsync(datas, true);
@@ -408,17 +408,17 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid RestartBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             await this.DownloadBundlesAsync(datas, true);
         }
     }
 
-    private BundleInfo CreateBundleInfo(string hash, int sizeByte, string fileName,
+    private ApiClient.BrandInfo CreateBundleInfo(string hash, int sizeByte, string fileName,
         string cdnFileName)
     {
-        return new BundleInfo
+        return new ApiClient.BrandInfo
         {
             hash = hash, size_byte = sizeByte, filenm = fileName, filenm_cdn = cdnFileName
         };
@@ -426,7 +426,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid ForceBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             var result = await this.DownloadBundlesAsync(datas, true);

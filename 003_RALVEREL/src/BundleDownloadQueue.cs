@@ -43,7 +43,7 @@ public class BundleDownloadQueue : IDownloadProgress {
         loadData = _currentLoadData;
         return false;
     }
-    public BundleDownloadQueue(List<BundleInfo> bundleInfos) {
+    public BundleDownloadQueue(List<ApiClient.BrandInfo> bundleInfos) {
         _loadDatas = bundleInfos.Select(data => new DownloadProgress(data)).ToArray();
         this.TotalCount = _loadDatas.Length;
         this.TotalBytes = bundleInfos.Sum(x => x.size_byte);

@@ -52,7 +52,7 @@ public class ChangePasswordViewModel : PasswordChangeViewModel
         var reqKind2 = ValidateNewPassword();
         CheckUpdateRequest.Raise(reqKind2);
 
-        if (reqKind != ReqKind.None || reqKind2 != ReqKind.None)
+        if (reqKind != Result.None || reqKind2 != Result.None)
         {
             return;
         }
@@ -108,13 +108,13 @@ public class ChangePasswordViewModel : PasswordChangeViewModel
     /// Adds an empty or whitespace-only old password to whatever the base check already flagged;
     /// the flags combine with OR.
     /// </summary>
-    protected override ReqKind ValidateRepeatPassword()
+    protected override Result ValidateRepeatPassword()
     {
         var reqKind = base.ValidateRepeatPassword();
 
         if (string.IsNullOrWhiteSpace(OldPassword.Value))
         {
-            reqKind |= ReqKind.OldEmpty;
+            reqKind |= Result.OldEmpty;
         }
 
         return reqKind;

@@ -70,9 +70,9 @@ public class ClubCommonEntry : NodeProcessor
 
             //先处理非联盟区域的资料
             foreach (int no in from.NotUnionClubs)
-                DictionaryExtensions.AddOrSet(_fromNoUnionCacheDict, no, no);
+                DictionaryExtensions.AddOrUpdate(_fromNoUnionCacheDict, no, no);
             foreach (int no in to.NotUnionClubs)
-                DictionaryExtensions.AddOrSet(_toNoUnionCacheDict, no, no);
+                DictionaryExtensions.AddOrUpdate(_toNoUnionCacheDict, no, no);
 
             // Non-union clubs are diffed apart from union clubs and report union 0; duplicate
             // numbers collapse into one key.
@@ -95,7 +95,7 @@ public class ClubCommonEntry : NodeProcessor
                 {
                     // Keyed by club only, so a club listed under two unions keeps the last union
                     // seen and yields one change.
-                    DictionaryExtensions.AddOrSet(_fromCacheDict, club, Take(club, pair.Key));
+                    DictionaryExtensions.AddOrUpdate(_fromCacheDict, club, Take(club, pair.Key));
                 }
             }
 
@@ -103,7 +103,7 @@ public class ClubCommonEntry : NodeProcessor
             {
                 foreach (int club in pair.Value)
                 {
-                    DictionaryExtensions.AddOrSet(_toCacheDict, club, Take(club, pair.Key));
+                    DictionaryExtensions.AddOrUpdate(_toCacheDict, club, Take(club, pair.Key));
                 }
             }
 

@@ -510,7 +510,7 @@ public static partial class ClubHandlers
             // The notice display is passed as a keyed action to the club found by club number.
             // GetClubById must return a club here, because its result is used without a null
             // check.
-            Singleton2<LobbyController>.Instance.GetClubById(packet.club_no).woliiovlnwk(new KeyedAction(PopupNoticeType.club_popupnotice, SetNoticeFromGet1));
+            Singleton2<LobbyController>.Instance.GetClubById(packet.club_no).AddSorted(new KeyedAction(PopupNoticeType.club_popupnotice, SetNoticeFromGet1));
             return true;
         }
     }

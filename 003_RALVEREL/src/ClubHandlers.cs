@@ -409,7 +409,7 @@ public static partial class ClubHandlers
 				// Copied into a local so each queued action shows its own notice; the lambda would
 				// otherwise capture the shared loop index.
 				var leaderboardEndNotify = packet.leaderboard_end_notify_list[i];
-				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).Register(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
+				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).AddSorted(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
 				{
 					Singleton2<PopupManager3>.Instance.ShowLeaderboardResult(packet.club_data.club_no, leaderboardEndNotify);
 				}));

@@ -115,7 +115,7 @@ public static class CommandRegistry
             {
                 // The popup is not opened here. The main lobby receives an action keyed by
                 // KYCVerifyYourIdentity, and OpenKycPopup runs when the lobby invokes it.
-                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(
                     PopupNoticeType.KYCVerifyYourIdentity,
                     OpenKycPopup));
             }

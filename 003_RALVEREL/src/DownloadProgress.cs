@@ -2,7 +2,7 @@ using System;
 
 public class DownloadProgress
 {
-	public readonly BundleInfo Bundle;
+	public readonly ApiClient.BrandInfo Bundle;
 
 	private bool _isDone;
 
@@ -80,7 +80,7 @@ public class DownloadProgress
 		}
 	}
 
-	public DownloadProgress(BundleInfo bundle)
+	public DownloadProgress(ApiClient.BrandInfo bundle)
 	{
 		Bundle = bundle;
 	}

@@ -28,7 +28,7 @@ public class FilePreviewItem : ObservableObject
         FilterName.Value = FilterInfo.data[FileType.Value].field; 
         Path.Value = path;
 
-        if (MimeTypeResolver.GetMimeMapping(Path.Value, out var mime) && mime == "application/pdf")
+        if (MimeTypeResolver.TryGetMimeType(Path.Value, out var mime) && mime == "application/pdf")
         {
             SpriteType.Value = DocumentAction.Pdf;
         }

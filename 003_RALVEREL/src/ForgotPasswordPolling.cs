@@ -21,14 +21,14 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     public void LogForgotPasswordSuccess(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.Step.PollingExternalForgotPasswordSuccess, StepStatus.Succeeded), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordSuccess, StepStatus.Succeeded), true);
         base.StartCooldown(cooldown);
     }
 
     public void LogSignUpStartException(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewEventLog((WebViewBackend)8, WebSignUpHost.Step.PollingExternalSignUpStart, StepStatus.Exception), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewEventLog((WebViewBackend)8, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Exception), true);
         base.StartCooldown(cooldown);
     }
 
@@ -38,14 +38,14 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     /// </summary>
     public override void StopCooldown()
     {
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.Step.PollingExternalForgotPasswordStop, StepStatus.Info), false);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordStop, StepStatus.Info), false);
         base.StopCooldown();
     }
 
     public void LogSignUpStartError(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.Step.PollingExternalSignUpStart, StepStatus.Exception), false);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Exception), false);
         base.StartCooldown(cooldown);
     }
 
@@ -67,14 +67,14 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
                 case PopupAction.Wait:
                     return;
                 case PopupAction.Success:
-                    ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.Step.PollingExternalForgotPasswordSuccess, StepStatus.Info), false);
+                    ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordSuccess, StepStatus.Info), false);
                     // The null-conditional lets polling stop even when no forgot-password popup is
                     // open.
                     Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ForgotPassword, -1L)?.ClosePopup(false);
                     StopCooldown();
                     break;
                 case PopupAction.Cancel:
-                    ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.Step.PollingExternalForgotPasswordCancel, StepStatus.Info), false);
+                    ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordCancel, StepStatus.Info), false);
                     Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ForgotPassword, -1L)?.ClosePopup(false);
                     StopCooldown();
                     break;
@@ -85,21 +85,21 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     public void StartForgotPasswordPolling(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.Step.PollingExternalForgotPasswordStart, StepStatus.Info), false);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordStart, StepStatus.Info), false);
         base.StartCooldown(cooldown);
     }
 
     public void LogSignUpSuccess(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewTraceLog(WebViewBackend.Default, WebSignUpHost.Step.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewTraceLog(WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
         base.StartCooldown(cooldown);
     }
 
     public void LogSignUpStop(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewEventLog((WebViewBackend)7, WebSignUpHost.Step.PollingExternalSignUpStop, StepStatus.None), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewEventLog((WebViewBackend)7, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.None), true);
         base.StartCooldown(cooldown);
     }
 }

@@ -9,23 +9,23 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
     /// <summary>
     /// MainLobby UIに紐づいた目覚しタイマー
     /// </summary>
-    public readonly DLinkAlarmTimer MainLobby = new DLinkAlarmTimer();
+    public readonly NoAllocStack MainLobby = new NoAllocStack();
 
     /// <summary>
     /// Club UIに紐づいた目覚しタイマー
     /// </summary>
-    private readonly Dictionary<int, DLinkAlarmTimer> _clubAlarmTimer = new Dictionary<int, DLinkAlarmTimer>();
+    private readonly Dictionary<int, NoAllocStack> _clubAlarmTimer = new Dictionary<int, NoAllocStack>();
 
     /// <summary>
     /// Clubに紐づいた目覚しタイマーの取得
     /// </summary>
-    public DLinkAlarmTimer GetClubById(int clubNo)
+    public NoAllocStack GetClubById(int clubNo)
     {
         // Entries are created on first lookup, so asking for any club number always yields a
         // timer; each club keeps its own queue, separate from the main lobby one.
         if (!_clubAlarmTimer.ContainsKey(clubNo))
         {
-            _clubAlarmTimer.Add(clubNo, new DLinkAlarmTimer());
+            _clubAlarmTimer.Add(clubNo, new NoAllocStack());
         }
 
         return _clubAlarmTimer[clubNo];

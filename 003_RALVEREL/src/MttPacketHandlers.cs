@@ -468,13 +468,13 @@ public static class MttPacketHandlers {
 			// MttRegistrationBeforeHandler.
 			if (true == this.packet.is_sbsc_casino_event_reward_popup)
 			{
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer_complete);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.membership_trial);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
 
-				if (false == Singleton2<LobbyController>.Instance.MainLobby.HasNotice(PopupNoticeType.casino_offer_complete))
+				if (false == Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.casino_offer_complete))
 				{
-					Singleton2<LobbyController>.Instance.MainLobby.AddNotice(new KeyedAction
+					Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction
 					(
 						PopupNoticeType.casino_offer_complete
 						, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted
@@ -609,13 +609,13 @@ public static class MttPacketHandlers {
 
 			if (true == this.packet.is_sbsc_casino_event_reward_popup)
 			{
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer_complete);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.membership_trial);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
 
-				if (false == Singleton2<LobbyController>.Instance.MainLobby.HasNotice(PopupNoticeType.casino_offer_complete))
+				if (false == Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.casino_offer_complete))
 				{
-					Singleton2<LobbyController>.Instance.MainLobby.AddNotice(new KeyedAction
+					Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction
 					(
 						PopupNoticeType.casino_offer_complete
 						, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted

@@ -9,6 +9,11 @@ public partial class NoAllocStack
     /// </summary>
     private readonly List<KeyedAction> _l = new List<KeyedAction>();
 
+    /// <summary>
+    /// Lower notice types come first, so MembershipComplete is shown before a deep link.
+    /// </summary>
+    private static int CompareEntries(KeyedAction a, KeyedAction b) => a.Key.CompareTo(b.Key);
+
     public void AddSorted(KeyedAction e)
     {
         _l.Add(e);

@@ -27,7 +27,7 @@ public static partial class NumberFormatting
     public static string FormatChipValue(long value, ItemKind kind, CurrencyCode code, ScalingMode mode)
     {
         string text = FormatChipText(value, mode);
-        return code == CurrencyCode.USD ? "$" + text : text;
+        return code.ToCurrencySymbol() + text;
     }
 
     public static string FormatSendOutDelta(long clubNo, TransferAction2 action, long value)
@@ -35,7 +35,7 @@ public static partial class NumberFormatting
         return FormatSignedChipsByType(clubNo, action == TransferAction2.claim_back, value);
     }
 
-    public static long GetChipScale(ItemKind kind, CurrencyCode code) => kind == ItemKind.club_chip ? ChipScale : 1L;
+    public static long GetChipScale(ItemKind kind, CurrencyCode code) => kind == ItemKind.club_chip ? code.GetAmountOrDefault(ChipScale) : 1L;
 
     /// <summary>
     /// Parses typed chips ("1,234.5") into hundredths (123450); empty or bad text gives 0.

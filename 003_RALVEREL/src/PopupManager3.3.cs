@@ -33,8 +33,8 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		// The membership-complete entry is removed by its key before being added again, so
 		// repeated calls leave at most one pending ShowMembershipResult entry queued on the main
 		// lobby.
-		Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.MembershipComplete);
-		Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.MembershipComplete, new Action(context.ShowMembershipResult)));
+		Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.MembershipComplete);
+		Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.MembershipComplete, new Action(context.ShowMembershipResult)));
 	}
 	public bool ShowTableDayLabelPopup(TablePopupController controller)
 	{

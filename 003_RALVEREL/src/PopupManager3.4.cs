@@ -133,7 +133,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         state.ticketCount = ticketCount;
         // This goes through LobbyController's MainLobby, so it needs the lobby to exist when it is
         // called.
-        Singleton2<LobbyController>.Instance.MainLobby.AddPopupCondition(new KeyedAction(PopupNoticeType.refer_a_friend_reward, new Action(state.ApplyTicketCount)));
+        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.refer_a_friend_reward, new Action(state.ApplyTicketCount)));
     }
     
     // 브레인트리 공지 팝업

@@ -347,14 +347,14 @@ public static class ProtocolHandlers
 
                 if (packet.is_sbsc_casino_event_reward_popup == true)
                 {
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
 
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer_complete);
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.membership_trial);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
 
-                    if (!Singleton2<LobbyController>.Instance.MainLobby.HasPopup(PopupNoticeType.casino_offer_complete))
+                    if (!Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.casino_offer_complete))
                     {
-                        Singleton2<LobbyController>.Instance.MainLobby.Enqueue(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
+                        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
                     }
                 }
 
@@ -1537,9 +1537,9 @@ public static class ProtocolHandlers
 
                 if (Singleton2<LobbyController>.Instance.MainLobby.Count > 0)
                 {
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer);
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer_complete);
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.membership_trial);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
                 }
 
                 Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted();

@@ -577,7 +577,7 @@ public static class PurchaseResponseHandlers
 			// immediately.
 			if (packet.pur_sbsc.kyc_proof_of_identity_popup)
 			{
-				Singleton2<LobbyController>.Instance.MainLobby.SetMessageTaskWaiting(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
+				Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
 			}
 
 			if (null != packet.unreg_tour_list_at_downgrade && 0 < packet.unreg_tour_list_at_downgrade.Count)

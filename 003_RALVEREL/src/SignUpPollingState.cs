@@ -26,7 +26,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	public void PollSignUpStop(string key, float startDelay = 5f) {
 		// All Poll* methods share one shape: send a RUM log, store the key, then restart polling
 		// after startDelay seconds. Only the logged backend, message type, status and flag differ.
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.MessageType.PollingExternalSignUpStop, StepStatus.Stopped), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.Stopped), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -37,7 +37,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "key">key param. use get state</param>
 	/// <param name = "startDelay">default 5f</param>
 	public void PollSignUpStartFromUrl(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.Vuplex, WebSignUpHost.MessageType.PollingExternalSignUpStart, StepStatus.Requested), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Requested), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -48,7 +48,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "key">key param. use get state</param>
 	/// <param name = "startDelay">default 5f</param>
 	public void PollSignUpStartFailed(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.MessageType.PollingExternalSignUpStart, StepStatus.Failed), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Failed), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -60,7 +60,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "startDelay">default 5f</param>
 	public void PollForgotPasswordSuccess(string key, float startDelay = 5f)
 	{
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.UniSafe, WebSignUpHost.MessageType.PollingExternalForgotPasswordSuccess, StepStatus.Start), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.UniSafe, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordSuccess, StepStatus.Start), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -71,67 +71,67 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "key">key param. use get state</param>
 	/// <param name = "startDelay">default 5f</param>
 	public void PollSignUpCancelAlt(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.SystemBrowser, WebSignUpHost.MessageType.PollingExternalSignUpCancel, StepStatus.None), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.SystemBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.None), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollForgotPasswordStart(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.MessageType.PollingExternalForgotPasswordStart, StepStatus.Pending), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordStart, StepStatus.Pending), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollLoadState(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Default, WebSignUpHost.MessageType.Load, StepStatus.None), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.Load, StepStatus.None), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollForgotPasswordCancel(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.MessageType.PollingExternalForgotPasswordCancel, StepStatus.Start), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordCancel, StepStatus.Start), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollChangedUrl(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.Embedded, WebSignUpHost.MessageType.ChangedUrl, StepStatus.Pending), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.Embedded, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Pending), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollForgotPasswordCancelInfo(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Default, WebSignUpHost.MessageType.PollingExternalForgotPasswordCancel, StepStatus.Info), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordCancel, StepStatus.Info), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollSignUpFailedRetry(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.MessageType.PollingExternalSignUpStart, StepStatus.Failed), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Failed), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollSignUpCancelFailed(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.External, WebSignUpHost.MessageType.PollingExternalSignUpCancel, StepStatus.Failed), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.Failed), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollSignUpStartInfo(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.MessageType.PollingExternalSignUpStart, StepStatus.Info), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Info), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollSignUpSuccessSucceeded(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Default, WebSignUpHost.MessageType.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollChangedUrlException(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Embedded, WebSignUpHost.MessageType.ChangedUrl, StepStatus.Exception), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Embedded, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Exception), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -140,7 +140,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// Every stop is logged first, including the stops triggered by Success and Cancel results.
 	/// </summary>
 	public override void StopCooldown () {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.MessageType.PollingExternalSignUpStop, StepStatus.Info), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.Info), false);
 		base.StopCooldown ();
 	}
 
@@ -172,7 +172,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 				break;
 			
 			case PopupAction.Success: {
-				ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.MessageType.PollingExternalSignUpSuccess, StepStatus.Info), false);
+				ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Info), false);
 
 				// Login is finished only if the account is not already flagged as signed up,
 				// whether or not the sign-up popup is open. This stops a second success result
@@ -213,7 +213,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 			}
 			
 			case PopupAction.Cancel:
-				ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.MessageType.PollingExternalSignUpCancel, StepStatus.Info), false);
+				ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.Info), false);
 
 				// Closing the popup does nothing if it is not open.
 				Singleton2<PopupManager3>.Instance.GetPopup (PopupType2.SignUp, -1L)?.ClosePopup (false);

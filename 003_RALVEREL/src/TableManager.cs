@@ -384,7 +384,7 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
         }
         else
         {
-            Singleton2<LobbyController>.Instance.MainLobby.EnqueueNotice(
+            Singleton2<LobbyController>.Instance.MainLobby.AddSorted(
                 new KeyedAction(PopupNoticeType.lock_list, () => { Singleton2<PopupManager3>.Instance.ShowLockListPopup(datas); }));
         }
         LockInfo = null;

@@ -88,7 +88,7 @@ namespace RALVEREL
         /// <summary>
         /// 다운로드 비동기
         /// </summary>
-        public async UniTask DownloadAsync(List<BundleInfo> datas)
+        public async UniTask DownloadAsync(List<ApiClient.BrandInfo> datas)
         {
             // Clear labels and bar first so numbers from an earlier run are not shown before the
             // first progress event.
@@ -123,7 +123,7 @@ namespace RALVEREL
         /// <summary>
         /// 업데이트 대상 리스트 가져오기 비동기
         /// </summary>
-        public async UniTask<List<BundleInfo>> GetInfoAsync()
+        public async UniTask<List<ApiClient.BrandInfo>> GetInfoAsync()
         {
             // Set the base label right away because the coroutine waits one second before its
             // first change.

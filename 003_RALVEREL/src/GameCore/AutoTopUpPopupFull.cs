@@ -230,7 +230,7 @@ namespace RALVEREL
         {
             base.ShowPopup();
         
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.show_popup);
 
             if (_vParam == null)
             {

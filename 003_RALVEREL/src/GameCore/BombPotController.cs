@@ -41,7 +41,7 @@ namespace RALVEREL
          // until then.
          if (string.Equals(animationEvent.stringParameter, "Enter") && _gcIndex != -1)
          {
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.BombPot, _gcIndex);
+            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.BombPot, _gcIndex);
          }
       }
 

@@ -65,7 +65,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
             // The close waits for the slide-out animation, so ClosePopup runs after it ends.
             StartCoroutine(CloseCoroutine());
         }

@@ -54,7 +54,7 @@ namespace RALVEREL
                 _keypad_obj.Close();
             }
 
-            Singleton2<GameManager>.Instance.Sound.PlayClip(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayClip(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
 

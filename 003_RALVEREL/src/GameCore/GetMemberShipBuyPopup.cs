@@ -283,7 +283,7 @@ namespace RALVEREL
                 
                 // The lobby is reset only after every guard has passed, so a blocked click leaves
                 // the lobby as it was.
-                Singleton2<LobbyController>.Instance.MainLobby.Reset();
+                Singleton2<LobbyController>.Instance.MainLobby.WipeEntries();
 
                 if (AppEnvironment.IsMobile())
                 {

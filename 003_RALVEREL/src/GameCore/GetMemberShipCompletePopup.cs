@@ -29,7 +29,7 @@ namespace RALVEREL
 
             // Queued on the main lobby instead of opened here.
             if (_kyc_proof_of_identity_popup == true)
-                Singleton2<LobbyController>.Instance.MainLobby.PopupHandleEnqueue(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
         }
 
         public override void OnClickClose()

@@ -40,7 +40,7 @@ namespace RALVEREL
                     _imageLargeCard.color.b, 0.4f);
                 // The sound plays when the callback runs, after any delay interval, not when the
                 // sequence is built.
-                Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.Card_Dealing, gc_index_);
+                Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.Card_Dealing, gc_index_);
 
                 // Converts the target's world position into this card's local space: jump to the
                 // target, read the local position, then jump back so the move starts from the

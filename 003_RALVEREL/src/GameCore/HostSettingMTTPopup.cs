@@ -118,7 +118,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<GameManager>.Instance.Sound.PlayEffectOneShot(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayEffectOneShot(SoundService.SoundEvent.buttun_click, -1L);
             // Multi-day events pick a new start in a date picker and send the edit from here;
             // others open the full time-setting popup with mode 0 (start).
             if (_multiDay != 0)
@@ -146,7 +146,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<GameManager>.Instance.Sound.PlayEffectOneShot(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayEffectOneShot(SoundService.SoundEvent.buttun_click, -1L);
             // This one closes before opening the time setting, the reverse of OnClickStart; the
             // trailing 1 selects the registration time slot.
             ClosePopup(false);

@@ -89,7 +89,7 @@ namespace RALVEREL
             this._canvasGroup.interactable = true;
             this._canvasGroup.blocksRaycasts = true;
 
-            int tableNo = ParamReader.GetClubNo(_vParam, 0);
+            int tableNo = BundleExtensions.GetClubNo(_vParam, 0);
             string title = _vParam.GetString("title");
             // The countdown left after the time spent since ShowPopup, floored at zero. For
             // example, remain_secs 30 with 4 s elapsed gives 26.

@@ -164,7 +164,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
 
             // The desktop client slides out along the anchored X axis and the other clients along
             // the local X axis. ClosePopup runs only once the 0.5 s tween finishes, so a second
@@ -287,7 +287,7 @@ namespace RALVEREL
             _slideMove.DOAnchorPosX(0f, 0.17493f).SetEase(Ease.OutQuad);
             // _gcKey is set here before the panel, the banner view model and the focus on close
             // use it.
-            _gcKey = ParamReader.GetGcKey(_vParam, -1L);
+            _gcKey = BundleExtensions.GetGcKey(_vParam, -1L);
 
             // ShowData must be passed under "show_data". Every later step in this method reads
             // from it.

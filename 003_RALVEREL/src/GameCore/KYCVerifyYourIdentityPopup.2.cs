@@ -239,7 +239,7 @@ namespace RALVEREL
         private bool IsPdfFile(string file)
         {
             string mimeType = "";
-            MimeTypeResolver.GetMimeType(file, out mimeType);
+            MimeTypeResolver.TryGetMimeType(file, out mimeType);
 
             if ("application/pdf" == mimeType)
             {

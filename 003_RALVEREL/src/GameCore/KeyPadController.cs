@@ -111,7 +111,7 @@ namespace RALVEREL
 
         private void OnClickBet(long money)
         {
-            BuyinContext player = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            BuyinContext player = Singleton2<TableManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
 
             // The table may have closed while the keypad was open; then nothing is sent.
             if (player == null)

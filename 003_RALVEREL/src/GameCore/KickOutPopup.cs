@@ -24,7 +24,7 @@ namespace RALVEREL
         /// </summary>
         private void BTN_Kick_RuleClick()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
             PacketHub.Sender.Send(this._gcKey, this._user_no, "p9");
         }
         

@@ -71,7 +71,7 @@ namespace RALVEREL
             
             // The role from the parameters picks the first panel. SetDefaultUI then fills it from
             // the avatar data before the detail reply arrives.
-            _clubNo = ParamReader.GetClubNo(_vParam, 0);
+            _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
             _memberClubNo = _vParam.GetInt("member_club_no");
             _playerNo = _vParam.GetLong("user_no");
             _role = _vParam.GetString("role");

@@ -60,7 +60,7 @@ namespace RALVEREL
 			}
 			// Club, player and role must be read here, before any button sends the request with
 			// them.
-			_clubNo = ParamReader.GetClubNo(_vParam, 0);
+			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 			_playerNo = _vParam.GetLong("player_no");
 			_changeRole = _vParam.GetString("change_role");
 			PokerPackets2.P_CLUB_USER_DATA value = _vParam.GetObject<PokerPackets2.P_CLUB_USER_DATA>("avatar");
@@ -75,7 +75,7 @@ namespace RALVEREL
 			if (_content_text)
 			{
 				// The role label fills the placeholder in the localized message.
-				_content_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
+				_content_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_member_role_change"), ClubPermissions.GetRoleLabel(_changeRole, ""));
 			}
 			return true;
 		}

@@ -41,7 +41,7 @@ namespace RALVEREL
                 LayoutFitter.ResetOffsets(rectTransform);
             }
 
-            _clubNo = ParamReader.GetClubNo(_vParam, 0);
+            _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
             _noticeVer = _vParam.GetInt("notice_ver");
             
             _titleText.text = _vParam.GetString("title");
@@ -51,7 +51,7 @@ namespace RALVEREL
 
         private void OnClickCancelButton()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
             // The notice version goes as text, e.g. 3 becomes "3", alongside the club number read
             // in ShowPopup.
             PacketHub.Sender.SendBirdStatistics(global::PopupType.club_notice_popup, _noticeVer.ToString(), _clubNo);

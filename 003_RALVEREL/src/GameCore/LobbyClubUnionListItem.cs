@@ -78,13 +78,13 @@ namespace RALVEREL
             
             if (isJoin)
             {
-                AppearanceUtility.SetActiveSelf(_joinedText.gameObject, true);
-                AppearanceUtility.SetActiveSelf(_applyJoiningButton.gameObject, false);
+                UnityExtensions.SetActiveIfChanged(_joinedText.gameObject, true);
+                UnityExtensions.SetActiveIfChanged(_applyJoiningButton.gameObject, false);
             }
             else
             {
-                AppearanceUtility.SetActiveSelf(_joinedText.gameObject, false);
-                AppearanceUtility.SetActiveSelf(_applyJoiningButton.gameObject, true);
+                UnityExtensions.SetActiveIfChanged(_joinedText.gameObject, false);
+                UnityExtensions.SetActiveIfChanged(_applyJoiningButton.gameObject, true);
                 _applyJoiningButton.onClick.AddListener(OnTappedApplyJoiningButton);
             }
         }

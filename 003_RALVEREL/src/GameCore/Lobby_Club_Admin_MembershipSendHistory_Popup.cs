@@ -57,7 +57,7 @@ namespace RALVEREL
 
 		public override bool ShowPopup()
 		{
-			_club_no = ParamReader.GetClubNo(_vParam);
+			_club_no = BundleExtensions.GetClubNo(_vParam);
 			_panel.InitScroll(_club_no);
 
 			return true;

@@ -83,7 +83,7 @@ namespace RALVEREL
 
 			// The role comes from the session for this club, not from user_data.role, so the two
 			// can disagree.
-			if(WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -256,7 +256,7 @@ namespace RALVEREL
             {
                 return;
             }
-            int club_no = ParamReader.GetClubNo(args, 0);
+            int club_no = BundleExtensions.GetClubNo(args, 0);
             bool island_icon = args.IsTrue("is_leaderboard_icon");
 
             if (_clubInfoModel.club_data.club_no != club_no)
@@ -349,7 +349,7 @@ namespace RALVEREL
 
 			if (_clubInfoModel.user_data != null)
 			{
-				bool is_mine = WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role);
+				bool is_mine = ClubPermissions.IsManagerOrMaster(_clubInfoModel.user_data.role);
 				// 클럽 이름 변경 버튼
 				if (this._club_name_change_button_obj != null)
 				{
@@ -374,7 +374,7 @@ namespace RALVEREL
             {
 				// Managers and masters get the editable input. Everyone else gets the read-only
 				// view.
-				if(WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role))
+				if(ClubPermissions.IsManagerOrMaster(_clubInfoModel.user_data.role))
 				{
 					this._club_message_input.gameObject.SetActive(true);
                     this._club_message_view.SetActive(false);
@@ -387,7 +387,7 @@ namespace RALVEREL
                     this._club_message_view_text.text = _clubInfoModel.club_data.club_notice;
                 }
             }
-            if (WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+            if (ClubPermissions.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -450,7 +450,7 @@ namespace RALVEREL
 				bool is_union_btn = false;
 				// The union button shows only for a manager or master whose club has a nonzero
 				// union number.
-				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 				{
 					is_union_btn = Singleton2<ClubSession>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
 				}
@@ -468,7 +468,7 @@ namespace RALVEREL
 			if(this._club_name_change_button_obj != null)
 			{
 				// The name-change button follows the role stored in the cached data.
-				this._club_name_change_button_obj.SetActive(WaitlistUtil.IsManagerOrMaster(data.role));
+				this._club_name_change_button_obj.SetActive(ClubPermissions.IsManagerOrMaster(data.role));
 			}
 
             // 클럽 이름
@@ -513,7 +513,7 @@ namespace RALVEREL
             if (this._union_button_obj != null)
 			{
 				bool is_union_btn = false;
-				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_club_no)))
 				{
 					is_union_btn = Singleton2<ClubSession>.Instance.GetUnionNo(_club_no) != 0;
 				}
@@ -534,7 +534,7 @@ namespace RALVEREL
 
 			Debug.Log("PUT");
 
-			if(WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(true);
 			}
@@ -610,7 +610,7 @@ namespace RALVEREL
             {
                 return;
             }
-            int club_no = ParamReader.GetClubNo(args, 0);
+            int club_no = BundleExtensions.GetClubNo(args, 0);
 
 			if(_clubInfoModel.club_data.club_no != club_no)
 			{
@@ -683,7 +683,7 @@ namespace RALVEREL
 				return;
 			}
 
-			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.GetUserInfo().role) && _is_input_change)
+			if (ClubPermissions.IsManagerOrMaster(_clubInfoModel.GetUserInfo().role) && _is_input_change)
 			{
                 PacketHub.Sender.SendClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
             }
@@ -707,7 +707,7 @@ namespace RALVEREL
 				return;
 			}
 
-			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role) && _is_input_change)
+			if (ClubPermissions.IsManagerOrMaster(_clubInfoModel.user_data.role) && _is_input_change)
 			{
                 PacketHub.Sender.SendClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
             }
@@ -721,7 +721,7 @@ namespace RALVEREL
 				return;
 			}
 			// Here the club number is read with a default of 1.
-			int club_no = ParamReader.GetClubNo(args, 1);
+			int club_no = BundleExtensions.GetClubNo(args, 1);
 
 			if (_clubInfoModel.GetClubInfo().club_no != club_no)
 			{

@@ -26,7 +26,7 @@ namespace RALVEREL
         
             // A missing club number reads as 0, and a missing union name falls back to the
             // reader's default string.
-            _club_no = ParamReader.GetClubNo(_vParam, 0);
+            _club_no = BundleExtensions.GetClubNo(_vParam, 0);
             _create_union_name_text.text = _vParam.GetStringOrDefault("union_name");
             return true;
         }
@@ -38,7 +38,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.UserInterface(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<GameManager>.Instance.Sound.UserInterface(SoundService.SoundEvent.buttun_click, -1);
             ClosePopup();
         }
 

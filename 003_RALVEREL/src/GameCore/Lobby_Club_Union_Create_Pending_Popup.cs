@@ -66,7 +66,7 @@ namespace RALVEREL
       {
           // The click sound plays first, then the popup closes.
           var uiSsfx = Singleton2<GameManager>.Instance.Sound;
-          uiSsfx.PlayOneShotSfx(SoundEffects.PopupSounds
+          uiSsfx.PlayOneShotSfx(SoundService.SoundEvent
               .buttun_click, -1L);
          // 팝업을 끈다.
          ClosePopup ();

@@ -32,7 +32,7 @@ namespace RALVEREL
 			{ LayoutFitter.FullAnchor(rt); }
 
 			// The club number is read from popup parameter 0 each time the popup is shown.
-			_club_no = ParamReader.GetParam_int(_vParam, 0);
+			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			return true;
 		}
 

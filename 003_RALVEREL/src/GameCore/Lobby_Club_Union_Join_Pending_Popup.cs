@@ -34,7 +34,7 @@ namespace RALVEREL
 		public override void
 			OnClickClose()
 		{
-			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click);
+			Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click);
 			ClosePopup();
 		}
 

@@ -121,7 +121,7 @@ namespace RALVEREL
             _clubMemebershipExpireChecked = true;
 
             // Only managers and masters get the expiry alert.
-            if (!WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)))
+            if (!ClubPermissions.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)))
                 return;
 
             int dayLeft = Singleton2<ClubSession>.Instance.GetRemainDays(_clubNo);
@@ -226,7 +226,7 @@ namespace RALVEREL
         }
         public void OnSignalClubName(PopupParams msg)
         {
-            _scroll.RenameClub(ParamReader.GetClubNo(msg, 0));
+            _scroll.RenameClub(BundleExtensions.GetClubNo(msg, 0));
         }
 
         void OnDisable()
@@ -363,7 +363,7 @@ namespace RALVEREL
         #region 버튼
         public void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1);
             StartCoroutine(Co_CloseClubView());
         }
 
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_lobby_view_pck == null || _lobby_view_pck.club_data == null)
                 return;
 
-            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, WaitlistUtil.IsSuperAgent(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)));
+            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)));
         }
 
         /// <summary>

@@ -123,7 +123,7 @@ namespace RALVEREL
             }
 
             Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickJoinClub");
-            Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.buttun_click, -1);
 
             // Trim removes zero-width spaces only at the ends of the message; any inside it are
             // sent as typed.

@@ -70,7 +70,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click);
 
             StartCoroutine(MoveOutPopup());
         }

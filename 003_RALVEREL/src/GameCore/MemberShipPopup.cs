@@ -16,7 +16,7 @@ namespace RALVEREL
                 LayoutFitter.ResetOffsets(rt);
 
             // Falls back to club number 0 when the parameter is absent.
-            int defaultIndex = ParamReader.GetClubNo(_vParam, 0);
+            int defaultIndex = BundleExtensions.GetClubNo(_vParam, 0);
             _panel.Init(defaultIndex);
 
             // Init must run before Enter so the panel opens on the chosen index.

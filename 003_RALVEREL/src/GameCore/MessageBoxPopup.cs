@@ -28,7 +28,7 @@ namespace RALVEREL
 
         public void OnClickNO()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayButton(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlayButton(SoundService.SoundEvent.buttun_click);
             // The result is set before closing because ClosePopup reads it when it invokes the
             // callback.
             _returnCode = DialogResult.No;
@@ -37,7 +37,7 @@ namespace RALVEREL
 
         public void OnClickYES()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayButton(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlayButton(SoundService.SoundEvent.buttun_click);
             _returnCode = DialogResult.Yes;
             OnClickClose();
         }

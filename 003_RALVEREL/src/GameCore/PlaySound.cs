@@ -6,7 +6,7 @@ namespace RALVEREL
 {
     public class PlaySound : MonoBehaviour
     {
-        [SerializeField] private SoundEffects.PopupSounds _effect;
+        [SerializeField] private SoundService.SoundEvent _effect;
 
         /// <summary>
         /// -1 until a game index is assigned; it is passed through with every sound request.

@@ -32,7 +32,7 @@ namespace RALVEREL
 
         public void OnClickRunIt3Times()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundService.SoundEvent.buttun_click);
             // The choice is sent before the sequence is killed, and all buttons are then disabled,
             // so only one choice is sent per SetData.
             PacketHub.Sender.DefineRunItTimes(_gcKey, BuyinMultiplier.three_times);
@@ -65,7 +65,7 @@ namespace RALVEREL
 
         public void OnClickRunItTwice()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundService.SoundEvent.buttun_click);
             PacketHub.Sender.DefineRunItTimes(_gcKey, BuyinMultiplier.two_times);
 
             if (_sequence != null)
@@ -95,7 +95,7 @@ namespace RALVEREL
 
         public void OnClickSkip()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundService.SoundEvent.buttun_click);
             PacketHub.Sender.DefineRunItTimes(_gcKey, BuyinMultiplier.none);
 
             if (_sequence != null)

@@ -85,7 +85,7 @@ namespace RALVEREL
 
         public void OnClickConfirm()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundService.SoundEvent.buttun_click, -1L);
             PacketHub.Sender.AgreeMultiRunIt(_gcKey, true);
             // Disabling both buttons stops a second answer, though the timeout can still send one.
             _yes_button.interactable = false;
@@ -94,7 +94,7 @@ namespace RALVEREL
 
         public void OnClickSkip()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundService.SoundEvent.buttun_click, -1L);
             PacketHub.Sender.AgreeMultiRunIt(_gcKey, false);
             _yes_button.interactable = false;
             _no_button.interactable = false;

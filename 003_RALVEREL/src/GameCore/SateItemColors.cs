@@ -99,7 +99,7 @@ namespace RALVEREL
         /// Phase decides first: view, reg and end each map straight to one group, and the reason is
         /// ignored for them. Any other phase is read as running, and the reason then refines it.
         /// </summary>
-        public TourStateColors SelectByPhaseNamedReason(TourPhase phase, StateReason reason)
+        public TourStateColors SelectByPhaseNamedReason(TourPhase phase, TimerState reason)
         {
             switch (phase)
             {
@@ -115,9 +115,9 @@ namespace RALVEREL
                 default:
                     switch (reason)
                     {
-                        case StateReason.time:
+                        case TimerState.time:
                             return this.LateReg;
-                        case StateReason.standby:
+                        case TimerState.standby:
                             return this.StandBy;
                     }
                     return this.Running;

@@ -75,7 +75,7 @@ namespace RALVEREL
                 LayoutFitter.ResetOffsets(halfSafeBottom);
             }
 
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.show_popup, -1L);
 
             // The cast throws if "callback" holds something other than a ConfirmHandler; a null
             // value only means the clicks do nothing.

@@ -293,7 +293,7 @@ namespace RALVEREL
         // Step 2
         private async UniTaskVoid GameLogicHandleAsync()
         {
-            List<BundleInfo> datas = await _assetBundleDownloadView.GetInfoAsync();
+            List<ApiClient.BrandInfo> datas = await _assetBundleDownloadView.GetInfoAsync();
             if (datas.Count > 0)
             {
                 // Only the CheckLive site asks the user before downloading. Other sites download
@@ -340,7 +340,7 @@ namespace RALVEREL
             }
         }
 
-        async UniTaskVoid LoadPreviousGameLogicHandleAsync(List<BundleInfo> datas)
+        async UniTaskVoid LoadPreviousGameLogicHandleAsync(List<ApiClient.BrandInfo> datas)
         {
             await _assetBundleDownloadView.DownloadAsync(datas);
             SceneRouter.LoadScene(AppScene.Login);

@@ -127,8 +127,8 @@ namespace RALVEREL
         
         private void disband_table()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1);
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.buttun_click, -1);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
             if (gc != null)
                 Singleton2<DialogManager>.Instance.ShowMessageBox(gc.GCKey, DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_disband_table"),
                     Singleton2<LocalizationService>.Instance.Translate("info_disband_table"),
@@ -151,7 +151,7 @@ namespace RALVEREL
             // Every control is reset and the toggles are disabled until the option response
             // reaches ResDataInfo.
             _expire_time = _vParam.GetLong("expire_time");
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
             if (gc == null)
                 return false;
 

@@ -91,7 +91,7 @@ namespace RALVEREL
         private bool CheckIsPdfFormat(string file_path)
         {
             string mime_type = "";
-            MimeTypeResolver.GetMimeType(file_path, out mime_type);
+            MimeTypeResolver.TryGetMimeType(file_path, out mime_type);
             if ("application/pdf" == mime_type)
             {
                 return true;

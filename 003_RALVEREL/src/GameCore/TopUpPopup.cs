@@ -111,7 +111,7 @@ namespace RALVEREL
 			base.ShowPopup();
 
 			// Without a table context the popup cannot work out blinds, so showing fails.
-			BuyinContext gl = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+			BuyinContext gl = Singleton2<TableManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
 			if (gl == null)
 			{
 				return false;
@@ -168,7 +168,7 @@ namespace RALVEREL
 				{
 					if (_club_no == data.club_no)
 					{
-						BuyinContext context = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+						BuyinContext context = Singleton2<TableManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
 						if (context != null)
 						{
 							UpdateUI(context, data.club_chip, GetCounter(context), context.MinBuyin, context.MaxBuyin);
@@ -242,7 +242,7 @@ namespace RALVEREL
 		protected override void HandleConfirm()
 		{
 			base.HandleConfirm();	
-			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
 			PacketHub.Sender.ClubSend(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
 		}
 

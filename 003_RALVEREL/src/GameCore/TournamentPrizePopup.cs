@@ -411,7 +411,7 @@ namespace RALVEREL
                     }
                     else
                     {
-                        Singleton2<LobbyController>.Instance.MainLobby.AddNotice(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
+                        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
                         {
                                 Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true);
                         }));

@@ -32,7 +32,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-			Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
         public override bool ShowPopup()

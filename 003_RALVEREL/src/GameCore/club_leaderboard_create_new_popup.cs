@@ -102,7 +102,7 @@ namespace RALVEREL
 			{
 				LayoutFitter.ResetOffsets(rect);
 			}
-			club_no = ParamReader.GetClubNo(_vParam, 0);
+			club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			Edit_yn = _vParam.IsTruePropAtDict("edit_yn");
 			Announce_yn = _vParam.IsTruePropAtDict("announce_yn");
 			
@@ -137,7 +137,7 @@ namespace RALVEREL
 
 		public override void OnClickClose()
 		{
-			Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<GameManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
 			// Cleared before the close animation so a reopened popup does not reuse the old
 			// template.
 			_template_info = null;

@@ -39,7 +39,7 @@ namespace RALVEREL
         }
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
 
             // With a LeanSnap present, closing goes through the swipe so the sheet animates, and
             // the popup closes when OnMoveEnded fires.

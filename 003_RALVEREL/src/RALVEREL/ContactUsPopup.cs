@@ -308,7 +308,7 @@ namespace RALVEREL
 		bool IsMovie(string file)
 		{
 			string media = "";
-			MimeTypeResolver.GetMIMEType(file, out media);
+			MimeTypeResolver.TryGetMimeType(file, out media);
 
 			// Only mp4, QuickTime and AVI count as video; "wav" passes the picker filter but is
 			// treated as an image.

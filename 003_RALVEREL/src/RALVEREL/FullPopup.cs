@@ -22,7 +22,7 @@ namespace RALVEREL
             // Ignores clicks while the close animation runs, so the click sound plays only once.
             if (_onClosing) return;
 
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
 
             StartCoroutine(CloseAnimationRoutine());
         }

@@ -106,10 +106,10 @@ namespace RALVEREL
             {
                 // These three notices are blocked before the listener is added, so only the
                 // casino-offer-complete prompt appears when it arrives.
-                Singleton2<LobbyController>.Instance.MainLobby.Black(PopupNoticeType.casino_offer);
-                Singleton2<LobbyController>.Instance.MainLobby.Black(PopupNoticeType.casino_offer_complete);
-                Singleton2<LobbyController>.Instance.MainLobby.Black(PopupNoticeType.membership_trial);
-                Singleton2<LobbyController>.Instance.MainLobby.AddListener(new KeyedAction(PopupNoticeType.casino_offer_complete,
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete,
                     Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
             }
 
@@ -117,7 +117,7 @@ namespace RALVEREL
             // not opened.
             if (_kycProofOfIdentityPopup)
             {
-                Singleton2<LobbyController>.Instance.MainLobby.AddListener(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity,
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity,
                      () => {
                         Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true);
                     }));

@@ -19,7 +19,7 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
     /// </summary>
     public override void OnClickClose()
     {
-        Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
+        Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click);
         PacketHub.Sender.tohkvwkvswt();
         if (Singleton2<DialogManager>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
         {

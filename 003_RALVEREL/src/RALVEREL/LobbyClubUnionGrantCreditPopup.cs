@@ -53,7 +53,7 @@ namespace RALVEREL
 			{
 				LayoutFitter.ResetOffsets(component);
 			}
-			int num = ParamReader.GetClubNo(_vParam, 0);
+			int num = BundleExtensions.GetClubNo(_vParam, 0);
 			_creditPanel.Init(num);
 			_recodePanel.Init(num);
 			_recodePlayerPanel.Init(num);

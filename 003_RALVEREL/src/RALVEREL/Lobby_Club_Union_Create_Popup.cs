@@ -28,7 +28,7 @@ namespace RALVEREL
                 LayoutFitter.ResetOffsets(uiTransform);
 
             // Falls back to 0 when the popup parameter carries no club number.
-            _club_no = ParamReader.GetClubNo(_vParam, 0);
+            _club_no = BundleExtensions.GetClubNo(_vParam, 0);
             // Clears any name left from an earlier opening, since the popup object may be reused.
             _create_union_name_input_field.text = "";
 
@@ -37,7 +37,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayEffectSound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup(false);
         }
 

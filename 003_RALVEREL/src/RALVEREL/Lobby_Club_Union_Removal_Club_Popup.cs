@@ -39,7 +39,7 @@ namespace RALVEREL
 
 			// Falls back to 0 when no club number is given. This must run before the keypad
 			// confirms.
-			_club_no = ParamReader.GetClubNo(_vParam, 0);
+			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			_target_club_no = _vParam.GetInt("target_club_no");
 			return true;
 		}

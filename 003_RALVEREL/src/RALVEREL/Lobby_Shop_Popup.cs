@@ -84,7 +84,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFx(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlayFx(SoundService.SoundEvent.buttun_click, -1L);
             StartCoroutine(CloseEffect());
         }
 

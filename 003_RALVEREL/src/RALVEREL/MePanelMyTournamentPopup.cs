@@ -20,9 +20,9 @@ namespace RALVEREL
 				LayoutFitter.Apply(rt);
 			}
 
-			Singleton2<GameManager>.Instance.Sound.PlayEffSound(SoundEffects.PopupSounds.show_popup, -1L);
+			Singleton2<GameManager>.Instance.Sound.PlayEffSound(SoundService.SoundEvent.show_popup, -1L);
 			
-			int index = ParamReader.ToInt(_vParam, 0);
+			int index = BundleExtensions.GetClubNo(_vParam, 0);
 			
 			// Init runs before Enter so the panel enters already set to the index read from the
 			// popup parameters.

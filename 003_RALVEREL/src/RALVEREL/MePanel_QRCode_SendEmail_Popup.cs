@@ -73,11 +73,11 @@ namespace RALVEREL
 
                 // The callback is subscribed before the request is made, so the request's result
                 // can reach it.
-                Singleton2<QrScanHub>.Instance.OnCallbackShowQRCodePopup += callback;
+                Singleton2<QrScanHub>.Instance.OnQrCodeMaded += callback;
                 // The token is appended directly to the translated base URL with no separator.
                 string url = string.Format("{0}{1}", qrUrl, result.Resp.token);
 
-                Singleton2<QrScanHub>.Instance.RequestNetCommonInputDataMgr_QR(url, QrScanHub.QrSourceKind.QR_CODE);
+                Singleton2<QrScanHub>.Instance.Request(url, QrScanHub.QrSourceKind.QR_CODE);
             }
         }
 

@@ -40,14 +40,14 @@ namespace RALVEREL
             // identity popup is due, so at most one of the two is pushed per close.
             if (_kyc_proof_of_identity_popup)
             {
-                Singleton2<LobbyController>.Instance.MainLobby.PushJobStack(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
                 {
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true);
                 }));
             }
             else if (DataManager.Instance.refer_gift_info.show_referee_yn)
             {
-                Singleton2<LobbyController>.Instance.MainLobby.PushJobStack(new KeyedAction(PopupNoticeType.refer_a_friend_reward, () =>
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.refer_a_friend_reward, () =>
                 {
                     Singleton2<PopupManager3>.Instance.OpenReferAFriendReward(false, -1, DataManager.Instance.refer_gift_info.referee_reward_cnt);
                 }));

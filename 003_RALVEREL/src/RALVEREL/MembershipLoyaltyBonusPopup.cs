@@ -29,7 +29,7 @@ namespace RALVEREL
             }
             _text.text = NumberFormatting.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
 
-            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.show_popup);
+            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup);
             return true;
         }
 
@@ -50,7 +50,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click);
 
             PacketHub.Sender.tswkiqmlirn(CurrencyFlags.BuyInAction);
 
@@ -61,10 +61,10 @@ namespace RALVEREL
             {
                 // Pending casino notices and the trial notice are removed before the completion
                 // notice is queued again, so it is shown once.
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer);
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer_complete);
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.membership_trial);
-                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<DialogManager>.Instance.ShowSlotCasinoOfferCompleted));
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<DialogManager>.Instance.ShowSlotCasinoOfferCompleted));
             }
         }
     }

@@ -83,7 +83,7 @@ namespace RALVEREL
         public override bool ShowPopup()
         {
             base.ShowPopup();
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.show_popup, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.show_popup, -1L);
             // The scroll is reset after the popup is shown, so each opening starts from a fresh
             // list instead of the last page viewed.
             _body.InitScroll();

@@ -128,7 +128,7 @@ namespace RALVEREL
 			}
 
 			// The club number comes from the popup parameters, with 0 as the fallback.
-			_clubNo = ParamReader.GetClubNo(_vParam, 0);
+			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 			return true;
 		}
 

@@ -732,7 +732,7 @@ namespace RALVEREL
                     Singleton2<PopupManager3>.Instance.ShowNoticeMessagePopup(messageNo, title, content, imageHeight, imagePath);
                 });
             
-            Singleton2<LobbyController>.Instance.MainLobby.AddNotice(messageCell);
+            Singleton2<LobbyController>.Instance.MainLobby.AddSorted(messageCell);
         }
 
         /// <summary>

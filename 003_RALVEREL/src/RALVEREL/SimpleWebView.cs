@@ -83,7 +83,7 @@ namespace RALVEREL
                 _main.WebView.UrlChanged += (sender, eventArgs) =>
                 {
                     ProjectExtensions.SendRumLogNow(
-                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.Step.ChangedUrl, StepStatus.Info)
+                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Info)
                             .AddText("Uri", eventArgs.Url),
                         false);
                     OnUrlChanged?.Invoke(eventArgs);
@@ -99,7 +99,7 @@ namespace RALVEREL
                         // streak gets MaxReloadCount reloads again.
                         _currentReloadCount = 0;
                         ProjectExtensions.SendRumLogNow(
-                            RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.Step.Load, StepStatus.Succeeded)
+                            RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.Load, StepStatus.Succeeded)
                                 .AddText("Uri", _main.WebView.Url),
                             false);
                     }
@@ -119,7 +119,7 @@ namespace RALVEREL
                     }
 
                     ProjectExtensions.SendRumLogNow(
-                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.Step.Load, StepStatus.Failed)
+                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.Load, StepStatus.Failed)
                             .AddText("ErrorCode", eventArgs.NativeErrorCode)
                             .AddText("Uri", eventArgs.Url),
                         false);

@@ -21,7 +21,7 @@ namespace RALVEREL
 
             // Club number falls back to 0 when absent; the two casts expect the other keys to hold
             // those enum values.
-            var index = ParamReader.GetClubNo(_vParam, 0);
+            var index = BundleExtensions.GetClubNo(_vParam, 0);
             var blind = (AnimationSpeed) _vParam.Get("Blind_Set_Speed");
             var touType = (BlindSchedule) _vParam.Get("si_no");
 

@@ -68,7 +68,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click);
             StartCoroutine(ClosePoup());
             
         }

@@ -59,7 +59,7 @@ namespace RALVEREL
         IEnumerator _routineIntro()
         {
             SetActive(true);
-            Singleton2<GameManager>.Instance.Sound.PlaySE(SoundEffects.PopupSounds.Notification_Top_Toast, -1);
+            Singleton2<GameManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.Notification_Top_Toast, -1);
 
             // The outro leaves the speed at -1. It is reset and rewound so the intro plays forward
             // from the start.

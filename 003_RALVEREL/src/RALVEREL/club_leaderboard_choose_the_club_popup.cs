@@ -204,7 +204,7 @@ namespace RALVEREL
         {
             base.ShowPopup();
 
-            club_no = ParamReader.GetClubNo(_vParam, 0);
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
             _selected_clubs = (List<int>)_vParam.GetValue("prev_info");
 
             _select_all_clubs_checkbtn.SetCheck(_vParam.GetBool("selected_all_clubs"), true);

@@ -62,7 +62,7 @@ namespace RALVEREL
                 LayoutFitter.ResetOffsets(rt);
 
             // club_no must be set before ShowPartipants, because the union check reads it.
-            club_no = ParamReader.GetClubNo(_vParam, 0);
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
             lb_no = _vParam.GetInt("lb_no");
             ShowPartipants(_vParam.GetBool("record_panel_yn"));
 
@@ -121,7 +121,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
             // The slide-out animation finishes before the popup closes. Without an animator the
             // popup closes at once.
             StartCoroutine(MoveOutCoroutine());

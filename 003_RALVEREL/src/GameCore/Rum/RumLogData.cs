@@ -309,7 +309,7 @@ namespace RALVEREL.Rum
             }
         }
 
-        public static RumLogData CreateWebViewLog(WebViewBackend kind, WebSignUpHost.WebViewEvent eventName, StepStatus state = StepStatus.Info)
+        public static RumLogData CreateWebViewLog(WebViewBackend kind, WebSignUpHost.SignUpEvent eventName, StepStatus state = StepStatus.Info)
         {
             return new RumLogData(LogCategory.WebView, kind.ToString(), eventName.ToString(), state.ToString());
         }

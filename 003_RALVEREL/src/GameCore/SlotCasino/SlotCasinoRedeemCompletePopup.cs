@@ -29,7 +29,7 @@ namespace RALVEREL.SlotCasino
             // either leaves that currency out.
             var type = CurrencyFlags.tdollar;
             type |= CurrencyFlags.casino_chip;
-            ShopCommands.Sender.RequestSendableInformation(type);
+            NetworkHub.Sender.RequestSendableInformation(type);
             return base.ShowPopup();
         }
     }

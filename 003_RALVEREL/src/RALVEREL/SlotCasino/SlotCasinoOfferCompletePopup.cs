@@ -20,7 +20,7 @@ namespace RALVEREL.SlotCasino
         public override bool ShowPopup()
         {
             CurrencyFlags currency = CurrencyFlags.casino_chip;
-            ShopCommands.Sender.RequestBalance(currency);
+            NetworkHub.Sender.RequestBalance(currency);
             AppContext.GetServiceContainer().Resolve<ChipsModelProvider>().Model.OpenEvent.SetValue(0L);
             base.ShowPopup();
             RectTransform rectTransform = transform.GetComponent<RectTransform>();
@@ -35,7 +35,7 @@ namespace RALVEREL.SlotCasino
                 Logger.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
                 return false;
             }
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.show_popup, -1L);
             return true;
         }
 
@@ -51,10 +51,10 @@ namespace RALVEREL.SlotCasino
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<GameManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
             // The close report is sent after the popup has closed.
             ClosePopup(false);
-            ShopCommands.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
+            NetworkHub.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
         }
     }
 }

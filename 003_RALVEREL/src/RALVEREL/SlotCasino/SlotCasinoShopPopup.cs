@@ -146,7 +146,7 @@ namespace RALVEREL.SlotCasino
                 Singleton2<DialogManager>.Instance.ShowSlotCasinoCompletedPopup(showResultModel);
 
                 // Sent only after a successful claim, once the result popup has been queued.
-                ShopCommands.Sender.iiikupmprnk();
+                NetworkHub.Sender.iiikupmprnk();
             }
             else if (resData.err_cd == ResultCode.no_error_value_1)
             {

@@ -47,7 +47,7 @@ namespace RALVEREL.WebView
                 return;
             }
 
-            ProjectExtensions.SendRumLogNow(Rum.RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.RequestEvent.Load, StepStatus.Failed)
+            ProjectExtensions.SendRumLogNow(Rum.RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.Load, StepStatus.Failed)
                 .AddText("ErrorCode", e.NativeErrorCode)
                 .AddText("Uri", e.Url), false);
 
@@ -126,7 +126,7 @@ namespace RALVEREL.WebView
 
         private void On_UrlChanged(object sender, UrlChangedEventArgs e)
         {
-            ProjectExtensions.SendRumLogNow(Rum.RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.RequestEvent.ChangedUrl, StepStatus.Info)
+            ProjectExtensions.SendRumLogNow(Rum.RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Info)
             .AddText("Uri", e.Url), false);
 
             OnChangeUrl?.Invoke(e.Url);
@@ -134,7 +134,7 @@ namespace RALVEREL.WebView
 
         protected virtual void OnPageLoaded(CanvasWebViewPrefab e)
         {
-            ProjectExtensions.SendRumLogNow(Rum.RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.RequestEvent.Load, StepStatus.Succeeded)
+            ProjectExtensions.SendRumLogNow(Rum.RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.Load, StepStatus.Succeeded)
                 .AddText("Uri", e.WebView.Url), false);
 
             OnPageFinished.Invoke();
