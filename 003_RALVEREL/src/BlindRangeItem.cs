@@ -8,7 +8,7 @@ public class BlindRangeItem : RingGameInfoDisplay
 {
     public readonly Loxodon.Framework.Commands.SimpleCommand ClickCommand;
     
-    private readonly ClubPermissions.BlindStructure.RingGameInfo _ringGameinfo;
+    private readonly ClubPermissions.BlindStructure.Payout _ringGameinfo;
     private System.Action<BlindRangeItem> _onClick;
     public readonly int No;
     public int BackOrder;

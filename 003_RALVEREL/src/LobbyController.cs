@@ -246,15 +246,14 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
             return;
         }
 
-        // Same gating as SetProgress, but entries are executed with Dispatch, and club entries
-        // with TryDequeueFirst and Run.
+        // Same gating as SetProgress, but club entries are taken with TryDequeueFirst.
         switch (GetScreenState())
         {
             case LobbyState.MainLobby:
                 if (Singleton2<PopupManager3>.Instance.GetSystemStatus() == 0 &&
                     MainLobby.TryTakeFirst(out var mainDlink) && mainDlink != null)
                 {
-                    mainDlink.Dispatch();
+                    mainDlink.Execute();
                 }
 
                 break;
@@ -266,7 +265,7 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
                         clubLobby.GetClubNo() != -1 &&
                         GetClubById(clubLobby.GetClubNo()).TryDequeueFirst(out var dlink))
                     {
-                        dlink?.Run();
+                        dlink?.Execute();
                     }
                 }
 

@@ -73,7 +73,7 @@ public partial class NoAllocStack
         }
 
         e = _l[0];
-        _l.RemoveAt(1);
+        _l.RemoveAt(0);
         return true;
     }
 

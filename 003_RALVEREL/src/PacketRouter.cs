@@ -1106,7 +1106,7 @@ public abstract class PacketRouter
 			_cmdSystem.Excute<ClubHandlers.UnionSelectBoxClubHandler>(packet);
 			break;
 		case ClubMessageCode.Club_Union_Club_List_RES:
-			_cmdSystem.Excute<ClubHandlers.UnionClubListHandler>(packet);
+			_cmdSystem.Excute<ClubHandlers.ClubListHandler>(packet);
 			break;
 		case ClubMessageCode.Club_Union_Club_List_All_RES:
 			_cmdSystem.Excute<ClubHandlers.UnionClubListAllHandler>(packet);
@@ -2010,7 +2010,7 @@ public abstract class PacketRouter
 			_cmdSystem.Excute<RingGameResponseHandlers.TableInfoStartHandler>(packet);
 			break;
 		case GamePacketId.RingGame_Table_Change_INFO:
-			_cmdSystem.Excute<RingGameResponseHandlers.TableChangeInfoHandler>(packet);
+			_cmdSystem.Excute<RingGameResponseHandlers.TableChangeHandler>(packet);
 			break;
 		case GamePacketId.RingGame_Table_Info_End_RES:
 			_cmdSystem.Excute<RingGameResponseHandlers.TableInfoEndHandler>(packet);

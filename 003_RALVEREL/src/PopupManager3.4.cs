@@ -689,7 +689,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
     #endregion [--------- UnionMemberSearch ---------]
 
-    public void OpenSwipeGuide(GameObject go, TournamentPayOutMTTPopup.GuideType type, ClubSngRate rate, bool cancelMtt)
+    public void OpenSwipeGuide(GameObject go, TournamentPayOutMTTPopup.TYPE type, ClubSngRate rate, bool cancelMtt)
     {
         HSVariant2 param = new HSVariant2();
 

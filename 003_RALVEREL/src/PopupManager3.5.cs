@@ -209,7 +209,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         return true;
     }
     
-    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.TYPE type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "member_user_no");
@@ -580,7 +580,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
 
     public void ShowSngPayouts(
-        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutSNGPopup.ViewerRole type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "Tournament/" + "popup_instantiate_layout_SNG_PayOuts");

@@ -501,7 +501,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// <summary>
     /// MTT 보상테이블 팝업
     /// </summary>
-    public void ShowTournamentPayouts(GameObject parent, TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+    public void ShowTournamentPayouts(GameObject parent, TournamentPayOutMTTPopup.TYPE type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 param = new HSVariant2();
         BundleExtensions.SetPrefabPath(param, "Tournament/popup_instantiate_layout_MTT_PayOuts");

@@ -8,9 +8,9 @@ public class RingGameSettings : ObservableObject
     public readonly int MinBB;
     public readonly int MaxBB;
     public const int Higher = 99999999;
-    public ClubPermissions.BlindStructure.hssonwtrtri RingGameInfo;
+    public ClubPermissions.BlindStructure.Payout RingGameInfo;
 
-    public RingGameSettings(int minBB, int maxBB, ClubPermissions.BlindStructure.hssonwtrtri ringGameInfo)
+    public RingGameSettings(int minBB, int maxBB, ClubPermissions.BlindStructure.Payout ringGameInfo)
     {
         MinBB = minBB;
         MaxBB = maxBB;

@@ -315,7 +315,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
         switch (PokerGameExtensions.GetTourKind(TourInfo.Currency))
         {
             case GameSessionKind.sng_game:
-                Singleton2<PopupManager3>.Instance.ShowSngPayouts(null, TournamentPayOutMTTPopup.orhnnomphim.player, _payoutType, false);
+                Singleton2<PopupManager3>.Instance.ShowSngPayouts(null, TournamentPayOutMTTPopup.TYPE.player, _payoutType, false);
                 return;
 
             case GameSessionKind.mtt_game:
@@ -323,11 +323,11 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
                 {
                     // Satellites show the target tournament and its buy-in instead of the payout
                     // table.
-                    Singleton2<PopupManager3>.Instance.OpenTournamentPayOutPopup(TournamentPayOutMTTPopup.orhnnomphim.satellite, _targetTournamentName, _totalBuyIn);
+                    Singleton2<PopupManager3>.Instance.OpenTournamentPayOutPopup(TournamentPayOutMTTPopup.TYPE.satellite, _targetTournamentName, _totalBuyIn);
                     return;
                 }
 
-                Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(null, TournamentPayOutMTTPopup.orhnnomphim.player, _payoutType, false);
+                Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(null, TournamentPayOutMTTPopup.TYPE.player, _payoutType, false);
                 return;
         }
     }

@@ -42,7 +42,7 @@ namespace RALVEREL
             return item;
         }
 
-        public void SetDisp(InGameRealTimeResultScroll.ResultScrollEntry _data)
+        public void SetDisp(InGameRealTimeResultScroll.RealTimeResultData _data)
         {
             // Null data leaves the previous display and hand-history key untouched.
             if (_data == null || _data.Data is null) return;

@@ -108,11 +108,11 @@ namespace RALVEREL
 
 			public int ClubNo;
 			public long GcKey;
-			public TableTypeId SessionNo;
+			public TableTypeId SiNo;
 			public bool IsTour;
 			public PokerMessages.P_RealTime_Result_Hnd Data;
 
-			public int GroupSeqNo;
+			public int GsNo;
 
 			public int TableNo;
 		}

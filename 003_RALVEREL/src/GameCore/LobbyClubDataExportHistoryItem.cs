@@ -62,7 +62,7 @@ namespace RALVEREL
 
 
 
-        public void SetDisp(LobbyClubDataExportHistoryScroll.ClubDataExportHistoryItem history)
+        public void SetDisp(LobbyClubDataExportHistoryScroll.ExportHistoryParams history)
         {
             if (history == null) return;
 

@@ -81,16 +81,16 @@ namespace RALVEREL
             // Null data means the scroll is not ready, so nothing is filled or scrolled.
             if (_scroll.Data == null) return;
 
-            var data = new System.Collections.Generic.List<TableSettingScroll.Model>();
-            data.Add(new TableSettingScroll.Model
+            var data = new System.Collections.Generic.List<TableSettingScroll.TableSettingData>();
+            data.Add(new TableSettingScroll.TableSettingData
             {
                 styleIdx = 0
             });
-            data.Add(new TableSettingScroll.Model
+            data.Add(new TableSettingScroll.TableSettingData
             {
                 styleIdx = 1
             });
-            data.Add(new TableSettingScroll.Model
+            data.Add(new TableSettingScroll.TableSettingData
             {
                 styleIdx = 2
             });

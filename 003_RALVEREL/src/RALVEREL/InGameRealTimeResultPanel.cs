@@ -106,10 +106,10 @@ namespace RALVEREL
         {
             // 리스트 채우는 과정이 처음 등록이나 갱신이나 같음.
 
-            List<InGameRealTimeResultScroll.ResultScrollEntry> ltData = new List<InGameRealTimeResultScroll.ResultScrollEntry>();
+            List<InGameRealTimeResultScroll.RealTimeResultData> ltData = new List<InGameRealTimeResultScroll.RealTimeResultData>();
             foreach (var data in ggRecv.data_list)
             {
-                ltData.Add(new InGameRealTimeResultScroll.ResultScrollEntry { ClubNo = _clubNo, GcKey = _gcKey, SiNo = _siNo, IsTour = _isTour, Data = data, GsNo = _gsNo, TableNo = _tableNo });
+                ltData.Add(new InGameRealTimeResultScroll.RealTimeResultData { ClubNo = _clubNo, GcKey = _gcKey, SiNo = _siNo, IsTour = _isTour, Data = data, GsNo = _gsNo, TableNo = _tableNo });
             }
 
             // Every refresh replaces the whole list, starting from the first item.

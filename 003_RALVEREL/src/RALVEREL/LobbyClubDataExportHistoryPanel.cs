@@ -78,10 +78,10 @@ namespace RALVEREL
             // then rebuilt from this reply alone.
             _recvDataIdx = res.data_list.Count;
 
-            List<LobbyClubDataExportHistoryScroll.ClubDataExportHistoryItem> data = new List<LobbyClubDataExportHistoryScroll.ClubDataExportHistoryItem>();
+            List<LobbyClubDataExportHistoryScroll.ExportHistoryParams> data = new List<LobbyClubDataExportHistoryScroll.ExportHistoryParams>();
             foreach (var item in res.data_list)
             {
-                var tt = new LobbyClubDataExportHistoryScroll.ClubDataExportHistoryItem { clubNo = res.club_no, data = item };
+                var tt = new LobbyClubDataExportHistoryScroll.ExportHistoryParams { clubNo = res.club_no, data = item };
                 data.Add(tt);
             }
 

@@ -883,7 +883,7 @@ namespace RALVEREL
         }
         public void OnClickPayoutStructureDetail()
         {
-            Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.PayoutMode.creator, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.creator, _payout_type_set, true);
         }
 
         public void ButtonInteractive()

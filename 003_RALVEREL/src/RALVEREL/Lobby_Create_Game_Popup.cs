@@ -97,7 +97,7 @@ namespace RALVEREL
 			// request.
 			yield return new WaitForSeconds(1f);
 
-			Lobby_Create_Game_Templete_Panel.RING_INFO ringInfo = _templete_panel.RING_CREATE_TABLE_LISTS.First();
+			Lobby_Create_Game_Templete_Panel.RING_CREATE_TABLE_LIST_INFO ringInfo = _templete_panel.RING_CREATE_TABLE_LISTS.First();
 			if (ringInfo == null)
 			{
 				yield break;
