@@ -77,7 +77,7 @@ public class AnalyticsTracker : DisposableViewModel
 				}
 				foreach (KeyValuePair<string, string> item in dLinkUTM.AddQuery)
 				{
-					iljriosprlu.qrrujstmvtp(_utmAddon, item.Key, item.Value);
+					DictionaryExtensions.AddOrUpdate(_utmAddon, item.Key, item.Value);
 				}
 				link.Consume();
 			}

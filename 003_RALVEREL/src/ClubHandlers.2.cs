@@ -116,7 +116,7 @@ public static partial class ClubHandlers
                         // This is the popup's own list, not a copy taken here, so Remove below
                         // shrinks the queue the popup holds and the next reply sees one fewer
                         // entry.
-                        List<uinlommiirs> templateList = popup.get_templete_panel().RING_CREATE_TABLE_LISTS;
+                        List<RING_CREATE_TABLE_LIST_INFO> templateList = popup.get_templete_panel().RING_CREATE_TABLE_LISTS;
 
                         // An empty list means nothing is left to create, so the batch ends rather
                         // than calling Find on nothing.
@@ -130,7 +130,7 @@ public static partial class ClubHandlers
 
                         // Matching is by template_no only; if two entries share a number, Find
                         // returns the first and only that one is removed per reply.
-                        uinlommiirs template = templateList.Find(m => (m.DATA.template_no == packet.template_no));
+                        RING_CREATE_TABLE_LIST_INFO template = templateList.Find(m => (m.DATA.template_no == packet.template_no));
                         // A reply for a template no longer in the list cannot advance the queue,
                         // so the batch is ended instead of guessing which entry to send next.
                         if (null == template)

@@ -7,7 +7,7 @@ using System;
 /// View model for the club jackpot screen: the on/off toggle, top-up, top-up history and customized
 /// settings.
 /// </summary>
-public class ClubJackpotViewModel : hrovorjmspr
+public class ClubJackpotViewModel : ClubCommandBase
 {
     private void OnUseJackpotToggle(bool useJackpot)
     {

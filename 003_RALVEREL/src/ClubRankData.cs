@@ -1,7 +1,7 @@
 /// <summary>
-/// Wraps a club tournament-leaderboard rank packet so it can be handled as an nklilljinpp.
+/// Wraps a club tournament-leaderboard rank packet so it can be stored as a TypeCacheBase2 entry.
 /// </summary>
-public class ClubRankData : nklilljinpp
+public class ClubRankData : TypeCacheBase2
 {
     /// <summary>
     /// Holds the packet reference as passed in; no copy is made here.

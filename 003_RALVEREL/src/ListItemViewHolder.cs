@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public class ListItemViewHolder : BaseItemViewsHolder
 {
-    private kkioumiupth view;
+    private IItemView view;
     private IItemsHost bindingAdapter;
     Com.TheFallenGames.OSA.Core.BaseParams _baseParams;
 
@@ -142,7 +142,7 @@ public class ListItemViewHolder : BaseItemViewsHolder
     {
         base.CollectViews();
 
-        view = root.GetComponent<kkioumiupth>();
+        view = root.GetComponent<IItemView>();
         bindingAdapter = root.GetComponent<IItemsHost>();
 
         // Stops early only when both are missing; if just the view is missing, SetParams below is

@@ -107,7 +107,7 @@ public static class LocalizationLoader
     {
         try
         {
-            return lprlounviot.LoadAllText();
+            return Lobby_Util.LoadAllText();
         }
         catch (Exception ex)
         {

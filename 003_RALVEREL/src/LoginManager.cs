@@ -432,7 +432,7 @@ public class LoginManager : Singleton2<LoginManager>
                 popups.OpenGgPassNickNamePopup(new NicknameChangeView(ContextHelper.GetServiceContainer(), result.Pk.pre_vdb_user_key));
                 return;
             case ErrorCode3.GGPass_ShowResetPassword:
-                popups.ShowGgpassResetPassword(new sootrmuiqum(ContextHelper.GetServiceContainer(), result.Pk.UserData.nickname, result.Pk.pre_vdb_user_key, string.Empty));
+                popups.ShowGgpassResetPassword(new LoginPasswordChangeViewModel(ContextHelper.GetServiceContainer(), result.Pk.UserData.nickname, result.Pk.pre_vdb_user_key, string.Empty));
                 return;
             // A common login failure also clears the saved login so the next start does not retry
             // the same stored credentials automatically.
@@ -539,7 +539,7 @@ public class LoginManager : Singleton2<LoginManager>
                     }
                     else if (resp.popup2 == 3)
                     {
-                        Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new sootrmuiqum(ContextHelper.GetServiceContainer(), string.Empty, resp.pre_vdb_user_key, string.Empty)); // 비밀번호 리셋 팝업
+                        Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new LoginPasswordChangeViewModel(ContextHelper.GetServiceContainer(), string.Empty, resp.pre_vdb_user_key, string.Empty)); // 비밀번호 리셋 팝업
                     }
                     break;
                 default: // 기타 에러처리

@@ -25,7 +25,7 @@ public class LoginPasswordChangeViewModel : PasswordChangeViewModel
 
 		// Both checks are raised first so the view shows every error; the reset is sent only if
 		// both pass.
-		if (t_CheckConfirmRequestResult is toomimonhsj.Continue && checkUpdateRequestResult is toomimonhsj.Continue)
+		if (t_CheckConfirmRequestResult is Result.None && checkUpdateRequestResult is Result.None)
 		{
 			var t_Result = await ApiClient.AccountApi.PasswordResetApi.SendResetPassword(RALVEREL.ObsProperty<string>.ImplicitToValue(NewPassword), _preVdbUserKey, _accessToken, false, true);
 			if (!t_Result.IsSucceeded)

@@ -3,7 +3,7 @@ using Loxodon.Framework.Observables;
 using Loxodon.Framework.Services;
 
 
-public class PayoutListController : hrovorjmspr
+public class PayoutListController : ClubCommandBase
 {
     public readonly ObservableList<RingGameInfoDisplay> Payouts = new ObservableList<RingGameInfoDisplay>();
 

@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class PlayerSeatView : SplashTarget, IUiTransformHolder
 {
-	public class PlayerSeatViewFactory : ponjhwosoon
+	public class PlayerSeatViewFactory : ISeatFinder
 	{
 		private HoldemTableViewModel _tableInfo;
 

@@ -492,7 +492,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         OpenPopup2(param, WindowLayer.Normal);
     }
 
-    public void ShowGgpassResetPassword(ResetPasswordViewModel viewModel)
+    public void ShowGgpassResetPassword(PasswordChangeViewModel viewModel)
     {
         HSVariant2 param = BundleExtensions.SetDataContext(CreatePopupData("RALVEREL/popup_instantiate_fullscreen_GGPass_ResetPassword"), viewModel);
         OpenPopup2(param, WindowLayer.Normal);

@@ -27,7 +27,7 @@ public class UserInfo2
 
     public string _restoreAvatarImageName = string.Empty;
 
-    public UserAccount.uhrstiojssk _ggpass_account_type;
+    public UserAccount.E_GGPASS_ACCOUNT_TYPE _ggpass_account_type;
 
     /// <summary>
     /// -1 means no sequence number has been received yet.

@@ -154,7 +154,7 @@ public class WalletListLoader : Singleton2<WalletListLoader>
     /// </summary>
     /// <param name="url"></param>
     /// <returns></returns>
-    /// <exception cref="onurlmpouls"></exception>
+    /// <exception cref="Exception"></exception>
     private async Task<string> RequestTextAsync(string url)
     {
         using var request = UnityEngine.Networking.UnityWebRequest.Get(url);
@@ -169,7 +169,7 @@ public class WalletListLoader : Singleton2<WalletListLoader>
         }
         else
         {
-            throw new onurlmpouls(request.result.ToString());
+            throw new Exception(request.result.ToString());
         }
     }
 
@@ -186,7 +186,7 @@ public class WalletListLoader : Singleton2<WalletListLoader>
         // rejected.
         if (JObject.Parse(rawText)["listings"] is not JObject listings)
         {
-            throw new onurlmpouls("Invalid Formatted RawText");
+            throw new Exception("Invalid Formatted RawText");
         }
 
         var result = new Dictionary<string, T>();

@@ -360,7 +360,7 @@ namespace RALVEREL
                         _btnRight.gameObject.SetActive(true);
                         // Big-blind multiples are shown only on the first betting round when no
                         // preflop raise has happened. Every other case uses pot-fraction presets.
-                        if (!selectCmd.is_raise_of_preflop && suilojmornm.CO_STATE_BET_FIRST == p.TableState)
+                        if (!selectCmd.is_raise_of_preflop && CO_STATE.CO_STATE_BET_FIRST == p.TableState)
                         {
                             _btnRight.SetMultiBB(gcKey, PokerGameExtensions.IsTournament(p.SiNo), p.ClubNo, p.SiNo, btnIndex, allBtns, selectCmd, p.BB, _inputController);
                         }

@@ -249,7 +249,7 @@ namespace RALVEREL
                         // Reads the first entry of top_3_prizes and copies its type, amounts and
                         // name into a new P_Rank_Prize for formatting. No line is added when the
                         // lookup fails.
-                        if (prizeInfo != null && iljriosprlu.jnmsvsuqhmt(prizeInfo.top_3_prizes, 0, out result))
+                        if (prizeInfo != null && IndexAccessExtension.TryGetValue(prizeInfo.top_3_prizes, 0, out result))
                         {
                             var str4 = table.FormatRankPrize(new PokerMessages.P_Rank_Prize
                             {

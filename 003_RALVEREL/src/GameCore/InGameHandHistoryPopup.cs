@@ -455,7 +455,7 @@ namespace RALVEREL
 			// messenger with other listeners.
 			if (_gc_key != response.relay_gc_key)
 				return;
-			PokerMessages.P_Hnd_Hst_Data handData = wroiwojusis.opijkprtlsl(response);
+			PokerMessages.P_Hnd_Hst_Data handData = response.ToHandHistoryData();
 			StageHistory handHistoryInfo = FindHistory(stageNo: response.stage_no) ?? CreateHistory(stageNo: response.stage_no);
 			handHistoryInfo.AppendPage(data: handData, totalCount: response.split_data.sent_total_cnt);
 			if (!response.split_data.is_list_end)

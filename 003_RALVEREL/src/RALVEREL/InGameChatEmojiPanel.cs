@@ -223,7 +223,7 @@ namespace RALVEREL
                 else
                 {
                     //내 이모지 팩
-                    newItem = new InGameChatEmojiScroll.ltinqrltoti();
+                    newItem = new InGameChatEmojiScroll.MineImageItemModel();
                 }
             }
 
@@ -364,7 +364,7 @@ namespace RALVEREL
                     else
                     {
                         //내 이모지 팩
-                        newItem = new InGameChatEmojiScroll.ltinqrltoti();
+                        newItem = new InGameChatEmojiScroll.MineImageItemModel();
                     }
                 }
 

@@ -237,7 +237,7 @@ namespace RALVEREL
                     PokerPackets2.P_Club_TLB_Rank datas = new PokerPackets2.P_Club_TLB_Rank();
                     // For membership rewards, reward_amount is used as the lookup key. The shown
                     // amount becomes the entry's days, and its grade is added.
-                    if (res.datas[i].reward_ty == wuumkolvjlm.membership)
+                    if (res.datas[i].reward_ty == ItemKind.membership)
                     {
                         DataManager.MembershipRewardTable.MembershipReward mempership = DataManager.SendMembership.FindRewardByGp((int)res.datas[i].reward_amount);
                         datas.rank = i + 1;

@@ -10,7 +10,7 @@ namespace RALVEREL.Splash
         [SerializeField]
         private float _moveDuration;
 
-        public override void Play(prriottosnm launchInfo)
+        public override void Play(SplashTransitionRequest launchInfo)
         {
             base.Play(launchInfo);
             // The move runs on the manual timer rather than Unity's own update, keeping it in step

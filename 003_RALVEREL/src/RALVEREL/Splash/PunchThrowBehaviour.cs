@@ -13,7 +13,7 @@ namespace RALVEREL.Splash
         [SerializeField]
         private GameObject fromGameObject;
 
-        public override void Play(prriottosnm launchInfo)
+        public override void Play(SplashTransitionRequest launchInfo)
         {
             base.Play(launchInfo);
             // Only the first launch shows the thrower; later launches reuse the target animation

@@ -231,7 +231,7 @@ namespace RALVEREL.Splash
                 // A hit on this player always goes to channel 1 with sound and vibration.
                 if (TargetController.MySeatId == targetSeats[i])
                 {
-                    var setting = new prriottosnm
+                    var setting = new SplashTransitionRequest
 
                     {
                         From = from,
@@ -250,7 +250,7 @@ namespace RALVEREL.Splash
                 {
                     // For other seats, only the first launch plays sound and vibration, so a throw
                     // at many seats plays them once.
-                    var setting = new prriottosnm
+                    var setting = new SplashTransitionRequest
                     {
                         From = from,
                         To = to,
