@@ -13,16 +13,16 @@ public static class CurrencyExtensions
     {
         // A zero or negative added amount is ignored and only the base amount shows.
         if( added_chip <= 0 )
-            multiCurrency.SetSingleCurrency(rankingType, CurrencyFactory.FormatAmount(rankingType, chip, strCUnit, false),false,"",true,false);
+            multiCurrency.SetSingleCurrency(rankingType, CurrencyFactory.FormatCurrencyText(rankingType, chip, strCUnit, false),false,"",true,false);
         else
         {
             if( rankingType == ItemKind.tdollar )
             {
-                multiCurrency.SetSingleCurrency(rankingType, CurrencyFactory.FormatAmount(rankingType, chip + added_chip, strCUnit, false),false,"",true,false);
+                multiCurrency.SetSingleCurrency(rankingType, CurrencyFactory.FormatCurrencyText(rankingType, chip + added_chip, strCUnit, false),false,"",true,false);
             }
             else
             {
-                multiCurrency.SetSingleCurrency(rankingType, CurrencyFactory.FormatAmount(rankingType, chip, strCUnit, false),true,"",true,true);
+                multiCurrency.SetSingleCurrency(rankingType, CurrencyFactory.FormatCurrencyText(rankingType, chip, strCUnit, false),true,"",true,true);
                 multiCurrency.SetCurrency( RewardKind.tdollar, NumberFormatting.FormatSignedChips(added_chip, false, ScalingMode.NotScaled), false, "", true, false );
             }
         }

@@ -501,10 +501,10 @@ public class HoldemTableViewModel : SocketReceiverContext
         if (prize.ty == ItemKind.tdollar)
             return NumberFormatting.FormatSignedChips(prize.amount + Math.Max(0L, prize.added_amount), true, ScalingMode.NotScaled);
         if (prize.added_amount <= 0L)
-            return CurrencyFactory.FormatPrize(prize.ty, prize.amount, prize.name, true);
+            return CurrencyFactory.FormatCurrencyText(prize.ty, prize.amount, prize.name, true);
         return string.Format("{0}+{1}",
             NumberFormatting.FormatSignedChips(Math.Max(0L, prize.added_amount), true, ScalingMode.NotScaled),
-            CurrencyFactory.FormatPrize(prize.ty, prize.amount, prize.name, true));
+            CurrencyFactory.FormatCurrencyText(prize.ty, prize.amount, prize.name, true));
     }
 
     public void IncrementHandCount(long stageNo)

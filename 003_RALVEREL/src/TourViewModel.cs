@@ -479,7 +479,7 @@ public class TourViewModel : PanelViewModel
                        ScalingMode.Auto);
 
             else
-                return CurrencyFactory.GetPrizeText(
+                return CurrencyFactory.FormatCurrencyText(
                        PlayerInfo.current_itm_prize.ty,
                        PlayerInfo.current_itm_prize.amount,
                        PlayerInfo.current_itm_prize.name,
@@ -498,7 +498,7 @@ public class TourViewModel : PanelViewModel
             {
                 if (PlayerInfo.current_itm_prize.added_amount <= 0)
                 {
-                    return CurrencyFactory.GetPrizeText(
+                    return CurrencyFactory.FormatCurrencyText(
                                    PlayerInfo.current_itm_prize.ty,
                                    PlayerInfo.current_itm_prize.amount,
                                    PlayerInfo.current_itm_prize.name,
@@ -509,7 +509,7 @@ public class TourViewModel : PanelViewModel
                     // A positive added amount is shown in dollars before the item prize, joined
                     // with a plus sign.
                     return $"{NumberFormatting.FormatDollarAmount(Math.Max(0, PlayerInfo.current_itm_prize.added_amount), true, ScalingMode.NotScaled)}+" +
-                        $"{CurrencyFactory.GetPrizeText(PlayerInfo.current_itm_prize.ty, PlayerInfo.current_itm_prize.amount, PlayerInfo.current_itm_prize.name, true)}";
+                        $"{CurrencyFactory.FormatCurrencyText(PlayerInfo.current_itm_prize.ty, PlayerInfo.current_itm_prize.amount, PlayerInfo.current_itm_prize.name, true)}";
                 }
             }
         }        
