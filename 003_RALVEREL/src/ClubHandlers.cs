@@ -399,7 +399,7 @@ public static partial class ClubHandlers
 			}
 
 			{
-				DictionaryUtils.SetValue(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
+				DictionaryExtensions.AddOrUpdate(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
 
 				EventRouter.Dispatch(SignalNames.ClubLeaderboardButton, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_data.club_no).SetBool("is_leaderboard_icon", packet.is_leaderboard_icon));
 			}

@@ -10,7 +10,7 @@ where TBase : class
 	private Dictionary<Type, TBase> _packets  = new Dictionary<Type, TBase>();
 	
 	public  void ClearAll() { _packets.Clear(); }
-	public  void AddPacket<T>(T p) where T : TBase { DictionaryUtil.Upsert(_packets, typeof(T), p); }
+	public  void AddPacket<T>(T p) where T : TBase { DictionaryExtensions.AddOrUpdate(_packets, typeof(T), p); }
 	/// <summary>
 	/// Matches on the exact type argument, so asking for a base type will not find a stored
 	/// subtype; a found message is removed.

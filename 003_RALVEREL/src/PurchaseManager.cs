@@ -826,7 +826,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                         ushort key = _model.GetSpareToken();
                         if (_model.Catalog.IsDiamondProduct(apple.productID))
                         {
-                            _model.Purchase.DiasIos.Add(new DiamondIosEntry(key, receipts[i].transactionID, apple.productID, transactionReceipt, productType, MembershipChangeType.none));
+                            _model.Purchase.DiasIos.Add(new CasinoChipsIosEntry(key, receipts[i].transactionID, apple.productID, transactionReceipt, productType, MembershipChangeType.none));
                             this.SendPendingDiamondsAsync().Forget();
                         }
                         else if (_model.Catalog.IsCasinoChipProduct(apple.productID))
@@ -877,7 +877,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
         // iOS diamond records are also never marked as sent here, so each call resends every
         // queued receipt.
-        foreach (DiamondIosEntry p in this._model.Purchase.DiasIos)
+        foreach (CasinoChipsIosEntry p in this._model.Purchase.DiasIos)
         {
             if (false == p.IsSent)
             {
@@ -997,7 +997,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                         {
                             if (AppEnvironment.IsIos())
                             {
-                                _model.Purchase.DiasIos.Add(new DiamondIosEntry(key, product.transactionID, product.definition.id, product.receipt, product.definition.type, MembershipChangeType.none));
+                                _model.Purchase.DiasIos.Add(new CasinoChipsIosEntry(key, product.transactionID, product.definition.id, product.receipt, product.definition.type, MembershipChangeType.none));
                             }
                             else if (AppEnvironment.IsAndroid())
                             {

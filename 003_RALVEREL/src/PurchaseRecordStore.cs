@@ -5,7 +5,7 @@ public class PurchaseRecordStore
     public List<PurchaseInfo> SubsAos = new List<PurchaseInfo>();
     public List<PurchaseReceipt2> SubsIos = new List<PurchaseReceipt2>();
     public List<PurchaseRecord2> DiasAos = new List<PurchaseRecord2>();
-    public List<DiasIosEntry> DiasIos = new List<DiasIosEntry>();
+    public List<CasinoChipsIosEntry> DiasIos = new List<CasinoChipsIosEntry>();
     public List<PurchaseRecord> SubsAosDeferredProration = new List<PurchaseRecord>();
     public List<PurchaseVerification> CasinoChipsAos = new List<PurchaseVerification>();
     public List<CasinoChipsIosEntry> CasinoChipsIos = new List<CasinoChipsIosEntry>();

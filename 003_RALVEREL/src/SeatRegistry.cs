@@ -29,7 +29,7 @@ public class SeatRegistry
     public void ApplyLabels(System.Collections.Generic.List<ClubPackets.P_Profile_Player_Label> data)
     {
         foreach (ClubPackets.P_Profile_Player_Label labelNote in data)
-            DictionaryHelper.AddOrUpdate(_labelNotes, labelNote.user_no, labelNote);
+            DictionaryExtensions.AddOrUpdate(_labelNotes, labelNote.user_no, labelNote);
 
         foreach (var player in Values)
         {

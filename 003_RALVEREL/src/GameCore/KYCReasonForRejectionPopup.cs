@@ -38,7 +38,7 @@ namespace RALVEREL
 		/// </summary>
 		void OnClickNext()
 		{
-			if (Singleton2<UserAccount>.Instance.GetActiveMembership() == CheckSignInType.NotRegister)
+			if (Singleton2<UserAccount>.Instance.GetActiveMembership() == TicketTier.none)
 			{
 				Singleton2<PopupManager3>.Instance.OpenWithCallback(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_status"), MessageBoxKind.Warning, -1L);
 			}

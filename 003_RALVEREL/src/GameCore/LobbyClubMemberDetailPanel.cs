@@ -64,7 +64,7 @@ namespace RALVEREL
         /// </summary>
         private void SetGameStatData(ExpiryPeriod period, PokerPackets2._s_club_statistics statistics)
         {
-            DictionaryUtils.AddItem(_statDict, period, statistics);
+            DictionaryExtensions.AddOrUpdate(_statDict, period, statistics);
 
             if (!_statTimerDict.TryGetValue(period, out var timer))
             {

@@ -531,7 +531,7 @@ namespace RALVEREL
             _handHistoryYn = false;
             _canShowProfile = true;
 
-            if (gameType.GetVariant() != eclubcommon.SeatInfoType._BLANK)
+            if (gameType.GetVariant() != GameVariant2.None2)
             {
                 _objCardsLarge.Initialize(gameType.GetVariant(), holdType, null);
             }
@@ -711,7 +711,7 @@ namespace RALVEREL
             _gameTable = gameTable;
             _gcKey = tableInfo.GCKey;
 
-            if (tableInfo.SiNo.GetVariant() != eclubcommon.SeatInfoType._BLANK)
+            if (tableInfo.SiNo.GetVariant() != GameVariant2.None2)
             {
                 _objCardsLarge.Initialize(tableInfo.SiNo.GetVariant(), tableInfo.SeatRingViewModel.Type, gameTable.GetCardMoveOriginTf());
             }
@@ -815,7 +815,7 @@ namespace RALVEREL
             {
                 // With an active membership, my own seat goes to the smart HUD box instead of the
                 // profile popup.
-                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
+                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != TicketTier.none)
                 {
                     tableInfo.SmartHUDMyBox.pwuorwnmijp(profileData);
 
@@ -827,7 +827,7 @@ namespace RALVEREL
             }
             else
             {
-                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
+                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != TicketTier.none)
                 {
                     Singleton2<PopupManager3>.Instance.ShowSmartHudProfilePopup(userInfo, profileData, tableInfo);
 
@@ -978,7 +978,7 @@ namespace RALVEREL
 
             // With an active membership, other players get the HUD box and a long press on my own
             // seat does nothing. Without one, a nickname tooltip is shown.
-            if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
+            if (Singleton2<UserAccount>.Instance.GetActiveMembership() != TicketTier.none)
             {
                 if (_seatInfo.IsMySeat)
                     return;
@@ -1067,7 +1067,7 @@ namespace RALVEREL
             _handHistoryYn = true;
             _canShowProfile = false;
 
-            if (gameType.GetVariant() != eclubcommon.SeatInfoType._BLANK)
+            if (gameType.GetVariant() != GameVariant2.None2)
             {
                 _objCardsLarge.Initialize(gameType.GetVariant(), holdType, null);
             }

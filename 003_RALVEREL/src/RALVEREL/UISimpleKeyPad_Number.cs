@@ -460,7 +460,7 @@ namespace RALVEREL
         {
             // The same 0.0001 nudge as in ButtonOnClick keeps scaling by 100 from truncating one
             // unit low.
-            return (long) (StringParsing.ToDouble(input) * 100.0 + 0.0001);
+            return (long) (NumberUtil.ParseDouble(input) * 100.0 + 0.0001);
         }
 
         public static string FormatVmString(long Value)

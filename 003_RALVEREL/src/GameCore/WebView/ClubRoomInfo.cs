@@ -274,7 +274,7 @@ public class DefaultHost : CommandQueueBase
 public class SoundEffectController : ISoundVolumeControl
 {
     #region members
-    Sound _sound => Singleton2<OptionsManager>.Instance.Sound;
+    SoundService _sound => Singleton2<OptionsManager>.Instance.Sound;
     HoldemTableViewModel _tableInfo;
 
     Dictionary<int, SoundService.SoundEvent> _dict;

@@ -141,7 +141,7 @@ namespace RALVEREL.SlotCasino
         {
             if (resData.err_cd == 0)
             {
-                var showResultModel = new CasinoChipPurchaseData(AppContext.GetServiceContainer(), resData);
+                var showResultModel = new CasinoChipPurchaseData(ContextHelper.GetServiceContainer(), resData);
 
                 Singleton2<DialogManager>.Instance.ShowSlotCasinoCompletedPopup(showResultModel);
 
