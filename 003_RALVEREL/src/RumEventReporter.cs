@@ -1,7 +1,7 @@
 using RALVEREL.Rum;
 using Newtonsoft.Json.Linq;
 
-public class RumEventReporter : RumEventBase
+public class RumEventReporter : TestUnitRunner
 {
     private SocketCommand _mode;
 

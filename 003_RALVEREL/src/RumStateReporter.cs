@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class RumStateReporter : RumReporterBase
+public class RumStateReporter : TestUnitRunner
 {
 	private HttpMethod2 _mode;
 	public RumStateReporter(HttpMethod2 mode)

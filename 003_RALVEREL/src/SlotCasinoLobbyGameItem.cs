@@ -5,7 +5,7 @@ using Loxodon.Framework.Services;
 /// Lobby entry for one slot casino game. ViewType comes from the ItemKind given at construction and
 /// selects the row layout.
 /// </summary>
-public class SlotCasinoLobbyGameItem : ViewModelBase3<EmptyDerivedBehaviour>
+public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 {
 	private int _viewType;
 
