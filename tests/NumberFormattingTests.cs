@@ -72,6 +72,20 @@ public class NumberFormattingTests
     }
 
     [Fact]
+    public void TypedStacksParseBackToChips()
+    {
+        // RaiseControls_PC: the typed amount is cleaned, then read as chips.
+        Assert.Equal("1234.56", NumberFormatting.NormalizeDecimalText(false, false, 1, "1,234.567"));
+        Assert.Equal("1500", NumberFormatting.NormalizeDecimalText(true, false, 0, "1,500.5"));
+        Assert.Equal(123456L, NumberFormatting.ParseChipsFromText(false, false, 1, 200, "1234.56"));
+        Assert.Equal(1500L, NumberFormatting.ParseChipsFromText(true, false, 0, 200, "1500"));
+        // KeyPadController: 2.5 BB at a big blind of 200 is 500 chips.
+        Assert.Equal(500L, NumberFormatting.ParseChipsFromText(false, true, 1, 200, "2.5"));
+        Assert.Equal(0L, NumberFormatting.ParseChipsFromText(false, false, 1, 200, ""));
+        Assert.Equal(0L, NumberFormatting.ParseChipsFromText(false, false, 1, 200, "abc"));
+    }
+
+    [Fact]
     public void EmailCheck()
     {
         Assert.True(NumberFormatting.IsValidEmail("player@example.com"));

@@ -154,4 +154,12 @@ public class Logger
 		LogWriter.WriteLog(sb.ToString());
 		return false;
 	}
+
+	/// <summary>
+	/// An analytics step (category and action), sent to the remote log as a GA record.
+	/// </summary>
+	public static void SendGA(string category, string action)
+	{
+		ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateInAppEventLog(FeatureGroups.FeatureFlag.GA, FeatureGroups.RequestMethod.None, StepStatus.Info).AddText(category, action), false);
+	}
 }

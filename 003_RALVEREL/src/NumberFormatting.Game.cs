@@ -47,4 +47,9 @@ public static partial class NumberFormatting
             return 0L;
         return (long)Math.Round(value * GetChipScale(kind, code), MidpointRounding.AwayFromZero);
     }
+
+    /// <summary>
+    /// A leaderboard's period: "start ~ end".
+    /// </summary>
+    public static string FormatTimeRange(long start, long end) => TimeHelpers.FormatUnixDottedDateTime(start) + " ~ " + TimeHelpers.FormatUnixDottedDateTime(end);
 }

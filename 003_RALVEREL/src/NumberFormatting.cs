@@ -15,6 +15,7 @@ public static partial class NumberFormatting
     private const long ChipScale = 100L;
     private const string PlusColor = "#6DD73C";
     private const string MinusColor = "#F0360B";
+    private const string BraintreeNoticeKey = "braintree_notice_date";
     private static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
 
     // Grouping: 1234567 gives "1,234,567".
@@ -149,6 +150,75 @@ public static partial class NumberFormatting
     {
         return FormatStackLabel(isTour, clubNo, bb, value, inBB ? BlindMode.BB : BlindMode.Chips);
     }
+
+    /// <summary>
+    /// Typed stack text cleaned for parsing: grouping and stray characters dropped, and decimals
+    /// kept only where the amount can have them (two places, none for tournament chips).
+    /// </summary>
+    public static string NormalizeDecimalText(bool isTour, bool inBB, long clubNo, string text)
+    {
+        if (string.IsNullOrEmpty(text))
+            return string.Empty;
+        int places = isTour && !inBB ? 0 : 2;
+        StringBuilder sb = new StringBuilder();
+        int decimals = -1;
+        foreach (char c in text)
+        {
+            if (char.IsDigit(c))
+            {
+                if (decimals < 0)
+                    sb.Append(c);
+                else if (decimals < places)
+                {
+                    sb.Append(c);
+                    decimals++;
+                }
+            }
+            else if (c == '.' && decimals < 0)
+            {
+                decimals = 0;
+                if (places > 0)
+                    sb.Append(c);
+            }
+        }
+        return sb.ToString();
+    }
+
+    /// <summary>
+    /// The chips a typed stack stands for: in big blinds "2.5" at a big blind of 200 is 500,
+    /// tournament chips are whole, club chips hundredths ("12.5" is 1250); bad text gives 0.
+    /// </summary>
+    public static long ParseChipsFromText(bool isTour, bool inBB, long clubNo, long bb, string text)
+    {
+        decimal value;
+        if (string.IsNullOrEmpty(text) || !decimal.TryParse(text.Replace(",", ""), NumberStyles.Number, Invariant, out value))
+            return 0L;
+        if (inBB)
+            return (long)Math.Round(value * bb, MidpointRounding.AwayFromZero);
+        return (long)Math.Round(isTour ? value : value * ChipScale, MidpointRounding.AwayFromZero);
+    }
+
+    /// <summary>
+    /// A satellite's entry target and seat count, with the rest of the prize in chips:
+    /// "Main Event x3 + 1,200".
+    /// </summary>
+    public static string FormatEntryLabel(string name, long clubNo, int count, long restPrize)
+    {
+        string text = count > 0 ? name + " x" + FormatGrouped(count) : name;
+        return restPrize > 0 ? text + " + " + FormatClubChip(clubNo, restPrize, ScalingMode.Auto) : text;
+    }
+
+    /// <summary>
+    /// The text a label shows for content; layout is left to the label.
+    /// </summary>
+    public static string FormatBigBlindLabel(string content, Text label) => content ?? string.Empty;
+
+    /// <summary>
+    /// "Don't show again" hides the Braintree notice for the rest of the day.
+    /// </summary>
+    public static void SaveBraintreeNoticeDate() => PrefsStore.SetString(BraintreeNoticeKey, DateTime.Now.ToString("yyyyMMdd", Invariant));
+
+    public static bool ShouldShowBraintreeNotice() => PrefsStore.GetString(BraintreeNoticeKey, string.Empty) != DateTime.Now.ToString("yyyyMMdd", Invariant);
 
     /// <summary>
     /// Amounts as big blinds: 500 chips at a big blind of 200 give 2.5; a big blind of 0 gives 0.

@@ -64,7 +64,7 @@ public class RumLogBatch
         {
             // A failure is logged and yields an empty string, so callers must treat empty text as
             // "nothing to send".
-            Logger.LogException("rum_req : Serialization Failed", ex.Message);
+            Logger.LogError("rum_req : Serialization Failed", ex.Message);
         }
 
         return string.Empty;

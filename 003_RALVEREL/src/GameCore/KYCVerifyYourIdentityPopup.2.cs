@@ -277,7 +277,7 @@ namespace RALVEREL
         public void DispCountry(string countryShort)
         {
             _country_short = countryShort;
-            _flag_img.sprite = NumberFormatting.GetFlagSprite(countryShort);
+            _flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(countryShort);
             // The flag is always updated. The country name is updated only when the country table
             // has loaded, and an unknown code shows the localized "unknown" label.
             if(FSMonoSingleton<DataManager>.Instance.countryInfos != null) 
@@ -294,7 +294,7 @@ namespace RALVEREL
                 _country_obj.text = countryName;
                 
             }
-            _third_flag_img.sprite = NumberFormatting.GetFlagSprite(countryShort);
+            _third_flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(countryShort);
         }
 
         public void OnClickSelectImgType(int type)

@@ -46,7 +46,7 @@ namespace RALVEREL
             set
             {
                 _country = value;
-                _countryFlag.sprite = NumberFormatting.GetFlagSprite(_country);
+                _countryFlag.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(_country);
                 // If country infos are not loaded yet, the name area keeps its previous text while
                 // the flag still updates.
                 if (FSMonoSingleton<DataManager>.Instance.countryInfos != null)

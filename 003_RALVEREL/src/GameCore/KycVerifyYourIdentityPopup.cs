@@ -57,7 +57,7 @@ namespace RALVEREL
 				this._country = value;
 				// The flag is set before the country-list check, so it still updates when the
 				// country list is not loaded.
-				this._flag.sprite = NumberFormatting.GetFlagSprite(this._country);
+				this._flag.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(this._country);
 				// With no country list loaded, the previous country label text is left unchanged.
 				if (FSMonoSingleton<DataManager>.Instance.countryInfos == null)
 					return;

@@ -323,7 +323,7 @@ namespace RALVEREL
         public void DispCountry(string short_name)
         {
             _country_short = short_name;
-            this._flag_img.sprite = NumberFormatting.GetFlagSprite(short_name);
+            this._flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(short_name);
             // If no country table is loaded, the name text keeps its previous value, but both
             // flags still update.
             if(FSMonoSingleton<DataManager>.Instance.countryInfos != null)
@@ -332,7 +332,7 @@ namespace RALVEREL
                 // An unknown code shows the localized "unknown" label instead of a blank.
                 _country_obj.text =  FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetCountry(short_name, out c) ? c.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
             }
-            this._third_flag_img.sprite = NumberFormatting.GetFlagSprite(short_name);
+            this._third_flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(short_name);
         }
         public void OnClickChangeImgType(int index)
         {

@@ -109,7 +109,7 @@ namespace RALVEREL
             var citizenCode = Singleton2<UserAccount>.Instance.GetCountryCode();
             // Activated here because Awake hides every panel.
             _panel_objs[(int)ProfileSection.citizenship].SetActive(true);
-            _citizenFlagImage.sprite = _citizenFlagImage.sprite = NumberFormatting.GetFlagSprite(citizenCode);
+            _citizenFlagImage.sprite = _citizenFlagImage.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(citizenCode);
             // While country data is missing, the name text keeps whatever it showed last; only the
             // flag refreshes.
             if (FSMonoSingleton<DataManager>.Instance.countryInfos != null)

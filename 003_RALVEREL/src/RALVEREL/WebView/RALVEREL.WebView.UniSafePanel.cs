@@ -37,7 +37,7 @@ namespace RALVEREL.WebView
 			{
 				// Creation or showing failed, so the external browser is the fallback and the URL
 				// still opens.
-				Logger.LogError("UniSafePanel", ex);
+				Logger.LogException("UniSafePanel", ex);
 				ApiClient.OpenExternalUrl(url);
 			}
 		}

@@ -51,7 +51,7 @@ namespace RALVEREL.CyveRel.Citizenship
             set
             {
                 _countryCode = value;
-                _flagImage.sprite = NumberFormatting.GetFlagSprite(_countryCode);
+                _flagImage.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(_countryCode);
                 
                 // If country data has not loaded yet, the flag still updates but the name text
                 // keeps its old value.
