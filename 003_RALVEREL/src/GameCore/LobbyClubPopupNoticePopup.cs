@@ -41,7 +41,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rectTransform);
             }
 
-            _clubNo = ParamReader.GetClubNo(_vParam, 0);
+            _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
             _noticeVer = _vParam.GetInt("notice_ver");
             
             _titleText.text = _vParam.GetString("title");

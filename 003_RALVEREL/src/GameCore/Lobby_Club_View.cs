@@ -37,7 +37,7 @@ namespace RALVEREL
 
         public void Draw_P_Club_RG_Detail_Update_INFO(ClubPackets3.P_Club_RG_Detail_Update_INFO pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.Draw_P_Club_RG_Detail_Update_INFO(pck);
         }
 
@@ -121,7 +121,7 @@ namespace RALVEREL
             _clubMemebershipExpireChecked = true;
 
             // Only managers and masters get the expiry alert.
-            if (!WaitlistUtil.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
+            if (!ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
                 return;
 
             int dayLeft = Singleton2<ClubLobbyManager>.Instance.GetRemainDays(_clubNo);
@@ -136,7 +136,7 @@ namespace RALVEREL
 
             // The alert is shown at most once per calendar day per club, keyed by a per-club date
             // string.
-            var date = TimeFormatUtil.ToIsoDateString(DateTime.Now);
+            var date = TimeHelpers.ToIsoDateString(DateTime.Now);
             var pref = StringPreference.GetString($"membership_alert_{_clubNo}", "");
 
             if (date == pref)
@@ -202,7 +202,7 @@ namespace RALVEREL
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.TourOpenDetailPopup(pck.tour_no);
         }
 
@@ -226,7 +226,7 @@ namespace RALVEREL
         }
         public void OnSignalClubName(HSVariant2 msg)
         {
-            _scroll.RenameClub(ParamReader.GetClubNo(msg, 0));
+            _scroll.RenameClub(BundleExtensions.GetClubNo(msg, 0));
         }
 
         void OnDisable()
@@ -246,7 +246,7 @@ namespace RALVEREL
 
         void OnCheckPasswordRes(ClubPackets3.P_Club_Check_Password_RES pck)
         {
-            if (!ObjectValidator.IsValid(_scroll))
+            if (!UnityExtensions.IsValid(_scroll))
                 return;
 
             // A zero tour number means the password was for a ring game table, so that table row
@@ -335,7 +335,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES)msg.Get("add_res");
 
-                if (pck.club_no == _clubNo && ObjectValidator.IsValid(_scroll))
+                if (pck.club_no == _clubNo && UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Add_RES(pck);
                 }
@@ -344,7 +344,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES)msg.Get("cancel_res");
 
-                if (ObjectValidator.IsValid(_scroll))
+                if (UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Cancel_RES(pck);
                 }
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_lobby_view_pck == null || _lobby_view_pck.club_data == null)
                 return;
 
-            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, WaitlistUtil.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
+            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace RALVEREL
 
         void OnRgDetailStart(ClubPackets3.P_Club_RG_Detail_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
             {
                 _scroll.ExpandRGItem(pck.table_no);
             }
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            NetworkHub.Sender.GetPopupNotice(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            NetworkHub.Sender.GetPopupNotice(clubNo, TimeHelpers.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

@@ -84,7 +84,7 @@ namespace RALVEREL
             try
             {
                 RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree");
-                LogService.SendRumLogNow(startRum, false);
+                ProjectExtensions.SendRumLogNow(startRum, false);
 
                 var shopUrl = "";
                 // The diamond URLs carry the login session key; the membership URL carries the
@@ -131,12 +131,12 @@ namespace RALVEREL
 
                 // The URL is logged with the session key masked.
                 RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
-                LogService.SendRumLogNow(endRum, false);
+                ProjectExtensions.SendRumLogNow(endRum, false);
             }
             catch (System.Exception ex)
             {
                 var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
-                LogService.SendRumLog(faileRum, false);
+                ProjectExtensions.SendRumLog(faileRum, false);
             }
         }
 
@@ -145,7 +145,7 @@ namespace RALVEREL
             try
             {
                 RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
-                LogService.SendRumLogNow(consumableData, false);
+                ProjectExtensions.SendRumLogNow(consumableData, false);
 
                 // Any URL starting with the shop base plus "/braintree_res" ends the checkout; the
                 // page itself shows the result.
@@ -157,7 +157,7 @@ namespace RALVEREL
             catch (System.Exception ex)
             {
                 RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
-                LogService.SendRumLog(exceptionData, false);
+                ProjectExtensions.SendRumLog(exceptionData, false);
 
                 // Even if logging the navigation fails, the popup closes, so the user is not left
                 // stuck in the checkout.

@@ -128,7 +128,7 @@ namespace RALVEREL
         private void disband_table()
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (gc != null)
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(gc.GCKey, DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_disband_table"),
                     Singleton2<LocalizationManager>.Instance.Translate("info_disband_table"),
@@ -151,7 +151,7 @@ namespace RALVEREL
             // Every control is reset and the toggles are disabled until the option response
             // reaches ResDataInfo.
             _expire_time = _vParam.GetLong("expire_time");
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (gc == null)
                 return false;
 

@@ -91,7 +91,7 @@ namespace RALVEREL
         private bool CheckIsPdfFormat(string file_path)
         {
             string mime_type = "";
-            MimeTypeResolver.GetMimeType(file_path, out mime_type);
+            MimeTypeResolver.TryGetMimeType(file_path, out mime_type);
             if ("application/pdf" == mime_type)
             {
                 return true;
@@ -323,7 +323,7 @@ namespace RALVEREL
         public void DispCountry(string short_name)
         {
             _country_short = short_name;
-            this._flag_img.sprite = NumberFormatting.GetFlagSprite(short_name);
+            this._flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(short_name);
             // If no country table is loaded, the name text keeps its previous value, but both
             // flags still update.
             if(FSMonoSingleton<DataManager>.Instance.countryInfos != null)
@@ -332,7 +332,7 @@ namespace RALVEREL
                 // An unknown code shows the localized "unknown" label instead of a blank.
                 _country_obj.text =  FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetCountry(short_name, out c) ? c.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
             }
-            this._third_flag_img.sprite = NumberFormatting.GetFlagSprite(short_name);
+            this._third_flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(short_name);
         }
         public void OnClickChangeImgType(int index)
         {
@@ -554,7 +554,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                Logger.LogEx("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
             base.ClosePopup(animation);
@@ -649,7 +649,7 @@ namespace RALVEREL
             // country and guide message are set only after this check.
             if (_vParam == null)
             {
-                Logger.LogEx("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
 

@@ -14,7 +14,7 @@ namespace RALVEREL
 		public void OnCloseQuitMessageBox(YesNoUnknown button, object context)
 		{
 			if (button == YesNoUnknown.Yes)
-				AppQuitter.ShutdownSafely();
+				AppEnvironment.ShutdownSafely();
 		}
 
 		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;

@@ -102,7 +102,7 @@ namespace RALVEREL
 			{
 				UiTextHelpers.ResetOffsets(rect);
 			}
-			club_no = ParamReader.GetClubNo(_vParam, 0);
+			club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			Edit_yn = _vParam.IsTrue("edit_yn");
 			Announce_yn = _vParam.IsTrue("announce_yn");
 			

@@ -18,7 +18,7 @@ namespace RALVEREL
 
         private void _StopCorutine()
         {
-            LogSettings.LogLevel = 0;
+            Logger.LogLevel = 0;
             if (_coroutine != null)
             {
                 StopCoroutine(_coroutine);
@@ -51,7 +51,7 @@ namespace RALVEREL
                 return;
             }
 
-            LogSettings.LogLevel = -1;
+            Logger.LogLevel = -1;
             if (CanShow() && !gameObject.activeSelf)
             {
                 gameObject.SetActive(true);
@@ -73,13 +73,13 @@ namespace RALVEREL
 
         IEnumerator _Coroutine_FailHidding(string msg, float delayTime)
         {
-            yield return TimeUtil.GetWaitForSeconds(delayTime);
+            yield return WaitForSecondsCache.GetWaitForSeconds(delayTime);
             Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_notice"), Singleton2<LocalizationManager>.Instance.Translate("msg_connection_failed"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_exit"), (returnCode, data) =>
             {
                 // Only the second button quits the app; the first just dismisses the box and
                 // leaves the overlay as it is.
                 if (returnCode == YesNoUnknown.No2)
-                    AppQuitter.ShutdownSafely();
+                    AppEnvironment.ShutdownSafely();
             }, msg, SizeCategory.Small, PopupCode.Common);
         }
 

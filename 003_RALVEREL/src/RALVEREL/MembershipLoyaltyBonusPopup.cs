@@ -24,10 +24,10 @@ namespace RALVEREL
             // runs before this check.
             if (_vParam == null)
             {
-                LogSettings.iktouqjwuhl("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
-            _text.text = ChipFormatter.FormatGroupedLong(_vParam.GetInt("cnt"));
+            _text.text = NumberFormatting.FormatGroupedLong(_vParam.GetInt("cnt"));
 
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
             return true;
@@ -37,7 +37,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                LogSettings.iktouqjwuhl("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
 
@@ -61,10 +61,10 @@ namespace RALVEREL
             {
                 // Pending casino notices and the trial notice are removed before the completion
                 // notice is queued again, so it is shown once.
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer);
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer_complete);
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.membership_trial);
-                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
             }
         }
     }

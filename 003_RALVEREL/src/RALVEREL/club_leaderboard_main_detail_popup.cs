@@ -62,7 +62,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rt);
 
             // club_no must be set before ShowPartipants, because the union check reads it.
-            club_no = ParamReader.GetClubNo(_vParam, 0);
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
             lb_no = _vParam.GetInt("lb_no");
             ShowPartipants(_vParam.IsTrue("record_panel_yn"));
 
@@ -182,13 +182,13 @@ namespace RALVEREL
                 _union_info_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_off");
             else
             {
-                _union_info_text.text = ChipFormatter.ClubFilterLabel(res.lb_data.all_club_at_union,
+                _union_info_text.text = NumberFormatting.ClubFilterLabel(res.lb_data.all_club_at_union,
                          res.lb_data.sel_1_club_name, res.lb_data.sel_club_cnt);
             }
             
-            _period_text.text = $"{TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
-            _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
-            _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
+            _period_text.text = $"{TimeHelpers.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeHelpers.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
+            _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
+            _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), NumberFormatting.FormatGrouped(res.lb_data.joined_player_cnt));
 
             _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(res.lb_data.tour_ty);
             _gametype_text.text = PokerGameExtensions.JoinGameNames(res.lb_data.game_list);
@@ -237,7 +237,7 @@ namespace RALVEREL
                     PokerPackets2.P_Club_TLB_Rank datas = new PokerPackets2.P_Club_TLB_Rank();
                     // For membership rewards, reward_amount is used as the lookup key. The shown
                     // amount becomes the entry's days, and its grade is added.
-                    if (res.datas[i].reward_ty == wuumkolvjlm.membership)
+                    if (res.datas[i].reward_ty == ItemKind.membership)
                     {
                         DataManager.MembershipRewardTable.MembershipReward mempership = DataManager.SendMembership.FindRewardByGp((int)res.datas[i].reward_amount);
                         datas.rank = i + 1;

@@ -20,8 +20,8 @@ namespace RALVEREL.SlotCasino
         public override bool ShowPopup()
         {
             CurrencyFlags currency = CurrencyFlags.casino_chip;
-            ShopCommands.Sender.RequestBalance(currency);
-            AppContext.GetServiceContainer().Resolve<ChipsModelProvider>().Model.OpenEvent.SetValue(0L);
+            NetworkHub.Sender.RequestBalance(currency);
+            ContextHelper.GetServiceContainer().Resolve<ChipsModelProvider>().Model.OpenEvent.SetValue(0L);
             base.ShowPopup();
             RectTransform rectTransform = transform.GetComponent<RectTransform>();
             // ReferenceEquals skips Unity's overloaded null check, so only a truly null reference
@@ -32,7 +32,7 @@ namespace RALVEREL.SlotCasino
             }
             if (_vParam == null)
             {
-                LogSettings.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
+                Logger.LogError("SlotCasinoOfferCompletePopup", "ShowPopup - _vParam is null");
                 return false;
             }
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
@@ -43,7 +43,7 @@ namespace RALVEREL.SlotCasino
         {
             if (gameObject == null)
             {
-                LogSettings.LogError("SlotCasinoOfferCompletePopup", "ClosePopup - gameObject is null");
+                Logger.LogError("SlotCasinoOfferCompletePopup", "ClosePopup - gameObject is null");
                 return;
             }
             base.ClosePopup(immediate);
@@ -54,7 +54,7 @@ namespace RALVEREL.SlotCasino
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The close report is sent after the popup has closed.
             ClosePopup(false);
-            ShopCommands.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
+            NetworkHub.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
         }
     }
 }

@@ -116,7 +116,7 @@ namespace RALVEREL.SlotCasino
             {
                 // Windows builds use a web payment popup, chosen by the PSP flag, and return early
                 // so in-app purchase is never started too.
-                if (AppQuitter.IsWindowsPlatform())
+                if (AppEnvironment.IsWindowsPlatform())
                 {
                     if (resData.is_braintree_of_psp is true)
                     {
@@ -141,12 +141,12 @@ namespace RALVEREL.SlotCasino
         {
             if (resData.err_cd == 0)
             {
-                var showResultModel = new CasinoChipPurchaseData(AppContext.GetServiceContainer(), resData);
+                var showResultModel = new CasinoChipPurchaseData(ContextHelper.GetServiceContainer(), resData);
 
                 Singleton2<PopupManager3>.Instance.ShowSlotCasinoCompletedPopup(showResultModel);
 
                 // Sent only after a successful claim, once the result popup has been queued.
-                ShopCommands.Sender.iiikupmprnk();
+                NetworkHub.Sender.iiikupmprnk();
             }
             else if (resData.err_cd == ErrorCode2.no_error_value_1)
             {
