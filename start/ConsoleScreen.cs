@@ -1,0 +1,217 @@
+// The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
+// and toggles through the UI stand-in's own events. Commands: show, type PATH TEXT, click PATH, toggle PATH, quit.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using TMPro;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace AlraNo
+{
+    public static class ConsoleScreen
+    {
+        private static TextWriter s_Out;
+
+        // Reads commands from input_ on a background thread; each runs on the main thread between frames.
+        public static void Attach(TextReader input_, TextWriter output_)
+        {
+            s_Out = output_;
+            new Thread(() =>
+            {
+                string line;
+                while ((line = input_.ReadLine()) != null)
+                {
+                    string command = line;
+                    Player.Post(() => Execute(command));
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public static void Execute(string line_)
+        {
+            List<string> words = Split(line_);
+            string verb = words.Count > 0 ? words[0] : "show";
+            GameObject target = words.Count > 1 ? Find(words[1]) : null;
+            if (verb != "show" && verb != "quit" && target == null)
+            {
+                s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : "commands: show, type PATH TEXT, click PATH, toggle PATH, quit");
+                return;
+            }
+            switch (verb)
+            {
+                case "show":
+                    Show();
+                    break;
+                case "type":
+                    Type(target, string.Join(" ", words.GetRange(2, words.Count - 2).ToArray()));
+                    break;
+                case "click":
+                    Click(target);
+                    break;
+                case "toggle":
+                    if (target.GetComponent<Toggle>() == null)
+                    {
+                        s_Out.WriteLine("no toggle at " + words[1]);
+                        return;
+                    }
+                    Click(target);
+                    break;
+                case "quit":
+                    Application.Quit();
+                    break;
+                default:
+                    s_Out.WriteLine("commands: show, type PATH TEXT, click PATH, toggle PATH, quit");
+                    break;
+            }
+        }
+
+        private static void Show()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (KeyValuePair<string, GameObject> it in ActiveObjects())
+            {
+                GameObject go = it.Value;
+                Text text = go.GetComponent<Text>();
+                TextMeshProUGUI tmp = go.GetComponent<TextMeshProUGUI>();
+                InputField input = go.GetComponent<InputField>();
+                Toggle toggle = go.GetComponent<Toggle>();
+                if (input != null)
+                {
+                    sb.Append("input  ").Append(it.Key).Append(" = \"").Append(input.text).AppendLine("\"");
+                }
+                else if (text != null && !string.IsNullOrEmpty(text.text))
+                {
+                    sb.Append("text   ").Append(it.Key).Append(" = \"").Append(text.text).AppendLine("\"");
+                }
+                else if (tmp != null && !string.IsNullOrEmpty(tmp.text))
+                {
+                    sb.Append("text   ").Append(it.Key).Append(" = \"").Append(tmp.text).AppendLine("\"");
+                }
+                if (go.GetComponent<TMP_InputField>() != null)
+                {
+                    sb.Append("input  ").AppendLine(it.Key);
+                }
+                if (toggle != null)
+                {
+                    sb.Append("toggle ").Append(it.Key).Append(toggle.isOn ? " = on" : " = off").AppendLine(toggle.interactable ? "" : " (disabled)");
+                }
+                if (go.GetComponent<Button>() is Button button)
+                {
+                    sb.Append("button ").Append(it.Key).AppendLine(button.interactable ? "" : " (disabled)");
+                }
+            }
+            s_Out.Write(sb.Append("scene ").AppendLine(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name).ToString());
+        }
+
+        // Typing: the field is selected (it starts editing), takes the text, and is left (it ends editing).
+        private static void Type(GameObject target_, string text_)
+        {
+            InputField input = target_.GetComponent<InputField>();
+            if (input == null)
+            {
+                s_Out.WriteLine("no input field at " + target_.name);
+                return;
+            }
+            EventSystem.current.SetSelectedGameObject(target_);
+            input.text = text_;
+            EventSystem.current.SetSelectedGameObject(null);
+        }
+
+        private static void Click(GameObject target_)
+        {
+            PointerEventData click = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left };
+            foreach (IPointerClickHandler handler in target_.GetComponents<IPointerClickHandler>())
+            {
+                handler.OnPointerClick(click);
+            }
+        }
+
+        private static GameObject Find(string path_)
+        {
+            foreach (KeyValuePair<string, GameObject> it in ActiveObjects())
+            {
+                if (it.Key == path_)
+                {
+                    return it.Value;
+                }
+            }
+            return null;
+        }
+
+        // Active objects in hierarchy order, by path; a name that stands twice among siblings gets [2], [3]...
+        private static List<KeyValuePair<string, GameObject>> ActiveObjects()
+        {
+            List<Transform> roots = new List<Transform>();
+            foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>())
+            {
+                if (t.parent == null)
+                {
+                    roots.Add(t);
+                }
+            }
+            List<KeyValuePair<string, GameObject>> list = new List<KeyValuePair<string, GameObject>>();
+            Walk(roots, "", list);
+            return list;
+        }
+
+        private static void Walk(List<Transform> level_, string prefix_, List<KeyValuePair<string, GameObject>> list_)
+        {
+            Dictionary<string, int> seen = new Dictionary<string, int>();
+            foreach (Transform t in level_)
+            {
+                if (!t.gameObject.activeInHierarchy)
+                {
+                    continue;
+                }
+                seen.TryGetValue(t.name, out int n);
+                seen[t.name] = ++n;
+                string path = prefix_ + t.name + (n > 1 ? "[" + n + "]" : "");
+                list_.Add(new KeyValuePair<string, GameObject>(path, t.gameObject));
+                List<Transform> children = new List<Transform>();
+                for (int i = 0; i < t.childCount; i++)
+                {
+                    children.Add(t.GetChild(i));
+                }
+                Walk(children, path + "/", list_);
+            }
+        }
+
+        // Words split at spaces; "double quotes" keep a word with spaces whole.
+        private static List<string> Split(string line_)
+        {
+            List<string> words = new List<string>();
+            StringBuilder word = null;
+            bool quoted = false;
+            foreach (char c in line_.Trim())
+            {
+                if (c == '"')
+                {
+                    quoted = !quoted;
+                    word = word ?? new StringBuilder();
+                }
+                else if (c == ' ' && !quoted)
+                {
+                    if (word != null)
+                    {
+                        words.Add(word.ToString());
+                    }
+                    word = null;
+                }
+                else
+                {
+                    (word = word ?? new StringBuilder()).Append(c);
+                }
+            }
+            if (word != null)
+            {
+                words.Add(word.ToString());
+            }
+            return words;
+        }
+    }
+}
