@@ -1,0 +1,193 @@
+// Stand-in for the game's HTTP API on 127.0.0.1: answers by path and field p, from the request and the kept account.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Server
+{
+    public class ApiServer
+    {
+        // The error the client shows for a refused API login (ErrorCode2.private_api_invalid_parameter).
+        public const int WrongPassword = -400004;
+
+        private readonly Account _account;
+        private readonly HttpListener _listener = new HttpListener();
+        private int _ls_port;
+
+        public ApiServer(Account account_)
+        {
+            _account = account_;
+        }
+
+        public int Port { get; private set; }
+
+        public string Host => "http://127.0.0.1:" + Port;
+
+        /// <summary>
+        /// Listens on 127.0.0.1:port_ (0 = a free port) and returns the port; ls_port_ is the lobby
+        /// server the client config names.
+        /// </summary>
+        public int Start(int port_, int ls_port_)
+        {
+            _ls_port = ls_port_;
+            if (0 == port_)
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port_ = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            Port = port_;
+            _listener.Prefixes.Add(Host + "/");
+            _listener.Start();
+            new Thread(Loop) { IsBackground = true }.Start();
+            return Port;
+        }
+
+        public void Stop()
+        {
+            _listener.Close();
+        }
+
+        private void Loop()
+        {
+            try
+            {
+                while (_listener.IsListening)
+                {
+                    HttpListenerContext ctx = _listener.GetContext();
+                    ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void Serve(HttpListenerContext ctx_)
+        {
+            string path = ctx_.Request.Url.AbsolutePath.TrimEnd('/');
+            JObject answer;
+            try
+            {
+                Dictionary<string, string> fields = ReadFields(ctx_.Request);
+                fields.TryGetValue("p", out string p);
+                answer = Answer(path, p ?? "", fields, ctx_.Request.RemoteEndPoint.Address.ToString());
+                Console.WriteLine("API " + path + " p=" + p + (null == answer ? " -> 404" : " -> result " + answer["result"]));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("API " + path + ": " + ex.Message);
+                answer = null;
+            }
+            byte[] body = Encoding.UTF8.GetBytes(null == answer ? "" : answer.ToString(Formatting.None));
+            ctx_.Response.StatusCode = null == answer ? 404 : 200;
+            ctx_.Response.ContentType = "application/json";
+            ctx_.Response.ContentLength64 = body.Length;
+            ctx_.Response.OutputStream.Write(body, 0, body.Length);
+            ctx_.Response.Close();
+        }
+
+        // Form fields or the keys of a JSON body.
+        private static Dictionary<string, string> ReadFields(HttpListenerRequest request_)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            string body;
+            using (StreamReader reader = new StreamReader(request_.InputStream, Encoding.UTF8))
+            {
+                body = reader.ReadToEnd();
+            }
+            if (body.TrimStart().StartsWith("{"))
+            {
+                foreach (KeyValuePair<string, JToken> it in JObject.Parse(body))
+                {
+                    fields[it.Key] = it.Value.ToString();
+                }
+            }
+            else
+            {
+                foreach (string pair in body.Split('&'))
+                {
+                    int eq = pair.IndexOf('=');
+                    if (0 < eq)
+                    {
+                        fields[WebUtility.UrlDecode(pair.Substring(0, eq))] = WebUtility.UrlDecode(pair.Substring(eq + 1));
+                    }
+                }
+            }
+            foreach (string key in request_.QueryString.AllKeys)
+            {
+                if (null != key && !fields.ContainsKey(key))
+                {
+                    fields[key] = request_.QueryString[key];
+                }
+            }
+            return fields;
+        }
+
+        private JObject Answer(string path_, string p_, Dictionary<string, string> fields_, string client_ip_)
+        {
+            switch (path_ + "?" + p_)
+            {
+                case "/conf?1": // ClientInfo
+                    return new JObject
+                    {
+                        ["result"] = 0, ["m_yn"] = 0, ["v_force"] = "", ["v_recommand"] = "", ["v_check"] = "",
+                        ["ls_ip"] = "127.0.0.1", ["ls_ip2"] = "127.0.0.1", ["ls_port"] = _ls_port, ["ls_dns_yn"] = false,
+                        ["web_url"] = Host, ["web_url2"] = Host, ["ggpassavatar_url"] = Host + "/avatar",
+                        ["client_ip"] = client_ip_, ["alive_send_ms"] = 6000, ["alive_expire_ms"] = 25000,
+                        ["rum_yn"] = false, ["cdn_ssl_yn"] = false, ["v_brand"] = 0, ["v_send_membership"] = 0,
+                        ["list"] = new JArray(), ["list2"] = new JArray(), ["list3"] = new JArray()
+                    };
+                case "/conf?11": // LSInfo
+                    return new JObject
+                    {
+                        ["result"] = 0, ["ls_ip"] = "127.0.0.1", ["ls_ip2"] = "127.0.0.1", ["ls_port"] = _ls_port,
+                        ["ls_dns_yn"] = false, ["client_ip"] = client_ip_
+                    };
+                case "/conf?7": // ClubMembershipInfoList
+                case "/conf?8": // BrandInfoList: no bundles to download
+                case "/cyverel?8": // AvatarList
+                    return new JObject { ["result"] = 0, ["list"] = new JArray() };
+                case "/conf?9": // SendMembershipInfo
+                case "/conf?13": // ReferAFriendRewardInfo
+                case "/conf?31": // LeaderboardCreateInfo
+                case "/clientip?7": // SaveIp
+                case "/cyverel?30": // LoginSuccess
+                    return new JObject { ["result"] = 0 };
+                case "/clientip?8": // LocationInfo
+                    return new JObject
+                    {
+                        ["result"] = 0, ["clientip"] = client_ip_, ["country"] = "US", ["country_nm"] = "United States",
+                        ["state"] = "", ["subdivision"] = "", ["subdivision_cd"] = "", ["latitude"] = "0", ["longitude"] = "0"
+                    };
+                case "/cyverel?1": // Login
+                    return Login(fields_);
+            }
+            return null;
+        }
+
+        private JObject Login(Dictionary<string, string> fields_)
+        {
+            fields_.TryGetValue("email", out string email);
+            fields_.TryGetValue("pwd", out string pwd);
+            if (!string.Equals(email, _account.email, StringComparison.OrdinalIgnoreCase) || pwd != _account.password)
+            {
+                return new JObject { ["result"] = WrongPassword, ["code"] = "" };
+            }
+            _account.access_token = Account.NewKey();
+            _account.Save();
+            return new JObject
+            {
+                ["result"] = 0, ["code"] = "", ["accessToken"] = _account.access_token,
+                ["pre_vdb_user_key"] = _account.user_no.ToString(), ["popup1"] = 0, ["popup2"] = 0
+            };
+        }
+    }
+}

@@ -1,0 +1,91 @@
+// Stand-in for the game's lobby server (LS): the answers of the start and the login, in the game's own packets.
+using System;
+using tortenia;
+
+namespace Server
+{
+    public static partial class Program
+    {
+        static partial void RegisterLobbyAnswers(LobbyServer ls_, Account account_)
+        {
+            ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
+            ls_.On(90, 21011, (c, po, key) => Login(c, po, account_));
+            ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
+        }
+
+        private static void VersionCertify(LobbyConnection c_, PacketObject po_)
+        {
+            ProfileMessages.P_Version_Certify_REQ req = new ProfileMessages.P_Version_Certify_REQ();
+            if (!req.read(po_))
+                return;
+            ProfileMessages.P_Version_Certify_RES res = new ProfileMessages.P_Version_Certify_RES();
+            res.request_uid = req.request_uid;
+            res.err_cd = ErrorCode2.no_error;
+            res.cl_time = req.cl_time;
+            res.sv_time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            c_.Send(res);
+        }
+
+        /// <summary>
+        /// A login takes the token the API login issued (once), an auto-login the auto-login password
+        /// this server gave at the last login, a relogin the session key.
+        /// </summary>
+        private static void Login(LobbyConnection c_, PacketObject po_, Account account_)
+        {
+            ProfileMessages.P_CONN_Login_V2_REQ req = new ProfileMessages.P_CONN_Login_V2_REQ();
+            if (!req.read(po_))
+                return;
+            ProfileMessages.P_CONN_Login_V2_RES res = new ProfileMessages.P_CONN_Login_V2_RES();
+            res.request_uid = req.request_uid;
+            res.login_ty = req.login_ty;
+            res.login_acc_ty = req.login_acc_ty;
+            lock (account_)
+            {
+                bool ok = !string.IsNullOrEmpty(req.login_pw) && (
+                    (LoginKind.login == req.login_ty && req.login_pw == account_.access_token) ||
+                    (LoginKind.auto_login == req.login_ty && req.login_pw == account_.auto_login_pw) ||
+                    (LoginKind.relogin == req.login_ty && req.relogin_user_no == account_.user_no && req.login_pw == account_.session_key));
+                if (!ok)
+                {
+                    res.err_cd = LoginKind.login == req.login_ty ? ErrorCode2.private_api_invalid_parameter : ErrorCode2.db_auto_login_token_expired;
+                    Console.WriteLine("LS login refused (" + req.login_ty + ")");
+                    c_.Send(res);
+                    return;
+                }
+                if (LoginKind.login == req.login_ty)
+                {
+                    account_.access_token = "";
+                    account_.auto_login_pw = Account.NewKey();
+                }
+                account_.session_key = Account.NewKey();
+                account_.Save();
+                res.err_cd = ErrorCode2.no_error;
+                res.login_id_relay = account_.email;
+                res.email = account_.email;
+                res.linked_email = account_.email;
+                res.UserData.user_no = account_.user_no;
+                res.UserData.nickname = account_.nickname;
+                res.login_session_key = account_.session_key;
+                res.otp_login_session_key = account_.session_key;
+                res.auto_login_pw = account_.auto_login_pw;
+                res.lang = req.lang;
+            }
+            Console.WriteLine("LS login " + account_.email + " (" + req.login_ty + ")");
+            c_.Send(res);
+        }
+
+        // The account belongs to no club yet: the club lobby starts empty.
+        private static void ClubMainLobby(LobbyConnection c_, PacketObject po_)
+        {
+            ClubPackets3.P_Club_Main_Lobby_Start_REQ req = new ClubPackets3.P_Club_Main_Lobby_Start_REQ();
+            if (!req.read(po_))
+                return;
+            ClubPackets3.P_Club_Main_Lobby_Start_RES res = new ClubPackets3.P_Club_Main_Lobby_Start_RES();
+            res.request_uid = req.request_uid;
+            res.center_club_no = req.center_club_no;
+            res.center_union_no = req.center_union_no;
+            res.is_requset_club_list = req.is_requset_club_list;
+            c_.Send(res);
+        }
+    }
+}
