@@ -143,7 +143,7 @@ public static class AppEnvironment
 	{
 		return AppEnvironment.MultiProcessType == SceneKind.Main;
 	}
-	public static ServerEnvironment CurrentSiteType { get; set; }
+	public static ServerEnvironment CurrentSiteType { get; set; } = ServerEnvironment.Live;
 
 	public static bool IsOfflineMode()
 	{
