@@ -5,6 +5,7 @@ using Cysharp.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.Networking;
+using BundleInfo = ApiClient.BrandInfo;
 
 public class AssetBundleManager : Singleton2<AssetBundleManager>
 {
@@ -167,7 +168,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                             (int) webRequest.downloadedBytes);
                         if (fileWriteOk && isPackSystem)
                         {
-                            ColorPalettes.CsvColor.Reload();
+                            ColorPalettes.CsvColor.ReloadColorLibrary();
                         }
                     }
                     catch

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BundleInfo = ApiClient.BrandInfo;
 
 public class BundleDownloadQueue : IDownloadProgress {
     public long TotalBytes { get; private set; }

@@ -1,4 +1,5 @@
 using System;
+using BundleInfo = ApiClient.BrandInfo;
 
 public class DownloadProgress
 {

@@ -48,7 +48,7 @@ namespace RALVEREL
 
                 NetworkBridge.Initialize();
 
-                ServiceContainerExtensions.Register<ModelScreen>(ContextHelper.GetServiceContainer());
+                ServiceContainerExtensions.GetOrCreate<ModelScreen>(ContextHelper.GetServiceContainer());
 
                 SplashScenePresenter splashPresenter = new SplashScenePresenter(ContextHelper.GetServiceContainer());
                 this._appSplash.SetViewModel(splashPresenter);

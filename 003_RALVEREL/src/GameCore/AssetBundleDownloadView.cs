@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Cysharp.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
+using BundleInfo = ApiClient.BrandInfo;
 
 namespace RALVEREL
 {

@@ -56,16 +56,16 @@ namespace RALVEREL
 			ICouponItem domainAction;
 			// The satellite link is checked first. Both links open satellite_stage1, store that
 			// page, and consume the action so it does not fire again on the next start.
-			if (Singleton2<OptionsManager>.Instance.DLink.IsExistAction("satellite", out domainAction))
+			if (Singleton2<OptionsManager>.Instance.DLink.TryGetDataByType("satellite", out domainAction))
 			{
 				_currentPage = LobbyTab.satellite_stage1;
-				PersistedSetting<int>.SetInt(MainPanelIdxKey, (int) _currentPage);
+				PrefsStore.SetInt(MainPanelIdxKey, (int) _currentPage);
 				domainAction.Consume();
 			}
-			else if (Singleton2<OptionsManager>.Instance.DLink.IsExistAction("tour_result", out domainAction))
+			else if (Singleton2<OptionsManager>.Instance.DLink.TryGetDataByType("tour_result", out domainAction))
 			{
 				_currentPage = LobbyTab.satellite_stage1;
-				PersistedSetting<int>.SetInt(MainPanelIdxKey, (int) _currentPage);
+				PrefsStore.SetInt(MainPanelIdxKey, (int) _currentPage);
 				domainAction.Consume();
 			}
 			
@@ -161,7 +161,7 @@ namespace RALVEREL
 		public void SetScrollLocked(bool b) {
 			ScrollRect scroll = _scroll.GetComponent<ScrollRect>();
 			scroll.enabled = b;
-			_bottomUIController.SetTogglesInteractable(b);
+			_bottomUIController.BottomButtomClickLock(b);
 		}
 
 		private void OnDisable()
@@ -276,7 +276,7 @@ namespace RALVEREL
 			if( (int)_currentPage == 0 
 				|| ((int)_currentPage >= 2 && (int)_currentPage <= 5)
 			){
-				PersistedSetting<int>.SetInt(MainPanelIdxKey, (int)next);
+				PrefsStore.SetInt(MainPanelIdxKey, (int)next);
 			}
 		}
 

@@ -5,6 +5,7 @@ using System.Text;
 using Cysharp.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
+using BundleInfo = ApiClient.BrandInfo;
 
 namespace RALVEREL
 {
@@ -138,7 +139,7 @@ namespace RALVEREL
                         {
                             // Colors are applied only on the success path, before bundle checking
                             // starts.
-                            ColorPalettes.CsvColor.tryLoad_and_apply_colors();
+                            ColorPalettes.CsvColor.ReloadColorsFromResources();
                             GameLogicHandleAsync().Forget();
                         }
                         else
@@ -178,13 +179,13 @@ namespace RALVEREL
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new AnalyticsEvent2(AnalyticsEvent2.AnalyticsEventType.check_app_version, null));
 
                 // 무조건 강제 업데이트
-                if (VersionParser.TryParse(r.Resp.v_force, out int ForceVersionNum) && 0 <= ForceVersionNum)
+                if (VersionParser.TryCompareWithAppVersion(r.Resp.v_force, out int ForceVersionNum) && 0 <= ForceVersionNum)
                {
                     Singleton2<PopupManager3>.Instance.ShowForceUpdate();
                     ChangeSequence(StartSequence.check_update);
                     return;
                 }
-                else if (VersionParser.TryParse(r.Resp.v_recommand, out int RecommandVersionNum) && 0 <= RecommandVersionNum)
+                else if (VersionParser.TryCompareWithAppVersion(r.Resp.v_recommand, out int RecommandVersionNum) && 0 <= RecommandVersionNum)
                 {
                     Singleton2<PopupManager3>.Instance.ShowUpdatePrompt(ExecuteUpdateApp);
                     ChangeSequence(StartSequence.check_update);
@@ -212,7 +213,7 @@ namespace RALVEREL
 
             // These requests are started without awaiting them, so completion is signalled before
             // their results arrive.
-            Singleton2<MembershipService>.Instance.SendCommandMasterAPI().Forget();
+            Singleton2<MembershipService>.Instance.PreloadBuyIn().Forget();
             Singleton2<MembershipService>.Instance.RefreshSendMembership().Forget();
             Singleton2<MembershipService>.Instance.LoadGiftInfo().Forget();
             Singleton2<MembershipService>.Instance.UpdateClubMembership().Forget();

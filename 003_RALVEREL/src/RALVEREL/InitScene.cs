@@ -17,17 +17,17 @@ namespace RALVEREL {
             // The braces only group the registrations and add no separate scope.
             IServiceContainer container =Context.GetApplicationContext().GetContainer();
             {
-                container.RegisterSingleton<PlaceholderState>();
-                container.RegisterSingleton<EventLobbyModel>();
-                container.RegisterSingleton<ClubService>();
-                container.RegisterSingleton<LogoutController>();
-                container.RegisterSingleton<SessionController>();
-                container.RegisterSingleton<TourRegistry>();
+                container.GetOrCreate<PlaceholderState>();
+                container.GetOrCreate<EventLobbyModel>();
+                container.GetOrCreate<ClubService>();
+                container.GetOrCreate<LogoutController>();
+                container.GetOrCreate<SessionController>();
+                container.GetOrCreate<TourRegistry>();
 
                 // Analytics is registered only on mobile and not offline, so consumers must cope
                 // with it being absent.
                 if(!AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
-                    container.RegisterSingleton<AnalyticsTracker>();
+                    container.GetOrCreate<AnalyticsTracker>();
             }
         }    
     }

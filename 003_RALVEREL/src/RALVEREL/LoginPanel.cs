@@ -55,7 +55,7 @@ namespace RALVEREL
 
         private void InitializeFromView()
         {
-            _idInputArea.GetInputFieldView().text = Singleton2<LoginManager>.Instance.GetSavedAccountType() == LoginProvider2.email ? Singleton2<LoginManager>.Instance.GetSavedUserId() : string.Empty;
+            _idInputArea.InputField.text = Singleton2<LoginManager>.Instance.GetSavedAccountType() == LoginProvider2.email ? Singleton2<LoginManager>.Instance.GetSavedUserId() : string.Empty;
             _contactUsButton.onClick.AddListener(OpenContactUsUrl);
             _bmmCertButton.onClick.AddListener(OnCertLinkClick);
             _login_button.onClick.AddListener(OnLoginButtonClick);
@@ -250,7 +250,7 @@ namespace RALVEREL
 
         private void InitializeFromComponent()
         {
-            _idInputArea.GetInputFieldComponent().text = Singleton2<LoginManager>.Instance.SavedAccountType == LoginProvider2.email ? Singleton2<LoginManager>.Instance.GetSavedUserId() : string.Empty;
+            _idInputArea.InputField.text = Singleton2<LoginManager>.Instance.SavedAccountType == LoginProvider2.email ? Singleton2<LoginManager>.Instance.GetSavedUserId() : string.Empty;
             _contactUsButton.onClick.AddListener(OnContactUsButton);
             _bmmCertButton.onClick.AddListener(OnCertLinkClick);
             _login_button.onClick.AddListener(OnLoginButtonClick);
