@@ -11,6 +11,15 @@ using UnityEngine;
 public class ProcessReader
 {
     /// <summary>
+    /// The Windows player's profile: the lobby with the launcher's six arguments, a table with the
+    /// line ClubGameLauncher builds.
+    /// </summary>
+    public IProcessHandle Execute()
+    {
+        return CreatePcProfile();
+    }
+
+    /// <summary>
     /// The PayloadInfo form is tried before GameProcessLaunchInfo, so arguments that both accept
     /// always take the first branch. Arguments that neither accepts throw, so a caller never gets a
     /// null handle.

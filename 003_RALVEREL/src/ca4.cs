@@ -125,6 +125,10 @@ public enum SceneKind : int {
     Undefined = 0,
     Main = 1,
     Game = 2,
+    Launcher = 3,
+    Lobby = 4,
+    Club = 5,
+    Tournament = 6,
 }
 public enum DebugMode : int {
     None = 0,
