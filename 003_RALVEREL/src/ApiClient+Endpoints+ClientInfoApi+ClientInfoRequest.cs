@@ -51,10 +51,13 @@ private class ClientInfoRequest : WC.ApiRequest2 {
 
 	int platformValue;
 	public int          platform		{ get { return this.platformValue; }		set { this.platformValue = value; } }
+	[JsonProperty("p")]
 	public int RequestKind { get { return 1; } }
 	string cidValue = string.Empty;
+	[JsonProperty("cid")]
 	public string ClientId { get { return this.cidValue; } set { this.cidValue = value; } }
 	int langValue;
+	[JsonProperty("lang")]
 	public int Language { get { return this.langValue; } set { this.langValue = value; } }
 	string appVersionValue = Application.version;
 	public string app_version { get { return this.appVersionValue; } set { this.appVersionValue = value; } }
