@@ -1,7 +1,6 @@
 using UnityEngine;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Services;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Observables;
 

@@ -6,7 +6,6 @@ using DG.Tweening;
 using System.Security.Cryptography;
 using tortenia;
 using RALVEREL;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Views;
 using Cysharp.Threading.Tasks;
 

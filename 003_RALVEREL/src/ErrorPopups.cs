@@ -3,10 +3,8 @@ using UnityEngine;
 using TMPro;
 using RALVEREL;
 using DG.Tweening;
-using RTLTMPro;
 using UnityEngine.Events;
 
-using LocalizedString = Loxodon.Framework.Localizations.LocalizedString;
 
 /// <summary>
 /// Maps server result codes to localized popups; every path goes through the shared popup and

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views;
 using Loxodon.Framework.Commands;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views;
 using Loxodon.Framework.Commands;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.ViewModels;
 using Loxodon.Framework.Views;

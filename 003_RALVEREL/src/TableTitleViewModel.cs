@@ -2,7 +2,6 @@ using System;
 using RALVEREL;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.ViewModels;
 using UnityEngine;

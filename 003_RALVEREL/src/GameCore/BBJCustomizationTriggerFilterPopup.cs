@@ -8,7 +8,6 @@ using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Interactivity;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views;

@@ -2,7 +2,6 @@ using System;
 using DG.Tweening;
 using Loxodon.Framework.Contexts;
 using Newtonsoft.Json.Linq;
-using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

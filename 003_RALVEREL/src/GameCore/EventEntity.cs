@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
+using LocalizedText = ColorEntry;
 using Newtonsoft.Json;
 using System;
 

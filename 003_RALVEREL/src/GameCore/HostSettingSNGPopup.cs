@@ -1,6 +1,5 @@
 using DG.Tweening;
 using tortenia;
-using Loxodon.Framework.Localizations;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

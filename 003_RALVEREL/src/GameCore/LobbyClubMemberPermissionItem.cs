@@ -1,5 +1,4 @@
 using UnityEngine;
-using Loxodon.Framework.Localizations;
 using UnityEngine.UI;
 using UnityEngine.Events;
 

@@ -1,6 +1,5 @@
 using Coffee.UIExtensions;
 using Loxodon.Framework.Binding;
-using RTLTMPro;
 using UnityEngine.UI;
 using UnityEngine;
 using MPUIKIT;

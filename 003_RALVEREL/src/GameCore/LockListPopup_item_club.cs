@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
 
 namespace RALVEREL
 {

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using LocalizedText = ColorEntry;
 
 namespace RALVEREL
 {

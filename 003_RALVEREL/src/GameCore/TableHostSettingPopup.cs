@@ -1,7 +1,6 @@
 using static ClubPackets2;
 using DG.Tweening;
 using tortenia;
-using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 

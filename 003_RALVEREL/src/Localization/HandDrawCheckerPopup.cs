@@ -5,7 +5,6 @@ using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Services;
 using MPUIKIT;
 using UnityEngine;

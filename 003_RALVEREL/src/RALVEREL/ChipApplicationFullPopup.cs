@@ -1,7 +1,6 @@
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Converters;
-using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 

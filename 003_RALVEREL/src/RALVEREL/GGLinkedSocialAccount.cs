@@ -1,4 +1,3 @@
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 

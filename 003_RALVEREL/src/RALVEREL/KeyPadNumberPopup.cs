@@ -1,5 +1,4 @@
 using Loxodon.Framework.Binding;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

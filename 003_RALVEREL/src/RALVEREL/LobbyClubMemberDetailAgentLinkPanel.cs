@@ -11,7 +11,6 @@ using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.ViewModels;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Views;
 
 namespace RALVEREL

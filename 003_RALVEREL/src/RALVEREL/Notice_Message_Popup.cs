@@ -1,7 +1,6 @@
 using System.IO;
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.Networking;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RALVEREL;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 

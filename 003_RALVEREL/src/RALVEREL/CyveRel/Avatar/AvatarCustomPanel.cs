@@ -1,5 +1,4 @@
 using RALVEREL.CyveRel.Avatar;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 

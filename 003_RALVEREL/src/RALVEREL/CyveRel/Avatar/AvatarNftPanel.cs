@@ -2,7 +2,6 @@ using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Binding.Converters;
 using Loxodon.Framework.Commands;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Interactivity;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using Debug = UnityEngine.Debug;
-using Loxodon.Framework.Localizations;
 
 using UnityEngine;
 using UnityEngine.UI;
