@@ -28,7 +28,7 @@ namespace RALVEREL
                 if (room.SelectCmd != null)
                 {
                     // Send RAISE or ALL-IN
-                    NetworkHub.Sender.uoomhtsmvqs(_gcKey, (uint)room.CmdState, ActionButtonMode.Normal, (uint)_selectFlag, _betChip, room.GetUsedTimebankSecs());
+                    NetworkHub.Sender.SendSelect(_gcKey, (uint)room.CmdState, ActionButtonMode.Normal, (uint)_selectFlag, _betChip, room.GetUsedTimebankSecs());
 
                     // Reset Command
                     room.SelectCmd = null;

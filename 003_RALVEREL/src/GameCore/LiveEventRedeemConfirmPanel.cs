@@ -21,10 +21,10 @@ namespace RALVEREL
                 case PaymentProvider.ralverel:
                     // Listeners are added, never removed; calling InitData twice makes one click
                     // send the request twice.
-                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.wnhvsqrkrpi(nickName, amount));
+                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.RegisterLiveTourRalverel(nickName, amount));
                     break;
                 case PaymentProvider.luxon:
-                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.vrsmsrlrrhw(amount));
+                    _confirmButton.onClick.AddListener(() => NetworkHub.Sender.RedeemLuxonpay(amount));
                     break;
                 case PaymentProvider.amazon:
                     _confirmButton.onClick.AddListener(() => NetworkHub.Sender.RedeemLiveTourAmazon(email, amount));

@@ -467,7 +467,7 @@ namespace RALVEREL
         {
             if (button == default(YesNoUnknown))
             {
-                NetworkHub.Sender.uwihttnksnr(_club_no, templ_data.si_no, templ_data.template_no);
+                NetworkHub.Sender.DeleteClubTemplate(_club_no, templ_data.si_no, templ_data.template_no);
             }
 
             // The create-game popup is closed whatever the answer was, so cancelling also closes
