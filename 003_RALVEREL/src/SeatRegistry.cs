@@ -157,7 +157,7 @@ public class SeatRegistry
         
         if (list.Count>0)
         {
-            NetworkHub.Sender.RequestPlayerLabels(requestNo,list);
+            NetworkHub.Sender.GetProfilePlayerLabel(requestNo,list);
         }
     }
 

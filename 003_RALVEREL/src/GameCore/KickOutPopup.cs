@@ -25,7 +25,7 @@ namespace RALVEREL
         private void BTN_Kick_RuleClick()
         {
             Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
-            NetworkHub.Sender.Send(this._gcKey, this._user_no, "p9");
+            NetworkHub.Sender.KickOutProfile(this._gcKey, this._user_no, "p9");
         }
         
         protected override void Start()

@@ -166,7 +166,7 @@ namespace RALVEREL
             CalenderSetText();
             TotalDiaResult();
             
-            NetworkHub.Sender.GetLastEmail(_clubNo);
+            NetworkHub.Sender.SendClubDataExportEmail(_clubNo);
         }
 
         #region SetParameterCalender(Call Other Page)

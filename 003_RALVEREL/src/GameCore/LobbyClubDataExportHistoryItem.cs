@@ -36,7 +36,7 @@ namespace RALVEREL
                 // unchanged.
                 var email = _emailInput.text.Trim('\u200B');
                 // 클럽 관리 데이터 보내기 요청
-                NetworkHub.Sender.js_get_club_manage_data_another(_clubNo, _history.export_no, email);
+                NetworkHub.Sender.ResendDataExportHistory(_clubNo, _history.export_no, email);
                 
                 // The resend time is set locally, two seconds ahead of now, so the countdown
                 // starts without waiting for a server reply. Once it differs from request_time,

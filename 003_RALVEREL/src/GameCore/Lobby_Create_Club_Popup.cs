@@ -171,10 +171,10 @@ namespace RALVEREL
             
             if (_isMustStep2)   //카페 생성 강제
             {
-                NetworkHub.Sender.Send_InMessage_P_Password_smsg(value, _selectedItem.SpriteName);
+                NetworkHub.Sender.CreateClubRequest(value, _selectedItem.SpriteName);
             } else
             {
-                NetworkHub.Sender.Send_InMessage_P_CLUB_C_INFO_smsg(value, _selectedItem.SpriteName);
+                NetworkHub.Sender.CreateClubRequest(value, _selectedItem.SpriteName);
             }
         }
 

@@ -167,7 +167,7 @@ namespace RALVEREL
         private void SetPressed(CoButtonFlags action, List<ushort> cards)
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayOneShotSound(SoundService.SoundEvent.buttun_click, -1L);
-            NetworkHub.Sender.CONN_REQ_PlayerPressedActionButton_V2(_inputController.GetGCKey(), action,
+            NetworkHub.Sender.ShowPCardOpen(_inputController.GetGCKey(), action,
                 cards);
             _inputController.ShowShowCardButton(false);
         }

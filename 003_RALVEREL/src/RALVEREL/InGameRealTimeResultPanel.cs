@@ -190,7 +190,7 @@ namespace RALVEREL
 
         void OnReqResultData(int index)
         {
-            NetworkHub.Sender.REQ_CheckRealTimeData(_gcKey);
+            NetworkHub.Sender.GetRealtimeResult(_gcKey);
         }
 
         private void UpdateButtons()

@@ -242,7 +242,7 @@ namespace RALVEREL
 		public void OnClickCreateClubGame()
 		{
 			// A grade of 0 sends false; any other grade sends true.
-			NetworkHub.Sender.Send_P_Club_Create_ASK(this._clubNo, Singleton2<ClubLobbyManager>.Instance.GetGradeUser(this._clubNo) == 0 ? false : true);
+			NetworkHub.Sender.CreateClubGameBefore(this._clubNo, Singleton2<ClubLobbyManager>.Instance.GetGradeUser(this._clubNo) == 0 ? false : true);
 		}
 		
 		void SetGameTypeTabIndex(int i)

@@ -155,7 +155,7 @@ namespace RALVEREL
             _selectFilterIdx = index;
             // The filter entry's etc value holds the currency code sent to the server.
             CurrencyCode setting = (CurrencyCode)_filterInfo.data[_selectFilterIdx].etc;
-            NetworkHub.Sender.SendAlternateChipSetting(_clubNo, setting);
+            NetworkHub.Sender.EditClubCurrencySymbol(_clubNo, setting);
 		}
 
 		void OnButtonClicked()

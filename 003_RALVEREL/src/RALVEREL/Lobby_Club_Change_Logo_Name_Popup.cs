@@ -130,7 +130,7 @@ namespace RALVEREL
             if (string.IsNullOrEmpty(clubNameStr) && string.IsNullOrEmpty(clubImageStr))
                 return false;
 
-            NetworkHub.Sender.club_edit(_club_no, clubNameStr, clubImageStr);
+            NetworkHub.Sender.EditClubName(_club_no, clubNameStr, clubImageStr);
 
             return true;
         }
@@ -181,7 +181,7 @@ namespace RALVEREL
                     ManagedFolderCleaner.CreateAndWriteBytes(path, bytes, bytes.Length);
                     ManagedFolderCleaner.CreateAndWriteBytes(path2, bytes, bytes.Length);
                 }
-                NetworkHub.Sender.club_image_edit(_club_no, r.filenm, string.Empty);
+                NetworkHub.Sender.EditClubLogo(_club_no, r.filenm, string.Empty);
             }
         }
 

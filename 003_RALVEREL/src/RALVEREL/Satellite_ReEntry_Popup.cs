@@ -203,7 +203,7 @@ namespace RALVEREL
 			}
 
 			// Only reached when the buy-in state is not a membership block.
-			NetworkHub.Sender.SatelliteBuyinReqCom(0,
+			NetworkHub.Sender.RegisterMtt(0,
 				_tour_no, 1, true, -1);
 		}
 		public void OnClickBuyInTicket()
@@ -224,7 +224,7 @@ namespace RALVEREL
 				Singleton2<PopupManager3>.Instance.SendClosePopup();
 				return;
 			}
-			NetworkHub.Sender.SatelliteBuyinReqCom(1, _tour_no, 1, true, -1);
+			NetworkHub.Sender.RegisterMtt(1, _tour_no, 1, true, -1);
 		}
 		public void OnClickBuyInNormal()
 		{
@@ -244,7 +244,7 @@ namespace RALVEREL
 				Singleton2<PopupManager3>.Instance.SendClosePopup();
 				return;
 			}
-			NetworkHub.Sender.SatelliteBuyinReqCom(0, _tour_no,	0, false, -1);
+			NetworkHub.Sender.RegisterMtt(0, _tour_no,	0, false, -1);
 		}
 
 		/// <summary>

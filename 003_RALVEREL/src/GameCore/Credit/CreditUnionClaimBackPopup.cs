@@ -44,7 +44,7 @@ namespace RALVEREL.Credit {
 
         #region 성공 콜백
         protected override void SendSelectedClubs(ChipValue chipValue) {
-            NetworkHub.Sender.ReqCreditClaimBack(_clubNo,
+            NetworkHub.Sender.ClaimBackClubUnion(_clubNo,
                 _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
                 chipValue.LongValue);
             // The send button is locked after the request, so it can't be sent twice in a row.
