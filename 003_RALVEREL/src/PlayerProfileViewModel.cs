@@ -178,7 +178,7 @@ public class PlayerProfileViewModel : PanelViewModel
         // Shows a loading popup while the kick command is sent; the 11f argument is passed as
         // given.
         Singleton2<PopupManager3>.Instance.ShowLoading(true, true, string.Empty, true, 11f);
-        NetworkHub.Sender.KickOutProfile(GCKey, "p9");
+        NetworkHub.Sender.CheckClubMenuPermission(GCKey, "p9");
     }
 
     void ClickNote()
