@@ -91,7 +91,7 @@ public class ChangePasswordViewModel : PasswordChangeViewModel
             Singleton2<LocalizationManager>.Instance.Translate("msg_change_password_complete"),
             Singleton2<LocalizationManager>.Instance.Translate("btn_log_out"),
             string.Empty,
-            (answer, o) => NetworkHub.Sender.BackgroundMovingLobby(),
+            (answer, o) => NetworkHub.Sender.Logout(),
             null,
             SizeCategory.Small,
             PopupCode.Common

@@ -14,7 +14,7 @@ public class ClubTicketListController : ClubViewModelBase<TicketListItem>
 
         ItemMarker.MarkSetNext();
 
-        NetworkHub.Sender.ReqClubTicketBuyIn(
+        NetworkHub.Sender.MoveClubSendTicket(
             Club.ClubNo,
             (int)this.Club.UnionNo,
             m.Data.Ticket.tour_no,
@@ -109,7 +109,7 @@ public class ClubTicketListController : ClubViewModelBase<TicketListItem>
         // other private tournaments send true there and no tour info.
         if (!_tourInfo.private_yn || ClubPermissions.KeyRegistry.IsRegistered(_tourInfo.tour_no, 0))
         {
-            NetworkHub.Sender.ReqTourRegister(
+            NetworkHub.Sender.StartMttState(
                 -1,
                 _tourInfo.tour_no,
                 Singleton2<TournamentRegistry>.Instance.GetEntryNo(_tourInfo.tour_no),
@@ -124,7 +124,7 @@ public class ClubTicketListController : ClubViewModelBase<TicketListItem>
         }
         else
         {
-            NetworkHub.Sender.ReqTourRegister(
+            NetworkHub.Sender.StartMttState(
                 -1,
                 _tourInfo.tour_no,
                 Singleton2<TournamentRegistry>.Instance.GetEntryNo(_tourInfo.tour_no),

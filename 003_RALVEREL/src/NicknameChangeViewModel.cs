@@ -57,7 +57,7 @@ public class NicknameChangeViewModel : PanelViewModel
 
     private void OnGetDiamond()
     {
-        NetworkHub.Sender.RequestDiamondShop();
+        NetworkHub.Sender.PurchaseBefore();
     }
 
     /// <summary>

@@ -309,7 +309,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
             // The product ID comes from the tier saved by FetchSubscriptionProducts or
             // RestoreMembership, so one of them must have run first.
-            NetworkHub.Sender.SendMembershipRestore(this.GetMembershipProductId(_selectMembership), _buyType);
+            NetworkHub.Sender.StartPurchaseSubscriptionStep1(this.GetMembershipProductId(_selectMembership), _buyType);
 
             ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppLog(Packets.ProductType2.Subscription, Packets.PurchaseCommand.Check, StepStatus.Succeeded), false);
         }
@@ -871,7 +871,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         {
             if (false == p.IsSent)
             {
-                NetworkHub.Sender.SendDiamondAosReceipt(p.verify_purchase_process_key, p.transaction_id, p.product_id, p.purchase_token);
+                NetworkHub.Sender.PurchaseAos(p.verify_purchase_process_key, p.transaction_id, p.product_id, p.purchase_token);
             }
         }
 

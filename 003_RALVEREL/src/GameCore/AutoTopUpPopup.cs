@@ -42,7 +42,7 @@ namespace RALVEREL
 			_setting_changed = false;
 			// The reply arrives in ResDataInfo. Until then, the popup shows the values DataManager
 			// already holds.
-			NetworkHub.Sender.RequestAutoTopUpSetting();
+			NetworkHub.Sender.GetSetting();
 			return true;
 		}
 
@@ -174,7 +174,7 @@ namespace RALVEREL
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.FallUnder = (int)_set_a_slider.value;
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.AutoAdd = (int)_set_b_slider.value;
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = use_selected;
-				NetworkHub.Sender.SendAutoTopUpSetting();
+				NetworkHub.Sender.ChangeSetting();
 			}
 		}
 	}

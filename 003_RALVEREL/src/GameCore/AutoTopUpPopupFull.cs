@@ -122,7 +122,7 @@ namespace RALVEREL
                 FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = isustate;
                 
                 // The local copy is updated first, so SendSettingSet sends the new values.
-                NetworkHub.Sender.SendSettingSet();
+                NetworkHub.Sender.ChangeSetting();
             }
             
             OnClickClose();

@@ -169,7 +169,7 @@ namespace RALVEREL
 			if (!AppEnvironment.IsStandaloneBuild())
 				DisableLobbyObject(_currentPage, false);
 			
-			NetworkHub.Sender.ClearReady();
+			NetworkHub.Sender.EndClubMainLobby();
 		}
 
 		#region Satellite

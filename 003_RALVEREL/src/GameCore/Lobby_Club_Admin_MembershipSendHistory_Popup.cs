@@ -42,7 +42,7 @@ namespace RALVEREL
 		public void SendUpdate(int page)
 		{
 			// _club_no is set in ShowPopup. The page size comes from the panel.
-			NetworkHub.Sender.RequestMembershipSendHistory(_club_no, _search, page, _panel.GetPageCnt());
+			NetworkHub.Sender.GetClubAdminGiftMembershipLog(_club_no, _search, page, _panel.GetPageCnt());
 		}
 
 		public void ChangeFilter()

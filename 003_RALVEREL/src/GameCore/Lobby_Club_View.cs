@@ -236,7 +236,7 @@ namespace RALVEREL
             // Cancels pending list updates before the key is cleared, so later replies cannot
             // match a new session.
             NetworkHub.Sender.SendClubGameListUpdateCancel();
-            NetworkHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
+            NetworkHub.Sender.EndClubGameList(_clubNo, _club_game_list_key);
             _club_game_list_key = 0;
 
             // The subscriber is created once in Awake but disposed on every disable; Subscribe in

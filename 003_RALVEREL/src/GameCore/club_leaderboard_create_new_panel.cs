@@ -745,7 +745,7 @@ namespace RALVEREL
                 _templete_regist_data.reward_list = _rewards;
 
                 // A LbNo of 0 marks a new leaderboard. Any other value changes that leaderboard.
-                NetworkHub.Sender.RequestClubLeaderboardChange(
+                NetworkHub.Sender.EditClubTlbManage(
                     GetClubNo(),
                     _parent.LbNo == 0, //new
                     _parent.LbNo,

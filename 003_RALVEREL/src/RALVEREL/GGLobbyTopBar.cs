@@ -273,7 +273,7 @@ namespace RALVEREL
 
         public void OnClickShowDiamondShop()
         {
-            NetworkHub.Sender.RequestDiamondShop();
+            NetworkHub.Sender.PurchaseBefore();
         }
 
         public void ResetPanelView()

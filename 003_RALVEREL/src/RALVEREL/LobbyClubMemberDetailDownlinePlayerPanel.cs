@@ -44,7 +44,7 @@ namespace RALVEREL
             // The first request (index 0) asks for one page of rows and later requests ask for
             // three. For example, a page count of 10 asks for 10 rows, then 30.
             FilterInfo.Data info = _filterInfo.data[_selectedIndex];
-            NetworkHub.Sender.ReqPlayerLogData(
+            NetworkHub.Sender.GetClubAgentMember(
                 _clubNo,
                 _agentNo,
                 (string)info.etc,

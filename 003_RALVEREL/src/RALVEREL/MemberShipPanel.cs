@@ -79,7 +79,7 @@ namespace RALVEREL
                 // Pending diamonds are sent before the shop opens, so the shop opens only if that
                 // await completes without throwing.
                 await Singleton2<PurchaseManager>.Instance.SendPendingDiamondsAsync();
-                NetworkHub.Sender.ClubMemberShipJewelShopOpen();
+                NetworkHub.Sender.PurchaseBefore();
             }
             catch (Exception e)
             {

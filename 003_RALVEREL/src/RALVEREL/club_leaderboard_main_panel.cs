@@ -29,7 +29,7 @@ namespace RALVEREL
             _markerBefore.MarkWithStamp(PanelMarker.create);
             // Which popup opens is decided when the permission response arrives, from the stamped
             // marker.
-            NetworkHub.Sender.PkgClubGetMyMemberInfoWithMenuPermisson(_parent.club_no, "p8");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_parent.club_no, "p8");
         }
 
         public void InitPanel()
@@ -95,7 +95,7 @@ namespace RALVEREL
             if (_markerBefore.Marked) return;
 
             _markerBefore.MarkWithStamp(PanelMarker.template);
-            NetworkHub.Sender.PkgClubGetMyMemberInfoWithMenuPermisson(_parent.club_no, "p8");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_parent.club_no, "p8");
         }
 
         public int GetClubNo()

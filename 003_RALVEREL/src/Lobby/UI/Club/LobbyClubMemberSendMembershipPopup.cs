@@ -43,7 +43,7 @@ namespace Lobby.UI.Club
 		
 		public void OnClickTempSendList()
 		{
-			NetworkHub.Sender.ClubPurchaseHistory(_clubNo,"",0,20);
+			NetworkHub.Sender.GetClubAdminGiftMembershipLog(_clubNo,"",0,20);
 		}
 
 		protected override void Start()
@@ -96,7 +96,7 @@ namespace Lobby.UI.Club
 
 		public void OnClickTestSend()
 		{
-			NetworkHub.Sender.ClubPurchaseHistory(_clubNo, "application/msaccess.addin", 0, -25);
+			NetworkHub.Sender.GetClubAdminGiftMembershipLog(_clubNo, "application/msaccess.addin", 0, -25);
 		}
 
 		public override PopupType2 PopupType
@@ -115,7 +115,7 @@ namespace Lobby.UI.Club
 		public void OnClickDiamondShopOpen ()
 		{
 			Singleton2<OptionsManager>.Instance.Sound.PlayClick (SoundService.SoundEvent.buttun_click, -1L);
-			NetworkHub.Sender.DiamondShopRequest ();
+			NetworkHub.Sender.PurchaseBefore ();
 		}
 		
 		public override bool ShowPopup()
