@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BundleInfo = ApiClient.BrandInfo;
 
 public class BundleDownloadQueue : IDownloadProgress {
     public long TotalBytes { get; private set; }
@@ -43,7 +44,7 @@ public class BundleDownloadQueue : IDownloadProgress {
         loadData = _currentLoadData;
         return false;
     }
-    public BundleDownloadQueue(List<BundleInfo> bundleInfos) {
+    public BundleDownloadQueue(List<ApiClient.BrandInfo> bundleInfos) {
         _loadDatas = bundleInfos.Select(data => new DownloadProgress(data)).ToArray();
         this.TotalCount = _loadDatas.Length;
         this.TotalBytes = bundleInfos.Sum(x => x.size_byte);

@@ -6,7 +6,7 @@ using Loxodon.Framework.Services;
 /// <summary>
 /// 클럽 BBJ 잭팟 충전
 /// </summary>
-public class ClubJackpotTopUpPopup : ClubPopupViewModel
+public class ClubJackpotTopUpPopup : ClubCommandBase
 {
     protected override void UnsubscribeAll()
     {
@@ -60,7 +60,7 @@ public class ClubJackpotTopUpPopup : ClubPopupViewModel
         // The mark is cleared before the error check so a failed top-up can be retried.
         _marker.ClearMark();
         
-        if (P_Club_Jackpot_TopUp_RES.err_cd != err_code.success)
+        if (P_Club_Jackpot_TopUp_RES.err_cd != ErrorCode2.no_error)
         {
             return;
         }

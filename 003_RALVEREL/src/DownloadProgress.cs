@@ -1,8 +1,9 @@
 using System;
+using BundleInfo = ApiClient.BrandInfo;
 
 public class DownloadProgress
 {
-	public readonly BundleInfo Bundle;
+	public readonly ApiClient.BrandInfo Bundle;
 
 	private bool _isDone;
 
@@ -80,7 +81,7 @@ public class DownloadProgress
 		}
 	}
 
-	public DownloadProgress(BundleInfo bundle)
+	public DownloadProgress(ApiClient.BrandInfo bundle)
 	{
 		Bundle = bundle;
 	}

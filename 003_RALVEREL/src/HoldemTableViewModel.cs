@@ -69,26 +69,26 @@ public class HoldemTableViewModel : ContentUnit
 
         // Every handler below runs only when Model.Validate passes, and each is keyed by gcKey so
         // packets for other tables never reach this one.
-        _socketSubscriber.SetCondition(Model.Validate)
-            .Subscribe<PokerPackets3.P_Table_Data_INFO>(gcKey, OnTableDataInfo)
-            .Subscribe<PokerPackets3.P_Ante_INFO>(gcKey, OnAnteInfo)
-            .Subscribe<PokerPackets3.P_BCard_INFO>(gcKey, OnBoardCardInfo)
-            .Subscribe<PokerPackets3.P_Blind_CMD>(gcKey, OnBlindCmd)
-            .Subscribe<PokerPackets3.P_Blind_INFO>(gcKey, OnBlindInfo)
-            .Subscribe<PokerPackets3.P_PCard_INFO>(gcKey, OnPCardInfo)
-            .Subscribe<PokerPackets3.P_Self_PCard_INFO>(gcKey, OnSelfPCardInfo)
-            .Subscribe<PokerPackets3.P_PCard_Show_INFO>(gcKey, OnPCardShowInfo)
-            .Subscribe<PokerPackets3.P_CardHand_INFO>(gcKey, OnCardHandInfo)
-            .Subscribe<PokerPackets3.P_ChipTable_INFO>(gcKey, OnChipTableInfo)
-            .Subscribe<PokerPackets3.P_Dealer_Seat_INFO>(gcKey, OnDealerSeatInfo)
-            .Subscribe<PokerPackets3.P_Result_INFO>(gcKey, OnResultInfo)
-            .Subscribe<PokerPackets3.P_RIT_PROPOSE_CMD>(gcKey, OnRitProposeCmd)
-            .Subscribe<PokerPackets3.P_RIT_PROPOSE_RES>(gcKey, OnRitProposeRes)
-            .Subscribe<PokerPackets3.P_RIT_PROPOSE_INFO>(gcKey, OnRitProposeInfo)
-            .Subscribe<PokerPackets3.P_RIT_CONFIRM_CMD>(gcKey, OnRitConfirmCmd)
-            .Subscribe<ClubPackets2.P_Seat_INFO>(gcKey, OnSeatInfo)
-            .Subscribe<ClubPackets2.P_Table_Enter_Start_INFO>(gcKey, OnTableEnterStart)
-            .Subscribe<TournamentPackets.P_TGM_Level_NOTI>(gcKey, OnLevelNotice);
+        _socketSubscriber.WithCondition(Model.Validate)
+            .SubscribeGcWithKey<PokerPackets3.P_Table_Data_INFO>(gcKey, OnTableDataInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Ante_INFO>(gcKey, OnAnteInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_BCard_INFO>(gcKey, OnBoardCardInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Blind_CMD>(gcKey, OnBlindCmd)
+            .SubscribeGcWithKey<PokerPackets3.P_Blind_INFO>(gcKey, OnBlindInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_PCard_INFO>(gcKey, OnPCardInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Self_PCard_INFO>(gcKey, OnSelfPCardInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_PCard_Show_INFO>(gcKey, OnPCardShowInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_CardHand_INFO>(gcKey, OnCardHandInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_ChipTable_INFO>(gcKey, OnChipTableInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Dealer_Seat_INFO>(gcKey, OnDealerSeatInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_Result_INFO>(gcKey, OnResultInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_PROPOSE_CMD>(gcKey, OnRitProposeCmd)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_PROPOSE_RES>(gcKey, OnRitProposeRes)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_PROPOSE_INFO>(gcKey, OnRitProposeInfo)
+            .SubscribeGcWithKey<PokerPackets3.P_RIT_CONFIRM_CMD>(gcKey, OnRitConfirmCmd)
+            .SubscribeGcWithKey<ClubPackets2.P_Seat_INFO>(gcKey, OnSeatInfo)
+            .SubscribeGcWithKey<ClubPackets2.P_Table_Enter_Start_INFO>(gcKey, OnTableEnterStart)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Level_NOTI>(gcKey, OnLevelNotice);
     }
 
     public bool all_allin { get; set; }
@@ -108,9 +108,9 @@ public class HoldemTableViewModel : ContentUnit
     public bool IsChatSending { get; set; }
     public int BlindOptionNo { get; private set; }
     public BettingLimit GameLimit { get; set; }
-    public GameOptionKind GameOptionType { get; set; }
-    public TableStateFlags CmdState { get; set; }
-    public TableStateFlags TableState { get; set; }
+    public GameOptionType GameOptionType { get; set; }
+    public TableState CmdState { get; set; }
+    public TableState TableState { get; set; }
     public AiiData AiiData { get; set; }
     public HoldemGameTable View { get; private set; }
     public List<long> SidePots { get; set; } = new List<long>();
@@ -227,7 +227,7 @@ public class HoldemTableViewModel : ContentUnit
 
     public bool CanMakeUnionGame()
     {
-        if (Singleton2<ClubLobbyManager>.Instance.GetClubRole(ClubNo) == 0)
+        if (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(ClubNo) == 0)
             return false;
         if (ClubDataInfo == null)
             return false;
@@ -252,12 +252,12 @@ public class HoldemTableViewModel : ContentUnit
         return count;
     }
 
-    public bool HasTableState(TableStateFlags state)
+    public bool HasTableState(TableState state)
     {
         return (TableState & state) != 0;
     }
 
-    public bool HasTableStateFlag(TableStateFlags state)
+    public bool HasTableStateFlag(TableState state)
     {
         return (TableState & state) != 0;
     }
@@ -394,7 +394,7 @@ public class HoldemTableViewModel : ContentUnit
     {
         SeatInfo seat = SeatRingViewModel.FindSeatByRealIndex(seatIdx);
         if (seat != null)
-            seat.SetActionTimer(ActionTimerType.None2, null);
+            seat.SetTimer(ActionTimerType.None2, null);
     }
 
     public bool IsCallTimeActivated()
@@ -406,7 +406,7 @@ public class HoldemTableViewModel : ContentUnit
     public bool IsCallTimeAvailable()
     {
         SeatInfo mySeat = GetMySeat();
-        return mySeat != null && mySeat.CallTimeData.IsAvailable();
+        return mySeat != null && mySeat.CallTimeData.Activated;
     }
 
     /// <summary>
@@ -435,9 +435,9 @@ public class HoldemTableViewModel : ContentUnit
         if (!PokerGameExtensions.IsCashTable(SiNo))
             return false;
         SeatInfo mySeat = GetMySeat();
-        if (mySeat == null || mySeat.IsSitOut() || mySeat.IsWaiting())
+        if (mySeat == null || mySeat.IsSittingOut() || mySeat.IsReserved())
             return false;
-        return TableState != TableStateFlags.CO_STATE_NONE && !IsShowdownOrEnd();
+        return TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd();
     }
 
     /// <summary>
@@ -449,10 +449,10 @@ public class HoldemTableViewModel : ContentUnit
         if (PokerGameExtensions.IsTournamentOrSng(SiNo) && HasMySeat())
             return true;
 
-        if (Game != GameVariant2.None && TableState != TableStateFlags.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
+        if (Game != GameVariant2.None2 && TableState != TableState.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
         {
             SeatInfo mySeat = GetMySeat();
-            if (mySeat != null && mySeat.IsSitOut())
+            if (mySeat != null && mySeat.IsSittingOut())
                 return false;
             return true;
         }
@@ -470,7 +470,7 @@ public class HoldemTableViewModel : ContentUnit
 
     private bool IsShowdownOrEnd()
     {
-        return TableState == TableStateFlags.CO_STATE_SHOW || TableState == TableStateFlags.CO_STATE_END;
+        return TableState == TableState.CO_STATE_SHOW || TableState == TableState.CO_STATE_END;
     }
 
     private bool HasBoardCards()
@@ -501,10 +501,10 @@ public class HoldemTableViewModel : ContentUnit
         if (prize.ty == ItemKind.tdollar)
             return NumberFormatting.FormatSignedChips(prize.amount + Math.Max(0L, prize.added_amount), true, ScalingMode.NotScaled);
         if (prize.added_amount <= 0L)
-            return CurrencyFactory.FormatPrize(prize.ty, prize.amount, prize.name, true);
+            return CurrencyFactory.FormatCurrencyText(prize.ty, prize.amount, prize.name, true);
         return string.Format("{0}+{1}",
             NumberFormatting.FormatSignedChips(Math.Max(0L, prize.added_amount), true, ScalingMode.NotScaled),
-            CurrencyFactory.FormatPrize(prize.ty, prize.amount, prize.name, true));
+            CurrencyFactory.FormatCurrencyText(prize.ty, prize.amount, prize.name, true));
     }
 
     public void IncrementHandCount(long stageNo)
@@ -658,8 +658,8 @@ public class HoldemTableViewModel : ContentUnit
     public void ResetTableState()
     {
         StageNo = 0L;
-        TableState = TableStateFlags.CO_STATE_NONE;
-        CmdState = TableStateFlags.CO_STATE_NONE;
+        TableState = TableState.CO_STATE_NONE;
+        CmdState = TableState.CO_STATE_NONE;
         DealerSeat = -1;
         SeatRingViewModel.OnDisposing();
         SmartHUDMyBox.ResetHandRank();
@@ -671,8 +671,8 @@ public class HoldemTableViewModel : ContentUnit
     public void ResetTableBasics()
     {
         StageNo = 0L;
-        TableState = TableStateFlags.CO_STATE_NONE;
-        CmdState = TableStateFlags.CO_STATE_NONE;
+        TableState = TableState.CO_STATE_NONE;
+        CmdState = TableState.CO_STATE_NONE;
         DealerSeat = -1;
         SeatRingViewModel.OnDisposing();
         BuyinCmd = null;
@@ -741,7 +741,7 @@ public class HoldemTableViewModel : ContentUnit
         Model.CancelStandUpRequest();
         TableName = string.Empty;
         if (GCKey != -1L)
-            Singleton2<PopupManager3>.Instance.Seq.Clear(GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ClearReserved(GCKey);
     }
 
     public void Reserved()
@@ -818,7 +818,7 @@ public class HoldemTableViewModel : ContentUnit
     {
         if (UnityExtensions.IsValid(View))
         {
-            Singleton2<PopupManager3>.Instance.Seq.Clear(GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ClearReserved(GCKey);
             Singleton2<PopupManager3>.Instance.SyncSystem(Tournament.No, TableNo, true);
             View.GetTablePopupController().ClosePopups(Tournament.No, TableNo, true);
         }
@@ -935,8 +935,8 @@ public class HoldemTableViewModel : ContentUnit
                 // cards. With no board or a full five-card board the draw text is cleared.
                 if (boardCount > 0 && boardCount < 5)
                 {
-                    hands.First.DrawText.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateNoSpecialDraw(hands.First.Rank, mySeat.HoleCards, board, deadCards));
-                    hands.Second.DrawText.Value = DrawHelpers.GetSpecialDrawLabel(DrawHelpers.EvaluateNoWrapDraw(hands.Second.Rank, mySeat.HoleCards, board, deadCards));
+                    hands.First.DrawText.Value = DrawHelpers.GetSpecialDrawLabel(DrawHelpers.EvaluateNoSpecialDraw(hands.First.Rank, mySeat.HoleCards, board, deadCards));
+                    hands.Second.DrawText.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateNoWrapDraw(hands.Second.Rank, mySeat.HoleCards, board, deadCards));
                 }
                 else
                 {
@@ -965,7 +965,7 @@ public class HoldemTableViewModel : ContentUnit
 
                     int boardCount = board.Count;
                     if (boardCount > 0 && boardCount < 5)
-                        hand.DrawText.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
+                        hand.DrawText.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
                     else
                         hand.DrawText.Value = string.Empty;
 
@@ -1021,7 +1021,7 @@ public class HoldemTableViewModel : ContentUnit
                             else
                                 deadCards.AddRange(boards[i]);
                         }
-                        hand.DrawText.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
+                        hand.DrawText.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateBestDraw(hand.Rank, mySeat.HoleCards, board, game, deadCards));
                     }
                     else
                     {
@@ -1089,7 +1089,7 @@ public class HoldemTableViewModel : ContentUnit
 
         // A seat-count mismatch is only logged; the client's seat ring size is kept.
         if (info.max_seat != SeatRingViewModel.Max)
-            Logger.Warn(GetType().Name, "max_seat not match. cl:{0}, sv:{1}", new object[] { SeatRingViewModel.Max, info.max_seat });
+            Logger.LogWarning(GetType().Name, "max_seat not match. cl:{0}, sv:{1}", new object[] { SeatRingViewModel.Max, info.max_seat });
 
         // For cash games a table_no mismatch is logged and the handler stops, so the table number
         // is never overwritten by the server. For sit-and-go it is taken as given, and for MTT it
@@ -1099,7 +1099,7 @@ public class HoldemTableViewModel : ContentUnit
             case GameFormat.none:
                 if (info.table_no != TableNo)
                 {
-                    Logger.Warn(GetType().Name, "table_no not match. cl:{0}, sv:{1}", new object[] { TableNo, info.table_no });
+                    Logger.LogWarning(GetType().Name, "table_no not match. cl:{0}, sv:{1}", new object[] { TableNo, info.table_no });
                     return;
                 }
                 break;
@@ -1108,7 +1108,7 @@ public class HoldemTableViewModel : ContentUnit
                 return;
             case GameFormat.mtt_game:
                 if (info.tournament_id != Tournament.No)
-                    Logger.Warn(GetType().Name, "tournament_id not match. cl:{0}, sv:{1}", new object[] { Tournament.No, info.tournament_id });
+                    Logger.LogWarning(GetType().Name, "tournament_id not match. cl:{0}, sv:{1}", new object[] { Tournament.No, info.tournament_id });
                 TableNo = info.table_no;
                 break;
         }
@@ -1123,7 +1123,7 @@ public class HoldemTableViewModel : ContentUnit
         ResetTableBasics();
         ResetBoardAndPots();
         StageNo = info.stageNo;
-        TableState = (TableStateFlags)info.tableState;
+        TableState = (TableState)info.tableState;
         DealerSeat = info.dealerSeatIdx;
         all_allin = info.is_all_allin;
         // self_seat must be present in every table snapshot, since it is read without a check.
@@ -1201,7 +1201,7 @@ public class HoldemTableViewModel : ContentUnit
             {
                 SeatInfo seat = GetSeat(bet.Seat);
                 if (seat != null)
-                    seat.WinProbs[pair.Key].SetWinProb(true, bet.Amount, bet.Type);
+                    seat.WinProbs[pair.Key].SetResult(true, bet.Amount, bet.Type);
             }
         }
 
@@ -1234,7 +1234,7 @@ public class HoldemTableViewModel : ContentUnit
             PlayerProfile user = seat.UserInfo;
             if (user != null)
                 user.SetChip(info.userChip);
-            seat.SetActionTimer(ActionTimerType.None2, null);
+            seat.SetTimer(ActionTimerType.None2, null);
             if (seat.IsMySeat)
                 Singleton2<GameViewRegistry>.Instance.GetMultiTableButtons().Refresh();
         }
@@ -1276,7 +1276,7 @@ public class HoldemTableViewModel : ContentUnit
             seat.SetHoleCards(info.rPCard.cards);
             // Show entries are matched to WinProbs by position, entry i being board i.
             for (int i = 0, count = info.winProbList.Count; i < count; i++)
-                seat.WinProbs[i].SetWinProb(info.winProbList[i].isValidWinProb, info.winProbList[i].prob10k, GameResult.None);
+                seat.WinProbs[i].SetResult(info.winProbList[i].isValidWinProb, info.winProbList[i].prob10k, GameResult.None);
         }
 
         if (UnityExtensions.IsValid(View))
@@ -1348,7 +1348,7 @@ public class HoldemTableViewModel : ContentUnit
         {
             SeatInfo seat = GetSeat(bet.Seat);
             if (seat != null)
-                seat.WinProbs[0].SetWinProb(true, bet.Amount, bet.Type);
+                seat.WinProbs[0].SetResult(true, bet.Amount, bet.Type);
         }
 
         if (UnityExtensions.IsValid(View))
@@ -1385,7 +1385,7 @@ public class HoldemTableViewModel : ContentUnit
         {
             SeatInfo seat = GetSeat(bet.Seat);
             if (seat != null)
-                seat.WinProbs[0].SetWinProb(true, bet.Amount, bet.Type);
+                seat.WinProbs[0].SetResult(true, bet.Amount, bet.Type);
         }
 
         if (UnityExtensions.IsValid(View))

@@ -9,7 +9,7 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
             
             // Only this segment, offset and multi_login code close the table; any other error is
             // accepted with no action.
@@ -51,9 +51,9 @@ public static class LoginPackets
         {
             // A failed exit is only logged, and the table is removed either way, so the client
             // never stays on a table it asked to leave.
-            if (_pk.err_cd != ErrorCode.non_type)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
-                Logger.Error($"{GetType().Name}", $"게임 나가기 실패{_pk.err_cd.ToString()}");
+                Logger.LogError($"{GetType().Name}", $"게임 나가기 실패{_pk.err_cd.ToString()}");
             }
             
             Singleton2<GameViewRegistry>.Instance.GetPageController().RemoveTableByGCKey(_gcKey);
@@ -73,7 +73,7 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
             // The table is pointed at the new server and table number before scheduling, so the
             // reconnect uses the new target.
@@ -94,9 +94,9 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
-            if (_pk.err_cd == ErrorCode.non_type)
+            if (_pk.err_cd == ErrorCode.no_error)
             {
                 tableInfo.Session?.OnConnected();
             }
@@ -154,11 +154,11 @@ public static class LoginPackets
         {
             HoldemTableViewModel tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (tableInfo == null)
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
 
             // A version mismatch only shows a toast; the table and its session are left as they
             // are.
-            if (_pk.err_cd != ErrorCode.non_type)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 Singleton2<PopupManager3>.Instance.ShowToastMessage(tableInfo.GCKey, $"{Singleton2<LocalizationManager>.Instance.Translate("msg_need_update")}", MessageBoxKind.Warning);
             }
@@ -174,14 +174,14 @@ public static class LoginPackets
             HoldemTableViewModel res = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (res == null)
             {
-                return Logger.Error($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
+                return Logger.LogError($"{GetType().Name}", $"table info is null(gckey:{_gcKey})");
             }
 
             // A login error cancels network work and returns to the start screen before the error
             // popup, so the popup shows on that screen.
-            if (_pk.err_cd != ErrorCode.non_type)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
-                Logger.Error($"{GetType().Name}", $"로그인 실패 err:{_pk.err_cd.ToString()}");
+                Logger.LogError($"{GetType().Name}", $"로그인 실패 err:{_pk.err_cd.ToString()}");
 
                 NetworkBridge.Cancel();
                 SceneRouter.LoadScene(AppScene.Start);

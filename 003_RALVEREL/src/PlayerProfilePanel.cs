@@ -17,8 +17,8 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		EditUser = new PlayerProfileViewModel( _userInfo, avatar, tableViewModel, container, tableViewModel.GCKey );
 
 		_socketSubscriber
-			.Subscribe<ClubPackets2.P_Club_MenuPermission_Check_RES>( GCKey, PACKET_RESULT_CLUB_MENUPERMISSION_CHECK )
-			.Subscribe<ClubPackets2.P_Profile_Player_Get_RES>( GCKey, PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET );
+			.SubscribeGcWithKey<ClubPackets2.P_Club_MenuPermission_Check_RES>(GCKey, PACKET_RESULT_CLUB_MENUPERMISSION_CHECK )
+			.SubscribeGcWithKey<ClubPackets2.P_Profile_Player_Get_RES>(GCKey, PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET );
 	}
 
 	protected override void SendGameTypeUpdate( GameTypeStageItem gameType )
@@ -47,10 +47,10 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 
 	void PACKET_RESULT_CLUB_MENUPERMISSION_CHECK( ClubPackets2.P_Club_MenuPermission_Check_RES rev )
 	{
-		if( rev.err_cd != eError.NONE )
+		if( rev.err_cd != ErrorCode.no_error )
 			return;
 
-		Singleton2<OptionsManager>.Instance.Sound.Play( SoundService.SoundEvent.buttun_click, -1L );
+		Singleton2<OptionsManager>.Instance.Sound.PlayInfoData( SoundService.SoundEvent.buttun_click, -1L );
 		// This panel is closed before the player menu opens, so any note edit is sent first.
 		CloseAndDispose();
 		Singleton2<PopupManager3>.Instance.OpenPlayerMenu( TableExtensions.GetTablePopupById( GCKey ), GCKey, _userNo, _userId, _avatar );
@@ -58,7 +58,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 
 	void PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET( ClubPackets2.P_Profile_Player_Get_RES rev )
 	{
-		if( rev.err_cd != eError.NONE )
+		if( rev.err_cd != ErrorCode.no_error )
 		{
 			ErrorPopups.ShowErrorCode( rev.err_cd, MethodBase.GetCurrentMethod().Name, -1, GCKey, "btn_action_grant_credit" );
 			CloseAndDispose();
@@ -77,7 +77,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		if( rev.smartHud_stat.Count > 0 )
 		{
 			Stats.Set_Stats( rev.smartHud_stat[ 0 ], false );
-			ApplyVpipStatsRecord( rev.smartHud_stat[ 0 ].vpip_bps, rev.smartHud_stat[ 0 ].hand_cnt );
+			ApplyVpipStatsRecord( rev.smartHud_stat[ 0 ].VpipBps, rev.smartHud_stat[ 0 ].hand_cnt );
 		}
 
 		if( rev.smartHud_ring.Count > 0 )

@@ -73,8 +73,8 @@ public class PlayerStatsViewModel : PanelViewModel
         // Profile replies are handled only while the table model is valid and only for this
         // popup's GCKey.
         _socketSubscriber
-            .Subscribe(_tableVm.Model.Validate)
-            .Mine<ClubPackets2.P_Profile_Self_Get_RES>(GCKey, OnProfileLoaded);
+            .WithCondition(_tableVm.Model.Validate)
+            .SubscribeGcWithKey<ClubPackets2.P_Profile_Self_Get_RES>(GCKey, OnProfileLoaded);
 
         CopyNicknameNotiRequest = new InteractionRequest(this);
         ClickNicknameCommand = new SimpleCommand(CopyNickname);
@@ -95,7 +95,7 @@ public class PlayerStatsViewModel : PanelViewModel
     protected void OnProfileLoaded(ClubPackets2.P_Profile_Self_Get_RES packet)
     {
         // On an error the popup shows the code and closes itself, not leaving an empty view.
-        if (packet.err_cd != eERR_CD.OK)
+        if (packet.err_cd != ErrorCode.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, GCKey, "");
             CloseAndDispose();
@@ -116,7 +116,7 @@ public class PlayerStatsViewModel : PanelViewModel
             Stats.ApplyOpponentStats(packet.smartHud_stat[0], true);
 
             var vpip = packet.smartHud_stat[0];
-            ApplyVpipStatsRecord(vpip.vpip_bps, vpip.hand_cnt);
+            ApplyVpipStatsRecord(vpip.VpipBps, vpip.hand_cnt);
         }
 
         if (1 <= packet.smartHud_ring.Count)

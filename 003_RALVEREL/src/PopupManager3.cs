@@ -137,7 +137,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         param.Set("disp_data", displayData);
 
         // TopMost keeps the raise prompt above the other table popups.
-        Seq.OpenTablePopup(gcKey, param, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, param, WindowLayer.TopMost);
     }
 
     /// <summary>
@@ -315,7 +315,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// </summary>
     public void OnConfirmResult(YesNoUnknown result, object userData)
     {
-        if (result == YesNoUnknown.OK_BTN) { SendClosePopup(); }
+        if (result == YesNoUnknown.Yes) { SendClosePopup(); }
     }
 
     public void ShowGgpassSnsAuth(DeepLinkWebView webView)
@@ -464,7 +464,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         BundleExtensions.SetPrefabPath(param, "System/popup_instantiate_layer_Toast_message");
         param.SetInt("toast_type", (int)toastType);
         param.SetText("message", message);
-        Seq.OpenTablePopup(gcKey, param, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, param, WindowLayer.TopMost);
     }
 
     /// <summary>
@@ -492,7 +492,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         OpenPopup2(param, WindowLayer.Normal);
     }
 
-    public void ShowGgpassResetPassword(ResetPasswordViewModel viewModel)
+    public void ShowGgpassResetPassword(PasswordChangeViewModel viewModel)
     {
         HSVariant2 param = BundleExtensions.SetDataContext(CreatePopupData("RALVEREL/popup_instantiate_fullscreen_GGPass_ResetPassword"), viewModel);
         OpenPopup2(param, WindowLayer.Normal);
@@ -501,7 +501,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// <summary>
     /// MTT 보상테이블 팝업
     /// </summary>
-    public void ShowTournamentPayouts(GameObject parent, TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+    public void ShowTournamentPayouts(GameObject parent, TournamentPayOutMTTPopup.TYPE type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 param = new HSVariant2();
         BundleExtensions.SetPrefabPath(param, "Tournament/popup_instantiate_layout_MTT_PayOuts");
@@ -547,7 +547,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         string prefabName = "popup_instantiate_layer_InGameTournamentStoped";
         BundleExtensions.SetPrefabPath(param, prefabName);
         param.SetText("msg", message);
-        Seq.OpenTablePopup(gcKey, param, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, param, WindowLayer.TopMost);
     }
 
     public void ShowTimeZoneSelect(int clubNo, int timeZoneMinute)
@@ -599,7 +599,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         , int seatIndex = -1, PokerPackets._s_timer timer = null
         )
     {
-        if (null == controller) { return Logger.Error("TablePopupController", "controller is null"); }
+        if (null == controller) { return Logger.LogError("TablePopupController", "controller is null"); }
         // Closing before opening keeps at most one RunItMultiTime popup on this table, so a new
         // state or timer always replaces the old one instead of stacking on top of it.
         controller.ClosePopup(PopupType2.RunItMultiTime);
@@ -639,7 +639,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     /// </summary>
     public bool ShowBuyinAuthorizationRequest(TablePopupController controller)
     {
-        if (null == controller) { return Logger.Error("TablePopupController", "controller is null"); }
+        if (null == controller) { return Logger.LogError("TablePopupController", "controller is null"); }
         // IsValid is checked rather than a null test, so a popup reference that is no longer valid
         // does not block a new request.
         if (UnityExtensions.IsValid(controller.GetPopup(PopupType2.InGameBuyInAuthRequestPopup))) return false;

@@ -7,7 +7,7 @@ namespace RALVEREL
     /// Holds at most one table panel; the CanvasGroup is required because SetActivate toggles it.
     /// </summary>
     [RequireComponent(typeof(CanvasGroup))]
-    public class GameTableHolderSingle : UIMonoBehaviour, GameTableHolder
+    public class GameTableHolderSingle : UIMonoBehaviour, IPanelStack
     {
         [SerializeField]
         private Transform _parent;
@@ -35,7 +35,7 @@ namespace RALVEREL
         public GameObject AddToBack(int gameType, GameObject prefab)
         {
             // Returns null while a panel exists; callers should check CanAdd first.
-            if (ObjectValidator.IsValid(_created))
+            if (UnityExtensions.IsValid(_created))
             {
                 return null;
             }
@@ -51,7 +51,7 @@ namespace RALVEREL
             // holder.
             rt.anchorMin = Vector2.zero;
             rt.anchorMax = Vector2.one;
-            LayoutFitter.SetOffsetsUniform(rt, 0f);
+            UiTextHelpers.SetOffsetsUniform(rt, 0f);
 
             _created = instance;
             return instance;
@@ -61,7 +61,7 @@ namespace RALVEREL
         {
             get
             {
-                if (ObjectValidator.IsValid(_created))
+                if (UnityExtensions.IsValid(_created))
                 {
                     return 1;
                 }
@@ -79,7 +79,7 @@ namespace RALVEREL
 
         public void Destroy(int index)
         {
-            if (ObjectValidator.IsValid(_created))
+            if (UnityExtensions.IsValid(_created))
             {
                 // Destroyed immediately so ChildCount and CanAdd report zero in the same frame;
                 // the index is ignored.
@@ -88,7 +88,7 @@ namespace RALVEREL
             }
         }
 
-        GameObject GameTableHolder.gameObject { get { return base.gameObject; } }
+        GameObject IPanelStack.gameObject { get { return base.gameObject; } }
 
         readonly private UnityEvent<int> _onPanelChanged = new UnityEvent<int>();
     }

@@ -29,12 +29,12 @@ namespace RALVEREL
 
             // Queued on the main lobby instead of opened here.
             if (_kyc_proof_of_identity_popup == true)
-                Singleton2<LobbyController>.Instance.MainLobby.PopupHandleEnqueue(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
         }
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // Closes only after the full-screen hide animation. Without that animator it closes at
             // once.
@@ -43,7 +43,7 @@ namespace RALVEREL
 
         public void OnClickGetMembership()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             OnClickClose();
         }
@@ -55,7 +55,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rectTransform);
 
             // Read when shown but acted on only at close.
-            _kyc_proof_of_identity_popup = _vParam.GetBool("kyc_proof_of_identity_popup");
+            _kyc_proof_of_identity_popup = _vParam.IsTrue("kyc_proof_of_identity_popup");
 
             return true;
         }

@@ -16,7 +16,7 @@ namespace RALVEREL
         {
             public readonly int ClubNo;
             public readonly bool IsTour;
-            public readonly BlindSchedule SiNo;
+            public readonly TableTypeId SiNo;
             public readonly string TableName;
             public readonly string Restriction;
             public readonly string Blinds;
@@ -30,7 +30,7 @@ namespace RALVEREL
             public ResultShowData(
             int clubNo,
             bool isTour,
-            BlindSchedule siNo,
+            TableTypeId siNo,
             string tableName,
             string restriction,
             string blinds,
@@ -157,19 +157,19 @@ namespace RALVEREL
 
         private void OnRealtimeResultPacket(ClubPackets2.P_Realtime_Result_Player_INFO packet)
         {
-            _buyin_text.text = ChipFormatter.FormatChipsForMode(_showData.IsTour, _showData.ClubNo, packet.sum_buyin);
-            _winnings_text.text = ChipFormatter.FormatColoredChips(_showData.IsTour, _showData.ClubNo, packet.winnings);
-            _vpip_text.text = ChipFormatter.FormatVpip(packet.cur_vpip_bps);
+            _buyin_text.text = NumberFormatting.FormatChipsForMode(_showData.IsTour, _showData.ClubNo, packet.sum_buyin);
+            _winnings_text.text = NumberFormatting.FormatColoredChips(_showData.IsTour, _showData.ClubNo, packet.winnings);
+            _vpip_text.text = NumberFormatting.FormatVpip(packet.cur_vpip_bps);
         }
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // The desktop client slides out along the anchored X axis and the other clients along
             // the local X axis. ClosePopup runs only once the 0.5 s tween finishes, so a second
             // click during the slide starts another tween.
-            if (AppQuitter.IsDesktopGameClient())
+            if (AppEnvironment.IsDesktopGameClient())
             {
                 _slideMove.DOAnchorPosX(-1200f, 0.5f)
                     .SetEase(Ease.OutQuad)
@@ -195,13 +195,13 @@ namespace RALVEREL
 
         private void SetClickEvent()
         {
-            if (ObjectValidator.IsValid(_dimButton))
+            if (UnityExtensions.IsValid(_dimButton))
             {
                 // Both the dim background and the close button lead to the same animated close.
                 _dimButton.onClick.AddListener(OnClickClose);
             }
 
-            if (ObjectValidator.IsValid(_closeButton))
+            if (UnityExtensions.IsValid(_closeButton))
             {
                 _closeButton.onClick.AddListener(OnClickClose);
             }
@@ -214,13 +214,13 @@ namespace RALVEREL
                 // An end time of zero means the game has no deadline yet, so the full game length
                 // is shown instead. GameLength is in minutes, so 90 becomes 5400 seconds, shown as
                 // 1:30:00.
-                _remaining_time_text.text = TimeFormatUtil.FormatHoursMinutesSeconds(_showData.GameLength * 60);
+                _remaining_time_text.text = TimeHelpers.FormatHoursMinutesSeconds(_showData.GameLength * 60);
             }
             else {
                 // When an end time is known, the remaining time is counted down from that Unix end
                 // time converted to local time. The label is refreshed only when this runs, here
                 // on open or on an auto-start packet, so it does not tick on its own.
-                _remaining_time_text.text = TimeFormatUtil.FormatHoursMinutesSeconds(TimeFormatUtil.WholeSecondsUntil(TimeFormatUtil.UnixToLocalDate(_showData.EndTime, false)));
+                _remaining_time_text.text = TimeHelpers.FormatHoursMinutesSeconds(TimeHelpers.WholeSecondsUntil(TimeHelpers.UnixToLocalDate(_showData.EndTime, false)));
             }
         }
 
@@ -287,16 +287,16 @@ namespace RALVEREL
             _slideMove.DOAnchorPosX(0f, 0.17493f).SetEase(Ease.OutQuad);
             // _gcKey is set here before the panel, the banner view model and the focus on close
             // use it.
-            _gcKey = ParamReader.GetGcKey(_vParam, -1L);
+            _gcKey = BundleExtensions.GetGcKey(_vParam, -1L);
 
             // ShowData must be passed under "show_data". Every later step in this method reads
             // from it.
-            _showData = _vParam.GetValue<ResultShowData>("show_data");
+            _showData = _vParam.Get<ResultShowData>("show_data");
 
             _table_name_text.text = _showData.TableName;
             _blinds_text.text = _showData.Blinds;
             _restriction_text.text = _showData.Restriction;
-            _game_type_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTitleColor(_showData.SiNo, true, false).COMMON_TEXT, BlindLevelUtil.GetTableGameName(_showData.SiNo));
+            _game_type_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTitleColor(_showData.SiNo, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(_showData.SiNo));
 
             // Runs after _showData is assigned, because SetDurationTime reads it once the short
             // open delay has passed.

@@ -38,12 +38,12 @@ namespace RALVEREL
             var safeArea = transform.GetComponent<RectTransform>();
             if (safeArea != null)
             {
-                LayoutFitter.SetSafeAreaPadding(safeArea);
+                UiTextHelpers.ResetOffsets(safeArea);
             }
 
             // Requires the show parameter under this key. A value of another type throws
             // InvalidCastException, and null makes the next line throw.
-            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.GetParam("Club_Union_Main_Before_RES");
+            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.Get("Club_Union_Main_Before_RES");
             
             // Cached so every confirm button sends the club number from this packet.
             _club_no = _union_main_pk.club_no;
@@ -65,8 +65,8 @@ namespace RALVEREL
       public override void OnClickClose ()
       {
           // The click sound plays first, then the popup closes.
-          var uiSsfx = Singleton2<GameManager>.Instance.Sound;
-          uiSsfx.PlayOneShotSfx(SoundEffects.PopupSounds
+          var uiSsfx = Singleton2<OptionsManager>.Instance.Sound;
+          uiSsfx.PlayInfoData(SoundService.SoundEvent
               .buttun_click, -1L);
          // 팝업을 끈다.
          ClosePopup ();

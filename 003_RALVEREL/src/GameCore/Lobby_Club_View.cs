@@ -37,7 +37,7 @@ namespace RALVEREL
 
         public void Draw_P_Club_RG_Detail_Update_INFO(ClubPackets3.P_Club_RG_Detail_Update_INFO pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.Draw_P_Club_RG_Detail_Update_INFO(pck);
         }
 
@@ -61,12 +61,12 @@ namespace RALVEREL
 
         public void OnClickClubData()
         {
-            Singleton2<DialogManager>.Instance.ShowClubData(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowClubData(_clubNo);
         }
 
         public void OnClickInBox()
         {
-            Singleton2<DialogManager>.Instance.ShowInBoxPopup(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowInBoxPopup(_clubNo);
         }
 
 
@@ -121,7 +121,7 @@ namespace RALVEREL
             _clubMemebershipExpireChecked = true;
 
             // Only managers and masters get the expiry alert.
-            if (!WaitlistUtil.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
+            if (!ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
                 return;
 
             int dayLeft = Singleton2<ClubLobbyManager>.Instance.GetRemainDays(_clubNo);
@@ -136,7 +136,7 @@ namespace RALVEREL
 
             // The alert is shown at most once per calendar day per club, keyed by a per-club date
             // string.
-            var date = TimeFormatUtil.ToIsoDateString(DateTime.Now);
+            var date = TimeHelpers.ToIsoDateString(DateTime.Now);
             var pref = StringPreference.GetString($"membership_alert_{_clubNo}", "");
 
             if (date == pref)
@@ -146,7 +146,7 @@ namespace RALVEREL
             // use the same storage for the daily limit to hold.
             Preferences.SetString($"membership_alert_{_clubNo}", date);
 
-            Singleton2<DialogManager>.Instance.ShowMembershipExpireAlert(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowMembershipExpireAlert(_clubNo);
 
         }
 
@@ -202,7 +202,7 @@ namespace RALVEREL
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.TourOpenDetailPopup(pck.tour_no);
         }
 
@@ -224,9 +224,9 @@ namespace RALVEREL
             // Stores the club last asked for.
             Preferences.SetInt("Club_No", _clubNo);
         }
-        public void OnSignalClubName(PopupParams msg)
+        public void OnSignalClubName(HSVariant2 msg)
         {
-            _scroll.RenameClub(ParamReader.GetClubNo(msg, 0));
+            _scroll.RenameClub(BundleExtensions.GetClubNo(msg, 0));
         }
 
         void OnDisable()
@@ -246,7 +246,7 @@ namespace RALVEREL
 
         void OnCheckPasswordRes(ClubPackets3.P_Club_Check_Password_RES pck)
         {
-            if (!ObjectValidator.IsValid(_scroll))
+            if (!UnityExtensions.IsValid(_scroll))
                 return;
 
             // A zero tour number means the password was for a ring game table, so that table row
@@ -281,13 +281,13 @@ namespace RALVEREL
 
         public void OnClickClubCashier()
         {
-            BasePopupMonoBehaviour popup = Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubCounter, -1);
+            BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCounter, -1);
             if (null != popup)
             {
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.ShowCounterTrade(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowCounterTrade(_clubNo);
         }
 
         public void CloseExpand(int rg_no)
@@ -297,7 +297,7 @@ namespace RALVEREL
 
         public void OnClickAdmin()
         {
-            Singleton2<DialogManager>.Instance.ShowAdminClubAdmin(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowAdminClubAdmin(_clubNo);
         }
 
         public void ExpandFilter()
@@ -318,7 +318,7 @@ namespace RALVEREL
             _isEnableClose = true;
         }
 
-        public void ClubLobbyUpdate_Lobby_Club_View(PopupParams msg)
+        public void ClubLobbyUpdate_Lobby_Club_View(HSVariant2 msg)
         {
             if (msg.ContainsKey("list"))
             {
@@ -335,7 +335,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES)msg.Get("add_res");
 
-                if (pck.club_no == _clubNo && ObjectValidator.IsValid(_scroll))
+                if (pck.club_no == _clubNo && UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Add_RES(pck);
                 }
@@ -344,7 +344,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES)msg.Get("cancel_res");
 
-                if (ObjectValidator.IsValid(_scroll))
+                if (UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Cancel_RES(pck);
                 }
@@ -363,7 +363,7 @@ namespace RALVEREL
         #region 버튼
         public void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             StartCoroutine(Co_CloseClubView());
         }
 
@@ -371,12 +371,12 @@ namespace RALVEREL
         {
             if (_lobby_view_pck == null)
                 return;
-            Singleton2<DialogManager>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
+            Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
         }
 
         public void OnClickClubMemberList()
         {
-            Singleton2<DialogManager>.Instance.OpenClubMemberPopup(_clubNo);
+            Singleton2<PopupManager3>.Instance.OpenClubMemberPopup(_clubNo);
         }
 
         public void Refresh()
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_lobby_view_pck == null || _lobby_view_pck.club_data == null)
                 return;
 
-            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, WaitlistUtil.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
+            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace RALVEREL
 
         void OnRgDetailStart(ClubPackets3.P_Club_RG_Detail_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
             {
                 _scroll.ExpandRGItem(pck.table_no);
             }
@@ -482,7 +482,7 @@ namespace RALVEREL
             {
                 // Offsets are reset before the view is shown so the full-screen panel fills its
                 // parent.
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             }
 
             Singleton2<AnalyticsManager>.Instance.TrackEvent(new PopupRequest("ClubView"));
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            NetworkHub.Sender.GetPopupNotice(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            NetworkHub.Sender.GetPopupNotice(clubNo, TimeHelpers.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

@@ -75,8 +75,8 @@ namespace RALVEREL
 				Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
 				return false;
 			}
-			_banner_img_name = _vParam.phhhkkonthi("img");
-			_popup_id = _vParam.nruvpqhlqop("popup_id");
+			_banner_img_name = _vParam.GetText("img");
+			_popup_id = _vParam.GetInt("popup_id");
 			ProtocolMessages.P_Subscription_Trial_Event_Popup_INFO membership_trial_info = FSMonoSingleton<DataManager>.Instance._membership_trial_info;
 			// Popup-type banners take the button label from a key built from link_txt. For
 			// example, link_txt "abc" looks up "btn_popup_abc". Other types use a fixed label.
@@ -91,7 +91,7 @@ namespace RALVEREL
 			// Must follow the read of "img" above, because the image name comes from the
 			// parameters.
 			LoadBannerImage();
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			return true;
 		}
 
@@ -116,7 +116,7 @@ namespace RALVEREL
 		/// </summary>
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			ClosePopup();
 		}
 

@@ -32,7 +32,7 @@ namespace RALVEREL
 
         public void OnClickRunIt3Times()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             // The choice is sent before the sequence is killed, and all buttons are then disabled,
             // so only one choice is sent per SetData.
             NetworkHub.Sender.ProposeRit(_gcKey, BuyinMultiplier.three_times);
@@ -51,7 +51,7 @@ namespace RALVEREL
         public void SetData(long gcKey, PokerPackets._s_timer timer)
         {
             _gcKey = gcKey;
-            int duration = TimeFormatUtil.GetRemainingSeconds(timer);
+            int duration = TimeHelpers.GetRemainingSeconds(timer);
 
             _time_slider.fillAmount = 1;
 
@@ -65,7 +65,7 @@ namespace RALVEREL
 
         public void OnClickRunItTwice()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             NetworkHub.Sender.ProposeRit(_gcKey, BuyinMultiplier.two_times);
 
             if (_sequence != null)
@@ -95,7 +95,7 @@ namespace RALVEREL
 
         public void OnClickSkip()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayFX(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             NetworkHub.Sender.ProposeRit(_gcKey, BuyinMultiplier.none);
 
             if (_sequence != null)

@@ -60,14 +60,14 @@ namespace RALVEREL
             // place.
             if (_times == 3)
             {
-                _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_3times"), _nickname, ChipFormatter.ToHexColor(ColorPalettes.Color.COLOR_Ask));
+                _msg_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_rit_agree_3times"), _nickname, NumberFormatting.ToHexColor(ColorPalettes.Color.COLOR_Ask));
             }
             else if (_times == 2)
             {
-                _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_rit_agree_twice"), _nickname, ChipFormatter.ToHexColor(ColorPalettes.Color.COLOR_Ask));
+                _msg_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_rit_agree_twice"), _nickname, NumberFormatting.ToHexColor(ColorPalettes.Color.COLOR_Ask));
             }
             // The bar drains from full to empty over the seconds left on the server timer.
-            int remainTime = TimeFormatUtil.GetRemainingSeconds(timer); // sec
+            int remainTime = TimeHelpers.GetRemainingSeconds(timer); // sec
             _time_slider.fillAmount = 1f;
             // Each call builds a new sequence without killing an earlier one, so SetData should
             // follow a disable.
@@ -85,7 +85,7 @@ namespace RALVEREL
 
         public void OnClickConfirm()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             NetworkHub.Sender.ConfirmRit(_gcKey, true);
             // Disabling both buttons stops a second answer, though the timeout can still send one.
             _yes_button.interactable = false;
@@ -94,7 +94,7 @@ namespace RALVEREL
 
         public void OnClickSkip()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayRandomSE(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             NetworkHub.Sender.ConfirmRit(_gcKey, false);
             _yes_button.interactable = false;
             _no_button.interactable = false;

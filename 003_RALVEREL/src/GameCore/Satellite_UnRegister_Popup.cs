@@ -15,7 +15,7 @@ namespace RALVEREL
         [SerializeField] private GameObject _unregistration_complete_obj;
         [SerializeField] private GameObject _buttonCompleteObj;
 
-        private ConfirmHandler _closeMessageBox;
+        private ModelEventHandler _closeMessageBox;
 
         /// <summary>
         /// The callback is cleared after one call, so a repeated click cannot fire it twice.
@@ -24,7 +24,7 @@ namespace RALVEREL
         {
             if (_closeMessageBox != null)
             {
-                _closeMessageBox(DialogResult.Yes, null);
+                _closeMessageBox(YesNoUnknown.Yes, null);
             }
 
             _closeMessageBox = null;
@@ -57,7 +57,7 @@ namespace RALVEREL
         {
             if (_closeMessageBox != null)
             {
-                _closeMessageBox(DialogResult.Yes, null);
+                _closeMessageBox(YesNoUnknown.Yes, null);
             }
 
             _closeMessageBox = null;
@@ -72,14 +72,14 @@ namespace RALVEREL
             var halfSafeBottom = transform.GetComponent<RectTransform>();
             if (!ReferenceEquals(halfSafeBottom, null))
             {
-                LayoutFitter.ResetOffsets(halfSafeBottom);
+                UiTextHelpers.ResetOffsets(halfSafeBottom);
             }
 
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
-            // The cast throws if "callback" holds something other than a ConfirmHandler; a null
+            // The cast throws if "callback" holds something other than a ModelEventHandler; a null
             // value only means the clicks do nothing.
-            _closeMessageBox = (ConfirmHandler)_vParam.GetVar("callback");
+            _closeMessageBox = (ModelEventHandler)_vParam.Get("callback");
 
 
             // Every show starts in the prompt state, whatever state the popup was closed in.
@@ -90,7 +90,7 @@ namespace RALVEREL
 
 
             // The title is truncated to fit the text box instead of overflowing it.
-            LayoutFitter.SetTextTruncated(_title, _vParam.GetString("title"));
+            UiTextHelpers.SetTextTruncated(_title, _vParam.GetString("title"));
 
             return true;
         }

@@ -10,7 +10,7 @@ namespace RALVEREL
     /// Web-view panel that is moved off-screen until the page has loaded and drawing is enabled.
     /// Both are fed from the view model through one-way bindings.
     /// </summary>
-    public class SlotCasinoWVPanel : PanelBase<SlotCasinoWVViewModel>
+    public class SlotCasinoWVPanel : PanelBase<SlotCasinoWebViewModel>
 	{
 		private bool _draw;
 		private bool _pageFinished;
@@ -33,11 +33,11 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				LayoutFitter.SetOffsetsUniform(rectTransform, 10000f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);	
 			}
 			else
 			{
-				LayoutFitter.ResetOffsets(rectTransform);
+				UiTextHelpers.ResetOffsets(rectTransform);
 			}
 			
 			if (SelectedIndex >= 0 && SelectedIndex < _tabPanels.Length)
@@ -49,7 +49,7 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void OnBindViewModel(SlotCasinoWVViewModel viewModel)
+		protected override void OnBindViewModel(SlotCasinoWebViewModel viewModel)
 		{
 			base.OnBindViewModel(viewModel);
 
@@ -71,7 +71,7 @@ namespace RALVEREL
 			// Starts shifted with the same 10000 offset that UpdateShift uses, so the first flip
 			// to visible goes through ResetOffsets.
 			_shifted = true;
-			LayoutFitter.SetOffsetsUniform(rectTransform, 10000f);
+			UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace RALVEREL
 			UpdateShiftAlt();
 		}
 
-		protected override void RegisterBindings(BindingSet<ViewBase<SlotCasinoWVViewModel>, SlotCasinoWVViewModel> bindingSet)
+		protected override void RegisterBindings(BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
 		{
 			base.RegisterBindings(bindingSet);
 
@@ -125,11 +125,11 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				LayoutFitter.SetOffsetsUniform(rectTransform, 371f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 371f);	
 			}
 			else
 			{
-				LayoutFitter.ResetOffsets(rectTransform);
+				UiTextHelpers.ResetOffsets(rectTransform);
 			}
 			
 			if (SelectedIndex >= 0 && SelectedIndex < _tabPanels.Length)

@@ -44,12 +44,12 @@ namespace RALVEREL
         public override bool ShowPopup()
         {
             base.ShowPopup();
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.show_popup, -1L);
-            _popupType = (DateTimePopupType) _vParam.GetValue("type");
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
+            _popupType = (DateTimePopupType) _vParam.GetInt("type");
 
             if (_vParam.HasKey("time_type"))
             {
-                _timeType = (TimeSlot) _vParam.GetValue("time_type");
+                _timeType = (TimeSlot) _vParam.GetInt("time_type");
             }
 
             if (_vParam.HasKey("start_time"))
@@ -131,7 +131,7 @@ namespace RALVEREL
             else
             {
                 // On a parse failure the stored time and the label stay at their previous values.
-                Logger.Log("DateTime", "Parse Error " + _date_hour_minute);
+                Logger.LogLine("DateTime", "Parse Error " + _date_hour_minute);
             }
         }
 

@@ -9,7 +9,7 @@ namespace RALVEREL
     /// When a FullScreenPopupOpenAnimator is on the same object, its move-out animation runs before
     /// the popup closes.
     /// </summary>
-    public abstract class FullPopup<T> : PopupBase<T> where T : IScrollItemData
+    public abstract class FullPopup<T> : PopupBase<T> where T : PanelViewModel
     {
         [SerializeField] 
         protected Button _closeButton;
@@ -22,7 +22,7 @@ namespace RALVEREL
             // Ignores clicks while the close animation runs, so the click sound plays only once.
             if (_onClosing) return;
 
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             StartCoroutine(CloseAnimationRoutine());
         }

@@ -77,7 +77,7 @@ namespace RALVEREL
         private void OnBuyInApproveReceived(ClubPackets3.P_Club_Autho_Buyin_Approve_RES res)
         {
             // On error, drop the target user's row from the list without refreshing.
-            if (res.err_cd != Err_Code.ERR_NONE)
+            if (res.err_cd != ErrorCode2.no_error)
             {
                 for (int i = 0; i < _scroll.Data.Count; i++)
                 {
@@ -92,7 +92,7 @@ namespace RALVEREL
                 }
                 return;
             }
-            Singleton2<DialogManager>.Instance.ShowPopupWithOptions(res.is_approve ? Singleton2<LocalizationService>.Instance.Translate("msg_acceptance_complete") : Singleton2<LocalizationService>.Instance.Translate("msg_reject_complete"), ToastKind.Confirm, -1L);
+            Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(res.is_approve ? Singleton2<LocalizationManager>.Instance.Translate("msg_acceptance_complete") : Singleton2<LocalizationManager>.Instance.Translate("msg_reject_complete"), MessageBoxKind.Confirm, -1L);
             if (res.is_remain_list)
                 RefreshBuyInData();
         }

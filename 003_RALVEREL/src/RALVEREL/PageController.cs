@@ -154,7 +154,7 @@ namespace RALVEREL
             }
 
             _multitableButtons.OnChangeTab(prevGCIndex, Singleton2<TableManager>.Instance.FocusedGCIndex);
-            Singleton2<OptionsManager>.Instance.Sound.SetFocusedTable(Singleton2<TableManager>.Instance.FocusedGCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.SetStopSoundLoopSpecific(Singleton2<TableManager>.Instance.FocusedGCIndex);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace RALVEREL
             // A game process reuses the key it was given by the environment; any other process
             // draws the next value from the counter, which runs from 1 up to long.MaxValue.
             gcKey = AppEnvironment.IsGameProcess() ? AppEnvironment.GcKey : _gcKeyToken.GetServerTime();
-            var tableInfo = TableInfoFactory.Create(gcKey, gcIndex, seatIndex, createData);
+            var tableInfo = TableFactory.CreateTable(gcKey, gcIndex, seatIndex, createData);
             if (tableInfo == null)
             {
                 RumLogData rumLogData = RumLogData.CreateGameLog(SeatRequestKinds.SeatRequestKind.CreateTable, SeatRequestKinds.TableEntryKind.CreateTable, StepStatus.Failed).SetMessage("Failed To Create TableInfo. ICreateTableData is not validated.");
@@ -732,7 +732,7 @@ namespace RALVEREL
                     Singleton2<PopupManager3>.Instance.ShowNoticeMessagePopup(messageNo, title, content, imageHeight, imagePath);
                 });
             
-            Singleton2<LobbyController>.Instance.MainLobby.AddNotice(messageCell);
+            Singleton2<LobbyController>.Instance.MainLobby.AddSorted(messageCell);
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace RALVEREL
                 _main.WebView.UrlChanged += (sender, eventArgs) =>
                 {
                     ProjectExtensions.SendRumLogNow(
-                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.Step.ChangedUrl, StepStatus.Info)
+                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Info)
                             .AddText("Uri", eventArgs.Url),
                         false);
                     OnUrlChanged?.Invoke(eventArgs);
@@ -99,7 +99,7 @@ namespace RALVEREL
                         // streak gets MaxReloadCount reloads again.
                         _currentReloadCount = 0;
                         ProjectExtensions.SendRumLogNow(
-                            RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.Step.Load, StepStatus.Succeeded)
+                            RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.Load, StepStatus.Succeeded)
                                 .AddText("Uri", _main.WebView.Url),
                             false);
                     }
@@ -119,7 +119,7 @@ namespace RALVEREL
                     }
 
                     ProjectExtensions.SendRumLogNow(
-                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.Step.Load, StepStatus.Failed)
+                        RumLogData.CreateWebViewLog(WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.Load, StepStatus.Failed)
                             .AddText("ErrorCode", eventArgs.NativeErrorCode)
                             .AddText("Uri", eventArgs.Url),
                         false);
@@ -235,7 +235,7 @@ namespace RALVEREL
             }
             catch (Exception e)
             {
-                Logger.LogErrorMandatory(GetType().Name, "{0}", e.ToString());
+                Logger.LogError(GetType().Name, "{0}", e.ToString());
                 return false;
             }
         }
@@ -269,7 +269,7 @@ namespace RALVEREL
                 case ConsoleMessageLevel.Warning:
                     break;
                 case ConsoleMessageLevel.Error:
-                    Logger.LogErrorMandatory(nameof(SimpleWebView),
+                    Logger.LogError(nameof(SimpleWebView),
                         "level : {0}, message : {1}, source : {2}, line : {3}",
                         e.Level, e.Message, e.Source, e.Line);
                     break;

@@ -59,12 +59,12 @@ namespace RALVEREL
             // a known layout.
             RectTransform rt = transform.GetComponent<RectTransform>();
             if (rt != null)
-                LayoutFitter.ResetOffsets(rt);
+                UiTextHelpers.ResetOffsets(rt);
 
             // club_no must be set before ShowPartipants, because the union check reads it.
-            club_no = ParamReader.GetClubNo(_vParam, 0);
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
             lb_no = _vParam.GetInt("lb_no");
-            ShowPartipants(_vParam.GetBool("record_panel_yn"));
+            ShowPartipants(_vParam.IsTrue("record_panel_yn"));
 
             // A fresh key each time makes late replies to earlier requests fail the check in the
             // detail handler.
@@ -110,18 +110,18 @@ namespace RALVEREL
             // State object 1 is the in-progress state.
             if (_state_objs[1].activeSelf)
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK, Singleton2<LocalizationService>.Instance.Translate("vm"), Singleton2<LocalizationService>.Instance.GetLocalizedText(""),
-                Singleton2<LocalizationService>.Instance.GetLocalizedText("label_sng"), Singleton2<LocalizationService>.Instance.GetLocalizedText("PostAsync"), new ConfirmHandler(callback_Delete), null, DialogSize.Large, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("vm"), Singleton2<LocalizationManager>.Instance.GetLocalizedText(""),
+                Singleton2<LocalizationManager>.Instance.GetLocalizedText("label_sng"), Singleton2<LocalizationManager>.Instance.GetLocalizedText("PostAsync"), new ModelEventHandler(callback_Delete), null, SizeCategory.Large, PopupCode.Common);
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.Unknown, Singleton2<LocalizationService>.Instance.GetLocalizedText("label_ante_bb"), Singleton2<LocalizationService>.Instance.GetLocalizedText("X"),
-            Singleton2<LocalizationService>.Instance.Translate("multiDay"), "v", null, null, DialogSize.Large, DialogStyle.Common);
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.Unknown, Singleton2<LocalizationManager>.Instance.GetLocalizedText("label_ante_bb"), Singleton2<LocalizationManager>.Instance.GetLocalizedText("X"),
+            Singleton2<LocalizationManager>.Instance.Translate("multiDay"), "v", null, null, SizeCategory.Large, PopupCode.Common);
         }
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The slide-out animation finishes before the popup closes. Without an animator the
             // popup closes at once.
             StartCoroutine(MoveOutCoroutine());
@@ -141,7 +141,7 @@ namespace RALVEREL
         public void OnClickEdit()
         {
             // The wait overlay stays until the edit reply arrives.
-            Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
+            Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
             NetworkHub.Sender.GetClubTlbManageView(club_no, lb_no);
         }
 
@@ -176,40 +176,40 @@ namespace RALVEREL
 
         private void DrawData(ClubPackets3.P_Club_TLB_Manage_View_Detail_Update_INFO res)
         {
-            LayoutFitter.SetTextTruncated(_title_text, res.lb_data.title);
+            UiTextHelpers.SetTextTruncated(_title_text, res.lb_data.title);
 
             if (!res.lb_data.is_union)
-                _union_info_text.text = Singleton2<LocalizationService>.Instance.Translate("label_off");
+                _union_info_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_off");
             else
             {
-                _union_info_text.text = ChipFormatter.ClubFilterLabel(res.lb_data.all_club_at_union,
+                _union_info_text.text = NumberFormatting.ClubFilterLabel(res.lb_data.all_club_at_union,
                          res.lb_data.sel_1_club_name, res.lb_data.sel_club_cnt);
             }
             
-            _period_text.text = $"{TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
-            _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
-            _participants_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
+            _period_text.text = $"{TimeHelpers.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeHelpers.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
+            _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
+            _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), NumberFormatting.FormatGrouped(res.lb_data.joined_player_cnt));
 
-            _tourtype_text.text = BlindLevelUtil.GetTourKindLabel(res.lb_data.tour_ty);
-            _gametype_text.text = BlindLevelUtil.JoinGameNames(res.lb_data.game_list);
+            _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(res.lb_data.tour_ty);
+            _gametype_text.text = PokerGameExtensions.JoinGameNames(res.lb_data.game_list);
 
             // Any state not listed below is shown as announced.
             LeaderboardDetailState nState = LeaderboardDetailState.announced;
             switch (res.lb_data.lb_state)
             {
-                case ScrollInitOptions.announced:
+                case EventStatus.announced:
                     nState = LeaderboardDetailState.announced;
                     break;
 
-                case ScrollInitOptions.in_progress:
+                case EventStatus.in_progress:
                     nState = LeaderboardDetailState.in_progress;
                     break;
 
-                case ScrollInitOptions.ended:
+                case EventStatus.ended:
                     nState = LeaderboardDetailState.ended;
                     break;
 
-                case ScrollInitOptions.deleted:
+                case EventStatus.deleted:
                     nState = LeaderboardDetailState.deleted;
                     break;
 
@@ -237,7 +237,7 @@ namespace RALVEREL
                     PokerPackets2.P_Club_TLB_Rank datas = new PokerPackets2.P_Club_TLB_Rank();
                     // For membership rewards, reward_amount is used as the lookup key. The shown
                     // amount becomes the entry's days, and its grade is added.
-                    if (res.datas[i].reward_ty == wuumkolvjlm.membership)
+                    if (res.datas[i].reward_ty == ItemKind.membership)
                     {
                         DataManager.MembershipRewardTable.MembershipReward mempership = DataManager.SendMembership.FindRewardByGp((int)res.datas[i].reward_amount);
                         datas.rank = i + 1;
@@ -256,7 +256,7 @@ namespace RALVEREL
                     list.Add(datas);
                 }
 
-                _list_panel.SetScroll(0, list.Count, 0, ref list, ResultCode.no_error);
+                _list_panel.SetScroll(0, list.Count, 0, ref list, ErrorCode2.no_error);
             }
         }
 
@@ -309,22 +309,22 @@ namespace RALVEREL
             // message with no handler is shown.
             if(_state_objs[0].activeSelf)               // 발표중일땐 정말로 삭제하시겠습니까?
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox( DialogButton.YESNO, Singleton2<LocalizationService>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationService>.Instance.Translate("msg_delete_leaderboard_announced"),
-                Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), Singleton2<LocalizationService>.Instance.Translate("btn_cancel"), new ConfirmHandler(callback_Delete), null, DialogSize.Small, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox( DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationManager>.Instance.Translate("msg_delete_leaderboard_announced"),
+                Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), new ModelEventHandler(callback_Delete), null, SizeCategory.Small, PopupCode.Common);
             }
             else                                        // 진행 중일땐 리더보드가 진행중이기 때문에 중지하실수 없습니다. + 마감 후 삭제가 가능합니다. 
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox( DialogButton.OK, Singleton2<LocalizationService>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationService>.Instance.Translate("msg_delete_leaderboard_progress"),
-                Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), "", null, null, DialogSize.Small, DialogStyle.Common );
+                Singleton2<PopupManager3>.Instance.ShowMessageBox( DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_delete_leaderboard"), Singleton2<LocalizationManager>.Instance.Translate("msg_delete_leaderboard_progress"),
+                Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), "", null, null, SizeCategory.Small, PopupCode.Common );
             }
         }
 
-        public void callback_Delete(DialogResult button_index, object param)
+        public void callback_Delete(YesNoUnknown button_index, object param)
         {
             // Only Yes sends the delete. Any other result does nothing.
-            if (button_index == DialogResult.Yes)
+            if (button_index == YesNoUnknown.Yes)
             {
-                Singleton2<DialogManager>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
+                Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
                 NetworkHub.Sender.DeleteClubTlbManage(club_no, lb_no);
             }
         }
@@ -333,13 +333,13 @@ namespace RALVEREL
         {
             if( _state_objs[0].activeSelf )
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YESNO, Singleton2<LocalizationService>.Instance.Translate("btn_purchase"), Singleton2<LocalizationService>.Instance.Translate("All-In"), Singleton2<LocalizationService>.Instance.Translate(" t0_.y:"), Singleton2<LocalizationService>.Instance.Translate("label_sort_winnings"),
-                new ConfirmHandler(callback_Delete), null, DialogSize.Large, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("btn_purchase"), Singleton2<LocalizationManager>.Instance.Translate("All-In"), Singleton2<LocalizationManager>.Instance.Translate(" t0_.y:"), Singleton2<LocalizationManager>.Instance.Translate("label_sort_winnings"),
+                new ModelEventHandler(callback_Delete), null, SizeCategory.Large, PopupCode.Common);
             }
             else
             {
-                Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK, Singleton2<LocalizationService>.Instance.GetLocalizedText("label_reward_s_membership_90"), Singleton2<LocalizationService>.Instance.Translate(","), Singleton2<LocalizationService>.Instance.GetLocalizedText("player_id"),
-                "#f7f7f7", null, null, DialogSize.Large, DialogStyle.MustExitTable);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.GetLocalizedText("label_reward_s_membership_90"), Singleton2<LocalizationManager>.Instance.Translate(","), Singleton2<LocalizationManager>.Instance.GetLocalizedText("player_id"),
+                "#f7f7f7", null, null, SizeCategory.Large, PopupCode.MustExitTable);
             }
         }
 
