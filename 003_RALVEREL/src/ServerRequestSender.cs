@@ -2111,7 +2111,7 @@ public class ServerRequestSender
         request.relay_gc_key = (AppEnvironment.IsGameProcess() ? AppEnvironment.GcKey : 0);
         // The client time is split into whole Unix seconds plus the millisecond part of the same
         // DateTime.Now reading. Taking both from one reading keeps the pair consistent.
-        request.relay_client_time = TimeHelpers.ToUnixSeconds(now);
+        request.relay_client_time = TimeHelpers.ToUnixSeconds(now, false);
         request.relay_client_time_millisecond = now.Millisecond;
         ls_send(request);
     }
@@ -2395,7 +2395,7 @@ public class ServerRequestSender
         request.buyinCurrency = buyinCurrency;
         // Whole Unix seconds from local time, sent together with the latency TimeHelpers holds, so
         // the server can compare clocks.
-        request.client_curr_time = TimeHelpers.ToUnixSeconds(DateTime.Now);
+        request.client_curr_time = TimeHelpers.ToUnixSeconds(DateTime.Now, false);
         request.client_time_gap = TimeHelpers.SVLatency;
         session_send(gcKey, request);
     }
@@ -3133,13 +3133,13 @@ public class ServerRequestSender
         else if (!Singleton2<UserAccount>.Instance.ReferrerReceived)
         {
             // The deep link parameter is used only while no referrer has been received yet.
-            KeyValuePair<string, string> keyValuePair = Singleton2<OptionsManager>.Instance.DLink.GetDeepLinkParameter();
+            KeyValuePair<string, string> keyValuePair = Singleton2<OptionsManager>.Instance.DLink.GetLastDataPair();
             request.firebase_key = keyValuePair.Key;
             request.firebase_value = keyValuePair.Value;
         }
 
-        request.time_zone_minute = TimeHelpers.GetTimeZoneMinutes();
-        request.client_time = TimeHelpers.ToUnixSeconds(DateTime.Now);
+        request.time_zone_minute = TimeHelpers.GetUtcOffsetMinutes();
+        request.client_time = TimeHelpers.ToUnixSeconds(DateTime.Now, false);
         request.api_domain = ApiClient.Domains.CurrentType;
         request.ls_domain = _domains.CurrentType;
         request.client_ip = AppEnvironment.ServerAddress.Value;
