@@ -209,7 +209,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
             {
                 // Rebuilt rows keep their tick state because the selection lives in
                 // _selectUserList by user number, not in the row objects.
-                datas[i] = new SelectableClubMember(p.data_list[i], IsSelectedUser(p.data_list[i].ud.user_no));
+                datas[i] = new SelectableClubMember(p.data_list[i], IsSelectedUser(p.data_list[i].UserData.user_no));
             }
         }
 

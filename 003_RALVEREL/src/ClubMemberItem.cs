@@ -26,7 +26,7 @@ public class ClubMemberItem : ClubViewModel3<ClubMemberMessage>
     public override void Bind(ClubMemberMessage model)
     {
         base.Bind(model);
-        Avatar.TrySetValue(model.Member.ud);
+        Avatar.TrySetValue(model.Member.UserData);
         Chip.Value = model.Member.club_chip;
     }
 

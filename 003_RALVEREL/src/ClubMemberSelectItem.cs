@@ -131,7 +131,7 @@ public class ClubMemberSelectItem : ClubViewModel3<SelectableClubMember>
     public override void Bind(SelectableClubMember member)
     {
         base.Bind(member);
-        Avatar.rhlhwtoriwu(member.Member.ud);
+        Avatar.rhlhwtoriwu(member.Member.UserData);
         Member.Alias = member.Member.alias;
         Member.AgentName = member.Member.upline_agent_user_name;
         // Agent and super agent are separate flags; any other upline level leaves both false.

@@ -374,6 +374,33 @@ public partial class ClubPackets
     [System.Serializable]
     public class _s_club_sendout_claimback_data : tortenia.pk_encoder
     {
+        // The comparisons that the send-out and claim-back packets call; "Null" lets a missing other
+        // through, "AlwaysFalse" never matches.
+        public bool ClubDiffersAlwaysFalse(ref _s_club_sendout_claimback_data other, bool flag = false)
+        {
+            return false;
+        }
+        public bool ClubDiffersChipAlwaysFalse(ref _s_club_sendout_claimback_data other, bool flag = false)
+        {
+            return false;
+        }
+        public bool NullMatchClubStrictChipAlwaysFalse(ref _s_club_sendout_claimback_data other, bool flag = false)
+        {
+            return false;
+        }
+        public bool NullIsMatchChipCheck(ref _s_club_sendout_claimback_data other, bool flag = false)
+        {
+            return other == null || chip == other.chip;
+        }
+        public bool NullMatchClubStrictChipFalse(ref _s_club_sendout_claimback_data other, bool flag = false)
+        {
+            return other == null || (club_no == other.club_no && chip == other.chip);
+        }
+        public bool NullMatchAnyDiffersTrue(ref _s_club_sendout_claimback_data other, bool flag = false)
+        {
+            return other == null || !this.MatchesAllFields(ref other, flag);
+        }
+
         public int club_no;
         public List<long> user_no_list;
         public long chip;

@@ -92,6 +92,36 @@ public partial class ClubPackets
 	[Serializable]
 	public class _s_union_club_detail_data : pk_encoder
 	{
+		// The comparisons that the union club packets call: the whole record, or the named fields.
+		public bool CompareAll(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return IsEqualTo(ref other, flag);
+		}
+		public bool CompareFees(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return other != null && Fee == other.Fee && insurance == other.insurance;
+		}
+		public bool CheckFeeMismatch(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return other != null && Fee != other.Fee;
+		}
+		public bool CheckWinOrFee(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return other != null && winloss == other.winloss && Fee == other.Fee;
+		}
+		public bool CheckGameFlag(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return other != null && can_create_union_game == other.can_create_union_game;
+		}
+		public bool CheckJoinFields(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return other != null && join_date == other.join_date;
+		}
+		public bool MatchesClubAndJoin(ref _s_union_club_detail_data other, bool flag = false)
+		{
+			return other != null && data.IsSameAs(ref other.data, flag) && join_date == other.join_date;
+		}
+
 		public _s_union_club_data data;
 		public Int64 hands_cnt;/**< 클럽 핸드 수 */
 		public Int64 Fee;/**< 클럽 수수료 */

@@ -348,7 +348,17 @@ public partial class ClubPackets
 
 	[ System.Serializable ]
 	public partial class P_Club_TLB_Data : tortenia.pk_encoder
-	{ 
+	{
+		// The comparisons that the leaderboard packets call: a changed state, or any change.
+		public bool IsStandingChanged(ref ClubPackets.P_Club_TLB_Data other, bool flag = false)
+		{
+			return other != null && lb_state != other.lb_state;
+		}
+		public bool IsScoreChanged(ref ClubPackets.P_Club_TLB_Data other, bool flag = false)
+		{
+			return other != null && !IsIdentical(ref other, flag);
+		}
+ 
 		/// <summary>
 		/// lb_state is compared first in every comparison on this type.
 		/// </summary>

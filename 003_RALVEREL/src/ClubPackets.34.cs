@@ -365,6 +365,16 @@ public partial class ClubPackets
     [Serializable]
     public partial class P_Club_TLB_End_Notify : pk_encoder
     {
+        // The comparisons that the leaderboard packets call: a changed rank or point.
+        public bool IsStandingChanged(ref ClubPackets.P_Club_TLB_End_Notify other, bool flag = false)
+        {
+            return other != null && rank != other.rank;
+        }
+        public bool IsScoreChanged(ref ClubPackets.P_Club_TLB_End_Notify other, bool flag = false)
+        {
+            return other != null && lb_point != other.lb_point;
+        }
+
         public int lb_no;
         public string title;
         public int rank;

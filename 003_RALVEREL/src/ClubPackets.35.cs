@@ -36,6 +36,53 @@ public partial class ClubPackets
 	[Serializable]
 	public class P_Purchase_Subscription : tortenia.pk_encoder
 	{
+		// The subscription comparisons that the purchase packets call: the whole record, or the named part.
+		public bool CompareSubscriptionStrict(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return this.MatchesAllFields(ref other, flag);
+		}
+		public bool CompareSubscriptionBonusFirst(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return this.MatchesAllFields(ref other, flag);
+		}
+		public bool CompareSubscriptionMembershipFirst(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return this.MatchesAllFields(ref other, flag);
+		}
+		public bool CompareSubscriptionTokenFirst(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return this.MatchesAllFields(ref other, flag);
+		}
+		public bool CompareSubscriptionTokenOrder(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return this.MatchesAllFields(ref other, flag);
+		}
+		public bool CompareSubscriptionNullable(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return other == null || this.MatchesAllFields(ref other, flag);
+		}
+		public bool CompareSubscriptionMembershipOnly(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return other != null && membership == other.membership && membership_expire == other.membership_expire;
+		}
+		public bool CompareSubscriptionChipOnly(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return other != null && is_reward_casino_chip == other.is_reward_casino_chip;
+		}
+		public bool CompareSubscriptionChipReward(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return other != null && is_reward_casino_chip == other.is_reward_casino_chip;
+		}
+		public bool CompareSubscriptionRewardFlag(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return other != null && is_enable_refer_friend_referee_reward == other.is_enable_refer_friend_referee_reward;
+		}
+		public bool CompareSubscriptionExpiryAndRewards(ref P_Purchase_Subscription other, bool flag = false)
+		{
+			return other != null && membership_expire == other.membership_expire && raf_reward_ticket_cnt == other.raf_reward_ticket_cnt
+				&& final_ticket_cnt_by_membership_royalty_bonus == other.final_ticket_cnt_by_membership_royalty_bonus && is_reward_casino_chip == other.is_reward_casino_chip;
+		}
+
 		public TicketTier membership;
 		public Int64 membership_expire;
 		public String purchased_token;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using tortenia;
-using static tortenia.util;
 
 public partial class ClubPackets3
 {

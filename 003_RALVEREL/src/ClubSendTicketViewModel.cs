@@ -138,7 +138,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 		{
 			members = new SelectableClubMember[response.data_list.Count];
 			for (int i = 0; i < response.data_list.Count; i++)
-				members[i] = new SelectableClubMember(response.data_list[i], IsSelectedUser(response.data_list[i].ud.user_no));
+				members[i] = new SelectableClubMember(response.data_list[i], IsSelectedUser(response.data_list[i].UserData.user_no));
 		}
 
 		// members is null when data_list is empty.

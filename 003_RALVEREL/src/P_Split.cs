@@ -8,6 +8,28 @@ public partial class PokerMessages {
 	/// </summary>
 	[System.Serializable]
 	public class P_Split : pk_encoder {
+		// The comparisons that the split packets call; "Null" lets a missing other through.
+		public bool ComparesNullSplit(ref P_Split other, bool flag = false)
+		{
+			return other == null || MatchesSplit(ref other, flag);
+		}
+		public bool MatchesOrNullSplit(ref P_Split other, bool flag = false)
+		{
+			return other == null || MatchesSplit(ref other, flag);
+		}
+		public bool DiffersFromSplit(ref P_Split other, bool flag = false)
+		{
+			return !MatchesSplit(ref other, flag);
+		}
+		public bool DiffersInCount(ref P_Split other, bool flag = false)
+		{
+			return other != null && sent_total_cnt != other.sent_total_cnt;
+		}
+		public bool DiffersInEndFlag(ref P_Split other, bool flag = false)
+		{
+			return other != null && is_list_end != other.is_list_end;
+		}
+
 		public ushort sent_total_cnt;
 		public bool is_list_end;
 		

@@ -8,6 +8,16 @@ public partial class PokerMessages {
 	/// </summary>
 	[System.Serializable]
 	public class P_User_Base : pk_encoder {
+		// The comparisons that the user packets call: the same user, or a changed country.
+		public bool IsSummaryLooseEqual(ref P_User_Base other, bool flag = false)
+		{
+			return other != null && user_no == other.user_no;
+		}
+		public bool IsSummaryCountryDiff(ref P_User_Base other, bool flag = false)
+		{
+			return other != null && country_code != other.country_code;
+		}
+
 		public long user_no;
 		public string user_id;
 		public string nickname;

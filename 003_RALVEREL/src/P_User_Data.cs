@@ -4,6 +4,24 @@ using tortenia;
 public partial class PokerMessages {
 	[System.Serializable]
 	public partial class P_User_Data : pk_encoder {
+		// The comparisons that the user packets call: the same user, or the named part changed.
+		public bool IsSameUserAs(ref P_User_Data other, bool flag = false)
+		{
+			return other != null && user_no == other.user_no;
+		}
+		public bool IsProfileNickDiffers(ref P_User_Data other, bool flag = false)
+		{
+			return other != null && nickname != other.nickname;
+		}
+		public bool IsProfileAvatarChanged(ref P_User_Data other, bool flag = false)
+		{
+			return other != null && !avatar.IsEquivalentTo(ref other.avatar, flag);
+		}
+		public bool IsProfileLabelDiff(ref P_User_Data other, bool flag = false)
+		{
+			return other != null && label != other.label;
+		}
+
 		/// <summary>
 		/// The first six fields repeat P_User_Base in the same wire order, followed by chip, label
 		/// and club.

@@ -171,6 +171,16 @@ public partial class PokerMessages
     [global::System.Serializable]
     public class P_Chat_Data : global::tortenia.pk_encoder
     {
+        // The comparisons that the chat packets call: the same sender with the same avatar or membership.
+        public bool MatchesByAvatar(ref P_Chat_Data other, bool flag = false)
+        {
+            return other != null && user_no == other.user_no && avatar.IsEquivalentTo(ref other.avatar, flag);
+        }
+        public bool MatchesByMembership(ref P_Chat_Data other, bool flag = false)
+        {
+            return other != null && user_no == other.user_no && user_membership == other.user_membership;
+        }
+
         public ChatItemKind type;
         public sbyte seat_idx;
         public long user_no;

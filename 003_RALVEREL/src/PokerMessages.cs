@@ -49,6 +49,37 @@ public partial class PokerMessages
     [System.Serializable]
     public class P_PCard : tortenia.pk_encoder
     {
+        // Card comparisons that the table packets' comparisons call: "Null" lets a missing other
+        // through, "Always" holds for any other that is there.
+        public bool IsCardsOk(ref P_PCard other, bool flag = false)
+        {
+            return this.MatchesAllFields(ref other, flag);
+        }
+        public bool HasCardsRef(ref P_PCard other, bool flag = false)
+        {
+            return other != null && other.cards != null && this.MatchesAllFields(ref other, flag);
+        }
+        public bool IsCardsPresent(ref P_PCard other, bool flag = false)
+        {
+            return other != null && other.cards != null && other.cards.Count > 0;
+        }
+        public bool IsCardsNull(ref P_PCard other, bool flag = false)
+        {
+            return other == null;
+        }
+        public bool IsCardsNullTrue(ref P_PCard other, bool flag = false)
+        {
+            return other == null || this.MatchesAllFields(ref other, flag);
+        }
+        public bool IsCardsAlways(ref P_PCard other, bool flag = false)
+        {
+            return other != null;
+        }
+        public bool IsCardsAlwaysFlag(ref P_PCard other, bool flag = false)
+        {
+            return other != null;
+        }
+
         public List<ushort> cards;
         public override bool WriteContent(ArrayList list)
         {

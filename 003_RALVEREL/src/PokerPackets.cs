@@ -10,6 +10,44 @@ public class PokerPackets
     [System.Serializable]
     public class P_AVATAR : pk_encoder
     {
+        // The avatar comparisons that packets call; "Only" names the one field that decides.
+        public bool CompareIdFirst(ref P_AVATAR other, bool flag = false)
+        {
+            return IsEquivalentTo(ref other, flag);
+        }
+        public bool CompareUrlFirst(ref P_AVATAR other, bool flag = false)
+        {
+            return IsEquivalentTo(ref other, flag);
+        }
+        public bool CompareTypeLast(ref P_AVATAR other, bool flag = false)
+        {
+            return IsEquivalentTo(ref other, flag);
+        }
+        public bool IsMatchingIdOnly(ref P_AVATAR other, bool flag = false)
+        {
+            return other != null && Id == other.Id;
+        }
+        public bool IsIdDifferentOnly(ref P_AVATAR other, bool flag = false)
+        {
+            return other != null && Type == other.Type && Id != other.Id && url == other.url;
+        }
+        public bool IsTypeDiffersOnly(ref P_AVATAR other, bool flag = false)
+        {
+            return other != null && Type != other.Type && Id == other.Id && url == other.url;
+        }
+        public bool IsUrlOnlyChanged(ref P_AVATAR other, bool flag = false)
+        {
+            return other != null && Type == other.Type && Id == other.Id && url != other.url;
+        }
+        public bool IsTypeMatchUrlChanged(ref P_AVATAR other, bool flag = false)
+        {
+            return other != null && Type == other.Type && url != other.url;
+        }
+        public bool IsTypeOrIdDifferent(ref P_AVATAR other, bool flag = false)
+        {
+            return other == null || Type != other.Type || Id != other.Id;
+        }
+
         /// <summary>
         /// 아바타 타입
         /// </summary>
@@ -78,6 +116,36 @@ public class PokerPackets
     [System.Serializable]
     public class _s_timer : pk_encoder
     {
+        // The timer comparisons that packets call; the names give the order or the one field compared.
+        public bool CompareTotalFirst(ref _s_timer other, bool flag = false)
+        {
+            return IsEquivalentTo(ref other, flag);
+        }
+        public bool CompareRemainFirst(ref _s_timer other, bool flag = false)
+        {
+            return IsEquivalentTo(ref other, flag);
+        }
+        public bool CompareEndTimeLast(ref _s_timer other, bool flag = false)
+        {
+            return IsEquivalentTo(ref other, flag);
+        }
+        public bool IsTimerDifferent(ref _s_timer other, bool flag = false)
+        {
+            return !IsEquivalentTo(ref other, flag);
+        }
+        public bool CompareEndOnly(ref _s_timer other, bool flag = false)
+        {
+            return other != null && sv_time_end == other.sv_time_end;
+        }
+        public bool CompareRemainOnly(ref _s_timer other, bool flag = false)
+        {
+            return other != null && remain_secs == other.remain_secs;
+        }
+        public bool IsRemainingMatching(ref _s_timer other, bool flag = false)
+        {
+            return other != null && remain_secs == other.remain_secs;
+        }
+
         public ushort total_secs;
         public ushort remain_secs;
         public long sv_time_end;

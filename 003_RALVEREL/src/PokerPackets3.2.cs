@@ -73,6 +73,11 @@ public partial class PokerPackets3
 		[System.Serializable]
 		public class SELF_SEAT_DATA : tortenia.pk_encoder
 		{
+			public bool IsSelfSeatExact(ref SELF_SEAT_DATA other, bool flag = false)
+			{
+				return other != null && join_hand_cnt == other.join_hand_cnt && run_icon == other.run_icon;
+			}
+
 			public int join_hand_cnt;
 
 			public TemperatureLevel run_icon;

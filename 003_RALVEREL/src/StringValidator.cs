@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Security.Cryptography;
-using static tortenia.util;
 
 
 public static class StringValidator

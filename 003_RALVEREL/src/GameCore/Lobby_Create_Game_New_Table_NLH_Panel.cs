@@ -864,9 +864,9 @@ namespace RALVEREL
             if (GameVariant2.Omaha4 == GetParentGameType())
             {
                 this.SetObjectActive(_game_variant_obj, true);
-                if (_parent_popup._ring_templete_pk.si_no == TableTypeId.OM4_RING || _parent_popup._ring_templete_pk.si_no == TableTypeId.OM4HL_RING)
+                if (_parent_popup._ring_templete_pk.SlotNo == TableTypeId.OM4_RING || _parent_popup._ring_templete_pk.SlotNo == TableTypeId.OM4HL_RING)
                     _game_variant_idx = 0;
-                else if (_parent_popup._ring_templete_pk.si_no == TableTypeId.OM5_RING || _parent_popup._ring_templete_pk.si_no == TableTypeId.OM5HL_RING)
+                else if (_parent_popup._ring_templete_pk.SlotNo == TableTypeId.OM5_RING || _parent_popup._ring_templete_pk.SlotNo == TableTypeId.OM5HL_RING)
                     _game_variant_idx = 1;
                 else
                     _game_variant_idx = 2;
@@ -941,7 +941,7 @@ namespace RALVEREL
             _rathole.SetIndexFromMinutes(_parent_popup._ring_templete_pk.temp.ratholing_time);
 
             _all_in_insurance.SetSelect(_parent_popup._ring_templete_pk.temp.insurance_yn);
-            this.SetObjectActive(_all_in_insurance_obj, PokerGameExtensions.IsHoldemLikeTable(_parent_popup._ring_templete_pk.si_no));
+            this.SetObjectActive(_all_in_insurance_obj, PokerGameExtensions.IsHoldemLikeTable(_parent_popup._ring_templete_pk.SlotNo));
             _double_board.SetSelect(_parent_popup._ring_templete_pk.temp.double_board_yn);
             _run_it_multi_time.SetSelect(_parent_popup._ring_templete_pk.temp.rit_yn);
 
@@ -980,9 +980,9 @@ namespace RALVEREL
                 _time_bank_on_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
             else
                 _time_bank_off_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaFamily(_parent_popup._ring_templete_pk.si_no));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaFamily(_parent_popup._ring_templete_pk.SlotNo));
             if(_high_low_obj.activeSelf)
-                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._ring_templete_pk.si_no));
+                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._ring_templete_pk.SlotNo));
 
             _is_private_game_set = !string.IsNullOrEmpty(_parent_popup._ring_templete_pk.temp.private_pwd);
             if (_is_private_game_set)

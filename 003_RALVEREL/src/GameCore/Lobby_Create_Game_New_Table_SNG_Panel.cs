@@ -960,9 +960,9 @@ namespace RALVEREL
 
                 // Four-card Omaha tables map to variant 0 and five-card tables to variant 1. Any
                 // other table number falls to variant 2.
-                if (_parent_popup._sng_templete_pk.si_no == TableTypeId.OM4_SNG || _parent_popup._sng_templete_pk.si_no == TableTypeId.OM4HL_SNG)
+                if (_parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM4_SNG || _parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM4HL_SNG)
                     _game_variant_idx = 0;
-                else if (_parent_popup._sng_templete_pk.si_no == TableTypeId.OM5_SNG || _parent_popup._sng_templete_pk.si_no == TableTypeId.OM5HL_SNG)
+                else if (_parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM5_SNG || _parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM5HL_SNG)
                     _game_variant_idx = 1;
                 else
                     _game_variant_idx = 2;
@@ -1049,10 +1049,10 @@ namespace RALVEREL
                 _time_bank_off_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
             }
 
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmaha(_parent_popup._sng_templete_pk.si_no));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmaha(_parent_popup._sng_templete_pk.SlotNumber));
             if (_high_low_obj.activeSelf)
             {
-                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._sng_templete_pk.si_no));
+                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._sng_templete_pk.SlotNumber));
             }
 
             // A non-empty stored password makes the game private.

@@ -35,15 +35,15 @@ namespace RALVEREL
 			_modelData                               = data;
 			if (UnityExtensions.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new ProfileImage(data.agent.ud, data.agent.ud.user_membership));
-				_avatarUi.SetNickName(data.agent.ud.user_name);
-				_avatarUi.SetCountryCode(data.agent.ud.country_code);
-				_avatarUi.SetRole(data.agent.ud.role);
+				_avatarUi.SetProfileImage(new ProfileImage(data.agent.UserData, data.agent.UserData.user_membership));
+				_avatarUi.SetNickName(data.agent.UserData.user_name);
+				_avatarUi.SetCountryCode(data.agent.UserData.country_code);
+				_avatarUi.SetRole(data.agent.UserData.role);
 			}
 			// The text fields are optional and skipped when unassigned, but _selectToggle must be
 			// assigned.
-			if (_agentNameText) _agentNameText.text = data.agent.ud.user_name;
-			if (_agentIDText  ) _agentIDText.text   = NumberFormatting.FormatMemberId(data.agent.ud.user_id, null);
+			if (_agentNameText) _agentNameText.text = data.agent.UserData.user_name;
+			if (_agentIDText  ) _agentIDText.text   = NumberFormatting.FormatMemberId(data.agent.UserData.user_id, null);
 			if (_agentDownlineText)
 				_agentDownlineText.text = NumberFormatting.FormatGrouped(data.agent.downline_user_cnt)
 				                        + "OneSignalUserID"
@@ -69,7 +69,7 @@ namespace RALVEREL
 				// The state is stored on the data before notifying, so the handler sees the
 				// updated isOn.
 				_modelData.isOn = isOn;
-				_modelData.onChangeSelect(_modelData.agent.ud.user_no, isOn);
+				_modelData.onChangeSelect(_modelData.agent.UserData.user_no, isOn);
 			});
 		}
 
@@ -83,13 +83,13 @@ namespace RALVEREL
 			_modelData                               = data;
 			if (UnityExtensions.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new ProfileImage(data.agent.ud, data.agent.ud.user_membership));
-				_avatarUi.SetNickName(data.agent.ud.user_name);
-				_avatarUi.SetCountryCode(data.agent.ud.country_code);
-				_avatarUi.SetRole(data.agent.ud.role);
+				_avatarUi.SetProfileImage(new ProfileImage(data.agent.UserData, data.agent.UserData.user_membership));
+				_avatarUi.SetNickName(data.agent.UserData.user_name);
+				_avatarUi.SetCountryCode(data.agent.UserData.country_code);
+				_avatarUi.SetRole(data.agent.UserData.role);
 			}
-			if (_agentNameText) _agentNameText.text = data.agent.ud.user_name;
-			if (_agentIDText  ) _agentIDText.text   = NumberFormatting.FormatMemberId(data.agent.ud.user_id, null);
+			if (_agentNameText) _agentNameText.text = data.agent.UserData.user_name;
+			if (_agentIDText  ) _agentIDText.text   = NumberFormatting.FormatMemberId(data.agent.UserData.user_id, null);
 			if (_agentDownlineText)
 				_agentDownlineText.text = NumberFormatting.FormatGrouped(data.agent.downline_user_cnt)
 				                        + "label_sort_by_buyin"
@@ -107,13 +107,13 @@ namespace RALVEREL
 			_modelData                               = data;
 			if (UnityExtensions.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new ProfileImage(data.agent.ud, data.agent.ud.user_membership));
-				_avatarUi.SetNickName(data.agent.ud.user_name);
-				_avatarUi.SetCountryCode(data.agent.ud.country_code);
-				_avatarUi.SetRole(data.agent.ud.role);
+				_avatarUi.SetProfileImage(new ProfileImage(data.agent.UserData, data.agent.UserData.user_membership));
+				_avatarUi.SetNickName(data.agent.UserData.user_name);
+				_avatarUi.SetCountryCode(data.agent.UserData.country_code);
+				_avatarUi.SetRole(data.agent.UserData.role);
 			}
-			if (_agentNameText) _agentNameText.text = data.agent.ud.user_name;
-			if (_agentIDText  ) _agentIDText.text   = NumberFormatting.FormatMemberId(data.agent.ud.user_id, null);
+			if (_agentNameText) _agentNameText.text = data.agent.UserData.user_name;
+			if (_agentIDText  ) _agentIDText.text   = NumberFormatting.FormatMemberId(data.agent.UserData.user_id, null);
 			if (_agentDownlineText)
 				_agentDownlineText.text = NumberFormatting.FormatGrouped(data.agent.downline_user_cnt) + " "
 				                        + Singleton2<LocalizationManager>.Instance.Translate("label_club_lobby_players");

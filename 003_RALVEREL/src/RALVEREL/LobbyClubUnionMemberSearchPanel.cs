@@ -276,7 +276,7 @@ namespace RALVEREL
             if (item == null)
                 return;
 
-            item.data.data.ud.user_membership = response.member_grade;
+            item.data.data.UserData.user_membership = response.member_grade;
             // Redraws the current rows in place so the new membership grade shows without
             // reloading.
             _scroll.ResetItems(_scroll.Data.Count, false, false);

@@ -2408,9 +2408,9 @@ namespace RALVEREL
             {
                 SetObjectActive(_game_variant_obj, true);
 
-                if (_parent_popup._mtt_templete_pk.si_no == TableTypeId.OM4_MTT || _parent_popup._mtt_templete_pk.si_no == TableTypeId.OM4HL_MTT)
+                if (_parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM4_MTT || _parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM4HL_MTT)
                     _game_variant_idx = 0;
-                else if (_parent_popup._mtt_templete_pk.si_no == TableTypeId.OM5_MTT || _parent_popup._mtt_templete_pk.si_no == TableTypeId.OM5HL_MTT)
+                else if (_parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM5_MTT || _parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM5HL_MTT)
                     _game_variant_idx = 1;
                 else
                     _game_variant_idx = 2;
@@ -2567,10 +2567,10 @@ namespace RALVEREL
             // not a freeroll.
             FreerollSetting(true);
 
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaType(_parent_popup._mtt_templete_pk.si_no));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaType(_parent_popup._mtt_templete_pk.SiNo));
             if (_high_low_obj.activeSelf)
             {
-                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._mtt_templete_pk.si_no));
+                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._mtt_templete_pk.SiNo));
             }
 
             _is_private_game_set = !String.IsNullOrEmpty(_parent_popup._mtt_templete_pk.temp.private_pwd);
