@@ -90,15 +90,15 @@ public class LoginRequest : AsyncNetworkRequest
                 // popup1 == 1 is tested first and overrides popup2. popup2 values 12 and 13 route
                 // to Integration as well.
                 if (result.popup1 == 1 || result.popup2 == 12 || result.popup2 == 13)
-                    return resultData.Reject(Type, ErrorCode3.CyveRel_Integration);
+                    return resultData.Reject(Type, ErrorCode3.GGPass_Integration);
                 else if (result.popup2 == 1)
-                    return resultData.Reject(Type, ErrorCode3.CyveRel_SignUpProfile);
+                    return resultData.Reject(Type, ErrorCode3.GGPass_SignUpProfile);
                 else if (result.popup2 == 2)
-                    return resultData.Reject(Type, ErrorCode3.CyveRel_ResetNickname);
+                    return resultData.Reject(Type, ErrorCode3.GGPass_ResetNickname);
                 else if (result.popup2 == 3)
-                    return resultData.Reject(Type, ErrorCode3.CyveRel_ShowResetPassword);
+                    return resultData.Reject(Type, ErrorCode3.GGPass_ShowResetPassword);
                 else
-                    return resultData.Reject(Type, ErrorCode3.CyveRel_Unknown, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
+                    return resultData.Reject(Type, ErrorCode3.GGPass_Unknown, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
             }
             else
             {

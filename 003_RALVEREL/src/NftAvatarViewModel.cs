@@ -104,14 +104,14 @@ public class NftAvatarViewModel : PanelViewModel
 	{
 		if (response.err_cd != 0)
 		{
-			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, Singleton2<LocalizationManager>.Instance.Translate(response.ggpass_code));
+			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, Singleton2<LocalizationManager>.Instance.Translate(response.cyverel_code));
 			return;
 		}
 		// Local account state is cleared only after the server confirms; on error the wallet stays
 		// linked and the view stays Linked.
 		Singleton2<UserAccount>.Instance.SetNftWalletAddress(string.Empty);
 		// The server returns the replacement avatar, which is stored in place of the NFT avatar.
-		Singleton2<UserAccount>.Instance.SetAvatar(response.avatar.id, response.avatar.url, response.avatar.ty);
+		Singleton2<UserAccount>.Instance.SetAvatar(response.avatar.id, response.avatar.url, response.avatar.AvatarType);
 		Singleton2<UserAccount>.Instance.ChangeAvatarImage(response.avatar.url);
 		WalletAddress = string.Empty;
 		NftAvatarView = BrowserMode.Explorer;

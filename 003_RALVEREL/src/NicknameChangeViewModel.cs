@@ -111,13 +111,13 @@ public class NicknameChangeViewModel : PanelViewModel
             case 0:
                 this.ChangeState.Value = NicknameChangeViewModel.NicknameChangeState.Change;
                 break;
-            case 1:
+            case ErrorCode2.no_error_value_1:
                 this.ChangeState.Value = NicknameChangeViewModel.NicknameChangeState.NeedMembership;
                 break;
-            case 2:
+            case ErrorCode2.no_error_value_2:
                 this.ChangeState.Value = NicknameChangeViewModel.NicknameChangeState.NeedDiamond;
                 break;
-            case 3:
+            case ErrorCode2.no_error_value_3:
                 this.ChangeState.Value = NicknameChangeViewModel.NicknameChangeState.LimitTime;
                 // next_change_dt is stored only for the LimitTime case; other cases leave the
                 // previous value in place.

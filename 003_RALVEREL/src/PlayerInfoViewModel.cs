@@ -89,10 +89,10 @@ public class PlayerInfoViewModel : PanelViewModel
         }
 
         // Values are passed through unchanged in basis points, for example 2500 for 25 percent.
-        PreflopStats.VPIP.Percent.Value = recv.session_stat.vpip_bps;
-        PreflopStats.PFR.Percent.Value = recv.session_stat.per_bps;
-        PreflopStats.ATS.Percent.Value = recv.session_stat.ats_bps;
-        PreflopStats.N3BET.Percent.Value = recv.session_stat.n3bet_bps;
+        PreflopStats.VPIP.Percent.Value = recv.session_stat.VpipBps;
+        PreflopStats.PFR.Percent.Value = recv.session_stat.PerBps;
+        PreflopStats.ATS.Percent.Value = recv.session_stat.AtsBps;
+        PreflopStats.N3BET.Percent.Value = recv.session_stat.ThreeBetBps;
         PreflopStats.CBET.Percent.Value = recv.session_stat.cbet_bps;
 
         Hands.Value = NumberFormatting.ToGroupedString(recv.session_stat.hand_cnt);

@@ -77,7 +77,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		if( rev.smartHud_stat.Count > 0 )
 		{
 			Stats.Set_Stats( rev.smartHud_stat[ 0 ], false );
-			ApplyVpipStatsRecord( rev.smartHud_stat[ 0 ].vpip_bps, rev.smartHud_stat[ 0 ].hand_cnt );
+			ApplyVpipStatsRecord( rev.smartHud_stat[ 0 ].VpipBps, rev.smartHud_stat[ 0 ].hand_cnt );
 		}
 
 		if( rev.smartHud_ring.Count > 0 )

@@ -116,7 +116,7 @@ public class PlayerStatsViewModel : PanelViewModel
             Stats.ApplyOpponentStats(packet.smartHud_stat[0], true);
 
             var vpip = packet.smartHud_stat[0];
-            ApplyVpipStatsRecord(vpip.vpip_bps, vpip.hand_cnt);
+            ApplyVpipStatsRecord(vpip.VpipBps, vpip.hand_cnt);
         }
 
         if (1 <= packet.smartHud_ring.Count)

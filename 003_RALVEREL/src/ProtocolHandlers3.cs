@@ -255,7 +255,7 @@ public static class ProtocolHandlers3
 
                 if (seat != null)
                 {
-                    seat.VpipBps = userData.vpip_bps;
+                    seat.VpipBps = userData.VpipBps;
                     seat.RunIcon = userData.run_icon;
                 }
             }

@@ -234,7 +234,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 		if (NetworkBridge.TryGetRelay(out client))
 		{
 			var target = _rewardNoti.target_tour[0];
-			client.SendRequest(_rewardNoti.club_no, target.tour_no, target.name, target.time_start, target.SiteNo);
+			client.SendRequest(_rewardNoti.club_no, target.tour_no, target.name, target.time_start, target.SiNo);
 			return;
 		}
 		Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.InGameMultiTable, false);

@@ -154,10 +154,10 @@ namespace RALVEREL
                         {
                             action1 = Singleton2<LocalizationManager>.Instance.Translate("label_blinds_sb");
                         }
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         // str_3 of "1" marks a blind posted all-in and switches the entry to the
                         // all-in item.
-                        prefabType = recInfo.HandData.str_3 == "1" ? TableActionType.allin : TableActionType.blind;
+                        prefabType = recInfo.HandData.Text3 == "1" ? TableActionType.allin : TableActionType.blind;
                         break;
                     }
                 case PokerMessageType.big_blind_info:
@@ -171,8 +171,8 @@ namespace RALVEREL
                         else
                         {
                             action1 = Singleton2<LocalizationManager>.Instance.Translate("label_blinds_bb");
-                            action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
-                            prefabType = recInfo.HandData.str_3 == "1" ? TableActionType.allin : TableActionType.blind;
+                            action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
+                            prefabType = recInfo.HandData.Text3 == "1" ? TableActionType.allin : TableActionType.blind;
                         }
                         break;
                     }
@@ -186,8 +186,8 @@ namespace RALVEREL
                         {
                             action1 = Singleton2<LocalizationManager>.Instance.Translate("label_blinds_sb");
                         }
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
-                        prefabType = recInfo.HandData.str_3 == "1" ? TableActionType.allin : TableActionType.blind;
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
+                        prefabType = recInfo.HandData.Text3 == "1" ? TableActionType.allin : TableActionType.blind;
                         break;
                     }
                 case PokerMessageType.ante_all_info:
@@ -196,29 +196,29 @@ namespace RALVEREL
                         // Ante total is the per-player amount times the count: str_1 of 100 and
                         // str_2 of 6 show 600. A value that does not parse counts as zero, so the
                         // total is zero.
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1) * NumberFormatting.ParseIntOrZero(recInfo.HandData.str_2));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1) * NumberFormatting.ParseIntOrZero(recInfo.HandData.Text2));
                         prefabType = TableActionType.ante;
                         break;
                     }
                 case PokerMessageType.ante_allin_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_ante_allin");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         prefabType = TableActionType.allin;
                         break;
                     }
                 case PokerMessageType.post_blind_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("label_hh_post");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
-                        prefabType = recInfo.HandData.str_3 == "1" ? TableActionType.allin : TableActionType.blind;
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
+                        prefabType = recInfo.HandData.Text3 == "1" ? TableActionType.allin : TableActionType.blind;
                         break;
                     }
                 case PokerMessageType.dead_blind_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("label_hh_dead");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
-                        prefabType = recInfo.HandData.str_3 == "1" ? TableActionType.allin : TableActionType.blind;
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
+                        prefabType = recInfo.HandData.Text3 == "1" ? TableActionType.allin : TableActionType.blind;
                         break;
                     }
 
@@ -226,14 +226,14 @@ namespace RALVEREL
                 case PokerMessageType.bet_bet_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_bet");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         prefabType = TableActionType.money_action;
                         break;
                     }
                 case PokerMessageType.bet_call_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_call");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         prefabType = TableActionType.blind;
                         break;
                     }
@@ -241,14 +241,14 @@ namespace RALVEREL
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_raise");
                         // Raise amounts are read from str_2, while bets and calls use str_1.
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_2));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text2));
                         prefabType = TableActionType.money_action;
                         break;
                     }
                 case PokerMessageType.bet_allin_raise_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_raise");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_2));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text2));
                         prefabType = TableActionType.allin;
                         break;
                     }
@@ -265,7 +265,7 @@ namespace RALVEREL
                         {
                             action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_call");
                         }
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         prefabType = TableActionType.allin;
                         break;
                     }
@@ -318,7 +318,7 @@ namespace RALVEREL
                 case PokerMessageType.show_card_info:
                     {
                         // Only show-card records with str_2 of zero produce an entry.
-                        if (NumberFormatting.ParseIntOrZero(recInfo.HandData.str_2) != 0)
+                        if (NumberFormatting.ParseIntOrZero(recInfo.HandData.Text2) != 0)
                             return false;
 
                         // The item layout follows the number of hole cards: Holdem and SixPlusHo
@@ -378,13 +378,13 @@ namespace RALVEREL
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("label_admin_insurance");
                         // Insurance payout amounts come from str_3.
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_3));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text3));
                         prefabType = TableActionType.insurance;
                         break;
                     }
                 case PokerMessageType.win_info:
                     {
-                        if (string.IsNullOrEmpty(recInfo.HandData.str_1))
+                        if (string.IsNullOrEmpty(recInfo.HandData.Text1))
                             return false;
                         
                         // intParam1 selects the summary form: 0 for a plain winner, 1 for a
@@ -408,12 +408,12 @@ namespace RALVEREL
 
                         // A blank str_4 becomes -1; any other text is parsed and becomes 0 if it
                         // is not a number.
-                        intParam2 = string.IsNullOrWhiteSpace(recInfo.HandData.str_4) ? -1 : NumberFormatting.ParseIntOrZero(recInfo.HandData.str_4);
+                        intParam2 = string.IsNullOrWhiteSpace(recInfo.HandData.Text4) ? -1 : NumberFormatting.ParseIntOrZero(recInfo.HandData.Text4);
                         break;
                     }
                 case PokerMessageType.win_info_lo:
                     {
-                        if (string.IsNullOrEmpty(recInfo.HandData.str_1))
+                        if (string.IsNullOrEmpty(recInfo.HandData.Text1))
                             return false;
 
                         if (!PokerGameExtensions.IsHiLoVariant(handParms.Table.GameType))
@@ -425,21 +425,21 @@ namespace RALVEREL
                             return false;
                         // intParam1 of 2 marks a low-hand-only winner.
                         intParam = 2;
-                        intParam2 = string.IsNullOrWhiteSpace(recInfo.HandData.str_4) ? -1 : NumberFormatting.ParseIntOrZero(recInfo.HandData.str_4);
+                        intParam2 = string.IsNullOrWhiteSpace(recInfo.HandData.Text4) ? -1 : NumberFormatting.ParseIntOrZero(recInfo.HandData.Text4);
                         prefabType = TableActionType.summary;
                         break;
                     }
                 case PokerMessageType.return_info:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("label_return");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         prefabType = TableActionType.blind;
                         break;
                     }
                 case PokerMessageType.rit_request:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_rit");
-                        action2 = (GameEventCode.twice == recInfo.HandData.subCode_2) ?
+                        action2 = (GameEventCode.twice == recInfo.HandData.SubCode2) ?
                             Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_rit2") :
                             Singleton2<LocalizationManager>.Instance.Translate("lable_hh_action_rit3");
                         prefabType = TableActionType.money_action;
@@ -459,11 +459,11 @@ namespace RALVEREL
                     }
                 case PokerMessageType.connect_info:
                     {
-                        if (GameEventCode.conn_turn_use_disconnect_time == recInfo.HandData.subCode_2)
+                        if (GameEventCode.conn_turn_use_disconnect_time == recInfo.HandData.SubCode2)
                         {
-                            action1 = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_disconnect"), recInfo.HandData.str_2);
+                            action1 = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_disconnect"), recInfo.HandData.Text2);
                         }
-                        else if (GameEventCode.conn_turn_reconnect == recInfo.HandData.subCode_2)
+                        else if (GameEventCode.conn_turn_reconnect == recInfo.HandData.SubCode2)
                         {
                             action1 = Singleton2<LocalizationManager>.Instance.Translate("label_recnnect");
                         }
@@ -473,7 +473,7 @@ namespace RALVEREL
                 case PokerMessageType.time_bank_info:
                 case PokerMessageType.straddle_time_bank_info:
                     {
-                        action1 = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_action_sec1"), recInfo.HandData.str_1);
+                        action1 = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_action_sec1"), recInfo.HandData.Text1);
                         prefabType = TableActionType.timebank;
                         break;
                     }
@@ -481,8 +481,8 @@ namespace RALVEREL
                     {
                         // The splash item code is kept as an int, and str_2 carries the comma
                         // separated target seats read later.
-                        intParam = (int)recInfo.HandData.subCode_2;
-                        action1 = recInfo.HandData.str_2;
+                        intParam = (int)recInfo.HandData.SubCode2;
+                        action1 = recInfo.HandData.Text2;
                         prefabType = TableActionType.splash;
                         break;
                     }
@@ -490,24 +490,24 @@ namespace RALVEREL
                     {
                         // Any straddle code other than straddle_post is shown as a no-look all-in
                         // with its own item type.
-                        action1 = recInfo.HandData.subCode_2 == GameEventCode.straddle_post ?
+                        action1 = recInfo.HandData.SubCode2 == GameEventCode.straddle_post ?
                             Singleton2<LocalizationManager>.Instance.Translate("label_straddle") :
                             Singleton2<LocalizationManager>.Instance.Translate("label_no_look_allin");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_2));
-                        prefabType = recInfo.HandData.subCode_2 == GameEventCode.straddle_post ? TableActionType.blind : TableActionType.straddle_allin;
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text2));
+                        prefabType = recInfo.HandData.SubCode2 == GameEventCode.straddle_post ? TableActionType.blind : TableActionType.straddle_allin;
                         break;
                     }
                 case PokerMessageType.ante_all_info_bomb_pot:
                     {
                         prefabType = TableActionType.ante;
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("label_hh_all_bp");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         break;
                     }
                 case PokerMessageType.ante_allin_info_bomb_pot:
                     {
                         action1 = Singleton2<LocalizationManager>.Instance.Translate("label_hh_bp");
-                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1));
+                        action2 = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1));
                         prefabType = TableActionType.allin;
                         break;
                     }
@@ -571,7 +571,7 @@ namespace RALVEREL
             bool isMine = false;
             // A seat index of -1 means the record names no seat; then no player is looked up,
             // isMine stays false and the position stays at the default badge with an empty name.
-            var seatIdx = SeatExtensions.ToSeatIndex(recInfo.HandData.subCode_1);
+            var seatIdx = SeatExtensions.ToSeatIndex(recInfo.HandData.SubCode1);
             var userData = default(PlayerSeatState);
             if (-1 != seatIdx)
             {
@@ -717,14 +717,14 @@ namespace RALVEREL
                         int hh_Result2 = 0;
                         // On a double board the first result comes from subCode_2 and the second
                         // from str_3 text: 0 for a tie, 1 for the favourite, -1 otherwise.
-                        hh_Result = (GameEventCode.win_prob_Tie == recInfo.HandData.subCode_2) ? 0 :
-                            (GameEventCode.win_prob_Favorite == recInfo.HandData.subCode_2) ? 1 : -1;
+                        hh_Result = (GameEventCode.win_prob_Tie == recInfo.HandData.SubCode2) ? 0 :
+                            (GameEventCode.win_prob_Favorite == recInfo.HandData.SubCode2) ? 1 : -1;
 
-                        hh_Result2 = GameEventCode.win_prob_Tie.ToString().Contains(recInfo.HandData.str_3) ? 0 :
-                            GameEventCode.win_prob_Favorite.ToString().Contains(recInfo.HandData.str_3) ? 1 : -1;
+                        hh_Result2 = GameEventCode.win_prob_Tie.ToString().Contains(recInfo.HandData.Text3) ? 0 :
+                            GameEventCode.win_prob_Favorite.ToString().Contains(recInfo.HandData.Text3) ? 1 : -1;
 
-                        resultList.Add(new Pair<string, int>(NumberFormatting.CardToString((ushort)NumberFormatting.ParseIntOrZero(recInfo.HandData.str_1)), hh_Result));
-                        resultList.Add(new Pair<string, int>(NumberFormatting.CardToString((ushort)NumberFormatting.ParseIntOrZero(recInfo.HandData.str_2)), hh_Result2));
+                        resultList.Add(new Pair<string, int>(NumberFormatting.CardToString((ushort)NumberFormatting.ParseIntOrZero(recInfo.HandData.Text1)), hh_Result));
+                        resultList.Add(new Pair<string, int>(NumberFormatting.CardToString((ushort)NumberFormatting.ParseIntOrZero(recInfo.HandData.Text2)), hh_Result2));
 
                         item.SetItem(ci.isMine, ci.userData.holdCards, resultList, true);
                     }
@@ -732,7 +732,7 @@ namespace RALVEREL
                     {
                         // On a single board str_2 is passed straight through as the result, 0 if
                         // it does not parse.
-                        resultList.Add(new Pair<string, int>(NumberFormatting.CardToString((ushort)NumberFormatting.ParseIntOrZero(recInfo.HandData.str_1)), NumberFormatting.ParseIntOrZero(recInfo.HandData.str_2)));
+                        resultList.Add(new Pair<string, int>(NumberFormatting.CardToString((ushort)NumberFormatting.ParseIntOrZero(recInfo.HandData.Text1)), NumberFormatting.ParseIntOrZero(recInfo.HandData.Text2)));
                         item.SetItem(ci.isMine, ci.userData.holdCards, resultList, false);
                     }                    
                 }
@@ -793,9 +793,9 @@ namespace RALVEREL
                 
                 // Jackpot records store amount, cards and indices one field earlier than normal
                 // winner records: str_1, str_2, str_3 instead of str_3, str_1, str_2.
-                var moneyStr = isBBJ ? NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1) : NumberFormatting.ParseLongOrZero(recInfo.HandData.str_3);
-                holeCardInfos = isBBJ ? CardExtensions.ParseCardIndices(recInfo.HandData.str_2) : CardExtensions.ParseCardIndices(recInfo.HandData.str_1);
-                var handCardIndex = isBBJ ? CardExtensions.ParseIntList(recInfo.HandData.str_3) : CardExtensions.ParseIntList(recInfo.HandData.str_2);
+                var moneyStr = isBBJ ? NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1) : NumberFormatting.ParseLongOrZero(recInfo.HandData.Text3);
+                holeCardInfos = isBBJ ? CardExtensions.ParseCardIndices(recInfo.HandData.Text2) : CardExtensions.ParseCardIndices(recInfo.HandData.Text1);
+                var handCardIndex = isBBJ ? CardExtensions.ParseIntList(recInfo.HandData.Text3) : CardExtensions.ParseIntList(recInfo.HandData.Text2);
                 // Highlighting needs exactly five cards and five indices; anything else sends
                 // nulls and no hole-card flag.
                 if (holeCardInfos.Count == 5 && handCardIndex.Count == 5)
@@ -839,10 +839,10 @@ namespace RALVEREL
                 // FindWinInfo pairs it with, each checked with the same five-card rule.
                 var winnerSummary = new InGameHandHistoryItemSummaryScoop.HandSummaryData();
                 winnerSummary.HandCardIndexes = new List<bool>();
-                winnerSummary.Cards = CardExtensions.ParseCardIndices(recInfo.HandData.str_1);
-                winnerSummary.Money = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.str_3));
+                winnerSummary.Cards = CardExtensions.ParseCardIndices(recInfo.HandData.Text1);
+                winnerSummary.Money = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(recInfo.HandData.Text3));
                 winnerSummary.UseHoleCard = false;
-                var winnerHandCardIndex = CardExtensions.ParseIntList(recInfo.HandData.str_2);
+                var winnerHandCardIndex = CardExtensions.ParseIntList(recInfo.HandData.Text2);
 
                 if (winnerSummary.Cards.Count == 5 && winnerHandCardIndex.Count == 5)
                 {
@@ -864,11 +864,11 @@ namespace RALVEREL
 
                 var scoopSummary = new InGameHandHistoryItemSummaryScoop.HandSummaryData();
                 scoopSummary.HandCardIndexes = new List<bool>();
-                scoopSummary.Cards = CardExtensions.ParseCardIndices(scoopData.HandData.str_1);
-                scoopSummary.Money = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(scoopData.HandData.str_3));
+                scoopSummary.Cards = CardExtensions.ParseCardIndices(scoopData.HandData.Text1);
+                scoopSummary.Money = NumberFormatting.FormatChipsForMode(_isTour, _clubNo, NumberFormatting.ParseLongOrZero(scoopData.HandData.Text3));
 
                 scoopSummary.UseHoleCard = false;
-                var scoopHandCardIndex = CardExtensions.ParseIntList(scoopData.HandData.str_2);
+                var scoopHandCardIndex = CardExtensions.ParseIntList(scoopData.HandData.Text2);
                 if (scoopSummary.Cards.Count == 5 && scoopHandCardIndex.Count == 5)
                 {
                     var holeCardIndex = 2;
@@ -904,7 +904,7 @@ namespace RALVEREL
                 var item = itemObjTr.GetComponent<InGameHandHistoryItemDisconnect>();
                 if (UnityExtensions.IsValid(item))
                 {
-                    var bUseDisconnect = GameEventCode.conn_turn_use_disconnect_time == recInfo.HandData.subCode_2;
+                    var bUseDisconnect = GameEventCode.conn_turn_use_disconnect_time == recInfo.HandData.SubCode2;
                     item.ShowInfo(
                         ci.userData.Seat.UserInfo.avatar,
                         ci.userData.Seat.UserInfo.Membership,
@@ -938,11 +938,11 @@ namespace RALVEREL
                     var tempData = new List<InGameHandHistoryItemSplashGroup.HandHistoryItemData>();
                     // The thrower is added first and each valid target after it; unknown item
                     // codes or empty seats add nothing.
-                    var targetList = recInfo.HandData.str_2.Split(',');
+                    var targetList = recInfo.HandData.Text2.Split(',');
                     if (targetList.Length > 0)
                     {
                         var itemId = -1;
-                        switch (recInfo.HandData.subCode_2)
+                        switch (recInfo.HandData.SubCode2)
                         {
                             case GameEventCode.splash_item_bucket: itemId = 0; break;
                             case GameEventCode.splash_item_egg: itemId = 1; break;
@@ -1029,7 +1029,7 @@ namespace RALVEREL
                 // str_1.
                 if(recInfo.HandData.logCode == PokerMessageType.bbj_rest_of_player_info)
                 {
-                    var money = NumberFormatting.ParseLongOrZero(recInfo.HandData.str_1);
+                    var money = NumberFormatting.ParseLongOrZero(recInfo.HandData.Text1);
                     BbjGroup.SetResOfPlayersPrizeText(money
                         , NumberFormatting.FormatChipsForMode(_isTour, _clubNo, money));
                 }

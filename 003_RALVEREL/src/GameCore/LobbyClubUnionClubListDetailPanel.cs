@@ -175,7 +175,7 @@ namespace RALVEREL
             {
                 // The fee and insurance amounts are scaled by the viewing club's chip settings
                 // (_clubNo), not by the target club's settings.
-                _clubFeeText.text = NumberFormatting.FormatClubChip(_clubNo, res.data.fee, ScalingMode.Auto);
+                _clubFeeText.text = NumberFormatting.FormatClubChip(_clubNo, res.data.Fee, ScalingMode.Auto);
             }
             
             /// _clubInsuranceText

@@ -232,7 +232,7 @@ namespace RALVEREL
                 // Fee, insurance and profit are all formatted in the chip units of the club in the
                 // packet data.
                 _club_fee_text.text =
-                    NumberFormatting.FormatClubChip(pk.data.data.club_no, pk.data.fee, ScalingMode.Auto);
+                    NumberFormatting.FormatClubChip(pk.data.data.club_no, pk.data.Fee, ScalingMode.Auto);
             }
 
             if (_club_insurance_text)

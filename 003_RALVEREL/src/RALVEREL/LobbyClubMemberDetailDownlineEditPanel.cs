@@ -89,7 +89,7 @@ namespace RALVEREL
                         user_name = user.name,
                         user_id = user.user_id,
                         avatar_url = user.avatar.url,
-                        avatar_ty = user.avatar.ty,
+                        avatar_ty = user.avatar.AvatarType,
                         user_membership = user.user_membership,
                         user_no = user.user_no,
                         role = user.role
