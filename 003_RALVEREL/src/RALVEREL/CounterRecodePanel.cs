@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<RecordViewModel>, IGameObjectHost
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IGameObjectHost
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -28,7 +28,7 @@ namespace RALVEREL
 		/// </summary>
 		GameObject IGameObjectHost.gameObject => base.gameObject;
 
-		protected override void BindViewModel(BindingSet<ViewBase<RecordViewModel>, RecordViewModel> bindingSet)
+		protected override void BindViewModel(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{
 			base.BindViewModel(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
@@ -37,12 +37,12 @@ namespace RALVEREL
 			{
 				// Two-way, so every keystroke updates SearchText, and changes to SearchText
 				// rewrite the field.
-				bindingSet.Bind(_searchInput).For((Expression<Func<InputField, string>>)((InputField v) => v.text), (Expression<Func<InputField, InputField.OnChangeEvent>>)((InputField v) => v.onValueChanged)).To((Expression<Func<RecordViewModel, string>>)((RecordViewModel vm) => vm.SearchText))
+				bindingSet.Bind(_searchInput).For((Expression<Func<InputField, string>>)((InputField v) => v.text), (Expression<Func<InputField, InputField.OnChangeEvent>>)((InputField v) => v.onValueChanged)).To((Expression<Func<TradeRecordPanel, string>>)((TradeRecordPanel vm) => vm.SearchText))
 					.TwoWay();
 			}
 		}
 
-		protected override void BindCustomViewModel(RecordViewModel vm)
+		protected override void BindCustomViewModel(TradeRecordPanel vm)
 		{
 			base.BindCustomViewModel(vm);
 			_filter.SetViewModel(vm.Filter);

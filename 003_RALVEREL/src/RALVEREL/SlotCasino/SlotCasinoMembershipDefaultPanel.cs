@@ -4,7 +4,7 @@ using Loxodon.Framework.Binding.Builder;
 
 namespace RALVEREL.SlotCasino
 {
-    public class SlotCasinoMembershipDefaultPanel : PanelBase<SlotCasinoMembershipVM>
+    public class SlotCasinoMembershipDefaultPanel : PanelBase<MembershipViewModel>
     {
         #region Fields
 
@@ -28,7 +28,7 @@ namespace RALVEREL.SlotCasino
         /// Wires the membership button to its command and keeps the scroll's localized key synced
         /// both ways.
         /// </summary>
-        protected override void OnBinding(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoMembershipVM>, SlotCasinoMembershipVM> bindingSet)
+        protected override void OnBinding(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<MembershipViewModel>, MembershipViewModel> bindingSet)
         {
             base.OnBinding(bindingSet);
             
