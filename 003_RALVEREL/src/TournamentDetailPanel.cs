@@ -159,33 +159,33 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 		case TournamentDetailPanel.TournamentStatus.Announced:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_announced");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusAnnounced_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Announced);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusAnnounced_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Announced);
 			return;
 		case TournamentDetailPanel.TournamentStatus.Register:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_registering");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusRegister_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Register);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusRegister_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Register);
 			return;
 		case TournamentDetailPanel.TournamentStatus.Running:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_running");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusRunning_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Running);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusRunning_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Running);
 			return;
 		case TournamentDetailPanel.TournamentStatus.LateReg:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_lr");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusLateReg_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.LateReg);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusLateReg_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.LateReg);
 			return;
 		case TournamentDetailPanel.TournamentStatus.Standby:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_standby");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusStandby_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Standby);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusStandby_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Standby);
 			return;
 		case TournamentDetailPanel.TournamentStatus.End:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_ended");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusEnd_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.End);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusEnd_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.End);
 			return;
 		default:
 			throw new ArgumentOutOfRangeException();
@@ -239,7 +239,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			{
 				this.SubField[(int)ShareField.BuyIn].Text = NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip, ScalingMode.Auto) + " + " + NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.FeeChip, ScalingMode.Auto);
 			}
-			else if (this.FixData.BountyType != CountryGroup.None)
+			else if (this.FixData.BountyType != CountryGroup.None2)
 			{
 				this.SubField[(int)ShareField.BuyIn].Text = NumberFormatting.FormatThreeChipValues(this.ClubNo, this.FixData.BuyInChip, this.FixData.BountyChip, this.FixData.FeeChip);
 			}
@@ -262,7 +262,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		this.SubField[(int)ShareField.StartChips].Active = true;
 		this.SubField[(int)ShareField.StartChips].Text = NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.StartChip) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
-		if (this.FixData.BountyType != CountryGroup.None)
+		if (this.FixData.BountyType != CountryGroup.None2)
 		{
 			if (this.ClubNo > 0)
 			{
@@ -358,7 +358,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.SubField[(int)ShareField.LevelBreak].Active = true;
 		this.SubField[(int)ShareField.LevelBreak].Text = (this.FixData.IsBreakTime ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_break_description") : Singleton2<LocalizationManager>.Instance.Translate("label_mtt_option_not_available"));
 		// Any satellite group above None marks this as a satellite and enables the stage display.
-		this.IsSatellite.Value = (this.FixData.SatelliteGroup > TableGroup.None);
+		this.IsSatellite.Value = (this.FixData.SatelliteGroup > TableGroup.none);
 	}
 
 	/// <summary>
@@ -433,14 +433,14 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		int num = GeneralExtensions.GetDayNumber(this.FixData.MultiDayStep);
 		if (this.ChangeData.TargetTour != null)
 		{
-			this.SubField[(int)ShareField.OpSatUrl].Text = ((this.ChangeData.TargetTour.multiday_step != DayStage.None) ? (this.ChangeData.TargetTour.name + " - [" + GeneralExtensions.GetDisplayName(this.ChangeData.TargetTour.multiday_step) + "]") : (this.ChangeData.TargetTour.name ?? ""));
-			if (this.FixData.MultiDayStep == DayStage.None)
+			this.SubField[(int)ShareField.OpSatUrl].Text = ((this.ChangeData.TargetTour.multiday_step != DayStage.none) ? (this.ChangeData.TargetTour.name + " - [" + GeneralExtensions.GetDisplayName(this.ChangeData.TargetTour.multiday_step) + "]") : (this.ChangeData.TargetTour.name ?? ""));
+			if (this.FixData.MultiDayStep == DayStage.none)
 			{
 				this.SubField[(int)ShareField.PrizeSelectMessage].Text = Singleton2<LocalizationManager>.Instance.Translate("msg_sat_info");
 			}
 			else
 			{
-				string text = (this.FixData.BountyType == CountryGroup.None) ? ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info")) : ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty"));
+				string text = (this.FixData.BountyType == CountryGroup.None2) ? ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info")) : ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty"));
 				this.SubField[(int)ShareField.PrizeSelectMessage].Text = string
 					.Format(text, new object[]
 					{
@@ -818,7 +818,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		this.PlayModel.CurrentAnte.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_blinds_ante") + " " + NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.CurrBlindAnte);
 		this.PlayModel.NextAnte.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_blinds_ante") + " " + NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.NextBlindAnte);
-		if (this.FixData.MultiDayStep != DayStage.None && (int)this.FixData.MultiDayBlindEndLevel == this.ChangeData.CurrLevel)
+		if (this.FixData.MultiDayStep != DayStage.none && (int)this.FixData.MultiDayBlindEndLevel == this.ChangeData.CurrLevel)
 		{
 			this.PlayModel.IsShowNextBlind.Value = false;
 			this.PlayModel.Field[TournamentFilterFlags.MultiDayFinal].Active = true;
@@ -912,7 +912,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			mtRefresh |= PrizeInfoFlags.SngEntry;
 			this.MainField[(int)PrizeInfoFlags.SngEntry].Text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_sng_register_v2"), new object[]
 			{
-				"#" + ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailTotalEntries)),
+				"#" + ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailTotalEntries)),
 				this.FixData.MaxPlayer,
 				32
 			});
@@ -944,7 +944,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			this.MainField[(int)PrizeInfoFlags.TotalPrize].Text = (this.IsClub ? NumberFormatting.FormatClubChip(this.ClubNo, this.ChangeData.TotalPrizeAmount + this.ChangeData.TotalBountyAmount, ScalingMode.Auto) : string.Empty);
 			if (this.ClubNo > 0)
 			{
-				this.MainField[(int)PrizeInfoFlags.BuyIn].Text = ((this.FixData.BountyType != CountryGroup.None) ? NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip + this.FixData.BountyChip, ScalingMode.Auto) : NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip, ScalingMode.Auto));
+				this.MainField[(int)PrizeInfoFlags.BuyIn].Text = ((this.FixData.BountyType != CountryGroup.None2) ? NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip + this.FixData.BountyChip, ScalingMode.Auto) : NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip, ScalingMode.Auto));
 			}
 			else
 			{
@@ -968,7 +968,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		else
 		{
-			string htmlStringRGB = ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailMyRank));
+			string htmlStringRGB = ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailMyRank));
 			// A rank of 0 means the player holds no rank, so the remaining-of-joined player count
 			// is shown instead.
 			if (this.MyRank.Value != 0)
@@ -1084,7 +1084,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (this.FixData.BountyType != CountryGroup.None)
+		if (this.FixData.BountyType != CountryGroup.None2)
 		{
 			List<PokerPackets2.P_MTT_Multi_Pirze> multiPrizeAmount = CurrencyExtensions.AddToDollarPrizes(this.FixData.MultiPrizeList, this.ChangeData.TotalBountyAmount, out var exceeded);
 			// When adding bounty pushes the prize past a single currency, the award is switched to
