@@ -16,11 +16,11 @@ public static partial class ClubHandlers
 			// In the game process the list is only cached; failures show no popup there.
 			if(AppEnvironment.IsGameProcess())
 			{
-				if(ErrorCode2.no_error_value == packet.err_cd)
+				if(ErrorCode2.no_error == packet.err_cd)
 					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 			} else
 			{
-				if(ErrorCode2.no_error_value == packet.err_cd)
+				if(ErrorCode2.no_error == packet.err_cd)
 				{
 					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 							
@@ -120,7 +120,7 @@ public static partial class ClubHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_info.club_no);
 			}
@@ -149,7 +149,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value == packet.err_cd)
+			if(ErrorCode2.no_error == packet.err_cd)
 			{
 				// No network wait is hidden here, unlike the first create step.
 				Singleton2<PopupManager3>.Instance.ShowClubCreateComplete(packet.club_info.club_no);
@@ -177,7 +177,7 @@ public static partial class ClubHandlers
 					}
 				}
 			} else
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubSearch) as Lobby_Search_Club_Popup;
 				// If the search popup is gone or no longer valid, it is reopened with the last
@@ -204,7 +204,7 @@ public static partial class ClubHandlers
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			
 			{
-				if(ErrorCode2.no_error_value != packet.err_cd)
+				if(ErrorCode2.no_error != packet.err_cd)
 				{
 					ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 				} else
@@ -225,7 +225,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			// An approval push only triggers a lobby refresh; the packet's contents are not read.
-			NetworkHub.Sender.RequestLobbyRefresh(0, 0, true);
+			NetworkHub.Sender.StartMainLobby(0, 0, true);
 			return true;
 		}
     }
@@ -263,7 +263,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			} else
@@ -318,7 +318,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -364,7 +364,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				// When the club no longer exists the club lobby is left before the error popup is
 				// shown.
@@ -399,7 +399,7 @@ public static partial class ClubHandlers
 			}
 
 			{
-				DictionaryUtils.SetValue(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
+				DictionaryExtensions.AddOrUpdate(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
 
 				EventRouter.Dispatch(SignalNames.ClubLeaderboardButton, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_data.club_no).SetBool("is_leaderboard_icon", packet.is_leaderboard_icon));
 			}
@@ -409,7 +409,7 @@ public static partial class ClubHandlers
 				// Copied into a local so each queued action shows its own notice; the lambda would
 				// otherwise capture the shared loop index.
 				var leaderboardEndNotify = packet.leaderboard_end_notify_list[i];
-				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).Register(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
+				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).AddSorted(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
 				{
 					Singleton2<PopupManager3>.Instance.ShowLeaderboardResult(packet.club_data.club_no, leaderboardEndNotify);
 				}));
@@ -440,7 +440,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -465,7 +465,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				// 실패했을 경우 조용히 넘기자.
 				return true;
@@ -507,7 +507,7 @@ public static partial class ClubHandlers
 					Singleton2<PopupManager3>.Instance.ShowPrivateRenreVelwordPopup(packet.club_no, 0, packet.table_no);
 				}
 				break;
-			case (int)ErrorCode2.no_error_value:
+			case (int)ErrorCode2.no_error:
 				{
 					// Private tables register their key for this table before the detail is
 					// forwarded to views and popups.
@@ -555,7 +555,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -578,7 +578,7 @@ public static partial class ClubHandlers
 					Singleton2<PopupManager3>.Instance.OpenInsufficientBalancePopup((int)packet.club_no, packet.balance, packet.min_buyin);
 				}
 				break;
-			case ErrorCode2.no_error_value:
+			case ErrorCode2.no_error:
 				{
 					// Views listening for this signal tell the kinds of reply apart by the key:
 					// "add_res", "cancel_res", "update" or "list".
@@ -608,7 +608,7 @@ public static partial class ClubHandlers
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			switch(packet.err_cd)
 			{
-			case ErrorCode2.no_error_value:
+			case ErrorCode2.no_error:
 				{
 					EventRouter.Dispatch(SignalNames.ClubLobbyViewUpdateINFO, new HSVariant2().Set("cancel_res", packet));
 					var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameMultiTable) as In_Game_Multi_Table_Popup;
@@ -637,7 +637,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -660,7 +660,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -674,7 +674,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd && false == AppEnvironment.IsGameProcess())
+			if(ErrorCode2.no_error != packet.err_cd && false == AppEnvironment.IsGameProcess())
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -688,7 +688,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -702,7 +702,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				// On failure the requested flag is flipped back, so the on/off message below and
 				// Run() report the setting that is still in force, not the one that was asked for.
@@ -738,7 +738,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -752,7 +752,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}

@@ -557,7 +557,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (packet.err_cd != ErrorCode2.ok)
+		if (packet.err_cd != ErrorCode2.no_error)
 		{
 			// A missing game server means the tournament is gone. The popup closes and the main
 			// lobby renews before the error is shown.
@@ -596,7 +596,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (packet.err_cd != ErrorCode2.ok)
+		if (packet.err_cd != ErrorCode2.no_error)
 		{
 			this.ClosePopupRequest.Raise();
 			return;
@@ -671,7 +671,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	{
 		this._viewId = RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
 		base.OnActivated();
-		NetworkHub.Sender.SubscribeMtt(this.GCKey, this.TourNo, (byte)this.TourInfo.EntryNo, this.ClubNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(this.ClubNo)), this._viewId);
+		NetworkHub.Sender.StartMttDetailInfo(this.GCKey, this.TourNo, (byte)this.TourInfo.EntryNo, this.ClubNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(this.ClubNo)), this._viewId);
 		this.RenewalTime().Forget();
 	}
 
@@ -735,7 +735,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	protected override void ReleaseViewSlot()
 	{
 		base.ReleaseViewSlot();
-		NetworkHub.Sender.UnsubscribeMtt(this.GCKey, this._viewId);
+		NetworkHub.Sender.EndMttDetailInfo(this.GCKey, this._viewId);
 		this._viewId = -1;
 	}
 

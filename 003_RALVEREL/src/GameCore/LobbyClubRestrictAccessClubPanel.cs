@@ -45,7 +45,7 @@ namespace RALVEREL
             base.Initialize(clubNo, unionId, targetClubNo, targetClubName);
             // Requesting the list after base initialisation means the response can only fill a
             // panel whose fields are already set.
-            global::NetworkHub.Sender.ClubRestrictListGet(clubNo, unionId);
+            global::NetworkHub.Sender.GetClubUnionRestrictGame(clubNo, unionId);
         }
 
 
@@ -69,7 +69,7 @@ namespace RALVEREL
 
             }
 
-            global::NetworkHub.Sender.ClubRestrictPut(_clubNo, Singleton2<global::ClubLobbyManager>.Instance.GetUnionNo(_clubNo), _targetClubNo, _datas);
+            global::NetworkHub.Sender.SetClubUnionRestrictGame(_clubNo, Singleton2<global::ClubLobbyManager>.Instance.GetUnionNo(_clubNo), _targetClubNo, _datas);
         }
 
         protected override void ShowGuide()

@@ -11,7 +11,7 @@ namespace RALVEREL
         public override void Initialize(int clubNo, int targetClubNo, long targeetUserNo, string targetUserRole)
         {
             base.Initialize(clubNo, targetClubNo, targeetUserNo, targetUserRole);
-            NetworkHub.Sender.ReqClubAccessTournamentGet(clubNo, targeetUserNo, targetClubNo);
+            NetworkHub.Sender.GetClubMemberAccessGame(clubNo, targeetUserNo, targetClubNo);
         }
 
         protected override void ShowGuide()
@@ -38,7 +38,7 @@ namespace RALVEREL
                 item.min = _itemDict[item.Seat].Min;
                 item.max = _itemDict[item.Seat].Max;
             }
-            NetworkHub.Sender.ReqClubAccessTournamentSet(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), _targeetUserNo, _targetClubNo, _datas);
+            NetworkHub.Sender.SetClubMemberAccessGame(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), _targeetUserNo, _targetClubNo, _datas);
         }
 
         public override void ResDataInfo(tortenia.pk_encoder result)

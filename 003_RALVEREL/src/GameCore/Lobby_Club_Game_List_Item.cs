@@ -532,7 +532,7 @@ namespace RALVEREL
                     _scroll.Draw_CloseExpand(_table_no, true);
                 }
 
-                NetworkHub.Sender.REQ_Club_RG_Detail(_club_no, _pk.tour_no, _pk.table_no, new HoldemTableCreateData(_club_no, _pk));
+                NetworkHub.Sender.GetGsInfoBefore(_club_no, _pk.tour_no, _pk.table_no, new HoldemTableCreateData(_club_no, _pk));
             }
             else if (PokerGameExtensions.IsTournamentOrSng(_pk.SiteNo))
             {
@@ -541,7 +541,7 @@ namespace RALVEREL
                 // true and no stage info.
                 if (!_pk.private_yn || ClubPermissions.KeyRegistry.IsRegistered(_pk.tour_no, 0))
                 {
-                    NetworkHub.Sender.REQ_CLUB_TOUR_JOIN(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no), _club_no,
+                    NetworkHub.Sender.StartMttState(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no), _club_no,
                                                                     FSMonoSingleton<DataManager>.Instance.alloc_sequential_key(),
                                                                     true,
                                                                     false,
@@ -549,7 +549,7 @@ namespace RALVEREL
                 }
                 else
                 {
-                    NetworkHub.Sender.REQ_CLUB_TOUR_JOIN(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no), _club_no,
+                    NetworkHub.Sender.StartMttState(-1, _pk.tour_no, Singleton2<TournamentRegistry>.Instance.GetEntryNo(_pk.tour_no), _pk.SiteNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)), Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no), _club_no,
                                                                     FSMonoSingleton<DataManager>.Instance.alloc_sequential_key(),
                                                                     true,
                                                                     true,

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IGameObjectHost
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IUiPanel
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -19,21 +19,21 @@ namespace RALVEREL
 		[SerializeField]
 		private InputField _searchInput;
 
-		public override string PanelName => PanelNames.CounterPanelKind.Record.ToString();
+		public override string PanelName => PanelCatalog.CounterPanelKind.Record.ToString();
 
 		public UITab Tab => _tab;
 
 		/// <summary>
-		/// Explicit implementation exposes this component's GameObject through IGameObjectHost.
+		/// Explicit implementation exposes this component's GameObject through IUiPanel.
 		/// </summary>
-		GameObject IGameObjectHost.gameObject => base.gameObject;
+		GameObject IUiPanel.gameObject => base.gameObject;
 
-		protected override void BindViewModel(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{
-			base.BindViewModel(bindingSet);
+			base.BindRowFields(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
 			// model.
-			if (ObjectValidator.IsValid(_searchInput))
+			if (UnityExtensions.IsValid(_searchInput))
 			{
 				// Two-way, so every keystroke updates SearchText, and changes to SearchText
 				// rewrite the field.
@@ -42,9 +42,9 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void BindCustomViewModel(TradeRecordPanel vm)
+		protected override void ApplyDataContext(TradeRecordPanel vm)
 		{
-			base.BindCustomViewModel(vm);
+			base.ApplyDataContext(vm);
 			_filter.SetViewModel(vm.Filter);
 		}
 	}

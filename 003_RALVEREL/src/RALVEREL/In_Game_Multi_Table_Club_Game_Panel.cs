@@ -212,7 +212,7 @@ namespace RALVEREL
 		public void OnClickClose()
 		{
 			NetworkHub.Sender.Send_P_Club_Game_List_End_ASK();
-			NetworkHub.Sender.Send_P_Club_Game_List_Update_STOP_ASK(this._clubNo, _club_game_list_key);
+			NetworkHub.Sender.EndClubGameList(this._clubNo, _club_game_list_key);
 			// Clears the key so the next SendUpdate allocates a fresh subscription.
 			_club_game_list_key = 0;
 		}
@@ -236,13 +236,13 @@ namespace RALVEREL
 			{
 				_club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
 			}
-			NetworkHub.Sender.Send_P_Club_Game_List_Update_INFO_ASK(this._clubNo, s_idx, e_idx, isRefresh, this._game_type, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(this._clubNo), _club_game_list_key, bReloadPassword);
+			NetworkHub.Sender.StartClubGameList(this._clubNo, s_idx, e_idx, isRefresh, this._game_type, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(this._clubNo), _club_game_list_key, bReloadPassword);
 		}
 
 		public void OnClickCreateClubGame()
 		{
 			// A grade of 0 sends false; any other grade sends true.
-			NetworkHub.Sender.Send_P_Club_Create_ASK(this._clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(this._clubNo) == 0 ? false : true);
+			NetworkHub.Sender.CreateClubGameBefore(this._clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(this._clubNo) == 0 ? false : true);
 		}
 		
 		void SetGameTypeTabIndex(int i)
@@ -307,7 +307,7 @@ namespace RALVEREL
 			if (-1 != prevClubNo) //동기 맞추기
 			{
 				NetworkHub.Sender.Send_P_Club_Game_List_End_ASK();
-				NetworkHub.Sender.Send_P_Club_Game_List_Update_STOP_ASK(prevClubNo, _club_game_list_key);
+				NetworkHub.Sender.EndClubGameList(prevClubNo, _club_game_list_key);
 				_club_game_list_key = 0;
 			}
 

@@ -63,7 +63,7 @@ namespace RALVEREL
             if (this._scroll.Data == null)
                 return;
 
-            NetworkHub.Sender.spqumpoksos(this._clubNo, ClubLobbyManager.Instance.GetUnionNo(this._clubNo), this._playerNo,
+            NetworkHub.Sender.StartClubMemberTrace(this._clubNo, ClubLobbyManager.Instance.GetUnionNo(this._clubNo), this._playerNo,
                 this._memberClubNo);
         }
     }

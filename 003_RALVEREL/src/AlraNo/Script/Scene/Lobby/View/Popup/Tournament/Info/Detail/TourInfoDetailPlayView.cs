@@ -13,7 +13,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
     /// </summary>
     public class TourInfoDetailPlayView : ViewBase<TournamentDetailPanel>
     {
-        [SerializeField] SerializableDictionary<FieldSlot, FieldView> _field = default;
+        [SerializeField] SerializableDictionary<TournamentFilterFlags, FieldView> _field = default;
         [SerializeField] Text _currentBlindText = default;
         [SerializeField] Text _currentAnteText = default;
         [SerializeField] Text _nextBlindText = default;
@@ -27,9 +27,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
         [SerializeField] MPUIKIT.MPImage _underLineImage;
         [SerializeField] GameObjectsWrapper _endGo;
         [SerializeField] GameObjectsWrapper _lineGo;
-        protected override void OnViewModelUpdated(TournamentDetailPanel viewModel)
+        protected override void ApplyDataContext(TournamentDetailPanel viewModel)
         {
-            base.OnViewModelUpdated(viewModel);
+            base.ApplyDataContext(viewModel);
 
             foreach (var key in _field.Keys)
             {
