@@ -311,6 +311,11 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
         _clubInfoTable.SetCurrencySymbolByUnion(union_no, currency);
     }
 
+    public CurrencyCode GetCurrencySymbolByUnion (int union_no)
+    {
+        return _clubInfoTable.GetCurrencySymbolByUnion(union_no);
+    }
+
     public CurrencyCode GetCurrencySymbol (int club_no)
     {
         return _clubInfoTable.GetCurrencySymbol(club_no);

@@ -390,6 +390,29 @@ public class ClubRegistry
     }
 
     /// <summary>
+    /// The symbol of the first listed club in the union; SetCurrencySymbolByUnion gives them all
+    /// the same one. Union 0 and an unknown union report CurrencyCode.none.
+    /// </summary>
+    public CurrencyCode GetCurrencySymbolByUnion(int unionNo)
+    {
+        if (unionNo == 0)
+            return CurrencyCode.none;
+
+        lock (_lockClubInfos)
+        {
+            foreach (var club in _clubInfos)
+            {
+                if (club.UnionNo == unionNo)
+                {
+                    return club.LobbyData.curr_symbol;
+                }
+            }
+        }
+
+        return CurrencyCode.none;
+    }
+
+    /// <summary>
     /// An unlisted club reports CurrencyCode.none, the same value ApplyClubInfoNoCurrency stores.
     /// </summary>
     public CurrencyCode GetCurrencySymbol(int clubNo)

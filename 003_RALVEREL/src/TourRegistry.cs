@@ -34,8 +34,8 @@ public class TourRegistry : DisposableViewModel
     {
         try
         {
-            // Returns the entry's GetEntryNo() result, not its ClubNo.
-            return _list.First(x => x.TourNo == tourNo).GetEntryNo();
+            // Returns the entry's EntryNo, not its ClubNo.
+            return _list.First(x => x.TourNo == tourNo).EntryNo;
         }
         catch
         {

@@ -135,7 +135,7 @@ namespace RALVEREL
         private void InvalidateCurrency()
         {
             // The chip label depends on the union, so a union change can alter the prize label.
-            var type = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.srujqoljuqp(_unionNo));
+            var type = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbolByUnion(_unionNo));
             _bbjCurrency.SetCurrency(_currency, type, true);
         }
 
