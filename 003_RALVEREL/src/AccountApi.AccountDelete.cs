@@ -19,7 +19,7 @@ public static partial class ApiClient
                 // Builds the request with "PostAsync", so user_no and otp_login_session_key travel
                 // as form fields with protocol code 28, and showLoading defaults to true so the
                 // loading indicator shows unless the caller turns it off.
-                return await SendFormRequest<AccountDeleteRequest, AccountDeleteResponse>(new AccountDeleteRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
+                return await PostFormAsync<AccountDeleteRequest, AccountDeleteResponse>(new AccountDeleteRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
             }
 
             /// <summary>
@@ -35,7 +35,7 @@ public static partial class ApiClient
 
                 public override ApiDomain DomainType => ApiDomain.Api;
                 public override CertKind CertType => CertKind.None;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override string ApiName => "AccountDelete";
                 /// <summary>
                 /// The field order is "p", user_no, otp_login_session_key, added on top of whatever
@@ -102,7 +102,7 @@ public static partial class ApiClient
             {
                 // Takes the same arguments as the deletion request and differs only in protocol
                 // code 26 and the API name.
-                return await SendFormRequest<AccountDeleteCancelRequest, AccountDeleteCancelResponse>(new AccountDeleteCancelRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
+                return await PostFormAsync<AccountDeleteCancelRequest, AccountDeleteCancelResponse>(new AccountDeleteCancelRequest(userNo, otpLoginSessionKey), showLoading, "PostAsync");
             }
 
             /// <summary>
@@ -119,7 +119,7 @@ public static partial class ApiClient
 
                 public override ApiDomain DomainType => ApiDomain.Api;
                 public override CertKind CertType => CertKind.None;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override string ApiName => "AccountDeleteCancel";
                 public override UnityEngine.WWWForm CreateForm()
                 {
@@ -173,7 +173,7 @@ public static partial class ApiClient
             {
                 // The constructor takes emailYn before password, the reverse of the public
                 // method's order, so the two must stay in step if either signature changes.
-                return await SendFormRequest<AccountDeleteCheckRequest, AccountDeleteCheckResponse>(new AccountDeleteCheckRequest(userNo, otpLoginSessionKey, emailYn, password), showLoading, "PostAsync");
+                return await PostFormAsync<AccountDeleteCheckRequest, AccountDeleteCheckResponse>(new AccountDeleteCheckRequest(userNo, otpLoginSessionKey, emailYn, password), showLoading, "PostAsync");
             }
 
             private class AccountDeleteCheckRequest : ApiRequest
@@ -185,7 +185,7 @@ public static partial class ApiClient
                 public override string ApiName => "AccountDeleteCheck";
                 public override ApiDomain DomainType => ApiDomain.Api;
                 public override CertKind CertType => CertKind.None;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override UnityEngine.WWWForm CreateForm()
                 {
                     var c = base.CreateForm();

@@ -57,7 +57,7 @@ public static partial class ApiClient
 
     public static Uri GetDomainUri(this ApiDomain domainType)
     {
-        return Domains.GetDomainByType(domainType).ParseUri();
+        return Domains.GetDomainByType(domainType).ToUri();
     }
 
     /// <summary>
@@ -98,9 +98,9 @@ public static partial class ApiClient
                 return "/assetbundle";
             case PathKind.AkamaiConfig:
                 return "/config";
-            case PathKind.CyveRel:
+            case PathKind.GGPass:
                 return "/cyverel";
-            case PathKind.CyveRelImage:
+            case PathKind.GGPassImage:
                 return "/cyverel_image";
             case PathKind.SignUp:
                 return "/signup";
@@ -303,6 +303,26 @@ public static partial class ApiClient
                     )
                 }
             };
+            // RALVEREL_API_HOST (e.g. http://127.0.0.1:PORT) points every host of the tables at one server.
+            string apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
+            if (!string.IsNullOrEmpty(apiHost))
+            {
+                foreach (ServerEnvironment site in new List<ServerEnvironment>(_tables.Keys))
+                {
+                    _tables[site] = new NetworkEndpoints(new[] { apiHost, apiHost }, new[] { apiHost, apiHost }, apiHost, new[] { apiHost, apiHost, apiHost });
+                }
+            }
+
+            // RALVEREL_API_HOST (e.g. http://127.0.0.1:8080), when set, takes the place of every API
+            // host of every site, so a run talks to a server on this machine.
+            var apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
+            if (!string.IsNullOrEmpty(apiHost))
+            {
+                foreach (var site in new List<ServerEnvironment>(_tables.Keys))
+                {
+                    _tables[site] = new NetworkEndpoints(new[] { apiHost, apiHost }, new[] { apiHost, apiHost }, apiHost, new[] { apiHost, apiHost, apiHost });
+                }
+            }
 
             _publicKeys = new[]
             {
@@ -425,7 +445,7 @@ public static partial class ApiClient
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("snsLogin", "An error occurred: " + ex.Message);
+                    Logger.LogError("snsLogin", "An error occurred: " + ex.Message);
                     return string.Empty;
                 }
             }
@@ -552,11 +572,11 @@ public static partial class ApiClient
                     return null;
                 }
 
-                return FormHelper.CombineUri(domainUri, new string[] { PathType.ToPathSegment() });
+                return FormHelper.AppendPaths(domainUri, new string[] { PathType.ToPathSegment() });
             }
             catch (Exception e)
             {
-                Logger.Exception("RequestBase+ToUri", e);
+                Logger.LogException("RequestBase+ToUri", e);
                 return null;
             }
         }
@@ -582,6 +602,11 @@ public static partial class ApiClient
 
     public abstract class ApiRequest2 : ApiRequestBase
     {
+        public virtual WWWForm CreateForm()
+        {
+            return new();
+        }
+
         /// <summary>
         /// Serialization failures are logged and give an empty string rather than throwing.
         /// Properties marked JsonIgnore are left out of the body.
@@ -594,7 +619,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Error("api_req : Serialization Failed", e.Message);
+                Logger.LogError("api_req : Serialization Failed", e.Message);
             }
 
             return string.Empty;

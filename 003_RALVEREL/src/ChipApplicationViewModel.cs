@@ -27,7 +27,7 @@ public class ChipApplicationViewModel : PanelViewModel
         OnChangeKeyPadCommand = new SimpleCommand<StringLongPair>(OnChipValueChanged, false);
 
         // The response handler is registered in the constructor, before any request can be sent.
-        _socketSubscriber.iwsjwwqmlhv<ClubPackets3.P_Club_Chip_Request_RES>(OnChipRequestResponse);
+        _socketSubscriber.Subscribe<ClubPackets3.P_Club_Chip_Request_RES>(OnChipRequestResponse);
         ClubVM = container.Resolve<ClubService>().GetClubModel(clubNo);
         Chip = new ClubChipViewModel(ClubVM);
 
@@ -65,7 +65,7 @@ public class ChipApplicationViewModel : PanelViewModel
     {
         // On an error, or on a response for another club, the pending flag is cleared so the user
         // can send again.
-        if (response.err_cd != errcode.EC_SUCCESS || response.club_no != _clubNo)
+        if (response.err_cd != ErrorCode2.no_error || response.club_no != _clubNo)
         {
             _requested = false;
             RefreshApplicationCommand();
@@ -86,6 +86,6 @@ public class ChipApplicationViewModel : PanelViewModel
         // Set before sending to block a second request until a response arrives.
         _requested = true;
         ApplicationCommand.Enabled = false;
-        NetworkHub.Sender.ojnlkthhsoh(_clubNo, _requestType, Chip.Value);
+        NetworkHub.Sender.RequestClubChip(_clubNo, _requestType, Chip.Value);
     }
 }

@@ -6,7 +6,6 @@ using DG.Tweening;
 using System.Security.Cryptography;
 using tortenia;
 using RALVEREL;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Views;
 using Cysharp.Threading.Tasks;
 
@@ -389,7 +388,7 @@ public static partial class ClubHandlers
             {
                 // On success a jewel currency refresh is requested before the e-mail notice is
                 // shown.
-                NetworkHub.Sender.tswkiqmlirn(CurrencyFlags.jewel);
+                NetworkHub.Sender.GetBalance(CurrencyFlags.jewel);
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_sent_email"), MessageBoxKind.Confirm, -1L);
             }
             else
@@ -510,7 +509,7 @@ public static partial class ClubHandlers
             // The notice display is passed as a keyed action to the club found by club number.
             // GetClubById must return a club here, because its result is used without a null
             // check.
-            Singleton2<LobbyController>.Instance.GetClubById(packet.club_no).woliiovlnwk(new KeyedAction(PopupNoticeType.club_popupnotice, SetNoticeFromGet1));
+            Singleton2<LobbyController>.Instance.GetClubById(packet.club_no).AddSorted(new KeyedAction(PopupNoticeType.club_popupnotice, SetNoticeFromGet1));
             return true;
         }
     }
@@ -528,7 +527,7 @@ public static partial class ClubHandlers
             // The confirm message is queued first. Then the lobby request is sent, the club view
             // and admin popup are closed, and last the disband popup receives the packet.
             Singleton2<PopupManager3>.Instance.OpenWithCallback(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_club_disband_complete")), MessageBoxKind.Confirm, -1L);
-            NetworkHub.Sender.rksluktsosr(0, 0, true);
+            NetworkHub.Sender.StartMainLobby(0, 0, true);
             Lobby_Club_View view = UnityEngine.Object.FindObjectOfType<Lobby_Club_View>();
             if (null != view) view.OnClickClose();
             var popup_club_admin = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubAdmin);

@@ -76,7 +76,7 @@ public class LoginService
                 // Records the current step so an exception can be reported against the step that
                 // was running.
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
@@ -85,7 +85,7 @@ public class LoginService
             // Any exception from creating or running a step becomes an error on the message tagged
             // with that step; if CreateHandler throws first, the step from the previous iteration
             // (or None) is reported.
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -135,13 +135,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -191,13 +191,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -247,13 +247,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -303,13 +303,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -359,13 +359,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -415,13 +415,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -471,13 +471,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -527,13 +527,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -583,13 +583,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -639,13 +639,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -695,13 +695,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -751,13 +751,13 @@ public class LoginService
 
                 using var loc = provider.CreateHandler();
                 loginType = loc.Type;
-                Logger.LogFormat("Login", "{0}", loc.Type.ToString());
+                Logger.LogLine("Login", "{0}", loc.Type.ToString());
                 await loc.HandleAsync(res);
             }
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;

@@ -132,11 +132,11 @@ public class MembershipService : Singleton2<MembershipService>
 			LocalizationLoader.ClearVersion();
 		}
 
-		ApiClient.Domains.SetWebUrls(response.web_url, response.web_url2, response.ggpassavatar_url);
+		ApiClient.Domains.SetExternalUrls(response.web_url, response.web_url2, response.ggpassavatar_url);
 
 		if (!response.cdn_ssl_yn)
 		{
-			ApiClient.Domains.ResetCdnDomains();
+			ApiClient.Domains.ResetAkamaiState();
 		}
 
 		MaintenanceYn = response.MYn;
@@ -204,7 +204,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 	public async UniTask<RALVEREL.NetTestUrl> GetRumTestUrl()
 	{
-		ApiClient.DownloadResult result = await ApiClient.DownloadFileAsync(FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "rumtest.json" }), false, "GetRumTestUrl");
+		ApiClient.DownloadResult result = await ApiClient.DownloadFileAsync(FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "rumtest.json" }), false, "GetRumTestUrl");
 
 		if (!result.IsSucceeded || string.IsNullOrWhiteSpace(result.DownloadHandlerText))
 		{
@@ -278,16 +278,16 @@ public class MembershipService : Singleton2<MembershipService>
 		}
 	}
 
-	public async UniTask<ApiClient.ApiResult<ApiClient.Endpoints.LsInfoApi.LsInfoResponse>> LoadLoginServer()
+	public async UniTask<ApiClient.ApiResult<ApiClient.Endpoints.LsInfoEndpoint.LsInfoResponse>> LoadLoginServer()
 	{
-		ApiClient.ApiResult<ApiClient.Endpoints.LsInfoApi.LsInfoResponse> result = await ApiClient.Endpoints.LsInfoApi.FetchLsInfo(AppEnvironment.DeviceCID, false);
+		ApiClient.ApiResult<ApiClient.Endpoints.LsInfoEndpoint.LsInfoResponse> result = await ApiClient.Endpoints.LsInfoEndpoint.FetchLsInfo(AppEnvironment.DeviceCID, false);
 
 		if (!result.IsSucceeded || result.Resp.result != 0)
 		{
 			return result;
 		}
 
-		ApiClient.Endpoints.LsInfoApi.LsInfoResponse response = result.Resp;
+		ApiClient.Endpoints.LsInfoEndpoint.LsInfoResponse response = result.Resp;
 		UpdateLoginServer(response.ls_ip, response.ls_dns_yn, response.ls_port, response.ls_ip2);
 		return result;
 	}
@@ -465,7 +465,7 @@ public class MembershipService : Singleton2<MembershipService>
 	/// </summary>
 	private async UniTask<bool> GetMaintenanceInfo()
 	{
-		ApiClient.DownloadResult response = await ApiClient.DownloadFileAsync(FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "maintenance.txt" }), false, "GetMaintenanceInfoAsync");
+		ApiClient.DownloadResult response = await ApiClient.DownloadFileAsync(FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "maintenance.txt" }), false, "GetMaintenanceInfoAsync");
 
 		if (!response.IsSucceeded || string.IsNullOrWhiteSpace(response.DownloadHandlerText))
 		{
@@ -479,9 +479,9 @@ public class MembershipService : Singleton2<MembershipService>
 			// with no network.
 			RALVEREL.Pair<string, Exception> pair = await CheckInternetConnection();
 
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.WebApi));
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.WebApiV2));
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.Akamai));
+			errorLogData.TryAddLookupToList((string)ApiClient.Domains.WebApi);
+			errorLogData.TryAddLookupToList((string)ApiClient.Domains.WebApiV2);
+			errorLogData.TryAddLookupToList((string)ApiClient.Domains.Akamai);
 
 			// The probe result is stored in get_google.
 			errorLogData.get_google.res_message = pair.First;
@@ -627,7 +627,7 @@ public class MembershipService : Singleton2<MembershipService>
 			// A successful response retries only off the live site, when v_check parses to a value
 			// of 0 or less and both check URLs are present. A failed parse or a positive version
 			// stops the loop.
-			if (!VersionParser.TryParse(response.v_check, out requiredVersion) || requiredVersion > 0)
+			if (!VersionParser.TryCompareWithAppVersion(response.v_check, out requiredVersion) || requiredVersion > 0)
 			{
 				return false;
 			}
@@ -639,7 +639,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 			// The URLs are set before returning true so the next PostClientInfo attempt in the
 			// loop sees them.
-			ApiClient.Domains.SetVersionCheckUrls(response.v_check_url, response.v_check_url2);
+			ApiClient.Domains.SetCheckLiveUrls(response.v_check_url, response.v_check_url2);
 
 			return true;
 		}
@@ -649,6 +649,6 @@ public class MembershipService : Singleton2<MembershipService>
 
 	private void UpdateLoginServer(string ip, bool dnsYn, int port, string ip2)
 	{
-		NetworkHub.Domains.SetLoginServer(ip, ip2, port, dnsYn);
+		NetworkHub.Domains.ConnectWithDomains(ip, ip2, port, dnsYn);
 	}
 }

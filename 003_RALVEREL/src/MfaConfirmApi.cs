@@ -8,7 +8,7 @@ public static partial class ApiClient
         {
             public static UniTask<ApiResult<ConfirmMfaResponse>> SendConfirmMfa(string code, string token, bool handleError = true)
             {
-                return SendFormRequest<ConfirmMfaRequest, ConfirmMfaResponse>(new ConfirmMfaRequest(code, token), handleError, "PostAsync");
+                return PostFormAsync<ConfirmMfaRequest, ConfirmMfaResponse>(new ConfirmMfaRequest(code, token), handleError, "PostAsync");
             }
 
             /// <summary>
@@ -17,7 +17,7 @@ public static partial class ApiClient
             private class ConfirmMfaRequest : ApiRequest
             {
                 public override ApiDomain DomainType => ApiDomain.Api;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override CertKind CertType => CertKind.None;
 
                 public override string ApiName => "ConfirmMFA";

@@ -68,7 +68,7 @@ public static class MttPacketHandlers {
 			GameEntryRequest	state_request;
 			// Follow-up work depends on the original request matched by request_uid; a response
 			// with no matching request stops after Run().
-			if (NetworkHub.Relay.TryGetRequest(this.packet.request_uid, out state_request) == true)
+			if (NetworkHub.Relay.TryTake(this.packet.request_uid, out state_request) == true)
 			{
 				// CheckPrivateGame is nullable, so both the null check and the true check are
 				// needed before reading it as a flag.
@@ -255,7 +255,7 @@ public static class MttPacketHandlers {
 			// the same rule ClosePopupAfterRegistration applies after the completion dialog.
 			if (this.packet.is_baro_enter == true)
 			{
-				NetworkHub.Sender.RequestTourEnter(this.packet.data.club_no, this.packet.data.tour_no, 0, false);
+				NetworkHub.Sender.EnterMttTour(this.packet.data.club_no, this.packet.data.tour_no, 0, false);
 
 				// entry_no 가 1보다 큰 경우는 reentry 중임
 				if (1 < this.packet.data.entry_no)
@@ -468,13 +468,13 @@ public static class MttPacketHandlers {
 			// MttRegistrationBeforeHandler.
 			if (true == this.packet.is_sbsc_casino_event_reward_popup)
 			{
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer_complete);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.membership_trial);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
 
-				if (false == Singleton2<LobbyController>.Instance.MainLobby.HasNotice(PopupNoticeType.casino_offer_complete))
+				if (false == Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.casino_offer_complete))
 				{
-					Singleton2<LobbyController>.Instance.MainLobby.AddNotice(new KeyedAction
+					Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction
 					(
 						PopupNoticeType.casino_offer_complete
 						, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted
@@ -505,7 +505,7 @@ public static class MttPacketHandlers {
 			{
 				if (this.packet.is_baro_enter == true)
 				{
-					NetworkHub.Sender.RequestTourEnter(this.packet.club_no, this.packet.tour_no, 0, false);
+					NetworkHub.Sender.EnterMttTour(this.packet.club_no, this.packet.tour_no, 0, false);
 					if (1 < this.packet.entry_no)
 					{
 						Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
@@ -560,7 +560,7 @@ public static class MttPacketHandlers {
 
 			long gckey = -1;
 			RelayRegistrationData request;
-			if (NetworkHub.Relay.TryGetRequest(this.packet.request_uid, out request) == true)
+			if (NetworkHub.Relay.TryTake(this.packet.request_uid, out request) == true)
 			{
 				gckey = request.GcKey;
 			}
@@ -609,13 +609,13 @@ public static class MttPacketHandlers {
 
 			if (true == this.packet.is_sbsc_casino_event_reward_popup)
 			{
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.casino_offer_complete);
-				Singleton2<LobbyController>.Instance.MainLobby.RemoveNotice(PopupNoticeType.membership_trial);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+				Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
 
-				if (false == Singleton2<LobbyController>.Instance.MainLobby.HasNotice(PopupNoticeType.casino_offer_complete))
+				if (false == Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.casino_offer_complete))
 				{
-					Singleton2<LobbyController>.Instance.MainLobby.AddNotice(new KeyedAction
+					Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction
 					(
 						PopupNoticeType.casino_offer_complete
 						, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted
@@ -640,7 +640,7 @@ public static class MttPacketHandlers {
 				// set to 1.
 				if (ErrorCode2.no_error_value_2 == this.packet.err_cd)
 				{
-					NetworkHub.Sender.RequestRegistration(this.packet.club_no, this.packet.tour_no, 1, false,
+					NetworkHub.Sender.RegisterMtt(this.packet.club_no, this.packet.tour_no, 1, false,
 						this.packet.relay_gc_index);
 					return true;
 				}

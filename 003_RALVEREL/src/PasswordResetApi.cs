@@ -7,12 +7,12 @@ public static partial class ApiClient
         public static class PasswordResetApi
         {
             /// <summary>
-            /// handleError is passed straight to SendFormRequest, and useFirstProtocol matters only
+            /// handleError is passed straight to PostFormAsync, and useFirstProtocol matters only
             /// when userKey is blank and token is not.
             /// </summary>
             public static UniTask<ApiResult<ResetPasswordResponse>> SendResetPassword(string password, string userKey, string token, bool useFirstProtocol, bool handleError = true)
             {
-                return SendFormRequest<ResetPasswordRequest, ResetPasswordResponse>(new ResetPasswordRequest(password, userKey, token, useFirstProtocol), handleError, "PostAsync");
+                return PostFormAsync<ResetPasswordRequest, ResetPasswordResponse>(new ResetPasswordRequest(password, userKey, token, useFirstProtocol), handleError, "PostAsync");
             }
 
             /// <summary>
@@ -21,7 +21,7 @@ public static partial class ApiClient
             private class ResetPasswordRequest : ApiRequest
             {
                 public override ApiDomain DomainType => ApiDomain.Api;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override CertKind CertType => CertKind.None;
                 public override string ApiName => "ResetPassword";
 

@@ -21,7 +21,7 @@ public class SatelliteTourPanel : ItemListViewModel<LimitedRingVM>, IPanelComman
     
     private void onNotify_Satellite_Upcoming_List_Update_INFO(LiveTourPackets.P_Satellite_Upcoming_List_Update_INFO inst)
     {
-        if (ErrorCode2.none_error != inst.err_cd)
+        if (ErrorCode2.no_error != inst.err_cd)
         {
             return;
         }
@@ -53,7 +53,7 @@ public class SatelliteTourPanel : ItemListViewModel<LimitedRingVM>, IPanelComman
         base.OnHidePanel();
         // Requests tied to this view id are released before the id is reset, so late replies can
         // be dropped.
-        NetworkHub.Sender.ReleaseViewRequests(_viewId);
+        NetworkHub.Sender.EndSatelliteUpcomingList(_viewId);
         _viewId = -1;
     }
     protected override void OnShowPanel()
@@ -65,7 +65,7 @@ public class SatelliteTourPanel : ItemListViewModel<LimitedRingVM>, IPanelComman
     }
     private void onSuccess_Satellite_Upcoming_List_Start_RES(LiveTourPackets.P_Satellite_Upcoming_List_Start_RES inst)
     {
-        if (ErrorCode2.none_error != inst.err_cd)
+        if (ErrorCode2.no_error != inst.err_cd)
         {
             // When the game server is gone, the popup closes and the main lobby is refreshed; the
             // error popup is still shown afterwards.
@@ -125,7 +125,7 @@ public class SatelliteTourPanel : ItemListViewModel<LimitedRingVM>, IPanelComman
     protected override void LoadPageData(int page, int count)
     {
         // GCKey is narrowed to int for this request.
-        NetworkHub.Sender.RequestSatelliteUpcomingList(TourInfo.TourNo, (int)GCKey, page, count,
+        NetworkHub.Sender.StartSatelliteUpcomingList(TourInfo.TourNo, (int)GCKey, page, count,
             _viewId);
     }
     public LabelViewModel GetTargetEventHolder() => _targetEvent;

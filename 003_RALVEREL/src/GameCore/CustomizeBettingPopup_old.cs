@@ -54,7 +54,7 @@ namespace RALVEREL
                 _keypad_obj.Close();
             }
 
-            Singleton2<GameManager>.Instance.Sound.PlayClip(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
 
@@ -103,7 +103,7 @@ namespace RALVEREL
             var rt_this = this.transform.GetComponent<RectTransform>();
             if (rt_this is not null)
             {
-                LayoutFitter.ResetOffsets(rt_this);
+                UiTextHelpers.ResetOffsets(rt_this);
             }
 
             _opening_bet_panel.InitialSetting();

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
+using LocalizedText = ColorEntry;
 using Newtonsoft.Json;
 using System;
 
@@ -84,7 +84,7 @@ namespace RALVEREL
         {
             // This only sends the request; switching to step 2 happens separately through
             // LuckyDrawStep2Open.
-            PacketHub.Sender.RequestLuckyDrawApply();
+            NetworkHub.Sender.DrawEventApply();
         }
 
         public void LuckyDrawStep2Open()

@@ -52,7 +52,7 @@ namespace RALVEREL
             _club_no = _vParam.GetClubNo(0);
             _start_time = _vParam.GetLong("start_time");
             _reg_time = _vParam.GetLong("reg_time");
-            _tour_state = (TableSessionEvent)_vParam.GetByte("tour_state");
+            _tour_state = (TableSessionEvent)_vParam.GetInt("tour_state");
             _multiDay = _vParam.GetInt("multiDay");
             bool isPinToTheTop = _vParam.GetLong("pinToTheTop") == 1;
             bool authorized = _vParam.GetLong("authorized") == 1;
@@ -76,9 +76,9 @@ namespace RALVEREL
 
             // While in play the button stops the tournament; in any other phase it cancels it.
             if (TableSessionEvent.Playing == _tour_state)
-                _cancel_btn_text.text = Singleton2<LocalizationService>.Instance.Translate("btn_stop_mtt");
+                _cancel_btn_text.text = Singleton2<LocalizationManager>.Instance.Translate("btn_stop_mtt");
             else
-                _cancel_btn_text.text = Singleton2<LocalizationService>.Instance.Translate("btn_cancel_mtt");
+                _cancel_btn_text.text = Singleton2<LocalizationManager>.Instance.Translate("btn_cancel_mtt");
 
             return true;
         }
@@ -97,7 +97,7 @@ namespace RALVEREL
                 return;
 
             // Any error from a detail change closes the popup instead of applying values.
-            if (IN_SC_CONN_Tour_Detail_Change_RES_INFO.err_cd != ERR_CODE.errok)
+            if (IN_SC_CONN_Tour_Detail_Change_RES_INFO.err_cd != ErrorCode2.no_error)
             {
                 ClosePopup(false);
                 return;
@@ -114,20 +114,20 @@ namespace RALVEREL
             // Start time cannot change once play has begun.
             if (TableSessionEvent.Playing == _tour_state)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200801"), ToastKind.Confirm, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200801"), MessageBoxKind.Confirm, -1L);
                 return;
             }
 
-            Singleton2<GameManager>.Instance.Sound.PlayEffectOneShot(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // Multi-day events pick a new start in a date picker and send the edit from here;
             // others open the full time-setting popup with mode 0 (start).
             if (_multiDay != 0)
             {
-                Singleton2<DialogManager>.Instance.OpenDateTimeSelectPopup(DateTimeSelectPopup.DateTimePopupType.create_table_multiday, DateTimeSelectPopup.TimeSlot.start, _start_time, 0, Multi_TimeSelectCB);
+                Singleton2<PopupManager3>.Instance.OpenDateTimeSelectPopup(DateTimeSelectPopup.DateTimePopupType.create_table_multiday, DateTimeSelectPopup.TimeSlot.start, _start_time, 0, Multi_TimeSelectCB);
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 0);
+            Singleton2<PopupManager3>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 0);
             ClosePopup(false);
         }
 
@@ -135,22 +135,22 @@ namespace RALVEREL
         {
             if (TableSessionEvent.Playing == _tour_state)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200801"), ToastKind.Confirm, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200801"), MessageBoxKind.Confirm, -1L);
                 return;
             }
 
             // Registration time cannot change during registration either.
             if (TableSessionEvent.Registration == _tour_state)
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200807"), ToastKind.Warning, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200807"), MessageBoxKind.Warning, -1L);
                 return;
             }
 
-            Singleton2<GameManager>.Instance.Sound.PlayEffectOneShot(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // This one closes before opening the time setting, the reverse of OnClickStart; the
             // trailing 1 selects the registration time slot.
             ClosePopup(false);
-            Singleton2<DialogManager>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 1);
+            Singleton2<PopupManager3>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.change, _tour_no, (int)_gcKey, _club_no, _start_time, _reg_time, 1);
         }
 
         private void ViewClubOption(ClubPackets2.P_Club_Option_Change_INFO IN_SC_CONN_Tour_Detail_Change_RES_INFO)
@@ -171,7 +171,7 @@ namespace RALVEREL
             _pinToTheTop = !_pinToTheTop;
             _pinToTheTopToggle.interactive = false;
 
-            PacketHub.Sender.Send_CS_Club_Option_Request(_tour_no, _club_no, _pinToTheTop);
+            NetworkHub.Sender.EditClubPinOfTop(_tour_no, _club_no, _pinToTheTop);
         }
 
         private void ViewPinOfTop(ClubPackets3.P_Club_PinOfTop_Edit_RES IN_SC_CONN_CLUB_MTT_PinOfTop_EDIT_RES_SC_INFO)
@@ -231,9 +231,9 @@ namespace RALVEREL
 
         private void OnTurnEndTime(long time, UnityEngine.UI.Text target)
         {
-            var dateTime = TimeFormatUtil.UnixToLocalDate(time, false);
+            var dateTime = TimeHelpers.UnixToLocalDate(time, false);
 
-            string strDate = TimeFormatUtil.GetDayName(dateTime.DayOfWeek);
+            string strDate = TimeHelpers.GetDayName(dateTime.DayOfWeek);
             // Example: 2024-03-05 Tue 09:07; month, day, hour and minute are zero-padded to two
             // digits.
             target.text = string.Format("{0}-{1}-{2} {3} {4}:{5}", dateTime.Year.ToString(), dateTime.Month.ToString("D2"), dateTime.Day.ToString("D2"), strDate, dateTime.Hour.ToString("D2"), dateTime.Minute.ToString("D2"));
@@ -323,50 +323,50 @@ namespace RALVEREL
 
             _authToggle.interactive = false;
 
-            PacketHub.Sender.SendMTTAuthorzationRequest(_tour_no, _club_no, _authorized);
+            NetworkHub.Sender.EditClubAuthoBuyin(_tour_no, _club_no, _authorized);
         }
 
-        private void WarningCB(DialogResult btn, object param)
+        private void WarningCB(YesNoUnknown btn, object param)
         {
-            if (DialogResult.ok != btn)
+            if (YesNoUnknown.Yes != btn)
                 return;
 
             // The last argument is true when the tournament is not in play, so one request serves
             // both stop and cancel.
-            PacketHub.Sender.SendMTTStopReq(_tour_no, _club_no, TableSessionEvent.Playing == _tour_state == false);
-            Singleton2<DialogManager>.Instance.ClosePopup(PopupType2.TourInfo, false);
+            NetworkHub.Sender.StopMtt(_tour_no, _club_no, TableSessionEvent.Playing == _tour_state == false);
+            Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
         }
 
         private void Multi_TimeSelectCB(long[] _data)
         {
             if (_data != null)
-                PacketHub.Sender.Send_CS_Club_Table_Edit_Request(_tour_no, (int)_gcKey, _club_no, _data[0], _reg_time);
+                NetworkHub.Sender.SetStartTime(_tour_no, (int)_gcKey, _club_no, _data[0], _reg_time);
 
             ClosePopup(false);
         }
 
         private void OnClickStop()
         {
-            string tourName = TableSessionEvent.Playing == _tour_state ? Singleton2<LocalizationService>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationService>.Instance.Translate("title_mtt_cancel_popup");
+            string tourName = TableSessionEvent.Playing == _tour_state ? Singleton2<LocalizationManager>.Instance.Translate("title_mtt_stop_popup") : Singleton2<LocalizationManager>.Instance.Translate("title_mtt_cancel_popup");
             string contentMsg = string.Empty;
 
             if (TableSessionEvent.Playing == _tour_state)
             {
                 if (_multiDay == 1)
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_stop_day1s");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_stop_day1s");
                 else
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_stop");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_stop");
             }
             else
             {
                 if (_multiDay > 1)
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_cancel_day2_after");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_cancel_day2_after");
                 else
-                    contentMsg = Singleton2<LocalizationService>.Instance.Translate("msg_mtt_cancel");
+                    contentMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_cancel");
             }
 
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.YesNo, tourName, contentMsg
-                , Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), Singleton2<LocalizationService>.Instance.Translate("btn_cancel"), WarningCB, null, DialogSize.Small, DialogStyle.Common);
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, tourName, contentMsg
+                , Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), WarningCB, null, SizeCategory.Small, PopupCode.Common);
         }
     }
 }

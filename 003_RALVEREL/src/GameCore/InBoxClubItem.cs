@@ -53,7 +53,7 @@ namespace RALVEREL
 				_avata_obj.SetActive(true);
 				_unionLogo.SetActive(false);
 				if (_avatarUi.IsValid())
-					_avatarUi.SetProfileImage(new UserAvatar("ggi_alrano_inbox_icon", MembershipTier.None));
+					_avatarUi.SetProfileImage(new ProfileImage("ggi_alrano_inbox_icon", MembershipTier.None));
 				_from_text.text = "AlraNo";
 			}
 			else if (MessageSender.send_union == data.sender_ty) // 명예의전당(연합우승) = GG로고
@@ -72,7 +72,7 @@ namespace RALVEREL
 				_unionLogo.SetActive(false);
 				if (_avatarUi.IsValid())
 				{
-					_avatarUi.SetProfileImage(new UserAvatar(data.img, data.user_membership));
+					_avatarUi.SetProfileImage(new ProfileImage(data.img, data.user_membership));
 					_avatarUi.SetNickName(data.name);
 				}
 
@@ -80,9 +80,9 @@ namespace RALVEREL
 			}
 
 			// data.time is Unix time and is shown in the device's local time.
-			_date_text.text = TimeFormatUtil.ToDateTimeSecondsString(TimeFormatUtil.UnixToLocalDate(data.time));
+			_date_text.text = TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToLocalDate(data.time));
 
-			if (ChipFormatter.TryGetInboxText(data, out var title, out var msg))
+			if (NumberFormatting.TryGetInboxText(data, out var title, out var msg))
 			{
 				_title_text.text = title;
 				// For codes 385 and 402, only the third line is cut to the text width and ends

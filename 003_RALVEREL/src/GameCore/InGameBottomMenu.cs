@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using RTLTMPro;
 
 namespace RALVEREL
 {
@@ -115,14 +114,14 @@ namespace RALVEREL
 		}
 		void SetSitOut(bool isOff)
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			if (_tableInfo == null) return;
 			_tableInfo.SetSitOutNextBB(isOff);
 		}
 
 		void OnClickStandUp()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			if (_tableInfo == null) return;
 
 			if (!_tableInfo.Model.IsStandUpRequested)
@@ -166,7 +165,7 @@ namespace RALVEREL
 			// The flag flips on each confirmed call, so the same path both requests and cancels
 			// the stand-up, and the sent value always matches the new local state.
 			_tableInfo.Model.IsStandUpRequested = !_tableInfo.Model.IsStandUpRequested;
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
 		}
 
 		public void Refresh()
@@ -243,7 +242,7 @@ namespace RALVEREL
 
 		void OnClickDetailInfoPopupButton()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -255,7 +254,7 @@ namespace RALVEREL
 
 		void OnClickHandHistory()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -266,7 +265,7 @@ namespace RALVEREL
 
 		void OnClickChatting()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 
 			if (!UnityExtensions.IsValid(_gameTable) || _gameTable.ViewModel == null)
@@ -278,7 +277,7 @@ namespace RALVEREL
 			
 		void OnClickHostSetting()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -289,7 +288,7 @@ namespace RALVEREL
 
 		void OnClickGameSetting()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -300,7 +299,7 @@ namespace RALVEREL
 
 		void OnClickCounter()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 
 			if (_tableInfo == null)
@@ -320,7 +319,7 @@ namespace RALVEREL
 
 		void OnClickExitTable()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_tableInfo == null)
 			{
@@ -341,7 +340,7 @@ namespace RALVEREL
 
 		void OnClickTopUp()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -353,7 +352,7 @@ namespace RALVEREL
 		void OnClickBbDisplay()
         {
 
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			// Returns early when the toggle already matches the stored setting, so a click that
 			// changes nothing sends no reload.
 			if (_displayBbToggle.IsSelected() == Singleton2<OptionsManager>.Instance.Setting.IsReplaceBB()) return;
@@ -383,7 +382,7 @@ namespace RALVEREL
 
 		void OnClickStraddle()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
 			if (_gameTable == null)
 			{
@@ -392,7 +391,7 @@ namespace RALVEREL
 			
 			// The toggle's current selection is sent as the requested straddle state for this
 			// table key.
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
 		}
 	}
 }

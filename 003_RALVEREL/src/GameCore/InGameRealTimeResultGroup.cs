@@ -25,7 +25,7 @@ namespace RALVEREL
 
         void OnClickHandHistory()
         {
-            Singleton2<DialogManager>.Instance.OpenTableDetail(_gcKey, LobbyTab2.Recent, _stageNo, false);
+            Singleton2<PopupManager3>.Instance.OpenTableDetail(_gcKey, LobbyTab2.Recent, _stageNo, false);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace RALVEREL
             return item;
         }
 
-        public void SetDisp(InGameRealTimeResultScroll.ResultScrollEntry _data)
+        public void SetDisp(InGameRealTimeResultScroll.RealTimeResultData _data)
         {
             // Null data leaves the previous display and hand-history key untouched.
             if (_data == null || _data.Data is null) return;

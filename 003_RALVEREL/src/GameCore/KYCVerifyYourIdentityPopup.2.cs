@@ -163,7 +163,7 @@ namespace RALVEREL
             // disp country
             DispCountry(Singleton2<UserAccount>.Instance.GetCountryCode());
 
-            _guide_msg_obj.SetActive(_vParam.GetBool("auto_yn"));
+            _guide_msg_obj.SetActive(_vParam.IsTrue("auto_yn"));
             
             // Every file slot starts hidden. They are shown again only by ShowImgList as files are
             // added.
@@ -173,7 +173,7 @@ namespace RALVEREL
             }
             UpdateImgState();
             
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.show_popup);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
 
             return true;
         }
@@ -239,7 +239,7 @@ namespace RALVEREL
         private bool IsPdfFile(string file)
         {
             string mimeType = "";
-            MimeTypeResolver.GetMimeType(file, out mimeType);
+            MimeTypeResolver.TryGetMimeType(file, out mimeType);
 
             if ("application/pdf" == mimeType)
             {
@@ -277,7 +277,7 @@ namespace RALVEREL
         public void DispCountry(string countryShort)
         {
             _country_short = countryShort;
-            _flag_img.sprite = NumberFormatting.GetFlagSprite(countryShort);
+            _flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(countryShort);
             // The flag is always updated. The country name is updated only when the country table
             // has loaded, and an unknown code shows the localized "unknown" label.
             if(FSMonoSingleton<DataManager>.Instance.countryInfos != null) 
@@ -294,7 +294,7 @@ namespace RALVEREL
                 _country_obj.text = countryName;
                 
             }
-            _third_flag_img.sprite = NumberFormatting.GetFlagSprite(countryShort);
+            _third_flag_img.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(countryShort);
         }
 
         public void OnClickSelectImgType(int type)
@@ -421,7 +421,7 @@ namespace RALVEREL
         
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             
             if(FSMonoSingleton<DataManager>.Instance.refer_gift_info.show_referee_yn)
             {

@@ -67,26 +67,26 @@ namespace RALVEREL
         {
             RectTransform rect = this.transform.GetComponent<RectTransform>();
             if(rect is not null)
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             
             // The role from the parameters picks the first panel. SetDefaultUI then fills it from
             // the avatar data before the detail reply arrives.
-            _clubNo = ParamReader.GetClubNo(_vParam, 0);
+            _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
             _memberClubNo = _vParam.GetInt("member_club_no");
             _playerNo = _vParam.GetLong("user_no");
             _role = _vParam.GetString("role");
             _userID = _vParam.GetString("user_id");
-            _isUnion = _vParam.GetBool("union_yn");
+            _isUnion = _vParam.IsTrue("union_yn");
             //최초에 한번만 들어옴
             ChangeSelectPanel(_role);
-            _currentPanel.SetDefaultUI((UserProfile)_vParam.GetObject("avatar_data"));
+            _currentPanel.SetDefaultUI((UserProfile)_vParam.Get("avatar_data"));
 
             return true;
         }
 
         public void Refresh()
         {
-            PacketHub.Sender.Req_Club_Member_Detail(_clubNo, _memberClubNo, _playerNo);
+            NetworkHub.Sender.GetClubMemberDetail(_clubNo, _memberClubNo, _playerNo);
         }
 
         public override void ResDataInfo(pk_encoder pk)
@@ -122,7 +122,7 @@ namespace RALVEREL
                 // 나의 상위 혹은 자식으로 부터 링크 취소된 경우
                 else
                 {
-                    string myRole = Singleton2<ClubSession>.Instance.GetMyRole(_clubNo);
+                    string myRole = Singleton2<ClubLobbyManager>.Instance.GetMyRole(_clubNo);
                     // With the viewer's own role "X" or "A", the popup closes. Any other role
                     // reloads the detail.
                     if (myRole == "X" ||

@@ -38,12 +38,12 @@ namespace RALVEREL
             var safeArea = transform.GetComponent<RectTransform>();
             if (safeArea != null)
             {
-                LayoutFitter.SetSafeAreaPadding(safeArea);
+                UiTextHelpers.ResetOffsets(safeArea);
             }
 
             // Requires the show parameter under this key. A value of another type throws
             // InvalidCastException, and null makes the next line throw.
-            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.GetParam("Club_Union_Main_Before_RES");
+            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.Get("Club_Union_Main_Before_RES");
             
             // Cached so every confirm button sends the club number from this packet.
             _club_no = _union_main_pk.club_no;
@@ -65,8 +65,8 @@ namespace RALVEREL
       public override void OnClickClose ()
       {
           // The click sound plays first, then the popup closes.
-          var uiSsfx = Singleton2<GameManager>.Instance.Sound;
-          uiSsfx.PlayOneShotSfx(SoundEffects.PopupSounds
+          var uiSsfx = Singleton2<OptionsManager>.Instance.Sound;
+          uiSsfx.PlayInfoData(SoundService.SoundEvent
               .buttun_click, -1L);
          // 팝업을 끈다.
          ClosePopup ();
@@ -94,7 +94,7 @@ namespace RALVEREL
         public void OnClickConfirm()
         {
             // Only sends the request. The popup stays open and the panel does not change here.
-            PacketHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
+            NetworkHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
         }
 
         public void OnClickConfirmThird()
@@ -132,7 +132,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickSubmitPending()
         {
-            PacketHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
+            NetworkHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
         }
 
         public void OnClickDismiss()
@@ -171,7 +171,7 @@ namespace RALVEREL
 
         public void OnClickSubmitClub()
         {
-            PacketHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
+            NetworkHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
         }
 
         public void ShowStep2Panel()

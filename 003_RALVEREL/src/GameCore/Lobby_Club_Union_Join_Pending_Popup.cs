@@ -34,7 +34,7 @@ namespace RALVEREL
 		public override void
 			OnClickClose()
 		{
-			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
 			ClosePopup();
 		}
 
@@ -50,7 +50,7 @@ namespace RALVEREL
 		/// for _club_no. A wrong button binding sends it again rather than being ignored.
 		/// </summary>
 		public void
-			OnClickConfirm() => PacketHub.Sender.SendClubUnionRequest(_club_no);
+			OnClickConfirm() => NetworkHub.Sender.SendClubUnionRequest(_club_no);
 
 		public void CloseWithoutResult() =>
 			ClosePopup();
@@ -84,7 +84,7 @@ namespace RALVEREL
 		{
 			var rect = transform.GetComponent<RectTransform>();
 			if (rect != null)
-				LayoutFitter.ResetOffsets(rect);
+				UiTextHelpers.ResetOffsets(rect);
 
 			// The popup expects its parameters to hold a P_Club_Union_Main_Before_RES under
 			// "Club_Union_Main_Before_RES". Any other type makes this cast throw before anything
@@ -95,16 +95,16 @@ namespace RALVEREL
 			_first_create_union_name_text.text = _union_main_pk.union_name;
 			// Both panels show the same union id and master in the same format, so the two copies
 			// must be changed together.
-			_first_create_union_id_text.text = ChipFormatter.FormatMemberId(_union_main_pk.uinon_id, null);
+			_first_create_union_id_text.text = NumberFormatting.FormatMemberId(_union_main_pk.uinon_id, null);
 			// The master's id is appended in grey after the nickname, so the label needs Rich Text
 			// turned on.
 			_first_create_master_nickname_text.text =
-				$"{_union_main_pk.master_nickname}<color=#686868>{ChipFormatter.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
+				$"{_union_main_pk.master_nickname}<color=#686868>{NumberFormatting.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
 
 			_second_create_union_name_text.text = _union_main_pk.union_name;
-			_second_create_union_id_text.text = ChipFormatter.FormatMemberId(_union_main_pk.uinon_id, null);
+			_second_create_union_id_text.text = NumberFormatting.FormatMemberId(_union_main_pk.uinon_id, null);
 			_second_create_master_nickname_text.text =
-				$"{_union_main_pk.master_nickname}<color=#686868>{ChipFormatter.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
+				$"{_union_main_pk.master_nickname}<color=#686868>{NumberFormatting.FormatMemberId(_union_main_pk.master_user_id, null)}</color>";
 
 			_second_create_union_name_text.text = _union_main_pk.union_name;
 
@@ -115,7 +115,7 @@ namespace RALVEREL
 		}
 
 		public void
-			SendUnionApplication() => PacketHub.Sender.SendClubUnionRequest(_club_no);
+			SendUnionApplication() => NetworkHub.Sender.SendClubUnionRequest(_club_no);
 
 		public void OnShowSecondAndThird() => ShowSecondAndThirdPanels();
 		
@@ -152,7 +152,7 @@ namespace RALVEREL
 			_panel_third_obj.SetActive(true);
 		}
 
-		public void SendUnionJoinRequest() => PacketHub.Sender.SendClubUnionRequest(_club_no);
+		public void SendUnionJoinRequest() => NetworkHub.Sender.SendClubUnionRequest(_club_no);
 
 		public void OnShowSecondPanelOnly() =>
 			ShowSecondPanelOnly();

@@ -37,13 +37,13 @@ namespace RALVEREL
 
         public void Draw_P_Club_RG_Detail_Update_INFO(ClubPackets3.P_Club_RG_Detail_Update_INFO pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.Draw_P_Club_RG_Detail_Update_INFO(pck);
         }
 
         public void OnClickCreateClubGame()
         {
-            PacketHub.Sender.RequestClubRegGameCreateInfo(_clubNo, _union_no != 0);
+            NetworkHub.Sender.CreateClubGameBefore(_clubNo, _union_no != 0);
         }
 
         void OnTourApplyInfo(LiveTourPackets.P_Tour_Apply_INFO pck)
@@ -56,17 +56,17 @@ namespace RALVEREL
             if (flowerInfo.club_no != _clubNo)
                 return;
 
-            PacketHub.Sender.SendClubMainLobbyStart(flowerInfo.club_no);
+            NetworkHub.Sender.StartMainLobby(flowerInfo.club_no);
         }
 
         public void OnClickClubData()
         {
-            Singleton2<DialogManager>.Instance.ShowClubData(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowClubData(_clubNo);
         }
 
         public void OnClickInBox()
         {
-            Singleton2<DialogManager>.Instance.ShowInBoxPopup(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowInBoxPopup(_clubNo);
         }
 
 
@@ -121,12 +121,12 @@ namespace RALVEREL
             _clubMemebershipExpireChecked = true;
 
             // Only managers and masters get the expiry alert.
-            if (!WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)))
+            if (!ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
                 return;
 
-            int dayLeft = Singleton2<ClubSession>.Instance.GetRemainDays(_clubNo);
+            int dayLeft = Singleton2<ClubLobbyManager>.Instance.GetRemainDays(_clubNo);
 
-            if (0 >= Singleton2<ClubSession>.Instance.GetDayToCheckExpitration(_clubNo))
+            if (0 >= Singleton2<ClubLobbyManager>.Instance.GetDayToCheckExpitration(_clubNo))
                 return;
 
             // Alerts only when five or fewer days remain; zero and negative values also pass this
@@ -136,7 +136,7 @@ namespace RALVEREL
 
             // The alert is shown at most once per calendar day per club, keyed by a per-club date
             // string.
-            var date = TimeFormatUtil.ToIsoDateString(DateTime.Now);
+            var date = TimeHelpers.ToIsoDateString(DateTime.Now);
             var pref = StringPreference.GetString($"membership_alert_{_clubNo}", "");
 
             if (date == pref)
@@ -146,7 +146,7 @@ namespace RALVEREL
             // use the same storage for the daily limit to hold.
             Preferences.SetString($"membership_alert_{_clubNo}", date);
 
-            Singleton2<DialogManager>.Instance.ShowMembershipExpireAlert(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowMembershipExpireAlert(_clubNo);
 
         }
 
@@ -197,12 +197,12 @@ namespace RALVEREL
 
             Singleton2<GameViewRegistry>.Instance.GetPageController().CloseClubLobbyView();
             // Tells the server that this club lobby has ended.
-            PacketHub.Sender.SendClubMainLobbyEnd(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
         }
 
         void OnMttStateStart(LiveTourPackets.P_MTT_State_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
                 _scroll.TourOpenDetailPopup(pck.tour_no);
         }
 
@@ -217,16 +217,16 @@ namespace RALVEREL
             if (_club_game_list_key == 0 || use_first_PK)
                 _club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
                     
-            PacketHub.Sender.SendClubRegGameUpdate(
-                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter.GetServerFilterRequestOptionString(),
+            NetworkHub.Sender.SendClubRegGameUpdate(
+                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter.GetServerFilterRequestOptionString(),
                 _union_no, _club_game_list_key, useFilter
             );
             // Stores the club last asked for.
             Preferences.SetInt("Club_No", _clubNo);
         }
-        public void OnSignalClubName(PopupParams msg)
+        public void OnSignalClubName(HSVariant2 msg)
         {
-            _scroll.RenameClub(ParamReader.GetClubNo(msg, 0));
+            _scroll.RenameClub(BundleExtensions.GetClubNo(msg, 0));
         }
 
         void OnDisable()
@@ -235,8 +235,8 @@ namespace RALVEREL
 
             // Cancels pending list updates before the key is cleared, so later replies cannot
             // match a new session.
-            PacketHub.Sender.SendClubGameListUpdateCancel();
-            PacketHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
+            NetworkHub.Sender.SendClubGameListUpdateCancel();
+            NetworkHub.Sender.OnClubMainLobbyRefresh(_clubNo, _club_game_list_key);
             _club_game_list_key = 0;
 
             // The subscriber is created once in Awake but disposed on every disable; Subscribe in
@@ -246,7 +246,7 @@ namespace RALVEREL
 
         void OnCheckPasswordRes(ClubPackets3.P_Club_Check_Password_RES pck)
         {
-            if (!ObjectValidator.IsValid(_scroll))
+            if (!UnityExtensions.IsValid(_scroll))
                 return;
 
             // A zero tour number means the password was for a ring game table, so that table row
@@ -281,13 +281,13 @@ namespace RALVEREL
 
         public void OnClickClubCashier()
         {
-            BasePopupMonoBehaviour popup = Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubCounter, -1);
+            BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCounter, -1);
             if (null != popup)
             {
                 return;
             }
 
-            Singleton2<DialogManager>.Instance.ShowCounterTrade(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowCounterTrade(_clubNo);
         }
 
         public void CloseExpand(int rg_no)
@@ -297,7 +297,7 @@ namespace RALVEREL
 
         public void OnClickAdmin()
         {
-            Singleton2<DialogManager>.Instance.ShowAdminClubAdmin(_clubNo);
+            Singleton2<PopupManager3>.Instance.ShowAdminClubAdmin(_clubNo);
         }
 
         public void ExpandFilter()
@@ -318,7 +318,7 @@ namespace RALVEREL
             _isEnableClose = true;
         }
 
-        public void ClubLobbyUpdate_Lobby_Club_View(PopupParams msg)
+        public void ClubLobbyUpdate_Lobby_Club_View(HSVariant2 msg)
         {
             if (msg.ContainsKey("list"))
             {
@@ -335,7 +335,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES)msg.Get("add_res");
 
-                if (pck.club_no == _clubNo && ObjectValidator.IsValid(_scroll))
+                if (pck.club_no == _clubNo && UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Add_RES(pck);
                 }
@@ -344,7 +344,7 @@ namespace RALVEREL
             {
                 ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES pck = (ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES)msg.Get("cancel_res");
 
-                if (ObjectValidator.IsValid(_scroll))
+                if (UnityExtensions.IsValid(_scroll))
                 {
                     _scroll.Draw_P_Club_RG_Detail_Wait_List_Cancel_RES(pck);
                 }
@@ -354,7 +354,7 @@ namespace RALVEREL
         public void OnClickGameTypeTab(int tabindex)
         {
             // Choosing the tab that is already active does nothing.
-            if (Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index == tabindex)
+            if (Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index == tabindex)
                 return;
 
             _scroll.SetGameFilterView(tabindex);
@@ -363,7 +363,7 @@ namespace RALVEREL
         #region 버튼
         public void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySFX(SoundEffects.PopupSounds.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             StartCoroutine(Co_CloseClubView());
         }
 
@@ -371,17 +371,17 @@ namespace RALVEREL
         {
             if (_lobby_view_pck == null)
                 return;
-            Singleton2<DialogManager>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubSession>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubSession>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
+            Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
         }
 
         public void OnClickClubMemberList()
         {
-            Singleton2<DialogManager>.Instance.OpenClubMemberPopup(_clubNo);
+            Singleton2<PopupManager3>.Instance.OpenClubMemberPopup(_clubNo);
         }
 
         public void Refresh()
         {
-            PacketHub.Sender.OnClubUnionMainLobbyRefresh(_clubNo, _union_no);
+            NetworkHub.Sender.StartClubLobbyView(_clubNo, _union_no);
             _scroll.ResetScroll(true, false);
         }
 
@@ -432,7 +432,7 @@ namespace RALVEREL
 
         public void OnTabSlider(bool isNext)
         {
-            int tabIndex = Singleton2<ClubSession>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index;
+            int tabIndex = Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index;
 
             // Tab indices run from 0 to 5; the slider stops at both ends rather than wrapping.
             if (isNext && 5 > tabIndex)
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_lobby_view_pck == null || _lobby_view_pck.club_data == null)
                 return;
 
-            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, WaitlistUtil.IsSuperAgent(Singleton2<ClubSession>.Instance.GetMemberRole(_clubNo)));
+            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace RALVEREL
 
         void OnRgDetailStart(ClubPackets3.P_Club_RG_Detail_Start_RES pck)
         {
-            if (ObjectValidator.IsValid(_scroll))
+            if (UnityExtensions.IsValid(_scroll))
             {
                 _scroll.ExpandRGItem(pck.table_no);
             }
@@ -482,7 +482,7 @@ namespace RALVEREL
             {
                 // Offsets are reset before the view is shown so the full-screen panel fills its
                 // parent.
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             }
 
             Singleton2<AnalyticsManager>.Instance.TrackEvent(new PopupRequest("ClubView"));
@@ -495,7 +495,7 @@ namespace RALVEREL
             _scroll.SetClubNo(_clubNo);
 
             DateTime thsTime = DateTime.Now;
-            PacketHub.Sender.HSISendClubLobbyTime(clubNo, TimeFormatUtil.ToUnixSeconds(thsTime, true));
+            NetworkHub.Sender.GetPopupNotice(clubNo, TimeHelpers.ToUnixSeconds(thsTime, true));
 
             #region 클럽 메인로비
 

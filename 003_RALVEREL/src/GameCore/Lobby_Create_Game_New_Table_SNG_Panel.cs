@@ -702,7 +702,7 @@ namespace RALVEREL
                 temp.memo = _isDescription ? _descriptionInputField.text : string.Empty;
                 // The network wait popup stays open here. Hiding it after the send is left to the
                 // response path.
-                NetworkHub.Sender.Send_SendTempleteSave(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, temp);
+                NetworkHub.Sender.SaveSngTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, temp);
             }
             catch (Exception)
             {
@@ -775,7 +775,7 @@ namespace RALVEREL
                 option.time_bank_add_time = (byte)_time_bank_after_add_secs;
 
                 option.memo = _isDescription ? _descriptionInputField.text : string.Empty;
-                NetworkHub.Sender.Send_CreateSngGame(option);
+                NetworkHub.Sender.CreateClubSngGame(option);
             }
             catch (Exception)
             {
@@ -960,9 +960,9 @@ namespace RALVEREL
 
                 // Four-card Omaha tables map to variant 0 and five-card tables to variant 1. Any
                 // other table number falls to variant 2.
-                if (_parent_popup._sng_templete_pk.si_no == TableTypeId.OM4_SNG || _parent_popup._sng_templete_pk.si_no == TableTypeId.OM4HL_SNG)
+                if (_parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM4_SNG || _parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM4HL_SNG)
                     _game_variant_idx = 0;
-                else if (_parent_popup._sng_templete_pk.si_no == TableTypeId.OM5_SNG || _parent_popup._sng_templete_pk.si_no == TableTypeId.OM5HL_SNG)
+                else if (_parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM5_SNG || _parent_popup._sng_templete_pk.SlotNumber == TableTypeId.OM5HL_SNG)
                     _game_variant_idx = 1;
                 else
                     _game_variant_idx = 2;
@@ -1049,10 +1049,10 @@ namespace RALVEREL
                 _time_bank_off_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
             }
 
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmaha(_parent_popup._sng_templete_pk.si_no));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmaha(_parent_popup._sng_templete_pk.SlotNumber));
             if (_high_low_obj.activeSelf)
             {
-                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._sng_templete_pk.si_no));
+                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._sng_templete_pk.SlotNumber));
             }
 
             // A non-empty stored password makes the game private.

@@ -56,7 +56,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // With the full-screen animator the close is deferred to the coroutine; returning here
             // stops ClosePopup from running twice.
@@ -106,7 +106,7 @@ namespace RALVEREL
 
         public void OnClickConfirm()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             if (string.IsNullOrEmpty(_password_inputfield.text))
             {
@@ -115,7 +115,7 @@ namespace RALVEREL
             }
 
             // send opensit
-            NetworkHub.Sender.P_REQ_OPEN_SIT(_club_no, _tour_no, _table_no, _password_inputfield.text);
+            NetworkHub.Sender.CheckClubPassword(_club_no, _tour_no, _table_no, _password_inputfield.text);
         }
     }
 }

@@ -75,8 +75,8 @@ namespace RALVEREL
 				Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
 				return false;
 			}
-			_banner_img_name = _vParam.phhhkkonthi("img");
-			_popup_id = _vParam.nruvpqhlqop("popup_id");
+			_banner_img_name = _vParam.GetText("img");
+			_popup_id = _vParam.GetInt("popup_id");
 			ProtocolMessages.P_Subscription_Trial_Event_Popup_INFO membership_trial_info = FSMonoSingleton<DataManager>.Instance._membership_trial_info;
 			// Popup-type banners take the button label from a key built from link_txt. For
 			// example, link_txt "abc" looks up "btn_popup_abc". Other types use a fixed label.
@@ -91,14 +91,14 @@ namespace RALVEREL
 			// Must follow the read of "img" above, because the image name comes from the
 			// parameters.
 			LoadBannerImage();
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			return true;
 		}
 
 		public void OnPurchaseCompleteClick()
 		{
 			// Sends the same report as OnPurchaseCompleteConfirm, then closes.
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 
@@ -106,7 +106,7 @@ namespace RALVEREL
 		{
 			// Dismissal is reported as PopupType.none with this popup's id. "Don't show" reports a
 			// different type for the same id.
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.none, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.none, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 
@@ -116,7 +116,7 @@ namespace RALVEREL
 		/// </summary>
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			ClosePopup();
 		}
 
@@ -170,7 +170,7 @@ namespace RALVEREL
 
 		public void OnPurchaseCompleteConfirm()
 		{
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 
@@ -216,7 +216,7 @@ namespace RALVEREL
 
 		public void OnClickDontShow()
 		{
-			NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.sbsc_trial_event_popup, _popup_id.ToString(), 0);
+			NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _popup_id.ToString(), 0);
 			OnClickClose();
 		}
 	}

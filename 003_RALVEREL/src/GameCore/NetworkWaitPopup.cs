@@ -37,7 +37,7 @@ namespace RALVEREL
         private MessageSubscriber _socketSubscriber = null;
         private void OnEnable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded)
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         
@@ -64,16 +64,16 @@ namespace RALVEREL
             // Replies that arrive within 0.6 seconds clear the overlay before _show_obj appears,
             // so quick requests show no spinner.
             yield return new WaitForSeconds(0.6f);
-            ObjectValidator.SetActiveIfChanged(_show_obj, true);
+            UnityExtensions.SetActiveIfChanged(_show_obj, true);
         }
         
         private void Awake()
         {
             RectTransform rect = this.transform.GetComponent<RectTransform>();
             if(rect is not null)
-                LayoutFitter.ResetOffsets(rect);
+                UiTextHelpers.ResetOffsets(rect);
             // Any ConnectMessage clears the overlay, however many requests are still counted.
-            _socketSubscriber = new MessageSubscriber(PacketHub.Messenger);
+            _socketSubscriber = new MessageSubscriber(NetworkHub.Messenger);
             _socketSubscriber.Subscribe<NetworkMessages.ConnectMessage>(OnSocketConnectFailHandler);
             Clear();
         }
@@ -84,11 +84,11 @@ namespace RALVEREL
             // not resume within 180 seconds, a notice is shown and the overlay is cleared.
             yield return new WaitForSeconds(180f);
             
-            Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK,
-                                                              Singleton2<LocalizationService>.Instance.Translate("title_notice"),
-                                                              Singleton2<LocalizationService>.Instance.Translate("msg_purchase_loading_error"),
-                                                              Singleton2<LocalizationService>.Instance.Translate("btn_confirm"),
-                                                              "", null, null, DialogSize.Small, DialogStyle.Common);
+            Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK,
+                                                              Singleton2<LocalizationManager>.Instance.Translate("title_notice"),
+                                                              Singleton2<LocalizationManager>.Instance.Translate("msg_purchase_loading_error"),
+                                                              Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"),
+                                                              "", null, null, SizeCategory.Small, PopupCode.Common);
             Clear();
         }
         
@@ -126,7 +126,7 @@ namespace RALVEREL
             }
             StopNetworkErrorPopup();
             
-            ObjectValidator.SetActiveIfChanged(_show_obj, false);
+            UnityExtensions.SetActiveIfChanged(_show_obj, false);
             SetActive(false);
         }
         
@@ -134,7 +134,7 @@ namespace RALVEREL
         {
             // When the dialog manager's loading view is active, this overlay clears itself every
             // frame, so the two are never left up together.
-            if (!Singleton2<DialogManager>.Instance.IsLoadingActive())
+            if (!Singleton2<PopupManager3>.Instance.IsLoadingActive())
                 return;
             Clear();
         }
@@ -143,7 +143,7 @@ namespace RALVEREL
         {
             // Goes fully transparent while _loadingController is active, so it does not stack on
             // that indicator, but it stays active.
-            if (ObjectValidator.IsValid(_loadingController))
+            if (UnityExtensions.IsValid(_loadingController))
                 _canvasGroup.alpha = _loadingController.activeSelf ? 0 : 1;
             else
                 _canvasGroup.alpha = 1;
@@ -161,7 +161,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded)
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         

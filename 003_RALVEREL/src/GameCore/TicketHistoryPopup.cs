@@ -75,7 +75,7 @@ namespace RALVEREL
                 _group_item_count = 0;
             }
 
-            NetworkHub.Sender.ReqTicketHistory(
+            NetworkHub.Sender.GetMeTicketHistory(
                 _view_uid,
                 _ticket_no,
                 _ft_history_ty,
@@ -111,7 +111,7 @@ namespace RALVEREL
         }
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySoundEffect(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             StartCoroutine(IEClosePopup());
         }
 
@@ -123,8 +123,8 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
             }
 
-            _panel_s_idx = _vParam.GetIntParam("panel_s_idx");               // 서버로 요청하는 인덱스에 사용
-            _ticket_no = _vParam.GetIntParam("ticket_idx");
+            _panel_s_idx = _vParam.GetInt("panel_s_idx");               // 서버로 요청하는 인덱스에 사용
+            _ticket_no = _vParam.GetInt("ticket_idx");
             _filterInfo = FilterBuilder.GetFilterInfo(DataCategory.TicketHistory);
 
             var current = _filterInfo.data[0];
@@ -158,7 +158,7 @@ namespace RALVEREL
                 // gap, so the reply is logged and the rest is skipped.
                 if (real_pos != 0 && real_pos > _group_list.Count - _group_item_count)
                 {
-                    Logger.IKTicket("TDollar_History", string.Format("Draw_P_ME_Ticket_History_RES real_pos:{0} pre_list_cnt:{1}", real_pos, _group_list.Count - _group_item_count));
+                    Logger.LogLine("TDollar_History", string.Format("Draw_P_ME_Ticket_History_RES real_pos:{0} pre_list_cnt:{1}", real_pos, _group_list.Count - _group_item_count));
                     return;
                 }
 

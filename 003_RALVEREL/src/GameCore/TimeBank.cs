@@ -200,11 +200,11 @@ namespace RALVEREL
 			{
 				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.IsSingleSoundOutput())
 				{
-					Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.Time_Alert);
+					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert);
 				}
 				else
 				{
-					Singleton2<OptionsManager>.Instance.Sound.PlayAtTable(SoundService.SoundEvent.Time_Alert, data.GCIndex);
+					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert, data.GCIndex);
 				}
 			}
 		}
@@ -230,7 +230,7 @@ namespace RALVEREL
 			// after sending keeps a second completion from sending again.
 			if (data != null && data.SelectCmd != null)
 			{
-				NetworkHub.Sender.SendTurnTimeOut(_gc_key, data.TableState);
+				NetworkHub.Sender.SendTimeout(_gc_key, data.TableState);
 				data.SelectCmd = null;
 
 				if (UnityExtensions.IsValid(_inputController))
@@ -292,7 +292,7 @@ namespace RALVEREL
 			
 			bool slider_yn = false;	// 슬라이더 연출
 			// 블라인드 연출
-			if (seat_data.TableState == TableStateCode.CO_STATE_BLIND)
+			if (seat_data.TableState == TableState.CO_STATE_BLIND)
 			{
 				slider_yn = !timer.IsMySeat;
 			}

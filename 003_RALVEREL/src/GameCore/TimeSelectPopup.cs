@@ -63,7 +63,7 @@ namespace RALVEREL
 
         public override bool ShowPopup()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             var content_rt = transform.GetComponent<RectTransform>();
             if (null != content_rt)
@@ -148,7 +148,7 @@ namespace RALVEREL
             }
             else
             {
-                Logger.Debug("DateTime", "Parse Error " + datestring);
+                Logger.LogDebugNoOp("DateTime", "Parse Error " + datestring);
             }
         }
 
@@ -280,7 +280,7 @@ namespace RALVEREL
                 // The mark stays set until ResDataInfo gets the start-time reply, which then
                 // closes the popup.
                 _marker.MarkSetNext();
-                NetworkHub.Sender.NResTimePickerConfirm(_tour_no, (int)_gcKey, _club_no, _new_time[TimeSlot.start], _new_time[TimeSlot.reg]);
+                NetworkHub.Sender.SetStartTime(_tour_no, (int)_gcKey, _club_no, _new_time[TimeSlot.start], _new_time[TimeSlot.reg]);
                 return;
             }
 

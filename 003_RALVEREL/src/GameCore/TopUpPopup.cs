@@ -42,7 +42,7 @@ namespace RALVEREL
 			// Confirm is only allowed once at least one step is chosen, so a zero top-up is never
 			// sent.
 			_confirmButton.interactable = (0.0f != v);
-			_textAmountValue.text = ChipFormatter.FormatClubChip(_club_no, _sendAmount, ChipScale.Auto);
+			_textAmountValue.text = NumberFormatting.FormatClubChip(_club_no, _sendAmount, ChipScale.Auto);
 		}
 
 		//==============================================================================
@@ -86,7 +86,7 @@ namespace RALVEREL
 
 			if (gameObject == null)
 			{
-				LogSettings.Error(@"TopUpPopup", @"ClosePopup - gameObject is null");
+				Logger.LogError(@"TopUpPopup", @"ClosePopup - gameObject is null");
 				return;
 			}
 
@@ -111,7 +111,7 @@ namespace RALVEREL
 			base.ShowPopup();
 
 			// Without a table context the popup cannot work out blinds, so showing fails.
-			BuyinContext gl = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+			HoldemTableViewModel gl = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 			if (gl == null)
 			{
 				return false;
@@ -125,7 +125,7 @@ namespace RALVEREL
 			// is not missed.
 			SendClubGetBalance(true);
 
-			PacketHub.Sender.ClubGetCounter(_club_no);
+			NetworkHub.Sender.ClubGetCounter(_club_no);
 			UpdateBg(gl.SiNo);
 			UpdateBlindText(gl.SiNo, gl.SB, gl.BB, PokerGameExtensions.IsTournamentOrSng(gl.SiNo), gl.Ante);
 			// Resets the amount to zero and disables confirm until the balance arrives.
@@ -139,21 +139,21 @@ namespace RALVEREL
 		{
 			if (PokerGameExtensions.GetVariant(siNo).Equals(GameType2.SixPlusHo))
 			{
-				_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
+				_textBlind.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, ante));
 				return;
 			}
 
 			if (ante == 0)
 			{
-				_textBlind.text = string.Format("<color=#FFFFFF>{0} / {1}</color>", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, bb));
+				_textBlind.text = string.Format("<color=#FFFFFF>{0} / {1}</color>", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, bb));
 				return;
 			}
 
-			_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb) + "/" + ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, bb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
+			_textBlind.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb) + "/" + NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, bb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, ante));
 		}
 
 		//==============================================================================
-		private void OnClubGetBalance(PopupParams rec)
+		private void OnClubGetBalance(HSVariant2 rec)
 		{
 			if (rec.ContainsKey(@"data"))
 			{
@@ -168,7 +168,7 @@ namespace RALVEREL
 				{
 					if (_club_no == data.club_no)
 					{
-						BuyinContext context = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+						HoldemTableViewModel context = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 						if (context != null)
 						{
 							UpdateUI(context, data.club_chip, GetCounter(context), context.MinBuyin, context.MaxBuyin);
@@ -179,7 +179,7 @@ namespace RALVEREL
 		}
 
 		//==============================================================================
-		private void UpdateUI(BuyinContext gl, Int64 clubChip, Int64 tableChip, Int64 minBuyin, Int64 maxBuyin)
+		private void UpdateUI(HoldemTableViewModel gl, Int64 clubChip, Int64 tableChip, Int64 minBuyin, Int64 maxBuyin)
 		{
 			if (gl == null)
 			{
@@ -197,8 +197,8 @@ namespace RALVEREL
 			_isEnableTopUp = (tableChip < maxBuyin) && ( _minimum <= clubChip);
 
 			_textMsg.text = _minimum <= clubChip
-				? Singleton2<LocalizationService>.Instance.Translate("msg_top_up_new")
-				: "<color=#E12C08>" + Singleton2<LocalizationService>.Instance.Translate("msg_authorization_insufficient_balance") + "</color>";
+				? Singleton2<LocalizationManager>.Instance.Translate("msg_top_up_new")
+				: "<color=#E12C08>" + Singleton2<LocalizationManager>.Instance.Translate("msg_authorization_insufficient_balance") + "</color>";
 
 			UpdateCounter(clubChip);
 
@@ -208,7 +208,7 @@ namespace RALVEREL
 		//==============================================================================
 		private void UpdateCounter(Int64 chip)
 		{
-			_textAvailableBalance.text = ChipFormatter.FormatClubChip(_club_no, chip, ChipScale.Auto);
+			_textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, chip, ChipScale.Auto);
 		}
 
 		//==============================================================================
@@ -216,11 +216,11 @@ namespace RALVEREL
 		{
 			var colorsheme = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetClubGameListBgColorSheme(siNo, true, true);
 
-			_textGameType.color = ChipFormatter.ParseHexColor(colorsheme.BUYIN_TEXT, "#000000FF");
+			_textGameType.color = NumberFormatting.ParseHexColor(colorsheme.BUYIN_TEXT, "#000000FF");
 
 			_textGameType.text = PokerGameExtensions.GetTableTypeLabel(siNo, false);
 
-			_imageGameTypeLine.OutlineColor = ChipFormatter.ParseHexColor(colorsheme.BUYIN_LINE_TEXT, "#000000FF");
+			_imageGameTypeLine.OutlineColor = NumberFormatting.ParseHexColor(colorsheme.BUYIN_LINE_TEXT, "#000000FF");
 		}
 
 
@@ -242,12 +242,12 @@ namespace RALVEREL
 		protected override void HandleConfirm()
 		{
 			base.HandleConfirm();	
-			Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
-			PacketHub.Sender.ClubSend(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
+			NetworkHub.Sender.SendBuyin(_gcKey, ChipTransactionKind.top_up_req, _sendAmount);
 		}
 
 		//==============================================================================
-		private Int64 GetCounter(BuyinContext gl)
+		private Int64 GetCounter(HoldemTableViewModel gl)
 		{
 			// With no seat the table stack counts as zero, so the whole buy-in cap is available.
 			SeatInfo userContext = gl.GetMySeat();

@@ -11,10 +11,10 @@ namespace RALVEREL
 		[SerializeField]
 		private Text _download_per_text = default;
 
-		public void OnCloseQuitMessageBox(DialogResult button, object context)
+		public void OnCloseQuitMessageBox(YesNoUnknown button, object context)
 		{
-			if (button == DialogResult.YES)
-				AppQuitter.ShutdownSafely();
+			if (button == YesNoUnknown.Yes)
+				AppEnvironment.ShutdownSafely();
 		}
 
 		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;
@@ -32,14 +32,14 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-			Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
         public override bool ShowPopup()
 		{
 			var rt = transform.GetComponent<RectTransform>();
 			if (rt != null)
-				LayoutFitter.ResetOffsets(rt);
+				UiTextHelpers.ResetOffsets(rt);
 
 			return true;
 		}
@@ -47,7 +47,7 @@ namespace RALVEREL
         public void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape))
-                ScreenStateChecker.HandleBackKey();
+                SceneRouter.HandleBackKey();
         }
 	}
 }

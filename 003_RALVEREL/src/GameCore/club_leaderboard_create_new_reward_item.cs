@@ -48,21 +48,21 @@ namespace RALVEREL
             switch (_item_info.reward_ty)
             {
                 case ItemKind.club_chip:
-                    _reward_type_text.text = Singleton2<LocalizationService>.Instance.Translate("label_mtt_info_players_chips");
+                    _reward_type_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
                     _parent.Reward_Edit(_item_idx, ItemKind.club_chip, _item_info.reward_amount, "");
                     break;
                 case ItemKind.merchandise:
-                    _reward_type_text.text = Singleton2<LocalizationService>.Instance.Translate("label_reward_merchandise");
+                    _reward_type_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_reward_merchandise");
                     _parent.Reward_Edit(_item_idx, ItemKind.merchandise, 0, _item_info.reward_txt);
                     break;
                 case ItemKind.membership:
-                    _reward_type_text.text = Singleton2<LocalizationService>.Instance.Translate("label_reward_membership");
+                    _reward_type_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_reward_membership");
                     _parent.Reward_Edit(_item_idx, ItemKind.membership, _item_info.reward_amount, "");
                     break;
                 // An unknown kind logs and returns before the panels are toggled, so the previous
                 // panel stays visible and the parent is not told.
                 default:
-                    LogSettings.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
+                    Logger.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
                     return;
             }
 
@@ -81,7 +81,7 @@ namespace RALVEREL
                 case ItemKind.merchandise: return RewardType.merchandise;
                 case ItemKind.membership: return RewardType.membership;
                 default:
-                    LogSettings.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
+                    Logger.LogError("Leaderboard", $"SetCurrencyType _item_info.reward_ty:{_item_info.reward_ty}");
                     return RewardType.chip;
             }
         }
@@ -95,9 +95,9 @@ namespace RALVEREL
             // Opens the list on the current tier by gp_no, or on the first entry when no tier
             // matches.
             var open_idx = GeneralExtensions.NonNegativeOr(GeneralExtensions.FindIndex(member_ship, item => item.gp_no == _item_info.reward_amount), 0);
-            Singleton2<DialogManager>.Instance.ShowFilterPopup(new FilterInfo()
+            Singleton2<PopupManager3>.Instance.ShowFilterPopup(new FilterInfo()
             {
-                title = Singleton2<LocalizationService>.Instance.Translate("label_reward_membership")
+                title = Singleton2<LocalizationManager>.Instance.Translate("label_reward_membership")
                 ,data = member_ship.Select((x) => new FilterInfo.Data { field = DataManager.SendMembership.GetMembershipRewardLabel(x.grade, x.day, false, false) }).ToArray()
             }, open_idx, UpdateMembership, KeyPadLayout.Dark);
         }
@@ -121,8 +121,8 @@ namespace RALVEREL
                 // The cap is parsed with the same currency rules as the input so both sides
                 // compare in one unit; anything above 100,000,000 falls back to the last accepted
                 // text.
-                var before_value = ChipFormatter.ParseChipAmount("100,000,000", ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetCurrency(_parent.GetClubNo()));
-                var value_amount = ChipFormatter.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetCurrency(_parent.GetClubNo()));
+                var before_value = NumberFormatting.ParseChipAmount("100,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
+                var value_amount = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
                 if (before_value < value_amount)
                     return _before_chipamount;
 
@@ -136,13 +136,13 @@ namespace RALVEREL
 
         public string OnConvertDisplayText(string value)
         {
-            var convert_value = ChipFormatter.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetCurrency(_parent.GetClubNo()));
-            return ChipFormatter.FormatClubChip(_parent.GetClubNo(), convert_value, ChipScale.Auto);
+            var convert_value = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
+            return NumberFormatting.FormatClubChip(_parent.GetClubNo(), convert_value, ChipScale.Auto);
         }
 
         private bool Can_Edit()
         {
-            var p = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1);
+            var p = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1);
             // Editing is blocked only when the popup is in edit mode and not in announce mode;
             // with no popup open the row stays editable.
             if (null != p && true == p.Edit_yn && false == p.Announce_yn)
@@ -153,7 +153,7 @@ namespace RALVEREL
 
         public void OnChangeEndChipAmount(string value)
         {
-            _item_info.reward_amount = ChipFormatter.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetCurrency(_parent.GetClubNo()));
+            _item_info.reward_amount = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
             _parent.Reward_Edit(_item_idx, ItemKind.club_chip, _item_info.reward_amount, "");
         }
 
@@ -184,7 +184,7 @@ namespace RALVEREL
         {
             if (sel_idx < 0 || sel_idx >= 3)
             {
-                LogSettings.LogError("Leaderboard", $"UpdateGameType idx_:{sel_idx}");
+                Logger.LogError("Leaderboard", $"UpdateGameType idx_:{sel_idx}");
                 return;
             }
 
@@ -237,7 +237,7 @@ namespace RALVEREL
             // Matches filter entries by the RewardType stored in etc; falls back to the first
             // entry when there is no match.
             var open_idx = GeneralExtensions.NonNegativeOr(GeneralExtensions.FindIndex(filterInfo.data, v => GetClubLeaderboardTypeByItemRewardInfo() == (RewardType)v.etc), 0);
-            Singleton2<DialogManager>.Instance.ShowFilterPopup(filterInfo, open_idx, UpdateRewardType, KeyPadLayout.Dark);
+            Singleton2<PopupManager3>.Instance.ShowFilterPopup(filterInfo, open_idx, UpdateRewardType, KeyPadLayout.Dark);
         }
 
         public void OnClickDelete()
@@ -252,7 +252,7 @@ namespace RALVEREL
         {
             _item_idx = idx;
             // Ranks are shown 1-based, so index 0 is displayed as rank 1.
-            _rank_text.text = ChipFormatter.FormatGrouped(_item_idx + 1);
+            _rank_text.text = NumberFormatting.FormatGrouped(_item_idx + 1);
         }
     }
 }

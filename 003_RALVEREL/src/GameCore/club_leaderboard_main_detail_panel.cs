@@ -27,7 +27,7 @@ namespace RALVEREL
 
         public bool init_yn { get; private set; } = false;
 
-        public void InitPanel(bool is_owner_manager, ScrollInitOptions base_option)
+        public void InitPanel(bool is_owner_manager, EventStatus base_option)
         {
             init_yn = true;
 
@@ -38,7 +38,7 @@ namespace RALVEREL
             _list_scroll.SendUpdate(true);
         }
 
-        public void ResetPanel(bool is_owner_manager, ScrollInitOptions base_option)
+        public void ResetPanel(bool is_owner_manager, EventStatus base_option)
         {
             init_yn = false;
 
@@ -52,7 +52,7 @@ namespace RALVEREL
 
         public void SendLiveEventList(int _p_league, int _p_week)
         {
-            NetworkHub.Sender.Send_InMessage_P_Club_TLB_Manage_View_Ranking_Open(_view_uid, _parent.club_no, _parent.lb_no, _p_league, _p_week);
+            NetworkHub.Sender.StartClubTlbManageViewRanking(_view_uid, _parent.club_no, _parent.lb_no, _p_league, _p_week);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace RALVEREL
         /// </summary>
         public void OnDisable()
         {
-            NetworkHub.Sender.Send_InMessage_P_Club_TLB_Manage_View_Ranking_Close(_view_uid, _parent.club_no);
+            NetworkHub.Sender.EndClubTlbManageViewRanking(_view_uid, _parent.club_no);
         }
 
         void Awake()

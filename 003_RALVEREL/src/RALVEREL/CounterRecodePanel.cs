@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IUiPanel
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IPanelView
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -24,13 +24,13 @@ namespace RALVEREL
 		public UITab Tab => _tab;
 
 		/// <summary>
-		/// Explicit implementation exposes this component's GameObject through IUiPanel.
+		/// Explicit implementation exposes this component's GameObject through IPanelView.
 		/// </summary>
-		GameObject IUiPanel.gameObject => base.gameObject;
+		GameObject IPanelView.gameObject => base.gameObject;
 
-		protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
+		protected override void BindViewModel(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{
-			base.BindRowFields(bindingSet);
+			base.BindViewModel(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
 			// model.
 			if (UnityExtensions.IsValid(_searchInput))
@@ -42,9 +42,9 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void ApplyDataContext(TradeRecordPanel vm)
+		protected override void BindCustomViewModel(TradeRecordPanel vm)
 		{
-			base.ApplyDataContext(vm);
+			base.BindCustomViewModel(vm);
 			_filter.SetViewModel(vm.Filter);
 		}
 	}

@@ -84,7 +84,7 @@ namespace RALVEREL
             _titleText.text = title;
             _descText.text = desc;
 
-            _kycProofOfIdentityPopup = _vParam.GetBool("kyc_proof_of_identity_popup");
+            _kycProofOfIdentityPopup = _vParam.IsTrue("kyc_proof_of_identity_popup");
             
             return true;
         }
@@ -100,16 +100,16 @@ namespace RALVEREL
             // plain purchase that carries a ticket count.
             if (_vParam.ContainsKey("ticket_cnt") && _vParam.GetInt("complete_type") == 1)
             {
-                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.GetBool("is_reward_casino_chip"));
+                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.IsTrue("is_reward_casino_chip"));
             }
-            else if (_vParam.ContainsKey("is_reward_casino_chip") && _vParam.GetBool("is_reward_casino_chip"))
+            else if (_vParam.ContainsKey("is_reward_casino_chip") && _vParam.IsTrue("is_reward_casino_chip"))
             {
                 // These three notices are blocked before the listener is added, so only the
                 // casino-offer-complete prompt appears when it arrives.
-                Singleton2<LobbyController>.Instance.MainLobby.Black(PopupNoticeType.casino_offer);
-                Singleton2<LobbyController>.Instance.MainLobby.Black(PopupNoticeType.casino_offer_complete);
-                Singleton2<LobbyController>.Instance.MainLobby.Black(PopupNoticeType.membership_trial);
-                Singleton2<LobbyController>.Instance.MainLobby.AddListener(new KeyedAction(PopupNoticeType.casino_offer_complete,
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete,
                     Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
             }
 
@@ -117,7 +117,7 @@ namespace RALVEREL
             // not opened.
             if (_kycProofOfIdentityPopup)
             {
-                Singleton2<LobbyController>.Instance.MainLobby.AddListener(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity,
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity,
                      () => {
                         Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true);
                     }));
@@ -128,7 +128,7 @@ namespace RALVEREL
             }
             
             // The completion event is sent on every close, after the follow-ups are queued.
-            NetworkHub.Sender.OnEvent(global::PopupType.sbsc_purchase_completion_popup, "", 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, "", 0);
         }
 
         private void onClickShowTabRelevantToPopup()

@@ -24,7 +24,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
 
             if (AppEnvironment.IsDesktopGameClient())
             {
@@ -67,9 +67,9 @@ namespace RALVEREL
             int pos = BundleExtensions.GetClubNo(_vParam, 0);
             // _gcKey is read here before Init, and ResDataInfo filters by it, so responses
             // received before ShowPopup are ignored.
-            _gcKey = _vParam.AsLong("gcKey");
+            _gcKey = _vParam.GetLong("gcKey");
             _user_no = Singleton2<UserAccount>.Instance.GetUserNo();
-            bool restrict_chat = _vParam.AsBoolean("restrict_chat");
+            bool restrict_chat = _vParam.IsTrue("restrict_chat");
             _panel.Init(pos,_gcKey,  restrict_chat);
             _panel.Enter();
             return true;
@@ -94,7 +94,7 @@ namespace RALVEREL
 
         void ResChat(ClubPackets2.P_Chat_RES resData)
         {
-            if(resData.err_cd != err_code.success) return;
+            if(resData.err_cd != ErrorCode.no_error) return;
             // A successful emoji send closes the popup automatically; other chat types leave it
             // open.
             if(resData.type == ChatItemKind.Emoji)

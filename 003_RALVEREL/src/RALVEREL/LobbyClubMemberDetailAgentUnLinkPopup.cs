@@ -68,8 +68,8 @@ namespace RALVEREL
 
             // "from" is the agent and "to" is the player; both must be present, since their
             // members are read without null checks.
-            ClubMembers.ClubMemberInfo  from = (ClubMembers.ClubMemberInfo)_vParam.GetParam("from");
-            ClubMembers.ClubMemberInfo    to = (ClubMembers.ClubMemberInfo)_vParam.GetParam("to");
+            ClubMembers.ClubMemberInfo  from = (ClubMembers.ClubMemberInfo)_vParam.Get("from");
+            ClubMembers.ClubMemberInfo    to = (ClubMembers.ClubMemberInfo)_vParam.Get("to");
             // Only the player's number is sent with the unlink request.
             _playerNo = to.UserNo;
 
@@ -123,7 +123,7 @@ namespace RALVEREL
 
             // false asks the server to drop the link rather than create it; the trailing 0 is
             // passed unchanged.
-            NetworkHub.Sender.SendClubMemberAgentUplineLink(_clubNo, false, _playerNo, 0);
+            NetworkHub.Sender.LinkClubMemberAgentUpline(_clubNo, false, _playerNo, 0);
         }
 
         #endregion

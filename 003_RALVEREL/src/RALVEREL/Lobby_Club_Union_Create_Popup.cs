@@ -25,10 +25,10 @@ namespace RALVEREL
         {
             var uiTransform = transform.GetComponent<RectTransform>();
             if (!ReferenceEquals(uiTransform, null))
-                LayoutFitter.ResetOffsets(uiTransform);
+                UiTextHelpers.ResetOffsets(uiTransform);
 
             // Falls back to 0 when the popup parameter carries no club number.
-            _club_no = ParamReader.GetClubNo(_vParam, 0);
+            _club_no = BundleExtensions.GetClubNo(_vParam, 0);
             // Clears any name left from an earlier opening, since the popup object may be reused.
             _create_union_name_input_field.text = "";
 
@@ -37,7 +37,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlayEffectSound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup(false);
         }
 
@@ -65,7 +65,7 @@ namespace RALVEREL
             string union_name = _create_union_name_input_field.text.Trim('\u200B');
             if (union_name.Length == 0 || string.IsNullOrEmpty(union_name))
             {
-                Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("msg_union_no_name"), ToastKind.Warning, -1L);
+                Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_union_no_name"), MessageBoxKind.Warning, -1L);
                 return;
             }
 
@@ -74,14 +74,14 @@ namespace RALVEREL
                 // The accepted range is 4 to 16 characters inclusive after trimming; the request
                 // is sent only inside it.
                 if(union_name.Length < 4 || union_name.Length > 16){
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-200451"), ToastKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200451"), MessageBoxKind.Warning, -1L);
                     return;
                 }
             }
 
             // The club number read in ShowPopup goes with the request, so ShowPopup must run
             // before this click.
-            PacketHub.Sender.ReqClubUnionCreate(_club_no, union_name);
+            NetworkHub.Sender.CreateClubUnion(_club_no, union_name);
         }
     }
 }

@@ -883,7 +883,7 @@ namespace RALVEREL
         }
         public void OnClickPayoutStructureDetail()
         {
-            Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.PayoutMode.creator, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.creator, _payout_type_set, true);
         }
 
         public void ButtonInteractive()
@@ -1496,7 +1496,7 @@ namespace RALVEREL
 
                 // The wait popup stays open after sending. Any exception before the send closes it
                 // in the catch below.
-                NetworkHub.Sender.SendCreateMttGame(_option);
+                NetworkHub.Sender.CreateClubMttGame(_option);
             }
             catch (Exception)
             {
@@ -1747,7 +1747,7 @@ namespace RALVEREL
 
                 _template.restrict_chat_yn = _isChatRestriction;
 
-                NetworkHub.Sender.SendSaveMttTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, _template);
+                NetworkHub.Sender.SaveClubMttTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, _template);
             }
             catch (Exception)
             {
@@ -2408,9 +2408,9 @@ namespace RALVEREL
             {
                 SetObjectActive(_game_variant_obj, true);
 
-                if (_parent_popup._mtt_templete_pk.si_no == TableTypeId.OM4_MTT || _parent_popup._mtt_templete_pk.si_no == TableTypeId.OM4HL_MTT)
+                if (_parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM4_MTT || _parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM4HL_MTT)
                     _game_variant_idx = 0;
-                else if (_parent_popup._mtt_templete_pk.si_no == TableTypeId.OM5_MTT || _parent_popup._mtt_templete_pk.si_no == TableTypeId.OM5HL_MTT)
+                else if (_parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM5_MTT || _parent_popup._mtt_templete_pk.SiNo == TableTypeId.OM5HL_MTT)
                     _game_variant_idx = 1;
                 else
                     _game_variant_idx = 2;
@@ -2567,10 +2567,10 @@ namespace RALVEREL
             // not a freeroll.
             FreerollSetting(true);
 
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaType(_parent_popup._mtt_templete_pk.si_no));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaType(_parent_popup._mtt_templete_pk.SiNo));
             if (_high_low_obj.activeSelf)
             {
-                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._mtt_templete_pk.si_no));
+                _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._mtt_templete_pk.SiNo));
             }
 
             _is_private_game_set = !String.IsNullOrEmpty(_parent_popup._mtt_templete_pk.temp.private_pwd);

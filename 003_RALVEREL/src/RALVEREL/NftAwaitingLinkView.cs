@@ -17,7 +17,7 @@ namespace RALVEREL
 		public void Link(AppLinkInfo wallet)
 		{
 			// The wallet name fills the first placeholder of the translated connect message.
-			_info.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_wallet_connect_mo"), wallet.name);
+			_info.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_wallet_connect_mo"), wallet.name);
 			// The connector is switched off and on again before the new wallet is set, so each
 			// link starts from a fresh activation.
 			_cb.SetActive(false);
@@ -25,7 +25,7 @@ namespace RALVEREL
 			// The wallet must be set before Connect, which opens the chooser titled by the
 			// translated string.
 			_cb.SetWallet(wallet);
-			_cb.Connect(Singleton2<LocalizationService>.Instance.Translate("title_choose_wallet"));
+			_cb.Connect(Singleton2<LocalizationManager>.Instance.Translate("title_choose_wallet"));
 		}
 	}
 	public class LobbyClubDataDetailItem : LobbyClubDataDetailScroll.Item
@@ -49,16 +49,16 @@ namespace RALVEREL
 				return;
 			}
 
-			if (ObjectValidator.IsValid(_avatarUi))
+			if (UnityExtensions.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new UserAvatar(data.UserInfo,data.UserInfo.user_membership));
+				_avatarUi.SetProfileImage(new ProfileImage(data.UserInfo,data.UserInfo.user_membership));
 				_avatarUi.SetNickName(data.UserInfo.nickname);
 				_avatarUi.SetCountryCode(data.UserInfo.country_code);
 				_avatarUi.SetUid(data.UserInfo.user_id);
 			}
 			if (_winningsText)
 			{
-				_winningsText.text = ChipFormatter.FormatColoredChips(false, data.clubNo, data.winnings);
+				_winningsText.text = NumberFormatting.FormatColoredChips(false, data.clubNo, data.winnings);
 			}
 
 			// An order field not listed below leaves the sort text empty.
@@ -68,25 +68,25 @@ namespace RALVEREL
 				case "fee":
 				case "buyin":
 				case "reentry":
-					strOrderFieldValue = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+					strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 					break;
 				case "prize":
 					// A prize that auto-registers into a tournament shows the entry label with the
 					// tournament name on its own line, not an amount.
 					if (string.IsNullOrWhiteSpace(data.autoRegisterTourName))
 					{
-						strOrderFieldValue = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+						strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 					}
 					else
 					{
-						strOrderFieldValue = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_entry_to"), "\n" + data.autoRegisterTourName);
+						strOrderFieldValue = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_entry_to"), "\n" + data.autoRegisterTourName);
 					}
 					break;
 				case "insurance":
-					strOrderFieldValue = ChipFormatter.FormatColoredChips(false,data.clubNo, data.orderFieldValue);
+					strOrderFieldValue = NumberFormatting.FormatColoredChips(false,data.clubNo, data.orderFieldValue);
 					break;
 				case "hands":
-					strOrderFieldValue = ChipFormatter.FormatGroupedLong(data.orderFieldValue);
+					strOrderFieldValue = NumberFormatting.FormatGroupedLong(data.orderFieldValue);
 					break;
 			}
 
@@ -124,11 +124,11 @@ namespace RALVEREL
 			// skipped here.
 			if ((object)popupRect != null)
 			{
-				LayoutFitter.ResetOffsets(popupRect);
+				UiTextHelpers.ResetOffsets(popupRect);
 			}
 
 			// The club number comes from the popup parameters, with 0 as the fallback.
-			_clubNo = ParamReader.GetClubNo(_vParam, 0);
+			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 			return true;
 		}
 
@@ -141,7 +141,7 @@ namespace RALVEREL
 			_keypad.min_digit = 6;
 			_keypad.onComplete.AddListener(value =>
 			{
-				PacketHub.Sender.DisbandClub(_clubNo, value.StringValue);
+				NetworkHub.Sender.DisbandClub(_clubNo, value.StringValue);
 			});
 			_keypad.Clear();
 		}

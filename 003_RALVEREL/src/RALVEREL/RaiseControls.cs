@@ -239,7 +239,7 @@ namespace RALVEREL
 
             if (null != eventData.SelectCmd)
             {
-                NetworkHub.Sender.SendPlayerSelect(_gcKey, (uint)eventData.CmdState, am_act, (uint)action, addMoney, eventData.GetUsedTimebankSecs());
+                NetworkHub.Sender.SendSelect(_gcKey, (uint)eventData.CmdState, am_act, (uint)action, addMoney, eventData.GetUsedTimebankSecs());
                 eventData.SelectCmd = null;
 
                 if (true == UnityExtensions.IsValid(_inputController))
@@ -283,7 +283,7 @@ namespace RALVEREL
 
 		public void OnClickCloseArea()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			if(true == UnityExtensions.IsValid(_inputController))
 			{
 				_inputController.GetActionControls().ShowRaiseController(false);

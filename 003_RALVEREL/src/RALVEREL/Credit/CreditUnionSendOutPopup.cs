@@ -21,7 +21,7 @@ namespace RALVEREL.Credit
         {
             // Selected item ids are cast to int club numbers; the keypad value is sent once and
             // the server applies it to each club.
-            NetworkHub.Sender.P_Union_Send_Out(_clubNo, _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(), value.LongValue);
+            NetworkHub.Sender.SendOutClubUnion(_clubNo, _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(), value.LongValue);
             StartCoroutine(CloseAnimation());
         }
 
@@ -74,7 +74,7 @@ namespace RALVEREL.Credit
         {
             // Falls to null when the parameter is missing or is not a List<int>, and that null is
             // then passed to P_Last_select.
-            _clubNoList = _vParam.ValueObject("clubNoList") as List<int>;
+            _clubNoList = _vParam.Get("clubNoList") as List<int>;
             return base.ShowPopup();
         }
 

@@ -2,7 +2,6 @@ using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Binding.Converters;
 using Loxodon.Framework.Commands;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -40,7 +39,7 @@ public class AvatarNftPanel : PanelBase<NftAvatarViewModel>
 
 	private BrowserMode _nftAvatarView;
 
-	public override string PanelName => AvatarPanelIds.Nft.ToString();
+	public override string PanelName => AvatarPageState.Nft.ToString();
 
 	public BrowserMode NftAvatarView
 	{
