@@ -817,7 +817,7 @@ namespace RALVEREL
                 // profile popup.
                 if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
                 {
-                    tableInfo.SmartHUDMyBox.pwuorwnmijp(profileData);
+                    tableInfo.SmartHUDMyBox.ShowMyBox(profileData);
 
                     return;
                 }

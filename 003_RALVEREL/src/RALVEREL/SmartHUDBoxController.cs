@@ -16,7 +16,7 @@ namespace RALVEREL
         /// </summary>
         public void ShowNewBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetNewBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -29,7 +29,7 @@ namespace RALVEREL
 
         public void UpdateOpponentBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -54,7 +54,7 @@ namespace RALVEREL
 
         public void ShowSeatBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetSeatBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.UpdatePlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -67,7 +67,7 @@ namespace RALVEREL
 
         public void RefreshSeatBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetRefreshSeatBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -83,7 +83,7 @@ namespace RALVEREL
 
         public void ShowPlayerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetPlayerBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -91,7 +91,7 @@ namespace RALVEREL
 
         public void UpdatePlayerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -99,7 +99,7 @@ namespace RALVEREL
 
         public void ShowDealerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetDealerBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.UpdatePlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -107,7 +107,7 @@ namespace RALVEREL
 
         public void RefreshDealerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
