@@ -242,7 +242,7 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
 
         // Tournament info is closed after the request for any tournament kind, whether the table
         // was new or already open.
-        if (PokerGameExtensions.IsTournamentKind(createData.SiNo))
+        if (PokerGameExtensions.IsTournamentOrSng(createData.SiNo))
             Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
     }
 
@@ -672,9 +672,9 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
         }
     }
 
-    public override void Dispose()
+    public override void Reset()
     {
-        base.Dispose();
+        base.Reset();
         _subscriber.Dispose();
     }
 

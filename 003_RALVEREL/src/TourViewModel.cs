@@ -81,18 +81,18 @@ public class TourViewModel : PanelViewModel
         // valid.
         _socketSubscriber
             .WithCondition(tableVm.Model.Validate)
-            .Subscribe<TournamentPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
-            .Subscribe<TournamentPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
-            .Subscribe<TournamentPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)
-            .Subscribe<TournamentPackets.P_TGM_Remain_Prize_INFO>(_tableVm.GCKey, ChangeRemainPrizeInfo)
-            .Subscribe<TournamentPackets.P_TGM_Prize_List_INFO>(_tableVm.GCKey, ChangePrizeListInfo)
-            .Subscribe<TournamentPackets.P_TGM_Player_Info>(_tableVm.GCKey, ChangePlayerInfo)
-            .Subscribe<TournamentPackets.P_TGM_Stack_INFO>(_tableVm.GCKey, ChangeStackInfo)
-            .Subscribe<TournamentPackets.P_TGM_LR_INFO>(_tableVm.GCKey, ChangeLRInfo)
-            .Subscribe<TournamentPackets.P_TGM_Rank_INFO>(_tableVm.GCKey, ChangeRankInfo)
-            .Subscribe<TournamentPackets.P_TGM_Tour_Level_INFO>(_tableVm.GCKey, ChangeLevelInfo)
-            .Subscribe<TournamentPackets.P_TGM_Notice_NOTI>(_tableVm.GCKey, ChangeNoticeNoti)
-            .Subscribe<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(_tableVm.GCKey, ChangeEnterFinalTableInfo);
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Remain_Prize_INFO>(_tableVm.GCKey, ChangeRemainPrizeInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Prize_List_INFO>(_tableVm.GCKey, ChangePrizeListInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Player_Info>(_tableVm.GCKey, ChangePlayerInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Stack_INFO>(_tableVm.GCKey, ChangeStackInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_LR_INFO>(_tableVm.GCKey, ChangeLRInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Rank_INFO>(_tableVm.GCKey, ChangeRankInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Tour_Level_INFO>(_tableVm.GCKey, ChangeLevelInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Notice_NOTI>(_tableVm.GCKey, ChangeNoticeNoti)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(_tableVm.GCKey, ChangeEnterFinalTableInfo);
     }
     #endregion TournamentInfo - Constructors
 
