@@ -304,7 +304,7 @@ public static partial class PacketHandlers
                 table.Model.IsDisposedOrLeaving())
                 return true;
 
-            if (Singleton2<OptionsManager>.Instance.Setting.IsBlocked(_pk.data.user_no))
+            if (Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(_pk.data.user_no))
             {
                 _pk.data.type = ChatItemKind.chat_bubble;
                 _pk.data.msg = "Blocked Message";

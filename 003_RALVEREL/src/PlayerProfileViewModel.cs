@@ -96,8 +96,8 @@ public class PlayerProfileViewModel : PanelViewModel
             Labels.Add(item);
         }
             
-        ChatBlocked = Singleton2<OptionsManager>.Instance.Setting.IsChatBlocked(_userInfo.No);
-        AvatarBlocked = Singleton2<OptionsManager>.Instance.Setting.IsAvatarBlocked(_userInfo.No);
+        ChatBlocked = Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(_userInfo.No);
+        AvatarBlocked = Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(_userInfo.No);
         // Kick out is offered only when the club lobby allows it for this table's club and union
         // setting.
         KickOutEnabled.Value = Singleton2<ClubLobbyManager>.Instance.CanKickOut(tableVm.ClubNo, tableVm.CanMakeUnionGame());
@@ -148,14 +148,14 @@ public class PlayerProfileViewModel : PanelViewModel
 
     public void ToggleChatBlock(bool blocked)
     {
-        Singleton2<OptionsManager>.Instance.Setting.SetChatBlocked(_userInfo.No, blocked);            
+        Singleton2<OptionsManager>.Instance.Setting.SetPrefixedCFlag(_userInfo.No, blocked);            
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
             blocked ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_off"), MessageBoxKind.Confirm, -1L);
     }
 
     public void ToggleAvatarBlock(bool blocked)
     {
-        Singleton2<OptionsManager>.Instance.Setting.SetAvatarBlocked(_userInfo.No, blocked);            
+        Singleton2<OptionsManager>.Instance.Setting.SetPrefixedAFlag(_userInfo.No, blocked);            
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
             blocked ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_off"), MessageBoxKind.Confirm, -1L);
         // With a relay client connected the avatar reload request goes over it; otherwise the
@@ -169,7 +169,7 @@ public class PlayerProfileViewModel : PanelViewModel
         }
         else
         {
-            Singleton2<OptionsManager>.Instance.Setting.ReloadBlockAvatar(GCKey, _userInfo.No);
+            Singleton2<OptionsManager>.Instance.Setting.ShowPlayerUserInfo(GCKey, _userInfo.No);
         }
     }
 

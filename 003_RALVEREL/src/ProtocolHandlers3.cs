@@ -299,7 +299,7 @@ public static class ProtocolHandlers3
 				{
 					// Standalone builds check the sound setting here and call PlaySound. Other
 					// builds pass the decision to PlaySoundIfEnabled.
-					if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundOn())
+					if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundEffect)
 					{
 						Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Turn);
 					}

@@ -16,7 +16,7 @@ public static class ServerCommandHandlers
         {
             // The key is cleared to -1 before the reload is requested, so settings stay unbound
             // until the GcKeySettingHandler runs on the ReloadGameSettingInfo reply.
-            Singleton2<OptionsManager>.Instance.Setting.SetGcKey(-1L);
+            Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1L);
             ITableClient client;
             // With no socket the key stays -1 and nothing asks for a reload.
             if (NetworkBridge.TryGetSocket(out client))
@@ -33,7 +33,7 @@ public static class ServerCommandHandlers
         {
             // This sets the key that SettingsResetHandler cleared, using the process's own
             // AppEnvironment.GcKey.
-            Singleton2<OptionsManager>.Instance.Setting.SetGcKey(AppEnvironment.GcKey);
+            Singleton2<OptionsManager>.Instance.Setting.ApplySettings(AppEnvironment.GcKey);
             return true;
         }
     }
@@ -97,7 +97,7 @@ public static class ServerCommandHandlers
                 client.SendPacket<LobbyPacketIds.ReloadBlockAvatar>(packet, false);
                 return true;
             }
-            Singleton2<OptionsManager>.Instance.Setting.ReloadBlockAvatar(Singleton2<TableManager>.Instance.GetTableGcKey(0), packet.user_no);
+            Singleton2<OptionsManager>.Instance.Setting.ShowPlayerUserInfo(Singleton2<TableManager>.Instance.GetTableGcKey(0), packet.user_no);
             return true;
         }
     }

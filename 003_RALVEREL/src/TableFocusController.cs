@@ -30,7 +30,7 @@ public class TableFocusController : Singleton2<TableFocusController>
 
     public void RequestFocus(int tableIndex)
     {
-        if (!Singleton2<OptionsManager>.Instance.Setting.ivwvmkkpvwq())
+        if (!Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled())
         {
             return;
         }
@@ -161,7 +161,7 @@ public class TableFocusController : Singleton2<TableFocusController>
 
     public void FocusWaitingTableById(long gcKey)
     {        
-        if (!Singleton2<OptionsManager>.Instance.Setting.ivwvmkkpvwq())
+        if (!Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled())
         {
             return;
         }
@@ -175,7 +175,7 @@ public class TableFocusController : Singleton2<TableFocusController>
     /// <param name="tableIndex"></param>
     public void FocusTable(int tableIndex)
     {
-        if (!Singleton2<OptionsManager>.Instance.Setting.ivwvmkkpvwq())
+        if (!Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled())
         {
             return;
         }
@@ -196,7 +196,7 @@ public class TableFocusController : Singleton2<TableFocusController>
 
     public void FocusTableById(long gcKey)
     {
-        if (!Singleton2<OptionsManager>.Instance.Setting.ivwvmkkpvwq())
+        if (!Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled())
         {
             return;
         }

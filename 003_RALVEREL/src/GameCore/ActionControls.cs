@@ -396,7 +396,7 @@ namespace RALVEREL
                         {
                             if (isShowController)
                             {
-                                if (Singleton2<OptionsManager>.Instance.Setting.sqomwnpqsio())
+                                if (Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
                                 {
                                     // In this branch the keypad bounds are scaled as USD club
                                     // chips: the BB fill ratio of each bound multiplied by the

@@ -238,7 +238,7 @@ namespace RALVEREL
 			_backGo.SetActive(!isNotSitDown && !isCanSitout);
 			_chattingButton.interactable = isAlreadySitout;
 
-			_displayBbToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsReplaceBB());
+			_displayBbToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb());
 		}
 
 		void OnClickDetailInfoPopupButton()
@@ -356,8 +356,8 @@ namespace RALVEREL
 			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			// Returns early when the toggle already matches the stored setting, so a click that
 			// changes nothing sends no reload.
-			if (_displayBbToggle.IsSelected() == Singleton2<OptionsManager>.Instance.Setting.IsReplaceBB()) return;
-			Singleton2<OptionsManager>.Instance.Setting.ToggleReplaceBB();
+			if (_displayBbToggle.IsSelected() == Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb()) return;
+			Singleton2<OptionsManager>.Instance.Setting.SaveChipsInBbSetting();
 			// The reload goes through the relay if there is one, otherwise the socket; with
 			// neither, only the background for this table key is set locally.
 			if (NetworkBridge.TryGetRelay(out INetworkClient relay))
@@ -366,12 +366,12 @@ namespace RALVEREL
 			}
 			else if (NetworkBridge.TryGetSocket(out ITableClient socket))
 			{
-				Singleton2<OptionsManager>.Instance.Setting.SetPokerBgTable(-1);
+				Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1);
 				socket.SendPacket<LobbyPacketIds.ReloadGameSettingInfo>(new LobbyPacketIds.ReloadGameSettingInfo(), false);
 			}
 			else
 			{
-				Singleton2<OptionsManager>.Instance.Setting.SetPokerBgTable(_gcKey);
+				Singleton2<OptionsManager>.Instance.Setting.ApplySettings(_gcKey);
 			}
 		}
 

@@ -52,7 +52,7 @@ namespace RALVEREL
         {
             // Chosen per redraw from the live setting, so toggling chips/BB re-renders the same
             // typed value without retyping.
-            if (Singleton2<OptionsManager>.Instance.Setting.IsDisplayChipBB())
+            if (Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
             {
                 _key_pad_viewer.text = ChipFormatter.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
                 return;
@@ -121,7 +121,7 @@ namespace RALVEREL
             // nothing.
             if (player.SelectCmd != null)
             {
-                if (Singleton2<OptionsManager>.Instance.Setting.IsDisplayChipBB())
+                if (Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
                 {
                     // In BB mode the keypad value is scaled, so it is divided by the USD club-chip
                     // scale and multiplied by the big blind; e.g. bb 200, value 2.5 BB scaled by

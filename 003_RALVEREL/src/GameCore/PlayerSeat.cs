@@ -356,7 +356,7 @@ namespace RALVEREL
                 if (userInfo != null && _avatarUi != null)
                 {
                     //블록 처리된 User
-                    if (Singleton2<OptionsManager>.Instance.Setting.rhpvlvjkrhp(userInfo.No))
+                    if (Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(userInfo.No))
                     {
                         // Blocked users get the block avatar instead of their own image. The
                         // nickname is still shown.
@@ -917,7 +917,7 @@ namespace RALVEREL
                 if (_avatarUi != null)
                 {
                     //블록 처리된 User
-                    if (Singleton2<OptionsManager>.Instance.Setting.rhpvlvjkrhp(userInfo.No))
+                    if (Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(userInfo.No))
                     {
                         _avatarUi.SetProfileImage(new ProfileImage("ggi_BlockAvatar", userInfo.Membership, true)).SetNickName(userInfo.NickName);
                     }

@@ -209,8 +209,8 @@ namespace RALVEREL
 		public void OnInputFieldChange(bool use_confirm)
 		{
 			string money_text = _bet_amount_inputfield.text;
-			money_text = NumberFormatting.NormalizeDecimalText(_dispData.IsTour, Singleton2<OptionsManager>.Instance.Setting.IsChipInBB(), _dispData.ClubNo, money_text);
-			_dispData.Chips = NumberFormatting.ParseChipsFromText(_dispData.IsTour, Singleton2<OptionsManager>.Instance.Setting.IsChipInBB(), _dispData.ClubNo, _dispData.BetAmount, money_text);
+			money_text = NumberFormatting.NormalizeDecimalText(_dispData.IsTour, Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb(), _dispData.ClubNo, money_text);
+			_dispData.Chips = NumberFormatting.ParseChipsFromText(_dispData.IsTour, Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb(), _dispData.ClubNo, _dispData.BetAmount, money_text);
 			// Confirmation is required by default; only an in-range amount with the stored
 			// preference at 1 skips it.
 			_confirm_popup_show_yn = true;

@@ -44,32 +44,32 @@ namespace RALVEREL
 				if (_vibrationToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.Vibration)
 				{
 					isChanged = true;
-					Singleton2<OptionsManager>.Instance.Setting.ToggleVibration();
+					Singleton2<OptionsManager>.Instance.Setting.SaveVibrationSetting();
 				}
 			}
 
 			if (_soundToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.SoundEffect)
 			{
 				isChanged = true;
-				Singleton2<OptionsManager>.Instance.Setting.ToggleSound();
+				Singleton2<OptionsManager>.Instance.Setting.SaveSoundSetting();
 			}
 
-			if (_chipInBbToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.IsChipInBB())
+			if (_chipInBbToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
 			{
 				isChanged = true;
-				Singleton2<OptionsManager>.Instance.Setting.ToggleChipInBB();
+				Singleton2<OptionsManager>.Instance.Setting.SaveChipsInBbSetting();
 			}
 
-			if (_smartFocusToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.IsSmartFocus())
+			if (_smartFocusToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled())
 			{
 				isChanged = true;
-				Singleton2<OptionsManager>.Instance.Setting.ToggleSmartFocus();
+				Singleton2<OptionsManager>.Instance.Setting.SaveSmartFocusSetting();
 			}
 
-			if (_panel.SelectCardIdx != Singleton2<OptionsManager>.Instance.Setting.GetCurCardIdx())
+			if (_panel.SelectCardIdx != Singleton2<OptionsManager>.Instance.Setting.GetCardStyleIndex())
 			{
 				isChanged = true;
-				Singleton2<OptionsManager>.Instance.Setting.SetCurCardIdx(_panel.SelectCardIdx);
+				Singleton2<OptionsManager>.Instance.Setting.SetCardStyleIndex(_panel.SelectCardIdx);
 			}
 
 			// Only changed settings are announced. The relay path returns before any local apply;
@@ -87,12 +87,12 @@ namespace RALVEREL
 				ITableClient socket;
 				if (NetworkBridge.TryGetSocket(out socket))
 				{
-					Singleton2<OptionsManager>.Instance.Setting.ApplySetting(-1L);
+					Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1L);
 					socket.SendPacket(new LobbyPacketIds.ReloadGameSettingInfo(), false);
 					return;
 				}
 
-				Singleton2<OptionsManager>.Instance.Setting.ApplySetting(_gcKey);
+				Singleton2<OptionsManager>.Instance.Setting.ApplySettings(_gcKey);
 			}
 		}
 
@@ -135,11 +135,11 @@ namespace RALVEREL
 
 			int select_id = BundleExtensions.GetClubNo(_vParam, 0);
 			_panel.Init(select_id);
-			_panel.Show(Singleton2<OptionsManager>.Instance.Setting.GetCurCardIdx());
+			_panel.Show(Singleton2<OptionsManager>.Instance.Setting.GetCardStyleIndex());
 
 			_soundToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.SoundEffect);
-			_chipInBbToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsChipInBB());
-			_smartFocusToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsSmartFocus());
+			_chipInBbToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb());
+			_smartFocusToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled());
 
 			if (AppEnvironment.IsStandaloneBuild() == false)
 			{

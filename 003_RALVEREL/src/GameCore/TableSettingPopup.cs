@@ -61,7 +61,7 @@ namespace RALVEREL
             }
 
             // 카드 스타일        
-            _pre_card_style = _card_style = Singleton2<OptionsManager>.Instance.Setting.GetCardStyleVariation();
+            _pre_card_style = _card_style = Singleton2<OptionsManager>.Instance.Setting.GetCardStyleIndex();
             _panel.Init( this, _c_card_style_max, _card_style);
 
             // Vibration Check
@@ -70,8 +70,8 @@ namespace RALVEREL
 
             _soundToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.SoundEffect);
 
-            _chipInBBToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.GetChipInBigBlind());
-            _smartFocusToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.GetSmartFocus());
+            _chipInBBToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb());
+            _smartFocusToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled());
             UpdateCardSyleButton();
             return true;
         }
@@ -236,34 +236,34 @@ namespace RALVEREL
                  * 현재 클래스에서 바뀔 값은 모두 글로벌셋팅에서 관리되므로 아래와 같이 작성한다
                  */
                 isChange = true;
-                Singleton2<OptionsManager>.Instance.Setting.ToggleVibration();
+                Singleton2<OptionsManager>.Instance.Setting.SaveVibrationSetting();
             }
 
             // 사운드
             if (_soundToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.SoundEffect)
             {
                 isChange = true;
-                Singleton2<OptionsManager>.Instance.Setting.ToggleSoundEffect();
+                Singleton2<OptionsManager>.Instance.Setting.SaveSoundSetting();
             }
 
             // 빅블라인드 올인 체크
-            if (_chipInBBToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.GetChipInBigBlind())
+            if (_chipInBBToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
             {
                 isChange = true;
-                Singleton2<OptionsManager>.Instance.Setting.ToggleChipInBigBlind();
+                Singleton2<OptionsManager>.Instance.Setting.SaveChipsInBbSetting();
             }
 
             // 스마트 포커스
-            if (_smartFocusToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.GetSmartFocus())
+            if (_smartFocusToggle.IsSelected() != Singleton2<OptionsManager>.Instance.Setting.IsSmartFocusEnabled())
             {
                 isChange = true;
-                Singleton2<OptionsManager>.Instance.Setting.ToggleSmartFocus();
+                Singleton2<OptionsManager>.Instance.Setting.SaveSmartFocusSetting();
             }
 
             // 카드
             if (_pre_card_style != _card_style)
             {
-                Singleton2<OptionsManager>.Instance.Setting.SetCardStyleVariation(_card_style);
+                Singleton2<OptionsManager>.Instance.Setting.SetCardStyleIndex(_card_style);
                 isChange = true;
             }
 
@@ -284,12 +284,12 @@ namespace RALVEREL
                 {
                     // Over the socket path, the last category is reset to -1 rather than set to
                     // this table's key.
-                    Singleton2<OptionsManager>.Instance.Setting.SetLastGameCategory(-1L);
+                    Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1L);
                     pGLC.SendPacket<LobbyPacketIds.ReloadGameSettingInfo>(new LobbyPacketIds.ReloadGameSettingInfo(), false);
                     return;
                 }
 
-                Singleton2<OptionsManager>.Instance.Setting.SetLastGameCategory(_gcKey);
+                Singleton2<OptionsManager>.Instance.Setting.ApplySettings(_gcKey);
             }
         }
 

@@ -198,7 +198,7 @@ namespace RALVEREL
 
 			if (data != null)
 			{
-				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.IsSingleSoundOutput())
+				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundEffect)
 				{
 					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert);
 				}

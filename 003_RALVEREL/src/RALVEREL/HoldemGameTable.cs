@@ -491,7 +491,7 @@ namespace RALVEREL
         public void DrawChat(PokerMessages.P_Chat_Data pkt)
         {
             // Chat from blocked users is dropped before any seat lookup.
-            if (Singleton2<OptionsManager>.Instance.Setting.IsBlockedUser(pkt.user_no))
+            if (Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(pkt.user_no))
             {
                 return;
             }
@@ -522,7 +522,7 @@ namespace RALVEREL
             if (noticeType == TableNoticeType.hello)
             {
                 // hello emoji
-                if (!Singleton2<OptionsManager>.Instance.Setting.IsBlockedUser(pkt.user_no))
+                if (!Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(pkt.user_no))
                 {
                     int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seat_idx);
 

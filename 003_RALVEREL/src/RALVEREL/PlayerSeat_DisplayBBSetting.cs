@@ -19,7 +19,7 @@ namespace RALVEREL
 
         private void KeyDown()
         {
-            Singleton2<OptionsManager>.Instance.Setting.CloseHelpMenu();
+            Singleton2<OptionsManager>.Instance.Setting.SaveChipsInBbSetting();
 
             INetworkClient relay;
             // When a relay exists, the request goes only to it and the toggle text is left
@@ -32,13 +32,13 @@ namespace RALVEREL
             ITableClient socket;
             if (NetworkBridge.TryGetSocket(out socket))
             {
-                Singleton2<OptionsManager>.Instance.Setting.SetToggleText(-1);
+                Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1);
 
                 socket.SendPacket(new LobbyPacketIds.ReloadGameSettingInfo(), false);
                 return;
             }
             // With neither connection, only the toggle text is reset to -1.
-            Singleton2<OptionsManager>.Instance.Setting.SetToggleText(-1);
+            Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1);
         }
     }
 }

@@ -184,7 +184,7 @@ namespace RALVEREL
 
         private void OnBlockAvatarToggleChanged(bool on)
         {
-            Singleton2<OptionsManager>.Instance.Setting.SetUserAvatarBlock(_user_no, on);
+            Singleton2<OptionsManager>.Instance.Setting.SetPrefixedAFlag(_user_no, on);
             Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(on ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_off"), MessageBoxKind.Confirm);
             INetworkClient seat;
             // With a relay client the reload is requested over the network; otherwise the avatar
@@ -197,13 +197,13 @@ namespace RALVEREL
             }
             else
             {
-                Singleton2<OptionsManager>.Instance.Setting.ReloadAvatarBlock(_gcKey, _user_no);
+                Singleton2<OptionsManager>.Instance.Setting.ShowPlayerUserInfo(_gcKey, _user_no);
             }
         }
 
         private void OnBlockChatToggleChanged(bool on)
         {
-            Singleton2<OptionsManager>.Instance.Setting.SetUserChatBlock(_user_no, on);
+            Singleton2<OptionsManager>.Instance.Setting.SetPrefixedCFlag(_user_no, on);
             Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(on ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_off"), MessageBoxKind.Confirm);
         }
 
@@ -241,8 +241,8 @@ namespace RALVEREL
 
             // SetIsOnWithoutNotify keeps the stored block state from firing the change handlers,
             // which would save it again and show a confirm message on open.
-            _block_chat_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.IsUserChatBlock(_user_no));
-            _block_avatar_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.IsUserAvatarBlock(_user_no));
+            _block_chat_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(_user_no));
+            _block_avatar_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(_user_no));
 
             _kick_out_btn_obj.SetActive(_vParam.GetInt("kick_out_btn_yn") == 1 ? true : false);
             TableChangeLabel(_label);

@@ -73,7 +73,7 @@ namespace RALVEREL
 
             if (!Card.IsBackCard())
             {
-                _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyle();
+                _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyleIndex();
                 _image.sprite = CardExtensions.GetCardSprite(Card, ThemeStyle.Auto);
 
                 _image.DOFade(1f, ShowDuration).SetDelay(delay);
@@ -84,9 +84,9 @@ namespace RALVEREL
         {
             // Polls the setting every frame so a style change redraws face cards without an event;
             // back cards never need redrawing.
-            if (Card != null && !Card.IsBackCard() && _recentCardStyle != Singleton2<OptionsManager>.Instance.Setting.GetCardStyle())
+            if (Card != null && !Card.IsBackCard() && _recentCardStyle != Singleton2<OptionsManager>.Instance.Setting.GetCardStyleIndex())
             {
-                _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyle();
+                _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyleIndex();
                 _image.sprite = CardExtensions.GetCardSprite(Card, ThemeStyle.Auto);
             }
         }

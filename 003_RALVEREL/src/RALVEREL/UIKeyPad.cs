@@ -90,7 +90,7 @@ namespace RALVEREL
 
             // In tournament BB display mode the text is parsed as a club chip in USD, whatever
             // currency was set.
-            if (_use_chip_in_bb && Singleton2<OptionsManager>.Instance.Setting.IsShowBBInTournament())
+            if (_use_chip_in_bb && Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
             {
                 return NumberFormatting.ParseChipAmount(bufferString, ItemKind.club_chip, CurrencyCode.USD);
             }
@@ -126,7 +126,7 @@ namespace RALVEREL
         /// </summary>
         int GetMaxLength()
         {
-            if (_use_chip_in_bb && Singleton2<OptionsManager>.Instance.Setting.IsShowBBInTournament())
+            if (_use_chip_in_bb && Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
             {
                 // BB display mode allows exactly one decimal digit.
                 return 1;
