@@ -272,7 +272,7 @@ public static partial class PacketHandlers
 
             if (_pk.err_cd == ErrorCode.api_fail_chat)
             {
-                table.AddChatDataQueue(_pk.type, _pk.msg, SendStatus.error);
+                table.AddChatMessage(_pk.type, _pk.msg, SendStatus.error);
             }
 
             RALVEREL.TablePopupController tableCtr = TableExtensions.GetTablePopupById(_gcKey);
@@ -309,7 +309,7 @@ public static partial class PacketHandlers
                 _pk.data.type = ChatItemKind.chat_bubble;
                 _pk.data.msg = "Blocked Message";
             }
-            table.AddChatDataQueue(_pk.data);
+            table.AddChatMessage(_pk.data);
 
             if (UnityExtensions.IsValid(table.View))
             {

@@ -140,7 +140,7 @@ public class PlayerStatsViewModel : PanelViewModel
             runIcon = ring.RunIcon;
 
         // Name says values are divided by 100, so vpip_bps 2550 would show as 25.5.
-        VpipModel.SetRunDisplayDiv100(runIcon, _tableVm.IsZoomTable(), vpip, hand, false);
+        VpipModel.SetRunDisplayDiv100(runIcon, _tableVm.ClubNo, vpip, hand, false);
     }
 
     private void OnStressHUD(PokerPackets.P_SmartHud_bestWorst packet)

@@ -192,7 +192,7 @@ public static class ProtocolHandlers2
             }
             // The final result is stored and the session closed before any popup, so every later
             // branch sees a finished table.
-            table.SetRealtimeResultFinal(_pk);
+            table.OnTGRealtimeResultFinal(_pk);
             table.Session?.SetFinished(true);
             NetworkBridge.Schedule(_gcKey);
             table.ReleaseTableSeq();

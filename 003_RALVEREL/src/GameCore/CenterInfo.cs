@@ -406,7 +406,7 @@ namespace RALVEREL
             }
 
             // A value of 0 hides the VPIP row. Any other value is cast to ushort for formatting.
-            var num = table.hrvqwqopouw();
+            var num = table.GetRestrictVpipBps();
             if (num != 0)
             {
                 rows.Add(new InfoLine<InfoRowKind>(InfoRowKind.VPIP, string.Format(LocalizationManager.Instance.Translate("label_table_info_vpip"),

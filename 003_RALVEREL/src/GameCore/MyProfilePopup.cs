@@ -130,7 +130,7 @@ namespace RALVEREL
             {
                 _uiVpip.SetActive(true);
                 _uiVpip.UpdateUI_RunInfo(table.GetMySeat().RunIcon);
-                _uiVpip.UpdateUI_VpipBps(false, table.GetDefaultBuyIn(), session.vpip_bps, session.hand_cnt);
+                _uiVpip.UpdateUI_VpipBps(false, table.GetRestrictVpipBps(), session.vpip_bps, session.hand_cnt);
             }
             else
             {

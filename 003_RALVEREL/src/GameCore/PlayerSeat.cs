@@ -952,7 +952,7 @@ namespace RALVEREL
 
             // The table-wide VPIP value is passed for both my seat and other seats. Only my seat
             // also gets the hand requirement and my joined-hand count.
-            int nMyVpipBps = tableInfo.hrvqwqopouw();
+            int nMyVpipBps = tableInfo.GetRestrictVpipBps();
 
             if (bMine)
             {

@@ -113,7 +113,7 @@ namespace RALVEREL
             // whatever GetUserSeatInfoBySeatNo returns for it.
             for (var i = 0; i < SeatCount; ++i)
             {
-                SetSeatInfo(i, _tableInfo.GetUserSeatInfoBySeatNo(i));
+                SetSeatInfo(i, _tableInfo.GetSeatByIndex(i));
             }
         }
 

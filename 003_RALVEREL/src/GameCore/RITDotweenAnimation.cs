@@ -223,7 +223,7 @@ namespace RALVEREL
                 {
                     case 1:
                     case 2:
-                        foreach (var x in _table.ViewModel.GetMainBoards(0))
+                        foreach (var x in _table.ViewModel.GetBoardCards(0))
                         {
                             communityList.Add(x);
                         }

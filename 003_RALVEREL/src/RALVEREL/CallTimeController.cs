@@ -51,7 +51,7 @@ namespace RALVEREL
         {
             for (int i = 0, count = SeatCount; i < count; i++)
             {
-                SetSeatInfo(i, _tableInfo.gi_players(i));
+                SetSeatInfo(i, _tableInfo.GetSeatByIndex(i));
             }
         }
 
@@ -108,7 +108,7 @@ namespace RALVEREL
             // every seat, including 0.
             for (int i = 1, count = SeatCount; i < count; i++)
             {
-                UpdateSeatInfo(i, _tableInfo.gi_players(i));
+                UpdateSeatInfo(i, _tableInfo.GetSeatByIndex(i));
             }
         }
     }

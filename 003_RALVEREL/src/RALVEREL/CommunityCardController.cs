@@ -270,7 +270,7 @@ namespace RALVEREL
         {
             // Boards at or above the table's max board count are hidden; the rest show current
             // cards after a reset.
-            var maxCount = _tableInfo.GetBoardCardMaxCount();
+            var maxCount = _tableInfo.BoardCount;
             for (int i = 0, len = _boards.Length; i < len; ++i)
             {
                 _boards[i].Refresh();

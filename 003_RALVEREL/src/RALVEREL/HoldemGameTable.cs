@@ -3300,7 +3300,7 @@ namespace RALVEREL
                                     // The local flag records the VPIP restriction. The message
                                     // shows the required minimum.
                                     _tableInfo.ClubDataInfo.not_sitdown_by_vpip = true;
-                                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_vpip_required_fail"), NumberFormatting.FormatWithComma((ushort)_tableInfo.GetMinVpip())), MessageBoxKind.Warning, -1);
+                                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_vpip_required_fail"), NumberFormatting.FormatWithComma((ushort)_tableInfo.GetRestrictVpipBps())), MessageBoxKind.Warning, -1);
                                 }
                                 else
                                 {

@@ -310,7 +310,7 @@ namespace RALVEREL
                 return;
             }
 
-            var chatDatas = tableData.owqiwshutpq();
+            var chatDatas = tableData.GetChats();
             if (chatDatas == null)
             {
                 return;

@@ -281,7 +281,7 @@ namespace RALVEREL
             {
                 _uiVpip.SetActive(true);
                 _uiVpip.UpdateUI_RunInfo(res.stat[0].run_icon);
-                _uiVpip.UpdateUI_VpipBps(false, table.GetGameType(), res.stat[0].vpip_bps, res.stat[0].hand_cnt);
+                _uiVpip.UpdateUI_VpipBps(false, table.GetRestrictVpipBps(), res.stat[0].vpip_bps, res.stat[0].hand_cnt);
             }
             else
             {

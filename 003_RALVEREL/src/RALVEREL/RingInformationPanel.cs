@@ -183,7 +183,7 @@ namespace RALVEREL
                         resDisp)));
             }
 
-            int vpip = table.GetVpipValue();
+            int vpip = table.GetRestrictVpipBps();
             // A VPIP of 0 adds no row. Other values are cast to ushort before formatting.
             if (vpip != 0)
             {
