@@ -264,7 +264,7 @@ namespace RALVEREL
             if (blindInfo.rBlind.deadChip == 0)
                 return false;
 
-            var index = _tableInfo.SeatRingViewModel.GetDisplayIndex(blindInfo.seatIdx);
+            var index = _tableInfo.SeatRingViewModel.ToDisplayIndex(blindInfo.seatIdx);
             var playerChip = _playerChips[index];
             playerChip.chipCurBet.DispChips(new List<long>{blindInfo.rBlind.deadChip}, PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo),_tableInfo.ClubNo, 
                 _tableInfo.BB, playerChip.tfCurBet, false);
@@ -357,7 +357,7 @@ namespace RALVEREL
                     
                     // Seat indexes from the packet are mapped to display indexes before indexing
                     // _playerChips.
-                    var index = _tableInfo.SeatRingViewModel.GetDisplayIndex(seatInfo.seatIdx);
+                    var index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatInfo.seatIdx);
                     var chip = _playerChips[index];
                     var playerSeat = seatController.GetAt(chip.displaySeatIdx);
 
@@ -604,7 +604,7 @@ namespace RALVEREL
                     if (seatInfo.postedAnteChip <= 0L)
                         continue;
 
-                    var index = _tableInfo.SeatRingViewModel.GetDisplayIndex(seatInfo.seatIdx);
+                    var index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatInfo.seatIdx);
                     var chip = _playerChips[index];
                     var playerSeat = seatController.GetAt(chip.displaySeatIdx);
 

@@ -391,7 +391,7 @@ namespace RALVEREL
 
             foreach (PokerMessages.RIT_RESULT_DATA resultData in _pk.handDataList[handIndex].resultList)
             {
-                int diplayIndex = tableInfo.SeatRingViewModel.GetDisplayIndex(resultData.seatIdx);
+                int diplayIndex = tableInfo.SeatRingViewModel.ToDisplayIndex(resultData.seatIdx);
                 PlayerSeat playerSeat = _table.GetPlayerSeatController().GetAt(diplayIndex);
                 if (null != playerSeat && playerSeat.IsMySeat)
                 {
@@ -426,7 +426,7 @@ namespace RALVEREL
                 // entry is enough to animate it.
                 if (!data.returnChips.All(x => 0 >= (long)x.returnPotChip))
                 {
-                    int displayIndex = tableInfo.SeatRingViewModel.GetDisplayIndex(data.seatIdx);
+                    int displayIndex = tableInfo.SeatRingViewModel.ToDisplayIndex(data.seatIdx);
                     bool isMySeat = IsMySeat(displayIndex);
                     hasMyFlag |= isMySeat;
                     if (isMySeat)
@@ -505,16 +505,16 @@ namespace RALVEREL
                         switch (handData.win_ty)
                         {
                             case WinKind.fold_win:
-                                SetSeatWin(tableInfo.SeatRingViewModel.GetDisplayIndex(handDoHand.Key), PotPriority.normal);
+                                SetSeatWin(tableInfo.SeatRingViewModel.ToDisplayIndex(handDoHand.Key), PotPriority.normal);
                                 // continue and break act the same here, since the switch is the
                                 // last statement in the loop.
                                 continue;
                             case WinKind.normal_win:
-                                var normalSeatInfo = tableInfo.SeatRingViewModel.GetDisplayIndex(handDoHand.Key);
+                                var normalSeatInfo = tableInfo.SeatRingViewModel.ToDisplayIndex(handDoHand.Key);
                                 SetSeatWin(normalSeatInfo, isHiLo ? PotPriority.high : PotPriority.normal);
                                 continue;
                             case WinKind.scoop_win:
-                                var scoopSeatInfo = tableInfo.SeatRingViewModel.GetDisplayIndex(handDoHand.Key);
+                                var scoopSeatInfo = tableInfo.SeatRingViewModel.ToDisplayIndex(handDoHand.Key);
                                 SetSeatWin(scoopSeatInfo, PotPriority.scoop);
                                 break;
                             default:
@@ -534,17 +534,17 @@ namespace RALVEREL
 
                 foreach (var jpWinner in jpPacket.winners)
                 {
-                    SetBBJResult(tableInfo.SeatRingViewModel.GetDisplayIndex(jpWinner.seat), true, tableInfo.ClubNo, jpWinner.jackpot_prize);
+                    SetBBJResult(tableInfo.SeatRingViewModel.ToDisplayIndex(jpWinner.seat), true, tableInfo.ClubNo, jpWinner.jackpot_prize);
                 }
 
                 foreach (var op in jpPacket.opponents)
                 {
-                    SetBBJResult(tableInfo.SeatRingViewModel.GetDisplayIndex(op.seat), false, tableInfo.ClubNo, op.jackpot_prize);
+                    SetBBJResult(tableInfo.SeatRingViewModel.ToDisplayIndex(op.seat), false, tableInfo.ClubNo, op.jackpot_prize);
                 }
 
                 foreach (var op in jpPacket.rest_of_players)
                 {
-                    SetBBJResult(tableInfo.SeatRingViewModel.GetDisplayIndex(op.seat), false, tableInfo.ClubNo, op.jackpot_prize);
+                    SetBBJResult(tableInfo.SeatRingViewModel.ToDisplayIndex(op.seat), false, tableInfo.ClubNo, op.jackpot_prize);
                 }
             }
 
@@ -567,7 +567,7 @@ namespace RALVEREL
                                     _table.PlayWinHoldCards(handDoHand.Key, _board_idx, handDoHand.Value, cardHandIndex);
                                     if (handDoHand.Value)
                                     {
-                                        var seatInfo = tableInfo.SeatRingViewModel.GetDisplayIndex(handDoHand.Key);
+                                        var seatInfo = tableInfo.SeatRingViewModel.ToDisplayIndex(handDoHand.Key);
                                         SetSeatWin(seatInfo, PotPriority.low);
                                         _boards[_board_idx].DoHighlight(CardExtensions.GetHoleCardCount(tableInfo.Game), cardHandIndex);
                                     }
@@ -732,7 +732,7 @@ namespace RALVEREL
                 long potChip = resultData.returnChips.Sum(x => (long)x.returnChip);
                 if (0 != potChip)
                 {
-                    int diplayIndex = table_info.SeatRingViewModel.GetDisplayIndex(resultData.seatIdx);
+                    int diplayIndex = table_info.SeatRingViewModel.ToDisplayIndex(resultData.seatIdx);
                     AddBalance(diplayIndex, potChip);
                 }
             }
@@ -830,7 +830,7 @@ namespace RALVEREL
                     long potChip = resultData.returnChips.Sum(x => (long)x.returnChip);
                     if (0 != potChip)
                     {
-                        int diplayIndex = table_info.SeatRingViewModel.GetDisplayIndex(resultData.seatIdx);
+                        int diplayIndex = table_info.SeatRingViewModel.ToDisplayIndex(resultData.seatIdx);
                         if (!alreadyWinChipsDic.ContainsKey(diplayIndex))
                         {
                             alreadyWinChipsDic.Add(diplayIndex, 0);

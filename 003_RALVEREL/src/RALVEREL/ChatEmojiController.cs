@@ -109,7 +109,7 @@ namespace RALVEREL
 		/// </summary>
 		private void RefreshIfSeatMoved(sbyte seat)
 		{
-			int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(seat);
+			int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(seat);
 			foreach (PlayerSeat_ChatEmoji chatEmoji in _chatEmojis)
 			{
 				if (chatEmoji.Seat != seat) continue;
@@ -125,7 +125,7 @@ namespace RALVEREL
 			// Assumes _chatEmojis holds SeatCount entries, so this must not run after Clear.
 			for (int i = 0, count = SeatCount; i < count; i++)
 			{
-				int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(_chatEmojis[i].Seat);
+				int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(_chatEmojis[i].Seat);
 				_chatEmojis[i].UpdateDisplay(_locationContainer.GetSeatLocation(displayIndex).ChatEmoji, displayIndex, count);
 			}
 		}

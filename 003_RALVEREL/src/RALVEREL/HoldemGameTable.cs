@@ -185,7 +185,7 @@ namespace RALVEREL
 
         private void OnPlayerActionSitOutTime(sbyte seat)
         {
-            PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(seat));
+            PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(seat));
             if (!playerSeat.IsValid())
             {
                 return;
@@ -215,7 +215,7 @@ namespace RALVEREL
                 case ActionTimerType.turn_time_bank:
                 case ActionTimerType.turnLockWaitTime:
                     {
-                        int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.TurnTimeData.seatIdx);
+                        int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.TurnTimeData.seatIdx);
                         PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                         if (playerSeat != null)
                         {
@@ -235,7 +235,7 @@ namespace RALVEREL
                         // seat is refreshed.
                         foreach (sbyte iSeat in pkt.TurnTimeData.seat_list)
                         {
-                            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(iSeat);
+                            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(iSeat);
                             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                             if (playerSeat != null)
                             {
@@ -273,7 +273,7 @@ namespace RALVEREL
             {
                 foreach (var data in pkt.datas)
                 {
-                    int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(data.seatIdx);
+                    int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(data.seatIdx);
                     PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                     if (playerSeat != null)
                     {
@@ -307,7 +307,7 @@ namespace RALVEREL
 
         private void OnClubJackpotResult(ClubPackets2.P_Club_Jackpot_Result_INFO pkt)
         {
-            PacketReservation.Push(pkt);
+            PacketReservation.AddPacket(pkt);
         }
 
         public void Draw_P_AII_Propose_CMD(PokerPackets3.P_AII_Propose_CMD pkt)
@@ -447,7 +447,7 @@ namespace RALVEREL
 
         private void JudgeCloseTournamentPopup()
         {
-            if (_tableInfo.Tournament.IsPreStart())
+            if (!_tableInfo.Tournament.IsGameStarted())
             {
                 GetTablePopupController().ClosePopup(PopupType2.MessageNotice_PreStart);
             }
@@ -496,7 +496,7 @@ namespace RALVEREL
                 return;
             }
 
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seat_idx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seat_idx);
 
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (playerSeat.IsValid())
@@ -524,7 +524,7 @@ namespace RALVEREL
                 // hello emoji
                 if (!Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(pkt.user_no))
                 {
-                    int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seat_idx);
+                    int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seat_idx);
 
                     PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                     if (playerSeat.IsValid())
@@ -589,7 +589,7 @@ namespace RALVEREL
         /// </summary>
         void DisplayJoinWaiting(sbyte seatIdx)
         {
-            PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(seatIdx));
+            PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(seatIdx));
             if (!playerSeat.IsValid())
             {
                 return;
@@ -606,7 +606,7 @@ namespace RALVEREL
 
         private void AcquiredJackpotChipsDisplay(int seat, bool isWinner, int clubNo, long jackpotPrize)
         {
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(seat);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(seat);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (!playerSeat.IsValid())
             {
@@ -656,7 +656,7 @@ namespace RALVEREL
             {
                 if (returnData.returnChip > 0)
                 {
-                    int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(returnData.returnSeatIdx);
+                    int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(returnData.returnSeatIdx);
 
                     SeatInfo seatInfo = _tableInfo.GetSeat(returnData.returnSeatIdx);
                     if (seatInfo != null)
@@ -748,7 +748,7 @@ namespace RALVEREL
         {
             foreach (var data in pkt.datas)
             {
-                int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(data.seat);
+                int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(data.seat);
                 PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                 if (playerSeat == null)
                 {
@@ -794,7 +794,7 @@ namespace RALVEREL
                 {
                     if (data.IsMySeat)
                     {
-                        if (data.IsTournamentSitOut() == false)
+                        if (data.IsSittingOut() == false)
                         {
                             _playerSeatController.GetMyPlayerSeat().Sit_Play_INFO_for_tournament();
                         }
@@ -882,7 +882,7 @@ namespace RALVEREL
                         if (user != null)
                         {
                             user.SetChip(userdata.userChip);
-                            _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(userdata.seatIdx))?.DisplayChips();
+                            _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(userdata.seatIdx))?.DisplayChips();
                         }
                     }
                 }
@@ -907,7 +907,7 @@ namespace RALVEREL
         /// </summary>
         void DisplayWaitForBB(sbyte seatIdx)
         {
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatIdx);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (!playerSeat.IsValid())
             {
@@ -937,7 +937,7 @@ namespace RALVEREL
 
             foreach (var data in pkt.showDataList)
             {
-                int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(data.seatIdx);
+                int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(data.seatIdx);
                 PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                 if (playerSeat.IsValid() && CoButtonFlags.CO_BTN_SHOWCARDS == data.btnFlags)
                 {
@@ -996,7 +996,7 @@ namespace RALVEREL
         /// </summary>
         public void Draw_P_Time_Bank_Start_INFO(PokerPackets3.P_Time_Bank_Start_INFO pkt)
         {
-            var displayIndex = this._tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seat);
+            var displayIndex = this._tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seat);
             PlayerSeat playerSeat = this._playerSeatController.GetAt(displayIndex);
             if (playerSeat != null)
             {
@@ -1033,8 +1033,8 @@ namespace RALVEREL
 
         public void Draw_P_RIT_PROPOSE_INFO(PokerPackets3.P_RIT_PROPOSE_INFO pkt)
         {
-            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.proposeSeatIdx));
-            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.confirmSeatIdx));
+            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.proposeSeatIdx));
+            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.confirmSeatIdx));
 
             if (null == proposePlayerSeat || null == confirmPlayerSeat)
             {
@@ -1156,7 +1156,7 @@ namespace RALVEREL
             List<HiLoBetResult> choppedList = GetResultChipList(resultList);
             foreach (var item in choppedList)
             {
-                int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(resultList[item.Index].seatIdx);
+                int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(resultList[item.Index].seatIdx);
                 PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                 if (playerSeat.IsValid() && playerSeat.PlayerStatusPanel.IsValid())
                 {
@@ -1204,8 +1204,8 @@ namespace RALVEREL
                 return;
             }
 
-            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.proposeSeatIdx));
-            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.confirmSeatIdx));
+            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.proposeSeatIdx));
+            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.confirmSeatIdx));
 
             if (null == proposePlayerSeat || null == confirmPlayerSeat)
             {
@@ -1291,7 +1291,7 @@ namespace RALVEREL
                 // this pot counts as unpaid for the low animation.
                 payInfoList[chip.seatIdx] = chip.chip_lo > 0;
 
-                Tweener retValue = PlayResultChipAnimation(_tableInfo.SeatRingViewModel.GetDisplayIndex(chip.seatIdx), chip.chip_lo, potIdx);
+                Tweener retValue = PlayResultChipAnimation(_tableInfo.SeatRingViewModel.ToDisplayIndex(chip.seatIdx), chip.chip_lo, potIdx);
                 // When several seats win, the last winning tween is kept and its OnStart drives
                 // the sound and the pot update. The sound therefore plays once per pot, not once
                 // per winner.
@@ -1367,7 +1367,7 @@ namespace RALVEREL
             {
                 payInfoList[chip.seatIdx] = chip.chip_hi > 0;
 
-                Tweener retValue = PlayResultChipAnimation(_tableInfo.SeatRingViewModel.GetDisplayIndex(chip.seatIdx), chip.chip_hi, potIdx);
+                Tweener retValue = PlayResultChipAnimation(_tableInfo.SeatRingViewModel.ToDisplayIndex(chip.seatIdx), chip.chip_hi, potIdx);
                 if (chip.chip_hi > 0 && retValue != null)
                 {
                     tween = retValue;
@@ -1462,7 +1462,7 @@ namespace RALVEREL
 
             // The straddle command computes the display index, while the bubble info uses the
             // cached DisplayIndex.
-            int displayIndex = seatInfo.CalcDisplayIndex();
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatInfo.RealSeatIndex);
             UnityExtensions.ToExisting(_playerSeatController.GetAt(displayIndex))?.SetStraddleBubble(pkt.bubble_ty, pkt.value_1);
         }
 
@@ -1525,11 +1525,11 @@ namespace RALVEREL
             if (ActionTimerType.turn_time_bank == seatInfo.TimerType)
             {
                 // The remaining seconds are cast to byte, so values above 255 wrap.
-                _tableInfo.MyTimebankVm.Setup(seatInfo, true, true, (byte)TimeHelpers.GetRemainingSeconds(seatInfo.Timer), seatInfo.Timer, true);
+                _tableInfo.MyTimebankVm.Initialize(seatInfo, true, true, (byte)TimeHelpers.GetRemainingSeconds(seatInfo.Timer), seatInfo.Timer, true);
             }
             else
             {
-                _tableInfo.MyTimebankVm.Setup(seatInfo, pkt.time_bank_show_now, pkt.time_bank_must_use, pkt.time_bank_remain_time, seatInfo.Timer, false);
+                _tableInfo.MyTimebankVm.Initialize(seatInfo, pkt.time_bank_show_now, pkt.time_bank_must_use, pkt.time_bank_remain_time, seatInfo.Timer, false);
             }
             timeBankBtn.SetViewModel(_tableInfo.MyTimebankVm);
         }
@@ -1566,7 +1566,7 @@ namespace RALVEREL
         /// </summary>
         public void PlayWinHoldCards(sbyte seat, int boardIndex, bool isWinPot, List<byte> cards)
         {
-            int idx = _tableInfo.SeatRingViewModel.GetDisplayIndex(seat);
+            int idx = _tableInfo.SeatRingViewModel.ToDisplayIndex(seat);
 
             var playerSeat = _playerSeatController.GetAt(idx);
             if (playerSeat == null)
@@ -1602,7 +1602,7 @@ namespace RALVEREL
         /// </summary>
         public void Draw_P_TGM_Addon_INFO(TournamentPackets.P_TGM_Addon_INFO pkt)
         {
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
             _playerSeatController.GetAt(displayIndex).Refresh(false);
         }
 
@@ -1721,7 +1721,7 @@ namespace RALVEREL
                         // then told they must leave. Confirming disposes the table.
                         if (_tableInfo != null && _tableInfo.IsPublic.Value)
                         {
-                            _tableInfo.Session?.Stop(true);
+                            _tableInfo.Session?.SetNoUse(true);
                             NetworkBridge.Schedule(this.GCKey);
                             Singleton2<PopupManager3>.Instance.ShowMessageBox(this.GCKey,
                                 DialogButtons.OK,
@@ -1871,7 +1871,7 @@ namespace RALVEREL
         {
             _sequences.Main.RestartSequence();
 
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
             // Dead blind chips are animated before the seat's own blind action.
             if (pkt.rBlind.deadChip != 0)
             {
@@ -1952,7 +1952,7 @@ namespace RALVEREL
                 // Starting at the reserved seat, seats are tried in ring order and the first empty
                 // one is taken. For example, with Max 9 and reserve_seat 7, the order is 7, 8, 0,
                 // 1, and so on.
-                PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex((pkt.reserve_seat + i) % _tableInfo.SeatRingViewModel.Max));
+                PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex((pkt.reserve_seat + i) % _tableInfo.SeatRingViewModel.Max));
                 if (null != playerSeat && playerSeat.SeatInfo == null)
                 {
                     isSeated = true;
@@ -1982,8 +1982,8 @@ namespace RALVEREL
             _dealerMarkController.ClearStageEnd();
             _smartHUDBoxController.ClearStageEnd();
             _toolTipController.ClearStageEnd();
-            PacketReservation.ClearTable();
-            _sequences.Showdowns.Clear();
+            PacketReservation.ClearAll();
+            _sequences.Showdowns.RestartAll();
             _communityCardController.ClearStageEnd();
             _chipsController.ClearStageEnd();
             _inputController.ClearStageEnd();
@@ -1994,12 +1994,12 @@ namespace RALVEREL
 
         public void Draw_P_TGM_Bounty_Result_INFO(TournamentPackets.P_TGM_Bounty_Result_INFO pkt)
         {
-            PacketReservation.Push(pkt);
+            PacketReservation.AddPacket(pkt);
         }
 
         private void RefreshSeatsAll()
         {
-            _tableInfo.SeatRingViewModel.Rebuild();
+            _tableInfo.SeatRingViewModel.RefreshDisplayIndexes();
             _playerSeatController.UpdateSeatInfoAll();
             _playerSeatController.Refresh(false);
             _callTimeController.UpdateSeatInfoAll();
@@ -2148,13 +2148,13 @@ namespace RALVEREL
                 return;
             }
 
-            int idx = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+            int idx = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
             var playerSeat = _playerSeatController.GetAt(idx);
 
             SequenceHolder tween;
             // The card opens only if a showdown sequence exists for this display index. Otherwise
             // the packet is ignored.
-            if (playerSeat.IsValid() && playerSeat.HoleCards.IsValid() && _sequences.Showdowns.TryGetSequence(idx, out tween))
+            if (playerSeat.IsValid() && playerSeat.HoleCards.IsValid() && _sequences.Showdowns.TryGetProxy(idx, out tween))
             {
                 Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
                 playerSeat.HoleCards.PlayOpenAll_ShowCard(_tableInfo.GCIndex, SequenceHolder.ExtractSequence(tween), PokerGameExtensions.IsNHPLO(_tableInfo.Game));
@@ -2174,8 +2174,8 @@ namespace RALVEREL
         /// </summary>
         public void Draw_P_RIT_CONFIRM_INFO(PokerPackets3.P_RIT_CONFIRM_INFO pkt)
         {
-            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.proposeSeatIdx));
-            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.confirmSeatIdx));
+            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.proposeSeatIdx));
+            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.confirmSeatIdx));
 
             if (null == proposePlayerSeat || null == confirmPlayerSeat)
             {
@@ -2339,7 +2339,7 @@ namespace RALVEREL
         /// </summary>
         void OnExitOtherMember(sbyte seatIdx, bool bSelf)
         {
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatIdx);
 
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (playerSeat != null)
@@ -2521,7 +2521,7 @@ namespace RALVEREL
         /// </summary>
         void DisplayWin(int seatidx, PotPriority win)
         {
-            int idx = _tableInfo.SeatRingViewModel.GetDisplayIndex(seatidx);
+            int idx = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatidx);
             var playerSeat = _playerSeatController.GetAt(idx);
             if (playerSeat.IsValid() == false)
             {
@@ -2544,7 +2544,7 @@ namespace RALVEREL
             // RestartSequence discards whatever is still queued on the main sequence, so a new
             // result replaces an unfinished previous animation.
             _sequences.Main.RestartSequence();
-            bool isActiveTournament = _tableInfo.Tournament.CheckTournamentActiveState();
+            bool isActiveTournament = _tableInfo.Tournament.IsGameStarted();
 
             if (_chipsController.IsValid())
             {
@@ -2691,11 +2691,11 @@ namespace RALVEREL
                 {
                     if (0 < item.returnHiChip || 0 < item.returnLoChip)
                     {
-                        int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(item.seatIdx);
+                        int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(item.seatIdx);
                         PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                         if (playerSeat != null)
                         {
-                            playerSeat.AcquiredChipsFX.PlayAcquiredChips(SequenceHolder.ExtractSequence(_sequences.Main), item.returnHiChip + item.returnLoChip, PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo), _tableInfo.ClubNo, _tableInfo.BB, _tableInfo.Tournament.CheckTournamentActiveState());
+                            playerSeat.AcquiredChipsFX.PlayAcquiredChips(SequenceHolder.ExtractSequence(_sequences.Main), item.returnHiChip + item.returnLoChip, PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo), _tableInfo.ClubNo, _tableInfo.BB, _tableInfo.Tournament.IsGameStarted());
                         }
                     }
                 }
@@ -2704,7 +2704,7 @@ namespace RALVEREL
                 {
                     if (0 < item.returnHiChip || 0 < item.returnLoChip)
                     {
-                        int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(item.seatIdx);
+                        int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(item.seatIdx);
                         DisplayPlayerChip(displayIndex); // 칩 획득 정도 표시
                     }
                 }
@@ -2739,7 +2739,7 @@ namespace RALVEREL
                     {
                         if (0 < item.returnHiChip || 0 < item.returnLoChip)
                         {
-                            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(item.seatIdx);
+                            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(item.seatIdx);
                             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                             if (playerSeat != null)
                             {
@@ -2753,7 +2753,7 @@ namespace RALVEREL
                     bool isBountySFX = true;
                     foreach (var item in bountyResult.bust_out_list)
                     {
-                        int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(item);
+                        int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(item);
                         PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                         if (playerSeat.IsValid())
                         {
@@ -2765,7 +2765,7 @@ namespace RALVEREL
 
                     foreach (var item in bountyResult.datas)
                     {
-                        int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(item.seat);
+                        int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(item.seat);
                         PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                         if (playerSeat.IsValid() && item.bounty_prize > 0)
                         {
@@ -2779,7 +2779,7 @@ namespace RALVEREL
                 _sequences.Main.Value.AppendCallback(() => {
                     foreach (var item in bountyResult.datas)
                     {
-                        int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(item.seat);
+                        int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(item.seat);
                         PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                         if (playerSeat.IsValid())
                         {
@@ -2867,7 +2867,7 @@ namespace RALVEREL
 
             bool bHasSelfUser;
             // Seats are rebuilt only when the update includes this client.
-            _tableInfo.SeatRingViewModel.Update(out bHasSelfUser);
+            _tableInfo.SeatRingViewModel.RefreshArrangeSeat(out bHasSelfUser);
             if (bHasSelfUser == true)
             {
                 RefreshSeatsAll();
@@ -2894,7 +2894,7 @@ namespace RALVEREL
                 return;
             }
 
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (!playerSeat.IsValid())
             {
@@ -2965,8 +2965,8 @@ namespace RALVEREL
 
         public void Draw_P_RIT_PROPOSE_CMD(PokerPackets3.P_RIT_PROPOSE_CMD pkt)
         {
-            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.proposeSeatIdx));
-            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.confirmSeatIdx));
+            PlayerSeat proposePlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.proposeSeatIdx));
+            PlayerSeat confirmPlayerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.confirmSeatIdx));
 
             if (null == proposePlayerSeat || null == confirmPlayerSeat)
             {
@@ -3003,7 +3003,7 @@ namespace RALVEREL
             _sequences.Main.RestartSequence();
             _inputController?.SetControls(SeatAction.None, true);
 
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (playerSeat != null)
             {
@@ -3104,7 +3104,7 @@ namespace RALVEREL
 
         public void Draw_P_Sitout_Time_INFO(ClubPackets2.P_Sitout_Time_INFO pkt)
         {
-            PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seat));
+            PlayerSeat playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seat));
             if (!playerSeat.IsValid() || playerSeat.SeatInfo == null)
             {
                 return;
@@ -3254,7 +3254,7 @@ namespace RALVEREL
                     {
                         case SitDownState.SD_SITDOWN:
                             {
-                                int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+                                int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
                                 PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
                                 if (playerSeat.IsValid() == true)
                                 {
@@ -3351,7 +3351,7 @@ namespace RALVEREL
                     _tableInfo._join_hand_cnt = pkt.join_hand_cnt;
 
                     _playerSeatController.DisplaySeatTypeAll(false, true);
-                    var playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx));
+                    var playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx));
                     if (playerSeat != null)
                     {
                         playerSeat.DisplaySeatType(is_sitted: true, isAnimation: true);
@@ -3369,7 +3369,7 @@ namespace RALVEREL
             _sequences.Main.RestartSequence();
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
 
-            int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
+            int displayIndex = _tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
             if (playerSeat != null)
             {
@@ -3480,7 +3480,7 @@ namespace RALVEREL
 
         public void SetAppPause(bool isPaused)
         {
-            _tableInfo.Session?.SetPause(isPaused);
+            _tableInfo.Session?.SetAppPause(isPaused);
             if (isPaused)
             {
                 // On pause, animations are stopped, the loading cover is shown, and the timed
@@ -3625,7 +3625,7 @@ namespace RALVEREL
 
             // When the session is known to be disconnected, only the table UI and delayed popups
             // are refreshed. A null session still goes through the full redraw.
-            if (_tableInfo.Session?.IsConnected() == false)
+            if (_tableInfo.Session != null && _tableInfo.Session.GetState() is not (ConnectionState2.connected or ConnectionState2.login_complete))
             {
                 return;
             }
