@@ -2190,15 +2190,15 @@ namespace RALVEREL
             {
                 if (proposePlayerSeat.IsMySeat)
                 {
-                    Singleton2<PopupManager3>.Instance.ShowRunItMultiTime(GetTablePopupController(), GCKey, pkt.is_approve ? RunItMultiTimePopup.RunItState.confirm_3 : RunItMultiTimePopup.RunItState.confirm_4, propose_nickName, (byte)pkt.ritTy, pkt.confirmSeatIdx, null);
+                    Singleton2<PopupManager3>.Instance.ShowRunItMultiTime(GetTablePopupController(), GCKey, pkt.is_approve ? RunItMultiTimePopup.RunItState.propose_agree : RunItMultiTimePopup.RunItState.propose_dis_agree, propose_nickName, (byte)pkt.ritTy, pkt.confirmSeatIdx, null);
                 }
                 else if (confirmPlayerSeat.IsMySeat)
                 {
-                    Singleton2<PopupManager3>.Instance.ShowRunItMultiTime(GetTablePopupController(), GCKey, pkt.is_approve ? RunItMultiTimePopup.RunItState.other_confirm3 : RunItMultiTimePopup.RunItState.other_confirm4, propose_nickName, (byte)pkt.ritTy, pkt.confirmSeatIdx, null);
+                    Singleton2<PopupManager3>.Instance.ShowRunItMultiTime(GetTablePopupController(), GCKey, pkt.is_approve ? RunItMultiTimePopup.RunItState.confirm_agree : RunItMultiTimePopup.RunItState.confirm_dis_agree, propose_nickName, (byte)pkt.ritTy, pkt.confirmSeatIdx, null);
                 }
                 else
                 {
-                    Singleton2<PopupManager3>.Instance.ShowRunItMultiTime(GetTablePopupController(), GCKey, pkt.is_approve ? RunItMultiTimePopup.RunItState.stranger_confirm3 : RunItMultiTimePopup.RunItState.stranger_confirm4, propose_nickName, (byte)pkt.ritTy, pkt.confirmSeatIdx, null);
+                    Singleton2<PopupManager3>.Instance.ShowRunItMultiTime(GetTablePopupController(), GCKey, pkt.is_approve ? RunItMultiTimePopup.RunItState.other_agree : RunItMultiTimePopup.RunItState.other_dis_agree, propose_nickName, (byte)pkt.ritTy, pkt.confirmSeatIdx, null);
                 }
 
                 NetworkHub.Command.upcoming_packet_play_end(GCKey, true);
