@@ -743,6 +743,19 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
     }
 
     /// <summary>
+    /// The lowest slot from 0 to MaxCount-1 that holds no table, or -1 when every slot is taken.
+    /// </summary>
+    public int FindFreeGCIndex()
+    {
+        for (int index = 0; index < MaxCount; index++)
+        {
+            if (!_dict.ContainsKey(index))
+                return index;
+        }
+        return -1;
+    }
+
+    /// <summary>
     /// 사용가능한 gc_index를 돌려준다.
     /// </summary>
     public int FindFreeSeatIndex()

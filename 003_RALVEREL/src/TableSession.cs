@@ -64,7 +64,7 @@ public class TableSession
     public void LoadTimer(LobbyPacketIds.SetSelectTime pkInfo)
     {
         _timerType = (ActionTimerType)pkInfo.type;
-        if (_timerType == ActionTimerType.none)
+        if (_timerType == ActionTimerType.None2)
         {
             _timer = null;
         }
@@ -126,7 +126,7 @@ public class TableSession
     /// </summary>
     public int GetWaitRemaining()
     {
-        if (_timerType == ActionTimerType.none ||
+        if (_timerType == ActionTimerType.None2 ||
             _timerType == ActionTimerType.startWaitTime ||
             _timerType == ActionTimerType.showdownWaitTime ||
             _timerType == ActionTimerType.endWaitTime)
