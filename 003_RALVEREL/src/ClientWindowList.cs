@@ -23,7 +23,7 @@ public class ClientWindowList
 
         for (int i = 0, iend = _items.Count; i < iend; ++i)
         {
-            if (_items[i].GetHandle() != IntPtr.Zero)
+            if (_items[i].Handle != IntPtr.Zero)
             {
                 // inserting widow position
                 tablesInDict.Add(new RALVEREL.Pair<int, TableSession>(i, _items[i]));

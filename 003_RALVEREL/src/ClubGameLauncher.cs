@@ -296,7 +296,7 @@ public class ClubGameLauncher : WindowViewModel
             return;
 
         TableSession session = _gcProcContainer[index];
-        session.UpdateHandle(ItemFactory.GetMainWindowHandle(packet.process_id));
+        session.SetHandle(ItemFactory.GetNativeHandle(packet.process_id));
 
         // Without a main window handle the login data is not sent; packets to the client are
         // routed by the handle registered on the next line.

@@ -12,8 +12,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.BuyinCmd = _pk;
@@ -37,8 +37,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd != 0)
@@ -69,8 +69,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd != 0)
@@ -117,8 +117,8 @@ public static partial class PacketHandlers
             Singleton2<PopupManager3>.Instance.ShowLoading(false, true, "", true, 11f);
 
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -149,8 +149,8 @@ public static partial class PacketHandlers
             Singleton2<PopupManager3>.Instance.ShowLoading(false, true, "", true, 11f);
 
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -174,8 +174,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -264,8 +264,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.IsChatSending = false;
@@ -300,8 +300,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(_pk.data.user_no))
@@ -341,8 +341,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.OnChatEnterInfo(_pk);
@@ -392,8 +392,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -415,8 +415,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             SeatInfo mySeatInfo = table.GetMySeat();
@@ -444,8 +444,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table._join_hand_cnt = _pk.join_hand_cnt;
@@ -464,8 +464,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -482,8 +482,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table._buyin_authorization_exist = 0 < _pk.user_list.Count;
@@ -511,8 +511,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (Singleton2<UserAccount>.Instance.GetUserNo() == _pk.user_no)
@@ -534,8 +534,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd == 0)
@@ -584,8 +584,8 @@ public static partial class PacketHandlers
             }
 
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -635,8 +635,8 @@ public static partial class PacketHandlers
             Singleton2<PopupManager3>.Instance.ForEachOpenPopup<RALVEREL.InGameBuyInAuthorizationPopup>(PopupType2.AuthoBuyIn_Popup, WhenOpenedAuthoBuyInPopup, _gcKey);
 
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table._buyin_authorization_exist = _pk.is_exist;
@@ -660,8 +660,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.ClubDataInfo = _pk;
@@ -696,8 +696,8 @@ public static partial class PacketHandlers
             }
 
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -722,8 +722,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd != 0)
@@ -750,8 +750,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.table_disband)
@@ -791,8 +791,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.SetHandCount(_pk.total_hnd_hst_cnt, _pk.last_stage_no);
@@ -811,8 +811,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View) && UnityExtensions.IsValid(table.View.GetTablePopupController()))
@@ -832,8 +832,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.IncrementHandCount(_pk.stage_no);
@@ -856,8 +856,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             PopupManager3 popupManager = Singleton2<PopupManager3>.Instance;
@@ -980,8 +980,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1002,8 +1002,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1042,8 +1042,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1064,8 +1064,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.OnRealtimeResultFinal(_pk);
@@ -1096,8 +1096,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1114,8 +1114,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1137,8 +1137,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1165,8 +1165,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1190,8 +1190,8 @@ public static partial class PacketHandlers
             if (errorCode == ErrorCode.ls_gs_buyin_insufficient_chip)
             {
                 HoldemTableViewModel table;
-                if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                    table.Model.IsDisposedOrLeaving())
+                if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                    !table.Model.Validate())
                     return true;
 
                 if (UnityExtensions.IsValid(table.View))
@@ -1233,8 +1233,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1256,8 +1256,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.ClubDataInfo.expire_time = _pk.expireTime;
@@ -1287,8 +1287,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (null != table.ClubDataInfo)
@@ -1305,9 +1305,9 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table))
+            if (Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table))
             {
-                table.Model.IsDisposedOrLeaving();
+                !table.Model.Validate();
             }
 
             return true;
@@ -1324,8 +1324,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1352,8 +1352,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))
@@ -1370,8 +1370,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             SeatInfo seatInfo = table.GetSeat(_pk.seat);
@@ -1394,8 +1394,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             table.StageNo = _pk.stageNo;
@@ -1424,8 +1424,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd != 0)
@@ -1460,8 +1460,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             ActionTimerType timeType = _pk.TurnTimeData.timeTy;
@@ -1513,8 +1513,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             ActionTimerType timeType = _pk.timeTy;
@@ -1550,8 +1550,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd == 0)
@@ -1572,8 +1572,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             SeatInfo playerSeatInfo = table.GetSeat(_pk.seatIdx);
@@ -1600,8 +1600,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             Singleton2<UserAccount>.Instance.UpdateNickname(_pk.userData.nickname);
@@ -1616,8 +1616,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (_pk.err_cd != 0)
@@ -1674,8 +1674,8 @@ public static partial class PacketHandlers
         protected override bool CanProcess()
         {
             HoldemTableViewModel table;
-            if (!Singleton2<TableManager>.Instance.TryGetSpecificGckTableAndObs<HoldemTableViewModel>(_gcKey, out table) ||
-                table.Model.IsDisposedOrLeaving())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table) ||
+                !table.Model.Validate())
                 return true;
 
             if (UnityExtensions.IsValid(table.View))

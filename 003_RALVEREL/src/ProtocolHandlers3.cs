@@ -100,7 +100,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -206,7 +206,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -223,7 +223,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -243,7 +243,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -275,7 +275,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -391,7 +391,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -446,7 +446,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -461,7 +461,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -524,7 +524,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused()) return true;
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive()) return true;
 
 			foreach (var showData in _pk.showDataList)
 			{
@@ -560,7 +560,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -590,7 +590,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -629,7 +629,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -676,7 +676,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -717,7 +717,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -741,7 +741,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -808,7 +808,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -828,7 +828,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -848,7 +848,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -863,7 +863,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -892,7 +892,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -921,7 +921,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -941,7 +941,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}
@@ -970,7 +970,7 @@ public static class ProtocolHandlers3
 		{
 			HoldemTableViewModel gameModules;
 
-			if (!Singleton2<TableManager>.Instance.GetGM(_gcKey, out gameModules) || gameModules.Model.IsPaused())
+			if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(_gcKey, out gameModules) || gameModules.Model.IsSessionActive())
 			{
 				return true;
 			}

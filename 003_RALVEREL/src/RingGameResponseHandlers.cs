@@ -81,7 +81,7 @@ public static class RingGameResponseHandlers
 
             // -1 means no free table slot. Entering is refused with a message box, even though the
             // server answered OK.
-            if (Singleton2<TableManager>.Instance.FindAvailableTableIndex() == -1)
+            if (Singleton2<TableManager>.Instance.FindFreeGCIndex() == -1)
             {
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_info"), "Table is full");
                 return false;
