@@ -93,7 +93,7 @@ public static partial class PacketHandlers
 
                 if (UnityExtensions.IsValid(playerSeatController))
                 {
-                    RALVEREL.PlayerSeat playerSeat = playerSeatController.GetAt(table.SeatRingViewModel.ToLayoutSeatIndex(_pk.seatIdx));
+                    RALVEREL.PlayerSeat playerSeat = playerSeatController.GetAt(table.SeatRingViewModel.ToDisplayIndex(_pk.seatIdx));
                     if (null != playerSeat)
                     {
                         playerSeat.DisplayChips();
@@ -915,7 +915,7 @@ public static partial class PacketHandlers
 
             if (UnityExtensions.IsValid(table.View) && _pk.noticeTy == TableNoticeType.hello)
             {
-                int layoutIndex = table.SeatRingViewModel.ToLayoutSeatIndex((int)_pk.param1);
+                int layoutIndex = table.SeatRingViewModel.ToDisplayIndex((int)_pk.param1);
                 RALVEREL.PlayerSeatController playerSeatController = table.View.GetPlayerSeatController();
                 if (UnityExtensions.IsValid(playerSeatController))
                 {

@@ -25,7 +25,7 @@ public class PlayerSeatView : IUiTransformHolder
 		/// </summary>
 		public IUiTransformHolder CreateViewAtSeat(sbyte seatId)
 		{
-			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
+			int index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
 			if (userNo == 0L)
 			{
@@ -36,7 +36,7 @@ public class PlayerSeatView : IUiTransformHolder
 
 		public IUiTransformHolder FindSeat(sbyte seatId)
 		{
-			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
+			int index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
 			if (userNo == 0L)
 			{
@@ -47,7 +47,7 @@ public class PlayerSeatView : IUiTransformHolder
 
 		public IUiTransformHolder CreateViewForSeat(sbyte seatId)
 		{
-			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
+			int index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
 			if (userNo == 0L)
 			{
@@ -58,7 +58,7 @@ public class PlayerSeatView : IUiTransformHolder
 
 		public IUiTransformHolder CreateViewBySeatId(sbyte seatId)
 		{
-			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
+			int index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
 			if (userNo == 0L)
 			{
@@ -69,7 +69,7 @@ public class PlayerSeatView : IUiTransformHolder
 
 		public IUiTransformHolder CreateViewByIndex(sbyte seatId)
 		{
-			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
+			int index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
 			if (userNo == 0L)
 			{
@@ -80,7 +80,7 @@ public class PlayerSeatView : IUiTransformHolder
 
 		public IUiTransformHolder CreateViewFromSeat(sbyte seatId)
 		{
-			int index = _tableInfo.SeatRingViewModel.vqiqvtiuqlr(seatId);
+			int index = _tableInfo.SeatRingViewModel.ToDisplayIndex(seatId);
 			long userNo = _playerSeatController.GetAt(index).UserNo;
 			if (userNo == 0L)
 			{

@@ -51,7 +51,7 @@ public class PlayerStatsViewModel : PanelViewModel
         AvatarModel = new AvatarViewModel(userInfo);
 
         VpipModel = new RunDisplayModel();
-        var myRing = _tableVm.SeatRingViewModel.GetSeatRing(_userNo);
+        var myRing = _tableVm.SeatRingViewModel.FindSeatByUserNo(_userNo);
         if(myRing != null)
         {
             VpipModel.RunIcon.Value = myRing.RunIcon;
@@ -135,7 +135,7 @@ public class PlayerStatsViewModel : PanelViewModel
         // The icon from the live seat ring wins; the one already set is kept if the player has no
         // ring now.
         var runIcon = VpipModel.RunIcon.Value;
-        var ring = _tableVm.SeatRingViewModel.GetSeatRing(_userNo);
+        var ring = _tableVm.SeatRingViewModel.FindSeatByUserNo(_userNo);
         if(ring != null)
             runIcon = ring.RunIcon;
 

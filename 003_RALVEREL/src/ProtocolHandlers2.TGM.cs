@@ -402,7 +402,7 @@ public static class ProtocolHandlers2
                 }
                 // Seat indexes from the server are mapped through the seat ring before they are
                 // used as view slots.
-                int viewIndex = table.SeatRingViewModel.ToViewIndex(_pk.seatIdx);
+                int viewIndex = table.SeatRingViewModel.ToDisplayIndex(_pk.seatIdx);
                 if (!UnityExtensions.IsValid(seatController.GetAt(viewIndex)))
                 {
                     return false;

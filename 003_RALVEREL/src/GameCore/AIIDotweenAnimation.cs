@@ -57,7 +57,7 @@ namespace RALVEREL
                 {
                     // Server seat numbers are mapped to UI indices because the seat ring may be
                     // rotated on screen.
-                    int realSeatIndex = _table.ViewModel.SeatRingViewModel.GetUiIndex(data.seatIdx);
+                    int realSeatIndex = _table.ViewModel.SeatRingViewModel.ToDisplayIndex(data.seatIdx);
                     if (realSeatIndex != -1)
                     {
                         _aiiChips[realSeatIndex].Ready(_clubNo, data.changeChip, payoutTicks);

@@ -124,7 +124,7 @@ namespace RALVEREL
                 return;
             }
 
-            _playerStatusPanel.DisplayChips(_seatInfo.ipwrlvvthnq());
+            _playerStatusPanel.DisplayChips(_seatInfo.GetSeatInfo());
 
             // Only my own seat updates the bet-amount input UI after a chip change.
             if (_seatInfo.IsMySeat && _gameTable != null && _gameTable != null)
@@ -154,7 +154,7 @@ namespace RALVEREL
                 return;
             }
 
-            _playerStatusPanel.DisplayChips(_seatInfo.ipwrlvvthnq());
+            _playerStatusPanel.DisplayChips(_seatInfo.GetSeatInfo());
 
             if (_seatInfo.IsMySeat && _gameTable != null && _gameTable != null)
             {
@@ -266,7 +266,7 @@ namespace RALVEREL
         {
             // && binds tighter than ||. The reserve state is used when bBlock is set, or when seat
             // info exists and its own check is true.
-            if (bBlock || _seatInfo != null && _seatInfo.qjlhwwwktuw())
+            if (bBlock || _seatInfo != null && _seatInfo.IsReserved())
             {
                 SetReserveState();
                 return;
@@ -274,7 +274,7 @@ namespace RALVEREL
             
             // Checks run in priority order: reserve, then play, then hidden on a fold block. The
             // table lookup decides between empty and hidden only when none of those applied.
-            if (_seatInfo != null && _seatInfo.vlrmqwowjqv() == false)
+            if (_seatInfo != null && _seatInfo.IsEmptySeat() == false)
             {
                 SetPlayState();
                 return;
@@ -504,7 +504,7 @@ namespace RALVEREL
         {
             // Clicking does nothing if this is already my seat, the seat is taken, or the seat was
             // never given a display index (-1).
-            if (IsMySeat || (_seatInfo != null && !_seatInfo.vlrmqwowjqv()) || DisplayIndex == -1)
+            if (IsMySeat || (_seatInfo != null && !_seatInfo.IsEmptySeat()) || DisplayIndex == -1)
             {
                 return;
             }
@@ -561,7 +561,7 @@ namespace RALVEREL
 
 
             // My own seat is undimmed only if it has not folded and sujqkpumksn() is false.
-            if (_seatInfo != null && _seatInfo.IsMySeat && !Folded && !_seatInfo.sujqkpumksn())
+            if (_seatInfo != null && _seatInfo.IsMySeat && !Folded && !_seatInfo.IsSittingOut())
                 _playerStatusPanel.RestoreDimmed();
 
             EndLongClick();
@@ -621,13 +621,13 @@ namespace RALVEREL
                 else
                 {
                     var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
-                    if (tableInfo != null && tableInfo.IsWaitingForAction() && !_seatInfo.iiloiippikm(SitDownState.SD_SITPLAY))
+                    if (tableInfo != null && tableInfo.IsWaitingForAction() && !_seatInfo.HasState(SitDownState.SD_SITPLAY))
                     {
                         Folded = true;
                     }
                 }
 
-                suppressed = _seatInfo.sujqkpumksn();
+                suppressed = _seatInfo.IsSittingOut();
                 isMine = _seatInfo.IsMySeat;
             }
 
@@ -786,7 +786,7 @@ namespace RALVEREL
             }
 
             var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
-            if (tableInfo == null || _seatInfo == null || _seatInfo.vlrmqwowjqv())
+            if (tableInfo == null || _seatInfo == null || _seatInfo.IsEmptySeat())
             {
                 return;
             }
@@ -894,7 +894,7 @@ namespace RALVEREL
             {
                 // The display index is mapped to the server seat index and narrowed to sbyte, so
                 // it must be within -128 to 127.
-                NetworkHub.Sender.soprvlnvrur(_gcKey, true, (sbyte)tableInfo.SeatRingViewModel.nlqjmkmpwvj(displayIndex), 16u, ClubWaitKind.none);
+                NetworkHub.Sender.soprvlnvrur(_gcKey, true, (sbyte)tableInfo.SeatRingViewModel.ToArrangeIndex(displayIndex), 16u, ClubWaitKind.none);
             }
         }
 

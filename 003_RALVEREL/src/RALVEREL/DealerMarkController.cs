@@ -70,7 +70,7 @@ namespace RALVEREL
             {
                 // The dealer seat is mapped through the seat ring view model to the location index
                 // used when the marks were built.
-                int ringIndex = this._tableInfo.SeatRingViewModel.vqiqvtiuqlr(this._tableInfo.DealerSeat);
+                int ringIndex = this._tableInfo.SeatRingViewModel.ToDisplayIndex(this._tableInfo.DealerSeat);
                 dealerIndex = ringIndex;
             }
             int index = 0;

@@ -55,7 +55,7 @@ namespace Game.UI
             var user = clubGame.GetMySeat();
             // Shown only for a seated player who has not folded or sat out, at a table whose club
             // data allows straddle.
-            var isShow = user != null && !(user.IsFolded() || user.IsSittingOut()) && clubGame.ClubDataInfo != null &&
+            var isShow = user != null && !(user.IsNotPlaying() || user.IsSittingOut()) && clubGame.ClubDataInfo != null &&
                          clubGame.ClubDataInfo.straddle_yn;
             if (isShow)
             {
