@@ -24,14 +24,14 @@ public class ClubEntryDispatcher
         // The timer restarts before the rebuild, so a second call in the same interval is skipped
         // even if this one throws.
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         // -1 means no club has been entered, so only positive numbers are looked up.
         if (_enteredClubNo > 0)
         {
             // GetClubInfo is dereferenced with no null check, so the entered club number must be
             // known to the club service.
-            num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         // Tables with no club (ClubNo 0 or less) are left out; a table whose club is also the
@@ -40,12 +40,12 @@ public class ClubEntryDispatcher
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
         // The common entry gets its own copy, so whatever it does to that list cannot reach num.
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -72,23 +72,23 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         // This variant uses > 1, so club number 1 is never registered as the entered club here.
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -115,22 +115,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClubAboveOne(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -157,22 +157,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.RestartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 0)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -210,22 +210,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -248,22 +248,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClubAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 1)
             {
-                num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -287,22 +287,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.RestartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 1)
         {
-            num.RegisterClub(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClubAboveOne(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 
@@ -321,22 +321,22 @@ public class ClubEntryDispatcher
         }
 
         _entryUpdateTimer.StartNow();
-        ClubEntryList num = new ClubEntryList();
+        ClubNodeSet num = new ClubNodeSet();
 
         if (_enteredClubNo > 0)
         {
-            num.RegisterClubUnionAboveOne(_clubService.GetClubInfo(_enteredClubNo).UnionNo.Value, _enteredClubNo);
+            num.RegisterClub(_clubService.GetClubModel(_enteredClubNo).UnionNo.Value, _enteredClubNo);
         }
 
         foreach (HoldemTableViewModel clubInfo in Singleton2<TableManager>.Instance.GetTablesOfType<HoldemTableViewModel>())
         {
             if (clubInfo != null && clubInfo.ClubNo > 0)
             {
-                num.RegisterClub(_clubService.GetClubInfo(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
+                num.RegisterClub(_clubService.GetClubModel(clubInfo.ClubNo).UnionNo.Value, clubInfo.ClubNo);
             }
         }
 
-        ClubEntryList res = new ClubEntryList();
+        ClubNodeSet res = new ClubNodeSet();
         res.CopyFrom(num);
         _commonEntry.Process(res);
 

@@ -16,13 +16,13 @@ public static partial class ClubHandlers
 			// In the game process the list is only cached; failures show no popup there.
 			if(AppEnvironment.IsGameProcess())
 			{
-				if(ErrorCode2.no_error_value == packet.err_cd)
-					Singleton2<ClubLobbyManager>.Instance.UpdateInGameClubList(packet.list);
+				if(ErrorCode2.no_error == packet.err_cd)
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 			} else
 			{
-				if(ErrorCode2.no_error_value == packet.err_cd)
+				if(ErrorCode2.no_error == packet.err_cd)
 				{
-					Singleton2<ClubLobbyManager>.Instance.UpdateInGameClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 							
 					var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameMultiTable) as In_Game_Multi_Table_Popup;
 					if(null != popup)
@@ -48,7 +48,7 @@ public static partial class ClubHandlers
 			{
 				if (true == packet.is_requset_club_list)
 				{
-					Singleton2<ClubLobbyManager>.Instance.SetClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyList_v3(packet.list);
 				}
 			} else
 			{
@@ -58,7 +58,7 @@ public static partial class ClubHandlers
 					// uninitialised before this list arrived.
 					bool first_init = !Singleton2<ClubLobbyManager>.Instance._initialized;
 
-					Singleton2<ClubLobbyManager>.Instance.SetClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyList_v3(packet.list);
 					Singleton2<GameViewRegistry>.Instance.GetPageController().RefreshMainLobby(first_init);
 					Singleton2<GameViewRegistry>.Instance.GetPageController().LobbyCareerPanelSetting();
 				}
@@ -120,14 +120,14 @@ public static partial class ClubHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_info.club_no);
 			}
 
 			// The club is cached before the create popup closes, so the completion popup and lobby
 			// see it.
-			Singleton2<ClubLobbyManager>.Instance.AddClub(packet.club_info);
+			Singleton2<ClubLobbyManager>.Instance.ApplyClubInfo(packet.club_info);
 			if(!AppEnvironment.IsGameProcess())
 			{
 				{
@@ -149,7 +149,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value == packet.err_cd)
+			if(ErrorCode2.no_error == packet.err_cd)
 			{
 				// No network wait is hidden here, unlike the first create step.
 				Singleton2<PopupManager3>.Instance.ShowClubCreateComplete(packet.club_info.club_no);
@@ -177,7 +177,7 @@ public static partial class ClubHandlers
 					}
 				}
 			} else
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubSearch) as Lobby_Search_Club_Popup;
 				// If the search popup is gone or no longer valid, it is reopened with the last
@@ -204,7 +204,7 @@ public static partial class ClubHandlers
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			
 			{
-				if(ErrorCode2.no_error_value != packet.err_cd)
+				if(ErrorCode2.no_error != packet.err_cd)
 				{
 					ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 				} else
@@ -225,7 +225,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			// An approval push only triggers a lobby refresh; the packet's contents are not read.
-			NetworkHub.Sender.RequestLobbyRefresh(0, 0, true);
+			NetworkHub.Sender.StartMainLobby(0, 0, true);
 			return true;
 		}
     }
@@ -253,7 +253,7 @@ public static partial class ClubHandlers
 			}
 
 			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_change_has_been_saved"), MessageBoxKind.Confirm);
-			Singleton2<ClubLobbyManager>.Instance.SetClubNotice(packet.club_no, packet.club_notice);
+			Singleton2<ClubLobbyManager>.Instance.UpdateClubLogoImgURL(packet.club_no, packet.club_notice);
 			return true;
 		}
 	}
@@ -263,7 +263,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			} else
@@ -318,7 +318,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -364,7 +364,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				// When the club no longer exists the club lobby is left before the error popup is
 				// shown.
@@ -380,7 +380,7 @@ public static partial class ClubHandlers
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
 
-			Singleton2<ClubLobbyManager>.Instance.SetLobbyViewStart(packet);
+			Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyView_v3(packet);
 
 			Run();
 			// The same is_inbox_noti value is passed for both inbox flags.
@@ -399,7 +399,7 @@ public static partial class ClubHandlers
 			}
 
 			{
-				DictionaryUtils.SetValue(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
+				DictionaryExtensions.AddOrUpdate(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
 
 				EventRouter.Dispatch(SignalNames.ClubLeaderboardButton, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_data.club_no).SetBool("is_leaderboard_icon", packet.is_leaderboard_icon));
 			}
@@ -409,7 +409,7 @@ public static partial class ClubHandlers
 				// Copied into a local so each queued action shows its own notice; the lambda would
 				// otherwise capture the shared loop index.
 				var leaderboardEndNotify = packet.leaderboard_end_notify_list[i];
-				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).Register(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
+				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).AddSorted(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
 				{
 					Singleton2<PopupManager3>.Instance.ShowLeaderboardResult(packet.club_data.club_no, leaderboardEndNotify);
 				}));
@@ -423,7 +423,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			Singleton2<ClubLobbyManager>.Instance.UpdateClubLobbyInfo(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
+			Singleton2<ClubLobbyManager>.Instance.UpdateChipAndTibjeAndPrdp(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
 			
 			EventRouter.Dispatch(SignalNames.UpdateAlert, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_no));
 			EventRouter.Dispatch(SignalNames.ClubLobbyViewUpdateINFO, new HSVariant2().Set("update", packet));
@@ -440,7 +440,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -465,7 +465,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				// 실패했을 경우 조용히 넘기자.
 				return true;
@@ -507,7 +507,7 @@ public static partial class ClubHandlers
 					Singleton2<PopupManager3>.Instance.ShowPrivateRenreVelwordPopup(packet.club_no, 0, packet.table_no);
 				}
 				break;
-			case (int)ErrorCode2.no_error_value:
+			case (int)ErrorCode2.no_error:
 				{
 					// Private tables register their key for this table before the detail is
 					// forwarded to views and popups.
@@ -555,7 +555,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -578,7 +578,7 @@ public static partial class ClubHandlers
 					Singleton2<PopupManager3>.Instance.OpenInsufficientBalancePopup((int)packet.club_no, packet.balance, packet.min_buyin);
 				}
 				break;
-			case ErrorCode2.no_error_value:
+			case ErrorCode2.no_error:
 				{
 					// Views listening for this signal tell the kinds of reply apart by the key:
 					// "add_res", "cancel_res", "update" or "list".
@@ -608,7 +608,7 @@ public static partial class ClubHandlers
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			switch(packet.err_cd)
 			{
-			case ErrorCode2.no_error_value:
+			case ErrorCode2.no_error:
 				{
 					EventRouter.Dispatch(SignalNames.ClubLobbyViewUpdateINFO, new HSVariant2().Set("cancel_res", packet));
 					var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameMultiTable) as In_Game_Multi_Table_Popup;
@@ -637,7 +637,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -660,7 +660,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -674,7 +674,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd && false == AppEnvironment.IsGameProcess())
+			if(ErrorCode2.no_error != packet.err_cd && false == AppEnvironment.IsGameProcess())
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -688,7 +688,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -702,7 +702,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				// On failure the requested flag is flipped back, so the on/off message below and
 				// Run() report the setting that is still in force, not the one that was asked for.
@@ -738,7 +738,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}
@@ -752,7 +752,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			if(ErrorCode2.no_error_value != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no);
 			}

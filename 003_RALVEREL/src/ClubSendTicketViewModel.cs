@@ -115,7 +115,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	
 	private void OnCounterMainResponse(ClubPackets3.P_Club_Counter_Main_RES response)
 	{
-		if (response.err_cd != ELERR.OK)
+		if (response.err_cd != ErrorCode2.no_error)
 			return;
 		if (response.data_list == null)
 			return; // 에러가 존재하지 않지만 정보가 존재하지 않는 종류는 없다고 가정한다.        
@@ -138,7 +138,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 		{
 			members = new SelectableClubMember[response.data_list.Count];
 			for (int i = 0; i < response.data_list.Count; i++)
-				members[i] = new SelectableClubMember(response.data_list[i], IsSelectedUser(response.data_list[i].ud.user_no));
+				members[i] = new SelectableClubMember(response.data_list[i], IsSelectedUser(response.data_list[i].UserData.user_no));
 		}
 
 		// members is null when data_list is empty.
@@ -187,7 +187,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	
 	private void OnContinue()
 	{
-		NetworkHub.Sender.RequestSendTicket(Club.ClubNo, _selectUserList, SelectTourNo, VoucherChip, VoucherExpireDate);
+		NetworkHub.Sender.SendClubTicketPretest(Club.ClubNo, _selectUserList, SelectTourNo, VoucherChip, VoucherExpireDate);
 		// Disabled until the pretest reply arrives, so a second send cannot be made while one is
 		// pending.
 		ContinueCommand.Enabled = false;
@@ -224,7 +224,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 		// Continue is re-enabled even when the pretest fails. In that case the previous tour
 		// number and voucher values are kept.
 		ContinueCommand.Enabled = true;
-		if (response.err_cd != ELERR.OK)
+		if (response.err_cd != ErrorCode2.no_error)
 		{
 			return;
 		}

@@ -118,7 +118,7 @@ public class ClubTicketViewModel : PanelViewModel, IPanelCommands
             MaxDigit = 12,
             IsDot = true,
             DotDigit = 2,
-            Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency_CurrencyID(Club.ClubNo)),
+            Currency = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(Club.ClubNo)),
         };
         Singleton2<PopupManager3>.Instance.ShowVoucherKeypad(NumberKeypadInfo, OnClick_ChangeAssetsHandler, changeResult => { }, () => { }, ThemeMode.Auto);
     }
@@ -166,7 +166,7 @@ public class ClubTicketViewModel : PanelViewModel, IPanelCommands
     {
         // The mark must be set before the request so the permission reply is accepted.
         _sendTicketMarker.MarkSetNext();
-        NetworkHub.Sender.ReqClubMenuPermissionCheck(Club.ClubNo, "p11");
+        NetworkHub.Sender.CheckClubMenuPermission(Club.ClubNo, "p11");
     }
     
     private void OnReqSendTicket(long _targetUserNo, int _targetUserClubNo, int voucher_type, long chip, long expire_date)
@@ -176,7 +176,7 @@ public class ClubTicketViewModel : PanelViewModel, IPanelCommands
         if (_targetUserNo != 0 && _targetUserClubNo != 0)
         {
             ConfirmTicketRequest.Raise();
-            NetworkHub.Sender.ReqClubSendTicket(Club.ClubNo, _targetUserNo, _targetUserClubNo, voucher_type);
+            NetworkHub.Sender.SendTicketPretestMemberDetail(Club.ClubNo, _targetUserNo, _targetUserClubNo, voucher_type);
         }
         else
         {

@@ -3,10 +3,8 @@ using UnityEngine;
 using TMPro;
 using RALVEREL;
 using DG.Tweening;
-using RTLTMPro;
 using UnityEngine.Events;
 
-using LocalizedString = Loxodon.Framework.Localizations.LocalizedString;
 
 /// <summary>
 /// Maps server result codes to localized popups; every path goes through the shared popup and
@@ -326,7 +324,7 @@ public static class ErrorPopups
         return ErrorPopups.ShowErrorCode((int)errorCode, apiName, callbackData, gcKey, messageKey);
     }
 
-    public static bool ShowErrorCode(ErrorCode2 errorCode, string apiName, int callbackData, Int64 gcKey = -1, string messageKey = "")
+    public static bool ShowErrorCode(ErrorCode2 errorCode, string apiName, int callbackData = 0, Int64 gcKey = -1, string messageKey = "")
     {
         return ErrorPopups.ShowErrorCode((int)errorCode, apiName, callbackData, gcKey, messageKey);
     }

@@ -227,7 +227,7 @@ public class HoldemTableViewModel : ContentUnit
 
     public bool CanMakeUnionGame()
     {
-        if (Singleton2<ClubLobbyManager>.Instance.GetClubRole(ClubNo) == 0)
+        if (Singleton2<ClubLobbyManager>.Instance.GetUnionNo(ClubNo) == 0)
             return false;
         if (ClubDataInfo == null)
             return false;
@@ -485,7 +485,7 @@ public class HoldemTableViewModel : ContentUnit
         if (mySeat == null)
             return false;
         mySeat.SitOutNextBB = sitOut;
-        NetworkHub.Sender.SendSeatFlag(GCKey, SeatFlag.sitout_next_turn, mySeat.SitOutNextBB);
+        NetworkHub.Sender.ChangeUserOption(GCKey, SeatFlag.sitout_next_turn, mySeat.SitOutNextBB);
         return true;
     }
 
@@ -501,10 +501,10 @@ public class HoldemTableViewModel : ContentUnit
         if (prize.ty == ItemKind.tdollar)
             return NumberFormatting.FormatSignedChips(prize.amount + Math.Max(0L, prize.added_amount), true, ScalingMode.NotScaled);
         if (prize.added_amount <= 0L)
-            return CurrencyFactory.FormatPrize(prize.ty, prize.amount, prize.name, true);
+            return CurrencyFactory.FormatCurrencyText(prize.ty, prize.amount, prize.name, true);
         return string.Format("{0}+{1}",
             NumberFormatting.FormatSignedChips(Math.Max(0L, prize.added_amount), true, ScalingMode.NotScaled),
-            CurrencyFactory.FormatPrize(prize.ty, prize.amount, prize.name, true));
+            CurrencyFactory.FormatCurrencyText(prize.ty, prize.amount, prize.name, true));
     }
 
     public void IncrementHandCount(long stageNo)
@@ -830,7 +830,7 @@ public class HoldemTableViewModel : ContentUnit
     /// </summary>
     protected override async UniTask DisposeAsync()
     {
-        NetworkHub.Sender.SendTableExit(GCKey);
+        NetworkHub.Sender.CloseConnection(GCKey);
         await UniTask.Delay(200, false, PlayerLoopTiming.Update);
         Singleton2<GameViewRegistry>.Instance.GetPageController().RemoveTableByGCKey(GCKey);
     }
@@ -1089,7 +1089,7 @@ public class HoldemTableViewModel : ContentUnit
 
         // A seat-count mismatch is only logged; the client's seat ring size is kept.
         if (info.max_seat != SeatRingViewModel.Max)
-            Logger.Warn(GetType().Name, "max_seat not match. cl:{0}, sv:{1}", new object[] { SeatRingViewModel.Max, info.max_seat });
+            Logger.LogWarning(GetType().Name, "max_seat not match. cl:{0}, sv:{1}", new object[] { SeatRingViewModel.Max, info.max_seat });
 
         // For cash games a table_no mismatch is logged and the handler stops, so the table number
         // is never overwritten by the server. For sit-and-go it is taken as given, and for MTT it
@@ -1099,7 +1099,7 @@ public class HoldemTableViewModel : ContentUnit
             case GameFormat.none:
                 if (info.table_no != TableNo)
                 {
-                    Logger.Warn(GetType().Name, "table_no not match. cl:{0}, sv:{1}", new object[] { TableNo, info.table_no });
+                    Logger.LogWarning(GetType().Name, "table_no not match. cl:{0}, sv:{1}", new object[] { TableNo, info.table_no });
                     return;
                 }
                 break;
@@ -1108,7 +1108,7 @@ public class HoldemTableViewModel : ContentUnit
                 return;
             case GameFormat.mtt_game:
                 if (info.tournament_id != Tournament.No)
-                    Logger.Warn(GetType().Name, "tournament_id not match. cl:{0}, sv:{1}", new object[] { Tournament.No, info.tournament_id });
+                    Logger.LogWarning(GetType().Name, "tournament_id not match. cl:{0}, sv:{1}", new object[] { Tournament.No, info.tournament_id });
                 TableNo = info.table_no;
                 break;
         }

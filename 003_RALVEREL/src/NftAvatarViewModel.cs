@@ -96,7 +96,7 @@ public class NftAvatarViewModel : PanelViewModel
 		// Searching without a linked wallet sends nothing and gives no feedback.
 		if (!string.IsNullOrWhiteSpace(WalletAddress))
 		{
-			NetworkHub.Sender.iotrjnpthlw(WalletAddress, _contactAddress, _tokenId);
+			NetworkHub.Sender.SearchProfileAvatarNft(WalletAddress, _contactAddress, _tokenId);
 		}
 	}
 
@@ -104,14 +104,14 @@ public class NftAvatarViewModel : PanelViewModel
 	{
 		if (response.err_cd != 0)
 		{
-			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, Singleton2<LocalizationManager>.Instance.Translate(response.ggpass_code));
+			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, Singleton2<LocalizationManager>.Instance.Translate(response.cyverel_code));
 			return;
 		}
 		// Local account state is cleared only after the server confirms; on error the wallet stays
 		// linked and the view stays Linked.
 		Singleton2<UserAccount>.Instance.SetNftWalletAddress(string.Empty);
 		// The server returns the replacement avatar, which is stored in place of the NFT avatar.
-		Singleton2<UserAccount>.Instance.SetAvatar(response.avatar.id, response.avatar.url, response.avatar.ty);
+		Singleton2<UserAccount>.Instance.SetAvatar(response.avatar.id, response.avatar.url, response.avatar.AvatarType);
 		Singleton2<UserAccount>.Instance.ChangeAvatarImage(response.avatar.url);
 		WalletAddress = string.Empty;
 		NftAvatarView = BrowserMode.Explorer;
@@ -163,7 +163,7 @@ public class NftAvatarViewModel : PanelViewModel
 			if (code == YesNoUnknown.YES)
 			{
 				// The request goes out only on YES; state changes wait for OnDisconnectResponse.
-				NetworkHub.Sender.sruokiqrpkk();
+				NetworkHub.Sender.DisconnectProfileAvatarNft();
 			}
 		}, null, SizeCategory.Small, PopupCode.Common);
 	}

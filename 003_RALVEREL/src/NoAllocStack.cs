@@ -9,6 +9,11 @@ public partial class NoAllocStack
     /// </summary>
     private readonly List<KeyedAction> _l = new List<KeyedAction>();
 
+    /// <summary>
+    /// Lower notice types come first, so MembershipComplete is shown before a deep link.
+    /// </summary>
+    private static int CompareEntries(KeyedAction a, KeyedAction b) => a.Key.CompareTo(b.Key);
+
     public void AddSorted(KeyedAction e)
     {
         _l.Add(e);
@@ -68,7 +73,7 @@ public partial class NoAllocStack
         }
 
         e = _l[0];
-        _l.RemoveAt(1);
+        _l.RemoveAt(0);
         return true;
     }
 

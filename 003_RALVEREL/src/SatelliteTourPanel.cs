@@ -8,7 +8,7 @@ using RALVEREL;
 /// Lists upcoming satellite tournaments for one source tour and keeps the first target tournament,
 /// which can be opened from the panel.
 /// </summary>
-public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCommands
+public class SatelliteTourPanel : ItemListViewModel<LimitedRingVM>, IPanelCommands
 {
     public Loxodon.Framework.Commands.SimpleCommand ShowTargetTournamentCommand;
     private readonly LabelViewModel _targetEvent;
@@ -21,7 +21,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     
     private void onNotify_Satellite_Upcoming_List_Update_INFO(LiveTourPackets.P_Satellite_Upcoming_List_Update_INFO inst)
     {
-        if (ErrorCode2.none_error != inst.err_cd)
+        if (ErrorCode2.no_error != inst.err_cd)
         {
             return;
         }
@@ -53,7 +53,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
         base.OnHidePanel();
         // Requests tied to this view id are released before the id is reset, so late replies can
         // be dropped.
-        NetworkHub.Sender.ReleaseViewRequests(_viewId);
+        NetworkHub.Sender.EndSatelliteUpcomingList(_viewId);
         _viewId = -1;
     }
     protected override void OnShowPanel()
@@ -65,7 +65,7 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     }
     private void onSuccess_Satellite_Upcoming_List_Start_RES(LiveTourPackets.P_Satellite_Upcoming_List_Start_RES inst)
     {
-        if (ErrorCode2.none_error != inst.err_cd)
+        if (ErrorCode2.no_error != inst.err_cd)
         {
             // When the game server is gone, the popup closes and the main lobby is refreshed; the
             // error popup is still shown afterwards.
@@ -125,17 +125,17 @@ public class SatelliteTourPanel : ItemListViewModel<TourItemViewModel>, IPanelCo
     protected override void LoadPageData(int page, int count)
     {
         // GCKey is narrowed to int for this request.
-        NetworkHub.Sender.RequestSatelliteUpcomingList(TourInfo.TourNo, (int)GCKey, page, count,
+        NetworkHub.Sender.StartSatelliteUpcomingList(TourInfo.TourNo, (int)GCKey, page, count,
             _viewId);
     }
     public LabelViewModel GetTargetEventHolder() => _targetEvent;
     public LabelViewModel TargetEvent => _targetEvent;
     public LabelViewModel GetTargetEventPanel() => _targetEvent;
     public LabelViewModel GetTargetEventView() => _targetEvent;
-    protected override TourItemViewModel CreateItemViewModel()
+    protected override LimitedRingVM CreateItemViewModel()
     {
         // Items are created with key -1; tapping any item only closes the popup.
-        TourItemViewModel view = new(_container, -1);
+        LimitedRingVM view = new(_container, -1);
         view.OnClickEvent.AddListener(onClick_game_view);
         return view;
     }

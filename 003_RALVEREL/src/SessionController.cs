@@ -13,7 +13,7 @@ public class SessionController : DisposableViewModel
             .Subscribe<ProfileMessages.P_CONN_Logout_RES>(LoginOut_CONN_Logout_RES_INFO);
 
         // The model is created before the factory because the factory takes it as an argument.
-        Model = new NotificationModel(Messenger, container);
+        Model = new NotificationBadge_VM(Messenger, container);
 
         _cache = new NotificationItemViewModelFactory(Messenger, container, Model);
     }
@@ -37,7 +37,7 @@ public class SessionController : DisposableViewModel
 
     private void LoginOut_CONN_Logout_RES_INFO(ProfileMessages.P_CONN_Logout_RES IN_SC_CONN_Logout_RES_INFO)
     {
-        if (ERR_CODE.errok != IN_SC_CONN_Logout_RES_INFO.err_cd)
+        if (ErrorCode2.no_error != IN_SC_CONN_Logout_RES_INFO.err_cd)
             return;
 
         OnRelease();
@@ -47,7 +47,7 @@ public class SessionController : DisposableViewModel
     {
         // Each incoming notification info packet triggers an option request with fixed arguments 0
         // and false; the packet's contents are not read.
-        NetworkHub.Sender.Send_CS_Noti_Option_Request(0, false);
+        NetworkHub.Sender.SendNotification(0, false);
     }
 
     public ClubNotificationViewModel GetViewModel(int Idx)
@@ -55,5 +55,5 @@ public class SessionController : DisposableViewModel
         return _cache.Resolve(Idx);
     }
 
-    public NotificationModel Model { get; private set; }
+    public NotificationBadge_VM Model { get; private set; }
 }

@@ -171,7 +171,7 @@ public class TournamentPanelViewModel : PanelViewModel
         Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         // The current auto buy-in setting for the club is sent along with the edit request, and
         // the server answers with the new value.
-        NetworkHub.Sender.ReqClubAutoBuyinEdit(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
+        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
     }
 
     private void OnShowAuth()
@@ -268,7 +268,7 @@ public class TournamentPanelViewModel : PanelViewModel
         // server stops pushing detail updates for this view.
         if (_viewId != 0)
         {
-            NetworkHub.Sender.ReqExitDetailTourInfo((int)GCKey, _viewId);
+            NetworkHub.Sender.EndMttState((int)GCKey, _viewId);
             _viewId = -1;
         }
 
@@ -309,7 +309,7 @@ public class TournamentPanelViewModel : PanelViewModel
         // popup. A busted player is offered re-entry instead of a fresh registration.
         if (ClubNo <= 0)
         {
-            NetworkHub.Sender.ReqExistTableNoChk(ClubNo, TourNo, TourName, false, -1L);
+            NetworkHub.Sender.RegisterMttBefore(ClubNo, TourNo, TourName, false, -1L);
 
             // 리엔트리 체크
             if (Singleton2<TournamentRegistry>.Instance.IsTourBustedOut(TourNo))
@@ -349,7 +349,7 @@ public class TournamentPanelViewModel : PanelViewModel
         if (tableKey == -1)
         {
             Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, nameof(OnEnter));
-            NetworkHub.Sender.ReqTourJoin(ClubNo, TourNo, 0, true);
+            NetworkHub.Sender.EnterMttTour(ClubNo, TourNo, 0, true);
 
             // 스크롤 뷰 팝업 종료
             ClosePopupCommand.Execute(null);
@@ -1025,6 +1025,6 @@ public class TournamentPanelViewModel : PanelViewModel
         _viewId = RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
 
         // The entry number is narrowed to a byte. A negative GCKey is passed as its own flag.
-        NetworkHub.Sender.ReqEnterDetailTourInfo((int)GCKey, TourNo, (byte)TourInfo.EntryNo, TourInfo.Currency, ClubPermissions.IsManagerOrMaster(TourInfo.Club.Role.Value), TourInfo.Club.UnionNo.Value, ClubNo, _viewId, GCKey < 0, false, null);
+        NetworkHub.Sender.StartMttState((int)GCKey, TourNo, (byte)TourInfo.EntryNo, TourInfo.Currency, ClubPermissions.IsManagerOrMaster(TourInfo.Club.Role.Value), TourInfo.Club.UnionNo.Value, ClubNo, _viewId, GCKey < 0, false, null);
     }
 }

@@ -5,7 +5,7 @@ namespace RALVEREL
     /// <summary>
     /// Base for club popup views. Init stores the club number, which the union lookup then uses.
     /// </summary>
-    public abstract class BaseView : UIMonoBehaviour, IPopupView
+    public abstract class BaseView : UIMonoBehaviour, IResDataInfoReceiver
     {
 
         protected int _clubNo;
@@ -13,7 +13,7 @@ namespace RALVEREL
         /// <summary>
         /// Looked up from the session on every access, so it follows union changes.
         /// </summary>
-        protected int _unionNo { get { return Singleton2<ClubSession>.Instance.GetUnionNo(_clubNo); } }
+        protected int _unionNo { get { return Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo); } }
 
         public virtual void Exit()
         {

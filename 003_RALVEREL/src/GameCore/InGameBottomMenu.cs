@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using RTLTMPro;
 
 namespace RALVEREL
 {
@@ -166,7 +165,7 @@ namespace RALVEREL
 			// The flag flips on each confirmed call, so the same path both requests and cancels
 			// the stand-up, and the sent value always matches the new local state.
 			_tableInfo.Model.IsStandUpRequested = !_tableInfo.Model.IsStandUpRequested;
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
 		}
 
 		public void Refresh()
@@ -202,7 +201,7 @@ namespace RALVEREL
 
 			// Host options show for a manager or master whose member level is zero or less, or
 			// whenever a union game can be made.
-			bool isCreator = (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(_tableInfo.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetMemberLevel(_tableInfo.ClubNo) <= 0) || _tableInfo.CanMakeUnionGame();
+			bool isCreator = (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_tableInfo.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_tableInfo.ClubNo) <= 0) || _tableInfo.CanMakeUnionGame();
 
 			// True when club data exists and either the player cannot sit out or the club has
 			// straddle turned off; it drives the disabled overlay on the straddle item. With no
@@ -308,7 +307,7 @@ namespace RALVEREL
 
 			int clubNo = _tableInfo.ClubNo;
 			// Players get the chip screen and any other grade gets the counter trade screen.
-			if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(clubNo)))
+			if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(clubNo)))
 			{
 				Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(clubNo, true);
 			}
@@ -392,7 +391,7 @@ namespace RALVEREL
 			
 			// The toggle's current selection is sent as the requested straddle state for this
 			// table key.
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
 		}
 	}
 }

@@ -19,9 +19,9 @@ namespace RALVEREL
             ChatMessage info = dataModel.modelData.info;
             if (info == null) return;
             // The avatar widget is optional; the name label below is not guarded the same way.
-            if(ObjectValidator.IsValid(_avatarUi))
+            if(UnityExtensions.IsValid(_avatarUi))
             {
-                _avatarUi.SetProfileImage(new UserAvatar(info.avatar, info.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(info.avatar, info.membership));
                 _avatarUi.SetNickName(info.nickname);
             }
 

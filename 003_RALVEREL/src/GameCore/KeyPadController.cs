@@ -20,7 +20,7 @@ namespace RALVEREL
         private NHPLOInputController _inputController;
 	
         private bool       _is_tour;
-        private ButtonKind _flag;
+        private CoButtonFlags _flag;
 
         private long        _bb;
         private long        _minMoney;
@@ -43,7 +43,7 @@ namespace RALVEREL
             EventRouter.Register(isActive, SignalNames.DisplayChipBB, OnChangeDisplayType);
         }
 
-        private void OnChangeDisplayType(PopupParams e)
+        private void OnChangeDisplayType(HSVariant2 e)
         {
             UpdateKeypad();
         }
@@ -54,13 +54,13 @@ namespace RALVEREL
             // typed value without retyping.
             if (Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb())
             {
-                _key_pad_viewer.text = ChipFormatter.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
+                _key_pad_viewer.text = NumberFormatting.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
                 return;
             }
 
             // Chip mode prefixes the currency subtitle for tour or club chips to the raw typed
             // string.
-            _key_pad_viewer.text = string.Format("{0}{1}", ChipFormatter.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetClubCurrency(_club_no)), _currentValue);
+            _key_pad_viewer.text = string.Format("{0}{1}", NumberFormatting.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubCurrency(_club_no)), _currentValue);
         }
 
         public void ShowKeyPad(bool isActive)
@@ -76,7 +76,7 @@ namespace RALVEREL
             _keypad.SetData(
                 true,
                 _is_tour ? ItemKind.tour_chip : ItemKind.club_chip,
-                Singleton2<ClubSession>.Instance.GetClubCurrency(_club_no),
+                Singleton2<ClubLobbyManager>.Instance.GetClubCurrency(_club_no),
                 sliderMin,
                 _minMoney,
                 _maxMoney,
@@ -86,7 +86,7 @@ namespace RALVEREL
                 true);
         }
 
-        public void SetData(long gcKey, int clubNo, bool isTour, ButtonKind flag, long bb, long minBet, long maxBet,
+        public void SetData(long gcKey, int clubNo, bool isTour, CoButtonFlags flag, long bb, long minBet, long maxBet,
             NHPLOInputController inputController)
         {
             _gcKey         = gcKey;
@@ -98,7 +98,7 @@ namespace RALVEREL
             _maxMoney      = maxBet;
 
             // Only CO_BTN_BET labels the enter key as a bet; every other kind reads as a raise-to.
-            _keypad_enter_text.text = ButtonKind.CO_BTN_BET == flag ? Singleton2<LocalizationService>.Instance.Translate("btn_action_bet") : Singleton2<LocalizationService>.Instance.Translate("label_raise_to");
+            _keypad_enter_text.text = CoButtonFlags.CO_BTN_BET == flag ? Singleton2<LocalizationManager>.Instance.Translate("btn_action_bet") : Singleton2<LocalizationManager>.Instance.Translate("label_raise_to");
             _inputController        = inputController;
         }
 	
@@ -111,7 +111,7 @@ namespace RALVEREL
 
         private void OnClickBet(long money)
         {
-            HoldemTableViewModel player = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
+            HoldemTableViewModel player = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 
             // The table may have closed while the keypad was open; then nothing is sent.
             if (player == null)
@@ -127,10 +127,10 @@ namespace RALVEREL
                     // scale and multiplied by the big blind; e.g. bb 200, value 2.5 BB scaled by
                     // 100 as 250 gives 500 chips. Going through float can lose precision on very
                     // large amounts.
-                    money = (long)(_bb * (money / (float)ChipFormatter.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
+                    money = (long)(_bb * (money / (float)NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
                 }
 
-                PacketHub.Sender.SendGameAction(_gcKey,
+                NetworkHub.Sender.SendSelect(_gcKey,
                     (uint)player.CmdState,
                     ActionButtonMode.Normal,
                     (uint)_flag,
@@ -139,7 +139,7 @@ namespace RALVEREL
                 player.SelectCmd = null;
 
                 // Resets the seat controls to no action once the bet has been sent.
-                if (ObjectValidator.IsValid(_inputController))
+                if (UnityExtensions.IsValid(_inputController))
                     _inputController.SetControls(SeatAction.None, true);
             }
         }

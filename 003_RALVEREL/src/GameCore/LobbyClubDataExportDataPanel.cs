@@ -152,8 +152,8 @@ namespace RALVEREL
             
             _timeZone = timeZone;
 
-            _role = Singleton2<ClubLobbyManager>.Instance.GetClubMyRank(_clubNo);
-            _clubState = Singleton2<ClubLobbyManager>.Instance.GetMyStatus(_clubNo);
+            _role = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo);
+            _clubState = Singleton2<ClubLobbyManager>.Instance.GetMembershipType(_clubNo);
 
             foreach (var item in _items)
             {
@@ -199,7 +199,7 @@ namespace RALVEREL
 
             // Zero-width spaces are trimmed from the address. The end is sent as the day after
             // _endTime, so the last selected day is fully covered.
-            NetworkHub.Sender.EmailExport(_clubNo, _eMailInput.text.Trim('\u200B'), 
+            NetworkHub.Sender.ExportClubData(_clubNo, _eMailInput.text.Trim('\u200B'), 
                 TimeHelpers.ToDateTimeString(_startTime, false),
                 TimeHelpers.ToDateTimeString(_endTime.AddDays(1), false), _timeZone,
                 clubPlayerBalance, _clubState != MembershipRole.Club, clubBalance,

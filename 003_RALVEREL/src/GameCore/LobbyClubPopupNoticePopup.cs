@@ -38,10 +38,10 @@ namespace RALVEREL
             }
             else
             {
-                LayoutFitter.ResetOffsets(rectTransform);
+                UiTextHelpers.ResetOffsets(rectTransform);
             }
 
-            _clubNo = ParamReader.GetClubNo(_vParam, 0);
+            _clubNo = BundleExtensions.GetClubNo(_vParam, 0);
             _noticeVer = _vParam.GetInt("notice_ver");
             
             _titleText.text = _vParam.GetString("title");
@@ -54,7 +54,7 @@ namespace RALVEREL
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The notice version goes as text, e.g. 3 becomes "3", alongside the club number read
             // in ShowPopup.
-            PacketHub.Sender.SendBirdStatistics(global::PopupType.club_notice_popup, _noticeVer.ToString(), _clubNo);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.club_notice_popup, _noticeVer.ToString(), _clubNo);
         }
     }
 }

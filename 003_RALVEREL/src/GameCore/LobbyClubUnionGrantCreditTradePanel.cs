@@ -118,7 +118,7 @@ namespace RALVEREL
             _sendDataIdx = start;
             // The first page asks for one page of rows, later requests for three pages, so fewer
             // round trips are needed while scrolling.
-            NetworkHub.Sender.Club_Union_Credit_UnionMember(_clubNo, _filterOrder, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
+            NetworkHub.Sender.GetClubUnionCreditMain(_clubNo, _filterOrder, _sendDataIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
         }
         #endregion
         public override void ResDataInfo(pk_encoder datas)
@@ -132,7 +132,7 @@ namespace RALVEREL
         private void OnResClubUnionCreditMain(ClubPackets3.P_Club_Union_Credit_Main_RES datas)
         {
             _unionMemberCreditText.text = NumberFormatting.FormatClubChip(datas.club_no, datas.total_club_balance, ScalingMode.Auto);
-            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsUnlimitedChip(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(datas.club_no, datas.club_balance, ScalingMode.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(datas.club_no, datas.club_balance, ScalingMode.Auto);
 
             // idx가 0이면 초기화
             if (datas.s_idx == 0) _recvDataIdx = 0;

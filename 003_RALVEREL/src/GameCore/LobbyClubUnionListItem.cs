@@ -29,7 +29,7 @@ namespace RALVEREL
             // The union number sent when applying is derived from the list position: index 0 gives
             // union 1. It therefore depends on the scroll order matching the numbering.
             _unionNo = sData.index + 1;
-            if (ObjectValidator.IsValid(_clubImg))
+            if (UnityExtensions.IsValid(_clubImg))
             {
                 _clubImg.SetClubImg(unionData.club_no,unionData.club_img);
                 _clubImg.SetMembershipGrade(unionData.membership_level);
@@ -42,7 +42,7 @@ namespace RALVEREL
 
             if (_clubIdText)
             {
-                _clubIdText.text = ChipFormatter.FormatMemberId(unionData.club_id, null);
+                _clubIdText.text = NumberFormatting.FormatMemberId(unionData.club_id, null);
             }
 
             if (_clubMasterNameText)
@@ -50,7 +50,7 @@ namespace RALVEREL
                 _clubMasterNameText.text = String.Format(
                     "{0} <size=20><color=\"#7f8084\">{1}</color></size>",
                     unionData.master_nickname,
-                    ChipFormatter.FormatMemberId(unionData.master_user_id, null)
+                    NumberFormatting.FormatMemberId(unionData.master_user_id, null)
                     );
             }
 
@@ -78,20 +78,20 @@ namespace RALVEREL
             
             if (isJoin)
             {
-                AppearanceUtility.SetActiveSelf(_joinedText.gameObject, true);
-                AppearanceUtility.SetActiveSelf(_applyJoiningButton.gameObject, false);
+                UnityExtensions.SetActiveIfChanged(_joinedText.gameObject, true);
+                UnityExtensions.SetActiveIfChanged(_applyJoiningButton.gameObject, false);
             }
             else
             {
-                AppearanceUtility.SetActiveSelf(_joinedText.gameObject, false);
-                AppearanceUtility.SetActiveSelf(_applyJoiningButton.gameObject, true);
+                UnityExtensions.SetActiveIfChanged(_joinedText.gameObject, false);
+                UnityExtensions.SetActiveIfChanged(_applyJoiningButton.gameObject, true);
                 _applyJoiningButton.onClick.AddListener(OnTappedApplyJoiningButton);
             }
         }
         
         private void OnTappedApplyJoiningButton()
         {
-            PacketHub.Sender.P_Union_Apply_Join(_unionNo);
+            NetworkHub.Sender.P_Union_Apply_Join(_unionNo);
             // The event is raised right after sending and does not wait for any server reply.
             OnApplyJoiningActionEvent?.Invoke();
         }

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using LocalizedText = ColorEntry;
 
 namespace RALVEREL
 {
@@ -99,15 +100,15 @@ namespace RALVEREL
         /// Phase decides first: view, reg and end each map straight to one group, and the reason is
         /// ignored for them. Any other phase is read as running, and the reason then refines it.
         /// </summary>
-        public TourStateColors SelectByPhaseNamedReason(TourPhase phase, StateReason reason)
+        public TourStateColors SelectByPhaseNamedReason(TableSessionEvent phase, TimerState reason)
         {
             switch (phase)
             {
-                case TourPhase.view:
+                case TableSessionEvent.view:
                     return this.Announced;
-                case TourPhase.reg:
+                case TableSessionEvent.Registration:
                     return this.Reg;
-                case TourPhase.end:
+                case TableSessionEvent.end:
                     return this.Ended;
                 // Here time means late registration and standby means standby; any other reason,
                 // including new enum values, falls back to Running, so the method never returns a
@@ -115,9 +116,9 @@ namespace RALVEREL
                 default:
                     switch (reason)
                     {
-                        case StateReason.time:
+                        case TimerState.time:
                             return this.LateReg;
-                        case StateReason.standby:
+                        case TimerState.standby:
                             return this.StandBy;
                     }
                     return this.Running;

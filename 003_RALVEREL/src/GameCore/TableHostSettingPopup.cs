@@ -1,7 +1,6 @@
 using static ClubPackets2;
 using DG.Tweening;
 using tortenia;
-using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -58,7 +57,7 @@ namespace RALVEREL
 
         private void auto_extention_value_change(int auto_extention_value)
         {
-            _auto_extention_text.text = string.Format((1 >= auto_extention_value)?Singleton2<LocalizationService>.Instance.Translate("label_auto_extension_time"):Singleton2<LocalizationService>.Instance.Translate("label_auto_extension_times"), auto_extention_value);
+            _auto_extention_text.text = string.Format((1 >= auto_extention_value)?Singleton2<LocalizationManager>.Instance.Translate("label_auto_extension_time"):Singleton2<LocalizationManager>.Instance.Translate("label_auto_extension_times"), auto_extention_value);
         }
 
         private void auto_extention_slider_value(float value)
@@ -113,7 +112,7 @@ namespace RALVEREL
 
         private void extend_table_time_value_change(int value)
         {
-            _extend_table_text.text = string.Format((1 >= value)?Singleton2<LocalizationService>.Instance.Translate("label_extend_duration_hour"):Singleton2<LocalizationService>.Instance.Translate("label_extend_duration_hours"), value);
+            _extend_table_text.text = string.Format((1 >= value)?Singleton2<LocalizationManager>.Instance.Translate("label_extend_duration_hour"):Singleton2<LocalizationManager>.Instance.Translate("label_extend_duration_hours"), value);
         }
 
         private int get_extend_table_slider_time()
@@ -128,12 +127,12 @@ namespace RALVEREL
         private void disband_table()
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (gc != null)
-                Singleton2<DialogManager>.Instance.ShowMessageBox(gc.GCKey, DialogButton.YesNo, Singleton2<LocalizationService>.Instance.Translate("title_disband_table"),
-                    Singleton2<LocalizationService>.Instance.Translate("info_disband_table"),
-                    Singleton2<LocalizationService>.Instance.Translate("btn_disband"),
-                    Singleton2<LocalizationService>.Instance.Translate("btn_cancel"), disband_message_callback, null, DialogSize.Small, DialogStyle.Common);
+                Singleton2<PopupManager3>.Instance.ShowMessageBox(gc.GCKey, DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_disband_table"),
+                    Singleton2<LocalizationManager>.Instance.Translate("info_disband_table"),
+                    Singleton2<LocalizationManager>.Instance.Translate("btn_disband"),
+                    Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), disband_message_callback, null, SizeCategory.Small, PopupCode.Common);
         }
 
         private int get_auto_extention_value()
@@ -151,7 +150,7 @@ namespace RALVEREL
             // Every control is reset and the toggles are disabled until the option response
             // reaches ResDataInfo.
             _expire_time = _vParam.GetLong("expire_time");
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (gc == null)
                 return false;
 
@@ -169,7 +168,7 @@ namespace RALVEREL
             _auto_extention.interactive = false;
             auto_extention_value_change(0);
             extend_table_time_value_change(0);
-            PacketHub.Sender.RequestClubOption(_gcKey);
+            NetworkHub.Sender.SendClubOption(_gcKey);
             return true;
         }
 
@@ -182,7 +181,7 @@ namespace RALVEREL
                 if (_pk.auto_extension_max_cnt == 0)
                 {
                     _auto_extention.SetSelect(false);
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-150201"), ToastKind.Confirm, -1);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-150201"), MessageBoxKind.Confirm, -1);
                 }
                 else
                 {
@@ -214,7 +213,7 @@ namespace RALVEREL
             var auth_value = get_extend_table_slider_time() != 0;
             if (!auto_extention_value && !auth_value)
                 return;
-            PacketHub.Sender.SendClubOption(_gcKey, false, false, false, auto_extention_value, auto_extention_value_2, (ushort)(get_extend_table_slider_time()*60));
+            NetworkHub.Sender.ChangeClubOption(_gcKey, false, false, false, auto_extention_value, auto_extention_value_2, (ushort)(get_extend_table_slider_time()*60));
         }
 
         private void extend_table_slider_value_changed()
@@ -225,15 +224,15 @@ namespace RALVEREL
         private void autho_click(bool is_on)
         {
             // The buy-in change is sent immediately, not on close.
-            PacketHub.Sender.SendClubOption(_gcKey, false, true, is_on, false, 0, 0);
+            NetworkHub.Sender.ChangeClubOption(_gcKey, false, true, is_on, false, 0, 0);
         }
 
-        private void disband_message_callback(DialogResult button, object object_data)
+        private void disband_message_callback(YesNoUnknown button, object object_data)
         {
-            if (button == DialogResult.Yes)
+            if (button == YesNoUnknown.Yes)
             {
                 ClosePopup(false);
-                PacketHub.Sender.SendClubOption(_gcKey, true, false, false, false, 0, 0);
+                NetworkHub.Sender.ChangeClubOption(_gcKey, true, false, false, false, 0, 0);
             }
         }
 

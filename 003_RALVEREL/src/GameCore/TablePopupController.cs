@@ -163,14 +163,14 @@ namespace RALVEREL
         
         
         // 전체화면 팝업을 나타냄
-        public bool OpenPopup(PopupParams name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
+        public bool OpenPopup(HSVariant2 name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
         {
             // The layer object becomes the new pop-up's parent, so the layer decides which group
             // of windows it is drawn with.
             GameObject parent = GetChildObject(controller);
             if (!UnityExtensions.IsValid(parent))
             {
-                Logger.Error("TablePopupController", "popup parent is null");
+                Logger.LogError("TablePopupController", "popup parent is null");
                 return false;
             }
 
@@ -182,7 +182,7 @@ namespace RALVEREL
 
             if (result != ShowPrefabResult.Succeeded)
             {
-                Logger.Error("TablePopupOpenController", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(name, null), result.ToString());
+                Logger.LogError("TablePopupOpenController", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(name, null), result.ToString());
                 return false;
             }
 
@@ -251,7 +251,7 @@ namespace RALVEREL
         // 특정 타입의 팝업을 얻음
         public bool TryGetPopup<T>(PopupType2 name, out T popup) where T : BasePopupMonoBehaviour
         {
-            return _controller.TryGetPopup<T>(name, out popup);
+            return _controller.TryGetPopupByType<T>(name, out popup);
         }
 
         /// <summary>

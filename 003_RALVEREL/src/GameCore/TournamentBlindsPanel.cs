@@ -18,7 +18,7 @@ namespace RALVEREL
 		[SerializeField]
 		private Toggle[] _blindToggles;
 
-		private BlindSchedule _siNo;
+		private TableTypeId _siNo;
 
 		private AnimationSpeed _blindUpSpeedSet;
 
@@ -68,7 +68,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					PacketHub.Sender.Send_P_Req_Tour_Blind_Info(0, p_Blind_Pair.blind_set_no, 0, true);
+					NetworkHub.Sender.GetBlindsDetailInfo(0, p_Blind_Pair.blind_set_no, 0, true);
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace RALVEREL
 			base.Enter();
 			// The latest blind list is requested on every Enter, which in turn refreshes the
 			// selection.
-			PacketHub.Sender.Send_P_Req_Tour_Blind_Latest(_siNo);
+			NetworkHub.Sender.GetBlindsLatest(_siNo);
 		}
 
 		private void ProcBlindStructure(LiveTourPackets.P_Tour_Blinds_Detail_Info_RES _res)
@@ -138,7 +138,7 @@ namespace RALVEREL
 		/// <summary>
 		/// Must run before Start so the toggle for the initial speed is turned on.
 		/// </summary>
-		public void Init(int clubNo, BlindSchedule _siNo, AnimationSpeed upSpeedInit)
+		public void Init(int clubNo, TableTypeId _siNo, AnimationSpeed upSpeedInit)
 		{
 			base.Init(clubNo);
 			_clubNo = clubNo;
@@ -146,7 +146,7 @@ namespace RALVEREL
 			_blindUpSpeedSet = upSpeedInit;
 		}
 
-		public void InitBlindsPanel(int clubNo, BlindSchedule _siNo, AnimationSpeed upSpeedInit)
+		public void InitBlindsPanel(int clubNo, TableTypeId _siNo, AnimationSpeed upSpeedInit)
 		{
 			base.Init(clubNo);
 			_clubNo = clubNo;

@@ -88,11 +88,11 @@ namespace RALVEREL
                 // plain registration.
                 if (_registrationRes.do_autho_buyin_register)
                 {
-                    NetworkHub.Sender.Send_Req_MTT_Club_Buyin_Before(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetMyClubMembershipNo(_clubNo), (int)_gcKey);
+                    NetworkHub.Sender.Send_Req_MTT_Club_Buyin_Before(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), (int)_gcKey);
                 }
                 else
                 {
-                    NetworkHub.Sender.Send_Req_MTT_Registration_Before(_clubNo, _tour_no, 1, isReEntry, (int)_gcKey);
+                    NetworkHub.Sender.RegisterMttBefore(_clubNo, _tour_no, _tourName, isReEntry, (int)_gcKey);
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace RALVEREL
                     gckey = GetGCKey();
                 }
 
-                NetworkHub.Sender.Send_Req_MTT_Registration_Before(_registrationRes.club_no, _tour_no, _tourName, true, gckey);
+                NetworkHub.Sender.RegisterMttBefore(_registrationRes.club_no, _tour_no, _tourName, true, gckey);
             }
         }
 
@@ -166,7 +166,7 @@ namespace RALVEREL
             _tourName = _vParam.GetText("tour_name");
             int reEntryMsg = _vParam.GetInt("re_entry");
 
-            NetworkHub.Sender.Send_Req_MTT_Registration_Before(_clubNo, _tour_no, _tourName, reEntryMsg == 1, _gcKey);
+            NetworkHub.Sender.RegisterMttBefore(_clubNo, _tour_no, _tourName, reEntryMsg == 1, _gcKey);
 
             return true;
         }

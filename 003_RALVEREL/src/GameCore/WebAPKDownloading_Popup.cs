@@ -11,10 +11,10 @@ namespace RALVEREL
 		[SerializeField]
 		private Text _download_per_text = default;
 
-		public void OnCloseQuitMessageBox(DialogResult button, object context)
+		public void OnCloseQuitMessageBox(YesNoUnknown button, object context)
 		{
-			if (button == DialogResult.YES)
-				AppQuitter.ShutdownSafely();
+			if (button == YesNoUnknown.Yes)
+				AppEnvironment.ShutdownSafely();
 		}
 
 		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;
@@ -39,7 +39,7 @@ namespace RALVEREL
 		{
 			var rt = transform.GetComponent<RectTransform>();
 			if (rt != null)
-				LayoutFitter.ResetOffsets(rt);
+				UiTextHelpers.ResetOffsets(rt);
 
 			return true;
 		}
@@ -47,7 +47,7 @@ namespace RALVEREL
         public void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape))
-                ScreenStateChecker.HandleBackKey();
+                SceneRouter.HandleBackKey();
         }
 	}
 }

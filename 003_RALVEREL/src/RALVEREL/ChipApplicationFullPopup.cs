@@ -1,7 +1,6 @@
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Converters;
-using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -32,7 +31,7 @@ namespace RALVEREL
             
             bindSet.Bind(_keypad).For(v => v.onComplete).To(vm => vm.ApplicationCommand);
             bindSet.Bind(_keypad).For(v => v.onChangeValue).To(vm => vm.OnChangeKeyPadCommand);
-            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();
+            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(FormatterRegistry.ChipImage).OneTime();
         }
     }
 }

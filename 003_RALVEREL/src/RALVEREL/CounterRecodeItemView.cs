@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-    public class CounterRecodeItemView : LoxodonOSAScrollItemFixedView<ClubMemberViewModel>
+    public class CounterRecodeItemView : LoxodonOSAScrollItemFixedView<RecodeItemViewModel>
     {
         #region Serialized Fields
         [SerializeField]
@@ -88,13 +88,13 @@ namespace RALVEREL
         }
         #endregion
         #region BindingOSAItemViewBase
-        protected override void OnCreateBindings(BindingSet<ViewBase<ClubMemberViewModel>, ClubMemberViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<ViewBase<RecodeItemViewModel>, RecodeItemViewModel> bindingSet)
         {
             // Assigning RecodeItemData runs the visibility logic above whenever vm.Data changes.
             bindingSet.Bind(this).For(v => v.RecodeItemData).To(vm => vm.Data).OneWay();
-            bindingSet.Bind(_recordChipsText).For(v => v.text).ToExpression(vm => ChipFormatter.FormatSignedChipsByType(vm.Club.ClubNo, vm.Data.Trade.plus_or_minus, vm.Data.Trade.change_balance)).OneWay();          
-            bindingSet.Bind(_recordDateText).For(v => v.text).To(vm => vm.Data.Trade.date).WithConversion(ChipConverters.LocalTime).OneWay();
-            bindingSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.Data.Trade.is_agent_balance).WithConversion(ChipConverters.ChipImage).OneWay();
+            bindingSet.Bind(_recordChipsText).For(v => v.text).ToExpression(vm => NumberFormatting.FormatSignedChipsByType(vm.Club.ClubNo, vm.Data.Trade.plus_or_minus, vm.Data.Trade.change_balance)).OneWay();          
+            bindingSet.Bind(_recordDateText).For(v => v.text).To(vm => vm.Data.Trade.date).WithConversion(FormatterRegistry.LocalTime).OneWay();
+            bindingSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.Data.Trade.is_agent_balance).WithConversion(FormatterRegistry.ChipImage).OneWay();
             bindingSet.Bind(_memberClubText).For(v => v.text).To(vm => vm.MemberClubName).OneWay();
             // The club row stays hidden when the member club name is null, empty or whitespace.
             bindingSet.Bind(_memberClubGo).For(v => v.Active).ToExpression(vm => !string.IsNullOrWhiteSpace(vm.MemberClubName)).OneWay();
@@ -104,7 +104,7 @@ namespace RALVEREL
         #endregion
 
         #region BindingScrollItem
-        protected override void OnSetData(ClubMemberViewModel data)
+        protected override void OnSetData(RecodeItemViewModel data)
         {
             base.OnSetData(data);
             // The left avatar is the manager and the right one is the member, set on each data

@@ -200,7 +200,7 @@ namespace RALVEREL
 
         public void OnclickAutoStartButton()
         {
-            NetworkHub.Sender.client_game_start(this.GCKey);
+            NetworkHub.Sender.StartClubGame(this.GCKey);
         }
 
         public void Draw_P_Time_INFO(ClubPackets2.P_Time_INFO pkt)
@@ -404,13 +404,13 @@ namespace RALVEREL
             if (_bbjBannerToggle.IsValid())
             {
                 // GetClubInfo must return club info for this club, or this throws.
-                _bbjBannerToggle.SetActive(serviceContainer.Resolve<ClubService>().GetClubInfo(_tableInfo.ClubNo).BBJ.UseJackpot);
+                _bbjBannerToggle.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).BBJ.UseJackpot);
                 _bbjBannerToggle.BBJBanner.SetViewModel(_bbjBannerViewModel);
             }
 
             if (_ringInformationPanel.IsValid())
             {
-                _ringInformationPanel.BBJBannerObj.SetActive(serviceContainer.Resolve<ClubService>().GetClubInfo(_tableInfo.ClubNo).BBJ.UseJackpot);
+                _ringInformationPanel.BBJBannerObj.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).BBJ.UseJackpot);
                 _ringInformationPanel.BBJBanner.SetViewModel(_bbjBannerViewModel);
             }
 
@@ -2329,7 +2329,7 @@ namespace RALVEREL
             {
                 // The server is told the buy-in was cancelled before the shortfall popup opens, so
                 // the pending request does not hang.
-                NetworkHub.Sender.buyin_res(GCKey, ChipTransactionKind.cancel, 0); // 취소
+                NetworkHub.Sender.SendBuyin(GCKey, ChipTransactionKind.cancel, 0); // 취소
                 Singleton2<PopupManager3>.Instance.ShowInsufficientBalance(GetTablePopupController(), GCKey, false, 0, 0, 0);
             }
         }
@@ -2817,13 +2817,13 @@ namespace RALVEREL
 
             if (_tableInfo.ClubDataInfo.authorized_buyin_on == true)
             {
-                var requestCount = Singleton2<ClubLobbyManager>.Instance.GetBuyInAuthorizationRequestCount(_tableInfo.ClubNo);
+                var requestCount = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_tableInfo.ClubNo);
                 // With no pending requests, only managers or masters see the button on a cash
                 // table. With requests, union permission decides.
                 if (requestCount == 0)
                 {
                     bActive = PokerGameExtensions.IsCashTable(_tableInfo.SiNo)
-                        && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberType(_tableInfo.ClubNo));
+                        && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_tableInfo.ClubNo));
                 }
                 else
                 {
@@ -2903,7 +2903,7 @@ namespace RALVEREL
 
             if (await playerSeat.ProcessCheckSitAsync())
             {
-                NetworkHub.Sender.seat_cmd_res(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
+                NetworkHub.Sender.SendSeat(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
             }
         }
 
@@ -2918,7 +2918,7 @@ namespace RALVEREL
             // first run the client-side sit check.
             if (_tableInfo.IsPublic.Value || PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo))
             {
-                NetworkHub.Sender.seat_cmd_res(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
+                NetworkHub.Sender.SendSeat(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
                 return;
             }
 
@@ -3245,7 +3245,7 @@ namespace RALVEREL
 #region RETURN With Error
             // Error branch: only a failed sit-down or sit-out request gets UI feedback. A failed
             // stand-up clears the stand-up flag so it can be requested again.
-            if (pkt.err_cd != ErrorCode.OK)
+            if (pkt.err_cd != ErrorCode.no_error)
             {
                 if (pkt.isAdd)
                 {
@@ -3577,7 +3577,7 @@ namespace RALVEREL
         {
             // The rabbit hunt notice is sent before the animation, even when the card count
             // matches no street.
-            NetworkHub.Sender.NotiForRabbitHunt(this.GCKey, 0);
+            NetworkHub.Sender.ShowRabbitCard(this.GCKey, 0);
 
             if (null != _communityCardController)
             {

@@ -28,7 +28,7 @@ namespace RALVEREL
             // 변동사항이 없는 경우 무시.
             if (_sendDataIdx == sendIdx) return;
             _sendDataIdx = sendIdx;
-            PacketHub.Sender.mhkpmiplthw(_clubNo, _agentNo, sendIdx, sendIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3,_hideToggle.IsSelected() ,_searchText);
+            NetworkHub.Sender.SearchClubAgentDownline(_clubNo, _agentNo, sendIdx, sendIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3,_hideToggle.IsSelected() ,_searchText);
         }
 
         public override void ResDataInfo(pk_encoder res)
@@ -39,7 +39,7 @@ namespace RALVEREL
 
         private void SaveAction()
         {
-            PacketHub.Sender.kpjsniqswlw(_clubNo, _agentNo, _agentName, _modifyUsers);
+            NetworkHub.Sender.EditClubAgentDownline(_clubNo, _agentNo, _agentName, _modifyUsers);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace RALVEREL
                         user_name = user.name,
                         user_id = user.user_id,
                         avatar_url = user.avatar.url,
-                        avatar_ty = user.avatar.ty,
+                        avatar_ty = user.avatar.AvatarType,
                         user_membership = user.user_membership,
                         user_no = user.user_no,
                         role = user.role

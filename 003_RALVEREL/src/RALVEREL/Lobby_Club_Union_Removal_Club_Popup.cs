@@ -22,11 +22,11 @@ namespace RALVEREL
 			_keypad.Clear();
 		}
 
-		public void OnClickConfirm(ChipValue data)
+		public void OnClickConfirm(StringLongPair data)
 		{
 			// Sends the keypad input as a string, together with the club numbers that ShowPopup
 			// read.
-			PacketHub.Sender.S2C_Requset_Club_Detache(_club_no, _target_club_no, data.StringValue);
+			NetworkHub.Sender.S2C_Requset_Club_Detache(_club_no, _target_club_no, data.StringValue);
         }
 
 		public override PopupType2 PopupType => PopupType2.Union_Removal_Club;
@@ -35,11 +35,11 @@ namespace RALVEREL
 		{
 			var transression = this.transform.GetComponent<RectTransform>();
 			if (transression != null)
-				LayoutFitter.ResetOffsets(transression);
+				UiTextHelpers.ResetOffsets(transression);
 
 			// Falls back to 0 when no club number is given. This must run before the keypad
 			// confirms.
-			_club_no = ParamReader.GetClubNo(_vParam, 0);
+			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			_target_club_no = _vParam.GetInt("target_club_no");
 			return true;
 		}

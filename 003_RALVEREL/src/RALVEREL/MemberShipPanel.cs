@@ -57,7 +57,7 @@ namespace RALVEREL
             
             // Header fields (picture, name, id, expiry) are filled only when the info reply
             // reaches ResDataInfo, not here.
-            NetworkHub.Sender.ClubMemberShipInfo(_clubNo);
+            NetworkHub.Sender.GetClubMembershipInfo(_clubNo);
         }
         #endregion
 
@@ -106,7 +106,7 @@ namespace RALVEREL
                 // through HandleClubInfoUpdate.
                 case PurchasePackets.P_Club_Membership_Purchase_RES _:
                     // 멤버쉽 구매 완료
-                    NetworkHub.Sender.ClubMemberShipInfo(_clubNo);
+                    NetworkHub.Sender.GetClubMembershipInfo(_clubNo);
                     break;
                 
             }
@@ -119,7 +119,7 @@ namespace RALVEREL
         
         void HandleClubInfoUpdate(PurchasePackets.P_Club_Membership_Info_RES pkt)
         {
-            ClubPackets._s_club_lobby_data club = Singleton2<ClubLobbyManager>.Instance.GetClub(_clubNo);
+            ClubPackets._s_club_lobby_data club = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_clubNo);
             // If the lobby manager has no data for this club, nothing on the screen is updated,
             // including diamonds and expiry.
             if (!(club is null))

@@ -129,7 +129,7 @@ namespace RALVEREL
                 _db_start_idx = 0;
             }
             
-            NetworkHub.Sender.TDollar_History_REQ(_view_uid, _ft_history_ty, s_idx, _panel.GetPageCnt(), _db_start_idx );
+            NetworkHub.Sender.GetMeTDollarHistory(_view_uid, _ft_history_ty, s_idx, _panel.GetPageCnt(), _db_start_idx );
 
         }
 
@@ -166,7 +166,7 @@ namespace RALVEREL
                 // A page that does not continue where the list ends would open a gap, so the rest
                 // is dropped.
                 if(real_pos != 0 && real_pos > (_group_list.Count - _group_item_count)) {
-                    Logger.Error("TDollar_History", $"Draw_P_ME_TDollar_History_RES real_pos:{real_pos} pre_list_cnt:{_group_list.Count - _group_item_count}");
+                    Logger.LogError("TDollar_History", $"Draw_P_ME_TDollar_History_RES real_pos:{real_pos} pre_list_cnt:{_group_list.Count - _group_item_count}");
                     return;  
                 } 
 

@@ -16,12 +16,12 @@ namespace RALVEREL
             var ll = gameObject.transform.GetComponent<RectTransform>();
             if (ll != null)
             {
-                LayoutFitter.Apply(ll);
+                UiTextHelpers.ResetOffsets(ll);
             }
 
-            _title_text.text = _vParam.GetValue("title");
+            _title_text.text = _vParam.GetText("title");
 
-            var url = _vParam.GetValue("url");
+            var url = _vParam.GetText("url");
             // A new UniWebView component is added on each ShowPopup call, so showing this popup
             // again adds another component to the same controller object.
             var webView = _webview_controller.AddComponent<UniWebView>();

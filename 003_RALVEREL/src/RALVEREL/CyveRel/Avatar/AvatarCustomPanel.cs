@@ -1,18 +1,17 @@
 using RALVEREL.CyveRel.Avatar;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
 namespace RALVEREL.CyveRel.Avatar
 {
-    public class AvatarCustomPanel : PanelBase<AvatarChangeView>
+    public class AvatarCustomPanel : PanelBase<CustomAvatarViewModel>
     {
         /***********************************************
          * Unity Member
          * ********************************************/
         [SerializeField] private Button[] _customButtons;
 
-        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<AvatarChangeView>, AvatarChangeView> bindingSet)
+        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<CustomAvatarViewModel>, CustomAvatarViewModel> bindingSet)
         {
             base.BindCommands(bindingSet);
             foreach (var item in _customButtons)
@@ -23,6 +22,6 @@ namespace RALVEREL.CyveRel.Avatar
             }
         }
         
-        public override string PanelName => panelKey.Custom.ToString();
+        public override string PanelName => AvatarPageState.Custom.ToString();
     }
 }
