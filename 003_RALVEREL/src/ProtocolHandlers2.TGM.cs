@@ -14,7 +14,7 @@ public static class ProtocolHandlers2
         {
             // A missing or paused table ends handling here, so no tournament state or view is
             // touched for that packet.
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -33,7 +33,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -74,7 +74,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -186,13 +186,13 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
             // The final result is stored and the session closed before any popup, so every later
             // branch sees a finished table.
-            table.SetRealtimeResultFinal(_pk);
+            table.OnTGRealtimeResultFinal(_pk);
             table.Session?.SetFinished(true);
             NetworkBridge.Schedule(_gcKey);
             table.ReleaseTableSeq();
@@ -265,7 +265,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -281,7 +281,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -306,7 +306,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -363,7 +363,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -376,7 +376,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -402,7 +402,7 @@ public static class ProtocolHandlers2
                 }
                 // Seat indexes from the server are mapped through the seat ring before they are
                 // used as view slots.
-                int viewIndex = table.SeatRingViewModel.ToViewIndex(_pk.seatIdx);
+                int viewIndex = table.SeatRingViewModel.ToDisplayIndex(_pk.seatIdx);
                 if (!UnityExtensions.IsValid(seatController.GetAt(viewIndex)))
                 {
                     return false;
@@ -424,7 +424,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -448,7 +448,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel tableInfo) || tableInfo.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel tableInfo) || tableInfo.Model.IsSessionActive())
             {
                 return true;
             }
@@ -469,7 +469,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }

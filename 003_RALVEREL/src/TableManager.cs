@@ -242,7 +242,7 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
 
         // Tournament info is closed after the request for any tournament kind, whether the table
         // was new or already open.
-        if (PokerGameExtensions.IsTournamentKind(createData.SiNo))
+        if (PokerGameExtensions.IsTournamentOrSng(createData.SiNo))
             Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
     }
 
@@ -672,9 +672,9 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
         }
     }
 
-    public override void Dispose()
+    public override void Reset()
     {
-        base.Dispose();
+        base.Reset();
         _subscriber.Dispose();
     }
 
@@ -740,6 +740,19 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
     {
         if (TryGetTableAt(FocusedGCIndex - 1, out var previousTable))
             onMoveTable?.Invoke(FocusedGCIndex - 1, instant);
+    }
+
+    /// <summary>
+    /// The lowest slot from 0 to MaxCount-1 that holds no table, or -1 when every slot is taken.
+    /// </summary>
+    public int FindFreeGCIndex()
+    {
+        for (int index = 0; index < MaxCount; index++)
+        {
+            if (!_dict.ContainsKey(index))
+                return index;
+        }
+        return -1;
     }
 
     /// <summary>
