@@ -114,9 +114,9 @@ public class PCVersionMenu : ViewBase<TableTitleViewModel>
         _gcObj.SetActive(AppEnvironment.IsGameProcess());
     }
 
-    protected override void jknimulorlv(TableTitleViewModel viewModel)
+    protected override void ApplyDataContext(TableTitleViewModel viewModel)
     {
-        base.jknimulorlv(viewModel);
+        base.ApplyDataContext(viewModel);
         // Binding enables input only. The alpha set to 0 in Awake is not raised here.
         _bodyCanvasGroup.interactable = true;
         _bodyCanvasGroup.blocksRaycasts = true;

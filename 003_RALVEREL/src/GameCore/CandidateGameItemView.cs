@@ -117,13 +117,13 @@ namespace RALVEREL
         /// Caches the club number for later draws. Any draw made before this runs uses _clubNo's
         /// default of 0.
         /// </summary>
-        protected override void jknimulorlv(SelectableItemViewModel viewModel)
+        protected override void ApplyDataContext(SelectableItemViewModel viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.ApplyDataContext(viewModel);
             this._clubNo = viewModel.Club.ClubNo;
         }
 
-        protected override void rqwhklmvuqk(BindingSet<ViewBase<SelectableItemViewModel>, SelectableItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<SelectableItemViewModel>, SelectableItemViewModel> bindingSet)
         {
             bindingSet.Bind(this._selectButton).For(v => v.onClick).To(vm => vm.ClickCommand);
             bindingSet.Bind(this._selectGo).For(v => v.Active).To(vm => vm.IsSelect).OneWay();

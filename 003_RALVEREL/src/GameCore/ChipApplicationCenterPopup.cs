@@ -57,9 +57,9 @@ namespace RALVEREL
 			_displayText.gameObject.SetActive(!string.IsNullOrWhiteSpace(text));
 		}
 
-		protected override void OnBind(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindingSet)
 		{
-			base.OnBind(bindingSet);
+			base.OnCreateBindings(bindingSet);
 			bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ApplicationCommand);
 			bindingSet.Bind(_chipInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.ChipInput).TwoWay();
 			bindingSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();

@@ -17,17 +17,17 @@ namespace RALVEREL
 
         GameObject IUiPanel.gameObject => base.gameObject;
 
-        protected override void SetNotifiedModel(TradeRecordPanel typedModel)
+        protected override void ApplyDataContext(TradeRecordPanel typedModel)
         {
-            base.SetNotifiedModel(typedModel);
+            base.ApplyDataContext(typedModel);
             // Marks the model as the player view after the base class has set it up, so the base
             // class never sees IsPlayer as true while it is setting up.
             typedModel.IsPlayer = ObsProperty<bool>.ImplicitFromValue(true);
         }
 
-        protected override void OnBind(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
         {
-            base.OnBind(bindingSet);
+            base.BindRowFields(bindingSet);
 
             // OneWay binding keeps the text updated whenever the club chip display value changes.
             bindingSet.Bind(_clubChipText).For(vm => vm.text).To(vm => vm.Club.ClubChip.ClubChip.Display).OneWay();

@@ -70,9 +70,9 @@ namespace RALVEREL
             }
         }
 
-        protected override void CreateBindings(BindingSet<PopupBase<ListPanelModel>, ListPanelModel> set)
+        protected override void OnCreateBindings(BindingSet<PopupBase<ListPanelModel>, ListPanelModel> set)
         {
-            base.CreateBindings(set);
+            base.OnCreateBindings(set);
             set.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneTime();
             // Bindings are OneTime, so Items and PanelHeight are set once from the view model.
             set.Bind(this).For(v => v.Items).To(vm => vm.Items).OneTime();

@@ -19,9 +19,9 @@ namespace RALVEREL
 
         public InBoxSystemPanel() : base() { }
 
-        protected override void BindViewModel(BindingSet<ViewBase<InboxPresenter>, InboxPresenter> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<InboxPresenter>, InboxPresenter> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
 
             // Ties the presenter's resize request to the redraw handler below.
             bindingSet.Bind(this).For(v => v.OnResizeRequested).To(vm => vm.ResizeRequest);

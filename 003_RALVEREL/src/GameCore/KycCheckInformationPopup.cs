@@ -60,10 +60,10 @@ namespace RALVEREL
             }
         }
 
-        protected override void OnBindings(BindingSet<PopupBase<KycUploadViewModel>, 
+        protected override void OnCreateBindings(BindingSet<PopupBase<KycUploadViewModel>, 
             KycUploadViewModel> bindingSet)
         {
-            base.OnBindings(bindingSet);
+            base.OnCreateBindings(bindingSet);
 
             bindingSet.Bind(_layout).For(v => v.Items).To(vm => vm.Items).OneWay();
 

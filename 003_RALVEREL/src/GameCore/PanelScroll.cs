@@ -119,7 +119,7 @@ namespace RALVEREL
 
         // --- バインド ---
         /// <summary>変数バインド</summary>
-        protected override void BindViewModel(BindingSet<ViewBase<PanelScrollController>, PanelScrollController> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PanelScrollController>, PanelScrollController> bindingSet)
         {
             bindingSet.Bind(this).For(v => v._onInit).To(vm => vm.InitCommand);
             // A selection coming from the view model scrolls the carousel through the
@@ -149,9 +149,9 @@ namespace RALVEREL
             _scroll.Binding(bindingSet);
         }
 
-        protected override void EntitySetter(PanelScrollController m)
+        protected override void ApplyDataContext(PanelScrollController m)
         {
-            base.EntitySetter(m);
+            base.ApplyDataContext(m);
 
             // The handler is added each time an entity is set, so it can run more than once per
             // refresh if entities are replaced. After the items are rebuilt, tabs for panels the

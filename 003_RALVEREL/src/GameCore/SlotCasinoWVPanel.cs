@@ -49,9 +49,9 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void OnBindViewModel(SlotCasinoWebViewModel viewModel)
+		protected override void ApplyDataContext(SlotCasinoWebViewModel viewModel)
 		{
-			base.OnBindViewModel(viewModel);
+			base.ApplyDataContext(viewModel);
 
 			foreach (TabPanel panel in _tabPanels)
 			{
@@ -84,9 +84,9 @@ namespace RALVEREL
 			UpdateShiftAlt();
 		}
 
-		protected override void RegisterBindings(BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
 		{
-			base.RegisterBindings(bindingSet);
+			base.BindRowFields(bindingSet);
 
 			bindingSet.Bind<SlotCasinoWVPanel>(this).For(v => v.Draw).To(vm => vm.Draw).OneWay();
 			bindingSet.Bind<SlotCasinoWVPanel>(this).For(v => v.PageFinished).To(vm => vm.PageLoadFinished).OneWay();

@@ -12,9 +12,9 @@ namespace RALVEREL
     {
         [SerializeField] private UITab _tab = null;
         
-        protected override void BindViewModel(BindingSet<ViewBase<PlayerProfilePanel2.StatsPanel>, PlayerProfilePanel2.StatsPanel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PlayerProfilePanel2.StatsPanel>, PlayerProfilePanel2.StatsPanel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
 
 			// The view model's ResizeRequest interaction is routed to OnResizeRequest on this
 			// view.

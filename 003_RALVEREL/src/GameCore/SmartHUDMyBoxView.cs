@@ -87,13 +87,13 @@ namespace RALVEREL
             }
         }
 
-        protected override void OnViewModelChanged(PlayerProfilePanel2 newViewModel)
+        protected override void ApplyDataContext(PlayerProfilePanel2 newViewModel)
         {
-            base.OnViewModelChanged(newViewModel);
+            base.ApplyDataContext(newViewModel);
             _panelScroll.SetViewModel(newViewModel.ScrollVM);
         }
 
-        protected override void RegisterBindings(BindingSet<ViewBase<PlayerProfilePanel2>, PlayerProfilePanel2> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PlayerProfilePanel2>, PlayerProfilePanel2> bindingSet)
         {
             bindingSet.Bind(this).For(v => v.OnHideRequest).To(vm => vm.HideRequest);
             bindingSet.Bind(this).For(v => v.OnShowRequest).To(vm => vm.ShowRequest);

@@ -129,9 +129,9 @@ namespace RALVEREL
         /// The base binding runs first, then the prize guide button gets its own view model from
         /// the same viewModel.
         /// </summary>
-        protected override void onBindModel(PlayerStatsViewModel viewModel)
+        protected override void ApplyDataContext(PlayerStatsViewModel viewModel)
         {
-            base.onBindModel(viewModel);
+            base.ApplyDataContext(viewModel);
             _prizeGuidButton.SetViewModel(viewModel.PrizeGuide);
         }
     }

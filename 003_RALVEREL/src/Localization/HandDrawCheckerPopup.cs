@@ -24,9 +24,9 @@ namespace Localization {
 
         public override PopupType2 PopupType => PopupType2.HandDrawChecker;
         
-        protected override void OnRequestBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
+        protected override void OnCreateBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
         {
-            base.OnRequestBindings(b);
+            base.OnCreateBindings(b);
 
             // TwoWay keeps each input field and its view-model string in step, so ComputeEquities
             // always reads the current text.

@@ -14,10 +14,10 @@ namespace Localization {
         [SerializeField] private Button _copyButton;
         [SerializeField] private Text   _content;
 
-        protected override void OnBind(BindingSet<RALVEREL.PopupBase<CsvImportPanel>, CsvImportPanel> bindingSet) {
+        protected override void OnCreateBindings(BindingSet<RALVEREL.PopupBase<CsvImportPanel>, CsvImportPanel> bindingSet) {
             // The base binding runs first so the popup's shared bindings exist before these
             // controls are added.
-            base.OnBind(bindingSet);
+            base.OnCreateBindings(bindingSet);
             
             bindingSet.Bind(_uploadButton).For(v => v.onClick).To(vm => vm.ClickUploadCommand).OneWay();
             bindingSet.Bind(_loadInternalButton).For(v => v.onClick).To(vm => vm.ClickLoadInternalCommand).OneWay();

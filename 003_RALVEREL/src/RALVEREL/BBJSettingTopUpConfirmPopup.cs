@@ -22,9 +22,9 @@ namespace RALVEREL
 
 		public override PopupType2 PopupType => PopupType2.BBJSettingTopUpConfirm;
 
-		protected override void BindPopupControls(BindingSet<PopupBase<ClubJackpotTopUpPopup>, ClubJackpotTopUpPopup> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<ClubJackpotTopUpPopup>, ClubJackpotTopUpPopup> bindingSet)
 		{
-			base.BindPopupControls(bindingSet);
+			base.OnCreateBindings(bindingSet);
 			// Clicks run ConfirmCommand through the binding, so this class adds no click handler.
 			bindingSet.Bind(_confirmButton).For((Expression<Func<Button, Button.ButtonClickedEvent>>)((Button v) => v.onClick)).To((Expression<Func<ClubJackpotTopUpPopup, Loxodon.Framework.Commands.SimpleCommand>>)((ClubJackpotTopUpPopup vm) => vm.ConfirmCommand));
 			// One-way, so the text tracks TopUpChip.Display but never writes back.
@@ -32,9 +32,9 @@ namespace RALVEREL
 				.OneWay();
 		}
 
-		protected override void BindCustomViewModel(ClubJackpotTopUpPopup vm)
+		protected override void onChangeViewModel(ClubJackpotTopUpPopup vm)
 		{
-			base.BindCustomViewModel(vm);
+			base.onChangeViewModel(vm);
 			// The banner gets its own child view model each time a view model is bound.
 			_banner.SetViewModel(vm.BBJBanner);
 		}

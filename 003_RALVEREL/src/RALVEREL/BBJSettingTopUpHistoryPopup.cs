@@ -24,9 +24,9 @@ namespace RALVEREL
         /// <summary>
         /// The base binding runs first, then the panel receives the scroll view model.
         /// </summary>
-        protected override void OnBindViewModel(BBJSettingTopUpHistoryViewModel viewModel)
+        protected override void onChangeViewModel(BBJSettingTopUpHistoryViewModel viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
             
             _panel.SetViewModel(viewModel.ScrollViewModel);
         }

@@ -35,7 +35,7 @@ namespace RALVEREL {
             }
         }
 
-        protected override void OnBind(BindingSet<ViewBase<TriggerItem>, TriggerItem> bindingSet) {
+        protected override void BindRowFields(BindingSet<ViewBase<TriggerItem>, TriggerItem> bindingSet) {
             bindingSet.Bind(_textGameType).For(v => v.text).To(vm => vm.GameTypeString).OneWay();
             // Binding to this property, rather than straight to the images, makes each new card
             // list go through the setter.

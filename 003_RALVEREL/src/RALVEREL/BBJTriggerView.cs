@@ -12,7 +12,7 @@ namespace RALVEREL
         [SerializeField]
         private LoxodonLayoutItemHolder _layoutItemHolder;
 
-        protected override void BindTriggers(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TriggerViewModel>, TriggerViewModel> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TriggerViewModel>, TriggerViewModel> bindingSet)
         {
             // One way only: changes to the view model's Triggers refill the layout holder, while
             // edits made in the view are never written back.

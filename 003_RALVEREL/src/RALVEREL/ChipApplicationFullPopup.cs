@@ -26,9 +26,9 @@ namespace RALVEREL
         /// The keypad's complete and value-change events feed the view-model commands; the chip
         /// image is resolved once from IsClubChip and does not follow later changes.
         /// </summary>
-        protected override void CreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
         {
-            base.CreateBindings(bindSet);
+            base.OnCreateBindings(bindSet);
             
             bindSet.Bind(_keypad).For(v => v.onComplete).To(vm => vm.ApplicationCommand);
             bindSet.Bind(_keypad).For(v => v.onChangeValue).To(vm => vm.OnChangeKeyPadCommand);

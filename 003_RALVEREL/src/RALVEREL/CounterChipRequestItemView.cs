@@ -29,7 +29,7 @@ namespace RALVEREL
         /// Bindings are one-way from the model to the view, except the two buttons, which call the
         /// model's approve and reject commands.
         /// </summary>
-        protected override void BindItemFields(BindingSet<ViewBase<ChipRequestPagingModel>, ChipRequestPagingModel> inBinding)
+        protected override void BindRowFields(BindingSet<ViewBase<ChipRequestPagingModel>, ChipRequestPagingModel> inBinding)
         {
             // With no data yet, the time 0 is formatted rather than dereferencing a null request.
             inBinding.Bind(_requestDateText).For(v => v.text).ToExpression(vm => vm.Club.Converters.Time_YYMMDDHHMMSS_Dash.Convert(vm.Data != null ? vm.Data.ChipRequest.date : 0L)).OneWay();
@@ -39,9 +39,9 @@ namespace RALVEREL
             inBinding.Bind(_rejectButton).For(v => v.onClick).To(vm => vm.RejectCommand);
         }
 
-        protected override void OnDataNotify(ChipRequestPagingModel inItemViewModel)
+        protected override void ApplyDataContext(ChipRequestPagingModel inItemViewModel)
         {
-            base.OnDataNotify(inItemViewModel);
+            base.ApplyDataContext(inItemViewModel);
             // The avatar is updated here on every data change, as it is set directly rather than
             // through a binding.
             _avatarUi.SetViewModel(inItemViewModel.Avatar);

@@ -88,7 +88,7 @@ namespace RALVEREL
         }
         #endregion
         #region BindingOSAItemViewBase
-        protected override void OnCreateBindings(BindingSet<ViewBase<ClubMemberViewModel>, ClubMemberViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubMemberViewModel>, ClubMemberViewModel> bindingSet)
         {
             // Assigning RecodeItemData runs the visibility logic above whenever vm.Data changes.
             bindingSet.Bind(this).For(v => v.RecodeItemData).To(vm => vm.Data).OneWay();
@@ -104,9 +104,9 @@ namespace RALVEREL
         #endregion
 
         #region BindingScrollItem
-        protected override void OnSetData(ClubMemberViewModel data)
+        protected override void ApplyDataContext(ClubMemberViewModel data)
         {
-            base.OnSetData(data);
+            base.ApplyDataContext(data);
             // The left avatar is the manager and the right one is the member, set on each data
             // assignment.
             _avatarLeftUi.SetViewModel(data.Manager);

@@ -28,9 +28,9 @@ namespace RALVEREL
 		/// </summary>
 		GameObject IUiPanel.gameObject => base.gameObject;
 
-		protected override void BindViewModel(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{
-			base.BindViewModel(bindingSet);
+			base.BindRowFields(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
 			// model.
 			if (ObjectValidator.IsValid(_searchInput))
@@ -42,9 +42,9 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void BindCustomViewModel(TradeRecordPanel vm)
+		protected override void ApplyDataContext(TradeRecordPanel vm)
 		{
-			base.BindCustomViewModel(vm);
+			base.ApplyDataContext(vm);
 			_filter.SetViewModel(vm.Filter);
 		}
 	}

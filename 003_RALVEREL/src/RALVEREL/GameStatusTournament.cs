@@ -63,9 +63,9 @@ namespace RALVEREL
             _entered = false;
         }
 
-        protected override void OnViewModelUpdated(TournamentInfoViewModel viewModel)
+        protected override void ApplyDataContext(TournamentInfoViewModel viewModel)
         {
-            base.OnViewModelUpdated(viewModel);
+            base.ApplyDataContext(viewModel);
             _shrunk.SetViewModel(viewModel);
             _expanded.SetViewModel(viewModel);
         }

@@ -29,7 +29,7 @@ namespace RALVEREL
         /// All bindings are OneWay, so the labels only follow the view model and never write back.
         /// Each content label binds both its text and its color.
         /// </summary>
-        protected override void BindFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TournamentStatusViewModel>, TournamentStatusViewModel> bindings)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TournamentStatusViewModel>, TournamentStatusViewModel> bindings)
         {
             bindings.Bind(_lt.Title).For(v => v.text).To(vm => vm.Shrunks.LT.Title).OneWay();
             bindings.Bind(_lt.Content).For(v => v.text).To(vm => vm.Shrunks.LT.Content).OneWay();

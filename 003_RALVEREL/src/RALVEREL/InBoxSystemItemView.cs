@@ -14,7 +14,7 @@ namespace RALVEREL
     /// </summary>
     public class InBoxSystemItemView : LoxodonOSAScrollItemFitterView<InboxSysInfoItemViewModel>
     {
-        protected override void BindViewModel(BindingSet<ViewBase<InboxSysInfoItemViewModel>, InboxSysInfoItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<InboxSysInfoItemViewModel>, InboxSysInfoItemViewModel> bindingSet)
         {
             bindingSet.Bind(_detailButton).For(v => v.onClick).To(vm => vm.ClickCommand);
             bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();

@@ -9,9 +9,9 @@ namespace RALVEREL
 	{
 		public override string PanelName => PanelRegistry.PanelKind.Club.ToString();
 
-		protected override void BindViewModel(BindingSet<ViewBase<ClubInboxListPresenter>, ClubInboxListPresenter> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<ClubInboxListPresenter>, ClubInboxListPresenter> bindingSet)
 		{
-			base.BindViewModel(bindingSet);
+			base.BindRowFields(bindingSet);
 			bindingSet.Bind<InBoxClubPanel>(this).For(v => v.OnResizeRequest).To<InteractionRequest>(vm => vm.ResizeRequest);
 		}
 

@@ -23,9 +23,9 @@ namespace RALVEREL
 		/// Base bindings run first. The item list and both button clicks bind one way, so the view
 		/// model supplies the items and receives the upload and next commands.
 		/// </summary>
-		protected override void OnBind(BindingSet<PopupBase<KycUploadViewModel2>, KycUploadViewModel2> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<KycUploadViewModel2>, KycUploadViewModel2> bindingSet)
 		{
-			base.OnBind(bindingSet);
+			base.OnCreateBindings(bindingSet);
 
 			bindingSet.Bind(_layout).For(v => v.Items).To(vm => vm.Items).OneWay();
 			bindingSet.Bind(_buttonUpload).For(v => v.onClick).To(vm => vm.ClickUploadCommand).OneWay();

@@ -26,9 +26,9 @@ namespace RALVEREL
         public virtual void UnmarkForRebuild() { }
         #endregion
 
-        protected override void OnViewModelBind(T viewModel)
+        protected override void ApplyDataContext(T viewModel)
         {
-            base.OnViewModelBind(viewModel);
+            base.ApplyDataContext(viewModel);
             if (viewModel != null)
                 ViewType = ((IClickableItem)viewModel).ViewType;
         }

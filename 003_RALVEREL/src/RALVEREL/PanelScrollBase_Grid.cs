@@ -14,9 +14,9 @@ namespace RALVEREL
         [SerializeField] protected LoxodonOSAScroll_Grid _scroll;
 
 
-        protected override void BindData(BindingSet<ViewBase<T>, T> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet)
         {
-            base.BindData(bindingSet);
+            base.BindRowFields(bindingSet);
 
             if (UnityExtensions.IsValid(_scroll))
             {

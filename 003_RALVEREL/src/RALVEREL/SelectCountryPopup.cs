@@ -24,17 +24,17 @@ namespace RALVEREL
             return base.ShowPopup();
         }
 
-        protected override void OnBindingCreated(BindingSet<PopupBase<CountrySelectViewModel>, CountrySelectViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<CountrySelectViewModel>, CountrySelectViewModel> bindingSet)
         {
-            base.OnBindingCreated(bindingSet);
+            base.OnCreateBindings(bindingSet);
             // OneWay binding: the button's click is wired to the confirm command; nothing flows
             // back into the view model.
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClickConfirmCommand).OneWay();
         }
 
-        protected override void RefreshWindow(CountrySelectViewModel viewModel)
+        protected override void onChangeViewModel(CountrySelectViewModel viewModel)
         {
-            base.RefreshWindow(viewModel);
+            base.onChangeViewModel(viewModel);
             // Hands the scroll view model to the panel each refresh so the list follows the
             // current popup view model.
             _panel.SetViewModel(viewModel.ScrollViewModel);

@@ -88,14 +88,14 @@ namespace RALVEREL
             return _itemModel;
         }
         
-        protected override void BindViewModel(ClubMemberItem viewModel)
+        protected override void ApplyDataContext(ClubMemberItem viewModel)
         {
-            base.BindViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             // The avatar has its own view model, so it is bound here apart from the binding set.
             _avatar.SetViewModel(viewModel.Avatar);
         }
 
-        protected override void OnCreateBindings(BindingSet<ViewBase<ClubMemberItem>, ClubMemberItem> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubMemberItem>, ClubMemberItem> bindingSet)
         {
             bindingSet.Bind(_chipText).For(v => v.text).To(vm => vm.Chip.Display).OneWay();
             // Two-way, so turning the toggle writes IsSelect, and a change to IsSelect moves the

@@ -22,9 +22,9 @@ namespace RALVEREL
 		GameObject IUiPanel.gameObject => gameObject;
 		public override string PanelName => PlayerProfilePanel2.PanelName2.HandRank.ToString();
 
-		protected override void RegisterBindings(BindingSet<ViewBase<PlayerProfilePanel2.HandRankPanel>, PlayerProfilePanel2.HandRankPanel> set)
+		protected override void BindRowFields(BindingSet<ViewBase<PlayerProfilePanel2.HandRankPanel>, PlayerProfilePanel2.HandRankPanel> set)
 		{
-			base.RegisterBindings(set);
+			base.BindRowFields(set);
 			set.Bind(_canvasGroupSingle).For(v => v.Visible).To(vm => vm.IsSingle).OneWay();
 			set.Bind(_canvasGroupDouble).For(v => v.Visible).To(vm => vm.IsMulti).OneWay();
 

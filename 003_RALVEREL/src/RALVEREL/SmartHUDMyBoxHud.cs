@@ -34,7 +34,7 @@ public class SmartHUDMyBoxHud : PanelBase<PlayerProfilePanel2.HudPanel>, IUiPane
     /// Gauge sections are bound one time, so later changes to them are not shown; digit and percent
     /// follow the model.
     /// </summary>
-    protected override void BindViewModel(BindingSet<ViewBase<PlayerProfilePanel2.HudPanel>, PlayerProfilePanel2.HudPanel> bindingSet) {
+    protected override void BindRowFields(BindingSet<ViewBase<PlayerProfilePanel2.HudPanel>, PlayerProfilePanel2.HudPanel> bindingSet) {
         bindingSet.Bind(_vpip).For(v => v.Sections).To(vm => vm.PreflopStats.VPIP.Sections).OneTime();
         bindingSet.Bind(_vpip).For(v => v.Digit).To(vm => vm.PreflopStats.VPIP.Digit).OneWay();
         bindingSet.Bind(_vpip).For(v => v.TargetValue).To(vm => vm.PreflopStats.VPIP.Percent).OneWay();

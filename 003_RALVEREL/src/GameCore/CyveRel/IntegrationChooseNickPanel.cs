@@ -11,9 +11,9 @@ namespace RALVEREL.CyveRel
         /// <summary>
         /// Keeps the base bindings and adds the continue button on top.
         /// </summary>
-        protected override void BindViewModel(BindingSet<ViewBase<NickSelectorPanel>, NickSelectorPanel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<NickSelectorPanel>, NickSelectorPanel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(_continueButton).For(v => v.onClick).To(vm => vm.ContinueChooseCommand);
         }
 

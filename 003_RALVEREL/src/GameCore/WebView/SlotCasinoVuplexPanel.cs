@@ -30,9 +30,9 @@ namespace RALVEREL.WebView
 
         protected override void OnConsoleMessage(object sender, ConsoleMessageEventArgs e) { }
 
-		protected override void OnBindingViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
+		protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
 		{
-			base.OnBindingViewModel(bindingSet);
+			base.BindRowFields(bindingSet);
 			bindingSet.Bind(this).For(v => v.OnRecvGameMessage).To(vm => vm.RecvGameMessageCommand).OneWay();
 			bindingSet.Bind(this).For(v => v.GameType).To(vm => vm.GameType).OneWay();
 			bindingSet.Bind(this).For(v => v.OnSendGameMessageCommand).To(vm => vm.SendGameMessageRequest);

@@ -11,9 +11,9 @@ namespace RALVEREL.CyveRel
         /// Keeps the base bindings and also routes this panel's continue button to the welcome
         /// step.
         /// </summary>
-        protected override void BindContinueButton(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<IntegrationViewModel>, IntegrationViewModel> bindingset)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<IntegrationViewModel>, IntegrationViewModel> bindingset)
         {
-            base.BindContinueButton(bindingset);
+            base.BindRowFields(bindingset);
 
             bindingset.Bind(_continueButton)
                 .For(v => v.onClick)

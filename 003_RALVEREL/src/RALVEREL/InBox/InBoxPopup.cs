@@ -18,9 +18,9 @@ namespace RALVEREL.InBox
         [SerializeField]private GameObjectWrapper _clubNotification;
         [SerializeField]private GameObjectWrapper _ticketNotification;
 
-        protected override void OnRegisterBinding(BindingSet<PopupBase<PanelRegistry>, PanelRegistry> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<PanelRegistry>, PanelRegistry> bindingSet)
         {
-            base.OnRegisterBinding(bindingSet);
+            base.OnCreateBindings(bindingSet);
 
             // One-way bindings: the view model drives badge visibility, and toggling the object
             // never writes back.
@@ -29,9 +29,9 @@ namespace RALVEREL.InBox
             bindingSet.Bind(_ticketNotification).For(v => v.Active).To(vm => vm.IsTicketNotification).OneWay();
         }
 
-        protected override void OnInitWithItem(PanelRegistry item)
+        protected override void onChangeViewModel(PanelRegistry item)
         {
-            base.OnInitWithItem(item);
+            base.onChangeViewModel(item);
             // Tab order is fixed: 0 system, 1 club, 2 ticket, 3 system detail. Reordering
             // _tabPanels in the prefab gives panels the wrong view model.
             _tabPanels[0].BindingPanel.SetViewModel(item.SystemVM);

@@ -28,9 +28,9 @@ namespace RALVEREL.SlotCasino
         /// Wires the membership button to its command and keeps the scroll's localized key synced
         /// both ways.
         /// </summary>
-        protected override void OnBinding(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoMembershipVM>, SlotCasinoMembershipVM> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoMembershipVM>, SlotCasinoMembershipVM> bindingSet)
         {
-            base.OnBinding(bindingSet);
+            base.BindRowFields(bindingSet);
             
             bindingSet.Bind(_getMembershipButton).For(v => v.onClick).To(vm => vm.GetMembershipCommand);
             

@@ -19,9 +19,9 @@ namespace RALVEREL.SlotCasino
         /// </summary>
         public override string PanelName => ChipsRedeemDialog.ChipsRedeemResult.RedeemComplete.ToString();
 
-        protected override void BindViewModel(BindingSet<ViewBase<ChipsRedeemDialog>, ChipsRedeemDialog> set)
+        protected override void BindRowFields(BindingSet<ViewBase<ChipsRedeemDialog>, ChipsRedeemDialog> set)
         {
-            base.BindViewModel(set);
+            base.BindRowFields(set);
             
             // One-way binding: the text follows the view model, and changes to the text never flow
             // back.

@@ -14,9 +14,9 @@ namespace RALVEREL.SlotCasino
 		/// </summary>
 		public override string PanelName => CasinoChipsView.ViewTab.CasinoChips.ToString();
 
-		protected override void BindData(BindingSet<ViewBase<FreeChipChargeView>, FreeChipChargeView> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<FreeChipChargeView>, FreeChipChargeView> bindingSet)
 		{
-			base.BindData(bindingSet);
+			base.BindRowFields(bindingSet);
 			// Clicking the redeem button runs the view model's RedeemCommand.
 			bindingSet.Bind(redeemButton).For((Button v) => v.onClick).To((FreeChipChargeView vm) => vm.RedeemCommand);
 		}

@@ -18,7 +18,7 @@ namespace RALVEREL.SlotCasino
 		private GameObject _unavailableFreeChipButtonGameObject;
 		[SerializeField] private Text remainCoolTimeText;
 
-		protected override void RegisterBindings(BindingSet<ViewBase<FreeChipInfoItem>, FreeChipInfoItem> bindings)
+		protected override void BindRowFields(BindingSet<ViewBase<FreeChipInfoItem>, FreeChipInfoItem> bindings)
 		{
 			bindings.Bind(amountFreeChipsText)
 				.For(v => v.text)

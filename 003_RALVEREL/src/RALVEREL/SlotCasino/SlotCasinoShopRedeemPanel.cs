@@ -10,9 +10,9 @@ namespace RALVEREL.SlotCasino
         /// </summary>
         public override string PanelName => ShopPanelModel.ShopPanelKind.Redeem.ToString();
 
-        protected override void OnBind(BindingSet<ViewBase<ShopPanelModel>, ShopPanelModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ShopPanelModel>, ShopPanelModel> bindingSet)
         {
-            base.OnBind(bindingSet);
+            base.BindRowFields(bindingSet);
         }
     }
 }

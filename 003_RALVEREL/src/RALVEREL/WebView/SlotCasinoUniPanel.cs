@@ -20,9 +20,9 @@ namespace RALVEREL.WebView
             this.SendGameMessage(msg);
         }
 
-        protected override void OnBind(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
         {
-            base.OnBind(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(this).For(v => v.OnRecvGameMessage).To(vm => vm.RecvGameMessageCommand).OneWay();
             bindingSet.Bind(this).For(v => v.GameType).To(vm => vm.GameType).OneWay();
             bindingSet.Bind(this).For(v => v.OnSendGameMessageRequest).To(vm => vm.SendGameMessageRequest);

@@ -9,9 +9,9 @@ namespace RALVEREL.CyveRel.Avatar
         [SerializeField] private Button _customButton;
         public override string PanelName => AvatarPageState.Default.ToString();
 
-        protected override void BindData(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
+        protected override void BindRowFields(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
         {
-            base.BindData(set);
+            base.BindRowFields(set);
             // The custom button is optional. When it is missing or destroyed, only the base
             // bindings are applied.
             if (UnityExtensions.IsValid(_customButton))

@@ -17,11 +17,11 @@ namespace RALVEREL.InBox.SystemDetail
 
         public override string PanelName => PanelRegistry.PanelKind.SystemDetail.ToString();
 
-        protected override void OnBind(BindingSet<ViewBase<InBoxDetailViewModel>, InBoxDetailViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<InBoxDetailViewModel>, InBoxDetailViewModel> bindingSet)
         {
             // The base binding runs first so these bindings are added after the shared panel
             // bindings.
-            base.OnBind(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();
             bindingSet.Bind(_bodyText).For(v => v.text).To(vm => vm.Body).OneWay();
             // The receive time is shown through a converter into local year-month-day time text.

@@ -12,9 +12,9 @@ namespace RALVEREL.CyveRel.Avatar
          * ********************************************/
         [SerializeField] private Button[] _customButtons;
 
-        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<CustomAvatarViewModel>, CustomAvatarViewModel> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<CustomAvatarViewModel>, CustomAvatarViewModel> bindingSet)
         {
-            base.BindCommands(bindingSet);
+            base.BindRowFields(bindingSet);
             foreach (var item in _customButtons)
             {
                 // Every custom button binds to the same command, so this binding alone does not

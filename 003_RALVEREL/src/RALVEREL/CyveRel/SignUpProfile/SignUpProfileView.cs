@@ -22,9 +22,9 @@ namespace RALVEREL.CyveRel.SignUpProfile
         /// The base call comes first so that the view-model binding is in place before the avatar
         /// child is wired up.
         /// </summary>
-        protected override void jknimulorlv(SignupViewModel viewModel)
+        protected override void ApplyDataContext(SignupViewModel viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // The avatar widget gets its own child view model rather than the sign-up model
             // itself.

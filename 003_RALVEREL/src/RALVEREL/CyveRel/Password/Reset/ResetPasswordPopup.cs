@@ -10,8 +10,8 @@ namespace RALVEREL.CyveRel.Password.Reset
 		[SerializeField]
 		private ResetPasswordPanel _panel;
 
-		protected override void OnChangedViewModel(PasswordChangeViewModel newViewModel) {
-			base.OnChangedViewModel(newViewModel);
+		protected override void onChangeViewModel(PasswordChangeViewModel newViewModel) {
+			base.onChangeViewModel(newViewModel);
 			_panel.SetViewModel(newViewModel);
         }
 

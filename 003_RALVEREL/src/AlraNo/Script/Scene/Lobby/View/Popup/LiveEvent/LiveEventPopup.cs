@@ -53,8 +53,8 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
             }
         }
 
-        protected override void OnViewModelSet(LiveTourViewModel viewModel){
-            base.OnViewModelSet (viewModel);
+        protected override void onChangeViewModel(LiveTourViewModel viewModel){
+            base.onChangeViewModel (viewModel);
 
             _detailPanel.SetViewModel (viewModel.DetailVM);
             _registerConfirmPanel.SetViewModel (viewModel.RegisterConfirmVM);
@@ -71,9 +71,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
             }, viewModel.PanelViewModel);
         }
 
-        protected override void RegisterBindings(BindingSet<PopupBase<LiveTourViewModel>, LiveTourViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<LiveTourViewModel>, LiveTourViewModel> bindingSet)
         {
-            base.RegisterBindings (bindingSet);
+            base.OnCreateBindings (bindingSet);
 
             bindingSet.Bind (_guideButton)
                 .For (v => v.onClick)

@@ -37,9 +37,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         public override string PanelName => LiveTourViewModel.TourTab.RegisterConfirm.ToString();
 
-        protected override void BindData(BindingSet<ViewBase<LiveTourPurchaseViewModel>, LiveTourPurchaseViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<LiveTourPurchaseViewModel>, LiveTourPurchaseViewModel> bindingSet)
         {
-            base.BindData(bindingSet);
+            base.BindRowFields(bindingSet);
             
             // 컴펌창에서 사용하는 바인딩
             bindingSet.Bind(_lDollarText).For(v => v.text).To(vm => vm.LDollar).OneWay();

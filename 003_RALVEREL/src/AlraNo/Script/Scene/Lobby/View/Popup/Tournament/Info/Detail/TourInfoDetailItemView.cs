@@ -38,9 +38,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             }
         }
 
-        protected override void HandleItemDataBinding(TourInfoDetailViewModel itemModel)
+        protected override void ApplyDataContext(TourInfoDetailViewModel itemModel)
         {
-            base.HandleItemDataBinding(itemModel);
+            base.ApplyDataContext(itemModel);
 
             _mainView.SetViewModel(itemModel);
             _subView.SetViewModel(itemModel);

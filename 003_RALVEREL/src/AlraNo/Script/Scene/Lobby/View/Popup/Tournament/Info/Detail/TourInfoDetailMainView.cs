@@ -33,9 +33,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             return TimeHelpers.FormatHoursMinutesSeconds(TimeHelpers.SecondsSince(TimeHelpers.UnixToLocalDate(time, true)));
         }
 
-        protected override void OnRebindViewModel(TourInfoDetailViewModel viewModel)
+        protected override void ApplyDataContext(TourInfoDetailViewModel viewModel)
         {
-            base.OnRebindViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // Each key is cast to int and used as an index into MainField, so every key in the
             // dictionary needs a matching entry in the list.

@@ -27,9 +27,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
         [SerializeField] MPUIKIT.MPImage _underLineImage;
         [SerializeField] GameObjectsWrapper _endGo;
         [SerializeField] GameObjectsWrapper _lineGo;
-        protected override void OnViewModelUpdated(TourInfoDetailViewModel viewModel)
+        protected override void ApplyDataContext(TourInfoDetailViewModel viewModel)
         {
-            base.OnViewModelUpdated(viewModel);
+            base.ApplyDataContext(viewModel);
 
             foreach (var key in _field.Keys)
             {

@@ -34,9 +34,9 @@ public class TourInfoDetailSubView : ViewBase<TourInfoDetailViewModel>
       set.Bind<Button>(_bountyButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TourInfoDetailViewModel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideBountyCommand));
    }
 
-   protected override void OnUpdateUI(TourInfoDetailViewModel vm)
+   protected override void ApplyDataContext(TourInfoDetailViewModel vm)
    {
-      base.OnUpdateUI(vm);
+      base.ApplyDataContext(vm);
 
       foreach (ShareField type in _field.Keys)
       {

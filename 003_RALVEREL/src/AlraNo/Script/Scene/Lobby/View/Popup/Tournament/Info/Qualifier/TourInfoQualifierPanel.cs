@@ -29,9 +29,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
         /// <summary>
         /// The target field view is bound after the base binding, from the TargetEvent view model.
         /// </summary>
-        protected override void OnBindViewModel(TourInfoQualifierViewModel viewModel)
+        protected override void ApplyDataContext(TourInfoQualifierViewModel viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             _targetView.SetViewModel(viewModel.TargetEvent);
         }
     }
