@@ -13,9 +13,9 @@ public class AvatarItemViewModel : ViewModelBase3<AvatarEntry>
     /// Each bind replaces the profile image with a new one built from the entry, using the default
     /// avatar kind and tier.
     /// </summary>
-    public override void Bind(AvatarEntry entry)
+    public override void Initialize(AvatarEntry entry)
     {
-        base.Bind(entry);
+        base.Initialize(entry);
         ProfileImageData.Value = new ProfileImage(new RALVEREL.CyveRel.Avatar.AvatarUpdateData
         {
             avatarUrl = entry.url,

@@ -16,8 +16,8 @@ public class BlindItemViewModel : ViewModelBase3<ClubLevelInfo> {
 
 	}
 
-	public override void Refresh (ClubLevelInfo info) {
-		base.Refresh(info);
+	public override void Initialize (ClubLevelInfo info) {
+		base.Initialize(info);
 
 		IsCurrentLv.Value = info.isCurrentLv;
 		// The current level gets the content text colour, and every other level gets the dimmed

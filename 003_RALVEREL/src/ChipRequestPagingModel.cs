@@ -40,9 +40,9 @@ public class ChipRequestPagingModel : ClubViewModel3<ChipRequestMessage>
 		RequestBalance = new ClubChipViewModel(Club);
 	}
 
-	public override void ApplyRequest(ChipRequestMessage message)
+	public override void Initialize(ChipRequestMessage message)
 	{
-		base.ApplyRequest(message);
+		base.Initialize(message);
 		Avatar.SetMember(message.ChipRequest.member);
 		// IsClubChip is true only for requests of type credit.
 		IsClubChip = message.ChipRequest.req_ty == PaymentType.credit;

@@ -9,8 +9,8 @@ public class ChooseItemViewModel : ViewModelBase3<PlayerNickInfo> {
     public ChooseItemViewModel(IServiceContainer container) : base(container, -1L) {
     }
 
-    public override void ApplyModel(PlayerNickInfo data) {
-        base.ApplyModel(data);
+    public override void Initialize(PlayerNickInfo data) {
+        base.Initialize(data);
         // Rebuilt on every ApplyModel from the nickname info's avatar URL, type and membership.
         ProfileImageData = new ProfileImage(new AvatarUpdateData() {
             avatarUrl = data.avatarUrl,

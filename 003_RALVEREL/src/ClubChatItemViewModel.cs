@@ -2,9 +2,9 @@ using RALVEREL;
 
 public class ClubChatItemViewModel : ClubViewModel3<ClubInfoMessage>
 {
-    public override void OnDataUpdated(ClubInfoMessage message)
+    public override void Initialize(ClubInfoMessage message)
     {
-        base.OnDataUpdated(message);
+        base.Initialize(message);
         // System messages always show the fixed sender name; all others show the name from the
         // message.
         From.Value = message.ClubInfo.sender_ty == MessageSender.system ? "AlraNo" : message.ClubInfo.name;

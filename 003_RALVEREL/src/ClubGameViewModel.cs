@@ -10,9 +10,9 @@ public class ClubGameViewModel : ViewModelBase3<ClubCounterItem>
     /// <summary>
     /// The base data is applied first, then the game packet is copied into the observable Game.
     /// </summary>
-    public override void ApplyClubGameData(ClubCounterItem data)
+    public override void Initialize(ClubCounterItem data)
     {
-        base.ApplyClubGameData(data);
+        base.Initialize(data);
         this.Game.Value = data.game;
     }
 }

@@ -23,9 +23,9 @@ public class ClubMemberItem : ClubViewModel3<ClubMemberMessage>
     /// The base Bind runs first so the model is in place before the avatar and chip count are taken
     /// from model.Member.
     /// </summary>
-    public override void Bind(ClubMemberMessage model)
+    public override void Initialize(ClubMemberMessage model)
     {
-        base.Bind(model);
+        base.Initialize(model);
         Avatar.TrySetValue(model.Member.ud);
         Chip.Value = model.Member.club_chip;
     }

@@ -128,9 +128,9 @@ public class ClubMemberSelectItem : ClubViewModel3<SelectableClubMember>
         SetIsDataFlag(false);
     }
 
-    public override void Bind(SelectableClubMember member)
+    public override void Initialize(SelectableClubMember member)
     {
-        base.Bind(member);
+        base.Initialize(member);
         Avatar.rhlhwtoriwu(member.Member.ud);
         Member.Alias = member.Member.alias;
         Member.AgentName = member.Member.upline_agent_user_name;

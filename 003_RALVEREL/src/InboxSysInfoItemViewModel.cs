@@ -4,9 +4,9 @@ public class InboxSysInfoItemViewModel : ClubViewModel3<InboxSysInfoItem>
     public global::RALVEREL.ObsProperty<long> Time = new global::RALVEREL.ObsProperty<long>();
     private int _seqId;
 
-    protected override void OnShow()
+    protected override void OnItemClick()
     {
-        base.OnShow();
+        base.OnItemClick();
         // Requests details on every show, always in English, for the sequence id from the last
         // Initialize.
         NetworkHub.Sender.RequestInboxInfo(_seqId, LanguageCode.english);
@@ -30,6 +30,6 @@ public class InboxSysInfoItemViewModel : ClubViewModel3<InboxSysInfoItem>
 
         this._seqId = item.SysInfo.inbox_seq;
 
-        UpdateView();
+        Highlight();
     }
 }

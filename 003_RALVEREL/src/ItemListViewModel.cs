@@ -129,6 +129,6 @@ public abstract class ItemListViewModel<TItemViewModel>
 			return;
 		}
 
-		MovePosScrollRequest?.Raise(new irsplolltup(index));
+		MovePosScrollRequest?.Raise(new Addon.LoxodonFramework.OSA.LoxodonOSAScrollContext_MoveScrollToPosition(index));
 	}
 }

@@ -12,17 +12,17 @@ public class JackpotContext : ClubViewModel3<JackpotWinnerItem>
         Prize2 = new ClubChipViewModel(Club);
     }
 
-    public override void OnDataBound(JackpotWinnerItem item)
+    public override void Initialize(JackpotWinnerItem item)
     {
-        base.OnDataBound(item);
+        base.Initialize(item);
         // The prize values are copied again on every bind.
         Prize1.Value = item.PrizeHistory.FirstPrize;
         Prize2.Value = item.PrizeHistory.SecondPrize;
     }
 
-    protected override void ShowPrizeHistoryTable()
+    protected override void OnItemClick()
     {
-        base.ShowPrizeHistoryTable();
+        base.OnItemClick();
         // The base behavior runs first either way. The popup opens only when a prize history is
         // bound.
         if (Data == null || Data.PrizeHistory == null)

@@ -22,9 +22,9 @@ public class LimitedRingVM : ViewModelBase3<TournamentInfo>
     public LimitedRingVM(Loxodon.Framework.Services.IServiceContainer container, long groupId = -1)
         : base(container, groupId) { }
 
-    protected override void OnEnterTournament()
+    protected override void OnItemClick()
     {
-        base.OnEnterTournament();
+        base.OnItemClick();
         
         // Confirm popup close
         ClosePopupRequest.Raise();
@@ -43,9 +43,9 @@ public class LimitedRingVM : ViewModelBase3<TournamentInfo>
                 false);
     }
 
-    public override void Refresh(TournamentInfo model)
+    public override void Initialize(TournamentInfo model)
     {
-        base.Refresh(model);
+        base.Initialize(model);
         
         // A null model or null info keeps the values from the last refresh.
         if (model == null || model.info == null)

@@ -1,9 +1,11 @@
 using Loxodon.Framework.Services;
 using RALVEREL;
+using tortenia;
 
 /// <summary>
 /// Inbox popup model: the system, club and ticket lists of a club, the system message detail, and
-/// the club's inbox badges, which are the club's notification flags themselves.
+/// the club's inbox badges, which are the club's notification flags themselves. A system message's
+/// detail, asked by clicking the message, opens the detail panel when it arrives.
 /// </summary>
 public class PanelRegistry : PanelHostBase<PanelRegistry.PanelKind>
 {
@@ -37,6 +39,15 @@ public class PanelRegistry : PanelHostBase<PanelRegistry.PanelKind>
         IsTicketNotification = notification.IsInboxTicket;
 
         SelectPanelName = PanelKind.System.ToString();
+        _socketSubscriber.Register<ProfileMessages.P_Inbox_System_Detail_RES>(OnSystemDetail);
+    }
+
+    private void OnSystemDetail(ProfileMessages.P_Inbox_System_Detail_RES res)
+    {
+        if (res.err_cd == ErrorType.Success)
+        {
+            SelectPanelName = PanelKind.SystemDetail.ToString();
+        }
     }
 
     protected override void UnsubscribeAll()

@@ -31,9 +31,9 @@ public class RecodeItemViewModel : ClubViewModel3<ClubTradeRequest>
 	/// Calls the base first so shared fields refresh before the avatar and club name bindings
 	/// update; assumes the value and its Trade are not null.
 	/// </summary>
-	public override void RefreshProxy(ClubTradeRequest _value)
+	public override void Initialize(ClubTradeRequest _value)
 	{
-		base.RefreshProxy(_value);
+		base.Initialize(_value);
 		
 		Manager.RefreshProxy(_value.Trade.manager);
 		Member.RefreshProxy(_value.Trade.member);

@@ -13,9 +13,9 @@ public class SelectableItemViewModel : ClubViewModel3<CandidateGameData>
     /// The selection state copied from the model, which the checkbox view binds to.
     /// </summary>
     public ObsProperty<bool> IsSelect = new ObsProperty<bool>(false);
-    public override void ApplyItem(CandidateGameData model)
+    public override void Initialize(CandidateGameData model)
     {
-        base.ApplyItem(model);
+        base.Initialize(model);
         // Called after base.ApplyItem so the selection reflects each newly applied model when the
         // item is reused.
         IsSelect.Value = model.IsSelect;

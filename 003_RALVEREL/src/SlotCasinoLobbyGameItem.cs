@@ -64,7 +64,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<EmptyDerivedBehaviour>
 	/// a table. Every other membership status opens a table with an empty string as the fourth
 	/// argument.
 	/// </summary>
-	protected override void EnterTable()
+	protected override void OnItemClick()
 	{
 		if (OnMaintenance.Value)
 		{

@@ -7,9 +7,9 @@ public class StatusItemView : ViewModelBase3<AccountInfo>
 
     public StatusItemView(Loxodon.Framework.Services.IServiceContainer container) : base(container, -1L) { }
 
-    public override void ApplyData(AccountInfo data)
+    public override void Initialize(AccountInfo data)
     {
-        base.ApplyData(data);
+        base.Initialize(data);
         KycStatus status;
         // A status string that fails to parse falls back to the default KycStatus instead of
         // throwing.

@@ -183,9 +183,9 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
         });
     }
 
-    public override void ApplyTableData(TournamentTableChange tableChange)
+    public override void Initialize(TournamentTableChange tableChange)
     {
-        base.ApplyTableData(tableChange);
+        base.Initialize(tableChange);
         
         // Club applies only for a positive club number; bounty applies for any non-zero value.
         IsClub.Value    = tableChange.clubNo > 0;

@@ -21,9 +21,9 @@ public class TicketListItem : ClubViewModel3<InboxClubTicketMessage>
         ClickRequest.Raise(Data);
     }
 
-    public override void UpdateFromTicket(InboxClubTicketMessage d)
+    public override void Initialize(InboxClubTicketMessage d)
     {
-        base.UpdateFromTicket(d);
+        base.Initialize(d);
 
         // A ticket with tour_no 0 has no tournament name, so its buy-in amount is shown as the
         // title.

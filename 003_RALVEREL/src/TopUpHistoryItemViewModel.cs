@@ -17,9 +17,9 @@ public class TopUpHistoryItemViewModel : ClubViewModel3<JackpotTopUpViewModel>
         TopUpChip = new ClubChipViewModel(Club);
     }
 
-    public override void OnDataSet(JackpotTopUpViewModel src)
+    public override void Initialize(JackpotTopUpViewModel src)
     {
-        base.OnDataSet(src);
+        base.Initialize(src);
         TopUpChip.Value = src.TopUpHistory.topup_chip;
     }
 }

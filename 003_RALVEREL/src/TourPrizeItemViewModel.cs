@@ -6,9 +6,9 @@ using RALVEREL;
 /// </summary>
 public class TourPrizeItemViewModel : ViewModelBase3<TournamentPrizeEntry>
 {
-    public override void UpdateFromData(TournamentPrizeEntry messageObject)
+    public override void Initialize(TournamentPrizeEntry messageObject)
     {
-        base.UpdateFromData(messageObject);
+        base.Initialize(messageObject);
         var prizeInfo = messageObject.info;
         // A single place shows alone. A range shows both ends, e.g. ranking 4 and ranking_end 10
         // give "4 ~ 10".

@@ -69,8 +69,8 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
         }, false);
     }
 
-    public override void Bind(RankChangeItem rank) {
-        base.Bind(rank);
+    public override void Initialize(RankChangeItem rank) {
+        base.Initialize(rank);
         P_MTT_InGame_Rank_Change data = rank.rank;
         // A row with no rank packet keeps whatever values a previous Bind left on it.
         if (data == null)
