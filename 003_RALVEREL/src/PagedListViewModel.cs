@@ -15,7 +15,7 @@ public abstract class PagedListViewModel  : PanelViewModel {
 
     public readonly InteractionRequest<PagingOptions> GetPageCountRequest;
 
-    public readonly InteractionRequest<SimpleNotification> MovePosScrollRequest;
+    public readonly InteractionRequest<Addon.LoxodonFramework.OSA.LoxodonOSAScrollContext_MoveScrollToPosition> MovePosScrollRequest;
     public readonly InteractionRequest StopAniScrollRequest;
     public readonly InteractionRequest ResetPosScrollRequest;
 
@@ -36,7 +36,7 @@ public abstract class PagedListViewModel  : PanelViewModel {
     public readonly SimpleCommand ResetScrollCommand;
     public PagedListViewModel(IServiceContainer container, long instanceKey=-1 ) : base(container, instanceKey) {
         GetPageCountRequest = new InteractionRequest<PagingOptions>(this);
-        MovePosScrollRequest = new InteractionRequest<SimpleNotification>(this);
+        MovePosScrollRequest = new InteractionRequest<Addon.LoxodonFramework.OSA.LoxodonOSAScrollContext_MoveScrollToPosition>(this);
         ResetScrollCommand = new SimpleCommand(Onclick_Reset_Scroll, false);
         ResetPosScrollRequest = new InteractionRequest(this);
         StopAniScrollRequest = new InteractionRequest(this);

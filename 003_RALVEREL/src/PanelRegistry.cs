@@ -1,6 +1,5 @@
 using Loxodon.Framework.Services;
 using RALVEREL;
-using tortenia;
 
 /// <summary>
 /// Inbox popup model: the system, club and ticket lists of a club, the system message detail, and
@@ -39,12 +38,12 @@ public class PanelRegistry : PanelHostBase<PanelRegistry.PanelKind>
         IsTicketNotification = notification.IsInboxTicket;
 
         SelectPanelName = PanelKind.System.ToString();
-        _socketSubscriber.Register<ProfileMessages.P_Inbox_System_Detail_RES>(OnSystemDetail);
+        _socketSubscriber.Subscribe<ProfileMessages.P_Inbox_System_Detail_RES>(OnSystemDetail);
     }
 
     private void OnSystemDetail(ProfileMessages.P_Inbox_System_Detail_RES res)
     {
-        if (res.err_cd == ErrorType.Success)
+        if ((int)res.err_cd == 0)
         {
             SelectPanelName = PanelKind.SystemDetail.ToString();
         }
