@@ -51,10 +51,13 @@ private class ClientInfoRequest : WC.ApiRequest2 {
 
 	int platformValue;
 	public int          platform		{ get { return this.platformValue; }		set { this.platformValue = value; } }
+	[JsonProperty("p")]
 	public int RequestKind { get { return 1; } }
 	string cidValue = string.Empty;
+	[JsonProperty("cid")]
 	public string ClientId { get { return this.cidValue; } set { this.cidValue = value; } }
 	int langValue;
+	[JsonProperty("lang")]
 	public int Language { get { return this.langValue; } set { this.langValue = value; } }
 	string appVersionValue = Application.version;
 	public string app_version { get { return this.appVersionValue; } set { this.appVersionValue = value; } }
@@ -145,7 +148,7 @@ public class ClientInfoResponse : WC.ApiResponse2 {
     /// </summary>
     [JsonProperty("list")]
     public List<ProductEntry> ConfigGroups      { get;set; }
-    public List<tsthiomrkmt> list3 { get; set; }
+    public List<CasinoChipProduct> list3 { get; set; }
 }
 
 /// <summary>
@@ -153,8 +156,8 @@ public class ClientInfoResponse : WC.ApiResponse2 {
 /// </summary>
 public static UniTask<WC.ApiResult<ClientInfoResponse>> PostClientInfo(int platform, string cid, int lang, bool silent = false) {
     var request = new ClientInfoRequest(platform, cid, lang);
-    // Unlike the other endpoints this one goes through SendJsonRequest.
-    return WC.SendJsonRequest<ClientInfoRequest, ClientInfoResponse>(request, silent, "PostAsync");
+    // Unlike the other endpoints this one goes through PostJsonAsync.
+    return WC.PostJsonAsync<ClientInfoRequest, ClientInfoResponse>(request, silent, "PostAsync");
 }
 
 }

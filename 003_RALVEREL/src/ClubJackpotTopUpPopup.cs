@@ -45,7 +45,7 @@ public class ClubJackpotTopUpPopup : ClubCommandBase
         
         _marker.MarkSetNext();
         
-        NetworkHub.Sender.Send_Club_Jackpot_TopUp(Club.ClubNo, ObsProperty<int>.ImplicitToValue(Club.UnionNo), TopUpChip.Value);
+        NetworkHub.Sender.TopupClubJackpot(Club.ClubNo, ObsProperty<int>.ImplicitToValue(Club.UnionNo), TopUpChip.Value);
     }
 
     void OnResClubJackpotTopUp(ClubPackets3.P_Club_Jackpot_Topup_RES P_Club_Jackpot_TopUp_RES)
@@ -60,7 +60,7 @@ public class ClubJackpotTopUpPopup : ClubCommandBase
         // The mark is cleared before the error check so a failed top-up can be retried.
         _marker.ClearMark();
         
-        if (P_Club_Jackpot_TopUp_RES.err_cd != err_code.success)
+        if (P_Club_Jackpot_TopUp_RES.err_cd != ErrorCode2.no_error)
         {
             return;
         }

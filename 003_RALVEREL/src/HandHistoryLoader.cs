@@ -120,7 +120,7 @@ public class HandHistoryLoader
                         else
                         {
                             type = url.StartsWith("n_") ? AvatarKind.nft : AvatarKind.custom;
-                            url = string.Format("{0}/{1}/{2}", ApiClient.Domains.vpmolhvjspo(ApiClient.ApiDomain.Akamai), ClubImageExtensions.ToFolderName(AssetCategory.AvatarCustom), url);
+                            url = string.Format("{0}/{1}/{2}", ApiClient.Domains.GetDomainByType(ApiClient.ApiDomain.Akamai), ClubImageExtensions.ToFolderName(AssetCategory.AvatarCustom), url);
                         }
 
                         UserGroup[index2].Seat.UserInfo.avatar = new PokerPackets.P_AVATAR() { url = url, Type = type };
@@ -152,7 +152,7 @@ public class HandHistoryLoader
                         // The entry is still applied after the error is logged.
                         if (!int.TryParse(item.Text1, out int result))
                         {
-                            Logger.qlhsujjuvtl("HandHistory", "Parse Error logCode: {0} str1:{1}", item.logCode, item.Text1);
+                            Logger.LogLine("HandHistory", "Parse Error logCode: {0} str1:{1}", item.logCode, item.Text1);
                         }
 
                         UserGroup[index3].Seat.UserInfo.AvatarImageName = item.Text2;

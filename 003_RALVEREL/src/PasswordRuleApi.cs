@@ -12,12 +12,12 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<RulePasswordResponse>> RequestPasswordRule(long userNumber, string otpLoginSessionKey, bool handleError = true)
             {
-                return SendFormRequest<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userNumber, otpLoginSessionKey), handleError, "PostAsync");
+                return PostFormAsync<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userNumber, otpLoginSessionKey), handleError, "PostAsync");
             }
 
             public static UniTask<ApiResult<RulePasswordResponse>> RequestPasswordRule(string userKey, string token, bool handleError = true)
             {
-                return SendFormRequest<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userKey, token), handleError, "PostAsync");
+                return PostFormAsync<RulePasswordRequest, RulePasswordResponse>(new RulePasswordRequest(userKey, token), handleError, "PostAsync");
             }
 
             /// <summary>
@@ -26,7 +26,7 @@ public static partial class ApiClient
             private class RulePasswordRequest : ApiRequest
             {
                 public override ApiDomain DomainType => ApiDomain.Api;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override CertKind CertType => CertKind.None;
 
                 public override string ApiName => "RulePassword";

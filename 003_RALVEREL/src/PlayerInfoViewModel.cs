@@ -28,8 +28,8 @@ public class PlayerInfoViewModel : PanelViewModel
         // Stats replies are filtered by GCKey; note edit replies are not, and both handlers also
         // check the opponent number.
         _socketSubscriber
-            .SubscribeEvent<ClubPackets2.P_Profile_SmartBox_Opponent_RES>(GCKey, OnRecv_P_Profile_SmartBox_Opponent_RES)
-            .SubscribeEvent<ProfileMessages.P_Profile_Game_Player_Note_Edit_RES>(OnRecv_P_Profile_Game_Player_Note_Edit_RES);
+            .SubscribeGcWithKey<ClubPackets2.P_Profile_SmartBox_Opponent_RES>(GCKey, OnRecv_P_Profile_SmartBox_Opponent_RES)
+            .Subscribe<ProfileMessages.P_Profile_Game_Player_Note_Edit_RES>(OnRecv_P_Profile_Game_Player_Note_Edit_RES);
     }
 
     public void SetPlayerInfo(ITextFormatter chipDispData)
@@ -51,7 +51,7 @@ public class PlayerInfoViewModel : PanelViewModel
         // reply.
         if (_tableVm.StageNo != _recentStageNo)
         {
-            NetworkHub.Sender.SendProfileSmartBoxOpponentReq(GCKey, _userInfo.No);            
+            NetworkHub.Sender.GetProfileSmartBoxOpponent(GCKey, _userInfo.No);            
         }
         _recentStageNo = _tableVm.StageNo;
     }
@@ -89,10 +89,10 @@ public class PlayerInfoViewModel : PanelViewModel
         }
 
         // Values are passed through unchanged in basis points, for example 2500 for 25 percent.
-        PreflopStats.VPIP.Percent.Value = recv.session_stat.vpip_bps;
-        PreflopStats.PFR.Percent.Value = recv.session_stat.per_bps;
-        PreflopStats.ATS.Percent.Value = recv.session_stat.ats_bps;
-        PreflopStats.N3BET.Percent.Value = recv.session_stat.n3bet_bps;
+        PreflopStats.VPIP.Percent.Value = recv.session_stat.VpipBps;
+        PreflopStats.PFR.Percent.Value = recv.session_stat.PerBps;
+        PreflopStats.ATS.Percent.Value = recv.session_stat.AtsBps;
+        PreflopStats.N3BET.Percent.Value = recv.session_stat.ThreeBetBps;
         PreflopStats.CBET.Percent.Value = recv.session_stat.cbet_bps;
 
         Hands.Value = NumberFormatting.ToGroupedString(recv.session_stat.hand_cnt);
@@ -125,7 +125,7 @@ public class PlayerInfoViewModel : PanelViewModel
         
         if (_tableVm.StageNo != _recentStageNo)
         {
-            NetworkHub.Sender.SendProfileSmartBoxOpponentReq(GCKey, _userInfo.No);            
+            NetworkHub.Sender.GetProfileSmartBoxOpponent(GCKey, _userInfo.No);            
         }
         _recentStageNo = _tableVm.StageNo;
     }

@@ -133,7 +133,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         state.ticketCount = ticketCount;
         // This goes through LobbyController's MainLobby, so it needs the lobby to exist when it is
         // called.
-        Singleton2<LobbyController>.Instance.MainLobby.AddPopupCondition(new KeyedAction(PopupNoticeType.refer_a_friend_reward, new Action(state.ApplyTicketCount)));
+        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.refer_a_friend_reward, new Action(state.ApplyTicketCount)));
     }
     
     // 브레인트리 공지 팝업
@@ -193,7 +193,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         {
             // Logger.Error's result is returned as this method's result, so a null controller
             // makes the call fail without opening anything.
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         // Only one public bounty popup is shown per table; if one is already open, this returns
@@ -226,7 +226,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -333,7 +333,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -385,7 +385,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -689,7 +689,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
     #endregion [--------- UnionMemberSearch ---------]
 
-    public void OpenSwipeGuide(GameObject go, TournamentPayOutMTTPopup.GuideType type, ClubSngRate rate, bool cancelMtt)
+    public void OpenSwipeGuide(GameObject go, TournamentPayOutMTTPopup.TYPE type, ClubSngRate rate, bool cancelMtt)
     {
         HSVariant2 param = new HSVariant2();
 

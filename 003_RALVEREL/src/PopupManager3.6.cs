@@ -315,7 +315,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // Logger.Error's return value is returned directly, so the result on a null controller is
         // whatever that call yields rather than a literal false.
         if(null == controller)
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         
         var buffer = new HSVariant2();
 
@@ -452,14 +452,14 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // through this path fails quietly with a logged error and a null result.
         if (!UnityExtensions.IsValid(_viewHolder))
         {
-            Logger.Error("PopupManager", "viewHolder is not assigned");
+            Logger.LogError("PopupManager", "viewHolder is not assigned");
             return null;
         }
         
         var parentObj = _viewHolder.GetParentObj(popupDepth);
         if (!UnityExtensions.IsValid(parentObj))
         {
-            Logger.Error("PopupManager", "popup parent is not assigned");
+            Logger.LogError("PopupManager", "popup parent is not assigned");
             return null;
         }
         
@@ -478,7 +478,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
                     popup.close_callback = closeCallback;
                 return popup;
             default:
-                Logger.Error("PopupManager", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(param, null), result.ToString());
+                Logger.LogError("PopupManager", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(param, null), result.ToString());
                 return null;
         }
     }
@@ -584,7 +584,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         IServiceContainer container = ContextHelper.GetServiceContainer();
         // The club is resolved before building the view models, and the same club instance is
         // shared by the title and the popup models.
-        ClubViewModel clubModel = container.Resolve<ClubService>().GetClub(clubNo);
+        ClubViewModel clubModel = container.Resolve<ClubService>().GetClubModel(clubNo);
         
         var titleVM = new ClubChipViewModel2(clubModel, bIsBuddyMember);
         

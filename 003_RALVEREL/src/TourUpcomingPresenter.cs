@@ -16,10 +16,10 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
     {
         base.BindCommands();
         _socketSubscriber
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Satellite_Upcoming_Update_INFO>(OnSatelliteUpcomingUpdate)
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Satellite_Upcoming_Start_RES>(OnSatelliteUpcomingStart)
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Multiday_Day1_Start_RES>(OnMultidayDay1Start)
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Multiday_Day1_Update_INFO>(OnMultidayDay1Update);
+            .Subscribe<ClubPackets3.P_Club_Satellite_Upcoming_Update_INFO>(OnSatelliteUpcomingUpdate)
+            .Subscribe<ClubPackets3.P_Club_Satellite_Upcoming_Start_RES>(OnSatelliteUpcomingStart)
+            .Subscribe<ClubPackets3.P_Club_Multiday_Day1_Start_RES>(OnMultidayDay1Start)
+            .Subscribe<ClubPackets3.P_Club_Multiday_Day1_Update_INFO>(OnMultidayDay1Update);
         // A nonzero satellite stage picks satellite mode; this flag chooses the labels, the page
         // request and the unsubscribe call.
         IsSatellite.Value = TourInfo.SatelliteStage != 0;
@@ -33,7 +33,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnMultidayDay1Start(ClubPackets3.P_Club_Multiday_Day1_Start_RES packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
         }
@@ -50,7 +50,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnSatelliteUpcomingUpdate(ClubPackets3.P_Club_Satellite_Upcoming_Update_INFO packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             return;
@@ -89,10 +89,10 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
     protected override void LoadPageData(int startIndex, int count)
     {
         if (IsSatellite)
-            NetworkHub.Sender.luvrqpwjvur(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
+            NetworkHub.Sender.StartSatelliteUpcoming(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
                 startIndex, count, _viewId, GCKey);
         else
-            NetworkHub.Sender.nrrtovllthv(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
+            NetworkHub.Sender.StartMultidayDay1(TourInfo.ClubNo, TourInfo.Club.UnionNo, TourInfo.TourNo,
                 startIndex, count, _viewId, GCKey);
     }
 
@@ -100,7 +100,7 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
 
     private void OnSatelliteUpcomingStart(ClubPackets3.P_Club_Satellite_Upcoming_Start_RES packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
         }
@@ -110,16 +110,16 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
     {
         base.OnHidePanel();
         if (IsSatellite)
-            NetworkHub.Sender.rmhqurrqvst(_viewId);
+            NetworkHub.Sender.EndSatelliteUpcomingInfo(_viewId);
         else
-            NetworkHub.Sender.mmtlknjhpsk(_viewId);
+            NetworkHub.Sender.EndMultidayDay1InfoRequest(_viewId);
         // After the view is released the id is reset to -1, so a stale id is not reused.
         _viewId = -1;
     }
 
     private void OnMultidayDay1Update(ClubPackets3.P_Club_Multiday_Day1_Update_INFO packet)
     {
-        if (packet.err_cd != P_PACKET_ERRCODE.OK)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             return;

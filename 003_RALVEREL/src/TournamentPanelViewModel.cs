@@ -168,15 +168,15 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void OnCancelAutho()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         // The current auto buy-in setting for the club is sent along with the edit request, and
         // the server answers with the new value.
-        NetworkHub.Sender.ReqClubAutoBuyinEdit(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
+        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
     }
 
     private void OnShowAuth()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         Singleton2<PopupManager3>.Instance.ShowBuyinAuthorization(ClubNo, TourNo);
     }
 
@@ -268,7 +268,7 @@ public class TournamentPanelViewModel : PanelViewModel
         // server stops pushing detail updates for this view.
         if (_viewId != 0)
         {
-            NetworkHub.Sender.ReqExitDetailTourInfo((int)GCKey, _viewId);
+            NetworkHub.Sender.EndMttState((int)GCKey, _viewId);
             _viewId = -1;
         }
 
@@ -303,13 +303,13 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void ReqRegistration()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
         // This path is for non-club tournaments. The existing-table check is sent before any
         // popup. A busted player is offered re-entry instead of a fresh registration.
         if (ClubNo <= 0)
         {
-            NetworkHub.Sender.ReqExistTableNoChk(ClubNo, TourNo, TourName, false, -1L);
+            NetworkHub.Sender.RegisterMttBefore(ClubNo, TourNo, TourName, false, -1L);
 
             // 리엔트리 체크
             if (Singleton2<TournamentRegistry>.Instance.IsTourBustedOut(TourNo))
@@ -329,7 +329,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void UnRegistration()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
         Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_tournament_cancellation"), TourInfo.TourName + "\n\n" + Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_registeration_cancel"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), new ModelEventHandler(OnConfirmUnregieter), null, SizeCategory.Small, PopupCode.MTT_Unregistration);
     }
@@ -341,7 +341,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
     private void OnEnter()
     {
-        Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
         // -1 means no table is open for this tournament yet. A join request is sent, and the list
         // popup closes while the wait popup is shown.
@@ -349,7 +349,7 @@ public class TournamentPanelViewModel : PanelViewModel
         if (tableKey == -1)
         {
             Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, nameof(OnEnter));
-            NetworkHub.Sender.ReqTourJoin(ClubNo, TourNo, 0, true);
+            NetworkHub.Sender.EnterMttTour(ClubNo, TourNo, 0, true);
 
             // 스크롤 뷰 팝업 종료
             ClosePopupCommand.Execute(null);
@@ -1025,6 +1025,6 @@ public class TournamentPanelViewModel : PanelViewModel
         _viewId = RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
 
         // The entry number is narrowed to a byte. A negative GCKey is passed as its own flag.
-        NetworkHub.Sender.ReqEnterDetailTourInfo((int)GCKey, TourNo, (byte)TourInfo.EntryNo, TourInfo.Currency, ClubPermissions.IsManagerOrMaster(TourInfo.Club.Role.Value), TourInfo.Club.UnionNo.Value, ClubNo, _viewId, GCKey < 0, false, null);
+        NetworkHub.Sender.StartMttState((int)GCKey, TourNo, (byte)TourInfo.EntryNo, TourInfo.Currency, ClubPermissions.IsManagerOrMaster(TourInfo.Club.Role.Value), TourInfo.Club.UnionNo.Value, ClubNo, _viewId, GCKey < 0, false, null);
     }
 }

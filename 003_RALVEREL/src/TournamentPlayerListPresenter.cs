@@ -30,11 +30,11 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         base.BindCommands();
 
         _socketSubscriber
-            .SubscribeTo<LiveTourPackets.P_MTT_Players_Start_RES>(PlayersStartRES)
-            .SubscribeTo<LiveTourPackets.P_MTT_Players_Change_INFO>(_ptmPlayersChangeInfo)
-            .SubscribeTo<LiveTourPackets.P_MTT_State_Change_INFO>(_ptmStateChangeINFO)
-            .SubscribeTo<LiveTourPackets.P_MTT_Tables_Detail_Change_INFO>(_mTT_TABLES_DETAIL_CHANGE_INFO)
-            .SubscribeTo<LiveTourPackets.P_MTT_Tables_Detail_End_RES>(_mTT_TABLES_DETAIL_END_RES);
+            .Subscribe<LiveTourPackets.P_MTT_Players_Start_RES>(PlayersStartRES)
+            .Subscribe<LiveTourPackets.P_MTT_Players_Change_INFO>(_ptmPlayersChangeInfo)
+            .Subscribe<LiveTourPackets.P_MTT_State_Change_INFO>(_ptmStateChangeINFO)
+            .Subscribe<LiveTourPackets.P_MTT_Tables_Detail_Change_INFO>(_mTT_TABLES_DETAIL_CHANGE_INFO)
+            .Subscribe<LiveTourPackets.P_MTT_Tables_Detail_End_RES>(_mTT_TABLES_DETAIL_END_RES);
 
 
         // Subscribed once in BindCommands, so scrolling and expanding reach the server only
@@ -50,7 +50,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         base.OnHidePanel();
 
         // 리시브 요청 old값은 해지
-        NetworkHub.Sender.SendPlayersStopReceive((int)GCKey, _viewId);
+        NetworkHub.Sender.EndMttPlayers((int)GCKey, _viewId);
         _viewId = -1;
         _regViewId = -1;
 
@@ -93,14 +93,14 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
             return;
         _regViewId = firstIndex;
 
-        NetworkHub.Sender.SendPlayersRequest((int)this.GCKey, TourModel.TourNo, firstIndex,
+        NetworkHub.Sender.StartMttPlayers((int)this.GCKey, TourModel.TourNo, firstIndex,
            (int)pageCount, true, true, (TourModel.ClubNo > 0), _viewId);
     }
 
     void PlayersStartRES(LiveTourPackets.P_MTT_Players_Start_RES packet)
     {
         // 오류시
-        if (packet.err_cd != ErrorCode2.noerr)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             if (packet.err_cd == ErrorCode2.no_such_game_server)
             {
@@ -131,7 +131,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     void _ptmStateChangeINFO(LiveTourPackets.P_MTT_State_Change_INFO packet)
     {
         // 오류시
-        if (packet.err_cd != ErrorCode2.noerr)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -148,7 +148,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     void _ptmPlayersChangeInfo(LiveTourPackets.P_MTT_Players_Change_INFO packet)
     {
         // 오류시
-        if (packet.err_cd != ErrorCode2.noerr)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -193,7 +193,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
                         return;
 
                     _sendIdx = _startIdx;
-                    NetworkHub.Sender.SendPlayersRequest(
+                    NetworkHub.Sender.StartMttPlayers(
                         (int)this.GCKey, TourModel.TourNo, _startIdx,
                         (int)notification.PageCount * WeightPageCount,
                         false, true, (TourModel.ClubNo > 0), _viewId);
@@ -209,7 +209,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
 
     void _mTT_TABLES_DETAIL_CHANGE_INFO(LiveTourPackets.P_MTT_Tables_Detail_Change_INFO msg)
     {
-        if (msg.err_cd != ErrorCode2.noerr)
+        if (msg.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -225,7 +225,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
     }
     void _mTT_TABLES_DETAIL_END_RES(LiveTourPackets.P_MTT_Tables_Detail_End_RES msg)
     {
-        if (msg.err_cd != ErrorCode2.noerr)
+        if (msg.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -300,11 +300,11 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         // starting one.
         if (RALVEREL.ObsProperty<int>.ImplicitToValue(ExpandTableNo) != 0)
         {
-            NetworkHub.Sender.SendTablesDetailStart(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo > 0);
+            NetworkHub.Sender.GetMttTablesDetail(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo > 0);
         }
         else
         {
-            NetworkHub.Sender.SendTablesDetailEnd();
+            NetworkHub.Sender.EndMttTablesDetail();
         }
     }
 

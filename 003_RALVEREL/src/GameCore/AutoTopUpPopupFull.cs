@@ -122,7 +122,7 @@ namespace RALVEREL
                 FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = isustate;
                 
                 // The local copy is updated first, so SendSettingSet sends the new values.
-                PacketHub.Sender.SendSettingSet();
+                NetworkHub.Sender.SendSettingSet();
             }
             
             OnClickClose();
@@ -230,11 +230,11 @@ namespace RALVEREL
         {
             base.ShowPopup();
         
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
 
             if (_vParam == null)
             {
-                LogSettings.Error("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return default;
             }
             
@@ -246,7 +246,7 @@ namespace RALVEREL
             // SendSettingGet would be dropped as if it were a user edit.
             _setting_changed = false;
             
-            PacketHub.Sender.SendSettingGet();
+            NetworkHub.Sender.GetSetting();
             return true;
         }
         

@@ -249,7 +249,7 @@ namespace RALVEREL
                         // Reads the first entry of top_3_prizes and copies its type, amounts and
                         // name into a new P_Rank_Prize for formatting. No line is added when the
                         // lookup fails.
-                        if (prizeInfo != null && iljriosprlu.jnmsvsuqhmt(prizeInfo.top_3_prizes, 0, out result))
+                        if (prizeInfo != null && IndexAccessExtension.TryGetValue(prizeInfo.top_3_prizes, 0, out result))
                         {
                             var str4 = table.FormatRankPrize(new PokerMessages.P_Rank_Prize
                             {
@@ -410,7 +410,7 @@ namespace RALVEREL
             if (num != 0)
             {
                 rows.Add(new InfoLine<InfoRowKind>(InfoRowKind.VPIP, string.Format(LocalizationManager.Instance.Translate("label_table_info_vpip"),
-                    NumberFormatting.tltpruswrpr((ushort) num)), false));
+                    NumberFormatting.MakeVPIPStr((ushort) num)), false));
             }
 
             if (table.ClubDataInfo.double_board_yn)

@@ -283,7 +283,7 @@ namespace RALVEREL
                 
                 // The lobby is reset only after every guard has passed, so a blocked click leaves
                 // the lobby as it was.
-                Singleton2<LobbyController>.Instance.MainLobby.Reset();
+                Singleton2<LobbyController>.Instance.MainLobby.WipeEntries();
 
                 if (AppEnvironment.IsMobile())
                 {
@@ -553,7 +553,7 @@ namespace RALVEREL
             _actionType = GetActionType(currentType, selectType2, isGift, ios);
             
             if(MembershipActionType.None == _actionType)
-                Logger.Log("GetMembershipPopup", $"EBtnActionType is None. downReserve:{_downReserve}, currentType:{currentType}, selectedType:{selectType2}, giftYn:{isGift}, iosYn:{ios}");
+                Logger.LogLine("GetMembershipPopup", $"EBtnActionType is None. downReserve:{_downReserve}, currentType:{currentType}, selectedType:{selectType2}, giftYn:{isGift}, iosYn:{ios}");
             
             DataBind_ButtonStatus();
         }

@@ -61,12 +61,12 @@ namespace RALVEREL
             }
             // Popup parameters are read as byte and then cast to the enum, so they must be stored
             // as byte values.
-            _membership = (MembershipTier)(byte)_vParam.GetAssignedValue("membership");
-            _actionType = (GetMemberShipBuyPopup.MembershipActionType)(byte)_vParam.GetAssignedValue("actionType");
+            _membership = (MembershipTier)(byte)_vParam.GetInt("membership");
+            _actionType = (GetMemberShipBuyPopup.MembershipActionType)(byte)_vParam.GetInt("actionType");
             // Missing flags read as false here, so a popup opened without "isBraintreeOfPsp" uses
             // the xsolla result prefix.
-            _downReserve = _vParam.TryGetValue("isDownReserve");
-            _isBraintreeOfPsp = _vParam.TryGetValue("isBraintreeOfPsp");
+            _downReserve = _vParam.IsTrue("isDownReserve");
+            _isBraintreeOfPsp = _vParam.IsTrue("isBraintreeOfPsp");
 
             _webviewTitleTxt.text = _actionType == GetMemberShipBuyPopup.MembershipActionType.Purchase ? Singleton2<LocalizationManager>.Instance.Translate("label_get_memberships") :
                                                                                                Singleton2<LocalizationManager>.Instance.Translate("title_manage_membership");
@@ -75,13 +75,13 @@ namespace RALVEREL
             // white.
             if (_actionType == GetMemberShipBuyPopup.MembershipActionType.ManagePage && _isBraintreeOfPsp)
             {
-                _webviewTitleImg.color = ChipFormatter.ParseHexColor("#E7F1F9", "#000000FF");
-                _webviewObj.GetComponent<Image>().color = ChipFormatter.ParseHexColor("#E7F1F9", "#000000FF");
+                _webviewTitleImg.color = NumberFormatting.ParseHexColor("#E7F1F9", "#000000FF");
+                _webviewObj.GetComponent<Image>().color = NumberFormatting.ParseHexColor("#E7F1F9", "#000000FF");
             }
             else
             {
-                _webviewTitleImg.color = ChipFormatter.ParseHexColor("#FFFFFF", "#000000FF");
-                _webviewObj.GetComponent<Image>().color = ChipFormatter.ParseHexColor("#FFFFFF", "#000000FF");
+                _webviewTitleImg.color = NumberFormatting.ParseHexColor("#FFFFFF", "#000000FF");
+                _webviewObj.GetComponent<Image>().color = NumberFormatting.ParseHexColor("#FFFFFF", "#000000FF");
             }
             _webviewObj.SetActive(true);
             return true;
@@ -93,11 +93,11 @@ namespace RALVEREL
             try
             {
                 // Sent before anything can throw, so a "Start" log exists even when setup fails.
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Start).AddText("Type", "braintree"), false);
-                var param = ChipFormatter.BuildMembershipPurchaseQuery(_vParam);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree"), false);
+                var param = NumberFormatting.BuildMembershipPurchaseQuery(_vParam);
 
                 // The query comes from the same popup parameters that ShowPopup read.
-                var url = $"{AsyncRequestHelper.Domains.ExternalWebUrl}/braintree?{param}";
+                var url = $"{ApiClient.Domains.ExternalWebUrl}/braintree?{param}";
                 // Clearing listeners before adding ensures OnClickClose is registered once even if
                 // Start runs on a reused web view.
                 _webView.OnClosePopup ??= new UnityEvent();
@@ -115,12 +115,12 @@ namespace RALVEREL
                 _webView.OnUrlChanged.AddListener(UrlChanged_callback);
 
                 // "Succeeded" marks that the page loaded, not that a purchase completed.
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Succeeded).AddText("Message", url).AddText("Type", "braintree"), false);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", url).AddText("Type", "braintree"), false);
             }
             catch (Exception e)
             {
                 // Failures are only logged here; the popup stays open without a working page.
-                LogService.SendRumLog(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Exception).AddExceptionDetail(e).AddText("Type", "braintree"), false);
+                ProjectExtensions.SendRumLog(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Exception).AddExceptionDetail(e).AddText("Type", "braintree"), false);
             }
         }
 
@@ -128,7 +128,7 @@ namespace RALVEREL
         {
             try
             {
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, LogResult.Start).AddText("Message", "Type:" + arg.Type + " Url:" + arg.Url).AddText("Type", "braintree"), false);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, StepStatus.Start).AddText("Message", "Type:" + arg.Type + " Url:" + arg.Url).AddText("Type", "braintree"), false);
                 // A match is a prefix check, so any path or query after the result prefix also
                 // counts as the result page.
                 if (arg.Url.StartsWith(GetResultUrlPrefix()))
@@ -151,12 +151,12 @@ namespace RALVEREL
                     OnClickClose();
                     // Support opens after both popups close, using the localized contact address
                     // rather than the page URL.
-                    AsyncRequestHelper.OpenExternalUrl(Singleton2<LocalizationManager>.Instance.Translate("url_contact_us"));
+                    ApiClient.OpenExternalUrl(Singleton2<LocalizationManager>.Instance.Translate("url_contact_us"));
                 }
             }
             catch (Exception e)
             {
-                LogSettings.Error("Lobby_Shop_braintree_Shop_Popup.UrlChanged_callback", e.Message, Array.Empty<object>());
+                Logger.LogError("Lobby_Shop_braintree_Shop_Popup.UrlChanged_callback", e.Message, Array.Empty<object>());
                 // Any failure in handling a URL closes this popup.
                 ClosePopup(false);
             }
@@ -166,13 +166,13 @@ namespace RALVEREL
         {
             try
             {
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, LogResult.Start)
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, StepStatus.Start)
                     .AddText("Message", string.Format("level : {0}, message : {1}, source : {2}, line : {3}", arg.Level, arg.Message, arg.Source, arg.Line))
                     .AddText("Type", "braintree"), false);
             }
             catch (Exception e)
             {
-                LogSettings.Error("Lobby_Shop_braintree_Shop_Popup.ConsoleMessageLogged_callback", e.Message, Array.Empty<object>());
+                Logger.LogError("Lobby_Shop_braintree_Shop_Popup.ConsoleMessageLogged_callback", e.Message, Array.Empty<object>());
             }
         }
 
@@ -181,9 +181,9 @@ namespace RALVEREL
             // The provider flag picks the result path; it must match what the hosted page
             // redirects to.
             var host = _isBraintreeOfPsp ? "braintree_res" : "xsolla_res";
-            return string.Format("{0}/{1}", AsyncRequestHelper.Domains.ExternalWebUrl, host);
+            return string.Format("{0}/{1}", ApiClient.Domains.ExternalWebUrl, host);
         }
 
-        private string GetContactUsUrlPrefix() => string.Format("{0}/contactus_res", AsyncRequestHelper.Domains.ExternalWebUrl);
+        private string GetContactUsUrlPrefix() => string.Format("{0}/contactus_res", ApiClient.Domains.ExternalWebUrl);
     }
 }

@@ -65,7 +65,7 @@ namespace RALVEREL
             base.ShowPopup();
             this._isShow = true;
             this._openTime = DateTime.Now;
-            this._data = _vParam.GetVParamOrNull<TournamentPackets.P_TGM_Enter_Final_Table_INFO>("data");
+            this._data = _vParam.Get<TournamentPackets.P_TGM_Enter_Final_Table_INFO>("data");
             return true;
         }
 
@@ -89,7 +89,7 @@ namespace RALVEREL
             this._canvasGroup.interactable = true;
             this._canvasGroup.blocksRaycasts = true;
 
-            int tableNo = ParamReader.GetClubNo(_vParam, 0);
+            int tableNo = BundleExtensions.GetClubNo(_vParam, 0);
             string title = _vParam.GetString("title");
             // The countdown left after the time spent since ShowPopup, floored at zero. For
             // example, remain_secs 30 with 4 s elapsed gives 26.
@@ -106,7 +106,7 @@ namespace RALVEREL
             foreach (BaseView p in this._panels)
             {
                 p.gameObject.SetActive(false);
-                if (ObjectValidator.IsValid(p))
+                if (UnityExtensions.IsValid(p))
                 {
                     if (p is InGameFinalTablePanel ip)
                     {

@@ -36,7 +36,7 @@ namespace RALVEREL
         {
             base.HandleConfirm();
 
-            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_club_no)))
+            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)))
             {
                 Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(_club_no, true);
                 return;
@@ -71,8 +71,8 @@ namespace RALVEREL
             {
                 _club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
-                _textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, _vParam.getVP("balance"), ScalingMode.Auto);
-                _textMinBuyIn.text = NumberFormatting.FormatClubChip(_club_no, _vParam.getVP("min_buyin"), ScalingMode.Auto);
+                _textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, _vParam.GetLong("balance"), ScalingMode.Auto);
+                _textMinBuyIn.text = NumberFormatting.FormatClubChip(_club_no, _vParam.GetLong("min_buyin"), ScalingMode.Auto);
             }
             else
             {
@@ -106,7 +106,7 @@ namespace RALVEREL
                                 Singleton2<LocalizationManager>.Instance.Translate("btn_counter")
                               : Singleton2<LocalizationManager>.Instance.Translate("btn_chip_application");
 
-            Singleton2<OptionsManager>.Instance.Sound.PlayUISfx(SoundService.SoundEvent.show_popup, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1);
             return true;
         }
 
@@ -135,7 +135,7 @@ namespace RALVEREL
 
         private bool isChipApplicationButtonStatus()
         {
-            return !ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_club_no));
+            return !ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no));
         }
 
         /// <summary>

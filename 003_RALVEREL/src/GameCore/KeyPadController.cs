@@ -52,15 +52,15 @@ namespace RALVEREL
         {
             // Chosen per redraw from the live setting, so toggling chips/BB re-renders the same
             // typed value without retyping.
-            if (Singleton2<GameManager>.Instance.Setting.IsDisplayChipBB())
+            if (Singleton2<OptionsManager>.Instance.Setting.IsDisplayChipBB())
             {
-                _key_pad_viewer.text = ChipFormatter.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
+                _key_pad_viewer.text = NumberFormatting.FormatBigBlindLabel(_currentValue, _key_pad_viewer).Trim();
                 return;
             }
 
             // Chip mode prefixes the currency subtitle for tour or club chips to the raw typed
             // string.
-            _key_pad_viewer.text = string.Format("{0}{1}", ChipFormatter.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubSession>.Instance.GetClubCurrency(_club_no)), _currentValue);
+            _key_pad_viewer.text = string.Format("{0}{1}", NumberFormatting.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubCurrency(_club_no)), _currentValue);
         }
 
         public void ShowKeyPad(bool isActive)
@@ -76,7 +76,7 @@ namespace RALVEREL
             _keypad.SetData(
                 true,
                 _is_tour ? ItemKind.tour_chip : ItemKind.club_chip,
-                Singleton2<ClubSession>.Instance.GetClubCurrency(_club_no),
+                Singleton2<ClubLobbyManager>.Instance.GetClubCurrency(_club_no),
                 sliderMin,
                 _minMoney,
                 _maxMoney,
@@ -111,7 +111,7 @@ namespace RALVEREL
 
         private void OnClickBet(long money)
         {
-            BuyinContext player = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            HoldemTableViewModel player = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
 
             // The table may have closed while the keypad was open; then nothing is sent.
             if (player == null)
@@ -121,16 +121,16 @@ namespace RALVEREL
             // nothing.
             if (player.SelectCmd != null)
             {
-                if (Singleton2<GameManager>.Instance.Setting.IsDisplayChipBB())
+                if (Singleton2<OptionsManager>.Instance.Setting.IsDisplayChipBB())
                 {
                     // In BB mode the keypad value is scaled, so it is divided by the USD club-chip
                     // scale and multiplied by the big blind; e.g. bb 200, value 2.5 BB scaled by
                     // 100 as 250 gives 500 chips. Going through float can lose precision on very
                     // large amounts.
-                    money = (long)(_bb * (money / (float)ChipFormatter.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
+                    money = (long)(_bb * (money / (float)NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
                 }
 
-                PacketHub.Sender.SendGameAction(_gcKey,
+                NetworkHub.Sender.SendSelect(_gcKey,
                     (uint)player.CmdState,
                     ActionButtonMode.Normal,
                     (uint)_flag,
@@ -139,7 +139,7 @@ namespace RALVEREL
                 player.SelectCmd = null;
 
                 // Resets the seat controls to no action once the bet has been sent.
-                if (ObjectValidator.IsValid(_inputController))
+                if (UnityExtensions.IsValid(_inputController))
                     _inputController.SetControls(SeatAction.None, true);
             }
         }

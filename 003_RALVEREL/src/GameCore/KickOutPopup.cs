@@ -24,8 +24,8 @@ namespace RALVEREL
         /// </summary>
         private void BTN_Kick_RuleClick()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
-            PacketHub.Sender.Send(this._gcKey, this._user_no, "p9");
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
+            NetworkHub.Sender.Send(this._gcKey, this._user_no, "p9");
         }
         
         protected override void Start()
@@ -39,16 +39,16 @@ namespace RALVEREL
             base.ShowPopup();
 
             // Read before the texts are set, so the confirm button always targets the user shown.
-            this._user_no = this._vParam.OneLong("user_no");
-            var avatarData = this._vParam.One<UserProfile>("avatar");
-            if (ObjectValidator.IsValid(this._avatarUi))
+            this._user_no = this._vParam.GetLong("user_no");
+            var avatarData = this._vParam.Get<UserProfile>("avatar");
+            if (UnityExtensions.IsValid(this._avatarUi))
             {
                 this._avatarUi.SetAvatarData(avatarData);
             }
 
             // The avatar guard does not cover this line; a missing "avatar" entry would fail here.
             this._nickname_text.text = avatarData.NickName;
-            this._user_id_text.text = string.Format("(ID : {0})", this._vParam.OneInt("user_id"));
+            this._user_id_text.text = string.Format("(ID : {0})", this._vParam.GetText("user_id"));
             
             return true;
         }

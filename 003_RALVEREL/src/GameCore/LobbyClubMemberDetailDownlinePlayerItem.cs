@@ -30,13 +30,13 @@ namespace RALVEREL
 			if (orderField == "winnings")
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(true);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatChipDeltaColored(data.clubNo, data.orderFieldValue);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatChipDeltaColored(data.clubNo, data.orderFieldValue);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			else if (orderField == "play_hands")
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(false);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatGroupedLong(data.orderFieldValue);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatGroupedLong(data.orderFieldValue);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			else if (orderField == "last_login" || orderField == "last_played")
@@ -44,8 +44,8 @@ namespace RALVEREL
 				this._clubMemberBasic.ChipIconObj.SetActive(false);
 				if (data.orderFieldValue > 0L)
 				{
-					DateTime timestamp = TimeFormatUtil.UnixToLocalDate(data.orderFieldValue, false);
-					this._clubMemberBasic.TextChip.text = TimeFormatUtil.ToDateTimeSecondsString(timestamp);
+					DateTime timestamp = TimeHelpers.UnixToLocalDate(data.orderFieldValue, false);
+					this._clubMemberBasic.TextChip.text = TimeHelpers.ToDateTimeSecondsString(timestamp);
 				}
 				else
 				{
@@ -56,16 +56,16 @@ namespace RALVEREL
 			else if (orderField == "play_tour")
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(false);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatGroupedLong(data.orderFieldValue);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatGroupedLong(data.orderFieldValue);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			else
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(true);
-				this._clubMemberBasic.TextChip.text = ChipFormatter.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
-			if (ObjectValidator.IsValid(this._clubMemberBasic.UIAvatar))
+			if (UnityExtensions.IsValid(this._clubMemberBasic.UIAvatar))
 			{
 				this._clubMemberBasic.UIAvatar.SetProfileImage(new ProfileImage(data.member, data.member.user_membership));
 				this._clubMemberBasic.UIAvatar.SetNickName(data.member.user_name);

@@ -60,11 +60,11 @@ namespace RALVEREL
 			}
 			// Club, player and role must be read here, before any button sends the request with
 			// them.
-			_clubNo = ParamReader.GetClubNo(_vParam, 0);
+			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 			_playerNo = _vParam.GetLong("player_no");
 			_changeRole = _vParam.GetString("change_role");
-			PokerPackets2.P_CLUB_USER_DATA value = _vParam.GetObject<PokerPackets2.P_CLUB_USER_DATA>("avatar");
-			if (ObjectValidator.IsValid(_avatarUi))
+			PokerPackets2.P_CLUB_USER_DATA value = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
+			if (UnityExtensions.IsValid(_avatarUi))
 			{
 				_avatarUi.SetProfileImage(new ProfileImage(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
 				_avatarUi.SetNickName(_vParam.GetString("player_nickname"));
@@ -75,7 +75,7 @@ namespace RALVEREL
 			if (_content_text)
 			{
 				// The role label fills the placeholder in the localized message.
-				_content_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
+				_content_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_member_role_change"), ClubPermissions.GetRoleLabel(_changeRole, ""));
 			}
 			return true;
 		}
@@ -95,76 +95,76 @@ namespace RALVEREL
 		public void OnClickChangeRole()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeProceed()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeRequest()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeCommit()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeAccept()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnConfirmRoleChange()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeApply()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeTapped()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSubmit()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSend()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeConfirm()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeFinish()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeDispatch()
 		{
 			OnClickClose();
-			PacketHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace RALVEREL
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
             // The stored value is narrowed to short before being widened to int, so only the low
             // 16 bits of the parameter are kept.
-            _time_zone_minute = (short)_vParam.GetValue("time_zone_minute");
+            _time_zone_minute = (short)_vParam.GetInt("time_zone_minute");
 
 			int cnt = TimeHelpers.TimezoneMinutes.Count;
 
@@ -120,7 +120,7 @@ namespace RALVEREL
             if (!Changable || OnRequest)
                 return;
 
-            NetworkHub.Sender.TimeZoneMinutesSelectReq(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
+            NetworkHub.Sender.EditClubAdminTimeZone(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
 
             // Blocks further sends, info and close until OnRequest is cleared again.
             OnRequest = true;
@@ -131,7 +131,7 @@ namespace RALVEREL
             if (!Changable || OnRequest)
                 return;
 
-            NetworkHub.Sender.TimeZoneMinutesSelectReq(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
+            NetworkHub.Sender.EditClubAdminTimeZone(_club_no, TimeHelpers.TimezoneMinutes[_selectedIdx]);
 
             OnRequest = true;
         }

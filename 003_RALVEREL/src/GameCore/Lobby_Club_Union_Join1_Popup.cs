@@ -9,9 +9,9 @@ namespace RALVEREL
 
 		private int _club_no;
 
-		void on_keypad_number(ChipValue number)
+		void on_keypad_number(StringLongPair number)
 		{
-			PacketHub.Sender.Send_Club_Union_Join(_club_no, number.StringValue);
+			NetworkHub.Sender.JoinClubUnion(_club_no, number.StringValue);
 		}
 
 		protected override void Start()
@@ -32,7 +32,7 @@ namespace RALVEREL
 			{ UiTextHelpers.ResetOffsets(rt); }
 
 			// The club number is read from popup parameter 0 each time the popup is shown.
-			_club_no = ParamReader.GetParam_int(_vParam, 0);
+			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			return true;
 		}
 

@@ -52,7 +52,7 @@ namespace RALVEREL
                 return false;
             }
 
-            if (Singleton2<UserSession>.Instance.GetActiveMembership() == default)
+            if (Singleton2<UserAccount>.Instance.GetActiveMembership() == default)
             {
                 Singleton2<PopupManager3>.Instance.ShowMembershipRequired(Singleton2<LocalizationManager>.Instance.Translate(_redeemTitle));
                 return false;
@@ -179,7 +179,7 @@ namespace RALVEREL
 
             // Membership is checked before identity state, so a user with no membership never sees
             // a verification prompt.
-            if (Singleton2<UserSession>.Instance.GetActiveMembership() == default)
+            if (Singleton2<UserAccount>.Instance.GetActiveMembership() == default)
             {
                 Singleton2<PopupManager3>.Instance.ShowMembershipRequired(Singleton2<LocalizationManager>.Instance.GetLocalizedText(_redeemTitle));
                 return false;
@@ -213,7 +213,7 @@ namespace RALVEREL
         /// </summary>
         private void OnRedeemButton()
         {
-            PacketHub.Sender.RequestRedeemBefore(_brand);
+            NetworkHub.Sender.RedeemBeforeLiveTour(_brand);
         }
 
         public virtual void ReloadRedeemPanel()
@@ -260,7 +260,7 @@ namespace RALVEREL
         /// </summary>
         protected virtual void RefreshRedeemView()
         {
-            _redeemText.text = ChipFormatter.FormatSignedChips(_redeemAmount, false, ChipScale.NotScaled);
+            _redeemText.text = NumberFormatting.FormatSignedChips(_redeemAmount, false, ChipScale.NotScaled);
             _redeemButton.interactable = _redeemAmount > 0;
         }
     }

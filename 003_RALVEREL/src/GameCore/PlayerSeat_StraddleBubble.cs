@@ -34,17 +34,17 @@ namespace RALVEREL
                 this.ApplyActiveState(true);
             }
         }
-        public void ShowBubble(StraddleBubbleKind kind, long currUserBet, int bubbleSeatId, long bubbleShowTime)
+        public void ShowBubble(StraddleOption kind, long currUserBet, int bubbleSeatId, long bubbleShowTime)
         {
             // The bubble root is turned on before either child, so the chosen child becomes
             // visible as soon as it is activated.
             this.SetActive(true);
-            if (kind == StraddleBubbleKind.straddle)
+            if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(true);
                 // The straddle path returns early so the all-in text is left untouched.
-                this._straddleText.text = ChipFormatter.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
+                this._straddleText.text = NumberFormatting.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
                 return;
             }
             this._allinGo.SetActive(true);
@@ -55,7 +55,7 @@ namespace RALVEREL
             {
                 // The all-in text is formatted with _straddleText passed as the text target
                 // argument.
-                this._allinText.text = ChipFormatter.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
+                this._allinText.text = NumberFormatting.FormatStackLabel(false, bubbleSeatId, bubbleShowTime, currUserBet, _straddleText, true, BlindMode.Auto);
                 this._allinText.gameObject.SetActive(true);
             }
             else
@@ -118,14 +118,14 @@ namespace RALVEREL
             this._straddleImage.transform.localRotation = Quaternion.Euler(1930, side == HorizontalSide.Left ? 0 : -151, 1179);
             this._allinImage.transform.localRotation = Quaternion.Euler(1241, side == HorizontalSide.Left ? 0 : -16, 1737);
         }
-        public void RefreshBubbleAuto(StraddleBubbleKind kind, long bb_bet, int bb_seat, long currUserBet)
+        public void RefreshBubbleAuto(StraddleOption kind, long bb_bet, int bb_seat, long currUserBet)
         {
             SetActiveStateDirect(false);
-            if (kind == StraddleBubbleKind.straddle)
+            if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(false);
-                this._straddleText.text = ChipFormatter.FormatStackLabel(false, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
+                this._straddleText.text = NumberFormatting.FormatStackLabel(false, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
                 return;
             }
             this._allinGo.SetActive(false);
@@ -134,7 +134,7 @@ namespace RALVEREL
             // threshold above 0.
             if (bb_bet > 1)
             {
-                this._allinText.text = ChipFormatter.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
+                this._allinText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
                 this._allinText.gameObject.SetActive(true);
             }
             else
@@ -162,24 +162,24 @@ namespace RALVEREL
             // Wired in Start, so the listener is added once per component instance.
             this._button.onClick.AddListener(OnCloseClicked);
         }
-        public void RefreshBubbleChips(StraddleBubbleKind kind, long bb_bet, int bb_seat, long currUserBet)
+        public void RefreshBubbleChips(StraddleOption kind, long bb_bet, int bb_seat, long currUserBet)
         {
             // The bubble is deactivated before the children are set up, so it stays hidden until a
             // Show call turns it on.
             ApplyActiveState(false);
-            if (kind == StraddleBubbleKind.straddle)
+            if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
                 this._straddleGo.SetActive(true);
                 // The straddle text uses Chips mode, while the other refresh path uses Auto.
-                this._straddleText.text = ChipFormatter.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
+                this._straddleText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
                 return;
             }
             this._allinGo.SetActive(false);
             this._straddleGo.SetActive(false);
             if (bb_bet > 0)
             {
-                this._allinText.text = ChipFormatter.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
+                this._allinText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
                 this._allinText.gameObject.SetActive(true);
             }
             else

@@ -68,7 +68,7 @@ namespace RALVEREL
 			{
 				// The timebank seconds used so far go with the action, read from the table view
 				// model at send time.
-				NetworkHub.Sender.C_PokerSelect(_gcKey, (uint)data.CmdState, action, (uint)select, chips, data.GetUsedTimebankSecs());
+				NetworkHub.Sender.SendSelect(_gcKey, (uint)data.CmdState, action, (uint)select, chips, data.GetUsedTimebankSecs());
 				data.SelectCmd = null;
 				if (UnityExtensions.IsValid(_inputController))
 				{
@@ -80,7 +80,7 @@ namespace RALVEREL
 
 		public void OnClickCloseArea()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			if (UnityExtensions.IsValid(_inputController))
 			{
 				_inputController.GetActionControls().ShowRaiseController(show: false);

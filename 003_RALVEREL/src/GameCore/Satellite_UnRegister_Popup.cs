@@ -75,11 +75,11 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(halfSafeBottom);
             }
 
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             // The cast throws if "callback" holds something other than a ModelEventHandler; a null
             // value only means the clicks do nothing.
-            _closeMessageBox = (ModelEventHandler)_vParam.GetVar("callback");
+            _closeMessageBox = (ModelEventHandler)_vParam.Get("callback");
 
 
             // Every show starts in the prompt state, whatever state the popup was closed in.

@@ -127,8 +127,8 @@ namespace RALVEREL
         
         private void disband_table()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1);
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (gc != null)
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(gc.GCKey, DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_disband_table"),
                     Singleton2<LocalizationManager>.Instance.Translate("info_disband_table"),
@@ -151,7 +151,7 @@ namespace RALVEREL
             // Every control is reset and the toggles are disabled until the option response
             // reaches ResDataInfo.
             _expire_time = _vParam.GetLong("expire_time");
-            var gc = Singleton2<ContextManager>.Instance.FindTableByGcKey<BuyinContext>(_gcKey);
+            var gc = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             if (gc == null)
                 return false;
 
@@ -169,7 +169,7 @@ namespace RALVEREL
             _auto_extention.interactive = false;
             auto_extention_value_change(0);
             extend_table_time_value_change(0);
-            PacketHub.Sender.RequestClubOption(_gcKey);
+            NetworkHub.Sender.SendClubOption(_gcKey);
             return true;
         }
 
@@ -214,7 +214,7 @@ namespace RALVEREL
             var auth_value = get_extend_table_slider_time() != 0;
             if (!auto_extention_value && !auth_value)
                 return;
-            PacketHub.Sender.SendClubOption(_gcKey, false, false, false, auto_extention_value, auto_extention_value_2, (ushort)(get_extend_table_slider_time()*60));
+            NetworkHub.Sender.ChangeClubOption(_gcKey, false, false, false, auto_extention_value, auto_extention_value_2, (ushort)(get_extend_table_slider_time()*60));
         }
 
         private void extend_table_slider_value_changed()
@@ -225,7 +225,7 @@ namespace RALVEREL
         private void autho_click(bool is_on)
         {
             // The buy-in change is sent immediately, not on close.
-            PacketHub.Sender.SendClubOption(_gcKey, false, true, is_on, false, 0, 0);
+            NetworkHub.Sender.ChangeClubOption(_gcKey, false, true, is_on, false, 0, 0);
         }
 
         private void disband_message_callback(YesNoUnknown button, object object_data)
@@ -233,7 +233,7 @@ namespace RALVEREL
             if (button == YesNoUnknown.Yes)
             {
                 ClosePopup(false);
-                PacketHub.Sender.SendClubOption(_gcKey, true, false, false, false, 0, 0);
+                NetworkHub.Sender.ChangeClubOption(_gcKey, true, false, false, false, 0, 0);
             }
         }
 

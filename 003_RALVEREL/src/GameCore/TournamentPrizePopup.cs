@@ -197,15 +197,15 @@ namespace RALVEREL
             base.ShowPopup();
            
             // The tour number is kept only for the re-entry request.
-            this._tour_no = this._vParam.GET_INT("tour_no");
+            this._tour_no = this._vParam.GetInt("tour_no");
 
-            _data = (TournamentPackets.P_TGM_Reward_NOTI)this._vParam.VALUE("data");
-            _total_reg_player = this._vParam.GET_INT("total_reg_player");
-            _game_type = (GameVariant2)this._vParam.VALUE("game_type");
+            _data = (TournamentPackets.P_TGM_Reward_NOTI)this._vParam.Get("data");
+            _total_reg_player = this._vParam.GetInt("total_reg_player");
+            _game_type = (GameVariant2)this._vParam.Get("game_type");
             // Only the presence of the key matters, not its value. It decides whether closing the
             // popup leads on to identity verification.
-            _kyc_proof_of_identity_popup = this._vParam.CONTAINS_KEY("kyc_proof_of_identity_popup");
-            _bounty = (CountryGroup)this._vParam.VALUE("bounty");
+            _kyc_proof_of_identity_popup = this._vParam.ContainsKey("kyc_proof_of_identity_popup");
+            _bounty = (CountryGroup)this._vParam.Get("bounty");
 
           
             // _game_type must be set before this call, because the card count and size mode depend
@@ -306,7 +306,7 @@ namespace RALVEREL
             {
                 e.Dispose();
             }
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             this.ClosePopup(false);
         }
 
@@ -317,7 +317,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickReEntry()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             ClosePopup(false);
             Singleton2<PopupManager3>.Instance.ShowReEntry(_data.club_no, _tour_no, _gcKey, _data.tournament_name);
         }
@@ -325,7 +325,7 @@ namespace RALVEREL
 
         public void OnClickShare()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
             var e = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
             // A club link is used only for a non-public table with a club number. A missing table
@@ -411,7 +411,7 @@ namespace RALVEREL
                     }
                     else
                     {
-                        Singleton2<LobbyController>.Instance.MainLobby.AddNotice(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
+                        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
                         {
                                 Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true);
                         }));

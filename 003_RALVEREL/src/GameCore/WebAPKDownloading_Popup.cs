@@ -14,7 +14,7 @@ namespace RALVEREL
 		public void OnCloseQuitMessageBox(YesNoUnknown button, object context)
 		{
 			if (button == YesNoUnknown.Yes)
-				AppQuitter.ShutdownSafely();
+				AppEnvironment.ShutdownSafely();
 		}
 
 		public override PopupType2 PopupType => PopupType2.WebAPKDownloading_Popup;
@@ -32,7 +32,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-			Singleton2<GameManager>.Instance.Sound.PlaySfx(SoundEffects.PopupSounds.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
         public override bool ShowPopup()

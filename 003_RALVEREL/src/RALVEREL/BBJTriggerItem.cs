@@ -7,7 +7,7 @@ namespace RALVEREL {
     /// <summary>
     /// 카드게임족보보조 뷰
     /// </summary>
-    public class BBJTriggerItem : ViewBase<TriggerItem> {
+    public class BBJTriggerItem : ViewBase<RingGameModel> {
         [SerializeField] private Text   _textGameType;
         [SerializeField] private Image[]   _cards;
         [SerializeField] private Text  _details;
@@ -30,12 +30,12 @@ namespace RALVEREL {
                 for (int i = 0, n = _cardValues.Count; i < n; ++i) {
                     UnityExtensions.SetActiveIfChanged(_cards[i].gameObject, true);
                     _cards[i].sprite = CardExtensions.GetCardSprite(new Card(_cardValues[i]),
-                                                                    CardImageMode.Auto);
+                                                                    ThemeStyle.Auto);
                 }
             }
         }
 
-        protected override void BindRowFields(BindingSet<ViewBase<TriggerItem>, TriggerItem> bindingSet) {
+        protected override void BindRowFields(BindingSet<ViewBase<RingGameModel>, RingGameModel> bindingSet) {
             bindingSet.Bind(_textGameType).For(v => v.text).To(vm => vm.GameTypeString).OneWay();
             // Binding to this property, rather than straight to the images, makes each new card
             // list go through the setter.

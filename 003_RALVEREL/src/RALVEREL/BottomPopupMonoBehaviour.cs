@@ -11,10 +11,10 @@ namespace RALVEREL
 
         protected virtual void Start()
         {
-            if (ObjectValidator.IsValid(_closeButton))
+            if (UnityExtensions.IsValid(_closeButton))
                 _closeButton.onClick.AddListener(OnClickClose);
 
-            if (ObjectValidator.IsValid(_leanSnap))
+            if (UnityExtensions.IsValid(_leanSnap))
                 _leanSnap.OnMoveEnded.AddListener(OnMoveTopAction);
         }
 
@@ -32,14 +32,14 @@ namespace RALVEREL
         /// </summary>
         protected virtual void Reset()
         {
-            if (ObjectValidator.IsNull(_closeButton))
+            if (UnityExtensions.IsNull(_closeButton))
                 _closeButton = transform.Find("Dim").GetComponent<Button>();
-            if (ObjectValidator.IsNull(_leanSnap))
+            if (UnityExtensions.IsNull(_leanSnap))
                 _leanSnap = transform.Find("Drag Box").GetComponent<LeanSnap>();
         }
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // With a LeanSnap present, closing goes through the swipe so the sheet animates, and
             // the popup closes when OnMoveEnded fires.

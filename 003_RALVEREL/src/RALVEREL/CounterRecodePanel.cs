@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IUiPanel
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IPanelView
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -24,16 +24,16 @@ namespace RALVEREL
 		public UITab Tab => _tab;
 
 		/// <summary>
-		/// Explicit implementation exposes this component's GameObject through IUiPanel.
+		/// Explicit implementation exposes this component's GameObject through IPanelView.
 		/// </summary>
-		GameObject IUiPanel.gameObject => base.gameObject;
+		GameObject IPanelView.gameObject => base.gameObject;
 
 		protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{
 			base.BindRowFields(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
 			// model.
-			if (ObjectValidator.IsValid(_searchInput))
+			if (UnityExtensions.IsValid(_searchInput))
 			{
 				// Two-way, so every keystroke updates SearchText, and changes to SearchText
 				// rewrite the field.

@@ -200,7 +200,7 @@ namespace RALVEREL
 
         public void OnclickAutoStartButton()
         {
-            NetworkHub.Sender.client_game_start(this.GCKey);
+            NetworkHub.Sender.StartClubGame(this.GCKey);
         }
 
         public void Draw_P_Time_INFO(ClubPackets2.P_Time_INFO pkt)
@@ -254,7 +254,7 @@ namespace RALVEREL
 
             // Straddle controls are only fed while blinds are posted and this client is playing in
             // the hand.
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_BLIND)
+            if (_tableInfo.TableState == TableState.CO_STATE_BLIND)
             {
                 var seatInfo = _tableInfo.GetMySeat();
                 if (seatInfo != null && seatInfo.IsPlaying())
@@ -290,7 +290,7 @@ namespace RALVEREL
 
             // Straddle controls are only fed while blinds are posted and this client is playing in
             // the hand.
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_BLIND)
+            if (_tableInfo.TableState == TableState.CO_STATE_BLIND)
             {
                 var seatInfo = _tableInfo.GetMySeat();
                 if (seatInfo != null && seatInfo.IsPlaying())
@@ -326,7 +326,7 @@ namespace RALVEREL
             GetTablePopupController().ClosePopup(PopupType2.TourInfo);
             // A turn-card proposal is shown as the third betting round, anything else as the
             // second.
-            Singleton2<PopupManager3>.Instance.ShowAllInInsurance(GetTablePopupController(), GCKey, _tableInfo.ClubNo, _tableInfo.StageNo, (pkt.isTurnCard) ? CO_STATE.CO_STATE_BET_THIRD : CO_STATE.CO_STATE_BET_SECOND, _tableInfo.Game, pkt);
+            Singleton2<PopupManager3>.Instance.ShowAllInInsurance(GetTablePopupController(), GCKey, _tableInfo.ClubNo, _tableInfo.StageNo, (pkt.isTurnCard) ? TableState.CO_STATE_BET_THIRD : TableState.CO_STATE_BET_SECOND, _tableInfo.Game, pkt);
         }
 
         /// <summary>
@@ -404,13 +404,13 @@ namespace RALVEREL
             if (_bbjBannerToggle.IsValid())
             {
                 // GetClubInfo must return club info for this club, or this throws.
-                _bbjBannerToggle.SetActive(serviceContainer.Resolve<ClubService>().GetClubInfo(_tableInfo.ClubNo).BBJ.UseJackpot);
+                _bbjBannerToggle.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).BBJ.UseJackpot);
                 _bbjBannerToggle.BBJBanner.SetViewModel(_bbjBannerViewModel);
             }
 
             if (_ringInformationPanel.IsValid())
             {
-                _ringInformationPanel.BBJBannerObj.SetActive(serviceContainer.Resolve<ClubService>().GetClubInfo(_tableInfo.ClubNo).BBJ.UseJackpot);
+                _ringInformationPanel.BBJBannerObj.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).BBJ.UseJackpot);
                 _ringInformationPanel.BBJBanner.SetViewModel(_bbjBannerViewModel);
             }
 
@@ -891,7 +891,7 @@ namespace RALVEREL
             // The main pot is shown only during a live hand and when no RIT result is pending. The
             // same check appears in Draw_P_Table_State_INFO and RefreshAllOnResume and should be
             // kept in step.
-            if (_tableInfo.TableState != CO_STATE.CO_STATE_NONE && _tableInfo.TableState != CO_STATE.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
+            if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
             {
                 _chipsController.ShowMainPot();
                 _chipsController.UpdatePosMainPot(_tableInfo.BoardCount == 2);
@@ -933,7 +933,7 @@ namespace RALVEREL
         {
             _sequences.Main.RestartSequence();
 
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
 
             foreach (var data in pkt.showDataList)
             {
@@ -1173,7 +1173,7 @@ namespace RALVEREL
                 long bb = _tableInfo.BB;
                 // For example, with BB 100 a gain of 5,000 or more (50 × BB) selects event 101,
                 // and a smaller gain selects 100. A BB of zero always selects 100.
-                Singleton2<OptionsManager>.Instance.Sound.PlaySfx((SoundService.SoundEvent)(bb > 0 && gainChips >= 50 * bb ? 101 : 100), _tableInfo.GCIndex);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData((SoundService.SoundEvent)(bb > 0 && gainChips >= 50 * bb ? 101 : 100), _tableInfo.GCIndex);
             }
         }
 
@@ -1627,7 +1627,7 @@ namespace RALVEREL
 
         void PlayerChipSFX()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Chip_Move_To_Winner, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Chip_Move_To_Winner, _tableInfo.GCIndex);
         }
 
         private void OnHitAndRunWinner(TournamentPackets.P_TGM_Hit_And_Run_Winner_NOTI pkt)
@@ -1812,7 +1812,7 @@ namespace RALVEREL
             if (_communityCardController.IsValid())
             {
                 // 플랍
-                if (CO_STATE.CO_STATE_BET_SECOND == _tableInfo.TableState)
+                if (TableState.CO_STATE_BET_SECOND == _tableInfo.TableState)
                 {
                     _sequences.Main.RestartSequence();
                     if (_communityCardController.FlopCardDealing(SequenceHolder.ExtractSequence(_sequences.Main)))
@@ -1822,7 +1822,7 @@ namespace RALVEREL
                     }
                 }
                 // 턴
-                else if (CO_STATE.CO_STATE_BET_THIRD == _tableInfo.TableState)
+                else if (TableState.CO_STATE_BET_THIRD == _tableInfo.TableState)
                 {
                     _sequences.Main.RestartSequence();
                     if (_communityCardController.TurnCardDealing(SequenceHolder.ExtractSequence(_sequences.Main)))
@@ -1832,7 +1832,7 @@ namespace RALVEREL
                     }
                 }
                 // 리버
-                else if (CO_STATE.CO_STATE_BET_LAST == _tableInfo.TableState)
+                else if (TableState.CO_STATE_BET_LAST == _tableInfo.TableState)
                 {
                     // If a squeeze is in progress on the river, the squeeze is ended instead of
                     // dealing a river card animation. In that case no unlock or play-end is sent
@@ -2156,7 +2156,7 @@ namespace RALVEREL
             // the packet is ignored.
             if (playerSeat.IsValid() && playerSeat.HoleCards.IsValid() && _sequences.Showdowns.TryGetSequence(idx, out tween))
             {
-                Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
                 playerSeat.HoleCards.PlayOpenAll_ShowCard(_tableInfo.GCIndex, SequenceHolder.ExtractSequence(tween), PokerGameExtensions.IsNHPLO(_tableInfo.Game));
             }
         }
@@ -2329,7 +2329,7 @@ namespace RALVEREL
             {
                 // The server is told the buy-in was cancelled before the shortfall popup opens, so
                 // the pending request does not hang.
-                NetworkHub.Sender.buyin_res(GCKey, ChipTransactionKind.cancel, 0); // 취소
+                NetworkHub.Sender.SendBuyin(GCKey, ChipTransactionKind.cancel, 0); // 취소
                 Singleton2<PopupManager3>.Instance.ShowInsufficientBalance(GetTablePopupController(), GCKey, false, 0, 0, 0);
             }
         }
@@ -2424,7 +2424,7 @@ namespace RALVEREL
 
         public void Draw_P_Table_State_INFO(PokerPackets3.P_Table_State_INFO pkt)
         {
-            if (_tableInfo.TableState != CO_STATE.CO_STATE_NONE && _tableInfo.TableState != CO_STATE.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
+            if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
             {
                 _chipsController.ShowMainPot();
                 _chipsController.UpdatePosMainPot(_tableInfo.BoardCount == 2);
@@ -2440,24 +2440,24 @@ namespace RALVEREL
 
             switch (_tableInfo.TableState)
             {
-                case CO_STATE.CO_STATE_BET_FIRST:
+                case TableState.CO_STATE_BET_FIRST:
                     _playerSeatController.HideTurnNoticeAll();
                     break;
-                case CO_STATE.CO_STATE_BET_SECOND:
+                case TableState.CO_STATE_BET_SECOND:
                     _playerSeatController.HideStraddleBubbleAll(false);
                     break;
-                case CO_STATE.CO_STATE_END:
+                case TableState.CO_STATE_END:
                     _playerSeatController.HideStraddleBubbleAll(true);
                     break;
             }
 
             // All-in insurance visuals are reset between hands.
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_NONE || _tableInfo.TableState == CO_STATE.CO_STATE_START_TIME)
+            if (_tableInfo.TableState == TableState.CO_STATE_NONE || _tableInfo.TableState == TableState.CO_STATE_START_TIME)
             {
                 _aii.Clear();
             }
 
-            if (_tableInfo.TableState == CO_STATE.CO_STATE_START_TIME)
+            if (_tableInfo.TableState == TableState.CO_STATE_START_TIME)
             {
                 if (_tableInfo.Tournament.FinalTableInfo != null)
                 {
@@ -2465,14 +2465,14 @@ namespace RALVEREL
                     GetTablePopupController().ClosePopup(PopupType2.InGameFinalTable);
                 }
             }
-            else if (_tableInfo.HasTableState(CO_STATE.CO_STATE_SHOW))
+            else if (_tableInfo.HasTableState(TableState.CO_STATE_SHOW))
             {
                 if (_inputController != null)
                 {
                     _inputController.OnEnterShowDown();
                 }
             }
-            else if (_tableInfo.HasTableState(CO_STATE.CO_STATE_END))
+            else if (_tableInfo.HasTableState(TableState.CO_STATE_END))
             {
                 _playerSeatController.StopTimeBankAll();
             }
@@ -2817,13 +2817,13 @@ namespace RALVEREL
 
             if (_tableInfo.ClubDataInfo.authorized_buyin_on == true)
             {
-                var requestCount = Singleton2<ClubLobbyManager>.Instance.GetBuyInAuthorizationRequestCount(_tableInfo.ClubNo);
+                var requestCount = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_tableInfo.ClubNo);
                 // With no pending requests, only managers or masters see the button on a cash
                 // table. With requests, union permission decides.
                 if (requestCount == 0)
                 {
                     bActive = PokerGameExtensions.IsCashTable(_tableInfo.SiNo)
-                        && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberType(_tableInfo.ClubNo));
+                        && ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_tableInfo.ClubNo));
                 }
                 else
                 {
@@ -2903,7 +2903,7 @@ namespace RALVEREL
 
             if (await playerSeat.ProcessCheckSitAsync())
             {
-                NetworkHub.Sender.seat_cmd_res(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
+                NetworkHub.Sender.SendSeat(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
             }
         }
 
@@ -2918,7 +2918,7 @@ namespace RALVEREL
             // first run the client-side sit check.
             if (_tableInfo.IsPublic.Value || PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo))
             {
-                NetworkHub.Sender.seat_cmd_res(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
+                NetworkHub.Sender.SendSeat(GCKey, pkt.isAdd, pkt.seatIdx, pkt.actSeatState, pkt.seat_cmd_ty);
                 return;
             }
 
@@ -3245,7 +3245,7 @@ namespace RALVEREL
 #region RETURN With Error
             // Error branch: only a failed sit-down or sit-out request gets UI feedback. A failed
             // stand-up clears the stand-up flag so it can be requested again.
-            if (pkt.err_cd != ErrorCode.OK)
+            if (pkt.err_cd != ErrorCode.no_error)
             {
                 if (pkt.isAdd)
                 {
@@ -3367,7 +3367,7 @@ namespace RALVEREL
         public void Draw_P_PCard_Show_INFO(PokerPackets3.P_PCard_Show_INFO pkt)
         {
             _sequences.Main.RestartSequence();
-            Singleton2<OptionsManager>.Instance.Sound.PlaySfx(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
 
             int displayIndex = _tableInfo.SeatRingViewModel.GetDisplayIndex(pkt.seatIdx);
             PlayerSeat playerSeat = _playerSeatController.GetAt(displayIndex);
@@ -3474,7 +3474,7 @@ namespace RALVEREL
             {
                 ShowLoading(false, true);
                 RefreshAllOnResume();
-                _allin_tour_msg.SetActive(GameOptionKind.allin == _tableInfo.GameOptionType);
+                _allin_tour_msg.SetActive(GameOptionType.allin == _tableInfo.GameOptionType);
             }
         }
 
@@ -3577,7 +3577,7 @@ namespace RALVEREL
         {
             // The rabbit hunt notice is sent before the animation, even when the card count
             // matches no street.
-            NetworkHub.Sender.NotiForRabbitHunt(this.GCKey, 0);
+            NetworkHub.Sender.ShowRabbitCard(this.GCKey, 0);
 
             if (null != _communityCardController)
             {
@@ -3688,7 +3688,7 @@ namespace RALVEREL
                 NetworkHub.Sender.object_subscribe(this.GCKey, _playerSeatController.GetUserNoAll());
             }
 
-            if (_tableInfo.TableState != CO_STATE.CO_STATE_NONE && _tableInfo.TableState != CO_STATE.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
+            if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)
             {
                 _chipsController.ShowMainPot();
                 _chipsController.UpdatePosMainPot(_tableInfo.BoardCount == 2);

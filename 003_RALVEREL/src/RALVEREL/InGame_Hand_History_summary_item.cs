@@ -22,7 +22,7 @@ namespace RALVEREL
         /// </summary>
         public void ShowInfo(string multiplier, int boardWinType, int boardIndex, List<ushort> cards, List<bool> mark)
         {
-            if (ObjectValidator.IsValid(_boardIndexText))
+            if (UnityExtensions.IsValid(_boardIndexText))
             {
                 switch (boardIndex)
                 {
@@ -92,7 +92,7 @@ namespace RALVEREL
                     bool isOn = false;
                     if (i < cards.Count)
                     {
-                        _cards_img[i].sprite = CardSpriteProvider.GetCardSprite(new Card(cards[i]), CardImageMode.Auto);
+                        _cards_img[i].sprite = CardExtensions.GetCardSprite(new Card(cards[i]), ThemeStyle.Auto);
                         isOn = true;
                     }
 

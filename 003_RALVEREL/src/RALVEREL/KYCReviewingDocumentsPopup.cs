@@ -19,8 +19,8 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
     /// </summary>
     public override void OnClickClose()
     {
-        Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
-        PacketHub.Sender.tohkvwkvswt();
+        Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
+        NetworkHub.Sender.tohkvwkvswt();
         if (Singleton2<PopupManager3>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
         {
             kycVerifyYourIdentityPopup.OnClickClose();

@@ -9,7 +9,7 @@ namespace RALVEREL
 	/// Hosts one child button per table kind and keeps only the one matching the table at this slot
 	/// active.
 	/// </summary>
-	public class MultiTableButton : UIMonoBehaviour, IScreenView
+	public class MultiTableButton : UIMonoBehaviour, IScreenView, IActivatableView
 	{
 		private enum ButtonType
 		{

@@ -7,7 +7,7 @@ namespace RALVEREL
     /// <summary>
     /// 멀티 게임 셀렉트 팝업의 추가 버튼
     /// </summary>
-    public class MultiTableButton_Empty : UIMonoBehaviour, IScreenView
+    public class MultiTableButton_Empty : UIMonoBehaviour, IActivatableView, IScreenView
     {
         Transform IActivatableView.transform
         {

@@ -34,7 +34,7 @@ namespace RALVEREL
         public void SendSatelliteRequest(int answerId, int startPosition, bool force)
         {
             // This variant sends IsCheckActive where the other list senders send IsCheck.
-            NetworkHub.Sender.SendOP_MTT_Lists_Open(answerId, startPosition, 
+            NetworkHub.Sender.StartMttLists(answerId, startPosition, 
                 _satellite_stage, _my_tournament.IsCheckActive(), 
                 force, _view_uid);
         }
@@ -87,7 +87,7 @@ namespace RALVEREL
 
         public void SendOnlineSatelliteList(int answerId, int start_Pos, bool force)
         {
-            NetworkHub.Sender.SendOP_MTT_Lists_Open(
+            NetworkHub.Sender.StartMttLists(
                 answerId, start_Pos,
                 _satellite_stage, _my_tournament.IsCheck(),
                 force, _view_uid);
@@ -102,7 +102,7 @@ namespace RALVEREL
                 RefreshStageBtns();
                 if (DataManager.Instance.InviteEarnInfo.IsRunEvent)
                 {
-                    NetworkHub.Sender.SendOP_INVITE_EARN_LOG(0, true);
+                    NetworkHub.Sender.SendNotification(0, true);
                 }
                 // Logged every time the panel is shown.
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new PanelOpenedMessage(GetType()));
@@ -120,7 +120,7 @@ namespace RALVEREL
                 if(_scroll.GetItemCnt() > 0)
                     _scroll.ScrollTo(0, 0.5f, 0);
                 _scroll.SetCheckScroll(false);
-                NetworkHub.Sender.SendOP_Unsubscribe(_view_uid);
+                NetworkHub.Sender.EndMttLists(_view_uid);
             }
         }
 
@@ -139,7 +139,7 @@ namespace RALVEREL
 
         public void RequestSatelliteList(int answerId, int startPosition, bool force)
         {
-            NetworkHub.Sender.SendOP_MTT_Lists_Open(answerId, startPosition, 
+            NetworkHub.Sender.StartMttLists(answerId, startPosition, 
                 _satellite_stage, _my_tournament.IsCheck(),
                 force, _view_uid);
         }
@@ -177,7 +177,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
-            NetworkHub.Sender.SendOP_Unsubscribe(_view_uid);
+            NetworkHub.Sender.EndMttLists(_view_uid);
             EventRouter.Register(false, SignalNames.EventParadiseReferer, OnEventInviteEarnChanged);
         }
 

@@ -121,7 +121,7 @@ namespace RALVEREL
         /// </summary>
         public void SendLiveEventList(int prev_spoting_, int spoting_)
         {
-            PacketHub.Sender.SendClub_TLB_Template_Select_Clubs_REQ(club_no, prev_spoting_, spoting_, _sended_filter_key);
+            NetworkHub.Sender.SelectClubTlbTemplateClubs(club_no, prev_spoting_, spoting_, _sended_filter_key);
 
         }
 
@@ -204,10 +204,10 @@ namespace RALVEREL
         {
             base.ShowPopup();
 
-            club_no = ParamReader.GetClubNo(_vParam, 0);
-            _selected_clubs = (List<int>)_vParam.GetValue("prev_info");
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
+            _selected_clubs = (List<int>)_vParam.Get("prev_info");
 
-            _select_all_clubs_checkbtn.SetCheck(_vParam.GetBool("selected_all_clubs"), true);
+            _select_all_clubs_checkbtn.SetCheck(_vParam.IsTrue("selected_all_clubs"), true);
 
             _list_scroll.InitScroll();
             _list_scroll.SendUpdate();

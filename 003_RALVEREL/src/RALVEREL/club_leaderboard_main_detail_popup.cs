@@ -62,14 +62,14 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rt);
 
             // club_no must be set before ShowPartipants, because the union check reads it.
-            club_no = ParamReader.GetClubNo(_vParam, 0);
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
             lb_no = _vParam.GetInt("lb_no");
-            ShowPartipants(_vParam.GetBool("record_panel_yn"));
+            ShowPartipants(_vParam.IsTrue("record_panel_yn"));
 
             // A fresh key each time makes late replies to earlier requests fail the check in the
             // detail handler.
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            PacketHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
 
             return true;
         }
@@ -81,7 +81,7 @@ namespace RALVEREL
         private void ShowPartipants(bool bShow)
         {
             // 유니온 속한 클럽 인지 확인
-            bool isUnion = Singleton2<ClubSession>.Instance.IsUnionClub(club_no);
+            bool isUnion = Singleton2<ClubLobbyManager>.Instance.IsUnionClub(club_no);
             // Each AddAndSubSize call adds or subtracts a row height, so it runs only when the
             // state really changes. Otherwise the height would be counted twice.
             if (isUnion != _union_info_obj.activeSelf)
@@ -121,7 +121,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.PlaySound(SoundEffects.PopupSounds.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The slide-out animation finishes before the popup closes. Without an animator the
             // popup closes at once.
             StartCoroutine(MoveOutCoroutine());
@@ -142,7 +142,7 @@ namespace RALVEREL
         {
             // The wait overlay stays until the edit reply arrives.
             Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickEdit");
-            PacketHub.Sender.LeaderBoardSendViewEdit_TLB_2022(club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageView(club_no, lb_no);
         }
 
         /// <summary>
@@ -182,16 +182,16 @@ namespace RALVEREL
                 _union_info_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_off");
             else
             {
-                _union_info_text.text = ChipFormatter.ClubFilterLabel(res.lb_data.all_club_at_union,
+                _union_info_text.text = NumberFormatting.ClubFilterLabel(res.lb_data.all_club_at_union,
                          res.lb_data.sel_1_club_name, res.lb_data.sel_club_cnt);
             }
             
-            _period_text.text = $"{TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeFormatUtil.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
-            _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
-            _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
+            _period_text.text = $"{TimeHelpers.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeHelpers.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
+            _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
+            _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), NumberFormatting.FormatGrouped(res.lb_data.joined_player_cnt));
 
-            _tourtype_text.text = BlindLevelUtil.GetTourKindLabel(res.lb_data.tour_ty);
-            _gametype_text.text = BlindLevelUtil.JoinGameNames(res.lb_data.game_list);
+            _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(res.lb_data.tour_ty);
+            _gametype_text.text = PokerGameExtensions.JoinGameNames(res.lb_data.game_list);
 
             // Any state not listed below is shown as announced.
             LeaderboardDetailState nState = LeaderboardDetailState.announced;
@@ -237,7 +237,7 @@ namespace RALVEREL
                     PokerPackets2.P_Club_TLB_Rank datas = new PokerPackets2.P_Club_TLB_Rank();
                     // For membership rewards, reward_amount is used as the lookup key. The shown
                     // amount becomes the entry's days, and its grade is added.
-                    if (res.datas[i].reward_ty == wuumkolvjlm.membership)
+                    if (res.datas[i].reward_ty == ItemKind.membership)
                     {
                         DataManager.MembershipRewardTable.MembershipReward mempership = DataManager.SendMembership.FindRewardByGp((int)res.datas[i].reward_amount);
                         datas.rank = i + 1;
@@ -256,7 +256,7 @@ namespace RALVEREL
                     list.Add(datas);
                 }
 
-                _list_panel.SetScroll(0, list.Count, 0, ref list, ResultCode.no_error);
+                _list_panel.SetScroll(0, list.Count, 0, ref list, ErrorCode2.no_error);
             }
         }
 
@@ -282,25 +282,25 @@ namespace RALVEREL
         {
             // A new key makes any reply still pending for the old request get ignored.
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            PacketHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
         }
 
         public void ReloadDetail()
         {
             _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-            PacketHub.Sender.LeaderBoardSendView_TLB_2022(_view_uid, club_no, lb_no);
+            NetworkHub.Sender.GetClubTlbManageViewDetail(_view_uid, club_no, lb_no);
         }
 
         public void OnDisable()
         {
             // Runs on every disable, including when the popup closes. It sends the view-exit for
             // the current key.
-            PacketHub.Sender.LeaderBoardSendViewExit_TLB_2022(_view_uid, club_no);
+            NetworkHub.Sender.EndClubTlbManageDetail(_view_uid, club_no);
         }
 
         public void UnsubscribeDetail()
         {
-            PacketHub.Sender.LeaderBoardSendViewExit_TLB_2022(_view_uid, club_no);
+            NetworkHub.Sender.EndClubTlbManageDetail(_view_uid, club_no);
         }
 
         public void OnClickDelete()
@@ -325,7 +325,7 @@ namespace RALVEREL
             if (button_index == YesNoUnknown.Yes)
             {
                 Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "callback_Delete");
-                PacketHub.Sender.LeaderBoardSendDelete_TLB_2022(club_no, lb_no);
+                NetworkHub.Sender.DeleteClubTlbManage(club_no, lb_no);
             }
         }
 

@@ -47,7 +47,7 @@ namespace RALVEREL.Credit
         {
             // The profile must be read before the base ShowPopup and before building the item
             // list.
-            _profile = (ClubPackets._s_club_profile) _vParam.vjtjqwqhmsu("profile");
+            _profile = (ClubPackets._s_club_profile) _vParam.Get("profile");
             base.ShowPopup();
             ShowClaimBackItem();
             return true;
@@ -69,7 +69,7 @@ namespace RALVEREL.Credit
                 agent_user_no = check_list[0],
                 club_chip = amount.LongValue,
             };
-            NetworkHub.Sender.qqnrurunwst(send_info);
+            NetworkHub.Sender.SendClubAgentSendOut(send_info);
 
             // The popup closes right after sending, without waiting for the reply.
             StartCoroutine(CloseAnimation());

@@ -17,11 +17,11 @@ namespace RALVEREL.Credit
         List<int> _clubNoList;
         public override PopupType2 PopupType => PopupType2.Union_Grant_SendOut;
 
-        protected override void SubmitGrant(ChipValue value)
+        protected override void SubmitGrant(StringLongPair value)
         {
             // Selected item ids are cast to int club numbers; the keypad value is sent once and
             // the server applies it to each club.
-            NetworkHub.Sender.P_Union_Send_Out(_clubNo, _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(), value.LongValue);
+            NetworkHub.Sender.SendOutClubUnion(_clubNo, _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(), value.LongValue);
             StartCoroutine(CloseAnimation());
         }
 
@@ -54,7 +54,7 @@ namespace RALVEREL.Credit
             // An unlimited club shows a label instead of a number, so balance formatting is
             // skipped for it.
             _unionTotalCreditText.text =
-                Singleton2<ClubLobbyManager>.Instance.IsClubChipUnlimited(_clubNo)
+                Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo)
                     ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited")
                     : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
@@ -74,7 +74,7 @@ namespace RALVEREL.Credit
         {
             // Falls to null when the parameter is missing or is not a List<int>, and that null is
             // then passed to P_Last_select.
-            _clubNoList = _vParam.ValueObject("clubNoList") as List<int>;
+            _clubNoList = _vParam.Get("clubNoList") as List<int>;
             return base.ShowPopup();
         }
 

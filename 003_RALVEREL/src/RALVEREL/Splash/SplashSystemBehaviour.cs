@@ -207,7 +207,7 @@ namespace RALVEREL.Splash
 
         public void Play(int itemId, sbyte fromSeat, List<sbyte> targetSeats)
         {
-            SplashTarget from = TargetController.GetSeat(fromSeat);
+            IUiTransformHolder from = TargetController.GetSeat(fromSeat);
 
             if (from == null)
             {
@@ -231,7 +231,7 @@ namespace RALVEREL.Splash
                 // A hit on this player always goes to channel 1 with sound and vibration.
                 if (TargetController.MySeatId == targetSeats[i])
                 {
-                    var setting = new prriottosnm
+                    var setting = new SplashTransitionRequest
 
                     {
                         From = from,
@@ -250,7 +250,7 @@ namespace RALVEREL.Splash
                 {
                     // For other seats, only the first launch plays sound and vibration, so a throw
                     // at many seats plays them once.
-                    var setting = new prriottosnm
+                    var setting = new SplashTransitionRequest
                     {
                         From = from,
                         To = to,
@@ -273,7 +273,7 @@ namespace RALVEREL.Splash
             // has stood up.
             if (_tableInfo.HasMySeat())
             {
-                NetworkHub.Sender.sqnwvvmlrqh(_tableInfo.GCKey);
+                NetworkHub.Sender.PrepareSplashItem(_tableInfo.GCKey);
                 ReadyLaunch(selfId);
             }
         }
@@ -305,7 +305,7 @@ namespace RALVEREL.Splash
             int itemType = ItemIdConverter.ConvertBack(selfId);
             if (_tableInfo.HasMySeat())
             {
-                NetworkHub.Sender.hrwnlrknlsk(_tableInfo.GCKey, (ItemType)itemType);
+                NetworkHub.Sender.UseSplashItem(_tableInfo.GCKey, (ItemType)itemType);
             }
         }
 
@@ -328,7 +328,7 @@ namespace RALVEREL.Splash
 
         #region Helper Structure
 
-        private class RectTransformTarget : SplashTarget, IUiTransformHolder
+        private class RectTransformTarget : IUiTransformHolder
         {
             private RectTransform _rectTransform;
             private Transform _transform;

@@ -114,7 +114,7 @@ namespace Lobby.UI.Club
 		
 		public void OnClickDiamondShopOpen ()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayClick (SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData (SoundService.SoundEvent.buttun_click, -1L);
 			NetworkHub.Sender.DiamondShopRequest ();
 		}
 		
@@ -199,7 +199,7 @@ namespace Lobby.UI.Club
                     return;
                 }
 				
-				NetworkHub.Sender.ClubMemberSendMembership(_clubNo, _userNo, _memberClubNo, (byte)attr.grade, attr.day);
+				NetworkHub.Sender.SendClubMemberMembership(_clubNo, _userNo, _memberClubNo, (byte)attr.grade, attr.day);
 			}
 			catch (System.Exception)
             {
