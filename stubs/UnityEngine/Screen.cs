@@ -14,6 +14,13 @@ namespace UnityEngine
         Landscape = 3
     }
 
+    public struct Resolution
+    {
+        public int width { get; set; }
+        public int height { get; set; }
+        public int refreshRate { get; set; }
+    }
+
     public static class Screen
     {
         private static int s_Width = Argument("-screen-width", 1280);
@@ -39,6 +46,7 @@ namespace UnityEngine
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static Rect safeArea => new Rect(0f, 0f, s_Width, s_Height);
+        public static Resolution currentResolution => new Resolution { width = s_Width, height = s_Height, refreshRate = 60 };
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
