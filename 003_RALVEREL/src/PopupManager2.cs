@@ -275,7 +275,7 @@ public class PopupManager2
 			{
 				return true;
 			}
-			flag = tablePopupController.OpenNoticePopup(popupRequest.Variant, popupRequest.Depth, popupRequest.CloseCallback);
+			flag = tablePopupController.OpenPopup(popupRequest.Variant, popupRequest.Depth, popupRequest.CloseCallback);
 		}
 		else
 		{
@@ -318,7 +318,7 @@ public class PopupManager2
 			{
 				return true;
 			}
-			flag = tablePopupController.OpenNoticePopup(popupRequest.Variant, popupRequest.Depth, popupRequest.CloseCallback);
+			flag = tablePopupController.OpenPopup(popupRequest.Variant, popupRequest.Depth, popupRequest.CloseCallback);
 		}
 		else
 		{

@@ -51,7 +51,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		HSVariant2 item = new HSVariant2();
 		// Desktop game clients and other clients load different label prefabs.
 		BundleExtensions.SetPrefabPath(item, AppEnvironment.IsDesktopGameClient() ? "v" : "label_day_1x");
-		controller.OpenNoticePopup(item, WindowLayer.Normal, null);
+		controller.OpenPopup(item, WindowLayer.Normal, null);
 		return true;
 	}
 	private HSVariant2 CreatePopupData(string msg)

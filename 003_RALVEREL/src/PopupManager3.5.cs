@@ -481,7 +481,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         HoldemTableViewModel table;
         // Returns false without opening anything when the table is unknown or its view or popup
         // controller is no longer valid.
-        if (! Singleton2<TableManager>.Instance.TryGetTable(gcKey, out table)) return false;
+        if (! Singleton2<TableManager>.Instance.TryGetTableByGcKey(gcKey, out table, out _)) return false;
         if (! UnityExtensions.IsValid(table.View) || ! UnityExtensions.IsValid(table.View.GetTablePopupController()))
             return false;
 

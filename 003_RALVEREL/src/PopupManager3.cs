@@ -168,7 +168,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         param.SetText("message", string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_api_error"), errorCode));
         param.SetText("btn_ok", Singleton2<LocalizationManager>.Instance.Translate("btn_ok"));
         param.SetInt("size", 0);
-        OpenPopup2(param, WindowLayer.TopMost, () => AppEnvironment.Restart());
+        OpenPopup2(param, WindowLayer.TopMost, () => SceneRouter.LoadScene(AppScene.Start));
     }
 
     /// <summary>

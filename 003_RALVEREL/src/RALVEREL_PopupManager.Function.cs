@@ -130,15 +130,15 @@ public class PopupManager
         {
             if (BundleExtensions.HasSeqPopup(sourceObject))
             {
-                Singleton2<PopupManager3>.Instance.Seq.TryCallbackFuncCall(sourceObject);
+                Singleton2<PopupManager3>.Instance.Seq.DismissAndShowNext(sourceObject);
             }
         }
 
         // The exit state and callback for the key run only once no tracked popup remains.
         if (GetCount() == 0)
         {
-            Singleton2<PopupManager3>.Instance.Seq.TryAndExitState(lCallback_key);
-            Singleton2<PopupManager3>.Instance.Seq.TryAndCallbackFuncCall(lCallback_key);
+            Singleton2<PopupManager3>.Instance.Seq.ClearCurrent(lCallback_key);
+            Singleton2<PopupManager3>.Instance.Seq.ShowNextPopup(lCallback_key);
         }
 
         return true;
@@ -348,7 +348,7 @@ public class PopupManager
 
     public void CachePopupType(string changedKey, PopupType2 popupType)
     {
-        _typeCache.TryAdd(changedKey, popupType);
+        if (!_typeCache.ContainsKey(changedKey)) _typeCache.Add(changedKey, popupType);
     }
 
     public bool TryGetPopupTypeFromParam(HSVariant2 sourceObject, out PopupType2 popupType)

@@ -39,7 +39,7 @@ public static class UiTextHelpers
     {
         // Splits on the platform newline string only, so other line endings stay in a single
         // piece.
-        var strings = str.Split(Environment.NewLine);
+        var strings = str.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
         if (strings.Length <= 1)
         {
@@ -98,7 +98,7 @@ public static class UiTextHelpers
 
     public static void SetWrappedEllipsizedText(this Text text, string str, string postfix = "...", bool isSingle = false)
     {
-        var strings = str.Split(Environment.NewLine);
+        var strings = str.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
         if (strings.Length <= 1)
         {
@@ -194,7 +194,7 @@ public static class UiTextHelpers
             // This sum includes the last child itself, so adding last.rect.height back cancels it
             // out, and spacing is counted once per active child. For example, with parent 500,
             // children 100 and 100, last 50 and spacing 10: 500 + 50 - (110 + 110 + 60) = 270.
-            var first = IndexArrayBuilder.CreateIndexArrayAllowEmpty(childCount).Select(i => trans.GetChild(i) as RectTransform).Where(rt => UnityExtensions.IsValid(rt) && rt.gameObject.activeSelf);
+            var first = IndexArrayBuilder.CreateIndexRange(childCount).Select(i => trans.GetChild(i) as RectTransform).Where(rt => UnityExtensions.IsValid(rt) && rt.gameObject.activeSelf);
             last.SetHeight(parentRectTrans.rect.height + last.rect.height - first.Sum(rt => rt.rect.height + verticalLayoutGroup.spacing));
         }
     }
@@ -272,7 +272,7 @@ public static class UiTextHelpers
         {
             // The same remainder rule as the vertical version, applied to widths: the last child
             // gets the parent width minus every other active child and its spacing.
-            var first = IndexArrayBuilder.CreateIndexArrayAllowEmpty(childCount).Select(i => trans.GetChild(i) as RectTransform).Where(rt => UnityExtensions.IsValid(rt) && rt.gameObject.activeSelf);
+            var first = IndexArrayBuilder.CreateIndexRange(childCount).Select(i => trans.GetChild(i) as RectTransform).Where(rt => UnityExtensions.IsValid(rt) && rt.gameObject.activeSelf);
             last.SetWidth(parentRectTrans.rect.width + last.rect.width - first.Sum(rt => rt.rect.width + horizontalLayoutGroup.spacing));
         }
     }
@@ -450,7 +450,7 @@ public static class UiTextHelpers
 
         int activeCount = 0;
         float totalHeight = 0.0f;
-        foreach (var trans in last.GetChildren())
+        foreach (Transform trans in last)
         {
             // Inactive children and children that ignore layout are skipped, so they add neither
             // height nor spacing.
@@ -720,7 +720,7 @@ public static class UiTextHelpers
 
         int activeCount = 0;
         float totalWidth = 0.0f;
-        foreach (var trans in last.GetChildren())
+        foreach (Transform trans in last)
         {
             if (!trans.gameObject.activeSelf)
             {

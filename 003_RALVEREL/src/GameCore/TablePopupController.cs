@@ -88,7 +88,7 @@ namespace RALVEREL
         // 현재 팝업을 사용 사용유무 상관없이 얻어옴
         public BasePopupMonoBehaviour FindPopup(PopupType2 name)
         {
-            return _controller.FindFirstPopupOfType(name);
+            return _controller.GetPopupOfType(name);
         }
 
         // 특정 팝업에게 명령을 내림
@@ -152,7 +152,7 @@ namespace RALVEREL
         // 위험함. 사용전 DetailCheck
         public BasePopupMonoBehaviour FindPopupById(PopupType2 name)
         {
-            return _controller.FindFirstPopupOfType(name);
+            return _controller.GetPopupOfType(name);
         }
         
         // 최상위 팝업 가져옴
@@ -213,13 +213,13 @@ namespace RALVEREL
         // 위험함. 사용전 DetailCheck
         public BasePopupMonoBehaviour LookupPopup(PopupType2 name)
         {
-            return _controller.FindFirstPopupOfType(name);
+            return _controller.GetPopupOfType(name);
         }
         
         // 전체화면팝업 팝업 개수
         public int GetPopupCount()
         {
-            return _controller.GetPopupCount();
+            return _controller.GetCount();
         }
         
         // 특정 전체화면 팝업을 돌림
