@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks models that take part in notification listening.
+/// </summary>
+public interface INotificationListener
+{
+}
