@@ -34,7 +34,7 @@ public static class DLinkShareHelper
             return false;
 
         // Any link that has a type yields data and returns true; unknown types become
-        // DLinkDefault.
+        // DLinkCustom.
         switch (linkType)
         {
             case "club":
@@ -66,7 +66,7 @@ public static class DLinkShareHelper
                 return true;
 
             default:
-                outdata = new DLinkDefault(linkType, pairs);
+                outdata = new DLinkCustom(linkType, pairs);
                 return true;
         }
     }

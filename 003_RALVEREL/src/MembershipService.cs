@@ -469,7 +469,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		if (!response.IsSucceeded || string.IsNullOrWhiteSpace(response.DownloadHandlerText))
 		{
-			ErrorLogData errorLogData = new ErrorLogData();
+			ErrorResponse errorLogData = new ErrorResponse();
 
 			errorLogData.error_type = 2;
 			errorLogData.error_message = response.Error;

@@ -574,7 +574,7 @@ namespace RALVEREL
             // dropped. For example, 1000 at 2.5 pays 2500.
             long payout = (long)((decimal)premiumAmountValue * wps);
 
-            _odds_text.text = IngameUtil.toWpsText(wps);
+            _odds_text.text = NumberUtil.FormatNumber(wps);
             _premium_text.text =
                 NumberFormatting.FormatChipsForMode(false, _club_no, premiumAmountValue);
             _payout_text.text = NumberFormatting.FormatChipsForMode(false, _club_no, payout);

@@ -326,7 +326,7 @@ namespace RALVEREL
 
             // The step is stored even if the preset has changed meanwhile, so switching back can
             // reuse it without another request.
-            CollectionHelper.QuickSet(pc.Step2Reses, sdata.enroll_start, sdata);
+            DictionaryExtensions.AddOrUpdate(pc.Step2Reses, sdata.enroll_start, sdata);
 
             // Draws only if this preset is still the selected one. Otherwise the stored data waits
             // in the cache.
@@ -346,7 +346,7 @@ namespace RALVEREL
             if (pc == null)
                 return;
 
-            CollectionHelper.QuickSet(pc.Step2Reses, sdata.enroll_start, sdata);
+            DictionaryExtensions.AddOrUpdate(pc.Step2Reses, sdata.enroll_start, sdata);
 
             // Same gate as in Draw_P_Tour_Auto_Payout_Detail_Step2_RES, but the current group is
             // looked up through GetCurGroup_Player.

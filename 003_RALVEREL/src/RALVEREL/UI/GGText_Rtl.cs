@@ -260,7 +260,7 @@ namespace RALVEREL.UI
 		    String displayText = this.text;
 		    if (IsRtl(this.text))
 		    {
-                displayText = RTLService.Convert(displayText);
+                displayText = ToRtl(displayText);
             }
 
 

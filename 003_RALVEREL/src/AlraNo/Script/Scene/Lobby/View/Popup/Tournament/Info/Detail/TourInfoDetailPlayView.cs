@@ -13,7 +13,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
     /// </summary>
     public class TourInfoDetailPlayView : ViewBase<TourInfoDetailViewModel>
     {
-        [SerializeField] SerializableDictionary<FieldSlot, FieldView> _field = default;
+        [SerializeField] SerializableDictionary<TournamentFilterFlags, FieldView> _field = default;
         [SerializeField] Text _currentBlindText = default;
         [SerializeField] Text _currentAnteText = default;
         [SerializeField] Text _nextBlindText = default;
