@@ -29,7 +29,7 @@ namespace RALVEREL
 
         public void UpdateOpponentBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -54,8 +54,8 @@ namespace RALVEREL
 
         public void ShowSeatBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetSeatBoxVM(profile);
-            boxVM.UpdatePlayerInfo(eventData);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
+            boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
@@ -67,7 +67,7 @@ namespace RALVEREL
 
         public void RefreshSeatBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetRefreshSeatBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -83,7 +83,7 @@ namespace RALVEREL
 
         public void ShowPlayerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetPlayerBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -91,7 +91,7 @@ namespace RALVEREL
 
         public void UpdatePlayerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -99,15 +99,15 @@ namespace RALVEREL
 
         public void ShowDealerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetDealerBoxVM(profile);
-            boxVM.UpdatePlayerInfo(eventData);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
+            boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
 
         public void RefreshDealerBox(int index, PlayerProfile profile, DisplayData eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
