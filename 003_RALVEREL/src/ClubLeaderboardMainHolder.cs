@@ -17,7 +17,7 @@ public class ClubLeaderboardMainHolder : BaseItemViewsHolder
 		_ = _parent.GetItemCnt() - 1;
 		_ = base.ItemIndex;
 		// The FromRank and AtEnd setups use GetClubNoAlternate, while SetupClubRow uses GetClubNo.
-		root.GetComponent<club_leaderboard_main_scroll_item>().SetDisp(_parent.GetClubNoAlternate(), tableItem._data);
+		root.GetComponent<club_leaderboard_main_scroll_item>().SetDisp(_parent.GetClubNo(), tableItem._data);
 	}
 
 	public bool CanAcceptClubPlaceholder(Type field)
@@ -28,9 +28,9 @@ public class ClubLeaderboardMainHolder : BaseItemViewsHolder
 	public void SetupClubRowAtEnd(CachedTypeBase2 item)
 	{
 		ClubTableListViewModel tableItem = item as ClubTableListViewModel;
-		_ = _parent.GetItemCountAlternate() - 0;
+		_ = _parent.GetItemCnt() - 0;
 		_ = base.ItemIndex;
-		root.GetComponent<club_leaderboard_main_scroll_item>().SetDisp(_parent.GetClubNoAlternate(), tableItem._data);
+		root.GetComponent<club_leaderboard_main_scroll_item>().SetDisp(_parent.GetClubNo(), tableItem._data);
 	}
 
 	public bool CanAcceptClubFooter(Type field)
