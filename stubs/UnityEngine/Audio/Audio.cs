@@ -14,15 +14,11 @@ namespace UnityEngine
         public int samples { get; private set; }
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; } = 44100;
-        public AudioDataLoadState loadState => AudioDataLoadState.Loaded;
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
         }
-
-        public bool LoadAudioData() => true;
-        public bool UnloadAudioData() => true;
     }
 
     public enum AudioDataLoadState
@@ -43,13 +39,7 @@ namespace UnityEngine
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public float pitch { get; set; } = 1f;
-        public float panStereo { get; set; }
-        public float spatialBlend { get; set; }
-        public int priority { get; set; } = 128;
         public bool ignoreListenerPause { get; set; }
-        public bool bypassEffects { get; set; }
 
         public float volume
         {
@@ -73,7 +63,6 @@ namespace UnityEngine
         }
 
         public void Play(ulong delay) => Play();
-        public void PlayDelayed(float delay) => Play();
 
         public void PlayOneShot(AudioClip shot)
         {
@@ -93,21 +82,6 @@ namespace UnityEngine
         {
             isPaused = true;
         }
-
-        public void UnPause()
-        {
-            isPaused = false;
-        }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
-        {
-        }
-    }
-
-    public sealed class AudioListener : Behaviour
-    {
-        public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
     }
 }
 
@@ -118,22 +92,12 @@ namespace UnityEngine.Audio
         public AudioMixer audioMixer { get; internal set; }
     }
 
-    public class AudioMixerSnapshot : Object
-    {
-        public AudioMixer audioMixer { get; internal set; }
-
-        public void TransitionTo(float timeToReach)
-        {
-        }
-    }
-
     // Exposed parameters keep the values set on them.
     public class AudioMixer : Object
     {
         private readonly Dictionary<string, float> m_Parameters = new Dictionary<string, float>();
 
         public AudioMixerGroup outputAudioMixerGroup { get; set; }
-        public AudioMixerUpdateMode updateMode { get; set; }
 
         public bool SetFloat(string name, float value)
         {
@@ -151,14 +115,10 @@ namespace UnityEngine.Audio
             return true;
         }
 
-        public bool ClearFloat(string name) => m_Parameters.Remove(name);
-
         public AudioMixerGroup[] FindMatchingGroups(string subPath)
         {
             return new[] { new AudioMixerGroup { name = subPath ?? "Master", audioMixer = this } };
         }
-
-        public AudioMixerSnapshot FindSnapshot(string name) => new AudioMixerSnapshot { name = name, audioMixer = this };
     }
 
     public enum AudioMixerUpdateMode
