@@ -325,7 +325,7 @@ public static partial class NumberFormatting
     public static int CalcPageCount(RectTransform item)
     {
         float height = item != null ? item.rect.height : 0f;
-        return height > 0f ? Mathf.CeilToInt(Screen.height / height) : 1;
+        return height > 0f ? (int)Math.Ceiling(Screen.height / height) : 1;
     }
 
     public static int CalcPageCount(GameObject item) => CalcPageCount(item != null ? item.GetComponent<RectTransform>() : null);
