@@ -52,4 +52,16 @@ public static partial class NumberFormatting
     /// A leaderboard's period: "start ~ end".
     /// </summary>
     public static string FormatTimeRange(long start, long end) => TimeHelpers.FormatUnixDottedDateTime(start) + " ~ " + TimeHelpers.FormatUnixDottedDateTime(end);
+
+    /// <summary>
+    /// Whether the dark skin is on screen: table windows and the club lobby are dark, the main
+    /// lobby is light (the "_W" prefabs).
+    /// </summary>
+    public static bool ShouldBlockClubLobby()
+    {
+        if (AppEnvironment.IsGameProcess())
+            return true;
+        RALVEREL.PageController page = Singleton2<GameViewRegistry>.Instance.GetPageController();
+        return page != null && UnityExtensions.IsValid(page.GetClubLobbyView());
+    }
 }
