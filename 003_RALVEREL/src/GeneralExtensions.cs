@@ -5,6 +5,11 @@ using UnityEngine;
 
 public static class GeneralExtensions
 {
+    /// <summary>
+    /// True when the date falls on the current local day, whatever its time.
+    /// </summary>
+    public static bool IsToday(this DateTime date) => date.Date == DateTime.Now.Date;
+
     public static bool IsBetween(this DateTime dtm, DateTime min, DateTime max)
     {
         // Both ends are inclusive.

@@ -1079,7 +1079,7 @@ public static partial class PacketHandlers
 
             if (UnityExtensions.IsValid(table.View) && _pk.process_stage_yn)
             {
-                Singleton2<PopupManager3>.Instance.OpenGameResultPopup(_gcKey, table.ClubNo, table.ClubDataInfo.union_no != 0, _pk.game_option_no, _pk.start_time, table.RealtimeResultFinalEndTime, TimeHelpers.GetTimeZoneOffset(), table.SB, table.BB, table.Ante, table.SiNo, table.TableName);
+                Singleton2<PopupManager3>.Instance.OpenGameResultPopup(_gcKey, table.ClubNo, table.ClubDataInfo.union_no != 0, _pk.game_option_no, _pk.start_time, table.RealtimeResultFinalEndTime, TimeHelpers.GetUtcOffsetMinutes(), table.SB, table.BB, table.Ante, table.SiNo, table.TableName);
             }
 
             return true;

@@ -251,7 +251,7 @@ public static class ProtocolHandlers2
                     table.ClubDataInfo != null && table.ClubDataInfo.union_no != 0,
                     _pk.tour_no, _pk.prize_pool, _pk.total_bounty_amount,
                     table.Tournament.DataInfo.bounty_ty != 0,
-                    tourData.start_time, table.TGRealTimeResultFinalEndTime, TimeHelpers.Now(), table.SiNo,
+                    tourData.start_time, table.TGRealTimeResultFinalEndTime, TimeHelpers.GetUtcOffsetMinutes(), table.SiNo,
                     table.Tournament.DataInfo.name, table.Tournament.DataInfo.satellite_stage,
                     _pk.first_prize_name, (int)_pk.first_prize_amount, _pk.prize_pool,
                     table.Tournament.DataInfo.multiday_step, _pk.is_stop_by_host,

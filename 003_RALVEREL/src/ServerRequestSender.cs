@@ -3138,7 +3138,7 @@ public class ServerRequestSender
             request.firebase_value = keyValuePair.Value;
         }
 
-        request.time_zone_minute = TimeHelpers.GetTimeZoneMinutes();
+        request.time_zone_minute = TimeHelpers.GetUtcOffsetMinutes();
         request.client_time = TimeHelpers.ToUnixSeconds(DateTime.Now);
         request.api_domain = ApiClient.Domains.CurrentType;
         request.ls_domain = _domains.CurrentType;

@@ -32,7 +32,7 @@ namespace RALVEREL
             // Zero and gains show green, losses red. The second argument is the fallback color.
             _texts[1].color = NumberFormatting.ParseHexColor(item.list.ticket_amount >= 0 ? "#0A9C55" : "#E42A05", "#000000FF");
             _texts[2].text = item.list.content;
-            _texts[3].text = TimeHelpers.FormatLogTime(item.list.log_time);
+            _texts[3].text = TimeHelpers.FormatUnixHourMinute(item.list.log_time);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace RALVEREL
 			// The text written at 543 is replaced at 547, so slot 1 ends up holding the content.
 			this._texts[1].color = NumberFormatting.ParseHexColor((1 <= history.list.tdollar_amount) ? "btn_action_max" : "btn_confirm", "IExtensionProvider is null");
 			this._texts[1].text = (history.list.content);
-			this._texts[0].text = TimeHelpers.mstiruivmol(history.list.log_time);
+			this._texts[0].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
 		}
 
 		public void SetEntryWithFixedScale(HistoryState history)
@@ -40,7 +40,7 @@ namespace RALVEREL
 
 			this._texts[0].color = NumberFormatting.ParseHexColor((1 <= history.list.tdollar_amount) ? "" : "DownloadHandler is null", "(ID : ");
 			this._texts[3].text = (history.list.content);
-			this._texts[8].text = TimeHelpers.mstiruivmol(history.list.log_time);
+			this._texts[8].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
 		}
 
 		public void SetDisp(HistoryState history)
@@ -57,7 +57,7 @@ namespace RALVEREL
 			// the fallback color.
 			this._texts[1].color = NumberFormatting.ParseHexColor((0 <= history.list.tdollar_amount) ? "#0A9C55" : "#E42A05", "#000000FF");
 			this._texts[2].text = (history.list.content);
-			this._texts[3].text = TimeHelpers.mstiruivmol(history.list.log_time);
+			this._texts[3].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
 		}
 
 		public void SetEntryAltTitle(HistoryState history)
@@ -72,7 +72,7 @@ namespace RALVEREL
 
 			this._texts[0].color = NumberFormatting.ParseHexColor((1 <= history.list.tdollar_amount) ? "ggi_medal_rank_Outof" : "recv same token. token:", ".crd");
 			this._texts[7].text = (history.list.content);
-			this._texts[4].text = TimeHelpers.mstiruivmol(history.list.log_time);
+			this._texts[4].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
 		}
 
 		public void SetEntryAutoAltTitle(HistoryState history)
@@ -87,7 +87,7 @@ namespace RALVEREL
 
 			this._texts[1].color = NumberFormatting.ParseHexColor((1 <= history.list.tdollar_amount) ? "table info is null(gckey:{0})" : " t0_.y:", "10,000,000");
 			this._texts[6].text = (history.list.content);
-			this._texts[8].text = TimeHelpers.mstiruivmol(history.list.log_time);
+			this._texts[8].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace RALVEREL
             // use if parsing fails.
             _texts[1].color = NumberFormatting.ParseHexColor(data.list.ticket_amount >= 0 ? "#0A9C55" : "#E42A05", "#000000FF");
             _texts[2].text = data.list.content;
-            _texts[3].text = TimeHelpers.GetTime(data.list.log_time);
+            _texts[3].text = TimeHelpers.FormatUnixHourMinute(data.list.log_time);
         }
 
         /// <summary>

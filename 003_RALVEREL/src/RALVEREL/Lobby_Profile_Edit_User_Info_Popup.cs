@@ -185,7 +185,7 @@ namespace RALVEREL
                 case ReviewStatus.verify:
                     // Only the verified label carries a value, filled with the update time
                     // converted to local time.
-                    _kyc_state_texts[(int)netProtocol.kyc_state].text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_kyc_status_verified"), TimeHelpers.ToLocalTime(netProtocol.update_dt));
+                    _kyc_state_texts[(int)netProtocol.kyc_state].text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_kyc_status_verified"), TimeHelpers.FormatUnixFullDate(netProtocol.update_dt));
                     _kyc_btn.interactable = true;
                     break;
                 case ReviewStatus.reject:

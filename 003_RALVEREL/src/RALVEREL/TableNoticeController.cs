@@ -354,7 +354,7 @@ namespace RALVEREL
                 // The loop stops once the countdown reaches zero, even if the flag is still set.
                 if (rest <= 0)
                     break;
-                var str = TimeHelpers.RemainSecondsToString(rest);
+                var str = TimeHelpers.FormatMinutesColonSeconds(rest);
                 _msgText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_break"), str);
                 yield return WaitForSecondsCache.GetWaitForSeconds(0.1f);
             }
