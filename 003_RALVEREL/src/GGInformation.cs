@@ -41,25 +41,25 @@ public class GGInformation : MonoBehaviour
 			switch (i)
 			{
 				case 0:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_1"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_1"), 0L, _min_height);
 					break;
 				case 1:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_2"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_2"), 0L, _min_height);
 					break;
 				case 2:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("msg_loyalty_bonus"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("msg_loyalty_bonus"), 0L, _min_height);
 					break;
 				case 3:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_3"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_3"), 0L, _min_height);
 					break;
 				case 4:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_4"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_4"), 0L, _min_height);
 					break;
 				case 5:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_5"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("platinum_membership_benefits_5"), 0L, _min_height);
 					break;
 				case 6:
-					UiTextHelpers.SetLocalizedText(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("membership_purchase_notes"), 0L, _min_height);
+					UiTextHelpers.Fit(_item_objs[i], _item_texts[i], Singleton2<LocalizationManager>.Instance.Translate("membership_purchase_notes"), 0L, _min_height);
 					break;
 			}
 		}
