@@ -1,11 +1,12 @@
+using System;
 using System.Collections.Generic;
 using Loxodon.Framework.Services;
 
 /// <summary>
-/// The smart HUD boxes of the other players at one table: one box view model a player, kept while
-/// the table lives so that a box shown again keeps its stats and note.
+/// The smart HUD box view models of one table, one per player, kept while the table lives so a
+/// reopened box shows the stats it already has.
 /// </summary>
-public class SmartHudBoxContainerModel
+public class SmartHudBoxContainerModel : IDisposable
 {
     private readonly HoldemTableViewModel _tableVm;
     private readonly IServiceContainer _container;
@@ -17,9 +18,13 @@ public class SmartHudBoxContainerModel
         _container = container;
     }
 
+    /// <summary>
+    /// The player's box, made on first use.
+    /// </summary>
     public PlayerInfoViewModel GetBoxVM(PlayerProfile profile)
     {
-        if (!_boxes.TryGetValue(profile.No, out var box))
+        PlayerInfoViewModel box;
+        if (!_boxes.TryGetValue(profile.No, out box))
         {
             box = new PlayerInfoViewModel(_tableVm, profile, _container);
             _boxes.Add(profile.No, box);
@@ -27,12 +32,24 @@ public class SmartHudBoxContainerModel
         return box;
     }
 
+    /// <summary>
+    /// A fresh box for the player, replacing (and disposing) the one kept before.
+    /// </summary>
+    public PlayerInfoViewModel GetNewBoxVM(PlayerProfile profile)
+    {
+        PlayerInfoViewModel old;
+        if (_boxes.TryGetValue(profile.No, out old))
+        {
+            old.Dispose();
+            _boxes.Remove(profile.No);
+        }
+        return GetBoxVM(profile);
+    }
+
     public void Dispose()
     {
-        foreach (var box in _boxes.Values)
-        {
+        foreach (PlayerInfoViewModel box in _boxes.Values)
             box.Dispose();
-        }
         _boxes.Clear();
     }
 }
