@@ -12,12 +12,12 @@ public abstract class ApiRequestHandlerBase : RequestHandlerBase
     {
         if(!res.IsSucceeded)
         {
-            return result.SetResult(Type, ErrorCode3.Api_FailedRequest, res.Error);
+            return result.Reject(Type, ErrorCode3.Api_FailedRequest, res.Error);
         }
 
         if (res.Resp.result != 0)
         {
-            return result.SetResult(Type, ErrorCode3.Api_ResultHasError, res.Resp.result.ToString());
+            return result.Reject(Type, ErrorCode3.Api_ResultHasError, res.Resp.result.ToString());
         }
         // On success the message is returned unchanged.
         return result;

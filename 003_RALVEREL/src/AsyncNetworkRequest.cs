@@ -28,13 +28,13 @@ public abstract class AsyncNetworkRequest : RequestHandlerBase
                 // Ls_Disconnected even after the deadline.
                 if (NetworkHub.IsConnected() == false)
                 {
-                    result.Result(Type, ErrorCode3.Ls_Disconnected, "", null);
+                    result.Reject(Type, ErrorCode3.Ls_Disconnected, "", null);
                     return null;
                 }
                 
                 if (timeout < DateTime.UtcNow)
                 {
-                    result.Result(Type, ErrorCode3.Ls_Timeout, "", null);
+                    result.Reject(Type, ErrorCode3.Ls_Timeout, "", null);
                     return null;
                 }
 
@@ -43,7 +43,7 @@ public abstract class AsyncNetworkRequest : RequestHandlerBase
 
             if (asyncResult.Result == null)
             {
-                result.Result(Type, ErrorCode3.Ls_EmptyPk, "", null);
+                result.Reject(Type, ErrorCode3.Ls_EmptyPk, "", null);
                 return null;
             }
 

@@ -270,7 +270,7 @@ public static partial class ClubHandlers
                 // Holdem is the default; the slot checks override it, and the first matching check
                 // wins over the short-deck check.
                 GameVariant2 gameType = GameVariant2.Holdem;
-                if (PokerGameExtensions.llpupotttvi(packet.SlotNo)) gameType = (GameVariant2.Omaha4);
+                if (PokerGameExtensions.IsOmahaTable(packet.SlotNo)) gameType = (GameVariant2.Omaha4);
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SlotNo)) gameType = (GameVariant2.SixPlusHo);
 
                 // The ring detail packet goes in the ring argument position, with the other two
@@ -406,7 +406,7 @@ public static partial class ClubHandlers
             if (packet.err_cd == ErrorCode2.ok)
             {
                 GameVariant2 gameType = GameVariant2.Holdem;
-                if (PokerGameExtensions.llpupotttvi(packet.SlotNumber)) gameType = (GameVariant2.Omaha4);
+                if (PokerGameExtensions.IsOmahaTable(packet.SlotNumber)) gameType = (GameVariant2.Omaha4);
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SlotNumber)) gameType = (GameVariant2.SixPlusHo);
 
                 // SNG details open with the MTT open type; the packet goes in the third template
@@ -517,7 +517,7 @@ public static partial class ClubHandlers
             else
             {
                 GameVariant2 gameType = GameVariant2.Holdem;
-                if (PokerGameExtensions.llpupotttvi(packet.SiNo)) gameType = (GameVariant2.Omaha4);
+                if (PokerGameExtensions.IsOmahaTable(packet.SiNo)) gameType = (GameVariant2.Omaha4);
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SiNo)) gameType = (GameVariant2.SixPlusHo);
 
                 // The MTT detail packet goes in the second template argument position.

@@ -21,7 +21,7 @@ public class LoginRequest : AsyncNetworkRequest
             return resultData;
 
         if (NetworkHub.IsConnected() == false)
-            return resultData.NotifyResult(Type, ErrorCode3.Ls_Disconnected);
+            return resultData.Reject(Type, ErrorCode3.Ls_Disconnected);
 
         // Only these five providers are sent. Any other value fails locally with
         // Login_InvalidAccountType before anything reaches the server.
@@ -35,7 +35,7 @@ public class LoginRequest : AsyncNetworkRequest
                 break;
 
             default:
-                return resultData.NotifyResult(Type, ErrorCode3.Login_InvalidAccountType, "Invalid AccountType " + _account.ToString());
+                return resultData.Reject(Type, ErrorCode3.Login_InvalidAccountType, "Invalid AccountType " + _account.ToString());
         }
 
         NetworkHub.Sender.Request_CONN_LoginV2(_loginType, _account, _id, _accessToken, _terminatePreConnection);
@@ -54,20 +54,20 @@ public class LoginRequest : AsyncNetworkRequest
         if (resultData.IsDone == true)
             return resultData;
 
-        resultData.SetResult(result);
+        resultData.SetPacket(result);
         // This check runs before err_cd is looked at, so a reply that demands an update wins even
         // over no_error. It cancels the bridge and hides the Start scene.
         if (VersionParser.TryCompareWithAppVersion(result.forced_update_app_version, out int forcedVersion) == true && forcedVersion >= 0)
         {
             NetworkBridge.Cancel();
             SceneRouter.Hide(AppScene.Start);
-            return resultData.NotifyResult(Type, ErrorCode3.Ls_NeedForcedUpdate);
+            return resultData.Reject(Type, ErrorCode3.Ls_NeedForcedUpdate);
         }
 
         switch (result.err_cd)
         {
             case ErrorCode2.no_error:
-                return resultData.Success();
+                return resultData.Resolve();
         }
 
         // Relogin failures only single out a blocked account. Every other code is reported with
@@ -75,34 +75,34 @@ public class LoginRequest : AsyncNetworkRequest
         if (_loginType == LoginKind.relogin)
         {
             if (result.err_cd == ErrorCode2.db_login_login_block)
-                return resultData.NotifyResult(Type, ErrorCode3.Relogin_Blocked);
+                return resultData.Reject(Type, ErrorCode3.Relogin_Blocked);
             else
-                return resultData.NotifyResult(Type, ErrorCode3.Relogin_CommonFailed, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
+                return resultData.Reject(Type, ErrorCode3.Relogin_CommonFailed, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
         }
         else
         {
             if (result.err_cd == ErrorCode2.login_multi_login_info)
             {
-                return resultData.NotifyResult(Type, ErrorCode3.Login_MultiLogin);
+                return resultData.Reject(Type, ErrorCode3.Login_MultiLogin);
             }
             else if (result.err_cd == ErrorCode2.no_error_value_1)
             {
                 // popup1 == 1 is tested first and overrides popup2. popup2 values 12 and 13 route
                 // to Integration as well.
                 if (result.popup1 == 1 || result.popup2 == 12 || result.popup2 == 13)
-                    return resultData.NotifyResult(Type, ErrorCode3.CyveRel_Integration);
+                    return resultData.Reject(Type, ErrorCode3.CyveRel_Integration);
                 else if (result.popup2 == 1)
-                    return resultData.NotifyResult(Type, ErrorCode3.CyveRel_SignUpProfile);
+                    return resultData.Reject(Type, ErrorCode3.CyveRel_SignUpProfile);
                 else if (result.popup2 == 2)
-                    return resultData.NotifyResult(Type, ErrorCode3.CyveRel_ResetNickname);
+                    return resultData.Reject(Type, ErrorCode3.CyveRel_ResetNickname);
                 else if (result.popup2 == 3)
-                    return resultData.NotifyResult(Type, ErrorCode3.CyveRel_ShowResetPassword);
+                    return resultData.Reject(Type, ErrorCode3.CyveRel_ShowResetPassword);
                 else
-                    return resultData.NotifyResult(Type, ErrorCode3.CyveRel_Unknown, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
+                    return resultData.Reject(Type, ErrorCode3.CyveRel_Unknown, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
             }
             else
             {
-                return resultData.NotifyResult(Type, ErrorCode3.Login_CommonFailed, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
+                return resultData.Reject(Type, ErrorCode3.Login_CommonFailed, $"err_cd: {result.err_cd} popup1:{result.popup1}  popup2:{result.popup2} code:{result.code} login_ty:{result.login_ty}");
             }
         }
     }

@@ -85,7 +85,7 @@ public class LoginService
             // Any exception from creating or running a step becomes an error on the message tagged
             // with that step; if CreateHandler throws first, the step from the previous iteration
             // (or None) is reported.
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -141,7 +141,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -197,7 +197,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -253,7 +253,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -309,7 +309,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -365,7 +365,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -421,7 +421,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -477,7 +477,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -533,7 +533,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -589,7 +589,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -645,7 +645,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -701,7 +701,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;
@@ -757,7 +757,7 @@ public class LoginService
         }
         catch (Exception ex)
         {
-            return res.SetError(loginType, ErrorCode3.Exception, string.Empty, ex);
+            return res.Reject(loginType, ErrorCode3.Exception, string.Empty, ex);
         }
 
         return res;

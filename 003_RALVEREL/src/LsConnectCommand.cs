@@ -39,6 +39,6 @@ public class LsConnectCommand : RequestHandlerBase
         }
 
         // Reached only when all four attempts fail.
-        return result.SetError( Type, ErrorCode3.Ls_ConnectionFailed );
+        return result.Reject( Type, ErrorCode3.Ls_ConnectionFailed );
     }
 }

@@ -67,8 +67,8 @@ public class PlayerProfileViewModel : PanelViewModel
             // Label names are looked up zero-based while label numbers start at 1, so label 3
             // reads entry 2.
             Name.Value = FSMonoSingleton<DataManager>.Instance.get_profile_label(_num - 1);
-            InnerText.Value = ColorPalettes.SOColor.GetLabelTextColor(_num);
-            GradientEffect.Value = ColorPalettes.SOColor.GetLabelGradient(_num);
+            InnerText.Value = ColorPalettes.SOColor.GetLabelTagInnerTextColor(_num);
+            GradientEffect.Value = ColorPalettes.SOColor.GetLabelTagGradient(_num);
         }
     }
         

@@ -391,7 +391,7 @@ public static class PokerGameExtensions
 
 	public static MPUIKIT.GradientEffect GetStatusGradient(this DownloadStatus status)
 	{
-		return ColorPalettes.SOColor.GetDownloadStatusGradient(status);
+		return ColorPalettes.SOColor.GetGameStateGradient(status);
 	}
 
 	/// <summary>
@@ -722,7 +722,7 @@ public static class PokerGameExtensions
 
 	public static MPUIKIT.GradientEffect GetTableGradient(this TableTypeId tableType)
 	{
-		return ColorPalettes.SOColor.GetTableTypeGradient(tableType);
+		return ColorPalettes.SOColor.GetGameLabelGradient(tableType);
 	}
 
 	/// <summary>

@@ -64,7 +64,7 @@ public class SeatInfo : PanelViewModel {
         if (UserInfo == null) {
             return ClubChipInfo.Empty;
         }
-        return new ClubChipInfo(PokerGameExtensions.IsTournament(data.SiNo), data.ClubNo, data.BB, UserInfo.Chip);
+        return new ClubChipInfo(PokerGameExtensions.IsTournamentOrSng(data.SiNo), data.ClubNo, data.BB, UserInfo.Chip);
     }
     public long DeadChip { get; set; }
     public long BountyPrize { get; set; }

@@ -159,33 +159,33 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 		case TournamentDetailPanel.TournamentStatus.Announced:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_announced");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusAnnounced_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Announced);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusAnnounced_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Announced);
 			return;
 		case TournamentDetailPanel.TournamentStatus.Register:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_registering");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusRegister_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Register);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusRegister_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Register);
 			return;
 		case TournamentDetailPanel.TournamentStatus.Running:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_running");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusRunning_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Running);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusRunning_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Running);
 			return;
 		case TournamentDetailPanel.TournamentStatus.LateReg:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_lr");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusLateReg_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.LateReg);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusLateReg_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.LateReg);
 			return;
 		case TournamentDetailPanel.TournamentStatus.Standby:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_standby");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusStandby_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Standby);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusStandby_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.Standby);
 			return;
 		case TournamentDetailPanel.TournamentStatus.End:
 			this.StatusText.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_status_ended");
-			this.StatusColor.Value = ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourStatusEnd_Info);
-			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGraColor(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.End);
+			this.StatusColor.Value = ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourStatusEnd_Info);
+			this.StatusEffect.Value = ColorPalettes.SOColor.GetTourStatusGradient(this.TourInfo.Theme, TournamentDetailPanel.TournamentStatus.End);
 			return;
 		default:
 			throw new ArgumentOutOfRangeException();
@@ -223,8 +223,8 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.SubField[(int)ShareField.GameType].Active = true;
 		this.SubField[(int)ShareField.GameType].Text = (this.IsClub ? PokerGameExtensions.GetTableGameName(this.TourInfo.Currency) : PokerGameExtensions.GetVariantLimitLabel(PokerGameExtensions.GetVariant(this.TourInfo.Currency)));
 		this.SubField[(int)ShareField.GameType].Color = NumberFormatting.ParseHexColor(((this.TourInfo.Theme == StoneColor.Black) ? ColorPalettes.Color.DARK_THEME : ColorPalettes.Color.WHITE_THEME).CLUB_GAME_LIST.GetGameColor(this.TourInfo.Currency, true, false).COMMON_TEXT, "#000000FF");
-		this.SubField[(int)ShareField.Table].Active = true;
-		this.SubField[(int)ShareField.Table].Text = string.Format(this.IsSng ? Singleton2<LocalizationManager>.Instance.Translate("label_max") : Singleton2<LocalizationManager>.Instance.Translate("label_player_per_table"), this.FixData.MaxSeat);
+		this.SubField[(int)ShareField.TableType].Active = true;
+		this.SubField[(int)ShareField.TableType].Text = string.Format(this.IsSng ? Singleton2<LocalizationManager>.Instance.Translate("label_max") : Singleton2<LocalizationManager>.Instance.Translate("label_player_per_table"), this.FixData.MaxSeat);
 		this.SubField[(int)ShareField.BuyIn].Active = true;
 		// Club buy-in shows the chip amount plus the fee. A bounty tournament shows three amounts,
 		// and zero or negative buy-in shows as a freeroll. Non-club tournaments show server text,
@@ -260,8 +260,8 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 				this.SubField[(int)ShareField.BuyIn].Text = this.FixData.BuyInTxt;
 			}
 		}
-		this.SubField[(int)ShareField.StartChips].Active = true;
-		this.SubField[(int)ShareField.StartChips].Text = NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.StartChip) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
+		this.SubField[(int)ShareField.StartingChips].Active = true;
+		this.SubField[(int)ShareField.StartingChips].Text = NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.StartChip) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
 		if (this.FixData.BountyType != CountryGroup.None)
 		{
 			if (this.ClubNo > 0)
@@ -280,44 +280,44 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		if (this.FixData.TargetStack > 0L)
 		{
-			this.SubField[(int)ShareField.HitRunStackTxt].Active = true;
-			this.SubField[(int)ShareField.HitRunStackTxt].Text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_hit_run_info_01"), NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.TargetStack));
-			this.SubField[(int)ShareField.HitRunStack].Active = true;
-			this.SubField[(int)ShareField.HitRunStack].Text = NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.TargetStack) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
+			this.SubField[(int)ShareField.HitRun].Active = true;
+			this.SubField[(int)ShareField.HitRun].Text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_hit_run_info_01"), NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.TargetStack));
+			this.SubField[(int)ShareField.TargetStack].Active = true;
+			this.SubField[(int)ShareField.TargetStack].Text = NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.TargetStack) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
 		}
 		else
 		{
-			this.SubField[(int)ShareField.HitRunStackTxt].Active = false;
-			this.SubField[(int)ShareField.HitRunStack].Active = false;
+			this.SubField[(int)ShareField.HitRun].Active = false;
+			this.SubField[(int)ShareField.TargetStack].Active = false;
 		}
 		if (!string.IsNullOrWhiteSpace(this.FixData.Memo))
 		{
-			this.SubField[(int)ShareField.OpMemo].Active = true;
-			this.SubField[(int)ShareField.OpMemo].Text = TextExtensions.ToNewLines(this.FixData.Memo);
+			this.SubField[(int)ShareField.Description].Active = true;
+			this.SubField[(int)ShareField.Description].Text = TextExtensions.ToNewLines(this.FixData.Memo);
 		}
 		else
 		{
-			this.SubField[(int)ShareField.OpMemo].Active = false;
+			this.SubField[(int)ShareField.Description].Active = false;
 		}
 		// Sit-and-go tables hide the player range, late registration and re-entry rows, since
 		// these apply to scheduled tournaments only.
 		if (!this.IsSng)
 		{
-			this.SubField[(int)ShareField.StartAfter].Text = NumberFormatting.FormatGrouped(this.FixData.MinPlayer) + " ~ " + NumberFormatting.FormatGrouped(this.FixData.MaxPlayer);
-			this.SubField[(int)ShareField.StartAfter].Active = true;
+			this.SubField[(int)ShareField.MinMaxPlayer].Text = NumberFormatting.FormatGrouped(this.FixData.MinPlayer) + " ~ " + NumberFormatting.FormatGrouped(this.FixData.MaxPlayer);
+			this.SubField[(int)ShareField.MinMaxPlayer].Active = true;
 		}
 		else
 		{
-			this.SubField[(int)ShareField.StartAfter].Active = false;
+			this.SubField[(int)ShareField.MinMaxPlayer].Active = false;
 		}
 		if (!this.IsSng)
 		{
-			this.SubField[(int)ShareField.LateReg].Text = (this.FixData.LrMinute == 0) ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_option_not_available") : string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_lr_description"), this.FixData.LrMinute.ToString());
-			this.SubField[(int)ShareField.LateReg].Active = true;
+			this.SubField[(int)ShareField.LateRegistration].Text = (this.FixData.LrMinute == 0) ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_option_not_available") : string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_lr_description"), this.FixData.LrMinute.ToString());
+			this.SubField[(int)ShareField.LateRegistration].Active = true;
 		}
 		else
 		{
-			this.SubField[(int)ShareField.LateReg].Active = false;
+			this.SubField[(int)ShareField.LateRegistration].Active = false;
 		}
 		if (!this.IsSng)
 		{
@@ -346,17 +346,17 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			{
 				this.SubField[(int)ShareField.ReEntry].Text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_reentry_times"), this.FixData.ReEntryCount);
 			}
-			this.SubField[(int)ShareField.ReEntryAddOn].Text = (this.IsClub ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_reentry") : Singleton2<LocalizationManager>.Instance.Translate("label_reentry_platinum_only"));
+			this.SubField[(int)ShareField.ReEntryTitle].Text = (this.IsClub ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_reentry") : Singleton2<LocalizationManager>.Instance.Translate("label_reentry_platinum_only"));
 			this.SubField[(int)ShareField.ReEntry].Active = true;
-			this.SubField[(int)ShareField.ReEntryAddOn].Active = true;
+			this.SubField[(int)ShareField.ReEntryTitle].Active = true;
 		}
 		else
 		{
 			this.SubField[(int)ShareField.ReEntry].Active = false;
-			this.SubField[(int)ShareField.ReEntryAddOn].Active = false;
+			this.SubField[(int)ShareField.ReEntryTitle].Active = false;
 		}
-		this.SubField[(int)ShareField.LevelBreak].Active = true;
-		this.SubField[(int)ShareField.LevelBreak].Text = (this.FixData.IsBreakTime ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_break_description") : Singleton2<LocalizationManager>.Instance.Translate("label_mtt_option_not_available"));
+		this.SubField[(int)ShareField.BreakTime].Active = true;
+		this.SubField[(int)ShareField.BreakTime].Text = (this.FixData.IsBreakTime ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_break_description") : Singleton2<LocalizationManager>.Instance.Translate("label_mtt_option_not_available"));
 		// Any satellite group above None marks this as a satellite and enables the stage display.
 		this.IsSatellite.Value = (this.FixData.SatelliteGroup > TableGroup.None);
 	}
@@ -433,15 +433,15 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		int num = GeneralExtensions.GetDayNumber(this.FixData.MultiDayStep);
 		if (this.ChangeData.TargetTour != null)
 		{
-			this.SubField[(int)ShareField.OpSatUrl].Text = ((this.ChangeData.TargetTour.multiday_step != DayStage.None) ? (this.ChangeData.TargetTour.name + " - [" + GeneralExtensions.GetDisplayName(this.ChangeData.TargetTour.multiday_step) + "]") : (this.ChangeData.TargetTour.name ?? ""));
+			this.SubField[(int)ShareField.TargetEvent].Text = ((this.ChangeData.TargetTour.multiday_step != DayStage.None) ? (this.ChangeData.TargetTour.name + " - [" + GeneralExtensions.GetDisplayName(this.ChangeData.TargetTour.multiday_step) + "]") : (this.ChangeData.TargetTour.name ?? ""));
 			if (this.FixData.MultiDayStep == DayStage.None)
 			{
-				this.SubField[(int)ShareField.PrizeSelectMessage].Text = Singleton2<LocalizationManager>.Instance.Translate("msg_sat_info");
+				this.SubField[(int)ShareField.TargetEventDesc].Text = Singleton2<LocalizationManager>.Instance.Translate("msg_sat_info");
 			}
 			else
 			{
 				string text = (this.FixData.BountyType == CountryGroup.None) ? ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info")) : ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty"));
-				this.SubField[(int)ShareField.PrizeSelectMessage].Text = string
+				this.SubField[(int)ShareField.TargetEventDesc].Text = string
 					.Format(text, new object[]
 					{
 						num,
@@ -450,35 +450,35 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 						num + 1
 					});
 			}
-			this.SubField[(int)ShareField.OpSatUrl].Active = true;
-			this.SubField[(int)ShareField.PrizeSelectMessage].Active = true;
+			this.SubField[(int)ShareField.TargetEvent].Active = true;
+			this.SubField[(int)ShareField.TargetEventDesc].Active = true;
 		}
 		else
 		{
-			this.SubField[(int)ShareField.OpSatUrl].Active = false;
-			this.SubField[(int)ShareField.PrizeSelectMessage].Active = false;
+			this.SubField[(int)ShareField.TargetEvent].Active = false;
+			this.SubField[(int)ShareField.TargetEventDesc].Active = false;
 		}
 		if (!this.IsSng)
 		{
-			this.SubField[(int)ShareField.Start].Text = TimeHelpers.FormatUnixLongDateTimeCulture(this.ChangeData.StartTime);
-			this.SubField[(int)ShareField.Start].Active = true;
+			this.SubField[(int)ShareField.StartTime].Text = TimeHelpers.FormatUnixLongDateTimeCulture(this.ChangeData.StartTime);
+			this.SubField[(int)ShareField.StartTime].Active = true;
 		}
 		else
 		{
-			this.SubField[(int)ShareField.Start].Active = false;
+			this.SubField[(int)ShareField.StartTime].Active = false;
 		}
 		// The stack summary is shown only for day 2 or later, and only before play starts. A zero
 		// value is rendered as "-" instead of "0".
 		if (num > 1 && this.ChangeData.State < TableSessionEvent.Playing)
 		{
-			this.SubField[(int)ShareField.StackMore].Active = true;
-			this.SubField[(int)ShareField.StackMall].Active = true;
-			this.SubField[(int)ShareField.StackMid].Active = true;
-			this.SubField[(int)ShareField.StackNo].Active = true;
-			this.SubField[(int)ShareField.StackMore].Text = ((this.ChangeData.Largest == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.Largest));
-			this.SubField[(int)ShareField.StackMall].Text = ((this.ChangeData.Smallest == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.Smallest));
-			this.SubField[(int)ShareField.StackMid].Text = ((this.ChangeData.Average == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.Average));
-			this.SubField[(int)ShareField.StackNo].Text = ((this.ChangeData.MyStack == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.MyStack));
+			this.SubField[(int)ShareField.LargestStack].Active = true;
+			this.SubField[(int)ShareField.SmallStack].Active = true;
+			this.SubField[(int)ShareField.AverageStack].Active = true;
+			this.SubField[(int)ShareField.MyStack].Active = true;
+			this.SubField[(int)ShareField.LargestStack].Text = ((this.ChangeData.Largest == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.Largest));
+			this.SubField[(int)ShareField.SmallStack].Text = ((this.ChangeData.Smallest == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.Smallest));
+			this.SubField[(int)ShareField.AverageStack].Text = ((this.ChangeData.Average == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.Average));
+			this.SubField[(int)ShareField.MyStack].Text = ((this.ChangeData.MyStack == 0L) ? "-" : NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.MyStack));
 			this.IsMultiDayStack.Value = true;
 		}
 		else
@@ -912,7 +912,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			mtRefresh |= PrizeInfoFlags.SngEntry;
 			this.MainField[(int)PrizeInfoFlags.SngEntry].Text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_sng_register_v2"), new object[]
 			{
-				"#" + ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailTotalEntries)),
+				"#" + ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailTotalEntries)),
 				this.FixData.MaxPlayer,
 				32
 			});
@@ -968,7 +968,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		else
 		{
-			string htmlStringRGB = ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailMyRank));
+			string htmlStringRGB = ColorUtility.ToHtmlStringRGB(ColorPalettes.SOColor.GetThemePopupColor(this.TourInfo.Theme, UiThemeElement.TourInfoDetailMyRank));
 			// A rank of 0 means the player holds no rank, so the remaining-of-joined player count
 			// is shown instead.
 			if (this.MyRank.Value != 0)

@@ -183,7 +183,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
         // Finished players use the theme's finished colour; club chip and auto register prizes
         // then switch bounty and chips to orange.
-        var commonColor = data.game_end ? ColorPalettes.SOColor.GetColor(TourInfo.Theme, UiThemeElement.TourInfoPlayerListFinished) : ColorPalettes.SOColor.GetColor(TourInfo.Theme, UiThemeElement.TourInfoPlayerList);
+        var commonColor = data.game_end ? ColorPalettes.SOColor.GetThemePopupColor(TourInfo.Theme, UiThemeElement.TourInfoPlayerListFinished) : ColorPalettes.SOColor.GetThemePopupColor(TourInfo.Theme, UiThemeElement.TourInfoPlayerList);
         var rankColor = commonColor;
         var playerNameColor = commonColor;
         var bountyColor = commonColor;
@@ -205,7 +205,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
         ChipsColor.Value = chipsColor; // 획득 가능한 칩
         // Only the row whose nickname matches the local account gets the MeLine background;
         // matching is by nickname, not user number.
-        BgColor.Value = isFollowerMe ? ColorPalettes.SOColor.GetColor(TourInfo.Theme, UiThemeElement.MeLine) : Color.clear;
+        BgColor.Value = isFollowerMe ? ColorPalettes.SOColor.GetThemePopupColor(TourInfo.Theme, UiThemeElement.MeLine) : Color.clear;
         IsBounty.Value = rank.bounty != BountyType.None;
     }
 

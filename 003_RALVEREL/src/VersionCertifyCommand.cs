@@ -35,7 +35,7 @@ public class VersionCertifyCommand : AsyncNetworkRequest
 
         if (!NetworkHub.IsConnected())
         {
-            return packet.RefreshResponsePK(Type, ErrorCode3.Ls_Disconnected, "", null);
+            return packet.Reject(Type, ErrorCode3.Ls_Disconnected, "", null);
         }
 
         var asyncResult = new AsyncResult<ProfileMessages.P_Version_Certify_RES>();
@@ -55,7 +55,7 @@ public class VersionCertifyCommand : AsyncNetworkRequest
             // response.
             if ((int)res.err_cd != 0)
             {
-                return packet.RefreshResponsePK(Type, ErrorCode3.Ls_ErrorOnVersionCertify, res.err_cd.ToString(), null);
+                return packet.Reject(Type, ErrorCode3.Ls_ErrorOnVersionCertify, res.err_cd.ToString(), null);
             }
 
             // Every returned server entry is registered in order; an empty list leaves the known

@@ -313,7 +313,7 @@ namespace RALVEREL
                 case 0://FOLD
                     {
                         _btnFold.gameObject.SetActive(true);
-                        _btnFold.SetButton(PokerGameExtensions.IsTournament(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
+                        _btnFold.SetButton(PokerGameExtensions.IsTournamentOrSng(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
                     }
                     break;
                 case 1://CHECK OR CALL
@@ -324,19 +324,19 @@ namespace RALVEREL
                         if (AppEnvironment.IsDesktopGameClient())
                         {
                             _btnCheck.gameObject.SetActive(true);
-                            _btnCheck.SetButton(PokerGameExtensions.IsTournament(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
+                            _btnCheck.SetButton(PokerGameExtensions.IsTournamentOrSng(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
                         }
                         else
                         {
                             if (CoButtonFlags.CO_BTN_CHECK == allBtns[btnIndex])
                             {
                                 _btnCheck.gameObject.SetActive(true);
-                                _btnCheck.SetButton(PokerGameExtensions.IsTournament(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
+                                _btnCheck.SetButton(PokerGameExtensions.IsTournamentOrSng(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
                             }
                             else
                             {
                                 _btnCall.gameObject.SetActive(true);
-                                _btnCall.SetButton(PokerGameExtensions.IsTournament(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
+                                _btnCall.SetButton(PokerGameExtensions.IsTournamentOrSng(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController);
                             }
                         }
                     }
@@ -354,7 +354,7 @@ namespace RALVEREL
                             {
                                 allinCallChip = selectCmd.rSelect.raiseChip;
                             }
-                            _btnCall.SetButton(PokerGameExtensions.IsTournament(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController, false, allinCallChip);
+                            _btnCall.SetButton(PokerGameExtensions.IsTournamentOrSng(p.SiNo), gcKey, clubNo, selectCmd, btnIndex, allBtns, _inputController, false, allinCallChip);
                         }
 
                         _btnRight.gameObject.SetActive(true);
@@ -362,11 +362,11 @@ namespace RALVEREL
                         // preflop raise has happened. Every other case uses pot-fraction presets.
                         if (!selectCmd.is_raise_of_preflop && suilojmornm.CO_STATE_BET_FIRST == p.TableState)
                         {
-                            _btnRight.SetMultiBB(gcKey, PokerGameExtensions.IsTournament(p.SiNo), p.ClubNo, p.SiNo, btnIndex, allBtns, selectCmd, p.BB, _inputController);
+                            _btnRight.SetMultiBB(gcKey, PokerGameExtensions.IsTournamentOrSng(p.SiNo), p.ClubNo, p.SiNo, btnIndex, allBtns, selectCmd, p.BB, _inputController);
                         }
                         else
                         {
-                            _btnRight.SetMultiPot(gcKey, PokerGameExtensions.IsTournament(p.SiNo), p.ClubNo, p.SiNo, btnIndex, allBtns, selectCmd, p.BB, _inputController);
+                            _btnRight.SetMultiPot(gcKey, PokerGameExtensions.IsTournamentOrSng(p.SiNo), p.ClubNo, p.SiNo, btnIndex, allBtns, selectCmd, p.BB, _inputController);
                         }
 
                         // The slider and keypad appear only when the maximum raise is above the
@@ -376,11 +376,11 @@ namespace RALVEREL
                         {
                             if (null != _raiseControls)
                             {
-                                _raiseControls.SetControl(p.GCKey, PokerGameExtensions.IsTournament(p.SiNo), clubNo, p.SB, p.BB, allBtns[btnIndex], selectCmd);
+                                _raiseControls.SetControl(p.GCKey, PokerGameExtensions.IsTournamentOrSng(p.SiNo), clubNo, p.SB, p.BB, allBtns[btnIndex], selectCmd);
                             }
                             if (null != _raiseControls_pc)
                             {
-                                _raiseControls_pc.SetControl(p.GCKey, PokerGameExtensions.IsTournament(p.SiNo), clubNo, p.SB, p.BB, allBtns[btnIndex], selectCmd);
+                                _raiseControls_pc.SetControl(p.GCKey, PokerGameExtensions.IsTournamentOrSng(p.SiNo), clubNo, p.SB, p.BB, allBtns[btnIndex], selectCmd);
                             }
                         }
 
@@ -403,11 +403,11 @@ namespace RALVEREL
                                     // chip scale, then truncated to long.
                                     long minChip = (long)(NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD) * NumberFormatting.ComputeFillRatio(p.BB, GetMinMoney(allBtns[btnIndex], selectCmd)));
                                     long maxChip = (long)(NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD) * NumberFormatting.ComputeFillRatio(p.BB, selectCmd.rSelect.maxRaiseChip));
-                                    _ctrlKeypad.SetData(gcKey, p.ClubNo, PokerGameExtensions.IsTournament(p.SiNo), allBtns[btnIndex], p.BB, minChip, maxChip, _inputController);
+                                    _ctrlKeypad.SetData(gcKey, p.ClubNo, PokerGameExtensions.IsTournamentOrSng(p.SiNo), allBtns[btnIndex], p.BB, minChip, maxChip, _inputController);
                                 }
                                 else
                                 {
-                                    _ctrlKeypad.SetData(gcKey, p.ClubNo, PokerGameExtensions.IsTournament(p.SiNo), allBtns[btnIndex], p.BB, GetMinMoney(allBtns[btnIndex], selectCmd), selectCmd.rSelect.maxRaiseChip, _inputController);
+                                    _ctrlKeypad.SetData(gcKey, p.ClubNo, PokerGameExtensions.IsTournamentOrSng(p.SiNo), allBtns[btnIndex], p.BB, GetMinMoney(allBtns[btnIndex], selectCmd), selectCmd.rSelect.maxRaiseChip, _inputController);
                                 }
                                 // The keypad is filled with data but kept collapsed until the user
                                 // opens it.

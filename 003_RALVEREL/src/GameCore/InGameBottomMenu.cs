@@ -194,7 +194,7 @@ namespace RALVEREL
 			// gates the chat button.
 			bool isAlreadySitout = !isNotSitDown && mygg.CheckState(SitDownState.SD_SITDOWN);
 
-			bool isTournament = PokerGameExtensions.IsTournament(_tableInfo.SiNo);
+			bool isTournament = PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo);
 			// Top-up is allowed only while one more big blind still fits under the max buy-in.
 			// Example: BB 10, max buy-in 1000, stack 995 leaves 5 of room, so top-up is off; a
 			// stack of 990 leaves exactly 10 and top-up stays on.

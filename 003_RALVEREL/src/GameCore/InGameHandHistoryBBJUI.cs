@@ -20,7 +20,7 @@ namespace RALVEREL
 
             SetActive(true);
             // Tournament and club context decide how the chip amount is formatted.
-            _text.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournament(info.SiNo), info.ClubNo, hand.Table.JackpotAmount);
+            _text.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(info.SiNo), info.ClubNo, hand.Table.JackpotAmount);
         }
     }
 }

@@ -600,7 +600,7 @@ namespace RALVEREL
 
             // For the Omaha family, the variant indexes 1 and 2 turn No Turn No Show on. Index 0
             // turns it off. The toggle is set without user action to match.
-            if (PokerGameExtensions.IsOmahaFamily(GetParentGameType()))
+            if (PokerGameExtensions.IsOmahaVariant(GetParentGameType()))
             {
                 switch (_game_variant_idx)
                 {
@@ -980,7 +980,7 @@ namespace RALVEREL
                 _time_bank_on_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
             else
                 _time_bank_off_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaFamily(_parent_popup._ring_templete_pk.SlotNo));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaTable(_parent_popup._ring_templete_pk.SlotNo));
             if(_high_low_obj.activeSelf)
                 _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._ring_templete_pk.SlotNo));
 

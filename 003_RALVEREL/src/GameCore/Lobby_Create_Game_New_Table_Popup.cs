@@ -430,7 +430,7 @@ namespace RALVEREL
             }
             // Both panels get a type code converted from the given one, so switching tabs keeps a
             // matching code.
-            _new_table_mtt_panel.SetSI_NO(PokerGameExtensions.SiNoToMtt(_si_no));
+            _new_table_mtt_panel.SetSI_NO(PokerGameExtensions.ToTournamentTable(_si_no));
             _new_table_sng_panel.SetSI_NO(PokerGameExtensions.ToSitAndGoTable(_si_no));
 
             return true;

@@ -954,7 +954,7 @@ namespace RALVEREL
             _is_union_game = _is_can_create_union_game == false ? false : (Singleton2<ClubLobbyManager>.Instance.HasUnion(club_no) > 0 ? true : false);
 
             _table_name_set = _parent_popup._sng_templete_pk.temp.name;
-            if (true == PokerGameExtensions.IsOmaha(GetParentGameType()))
+            if (true == PokerGameExtensions.IsOmahaVariant(GetParentGameType()))
             {
                 SetObjectActive(_game_variant_obj, true);
 
@@ -1049,7 +1049,7 @@ namespace RALVEREL
                 _time_bank_off_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
             }
 
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmaha(_parent_popup._sng_templete_pk.SlotNumber));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaTable(_parent_popup._sng_templete_pk.SlotNumber));
             if (_high_low_obj.activeSelf)
             {
                 _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._sng_templete_pk.SlotNumber));

@@ -122,7 +122,7 @@ namespace RALVEREL
 				{
 					if (0 < totalPot)
 					{
-						_potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournament(pGameController.SiNo), pGameController.ClubNo, totalPot);
+						_potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(pGameController.SiNo), pGameController.ClubNo, totalPot);
 					}
 					_statesText.text = Singleton2<LocalizationManager>.Instance.Translate("lable_multi_table_observing");
                     HideSitButtons(true);
@@ -139,7 +139,7 @@ namespace RALVEREL
                         {
                             if (0 < totalPot)
                             {
-                                _potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournament(pGameController.SiNo), pGameController.ClubNo, totalPot);
+                                _potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(pGameController.SiNo), pGameController.ClubNo, totalPot);
                             }
                             _statesText.text = Singleton2<LocalizationManager>.Instance.Translate("label_sitting_out");
                         }
@@ -147,7 +147,7 @@ namespace RALVEREL
                         {
                             if (0 < totalPot)
                             {
-                                _potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournament(pGameController.SiNo), pGameController.ClubNo, totalPot);
+                                _potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(pGameController.SiNo), pGameController.ClubNo, totalPot);
                             }
                             _statesText.text = Singleton2<LocalizationManager>.Instance.Translate("lable_multi_table_waitbb");
                         }
@@ -168,7 +168,7 @@ namespace RALVEREL
                         }
                         else if (0 < totalPot)
 						{
-							_potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournament(pGameController.SiNo), pGameController.ClubNo, totalPot);
+							_potInfoText.text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(pGameController.SiNo), pGameController.ClubNo, totalPot);
 						}
 
                         // There are no hole cards to show, so the hand area stays invisible.
@@ -363,43 +363,43 @@ namespace RALVEREL
                 if (controller.Tournament.IsBounty())
                 {
                     textureName = "ggi_img_MultiTable_Bg_Bounty";
-                    _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonBounty);
+                    _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonBounty);
                 }
                 else if (controller.Tournament.IsPublicFinalStage)
                 {
                     textureName = "ggi_img_MultiTable_Bg_PublicFinal";
-                    _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonPublicFinal);
+                    _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonPublicFinal);
                 }
                 else
                 {
                     textureName = "ggi_img_MultiTable_Bg_Public";
-                    _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonPublic);
+                    _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonPublic);
                 }
             }
             else if (ObsProperty<bool>.ImplicitToValue(controller.Tournament.FinalTable))
             {
                 textureName = "ggi_img_MultiTable_Bg_Final";
-                _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonFinalStage);
+                _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonFinalStage);
             }
             else if (controller.Tournament.IsBounty())
             {
                 textureName = "ggi_img_MultiTable_Bg_Bounty";
-                _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonBounty);
+                _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonBounty);
             }
             else if (GameVariant2.SixPlusHo == controller.Game)
             {
                 textureName = "ggi_img_MultiTable_Bg_SHO";
-                _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonSixPlus);
+                _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonSixPlus);
             }
-            else if (PokerGameExtensions.IsPotLimitOmaha(controller.Game))
+            else if (PokerGameExtensions.IsOmahaVariant(controller.Game))
             {
                 textureName = "ggi_img_MultiTable_Bg_PLO";
-                _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonPlo);
+                _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonPlo);
             }
             else
             {
                 textureName = "ggi_img_MultiTable_Bg_NLH";
-                _potInfoText.color = ColorPalettes.SOColor.GetColor(ColorTableObject.EtcColorType.MultiButtonNlh);
+                _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonNlh);
             }
             sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", textureName);
             // If no sprite is found, the previous background stays.

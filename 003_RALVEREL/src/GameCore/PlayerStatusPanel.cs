@@ -58,7 +58,7 @@ namespace RALVEREL
 			_label_img.gameObject.SetActive(label_index != 0);
 			if (1 <= label_index && 10 >= label_index)
 			{
-				_label_img.color = ColorPalettes.SOColor.GetColor(label_index);
+				_label_img.color = ColorPalettes.SOColor.GetLabelTagColor(label_index);
 			}
 			if (noteExists == false)
 			{
@@ -270,7 +270,7 @@ namespace RALVEREL
 			_label_img.gameObject.SetActive(label_index == 0 ? false: true);
 			if (1 <= label_index && 10 >= label_index)
 			{
-				_label_img.color = ColorPalettes.SOColor.GetColor(label_index);
+				_label_img.color = ColorPalettes.SOColor.GetLabelTagColor(label_index);
 			}
 			if(noteExists == false || _snsDataSet == null)
 			{

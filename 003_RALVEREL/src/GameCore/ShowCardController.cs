@@ -77,7 +77,7 @@ namespace RALVEREL
                 _goHoldem.transform.Find("ShowRButton").GetComponent<GGButtonEx>().UpdateColor();
                 _goHoldem.transform.Find("ShowLButton").GetComponent<GGButtonEx>().UpdateColor();
             }
-            else if (PokerGameExtensions.IsOmaha(serverOption.SiNo))
+            else if (PokerGameExtensions.IsOmahaTable(serverOption.SiNo))
             {
                 _goOmaha.SetActive(true);
                 var tmpCards = new List<Card>();

@@ -43,7 +43,7 @@ namespace RALVEREL
 			// Label numbers 1 to 93 show the bar; 0, negatives and larger values hide it.
 			if ((0 < data.label_num) && (93 >= data.label_num))
 			{
-				_lable_color_line.color = ColorPalettes.SOColor.GetLabelColor(data.label_num);
+				_lable_color_line.color = ColorPalettes.SOColor.GetLabelTagColor(data.label_num);
 				UnityExtensions.SetActiveIfChanged(_lable_color_line.gameObject, true);
 			}
 			else
@@ -74,7 +74,7 @@ namespace RALVEREL
 			// Here only labels 1 to 10 show the colour bar.
 			if ((0 < data.label_num) && (10 >= data.label_num))
 			{
-				_lable_color_line.color = ColorPalettes.SOColor.GetLabelColor(data.label_num);
+				_lable_color_line.color = ColorPalettes.SOColor.GetLabelTagColor(data.label_num);
 				UnityExtensions.SetActiveIfChanged(_lable_color_line.gameObject, true);
 			}
 			else
@@ -105,7 +105,7 @@ namespace RALVEREL
 			// Labels 1 to 104 take their colour from the wide palette.
 			if ((0 < data.label_num) && (104 >= data.label_num))
 			{
-				_lable_color_line.color = ColorPalettes.SOColor.GetLabelColorWide(data.label_num);
+				_lable_color_line.color = ColorPalettes.SOColor.GetLabelTagColorCopy(data.label_num);
 				UnityExtensions.SetActiveIfChanged(_lable_color_line.gameObject, false);
 			}
 			else
@@ -137,7 +137,7 @@ namespace RALVEREL
 
 			if ((1 < data.label_num) && (-33 >= data.label_num))
 			{
-				_lable_color_line.color = ColorPalettes.SOColor.GetLabelColorWide(data.label_num);
+				_lable_color_line.color = ColorPalettes.SOColor.GetLabelTagColorCopy(data.label_num);
 				UnityExtensions.SetActiveIfChanged(_lable_color_line.gameObject, true);
 			}
 			else

@@ -2404,7 +2404,7 @@ namespace RALVEREL
 
             _table_name_set = _parent_popup._mtt_templete_pk.temp.name;
 
-            if (PokerGameExtensions.IsOmahaType(GetParentGameType()))
+            if (PokerGameExtensions.IsOmahaVariant(GetParentGameType()))
             {
                 SetObjectActive(_game_variant_obj, true);
 
@@ -2567,7 +2567,7 @@ namespace RALVEREL
             // not a freeroll.
             FreerollSetting(true);
 
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaType(_parent_popup._mtt_templete_pk.SiNo));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaTable(_parent_popup._mtt_templete_pk.SiNo));
             if (_high_low_obj.activeSelf)
             {
                 _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._mtt_templete_pk.SiNo));

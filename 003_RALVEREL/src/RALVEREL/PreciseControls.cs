@@ -94,7 +94,7 @@ namespace RALVEREL
         {
             // In short deck a pot preset of 10000 stands for the max button and returns the whole
             // pot unscaled.
-            if (PokerGameExtensions.IsShortDeck(gameType) && 10000 == _presetMultiPot[index])
+            if (PokerGameExtensions.IsShortDeckTable(gameType) && 10000 == _presetMultiPot[index])
                 return pot; //max
 
             double result = 0;
@@ -139,7 +139,7 @@ namespace RALVEREL
                             : (selectCmd.rSelect.raiseChip > _datas[i].money + selectCmd.curBets));
 
                     //레이즈 할수 없는 경우에 비율 버튼에서 MAX 버튼이 존재하지 않도록 보완
-                    if (PokerGameExtensions.IsShortDeck(gameType) && selectCmd.rSelect.maxRaiseChip < _datas[i].money + selectCmd.curBets)
+                    if (PokerGameExtensions.IsShortDeckTable(gameType) && selectCmd.rSelect.maxRaiseChip < _datas[i].money + selectCmd.curBets)
                     {
                         disable = true;
                     }
@@ -296,7 +296,7 @@ namespace RALVEREL
 
         ITextFormatter GetDispData(int index, bool chipChanged, TableTypeId gameType, bool isBB, long userChip, long pot, long raiseChip, long stakes, long bigBlind, long curBets)
         {
-            bool IsShortDeckType = PokerGameExtensions.IsShortDeck(gameType);
+            bool IsShortDeckType = PokerGameExtensions.IsShortDeckTable(gameType);
             if (chipChanged == false)
             {
                 if (isBB)

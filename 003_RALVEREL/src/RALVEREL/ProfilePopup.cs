@@ -56,8 +56,8 @@ namespace RALVEREL
         private void TableChangeLabel(int newlabel)
         {
             // 라벨 UI 셋팅 
-            _label_image.color = ColorPalettes.SOColor.GetLabelColor(newlabel);
-            _labelLineImage.OutlineColor = ColorPalettes.SOColor.GetLabelLineColor(newlabel);
+            _label_image.color = ColorPalettes.SOColor.GetLabelTagColor(newlabel);
+            _labelLineImage.OutlineColor = ColorPalettes.SOColor.GetLabelTagLineColor(newlabel);
             _label_text.text = FSMonoSingleton<DataManager>.Instance.GetLabelText(newlabel);
         }
 

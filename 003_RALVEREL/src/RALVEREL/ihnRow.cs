@@ -121,7 +121,7 @@ namespace AlraNo.Script.Core.UI.ColorTheme
             set
             {
                 _color = value;
-                SetGraphicColor(ColorPalettes.SOColor.GetColor(transform, _color));
+                SetGraphicColor(ColorPalettes.SOColor.GetThemePopupColor(transform, _color));
             }
         }
 
@@ -139,7 +139,7 @@ namespace AlraNo.Script.Core.UI.ColorTheme
 
         private void Awake()
         {
-            SetGraphicColor(ColorPalettes.SOColor.GetColor(transform, _color));
+            SetGraphicColor(ColorPalettes.SOColor.GetThemePopupColor(transform, _color));
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace AlraNo.Script.Core.UI.ColorTheme
         /// </summary>
         public virtual void Change(StoneColor eNetWork)
         {
-            SetGraphicColor(ColorPalettes.SOColor.GetColor(eNetWork, _color));
+            SetGraphicColor(ColorPalettes.SOColor.GetThemePopupColor(eNetWork, _color));
         }
 
         protected virtual void OnColorChanged(Color color)
@@ -165,12 +165,12 @@ namespace AlraNo.Script.Core.UI.ColorTheme
 
         public virtual void ChangeFromSource(StoneColor eNetWork)
         {
-            SetGraphicColor(ColorPalettes.SOColor.GetColor(eNetWork, _color));
+            SetGraphicColor(ColorPalettes.SOColor.GetThemePopupColor(eNetWork, _color));
         }
 
         public virtual void ChangeFromTarget(StoneColor eNetWork)
         {
-            SetGraphicColor(ColorPalettes.SOColor.GetColor(eNetWork, _color));
+            SetGraphicColor(ColorPalettes.SOColor.GetThemePopupColor(eNetWork, _color));
         }
     }
 }

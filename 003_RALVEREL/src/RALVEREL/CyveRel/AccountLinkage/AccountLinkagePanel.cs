@@ -55,7 +55,7 @@ namespace RALVEREL.CyveRel.AccountLinkage
             set
             {
                 _snsAuthType = value;
-                _buttonImage.color = ColorPalettes.SOColor.GetSnsButtonColor(_snsAuthType);
+                _buttonImage.color = ColorPalettes.SOColor.GetAccountLinkageColor(_snsAuthType);
                 // Any other provider leaves the icon, caption and description as they were. Only
                 // the colour above follows the new value.
                 switch (_snsAuthType)
