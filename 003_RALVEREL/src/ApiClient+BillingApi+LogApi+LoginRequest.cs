@@ -161,18 +161,18 @@ private class SubscriptionHistoryRequest : WC.ApiRequest {
     public override WWWForm CreateForm() {
         var form = base.CreateForm();
         form.AddField("p", this.RequestKind);
-		FormHelper.tpuvknqutlp(form, "logtype", this.logtype);
+		FormHelper.AddNonEmptyField(form, "logtype", this.logtype);
         form.AddField("platform", this.platform);
-		FormHelper.tpuvknqutlp(form, "guid", this.guid);
+		FormHelper.AddNonEmptyField(form, "guid", this.guid);
         form.AddField("uno", this.UserNo);
-		FormHelper.tpuvknqutlp(form, "productid", this.productid);
-		FormHelper.tpuvknqutlp(form, "orderid", this.orderid);
-		FormHelper.tpuvknqutlp(form, "token", this.token);
-		FormHelper.tpuvknqutlp(form, "token_before", this.token_before);
-		FormHelper.tpuvknqutlp(form, "log", this.log);
-		FormHelper.tpuvknqutlp(form, "expdt_str", this.expdt_str);
-		FormHelper.tpuvknqutlp(form, "key", this.Key);
-		FormHelper.tpuvknqutlp(form, "err_str", this.err_str);
+		FormHelper.AddNonEmptyField(form, "productid", this.productid);
+		FormHelper.AddNonEmptyField(form, "orderid", this.orderid);
+		FormHelper.AddNonEmptyField(form, "token", this.token);
+		FormHelper.AddNonEmptyField(form, "token_before", this.token_before);
+		FormHelper.AddNonEmptyField(form, "log", this.log);
+		FormHelper.AddNonEmptyField(form, "expdt_str", this.expdt_str);
+		FormHelper.AddNonEmptyField(form, "key", this.Key);
+		FormHelper.AddNonEmptyField(form, "err_str", this.err_str);
         // seq is sent as a number so the server can order entries from one purchase flow.
         form.AddField("seq", this.Sequence);
         form.AddField("app_version", this.app_version);

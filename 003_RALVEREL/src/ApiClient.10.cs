@@ -93,7 +93,7 @@ public static partial class ApiClient
 			bool useCert;
 			// The URI and the certificate choice are rebuilt on every attempt, because the domain
 			// state can change between tries.
-			Uri uri = FormHelper.onpkumupmqm(req.ToUri(), out useCert);
+			Uri uri = FormHelper.CheckUri(req.ToUri(), out useCert);
 			ProjectExtensions.SendRumLogNow(BuildStartLog(domain_type, method, retryCount, uri.ToString(), req), false);
 			try
 			{
@@ -172,7 +172,7 @@ public static partial class ApiClient
 		for (retryCount = 1; retryCount <= 4; retryCount++)
 		{
 			bool useCert;
-			Uri uri = FormHelper.onpkumupmqm(req.ToUri(), out useCert);
+			Uri uri = FormHelper.CheckUri(req.ToUri(), out useCert);
 			ProjectExtensions.SendRumLogNow(BuildStartLog(req.GetRequestKey(), method, retryCount, uri.ToString(), req), false);
 			try
 			{

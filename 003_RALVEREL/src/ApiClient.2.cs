@@ -519,7 +519,7 @@ public static partial class ApiClient
 				{
 					try
 					{
-						return FormHelper.CombineUri(base.ToUri(), new string[] { folderName, fileName });
+						return FormHelper.AppendPaths(base.ToUri(), new string[] { folderName, fileName });
 					}
 					catch (Exception exception)
 					{
@@ -1086,7 +1086,7 @@ public static partial class ApiClient
 				}
 				try
 				{
-					Tex = FormHelper.LoadTexture(downloadHandlerTexture, url);
+					Tex = FormHelper.CreateTexture(downloadHandlerTexture, url);
 					if (UnityExtensions.IsValid(Tex))
 					{
 						ErrorType = ErrorKind.None;

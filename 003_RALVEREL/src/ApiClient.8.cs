@@ -31,7 +31,7 @@ public static partial class ApiClient
                     form.AddField("login_session_key", login_session_key);
                     // Binary data is appended between the session key and app_version, in the same
                     // order used by the avatar and screenshot uploads.
-                    FormHelper.llumsirunlp(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     form.AddField("app_version", app_version);
                     return form;
                 }
@@ -89,7 +89,7 @@ public static partial class ApiClient
                     form.AddField("login_session_key", login_session_key);
                     // Binary data goes after the session key and before img_ty, so img_ty and
                     // app_version follow the payload in the form.
-                    FormHelper.llumsirunlp(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     // imageType is sent as given, with no range check on this side.
                     form.AddField("img_ty", img_ty);
                     form.AddField("app_version", app_version);
@@ -164,7 +164,7 @@ public static partial class ApiClient
                     form.AddField("login_session_key", login_session_key);
                     // The payload sits between the session key and filenm, the same position as in
                     // the avatar upload.
-                    FormHelper.llumsirunlp(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     form.AddField("filenm", filenm);
                     form.AddField("app_version", app_version);
                     return form;
@@ -250,7 +250,7 @@ public static partial class ApiClient
                     // with no payload at all. Each payload is appended in array order.
                     foreach (var data in binaryDatas)
                     {
-                        FormHelper.llumsirunlp(form, data);
+                        FormHelper.AddBinaryPayload(form, data);
                     }
                     // app_version is appended last, after all payloads, as in the other requests.
                     form.AddField("app_version", app_version);

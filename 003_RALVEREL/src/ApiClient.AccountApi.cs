@@ -460,7 +460,7 @@ public static partial class ApiClient
                     form.AddField("otp_login_session_key", otp_login_session_key);
                     // The image bytes are attached after the text fields through the shared form
                     // helper.
-                    FormHelper.AddBinaryData(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     return form;
                 }
             }

@@ -552,7 +552,7 @@ public static partial class ApiClient
                     return null;
                 }
 
-                return FormHelper.CombineUri(domainUri, new string[] { PathType.ToPathSegment() });
+                return FormHelper.AppendPaths(domainUri, new string[] { PathType.ToPathSegment() });
             }
             catch (Exception e)
             {

@@ -109,7 +109,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                 continue;
             }
             var cacheTargetType = isPackSystem ? ApiClient.PathKind.BundleCsv : ApiClient.PathKind.AssetBundle;
-            var sourceUri = FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai),
+            var sourceUri = FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai),
                 new[]
                 {
                     ApiClient.ToPathSegment(cacheTargetType), bundle.filenm_cdn

@@ -50,7 +50,7 @@ public static partial class ApiClient
 
                     // The image bytes are added after the text fields, so everything goes out in a
                     // single form; the layout of the binary part is left to FormHelper.
-                    FormHelper.AddBinaryData(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
 
                     return form;
                 }

@@ -27,7 +27,7 @@ public class ChipApplicationViewModel : PanelViewModel
         OnChangeKeyPadCommand = new SimpleCommand<StringLongPair>(OnChipValueChanged, false);
 
         // The response handler is registered in the constructor, before any request can be sent.
-        _socketSubscriber.iwsjwwqmlhv<ClubPackets3.P_Club_Chip_Request_RES>(OnChipRequestResponse);
+        _socketSubscriber.Subscribe<ClubPackets3.P_Club_Chip_Request_RES>(OnChipRequestResponse);
         ClubVM = container.Resolve<ClubService>().GetClubModel(clubNo);
         Chip = new ClubChipViewModel(ClubVM);
 

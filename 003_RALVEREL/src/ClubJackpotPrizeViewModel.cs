@@ -23,7 +23,7 @@ public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
     {
         // Subscribed in the constructor so responses to page requests sent from LoadPageData are
         // handled from the first load.
-        _socketSubscriber.iwsjwwqmlhv<ClubPackets3.P_Club_Lobby_Jackpot_Prize_History_RES>(OnBiggestPrizeReceive);
+        _socketSubscriber.Subscribe<ClubPackets3.P_Club_Lobby_Jackpot_Prize_History_RES>(OnBiggestPrizeReceive);
 
         Prize1 = new ClubChipViewModel(Club);
         Prize2 = new ClubChipViewModel(Club);

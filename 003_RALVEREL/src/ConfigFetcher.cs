@@ -63,7 +63,7 @@ public class ConfigFetcher : ViewModelBase2
         // that setup.
         _testUnits.Post.StartAction();
 
-        var domain = FormHelper.ConvertReceiptDomain(new Uri(_domain), "conf");
+        var domain = FormHelper.AppendPaths(new Uri(_domain), "conf");
         try
         {
             using (UnityWebRequest www = new UnityWebRequest(domain, UnityWebRequest.kHttpVerbPOST))

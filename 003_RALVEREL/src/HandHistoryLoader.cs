@@ -280,7 +280,7 @@ public class HandHistoryLoader
                         string cardText = item.Text1.Replace("[", "").Replace("]", "");
                         UserGroup[seat_index3].holdCards = CardExtensions.ParseCardIndices(cardText);
 
-                        UserGroup[seat_index3].Seat.qnsjmhritik(UserGroup[seat_index3].holdCards);
+                        UserGroup[seat_index3].Seat.SetHoleCards(UserGroup[seat_index3].holdCards);
                         UserGroup[seat_index3].Seat.IsHoleCardOpen = true;
                     }
                     break;
@@ -387,7 +387,7 @@ public class HandHistoryLoader
                         {
                             UserGroup[seat_index8].showCards = seatshowCards;
                             UserGroup[seat_index8].holdCards = seatshowCards;
-                            UserGroup[seat_index8].Seat.qnsjmhritik(UserGroup[seat_index8].holdCards);
+                            UserGroup[seat_index8].Seat.SetHoleCards(UserGroup[seat_index8].holdCards);
                         }
                         else
                         {

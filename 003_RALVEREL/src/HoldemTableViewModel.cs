@@ -394,7 +394,7 @@ public class HoldemTableViewModel : SocketReceiverContext
     {
         SeatInfo seat = SeatRingViewModel.FindSeatByRealIndex(seatIdx);
         if (seat != null)
-            seat.SetActionTimer(ActionTimerType.None2, null);
+            seat.SetTimer(ActionTimerType.None2, null);
     }
 
     public bool IsCallTimeActivated()
@@ -435,7 +435,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         if (!PokerGameExtensions.IsCashTable(SiNo))
             return false;
         SeatInfo mySeat = GetMySeat();
-        if (mySeat == null || mySeat.IsSitOut() || mySeat.IsWaiting())
+        if (mySeat == null || mySeat.IsSittingOut() || mySeat.IsWaiting())
             return false;
         return TableState != TableStateFlags.CO_STATE_NONE && !IsShowdownOrEnd();
     }
@@ -452,7 +452,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         if (Game != GameVariant2.None && TableState != TableStateFlags.CO_STATE_NONE && !IsShowdownOrEnd() && HasMySeat())
         {
             SeatInfo mySeat = GetMySeat();
-            if (mySeat != null && mySeat.IsSitOut())
+            if (mySeat != null && mySeat.IsSittingOut())
                 return false;
             return true;
         }
@@ -1234,7 +1234,7 @@ public class HoldemTableViewModel : SocketReceiverContext
             PlayerProfile user = seat.UserInfo;
             if (user != null)
                 user.SetChip(info.userChip);
-            seat.SetActionTimer(ActionTimerType.None2, null);
+            seat.SetTimer(ActionTimerType.None2, null);
             if (seat.IsMySeat)
                 Singleton2<GameViewRegistry>.Instance.GetMultiTableButtons().Refresh();
         }

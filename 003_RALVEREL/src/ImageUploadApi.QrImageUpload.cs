@@ -55,7 +55,7 @@ public static partial class ApiClient
                     // unlike the long used by the account requests.
                     c.AddField(nameof(user_no), user_no);
                     c.AddField(nameof(login_session_key), login_session_key);
-                    FormHelper.llumsirunlp(c, binaryData);
+                    FormHelper.AddBinaryPayload(c, binaryData);
                     c.AddField(nameof(email), email);
                     c.AddField(nameof(app_version), app_version);
                     return c;
@@ -168,7 +168,7 @@ public static partial class ApiClient
                     c.AddField(nameof(login_session_key), login_session_key);
                     // The payload goes in after the session key and before app_version, the same
                     // position it has in the QR form.
-                    FormHelper.llumsirunlp(c, binaryData);
+                    FormHelper.AddBinaryPayload(c, binaryData);
                     c.AddField(nameof(app_version), app_version);
                     return c;
                 }

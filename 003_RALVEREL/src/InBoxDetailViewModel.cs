@@ -10,7 +10,7 @@ public class InBoxDetailViewModel : PanelViewModel
     public InBoxDetailViewModel(Loxodon.Framework.Services.IServiceContainer p_container) : base(p_container, -1L)
     {
         // Registered at construction so a detail response is caught while this model exists.
-        _socketSubscriber.Register<ProfileMessages.P_Inbox_System_Detail_RES>(ResponseDetail);
+        _socketSubscriber.Subscribe<ProfileMessages.P_Inbox_System_Detail_RES>(ResponseDetail);
     }
 
     void ResponseDetail(ProfileMessages.P_Inbox_System_Detail_RES res)

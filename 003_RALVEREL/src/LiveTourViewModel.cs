@@ -85,7 +85,7 @@ public class LiveTourViewModel : PanelViewModel
 
         // A successful registration reply moves the screen forward, so this subscription must stay
         // in place while the confirm panel can be shown.
-        _socketSubscriber.iwsjwwqmlhv<LiveTourPackets.P_Live_Tour_Register_RES>(OnRegisterResponse);
+        _socketSubscriber.Subscribe<LiveTourPackets.P_Live_Tour_Register_RES>(OnRegisterResponse);
     }
 
     protected override void UnsubscribeAll()

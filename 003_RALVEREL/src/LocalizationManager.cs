@@ -36,7 +36,7 @@ public class LocalizationManager : Singleton2<LocalizationManager>, IConverter<s
         if (LocalizationLoader.GetAppVersion() < CsvVersion && LocalizationLoader.LoadStoredVersion() < CsvVersion)
         {
             LanguageCode previousLanguage = GetSelectedLanguage();
-            await LocalizationLoader.DownloadAllAsync(CsvVersion, FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiCsv), DownloadFileName));
+            await LocalizationLoader.DownloadAllAsync(CsvVersion, FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiCsv), DownloadFileName));
             
             // The model is reloaded so it picks whichever file is now newer, before the selection
             // is compared.

@@ -49,7 +49,7 @@ public class LogUploader
 
     public static async UniTask<bool> sendAsync<T>(T req) where T : RumLogBatch
     {
-        var uri = FormHelper.CombineUri(new Uri(Domain), new[] { Path });
+        var uri = FormHelper.AppendPaths(new Uri(Domain), new[] { Path });
         // An empty batch counts as sent, and no request is made.
         if (req.Data.Count < 1) return true;
 

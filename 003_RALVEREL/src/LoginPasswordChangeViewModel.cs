@@ -13,7 +13,7 @@ public class LoginPasswordChangeViewModel : PasswordChangeViewModel
 		_accessToken = accessToken;
 
 		// Any login response closes this view, so a login finished elsewhere also dismisses it.
-		_socketSubscriber.iwsjwwqmlhv<P_CONN_Login_V2_RES>(OnLoginResponse);
+		_socketSubscriber.Subscribe<P_CONN_Login_V2_RES>(OnLoginResponse);
 	}
 
 	protected override async void OnConfirm()

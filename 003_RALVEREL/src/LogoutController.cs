@@ -44,6 +44,6 @@ public class LogoutController : DisposableViewModel
         base.OnInitialize(container);
         // Runs after base initialization, which sets up Messenger.
         Model = new KycPresenter(Messenger, container);
-        _socketSubscriber.iwsjwwqmlhv<ProfileMessages.P_CONN_Logout_RES>(OnLogoutResponse);
+        _socketSubscriber.Subscribe<ProfileMessages.P_CONN_Logout_RES>(OnLogoutResponse);
     }
 }

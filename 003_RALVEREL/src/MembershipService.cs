@@ -204,7 +204,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 	public async UniTask<RALVEREL.NetTestUrl> GetRumTestUrl()
 	{
-		ApiClient.DownloadResult result = await ApiClient.DownloadFileAsync(FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "rumtest.json" }), false, "GetRumTestUrl");
+		ApiClient.DownloadResult result = await ApiClient.DownloadFileAsync(FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "rumtest.json" }), false, "GetRumTestUrl");
 
 		if (!result.IsSucceeded || string.IsNullOrWhiteSpace(result.DownloadHandlerText))
 		{
@@ -303,7 +303,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		// Downloads when the server version is newer than the stored one, or when the stored JSON
 		// does not deserialize. Otherwise the cached JSON is used without a request.
-		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryDeserialize<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
+		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryFromJson<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
 		{
 			var result = await ApiClient.Endpoints.SendMembershipEndpoint.PostMembershipInfo(false);
 			if (!result.IsSucceeded || result.Resp.result != 0)
@@ -465,7 +465,7 @@ public class MembershipService : Singleton2<MembershipService>
 	/// </summary>
 	private async UniTask<bool> GetMaintenanceInfo()
 	{
-		ApiClient.DownloadResult response = await ApiClient.DownloadFileAsync(FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "maintenance.txt" }), false, "GetMaintenanceInfoAsync");
+		ApiClient.DownloadResult response = await ApiClient.DownloadFileAsync(FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai), new string[] { ApiClient.ToPathSegment(ApiClient.PathKind.AkamaiConfig), "maintenance.txt" }), false, "GetMaintenanceInfoAsync");
 
 		if (!response.IsSucceeded || string.IsNullOrWhiteSpace(response.DownloadHandlerText))
 		{

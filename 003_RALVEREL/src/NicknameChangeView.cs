@@ -53,7 +53,7 @@ public class NicknameChangeView : PanelViewModel
 		ConfirmCommand = new SimpleCommand(OnConfirm, false);
 		// Any login response closes and disposes the panel, including one not started by this
 		// view.
-		_socketSubscriber.iwsjwwqmlhv<ProfileMessages.P_CONN_Login_V2_RES>(OnLoginResponse);
+		_socketSubscriber.Subscribe<ProfileMessages.P_CONN_Login_V2_RES>(OnLoginResponse);
 	}
 
 	private void OnLoginResponse(ProfileMessages.P_CONN_Login_V2_RES response)

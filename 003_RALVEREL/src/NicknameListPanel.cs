@@ -80,7 +80,7 @@ public class NicknameListPanel : PanelViewModel
         
         // The reply handler is registered before the request is sent, so a fast reply is not
         // missed.
-        _socketSubscriber.kjhmvwpqnoi<ClubPackets2.P_Profile_SmartHud_Nickname_HST_RES>(GCKey, OnNicknameHistoryReceived);
+        _socketSubscriber.SubscribeGcWithKey<ClubPackets2.P_Profile_SmartHud_Nickname_HST_RES>(GCKey, OnNicknameHistoryReceived);
         NetworkHub.Sender.httrovmnmmr(GCKey, _userNo);
     }
 

@@ -28,8 +28,8 @@ public class PlayerInfoViewModel : PanelViewModel
         // Stats replies are filtered by GCKey; note edit replies are not, and both handlers also
         // check the opponent number.
         _socketSubscriber
-            .SubscribeEvent<ClubPackets2.P_Profile_SmartBox_Opponent_RES>(GCKey, OnRecv_P_Profile_SmartBox_Opponent_RES)
-            .SubscribeEvent<ProfileMessages.P_Profile_Game_Player_Note_Edit_RES>(OnRecv_P_Profile_Game_Player_Note_Edit_RES);
+            .SubscribeGcWithKey<ClubPackets2.P_Profile_SmartBox_Opponent_RES>(GCKey, OnRecv_P_Profile_SmartBox_Opponent_RES)
+            .Subscribe<ProfileMessages.P_Profile_Game_Player_Note_Edit_RES>(OnRecv_P_Profile_Game_Player_Note_Edit_RES);
     }
 
     public void SetPlayerInfo(ITextFormatter chipDispData)

@@ -73,8 +73,8 @@ public class PlayerStatsViewModel : PanelViewModel
         // Profile replies are handled only while the table model is valid and only for this
         // popup's GCKey.
         _socketSubscriber
-            .Subscribe(_tableVm.Model.Validate)
-            .Mine<ClubPackets2.P_Profile_Self_Get_RES>(GCKey, OnProfileLoaded);
+            .WithCondition(_tableVm.Model.Validate)
+            .SubscribeGcWithKey<ClubPackets2.P_Profile_Self_Get_RES>(GCKey, OnProfileLoaded);
 
         CopyNicknameNotiRequest = new InteractionRequest(this);
         ClickNicknameCommand = new SimpleCommand(CopyNickname);

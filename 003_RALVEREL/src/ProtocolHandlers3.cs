@@ -952,7 +952,7 @@ public static class ProtocolHandlers3
 				// The timebank timer is started only for other seats. For our own seat the handler
 				// returns before drawing anything.
 				if(seat.IsMySeat) return true;
-				seat.StartTimer(ActionTimerType.turn_time_bank, _pk.timer);
+				seat.SetTimer(ActionTimerType.turn_time_bank, _pk.timer);
 			}
 
             if (UnityExtensions.IsValid(gameModules.View))

@@ -40,7 +40,7 @@ public class ResetPasswordPanel2 : PanelHostBase<ResetPasswordPanel2.ResetStep>
         ResetVM.SuccessAccessToken.ValueChanged += OnFinish;
 
         // A login response from the socket closes the panel.
-        _socketSubscriber.Listen<ProfileMessages.P_CONN_Login_V2_RES>(OnCheckComplete);
+        _socketSubscriber.Subscribe<ProfileMessages.P_CONN_Login_V2_RES>(OnCheckComplete);
     }
 
     #endregion

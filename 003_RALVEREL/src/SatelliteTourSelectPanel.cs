@@ -27,8 +27,8 @@ public class SatelliteTourSelectPanel : ClubViewModelBase<SelectableItemViewMode
     public SatelliteTourSelectPanel(int clubNo, IServiceContainer container) : base(clubNo, container)
     {
         _socketSubscriber
-            .On<ClubPackets3.P_Club_Satellite_Candidate_Start_RES>(On_P_Club_Satellite_Candidate_Start_RES)
-            .On<ClubPackets3.P_Club_Satellite_Candidate_Update_INFO>(On_P_Club_Satellite_Candidate_Update_INFO);
+            .Subscribe<ClubPackets3.P_Club_Satellite_Candidate_Start_RES>(On_P_Club_Satellite_Candidate_Start_RES)
+            .Subscribe<ClubPackets3.P_Club_Satellite_Candidate_Update_INFO>(On_P_Club_Satellite_Candidate_Update_INFO);
 
 
         // Starts disabled because no tour is selected until the player picks one.

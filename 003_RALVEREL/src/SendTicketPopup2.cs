@@ -31,10 +31,10 @@ public class SendTicketPopup2 : PanelViewModel
         // Handlers are registered before the child view models are built, so pretest and send
         // replies for both flows route through this popup.
         _socketSubscriber
-            .RegisterEvent<P_Club_Send_Ticket_Pretest_RES>(P_Club_Send_Ticket_Pretest_RESHandler)
-            .RegisterEvent<P_Club_Send_Ticket_RES>(P_Club_Send_Ticket_RESHandler)
-            .RegisterEvent<P_Club_Member_Detail_Send_Ticket_Pretest_RES>(P_Club_MemberDetail_Send_Ticket_Pretest_RESHandler)
-            .RegisterEvent<P_Club_Member_Detail_Send_Ticket_RES>(P_Club_MemberDetail_Send_Ticket_RESHandler);
+            .Subscribe<P_Club_Send_Ticket_Pretest_RES>(P_Club_Send_Ticket_Pretest_RESHandler)
+            .Subscribe<P_Club_Send_Ticket_RES>(P_Club_Send_Ticket_RESHandler)
+            .Subscribe<P_Club_Member_Detail_Send_Ticket_Pretest_RES>(P_Club_MemberDetail_Send_Ticket_Pretest_RESHandler)
+            .Subscribe<P_Club_Member_Detail_Send_Ticket_RES>(P_Club_MemberDetail_Send_Ticket_RESHandler);
 
 
         if (toUid == 0 && sendTicketMode == 0)

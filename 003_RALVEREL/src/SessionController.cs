@@ -9,8 +9,8 @@ public class SessionController : DisposableViewModel
         base.OnInitialize(container);
 
         _socketSubscriber
-            .RegistHandler<ProfileMessages.P_Notification_INFO>(Notification_INFO)
-            .RegistHandler<ProfileMessages.P_CONN_Logout_RES>(LoginOut_CONN_Logout_RES_INFO);
+            .Subscribe<ProfileMessages.P_Notification_INFO>(Notification_INFO)
+            .Subscribe<ProfileMessages.P_CONN_Logout_RES>(LoginOut_CONN_Logout_RES_INFO);
 
         // The model is created before the factory because the factory takes it as an argument.
         Model = new NotificationModel(Messenger, container);

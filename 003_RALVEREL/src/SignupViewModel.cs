@@ -82,7 +82,7 @@ public class SignupViewModel : PanelHostBase<SignupWorld_Panel.PanelEnum>
 
         // A successful login reply closes the screen, since the signup flow resumes login on
         // success.
-        _socketSubscriber.AddAction<ProfileMessages.P_CONN_Login_V2_RES>(OnLoginV2Response);
+        _socketSubscriber.Subscribe<ProfileMessages.P_CONN_Login_V2_RES>(OnLoginV2Response);
         
         DefaultVM.ClosePopupRequest.Raised += OnClose;
     }

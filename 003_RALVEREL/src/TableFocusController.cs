@@ -299,7 +299,7 @@ public class TableFocusController : Singleton2<TableFocusController>
                 SeatInfo mySeat = viewModel.GetMySeat();
                 if (mySeat != null && IsAwaitingAction(i))
                 {
-                    ushort seatTime = mySeat.kpkmotuwpjr();
+                    ushort seatTime = mySeat.GetRemainingSeconds();
                     if (minTime > seatTime)
                     {
                         minTime = seatTime;

@@ -147,7 +147,7 @@ public class TableSeats : PanelViewModel
             // Only the seat named in the timer record receives the timeout.
             if (data.rTTD.seatIdx == seat.seatIdx)
             {
-                info.ReceiveTimeOut(data.rTTD.timeTy, data.rTTD.timer);
+                info.SetTimer(data.rTTD.timeTy, data.rTTD.timer);
             }
 
             // Bit 0x40 of the seat state gates storing the sit-out expiry time; otherwise the
@@ -155,7 +155,7 @@ public class TableSeats : PanelViewModel
             if ((seat.seatState & 0x40) == 0x40) info.TimeSitOutExpire = seat.sitout_expire_time; // 자리 비움 시 빠져나갈 수 있는 시간
             
             info.IsHoleCardOpen = seat.show_cards_yn; // showdown 오픈여부
-            info.FillHoleCards(seat.rPCard.cards);
+            info.SetHoleCards(seat.rPCard.cards);
             // Bit 0x80 of the seat state decides whether a participating seat is shown as folded.
             if (seat.isParticipate == true && (seat.seatState & 0x80) != 0x80)
                 info.LastAction = CoButtonFlags.CO_BTN_FOLD; // seat.isParticipate == true 폴드 알림이 오지 않고 자리를 채운 경우 fold로 지정.

@@ -27,10 +27,10 @@ public class TableTitleViewModel : PanelViewModel
     {
         _appSubscriber.Subscribe<WalletProviders.SecondWalletProvider>(
             OnSlotCasinoTableViewInitialized);
-        _socketSubscriber.On<ClubPackets2.P_Table_Enter_Complete_INFO>(AppEnvironment.GcKey, OnP_Table_Enter_Complete_INFO)
-                          .On<PokerPackets3.P_Option_INFO>(AppEnvironment.GcKey, OnP_Option_INFO)
-                          .On<TournamentPackets.P_TGM_Tour_Data_Info>(AppEnvironment.GcKey, OnP_TGM_Tour_Data_Info)
-                          .On<TournamentPackets.P_TGM_Level_NOTI>(AppEnvironment.GcKey, OnP_TGM_Level_Noti);
+        _socketSubscriber.SubscribeGcWithKey<ClubPackets2.P_Table_Enter_Complete_INFO>(AppEnvironment.GcKey, OnP_Table_Enter_Complete_INFO)
+                          .SubscribeGcWithKey<PokerPackets3.P_Option_INFO>(AppEnvironment.GcKey, OnP_Option_INFO)
+                          .SubscribeGcWithKey<TournamentPackets.P_TGM_Tour_Data_Info>(AppEnvironment.GcKey, OnP_TGM_Tour_Data_Info)
+                          .SubscribeGcWithKey<TournamentPackets.P_TGM_Level_NOTI>(AppEnvironment.GcKey, OnP_TGM_Level_Noti);
 
         ClickHostOptionCommand = new SimpleCommand(OnClickHostOption, false);
         ClickGameSettingCommand = new SimpleCommand(OnClickGameSetting, false);

@@ -216,10 +216,10 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 		BuyInChip = new ClubChipViewModel(Club);
 
 		// All four send responses are routed through the same subscriber chain.
-		_socketSubscriber.iwsjwwqmlhv<ClubPackets3.P_Club_Send_Ticket_Pretest_RES>(OnSendTicketPretest)
-			.iwsjwwqmlhv<ClubPackets3.P_Club_Send_Ticket_RES>(OnSendTicket)
-			.iwsjwwqmlhv<ClubPackets3.P_Club_Member_Detail_Send_Ticket_Pretest_RES>(OnMemberDetailSendTicketPretest)
-			.iwsjwwqmlhv<ClubPackets3.P_Club_Member_Detail_Send_Ticket_RES>(OnMemberDetailSendTicket);
+		_socketSubscriber.Subscribe<ClubPackets3.P_Club_Send_Ticket_Pretest_RES>(OnSendTicketPretest)
+			.Subscribe<ClubPackets3.P_Club_Send_Ticket_RES>(OnSendTicket)
+			.Subscribe<ClubPackets3.P_Club_Member_Detail_Send_Ticket_Pretest_RES>(OnMemberDetailSendTicketPretest)
+			.Subscribe<ClubPackets3.P_Club_Member_Detail_Send_Ticket_RES>(OnMemberDetailSendTicket);
 
 		// Created disabled; it becomes enabled only once a selection gives a count above zero.
 		ConfirmCommand = new Loxodon.Framework.Commands.SimpleCommand(OnConfirm, false);

@@ -39,12 +39,12 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
     public override void BindCommands()
     {
         base.BindCommands();
-        _socketSubscriber.AddListener<P_MTT_Tables_Start_RES>(OnTablesStart)
-            .AddListener<P_MTT_Tables_Change_INFO>(OnTablesChange)
-            .AddListener<P_MTT_Tables_Detail_Change_INFO>(OnTablesDetailChange)
-            .AddListener<P_MTT_Tables_Detail_End_RES>(OnTablesDetailEnd)
-            .AddListener<P_MTT_Players_Start_RES>(OnPlayersStart)
-            .AddListener<P_MTT_Players_Change_INFO>(OnPlayersChange);
+        _socketSubscriber.Subscribe<P_MTT_Tables_Start_RES>(OnTablesStart)
+            .Subscribe<P_MTT_Tables_Change_INFO>(OnTablesChange)
+            .Subscribe<P_MTT_Tables_Detail_Change_INFO>(OnTablesDetailChange)
+            .Subscribe<P_MTT_Tables_Detail_End_RES>(OnTablesDetailEnd)
+            .Subscribe<P_MTT_Players_Start_RES>(OnPlayersStart)
+            .Subscribe<P_MTT_Players_Change_INFO>(OnPlayersChange);
         ViewFirstIndex.ValueChanged += OnViewFirstIndexChanged;
         ExpandTableNo.ValueChanged += OnExpandTableNoChanged;
     }

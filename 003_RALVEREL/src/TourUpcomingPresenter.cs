@@ -16,10 +16,10 @@ public class TourUpcomingPresenter : ItemListViewModel<ClubGameViewModel>, IPane
     {
         base.BindCommands();
         _socketSubscriber
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Satellite_Upcoming_Update_INFO>(OnSatelliteUpcomingUpdate)
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Satellite_Upcoming_Start_RES>(OnSatelliteUpcomingStart)
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Multiday_Day1_Start_RES>(OnMultidayDay1Start)
-            .iwsjwwqmlhv<ClubPackets3.P_Club_Multiday_Day1_Update_INFO>(OnMultidayDay1Update);
+            .Subscribe<ClubPackets3.P_Club_Satellite_Upcoming_Update_INFO>(OnSatelliteUpcomingUpdate)
+            .Subscribe<ClubPackets3.P_Club_Satellite_Upcoming_Start_RES>(OnSatelliteUpcomingStart)
+            .Subscribe<ClubPackets3.P_Club_Multiday_Day1_Start_RES>(OnMultidayDay1Start)
+            .Subscribe<ClubPackets3.P_Club_Multiday_Day1_Update_INFO>(OnMultidayDay1Update);
         // A nonzero satellite stage picks satellite mode; this flag chooses the labels, the page
         // request and the unsubscribe call.
         IsSatellite.Value = TourInfo.SatelliteStage != 0;

@@ -80,7 +80,7 @@ public class TourViewModel : PanelViewModel
         // Every handler is registered under the table's GC key and gated on the table model being
         // valid.
         _socketSubscriber
-            .When(tableVm.Model.Validate)
+            .WithCondition(tableVm.Model.Validate)
             .Subscribe<TournamentPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
             .Subscribe<TournamentPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
             .Subscribe<TournamentPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)

@@ -375,9 +375,9 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
     {
         base.BindCommands();
 
-        _socketSubscriber.iwsjwwqmlhv<LiveTourPackets.P_MTT_Prize_Change_INFO>(OnP_MTT_Prize_Change_INFO)
-            .iwsjwwqmlhv<LiveTourPackets.P_MTT_Prize_Start_RES>(OnP_MTT_Prize_Start)
-            .iwsjwwqmlhv<LiveTourPackets.P_MTT_Detail_Info_Start_RES>(OnP_MTT_Detail_Info_Start_RES);
+        _socketSubscriber.Subscribe<LiveTourPackets.P_MTT_Prize_Change_INFO>(OnP_MTT_Prize_Change_INFO)
+            .Subscribe<LiveTourPackets.P_MTT_Prize_Start_RES>(OnP_MTT_Prize_Start)
+            .Subscribe<LiveTourPackets.P_MTT_Detail_Info_Start_RES>(OnP_MTT_Detail_Info_Start_RES);
     }
 
     protected override void OnHidePanel()

@@ -30,11 +30,11 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         base.BindCommands();
 
         _socketSubscriber
-            .SubscribeTo<LiveTourPackets.P_MTT_Players_Start_RES>(PlayersStartRES)
-            .SubscribeTo<LiveTourPackets.P_MTT_Players_Change_INFO>(_ptmPlayersChangeInfo)
-            .SubscribeTo<LiveTourPackets.P_MTT_State_Change_INFO>(_ptmStateChangeINFO)
-            .SubscribeTo<LiveTourPackets.P_MTT_Tables_Detail_Change_INFO>(_mTT_TABLES_DETAIL_CHANGE_INFO)
-            .SubscribeTo<LiveTourPackets.P_MTT_Tables_Detail_End_RES>(_mTT_TABLES_DETAIL_END_RES);
+            .Subscribe<LiveTourPackets.P_MTT_Players_Start_RES>(PlayersStartRES)
+            .Subscribe<LiveTourPackets.P_MTT_Players_Change_INFO>(_ptmPlayersChangeInfo)
+            .Subscribe<LiveTourPackets.P_MTT_State_Change_INFO>(_ptmStateChangeINFO)
+            .Subscribe<LiveTourPackets.P_MTT_Tables_Detail_Change_INFO>(_mTT_TABLES_DETAIL_CHANGE_INFO)
+            .Subscribe<LiveTourPackets.P_MTT_Tables_Detail_End_RES>(_mTT_TABLES_DETAIL_END_RES);
 
 
         // Subscribed once in BindCommands, so scrolling and expanding reach the server only

@@ -179,7 +179,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
                         // The seat timer's end is EndTime plus RemainTime; with EndTime at
                         // 12:00:10 and 20 seconds left it is 12:00:30 as Unix seconds.
                         r.sv_time_end = TimeHelpers.ToUnixSeconds(EndTime.Value.AddSeconds(RemainTime.Value), true);
-                        _seatViewModel.vqvjunsvovn(ActionTimerType.turn_time_bank, r);
+                        _seatViewModel.SetTimer(ActionTimerType.turn_time_bank, r);
                         RefreshRequest?.Raise();
                     }
                 }

@@ -54,7 +54,7 @@ namespace RALVEREL
             {
                 // Unregisters before loading again, so this receiver is not left registered for an
                 // earlier request.
-                Singleton2<LoaderManager>.Instance.Brand.Unregister(this);
+                Singleton2<LoaderManager>.Instance.Brand.CancelRequestsFor(this);
                 // 혹시나하는 방어 코드
                 if (!ObjectValidator.IsValid(_image))    
                     return;
@@ -62,7 +62,7 @@ namespace RALVEREL
                 // Cleared before the request, so until Receive runs the cache does not hold a
                 // sprite for a different name.
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.Brand.Load(this, _imageName);
+                Singleton2<LoaderManager>.Instance.Brand.RequestImage(this, _imageName);
             }
         }
 
@@ -124,7 +124,7 @@ namespace RALVEREL
         /// </summary>
         private void OnDisable()
         {
-            Singleton2<LoaderManager>.Instance.Brand.Unregister(this);
+            Singleton2<LoaderManager>.Instance.Brand.CancelRequestsFor(this);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace RALVEREL
 		private void OnDisable()
 		{
 			EventRouter.Register(false, SignalNames.UpdateClubImage, new NamedSignal.SignalHandler(this.OnUpdateClubImage));
-			Singleton2<LoaderManager>.Instance.Club.UnReceiveClubImage(this);
+			Singleton2<LoaderManager>.Instance.Club.CancelRequestsFor(this);
 		}
 		
 		public override void Receive(bool isSuccess, string spriteName, TextureSprite spriteCache)
@@ -97,7 +97,7 @@ namespace RALVEREL
 			
 			_clubNo = clubNo;
 			// Cancels any earlier request before a new one starts.
-			Singleton2<LoaderManager>.Instance.Club.UnReceiveClubImage(this);
+			Singleton2<LoaderManager>.Instance.Club.CancelRequestsFor(this);
 
 			if (false == UnityExtensions.IsValid(_image))
 			{
@@ -111,7 +111,7 @@ namespace RALVEREL
 				_clubImageName = imageName;
 				_image.gameObject.SetActive(false);
 				_spriteCache = null;
-				Singleton2<LoaderManager>.Instance.Club.RequestClubImage(this, _clubImageName);
+				Singleton2<LoaderManager>.Instance.Club.RequestImage(this, _clubImageName);
 			}
 			else
 			{

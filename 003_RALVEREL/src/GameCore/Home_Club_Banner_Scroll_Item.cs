@@ -19,7 +19,7 @@ namespace RALVEREL
         {
             // Unregisters so that a load finishing while the item is disabled does not call back
             // into it.
-            Singleton2<LoaderManager>.Instance.Banner.RemoveCallback(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace RALVEREL
             if (_info == null || _info.img != banner.img || !string.IsNullOrWhiteSpace(banner.img))
             {
                 // Drops any pending callback for the previous image before asking for the new one.
-                Singleton2<LoaderManager>.Instance.Banner.RemoveCallback(this);
+                Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
 
                 if (!UnityExtensions.IsValid(_banner_image))
                 {
@@ -75,7 +75,7 @@ namespace RALVEREL
                 // The image stays hidden until Receive delivers the sprite for this name.
                 _banner_image.gameObject.SetActive(false);
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.Banner.PromiseCache(this, _imageName);
+                Singleton2<LoaderManager>.Instance.Banner.RequestImage(this, _imageName);
 
             }
             _info = banner;

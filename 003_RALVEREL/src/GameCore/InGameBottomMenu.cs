@@ -189,10 +189,10 @@ namespace RALVEREL
 			bool isNotSitDown = mygg == null;
 			// The player can sit out only while seated, not already sat out and not already set to
 			// sit out at the next big blind.
-			bool isCanSitout = !isNotSitDown && !mygg.CheckState(SitDownState.SD_SITOUT) && !mygg.SitOutNextBB;
+			bool isCanSitout = !isNotSitDown && !mygg.HasState(SitDownState.SD_SITOUT) && !mygg.SitOutNextBB;
 			// Despite the name, this is true while the seated player is in the sit-down state; it
 			// gates the chat button.
-			bool isAlreadySitout = !isNotSitDown && mygg.CheckState(SitDownState.SD_SITDOWN);
+			bool isAlreadySitout = !isNotSitDown && mygg.HasState(SitDownState.SD_SITDOWN);
 
 			bool isTournament = PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo);
 			// Top-up is allowed only while one more big blind still fits under the max buy-in.

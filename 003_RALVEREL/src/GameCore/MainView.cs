@@ -125,7 +125,7 @@ namespace RALVEREL
 			if (Singleton2<LoaderManager>.Instance.HasUnloadedLoader() || string.IsNullOrWhiteSpace(Singleton2<UserAccount>.Instance.GetNickname()) || string.IsNullOrWhiteSpace(Singleton2<UserAccount>.Instance.GetAvatarUrl()))
 				return true;
 			string avatarUrl = Singleton2<UserAccount>.Instance.GetAvatarUrl();
-			return !ClubImageExtensions.HasAddressableKey(avatarUrl) || Singleton2<LoaderManager>.Instance.AvatarCustom.IsMyDressUp(avatarUrl);
+			return !ClubImageExtensions.HasAddressableKey(avatarUrl) || Singleton2<LoaderManager>.Instance.AvatarCustom.IsCached(avatarUrl);
 		}
 	}
 }

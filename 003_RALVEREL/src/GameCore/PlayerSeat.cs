@@ -621,7 +621,7 @@ namespace RALVEREL
                 else
                 {
                     var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
-                    if (tableInfo != null && tableInfo.IsWaitingForAction() && !_seatInfo.iiloiippikm(SitDownState.SD_SITPLAY))
+                    if (tableInfo != null && tableInfo.IsWaitingForAction() && !_seatInfo.HasState(SitDownState.SD_SITPLAY))
                     {
                         Folded = true;
                     }

@@ -187,7 +187,7 @@ namespace RALVEREL
             {
                 // The turn notice is hidden only on seats held by a real user; empty or user-less
                 // seats are skipped.
-                if (ObjectValidator.IsValid(component) && component.SeatInfo != null && !component.SeatInfo.IsEmptyUser())
+                if (ObjectValidator.IsValid(component) && component.SeatInfo != null && !component.SeatInfo.IsEmptySeat())
                 {
                     if (ObjectValidator.IsValid(component.TimeBank))
                     {
@@ -214,7 +214,7 @@ namespace RALVEREL
                         if (component.SeatInfo != null)
                         {
                             component.TimeBank.Stop();
-                            component.SeatInfo.SetActionMark(ActionTimerType.None2, null);
+                            component.SeatInfo.SetTimer(ActionTimerType.None2, null);
                         }
                     }
                     else
@@ -222,7 +222,7 @@ namespace RALVEREL
                         component.TimeBank.Stop();
                         if (component.SeatInfo != null)
                         {
-                            component.SeatInfo.SetActionMark(ActionTimerType.None2, null);
+                            component.SeatInfo.SetTimer(ActionTimerType.None2, null);
                         }
                     }
                 }
@@ -242,7 +242,7 @@ namespace RALVEREL
                 return true;
             }
 
-            return _playerSeats[seatNo].SeatInfo == null || _playerSeats[seatNo].SeatInfo.IsEmptyUser();
+            return _playerSeats[seatNo].SeatInfo == null || _playerSeats[seatNo].SeatInfo.IsEmptySeat();
         }
 
         /// <summary>

@@ -18,13 +18,13 @@ namespace RALVEREL {
 				if (!string.IsNullOrEmpty(value)) {
 					// This receiver is passed to the slot casino loader before the new request; if
 					// the image is invalid it stops here and keeps the old URL.
-					Singleton2<LoaderManager>.Instance.SlotCasino.hjrjijhkisu(this);
+					Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 					if (!UnityExtensions.IsValid(_image))
 						return;
 
 					_url = value;
 					_spriteCache = null;
-					Singleton2<LoaderManager>.Instance.SlotCasino.rvqvsojjvhm(this, _url);
+					Singleton2<LoaderManager>.Instance.SlotCasino.RequestImage(this, _url);
 				}
 			}
 		}
@@ -43,7 +43,7 @@ namespace RALVEREL {
 
 		public void SetUrlInSlotCasino(string url) {
 			if (!string.IsNullOrEmpty(url)) {
-				Singleton2<LoaderManager>.Instance.SlotCasino.kwwohmjsikm(this);
+				Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 				if (!UnityExtensions.IsValid(_image))
 					return;
 
@@ -67,13 +67,13 @@ namespace RALVEREL {
 
 		public void SetUrlInSlotCasinoCache(string url) {
 			if (!string.IsNullOrEmpty(url)) {
-				Singleton2<LoaderManager>.Instance.SlotCasino.kwwohmjsikm(this);
+				Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 				if (!UnityExtensions.IsValid(_image))
 					return;
 
 				_url = url;
 				_spriteCache = null;
-				Singleton2<LoaderManager>.Instance.SlotCasino.omnhmwqppol(this, _url);
+				Singleton2<LoaderManager>.Instance.SlotCasino.RequestImage(this, _url);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace RALVEREL {
 		/// before each new slot casino request.
 		/// </summary>
 		private void OnDisable() {
-			Singleton2<LoaderManager>.Instance.SlotCasino.hjrjijhkisu(this);
+			Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 		}
 	}
 }

@@ -265,7 +265,7 @@ namespace RALVEREL
 				return;
 			}
 
-			ushort time = timer.GetTime();
+			ushort time = timer.GetRemainingSeconds();
 			// 시간이 0 이면 종료
 			if(0 >= time)
 			{

@@ -56,7 +56,7 @@ namespace RALVEREL {
 			((Component)_loading).gameObject.SetActive(false);
 		}
 		private void OnDisable() {
-			Singleton2<LoaderManager>.Instance.SlotCasino.hjrjijhkisu(this);
+			Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 		}
 		public override void Receive(bool success, string url, TextureSprite sprite) {
 			HideLoading();
@@ -92,7 +92,7 @@ namespace RALVEREL {
 				}
 				UnityExtensions.SetActiveIfChanged(((Component)_loadFailedText).gameObject, false);
 				// Cancels any pending request for this receiver before a new one is made.
-				Singleton2<LoaderManager>.Instance.SlotCasino.hjrjijhkisu(this);
+				Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 				if (!UnityExtensions.IsValid(_image)) {
 					HideLoading();
 					return;
@@ -101,7 +101,7 @@ namespace RALVEREL {
 				// _url is set before the request so Receive can match the reply against it.
 				_url = value;
 				_spriteCache = null;
-				Singleton2<LoaderManager>.Instance.SlotCasino.rvqvsojjvhm(this, _url);
+				Singleton2<LoaderManager>.Instance.SlotCasino.RequestImage(this, _url);
 			}
 		}
 		private void ShowLoading() {

@@ -39,7 +39,7 @@ namespace RALVEREL
 
             // Detaches this receiver before starting a new request, so a download for the previous
             // name cannot deliver into this image.
-            Singleton2<LoaderManager>.Instance.AvatarCustom.DetachReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
@@ -66,7 +66,7 @@ namespace RALVEREL
                 // The image stays hidden until Receive turns it back on, whether the download
                 // succeeds or fails.
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.AvatarCustom.ConnectSprite(this, _imageName);
+                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestImage(this, _imageName);
             }
             else
             {
@@ -81,7 +81,7 @@ namespace RALVEREL
             if (!UnityExtensions.IsValid(_image)) return;
             if (name.Equals(_imageName)) return;
 
-            Singleton2<LoaderManager>.Instance.AvatarCustom.DetachReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
@@ -104,7 +104,7 @@ namespace RALVEREL
                 // download
                 _image.gameObject.SetActive(false);
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.AvatarCustom.ConnectSprite(this, _imageName);
+                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestImage(this, _imageName);
             }
             else
             {
@@ -122,7 +122,7 @@ namespace RALVEREL
             if (!UnityExtensions.IsValid(_image)) return;
             if (name.Equals(_imageName)) return;
 
-            Singleton2<LoaderManager>.Instance.AvatarCustom.DetachReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
@@ -145,7 +145,7 @@ namespace RALVEREL
                 // download
                 _image.gameObject.SetActive(true);
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.AvatarCustom.ConnectSprite(this, _imageName);
+                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestImage(this, _imageName);
             }
             else
             {
@@ -162,7 +162,7 @@ namespace RALVEREL
             if (!UnityExtensions.IsValid(_image)) return;
             if (name.Equals(_imageName)) return;
 
-            Singleton2<LoaderManager>.Instance.AvatarCustom.DetachReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
@@ -242,7 +242,7 @@ namespace RALVEREL
             if (!UnityExtensions.IsValid(_image)) return;
             if (name.Equals(_imageName)) return;
 
-            Singleton2<LoaderManager>.Instance.AvatarCustom.RemoveReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
@@ -265,7 +265,7 @@ namespace RALVEREL
                 // download
                 _image.gameObject.SetActive(false);
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestSprite(this, _imageName);
+                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestImage(this, _imageName);
             }
             else
             {
@@ -277,7 +277,7 @@ namespace RALVEREL
             // Unregisters the signal and detaches from downloads, so a disabled object never gets
             // callbacks for a request made earlier.
             EventRouter.Register(false, SignalNames.DownloadCustomAvatar, OpenCustomAvatarSetting);
-            Singleton2<LoaderManager>.Instance.AvatarCustom.RemoveReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
         }
         private void Reset()
         {

@@ -35,7 +35,7 @@ namespace RALVEREL
             // new one loads.
             _spriteCache = null;
 
-            Singleton2<LoaderManager>.Instance.Banner.AddReceiver(this, _imageName);
+            Singleton2<LoaderManager>.Instance.Banner.RequestImage(this, _imageName);
         }
 
         public void SetImage(string spriteName)
@@ -45,7 +45,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<LoaderManager>.Instance.Banner.UnlinkReceiver(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
             if (!UnityExtensions.IsValid(_image))
             {
                 return;
@@ -54,7 +54,7 @@ namespace RALVEREL
             _imageName = spriteName;
             _spriteCache = null;
 
-            Singleton2<LoaderManager>.Instance.Banner.LinkReceiver(this, _imageName);
+            Singleton2<LoaderManager>.Instance.Banner.RequestImage(this, _imageName);
         }
 
         public void ReplaceLinkedImage(string spriteName)
@@ -64,7 +64,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<LoaderManager>.Instance.Banner.UnlinkReceiver(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
             if (!UnityExtensions.IsValid(_image))
             {
                 return;
@@ -73,7 +73,7 @@ namespace RALVEREL
             _imageName = spriteName;
             _spriteCache = null;
 
-            Singleton2<LoaderManager>.Instance.Banner.AddReceiver(this, _imageName);
+            Singleton2<LoaderManager>.Instance.Banner.RequestImage(this, _imageName);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace RALVEREL
                 return;
             }
 
-            Singleton2<LoaderManager>.Instance.Banner.RemoveReceiver(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
             if (!UnityExtensions.IsValid(_image))
             {
                 return;
@@ -95,7 +95,7 @@ namespace RALVEREL
 
             _imageName = spriteName;
             _spriteCache = null;
-            Singleton2<LoaderManager>.Instance.Banner.LinkReceiver(this, _imageName);
+            Singleton2<LoaderManager>.Instance.Banner.RequestImage(this, _imageName);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace RALVEREL
         /// </summary>
         private void OnDisable()
         {
-            Singleton2<LoaderManager>.Instance.Banner.UnlinkReceiver(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
         }
 
         public override void Receive(bool succeeded, string imageName, TextureSprite spriteCache)

@@ -279,7 +279,7 @@ namespace RALVEREL
 
                 var vm = _tableInfo.GetMySeat();
                 if (vm == null) return;
-                vm.SetActionTimer(ActionTimerType.turnWaitTime, pk.timer);
+                vm.SetTimer(ActionTimerType.turnWaitTime, pk.timer);
             }
         }
 
@@ -493,7 +493,7 @@ namespace RALVEREL
             var vm = _tableInfo.GetMySeat();
             if (vm == null) yield break;
 
-            vm.SetActionTimer(ActionTimerType.None2, null);
+            vm.SetTimer(ActionTimerType.None2, null);
         }
     }
 }

@@ -794,7 +794,7 @@ namespace RALVEREL
                 {
                     if (data.IsMySeat)
                     {
-                        if (data.IsTournamentSitOut() == false)
+                        if (data.IsSittingOut() == false)
                         {
                             _playerSeatController.GetMyPlayerSeat().Sit_Play_INFO_for_tournament();
                         }

@@ -54,11 +54,11 @@ public class ClubViewModel : SocketViewModel, ISpeedSetter, IValidatable, IKeyed
         // Only the Alt lobby handler is subscribed. The On and Off variants run only when called
         // directly.
         _socketSubscriber
-            .On<P_Club_Lobby_View_Start_RES>(OnLobbyViewStartJackpotOnAlt)
-            .On<P_Club_Get_Balance_RES>(GetClubBalanceResponse)
-            .On<P_Club_Chip_Request_List_RES>(OnMemberChipHistory)
-            .On<P_Club_Trade_Record_RES>(OnClubChipHistory)
-            .On<P_Club_Member_Role_Change_INFO>(OnMemberRoleChanged);
+            .Subscribe<P_Club_Lobby_View_Start_RES>(OnLobbyViewStartJackpotOnAlt)
+            .Subscribe<P_Club_Get_Balance_RES>(GetClubBalanceResponse)
+            .Subscribe<P_Club_Chip_Request_List_RES>(OnMemberChipHistory)
+            .Subscribe<P_Club_Trade_Record_RES>(OnClubChipHistory)
+            .Subscribe<P_Club_Member_Role_Change_INFO>(OnMemberRoleChanged);
     }
 
     /// <summary>
