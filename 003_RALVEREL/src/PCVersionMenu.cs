@@ -114,7 +114,7 @@ public class PCVersionMenu : ViewBase<TableTitleViewModel>
         _gcObj.SetActive(AppEnvironment.IsGameProcess());
     }
 
-    protected override void jknimulorlv(TableTitleViewModel viewModel)
+    protected override void ApplyDataContext(TableTitleViewModel viewModel)
     {
         base.jknimulorlv(viewModel);
         // Binding enables input only. The alpha set to 0 in Awake is not raised here.

@@ -71,7 +71,7 @@ public class PlayerSeatTimeBank : ViewBase<TurnTimerPresenter>
             _player_seat.TimeBank.Refresh(_player_seat.SeatInfo);
         }
     }
-    protected override void RegisterBindings(BindingSet<ViewBase<TurnTimerPresenter>, TurnTimerPresenter> bindingSet)
+    protected override void BindRowFields(BindingSet<ViewBase<TurnTimerPresenter>, TurnTimerPresenter> bindingSet)
     {
         bindingSet.Bind(this).For(v => v.IsRun).To(vm => vm.IsRun).OneWay();
         bindingSet.Bind(this).For(v => v.CurrentState).To(vm => vm.CurrentState).OneWay();

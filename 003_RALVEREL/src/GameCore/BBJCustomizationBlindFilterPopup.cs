@@ -31,7 +31,7 @@ namespace RALVEREL
             return base.ShowPopup();
         }
 
-        protected override void BindConfirmButton(BindingSet<PopupBase<BlindFilterViewModel>, BlindFilterViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<BlindFilterViewModel>, BlindFilterViewModel> bindingSet)
         {
             base.BindConfirmButton(bindingSet);
 

@@ -13,7 +13,7 @@ namespace RALVEREL
         [SerializeField] Text _textMinBlind = null;
         [SerializeField] Text _textMaxBlind = null;
 
-        protected override void BindViewModel(BindingSet<ViewBase<MaxBlindSelector>, MaxBlindSelector> set)
+        protected override void BindRowFields(BindingSet<ViewBase<MaxBlindSelector>, MaxBlindSelector> set)
         {
             base.BindViewModel(set);
 

@@ -11,7 +11,7 @@ public class BBJCustomizationPayoutsView : ViewBase<ClubJackpotRulePopup>
     [SerializeField] private LoxodonLayoutItemHolder _blinds = null;
     [SerializeField] private LoxodonLayoutItemHolder _payouts = null;
 
-    protected override void BindViewModel(BindingSet<ViewBase<ClubJackpotRulePopup>, ClubJackpotRulePopup> bindingSet)
+    protected override void BindRowFields(BindingSet<ViewBase<ClubJackpotRulePopup>, ClubJackpotRulePopup> bindingSet)
     {
         bindingSet.Bind(_payouts).For(v => v.Items).To(vm => vm.Payouts).OneWay();
         // Both holders show the same payout list, so blinds and payouts always have matching

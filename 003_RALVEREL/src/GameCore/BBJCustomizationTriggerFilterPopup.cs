@@ -32,7 +32,7 @@ namespace RALVEREL
 		[SerializeField]
 		private LoxodonLayoutItemHolder _holder;
 
-		protected override void BindPopupControls(BindingSet<PopupBase<SelectionDialog>, SelectionDialog> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<SelectionDialog>, SelectionDialog> bindingSet)
 		{
 			// The base bindings are set up before the controls of this popup.
 			base.BindPopupControls(bindingSet);

@@ -14,7 +14,7 @@ namespace RALVEREL
 	/// </summary>
 	public class BBJCustomizationTriggersView : ViewBase<ClubJackpotRulePopup>
 	{
-		protected override void RegisterBindings(BindingSet<ViewBase<ClubJackpotRulePopup>, ClubJackpotRulePopup> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<ClubJackpotRulePopup>, ClubJackpotRulePopup> bindingSet)
 		{
 			// One-way list binding, so adding or removing triggers in the view model rebuilds the
 			// displayed items.

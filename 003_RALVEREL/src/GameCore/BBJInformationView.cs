@@ -26,7 +26,7 @@ namespace RALVEREL
 		[SerializeField] BBJInformationPayoutsPanel _payouts = default; // 시상액
 		#endregion
 
-		protected override void OnBindingViewModel(BBJInformationViewModel viewModel)
+		protected override void ApplyDataContext(BBJInformationViewModel viewModel)
 		{
 			base.OnBindingViewModel(viewModel);
 			_banner.SetViewModel(viewModel.Banner);
@@ -36,7 +36,7 @@ namespace RALVEREL
 			_panelController.SetBindingViewModel(new List<IUiPanel>() { _winners, _rules, _payouts }, viewModel.PanelViewModel);
 		}
 
-		protected override void OnBindingViewModel(BindingSet<ViewBase<BBJInformationViewModel>, BBJInformationViewModel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<BBJInformationViewModel>, BBJInformationViewModel> bindingSet)
 		{
 		}
 	}

@@ -14,7 +14,7 @@ namespace RALVEREL
         [SerializeField] private UIAvatar _uiAvatar;
         [SerializeField] private Text _topUpChipText;
 
-        protected override void OnCreateBindings(BindingSet<ViewBase<TopUpHistoryItemViewModel>, TopUpHistoryItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TopUpHistoryItemViewModel>, TopUpHistoryItemViewModel> bindingSet)
         {
             // The date is formatted through the club's converter from the raw topup_dt value, so a
             // row always shows the converter's output.

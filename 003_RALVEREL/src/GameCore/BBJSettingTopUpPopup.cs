@@ -29,7 +29,7 @@ namespace RALVEREL
             _keyPad.Clear();
         }
 
-        protected override void RegisterBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<ClubPanel>, ClubPanel> bindingSet)
+        protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<ClubPanel>, ClubPanel> bindingSet)
         {
             base.RegisterBindings(bindingSet);
             

@@ -123,7 +123,7 @@ namespace RALVEREL
             this._clubNo = viewModel.Club.ClubNo;
         }
 
-        protected override void rqwhklmvuqk(BindingSet<ViewBase<SelectableItemViewModel>, SelectableItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<SelectableItemViewModel>, SelectableItemViewModel> bindingSet)
         {
             bindingSet.Bind(this._selectButton).For(v => v.onClick).To(vm => vm.ClickCommand);
             bindingSet.Bind(this._selectGo).For(v => v.Active).To(vm => vm.IsSelect).OneWay();

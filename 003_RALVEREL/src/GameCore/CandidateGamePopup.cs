@@ -38,7 +38,7 @@ namespace RALVEREL
             }
         }
 
-        protected override void rqwhklmvuqk(BindingSet<PopupBase<CandidateGamePopupModel>, CandidateGamePopupModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<CandidateGamePopupModel>, CandidateGamePopupModel> bindingSet)
         {
             base.rqwhklmvuqk(bindingSet);
             // The title follows the model's Title one way.

@@ -57,7 +57,7 @@ namespace RALVEREL
 			_displayText.gameObject.SetActive(!string.IsNullOrWhiteSpace(text));
 		}
 
-		protected override void OnBind(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindingSet)
 		{
 			base.OnBind(bindingSet);
 			bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ApplicationCommand);

@@ -12,7 +12,7 @@ namespace RALVEREL
     {
         [SerializeField] private ClubMemberBasic _clubMemberBasic;
         [SerializeField] private Toggle _selectToggle;
-        protected override void BindViewBindings(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubMemberSelectItem>, ClubMemberSelectItem> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubMemberSelectItem>, ClubMemberSelectItem> bindingSet)
         {
             bindingSet.Bind(_clubMemberBasic.TextChip).For(v => v.text).To(vm => vm.Chip.Display).OneWay();
 

@@ -11,7 +11,7 @@ namespace RALVEREL
         private T _viewModel;
         protected bool IsBinding;
         
-        protected abstract void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet);
+        protected virtual void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet) { }
 
         protected virtual void ApplyDataContext(T viewModel) =>   this.SetDataContext(viewModel);
 

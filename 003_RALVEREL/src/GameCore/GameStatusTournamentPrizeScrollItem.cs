@@ -19,7 +19,7 @@ namespace RALVEREL
 		/// All bindings are one-way, so the labels follow the view model and are never written
 		/// back.
 		/// </summary>
-		protected override void CreateBindings(BindingSet<ViewBase<TournamentInfoViewModel.RankPrizeItem>, TournamentInfoViewModel.RankPrizeItem> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<TournamentInfoViewModel.RankPrizeItem>, TournamentInfoViewModel.RankPrizeItem> bindingSet)
 		{
 			bindingSet.Bind(_rank).For(v => v.text).To(vm => vm.RankRange).OneWay();
 			bindingSet.Bind(_rank).For(v => v.color).To(vm => vm.RankColor).OneWay();

@@ -70,7 +70,7 @@ namespace RALVEREL
             }
         }
 
-        protected override void CreateBindings(BindingSet<PopupBase<ListPanelModel>, ListPanelModel> set)
+        protected override void OnCreateBindings(BindingSet<PopupBase<ListPanelModel>, ListPanelModel> set)
         {
             base.CreateBindings(set);
             set.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneTime();

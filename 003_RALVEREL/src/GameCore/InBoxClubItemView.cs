@@ -29,7 +29,7 @@ namespace RALVEREL
         [SerializeField]
         private Text _msgText;
         
-        protected override void BindViewModel(BindingSet<ViewBase<ClubChatItemViewModel>, ClubChatItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubChatItemViewModel>, ClubChatItemViewModel> bindingSet)
         {
             bindingSet.Bind<InBoxClubItemView>(this).For(x => x.Data).To(vm => vm.Data).OneWay();
             bindingSet.Bind(_fromText).For(v => v.text).To(vm => vm.From).OneWay();

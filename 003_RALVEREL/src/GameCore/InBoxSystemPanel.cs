@@ -19,7 +19,7 @@ namespace RALVEREL
 
         public InBoxSystemPanel() : base() { }
 
-        protected override void BindViewModel(BindingSet<ViewBase<InboxPresenter>, InboxPresenter> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<InboxPresenter>, InboxPresenter> bindingSet)
         {
             base.BindViewModel(bindingSet);
 

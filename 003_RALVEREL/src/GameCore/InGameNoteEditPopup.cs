@@ -17,7 +17,7 @@ namespace RALVEREL
 
         public override PopupType2 PopupType => PopupType2.InGameNoteEdit;
 
-        protected override void BindViewModel(BindingSet<PopupBase<NoteEditViewModel>, NoteEditViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<NoteEditViewModel>, NoteEditViewModel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             bindingSet.Bind<UnityEngine.UI.Text>(_title).For<string>((Text v) => v.text).To<string>((NoteEditViewModel vm) => vm.NickName).OneWay();

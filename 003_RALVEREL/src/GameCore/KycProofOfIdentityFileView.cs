@@ -95,7 +95,7 @@ namespace RALVEREL
             _image.rectTransform.sizeDelta = _imageMask.sizeDelta;
         }
 
-        override protected void BindViewModel(BindingSet<ViewBase<FilterItemViewModel>, FilterItemViewModel> set)
+        override protected void BindRowFields(BindingSet<ViewBase<FilterItemViewModel>, FilterItemViewModel> set)
         {
             // Each button is optional on the prefab; a binding is made only when the button is
             // present.

@@ -17,7 +17,7 @@ namespace RALVEREL
 		/// The base bindings are registered first, so the popup's shared bindings exist before
 		/// these field bindings are added.
 		/// </summary>
-		protected override void RegisterBindings(BindingSet<PopupBase<FullscreenPopupArgs>, FullscreenPopupArgs> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<FullscreenPopupArgs>, FullscreenPopupArgs> bindingSet)
 		{
 			base.RegisterBindings(bindingSet);
 			// Two-way binding that listens on onValueChanged, so every keystroke writes back to

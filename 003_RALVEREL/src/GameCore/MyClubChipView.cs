@@ -29,7 +29,7 @@ namespace RALVEREL
         [SerializeField]
         Image _chipImage;
 
-        protected override void BindChipView(BindingSet<ViewBase<ClubChipViewModel2>, ClubChipViewModel2> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubChipViewModel2>, ClubChipViewModel2> bindingSet)
         {
             // With the button forced hidden, neither its visibility nor its command is bound.
             if(false == _isForceHideButton)

@@ -119,7 +119,7 @@ namespace RALVEREL
 
         // --- バインド ---
         /// <summary>変数バインド</summary>
-        protected override void BindViewModel(BindingSet<ViewBase<PanelScrollController>, PanelScrollController> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PanelScrollController>, PanelScrollController> bindingSet)
         {
             bindingSet.Bind(this).For(v => v._onInit).To(vm => vm.InitCommand);
             // A selection coming from the view model scrolls the carousel through the
@@ -149,7 +149,7 @@ namespace RALVEREL
             _scroll.Binding(bindingSet);
         }
 
-        protected override void EntitySetter(PanelScrollController m)
+        protected override void ApplyDataContext(PanelScrollController m)
         {
             base.EntitySetter(m);
 

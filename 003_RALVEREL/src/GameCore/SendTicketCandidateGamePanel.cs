@@ -7,7 +7,7 @@ namespace RALVEREL
     {
         [UnityEngine.SerializeField] Button _confirmButton;
 
-        protected override void BindViewModel(BindingSet<ViewBase<TicketCandidateListViewModel>, TicketCandidateListViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TicketCandidateListViewModel>, TicketCandidateListViewModel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // The confirm button's click runs the view model's ConfirmCommand.

@@ -81,7 +81,7 @@ namespace RALVEREL
             transform.DOLocalMoveX(0f, 0.17493f);
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<TicketSendViewModel>, TicketSendViewModel>
+        protected override void BindRowFields(BindingSet<ViewBase<TicketSendViewModel>, TicketSendViewModel>
             set)
         {
             base.BindViewModel(set);

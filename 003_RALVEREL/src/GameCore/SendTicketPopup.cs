@@ -17,7 +17,7 @@ namespace RALVEREL
         private Text _titleText;
 
 
-        protected override void OnBind(BindingSet<PopupBase<SendTicketPopup2>, SendTicketPopup2> bSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<SendTicketPopup2>, SendTicketPopup2> bSet)
         {
             base.OnBind(bSet);
 

@@ -55,7 +55,7 @@ namespace RALVEREL
             // Confirming the notice releases the table entry, the same result as an exit request.
             Singleton2<PopupManager3>.Instance.ShowMessageBox(_tableInfo.GCKey, DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_notice_popup"), Singleton2<LocalizationManager>.Instance.Translate("msg_failed_game_load"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), string.Empty, OnLoadFailedConfirmed, null, SizeCategory.Small, PopupCode.Common);
         }
-        protected override void BindViewModel(BindingSet<ViewBase<CasinoGameEntry>, CasinoGameEntry> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<CasinoGameEntry>, CasinoGameEntry> bindingSet)
         {
             bindingSet.Bind(this).For(v => v.PageLoadFinished).To(vm => vm.GameView.PageLoadFinished).OneWay();
             bindingSet.Bind(this).For(v => v.OnPageLoadFinished).To(vm => vm.GameView.PageLoadFinishedRequest);

@@ -18,7 +18,7 @@ namespace RALVEREL
         /// Each binding is one-way from the view model, so the view never writes back image URL,
         /// maintenance state or click command.
         /// </summary>
-        protected override void CreateBindings(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet)
         {
             base.CreateBindings(bindingSet);
             bindingSet.Bind(_lobbyImage).For(v => v.Url).To(vm => vm.ImageUrl).OneWay();

@@ -12,7 +12,7 @@ namespace RALVEREL
         /// <summary>
         /// Left empty, so this item has no data bindings of its own.
         /// </summary>
-        protected override void CreateBindings(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet) 
+        protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet) 
         {
         }
     }

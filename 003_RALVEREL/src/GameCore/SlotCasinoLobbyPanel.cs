@@ -41,7 +41,7 @@ namespace RALVEREL
 			}
 		}
 
-        protected override void BindData(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> bindingSet)
         {
             // Base bindings are registered first, and the ones below are added to the same set.
             base.BindData(bindingSet);

@@ -16,7 +16,7 @@ namespace RALVEREL
 		/// </summary>
 		private CooldownTimer _dateTimer = new CooldownTimer(0.5f, true, true);
 
-		protected override void BindEndTime(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> builder)
+		protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> builder)
 		{
 			// One-way binding: the model's maintenance end time is written here through endTime.
 			builder.Bind(this).For(v => v.endTime).To(vm => vm.Model.Lobby.MaintenanceEndTime).OneWay();

@@ -60,7 +60,7 @@ namespace RALVEREL
             }
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<GameTypeListViewModel>, GameTypeListViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<GameTypeListViewModel>, GameTypeListViewModel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // One-way, so the setter runs on each view-model change and keeps the expand size in

@@ -67,7 +67,7 @@ namespace RALVEREL
             _editView.SetViewModel(vm);
         }
 
-        protected override void RegisterBindings(BindingSet<PopupBase<PlayerProfilePanel>, PlayerProfilePanel> set)
+        protected override void OnCreateBindings(BindingSet<PopupBase<PlayerProfilePanel>, PlayerProfilePanel> set)
         {
             base.RegisterBindings(set);
             // Each toggle has two bindings: a two-way one that keeps isOn in step with the blocked

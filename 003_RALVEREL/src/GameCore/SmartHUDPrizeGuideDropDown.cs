@@ -55,7 +55,7 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void CreateBindings(BindingSet<ViewBase<ViewModelBase4>, ViewModelBase4> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<ViewModelBase4>, ViewModelBase4> bindingSet)
 		{
 			bindingSet.Bind<Button>(_buttonDim).For<Button.ButtonClickedEvent>((Button v) => v.onClick)
 				.To<SimpleCommand>((ViewModelBase4 vm) => vm.ClickDimCommand).OneWay();

@@ -129,7 +129,7 @@ namespace RALVEREL
         /// The base binding runs first, then the prize guide button gets its own view model from
         /// the same viewModel.
         /// </summary>
-        protected override void onBindModel(PlayerStatsViewModel viewModel)
+        protected override void ApplyDataContext(PlayerStatsViewModel viewModel)
         {
             base.onBindModel(viewModel);
             _prizeGuidButton.SetViewModel(viewModel.PrizeGuide);

@@ -22,7 +22,7 @@ namespace RALVEREL
         /// Each bar gets three bindings in the same pattern; a new stat needs all three or its bar
         /// keeps a stale or default value.
         /// </summary>
-        protected override void OnCreateBindings(BindingSet<ViewBase<PlayerStatsViewModel>, PlayerStatsViewModel> set)
+        protected override void BindRowFields(BindingSet<ViewBase<PlayerStatsViewModel>, PlayerStatsViewModel> set)
         {
             #region Flop
 

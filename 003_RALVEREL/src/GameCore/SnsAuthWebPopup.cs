@@ -12,7 +12,7 @@ namespace RALVEREL
 		[SerializeField] private GameObjectWrapper _appleGo;
 		[SerializeField] private GameObjectWrapper _facebookGo;
 
-		protected override void CreateBindings(BindingSet<PopupBase<DeepLinkWebView>, DeepLinkWebView> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<DeepLinkWebView>, DeepLinkWebView> bindingSet)
 		{
 			base.CreateBindings(bindingSet);
 

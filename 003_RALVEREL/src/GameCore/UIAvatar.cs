@@ -226,7 +226,7 @@ namespace RALVEREL
         }
 
         #region 자동 생성
-        protected override void BindViewModel(BindingSet<ViewBase<AvatarViewModel>, AvatarViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<AvatarViewModel>, AvatarViewModel> bindingSet)
         {
             // Without an AvatarViewModel data context, no bindings are made.
             var viewModel = this.GetDataContext() as AvatarViewModel;

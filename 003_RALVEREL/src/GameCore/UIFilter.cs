@@ -58,7 +58,7 @@ namespace RALVEREL
             if (UnityExtensions.IsValid(_downGo)) _downGo.SetActive(data.order == 2);
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<TradeFilterViewModel>, TradeFilterViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TradeFilterViewModel>, TradeFilterViewModel> bindingSet)
         {
             // One-way binding routes through the FilterData setter, so every view model update
             // redraws the label and arrows.

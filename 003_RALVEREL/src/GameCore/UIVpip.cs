@@ -56,7 +56,7 @@ namespace RALVEREL
             }
         }
 
-        protected override void OnBindingSet(BindingSet<ViewBase<RunDisplayModel>, RunDisplayModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<RunDisplayModel>, RunDisplayModel> bindingSet)
         {
             // Without a RunDisplayModel data context no bindings are made, and the Update methods
             // remain the only way to fill the view.

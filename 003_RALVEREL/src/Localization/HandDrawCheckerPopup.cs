@@ -24,7 +24,7 @@ namespace Localization {
 
         public override PopupType2 PopupType => PopupType2.HandDrawChecker;
         
-        protected override void OnRequestBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
+        protected override void OnCreateBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
         {
             base.OnRequestBindings(b);
 

@@ -14,7 +14,7 @@ namespace Localization {
         [SerializeField] private Button _copyButton;
         [SerializeField] private Text   _content;
 
-        protected override void OnBind(BindingSet<RALVEREL.PopupBase<CsvImportPanel>, CsvImportPanel> bindingSet) {
+        protected override void OnCreateBindings(BindingSet<RALVEREL.PopupBase<CsvImportPanel>, CsvImportPanel> bindingSet) {
             // The base binding runs first so the popup's shared bindings exist before these
             // controls are added.
             base.OnBind(bindingSet);

@@ -83,7 +83,7 @@ namespace RALVEREL {
         /// <summary>
         /// The base step runs first, and then the splash image load is started on the presenter.
         /// </summary>
-        protected override void _loadAfter(SplashScenePresenter viewModel) {
+        protected override void ApplyDataContext(SplashScenePresenter viewModel) {
             base._loadAfter(viewModel);
             viewModel.LoadSplashImage();
         }

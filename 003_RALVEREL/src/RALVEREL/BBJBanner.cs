@@ -64,7 +64,7 @@ namespace RALVEREL
             refreshJackpot2();
         }
 
-        protected override void OnViewModelSet(ClubActionButton viewModel)
+        protected override void ApplyDataContext(ClubActionButton viewModel)
         {
             base.OnViewModelSet(viewModel);
 
@@ -73,7 +73,7 @@ namespace RALVEREL
             UpdateBtn();
         }
 
-        protected override void RegisterBindings(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubActionButton>, ClubActionButton> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubActionButton>, ClubActionButton> bindingSet)
         {
             // One-way, so the banner follows the club's jackpot state but never writes back.
             bindingSet.Bind(this).For(v => v.IsOn).To(vm => vm.Club.BBJ.UseJackpot).OneWay();

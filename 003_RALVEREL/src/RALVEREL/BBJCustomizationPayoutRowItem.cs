@@ -23,7 +23,7 @@ namespace RALVEREL
         /// <summary>
         /// Base binding is not called here, so only these four text bindings apply to the row.
         /// </summary>
-        protected override void BindViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<RingGameInfoDisplay>, RingGameInfoDisplay> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<RingGameInfoDisplay>, RingGameInfoDisplay> bindingSet)
         {
             bindingSet.Bind(_feeText).For(v => v.text).To(vm => vm.FeeDisplay).OneWay();
             bindingSet.Bind(_winnerText).For(v => v.text).To(vm => vm.WinnerDisplay).OneWay();

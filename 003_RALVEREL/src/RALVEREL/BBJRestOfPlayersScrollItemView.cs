@@ -15,7 +15,7 @@ namespace RALVEREL
         /// The avatar picture and nickname follow the bound controller through Data.Avatar, so they
         /// update when that path changes.
         /// </summary>
-        protected override void BindProperties(BindingSet<ViewBase<ServiceBackedController>, ServiceBackedController> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ServiceBackedController>, ServiceBackedController> bindingSet)
         {
             bindingSet.Bind(_uiAvatar).For(v => v.ProfileImageData).To(vm => vm.Data.Avatar.ProfileImageData);
             bindingSet.Bind(_uiAvatar).For(v => v.NickName).To(vm => vm.Data.Avatar.NickName);

@@ -36,7 +36,7 @@ namespace RALVEREL
             _restOfPlayersPanel.SetViewModel(viewModel.RestOfPlayers);
         }
 
-        protected override void BindShareFields(BindingSet<PopupBase<JackpotShareDialog>, JackpotShareDialog> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<JackpotShareDialog>, JackpotShareDialog> bindingSet)
         {
             base.BindShareFields(bindingSet);
             bindingSet.Bind(_shareObj).For(v => v.Active).To(vm => vm.ShowShare).OneWay();

@@ -54,7 +54,7 @@ namespace RALVEREL
             _useJackpotToggle.OnClick.AddListener(OnToggleClicked);
         }
 
-        protected override void OnBind(BindingSet<ViewBase<ClubJackpotViewModel>, ClubJackpotViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubJackpotViewModel>, ClubJackpotViewModel> bindingSet)
         {
             // Data -> Visual
             bindingSet.Bind(this)

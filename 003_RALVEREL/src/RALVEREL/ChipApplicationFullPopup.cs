@@ -26,7 +26,7 @@ namespace RALVEREL
         /// The keypad's complete and value-change events feed the view-model commands; the chip
         /// image is resolved once from IsClubChip and does not follow later changes.
         /// </summary>
-        protected override void CreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
         {
             base.CreateBindings(bindSet);
             

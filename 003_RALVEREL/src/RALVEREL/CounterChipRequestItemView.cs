@@ -29,7 +29,7 @@ namespace RALVEREL
         /// Bindings are one-way from the model to the view, except the two buttons, which call the
         /// model's approve and reject commands.
         /// </summary>
-        protected override void BindItemFields(BindingSet<ViewBase<ChipRequestPagingModel>, ChipRequestPagingModel> inBinding)
+        protected override void BindRowFields(BindingSet<ViewBase<ChipRequestPagingModel>, ChipRequestPagingModel> inBinding)
         {
             // With no data yet, the time 0 is formatted rather than dereferencing a null request.
             inBinding.Bind(_requestDateText).For(v => v.text).ToExpression(vm => vm.Club.Converters.Time_YYMMDDHHMMSS_Dash.Convert(vm.Data != null ? vm.Data.ChipRequest.date : 0L)).OneWay();

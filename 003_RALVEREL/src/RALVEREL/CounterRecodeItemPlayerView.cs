@@ -29,7 +29,7 @@ namespace RALVEREL
         /// </summary>
         public ClubTradeRequest RecodeItemData { get { return _recodeItemData; } set { _recodeItemData = value; SetCounterRecodeItemPlayerView(value); } }
         
-        protected override void BindRecordFields(BindingSet<ViewBase<RecodeItemViewModel>, RecodeItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<RecodeItemViewModel>, RecodeItemViewModel> bindingSet)
         {
             bindingSet.Bind<CounterRecodeItemPlayerView>(this).For<ClubTradeRequest>(v => v.RecodeItemData).To(vm => vm.Data).OneWay();
             bindingSet.Bind(_recordChipsText).For(v => v.text).ToExpression( vm => NumberFormatting.FormatSignedChipsByType(vm.Club.ClubNo, vm.Data.Trade.plus_or_minus, vm.Data.Trade.change_balance)).OneWay();

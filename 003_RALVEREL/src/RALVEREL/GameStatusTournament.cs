@@ -63,7 +63,7 @@ namespace RALVEREL
             _entered = false;
         }
 
-        protected override void OnViewModelUpdated(TournamentInfoViewModel viewModel)
+        protected override void ApplyDataContext(TournamentInfoViewModel viewModel)
         {
             base.OnViewModelUpdated(viewModel);
             _shrunk.SetViewModel(viewModel);

@@ -422,7 +422,7 @@ namespace RALVEREL
             _smartHUDMyBoxView.SetViewModel(_tableInfo.SmartHUDMyBox);
         }
 
-        protected override void RegisterBindings(BindingSet<ViewBase<HoldemTableViewModel>, HoldemTableViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<HoldemTableViewModel>, HoldemTableViewModel> bindingSet)
         {
             bindingSet.Bind(this).For(v => v.OnTableDataInfo).To(vm => vm.Requests.TableDataInfo);
             bindingSet.Bind(this).For(v => v.OnRotateSeat).To(vm => vm.Requests.RotateSeat);

@@ -9,7 +9,7 @@ namespace RALVEREL
 	{
 		public override string PanelName => PanelRegistry.PanelKind.Club.ToString();
 
-		protected override void BindViewModel(BindingSet<ViewBase<ClubInboxListPresenter>, ClubInboxListPresenter> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<ClubInboxListPresenter>, ClubInboxListPresenter> bindingSet)
 		{
 			base.BindViewModel(bindingSet);
 			bindingSet.Bind<InBoxClubPanel>(this).For(v => v.OnResizeRequest).To<InteractionRequest>(vm => vm.ResizeRequest);

@@ -26,7 +26,7 @@ namespace RALVEREL
         public virtual void UnmarkForRebuild() { }
         #endregion
 
-        protected override void OnViewModelBind(T viewModel)
+        protected override void ApplyDataContext(T viewModel)
         {
             base.OnViewModelBind(viewModel);
             if (viewModel != null)

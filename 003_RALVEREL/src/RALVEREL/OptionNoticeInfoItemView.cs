@@ -15,7 +15,7 @@ namespace RALVEREL
 		/// <summary>
 		/// One-way, so model changes update the texts but edits to the texts never reach the model.
 		/// </summary>
-		protected override void rqwhklmvuqk(BindingSet<ViewBase<TitledContentModel>, TitledContentModel> bindSet)
+		protected override void BindRowFields(BindingSet<ViewBase<TitledContentModel>, TitledContentModel> bindSet)
 		{
 			bindSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();
 			bindSet.Bind(_contentText).For(v => v.text).To(vm => vm.Content).OneWay();

@@ -22,7 +22,7 @@ namespace RALVEREL
 
         public override PopupType2 PopupType => PopupType2.OptionNotice;
 
-        protected override void BindViewModel(BindingSet<PopupBase<InfoPopupModel>, InfoPopupModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<InfoPopupModel>, InfoPopupModel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // The confirm button runs the view model's close command, so closing goes through the

@@ -25,7 +25,7 @@ namespace RALVEREL
             }
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<T>, T> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // The scroll binds its items to the same binding set, so it must exist before binding

@@ -14,7 +14,7 @@ namespace RALVEREL
         [SerializeField] protected LoxodonOSAScroll_Grid _scroll;
 
 
-        protected override void BindData(BindingSet<ViewBase<T>, T> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet)
         {
             base.BindData(bindingSet);
 

@@ -47,6 +47,10 @@ namespace RALVEREL
 			this.createBindingSet(this._viewModel);
 		}
 
+		protected virtual void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+		{
+		}
+
 		/// <summary>
 		/// Bindings are added by the subclass and take effect only once Build runs.
 		/// </summary>

@@ -95,7 +95,7 @@ namespace RALVEREL
             _avatar.SetViewModel(viewModel.Avatar);
         }
 
-        protected override void OnCreateBindings(BindingSet<ViewBase<ClubMemberItem>, ClubMemberItem> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubMemberItem>, ClubMemberItem> bindingSet)
         {
             bindingSet.Bind(_chipText).For(v => v.text).To(vm => vm.Chip.Display).OneWay();
             // Two-way, so turning the toggle writes IsSelect, and a change to IsSelect moves the

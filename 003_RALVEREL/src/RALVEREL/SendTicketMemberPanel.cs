@@ -94,7 +94,7 @@ namespace RALVEREL
             }
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<ClubSendTicketViewModel>, ClubSendTicketViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubSendTicketViewModel>, ClubSendTicketViewModel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // Two-way binding: typing updates SearchText through onValueChanged, and changes to

@@ -18,7 +18,7 @@ namespace RALVEREL
         [SerializeField] 
         private GameObjectsWrapper _currentGo;
 
-        protected override void BindViewData(BindingSet<ViewBase<GameTypeListViewModel.GameTypeItemList>, GameTypeListViewModel.GameTypeItemList> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<GameTypeListViewModel.GameTypeItemList>, GameTypeListViewModel.GameTypeItemList> bindingSet)
         {
             // All bindings are one-way, so the row only reflects the view model; taps go back
             // through ClickCommand.

@@ -15,7 +15,7 @@ namespace RALVEREL
 
         private Transform getDropdownPos() => _dropdownPos;
         
-        protected override void BindViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<PlayerStatsViewModel>, PlayerStatsViewModel> bindingSet) {
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<PlayerStatsViewModel>, PlayerStatsViewModel> bindingSet) {
             // The method group is passed instead of the transform so the command can get the
             // anchor position when the click happens.
             bindingSet.Bind(_buttonExpand).For(v => v.onClick).To(vm => vm.GameTypeDropDown.ClickExpandCommand).CommandParameter(getDropdownPos);

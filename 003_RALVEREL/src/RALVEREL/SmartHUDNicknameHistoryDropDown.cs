@@ -29,7 +29,7 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void CreateBindings(BindingSet<ViewBase<NicknameListPanel>, NicknameListPanel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<NicknameListPanel>, NicknameListPanel> bindingSet)
 		{
 			bindingSet.Bind(_buttonDim).For(v => v.onClick).To(vm => vm.ClickDimCommand).OneWay();
 			bindingSet.Bind(_layout).For(v => v.Items).To(vm => vm.Items).OneWay();

@@ -18,7 +18,7 @@ namespace RALVEREL
         [SerializeField] private SmartHUDNicknameHistoryNoti _noti;
         [SerializeField] private Transform _dropdownPos;
 
-        protected override void CreateBindings(BindingSet<ViewBase<PlayerStatsViewModel>, PlayerStatsViewModel> bSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PlayerStatsViewModel>, PlayerStatsViewModel> bSet)
         {
             bSet.Bind(_nickname).For(v => v.text).To(vm => vm.AvatarModel.NickName).OneWay();
             bSet.Bind(_buttonCopy).For(v => v.onClick).To(vm => vm.ClickNicknameCommand);

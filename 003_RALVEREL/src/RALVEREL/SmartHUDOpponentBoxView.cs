@@ -41,7 +41,7 @@ namespace RALVEREL
         /// Sections are bound OneTime, so later changes to them in the view model do not reach the
         /// images; Digit and Percent keep updating.
         /// </summary>
-        protected override void BindViewModel(BindingSet<ViewBase<PlayerInfoViewModel>, PlayerInfoViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PlayerInfoViewModel>, PlayerInfoViewModel> bindingSet)
         {
             //
             bindingSet.Bind(_vpip).For(v => v.Sections).To(vm => vm.PreflopStats.VPIP.Sections).OneTime();

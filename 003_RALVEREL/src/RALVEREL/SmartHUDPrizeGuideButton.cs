@@ -19,7 +19,7 @@ namespace RALVEREL
         /// The dropdown anchor is passed as the command parameter so the view model can place the
         /// dropdown there.
         /// </summary>
-        protected override void BindViewModel(BindingSet<ViewBase<ViewModelBase4>, ViewModelBase4> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ViewModelBase4>, ViewModelBase4> bindingSet)
         {
             bindingSet.Bind(_buttonExpand)
                 .For(v => v.onClick)

@@ -11,7 +11,7 @@ namespace RALVEREL.CyveRel
         /// <summary>
         /// Keeps the base bindings and adds the continue button on top.
         /// </summary>
-        protected override void BindViewModel(BindingSet<ViewBase<NickSelectorPanel>, NickSelectorPanel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<NickSelectorPanel>, NickSelectorPanel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             bindingSet.Bind(_continueButton).For(v => v.onClick).To(vm => vm.ContinueChooseCommand);

@@ -32,7 +32,7 @@ namespace Popup.Counter
             }
         }
 
-        protected override void BindViews(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.PopupBase<PanelCatalog>, PanelCatalog> bindingSet)
+        protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.PopupBase<PanelCatalog>, PanelCatalog> bindingSet)
         {
             base.BindViews(bindingSet);
             // One-way bindings update the view from the view model only.

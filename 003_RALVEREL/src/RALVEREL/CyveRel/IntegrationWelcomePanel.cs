@@ -11,7 +11,7 @@ namespace RALVEREL.CyveRel
         /// Keeps the base bindings and also routes this panel's continue button to the welcome
         /// step.
         /// </summary>
-        protected override void BindContinueButton(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<IntegrationViewModel>, IntegrationViewModel> bindingset)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<IntegrationViewModel>, IntegrationViewModel> bindingset)
         {
             base.BindContinueButton(bindingset);
 

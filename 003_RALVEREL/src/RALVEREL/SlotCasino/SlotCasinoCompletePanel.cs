@@ -15,7 +15,7 @@ namespace RALVEREL.SlotCasino
         [SerializeField] private CasinoChipPurchaseData.PanelKind _panelType;
         [SerializeField] private Text chipsAmount;
 
-        protected override void BindViewModel(BindingSet<ViewBase<CasinoChipPurchaseData>, CasinoChipPurchaseData> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<CasinoChipPurchaseData>, CasinoChipPurchaseData> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // Each kind binds the amount one time, so later changes in the view model do not

@@ -19,7 +19,7 @@ namespace RALVEREL.SlotCasino
         /// </summary>
         public override string PanelName => ChipsRedeemDialog.ChipsRedeemResult.RedeemComplete.ToString();
 
-        protected override void BindViewModel(BindingSet<ViewBase<ChipsRedeemDialog>, ChipsRedeemDialog> set)
+        protected override void BindRowFields(BindingSet<ViewBase<ChipsRedeemDialog>, ChipsRedeemDialog> set)
         {
             base.BindViewModel(set);
             

@@ -16,7 +16,7 @@ namespace RALVEREL.SlotCasino
         [SerializeField] private Text casinoChipsValueText;
         [SerializeField] private Button redeemButton;
 
-        protected override void BindViewModel(BindingSet<ViewBase<RedeemPopup>, RedeemPopup> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<RedeemPopup>, RedeemPopup> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // Both texts are one-way, so they follow the view model's strings and user edits never

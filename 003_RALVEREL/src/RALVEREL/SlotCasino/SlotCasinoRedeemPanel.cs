@@ -15,7 +15,7 @@ namespace RALVEREL.SlotCasino
         /// <summary>
         /// The labels bind one way, so the view model drives them and the view never writes back.
         /// </summary>
-        protected override void OnBind(BindingSet<ViewBase<CasinoChipExchangeController>, CasinoChipExchangeController> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<CasinoChipExchangeController>, CasinoChipExchangeController> bindingSet)
         {
             base.OnBind(bindingSet);
 

@@ -14,7 +14,7 @@ namespace RALVEREL.SlotCasino
 		/// </summary>
 		public override string PanelName => CasinoChipsView.ViewTab.CasinoChips.ToString();
 
-		protected override void BindData(BindingSet<ViewBase<FreeChipChargeView>, FreeChipChargeView> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<FreeChipChargeView>, FreeChipChargeView> bindingSet)
 		{
 			base.BindData(bindingSet);
 			// Clicking the redeem button runs the view model's RedeemCommand.

@@ -41,7 +41,7 @@ namespace RALVEREL.SlotCasino
             }
         }
 
-        protected override void RegisterBindings(BindingSet<PopupBase<CasinoChipsView>, CasinoChipsView> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<CasinoChipsView>, CasinoChipsView> bindingSet)
         {
             base.RegisterBindings(bindingSet);
         }

@@ -9,7 +9,7 @@ namespace RALVEREL.CyveRel.Avatar
         [SerializeField] private Button _customButton;
         public override string PanelName => AvatarPanelContentsType.Default.ToString();
 
-        protected override void BindData(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
+        protected override void BindRowFields(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
         {
             base.BindData(set);
             // The custom button is optional. When it is missing or destroyed, only the base

@@ -9,7 +9,7 @@ namespace RALVEREL.CyveRel.Citizenship
     {
         [SerializeField] private Button _confirmButton;
 
-        protected override void BindViewModel(BindingSet<ViewBase<CitizenshipChangeViewModel>, CitizenshipChangeViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<CitizenshipChangeViewModel>, CitizenshipChangeViewModel> bindingSet)
         {
             base.BindViewModel(bindingSet);
             // Base bindings go first, then a confirm button click runs ConfirmCommand on the view

@@ -17,7 +17,7 @@ namespace RALVEREL.InBox.SystemDetail
 
         public override string PanelName => PanelRegistry.PanelKind.SystemDetail.ToString();
 
-        protected override void OnBind(BindingSet<ViewBase<InBoxDetailViewModel>, InBoxDetailViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<InBoxDetailViewModel>, InBoxDetailViewModel> bindingSet)
         {
             // The base binding runs first so these bindings are added after the shared panel
             // bindings.

@@ -92,7 +92,7 @@ namespace Popup.Counter.Trade
         public override string PanelName => PanelCatalog.CounterPanelKind.Trade.ToString();
 
 
-        protected override void BindViewModel(BindingSet<ViewBase<ClubCounterViewModel>, ClubCounterViewModel> set)
+        protected override void BindRowFields(BindingSet<ViewBase<ClubCounterViewModel>, ClubCounterViewModel> set)
         {
             base.BindViewModel(set);
 

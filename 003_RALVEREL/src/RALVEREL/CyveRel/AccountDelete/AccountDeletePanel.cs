@@ -20,7 +20,7 @@ namespace RALVEREL.CyveRel.AccountDelete
         [SerializeField] private GameObjectWrapper _passwordGo;
         [SerializeField] private GameObjectWrapper _agreeGo;
         
-        protected override void BindControls(BindingSet<ViewBase<DeleteAccountViewModel>, DeleteAccountViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<DeleteAccountViewModel>, DeleteAccountViewModel> bindingSet)
         {
             base.BindControls(bindingSet);
             bindingSet.Bind(_policyButton).For(v => v.onClick).To(vm => vm.PolicyCommand);

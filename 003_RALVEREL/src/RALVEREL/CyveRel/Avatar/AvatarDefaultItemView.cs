@@ -13,7 +13,7 @@ namespace RALVEREL.CyveRel.Avatar
         [SerializeField] private UIAvatar _avatar = default;
         [SerializeField] private Button _button = default;
 
-        protected override void BindViewModel(BindingSet<ViewBase<AvatarItemViewModel>, AvatarItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<AvatarItemViewModel>, AvatarItemViewModel> bindingSet)
         {
             // Bindings are one-way, so the view never writes selection or image back to the view
             // model.

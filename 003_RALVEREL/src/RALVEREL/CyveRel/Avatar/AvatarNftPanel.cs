@@ -61,7 +61,7 @@ public class AvatarNftPanel : PanelBase<NftAvatarViewModel>
 		}
 	}
 
-	protected override void BindViews(BindingSet<ViewBase<NftAvatarViewModel>, NftAvatarViewModel> bindingSet)
+	protected override void BindRowFields(BindingSet<ViewBase<NftAvatarViewModel>, NftAvatarViewModel> bindingSet)
 	{
 		base.BindViews(bindingSet);
 		// One-way, so the panel only follows the view model's mode and never writes it back.

@@ -129,7 +129,7 @@ namespace RALVEREL.CyveRel.ChooseAvatar
 
         }
 
-        protected override void BindPopupCommands(BindingSet<PopupBase<AvatarSelectPopupViewModel>, AvatarSelectPopupViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<AvatarSelectPopupViewModel>, AvatarSelectPopupViewModel> bindingSet)
         {
             base.BindPopupCommands(bindingSet);
         

@@ -65,7 +65,7 @@ namespace RALVEREL.CyveRel.Citizenship
             }
         }
 
-        protected override void BindItemView(BindingSet<ViewBase<StatusItemView>, StatusItemView> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<StatusItemView>, StatusItemView> bindingSet)
         {
             // All bindings are one-way, so the view never writes selection or state back to the
             // view model.

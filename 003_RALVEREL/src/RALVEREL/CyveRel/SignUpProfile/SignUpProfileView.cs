@@ -22,7 +22,7 @@ namespace RALVEREL.CyveRel.SignUpProfile
         /// The base call comes first so that the view-model binding is in place before the avatar
         /// child is wired up.
         /// </summary>
-        protected override void jknimulorlv(SignupViewModel viewModel)
+        protected override void ApplyDataContext(SignupViewModel viewModel)
         {
             base.jknimulorlv(viewModel);
 

@@ -27,7 +27,7 @@ namespace RALVEREL.CyveRel.Choose
             }
         }
         
-        protected override void CreateBindings(BindingSet<ViewBase<ChooseItemViewModel>, ChooseItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ChooseItemViewModel>, ChooseItemViewModel> bindingSet)
         {
             bindingSet.Bind<IntegrationChooseItemView>(this).For(v => v.IsSelect).To(vm => vm.IsSelect)
                 .OneWay();

@@ -17,7 +17,7 @@ namespace RALVEREL.CyveRel.NickName.Reset
         [UnityEngine.SerializeField] private Button _confirmButton = default;
         [UnityEngine.SerializeField] private InputField _nickNameInput = null;
 
-        protected override void BindPanel(BindingSet<ViewBase<NicknameChangeView>, NicknameChangeView> bindSet)
+        protected override void BindRowFields(BindingSet<ViewBase<NicknameChangeView>, NicknameChangeView> bindSet)
         {
             // The base bindings are set up first, then this panel's own bindings are added.
             base.BindPanel(bindSet);

@@ -10,7 +10,7 @@ namespace RALVEREL.CyveRel.Password.Set
         [SerializeField] private Text _emailText;
         [SerializeField] private Button _confirmButton;
         
-        protected override void OnBindings(BindingSet<ViewBase<ResetPasswordPanel2>, ResetPasswordPanel2> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<ResetPasswordPanel2>, ResetPasswordPanel2> bindingSet)
         {
             base.OnBindings(bindingSet);
             

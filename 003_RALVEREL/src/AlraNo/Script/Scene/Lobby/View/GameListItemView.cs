@@ -33,7 +33,7 @@ namespace AlraNo.Script.Scene.Lobby.View {
             set => _clubNo = value;
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<ClubGameViewModel>, ClubGameViewModel> bindingSet) {
+        protected override void BindRowFields(BindingSet<ViewBase<ClubGameViewModel>, ClubGameViewModel> bindingSet) {
             bindingSet.Bind(this)
                 .For(v => v.GameData)
                 .To(vm => vm.Game)

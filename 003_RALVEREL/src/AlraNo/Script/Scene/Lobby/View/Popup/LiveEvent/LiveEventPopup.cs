@@ -71,7 +71,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
             }, viewModel.PanelViewModel);
         }
 
-        protected override void RegisterBindings(BindingSet<PopupBase<LiveTourViewModel>, LiveTourViewModel> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<LiveTourViewModel>, LiveTourViewModel> bindingSet)
         {
             base.RegisterBindings (bindingSet);
 

@@ -32,7 +32,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         #endregion
 
-        protected override void BindViewModel(BindingSet<ViewBase<LiveTourRegisterPopup>, LiveTourRegisterPopup> Bind)
+        protected override void BindRowFields(BindingSet<ViewBase<LiveTourRegisterPopup>, LiveTourRegisterPopup> Bind)
         {
             base.BindViewModel(Bind);
             // One-way binding, so the email text only follows the view model and is never written

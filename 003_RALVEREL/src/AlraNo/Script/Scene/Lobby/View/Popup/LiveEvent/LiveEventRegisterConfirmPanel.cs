@@ -37,7 +37,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         public override string PanelName => LiveTourViewModel.TourTab.RegisterConfirm.ToString();
 
-        protected override void BindData(BindingSet<ViewBase<LiveTourPurchaseViewModel>, LiveTourPurchaseViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<LiveTourPurchaseViewModel>, LiveTourPurchaseViewModel> bindingSet)
         {
             base.BindData(bindingSet);
             

@@ -63,7 +63,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info
 				}
 			}
 		}
-		protected override void BindProperties(BindingSet<PopupBase<TournamentPanelViewModel>, TournamentPanelViewModel> set)
+		protected override void OnCreateBindings(BindingSet<PopupBase<TournamentPanelViewModel>, TournamentPanelViewModel> set)
 		{
 			base.BindProperties(set);
 			set.Bind(_titleText)

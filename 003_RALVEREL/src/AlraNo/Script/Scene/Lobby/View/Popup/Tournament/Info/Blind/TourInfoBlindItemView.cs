@@ -22,7 +22,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Blind
         [SerializeField] private ColorThemeChange _anteColor;
         [SerializeField] private ColorThemeChange _minuteColor;
 
-        protected override void BindViewModel(BindingSet<ViewBase<BlindItemViewModel>, BlindItemViewModel> bindingSet) {
+        protected override void BindRowFields(BindingSet<ViewBase<BlindItemViewModel>, BlindItemViewModel> bindingSet) {
             bindingSet.Bind(_lvText).For(v => v.text).To(vm => vm.Lv).OneWay();
             bindingSet.Bind(_blindText).For(v => v.text).To(vm => vm.Blind).OneWay();
             bindingSet.Bind(_anteText).For(v => v.text).To(vm => vm.Ante).OneWay();

@@ -22,7 +22,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Blind
 
         public UITab Tab => _tab;
 
-        protected override void BindViewModel(BindingSet<ViewBase<TournamentBlindsView>, TournamentBlindsView> set)
+        protected override void BindRowFields(BindingSet<ViewBase<TournamentBlindsView>, TournamentBlindsView> set)
         {
             base.BindViewModel(set);
 

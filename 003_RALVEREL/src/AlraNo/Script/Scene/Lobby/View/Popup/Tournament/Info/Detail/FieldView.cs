@@ -133,7 +133,7 @@ public class FieldView : ViewBase<LabelViewModel>
 	{
 	}
 
-	protected override void OnViewModelChanged(LabelViewModel viewModel)
+	protected override void ApplyDataContext(LabelViewModel viewModel)
 	{
 		base.OnViewModelChanged(viewModel);
 		// A new binding set is created and built every time the view model changes.

@@ -76,7 +76,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
             set => _index = value;
         }
 
-        protected override void OnCreateBindings(BindingSet<ViewBase<TableSummaryView>, TableSummaryView> bindSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TableSummaryView>, TableSummaryView> bindSet)
         {
             bindSet.Bind(_tableNoText).For(v => v.text)
                 .To(vm => vm.TableNo).OneWay();

@@ -27,7 +27,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
         /// </summary>
         GameObject IPanelView.gameObject => base.gameObject;
 
-        protected override void BindViewModel(BindingSet<ViewBase<TournamentPlayerListPresenter>, TournamentPlayerListPresenter> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TournamentPlayerListPresenter>, TournamentPlayerListPresenter> bindingSet)
         {
             base.BindViewModel(bindingSet);
 

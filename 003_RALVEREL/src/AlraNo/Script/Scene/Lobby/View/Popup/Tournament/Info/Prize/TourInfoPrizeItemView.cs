@@ -18,7 +18,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Prize
         /// <summary>
         /// All bindings are one-way, so this row never writes back to the view model.
         /// </summary>
-        protected override void BindData(BindingSet<ViewBase<TourPrizeItemViewModel>, TourPrizeItemViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<TourPrizeItemViewModel>, TourPrizeItemViewModel> bindingSet)
         {
             bindingSet.Bind<Text>(_rankText).For(v => v.text).To<ObsProperty<string>>(vm => vm.Rank).OneWay();
             bindingSet.Bind<Text>(_prizeText).For(v => v.text).To<ObsProperty<string>>(vm => vm.Prize).OneWay();

@@ -50,7 +50,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Prize
             }
         }
 
-        protected override void BindViewModel(BindingSet<ViewBase<TournamentPayoutViewModel>, TournamentPayoutViewModel> bindingset)
+        protected override void BindRowFields(BindingSet<ViewBase<TournamentPayoutViewModel>, TournamentPayoutViewModel> bindingset)
         {
             base.BindViewModel(bindingset);
             bindingset.Bind(_payoutButton).For(v => v.onClick).To(vm => vm.PayoutStructureCommand);

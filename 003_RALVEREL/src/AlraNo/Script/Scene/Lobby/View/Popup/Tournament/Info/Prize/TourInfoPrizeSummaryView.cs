@@ -7,7 +7,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Prize
 {
     public class TourInfoPrizeSummaryView : ViewBase<TournamentPayoutViewModel>
     {
-        protected override void BindViewModel(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TournamentPayoutViewModel>, TournamentPayoutViewModel> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TournamentPayoutViewModel>, TournamentPayoutViewModel> bindingSet)
         {
             // Exactly which of these three roots is visible depends on the view model flags; all
             // bindings are one-way, so the view never writes back.
