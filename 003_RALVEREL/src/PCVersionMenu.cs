@@ -116,7 +116,7 @@ public class PCVersionMenu : ViewBase<TableTitleViewModel>
 
     protected override void ApplyDataContext(TableTitleViewModel viewModel)
     {
-        base.jknimulorlv(viewModel);
+        base.ApplyDataContext(viewModel);
         // Binding enables input only. The alpha set to 0 in Awake is not raised here.
         _bodyCanvasGroup.interactable = true;
         _bodyCanvasGroup.blocksRaycasts = true;

@@ -15,9 +15,9 @@ namespace RALVEREL
 
         [SerializeField] private BBJCustomizationBlindFitterPanel _panel;
 
-        protected override void OnViewModelSet(BlindFilterViewModel viewModel)
+        protected override void onChangeViewModel(BlindFilterViewModel viewModel)
         {
-            base.OnViewModelSet(viewModel);
+            base.onChangeViewModel(viewModel);
 
             _panel.SetViewModel(viewModel.ScrollViewModel);
         }
@@ -33,7 +33,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<BlindFilterViewModel>, BlindFilterViewModel> bindingSet)
         {
-            base.BindConfirmButton(bindingSet);
+            base.OnCreateBindings(bindingSet);
 
             // One-way bind: confirm clicks run ConfirmCommand, and nothing flows back to the
             // button.

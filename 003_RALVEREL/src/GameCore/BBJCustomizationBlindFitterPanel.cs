@@ -15,7 +15,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<MaxBlindSelector>, MaxBlindSelector> set)
         {
-            base.BindViewModel(set);
+            base.BindRowFields(set);
 
             // One-way bindings, so the text follows the view model and is never written back.
             set.Bind(_textMinBlind).For(v => v.text).To(vm => vm.MinBlindDisplay).OneWay();

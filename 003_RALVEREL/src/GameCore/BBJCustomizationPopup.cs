@@ -24,9 +24,9 @@ namespace RALVEREL
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand).OneWay();
         }
 
-        protected override void AddBindExcludingChild(ClubJackpotRulePopup viewModel)
+        protected override void onChangeViewModel(ClubJackpotRulePopup viewModel)
         {
-            base.AddBindExcludingChild(viewModel);
+            base.onChangeViewModel(viewModel);
             // Child views get the view model here rather than through the binding set, so they
             // must receive it whenever the popup's own bindings are added.
             _triggersView.SetViewModel(viewModel);

@@ -35,7 +35,7 @@ namespace RALVEREL
 		protected override void OnCreateBindings(BindingSet<PopupBase<SelectionDialog>, SelectionDialog> bindingSet)
 		{
 			// The base bindings are set up before the controls of this popup.
-			base.BindPopupControls(bindingSet);
+			base.OnCreateBindings(bindingSet);
 			bindingSet.Bind(_title).For((Expression<Func<Text, string>>)((Text v) => v.text)).To((Expression<Func<SelectionDialog, string>>)((SelectionDialog vm) => vm.Title))
 				.OneWay();
 			// The button's click event is bound to the view model's confirm command, so a click

@@ -25,9 +25,9 @@ namespace RALVEREL
         public UITab ReadTabAlternate() => _tab;
 
 
-        protected override void OnViewModelSetted(BBJInformationViewModel viewModel)
+        protected override void ApplyDataContext(BBJInformationViewModel viewModel)
         {
-            base.OnViewModelSetted(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // Forwards only the payouts part of the model to the child view.
             _payoutsView.SetViewModel(viewModel.Payouts);

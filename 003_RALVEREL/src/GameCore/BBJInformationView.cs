@@ -28,7 +28,7 @@ namespace RALVEREL
 
 		protected override void ApplyDataContext(BBJInformationViewModel viewModel)
 		{
-			base.OnBindingViewModel(viewModel);
+			base.ApplyDataContext(viewModel);
 			_banner.SetViewModel(viewModel.Banner);
 			_winners.SetViewModel(viewModel.Winners);
 			_rules.SetViewModel(viewModel);

@@ -18,9 +18,9 @@ namespace RALVEREL
         [SerializeField]
         private UISimpleKeyPad_Number _keyPad;
 
-        protected override void OnViewModelSet(ClubPanel viewModel)
+        protected override void onChangeViewModel(ClubPanel viewModel)
         {
-            base.OnViewModelSet(viewModel);
+            base.onChangeViewModel(viewModel);
 
             // The keypad shows the club's chip currency name. It is cleared so an amount from an
             // earlier view model does not carry over.
@@ -31,7 +31,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<ClubPanel>, ClubPanel> bindingSet)
         {
-            base.RegisterBindings(bindingSet);
+            base.OnCreateBindings(bindingSet);
             
             bindingSet.Bind(_keyPad).For(v => v.onComplete).To((vm) => vm.KeyPadCompleteCommand);
         }

@@ -117,9 +117,9 @@ namespace RALVEREL
         /// Caches the club number for later draws. Any draw made before this runs uses _clubNo's
         /// default of 0.
         /// </summary>
-        protected override void jknimulorlv(SelectableItemViewModel viewModel)
+        protected override void ApplyDataContext(SelectableItemViewModel viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.ApplyDataContext(viewModel);
             this._clubNo = viewModel.Club.ClubNo;
         }
 

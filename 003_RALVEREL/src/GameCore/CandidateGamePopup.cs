@@ -16,9 +16,9 @@ namespace RALVEREL
 
         public override PopupType2 PopupType { get { return PopupType2.SendTicketCandidateGame; } }
 
-        protected override void jknimulorlv(CandidateGamePopupModel viewModel)
+        protected override void onChangeViewModel(CandidateGamePopupModel viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.onChangeViewModel(viewModel);
             // Only the tab matching Panel gets a view model, so the other tab stays unbound. Any
             // other Panel value throws.
             switch (viewModel.Panel.Value)
@@ -40,7 +40,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<CandidateGamePopupModel>, CandidateGamePopupModel> bindingSet)
         {
-            base.rqwhklmvuqk(bindingSet);
+            base.OnCreateBindings(bindingSet);
             // The title follows the model's Title one way.
             bindingSet.Bind(this._titleText).For(v => v.text).To(v => v.Title).OneWay();
         }

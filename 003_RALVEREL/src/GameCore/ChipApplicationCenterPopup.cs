@@ -59,7 +59,7 @@ namespace RALVEREL
 
 		protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindingSet)
 		{
-			base.OnBind(bindingSet);
+			base.OnCreateBindings(bindingSet);
 			bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ApplicationCommand);
 			bindingSet.Bind(_chipInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.ChipInput).TwoWay();
 			bindingSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();

@@ -32,9 +32,9 @@ namespace RALVEREL
             bindingSet.Bind(_selectToggle).For(v => v.interactable).To(vm => vm.IsData).OneWay();
         }
 
-        protected override void OnDataContextChanged(ClubMemberSelectItem viewModel)
+        protected override void ApplyDataContext(ClubMemberSelectItem viewModel)
         {
-            base.OnDataContextChanged(viewModel);
+            base.ApplyDataContext(viewModel);
             // Avatar is not bound in the binding set, so it is pushed by hand on each context
             // change, after the base has set the new context.
             _clubMemberBasic.UIAvatar.SetViewModel(viewModel.Avatar);

@@ -29,9 +29,9 @@ namespace RALVEREL
         /// Each child view gets its own sub view model, then the ticket and voucher tabs are bound
         /// to the panel controller in that order.
         /// </summary>
-        protected override void OnBindingCreated(ClubPanel2 vm)
+        protected override void ApplyDataContext(ClubPanel2 vm)
         {
-            base.OnBindingCreated(vm);
+            base.ApplyDataContext(vm);
             
             _clubChipView.SetViewModel(vm.ClubChipVM);
             _ticket.SetViewModel(vm.Ticket);

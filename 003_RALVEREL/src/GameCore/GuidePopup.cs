@@ -72,7 +72,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<ListPanelModel>, ListPanelModel> set)
         {
-            base.CreateBindings(set);
+            base.OnCreateBindings(set);
             set.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneTime();
             // Bindings are OneTime, so Items and PanelHeight are set once from the view model.
             set.Bind(this).For(v => v.Items).To(vm => vm.Items).OneTime();

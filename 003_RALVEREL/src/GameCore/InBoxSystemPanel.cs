@@ -21,7 +21,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<InboxPresenter>, InboxPresenter> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
 
             // Ties the presenter's resize request to the redraw handler below.
             bindingSet.Bind(this).For(v => v.OnResizeRequested).To(vm => vm.ResizeRequest);

@@ -19,7 +19,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<NoteEditViewModel>, NoteEditViewModel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.OnCreateBindings(bindingSet);
             bindingSet.Bind<UnityEngine.UI.Text>(_title).For<string>((Text v) => v.text).To<string>((NoteEditViewModel vm) => vm.NickName).OneWay();
             // Two-way, so typing updates Note on each change and view-model changes refill the
             // field.

@@ -19,7 +19,7 @@ namespace RALVEREL
 		/// </summary>
 		protected override void OnCreateBindings(BindingSet<PopupBase<FullscreenPopupArgs>, FullscreenPopupArgs> bindingSet)
 		{
-			base.RegisterBindings(bindingSet);
+			base.OnCreateBindings(bindingSet);
 			// Two-way binding that listens on onValueChanged, so every keystroke writes back to
 			// FullName, not only the end of editing.
 			bindingSet.Bind((GGInputField) this._fullNameArea.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.FullName)).TwoWay();

@@ -45,9 +45,9 @@ namespace RALVEREL
             }
         }
 
-        protected override void OnBindViewModel(T viewModel)
+        protected override void ApplyDataContext(T viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             // Runs after base binding, so any size change made while binding is undone.
             FixRectTransformSizeDelta();
         }

@@ -24,9 +24,9 @@ namespace RALVEREL
             }
         }
 
-        protected override void updateViews(T scrollData)
+        protected override void ApplyDataContext(T scrollData)
         {
-            base.updateViews(scrollData);
+            base.ApplyDataContext(scrollData);
             // Forces layout right after binding data so the fitted size is current before the
             // scroll view reads it.
             LayoutRebuilder.ForceRebuildLayoutImmediate(rectTransform);

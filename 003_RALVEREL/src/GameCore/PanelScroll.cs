@@ -151,7 +151,7 @@ namespace RALVEREL
 
         protected override void ApplyDataContext(PanelScrollController m)
         {
-            base.EntitySetter(m);
+            base.ApplyDataContext(m);
 
             // The handler is added each time an entity is set, so it can run more than once per
             // refresh if entities are replaced. After the items are rebuilt, tabs for panels the

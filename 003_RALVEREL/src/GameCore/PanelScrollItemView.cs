@@ -19,13 +19,13 @@ namespace RALVEREL
             _panelView = GetComponentInChildren<IGameObjectHost>(true).gameObject;
         }
 
-        protected override void OnSetDataContext(PanelScrollItem value)
+        protected override void ApplyDataContext(PanelScrollItem value)
         {
             // The same data context is skipped so the panel's view model is not set again.
             if (this.GetDataContext() == value)
                 return;
 
-            base.OnSetDataContext(value);
+            base.ApplyDataContext(value);
 
             _panelView.GetComponent<IGameObjectHost>().SetViewModel(value.Data.PanelVM);
         }

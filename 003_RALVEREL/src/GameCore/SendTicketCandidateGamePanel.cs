@@ -9,7 +9,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<TicketCandidateListViewModel>, TicketCandidateListViewModel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // The confirm button's click runs the view model's ConfirmCommand.
             bindingSet.Bind(_confirmButton)
                 .For(v => v.onClick)

@@ -84,7 +84,7 @@ namespace RALVEREL
         protected override void BindRowFields(BindingSet<ViewBase<TicketSendViewModel>, TicketSendViewModel>
             set)
         {
-            base.BindViewModel(set);
+            base.BindRowFields(set);
     
             // Multi-member mode is derived solely from SingleMemberModel being null, so a view
             // model with one selected member must set that model or the count layout is shown
@@ -144,9 +144,9 @@ namespace RALVEREL
                 .To(vm => vm.ConfirmCommand);
         }
 
-        protected override void RefreshData(TicketSendViewModel model)
+        protected override void ApplyDataContext(TicketSendViewModel model)
         {
-            base.RefreshData(model);
+            base.ApplyDataContext(model);
             
             // The club chip view is given its own view model here rather than through a binding.
             _clubChip.SetViewModel(model.ClubChipVM);

@@ -19,7 +19,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<SendTicketPopup2>, SendTicketPopup2> bSet)
         {
-            base.OnBind(bSet);
+            base.OnCreateBindings(bSet);
 
             bSet.Bind<Text>(_titleText)
                 .For(v => v.text)
@@ -27,9 +27,9 @@ namespace RALVEREL
                 .OneTime();
         }
 
-        protected override void OnCreate(SendTicketPopup2 pc)
+        protected override void onChangeViewModel(SendTicketPopup2 pc)
         {
-            base.OnCreate(pc);
+            base.onChangeViewModel(pc);
             // Tab order is fixed by index: 0 member, 1 confirm, 2 ticket. Reordering the panels in
             // the prefab changes which view model each tab receives.
             _tabPanels[0].BindingPanel.SetViewModel(pc.MemberVM);

@@ -38,9 +38,9 @@ namespace RALVEREL
             ClosePopup();
         }
 
-        protected override void OnBindingInfo(SignUpWebView viewModel)
+        protected override void onChangeViewModel(SignUpWebView viewModel)
         {
-            base.OnBindingInfo(viewModel);
+            base.onChangeViewModel(viewModel);
             foreach (var tabPanel in _tabPanels)
             {
                 tabPanel.BindingPanel.SetViewModel(viewModel);

@@ -92,9 +92,9 @@ namespace RALVEREL
         {
             _tableInfo.Release();
         }
-        protected override void jknimulorlv(CasinoGameEntry tableInfo)
+        protected override void ApplyDataContext(CasinoGameEntry tableInfo)
         {
-            base.jknimulorlv(tableInfo);
+            base.ApplyDataContext(tableInfo);
             
             _tableInfo = tableInfo;
             // The panel gets the entry's view model only after the base setup has run and the

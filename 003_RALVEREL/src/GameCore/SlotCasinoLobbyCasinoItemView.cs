@@ -17,9 +17,9 @@ namespace RALVEREL
         private long _betMin;
         private long _betMax;
 
-        protected override void CreateBindings(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet)
         {
-            base.CreateBindings(bindingSet);
+            base.BindRowFields(bindingSet);
             // Both bounds are bound one-way, so each setter may run before the other bound has
             // arrived and briefly show a stale half.
             bindingSet.Bind(this).For(v => v.BetMin).To(vm => vm.BetMin).OneWay();

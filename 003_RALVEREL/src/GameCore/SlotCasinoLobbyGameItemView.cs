@@ -20,7 +20,7 @@ namespace RALVEREL
         /// </summary>
         protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoLobbyGameItem>, SlotCasinoLobbyGameItem> bindingSet)
         {
-            base.CreateBindings(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(_lobbyImage).For(v => v.Url).To(vm => vm.ImageUrl).OneWay();
             // The maintenance overlay's active state follows OnMaintenance directly.
             bindingSet.Bind(_maintenanceImage).For(v => v.Active).To(vm => vm.OnMaintenance).OneWay();

@@ -22,9 +22,9 @@ namespace RALVEREL
         /// <summary>
         /// Runs the base first so the grid is bound before the cover receives the same view model.
         /// </summary>
-        protected override void OnViewModelChanged(SlotCasinoListPresenter viewModel)
+        protected override void ApplyDataContext(SlotCasinoListPresenter viewModel)
         {
-            base.OnViewModelChanged(viewModel);
+            base.ApplyDataContext(viewModel);
             _maintenanceObj.SetViewModel(viewModel);
         }
 
@@ -44,7 +44,7 @@ namespace RALVEREL
         protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> bindingSet)
         {
             // Base bindings are registered first, and the ones below are added to the same set.
-            base.BindData(bindingSet);
+            base.BindRowFields(bindingSet);
 
             // One-way only: the cover follows the lobby maintenance flag and never writes back.
             bindingSet.Bind<SlotCasinoMaintenanceView>(this._maintenanceObj)

@@ -62,7 +62,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<GameTypeListViewModel>, GameTypeListViewModel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // One-way, so the setter runs on each view-model change and keeps the expand size in
             // step.
             bindingSet.Bind<RALVEREL.SmartHUDGameTypeDropDown>(this).For<GameTypeStageItem>((SmartHUDGameTypeDropDown v) => v.Current).To<GameTypeStageItem>((GameTypeListViewModel vm) => vm.Current).OneWay();

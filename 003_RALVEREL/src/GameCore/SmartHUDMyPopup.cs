@@ -14,11 +14,11 @@ namespace RALVEREL
 
 		public override PopupType2 PopupType => PopupType2.InGameSmartHUDMyProfile;
 
-		protected override void _SetViewModel(PlayerStatsViewModel viewModel)
+		protected override void onChangeViewModel(PlayerStatsViewModel viewModel)
 		{
 			// The base binding runs first, so the popup holds its view model before any child view
 			// is wired.
-			base._SetViewModel(viewModel);
+			base.onChangeViewModel(viewModel);
 			_viewHolder.UiAvatar.SetViewModel(viewModel.AvatarModel);
 			_viewHolder.UiVpip.SetViewModel(viewModel.VpipModel);
 

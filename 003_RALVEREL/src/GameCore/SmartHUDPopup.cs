@@ -49,11 +49,11 @@ namespace RALVEREL
             }
         }
 
-        protected override void OnViewModelSet(PlayerProfilePanel vm)
+        protected override void onChangeViewModel(PlayerProfilePanel vm)
         {
             // Sub-views get their models after the base setup, and several of them take the whole
             // panel model rather than a child model.
-            base.OnViewModelSet(vm);
+            base.onChangeViewModel(vm);
             _viewHolder.UiAvatar.SetViewModel(vm.AvatarModel);
             _viewHolder.UiVpip.SetViewModel(vm.VpipModel);
             _viewHolder.NicknameHistory.SetViewModel(vm);
@@ -69,7 +69,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<PlayerProfilePanel>, PlayerProfilePanel> set)
         {
-            base.RegisterBindings(set);
+            base.OnCreateBindings(set);
             // Each toggle has two bindings: a two-way one that keeps isOn in step with the blocked
             // flag, and one that also sends every value change to the toggle command.
             set.Bind(_toggleBlockChat)

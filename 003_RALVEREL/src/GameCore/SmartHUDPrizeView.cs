@@ -131,7 +131,7 @@ namespace RALVEREL
         /// </summary>
         protected override void ApplyDataContext(PlayerStatsViewModel viewModel)
         {
-            base.onBindModel(viewModel);
+            base.ApplyDataContext(viewModel);
             _prizeGuidButton.SetViewModel(viewModel.PrizeGuide);
         }
     }

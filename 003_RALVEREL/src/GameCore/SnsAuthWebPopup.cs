@@ -14,7 +14,7 @@ namespace RALVEREL
 
 		protected override void OnCreateBindings(BindingSet<PopupBase<DeepLinkWebView>, DeepLinkWebView> bindingSet)
 		{
-			base.CreateBindings(bindingSet);
+			base.OnCreateBindings(bindingSet);
 
 			// Cancel closes through the view model's command, so its close handling runs.
 			bindingSet.Bind(_cancelButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
@@ -26,9 +26,9 @@ namespace RALVEREL
 			bindingSet.Bind(_facebookGo).For(v => v.Active).ToExpression(vm => vm.SnsType == LoginProvider.facebook).OneTime();
 		}
 
-		protected override void OnBindData(DeepLinkWebView viewModel)
+		protected override void onChangeViewModel(DeepLinkWebView viewModel)
 		{
-			base.OnBindData(viewModel);
+			base.onChangeViewModel(viewModel);
 
 			// Every tab panel binds to this popup's view model, so the tabs share its state.
 			foreach (var tabPanel in _tabPanels)

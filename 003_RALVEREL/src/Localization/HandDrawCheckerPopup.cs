@@ -26,7 +26,7 @@ namespace Localization {
         
         protected override void OnCreateBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
         {
-            base.OnRequestBindings(b);
+            base.OnCreateBindings(b);
 
             // TwoWay keeps each input field and its view-model string in step, so ComputeEquities
             // always reads the current text.

@@ -17,7 +17,7 @@ namespace Localization {
         protected override void OnCreateBindings(BindingSet<RALVEREL.PopupBase<CsvImportPanel>, CsvImportPanel> bindingSet) {
             // The base binding runs first so the popup's shared bindings exist before these
             // controls are added.
-            base.OnBind(bindingSet);
+            base.OnCreateBindings(bindingSet);
             
             bindingSet.Bind(_uploadButton).For(v => v.onClick).To(vm => vm.ClickUploadCommand).OneWay();
             bindingSet.Bind(_loadInternalButton).For(v => v.onClick).To(vm => vm.ClickLoadInternalCommand).OneWay();

@@ -84,7 +84,7 @@ namespace RALVEREL {
         /// The base step runs first, and then the splash image load is started on the presenter.
         /// </summary>
         protected override void ApplyDataContext(SplashScenePresenter viewModel) {
-            base._loadAfter(viewModel);
+            base.ApplyDataContext(viewModel);
             viewModel.LoadSplashImage();
         }
     }

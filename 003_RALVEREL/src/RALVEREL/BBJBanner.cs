@@ -66,7 +66,7 @@ namespace RALVEREL
 
         protected override void ApplyDataContext(ClubActionButton viewModel)
         {
-            base.OnViewModelSet(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // Set before UpdateBtn so the unit lookup uses this club.
             _clubNo = viewModel.Club.ClubNo;

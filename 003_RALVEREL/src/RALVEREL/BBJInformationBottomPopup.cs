@@ -13,9 +13,9 @@ namespace RALVEREL
          * ******************************************/
         public int ClubNo { get; private set; }
           
-        protected override void SetBinding(BBJInformationViewModel vm)
+        protected override void onChangeViewModel(BBJInformationViewModel vm)
         {
-            base.SetBinding(vm);
+            base.onChangeViewModel(vm);
             // Cached from the view model on each binding so callers can find which club this popup
             // currently shows.
             ClubNo = vm.Club.ClubNo;

@@ -22,9 +22,9 @@ namespace RALVEREL
         /// The base setup runs first, then the trigger sub-view is bound to the Triggers model of
         /// the same view model.
         /// </summary>
-        protected override void OnSetViewModel(BBJInformationViewModel viewModel)
+        protected override void ApplyDataContext(BBJInformationViewModel viewModel)
         {
-            base.OnSetViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             _triggersView.SetViewModel(viewModel.Triggers);
         }
 

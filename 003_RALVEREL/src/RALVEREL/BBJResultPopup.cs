@@ -27,9 +27,9 @@ namespace RALVEREL
             base.ClosePopup(immediately);
         }
 
-        protected override void OnSetViewModel(JackpotShareDialog viewModel)
+        protected override void onChangeViewModel(JackpotShareDialog viewModel)
         {
-            base.OnSetViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
 
             _winnerPanel.SetViewModel(viewModel.Winner);
             _opponentPanel.SetViewModel(viewModel.Opponent);
@@ -38,7 +38,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<JackpotShareDialog>, JackpotShareDialog> bindingSet)
         {
-            base.BindShareFields(bindingSet);
+            base.OnCreateBindings(bindingSet);
             bindingSet.Bind(_shareObj).For(v => v.Active).To(vm => vm.ShowShare).OneWay();
             // The confirm button is bound to sharing, not to closing.
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ShareCommand);

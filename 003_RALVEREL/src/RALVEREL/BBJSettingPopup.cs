@@ -12,7 +12,7 @@ namespace RALVEREL
 		[UnityEngine.SerializeField] private BBJTriggerView _triggers;
 		[UnityEngine.SerializeField] private BBJPayoutsView _payouts;
 
-		protected override void SetViewModel(ClubJackpotViewModel viewModel)
+		protected override void onChangeViewModel(ClubJackpotViewModel viewModel)
 		{
 			// The base popup gets the whole view model before the banner, menu, trigger and payout
 			// views get their parts.

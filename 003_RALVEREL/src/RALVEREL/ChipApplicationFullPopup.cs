@@ -28,7 +28,7 @@ namespace RALVEREL
         /// </summary>
         protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
         {
-            base.CreateBindings(bindSet);
+            base.OnCreateBindings(bindSet);
             
             bindSet.Bind(_keypad).For(v => v.onComplete).To(vm => vm.ApplicationCommand);
             bindSet.Bind(_keypad).For(v => v.onChangeValue).To(vm => vm.OnChangeKeyPadCommand);

@@ -39,9 +39,9 @@ namespace RALVEREL
             inBinding.Bind(_rejectButton).For(v => v.onClick).To(vm => vm.RejectCommand);
         }
 
-        protected override void OnDataNotify(ChipRequestPagingModel inItemViewModel)
+        protected override void ApplyDataContext(ChipRequestPagingModel inItemViewModel)
         {
-            base.OnDataNotify(inItemViewModel);
+            base.ApplyDataContext(inItemViewModel);
             // The avatar is updated here on every data change, as it is set directly rather than
             // through a binding.
             _avatarUi.SetViewModel(inItemViewModel.Avatar);

@@ -53,13 +53,13 @@ namespace RALVEREL
 			return this._tab;
 		}
 
-		protected override void BindViewModel(ClubChipRequestViewModel viewModel)
+		protected override void ApplyDataContext(ClubChipRequestViewModel viewModel)
 		{
 			// The context holds the view model so the toggle's check delegate can read
 			// RequestMarker when the toggle is clicked, not only when it is bound.
 			CounterChipRequestPanel.ChipRequestFilterContext context = new CounterChipRequestPanel.ChipRequestFilterContext();
 			context.viewModel = viewModel;
-			base.BindViewModel(context.viewModel);
+			base.ApplyDataContext(context.viewModel);
 			this._clubChipView.SetViewModel(context.viewModel.ClubChipVM);
 			// A change is allowed only while the request marker is not set. The selected argument
 			// is ignored.

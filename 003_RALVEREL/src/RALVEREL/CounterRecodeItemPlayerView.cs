@@ -39,9 +39,9 @@ namespace RALVEREL
             bindingSet.Bind(_memberClubGo).For(v => v.Active).ToExpression(vm => !string.IsNullOrWhiteSpace(vm.MemberClubName)).OneWay();
         }
         
-        protected override void OnSetViewModel(RecodeItemViewModel viewModel)
+        protected override void ApplyDataContext(RecodeItemViewModel viewModel)
         {
-            base.OnSetViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             _avatarLeftUi.SetViewModel(viewModel.Member);
         }
 

@@ -14,9 +14,9 @@ namespace RALVEREL
 
         public override PopupType2 PopupType => PopupType2.ForgotPassword;
 
-        protected override void jknimulorlv(ChangePasswordWebPage viewModel)
+        protected override void onChangeViewModel(ChangePasswordWebPage viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.onChangeViewModel(viewModel);
             foreach (TabPanel tabPanel in _tabPanels)
             {
                 tabPanel.BindingPanel.SetViewModel(viewModel);

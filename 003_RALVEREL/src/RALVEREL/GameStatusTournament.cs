@@ -65,7 +65,7 @@ namespace RALVEREL
 
         protected override void ApplyDataContext(TournamentInfoViewModel viewModel)
         {
-            base.OnViewModelUpdated(viewModel);
+            base.ApplyDataContext(viewModel);
             _shrunk.SetViewModel(viewModel);
             _expanded.SetViewModel(viewModel);
         }

@@ -333,9 +333,9 @@ namespace RALVEREL
         /// The table view model is stored before any controller is initialized, because every
         /// Initialize(this) reads _tableInfo through this view.
         /// </summary>
-        protected override void _OnInit(HoldemTableViewModel viewModel)
+        protected override void ApplyDataContext(HoldemTableViewModel viewModel)
         {
-            base._OnInit(viewModel);
+            base.ApplyDataContext(viewModel);
             _tableInfo = viewModel;
             // Existing dispose listeners are removed so a re-init never calls OnFinalize twice.
             _tableInfo.onDispose.RemoveAllListeners();

@@ -11,7 +11,7 @@ namespace RALVEREL
 
 		protected override void BindRowFields(BindingSet<ViewBase<ClubInboxListPresenter>, ClubInboxListPresenter> bindingSet)
 		{
-			base.BindViewModel(bindingSet);
+			base.BindRowFields(bindingSet);
 			bindingSet.Bind<InBoxClubPanel>(this).For(v => v.OnResizeRequest).To<InteractionRequest>(vm => vm.ResizeRequest);
 		}
 

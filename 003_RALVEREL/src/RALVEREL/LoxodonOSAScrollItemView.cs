@@ -28,7 +28,7 @@ namespace RALVEREL
 
         protected override void ApplyDataContext(T viewModel)
         {
-            base.OnViewModelBind(viewModel);
+            base.ApplyDataContext(viewModel);
             if (viewModel != null)
                 ViewType = ((IClickableItem)viewModel).ViewType;
         }

@@ -24,7 +24,7 @@ namespace RALVEREL
 
         protected override void OnCreateBindings(BindingSet<PopupBase<InfoPopupModel>, InfoPopupModel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.OnCreateBindings(bindingSet);
             // The confirm button runs the view model's close command, so closing goes through the
             // view model and not straight through the view.
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand).OneWay();

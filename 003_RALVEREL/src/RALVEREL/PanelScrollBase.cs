@@ -27,7 +27,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // The scroll binds its items to the same binding set, so it must exist before binding
             // runs.
             _scroll.Binding(bindingSet);

@@ -16,7 +16,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet)
         {
-            base.BindData(bindingSet);
+            base.BindRowFields(bindingSet);
 
             if (UnityExtensions.IsValid(_scroll))
             {

@@ -88,9 +88,9 @@ namespace RALVEREL
             return _itemModel;
         }
         
-        protected override void BindViewModel(ClubMemberItem viewModel)
+        protected override void ApplyDataContext(ClubMemberItem viewModel)
         {
-            base.BindViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             // The avatar has its own view model, so it is bound here apart from the binding set.
             _avatar.SetViewModel(viewModel.Avatar);
         }

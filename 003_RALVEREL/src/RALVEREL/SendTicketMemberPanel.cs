@@ -96,7 +96,7 @@ namespace RALVEREL
 
         protected override void BindRowFields(BindingSet<ViewBase<ClubSendTicketViewModel>, ClubSendTicketViewModel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // Two-way binding: typing updates SearchText through onValueChanged, and changes to
             // SearchText in the view model rewrite the field.
             bindingSet.Bind(_searchInput).For((InputField v) => v.text, (InputField v) => v.onValueChanged).To((ClubSendTicketViewModel vm) => vm.SearchText)
@@ -109,9 +109,9 @@ namespace RALVEREL
                 .OneWay();
         }
 
-        protected override void ChangeViewModelData(ClubSendTicketViewModel viewModel)
+        protected override void ApplyDataContext(ClubSendTicketViewModel viewModel)
         {
-            base.ChangeViewModelData(viewModel);
+            base.ApplyDataContext(viewModel);
             // The filter and chip views receive their own sub view models here, so they follow any
             // view model swap done by the base class.
             _filter.SetViewModel(viewModel.Filter);

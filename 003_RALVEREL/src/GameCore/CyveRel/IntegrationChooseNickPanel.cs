@@ -13,7 +13,7 @@ namespace RALVEREL.CyveRel
         /// </summary>
         protected override void BindRowFields(BindingSet<ViewBase<NickSelectorPanel>, NickSelectorPanel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(_continueButton).For(v => v.onClick).To(vm => vm.ContinueChooseCommand);
         }
 

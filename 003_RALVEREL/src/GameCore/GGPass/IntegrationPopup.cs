@@ -30,9 +30,9 @@ namespace RALVEREL.CyveRel
             }
         }
 
-        protected override void OnBindViewModel(IntegrationViewModel viewModel)
+        protected override void onChangeViewModel(IntegrationViewModel viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
 
             // Exactly four tab panels are expected; fewer in _tabPanels throws out of range.
             for (var i = 0; i < 4; ++i)

@@ -106,9 +106,9 @@ namespace RALVEREL.SlotCasino
             closeButton.onClick.RemoveListener(OnClickClose);
         }
         
-        protected override void Activated(CasinoChipPurchaseData source)
+        protected override void onChangeViewModel(CasinoChipPurchaseData source)
         {
-            base.Activated(source);
+            base.onChangeViewModel(source);
 
             // Every tab panel must be a SlotCasinoCompletePanel, or this cast throws. Only the
             // first panel whose name matches is bound.

@@ -10,9 +10,9 @@ namespace RALVEREL.SlotCasino
         public override PopupType2 PopupType
             => PopupType2.SlotCasinoRedeemComplete;
 
-        protected override void OnBindViewModel(ChipsRedeemDialog viewModel)
+        protected override void onChangeViewModel(ChipsRedeemDialog viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
 
             _tabPanels[0].BindingPanel.SetViewModel(viewModel);
         }

@@ -16,9 +16,9 @@ namespace Popup.Counter
         [UnityEngine.SerializeField]
         private RALVEREL.GameObjectWrapper _requestChipNotify;
 
-        protected override void jknimulorlv(PanelCatalog viewModel)
+        protected override void onChangeViewModel(PanelCatalog viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.onChangeViewModel(viewModel);
             // The scroll takes the sub view model after the base has applied the catalog.
             this._panelScroll.SetViewModel(viewModel.ScrollVM);
         }
@@ -34,7 +34,7 @@ namespace Popup.Counter
 
         protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.PopupBase<PanelCatalog>, PanelCatalog> bindingSet)
         {
-            base.BindViews(bindingSet);
+            base.OnCreateBindings(bindingSet);
             // One-way bindings update the view from the view model only.
             bindingSet.Bind(this._titleText).For((System.Linq.Expressions.Expression<Func<UnityEngine.UI.Text, string>>)(v => v.text)).To((System.Linq.Expressions.Expression<Func<PanelCatalog, string>>)(v => v.Title)).OneWay();
             // The notice shows only while the club's request-chip notification is true.

@@ -13,7 +13,7 @@ namespace RALVEREL.CyveRel
         /// </summary>
         protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<IntegrationViewModel>, IntegrationViewModel> bindingset)
         {
-            base.BindContinueButton(bindingset);
+            base.BindRowFields(bindingset);
 
             bindingset.Bind(_continueButton)
                 .For(v => v.onClick)

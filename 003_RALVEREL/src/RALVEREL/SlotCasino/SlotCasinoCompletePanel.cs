@@ -17,7 +17,7 @@ namespace RALVEREL.SlotCasino
 
         protected override void BindRowFields(BindingSet<ViewBase<CasinoChipPurchaseData>, CasinoChipPurchaseData> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // Each kind binds the amount one time, so later changes in the view model do not
             // update the text; other kinds leave it unbound.
             if (_panelType == CasinoChipPurchaseData.PanelKind.AmountPurchasedChipsComplete)

@@ -20,9 +20,9 @@ namespace RALVEREL.SlotCasino
 
 		public override PopupType2 PopupType => PopupType2.SlotCasinoMembership;
 
-        protected override void OnChangeViewModel(PopupView viewModel)
+        protected override void onChangeViewModel(PopupView viewModel)
         {
-            base.OnChangeViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
             	      
             // The first tab panel always gets the default view model, and the selected panel name
             // is synced to it.

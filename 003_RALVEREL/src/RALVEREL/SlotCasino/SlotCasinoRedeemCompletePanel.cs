@@ -21,7 +21,7 @@ namespace RALVEREL.SlotCasino
 
         protected override void BindRowFields(BindingSet<ViewBase<ChipsRedeemDialog>, ChipsRedeemDialog> set)
         {
-            base.BindViewModel(set);
+            base.BindRowFields(set);
             
             // One-way binding: the text follows the view model, and changes to the text never flow
             // back.

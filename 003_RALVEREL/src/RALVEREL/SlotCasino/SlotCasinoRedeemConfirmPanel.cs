@@ -18,7 +18,7 @@ namespace RALVEREL.SlotCasino
 
         protected override void BindRowFields(BindingSet<ViewBase<RedeemPopup>, RedeemPopup> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // Both texts are one-way, so they follow the view model's strings and user edits never
             // flow back.
             bindingSet.Bind(lDollarForTransText)

@@ -16,9 +16,9 @@ namespace RALVEREL.SlotCasino
             }
             return base.ShowPopup();
         }
-        protected override void OnBindData(RedeemPopup data)
+        protected override void onChangeViewModel(RedeemPopup data)
         {
-            base.OnBindData(data);
+            base.onChangeViewModel(data);
             // The redeem view model always goes to the first tab panel, so at least one entry must
             // exist in _tabPanels.
             _tabPanels[0].BindingPanel.SetViewModel(data);

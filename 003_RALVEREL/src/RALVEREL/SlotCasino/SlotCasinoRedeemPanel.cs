@@ -17,7 +17,7 @@ namespace RALVEREL.SlotCasino
         /// </summary>
         protected override void BindRowFields(BindingSet<ViewBase<CasinoChipExchangeController>, CasinoChipExchangeController> bindingSet)
         {
-            base.OnBind(bindingSet);
+            base.BindRowFields(bindingSet);
 
             /* LDollar For Trans  */
             bindingSet.Bind(this.lDollarForTransText).For(v => v.text).To(vm => vm.LDollarText).OneWay();

@@ -52,9 +52,9 @@ namespace RALVEREL.SlotCasino
         {
             EventRouter.Register(bSubscribe, SignalNames.UpdateBalance, new NamedSignal.SignalHandler(OnSignalUpdateBalance));
         }
-        protected override void BindViewModel(CasinoChipExchangeController viewModel)
+        protected override void onChangeViewModel(CasinoChipExchangeController viewModel)
         {
-            base.BindViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
             // Assumes at least one tab panel; the first panel shares this popup's view model.
             _tabPanels[0].BindingPanel.SetViewModel(viewModel);
         }

@@ -16,7 +16,7 @@ namespace RALVEREL.SlotCasino
 
 		protected override void BindRowFields(BindingSet<ViewBase<FreeChipChargeView>, FreeChipChargeView> bindingSet)
 		{
-			base.BindData(bindingSet);
+			base.BindRowFields(bindingSet);
 			// Clicking the redeem button runs the view model's RedeemCommand.
 			bindingSet.Bind(redeemButton).For((Button v) => v.onClick).To((FreeChipChargeView vm) => vm.RedeemCommand);
 		}

@@ -43,7 +43,7 @@ namespace RALVEREL.SlotCasino
 
         protected override void OnCreateBindings(BindingSet<PopupBase<CasinoChipsView>, CasinoChipsView> bindingSet)
         {
-            base.RegisterBindings(bindingSet);
+            base.OnCreateBindings(bindingSet);
         }
 
         /// <summary>
@@ -73,10 +73,10 @@ namespace RALVEREL.SlotCasino
         /// The model is stored first because the response handlers read it, and they would fail if
         /// a response came in before binding.
         /// </summary>
-        protected override void Bind(CasinoChipsView viewModel)
+        protected override void onChangeViewModel(CasinoChipsView viewModel)
         {
             this.model = viewModel;
-            base.Bind(viewModel);
+            base.onChangeViewModel(viewModel);
             _tabPanels[0].BindingPanel.SetViewModel(viewModel.CasinoChipsVM);
         }
 

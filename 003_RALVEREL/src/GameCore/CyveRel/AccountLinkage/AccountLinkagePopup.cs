@@ -13,9 +13,9 @@ namespace RALVEREL.CyveRel.AccountLinkage
 		/// <summary>
 		/// The panel gets the same view model once the base popup has set it.
 		/// </summary>
-		protected override void OnSetViewModelAfter(AccountLinkViewModel viewModel)
+		protected override void onChangeViewModel(AccountLinkViewModel viewModel)
 		{
-			base.OnSetViewModelAfter(viewModel);
+			base.onChangeViewModel(viewModel);
 			_panel.SetViewModel(viewModel);
 		}
 

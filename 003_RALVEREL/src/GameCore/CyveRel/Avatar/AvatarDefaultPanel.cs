@@ -11,7 +11,7 @@ namespace RALVEREL.CyveRel.Avatar
 
         protected override void BindRowFields(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
         {
-            base.BindData(set);
+            base.BindRowFields(set);
             // The custom button is optional. When it is missing or destroyed, only the base
             // bindings are applied.
             if (UnityExtensions.IsValid(_customButton))

@@ -11,7 +11,7 @@ namespace RALVEREL.CyveRel.Citizenship
 
         protected override void BindRowFields(BindingSet<ViewBase<CitizenshipChangeViewModel>, CitizenshipChangeViewModel> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
             // Base bindings go first, then a confirm button click runs ConfirmCommand on the view
             // model.
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand);

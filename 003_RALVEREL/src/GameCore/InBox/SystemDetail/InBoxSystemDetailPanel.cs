@@ -21,7 +21,7 @@ namespace RALVEREL.InBox.SystemDetail
         {
             // The base binding runs first so these bindings are added after the shared panel
             // bindings.
-            base.OnBind(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();
             bindingSet.Bind(_bodyText).For(v => v.text).To(vm => vm.Body).OneWay();
             // The receive time is shown through a converter into local year-month-day time text.

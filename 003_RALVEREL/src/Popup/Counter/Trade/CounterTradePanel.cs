@@ -94,7 +94,7 @@ namespace Popup.Counter.Trade
 
         protected override void BindRowFields(BindingSet<ViewBase<ClubCounterViewModel>, ClubCounterViewModel> set)
         {
-            base.BindViewModel(set);
+            base.BindRowFields(set);
 
             // Two-way binding makes the view model's search text follow the input on every change,
             // and the input follow the view model.
@@ -109,10 +109,10 @@ namespace Popup.Counter.Trade
             set.Bind(_totalMemberChipViewText).For(v => v.text).To(vm => vm.TotalMemberChip).OneWay();
         }
 
-        protected override void BindData(ClubCounterViewModel vm)
+        protected override void ApplyDataContext(ClubCounterViewModel vm)
         {
             // Base data binding runs before the child views receive their own view models.
-            base.BindData(vm);
+            base.ApplyDataContext(vm);
 
             _filter.SetViewModel(vm.Filter);
             _clubChipView.SetViewModel(vm.ClubChipVM);

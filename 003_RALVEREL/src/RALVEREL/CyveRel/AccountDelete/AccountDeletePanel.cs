@@ -22,7 +22,7 @@ namespace RALVEREL.CyveRel.AccountDelete
         
         protected override void BindRowFields(BindingSet<ViewBase<DeleteAccountViewModel>, DeleteAccountViewModel> bindingSet)
         {
-            base.BindControls(bindingSet);
+            base.BindRowFields(bindingSet);
             bindingSet.Bind(_policyButton).For(v => v.onClick).To(vm => vm.PolicyCommand);
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand);
             // TwoWay with onValueChanged as the update event keeps IsAgree in step with each user

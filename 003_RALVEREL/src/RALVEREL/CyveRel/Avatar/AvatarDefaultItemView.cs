@@ -23,9 +23,9 @@ namespace RALVEREL.CyveRel.Avatar
             bindingSet.Bind(_button).For(v => v.onClick).To(vm => vm.ClickCommand);
         }
 
-        protected override void Refresh(AvatarItemViewModel vm)
+        protected override void ApplyDataContext(AvatarItemViewModel vm)
         {
-            base.Refresh(vm);
+            base.ApplyDataContext(vm);
             // Renames the object after the item data to tell recycled items apart in the
             // hierarchy.
             gameObject.name = vm.Data.name;

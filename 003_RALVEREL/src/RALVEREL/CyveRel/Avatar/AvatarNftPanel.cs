@@ -63,7 +63,7 @@ public class AvatarNftPanel : PanelBase<NftAvatarViewModel>
 
 	protected override void BindRowFields(BindingSet<ViewBase<NftAvatarViewModel>, NftAvatarViewModel> bindingSet)
 	{
-		base.BindViews(bindingSet);
+		base.BindRowFields(bindingSet);
 		// One-way, so the panel only follows the view model's mode and never writes it back.
 		bindingSet.Bind(this).For((AvatarNftPanel v) => v.NftAvatarView).To((NftAvatarViewModel vm) => vm.NftAvatarView)
 			.OneWay();

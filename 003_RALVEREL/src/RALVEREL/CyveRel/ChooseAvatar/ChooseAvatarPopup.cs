@@ -100,9 +100,9 @@ namespace RALVEREL.CyveRel.ChooseAvatar
 
         public override PopupType2 PopupType => PopupType2.CyveRelChooseAvatar;
 
-        protected override void OnBindViewModel(AvatarSelectPopupViewModel viewModel)
+        protected override void onChangeViewModel(AvatarSelectPopupViewModel viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
             // Panel order is fixed: 0 default, 1 custom, 2 NFT; _tabPanels needs at least three
             // entries.
             _tabPanels[0].BindingPanel.SetViewModel(viewModel.DefaultVM);
@@ -131,7 +131,7 @@ namespace RALVEREL.CyveRel.ChooseAvatar
 
         protected override void OnCreateBindings(BindingSet<PopupBase<AvatarSelectPopupViewModel>, AvatarSelectPopupViewModel> bindingSet)
         {
-            base.BindPopupCommands(bindingSet);
+            base.OnCreateBindings(bindingSet);
         
             bindingSet.Bind(this).For(v => v.ButtonIndex).To(vm => vm.ButtonIndex).OneWay();
             

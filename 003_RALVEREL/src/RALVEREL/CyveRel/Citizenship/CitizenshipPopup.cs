@@ -10,10 +10,10 @@ namespace RALVEREL.CyveRel.Citizenship
         [UnityEngine.SerializeField]
         private CitizenshipPanel _panel;
 
-        protected override void jknimulorlv(CitizenshipChangeViewModel viewModel)
+        protected override void onChangeViewModel(CitizenshipChangeViewModel viewModel)
         {
             // The base runs first, then the panel gets the same view model.
-            base.jknimulorlv(viewModel);
+            base.onChangeViewModel(viewModel);
             this._panel.SetViewModel(viewModel);
         }
 

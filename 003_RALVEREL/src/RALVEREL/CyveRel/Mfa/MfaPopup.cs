@@ -12,9 +12,9 @@ namespace RALVEREL.CyveRel.Mfa
         [SerializeField] private MfaPanel _panel;
         public override PopupType2 PopupType => PopupType2.CyveRelMfa;
 
-        protected override void OnBind(TwoFactorAuthViewModel data)
+        protected override void onChangeViewModel(TwoFactorAuthViewModel data)
         {
-            base.OnBind(data);
+            base.onChangeViewModel(data);
 
             _panel.SetViewModel(data);
             _panel.InitInputFieldFocus();

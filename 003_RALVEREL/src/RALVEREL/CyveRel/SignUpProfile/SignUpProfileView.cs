@@ -24,7 +24,7 @@ namespace RALVEREL.CyveRel.SignUpProfile
         /// </summary>
         protected override void ApplyDataContext(SignupViewModel viewModel)
         {
-            base.jknimulorlv(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // The avatar widget gets its own child view model rather than the sign-up model
             // itself.

@@ -52,9 +52,9 @@ namespace RALVEREL.CyveRel.Mfa
             }
         }
 
-        protected override void OnBindingDataContext(TwoFactorAuthViewModel dataContext)
+        protected override void ApplyDataContext(TwoFactorAuthViewModel dataContext)
         {
-            base.OnBindingDataContext(dataContext);
+            base.ApplyDataContext(dataContext);
 
             _animator.SetInteger(Type, (int)dataContext.Method);
             _verificationText.text = dataContext.MethodValue;

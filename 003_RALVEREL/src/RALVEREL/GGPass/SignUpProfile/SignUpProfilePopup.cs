@@ -19,9 +19,9 @@ namespace RALVEREL.CyveRel.SignUpProfile
 
         private int _buttonIndex;
 
-        protected override void OnSetViewModel(SignupViewModel viewModel)
+        protected override void onChangeViewModel(SignupViewModel viewModel)
         {
-            base.OnSetViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
 
             _view.SetViewModel(viewModel);
             // Tab panel 0 takes the default view model and panel 1 the custom one, so at least two

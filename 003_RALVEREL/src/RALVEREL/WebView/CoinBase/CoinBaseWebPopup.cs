@@ -2,9 +2,9 @@ namespace RALVEREL.WebView.CoinBase
 {
     public class CoinBaseWebPopup : FullPopup<NftConnectPanel>
     {
-        protected override void OnBind(NftConnectPanel viewModel)
+        protected override void onChangeViewModel(NftConnectPanel viewModel)
         {
-            base.OnBind(viewModel);
+            base.onChangeViewModel(viewModel);
 
             // Every tab panel gets the same view model the popup was bound to.
             foreach (var tab in _tabPanels)

@@ -69,9 +69,9 @@ namespace RALVEREL.CyveRel.NickName.Change
         /// <summary>
         /// Runs the base handler first, then resets the selection to 0 every time new data is set.
         /// </summary>
-        protected override void OnSetData(NicknameChangeViewModel data)
+        protected override void ApplyDataContext(NicknameChangeViewModel data)
         {
-            base.OnSetData(data);
+            base.ApplyDataContext(data);
 
             SelectedIndex = 0;
         }

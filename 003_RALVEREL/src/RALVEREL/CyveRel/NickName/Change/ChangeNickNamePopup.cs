@@ -11,9 +11,9 @@ namespace RALVEREL.CyveRel.NickName.Change
         
         [SerializeField] private ChangeNickNamePanel _panel;
         
-        protected override void OnSetViewModel(NicknameChangeViewModel viewModel)
+        protected override void onChangeViewModel(NicknameChangeViewModel viewModel)
         {
-            base.OnSetViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
             
             // Base setup runs first so the panel receives the view model after the popup has
             // stored it.

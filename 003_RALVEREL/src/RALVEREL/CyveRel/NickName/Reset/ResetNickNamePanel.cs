@@ -20,7 +20,7 @@ namespace RALVEREL.CyveRel.NickName.Reset
         protected override void BindRowFields(BindingSet<ViewBase<NicknameChangeView>, NicknameChangeView> bindSet)
         {
             // The base bindings are set up first, then this panel's own bindings are added.
-            base.BindPanel(bindSet);
+            base.BindRowFields(bindSet);
 
             bindSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand);
             // Two-way binding: typing updates ChangeNickName through onValueChanged, and changes

@@ -15,7 +15,7 @@ namespace RALVEREL.CyveRel.NickName.Reset
             _closeButton.gameObject.SetActive(false);
         }
 
-        protected override void SetViewModel(NicknameChangeView viewmodel)
+        protected override void onChangeViewModel(NicknameChangeView viewmodel)
         {
             base.SetViewModel(viewmodel);
             _panel.SetViewModel(viewmodel);

@@ -11,9 +11,9 @@ namespace RALVEREL.CyveRel.Password.Change
         /// <summary>
         /// Passes the same view model on to the panel after the base popup stores it.
         /// </summary>
-        protected override void OnViewModelSet(ChangePasswordViewModel viewModel)
+        protected override void onChangeViewModel(ChangePasswordViewModel viewModel)
         {
-            base.OnViewModelSet(viewModel);
+            base.onChangeViewModel(viewModel);
             _panel.SetViewModel(viewModel);
         }
     }

@@ -12,7 +12,7 @@ namespace RALVEREL.CyveRel.Password.Set
         
         protected override void BindRowFields(BindingSet<ViewBase<ResetPasswordPanel2>, ResetPasswordPanel2> bindingSet)
         {
-            base.OnBindings(bindingSet);
+            base.BindRowFields(bindingSet);
             
             // One-way binding: the label follows the view model's Email, but nothing flows back.
             bindingSet.Bind(_emailText).For(v => v.text).To(vm => vm.Email).OneWay();

@@ -14,9 +14,9 @@ namespace RALVEREL.CyveRel.Password.Set
         [SerializeField]
         private GameObjectWrapper  _closeGo;
         
-        protected override void OnBindingViewModel(ResetPasswordPanel2 vm)
+        protected override void onChangeViewModel(ResetPasswordPanel2 vm)
         {
-            base.OnBindingViewModel(vm);
+            base.onChangeViewModel(vm);
             // Indexes 0 and 1 assume at least two serialized tab panels.
             _tabPanels[0].BindingPanel.SetViewModel(vm.ResetVM);
             _tabPanels[1].BindingPanel.SetViewModel(vm);

@@ -53,8 +53,8 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
             }
         }
 
-        protected override void OnViewModelSet(LiveTourViewModel viewModel){
-            base.OnViewModelSet (viewModel);
+        protected override void onChangeViewModel(LiveTourViewModel viewModel){
+            base.onChangeViewModel (viewModel);
 
             _detailPanel.SetViewModel (viewModel.DetailVM);
             _registerConfirmPanel.SetViewModel (viewModel.RegisterConfirmVM);
@@ -73,7 +73,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         protected override void OnCreateBindings(BindingSet<PopupBase<LiveTourViewModel>, LiveTourViewModel> bindingSet)
         {
-            base.RegisterBindings (bindingSet);
+            base.OnCreateBindings (bindingSet);
 
             bindingSet.Bind (_guideButton)
                 .For (v => v.onClick)

@@ -34,7 +34,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         protected override void BindRowFields(BindingSet<ViewBase<LiveTourRegisterPopup>, LiveTourRegisterPopup> Bind)
         {
-            base.BindViewModel(Bind);
+            base.BindRowFields(Bind);
             // One-way binding, so the email text only follows the view model and is never written
             // back.
             Bind.Bind(_emailText).For(v => v.text).To(vm => vm.Email).OneWay();

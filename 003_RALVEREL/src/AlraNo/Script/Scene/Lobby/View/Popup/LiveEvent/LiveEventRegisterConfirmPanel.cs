@@ -19,7 +19,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
         
         [SerializeField] private Button _registerButton;
 
-        protected override void SetViewModel(LiveTourPurchaseViewModel viewModel)
+        protected override void ApplyDataContext(LiveTourPurchaseViewModel viewModel)
         {
             base.SetViewModel(viewModel);
             // The message view gets the nested Message model, which the binding set below does not
@@ -39,7 +39,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         protected override void BindRowFields(BindingSet<ViewBase<LiveTourPurchaseViewModel>, LiveTourPurchaseViewModel> bindingSet)
         {
-            base.BindData(bindingSet);
+            base.BindRowFields(bindingSet);
             
             // 컴펌창에서 사용하는 바인딩
             bindingSet.Bind(_lDollarText).For(v => v.text).To(vm => vm.LDollar).OneWay();

@@ -65,7 +65,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info
 		}
 		protected override void OnCreateBindings(BindingSet<PopupBase<TournamentPanelViewModel>, TournamentPanelViewModel> set)
 		{
-			base.BindProperties(set);
+			base.OnCreateBindings(set);
 			set.Bind(_titleText)
 				.For(v => v.text)
 				.To(vm => vm.TourName)
@@ -119,9 +119,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info
 				.To(vm => vm.BustText)
 				.OneWay();
 		}
-		protected override void OnViewModelChanged(TournamentPanelViewModel newValue)
+		protected override void onChangeViewModel(TournamentPanelViewModel newValue)
 		{
-			base.OnViewModelChanged(newValue);
+			base.onChangeViewModel(newValue);
 			// The scroll panel is not part of the binding set, so it gets the new view model's
 			// ScrollVM directly on every change.
 			_panelScroll.SetViewModel(newValue.ScrollVM);

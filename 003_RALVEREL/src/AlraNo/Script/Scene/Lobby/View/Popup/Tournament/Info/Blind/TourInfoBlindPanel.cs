@@ -24,7 +24,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Blind
 
         protected override void BindRowFields(BindingSet<ViewBase<TournamentBlindsView>, TournamentBlindsView> set)
         {
-            base.BindViewModel(set);
+            base.BindRowFields(set);
 
             // One way only: the start chip text follows the view model and is never written back.
             set.Bind(_startChipText).For(v => v.text).To(vm => vm.StartChips).OneWay();

@@ -135,7 +135,7 @@ public class FieldView : ViewBase<LabelViewModel>
 
 	protected override void ApplyDataContext(LabelViewModel viewModel)
 	{
-		base.OnViewModelChanged(viewModel);
+		base.ApplyDataContext(viewModel);
 		// A new binding set is created and built every time the view model changes.
 		BindingSet<ViewBase<LabelViewModel>, LabelViewModel> bindingSet = this.CreateBindingSet<ViewBase<LabelViewModel>, LabelViewModel>();
 		BindRowFields(bindingSet);

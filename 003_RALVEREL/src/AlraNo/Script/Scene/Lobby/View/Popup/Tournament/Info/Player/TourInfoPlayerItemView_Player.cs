@@ -177,8 +177,8 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player {
             ExpandOff();
         }
 
-        protected override void jknimulorlv(TournamentRankItem viewModel) {
-            base.jknimulorlv(viewModel);
+        protected override void ApplyDataContext(TournamentRankItem viewModel) {
+            base.ApplyDataContext(viewModel);
 
             _bountyClubChip.SetViewModel(viewModel.BountyClubChip);
             _bountyLDollar.SetViewModel(viewModel.BountyLDollar);

@@ -22,9 +22,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
             get { return gameObject; }
         }
 
-        protected override void OnBindViewModel(TournamentPopup viewModel)
+        protected override void ApplyDataContext(TournamentPopup viewModel)
         {
-            base.OnBindViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // Sub-panels get their view models before the controller binds them.
             _playerPanel.SetViewModel(viewModel.PlayerVM);

@@ -29,7 +29,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
 
         protected override void BindRowFields(BindingSet<ViewBase<TournamentPlayerListPresenter>, TournamentPlayerListPresenter> bindingSet)
         {
-            base.BindViewModel(bindingSet);
+            base.BindRowFields(bindingSet);
 
             // The bounty title is shown only while IsBounty is true.
             bindingSet.Bind(_bountyTitleGo)

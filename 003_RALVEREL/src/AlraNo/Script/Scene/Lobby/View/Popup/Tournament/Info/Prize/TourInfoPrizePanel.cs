@@ -33,9 +33,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Prize
             return _tab;
         }
 
-        protected override void SetModel(TournamentPayoutViewModel model)
+        protected override void ApplyDataContext(TournamentPayoutViewModel model)
         {
-            base.SetModel(model);
+            base.ApplyDataContext(model);
             // Only one summary view is ever switched on here; the other keeps whatever active
             // state it already had.
             if (model.IsClub)
@@ -52,7 +52,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Prize
 
         protected override void BindRowFields(BindingSet<ViewBase<TournamentPayoutViewModel>, TournamentPayoutViewModel> bindingset)
         {
-            base.BindViewModel(bindingset);
+            base.BindRowFields(bindingset);
             bindingset.Bind(_payoutButton).For(v => v.onClick).To(vm => vm.PayoutStructureCommand);
             // OneTime binding: the payout button's visibility is fixed by IsClub when binding
             // happens and does not follow later changes.
