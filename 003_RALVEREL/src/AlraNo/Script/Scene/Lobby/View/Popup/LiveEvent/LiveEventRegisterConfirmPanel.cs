@@ -19,7 +19,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
         
         [SerializeField] private Button _registerButton;
 
-        protected override void SetViewModel(LiveTourPurchaseViewModel viewModel)
+        protected override void ApplyDataContext(LiveTourPurchaseViewModel viewModel)
         {
             base.SetViewModel(viewModel);
             // The message view gets the nested Message model, which the binding set below does not
