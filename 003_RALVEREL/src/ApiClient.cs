@@ -57,7 +57,7 @@ public static partial class ApiClient
 
     public static Uri GetDomainUri(this ApiDomain domainType)
     {
-        return Domains.GetDomainByType(domainType).ParseUri();
+        return Domains.GetDomainByType(domainType).ToUri();
     }
 
     /// <summary>
@@ -98,9 +98,9 @@ public static partial class ApiClient
                 return "/assetbundle";
             case PathKind.AkamaiConfig:
                 return "/config";
-            case PathKind.CyveRel:
+            case PathKind.GGPass:
                 return "/cyverel";
-            case PathKind.CyveRelImage:
+            case PathKind.GGPassImage:
                 return "/cyverel_image";
             case PathKind.SignUp:
                 return "/signup";
@@ -313,6 +313,17 @@ public static partial class ApiClient
                 }
             }
 
+            // RALVEREL_API_HOST (e.g. http://127.0.0.1:8080), when set, takes the place of every API
+            // host of every site, so a run talks to a server on this machine.
+            var apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
+            if (!string.IsNullOrEmpty(apiHost))
+            {
+                foreach (var site in new List<ServerEnvironment>(_tables.Keys))
+                {
+                    _tables[site] = new NetworkEndpoints(new[] { apiHost, apiHost }, new[] { apiHost, apiHost }, apiHost, new[] { apiHost, apiHost, apiHost });
+                }
+            }
+
             _publicKeys = new[]
             {
                 "3082010A0282010100D3102F81648FC57C8489AC201969994B9B316F3083177511429DCBB7C5D5F4CC191CB431A24802E271F6007ABA216D190F2451540F0ABA3EDED7F1C9320E6D61D5659885AAFD551F8263B3551008A125074EB995922634AA7112D94F174A3DDB3D2A4C6266B9F5135CF882C74B76DA0DD8A6298D5486A9BE7039B720C678D51C13983FF27FED989874E8A641326B0AA01D7EC0F3364C34E3354AEF5439874B020FB226396BD94B3877E8DF855BA39C2932D5973F5F1D27B016309627F3A80ABE34B6B69E56E4B9EBC44B25EAB6846301E9E01F7C4218B6510D0351BF870E24F5C8C3680A76483E2839AA295D05839FF1D62091D69AE519EDBFB6A813AA35B5E50203010001",
@@ -434,7 +445,7 @@ public static partial class ApiClient
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("snsLogin", "An error occurred: " + ex.Message);
+                    Logger.LogError("snsLogin", "An error occurred: " + ex.Message);
                     return string.Empty;
                 }
             }
@@ -561,11 +572,11 @@ public static partial class ApiClient
                     return null;
                 }
 
-                return FormHelper.CombineUri(domainUri, new string[] { PathType.ToPathSegment() });
+                return FormHelper.AppendPaths(domainUri, new string[] { PathType.ToPathSegment() });
             }
             catch (Exception e)
             {
-                Logger.Exception("RequestBase+ToUri", e);
+                Logger.LogException("RequestBase+ToUri", e);
                 return null;
             }
         }
@@ -591,6 +602,11 @@ public static partial class ApiClient
 
     public abstract class ApiRequest2 : ApiRequestBase
     {
+        public virtual WWWForm CreateForm()
+        {
+            return new();
+        }
+
         /// <summary>
         /// Serialization failures are logged and give an empty string rather than throwing.
         /// Properties marked JsonIgnore are left out of the body.
@@ -603,7 +619,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Error("api_req : Serialization Failed", e.Message);
+                Logger.LogError("api_req : Serialization Failed", e.Message);
             }
 
             return string.Empty;
