@@ -134,7 +134,7 @@ namespace RALVEREL
 
                 LogWriter.Initialize();
                 RumLogService.Instance.Resume();
-                Singleton2<AppLifecycle>.Instance.Initialize();
+                Singleton2<AppLifecycle>.Instance.PrepareKill();
 
                 await NetworkBridge.Refresh();
 

@@ -94,7 +94,7 @@ namespace RALVEREL
             // Set the data context
             this.SetDataContext(model.Model);
             // Create the Bindings
-            var bindingSet = this.CreateBindingSet<LobbyUIBottomController, NotificationModel>(model.Model);
+            var bindingSet = this.CreateBindingSet<LobbyUIBottomController, NotificationBadge_VM>(model.Model);
             // Inbox badge visibility follows the session model's IsInbox one-way. _me_inbox_alert
             // is also set directly from DataManager through the alert signal.
             bindingSet.Bind<GameObjectWrapper>(_meInboxNotification).For<bool>(v => v.Active)
