@@ -44,7 +44,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         return NumberFormatting.ResolveAppFilePathWithSuffix("assetbundle", fileName);
     }
 
-    public UniTask<List<BundleInfo>> CollectOutdatedBundlesAsync()
+    public UniTask<List<ApiClient.BrandInfo>> CollectOutdatedBundlesAsync()
     {
         return this.CollectOutdatedBundlesTask();
     }
@@ -76,7 +76,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
     /// while one is running get DownloadResult.Empty at once, so two runs never write the same
     /// files.
     /// </summary>
-    public async UniTask<DownloadResult> DownloadBundlesAsync(List<BundleInfo> datas, bool backgroundYn)
+    public async UniTask<DownloadResult> DownloadBundlesAsync(List<ApiClient.BrandInfo> datas, bool backgroundYn)
     {
         if (this._onDownloading)
         {
@@ -105,12 +105,12 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
             // part, "." or ".." keeps every write inside the assetbundle folder.
             if (!isPackSystem && !IsPlainFileName(bundle.filenm))
             {
-                Logger.Log("assetbundle_test", "{0} Error:Invalid file name", bundle.filenm_cdn);
+                Logger.LogLine("assetbundle_test", "{0} Error:Invalid file name", bundle.filenm_cdn);
                 item.Complete(false);
                 continue;
             }
             var cacheTargetType = isPackSystem ? ApiClient.PathKind.BundleCsv : ApiClient.PathKind.AssetBundle;
-            var sourceUri = FormHelper.CombineUri(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai),
+            var sourceUri = FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai),
                 new[]
                 {
                     ApiClient.ToPathSegment(cacheTargetType), bundle.filenm_cdn
@@ -149,11 +149,11 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
             {
                 case UnityWebRequest.Result.ConnectionError:
                 case UnityWebRequest.Result.DataProcessingError:
-                    Logger.Log("assetbundle_test", "{0} Error:{1}", bundle.filenm_cdn,
+                    Logger.LogLine("assetbundle_test", "{0} Error:{1}", bundle.filenm_cdn,
                         webRequest.error);
                     break;
                 case UnityWebRequest.Result.ProtocolError:
-                    Logger.Log("assetbundle_test", "{0} HTTP Error:{1}", bundle.filenm_cdn,
+                    Logger.LogLine("assetbundle_test", "{0} HTTP Error:{1}", bundle.filenm_cdn,
                         webRequest.error);
                     break;
                 case UnityWebRequest.Result.Success:
@@ -180,18 +180,18 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                 case UnityWebRequest.Result.InProgress:
                     if (isTimeouted)
                     {
-                        Logger.Log("assetbundle_test",
+                        Logger.LogLine("assetbundle_test",
                             $"{{0}} Error:Freeze over {FreezeTimeoutSeconds} Seconds", bundle.filenm_cdn);
                     }
                     else
                     {
-                        Logger.Log("assetbundle_test", "{0} Unknown Error:{1}",
+                        Logger.LogLine("assetbundle_test", "{0} Unknown Error:{1}",
                             bundle.filenm_cdn, webRequest.error);
                     }
 
                     break;
                 default:
-                    Logger.Log("assetbundle_test", "{0} Unknown Error:{1}",
+                    Logger.LogLine("assetbundle_test", "{0} Unknown Error:{1}",
                         bundle.filenm_cdn, webRequest.error);
                     break;
             }
@@ -247,9 +247,9 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
     /// Marks a file outdated when the SHA-256 of the local copy differs from the server hash. A
     /// failed call or a non-zero result code gives an empty list, so nothing is downloaded.
     /// </summary>
-    public async UniTask<List<BundleInfo>> CollectOutdatedBundlesTask()
+    public async UniTask<List<ApiClient.BrandInfo>> CollectOutdatedBundlesTask()
     {
-        var outdated = new List<BundleInfo>();
+        var outdated = new List<ApiClient.BrandInfo>();
         ApiClient.ApiResult<ApiClient.Endpoints.BrandInfoEndpoint.BrandInfoResponse> apiResult = await
             ApiClient.Endpoints.BrandInfoEndpoint.FetchBrandInfoList((byte) AppEnvironment.Platform, false);
 
@@ -286,7 +286,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid RunBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             DownloadResult result = await this.DownloadBundlesAsync(datas, true);
@@ -345,7 +345,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid StartBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             await this.DownloadBundlesAsync(datas, true);
@@ -409,17 +409,17 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid RestartBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             await this.DownloadBundlesAsync(datas, true);
         }
     }
 
-    private BundleInfo CreateBundleInfo(string hash, int sizeByte, string fileName,
+    private ApiClient.BrandInfo CreateBundleInfo(string hash, int sizeByte, string fileName,
         string cdnFileName)
     {
-        return new BundleInfo
+        return new ApiClient.BrandInfo
         {
             hash = hash, size_byte = sizeByte, filenm = fileName, filenm_cdn = cdnFileName
         };
@@ -427,7 +427,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public async UniTaskVoid ForceBundleUpdate()
     {
-        List<BundleInfo> datas = await this.CollectOutdatedBundlesTask();
+        List<ApiClient.BrandInfo> datas = await this.CollectOutdatedBundlesTask();
         if (datas.Count > 0)
         {
             var result = await this.DownloadBundlesAsync(datas, true);
@@ -502,7 +502,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         }
         catch (System.Exception ex)
         {
-            Logger.Log("load_assetbundle", ex.Message ?? "",
+            Logger.LogLine("load_assetbundle", ex.Message ?? "",
                 System.Array.Empty<object>());
             return false;
         }

@@ -3,7 +3,7 @@ using BundleInfo = ApiClient.BrandInfo;
 
 public class DownloadProgress
 {
-	public readonly BundleInfo Bundle;
+	public readonly ApiClient.BrandInfo Bundle;
 
 	private bool _isDone;
 
@@ -81,7 +81,7 @@ public class DownloadProgress
 		}
 	}
 
-	public DownloadProgress(BundleInfo bundle)
+	public DownloadProgress(ApiClient.BrandInfo bundle)
 	{
 		Bundle = bundle;
 	}

@@ -12,7 +12,7 @@ public static partial class ApiClient
             /// </summary>
             public static UniTask<ApiResult<ChangePasswordResponse>> SendChangePassword(long userNumber, string oldPassword, string newPassword, string otpLoginSessionKey, bool handleError = true)
             {
-                return SendFormRequest<ChangePasswordRequest, ChangePasswordResponse>(new ChangePasswordRequest(userNumber, oldPassword, newPassword, otpLoginSessionKey), handleError, "PostAsync");
+                return PostFormAsync<ChangePasswordRequest, ChangePasswordResponse>(new ChangePasswordRequest(userNumber, oldPassword, newPassword, otpLoginSessionKey), handleError, "PostAsync");
             }
 
             /// <summary>
@@ -21,7 +21,7 @@ public static partial class ApiClient
             private class ChangePasswordRequest : ApiRequest
             {
                 public override ApiDomain DomainType => ApiDomain.Api;
-                public override PathKind PathType => PathKind.CyveRel;
+                public override PathKind PathType => PathKind.GGPass;
                 public override CertKind CertType => CertKind.None;
 
                 public override string ApiName => "ChangePassword";

@@ -92,7 +92,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Number"
@@ -209,7 +209,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         return true;
     }
     
-    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.TYPE type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "member_user_no");
@@ -502,7 +502,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Date"
@@ -561,7 +561,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // Unlike the cash-game result, the tournament result is queued per table key through Seq
         // instead of opened at once, so several results for one table show one after another
         // rather than stacking.
-        Seq.EnqueuePopup(gcKey, args, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, args, WindowLayer.TopMost);
     }
 
     public void ShowBBJTopUpHistory(int clubNo)
@@ -580,7 +580,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
 
     public void ShowSngPayouts(
-        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutSNGPopup.ViewerRole type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "Tournament/" + "popup_instantiate_layout_SNG_PayOuts");

@@ -60,7 +60,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         OpenPopup2(buffer, WindowLayer.Normal, null);
     }
     
-    public void OpenTournamentPayOutPopup(TournamentPayOutMTTPopup.PopupType type, string tournament_name, string total_buyin)
+    public void OpenTournamentPayOutPopup(TournamentPayOutMTTPopup.TYPE type, string tournament_name, string total_buyin)
     {
         var buffer = new HSVariant2();
         BundleExtensions.SetPrefabPath(buffer, "Tournament/popup_instantiate_layout_MTT_PayOuts");
@@ -84,7 +84,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     
     public int GetSystemStatus()
     {
-        return _system.WaitListSum();
+        return _system.GetCount();
     }
     
     public void OpenLeaderboardCreatePopup(int clubNo, ClubPackets.P_Club_TLB_Template template = null)
@@ -192,7 +192,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         var shopUrl = ApiClient.Domains.ExternalWebUrl;
         // An empty external web URL means there is nowhere to load the shop, so the window is not
         // opened at all.
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(shopUrl)))
+        if (string.IsNullOrEmpty((string)shopUrl))
             return;
 
         // One shop window at a time: if a Braintree shop popup already exists, this call does
@@ -202,7 +202,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         
         var buffer = new HSVariant2();
         BundleExtensions.SetPrefabPath(buffer, "Shop/popup_instantiate_fullscreen_braintree_Shop");
-        buffer.SetText("url", MediaLink.ConvertToText(shopUrl));
+        buffer.SetText("url", (string)shopUrl);
         buffer.SetText("uid", Singleton2<UserAccount>.Instance.GetUserId());
         buffer.SetText("email", Singleton2<UserAccount>.Instance.GetEmail());
         buffer.SetText("title", "SHOP");
@@ -282,7 +282,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         // Same guard as the shop popups: with no external web URL the purchase progress window
         // would have nothing to show.
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl)))
+        if (string.IsNullOrEmpty((string)ApiClient.Domains.ExternalWebUrl))
             return;
 
         var buffer = new HSVariant2();
@@ -301,13 +301,21 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // whether it closed.
         return _system.TryCloseTopPopup(popupId, force);
     }
+
+    /// <summary>
+    /// Closes the topmost popup as the back key would; popups that refuse a back stay open.
+    /// </summary>
+    public void BackKeyClosePopup()
+    {
+        _system.TryCloseTopPopup(_system.GetTopPopupIdx(), true);
+    }
     
     public bool OpenNftDetailPopup(TablePopupController controller, long userNo, string userId)
     {
         // Logger.Error's return value is returned directly, so the result on a null controller is
         // whatever that call yields rather than a literal false.
         if(null == controller)
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         
         var buffer = new HSVariant2();
 
@@ -415,7 +423,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     public void OpenBraintreeShopAltPopup(string message)
     {
         var shopUrl = ApiClient.Domains.ExternalWebUrl;
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(shopUrl)))
+        if (string.IsNullOrEmpty((string)shopUrl))
             return;
 
         if (null != GetPopup(PopupType2.Braintree_Shop, -1L))
@@ -423,7 +431,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         
         var buffer = new HSVariant2();
         BundleExtensions.SetPrefabPath(buffer, "Shop/popup_instantiate_fullscreen_braintree_Shop");
-        buffer.SetText("url", MediaLink.ConvertToText(shopUrl));
+        buffer.SetText("url", (string)shopUrl);
         buffer.SetText("uid", Singleton2<UserAccount>.Instance.GetUserId());
         buffer.SetText("email", Singleton2<UserAccount>.Instance.GetEmail());
         buffer.SetText("title", "SHOP");
@@ -444,14 +452,14 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // through this path fails quietly with a logged error and a null result.
         if (!UnityExtensions.IsValid(_viewHolder))
         {
-            Logger.Error("PopupManager", "viewHolder is not assigned");
+            Logger.LogError("PopupManager", "viewHolder is not assigned");
             return null;
         }
         
         var parentObj = _viewHolder.GetParentObj(popupDepth);
         if (!UnityExtensions.IsValid(parentObj))
         {
-            Logger.Error("PopupManager", "popup parent is not assigned");
+            Logger.LogError("PopupManager", "popup parent is not assigned");
             return null;
         }
         
@@ -470,7 +478,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
                     popup.close_callback = closeCallback;
                 return popup;
             default:
-                Logger.Error("PopupManager", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(param, null), result.ToString());
+                Logger.LogError("PopupManager", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(param, null), result.ToString());
                 return null;
         }
     }
@@ -535,7 +543,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         
         // Game results open through the sequence helper keyed by gcKey instead of OpenPopup2, and
         // at TopMost so they sit above the table.
-        Seq.ShowPopupSeq(gcKey, buffer, WindowLayer.TopMost, null);
+        Seq.AutoPopup(gcKey, buffer, WindowLayer.TopMost, null);
     }
 
     public void OpenBuyInAuthorizationPopup(int tournament_no, string title, string message, string okBtnText = "", string cancelBtnText = "", ModelEventHandler callback = null)
@@ -576,7 +584,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         IServiceContainer container = ContextHelper.GetServiceContainer();
         // The club is resolved before building the view models, and the same club instance is
         // shared by the title and the popup models.
-        ClubViewModel clubModel = container.Resolve<ClubService>().GetClub(clubNo);
+        ClubViewModel clubModel = container.Resolve<ClubService>().GetClubModel(clubNo);
         
         var titleVM = new ClubChipViewModel2(clubModel, bIsBuddyMember);
         
@@ -607,7 +615,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
     public void OpenPurchaseProgressSecondaryPopup(string message)
     {
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl)))
+        if (string.IsNullOrEmpty((string)ApiClient.Domains.ExternalWebUrl))
             return;
 
         var buffer = new HSVariant2();

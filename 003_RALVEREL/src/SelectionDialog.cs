@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.ViewModels;
 using Loxodon.Framework.Views;
@@ -14,7 +13,7 @@ using DG.Tweening;
 
 using RALVEREL;
 
-public class SelectionDialog : PopupActivity
+public class SelectionDialog : ClubCommandBase
 {
 	public readonly Loxodon.Framework.Observables.ObservableList<BbjHandItem> Items;
 	public readonly Loxodon.Framework.Commands.SimpleCommand ConfirmCommand;

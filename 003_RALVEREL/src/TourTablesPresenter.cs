@@ -39,12 +39,12 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
     public override void BindCommands()
     {
         base.BindCommands();
-        _socketSubscriber.AddListener<P_MTT_Tables_Start_RES>(OnTablesStart)
-            .AddListener<P_MTT_Tables_Change_INFO>(OnTablesChange)
-            .AddListener<P_MTT_Tables_Detail_Change_INFO>(OnTablesDetailChange)
-            .AddListener<P_MTT_Tables_Detail_End_RES>(OnTablesDetailEnd)
-            .AddListener<P_MTT_Players_Start_RES>(OnPlayersStart)
-            .AddListener<P_MTT_Players_Change_INFO>(OnPlayersChange);
+        _socketSubscriber.Subscribe<P_MTT_Tables_Start_RES>(OnTablesStart)
+            .Subscribe<P_MTT_Tables_Change_INFO>(OnTablesChange)
+            .Subscribe<P_MTT_Tables_Detail_Change_INFO>(OnTablesDetailChange)
+            .Subscribe<P_MTT_Tables_Detail_End_RES>(OnTablesDetailEnd)
+            .Subscribe<P_MTT_Players_Start_RES>(OnPlayersStart)
+            .Subscribe<P_MTT_Players_Change_INFO>(OnPlayersChange);
         ViewFirstIndex.ValueChanged += OnViewFirstIndexChanged;
         ExpandTableNo.ValueChanged += OnExpandTableNoChanged;
     }
@@ -140,7 +140,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
                     _sendIdx = startIdx;
                     // The page count is multiplied by WeightPageCount, so one request fills more
                     // than the visible page.
-                    NetworkHub.Sender.SendLiveTourneyTableInfoUsersPacket(TourModel.TourNo, (int)GCKey,
+                    NetworkHub.Sender.StartMttTables(TourModel.TourNo, (int)GCKey,
                         startIdx, notification.PageCount * WeightPageCount, false, true,
                         TourModel.ClubNo > 0, _viewId);
                 });
@@ -179,7 +179,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
     protected override void OnHidePanel()
     {
         base.OnHidePanel();
-        NetworkHub.Sender.SendLiveTourneyTableInfoCancelPacket(_viewId);
+        NetworkHub.Sender.EndMttTables(_viewId);
         // Resetting both ids makes the next show request data again, even for the same index.
         _viewId = -1;
         _regViewId = -1;
@@ -196,7 +196,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
 
         _regViewId = index;
 
-        NetworkHub.Sender.SendLiveTourneyTableInfoUsersPacket(TourModel.TourNo, (int)GCKey, index,
+        NetworkHub.Sender.StartMttTables(TourModel.TourNo, (int)GCKey, index,
             itemCnt, true, true, TourModel.ClubNo > 0, _viewId);
     }
 
@@ -227,11 +227,11 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
         // cancels it.
         if (ExpandTableNo.Value != 0)
         {
-            NetworkHub.Sender.SendTableDetailInfoPacket(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo>0);
+            NetworkHub.Sender.GetMttTablesDetail(TourModel.TourNo, ExpandTableNo.Value, Singleton2<TableManager>.Instance.GetTableIndexByGcKey(GCKey), TourModel.ClubNo>0);
         }
         else
         {
-            NetworkHub.Sender.SendTableDetailInfoCancelPacket();
+            NetworkHub.Sender.EndMttTablesDetail();
         }
     }
 

@@ -38,7 +38,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
     public TournamentRankItem(TournamentInfo2 tourInfo, Loxodon.Framework.Services.IServiceContainer container) : base(container, -1L) {
         TourInfo = tourInfo;
         OpenTableCommand = new Loxodon.Framework.Commands.SimpleCommand(() => {
-            Singleton2<OptionsManager>.Instance.Sound.PlayAudioClip(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // A result of -1 means no table of this tournament with that number is open locally,
             // so an enter request goes to the server; otherwise the already open table is brought
             // forward.
@@ -47,7 +47,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
                 // The wait popup is shown before the request is sent and the ranking popup closes
                 // straight after, without waiting for the reply.
                 Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, ".ctor");
-                NetworkHub.Sender.C_MTT_ENTER_TABLE_REQ(tourInfo.ClubNo, tourInfo.TourNo, Data.rank.table_no, true);
+                NetworkHub.Sender.EnterMttTour(tourInfo.ClubNo, tourInfo.TourNo, Data.rank.table_no, true);
                 ClosePopupRequest.Raise(); //自动关闭
             } else {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_already_paticipate_table"),

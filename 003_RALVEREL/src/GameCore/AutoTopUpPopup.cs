@@ -32,7 +32,7 @@ namespace RALVEREL
 				
 			if(_vParam == null)
 			{
-				LogSettings.Error("BuyInPopup", "ShowPopup - _vParam is null");
+				Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
 				return false;
 			}
 			UpdateViewData();
@@ -42,7 +42,7 @@ namespace RALVEREL
 			_setting_changed = false;
 			// The reply arrives in ResDataInfo. Until then, the popup shows the values DataManager
 			// already holds.
-			PacketHub.Sender.RequestAutoTopUpSetting();
+			NetworkHub.Sender.RequestAutoTopUpSetting();
 			return true;
 		}
 
@@ -56,10 +56,10 @@ namespace RALVEREL
 
 		void RefreshText()
 		{
-			_set_a_text.text 	= string.Format( Singleton2<LocalizationService>.Instance.Translate("label_fall_under"),  (int)_set_a_slider.value);
-			_set_b_text.text 	= string.Format( Singleton2<LocalizationService>.Instance.Translate("label_auto_add"),  (int)_set_b_slider.value);
+			_set_a_text.text 	= string.Format( Singleton2<LocalizationManager>.Instance.Translate("label_fall_under"),  (int)_set_a_slider.value);
+			_set_b_text.text 	= string.Format( Singleton2<LocalizationManager>.Instance.Translate("label_auto_add"),  (int)_set_b_slider.value);
 			_msg_text.text = string.Format(
-				Singleton2<LocalizationService>.Instance.Translate("info_auto_top_up_2_v2"), 
+				Singleton2<LocalizationManager>.Instance.Translate("info_auto_top_up_2_v2"), 
 				(int)_set_a_slider.value, (int)_set_b_slider.value, 36, 36);
 		}
 
@@ -110,15 +110,15 @@ namespace RALVEREL
 				return;
 			}
 			JsonNode2 ggs = JsonParser.Parse(res.setting_json);
-			if( ChipFormatter.HasKey(ggs, "atu_set1"))
+			if( NumberFormatting.HasKey(ggs, "atu_set1"))
 			{
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.FallUnder = JsonNode2.ConvertInt(ggs["atu_set1"]);
 			}
-			if( ChipFormatter.HasKey(ggs, "atu_set2"))
+			if( NumberFormatting.HasKey(ggs, "atu_set2"))
 			{
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.AutoAdd = JsonNode2.ConvertInt(ggs["atu_set2"]);
 			}
-			if( ChipFormatter.HasKey(ggs, "atu_use"))
+			if( NumberFormatting.HasKey(ggs, "atu_use"))
 			{
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = JsonNode2.ConvertInt(ggs["atu_use"]);
 			}
@@ -174,7 +174,7 @@ namespace RALVEREL
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.FallUnder = (int)_set_a_slider.value;
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.AutoAdd = (int)_set_b_slider.value;
 				FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = use_selected;
-				PacketHub.Sender.SendAutoTopUpSetting();
+				NetworkHub.Sender.SendAutoTopUpSetting();
 			}
 		}
 	}

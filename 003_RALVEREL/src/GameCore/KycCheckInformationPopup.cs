@@ -16,7 +16,7 @@ namespace RALVEREL
     /// button bound to the view model's command.
     /// </summary>
     public class KycCheckInformationPopup :
-        FullPopup<KycViewModel>
+        FullPopup<KycUploadViewModel>
     {
         [SerializeField]
         private GGDisplayArea _fullNameArea;
@@ -46,7 +46,7 @@ namespace RALVEREL
             set
             {
                 _country = value;
-                _countryFlag.sprite = ChipFormatter.GetFlagSprite(_country);
+                _countryFlag.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(_country);
                 // If country infos are not loaded yet, the name area keeps its previous text while
                 // the flag still updates.
                 if (FSMonoSingleton<DataManager>.Instance.countryInfos != null)
@@ -55,13 +55,13 @@ namespace RALVEREL
                     // leaving the area blank.
                     _countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(_country, out var country)
                         ? country.Name
-                        : Singleton2<LocalizationService>.Instance.Translate("label_country_unknown");
+                        : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
                 }
             }
         }
 
-        protected override void OnBindings(BindingSet<PopupBase<KycViewModel>, 
-            KycViewModel> bindingSet)
+        protected override void OnBindings(BindingSet<PopupBase<KycUploadViewModel>, 
+            KycUploadViewModel> bindingSet)
         {
             base.OnBindings(bindingSet);
 

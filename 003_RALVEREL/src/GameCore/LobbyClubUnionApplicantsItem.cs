@@ -49,7 +49,7 @@ namespace RALVEREL
 
             ClubPackets.P_Union_Applicant_Club data = sData.data;
 
-            if (ObjectValidator.IsValid(_clubImg))
+            if (UnityExtensions.IsValid(_clubImg))
             {
                 _clubImg.SetClubImg(data.club_no,data.club_img);
                 _clubImg.SetMembershipGrade(data.membership_level);
@@ -62,7 +62,7 @@ namespace RALVEREL
 
             if (_clubIdText)
             {
-                _clubIdText.text = ChipFormatter.FormatMemberId(data.club_id, null);
+                _clubIdText.text = NumberFormatting.FormatMemberId(data.club_id, null);
             }
 
             if (_clubMasterNameText)
@@ -72,13 +72,13 @@ namespace RALVEREL
                 _clubMasterNameText.text = String.Format(
                     "{0} <size=20><color=#7f8084>{1}</color></size>", 
                     data.master_nickname,
-                    ChipFormatter.FormatMemberId(data.master_user_id, null)
+                    NumberFormatting.FormatMemberId(data.master_user_id, null)
                     );
             }
 
             if (_clubUserCountText)
             {
-                _clubUserCountText.text = ChipFormatter.FormatGrouped(data.member_cnt);
+                _clubUserCountText.text = NumberFormatting.FormatGrouped(data.member_cnt);
             }
         }
 
@@ -88,7 +88,7 @@ namespace RALVEREL
         private void OnTappedBanButtonButton()
         {
             // false means deny and true means approve; the two handlers differ only in this flag.
-            PacketHub.Sender.P_Union_Applicant_Result(_clubNo, _targetClubNo, false);
+            NetworkHub.Sender.ApproveClubUnionApplicant(_clubNo, _targetClubNo, false);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace RALVEREL
         /// </summary>
         private void OnTappedApproveButton()
         {
-            PacketHub.Sender.P_Union_Applicant_Result(_clubNo, _targetClubNo, true);
+            NetworkHub.Sender.ApproveClubUnionApplicant(_clubNo, _targetClubNo, true);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace RALVEREL
             _targetClub = targetClub;
             // The management controls are hidden when the viewed club is the viewer's own club.
             _masterObj.SetActive(_clubNo == _targetClub ? false : true);
-            bool isMaster = Singleton2<ClubLobbyManager>.Instance.IsJoinedClubMaster(_targetClub);
+            bool isMaster = Singleton2<ClubLobbyManager>.Instance.IsUnionMaster(_targetClub);
 
             // The removal button is hidden when the target club's master is the current user.
             _removalButton.gameObject.SetActive(!isMaster);
@@ -64,7 +64,7 @@ namespace RALVEREL
         /// </summary>
         public void Refresh()
         {
-            NetworkHub.Sender.ReqClubUnionClubDetail(_clubNo, _targetClub);
+            NetworkHub.Sender.GetClubUnionClubDetail(_clubNo, _targetClub);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace RALVEREL
             {
                 // The fee and insurance amounts are scaled by the viewing club's chip settings
                 // (_clubNo), not by the target club's settings.
-                _clubFeeText.text = NumberFormatting.FormatClubChip(_clubNo, res.data.fee, ScalingMode.Auto);
+                _clubFeeText.text = NumberFormatting.FormatClubChip(_clubNo, res.data.Fee, ScalingMode.Auto);
             }
             
             /// _clubInsuranceText
@@ -223,7 +223,7 @@ namespace RALVEREL
                     // sets the toggle back to the state it had before the click.
                     if(returnCode == YesNoUnknown.Yes)
                     {
-                        NetworkHub.Sender.ReqClubUnionClubSuspend(_clubNo, _targetClub, isOn);
+                        NetworkHub.Sender.SuspendClubUnionClub(_clubNo, _targetClub, isOn);
                     }
                     else
                         UpdateClubDetailSuspendClub(!isOn);
@@ -257,7 +257,7 @@ namespace RALVEREL
                     {
                         // On success, the toggle is updated from the server's response in
                         // ResDataInfo, not from the requested value.
-                        NetworkHub.Sender.ReqClubUnionClubAuthCreateTable(_clubNo, _targetClub, isOn);
+                        NetworkHub.Sender.SetClubUnionCreateTable(_clubNo, _targetClub, isOn);
                     }
                     else
                         UpdateClubDetailAuthCreateTableState(!isOn);

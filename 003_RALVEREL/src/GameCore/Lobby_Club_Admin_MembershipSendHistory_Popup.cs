@@ -42,7 +42,7 @@ namespace RALVEREL
 		public void SendUpdate(int page)
 		{
 			// _club_no is set in ShowPopup. The page size comes from the panel.
-			PacketHub.Sender.RequestMembershipSendHistory(_club_no, _search, page, _panel.GetPageCnt());
+			NetworkHub.Sender.RequestMembershipSendHistory(_club_no, _search, page, _panel.GetPageCnt());
 		}
 
 		public void ChangeFilter()
@@ -57,7 +57,7 @@ namespace RALVEREL
 
 		public override bool ShowPopup()
 		{
-			_club_no = ParamReader.GetClubNo(_vParam);
+			_club_no = BundleExtensions.GetClubNo(_vParam);
 			_panel.InitScroll(_club_no);
 
 			return true;

@@ -13,10 +13,10 @@ namespace RALVEREL
             var rt = transform.GetComponent<RectTransform>();
             // ReferenceEquals skips Unity's destroyed-object check, so only a true null is caught.
             if (!ReferenceEquals(rt, null))
-                LayoutFitter.ResetOffsets(rt);
+                UiTextHelpers.ResetOffsets(rt);
 
             // Falls back to club number 0 when the parameter is absent.
-            int defaultIndex = ParamReader.GetClubNo(_vParam, 0);
+            int defaultIndex = BundleExtensions.GetClubNo(_vParam, 0);
             _panel.Init(defaultIndex);
 
             // Init must run before Enter so the panel opens on the chosen index.

@@ -38,7 +38,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
 
             // A value of another type throws InvalidCastException here. A null value passes the
             // cast and then fails inside SetDisp.
-            ProtocolMessages.P_Refer_Friend_Event_Get_RES res = (ProtocolMessages.P_Refer_Friend_Event_Get_RES)_vParam.GetVParam("data");
+            ProtocolMessages.P_Refer_Friend_Event_Get_RES res = (ProtocolMessages.P_Refer_Friend_Event_Get_RES)_vParam.Get("data");
             SetDisp(res);
             return base.ShowPopup();
         }
@@ -72,7 +72,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // Closing runs as a coroutine so the slide-out can finish before the popup is closed.
             StartCoroutine(Co_CloseAnimationAndClosePopup());
         }
@@ -91,7 +91,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
                 yield return StartCoroutine(animator.MoveOutFullScreen());
             }
             // The left menu step is reset to 0 before the popup is closed.
-            NetworkHub.Sender.OnLeftMenuStep(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
             ClosePopup(false);
         }
     }

@@ -44,14 +44,14 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rectTransform);
             }
 
-            Singleton2<OptionsManager>.Instance.Sound.VoiceSound(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
-            UiTextHelpers.SetTextTruncated(_possible_tournament_title_text, _vParam.getstring("title"));
-            UiTextHelpers.SetTextTruncated(_possible_eligible_text, _vParam.getstring("eligible"));
+            UiTextHelpers.SetTextTruncated(_possible_tournament_title_text, _vParam.GetText("title"));
+            UiTextHelpers.SetTextTruncated(_possible_eligible_text, _vParam.GetText("eligible"));
 
             // The tour number stays -1 until it is read here, so registering or reopening the
             // lobby before ShowPopup runs would send -1.
-            _tour_no = _vParam.getint("tour_no");
+            _tour_no = _vParam.GetInt("tour_no");
 
             // Both buttons and the message are cleared so a reused instance shows nothing from a
             // previous result until the response arrives.
@@ -63,12 +63,12 @@ namespace RALVEREL
 
             // The completed state skips the open animation and goes straight to the final layout.
             // The response-driven branches are then never needed.
-            if (_vParam.getbool("complete_yn"))
+            if (_vParam.IsTrue("complete_yn"))
             {
                 BottomPopupOpenAnimator bpoa = gameObject.GetComponent<BottomPopupOpenAnimator>();
                 if (bpoa != null) bpoa.SetMoveEnd();
 
-                SetDispComplete( _vParam.getbool("baro_enter"));
+                SetDispComplete( _vParam.IsTrue("baro_enter"));
             }
 
             return true;
@@ -158,7 +158,7 @@ namespace RALVEREL
                 case ButtonAvailability.disable_by_user_membership:
 
                     // 멤버쉽이 없다면
-                    if (MembershipStatus.GetMembershipChecked() == MembershipV2Type.None)
+                    if (MembershipStatus.GetMembershipChecked() == TicketTier.none)
                     {
                         SetDisp_has_memgerShip();
                     }
@@ -189,7 +189,7 @@ namespace RALVEREL
         public void OnClickRegister()
         {
             // The tour number is sent as set in ShowPopup. The other arguments are fixed.
-            NetworkHub.Sender.OpenTourRegister(0, _tour_no, 1, false, -1);
+            NetworkHub.Sender.RegisterMtt(0, _tour_no, 1, false, -1);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace RALVEREL
             if (_baro_enter)
             {
                 Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
-                NetworkHub.Sender.OpenMttLobbyInfo(0, _tour_no, 0, false);
+                NetworkHub.Sender.EnterMttTour(0, _tour_no, 0, false);
             }
         }
 
@@ -272,7 +272,7 @@ namespace RALVEREL
                 case ButtonAvailability.disable_by_user_membership:
 
                     // 멤버쉽이 없다면
-                    if (MembershipStatus.GetMembershipChecked() == MembershipV2Type.None)
+                    if (MembershipStatus.GetMembershipChecked() == TicketTier.none)
                     {
                         SetDisp_has_memgerShip();
                     }
@@ -341,7 +341,7 @@ namespace RALVEREL
                 case ButtonAvailability.disable_by_user_membership:
 
                     // This variant reads GetMembership, not GetMembershipChecked as SetDisp does.
-                    if (MembershipStatus.GetMembership() == MembershipV2Type.None)
+                    if (MembershipStatus.GetMembership() == TicketTier.none)
                     {
                         SetDisp_has_memgerShip();
                     }

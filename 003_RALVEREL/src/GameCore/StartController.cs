@@ -112,7 +112,7 @@ namespace RALVEREL
                 case StartSequence.start:
                     {
                         // Domains are cleared before SendCommandNetwork initializes them again.
-                        NetworkHub.Domains.ClearDomains();
+                        NetworkHub.Domains.ClearSwapState();
                         SendCommandNetwork().Forget();
 
                         break;
@@ -160,7 +160,7 @@ namespace RALVEREL
         // Step 1
         async UniTaskVoid SendCommandNetwork()
         {
-            ApiClient.Domains.Initialize();
+            ApiClient.Domains.InitFirstUse();
 
             UniTask<ApiClient.ApiResult<ApiClient.Endpoints.ClientInfoApi.ClientInfoResponse>> task = Singleton2<MembershipService>.Instance.FetchClientConfig();
 
@@ -241,7 +241,7 @@ namespace RALVEREL
         private void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape))
-                SceneRouter.BackButtonClicked();
+                SceneRouter.HandleBackKey();
 
             // The timer only advances during start, so the fade pauses in every other step.
             if (StartSequence.start != _sequece)
@@ -294,7 +294,7 @@ namespace RALVEREL
         // Step 2
         private async UniTaskVoid GameLogicHandleAsync()
         {
-            List<BundleInfo> datas = await _assetBundleDownloadView.GetInfoAsync();
+            List<ApiClient.BrandInfo> datas = await _assetBundleDownloadView.GetInfoAsync();
             if (datas.Count > 0)
             {
                 // Only the CheckLive site asks the user before downloading. Other sites download
@@ -341,7 +341,7 @@ namespace RALVEREL
             }
         }
 
-        async UniTaskVoid LoadPreviousGameLogicHandleAsync(List<BundleInfo> datas)
+        async UniTaskVoid LoadPreviousGameLogicHandleAsync(List<ApiClient.BrandInfo> datas)
         {
             await _assetBundleDownloadView.DownloadAsync(datas);
             SceneRouter.LoadScene(AppScene.Login);

@@ -79,7 +79,7 @@ namespace RALVEREL
                 return;
             }
 
-            if (NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.chat_bubble, _inputField.text))
+            if (NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.chat_bubble, _inputField.text))
             {
                 _inputField.text = string.Empty;
                 if (AppEnvironment.IsStandaloneBuild())
@@ -92,7 +92,7 @@ namespace RALVEREL
         private void onSendEmoji(int idx)
         {
             // Emoji ids sent are 1-based, so button 0 sends "1".
-            NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.Emoji, string.Format("{0}", idx + 1));
+            NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.Emoji, string.Format("{0}", idx + 1));
         }
 
         private bool checkSendBtn()
@@ -113,7 +113,7 @@ namespace RALVEREL
 
             _sendButton.interactable = checkSendBtn();
             // Asks for the recent chat; its reply reaches restrictChatCheck through ResDataInfo.
-            NetworkHub.Sender.stnpqshhmuk(_gcKey);
+            NetworkHub.Sender.GetChatBefore(_gcKey);
         }
 
 
@@ -166,7 +166,7 @@ namespace RALVEREL
             {
                 _blockTime = chatBefore.chat_block_expire_time;
             }
-            else if (chatBefore.err_cd == ErrorCode.ok)
+            else if (chatBefore.err_cd == ErrorCode.no_error)
             {
                 _blockTime = 0;
             }
@@ -185,7 +185,7 @@ namespace RALVEREL
                 // resend and delete.
                 resetData();
             }
-            else if (chatRes.err_cd == ErrorCode.ok)
+            else if (chatRes.err_cd == ErrorCode.no_error)
             {
                 _blockTime = 0;
             }
@@ -223,7 +223,7 @@ namespace RALVEREL
                 else
                 {
                     //내 이모지 팩
-                    newItem = new InGameChatEmojiScroll.ltinqrltoti();
+                    newItem = new InGameChatEmojiScroll.MineImageItemModel();
                 }
             }
 
@@ -273,7 +273,7 @@ namespace RALVEREL
                         TimeHelpers.FormatUnixClockTime(_blockTime), TimeHelpers.FormatUnixFullMonthDayYear(_blockTime));
                 }
             }
-            else if(errorCode == ErrorCode.ok)
+            else if(errorCode == ErrorCode.no_error)
             {
                 // Table-level restriction still allows emoji, so only the text input is hidden.
                 if (_isRestrictChat)
@@ -364,7 +364,7 @@ namespace RALVEREL
                     else
                     {
                         //내 이모지 팩
-                        newItem = new InGameChatEmojiScroll.ltinqrltoti();
+                        newItem = new InGameChatEmojiScroll.MineImageItemModel();
                     }
                 }
 
@@ -399,7 +399,7 @@ namespace RALVEREL
 
             // Resent as text even if the original was an emoji; the stored failed entry is dropped
             // only after the send call reports success.
-            if (NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.chat_bubble, info.msg))
+            if (NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.chat_bubble, info.msg))
             {
                 var chatDatas = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
                 if (chatDatas == null)

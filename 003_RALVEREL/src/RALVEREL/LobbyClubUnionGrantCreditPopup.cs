@@ -43,7 +43,7 @@ namespace RALVEREL
 			base.ClosePopup(isBanner);
 			// Drops the balance listener added in ShowPopup, so a closed popup stops handling
 			// balance responses.
-			NetEventDispatcher.Register(false, NetCommand.ClubGetBalance, OnReceiveMsg);
+			EventRouter.Register(false, SignalNames.ClubGetBalance, OnReceiveMsg);
 		}
 
 		public override bool ShowPopup()
@@ -51,9 +51,9 @@ namespace RALVEREL
 			RectTransform component = base.transform.GetComponent<RectTransform>();
 			if (component != null)
 			{
-				LayoutFitter.ResetOffsets(component);
+				UiTextHelpers.ResetOffsets(component);
 			}
-			int num = ParamReader.GetClubNo(_vParam, 0);
+			int num = BundleExtensions.GetClubNo(_vParam, 0);
 			_creditPanel.Init(num);
 			_recodePanel.Init(num);
 			_recodePlayerPanel.Init(num);
@@ -61,7 +61,7 @@ namespace RALVEREL
 			// Master clubs open on the grant panel (0); other clubs open on the trade-record panel
 			// (2).
 			HandleListPanelChange((!flag) ? 2 : 0);
-			NetEventDispatcher.Register(true, NetCommand.ClubGetBalance, OnReceiveMsg);
+			EventRouter.Register(true, SignalNames.ClubGetBalance, OnReceiveMsg);
 			return true;
 		}
 
@@ -90,15 +90,15 @@ namespace RALVEREL
 			{
 			case 1:
 				_panel = _recodePanel;
-				_titleText.text = Singleton2<LocalizationService>.Instance.Translate("title_union_credit_grant");
+				_titleText.text = Singleton2<LocalizationManager>.Instance.Translate("title_union_credit_grant");
 				break;
 			case 2:
 				_panel = _recodePlayerPanel;
-				_titleText.text = Singleton2<LocalizationService>.Instance.Translate("title_union_trade_record");
+				_titleText.text = Singleton2<LocalizationManager>.Instance.Translate("title_union_trade_record");
 				break;
 			default:
 				_panel = _creditPanel;
-				_titleText.text = Singleton2<LocalizationService>.Instance.Translate("title_union_credit_grant");
+				_titleText.text = Singleton2<LocalizationManager>.Instance.Translate("title_union_credit_grant");
 				break;
 			}
 			_panel.gameObject.SetActive(value: true);
@@ -116,7 +116,7 @@ namespace RALVEREL
 			HandleListPanelChange(1);
 		}
 
-		private void OnReceiveMsg(PopupParams UIEvent)
+		private void OnReceiveMsg(HSVariant2 UIEvent)
 		{
 			// A hard cast, so a non-null payload of another type throws. Only null is skipped.
 			ClubPackets3.P_Club_Get_Balance_RES p_Club_Get_Balance_RES = (ClubPackets3.P_Club_Get_Balance_RES)UIEvent.Get("data");

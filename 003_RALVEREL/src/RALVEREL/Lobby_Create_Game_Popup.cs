@@ -29,7 +29,7 @@ namespace RALVEREL
 			// template requests all use this value.
 			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
-			_custom_panel.set_create_union_game(_vParam.GetBool("can_create_union_game"));
+			_custom_panel.set_create_union_game(_vParam.IsTrue("can_create_union_game"));
 			// Each open starts on the custom tab with the template panel hidden.
 			_custom_panel.gameObject.SetActive(true);
 			_templete_panel.gameObject.SetActive(false);
@@ -51,7 +51,7 @@ namespace RALVEREL
 
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffectSound(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			// Waits for the slide-out animation, if the component is present, before the popup is
 			// closed.
 			StartCoroutine(IEClosePopup());
@@ -97,13 +97,13 @@ namespace RALVEREL
 			// request.
 			yield return new WaitForSeconds(1f);
 
-			Lobby_Create_Game_Templete_Panel.RING_INFO ringInfo = _templete_panel.RING_CREATE_TABLE_LISTS.First();
+			Lobby_Create_Game_Templete_Panel.RING_CREATE_TABLE_LIST_INFO ringInfo = _templete_panel.RING_CREATE_TABLE_LISTS.First();
 			if (ringInfo == null)
 			{
 				yield break;
 			}
 			
-			NetworkHub.Sender.P_Club_Ring_Table_Balance(_club_no, ringInfo.DATA.si_no, ringInfo.DATA.template_no, ringInfo.COUNT);
+			NetworkHub.Sender.CreateRingTemplateGame(_club_no, ringInfo.DATA.si_no, ringInfo.DATA.template_no, ringInfo.COUNT);
 
 			yield break;
 		}
@@ -153,7 +153,7 @@ namespace RALVEREL
 		{
 			// The page request sends the current club, the template panel's game type, the chosen
 			// game type and its page count.
-			NetworkHub.Sender.P_Club_Templ_List_REQ(_club_no, _templete_panel.GetTempleteGameType(), sel_gametype, _templete_panel.GetPageCnt());
+			NetworkHub.Sender.GetClubTemplateList(_club_no, _templete_panel.GetTempleteGameType(), sel_gametype, _templete_panel.GetPageCnt());
 		}
 
 		public void ChangeFilter()
@@ -169,7 +169,7 @@ namespace RALVEREL
 			// A mismatched club number is logged and ignored.
 			if (_club_no != club_no)
 			{
-				Logger.Error(GetType().Name, "set_create_union_game : {0} {1}", _club_no, club_no);
+				Logger.LogError(GetType().Name, "set_create_union_game : {0} {1}", _club_no, club_no);
 				return;
 			}
 		}

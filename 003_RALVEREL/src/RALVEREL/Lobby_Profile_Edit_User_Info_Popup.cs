@@ -109,7 +109,7 @@ namespace RALVEREL
             var citizenCode = Singleton2<UserAccount>.Instance.GetCountryCode();
             // Activated here because Awake hides every panel.
             _panel_objs[(int)ProfileSection.citizenship].SetActive(true);
-            _citizenFlagImage.sprite = _citizenFlagImage.sprite = NumberFormatting.GetFlagSprite(citizenCode);
+            _citizenFlagImage.sprite = _citizenFlagImage.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(citizenCode);
             // While country data is missing, the name text keeps whatever it showed last; only the
             // flag refreshes.
             if (FSMonoSingleton<DataManager>.Instance.countryInfos != null)
@@ -211,7 +211,7 @@ namespace RALVEREL
                 item.SetActive(false);
             }
 
-            NetworkHub.Sender.SendP_Profile_Change_Before_REQ();
+            NetworkHub.Sender.StartProfileChangeBefore();
         }
 
         /// <summary>
@@ -279,12 +279,12 @@ namespace RALVEREL
                 case ReviewStatus.verify:
                     // For a verified account the result is requested while the same identity popup
                     // opens.
-                    NetworkHub.Sender.SendKycVerificationResultRequestREQ();
+                    NetworkHub.Sender.GetProfileKycRejectInfo();
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.reject:
                     // The rejection details are requested before the popup that shows the reason.
-                    NetworkHub.Sender.SendKycInfoRequestREQ();
+                    NetworkHub.Sender.GetProfileKyc();
                     Singleton2<PopupManager3>.Instance.ShowKycRejectionReason();
                     break;
                 case ReviewStatus.review:
@@ -305,11 +305,11 @@ namespace RALVEREL
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.verify:
-                    NetworkHub.Sender.SendKycVerificationResultRequestREQ();
+                    NetworkHub.Sender.GetProfileKycRejectInfo();
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.reject:
-                    NetworkHub.Sender.SendKycInfoRequestREQ();
+                    NetworkHub.Sender.GetProfileKyc();
                     Singleton2<PopupManager3>.Instance.ShowKycRejectionReason();
                     break;
                 case ReviewStatus.review:
@@ -360,7 +360,7 @@ namespace RALVEREL
             ProfileMessages.P_Profile_Change_Before_RES response = netProtocol as ProfileMessages.P_Profile_Change_Before_RES;
             if (response != null)
             {
-                if (response.err_cd != ENUM_ERROR_CODE.ERR_CODE_OK)
+                if (response.err_cd != ErrorCode2.no_error)
                 {
                     OnClickClose();
                     return;

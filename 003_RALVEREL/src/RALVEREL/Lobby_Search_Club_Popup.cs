@@ -35,7 +35,7 @@ namespace RALVEREL
 
 		private void OnClickSearchClub()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			if (!this._clubIdArea.KeyPadField.FullyEntered)
 			{
 				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_input_clubname"), MessageBoxKind.Warning, -1L);
@@ -47,7 +47,7 @@ namespace RALVEREL
 			// The wait popup is shown before sending, and the fields are cleared straight away
 			// without waiting for the reply.
 			Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickSearchClub");
-			NetworkHub.Sender.SearchClub(this._clubIdArea.KeyPadField.text, clubInviteCode);
+			NetworkHub.Sender.JoinClubSearch(this._clubIdArea.KeyPadField.text, clubInviteCode);
 			this._clubIdArea.KeyPadField.Clear();
 			this._referrerIdArea.KeyPadField.Clear();
 		}

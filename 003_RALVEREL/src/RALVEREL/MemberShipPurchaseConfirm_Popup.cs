@@ -66,7 +66,7 @@ namespace RALVEREL
                 // The wait overlay goes up before the balance check, so every early exit and the
                 // catch below must hide it again.
                 Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickConfirm");
-                Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
                 // The balance check is made locally against the current total; an insufficient
                 // balance shows a notice instead of sending.
@@ -84,7 +84,7 @@ namespace RALVEREL
 
                 // The purchase sends the level, the chosen days and the new member limit from the
                 // popup parameters; the diamond total itself is not sent.
-                NetworkHub.Sender.SendMembershipPurchase(_club_no, (byte)_vParam.GetInt("level"), _buy_days, _vParam.GetInt("new_member_limit"));
+                NetworkHub.Sender.PurchaseClubMembership(_club_no, (byte)_vParam.GetInt("level"), _buy_days, _vParam.GetInt("new_member_limit"));
             }
             catch (System.Exception)
             {
@@ -132,14 +132,14 @@ namespace RALVEREL
             _used_diamond = _vParam.GetInt("need_diamond");
             _buy_days = _vParam.GetInt("day");
             _add_days = _vParam.GetInt("add_day");
-            var club = Singleton2<ClubLobbyManager>.Instance.GetClub(_club_no);
+            var club = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_club_no);
 
             if (club != null)
             {
                 if (UnityExtensions.IsValid(_clubImgCur))
                 {
                     _clubImgCur.SetClubImg(club.club_no, club.club_img);
-                    _clubImgCur.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
+                    _clubImgCur.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_club_no));
                 }
 
                 if (UnityExtensions.IsValid(_clubImgNext))

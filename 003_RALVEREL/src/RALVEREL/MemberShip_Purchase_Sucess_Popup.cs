@@ -20,7 +20,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
 
             // Cached at show time because ClosePopup decides on it later.
-            _kyc_proof_of_identity_popup = _vParam.GetBool("kyc_proof_of_identity_popup");
+            _kyc_proof_of_identity_popup = _vParam.IsTrue("kyc_proof_of_identity_popup");
             return base.ShowPopup();
         }
 
@@ -33,21 +33,21 @@ namespace RALVEREL
             if (_vParam.ContainsKey("ticket_cnt"))
             {
                 // is_reward_casino_chip is treated as false when the key is absent.
-                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.ContainsKey("is_reward_casino_chip") ? _vParam.GetBool("is_reward_casino_chip") : false);
+                Singleton2<PopupManager3>.Instance.ShowLoyaltyBonus(_vParam.GetInt("ticket_cnt"), _vParam.ContainsKey("is_reward_casino_chip") ? _vParam.IsTrue("is_reward_casino_chip") : false);
             }
 
             // The identity check takes precedence; the referral reward is queued only when no
             // identity popup is due, so at most one of the two is pushed per close.
             if (_kyc_proof_of_identity_popup)
             {
-                Singleton2<LobbyController>.Instance.MainLobby.PushJobStack(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () =>
                 {
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true);
                 }));
             }
             else if (DataManager.Instance.refer_gift_info.show_referee_yn)
             {
-                Singleton2<LobbyController>.Instance.MainLobby.PushJobStack(new KeyedAction(PopupNoticeType.refer_a_friend_reward, () =>
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.refer_a_friend_reward, () =>
                 {
                     Singleton2<PopupManager3>.Instance.OpenReferAFriendReward(false, -1, DataManager.Instance.refer_gift_info.referee_reward_cnt);
                 }));
@@ -56,7 +56,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
     }

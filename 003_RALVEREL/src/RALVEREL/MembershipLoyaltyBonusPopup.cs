@@ -16,7 +16,7 @@ namespace RALVEREL
             var popupPanel = transform.GetComponent<RectTransform>();
             if (popupPanel != null)
             {
-                LayoutFitter.ResetOffsets(popupPanel);
+                UiTextHelpers.ResetOffsets(popupPanel);
             }
 
 
@@ -24,12 +24,12 @@ namespace RALVEREL
             // runs before this check.
             if (_vParam == null)
             {
-                LogSettings.iktouqjwuhl("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
-            _text.text = ChipFormatter.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
+            _text.text = NumberFormatting.FormatGroupedLong(_vParam.GetInt("cnt"));
 
-            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.show_popup);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
             return true;
         }
 
@@ -37,7 +37,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                LogSettings.iktouqjwuhl("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
 
@@ -50,21 +50,21 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundEffects.PopupSounds.buttun_click);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
 
-            PacketHub.Sender.tswkiqmlirn(CurrencyFlags.BuyInAction);
+            NetworkHub.Sender.GetBalance(CurrencyFlags.BuyInAction);
 
             ClosePopup(); 
             // The key is checked for existence first, so a missing flag counts as false and is not
             // read.
-            if (_vParam.wppwotilrnj("is_reward_casino_chip") && _vParam.uphmkvqlvll("is_reward_casino_chip"))
+            if (_vParam.IsTrue("is_reward_casino_chip") && _vParam.IsTrue("is_reward_casino_chip"))
             {
                 // Pending casino notices and the trial notice are removed before the completion
                 // notice is queued again, so it is shown once.
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer);
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.casino_offer_complete);
-                Singleton2<LobbyController>.Instance.MainLobby.hoihvprwsoh(PopupNoticeType.membership_trial);
-                Singleton2<LobbyController>.Instance.MainLobby.woliiovlnwk(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<DialogManager>.Instance.ShowSlotCasinoOfferCompleted));
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
+                Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
             }
         }
     }

@@ -1,7 +1,6 @@
 using System.IO;
 using Cysharp.Threading.Tasks;
 using DG.Tweening;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.Networking;
@@ -35,13 +34,13 @@ namespace RALVEREL
 
         public override bool ShowPopup()
         {
-            _title_text.text = _vParam.ValueString("title");
-            _content_text.text = _vParam.ValueString("content");
+            _title_text.text = _vParam.GetText("title");
+            _content_text.text = _vParam.GetText("content");
             // Image height comes from the parameters rather than the loaded texture, so the
             // displayed height is whatever the server asked for.
-            _notice_spr_height = _vParam.ValueInt("image_height");
+            _notice_spr_height = _vParam.GetInt("image_height");
 
-            _notice_img = _vParam.ValueString("image");
+            _notice_img = _vParam.GetText("image");
             if (!string.IsNullOrEmpty(_notice_img))
             {
                 // Loads the picture from a local path, capped at 840 pixels on its longer side;
@@ -70,7 +69,7 @@ namespace RALVEREL
 
             // Read last, but every option handler sends this number, so each click refers to the
             // notice that was shown.
-            _message_no = _vParam.ValueInt("message_no");
+            _message_no = _vParam.GetInt("message_no");
             return true;
         }
         /// <summary>
@@ -97,83 +96,83 @@ namespace RALVEREL
         {
             // The last argument is the option flag sent with the popup kind; here it is 0 for
             // system_notice_popup, and OnClickSystemNoticeOption sends 1.
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.system_notice_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.system_notice_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
         public void OnClickNoneOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.none, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.none, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickNoneOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.none, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.none, _message_no.ToString(), 0);
             OnClickClose();
         }
         public void OnClickTrialEventOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickTrialEventOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickTrialEventOptionAgain()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_trial_event_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickPurchaseCompletionOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickKycProofOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickPurchaseCompletionOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickSystemNoticeOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.system_notice_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.system_notice_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickBraintreeOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.braintree_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.braintree_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickClubNoticeOption()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.club_notice_popup, _message_no.ToString(), 1);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.club_notice_popup, _message_no.ToString(), 1);
             OnClickClose();
         }
 
         public void OnClickKycProofOptionAlt()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.kyc_proof_of_identity_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
 
         public void OnClickPurchaseCompletionOptionLast()
         {
-            NetworkHub.Sender.P_Noti_Functions(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_purchase_completion_popup, _message_no.ToString(), 0);
             OnClickClose();
         }
     }

@@ -85,7 +85,7 @@ namespace RALVEREL
                 // success; the mark is cleared in every case so a failed check allows another try.
                 if (_checkMarker.Marked && res.err_cd == 0)
                 {
-                    Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+                    Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
                     // This popup closes before the kick-out popup opens, which also sends any
                     // pending note edit.
                     ClosePopup();
@@ -127,7 +127,7 @@ namespace RALVEREL
             // overwrite the stored note with a blank field.
             if (_note != _note_input.text && _is_note_label_update)
             {
-                NetworkHub.Sender.SendPlayerNoteEdit(_gcKey, _user_no, _note_input.text);
+                NetworkHub.Sender.EditProfileGamePlayerNote(_gcKey, _user_no, _note_input.text);
             }
 
             // The note is sent before this check so an edit is not lost when the object is already
@@ -161,7 +161,7 @@ namespace RALVEREL
             if (_checkMarker.Marked == true)    { return; }
             _checkMarker.MarkSetNext();
 
-            NetworkHub.Sender.SendMenuPermissionCheck(_gcKey, "p9");
+            NetworkHub.Sender.CheckClubMenuPermission(_gcKey, "p9");
         }
 
         protected override void Awake()
@@ -216,7 +216,7 @@ namespace RALVEREL
                 return false;
             }
 
-            _avatarData = _vParam.GetObject<UserProfile>("avatar");
+            _avatarData = _vParam.Get<UserProfile>("avatar");
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
@@ -250,7 +250,7 @@ namespace RALVEREL
 
             // Stats and note arrive later in OnProfilePlayerGetRes; until then the VPIP widget
             // stays hidden.
-            NetworkHub.Sender.SendProfilePlayerGet(_gcKey, _user_no, TableTypeId.none, LevelStage.none);
+            NetworkHub.Sender.GetPlayerProfile(_gcKey, _user_no, TableTypeId.none, LevelStage.none);
             return true;
         }
 

@@ -22,9 +22,9 @@ namespace RALVEREL
 
             // A missing referer_yn reads through GetBoolTry, so the referee path is used unless
             // the flag is set.
-            _isReferer = _vParam.GetBoolTry("referer_yn");
-            _friendCount = _vParam.GetIntTry("friend_cnt");
-            var ticket_cnt = _vParam.GetIntTry("ticket_cnt");
+            _isReferer = _vParam.IsTrue("referer_yn");
+            _friendCount = _vParam.GetInt("friend_cnt");
+            var ticket_cnt = _vParam.GetInt("ticket_cnt");
 
             _rewardCountText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_fs_ticket"), ticket_cnt);
             return true;
@@ -41,9 +41,9 @@ namespace RALVEREL
             // Referrers ask for their referred-friend list with the stored count, while referees
             // ask for the join list.
             if (_isReferer)
-                NetworkHub.Sender.GetReferAFriendList(_friendCount, string.Empty);
+                NetworkHub.Sender.SendReferFriendReferrerReward(_friendCount, string.Empty);
             else
-                NetworkHub.Sender.GetFriendAFriendJoinList(string.Empty);
+                NetworkHub.Sender.SendReferFriendRefereeReward(string.Empty);
         }
     }
 }

@@ -73,8 +73,8 @@ namespace RALVEREL
 
             if (!Card.IsBackCard())
             {
-                _recentCardStyle = Singleton2<GameManager>.Instance.Setting.GetCardStyle();
-                _image.sprite = CardSpriteProvider.GetCardSprite(Card, CardImageMode.Auto);
+                _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyle();
+                _image.sprite = CardExtensions.GetCardSprite(Card, ThemeStyle.Auto);
 
                 _image.DOFade(1f, ShowDuration).SetDelay(delay);
             }            
@@ -84,10 +84,10 @@ namespace RALVEREL
         {
             // Polls the setting every frame so a style change redraws face cards without an event;
             // back cards never need redrawing.
-            if (Card != null && !Card.IsBackCard() && _recentCardStyle != Singleton2<GameManager>.Instance.Setting.GetCardStyle())
+            if (Card != null && !Card.IsBackCard() && _recentCardStyle != Singleton2<OptionsManager>.Instance.Setting.GetCardStyle())
             {
-                _recentCardStyle = Singleton2<GameManager>.Instance.Setting.GetCardStyle();
-                _image.sprite = CardSpriteProvider.GetCardSprite(Card, CardImageMode.Auto);
+                _recentCardStyle = Singleton2<OptionsManager>.Instance.Setting.GetCardStyle();
+                _image.sprite = CardExtensions.GetCardSprite(Card, ThemeStyle.Auto);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using RALVEREL;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -31,7 +30,7 @@ namespace RALVEREL
         {
             // The close sound plays here as well, so OnClickNO and OnClickYES play the click
             // twice.
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             StartCoroutine(CWaitClosePopup());
         }
 
@@ -62,7 +61,7 @@ namespace RALVEREL
 
         public void OnClickNO()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The answer must be set before closing because ClosePopup reads it.
             _returnCode = YesNoUnknown.No2;
             OnClickClose();
@@ -70,14 +69,14 @@ namespace RALVEREL
 
         public void OnClickYesWithSound()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayEffect(SoundService.SoundEvent.bucket_3_water, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.bucket_3_water, -1L);
             _returnCode = YesNoUnknown.Yes;
             OnClickClose();
         }
 
         public void OnClickYES()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySFX(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             _returnCode = YesNoUnknown.Yes;
             OnClickClose();
         }
@@ -92,38 +91,38 @@ namespace RALVEREL
             PopDownSetting();
             if (_vParam == null)
             {
-                Logger.Error("MessageBoxPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam is null");
                 return false;
             }
 
-            if (_vParam.IsExistKey("messageType") == false)
+            if (_vParam.ContainsKey("messageType") == false)
             {
-                Logger.Error("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
+                Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
                 return false;
             }
             
-            TourNo = _vParam.ValueInt("tour_no");
+            TourNo = _vParam.GetInt("tour_no");
             
             // An explicit cast, so a messageType of a different boxed type throws here.
-            _type = (DialogButtons)_vParam.ValueObject("messageType");
-            UiTextHelpers.SetTextTruncated(_title_text, _vParam.ValueString("title"));
+            _type = (DialogButtons)_vParam.Get("messageType");
+            UiTextHelpers.SetTextTruncated(_title_text, _vParam.GetText("title"));
             
-            string msg = _vParam.ValueString("message");
+            string msg = _vParam.GetText("message");
             
             if (DialogButtons.OK == _type)
             {
                 // Custom labels take priority, and translated defaults are used when no key is
                 // given.
-                _yes_text.text  = !_vParam.IsExistKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.ValueString("btn_ok");
+                _yes_text.text  = !_vParam.ContainsKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetText("btn_ok");
             }
             else
             {
-                _yes_text.text = !_vParam.IsExistKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.ValueString("btn_ok");
-                _no_text.text  = !_vParam.IsExistKey("btn_cancel") ? Singleton2<LocalizationManager>.Instance.Translate("btn_cancel") : _vParam.ValueString("btn_cancel");
+                _yes_text.text = !_vParam.ContainsKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetText("btn_ok");
+                _no_text.text  = !_vParam.ContainsKey("btn_cancel") ? Singleton2<LocalizationManager>.Instance.Translate("btn_cancel") : _vParam.GetText("btn_cancel");
             }
             TopMsgBox_(msg);
             
-            var callback = (ModelEventHandler) _vParam.ValueObject("callback");
+            var callback = (ModelEventHandler) _vParam.Get("callback");
             
             _closeMessageBox = callback;
             // Runs after _type is set; types other than OK and YesNo leave the cancel button
@@ -136,7 +135,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                Logger.Error("TestInstantiatePopup", "ClosePopup - gameObject is null");
+                Logger.LogError("TestInstantiatePopup", "ClosePopup - gameObject is null");
                 return;
             }
 

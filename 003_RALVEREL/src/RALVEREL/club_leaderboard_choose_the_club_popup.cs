@@ -121,7 +121,7 @@ namespace RALVEREL
         /// </summary>
         public void SendLiveEventList(int prev_spoting_, int spoting_)
         {
-            PacketHub.Sender.SendClub_TLB_Template_Select_Clubs_REQ(club_no, prev_spoting_, spoting_, _sended_filter_key);
+            NetworkHub.Sender.SelectClubTlbTemplateClubs(club_no, prev_spoting_, spoting_, _sended_filter_key);
 
         }
 
@@ -160,12 +160,12 @@ namespace RALVEREL
             {
                 if (null == _selected_clubs || 0 == _selected_clubs.Count)
                 {
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.Translate("-201002"), ToastKind.Confirm, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-201002"), MessageBoxKind.Confirm, -1L);
                     return;
                 }
             }
             
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubLeaderBoardCreateNew, -1L);
             if (null != create_)    
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -183,13 +183,13 @@ namespace RALVEREL
             {
                 if (null == _selected_clubs || 0 == _selected_clubs.Count)
                 {
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.GetLocalizedText("CreateGame/popup_instantiate_layer_Create_Templete_Lock"), ToastKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.GetLocalizedText("CreateGame/popup_instantiate_layer_Create_Templete_Lock"), MessageBoxKind.Warning, -1L);
                     return;
                 }
             }
 
             // The popup is looked up as ClubMemberSendOut but cast to the create-new popup type.
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberSendOut, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberSendOut, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheck(), _selected_club_name, ref _selected_clubs);
 
@@ -204,10 +204,10 @@ namespace RALVEREL
         {
             base.ShowPopup();
 
-            club_no = ParamReader.GetClubNo(_vParam, 0);
-            _selected_clubs = (List<int>)_vParam.GetValue("prev_info");
+            club_no = BundleExtensions.GetClubNo(_vParam, 0);
+            _selected_clubs = (List<int>)_vParam.Get("prev_info");
 
-            _select_all_clubs_checkbtn.SetCheck(_vParam.GetBool("selected_all_clubs"), true);
+            _select_all_clubs_checkbtn.SetCheck(_vParam.IsTrue("selected_all_clubs"), true);
 
             _list_scroll.InitScroll();
             _list_scroll.SendUpdate();
@@ -259,12 +259,12 @@ namespace RALVEREL
             {
                 if (null == _selected_clubs || 0 == _selected_clubs.Count)
                 {
-                    Singleton2<DialogManager>.Instance.ShowPopupWithOptions(Singleton2<LocalizationService>.Instance.GetLocalizedText(""), ToastKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.GetLocalizedText(""), MessageBoxKind.Warning, -1L);
                     return;
                 }
             }
 
-            var create_ = (club_leaderboard_create_new_popup)Singleton2<DialogManager>.Instance.GetPopup(PopupType2.ClubMemberClaimBack, -1L);
+            var create_ = (club_leaderboard_create_new_popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberClaimBack, -1L);
             if (null != create_)
                 create_.OnChooseTheClubsConfirm(_select_all_clubs_checkbtn.IsCheckActive(), _selected_club_name, ref _selected_clubs);
 

@@ -33,15 +33,15 @@ namespace RALVEREL.Credit
         {
             Id = data._userNo;
             UserChip = data._userChip;
-            _avatarUi.SetProfileImage(new UserAvatar(data._avatar, data._userMembership));
+            _avatarUi.SetProfileImage(new ProfileImage(data._avatar, data._userMembership));
             _avatarUi.SetNickName(data._userName);
             _avatarUi.SetCountryCode(data._userCountry);
             _avatarUi.SetRole(data._userRole);
             _avatarUi.SetUid(data._userId);
-            _chipText.text = ChipFormatter.FormatClubChip(data._clubNo, data._userChip, ChipScale.Auto);
+            _chipText.text = NumberFormatting.FormatClubChip(data._clubNo, data._userChip, ChipScale.Auto);
             // Every item starts checked each time data is set, and the previous selection is not
             // kept.
-            if (ObjectValidator.IsValid(_selectToggle))
+            if (UnityExtensions.IsValid(_selectToggle))
             {
                 _selectToggle.SetCheck(true);
                 // The check state is dropped; callers must read IsSelect to learn the new state.
