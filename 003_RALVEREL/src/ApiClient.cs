@@ -303,16 +303,6 @@ public static partial class ApiClient
                     )
                 }
             };
-            // RALVEREL_API_HOST (e.g. http://127.0.0.1:PORT) points every host of the tables at one server.
-            string apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
-            if (!string.IsNullOrEmpty(apiHost))
-            {
-                foreach (ServerEnvironment site in new List<ServerEnvironment>(_tables.Keys))
-                {
-                    _tables[site] = new NetworkEndpoints(new[] { apiHost, apiHost }, new[] { apiHost, apiHost }, apiHost, new[] { apiHost, apiHost, apiHost });
-                }
-            }
-
             // RALVEREL_API_HOST (e.g. http://127.0.0.1:8080), when set, takes the place of every API
             // host of every site, so a run talks to a server on this machine.
             var apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
