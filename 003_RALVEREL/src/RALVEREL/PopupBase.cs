@@ -61,10 +61,6 @@ namespace RALVEREL
 			bindings.Build();
 		}
 
-		protected virtual void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
-		{
-		}
-
 
 		/// <summary>
 		/// Base cleanup runs before the destroy listeners are raised.
