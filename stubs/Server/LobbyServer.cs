@@ -85,6 +85,10 @@ namespace Server
             catch (ObjectDisposedException)
             {
             }
+            catch (InvalidOperationException)
+            {
+                // Stop came before the next accept.
+            }
         }
 
         internal void Remove(LobbyConnection c_)
