@@ -234,7 +234,7 @@ public static partial class ApiClient
 	/// Polls once per frame until the request is done or app cancellation is requested. It never
 	/// throws on cancellation.
 	/// </summary>
-	private static async UniTask WaitForWebRequestAsync(UnityWebRequest www)
+	public static async UniTask WaitForWebRequestAsync(UnityWebRequest www)
 	{
 		UnityWebRequestAsyncOperation asyncOperation = www.SendWebRequest();
 		while (!asyncOperation.isDone)

@@ -12,6 +12,12 @@ public static partial class ApiClient
         {
             public partial class OAuthResponse : ApiResponse2
             {
+                private string placeholderValue;
+                private string stateAuxValue;
+                private string auxValue;
+                private string pendingLabel;
+                private string detailValue;
+
                 /// <summary>
                 /// Type and subdivision have no JsonProperty attribute, so they bind under their
                 /// own property names.
@@ -65,6 +71,42 @@ public static partial class ApiClient
                 public void WriteDetail(string value)
                 {
                     detailValue = value;
+                }
+            }
+            /// <summary>
+            /// Polls the sign-up page's state ("signupState") for a client key, the same form the
+            /// forgotten-password poll posts, on the sign-up path.
+            /// </summary>
+            public static UniTask<ApiResult<OAuthResponse>> RequestSignUp(string iam, string clientKey, bool showLoading = false)
+            {
+                return PostFormAsync<SignUpStateRequest, OAuthResponse>(new SignUpStateRequest(iam, clientKey), showLoading, "PostAsync");
+            }
+
+            private class SignUpStateRequest : ApiRequest
+            {
+                private readonly string _iam;
+                private readonly string _clientKey;
+
+                public SignUpStateRequest(string iam, string clientKey)
+                {
+                    _iam = iam;
+                    _clientKey = clientKey;
+                }
+
+                public override string ApiName => "SignUpState";
+
+                public override ApiDomain DomainType => ApiDomain.ExternalWebUrl;
+
+                public override PathKind PathType => PathKind.SignUp;
+
+                public override CertKind CertType => CertKind.PassWithPublicKey;
+
+                public override WWWForm CreateForm()
+                {
+                    var form = base.CreateForm();
+                    form.AddField("iam", _iam);
+                    form.AddField("c_key", _clientKey);
+                    return form;
                 }
             }
         }

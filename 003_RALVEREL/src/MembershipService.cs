@@ -64,7 +64,7 @@ public class MembershipService : Singleton2<MembershipService>
 				// The MIME lookup result is not checked; on failure contentType holds whatever
 				// TryGetMimeType leaves in it.
 				MimeTypeResolver.TryGetMimeType(uploadFiles[i], out string contentType);
-				byte[] contents = await File.ReadAllBytesAsync(uploadFiles[i]);
+				byte[] contents = File.ReadAllBytes(uploadFiles[i]);
 
 				// uploadFileTypes[i] indexes _keyImageTypeNames, so each entry must be 0–3, and
 				// uploadFileTypes needs at least as many items as uploadFiles. The part name and
@@ -303,7 +303,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		// Downloads when the server version is newer than the stored one, or when the stored JSON
 		// does not deserialize. Otherwise the cached JSON is used without a request.
-		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryDeserialize<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
+		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryFromJson<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
 		{
 			var result = await ApiClient.Endpoints.SendMembershipEndpoint.PostMembershipInfo(false);
 			if (!result.IsSucceeded || result.Resp.result != 0)
@@ -342,11 +342,11 @@ public class MembershipService : Singleton2<MembershipService>
 		// sent.
 		if (string.IsNullOrWhiteSpace(preVdbUserKey))
 		{
-			result = await ApiClient.AccountApi.AvatarListApi.GetAvatarListAsync(userNo, otpSession, true);
+			result = await ApiClient.AccountApi.AvatarListApi.RequestAvatarListAsync(userNo, otpSession, true);
 		}
 		else
 		{
-			result = await ApiClient.AccountApi.AvatarListApi.GetAvatarListAsync(preVdbUserKey, true);
+			result = await ApiClient.AccountApi.AvatarListApi.RequestAvatarListAsync(preVdbUserKey, true);
 		}
 
 		if (!result.IsSucceeded)
@@ -580,8 +580,8 @@ public class MembershipService : Singleton2<MembershipService>
 		{
 			switch (result.ErrorType)
 			{
-				case ApiClient.ErrorKind.Resp_ConnectionError:
-				case ApiClient.ErrorKind.Resp_ProtocolError:
+				case ApiClient.ErrorKind.Net_ConnectionError:
+				case ApiClient.ErrorKind.Net_ProtocolError:
 				case ApiClient.ErrorKind.Resp_NullResponse:
 					ClientConfigFailCode = 1001;
 					break;
