@@ -833,6 +833,8 @@ public static partial class ApiClient
 
             private partial class ConfigRequest : ApiRequest
             {
+                private string leaderboardName;
+
                 public int GetCodeMinus105()
                 {
                     return -105;

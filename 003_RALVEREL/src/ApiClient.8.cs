@@ -299,6 +299,15 @@ public static partial class ApiClient
                                 ), silent, "PostAsync");
             }
 
+            /// <summary>
+            /// The QR login token and when it expires.
+            /// </summary>
+            public class QrTokenResponse : ApiResponse2
+            {
+                public string token = string.Empty;
+                public string exp_dt = string.Empty;
+            }
+
             private class QrTokenRequest : ApiRequest
             {
                 /// <summary>ユーザーNO</summary>
