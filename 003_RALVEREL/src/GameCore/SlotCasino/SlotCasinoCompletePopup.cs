@@ -128,7 +128,7 @@ namespace RALVEREL.SlotCasino
             // The shop popup message is sent only for a positive amount, with the chip count
             // passed as a string.
             if (_chargedChips > 0)
-                NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.shop_casinochip_popup, _chargedChips.ToString(), 0);
+                NetworkHub.Sender.SetUserConfig(global::PopupType.shop_casinochip_popup, _chargedChips.ToString(), 0);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace RALVEREL.SlotCasino
             // either leaves that currency out.
             var type = CurrencyFlags.tdollar;
             type |= CurrencyFlags.casino_chip;
-            NetworkHub.Sender.RequestSendableInformation(type);
+            NetworkHub.Sender.GetBalance(type);
             return base.ShowPopup();
         }
     }

@@ -20,7 +20,7 @@ namespace RALVEREL.SlotCasino
         public override bool ShowPopup()
         {
             CurrencyFlags currency = CurrencyFlags.casino_chip;
-            NetworkHub.Sender.RequestBalance(currency);
+            NetworkHub.Sender.GetBalance(currency);
             ContextHelper.GetServiceContainer().Resolve<ChipsModelProvider>().Model.OpenEvent.SetValue(0L);
             base.ShowPopup();
             RectTransform rectTransform = transform.GetComponent<RectTransform>();
@@ -54,7 +54,7 @@ namespace RALVEREL.SlotCasino
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The close report is sent after the popup has closed.
             ClosePopup(false);
-            NetworkHub.Sender.SendPopupClose(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
+            NetworkHub.Sender.SetUserConfig(global::PopupType.sbsc_casino_event_reward_popup, "", 0);
         }
     }
 }
