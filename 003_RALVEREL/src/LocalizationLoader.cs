@@ -92,7 +92,7 @@ public static class LocalizationLoader
 
     public static long GetAppVersion()
     {
-        VersionParser.orwolqnqjih(Application.version, out long version);
+        VersionParser.TryParseVersion(Application.version, out long version);
         return version;
     }
 

@@ -627,7 +627,7 @@ public class MembershipService : Singleton2<MembershipService>
 			// A successful response retries only off the live site, when v_check parses to a value
 			// of 0 or less and both check URLs are present. A failed parse or a positive version
 			// stops the loop.
-			if (!VersionParser.TryParse(response.v_check, out requiredVersion) || requiredVersion > 0)
+			if (!VersionParser.TryCompareWithAppVersion(response.v_check, out requiredVersion) || requiredVersion > 0)
 			{
 				return false;
 			}

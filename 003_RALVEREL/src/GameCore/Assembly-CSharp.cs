@@ -49,7 +49,7 @@ public class SubscriptionTrialHandler : PacketSender<ProtocolMessages.P_Subscrip
 /// The update popup shows only when the version parses and the comparison is zero or more. An
 /// unparsable or lower version returns false with no popup.
 /// </summary>
-public class ForceUpdateHandler : PacketSender<ProtocolMessages.P_Force_Update_App_Version_Change_INFO> {protected override bool CanProcess(){int versionCompare;if(VersionParser.TryCompare(packet.app_version,out versionCompare)&&versionCompare>=0){Singleton2<PopupManager3>.Instance.ShowForceUpdate();return true;}return false;}}
+public class ForceUpdateHandler : PacketSender<ProtocolMessages.P_Force_Update_App_Version_Change_INFO> {protected override bool CanProcess(){int versionCompare;if(VersionParser.TryCompareWithAppVersion(packet.app_version,out versionCompare)&&versionCompare>=0){Singleton2<PopupManager3>.Instance.ShowForceUpdate();return true;}return false;}}
 /// <summary>
 /// Reset and SetUserId run before the loop so each settings list starts from a fresh open-event
 /// state. A null list returns before this, so the previous state is kept.

@@ -178,13 +178,13 @@ namespace RALVEREL
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new AnalyticsEvent2(AnalyticsEvent2.AnalyticsEventType.check_app_version, null));
 
                 // 무조건 강제 업데이트
-                if (VersionParser.TryParse(r.Resp.v_force, out int ForceVersionNum) && 0 <= ForceVersionNum)
+                if (VersionParser.TryCompareWithAppVersion(r.Resp.v_force, out int ForceVersionNum) && 0 <= ForceVersionNum)
                {
                     Singleton2<PopupManager3>.Instance.ShowForceUpdate();
                     ChangeSequence(StartSequence.check_update);
                     return;
                 }
-                else if (VersionParser.TryParse(r.Resp.v_recommand, out int RecommandVersionNum) && 0 <= RecommandVersionNum)
+                else if (VersionParser.TryCompareWithAppVersion(r.Resp.v_recommand, out int RecommandVersionNum) && 0 <= RecommandVersionNum)
                 {
                     Singleton2<PopupManager3>.Instance.ShowUpdatePrompt(ExecuteUpdateApp);
                     ChangeSequence(StartSequence.check_update);
