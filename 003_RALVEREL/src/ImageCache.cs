@@ -8,7 +8,7 @@ public class ImageCache {
     private ImageCacheDispatcher _currentRequest;
     private bool _onRunning;
     public bool TryLoadFromCache(string fileName, out TextureSprite sprite) {
-        return ClubImageExtensions.TryGetCached(CreateSetting(fileName), _cacheContainer, out sprite);
+        return ClubImageExtensions.TryLoadImage(CreateSetting(fileName), _cacheContainer, out sprite);
     }
     public bool IsIdle() {
         return !_onRunning;
@@ -60,7 +60,7 @@ public class ImageCache {
         return _cacheContainer.TryGetEntry(key, out sprite);
     }
     public bool TryGetImage(string fileName, out TextureSprite sprite) {
-        return ClubImageExtensions.TryGetCached(CreateSetting(fileName), _cacheContainer, out sprite);
+        return ClubImageExtensions.TryLoadImage(CreateSetting(fileName), _cacheContainer, out sprite);
     }
     private async Cysharp.Threading.Tasks.UniTask ProcessRequestsAsync() {
         // Re-entry guard so only one loop drains the queue; it relies on calls coming from a
@@ -123,6 +123,6 @@ public class ImageCache {
         _extension = extension;
     }
     public bool TryGetCacheEntry(string fileName, out TextureSprite sprite) {
-        return ClubImageExtensions.TryGetCached(CreateSetting(fileName), _cacheContainer, out sprite);
+        return ClubImageExtensions.TryLoadImage(CreateSetting(fileName), _cacheContainer, out sprite);
     }
 }

@@ -209,7 +209,7 @@ public class ImageCacheDispatcher
             return;
         }
         TextureSprite findSprite;
-        if (ClubImageExtensions.TryGetCachedSprite(Setting, _cacheContainer, out findSprite))
+        if (ClubImageExtensions.TryLoadImage(Setting, _cacheContainer, out findSprite))
         {
             SendToReceiver(true, Setting.SendName, findSprite);
             return;
