@@ -312,6 +312,41 @@ public class HSVariant2
 		return default(T);
 	}
 
+	/// <summary>
+	/// The stored value as a T. Text written by the typed setters is converted (an enum from its
+	/// number); other values must already be a T. A missing key gives default(T).
+	/// </summary>
+	public virtual T GetValue<T>(string strKey)
+	{
+		object value = Get(strKey);
+		if (value is T typed)
+			return typed;
+		if (value is string text && text.Length > 0)
+		{
+			Type target = typeof(T).IsEnum ? Enum.GetUnderlyingType(typeof(T)) : typeof(T);
+			object converted = Convert.ChangeType(text, target, CultureInfo.InvariantCulture);
+			return typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), converted) : (T)converted;
+		}
+		return default(T);
+	}
+
+	public virtual object GetValue(string strKey)
+	{
+		return Get(strKey);
+	}
+
+	/// <summary>
+	/// True for a stored true (Set) or a non-zero number (SetBool, SetInt); a missing key is false.
+	/// </summary>
+	public virtual bool GetBool(string strKey)
+	{
+		object value = Get(strKey);
+		if (value is bool flag)
+			return flag;
+		int number;
+		return value is string text && int.TryParse(text, out number) && number != 0;
+	}
+
 	/// @} end of group
 
 	/** @name Hash操作

@@ -421,10 +421,10 @@ namespace RALVEREL
             _rect.offsetMin = new Vector2(0f, 0f);
 
             _club_no = _vParam.GetClubNo(0);
-            _stage_no = _vParam.getLong("stage_no");
-            _pk = (PokerPackets3.P_AII_Propose_CMD)_vParam.getObject("info");
-            _table_state = (TableState)_vParam.getInt("table_state");
-            _game = (GameVariant2)((byte)_vParam.getInt("game"));
+            _stage_no = _vParam.GetLong("stage_no");
+            _pk = (PokerPackets3.P_AII_Propose_CMD)_vParam.Get("info");
+            _table_state = (TableState)_vParam.GetInt("table_state");
+            _game = (GameVariant2)((byte)_vParam.GetInt("game"));
 
             _time_slider.gameObject.SetActive(true);
             _time_slider.Play(_pk.timer.total_secs, TimeHelpers.GetRemainingSeconds(_pk.timer), OnClickSkip);

@@ -122,7 +122,7 @@ namespace RALVEREL
         {
             base.ShowPopup();
 
-            string type = _vParam.GetValue("brand");
+            string type = _vParam.GetString("brand");
 
             for (int i = 0; i < _bgImages.Length; i++) {
                 // For example, i = 0 with brand "x" gives "Popup1_x".

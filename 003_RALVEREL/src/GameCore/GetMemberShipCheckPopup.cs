@@ -72,8 +72,8 @@ namespace RALVEREL {
 		public void OnClickConfirm() {
 			OnClickClose();
 
-			Singleton2<PopupManager3>.Instance.phuuipsnsit(_vParam.uphmkvqlvll("isBraintreeOfPsp"), _vParam.uphmkvqlvll("isXsollaOfSbsc"), _vParam.uphmkvqlvll("is_unable_purchase"),
-				_vParam.uphmkvqlvll("isDownReserve"), _vParam.uphmkvqlvll("canNoMoreUpDownForPC"));
+			Singleton2<PopupManager3>.Instance.phuuipsnsit(_vParam.GetBool("isBraintreeOfPsp"), _vParam.GetBool("isXsollaOfSbsc"), _vParam.GetBool("is_unable_purchase"),
+				_vParam.GetBool("isDownReserve"), _vParam.GetBool("canNoMoreUpDownForPC"));
 		}
 
 		public override PopupType2 PopupType => PopupType2.GetMemberShipCheckPopup;

@@ -61,12 +61,12 @@ namespace RALVEREL
             }
             // Popup parameters are read as byte and then cast to the enum, so they must be stored
             // as byte values.
-            _membership = (MembershipTier)(byte)_vParam.GetAssignedValue("membership");
-            _actionType = (GetMemberShipBuyPopup.MembershipActionType)(byte)_vParam.GetAssignedValue("actionType");
+            _membership = (MembershipTier)(byte)_vParam.GetInt("membership");
+            _actionType = (GetMemberShipBuyPopup.MembershipActionType)(byte)_vParam.GetInt("actionType");
             // Missing flags read as false here, so a popup opened without "isBraintreeOfPsp" uses
             // the xsolla result prefix.
-            _downReserve = _vParam.TryGetValue("isDownReserve");
-            _isBraintreeOfPsp = _vParam.TryGetValue("isBraintreeOfPsp");
+            _downReserve = _vParam.GetBool("isDownReserve");
+            _isBraintreeOfPsp = _vParam.GetBool("isBraintreeOfPsp");
 
             _webviewTitleTxt.text = _actionType == GetMemberShipBuyPopup.MembershipActionType.Purchase ? Singleton2<LocalizationService>.Instance.Translate("label_get_memberships") :
                                                                                                Singleton2<LocalizationService>.Instance.Translate("title_manage_membership");

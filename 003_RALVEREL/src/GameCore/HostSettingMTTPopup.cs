@@ -52,7 +52,7 @@ namespace RALVEREL
             _club_no = _vParam.GetClubNo(0);
             _start_time = _vParam.GetLong("start_time");
             _reg_time = _vParam.GetLong("reg_time");
-            _tour_state = (TourPhase)_vParam.GetByte("tour_state");
+            _tour_state = (TourPhase)_vParam.GetInt("tour_state");
             _multiDay = _vParam.GetInt("multiDay");
             bool isPinToTheTop = _vParam.GetLong("pinToTheTop") == 1;
             bool authorized = _vParam.GetLong("authorized") == 1;

@@ -375,7 +375,7 @@ namespace RALVEREL
 			if (UnityExtensions.IsValid(_move_obj))
 				_ = _move_obj.DOAnchorPosX(0.0f, 0.5f).SetEase(Ease.OutQuad);
 			_gc_key = BundleExtensions.GetGcKey(_vParam, -1L);
-			_showData = _vParam.vjtjqwqhmsu<InGameHandHistoryPopup.HandHistoryShowData>("show_data");
+			_showData = _vParam.Get<InGameHandHistoryPopup.HandHistoryShowData>("show_data");
 			UnityExtensions.SetActiveIfChanged(_sliderObj, !_showData.IsTargetOnly);
 			_locationContainer.Initialize(TableExtensions.ToTableSize(_showData.MaxSeat), PokerGameExtensions.GetVariant(_showData.SiNo), 1f);
 			_tableUI.Display(_showData, _parser);

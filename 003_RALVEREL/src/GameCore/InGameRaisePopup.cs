@@ -50,16 +50,16 @@ namespace RALVEREL
             base.ShowPopup();
 
             // disp_data must be supplied; a missing value would throw on the button label line.
-            ITextFormatter disp_data = _vParam.vjtjqwqhmsu<ITextFormatter>("disp_data");
+            ITextFormatter disp_data = _vParam.Get<ITextFormatter>("disp_data");
 
-            _title_text.text = _vParam.phhhkkonthi("title");
-            _msg_text.text = _vParam.phhhkkonthi("msg");
-            _btn_msg_text.text = _vParam.phhhkkonthi("btn_title") + " " + disp_data.FormatText(_btn_msg_text, true, false);
+            _title_text.text = _vParam.GetString("title");
+            _msg_text.text = _vParam.GetString("msg");
+            _btn_msg_text.text = _vParam.GetString("btn_title") + " " + disp_data.FormatText(_btn_msg_text, true, false);
 
             // raise / all-in , betchip
-            _selectFlag = (CoButtonFlags)(uint)_vParam.tlqunqviqqj("select_flag");
+            _selectFlag = (CoButtonFlags)(uint)_vParam.GetLong("select_flag");
             // Flag and chip amount are cached at show time and sent unchanged on confirm.
-            _betChip = _vParam.tlqunqviqqj("bet_chip");
+            _betChip = _vParam.GetLong("bet_chip");
 
             // check box
             _check_box.SetIsOnWithoutNotify(PrefsStore.GetInt("Inagme_Raise_PC", 0) == 0 ? false : true);

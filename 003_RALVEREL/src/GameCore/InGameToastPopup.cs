@@ -39,7 +39,7 @@ namespace RALVEREL
 
             Vector2 textSize = new Vector2(text.GetComponent<RectTransform>().rect.width, text.GetComponent<RectTransform>().rect.height);
 
-            text.text = _vParam.SafeGetString("message");
+            text.text = _vParam.GetString("message");
 
             Vector2 preferredSize = new Vector2(text.preferredWidth, text.preferredHeight);
 

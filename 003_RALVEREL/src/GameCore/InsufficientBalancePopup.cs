@@ -71,8 +71,8 @@ namespace RALVEREL
             {
                 _club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
-                _textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, _vParam.getVP("balance"), ScalingMode.Auto);
-                _textMinBuyIn.text = NumberFormatting.FormatClubChip(_club_no, _vParam.getVP("min_buyin"), ScalingMode.Auto);
+                _textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, _vParam.GetLong("balance"), ScalingMode.Auto);
+                _textMinBuyIn.text = NumberFormatting.FormatClubChip(_club_no, _vParam.GetLong("min_buyin"), ScalingMode.Auto);
             }
             else
             {

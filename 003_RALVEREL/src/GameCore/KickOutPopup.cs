@@ -39,7 +39,7 @@ namespace RALVEREL
             base.ShowPopup();
 
             // Read before the texts are set, so the confirm button always targets the user shown.
-            this._user_no = this._vParam.OneLong("user_no");
+            this._user_no = this._vParam.GetLong("user_no");
             var avatarData = this._vParam.One<UserProfile>("avatar");
             if (UnityExtensions.IsValid(this._avatarUi))
             {

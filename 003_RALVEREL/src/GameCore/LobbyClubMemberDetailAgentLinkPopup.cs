@@ -16,7 +16,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
 
             // clubNo may be absent, while playerNo is required.
-            var clubNo = _vParam.TryGetInt("clubNo");
+            var clubNo = _vParam.GetInt("clubNo");
             var playerNo = _vParam.GetLong("playerNo");
 
             _panel.Init(clubNo, playerNo);

@@ -79,7 +79,7 @@ namespace RALVEREL
             _isUnion = _vParam.GetBool("union_yn");
             //최초에 한번만 들어옴
             ChangeSelectPanel(_role);
-            _currentPanel.SetDefaultUI((UserProfile)_vParam.GetObject("avatar_data"));
+            _currentPanel.SetDefaultUI((UserProfile)_vParam.Get("avatar_data"));
 
             return true;
         }

@@ -63,7 +63,7 @@ namespace RALVEREL
 			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 			_playerNo = _vParam.GetLong("player_no");
 			_changeRole = _vParam.GetString("change_role");
-			PokerPackets2.P_CLUB_USER_DATA value = _vParam.GetObject<PokerPackets2.P_CLUB_USER_DATA>("avatar");
+			PokerPackets2.P_CLUB_USER_DATA value = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
 			if (UnityExtensions.IsValid(_avatarUi))
 			{
 				_avatarUi.SetProfileImage(new UserAvatar(value, (MembershipTier)_vParam.GetInt("avatar_membership")));

@@ -20,7 +20,7 @@ namespace RALVEREL
             int club_no = BundleExtensions.GetClubNo(_vParam, 0);
             int union_no = _vParam.GetInt("union_no");
             int tour_no = _vParam.GetInt("tour_no");
-            _onSelectTarget = _vParam.GetObject("onSelectTarget") as Action<ClubPackets._s_club_game_data>;
+            _onSelectTarget = _vParam.Get("onSelectTarget") as Action<ClubPackets._s_club_game_data>;
 
             _panel.Init(club_no, union_no, tour_no, OnClickTargetTournament);
             _panel.Enter();

@@ -26,7 +26,7 @@ namespace RALVEREL
 				UiTextHelpers.ResetOffsets(component);
 			}
 			int unionNo = BundleExtensions.GetClubNo(_vParam, 0);
-			int num = _vParam.nruvpqhlqop("target_club_no");
+			int num = _vParam.GetInt("target_club_no");
 			_panel.Init(unionNo, num);
 			_panel.Refresh();
 			return true;

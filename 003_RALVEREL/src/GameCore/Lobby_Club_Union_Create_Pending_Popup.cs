@@ -43,7 +43,7 @@ namespace RALVEREL
 
             // Requires the show parameter under this key. A value of another type throws
             // InvalidCastException, and null makes the next line throw.
-            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.GetParam("Club_Union_Main_Before_RES");
+            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.Get("Club_Union_Main_Before_RES");
             
             // Cached so every confirm button sends the club number from this packet.
             _club_no = _union_main_pk.club_no;

@@ -54,7 +54,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(popupComponent);
             }
             
-            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.GetParam("Club_Union_Main_Before_RES");
+            _union_main_pk = (ClubPackets3.P_Club_Union_Main_Before_RES)_vParam.Get("Club_Union_Main_Before_RES");
 
             // The club number is the only stored value the buttons use. The others are kept from
             // the same response.

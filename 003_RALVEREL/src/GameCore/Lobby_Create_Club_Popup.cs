@@ -60,7 +60,7 @@ namespace RALVEREL
         public override bool ShowPopup()
         {
             base.ShowPopup();
-            _isMustStep2 = _vParam.isMustValue("is_must_step2"); //카페 생성 강제
+            _isMustStep2 = _vParam.GetBool("is_must_step2"); //카페 생성 강제
 
             return true;
         }

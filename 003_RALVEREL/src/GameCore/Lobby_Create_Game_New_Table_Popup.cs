@@ -398,17 +398,17 @@ namespace RALVEREL
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
             _can_create_union_game = _vParam.BoolValue("can_create_union_game");
-            _new_table_open = (PopupOpenType)_vParam.UintValue("open_type");
+            _new_table_open = (PopupOpenType)_vParam.GetInt("open_type");
             // Narrowed to a byte before the enum cast, so only the low 8 bits of the stored value
             // are kept.
-            _game_type = (GameVariant2)(byte)_vParam.UintValue("game_type");
+            _game_type = (GameVariant2)(byte)_vParam.GetInt("game_type");
 
-            _ring_templete_pk = (P_Club_Ring_Templ_Detail_RES)_vParam.GetObject("ring");
-            _mtt_templete_pk = (P_Club_Mtt_Templ_Detail_RES)_vParam.GetObject("mtt");
-            _sng_templete_pk = (P_Club_Sng_Templ_Detail_RES)_vParam.GetObject("sng");
+            _ring_templete_pk = (P_Club_Ring_Templ_Detail_RES)_vParam.Get("ring");
+            _mtt_templete_pk = (P_Club_Mtt_Templ_Detail_RES)_vParam.Get("mtt");
+            _sng_templete_pk = (P_Club_Sng_Templ_Detail_RES)_vParam.Get("sng");
             // Unboxing cast: throws if si_no is missing or was stored as a type other than
             // TableTypeId.
-            _si_no = (TableTypeId)_vParam.GetObject("si_no");
+            _si_no = (TableTypeId)_vParam.Get("si_no");
 
             _new_table_nlh_panel.InitData(_club_no, _can_create_union_game);
             _new_table_mtt_panel.InitData(_club_no, _can_create_union_game);

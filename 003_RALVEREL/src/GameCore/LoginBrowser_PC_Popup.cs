@@ -61,7 +61,7 @@ namespace RALVEREL
         private void Start()
         {
             string snsType = string.Empty;
-            switch ((LoginProvider2)(_vParam.GetByte("type")))
+            switch ((LoginProvider2)(_vParam.GetInt("type")))
             {
                 case LoginProvider2.facebook:
                     snsType = "facebook";
@@ -97,7 +97,7 @@ namespace RALVEREL
 
         void SetLogos()
         {
-            int typeIdx = GetType((LoginProvider2)(_vParam.GetByte("type")));
+            int typeIdx = GetType((LoginProvider2)(_vParam.GetInt("type")));
 
             // Assumes _logos and _timeoutLogos each hold at least three entries, ordered google,
             // facebook, apple to match GetType.
@@ -179,7 +179,7 @@ namespace RALVEREL
             {
                 if (iscompleted && string.IsNullOrEmpty(msg) && !string.IsNullOrEmpty(userId) && !string.IsNullOrEmpty(token))
                 {
-                    LoginProvider2 type = (LoginProvider2)(_vParam.GetByte("type"));
+                    LoginProvider2 type = (LoginProvider2)(_vParam.GetInt("type"));
                     if ((type != LoginProvider2.google) && (type != LoginProvider2.facebook) && (type != LoginProvider2.apple))
                     {
                         this.OnClickClose();

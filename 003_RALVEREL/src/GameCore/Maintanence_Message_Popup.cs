@@ -23,8 +23,8 @@ namespace RALVEREL
 
             // The window reads as "start ~ end"; both values are shown exactly as passed in the
             // popup parameters.
-            this._maintenance_time_text.text = this._vParam.GetParamString("start") + " ~ " + this._vParam.GetParamString("end");
-            this._description_text.text = this._vParam.GetParamString("msg");
+            this._maintenance_time_text.text = this._vParam.GetString("start") + " ~ " + this._vParam.GetString("end");
+            this._description_text.text = this._vParam.GetString("msg");
             RectTransform rect = this._description_text.GetComponent<RectTransform>();
             rect.anchoredPosition = new Vector2(rect.anchoredPosition.x, -(64 * this._description_text.font.lineHeight) / 2);
 

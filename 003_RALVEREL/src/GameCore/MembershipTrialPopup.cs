@@ -75,8 +75,8 @@ namespace RALVEREL
 				Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
 				return false;
 			}
-			_banner_img_name = _vParam.phhhkkonthi("img");
-			_popup_id = _vParam.nruvpqhlqop("popup_id");
+			_banner_img_name = _vParam.GetString("img");
+			_popup_id = _vParam.GetInt("popup_id");
 			ProtocolMessages.P_Subscription_Trial_Event_Popup_INFO membership_trial_info = FSMonoSingleton<DataManager>.Instance._membership_trial_info;
 			// Popup-type banners take the button label from a key built from link_txt. For
 			// example, link_txt "abc" looks up "btn_popup_abc". Other types use a fixed label.

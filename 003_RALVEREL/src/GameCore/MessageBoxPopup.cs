@@ -112,7 +112,7 @@ namespace RALVEREL
                 return false;
             }
 
-            if (_vParam.IsExistKey("showData") == false)
+            if (_vParam.ContainsKey("showData") == false)
             {
                 Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
                 return false;

@@ -61,7 +61,7 @@ namespace RALVEREL
                 _availableBalance?.gameObject?.SetActive(false);
             }
 
-            _avatarData = _vParam.GetObject<UserProfile>("avatar");
+            _avatarData = _vParam.Get<UserProfile>("avatar");
             if (UnityExtensions.IsValid(_avatarUi))
             {
                 _avatarUi.SetAvatarData(_avatarData);

@@ -46,12 +46,12 @@ namespace RALVEREL
 
             Singleton2<OptionsManager>.Instance.Sound.VoiceSound(SoundService.SoundEvent.show_popup, -1L);
 
-            UiTextHelpers.SetTextTruncated(_possible_tournament_title_text, _vParam.getstring("title"));
-            UiTextHelpers.SetTextTruncated(_possible_eligible_text, _vParam.getstring("eligible"));
+            UiTextHelpers.SetTextTruncated(_possible_tournament_title_text, _vParam.GetString("title"));
+            UiTextHelpers.SetTextTruncated(_possible_eligible_text, _vParam.GetString("eligible"));
 
             // The tour number stays -1 until it is read here, so registering or reopening the
             // lobby before ShowPopup runs would send -1.
-            _tour_no = _vParam.getint("tour_no");
+            _tour_no = _vParam.GetInt("tour_no");
 
             // Both buttons and the message are cleared so a reused instance shows nothing from a
             // previous result until the response arrives.
@@ -63,12 +63,12 @@ namespace RALVEREL
 
             // The completed state skips the open animation and goes straight to the final layout.
             // The response-driven branches are then never needed.
-            if (_vParam.getbool("complete_yn"))
+            if (_vParam.GetBool("complete_yn"))
             {
                 BottomPopupOpenAnimator bpoa = gameObject.GetComponent<BottomPopupOpenAnimator>();
                 if (bpoa != null) bpoa.SetMoveEnd();
 
-                SetDispComplete( _vParam.getbool("baro_enter"));
+                SetDispComplete( _vParam.GetBool("baro_enter"));
             }
 
             return true;

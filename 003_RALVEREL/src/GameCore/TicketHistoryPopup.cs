@@ -123,8 +123,8 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rect);
             }
 
-            _panel_s_idx = _vParam.GetIntParam("panel_s_idx");               // 서버로 요청하는 인덱스에 사용
-            _ticket_no = _vParam.GetIntParam("ticket_idx");
+            _panel_s_idx = _vParam.GetInt("panel_s_idx");               // 서버로 요청하는 인덱스에 사용
+            _ticket_no = _vParam.GetInt("ticket_idx");
             _filterInfo = FilterBuilder.GetFilterInfo(DataCategory.TicketHistory);
 
             var current = _filterInfo.data[0];

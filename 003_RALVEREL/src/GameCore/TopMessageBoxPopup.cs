@@ -118,7 +118,7 @@ namespace RALVEREL
             }
 
             //무조건 있어야 하는 거 체크
-            if (false == _vParam.IsExistKey("messageType"))
+            if (false == _vParam.ContainsKey("messageType"))
             {
                 Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
                 return false;
@@ -126,7 +126,7 @@ namespace RALVEREL
 
             TourNo = _vParam.GetInt("tour_no");
 
-            _type = (DialogButtons)_vParam.GetObject("messageType");
+            _type = (DialogButtons)_vParam.Get("messageType");
 
             UiTextHelpers.SetTextTruncated(_title_text, _vParam.GetString("title"));
 
@@ -136,18 +136,18 @@ namespace RALVEREL
             // confirm and cancel texts are used. In Yes/No mode, the Yes label comes from btn_ok.
             if (DialogButtons.OK == _type)
             {
-                _ok_text.text = false == _vParam.IsExistKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetString("btn_ok");
+                _ok_text.text = false == _vParam.ContainsKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetString("btn_ok");
             }
             else
             {
-                _yes_text.text = false == _vParam.IsExistKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetString("btn_ok");
-                _no_text.text = false == _vParam.IsExistKey("btn_cancel") ? Singleton2<LocalizationManager>.Instance.Translate("btn_cancel") : _vParam.GetString("btn_cancel");
+                _yes_text.text = false == _vParam.ContainsKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetString("btn_ok");
+                _no_text.text = false == _vParam.ContainsKey("btn_cancel") ? Singleton2<LocalizationManager>.Instance.Translate("btn_cancel") : _vParam.GetString("btn_cancel");
             }
 
             SetMessage(msg);
 
             //콜백 반환
-            ModelEventHandler callback = (ModelEventHandler)_vParam.GetObject("callback");
+            ModelEventHandler callback = (ModelEventHandler)_vParam.Get("callback");
             // The callback is kept until the popup closes and is cleared after it is called once.
             this._closeMessageBox = callback;
 

@@ -53,7 +53,7 @@ namespace RALVEREL
 
             // Is_Revision_Pos is cast straight to bool, so the parameter must always be supplied.
             // Without it the unboxing throws.
-            if ((bool)_vParam.GetParam("Is_Revision_Pos"))
+            if ((bool)_vParam.Get("Is_Revision_Pos"))
             {
                 _panel_obj.GetComponent<RectTransform>().anchoredPosition = new Vector2(_panel_obj.GetComponent<RectTransform>().anchoredPosition.x, _panel_obj.GetComponent<RectTransform>().anchoredPosition.y / 2f);
             }

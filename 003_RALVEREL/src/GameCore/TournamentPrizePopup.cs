@@ -197,15 +197,15 @@ namespace RALVEREL
             base.ShowPopup();
            
             // The tour number is kept only for the re-entry request.
-            this._tour_no = this._vParam.GET_INT("tour_no");
+            this._tour_no = this._vParam.GetInt("tour_no");
 
-            _data = (TournamentPackets.P_TGM_Reward_NOTI)this._vParam.VALUE("data");
-            _total_reg_player = this._vParam.GET_INT("total_reg_player");
-            _game_type = (GameVariant2)this._vParam.VALUE("game_type");
+            _data = (TournamentPackets.P_TGM_Reward_NOTI)this._vParam.Get("data");
+            _total_reg_player = this._vParam.GetInt("total_reg_player");
+            _game_type = (GameVariant2)this._vParam.Get("game_type");
             // Only the presence of the key matters, not its value. It decides whether closing the
             // popup leads on to identity verification.
             _kyc_proof_of_identity_popup = this._vParam.CONTAINS_KEY("kyc_proof_of_identity_popup");
-            _bounty = (CountryGroup)this._vParam.VALUE("bounty");
+            _bounty = (CountryGroup)this._vParam.Get("bounty");
 
           
             // _game_type must be set before this call, because the card count and size mode depend

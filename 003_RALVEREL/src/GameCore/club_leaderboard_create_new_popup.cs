@@ -103,8 +103,8 @@ namespace RALVEREL
 				LayoutFitter.ResetOffsets(rect);
 			}
 			club_no = BundleExtensions.GetClubNo(_vParam, 0);
-			Edit_yn = _vParam.IsTruePropAtDict("edit_yn");
-			Announce_yn = _vParam.IsTruePropAtDict("announce_yn");
+			Edit_yn = _vParam.GetBool("edit_yn");
+			Announce_yn = _vParam.GetBool("announce_yn");
 			
 			_title.text = Edit_yn ? Singleton2<LocalizationService>.Instance.Translate("title_edit_leaderboard") : Singleton2<LocalizationService>.Instance.Translate("title_leaderboard_create");
 			
@@ -115,13 +115,13 @@ namespace RALVEREL
 				_template_info = null;
 				// Edit mode expects an "edit" entry holding a P_Club_TLB_Manage_View_RES; its
 				// lb_no becomes LbNo.
-				var data = (P_Club_TLB_Manage_View_RES)_vParam.GetPropAtDict("edit");
+				var data = (P_Club_TLB_Manage_View_RES)_vParam.Get("edit");
 				LbNo = data.lb_no;
 				_panel.EditDisplay(ref data);
 			}
 			else
 			{
-				_template_info = (P_Club_TLB_Template)_vParam.GetPropAtDict("template");
+				_template_info = (P_Club_TLB_Template)_vParam.Get("template");
 				
 				// A missing "template" entry gives a blank form rather than failing.
 				if (_template_info == null)

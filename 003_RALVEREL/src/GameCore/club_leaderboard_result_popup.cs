@@ -65,7 +65,7 @@ namespace RALVEREL
             // The club number is read before the reward text is built, because the chip amount is
             // formatted per club.
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
-            _data = (ClubPackets.P_Club_TLB_End_Notify)_vParam.vjtjqwqhmsu("info");
+            _data = (ClubPackets.P_Club_TLB_End_Notify)_vParam.Get("info");
 
             _title_text.text = _data.title;
             // A rank of 0 means the player has no rank, and it shows as a dash instead of "0 /

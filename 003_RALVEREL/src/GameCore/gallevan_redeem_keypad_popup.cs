@@ -42,7 +42,7 @@ namespace RALVEREL
 		{
 			base.ShowPopup();
 
-            _onComplete = (System.Action<long>)_vParam.GetObject("onComplete");
+            _onComplete = (System.Action<long>)_vParam.Get("onComplete");
             // Casino-chip mode is on only when show_notice_text is present and false; in that mode
             // the confirm callback receives the keypad number divided by 100.
             _forCasinoChipsRedeem = _vParam.HasKey("show_notice_text") ?

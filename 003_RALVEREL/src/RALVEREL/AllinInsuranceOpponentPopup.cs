@@ -19,11 +19,11 @@ namespace RALVEREL
 
             // Expects a "timer" entry in the popup parameters; a missing entry leaves _timer null
             // and the next line throws.
-            _timer = (PokerPackets._s_timer)_vParam.SafeGet("timer");
+            _timer = (PokerPackets._s_timer)_vParam.Get("timer");
             // The slider starts partway through, using total_secs for its length and the time
             // still remaining as its start.
             _time_slider.Play(_timer.total_secs, TimeHelpers.GetRemainingSeconds(_timer), null);
-            _msg_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_ai_deciding"), _vParam.SafeGetString("nickname"));
+            _msg_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_ai_deciding"), _vParam.GetString("nickname"));
 
             return true;
         }

@@ -56,8 +56,8 @@ namespace RALVEREL
 			_tour_no = _vParam.GetInt("tour_no");
 			// Button labels from the parameters win; otherwise the localized confirm and cancel
 			// labels are used.
-			_yes_text.text = (_vParam.IsExist("btn_ok") ? _vParam.GetString("btn_ok") : Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"));
-			_no_text.text = (_vParam.IsExist("btn_cancel") ? _vParam.GetString("btn_cancel") : Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"));
+			_yes_text.text = (_vParam.ContainsKey("btn_ok") ? _vParam.GetString("btn_ok") : Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"));
+			_no_text.text = (_vParam.ContainsKey("btn_cancel") ? _vParam.GetString("btn_cancel") : Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"));
 			SetMsg(valueOrDefault);
 			_closeMessageBox = (ModelEventHandler)_vParam.GetValue("callback");
 			return true;

@@ -37,7 +37,7 @@ namespace RALVEREL
         {
             base.OnClickClose();
             // Shows the casino offer follow-up only when the flag exists and is true.
-            if (_vParam.wppwotilrnj("is_reward_casino_chip") && _vParam.uphmkvqlvll("is_reward_casino_chip"))
+            if (_vParam.GetBool("is_reward_casino_chip") && _vParam.GetBool("is_reward_casino_chip"))
             {
                 Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted();
             }
@@ -60,7 +60,7 @@ namespace RALVEREL
 
             // The cast assumes "info" holds a List of P_Coupon_Reward; a null value is handled in
             // RefreshRewards.
-            _rewards = (List<ClubPackets.P_Coupon_Reward>)_vParam.vjtjqwqhmsu("info");
+            _rewards = (List<ClubPackets.P_Coupon_Reward>)_vParam.Get("info");
             RefreshRewards();
 
             Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);

@@ -30,10 +30,10 @@ namespace RALVEREL
 
             // Must be read before AddItem, which compares each index with it to mark the initial
             // toggle.
-            _selectIdx = _vParam.nruvpqhlqop("selectIdx");
-            _onComplete = _vParam.vjtjqwqhmsu("onComplete") as UnityEngine.Events.UnityAction<int>;
+            _selectIdx = _vParam.GetInt("selectIdx");
+            _onComplete = _vParam.Get("onComplete") as UnityEngine.Events.UnityAction<int>;
 
-            FilterInfo info = _vParam.vjtjqwqhmsu("filterInfo") as FilterInfo;
+            FilterInfo info = _vParam.Get("filterInfo") as FilterInfo;
 
             _titleText.text = info.title;
 

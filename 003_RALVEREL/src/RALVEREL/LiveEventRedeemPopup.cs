@@ -101,10 +101,10 @@ namespace RALVEREL
 			{
 				UiTextHelpers.ResetOffsets(component);
 			}
-			PaymentProvider brand = (PaymentProvider)_vParam.vjtjqwqhmsu("brand");
-			long extra_item_amount = _vParam.tlqunqviqqj("amount");
-			string dest_email = _vParam.phhhkkonthi("email");
-			string dest_nickname2 = _vParam.phhhkkonthi("nickname");
+			PaymentProvider brand = (PaymentProvider)_vParam.Get("brand");
+			long extra_item_amount = _vParam.GetLong("amount");
+			string dest_email = _vParam.GetString("email");
+			string dest_nickname2 = _vParam.GetString("nickname");
 			_confirmPanel.InitData(brand, extra_item_amount, dest_email, dest_nickname2);
 			_completePanel.InitData(brand, extra_item_amount, dest_email);
 			// Sprite lookup depends on the enum name, for example a brand named X loads

@@ -43,12 +43,12 @@ namespace RALVEREL
             }
 
             var clubNo = BundleExtensions.GetClubNo(_vParam, 0);
-            var tableOptionNo = _vParam.nruvpqhlqop("table_option_no");
-            _vParam.phhhkkonthi("table_name");
-            var siNo = (TableTypeId)_vParam.vjtjqwqhmsu("si_no");
+            var tableOptionNo = _vParam.GetInt("table_option_no");
+            _vParam.GetString("table_name");
+            var siNo = (TableTypeId)_vParam.Get("si_no");
 
             // The date is always given to the ring panel, even when another panel is chosen.
-            _panelRing.SetDate(_vParam.phhhkkonthi("date"));
+            _panelRing.SetDate(_vParam.GetString("date"));
             // Any kind that is neither SNG nor MTT falls back to the ring panel.
             switch (PokerGameExtensions.GetTourKind(siNo))
             {

@@ -531,7 +531,7 @@ namespace RALVEREL
                 UiTextHelpers.ResetOffsets(rectTransform);
             }				
 
-            _showData = _vParam.GetObject<ShowDataParams>("show_data");
+            _showData = _vParam.Get<ShowDataParams>("show_data");
 
             // A credit can be granted only when the agent belongs to the club being viewed.
             UnityExtensions.SetActiveIfChanged(_grantCreditButton.gameObject, _showData.ClubNo == _showData.AgentClubNo);

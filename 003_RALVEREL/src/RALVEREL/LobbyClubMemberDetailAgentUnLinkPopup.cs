@@ -68,8 +68,8 @@ namespace RALVEREL
 
             // "from" is the agent and "to" is the player; both must be present, since their
             // members are read without null checks.
-            ClubMembers.ClubMemberInfo  from = (ClubMembers.ClubMemberInfo)_vParam.GetParam("from");
-            ClubMembers.ClubMemberInfo    to = (ClubMembers.ClubMemberInfo)_vParam.GetParam("to");
+            ClubMembers.ClubMemberInfo  from = (ClubMembers.ClubMemberInfo)_vParam.Get("from");
+            ClubMembers.ClubMemberInfo    to = (ClubMembers.ClubMemberInfo)_vParam.Get("to");
             // Only the player's number is sent with the unlink request.
             _playerNo = to.UserNo;
 

@@ -62,10 +62,10 @@ namespace RALVEREL
                 // The membership byte from the parameters is cast to TicketTier to choose the
                 // avatar frame.
                 _avatarUi.SetProfileImage(new ProfileImage(avatarData, (TicketTier)(byte)_vParam.ExGetUint8("avatar_membership")));
-                _avatarUi.SetNickName(_vParam.ExGetString("player_nickname"));
-                _avatarUi.SetCountryCode(_vParam.ExGetString("flag_img"));
-                _avatarUi.SetRole(_vParam.ExGetString("role_img"));
-                _avatarUi.SetUid(_vParam.ExGetString("player_id"));
+                _avatarUi.SetNickName(_vParam.GetString("player_nickname"));
+                _avatarUi.SetCountryCode(_vParam.GetString("flag_img"));
+                _avatarUi.SetRole(_vParam.GetString("role_img"));
+                _avatarUi.SetUid(_vParam.GetString("player_id"));
             }
 
             return true;

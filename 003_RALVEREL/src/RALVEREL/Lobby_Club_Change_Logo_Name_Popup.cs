@@ -55,13 +55,13 @@ namespace RALVEREL
             // counts as changed until the user acts.
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
             _prevClubImage = _currentClubImageName = Singleton2<ClubLobbyManager>.Instance.get_club_image(_club_no);
-            _prevClubName = _vParam.GetVal("club_name_");
+            _prevClubName = _vParam.GetString("club_name_");
 
             if (_club_name_input_field != null)
                 _club_name_input_field.text = _prevClubName;
 
             if (_club_id_text != null)
-                _club_id_text.text = NumberFormatting.FormatMemberId(_vParam.GetVal("club_id_"), null);
+                _club_id_text.text = NumberFormatting.FormatMemberId(_vParam.GetString("club_id_"), null);
 
             if (_club_logo_image)
                 _club_logo_image.SetClubImage(_club_no,_currentClubImageName);

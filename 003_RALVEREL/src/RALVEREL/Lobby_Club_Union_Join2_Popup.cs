@@ -26,7 +26,7 @@ namespace RALVEREL
 
             // Requires the caller to have put a "Union_Join_Before" response in the params; the
             // cast and field reads below run with no null check.
-            _union_join_before_pk = (ClubPackets3.P_Club_Union_Join_Before_RES)_vParam.safeGetItem("Union_Join_Before");
+            _union_join_before_pk = (ClubPackets3.P_Club_Union_Join_Before_RES)_vParam.Get("Union_Join_Before");
             // Club number is cached so the join request uses the club from the same response as
             // the union number.
             _club_no = _union_join_before_pk.club_no;

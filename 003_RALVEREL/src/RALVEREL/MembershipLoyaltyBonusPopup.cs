@@ -27,7 +27,7 @@ namespace RALVEREL
                 Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return false;
             }
-            _text.text = NumberFormatting.FormatGroupedLong(_vParam.nruvpqhlqop("cnt"));
+            _text.text = NumberFormatting.FormatGroupedLong(_vParam.GetInt("cnt"));
 
             Singleton2<GameManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup);
             return true;
@@ -57,7 +57,7 @@ namespace RALVEREL
             ClosePopup(); 
             // The key is checked for existence first, so a missing flag counts as false and is not
             // read.
-            if (_vParam.wppwotilrnj("is_reward_casino_chip") && _vParam.uphmkvqlvll("is_reward_casino_chip"))
+            if (_vParam.GetBool("is_reward_casino_chip") && _vParam.GetBool("is_reward_casino_chip"))
             {
                 // Pending casino notices and the trial notice are removed before the completion
                 // notice is queued again, so it is shown once.

@@ -35,13 +35,13 @@ namespace RALVEREL
 
         public override bool ShowPopup()
         {
-            _title_text.text = _vParam.ValueString("title");
-            _content_text.text = _vParam.ValueString("content");
+            _title_text.text = _vParam.GetString("title");
+            _content_text.text = _vParam.GetString("content");
             // Image height comes from the parameters rather than the loaded texture, so the
             // displayed height is whatever the server asked for.
-            _notice_spr_height = _vParam.ValueInt("image_height");
+            _notice_spr_height = _vParam.GetInt("image_height");
 
-            _notice_img = _vParam.ValueString("image");
+            _notice_img = _vParam.GetString("image");
             if (!string.IsNullOrEmpty(_notice_img))
             {
                 // Loads the picture from a local path, capped at 840 pixels on its longer side;
@@ -70,7 +70,7 @@ namespace RALVEREL
 
             // Read last, but every option handler sends this number, so each click refers to the
             // notice that was shown.
-            _message_no = _vParam.ValueInt("message_no");
+            _message_no = _vParam.GetInt("message_no");
             return true;
         }
         /// <summary>

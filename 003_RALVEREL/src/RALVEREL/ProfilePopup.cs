@@ -216,7 +216,7 @@ namespace RALVEREL
                 return false;
             }
 
-            _avatarData = _vParam.GetObject<UserProfile>("avatar");
+            _avatarData = _vParam.Get<UserProfile>("avatar");
 
             if (UnityExtensions.IsValid(_avatarUi))
             {

@@ -23,8 +23,8 @@ namespace RALVEREL
             // A missing referer_yn reads through GetBoolTry, so the referee path is used unless
             // the flag is set.
             _isReferer = _vParam.GetBoolTry("referer_yn");
-            _friendCount = _vParam.GetIntTry("friend_cnt");
-            var ticket_cnt = _vParam.GetIntTry("ticket_cnt");
+            _friendCount = _vParam.GetInt("friend_cnt");
+            var ticket_cnt = _vParam.GetInt("ticket_cnt");
 
             _rewardCountText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_fs_ticket"), ticket_cnt);
             return true;

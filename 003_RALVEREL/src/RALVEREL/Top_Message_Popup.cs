@@ -96,34 +96,34 @@ namespace RALVEREL
                 return false;
             }
 
-            if (_vParam.IsExistKey("messageType") == false)
+            if (_vParam.ContainsKey("messageType") == false)
             {
                 Logger.LogError("MessageBoxPopup", "ShowPopup - _vParam.IsExistKey(Type) is false");
                 return false;
             }
             
-            TourNo = _vParam.ValueInt("tour_no");
+            TourNo = _vParam.GetInt("tour_no");
             
             // An explicit cast, so a messageType of a different boxed type throws here.
-            _type = (DialogButtons)_vParam.ValueObject("messageType");
-            UiTextHelpers.SetTextTruncated(_title_text, _vParam.ValueString("title"));
+            _type = (DialogButtons)_vParam.Get("messageType");
+            UiTextHelpers.SetTextTruncated(_title_text, _vParam.GetString("title"));
             
-            string msg = _vParam.ValueString("message");
+            string msg = _vParam.GetString("message");
             
             if (DialogButtons.OK == _type)
             {
                 // Custom labels take priority, and translated defaults are used when no key is
                 // given.
-                _yes_text.text  = !_vParam.IsExistKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.ValueString("btn_ok");
+                _yes_text.text  = !_vParam.ContainsKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetString("btn_ok");
             }
             else
             {
-                _yes_text.text = !_vParam.IsExistKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.ValueString("btn_ok");
-                _no_text.text  = !_vParam.IsExistKey("btn_cancel") ? Singleton2<LocalizationManager>.Instance.Translate("btn_cancel") : _vParam.ValueString("btn_cancel");
+                _yes_text.text = !_vParam.ContainsKey("btn_ok") ? Singleton2<LocalizationManager>.Instance.Translate("btn_confirm") : _vParam.GetString("btn_ok");
+                _no_text.text  = !_vParam.ContainsKey("btn_cancel") ? Singleton2<LocalizationManager>.Instance.Translate("btn_cancel") : _vParam.GetString("btn_cancel");
             }
             TopMsgBox_(msg);
             
-            var callback = (ModelEventHandler) _vParam.ValueObject("callback");
+            var callback = (ModelEventHandler) _vParam.Get("callback");
             
             _closeMessageBox = callback;
             // Runs after _type is set; types other than OK and YesNo leave the cancel button

@@ -19,7 +19,7 @@ namespace RALVEREL
                 LayoutFitter.Apply(ll);
             }
 
-            _title_text.text = _vParam.GetValue("title");
+            _title_text.text = _vParam.GetString("title");
 
             var url = _vParam.GetValue("url");
             // A new UniWebView component is added on each ShowPopup call, so showing this popup

@@ -36,7 +36,7 @@ namespace RALVEREL.Credit {
         public override bool ShowPopup() {
             // Must be read before the base show runs, because the later credit check sends this
             // list.
-            _clubNoList = _vParam.get("clubNoList") as List<int>;
+            _clubNoList = _vParam.Get("clubNoList") as List<int>;
             return base.ShowPopup();
         }
         

@@ -47,7 +47,7 @@ namespace RALVEREL.Credit
         {
             // The profile must be read before the base ShowPopup and before building the item
             // list.
-            _profile = (ClubPackets._s_club_profile) _vParam.vjtjqwqhmsu("profile");
+            _profile = (ClubPackets._s_club_profile) _vParam.Get("profile");
             base.ShowPopup();
             ShowClaimBackItem();
             return true;

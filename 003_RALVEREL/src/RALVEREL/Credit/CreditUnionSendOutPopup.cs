@@ -74,7 +74,7 @@ namespace RALVEREL.Credit
         {
             // Falls to null when the parameter is missing or is not a List<int>, and that null is
             // then passed to P_Last_select.
-            _clubNoList = _vParam.ValueObject("clubNoList") as List<int>;
+            _clubNoList = _vParam.Get("clubNoList") as List<int>;
             return base.ShowPopup();
         }
 
