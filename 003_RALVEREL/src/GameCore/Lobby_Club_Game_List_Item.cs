@@ -1,4 +1,5 @@
 using System;
+using JoshH.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using JoshH.UI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
