@@ -53,8 +53,8 @@ namespace RALVEREL
         private bool _isTour = false;
         private int _clubNo = -1;
         private GameVariant2 _gameType;
-        private readonly List<Dictionary<TableActionType, ObjectPool<IPoolable>>> _itemPools
-            = new List<Dictionary<TableActionType, ObjectPool<IPoolable>>>();
+        private readonly List<Dictionary<TableActionType, UnityEngine.Pool.ObjectPool<IPoolable>>> _itemPools
+            = new List<Dictionary<TableActionType, UnityEngine.Pool.ObjectPool<IPoolable>>>();
         private List<IPoolable> _pooled = new List<IPoolable>();
         private InGameHandHistoryItemBBJGroup _bbjGroup;
 
@@ -68,7 +68,7 @@ namespace RALVEREL
         {                   
             for (int loop = 0; loop < 5; loop++)
             {
-                Dictionary<TableActionType, ObjectPool<IPoolable>> dictPools = new Dictionary<TableActionType, ObjectPool<IPoolable>>();
+                Dictionary<TableActionType, UnityEngine.Pool.ObjectPool<IPoolable>> dictPools = new Dictionary<TableActionType, UnityEngine.Pool.ObjectPool<IPoolable>>();
                 _itemPools.Add(dictPools);
                 var items = _hhPrefab.Prefabs;
                 for (int loop2 = 0; loop2 < items.Length; loop2++)
@@ -80,7 +80,7 @@ namespace RALVEREL
 
                     // Prefab entries that are not valid get no pool, so looking up that action
                     // type later finds no entry for it.
-                    dictPools[pair.First] = new ObjectPool<IPoolable>(
+                    dictPools[pair.First] = new UnityEngine.Pool.ObjectPool<IPoolable>(
                         () =>
                         {
                             // Each new instance is bound to the pool of its own street and action

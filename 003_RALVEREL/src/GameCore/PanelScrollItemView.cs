@@ -7,16 +7,16 @@ namespace RALVEREL
     {
         [UnityEngine.SerializeField]
         private UnityEngine.GameObject _panelView;
-        public IPanelView PanelView => _panelView.GetComponent<IPanelView>();
+        public IUiPanel PanelView => _panelView.GetComponent<IUiPanel>();
         public override string PanelName => PanelView.PanelName;
 
         /// <summary>
         /// Unity calls this when the component is added or reset in the editor. It takes the first
-        /// IPanelView in the children, inactive ones included.
+        /// IUiPanel in the children, inactive ones included.
         /// </summary>
         private void Reset()
         {
-            _panelView = GetComponentInChildren<IPanelView>(true).gameObject;
+            _panelView = GetComponentInChildren<IUiPanel>(true).gameObject;
         }
 
         protected override void ApplyDataContext(PanelScrollItem value)
@@ -27,7 +27,7 @@ namespace RALVEREL
 
             base.ApplyDataContext(value);
 
-            _panelView.GetComponent<IPanelView>().SetViewModel(value.Data.PanelVM);
+            _panelView.GetComponent<IUiPanel>().SetViewModel(value.Data.PanelVM);
         }
 
         protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<PanelScrollItem>, PanelScrollItem> bindingSet)

@@ -43,7 +43,7 @@ namespace RALVEREL
         {
             // Created on first use; the get and release callbacks only toggle active state when
             // needed.
-            _subPool ??= new ObjectPool<IPoolable>(OnCreatePooledItem,
+            _subPool ??= new UnityEngine.Pool.ObjectPool<IPoolable>(OnCreatePooledItem,
                 item =>
                 {
                     if (!item.transform.gameObject.activeSelf)
