@@ -25,6 +25,27 @@ public class SelectionDialog : ClubCommandBase
 	private System.Action<int> _confirmCallback;
 
 	/// <summary>
+	/// Lists every bad-beat trigger of the structure, with the one numbered selectedNo selected.
+	/// </summary>
+	public SelectionDialog(int selectedNo, ClubPermissions.BlindStructure structure, System.Action<int> confirmCallback, int clubNo, Loxodon.Framework.Services.IServiceContainer container, long ownerId)
+		: base(clubNo, container, ownerId)
+	{
+		_originNo = selectedNo;
+		_confirmCallback = confirmCallback;
+		ConfirmCommand = new Loxodon.Framework.Commands.SimpleCommand(OnConfirm);
+		Items = new Loxodon.Framework.Observables.ObservableList<BbjHandItem>();
+		foreach (ClubPermissions.BlindStructure.BadBeatTrigger trigger in structure.BBJTriggers.Values)
+		{
+			Items.Add(new BbjHandItem(new TriggerData(trigger), structure, false, OnItemSelected, clubNo, container, -1L));
+		}
+		_selectedNo = selectedNo;
+		foreach (BbjHandItem item in Items)
+		{
+			item.Selected.Value = ObsProperty<int>.ImplicitToValue(item.No) == _selectedNo;
+		}
+	}
+
+	/// <summary>
 	/// The callback runs only when the choice differs from the starting one; the dialog closes
 	/// either way.
 	/// </summary>
