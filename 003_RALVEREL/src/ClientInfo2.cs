@@ -9,7 +9,7 @@ public class ClientInfo2
     /// <summary>
     /// Names the moment in the app flow that produced the record.
     /// </summary>
-    public enum MessageType
+    public enum NavigationTarget
     {
         Start,              //스타트 
         CreateAccount,      // 계정 생성시 
@@ -23,7 +23,7 @@ public class ClientInfo2
 
     public string device_s;
     public string user;
-    public MessageType type;
+    public NavigationTarget type;
 
     public string param;
     public string time = TimeHelpers.FormatNowIso();

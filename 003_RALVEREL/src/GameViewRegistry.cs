@@ -140,12 +140,12 @@ public class GameViewRegistry : Singleton2<GameViewRegistry>
         
     }
 
-    public override void OnReleased()
+    public override void Reset()
     {
         // Unsubscribes from LoginManager's messenger so a released registry no longer receives
         // login responses.
         _loginSubscriber.Dispose();
-        base.OnReleased();
+        base.Reset();
     }
 
     public void AssignMultiTableButtons(RALVEREL.MultiTableButtons2 multiController)

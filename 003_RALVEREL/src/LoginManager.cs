@@ -266,7 +266,7 @@ public class LoginManager : Singleton2<LoginManager>
             ClearSavedLogin();
             
             // 오픈 이벤트 처리
-            ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.hphnqrwmmrt();
+            ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.ReleaseResources();
         }
 
         // 로그인 후에만 동작
@@ -308,13 +308,13 @@ public class LoginManager : Singleton2<LoginManager>
             await UniTask.Delay(100);
         }
         
-        ProjectExtensions.SendRumLogNow(RumLogData.CreateLoginLog(ProjectExtensions.hjoosisiphk(loginType), LoginSupport.LoginStage.Process, StepStatus.Start), false);
+        ProjectExtensions.SendRumLogNow(RumLogData.CreateLoginLog(ProjectExtensions.ToRumLogTrigger(loginType), LoginSupport.LoginStage.Process, StepStatus.Start), false);
         var result = await new LoginService().ProcessLoginAsync(loginType, _account, _id, accessToken, terminatePreConnection);
         if (!result.Succeeded)
         {
             OnFailed(result, loginType, accessToken);
             
-            ProjectExtensions.SendRumLog(RumLogData.CreateLoginLog(ProjectExtensions.hjoosisiphk(loginType), LoginSupport.LoginStage.Process, StepStatus.Failed)
+            ProjectExtensions.SendRumLog(RumLogData.CreateLoginLog(ProjectExtensions.ToRumLogTrigger(loginType), LoginSupport.LoginStage.Process, StepStatus.Failed)
                 .AddText("Step", result.Last.ToString())
                 .AddJsonToken("ErrorCode", (int)result.ErrorCode)
                 .AddText("Message", result.Message)
@@ -323,7 +323,7 @@ public class LoginManager : Singleton2<LoginManager>
             return false;
         }
         
-        ProjectExtensions.SendRumLogNow(RumLogData.CreateLoginLog(ProjectExtensions.hjoosisiphk(loginType), LoginSupport.LoginStage.Process, StepStatus.Succeeded), false);
+        ProjectExtensions.SendRumLogNow(RumLogData.CreateLoginLog(ProjectExtensions.ToRumLogTrigger(loginType), LoginSupport.LoginStage.Process, StepStatus.Succeeded), false);
 
         var rsp = result.Pk;
 
@@ -503,7 +503,7 @@ public class LoginManager : Singleton2<LoginManager>
             MethodBase.GetCurrentMethod().Name);
         Singleton2<PopupManager3>.Instance.ShowLoading(true, true, retryMessage, false, 11f);
         
-        var result = await ApiClient.AccountApi.LoginApi.ivlwnjoqlhs(_id, password, mfaCode, false);
+        var result = await ApiClient.AccountApi.LoginApi.LoginAsync(_id, password, mfaCode, false);
         if (!result.IsSucceeded)
         {
             Singleton2<PopupManager3>.Instance.ShowApiError((int)result.ErrorType);
@@ -553,9 +553,9 @@ public class LoginManager : Singleton2<LoginManager>
         Singleton2<PopupManager3>.Instance.ShowLoading(false, true, "", true, 11f);
     }
 
-    public override void OnDestroy()
+    public override void Reset()
     {
-        base.OnDestroy();
+        base.Reset();
         _socketSubscriber.Dispose();
         // Only the main and test processes cancel the bridge, matching the processes that start
         // relogin watches.

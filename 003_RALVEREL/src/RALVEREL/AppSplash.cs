@@ -83,8 +83,8 @@ namespace RALVEREL {
         /// <summary>
         /// The base step runs first, and then the splash image load is started on the presenter.
         /// </summary>
-        protected override void _loadAfter(SplashScenePresenter viewModel) {
-            base._loadAfter(viewModel);
+        protected override void ApplyDataContext(SplashScenePresenter viewModel) {
+            base.ApplyDataContext(viewModel);
             viewModel.LoadSplashImage();
         }
     }
