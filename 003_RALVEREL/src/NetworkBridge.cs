@@ -21,11 +21,11 @@ public static class NetworkBridge
         // any other process leaves the service unset.
         if (AppEnvironment.IsMainProcess())
         {
-            _bridge = ServiceContainerExtensions.GetService<EditorBridge>(ContextHelper.GetServiceContainer());
+            _bridge = ServiceContainerExtensions.GetOrCreate<EditorBridge>(ContextHelper.GetServiceContainer());
         }
         else if (AppEnvironment.IsGameProcess())
         {
-            _bridge = ServiceContainerExtensions.GetService<DeviceBridge>(ContextHelper.GetServiceContainer());
+            _bridge = ServiceContainerExtensions.GetOrCreate<DeviceBridge>(ContextHelper.GetServiceContainer());
         }
     }
 
