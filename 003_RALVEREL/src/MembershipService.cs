@@ -303,7 +303,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		// Downloads when the server version is newer than the stored one, or when the stored JSON
 		// does not deserialize. Otherwise the cached JSON is used without a request.
-		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryDeserialize<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
+		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryFromJson<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
 		{
 			var result = await ApiClient.Endpoints.SendMembershipEndpoint.PostMembershipInfo(false);
 			if (!result.IsSucceeded || result.Resp.result != 0)
@@ -469,7 +469,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		if (!response.IsSucceeded || string.IsNullOrWhiteSpace(response.DownloadHandlerText))
 		{
-			ErrorLogData errorLogData = new ErrorLogData();
+			ErrorResponse errorLogData = new ErrorResponse();
 
 			errorLogData.error_type = 2;
 			errorLogData.error_message = response.Error;

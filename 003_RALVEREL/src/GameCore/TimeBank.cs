@@ -198,7 +198,7 @@ namespace RALVEREL
 
 			if (data != null)
 			{
-				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.IsSingleSoundOutput())
+				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundEffect)
 				{
 					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert);
 				}
@@ -265,7 +265,7 @@ namespace RALVEREL
 				return;
 			}
 
-			ushort time = timer.GetTime();
+			ushort time = timer.GetRemainingSeconds();
 			// 시간이 0 이면 종료
 			if(0 >= time)
 			{
