@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.Networking;
 using BundleInfo = ApiClient.BrandInfo;
+using DownloadResult = ApiClient.DownloadResult;
 
 public class AssetBundleManager : Singleton2<AssetBundleManager>
 {
@@ -36,7 +37,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         StreamReader streamReader = new StreamReader(this.GetAssetBundleCsvPath(), System.Text.Encoding.UTF8);
         string text = streamReader.ReadToEnd();
         streamReader.Close();
-        return CsvColorPalette.BuildMainMap(CsvParser.ParseCsvGrid(text));
+        return CsvColorPalette.ParseColorRows(CsvParser.ParseCsvGrid(text));
     }
 
     private string GetBundleFilePath(string fileName)
@@ -62,7 +63,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         StreamReader streamReader = new StreamReader(this.GetAssetBundleCsvPath(), System.Text.Encoding.UTF8);
         string text = streamReader.ReadToEnd();
         streamReader.Close();
-        return CsvColorPalette.BuildMainMap(CsvParser.ParseCsvGrid(text));
+        return CsvColorPalette.ParseColorRows(CsvParser.ParseCsvGrid(text));
     }
 
     private void ClearLoadedAssets()
@@ -86,7 +87,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         this._onDownloading = true;
         var downloadResult = new BundleDownloadQueue(datas);
 
-        while (downloadResult.TryGetNext(out var item))
+        while (downloadResult.TryMoveToNextUnfinished(out var item))
         {
             // Checked before each file, so shutdown stops the queue between downloads rather than
             // partway through one.
@@ -219,9 +220,9 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         return new DownloadResult(downloadResult);
     }
 
-    public override void OnDispose()
+    public override void Reset()
     {
-        base.OnDispose();
+        base.Reset();
         this._loginSubscriber.Dispose();
     }
 
@@ -442,7 +443,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
 
     public AssetBundleManager()
     {
-        // Starts with an empty sprite cache and subscribes to login responses. OnDispose releases
+        // Starts with an empty sprite cache and subscribes to login responses. Reset releases
         // the subscription.
         this.ClearLoadedAssets();
         Resources.UnloadUnusedAssets();
