@@ -18,6 +18,7 @@ namespace UnityEngine
     {
         public int width { get; set; }
         public int height { get; set; }
+        public int refreshRate { get; set; }
     }
 
     public static class Screen
@@ -45,8 +46,7 @@ namespace UnityEngine
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static Rect safeArea => new Rect(0f, 0f, s_Width, s_Height);
-        // The desktop a window player runs on: the size the command line gives.
-        public static Resolution currentResolution => new Resolution { width = Argument("-screen-width", 1280), height = Argument("-screen-height", 720) };
+        public static Resolution currentResolution => new Resolution { width = s_Width, height = s_Height, refreshRate = 60 };
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
