@@ -56,7 +56,7 @@ public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
     {
         if (response.club_no != Club.ClubNo || response.err_cd != ErrorCode2.no_error) return;
 
-        Club.rrkpmusjwjo(response.time_zone_minute);
+        Club.SetConverterTimeZoneMinute(response.time_zone_minute);
 
         // The empty state is set only when there is neither a biggest winner nor any history; the
         // page is still applied so the list clears to zero rows.

@@ -67,7 +67,7 @@ public class ClubJackpotTopUpPopup : ClubCommandBase
 
         // The pool is updated only on success; on error the popup stays open with no message
         // shown.
-        Club.BBJ.JackpotPool.Value = P_Club_Jackpot_TopUp_RES.jackpot_pool;
+        Club.Jackpot.JackpotPool.Value = P_Club_Jackpot_TopUp_RES.jackpot_pool;
 
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_bbj_top_up_done"), MessageBoxKind.Confirm);
         

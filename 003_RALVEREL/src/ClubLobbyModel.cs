@@ -66,37 +66,37 @@ public class ClubLobbyModel : TypeCacheBase
     {
         club_data = response.club_data;
         SetUserData(response.user_data);
-		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).BBJ;
+		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).Jackpot;
 	}
     public void ReloadLobbyFromStart(ClubPackets3.P_Club_Lobby_View_Start_RES response)
     {
 	    SetClubData(response.club_data);
 	    SetUserData(response.user_data);
-		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).BBJ;
+		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).Jackpot;
     }
     public void InitializeClubAndUser(ClubPackets3.P_Club_Lobby_View_Start_RES response)
     {
 	    club_data = response.club_data;
 	    SetUserData(response.user_data);
-		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).BBJ;
+		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).Jackpot;
     }
     public void InitializeFromLobbyStartSetters(ClubPackets3.P_Club_Lobby_View_Start_RES response)
     {
 	    SetClubInfo(response.club_data);
 	    SetUserInfo(response.user_data);
-		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).BBJ;
+		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).Jackpot;
     }
     public void ApplyLobbyStartResponse(ClubPackets3.P_Club_Lobby_View_Start_RES response)
     {
 	    club_data = response.club_data;
 	    user_data = response.user_data;
-		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).BBJ;
+		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).Jackpot;
     }
     public void LoadLobbyStartData(ClubPackets3.P_Club_Lobby_View_Start_RES response)
     {
 	    club_data = response.club_data;
 	    user_data = response.user_data;
-		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).BBJ;
+		_bbjModel = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(response.club_data.club_no).Jackpot;
 	}
 
     /// <summary>

@@ -14,7 +14,7 @@ public class ClubModelCache : KeyedRepository<ClubViewModel, int>
     /// </summary>
     public ClubViewModel[] GetByUnionNo( int unionNo )
     {
-        return _l.Where<ClubViewModel>( x => x.UnionNo == unionNo ).ToArray();
+        return items.Where<ClubViewModel>( x => x.UnionNo == unionNo ).ToArray();
     }
     /// <summary>
     /// Builds a new model on every call and does no lookup of its own.

@@ -45,7 +45,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
       // 7 is updated by a packet for club 9 in union 3.
       if (club.ClubNo != packet.club_no && (packet.union_no == 0 || club.UnionNo.Value != packet.union_no)) continue;
       club.Jackpot.JackpotPool.Value = packet.jackpot_pool;
-      club.Jackpot.SetUseJackpot(packet.use_jackpot, true);
+      club.Jackpot.ApplyJackpotUse(packet.use_jackpot, true);
     }
   }
 
@@ -74,7 +74,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
     foreach (var club in _clubModelCache.All)
     {
       if (club.ClubNo != packet.club_no && (packet.union_no == 0 || club.UnionNo.Value != packet.union_no)) continue;
-      club.Jackpot.SetUseJackpot(packet.use_jackpot, true);
+      club.Jackpot.ApplyJackpotUse(packet.use_jackpot, true);
     }
 
     RefreshClubEntryTable();
@@ -113,7 +113,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
 
   public ClubViewModel GetClubModel(int clubNo)
   {
-    return _clubModelCache.GetOrCreate(clubNo);
+    return _clubModelCache.Resolve(clubNo);
   }
 
   private void OnMainLobbyStart(ClubPackets3.P_Club_Main_Lobby_Start_RES packet)
@@ -121,7 +121,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
     foreach (ClubPackets._s_club_lobby_data lobbyData in packet.list)
     {
       // GetOrCreate lets clubs seen for the first time in the list get a model.
-      _clubModelCache.GetOrCreate(lobbyData.club_no).ApplyLobbyData(lobbyData);
+      _clubModelCache.Resolve(lobbyData.club_no).ApplyLobbyData(lobbyData);
     }
 
     RefreshClubEntryTable();
@@ -144,7 +144,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
         }
         else
         {
-          club.Jackpot.SetUseJackpot(false, true);
+          club.Jackpot.ApplyJackpotUse(false, true);
           if (Singleton2<ClubLobbyManager>.Instance.TryGetClubMyData(club.ClubNo, out ClubPackets3.P_Club_Lobby_View_Start_RES lobbyView)) lobbyView.use_jackpot = false;
         }
       }
@@ -153,7 +153,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
 
   private void OnLobbyViewStart(ClubPackets3.P_Club_Lobby_View_Start_RES packet)
   {
-    var club = _clubModelCache.GetOrCreate(packet.club_data.club_no);
+    var club = _clubModelCache.Resolve(packet.club_data.club_no);
     club.OnLobbyViewStartJackpotOnAlt(packet);
     RefreshClubEntryTable();
   }
@@ -161,7 +161,7 @@ public class ClubService : DisposableViewModel, ISpeedSetter, IValidatable
   private void OnLogout(ProfileMessages.P_CONN_Logout_RES packet)
   {
     // Only a successful logout drops the club models.
-    if (packet.err_cd != ProfileMessages.EPacket_Error_Code.SUCCESS)
+    if (packet.err_cd != ErrorCode2.no_error)
     {
       return;
     }

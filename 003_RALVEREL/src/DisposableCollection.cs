@@ -10,6 +10,14 @@ public abstract class DisposableCollection<T, TKey> where T : IKeyedResource<TKe
     public List<T> All => items;
 
     /// <summary>
+    /// Drops every entry without disposing it; callers dispose them first.
+    /// </summary>
+    public void Clear()
+    {
+        items.Clear();
+    }
+
+    /// <summary>
     /// A Dispose that throws stops the loop before Clear, leaving every item still in the list.
     /// </summary>
     public void DisposeAll()

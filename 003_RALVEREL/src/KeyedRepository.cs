@@ -6,6 +6,24 @@ public abstract class KeyedRepository<T, TKey> : DisposableCollection<T, TKey>, 
 {
     protected abstract T GetByKey(TKey key);
 
+    /// <summary>
+    /// The held entry with this key, or a new one from GetByKey, which is then held.
+    /// </summary>
+    public T Resolve(TKey key)
+    {
+        foreach (T item in items)
+        {
+            if (System.Collections.Generic.EqualityComparer<TKey>.Default.Equals(item.Key, key))
+            {
+                return item;
+            }
+        }
+
+        T created = GetByKey(key);
+        items.Add(created);
+        return created;
+    }
+
     protected KeyedRepository()
     {
     }

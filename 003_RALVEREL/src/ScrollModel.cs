@@ -21,7 +21,7 @@ public class ScrollModel : ClubViewModelBase<TopUpHistoryItemViewModel>
         {
             return;
         }
-        Club.SaveTimeZoneMinute(res.time_zone_minute);
+        Club.SetConverterTimeZoneMinute(res.time_zone_minute);
         int cnt = res.total_cnt;
         // s_idx is where this page starts within total_cnt. For example, s_idx 20 with 10 items
         // covers entries 20 to 29.

@@ -31,7 +31,7 @@ public class SessionController : DisposableViewModel
         foreach (var item in _cache.All)
             item.Dispose();
 
-        _cache.ReleaseResources();
+        _cache.Clear();
         Model.ReleaseResources();
     }
 

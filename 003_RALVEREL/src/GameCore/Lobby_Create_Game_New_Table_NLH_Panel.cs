@@ -350,7 +350,7 @@ namespace RALVEREL
             
             // The club must have a jackpot enabled. OnClickCreateGame repeats this check because
             // the toggle can be loaded on from a template.
-            if (false == this._clubService.GetClubModel(_club_no).BBJ.UseJackpot)
+            if (false == this._clubService.GetClubModel(_club_no).Jackpot.UseJackpot)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200579"), MessageBoxKind.Warning, -1L);
                 return false;
@@ -1514,7 +1514,7 @@ namespace RALVEREL
 
                 // A template can load jackpot as on even when the club has since turned its
                 // jackpot off, so this is checked again before sending.
-                if(this.IsBbjOn() && false == this._clubService.GetClubModel(this._club_no).BBJ.UseJackpot)
+                if(this.IsBbjOn() && false == this._clubService.GetClubModel(this._club_no).Jackpot.UseJackpot)
                 {
                     Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200579"), MessageBoxKind.Warning, -1L);
                     Singleton2<PopupManager3>.Instance.HideNetworkWait(true);

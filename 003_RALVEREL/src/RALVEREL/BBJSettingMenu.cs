@@ -59,7 +59,7 @@ namespace RALVEREL
             // Data -> Visual
             bindingSet.Bind(this)
                 .For(v => v.UseJackpot)
-                .To(vm => vm.Club.BBJ.UseJackpot).OneWay();
+                .To(vm => vm.Club.Jackpot.UseJackpot).OneWay();
             
             // Visual -> Data
             bindingSet.Bind(_useJackpotToggle)

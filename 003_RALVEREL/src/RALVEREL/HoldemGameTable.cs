@@ -404,13 +404,13 @@ namespace RALVEREL
             if (_bbjBannerToggle.IsValid())
             {
                 // GetClubInfo must return club info for this club, or this throws.
-                _bbjBannerToggle.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).BBJ.UseJackpot);
+                _bbjBannerToggle.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).Jackpot.UseJackpot);
                 _bbjBannerToggle.BBJBanner.SetViewModel(_bbjBannerViewModel);
             }
 
             if (_ringInformationPanel.IsValid())
             {
-                _ringInformationPanel.BBJBannerObj.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).BBJ.UseJackpot);
+                _ringInformationPanel.BBJBannerObj.SetActive(serviceContainer.Resolve<ClubService>().GetClubModel(_tableInfo.ClubNo).Jackpot.UseJackpot);
                 _ringInformationPanel.BBJBanner.SetViewModel(_bbjBannerViewModel);
             }
 
