@@ -203,7 +203,7 @@ public class ClubJackpotViewModel2 : SocketViewModel, ISpeedSetter, IValidatable
         }
         else
         {
-            _reservationJackpotUse.ReserveNext(flag);
+            _reservationJackpotUse.SetReservedValueWithoutSideEffect(flag);
         }
     }
 

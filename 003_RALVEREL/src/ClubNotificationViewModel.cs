@@ -140,7 +140,7 @@ public class ClubNotificationViewModel : SocketViewModel, IKeyedResource<int>, S
     {
         if (recvData.club_no != ClubNo) return;
         // A PASS request leaves the chip badge as it is.
-        if (recvData.req_ty == Eq_Chip_Request_Ty.PASS) return;
+        if (recvData.req_ty == PaymentType.none) return;
 
         IsRequestChip.Value = true;
     }

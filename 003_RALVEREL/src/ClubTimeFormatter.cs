@@ -19,97 +19,96 @@ public class ClubTimeFormatter
     }
 
     /// <summary>
-    /// Each variant applies the same timeZone to both converters but through a different pair of
-    /// converter methods; callers choose the variant by which pair they need, so variants with
-    /// identical bodies still stay separate entry points.
+    /// Each variant sets the same timeZone on both converters; the variants stay separate entry
+    /// points for their callers.
     /// </summary>
     public void ApplyTimeFormatVariant1(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.ApplyTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant2(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.AdjustTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant3(short timeZone)
     {
         Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant4(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.UpdateTimeZone(timeZone);
-        Time_sMDDHHMM.ApplyTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant5(short timeZone)
     {
         Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant6(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.UpdateTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant7(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.ApplyTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant8(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.AdjustTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
         Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant9(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.UpdateTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant10(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.UpdateTimeZone(timeZone);
-        Time_sMDDHHMM.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant11(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.UpdateTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
         Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant12(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.ApplyTimeZone(timeZone);
-        Time_sMDDHHMM.AdjustTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant13(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.AdjustTimeZone(timeZone);
-        Time_sMDDHHMM.ApplyTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant14(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.ApplyTimeZone(timeZone);
-        Time_sMDDHHMM.ApplyTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 
     public void ApplyTimeFormatVariant15(short timeZone)
     {
-        Time_YYMMDDHHMMSS_Dash.ApplyTimeZone(timeZone);
-        Time_sMDDHHMM.AdjustTimeZone(timeZone);
+        Time_YYMMDDHHMMSS_Dash.SetTimeZone(timeZone);
+        Time_sMDDHHMM.SetTimeZone(timeZone);
     }
 }

@@ -49,7 +49,7 @@ public class ClubViewModel : SocketViewModel, ISpeedSetter, IValidatable, IKeyed
         var repo = container.Resolve<SessionController>();
         // The notification view model comes from the session controller keyed by club number, so
         // it is shared, and this class does not dispose it.
-        this.Notification = repo.Get(clubNo);
+        this.Notification = repo.GetViewModel(clubNo);
 
         // Only the Alt lobby handler is subscribed. The On and Off variants run only when called
         // directly.
