@@ -42,7 +42,7 @@ public class ClubEntrySink : NodeProcessor
             NetworkHub.Sender.ReqJackpotModuleReady();
             return;
         }
-        NetworkHub.Sender.ReqRoomInfos(list);
+        NetworkHub.Sender.StartClubLobbyJackpot(list);
     }
 
     public override void Process(ClubNodeSet oldVal)

@@ -93,7 +93,7 @@ public class ClubViewModel : SocketViewModel, ISpeedSetter, IValidatable, IKeyed
     {
         // Failed responses and responses for other clubs are ignored, so the time zone only
         // changes on a successful reply for this club.
-        if (res.err_cd != eErrCode.RESULT_SUCCESS || this.ClubNo != res.club_no)
+        if (res.err_cd != ErrorCode2.no_error || this.ClubNo != res.club_no)
             return;
 
         SetConverterTimeZone(res.time_zone_minute);
@@ -101,7 +101,7 @@ public class ClubViewModel : SocketViewModel, ISpeedSetter, IValidatable, IKeyed
 
     private void OnMemberChipHistory(P_Club_Chip_Request_List_RES res)
     {
-        if (res.err_cd != eErrCode.RESULT_SUCCESS)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         if (this.ClubNo != res.club_no)
