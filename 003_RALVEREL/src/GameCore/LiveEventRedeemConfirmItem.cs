@@ -28,7 +28,7 @@ namespace RALVEREL
 
             foreach (var amountText in _amountTexts)
             {
-                amountText.text = NumberFormatting.FormatSignedChips(amount, false, ChipScale.NotScaled);
+                amountText.text = NumberFormatting.FormatSignedChips(amount, false, ScalingMode.NotScaled);
             }
         }
         #endregion

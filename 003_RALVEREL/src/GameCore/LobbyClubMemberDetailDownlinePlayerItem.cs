@@ -62,7 +62,7 @@ namespace RALVEREL
 			else
 			{
 				this._clubMemberBasic.ChipIconObj.SetActive(true);
-				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+				this._clubMemberBasic.TextChip.text = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ScalingMode.Auto);
 				this._clubMemberBasic.TextChip.verticalOverflow = VerticalWrapMode.Truncate;
 			}
 			if (UnityExtensions.IsValid(this._clubMemberBasic.UIAvatar))

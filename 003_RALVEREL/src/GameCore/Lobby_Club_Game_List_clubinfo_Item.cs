@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
 					}
 				}
 			}
@@ -114,7 +114,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ScalingMode.Auto);
 				}
 			}
 		}
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
 					}
                 }
             }
@@ -417,7 +417,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ScalingMode.Auto);
 				}
 			}
 
@@ -486,7 +486,7 @@ namespace RALVEREL
 			// 나의 칩량
 			if(this._my_club_chips_text != null)
 			{
-				this._my_club_chips_text.text = NumberFormatting.FormatClubChip(data.club_no, data.club_chip, ChipScale.Auto);
+				this._my_club_chips_text.text = NumberFormatting.FormatClubChip(data.club_no, data.club_chip, ScalingMode.Auto);
 			}
 			// 클럽 인원
 			if(this._total_player_text != null)
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ScalingMode.Auto);
 					}
 				}
 			}
@@ -563,7 +563,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_chip, ScalingMode.Auto);
 				}
 			}
 		}

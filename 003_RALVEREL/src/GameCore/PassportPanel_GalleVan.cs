@@ -52,7 +52,7 @@ namespace RALVEREL
         
         protected override void RefreshRedeemView()
         {
-            _redeemText.text = NumberFormatting.FormatSignedChips(_redeemAmount, false, ChipScale.NotScaled);
+            _redeemText.text = NumberFormatting.FormatSignedChips(_redeemAmount, false, ScalingMode.NotScaled);
             // Enabled only with a non-empty nickname and a positive amount; 0 chips or a blank
             // name keeps it off.
             _redeemButton.interactable = _nickNameInputField.text.Length > 0 && _redeemAmount > 0;

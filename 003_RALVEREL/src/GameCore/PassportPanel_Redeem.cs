@@ -260,7 +260,7 @@ namespace RALVEREL
         /// </summary>
         protected virtual void RefreshRedeemView()
         {
-            _redeemText.text = NumberFormatting.FormatSignedChips(_redeemAmount, false, ChipScale.NotScaled);
+            _redeemText.text = NumberFormatting.FormatSignedChips(_redeemAmount, false, ScalingMode.NotScaled);
             _redeemButton.interactable = _redeemAmount > 0;
         }
     }

@@ -42,7 +42,7 @@ namespace RALVEREL
 			// Confirm is only allowed once at least one step is chosen, so a zero top-up is never
 			// sent.
 			_confirmButton.interactable = (0.0f != v);
-			_textAmountValue.text = NumberFormatting.FormatClubChip(_club_no, _sendAmount, ChipScale.Auto);
+			_textAmountValue.text = NumberFormatting.FormatClubChip(_club_no, _sendAmount, ScalingMode.Auto);
 		}
 
 		//==============================================================================
@@ -208,7 +208,7 @@ namespace RALVEREL
 		//==============================================================================
 		private void UpdateCounter(Int64 chip)
 		{
-			_textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, chip, ChipScale.Auto);
+			_textAvailableBalance.text = NumberFormatting.FormatClubChip(_club_no, chip, ScalingMode.Auto);
 		}
 
 		//==============================================================================

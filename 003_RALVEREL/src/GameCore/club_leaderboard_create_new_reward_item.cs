@@ -137,7 +137,7 @@ namespace RALVEREL
         public string OnConvertDisplayText(string value)
         {
             var convert_value = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
-            return NumberFormatting.FormatClubChip(_parent.GetClubNo(), convert_value, ChipScale.Auto);
+            return NumberFormatting.FormatClubChip(_parent.GetClubNo(), convert_value, ScalingMode.Auto);
         }
 
         private bool Can_Edit()

@@ -68,14 +68,14 @@ namespace RALVEREL
 				case "fee":
 				case "buyin":
 				case "reentry":
-					strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+					strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ScalingMode.Auto);
 					break;
 				case "prize":
 					// A prize that auto-registers into a tournament shows the entry label with the
 					// tournament name on its own line, not an amount.
 					if (string.IsNullOrWhiteSpace(data.autoRegisterTourName))
 					{
-						strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ChipScale.Auto);
+						strOrderFieldValue = NumberFormatting.FormatClubChip(data.clubNo, data.orderFieldValue, ScalingMode.Auto);
 					}
 					else
 					{

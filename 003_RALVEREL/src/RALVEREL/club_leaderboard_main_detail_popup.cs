@@ -187,7 +187,7 @@ namespace RALVEREL
             }
             
             _period_text.text = $"{TimeHelpers.FormatUnixDottedDateTime(res.lb_data.start_dt)} ~ {TimeHelpers.FormatUnixDottedDateTime(res.lb_data.end_dt)}";
-            _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
+            _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ScalingMode.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ScalingMode.Auto)}";
             _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), NumberFormatting.FormatGrouped(res.lb_data.joined_player_cnt));
 
             _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(res.lb_data.tour_ty);

@@ -76,7 +76,7 @@ namespace RALVEREL.Credit {
 
             // The creator of the club sees an unlimited label instead of the union balance from
             // the response.
-            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
             RefreshChipAmounts();
 
@@ -88,7 +88,7 @@ namespace RALVEREL.Credit {
             // Total shown is the keypad amount times the selected club count, since each selected
             // club is reclaimed by the same amount; e.g. 500 chips with 3 clubs selected shows
             // 1,500.
-            _holder._totalChipText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_total_credit_amount"), NumberFormatting.FormatClubChip(_clubNo, _keypadChip * _holder._panel.GetSelectItemCount(), ChipScale.Auto));
+            _holder._totalChipText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_total_credit_amount"), NumberFormatting.FormatClubChip(_clubNo, _keypadChip * _holder._panel.GetSelectItemCount(), ScalingMode.Auto));
         }
         #endregion
 

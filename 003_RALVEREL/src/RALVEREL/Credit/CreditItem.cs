@@ -38,7 +38,7 @@ namespace RALVEREL.Credit
             _avatarUi.SetCountryCode(data._userCountry);
             _avatarUi.SetRole(data._userRole);
             _avatarUi.SetUid(data._userId);
-            _chipText.text = NumberFormatting.FormatClubChip(data._clubNo, data._userChip, ChipScale.Auto);
+            _chipText.text = NumberFormatting.FormatClubChip(data._clubNo, data._userChip, ScalingMode.Auto);
             // Every item starts checked each time data is set, and the previous selection is not
             // kept.
             if (UnityExtensions.IsValid(_selectToggle))
