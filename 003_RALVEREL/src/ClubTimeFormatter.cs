@@ -19,9 +19,8 @@ public class ClubTimeFormatter
     }
 
     /// <summary>
-    /// Each variant applies the same timeZone to both converters but through a different pair of
-    /// converter methods; callers choose the variant by which pair they need, so variants with
-    /// identical bodies still stay separate entry points.
+    /// Each variant sets the same timeZone on both converters; the variants stay separate entry
+    /// points for their callers.
     /// </summary>
     public void ApplyTimeFormatVariant1(short timeZone)
     {
