@@ -84,7 +84,7 @@ public partial class ClubPackets
 		/// </summary>
 		public P_CONN_LockList()
 		{
-			_pk_type = GAME_SERVER;
+			_pk_type = tortenia._e_packet_type.Etc;
 			club_id = "";
 			club_name = "";
 			club_img = "";

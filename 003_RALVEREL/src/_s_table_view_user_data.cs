@@ -53,7 +53,7 @@ public partial class ClubPackets
 		/// </summary>
 		public _s_table_view_user_data()
 		{
-			_pk_type = GAME_SERVER;
+			_pk_type = tortenia._e_packet_type.Etc;
 			name = "";
 			avatar = new PokerPackets2.P_AVATAR();
 			country_code = "";
