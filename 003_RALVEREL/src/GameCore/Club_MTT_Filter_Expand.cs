@@ -126,23 +126,23 @@ namespace RALVEREL {
 
 			StakesLevel filter_buyin = Singleton2<ClubSession>.Instance.GetLobbyClubMTTFilterBuyinType(_club_mtt_filter.Club_No);
 
-			if ((filter_buyin & StakesLevel.FREEROLL) > 0) {
+			if ((filter_buyin & StakesLevel.freeroll) > 0) {
 				_is_freeroll = true;
 			}
 
-			if ((filter_buyin & StakesLevel.MICRO) > 0) {
+			if ((filter_buyin & StakesLevel.micro) > 0) {
 				_is_micro = true;
 			}
 
-			if ((filter_buyin & StakesLevel.LOW) > 0) {
+			if ((filter_buyin & StakesLevel.low) > 0) {
 				_is_low = true;
 			}
 
-			if ((filter_buyin & StakesLevel.MEDIUM) > 0) {
+			if ((filter_buyin & StakesLevel.medium) > 0) {
 				_is_medium = true;
 			}
 
-			if ((filter_buyin & StakesLevel.HIGH) > 0) {
+			if ((filter_buyin & StakesLevel.high) > 0) {
 				_is_high = true;
 			}
 
@@ -199,18 +199,18 @@ namespace RALVEREL {
 		/// </summary>
 		public void UpdateMTTFilterDataSave() {
 			GameVariant game_type = GameVariant.none;
-			StakesLevel mtt_buyin_type = StakesLevel.NONE;
+			StakesLevel mtt_buyin_type = StakesLevel.none;
 			foreach (FilterButton filterButton in _filterButtons) {
 				if (filterButton.IsOn) {
 					game_type |= filterButton.GameType;
 				}
 			}
 
-			mtt_buyin_type = (_is_freeroll ? StakesLevel.FREEROLL : StakesLevel.NONE)
-							| (_is_micro ? StakesLevel.MICRO : StakesLevel.NONE)
-							| (_is_low ? StakesLevel.LOW : StakesLevel.NONE)
-							| (_is_medium ? StakesLevel.MEDIUM : StakesLevel.NONE)
-							| (_is_high ? StakesLevel.HIGH : StakesLevel.NONE);
+			mtt_buyin_type = (_is_freeroll ? StakesLevel.freeroll : StakesLevel.none)
+							| (_is_micro ? StakesLevel.micro : StakesLevel.none)
+							| (_is_low ? StakesLevel.low : StakesLevel.none)
+							| (_is_medium ? StakesLevel.medium : StakesLevel.none)
+							| (_is_high ? StakesLevel.high : StakesLevel.none);
 
 			Singleton2<ClubSession>.Instance.SetLobbyClubMTTFilterGameType(game_type, _club_mtt_filter.Club_No);
 			Singleton2<ClubSession>.Instance.SetLobbyClubMTTFilterBuyinType(mtt_buyin_type, _club_mtt_filter.Club_No);

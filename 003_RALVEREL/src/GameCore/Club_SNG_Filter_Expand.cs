@@ -127,19 +127,19 @@ namespace RALVEREL
             }
 
             var buyin_type = Singleton2<ClubLobbyManager>.Instance.GetFilterBuyinType( _club_sng_filter.Club_No );
-            if ( ( buyin_type & StakesLevel.Micro ) > 0 )
+            if ( ( buyin_type & StakesLevel.micro ) > 0 )
             {
                 _is_micro = true;
             }
-            if ( ( buyin_type & StakesLevel.Low ) > 0 )
+            if ( ( buyin_type & StakesLevel.low ) > 0 )
             {
                 _is_low = true;
             }
-            if ( ( buyin_type & StakesLevel.Medium ) > 0 )
+            if ( ( buyin_type & StakesLevel.medium ) > 0 )
             {
                 _is_medium = true;
             }
-            if ( ( buyin_type & StakesLevel.High ) > 0 )
+            if ( ( buyin_type & StakesLevel.high ) > 0 )
             {
                 _is_high = true;
             }
@@ -185,10 +185,10 @@ namespace RALVEREL
                 }
             }
             // Each selected stake contributes its flag; with none selected the mask is zero.
-            var buyin_type = (StakesLevel)( _is_micro ? StakesLevel.Micro : (StakesLevel)0 )
-                                       | ( _is_low ? StakesLevel.Low : (StakesLevel)0 )
-                                       | ( _is_medium ? StakesLevel.Medium : (StakesLevel)0 )
-                                       | ( _is_high ? StakesLevel.High : (StakesLevel)0 );
+            var buyin_type = (StakesLevel)( _is_micro ? StakesLevel.micro : (StakesLevel)0 )
+                                       | ( _is_low ? StakesLevel.low : (StakesLevel)0 )
+                                       | ( _is_medium ? StakesLevel.medium : (StakesLevel)0 )
+                                       | ( _is_high ? StakesLevel.high : (StakesLevel)0 );
 
 
             Singleton2<ClubLobbyManager>.Instance.SetFilterType( game_type, _club_sng_filter.Club_No );

@@ -136,7 +136,7 @@ namespace RALVEREL
             // Commas are removed so the club chip amount can go back into a numeric field as plain
             // digits.
             return NumberFormatting.FormatClubChip(ItemKind.ClubChip, 
-                                  CurrencyCode.None, 
+                                  CurrencyCode.none, 
                                   chip).Replace(",", "");
         }
         void Awake()
