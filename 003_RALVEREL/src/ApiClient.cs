@@ -57,7 +57,7 @@ public static partial class ApiClient
 
     public static Uri GetDomainUri(this ApiDomain domainType)
     {
-        return Domains.GetDomainByType(domainType).ParseUri();
+        return Domains.GetDomainByType(domainType).ToUri();
     }
 
     /// <summary>
@@ -98,9 +98,9 @@ public static partial class ApiClient
                 return "/assetbundle";
             case PathKind.AkamaiConfig:
                 return "/config";
-            case PathKind.CyveRel:
+            case PathKind.GGPass:
                 return "/cyverel";
-            case PathKind.CyveRelImage:
+            case PathKind.GGPassImage:
                 return "/cyverel_image";
             case PathKind.SignUp:
                 return "/signup";
@@ -303,13 +303,11 @@ public static partial class ApiClient
                     )
                 }
             };
-
-            // RALVEREL_API_HOST (e.g. http://127.0.0.1:8080), when set, takes the place of every API
-            // host of every site, so a run talks to a server on this machine.
-            var apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
+            // RALVEREL_API_HOST (e.g. http://127.0.0.1:PORT) points every host of the tables at one server.
+            string apiHost = Environment.GetEnvironmentVariable("RALVEREL_API_HOST");
             if (!string.IsNullOrEmpty(apiHost))
             {
-                foreach (var site in new List<ServerEnvironment>(_tables.Keys))
+                foreach (ServerEnvironment site in new List<ServerEnvironment>(_tables.Keys))
                 {
                     _tables[site] = new NetworkEndpoints(new[] { apiHost, apiHost }, new[] { apiHost, apiHost }, apiHost, new[] { apiHost, apiHost, apiHost });
                 }
@@ -436,7 +434,7 @@ public static partial class ApiClient
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("snsLogin", "An error occurred: " + ex.Message);
+                    Logger.LogError("snsLogin", "An error occurred: " + ex.Message);
                     return string.Empty;
                 }
             }
@@ -567,7 +565,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Exception("RequestBase+ToUri", e);
+                Logger.LogException("RequestBase+ToUri", e);
                 return null;
             }
         }
@@ -593,6 +591,11 @@ public static partial class ApiClient
 
     public abstract class ApiRequest2 : ApiRequestBase
     {
+        public virtual WWWForm CreateForm()
+        {
+            return new();
+        }
+
         /// <summary>
         /// Serialization failures are logged and give an empty string rather than throwing.
         /// Properties marked JsonIgnore are left out of the body.
@@ -605,7 +608,7 @@ public static partial class ApiClient
             }
             catch (Exception e)
             {
-                Logger.Error("api_req : Serialization Failed", e.Message);
+                Logger.LogError("api_req : Serialization Failed", e.Message);
             }
 
             return string.Empty;

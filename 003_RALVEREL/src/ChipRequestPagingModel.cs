@@ -40,9 +40,9 @@ public class ChipRequestPagingModel : ClubViewModel3<ChipRequestMessage>
 		RequestBalance = new ClubChipViewModel(Club);
 	}
 
-	public override void ApplyRequest(ChipRequestMessage message)
+	public override void Initialize(ChipRequestMessage message)
 	{
-		base.ApplyRequest(message);
+		base.Initialize(message);
 		Avatar.SetMember(message.ChipRequest.member);
 		// IsClubChip is true only for requests of type credit.
 		IsClubChip = message.ChipRequest.req_ty == PaymentType.credit;
@@ -56,13 +56,13 @@ public class ChipRequestPagingModel : ClubViewModel3<ChipRequestMessage>
 	{
 		// Only the reject command is disabled here. Approve keeps its own state until it is used
 		// or the next ApplyRequest runs.
-		NetworkHub.Sender.ReviewChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.reject);
+		NetworkHub.Sender.ApproveClubChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.reject);
 		RejectCommand.Enabled = false;
 	}
 
 	private void Approve()
 	{
-		NetworkHub.Sender.ReviewChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.approve);
+		NetworkHub.Sender.ApproveClubChipRequest(Club.ClubNo, false, Data.ChipRequest.chip_request_idx, ReviewDecision.approve);
 		ApproveCommand.Enabled = false;
 	}
 

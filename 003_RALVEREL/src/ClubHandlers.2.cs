@@ -22,7 +22,7 @@ public static partial class ClubHandlers
 
                 // The club may not be cached locally, so the refresh is skipped on null rather
                 // than failing the handler.
-                ClubViewModel ClubData = ContextHelper.GetServiceContainer().Resolve<ClubService>().svkrjulwqmm(packet.club_no);
+                ClubViewModel ClubData = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(packet.club_no);
                 if (null != ClubData) ClubData.Jackpot.ovihpvrjrlm().Forget();
             }
             else
@@ -116,7 +116,7 @@ public static partial class ClubHandlers
                         // This is the popup's own list, not a copy taken here, so Remove below
                         // shrinks the queue the popup holds and the next reply sees one fewer
                         // entry.
-                        List<uinlommiirs> templateList = popup.get_templete_panel().RING_CREATE_TABLE_LISTS;
+                        List<RING_CREATE_TABLE_LIST_INFO> templateList = popup.get_templete_panel().RING_CREATE_TABLE_LISTS;
 
                         // An empty list means nothing is left to create, so the batch ends rather
                         // than calling Find on nothing.
@@ -130,7 +130,7 @@ public static partial class ClubHandlers
 
                         // Matching is by template_no only; if two entries share a number, Find
                         // returns the first and only that one is removed per reply.
-                        uinlommiirs template = templateList.Find(m => (m.DATA.template_no == packet.template_no));
+                        RING_CREATE_TABLE_LIST_INFO template = templateList.Find(m => (m.DATA.template_no == packet.template_no));
                         // A reply for a template no longer in the list cannot advance the queue,
                         // so the batch is ended instead of guessing which entry to send next.
                         if (null == template)
@@ -156,7 +156,7 @@ public static partial class ClubHandlers
                         template = templateList.First();
                         // Only one request is in flight at a time; the next reply re-enters this
                         // handler and continues the chain with the new first entry.
-                        NetworkHub.Sender.jhhjskwmrjv(packet.club_no, template.DATA.si_no, template.DATA.template_no, template.COUNT);
+                        NetworkHub.Sender.CreateRingTemplateGame(packet.club_no, template.DATA.si_no, template.DATA.template_no, template.COUNT);
                     }
                     break;
                 default:
@@ -270,7 +270,7 @@ public static partial class ClubHandlers
                 // Holdem is the default; the slot checks override it, and the first matching check
                 // wins over the short-deck check.
                 GameVariant2 gameType = GameVariant2.Holdem;
-                if (PokerGameExtensions.llpupotttvi(packet.SlotNo)) gameType = (GameVariant2.Omaha4);
+                if (PokerGameExtensions.IsOmahaTable(packet.SlotNo)) gameType = (GameVariant2.Omaha4);
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SlotNo)) gameType = (GameVariant2.SixPlusHo);
 
                 // The ring detail packet goes in the ring argument position, with the other two
@@ -406,7 +406,7 @@ public static partial class ClubHandlers
             if (packet.err_cd == ErrorCode2.no_error)
             {
                 GameVariant2 gameType = GameVariant2.Holdem;
-                if (PokerGameExtensions.llpupotttvi(packet.SlotNumber)) gameType = (GameVariant2.Omaha4);
+                if (PokerGameExtensions.IsOmahaTable(packet.SlotNumber)) gameType = (GameVariant2.Omaha4);
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SlotNumber)) gameType = (GameVariant2.SixPlusHo);
 
                 // SNG details open with the MTT open type; the packet goes in the third template
@@ -517,7 +517,7 @@ public static partial class ClubHandlers
             else
             {
                 GameVariant2 gameType = GameVariant2.Holdem;
-                if (PokerGameExtensions.llpupotttvi(packet.SiNo)) gameType = (GameVariant2.Omaha4);
+                if (PokerGameExtensions.IsOmahaTable(packet.SiNo)) gameType = (GameVariant2.Omaha4);
                 else if (PokerGameExtensions.IsShortDeckTable(packet.SiNo)) gameType = (GameVariant2.SixPlusHo);
 
                 // The MTT detail packet goes in the second template argument position.

@@ -25,7 +25,7 @@ public static partial class ClubHandlers
                 // club view and admin popup close. The LeaveClub popup, if still open, then gets
                 // the packet last.
                 Singleton2<PopupManager3>.Instance.OpenWithCallback(Singleton2<LocalizationManager>.Instance.Translate("msg_club_leave_complete"), MessageBoxKind.Confirm, -1L);
-                NetworkHub.Sender.rksluktsosr(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
                 Lobby_Club_View lobby_Club_View = UnityEngine.Object.FindObjectOfType<Lobby_Club_View>();
                 if (lobby_Club_View != null)
                 {
@@ -57,7 +57,7 @@ public static partial class ClubHandlers
                 // On failure the symbol is reset to relay_prev_symbol before any message appears.
                 // This keeps the shown chip display on the old symbol whichever error branch
                 // follows.
-                Singleton2<ClubLobbyManager>.Instance.ijvirwqokrm(this.packet.club_no, this.packet.relay_prev_symbol);
+                Singleton2<ClubLobbyManager>.Instance.SetCurrencySymbolByUnion(this.packet.club_no, this.packet.relay_prev_symbol);
                 // club_exist_home_game gets its own localized warning. Every other error code goes
                 // through the generic error popup.
                 if (ErrorCode2.club_exist_home_game == this.packet.err_cd)
@@ -84,7 +84,7 @@ public static partial class ClubHandlers
         {
             // This INFO push has no err_cd check and always applies curr_symbol. It is keyed by
             // union_no, whereas the edit reply passes club_no to the same call.
-            Singleton2<ClubLobbyManager>.Instance.ijvirwqokrm(this.packet.union_no, this.packet.curr_symbol);
+            Singleton2<ClubLobbyManager>.Instance.SetCurrencySymbolByUnion(this.packet.union_no, this.packet.curr_symbol);
             return true;
         }
     }
@@ -200,11 +200,11 @@ public static partial class ClubHandlers
                 // nothing and still returns true.
                 if (this.packet.state == 0)
                 {
-                    Singleton2<PopupManager3>.Instance.qisssotulrk(this.packet);
+                    Singleton2<PopupManager3>.Instance.OpenUnionDescriptionPopup(this.packet);
                 }
                 else if (this.packet.state == 1)
                 {
-                    Singleton2<PopupManager3>.Instance.muvinnojhtr(this.packet);
+                    Singleton2<PopupManager3>.Instance.ShowUnionMain(this.packet);
                 }
                 else if (this.packet.state == 2)
                 {
@@ -366,7 +366,7 @@ public static partial class ClubHandlers
                 // be sent when the matching view is already gone.
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(1, 0, true);
+                    NetworkHub.Sender.StartMainLobby(1, 0, true);
                 }
             }
         }
@@ -383,7 +383,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -400,7 +400,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -419,7 +419,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(1, 0, true);
+                    NetworkHub.Sender.StartMainLobby(1, 0, true);
                 }
             }
         }
@@ -438,7 +438,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(1, 1, true);
+                    NetworkHub.Sender.StartMainLobby(1, 1, true);
                 }
             }
         }
@@ -455,7 +455,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -472,7 +472,7 @@ public static partial class ClubHandlers
                 }
                 if (Singleton2<GameViewRegistry>.Instance.GetPageController().IsLobbyLayoutActive())
                 {
-                    NetworkHub.Sender.rksluktsosr(0, 0, true);
+                    NetworkHub.Sender.StartMainLobby(0, 0, true);
                 }
             }
         }
@@ -485,7 +485,7 @@ public static partial class ClubHandlers
             // message box is shown.
             if (null == clubLobbyView || clubLobbyView.GetClubNo() != this.packet.club_no)
             {
-                NetworkHub.Sender.rksluktsosr(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
                 return false;
             }
             // If the club view matches but the lobby layout is not active, the view is closed and

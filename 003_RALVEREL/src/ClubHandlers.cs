@@ -17,12 +17,12 @@ public static partial class ClubHandlers
 			if(AppEnvironment.IsGameProcess())
 			{
 				if(ErrorCode2.no_error == packet.err_cd)
-					Singleton2<ClubLobbyManager>.Instance.UpdateInGameClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 			} else
 			{
 				if(ErrorCode2.no_error == packet.err_cd)
 				{
-					Singleton2<ClubLobbyManager>.Instance.UpdateInGameClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyChip(packet.list);
 							
 					var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameMultiTable) as In_Game_Multi_Table_Popup;
 					if(null != popup)
@@ -48,7 +48,7 @@ public static partial class ClubHandlers
 			{
 				if (true == packet.is_requset_club_list)
 				{
-					Singleton2<ClubLobbyManager>.Instance.SetClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyList_v3(packet.list);
 				}
 			} else
 			{
@@ -58,7 +58,7 @@ public static partial class ClubHandlers
 					// uninitialised before this list arrived.
 					bool first_init = !Singleton2<ClubLobbyManager>.Instance._initialized;
 
-					Singleton2<ClubLobbyManager>.Instance.SetClubList(packet.list);
+					Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyList_v3(packet.list);
 					Singleton2<GameViewRegistry>.Instance.GetPageController().RefreshMainLobby(first_init);
 					Singleton2<GameViewRegistry>.Instance.GetPageController().LobbyCareerPanelSetting();
 				}
@@ -127,7 +127,7 @@ public static partial class ClubHandlers
 
 			// The club is cached before the create popup closes, so the completion popup and lobby
 			// see it.
-			Singleton2<ClubLobbyManager>.Instance.AddClub(packet.club_info);
+			Singleton2<ClubLobbyManager>.Instance.ApplyClubInfo(packet.club_info);
 			if(!AppEnvironment.IsGameProcess())
 			{
 				{
@@ -225,7 +225,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			// An approval push only triggers a lobby refresh; the packet's contents are not read.
-			NetworkHub.Sender.RequestLobbyRefresh(0, 0, true);
+			NetworkHub.Sender.StartMainLobby(0, 0, true);
 			return true;
 		}
     }
@@ -253,7 +253,7 @@ public static partial class ClubHandlers
 			}
 
 			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_change_has_been_saved"), MessageBoxKind.Confirm);
-			Singleton2<ClubLobbyManager>.Instance.SetClubNotice(packet.club_no, packet.club_notice);
+			Singleton2<ClubLobbyManager>.Instance.UpdateClubLogoImgURL(packet.club_no, packet.club_notice);
 			return true;
 		}
 	}
@@ -380,7 +380,7 @@ public static partial class ClubHandlers
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
 
-			Singleton2<ClubLobbyManager>.Instance.SetLobbyViewStart(packet);
+			Singleton2<ClubLobbyManager>.Instance.ApplyClubLobbyView_v3(packet);
 
 			Run();
 			// The same is_inbox_noti value is passed for both inbox flags.
@@ -399,7 +399,7 @@ public static partial class ClubHandlers
 			}
 
 			{
-				DictionaryUtils.SetValue(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
+				DictionaryExtensions.AddOrUpdate(RALVEREL.FSMonoSingleton<DataManager>.Instance._club_leaderboard_button_yn, packet.club_data.club_no, packet.is_leaderboard_icon);
 
 				EventRouter.Dispatch(SignalNames.ClubLeaderboardButton, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_data.club_no).SetBool("is_leaderboard_icon", packet.is_leaderboard_icon));
 			}
@@ -409,7 +409,7 @@ public static partial class ClubHandlers
 				// Copied into a local so each queued action shows its own notice; the lambda would
 				// otherwise capture the shared loop index.
 				var leaderboardEndNotify = packet.leaderboard_end_notify_list[i];
-				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).Register(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
+				Singleton2<LobbyController>.Instance.GetClubById(packet.club_data.club_no).AddSorted(new KeyedAction(PopupNoticeType.club_popupnotice, () =>
 				{
 					Singleton2<PopupManager3>.Instance.ShowLeaderboardResult(packet.club_data.club_no, leaderboardEndNotify);
 				}));
@@ -423,7 +423,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			Singleton2<ClubLobbyManager>.Instance.UpdateClubLobbyInfo(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
+			Singleton2<ClubLobbyManager>.Instance.UpdateChipAndTibjeAndPrdp(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
 			
 			EventRouter.Dispatch(SignalNames.UpdateAlert, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_no));
 			EventRouter.Dispatch(SignalNames.ClubLobbyViewUpdateINFO, new HSVariant2().Set("update", packet));

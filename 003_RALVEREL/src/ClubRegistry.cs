@@ -224,7 +224,7 @@ public class ClubRegistry
         }
 
         // 소속클럽 체크
-        if (club.GetUnionNo() == 0)
+        if (club.ReadUnionNo() == 0)
         {
             return ClubPermissions.IsManagerOrMaster(club.LobbyData.role);
         }
@@ -390,6 +390,29 @@ public class ClubRegistry
     }
 
     /// <summary>
+    /// The symbol of the first listed club in the union; SetCurrencySymbolByUnion gives them all
+    /// the same one. Union 0 and an unknown union report CurrencyCode.none.
+    /// </summary>
+    public CurrencyCode GetCurrencySymbolByUnion(int unionNo)
+    {
+        if (unionNo == 0)
+            return CurrencyCode.none;
+
+        lock (_lockClubInfos)
+        {
+            foreach (var club in _clubInfos)
+            {
+                if (club.UnionNo == unionNo)
+                {
+                    return club.LobbyData.curr_symbol;
+                }
+            }
+        }
+
+        return CurrencyCode.none;
+    }
+
+    /// <summary>
     /// An unlisted club reports CurrencyCode.none, the same value ApplyClubInfoNoCurrency stores.
     /// </summary>
     public CurrencyCode GetCurrencySymbol(int clubNo)
@@ -414,7 +437,7 @@ public class ClubRegistry
     public void SetClubLobbyView(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyLobbyView(packet);
+        club.ApplyClubUnion(packet);
     }
 
     /// <summary>
@@ -427,10 +450,10 @@ public class ClubRegistry
         {
             foreach (var club in _clubInfos)
             {
-                if (club.GetClubNo() == clubNo)
+                if (club.ReadClubNo() == clubNo)
                 {
                     // 또는 연맹장이다.
-                    return (club.GetUnionNo() == 0) || (club.LobbyData.is_union_master);
+                    return (club.ReadUnionNo() == 0) || (club.LobbyData.is_union_master);
                 }
             }
         }
@@ -499,9 +522,9 @@ public class ClubRegistry
         {
             foreach (var club in _clubInfos)
             {
-                if (club.GetClubNo() == clubNo)
+                if (club.ReadClubNo() == clubNo)
                 {
-                    return club.GetUnionNumber();
+                    return club.ReadUnionNoAlt();
                 }
             }
         }
@@ -512,7 +535,7 @@ public class ClubRegistry
     public void SetClubDetailView(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyDetailView(packet);
+        club.ApplyStartResponse(packet);
     }
 
     public bool TryGetClubAtIndex(int index, out ClubEntry result)
@@ -640,7 +663,7 @@ public class ClubRegistry
     public void SetClubDetailViewState(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyDetailView(packet);
+        club.ApplyStartResponse(packet);
     }
 
     /// <summary>
@@ -662,7 +685,7 @@ public class ClubRegistry
     public void SetClubLobbyViewState(P_Club_Lobby_View_Start_RES packet)
     {
         var club = GetOrCreateClub(packet.club_data.club_no);
-        club.ApplyLobbyView(packet);
+        club.ApplyClubUnion(packet);
     }
 
     /// <summary>

@@ -34,7 +34,7 @@ public static class DLinkShareHelper
             return false;
 
         // Any link that has a type yields data and returns true; unknown types become
-        // DLinkDefault.
+        // DLinkCustom.
         switch (linkType)
         {
             case "club":
@@ -66,7 +66,7 @@ public static class DLinkShareHelper
                 return true;
 
             default:
-                outdata = new DLinkDefault(linkType, pairs);
+                outdata = new DLinkCustom(linkType, pairs);
                 return true;
         }
     }
@@ -122,7 +122,7 @@ public static class DLinkShareHelper
                 || UnityExtensions.IsValid(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.SetPassword, -1L)))
             return;
 
-        var clubData = Singleton2<ClubLobbyManager>.Instance.GetMyClubInfo(_data.value);
+        var clubData = Singleton2<ClubLobbyManager>.Instance.GetLobbyClubData(_data.value);
         // If the club is not one of the user's clubs, a join search is sent; if it is, its lobby
         // opens directly.
         if (clubData == null)

@@ -152,7 +152,7 @@ public class HandHistoryLoader
                         // The entry is still applied after the error is logged.
                         if (!int.TryParse(item.Text1, out int result))
                         {
-                            Logger.qlhsujjuvtl("HandHistory", "Parse Error logCode: {0} str1:{1}", item.logCode, item.Text1);
+                            Logger.LogLine("HandHistory", "Parse Error logCode: {0} str1:{1}", item.logCode, item.Text1);
                         }
 
                         UserGroup[index3].Seat.UserInfo.AvatarImageName = item.Text2;
@@ -280,7 +280,7 @@ public class HandHistoryLoader
                         string cardText = item.Text1.Replace("[", "").Replace("]", "");
                         UserGroup[seat_index3].holdCards = CardExtensions.ParseCardIndices(cardText);
 
-                        UserGroup[seat_index3].Seat.qnsjmhritik(UserGroup[seat_index3].holdCards);
+                        UserGroup[seat_index3].Seat.SetHoleCards(UserGroup[seat_index3].holdCards);
                         UserGroup[seat_index3].Seat.IsHoleCardOpen = true;
                     }
                     break;
@@ -387,7 +387,7 @@ public class HandHistoryLoader
                         {
                             UserGroup[seat_index8].showCards = seatshowCards;
                             UserGroup[seat_index8].holdCards = seatshowCards;
-                            UserGroup[seat_index8].Seat.qnsjmhritik(UserGroup[seat_index8].holdCards);
+                            UserGroup[seat_index8].Seat.SetHoleCards(UserGroup[seat_index8].holdCards);
                         }
                         else
                         {

@@ -62,7 +62,7 @@ public class LiveTourPurchaseViewModel : PanelViewModel, IPanelCommands
     private void OnRegister()
     {
         Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnRegister");
-        NetworkHub.Sender.ReqLiveTourRegister(_tourNo, SelectAmount.Value.Equals(AmountType.Ticket.ToString()));
+        NetworkHub.Sender.RegisterLiveTour(_tourNo, SelectAmount.Value.Equals(AmountType.Ticket.ToString()));
     }
     
     protected override void OnStart()
@@ -138,7 +138,7 @@ public class LiveTourPurchaseViewModel : PanelViewModel, IPanelCommands
             // display and calls OnMessage again.
             case ErrorCode2.no_error:
                 //ticket
-                NetworkHub.Sender.ReqGetBalanceInfo(recvData.buyin_ticket ? CurrencyFlags.live_ticket : CurrencyFlags.tdollar);
+                NetworkHub.Sender.GetBalance(recvData.buyin_ticket ? CurrencyFlags.live_ticket : CurrencyFlags.tdollar);
                 break;
             default:
                 ErrorPopups.ShowErrorCode(recvData.err_cd, System.Reflection.MethodBase.GetCurrentMethod()?.Name, -1, GCKey, recvData.code);

@@ -303,7 +303,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		// Downloads when the server version is newer than the stored one, or when the stored JSON
 		// does not deserialize. Otherwise the cached JSON is used without a request.
-		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryDeserialize<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
+		if (_sendMembershipSvVersion > _sendMembershipApiVersion.Value || !FormHelper.TryFromJson<ApiClient.Endpoints.SendMembershipEndpoint.SendMembershipResponse>(_sendMembershipJsonString.Value, out infoData))
 		{
 			var result = await ApiClient.Endpoints.SendMembershipEndpoint.PostMembershipInfo(false);
 			if (!result.IsSucceeded || result.Resp.result != 0)
@@ -469,7 +469,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 		if (!response.IsSucceeded || string.IsNullOrWhiteSpace(response.DownloadHandlerText))
 		{
-			ErrorLogData errorLogData = new ErrorLogData();
+			ErrorResponse errorLogData = new ErrorResponse();
 
 			errorLogData.error_type = 2;
 			errorLogData.error_message = response.Error;
@@ -479,9 +479,9 @@ public class MembershipService : Singleton2<MembershipService>
 			// with no network.
 			RALVEREL.Pair<string, Exception> pair = await CheckInternetConnection();
 
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.WebApi));
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.WebApiV2));
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.Akamai));
+			errorLogData.TryAddLookupToList((string)ApiClient.Domains.WebApi);
+			errorLogData.TryAddLookupToList((string)ApiClient.Domains.WebApiV2);
+			errorLogData.TryAddLookupToList((string)ApiClient.Domains.Akamai);
 
 			// The probe result is stored in get_google.
 			errorLogData.get_google.res_message = pair.First;
@@ -627,7 +627,7 @@ public class MembershipService : Singleton2<MembershipService>
 			// A successful response retries only off the live site, when v_check parses to a value
 			// of 0 or less and both check URLs are present. A failed parse or a positive version
 			// stops the loop.
-			if (!VersionParser.TryParse(response.v_check, out requiredVersion) || requiredVersion > 0)
+			if (!VersionParser.TryCompareWithAppVersion(response.v_check, out requiredVersion) || requiredVersion > 0)
 			{
 				return false;
 			}

@@ -17,13 +17,13 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		EditUser = new PlayerProfileViewModel( _userInfo, avatar, tableViewModel, container, tableViewModel.GCKey );
 
 		_socketSubscriber
-			.Subscribe<ClubPackets2.P_Club_MenuPermission_Check_RES>( GCKey, PACKET_RESULT_CLUB_MENUPERMISSION_CHECK )
-			.Subscribe<ClubPackets2.P_Profile_Player_Get_RES>( GCKey, PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET );
+			.SubscribeGcWithKey<ClubPackets2.P_Club_MenuPermission_Check_RES>(GCKey, PACKET_RESULT_CLUB_MENUPERMISSION_CHECK )
+			.SubscribeGcWithKey<ClubPackets2.P_Profile_Player_Get_RES>(GCKey, PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET );
 	}
 
 	protected override void SendGameTypeUpdate( GameTypeStageItem gameType )
 	{
-		NetworkHub.Sender.SendProfilePlayerGet( GCKey, _userNo, gameType.GameKind.Value, gameType.SatelliteStage.Value );
+		NetworkHub.Sender.GetPlayerProfile( GCKey, _userNo, gameType.GameKind.Value, gameType.SatelliteStage.Value );
 	}
 
 	protected override void UnsubscribeAll()
@@ -38,7 +38,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		// closing without an edit costs no request.
 		if( !string.Equals( EditUser.Note, EditUser.NoteOrigin ) )
 		{
-			NetworkHub.Sender.SendProfileNoteSet( GCKey, _userNo, EditUser.Note );
+			NetworkHub.Sender.EditProfileGamePlayerNote( GCKey, _userNo, EditUser.Note );
 		}
 
 		// Runs after the send check, because disposing also disposes EditUser and its note.
@@ -50,7 +50,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		if( rev.err_cd != ErrorCode.no_error )
 			return;
 
-		Singleton2<OptionsManager>.Instance.Sound.Play( SoundService.SoundEvent.buttun_click, -1L );
+		Singleton2<OptionsManager>.Instance.Sound.PlayInfoData( SoundService.SoundEvent.buttun_click, -1L );
 		// This panel is closed before the player menu opens, so any note edit is sent first.
 		CloseAndDispose();
 		Singleton2<PopupManager3>.Instance.OpenPlayerMenu( TableExtensions.GetTablePopupById( GCKey ), GCKey, _userNo, _userId, _avatar );

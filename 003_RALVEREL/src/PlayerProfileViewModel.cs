@@ -67,8 +67,8 @@ public class PlayerProfileViewModel : PanelViewModel
             // Label names are looked up zero-based while label numbers start at 1, so label 3
             // reads entry 2.
             Name.Value = FSMonoSingleton<DataManager>.Instance.get_profile_label(_num - 1);
-            InnerText.Value = ColorPalettes.SOColor.GetLabelTextColor(_num);
-            GradientEffect.Value = ColorPalettes.SOColor.GetLabelGradient(_num);
+            InnerText.Value = ColorPalettes.SOColor.GetLabelTagInnerTextColor(_num);
+            GradientEffect.Value = ColorPalettes.SOColor.GetLabelTagGradient(_num);
         }
     }
         
@@ -96,11 +96,11 @@ public class PlayerProfileViewModel : PanelViewModel
             Labels.Add(item);
         }
             
-        ChatBlocked = Singleton2<OptionsManager>.Instance.Setting.IsChatBlocked(_userInfo.No);
-        AvatarBlocked = Singleton2<OptionsManager>.Instance.Setting.IsAvatarBlocked(_userInfo.No);
+        ChatBlocked = Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(_userInfo.No);
+        AvatarBlocked = Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(_userInfo.No);
         // Kick out is offered only when the club lobby allows it for this table's club and union
         // setting.
-        KickOutEnabled.Value = Singleton2<ClubLobbyManager>.Instance.CanKickOut(tableVm.ClubNo, tableVm.CanMakeUnionGame());
+        KickOutEnabled.Value = Singleton2<ClubLobbyManager>.Instance.HasManagePermission(tableVm.ClubNo, tableVm.CanMakeUnionGame());
         KickOutCommand = new SimpleCommand(kickOut);
         ClickNoteCommand = new SimpleCommand(ClickNote);
                 
@@ -148,14 +148,14 @@ public class PlayerProfileViewModel : PanelViewModel
 
     public void ToggleChatBlock(bool blocked)
     {
-        Singleton2<OptionsManager>.Instance.Setting.SetChatBlocked(_userInfo.No, blocked);            
+        Singleton2<OptionsManager>.Instance.Setting.SetPrefixedCFlag(_userInfo.No, blocked);            
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
             blocked ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_off"), MessageBoxKind.Confirm, -1L);
     }
 
     public void ToggleAvatarBlock(bool blocked)
     {
-        Singleton2<OptionsManager>.Instance.Setting.SetAvatarBlocked(_userInfo.No, blocked);            
+        Singleton2<OptionsManager>.Instance.Setting.SetPrefixedAFlag(_userInfo.No, blocked);            
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
             blocked ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_off"), MessageBoxKind.Confirm, -1L);
         // With a relay client connected the avatar reload request goes over it; otherwise the
@@ -169,7 +169,7 @@ public class PlayerProfileViewModel : PanelViewModel
         }
         else
         {
-            Singleton2<OptionsManager>.Instance.Setting.ReloadBlockAvatar(GCKey, _userInfo.No);
+            Singleton2<OptionsManager>.Instance.Setting.ShowPlayerUserInfo(GCKey, _userInfo.No);
         }
     }
 
@@ -178,7 +178,7 @@ public class PlayerProfileViewModel : PanelViewModel
         // Shows a loading popup while the kick command is sent; the 11f argument is passed as
         // given.
         Singleton2<PopupManager3>.Instance.ShowLoading(true, true, string.Empty, true, 11f);
-        NetworkHub.Sender.SendCommand(GCKey, "p9");
+        NetworkHub.Sender.CheckClubMenuPermission(GCKey, "p9");
     }
 
     void ClickNote()
@@ -204,7 +204,7 @@ public class PlayerProfileViewModel : PanelViewModel
         {
             // Reads SelectedLabel.Num when the action runs, not when it was scheduled, so the
             // value sent is the selection at that time.
-            NetworkHub.Sender.SendPlayerLabelEdit(GCKey, _userInfo.No, (byte)SelectedLabel.Num);
+            NetworkHub.Sender.EditProfileGamePlayerLabel(GCKey, _userInfo.No, (byte)SelectedLabel.Num);
         });
     }
 

@@ -51,7 +51,7 @@ public class PlayerStatsViewModel : PanelViewModel
         AvatarModel = new AvatarViewModel(userInfo);
 
         VpipModel = new RunDisplayModel();
-        var myRing = _tableVm.SeatRingViewModel.GetSeatRing(_userNo);
+        var myRing = _tableVm.SeatRingViewModel.FindSeatByUserNo(_userNo);
         if(myRing != null)
         {
             VpipModel.RunIcon.Value = myRing.RunIcon;
@@ -73,8 +73,8 @@ public class PlayerStatsViewModel : PanelViewModel
         // Profile replies are handled only while the table model is valid and only for this
         // popup's GCKey.
         _socketSubscriber
-            .Subscribe(_tableVm.Model.Validate)
-            .Mine<ClubPackets2.P_Profile_Self_Get_RES>(GCKey, OnProfileLoaded);
+            .WithCondition(_tableVm.Model.Validate)
+            .SubscribeGcWithKey<ClubPackets2.P_Profile_Self_Get_RES>(GCKey, OnProfileLoaded);
 
         CopyNicknameNotiRequest = new InteractionRequest(this);
         ClickNicknameCommand = new SimpleCommand(CopyNickname);
@@ -135,12 +135,12 @@ public class PlayerStatsViewModel : PanelViewModel
         // The icon from the live seat ring wins; the one already set is kept if the player has no
         // ring now.
         var runIcon = VpipModel.RunIcon.Value;
-        var ring = _tableVm.SeatRingViewModel.GetSeatRing(_userNo);
+        var ring = _tableVm.SeatRingViewModel.FindSeatByUserNo(_userNo);
         if(ring != null)
             runIcon = ring.RunIcon;
 
         // Name says values are divided by 100, so vpip_bps 2550 would show as 25.5.
-        VpipModel.SetRunDisplayDiv100(runIcon, _tableVm.IsZoomTable(), vpip, hand, false);
+        VpipModel.SetRunDisplayDiv100(runIcon, _tableVm.ClubNo, vpip, hand, false);
     }
 
     private void OnStressHUD(PokerPackets.P_SmartHud_bestWorst packet)
@@ -166,7 +166,7 @@ public class PlayerStatsViewModel : PanelViewModel
 
     protected virtual void SendGameTypeUpdate(GameTypeStageItem gameTypeModel)
     {
-        NetworkHub.Sender.Profile_Self_Get(GCKey, gameTypeModel.SiNo.Value, gameTypeModel.SatelliteStage.Value);
+        NetworkHub.Sender.GetProfileSelf(GCKey, gameTypeModel.SiNo.Value, gameTypeModel.SatelliteStage.Value);
     }
     #endregion
 

@@ -133,7 +133,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         state.ticketCount = ticketCount;
         // This goes through LobbyController's MainLobby, so it needs the lobby to exist when it is
         // called.
-        Singleton2<LobbyController>.Instance.MainLobby.AddPopupCondition(new KeyedAction(PopupNoticeType.refer_a_friend_reward, new Action(state.ApplyTicketCount)));
+        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.refer_a_friend_reward, new Action(state.ApplyTicketCount)));
     }
     
     // 브레인트리 공지 팝업
@@ -193,7 +193,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         {
             // Logger.Error's result is returned as this method's result, so a null controller
             // makes the call fail without opening anything.
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         // Only one public bounty popup is shown per table; if one is already open, this returns
@@ -226,7 +226,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -278,7 +278,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     // 국가 선택팝업
     public void OpenSelectCountry(string countryCode, Action<string> onclick)
     {
-        SelectCountryViewModel viewModel = new SelectCountryViewModel(countryCode, ContextHelper.GetServiceContainer(), onclick);
+        CountrySelectViewModel viewModel = new CountrySelectViewModel(countryCode, ContextHelper.GetServiceContainer(), onclick);
         HSVariant2 param = BundleExtensions.SetDataContext(this.CreatePopupData("Lobby/popup_instantiate_layer_SelectCountry_W"), viewModel);
 
         OpenPopup2(param, WindowLayer.Normal, null);
@@ -333,7 +333,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -371,11 +371,11 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         _system.CloseOtherPopupsOfType(popupType, popup, immediately);
     }
 
-    public override void OnRelease()
+    public override void Reset()
     {
         // The base release runs first, then the message subscription is disposed, so no message
         // handler runs on a released manager.
-        base.OnRelease();
+        base.Reset();
         _subscriber.Dispose();
     }
 
@@ -385,7 +385,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         if (null == controller)
         {
-            return Logger.Error("TablePopupController", "controller is null");
+            return Logger.LogError("TablePopupController", "controller is null");
         }
 
         var param = new HSVariant2();
@@ -599,7 +599,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         {
             return controller.TryGetPopup<T>(popupType, out popup);
         }
-        return _system.TryGetPopup<T>(popupType, out popup);
+        return _system.TryGetPopupByType<T>(popupType, out popup);
     }
 
     #region [--------- UnionPendingJoin ---------]
@@ -689,7 +689,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
     #endregion [--------- UnionMemberSearch ---------]
 
-    public void OpenSwipeGuide(GameObject go, TournamentPayOutMTTPopup.GuideType type, ClubSngRate rate, bool cancelMtt)
+    public void OpenSwipeGuide(GameObject go, TournamentPayOutMTTPopup.TYPE type, ClubSngRate rate, bool cancelMtt)
     {
         HSVariant2 param = new HSVariant2();
 

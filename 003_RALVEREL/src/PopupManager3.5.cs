@@ -92,7 +92,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Number"
@@ -209,7 +209,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         return true;
     }
     
-    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+    public void ShowMembershipCasinoPopup(UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.TYPE type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "member_user_no");
@@ -481,7 +481,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         HoldemTableViewModel table;
         // Returns false without opening anything when the table is unknown or its view or popup
         // controller is no longer valid.
-        if (! Singleton2<TableManager>.Instance.TryGetTable(gcKey, out table)) return false;
+        if (! Singleton2<TableManager>.Instance.TryGetTableByGcKey(gcKey, out table, out _)) return false;
         if (! UnityExtensions.IsValid(table.View) || ! UnityExtensions.IsValid(table.View.GetTablePopupController()))
             return false;
 
@@ -502,7 +502,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         if (theme == ThemeMode.Auto) {
             theme = NumberFormatting.ShouldBlockClubLobby()
                 ? ThemeMode.Dark
-                : ThemeMode.White;
+                : ThemeMode.Light;
         }
         string prefabPath = theme == ThemeMode.Dark
             ? "System/" + "popup_instantiate_layer_Keypad_Date"
@@ -561,7 +561,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // Unlike the cash-game result, the tournament result is queued per table key through Seq
         // instead of opened at once, so several results for one table show one after another
         // rather than stacking.
-        Seq.EnqueuePopup(gcKey, args, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, args, WindowLayer.TopMost);
     }
 
     public void ShowBBJTopUpHistory(int clubNo)
@@ -580,7 +580,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     }
 
     public void ShowSngPayouts(
-        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutMTTPopup.ViewType type, ClubSngRate payoutType, bool isRevisionPos)
+        UnityEngine.GameObject parent, RALVEREL.TournamentPayOutSNGPopup.ViewerRole type, ClubSngRate payoutType, bool isRevisionPos)
     {
         HSVariant2 args = new HSVariant2();
         BundleExtensions.SetPrefabPath(args, "Tournament/" + "popup_instantiate_layout_SNG_PayOuts");

@@ -27,7 +27,7 @@ public static class ProtocolHandlers
 				switch ((byte)node)
 				{
 					case 1:
-						NetworkHub.Sender.RequestClubBalance(packet.club_no);
+						NetworkHub.Sender.GetClubBalance(packet.club_no);
 						break;
 					case 16:
 						updateType |= CurrencyFlags.jewel;
@@ -43,7 +43,7 @@ public static class ProtocolHandlers
 
 			if (updateType != CurrencyFlags.none)
 			{
-				NetworkHub.Sender.RequestBalance(updateType);
+				NetworkHub.Sender.GetBalance(updateType);
 			}
 
 			return true;
@@ -347,14 +347,14 @@ public static class ProtocolHandlers
 
                 if (packet.is_sbsc_casino_event_reward_popup == true)
                 {
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
 
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer_complete);
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.membership_trial);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
 
-                    if (!Singleton2<LobbyController>.Instance.MainLobby.HasPopup(PopupNoticeType.casino_offer_complete))
+                    if (!Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.casino_offer_complete))
                     {
-                        Singleton2<LobbyController>.Instance.MainLobby.Enqueue(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
+                        Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.casino_offer_complete, Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted));
                     }
                 }
 
@@ -391,7 +391,7 @@ public static class ProtocolHandlers
 			switch (packet.view_ty)
 			{
 				case GameListType.club_game_list:
-					Singleton2<ClubLobbyManager>.Instance.UpdateLevel((int)packet.param_1);
+					Singleton2<ClubLobbyManager>.Instance.OnUnloadClubLobby((int)packet.param_1);
 					Singleton2<GameViewRegistry>.Instance.ForwardClubLobbyResponse(packet);
 					Singleton2<PopupManager3>.Instance.InvokeOnPopups<ProfileMessages.P_View_Redraw_INFO>(
 							(popup, pk) =>
@@ -442,7 +442,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			NetworkHub.Sender.RequestNotification(0, false);
+			NetworkHub.Sender.SendNotification(0, false);
 			return true;
 		}
 
@@ -1047,7 +1047,7 @@ public static class ProtocolHandlers
 
 			if (0 == (int)packet.err_cd)
 			{
-				NetworkHub.Sender.RequestBalance(CurrencyFlags.tdollar);
+				NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar);
 			}
 
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TDollarHistoryRedeemPopup, -1L);
@@ -1393,7 +1393,7 @@ public static class ProtocolHandlers
 			{
 				if (ClubWaitKind.wait_list == packet.seat_cmd_ty)
 				{
-					NetworkHub.Sender.ReleaseWait(packet.table_no);
+					NetworkHub.Sender.CancelClubRgWaitList(packet.table_no);
 					string tableName;
 					tableName = tableName = string.Format("<color=#FFC000>[{0} - {1}]</color>", NumberFormatting.FormatBlindAnte(false, packet.club_no, packet.sb, packet.bb, packet.ante, packet.si_no), packet.name);
 					string msg = string.Format("{0}\n\n{1}\n{2}", Singleton2<LocalizationManager>.Instance.Translate("msg_waiting_max_tables"), Singleton2<LocalizationManager>.Instance.Translate("label_table_name2"), tableName);
@@ -1537,9 +1537,9 @@ public static class ProtocolHandlers
 
                 if (Singleton2<LobbyController>.Instance.MainLobby.Count > 0)
                 {
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer);
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.casino_offer_complete);
-                    Singleton2<LobbyController>.Instance.MainLobby.ClosePopup(PopupNoticeType.membership_trial);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.casino_offer_complete);
+                    Singleton2<LobbyController>.Instance.MainLobby.RemoveAllByKey(PopupNoticeType.membership_trial);
                 }
 
                 Singleton2<PopupManager3>.Instance.ShowSlotCasinoOfferCompleted();

@@ -14,7 +14,7 @@ public static class ProtocolHandlers2
         {
             // A missing or paused table ends handling here, so no tournament state or view is
             // touched for that packet.
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -33,7 +33,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -74,7 +74,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -186,13 +186,13 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
             // The final result is stored and the session closed before any popup, so every later
             // branch sees a finished table.
-            table.SetRealtimeResultFinal(_pk);
+            table.OnTGRealtimeResultFinal(_pk);
             table.Session?.SetFinished(true);
             NetworkBridge.Schedule(_gcKey);
             table.ReleaseTableSeq();
@@ -251,7 +251,7 @@ public static class ProtocolHandlers2
                     table.ClubDataInfo != null && table.ClubDataInfo.union_no != 0,
                     _pk.tour_no, _pk.prize_pool, _pk.total_bounty_amount,
                     table.Tournament.DataInfo.bounty_ty != 0,
-                    tourData.start_time, table.TGRealTimeResultFinalEndTime, TimeHelpers.Now(), table.SiNo,
+                    tourData.start_time, table.TGRealTimeResultFinalEndTime, TimeHelpers.GetUtcOffsetMinutes(), table.SiNo,
                     table.Tournament.DataInfo.name, table.Tournament.DataInfo.satellite_stage,
                     _pk.first_prize_name, (int)_pk.first_prize_amount, _pk.prize_pool,
                     table.Tournament.DataInfo.multiday_step, _pk.is_stop_by_host,
@@ -265,7 +265,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -281,7 +281,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -306,7 +306,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -363,7 +363,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -376,7 +376,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -402,7 +402,7 @@ public static class ProtocolHandlers2
                 }
                 // Seat indexes from the server are mapped through the seat ring before they are
                 // used as view slots.
-                int viewIndex = table.SeatRingViewModel.ToViewIndex(_pk.seatIdx);
+                int viewIndex = table.SeatRingViewModel.ToDisplayIndex(_pk.seatIdx);
                 if (!UnityExtensions.IsValid(seatController.GetAt(viewIndex)))
                 {
                     return false;
@@ -424,7 +424,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -448,7 +448,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel tableInfo) || tableInfo.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel tableInfo) || tableInfo.Model.IsSessionActive())
             {
                 return true;
             }
@@ -469,7 +469,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsPaused())
+            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }

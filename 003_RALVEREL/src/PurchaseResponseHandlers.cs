@@ -95,7 +95,7 @@ public static class PurchaseResponseHandlers
 			}
 			else
 			{
-				Singleton2<PopupManager3>.Instance.ShowMembershipPurchasePopup(packet.is_braintree_of_psp, packet.is_xsolla_of_sbsc, packet.is_unable_pruchase, packet.is_down_reserve, packet.can_no_more_up_down_for_pc);
+				Singleton2<PopupManager3>.Instance.ShowGetMemberShipBuyPopup(packet.is_braintree_of_psp, packet.is_xsolla_of_sbsc, packet.is_unable_pruchase, packet.is_down_reserve, packet.can_no_more_up_down_for_pc);
 			}
 
 			return true;
@@ -249,7 +249,7 @@ public static class PurchaseResponseHandlers
 					// Gems are added as a delta from added_jewel, never as an absolute balance, so
 					// the local jewel count must already match the server.
 					Singleton2<UserAccount>.Instance.AddJewel(packet.added_jewel);
-					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel, packet.product_id);
+					Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel, packet.product_id);
 					break;
 				default:
 					// Any code not listed above counts as a real failure and is the only path that
@@ -306,7 +306,7 @@ public static class PurchaseResponseHandlers
 					break;
 				case ErrorCode2.no_error:
 					Singleton2<UserAccount>.Instance.AddJewel(packet.added_jewel);
-					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel, packet.product_id);
+					Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel, packet.product_id);
 					break;
 				default:
 					Singleton2<PopupManager3>.Instance.ShowPurchaseFail(PurchaseErrorCode.NoErr);
@@ -577,7 +577,7 @@ public static class PurchaseResponseHandlers
 			// immediately.
 			if (packet.pur_sbsc.kyc_proof_of_identity_popup)
 			{
-				Singleton2<LobbyController>.Instance.MainLobby.SetMessageTaskWaiting(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
+				Singleton2<LobbyController>.Instance.MainLobby.AddSorted(new KeyedAction(PopupNoticeType.KYCVerifyYourIdentity, () => { Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(true); }));
 			}
 
 			if (null != packet.unreg_tour_list_at_downgrade && 0 < packet.unreg_tour_list_at_downgrade.Count)
@@ -812,12 +812,12 @@ public static class PurchaseResponseHandlers
 				{
 					popup.close_callback = () =>
 					{
-						Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel_cnt, packet.product_id);
+						Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel_cnt, packet.product_id);
 					};
 				}
 				else
 				{
-					Singleton2<PopupManager3>.Instance.SetSuccessEvent(packet.added_jewel_cnt, packet.product_id);
+					Singleton2<PopupManager3>.Instance.ShowPurchaseSuccess(packet.added_jewel_cnt, packet.product_id);
 				}
 
 				Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.PurchaseProgressPCPopup, false);
@@ -850,7 +850,7 @@ public static class PurchaseResponseHandlers
 			else
 			{
 				Singleton2<UserAccount>.Instance.SetJewel(packet.jewel);
-				Singleton2<ClubLobbyManager>.Instance.SetMembershipInfoUpdate(packet.club_no, packet.membership_level, packet.membership_expire_time);
+				Singleton2<ClubLobbyManager>.Instance.SetMembership(packet.club_no, packet.membership_level, packet.membership_expire_time);
 
 				BasePopupMonoBehaviour o = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Membership_Popup, -1L);
 				if (null != o)
@@ -914,7 +914,7 @@ public static class PurchaseResponseHandlers
 			{
 				// Requests fresh jewel stats from the server instead of changing the balance
 				// locally.
-				NetworkHub.Sender.g_ReqUserStatInfo(CurrencyFlags.jewel);
+				NetworkHub.Sender.GetBalance(CurrencyFlags.jewel);
 
 				// The confirm popup is closed before the membership popup refreshes and the
 				// completion popup appears.
@@ -925,7 +925,7 @@ public static class PurchaseResponseHandlers
 				{
 					o.ResDataInfo(packet);
 				}
-				Singleton2<ClubLobbyManager>.Instance.SetMembershipInfoUpdate(packet.club_no, packet.membership_level, packet.membership_expire_time);
+				Singleton2<ClubLobbyManager>.Instance.SetMembership(packet.club_no, packet.membership_level, packet.membership_expire_time);
 
 				Singleton2<PopupManager3>.Instance.ShowMembershipPurchaseComplete(packet.club_no, packet.relay_new_member_limit);
 			}

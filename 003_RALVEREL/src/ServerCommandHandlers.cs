@@ -16,7 +16,7 @@ public static class ServerCommandHandlers
         {
             // The key is cleared to -1 before the reload is requested, so settings stay unbound
             // until the GcKeySettingHandler runs on the ReloadGameSettingInfo reply.
-            Singleton2<OptionsManager>.Instance.Setting.SetGcKey(-1L);
+            Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1L);
             ITableClient client;
             // With no socket the key stays -1 and nothing asks for a reload.
             if (NetworkBridge.TryGetSocket(out client))
@@ -33,7 +33,7 @@ public static class ServerCommandHandlers
         {
             // This sets the key that SettingsResetHandler cleared, using the process's own
             // AppEnvironment.GcKey.
-            Singleton2<OptionsManager>.Instance.Setting.SetGcKey(AppEnvironment.GcKey);
+            Singleton2<OptionsManager>.Instance.Setting.ApplySettings(AppEnvironment.GcKey);
             return true;
         }
     }
@@ -97,7 +97,7 @@ public static class ServerCommandHandlers
                 client.SendPacket<LobbyPacketIds.ReloadBlockAvatar>(packet, false);
                 return true;
             }
-            Singleton2<OptionsManager>.Instance.Setting.ReloadBlockAvatar(Singleton2<TableManager>.Instance.GetTableGcKey(0), packet.user_no);
+            Singleton2<OptionsManager>.Instance.Setting.ShowPlayerUserInfo(Singleton2<TableManager>.Instance.GetTableGcKey(0), packet.user_no);
             return true;
         }
     }
@@ -170,7 +170,7 @@ public static class ServerCommandHandlers
                 // This assumes GetClub finds the club, because club.Jackpot is read without a null
                 // check.
                 ClubService clubService = ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>();
-                ClubViewModel club = clubService.GetClub(packet.club_no);
+                ClubViewModel club = clubService.GetClubModel(packet.club_no);
                 // When the jackpot is on, the cached pool goes back with error_code 0.
                 if (club.Jackpot.UseJackpot)
                 {
@@ -190,7 +190,7 @@ public static class ServerCommandHandlers
                     // pool.
                     club.UnionNo.Value = packet.union_no;
                     club.Jackpot.Refresh(true, true);
-                    clubService.NotifyChanged();
+                    clubService.RefreshClubEntryTable();
                     client.SendPacket<LobbyPacketIds.JackpotInfoResponse>(new LobbyPacketIds.JackpotInfoResponse
                     {
                         error_code = 1,

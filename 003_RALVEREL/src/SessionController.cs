@@ -9,11 +9,11 @@ public class SessionController : DisposableViewModel
         base.OnInitialize(container);
 
         _socketSubscriber
-            .RegistHandler<ProfileMessages.P_Notification_INFO>(Notification_INFO)
-            .RegistHandler<ProfileMessages.P_CONN_Logout_RES>(LoginOut_CONN_Logout_RES_INFO);
+            .Subscribe<ProfileMessages.P_Notification_INFO>(Notification_INFO)
+            .Subscribe<ProfileMessages.P_CONN_Logout_RES>(LoginOut_CONN_Logout_RES_INFO);
 
         // The model is created before the factory because the factory takes it as an argument.
-        Model = new NotificationModel(Messenger, container);
+        Model = new NotificationBadge_VM(Messenger, container);
 
         _cache = new NotificationItemViewModelFactory(Messenger, container, Model);
     }
@@ -47,7 +47,7 @@ public class SessionController : DisposableViewModel
     {
         // Each incoming notification info packet triggers an option request with fixed arguments 0
         // and false; the packet's contents are not read.
-        NetworkHub.Sender.Send_CS_Noti_Option_Request(0, false);
+        NetworkHub.Sender.SendNotification(0, false);
     }
 
     public ClubNotificationViewModel GetViewModel(int Idx)
@@ -55,5 +55,5 @@ public class SessionController : DisposableViewModel
         return _cache.Resolve(Idx);
     }
 
-    public NotificationModel Model { get; private set; }
+    public NotificationBadge_VM Model { get; private set; }
 }

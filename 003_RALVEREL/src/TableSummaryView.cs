@@ -142,7 +142,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
 
         OpenTableCommand     = new SimpleCommand(() =>
         {
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
             // -1 means no open table client matches this tournament and table number, so a join is
             // sent; otherwise the existing table is brought forward.
@@ -183,9 +183,9 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
         });
     }
 
-    public override void ApplyTableData(TournamentTableChange tableChange)
+    public override void Initialize(TournamentTableChange tableChange)
     {
-        base.ApplyTableData(tableChange);
+        base.Initialize(tableChange);
         
         // Club applies only for a positive club number; bounty applies for any non-zero value.
         IsClub.Value    = tableChange.clubNo > 0;

@@ -80,19 +80,19 @@ public class TourViewModel : PanelViewModel
         // Every handler is registered under the table's GC key and gated on the table model being
         // valid.
         _socketSubscriber
-            .When(tableVm.Model.Validate)
-            .Subscribe<TournamentPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
-            .Subscribe<TournamentPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
-            .Subscribe<TournamentPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)
-            .Subscribe<TournamentPackets.P_TGM_Remain_Prize_INFO>(_tableVm.GCKey, ChangeRemainPrizeInfo)
-            .Subscribe<TournamentPackets.P_TGM_Prize_List_INFO>(_tableVm.GCKey, ChangePrizeListInfo)
-            .Subscribe<TournamentPackets.P_TGM_Player_Info>(_tableVm.GCKey, ChangePlayerInfo)
-            .Subscribe<TournamentPackets.P_TGM_Stack_INFO>(_tableVm.GCKey, ChangeStackInfo)
-            .Subscribe<TournamentPackets.P_TGM_LR_INFO>(_tableVm.GCKey, ChangeLRInfo)
-            .Subscribe<TournamentPackets.P_TGM_Rank_INFO>(_tableVm.GCKey, ChangeRankInfo)
-            .Subscribe<TournamentPackets.P_TGM_Tour_Level_INFO>(_tableVm.GCKey, ChangeLevelInfo)
-            .Subscribe<TournamentPackets.P_TGM_Notice_NOTI>(_tableVm.GCKey, ChangeNoticeNoti)
-            .Subscribe<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(_tableVm.GCKey, ChangeEnterFinalTableInfo);
+            .WithCondition(tableVm.Model.Validate)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Tour_Data_Info>(_tableVm.GCKey, ChangeDataInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_CURRENT_INFO>(_tableVm.GCKey, ChangCurrentInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Prize_INFO>(_tableVm.GCKey, ChangePrizeInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Remain_Prize_INFO>(_tableVm.GCKey, ChangeRemainPrizeInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Prize_List_INFO>(_tableVm.GCKey, ChangePrizeListInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Player_Info>(_tableVm.GCKey, ChangePlayerInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Stack_INFO>(_tableVm.GCKey, ChangeStackInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_LR_INFO>(_tableVm.GCKey, ChangeLRInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Rank_INFO>(_tableVm.GCKey, ChangeRankInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Tour_Level_INFO>(_tableVm.GCKey, ChangeLevelInfo)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Notice_NOTI>(_tableVm.GCKey, ChangeNoticeNoti)
+            .SubscribeGcWithKey<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(_tableVm.GCKey, ChangeEnterFinalTableInfo);
     }
     #endregion TournamentInfo - Constructors
 
@@ -479,7 +479,7 @@ public class TourViewModel : PanelViewModel
                        ScalingMode.Auto);
 
             else
-                return CurrencyFactory.GetPrizeText(
+                return CurrencyFactory.FormatCurrencyText(
                        PlayerInfo.current_itm_prize.ty,
                        PlayerInfo.current_itm_prize.amount,
                        PlayerInfo.current_itm_prize.name,
@@ -498,7 +498,7 @@ public class TourViewModel : PanelViewModel
             {
                 if (PlayerInfo.current_itm_prize.added_amount <= 0)
                 {
-                    return CurrencyFactory.GetPrizeText(
+                    return CurrencyFactory.FormatCurrencyText(
                                    PlayerInfo.current_itm_prize.ty,
                                    PlayerInfo.current_itm_prize.amount,
                                    PlayerInfo.current_itm_prize.name,
@@ -509,7 +509,7 @@ public class TourViewModel : PanelViewModel
                     // A positive added amount is shown in dollars before the item prize, joined
                     // with a plus sign.
                     return $"{NumberFormatting.FormatDollarAmount(Math.Max(0, PlayerInfo.current_itm_prize.added_amount), true, ScalingMode.NotScaled)}+" +
-                        $"{CurrencyFactory.GetPrizeText(PlayerInfo.current_itm_prize.ty, PlayerInfo.current_itm_prize.amount, PlayerInfo.current_itm_prize.name, true)}";
+                        $"{CurrencyFactory.FormatCurrencyText(PlayerInfo.current_itm_prize.ty, PlayerInfo.current_itm_prize.amount, PlayerInfo.current_itm_prize.name, true)}";
                 }
             }
         }        

@@ -315,7 +315,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
         switch (PokerGameExtensions.GetTourKind(TourInfo.Currency))
         {
             case GameSessionKind.sng_game:
-                Singleton2<PopupManager3>.Instance.ShowSngPayouts(null, TournamentPayOutMTTPopup.orhnnomphim.player, _payoutType, false);
+                Singleton2<PopupManager3>.Instance.ShowSngPayouts(null, TournamentPayOutMTTPopup.TYPE.player, _payoutType, false);
                 return;
 
             case GameSessionKind.mtt_game:
@@ -323,11 +323,11 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
                 {
                     // Satellites show the target tournament and its buy-in instead of the payout
                     // table.
-                    Singleton2<PopupManager3>.Instance.OpenTournamentPayOutPopup(TournamentPayOutMTTPopup.orhnnomphim.satellite, _targetTournamentName, _totalBuyIn);
+                    Singleton2<PopupManager3>.Instance.OpenTournamentPayOutPopup(TournamentPayOutMTTPopup.TYPE.satellite, _targetTournamentName, _totalBuyIn);
                     return;
                 }
 
-                Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(null, TournamentPayOutMTTPopup.orhnnomphim.player, _payoutType, false);
+                Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(null, TournamentPayOutMTTPopup.TYPE.player, _payoutType, false);
                 return;
         }
     }
@@ -375,9 +375,9 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
     {
         base.BindCommands();
 
-        _socketSubscriber.iwsjwwqmlhv<LiveTourPackets.P_MTT_Prize_Change_INFO>(OnP_MTT_Prize_Change_INFO)
-            .iwsjwwqmlhv<LiveTourPackets.P_MTT_Prize_Start_RES>(OnP_MTT_Prize_Start)
-            .iwsjwwqmlhv<LiveTourPackets.P_MTT_Detail_Info_Start_RES>(OnP_MTT_Detail_Info_Start_RES);
+        _socketSubscriber.Subscribe<LiveTourPackets.P_MTT_Prize_Change_INFO>(OnP_MTT_Prize_Change_INFO)
+            .Subscribe<LiveTourPackets.P_MTT_Prize_Start_RES>(OnP_MTT_Prize_Start)
+            .Subscribe<LiveTourPackets.P_MTT_Detail_Info_Start_RES>(OnP_MTT_Detail_Info_Start_RES);
     }
 
     protected override void OnHidePanel()
@@ -385,7 +385,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
         base.OnHidePanel();
 
         // Sends the view id used when shown, then marks it as -1 so no live id is left behind.
-        NetworkHub.Sender.qmrvjskimrk(_viewId, (int)GCKey);
+        NetworkHub.Sender.EndMttPrize(_viewId, (int)GCKey);
         _viewId = -1;
     }
 
@@ -397,6 +397,6 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
 
         base.OnShowPanel();
 
-        NetworkHub.Sender.prqjujrkvvh(TourInfo.ClubNo, TourInfo.TourNo, _viewId, (int)GCKey);
+        NetworkHub.Sender.StartMttPrize(TourInfo.ClubNo, TourInfo.TourNo, _viewId, (int)GCKey);
     }
 }

@@ -129,7 +129,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
     private void Press()
     {
         CurrentButtonState = ButtonState.Pressed;
-        NetworkHub.Sender.hrrjmmisrhi(GCKey);
+        NetworkHub.Sender.SelectTimeBank(GCKey);
     }
 
     public void SetSpeed(float delta)
@@ -169,7 +169,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
                 if (0 < RemainTime.Value && ButtonState.Pressed == CurrentButtonState)
                 {
                     CurrentState.Value = TimerState.play;
-                    NetworkHub.Sender.kjjmltjvvrv(GCKey);
+                    NetworkHub.Sender.StartTimeBank(GCKey);
 
                     if (_seatViewModel != null)
                     {
@@ -179,7 +179,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
                         // The seat timer's end is EndTime plus RemainTime; with EndTime at
                         // 12:00:10 and 20 seconds left it is 12:00:30 as Unix seconds.
                         r.sv_time_end = TimeHelpers.ToUnixSeconds(EndTime.Value.AddSeconds(RemainTime.Value), true);
-                        _seatViewModel.vqvjunsvovn(ActionTimerType.turn_time_bank, r);
+                        _seatViewModel.SetTimer(ActionTimerType.turn_time_bank, r);
                         RefreshRequest?.Raise();
                     }
                 }

@@ -74,7 +74,7 @@ public abstract class WindowViewModel : SocketViewModel
 	{
 		Focused.Value = focused;
 		// Sound follows window focus, so an unfocused window goes quiet.
-		Singleton2<OptionsManager>.Instance.Sound.vpuumrlurmu(focused);
+		Singleton2<OptionsManager>.Instance.Sound.SetAllSound(focused);
 	}
 
 	protected virtual void OnToLobby()
@@ -96,7 +96,7 @@ public abstract class WindowViewModel : SocketViewModel
 		{
 			_exit = true;
 			AppEnvironment.Shutdown();
-			SceneRouter.mlwisoqkuhl(AppScene.Empty);
+			SceneRouter.LoadScene(AppScene.Empty);
 		}
 	}
 
@@ -120,7 +120,7 @@ public abstract class WindowViewModel : SocketViewModel
 		OnMenuClose();
 	}
 
-	private void OnScreenChanged(ViewArgsHolder.jkkpisutoou args)
+	private void OnScreenChanged(ViewArgsHolder.AreaChangedArgs args)
 	{
 		RefreshMaximized();
 	}
@@ -142,7 +142,7 @@ public abstract class WindowViewModel : SocketViewModel
 
 	protected virtual void SubscribeScreenEvents()
 	{
-		_screenSubscriber.Subscribe<ViewArgsHolder.jkkpisutoou>(OnScreenChanged);
+		_screenSubscriber.Subscribe<ViewArgsHolder.AreaChangedArgs>(OnScreenChanged);
 	}
 
 	/// <summary>

@@ -421,10 +421,10 @@ namespace RALVEREL
             _rect.offsetMin = new Vector2(0f, 0f);
 
             _club_no = _vParam.GetClubNo(0);
-            _stage_no = _vParam.getLong("stage_no");
-            _pk = (PokerPackets3.P_AII_Propose_CMD)_vParam.getObject("info");
-            _table_state = (TableState)_vParam.getInt("table_state");
-            _game = (GameVariant2)((byte)_vParam.getInt("game"));
+            _stage_no = _vParam.GetLong("stage_no");
+            _pk = (PokerPackets3.P_AII_Propose_CMD)_vParam.Get("info");
+            _table_state = (TableState)_vParam.GetInt("table_state");
+            _game = (GameVariant2)((byte)_vParam.GetInt("game"));
 
             _time_slider.gameObject.SetActive(true);
             _time_slider.Play(_pk.timer.total_secs, TimeHelpers.GetRemainingSeconds(_pk.timer), OnClickSkip);
@@ -452,7 +452,7 @@ namespace RALVEREL
         {
             if (null == gameObject)
             {
-                Logger.Warning("RunItMultiTimePopup", "ClosePopup - gameObject is null");
+                Logger.LogWarning("RunItMultiTimePopup", "ClosePopup - gameObject is null");
                 return;
             }
 
@@ -486,7 +486,7 @@ namespace RALVEREL
             if (PurchaseState.cancel == value)
             {
                 // 보험 구매 안하고 닫을 때
-                NetworkHub.Sender.InsurProposeAnswer(_gcKey,
+                NetworkHub.Sender.ProposeAii(_gcKey,
                     _pk.insurDataList[_pk_idx].potIdx, value, 0L, null);
                 return;
             }
@@ -502,7 +502,7 @@ namespace RALVEREL
                 }
             }
 
-            NetworkHub.Sender.InsurProposeAnswer(_gcKey,
+            NetworkHub.Sender.ProposeAii(_gcKey,
                 _pk.insurDataList[_pk_idx].potIdx, value, recommendPremiumChips(false), not_select_cards);
         }
 
@@ -574,7 +574,7 @@ namespace RALVEREL
             // dropped. For example, 1000 at 2.5 pays 2500.
             long payout = (long)((decimal)premiumAmountValue * wps);
 
-            _odds_text.text = IngameUtil.toWpsText(wps);
+            _odds_text.text = NumberUtil.FormatNumber(wps);
             _premium_text.text =
                 NumberFormatting.FormatChipsForMode(false, _club_no, premiumAmountValue);
             _payout_text.text = NumberFormatting.FormatChipsForMode(false, _club_no, payout);
@@ -686,7 +686,7 @@ namespace RALVEREL
 
         public void OnClickBuyInsurance()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             sendResultAIIInfo(PurchaseState.buy);
 
             StopCoroutine();
@@ -839,7 +839,7 @@ namespace RALVEREL
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             sendResultAIIInfo(PurchaseState.cancel);
 
             StopCoroutine();

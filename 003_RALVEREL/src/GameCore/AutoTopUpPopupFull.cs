@@ -122,7 +122,7 @@ namespace RALVEREL
                 FSMonoSingleton<DataManager>.Instance._popup_auto_topup.Use = isustate;
                 
                 // The local copy is updated first, so SendSettingSet sends the new values.
-                NetworkHub.Sender.SendSettingSet();
+                NetworkHub.Sender.ChangeSetting();
             }
             
             OnClickClose();
@@ -230,11 +230,11 @@ namespace RALVEREL
         {
             base.ShowPopup();
         
-            Singleton2<GameManager>.Instance.Sound.Play(SoundEffects.PopupSounds.show_popup);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup);
 
             if (_vParam == null)
             {
-                LogSettings.Error("BuyInPopup", "ShowPopup - _vParam is null");
+                Logger.LogError("BuyInPopup", "ShowPopup - _vParam is null");
                 return default;
             }
             
@@ -246,7 +246,7 @@ namespace RALVEREL
             // SendSettingGet would be dropped as if it were a user edit.
             _setting_changed = false;
             
-            NetworkHub.Sender.SendSettingGet();
+            NetworkHub.Sender.GetSetting();
             return true;
         }
         
@@ -257,10 +257,10 @@ namespace RALVEREL
         
         private void UpdateTexts()
         {
-            _set_a_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_fall_under"), (int)_set_a_slider.value);
-            _set_b_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_auto_add"), (int)_set_b_slider.value);
+            _set_a_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_fall_under"), (int)_set_a_slider.value);
+            _set_b_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_auto_add"), (int)_set_b_slider.value);
             // The message format receives four arguments: A, B and the constant 36 twice.
-            _msg_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("info_auto_top_up_2_v2"), (int)_set_a_slider.value, (int)_set_b_slider.value, 36, 36);
+            _msg_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("info_auto_top_up_2_v2"), (int)_set_a_slider.value, (int)_set_b_slider.value, 36, 36);
         }
 
         public void ResetSetBMinimum()

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using RTLTMPro;
 
 namespace RALVEREL
 {
@@ -115,14 +114,14 @@ namespace RALVEREL
 		}
 		void SetSitOut(bool isOff)
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			if (_tableInfo == null) return;
 			_tableInfo.SetSitOutNextBB(isOff);
 		}
 
 		void OnClickStandUp()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			if (_tableInfo == null) return;
 
 			if (!_tableInfo.Model.IsStandUpRequested)
@@ -166,7 +165,7 @@ namespace RALVEREL
 			// The flag flips on each confirmed call, so the same path both requests and cancels
 			// the stand-up, and the sent value always matches the new local state.
 			_tableInfo.Model.IsStandUpRequested = !_tableInfo.Model.IsStandUpRequested;
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.StandUp_NextHand, _tableInfo.Model.IsStandUpRequested);
 		}
 
 		public void Refresh()
@@ -189,12 +188,12 @@ namespace RALVEREL
 			bool isNotSitDown = mygg == null;
 			// The player can sit out only while seated, not already sat out and not already set to
 			// sit out at the next big blind.
-			bool isCanSitout = !isNotSitDown && !mygg.CheckState(SitDownState.SD_SITOUT) && !mygg.SitOutNextBB;
+			bool isCanSitout = !isNotSitDown && !mygg.HasState(SitDownState.SD_SITOUT) && !mygg.SitOutNextBB;
 			// Despite the name, this is true while the seated player is in the sit-down state; it
 			// gates the chat button.
-			bool isAlreadySitout = !isNotSitDown && mygg.CheckState(SitDownState.SD_SITDOWN);
+			bool isAlreadySitout = !isNotSitDown && mygg.HasState(SitDownState.SD_SITDOWN);
 
-			bool isTournament = PokerGameExtensions.IsTournament(_tableInfo.SiNo);
+			bool isTournament = PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo);
 			// Top-up is allowed only while one more big blind still fits under the max buy-in.
 			// Example: BB 10, max buy-in 1000, stack 995 leaves 5 of room, so top-up is off; a
 			// stack of 990 leaves exactly 10 and top-up stays on.
@@ -202,7 +201,7 @@ namespace RALVEREL
 
 			// Host options show for a manager or master whose member level is zero or less, or
 			// whenever a union game can be made.
-			bool isCreator = (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(_tableInfo.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetMemberLevel(_tableInfo.ClubNo) <= 0) || _tableInfo.CanMakeUnionGame();
+			bool isCreator = (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_tableInfo.ClubNo)) && Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_tableInfo.ClubNo) <= 0) || _tableInfo.CanMakeUnionGame();
 
 			// True when club data exists and either the player cannot sit out or the club has
 			// straddle turned off; it drives the disabled overlay on the straddle item. With no
@@ -238,12 +237,12 @@ namespace RALVEREL
 			_backGo.SetActive(!isNotSitDown && !isCanSitout);
 			_chattingButton.interactable = isAlreadySitout;
 
-			_displayBbToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsReplaceBB());
+			_displayBbToggle.SetSelect(Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb());
 		}
 
 		void OnClickDetailInfoPopupButton()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -255,7 +254,7 @@ namespace RALVEREL
 
 		void OnClickHandHistory()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -266,7 +265,7 @@ namespace RALVEREL
 
 		void OnClickChatting()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 
 			if (!UnityExtensions.IsValid(_gameTable) || _gameTable.ViewModel == null)
@@ -278,7 +277,7 @@ namespace RALVEREL
 			
 		void OnClickHostSetting()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -289,7 +288,7 @@ namespace RALVEREL
 
 		void OnClickGameSetting()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -300,7 +299,7 @@ namespace RALVEREL
 
 		void OnClickCounter()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 
 			if (_tableInfo == null)
@@ -308,7 +307,7 @@ namespace RALVEREL
 
 			int clubNo = _tableInfo.ClubNo;
 			// Players get the chip screen and any other grade gets the counter trade screen.
-			if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMemberGrade(clubNo)))
+			if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(clubNo)))
 			{
 				Singleton2<PopupManager3>.Instance.ShowChipLayerPopup(clubNo, true);
 			}
@@ -320,7 +319,7 @@ namespace RALVEREL
 
 		void OnClickExitTable()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_tableInfo == null)
 			{
@@ -341,7 +340,7 @@ namespace RALVEREL
 
 		void OnClickTopUp()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			CloseInGameMenu(false);
 			if (_gameTable == null)
 			{
@@ -353,11 +352,11 @@ namespace RALVEREL
 		void OnClickBbDisplay()
         {
 
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 			// Returns early when the toggle already matches the stored setting, so a click that
 			// changes nothing sends no reload.
-			if (_displayBbToggle.IsSelected() == Singleton2<OptionsManager>.Instance.Setting.IsReplaceBB()) return;
-			Singleton2<OptionsManager>.Instance.Setting.ToggleReplaceBB();
+			if (_displayBbToggle.IsSelected() == Singleton2<OptionsManager>.Instance.Setting.IsChipsInBb()) return;
+			Singleton2<OptionsManager>.Instance.Setting.SaveChipsInBbSetting();
 			// The reload goes through the relay if there is one, otherwise the socket; with
 			// neither, only the background for this table key is set locally.
 			if (NetworkBridge.TryGetRelay(out INetworkClient relay))
@@ -366,12 +365,12 @@ namespace RALVEREL
 			}
 			else if (NetworkBridge.TryGetSocket(out ITableClient socket))
 			{
-				Singleton2<OptionsManager>.Instance.Setting.SetPokerBgTable(-1);
+				Singleton2<OptionsManager>.Instance.Setting.ApplySettings(-1);
 				socket.SendPacket<LobbyPacketIds.ReloadGameSettingInfo>(new LobbyPacketIds.ReloadGameSettingInfo(), false);
 			}
 			else
 			{
-				Singleton2<OptionsManager>.Instance.Setting.SetPokerBgTable(_gcKey);
+				Singleton2<OptionsManager>.Instance.Setting.ApplySettings(_gcKey);
 			}
 		}
 
@@ -383,7 +382,7 @@ namespace RALVEREL
 
 		void OnClickStraddle()
         {
-			Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
 
 			if (_gameTable == null)
 			{
@@ -392,7 +391,7 @@ namespace RALVEREL
 			
 			// The toggle's current selection is sent as the requested straddle state for this
 			// table key.
-			NetworkHub.Sender.RequestSeatFlag(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
+			NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.first_straddler, _straddleToggle.IsSelected());
 		}
 	}
 }

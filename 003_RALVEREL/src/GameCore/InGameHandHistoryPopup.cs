@@ -72,7 +72,7 @@ namespace RALVEREL
 		}
 		public override void OnClickClose()
 		{
-			Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 			// The popup slides off to the left, then closes when the tween completes. The
 			// coroutine path closes without the slide when the panel is gone.
 			if (UnityExtensions.IsValid(_move_obj))
@@ -206,7 +206,7 @@ namespace RALVEREL
 				if (handIdx == _lastHandIdx)
 					return;
 				_lastHandIdx = handIdx;
-				NetworkHub.Sender.jqotimlhvuu(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, handIdx, startIdx, pageSize);
+				NetworkHub.Sender.GetHndHstDetail(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, handIdx, startIdx, pageSize);
 			});
 		}
 		private void SetStageInfo(int stageIdx, long stageNo, int sessionKey)
@@ -361,7 +361,7 @@ namespace RALVEREL
 				if (stageNo == _lastHandIdx)
 					return;
 				_lastHandIdx = stageNo;
-				NetworkHub.Sender.jqotimlhvuu(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, stageNo, sessionKey, _showData.GsNo, _showData.TableNo, _hand_hst_navigation);
+				NetworkHub.Sender.GetHndHstDetailWithTable(_gc_key, _showData.ViewType, _showData.SiNo, _showData.ClubNo, _showData.GameOptionNo, stageNo, sessionKey, _showData.GsNo, _showData.TableNo, _hand_hst_navigation);
 			});
 		}
 		public void OnSliderValueChangedEnd()
@@ -375,7 +375,7 @@ namespace RALVEREL
 			if (UnityExtensions.IsValid(_move_obj))
 				_ = _move_obj.DOAnchorPosX(0.0f, 0.5f).SetEase(Ease.OutQuad);
 			_gc_key = BundleExtensions.GetGcKey(_vParam, -1L);
-			_showData = _vParam.vjtjqwqhmsu<InGameHandHistoryPopup.HandHistoryShowData>("show_data");
+			_showData = _vParam.Get<InGameHandHistoryPopup.HandHistoryShowData>("show_data");
 			UnityExtensions.SetActiveIfChanged(_sliderObj, !_showData.IsTargetOnly);
 			_locationContainer.Initialize(TableExtensions.ToTableSize(_showData.MaxSeat), PokerGameExtensions.GetVariant(_showData.SiNo), 1f);
 			_tableUI.Display(_showData, _parser);
@@ -455,7 +455,7 @@ namespace RALVEREL
 			// messenger with other listeners.
 			if (_gc_key != response.relay_gc_key)
 				return;
-			PokerMessages.P_Hnd_Hst_Data handData = wroiwojusis.opijkprtlsl(response);
+			PokerMessages.P_Hnd_Hst_Data handData = response.ToHandHistoryData();
 			StageHistory handHistoryInfo = FindHistory(stageNo: response.stage_no) ?? CreateHistory(stageNo: response.stage_no);
 			handHistoryInfo.AppendPage(data: handData, totalCount: response.split_data.sent_total_cnt);
 			if (!response.split_data.is_list_end)
@@ -524,7 +524,7 @@ namespace RALVEREL
 		{
 			if (!UnityExtensions.IsValid(base.gameObject))
 			{
-				Logger.iktouqjwuhl("InGame_Hand_History_Popup", "ClosePopup - gameObject is null");
+				Logger.LogError("InGame_Hand_History_Popup", "ClosePopup - gameObject is null");
 			}
 			else
 			{

@@ -17,9 +17,9 @@ namespace RALVEREL
 		/// The base bindings are registered first, so the popup's shared bindings exist before
 		/// these field bindings are added.
 		/// </summary>
-		protected override void RegisterBindings(BindingSet<PopupBase<FullscreenPopupArgs>, FullscreenPopupArgs> bindingSet)
+		protected override void OnCreateBindings(BindingSet<PopupBase<FullscreenPopupArgs>, FullscreenPopupArgs> bindingSet)
 		{
-			base.RegisterBindings(bindingSet);
+			base.OnCreateBindings(bindingSet);
 			// Two-way binding that listens on onValueChanged, so every keystroke writes back to
 			// FullName, not only the end of editing.
 			bindingSet.Bind((GGInputField) this._fullNameArea.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.FullName)).TwoWay();
@@ -57,7 +57,7 @@ namespace RALVEREL
 				this._country = value;
 				// The flag is set before the country-list check, so it still updates when the
 				// country list is not loaded.
-				this._flag.sprite = NumberFormatting.GetFlagSprite(this._country);
+				this._flag.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(this._country);
 				// With no country list loaded, the previous country label text is left unchanged.
 				if (FSMonoSingleton<DataManager>.Instance.countryInfos == null)
 					return;

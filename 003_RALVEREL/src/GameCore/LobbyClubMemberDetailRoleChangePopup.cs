@@ -56,17 +56,17 @@ namespace RALVEREL
 			RectTransform component = transform.GetComponent<RectTransform>();
 			if (!ReferenceEquals(component, null))
 			{
-				LayoutFitter.ResetOffsets(component);
+				UiTextHelpers.ResetOffsets(component);
 			}
 			// Club, player and role must be read here, before any button sends the request with
 			// them.
-			_clubNo = ParamReader.GetClubNo(_vParam, 0);
+			_clubNo = BundleExtensions.GetClubNo(_vParam, 0);
 			_playerNo = _vParam.GetLong("player_no");
 			_changeRole = _vParam.GetString("change_role");
-			PokerPackets2.P_CLUB_USER_DATA value = _vParam.GetObject<PokerPackets2.P_CLUB_USER_DATA>("avatar");
-			if (ObjectValidator.IsValid(_avatarUi))
+			PokerPackets2.P_CLUB_USER_DATA value = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
+			if (UnityExtensions.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new UserAvatar(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
+				_avatarUi.SetProfileImage(new ProfileImage(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
 				_avatarUi.SetNickName(_vParam.GetString("player_nickname"));
 				_avatarUi.SetCountryCode(_vParam.GetString("flag_img"));
 				_avatarUi.SetRole(_vParam.GetString("role_img"));
@@ -75,7 +75,7 @@ namespace RALVEREL
 			if (_content_text)
 			{
 				// The role label fills the placeholder in the localized message.
-				_content_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("msg_member_role_change"), WaitlistUtil.GetRoleLabel(_changeRole, ""));
+				_content_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_member_role_change"), ClubPermissions.GetRoleLabel(_changeRole, ""));
 			}
 			return true;
 		}
@@ -95,76 +95,76 @@ namespace RALVEREL
 		public void OnClickChangeRole()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeProceed()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeRequest()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeCommit()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeAccept()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnConfirmRoleChange()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeApply()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 		public void OnRoleChangeTapped()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSubmit()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeSend()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeConfirm()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeFinish()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 
 		public void OnRoleChangeDispatch()
 		{
 			OnClickClose();
-			NetworkHub.Sender.RequestMemberRoleChange(_clubNo, _playerNo, _changeRole);
+			NetworkHub.Sender.EditClubMemberRole(_clubNo, _playerNo, _changeRole);
 		}
 	}
 }

@@ -88,13 +88,13 @@ namespace RALVEREL
         {
             _membership_zone_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_membership_zone"));
             
-            NetworkHub.Sender.SendEvent(0, false);
+            NetworkHub.Sender.SendNotification(0, false);
             SessionController model = Context.GetApplicationContext().GetContainer().Resolve<SessionController>();
 
             // Set the data context
             this.SetDataContext(model.Model);
             // Create the Bindings
-            var bindingSet = this.CreateBindingSet<LobbyUIBottomController, UiSafePanel>(model.Model);
+            var bindingSet = this.CreateBindingSet<LobbyUIBottomController, NotificationBadge_VM>(model.Model);
             // Inbox badge visibility follows the session model's IsInbox one-way. _me_inbox_alert
             // is also set directly from DataManager through the alert signal.
             bindingSet.Bind<GameObjectWrapper>(_meInboxNotification).For<bool>(v => v.Active)

@@ -70,7 +70,7 @@ namespace RALVEREL
         /// <summary>
         /// Refreshes only the chip texts. It does nothing until SetDisp has supplied club data.
         /// </summary>
-        public void OnSignal_Lobby_Club_View(PopupParams args)
+        public void OnSignal_Lobby_Club_View(HSVariant2 args)
 		{
 			if (_clubInfoModel.club_data == null)
 			{
@@ -83,7 +83,7 @@ namespace RALVEREL
 
 			// The role comes from the session for this club, not from user_data.role, so the two
 			// can disagree.
-			if(WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -114,7 +114,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
 				}
 			}
 		}
@@ -127,7 +127,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			NetworkHub.Sender.RequestUnionList(_clubInfoModel.club_data.club_no);
+			NetworkHub.Sender.GetClubUnionClubListAll(_clubInfoModel.club_data.club_no);
 		}
 
 		/// <summary>
@@ -135,12 +135,12 @@ namespace RALVEREL
 		/// </summary>
 		public void OpenClubDetail()
 		{
-			Singleton2<DialogManager>.Instance.ShowLeaderboardPopup(_club_no);
+			Singleton2<PopupManager3>.Instance.ShowLeaderboardPopup(_club_no);
 		}
 
         public void OnClickLeaderBoard()
 		{
-			Singleton2<DialogManager>.Instance.ShowLeaderboardPopup(_club_no);
+			Singleton2<PopupManager3>.Instance.ShowLeaderboardPopup(_club_no);
 		}
 
 		/// <summary>
@@ -250,13 +250,13 @@ namespace RALVEREL
 		/// Acts only when the signal's club matches the displayed club. A missing club number reads
 		/// as 0.
 		/// </summary>
-		public void OnSignalClubLeaderboardBtn(PopupParams args)
+		public void OnSignalClubLeaderboardBtn(HSVariant2 args)
         {
             if (_clubInfoModel.club_data == null)
             {
                 return;
             }
-            int club_no = ParamReader.GetClubNo(args, 0);
+            int club_no = BundleExtensions.GetClubNo(args, 0);
             bool island_icon = args.IsTrue("is_leaderboard_icon");
 
             if (_clubInfoModel.club_data.club_no != club_no)
@@ -305,7 +305,7 @@ namespace RALVEREL
 			_club_no = club_no;
 
 
-			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubSession>.Instance.GetClubNavigationPrevClubData(club_no);
+			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubLobbyManager>.Instance.GetClubNavigationPrevClubData(club_no);
 			if(prev_data != null)
 				Set_P_Club_Lobby_View_Update_INFO(prev_data);
 			// _clubInfoModel here is still whatever SetDisp last stored.
@@ -331,8 +331,8 @@ namespace RALVEREL
 
 			// With index 0 of 3 clubs, previous is off and next is on. At index 2, next is off
 			// because 3 < 3 is false.
-			_club_navigation_btns[0].interactable = (0 < Singleton2<ClubSession>.Instance.LobbyNavigationIndex);
-			_club_navigation_btns[1].interactable = (Singleton2<ClubSession>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubSession>.Instance.GetIndexMaxCount();
+			_club_navigation_btns[0].interactable = (0 < Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex);
+			_club_navigation_btns[1].interactable = (Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubLobbyManager>.Instance.GetIndexMaxCount();
 		}
 
 		// 데이터 세팅
@@ -349,7 +349,7 @@ namespace RALVEREL
 
 			if (_clubInfoModel.user_data != null)
 			{
-				bool is_mine = WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role);
+				bool is_mine = ClubPermissions.IsManagerOrMaster(_clubInfoModel.user_data.role);
 				// 클럽 이름 변경 버튼
 				if (this._club_name_change_button_obj != null)
 				{
@@ -362,19 +362,19 @@ namespace RALVEREL
 			if (this._club_name_text != null)
 			{
 				// The club name is fitted to a maximum width of 450.
-				LayoutFitter.SetTextWithMaxWidth(_club_name_text, _clubInfoModel.club_data.club_name, 450);
+				UiTextHelpers.SetTextWithMaxWidth(_club_name_text, _clubInfoModel.club_data.club_name, 450);
 			}
 			// 클럽 방 번호
 			if (this._club_room_no_text != null)
 			{
-				this._club_room_no_text.text = ChipFormatter.FormatMemberId(_clubInfoModel.club_data.club_id, null);
+				this._club_room_no_text.text = NumberFormatting.FormatMemberId(_clubInfoModel.club_data.club_id, null);
 			}
 			// 클럽 공지
             if (this._club_message_input != null && _clubInfoModel.user_data != null)
             {
 				// Managers and masters get the editable input. Everyone else gets the read-only
 				// view.
-				if(WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role))
+				if(ClubPermissions.IsManagerOrMaster(_clubInfoModel.user_data.role))
 				{
 					this._club_message_input.gameObject.SetActive(true);
                     this._club_message_view.SetActive(false);
@@ -387,7 +387,7 @@ namespace RALVEREL
                     this._club_message_view_text.text = _clubInfoModel.club_data.club_notice;
                 }
             }
-            if (WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ChipScale.Auto);
 					}
                 }
             }
@@ -417,7 +417,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_chip, ChipScale.Auto);
 				}
 			}
 
@@ -450,9 +450,9 @@ namespace RALVEREL
 				bool is_union_btn = false;
 				// The union button shows only for a manager or master whose club has a nonzero
 				// union number.
-				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
 				{
-					is_union_btn = Singleton2<ClubSession>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
+					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
 				}
 				this._union_button_obj.gameObject.SetActive(is_union_btn);
 			}
@@ -468,25 +468,25 @@ namespace RALVEREL
 			if(this._club_name_change_button_obj != null)
 			{
 				// The name-change button follows the role stored in the cached data.
-				this._club_name_change_button_obj.SetActive(WaitlistUtil.IsManagerOrMaster(data.role));
+				this._club_name_change_button_obj.SetActive(ClubPermissions.IsManagerOrMaster(data.role));
 			}
 
             // 클럽 이름
             if (this._club_name_text != null)
             {
-                LayoutFitter.SetTextWithMaxWidth(_club_name_text, data.club_name, 450);
+                UiTextHelpers.SetTextWithMaxWidth(_club_name_text, data.club_name, 450);
             }
             // 클럽 방 번호
             if (this._club_room_no_text != null)
             {
-                this._club_room_no_text.text = ChipFormatter.FormatMemberId(data.club_id, null);
+                this._club_room_no_text.text = NumberFormatting.FormatMemberId(data.club_id, null);
             }
 
 
 			// 나의 칩량
 			if(this._my_club_chips_text != null)
 			{
-				this._my_club_chips_text.text = ChipFormatter.FormatClubChip(data.club_no, data.club_chip, ChipScale.Auto);
+				this._my_club_chips_text.text = NumberFormatting.FormatClubChip(data.club_no, data.club_chip, ChipScale.Auto);
 			}
 			// 클럽 인원
 			if(this._total_player_text != null)
@@ -513,9 +513,9 @@ namespace RALVEREL
             if (this._union_button_obj != null)
 			{
 				bool is_union_btn = false;
-				if (WaitlistUtil.IsManagerOrMaster(Singleton2<ClubSession>.Instance.GetMyClubRole(_club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_club_no)))
 				{
-					is_union_btn = Singleton2<ClubSession>.Instance.GetUnionNo(_club_no) != 0;
+					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) != 0;
 				}
 				this._union_button_obj.gameObject.SetActive(is_union_btn);
 			}
@@ -524,7 +524,7 @@ namespace RALVEREL
 		}
 
 
-		public void OnSignalClubBalance(PopupParams args)
+		public void OnSignalClubBalance(HSVariant2 args)
 		{
 			if (_clubInfoModel.GetClubInfo() == null)
 			{
@@ -534,7 +534,7 @@ namespace RALVEREL
 
 			Debug.Log("PUT");
 
-			if(WaitlistUtil.IsPlayer(Singleton2<ClubSession>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(true);
 			}
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubSession>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationService>.Instance.Translate("target_user_no") : ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ChipScale.Auto);
 					}
 				}
 			}
@@ -563,7 +563,7 @@ namespace RALVEREL
 				}
 				else
 				{
-					_my_club_chips_text.text = ChipFormatter.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_chip, ChipScale.Auto);
+					_my_club_chips_text.text = NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_chip, ChipScale.Auto);
 				}
 			}
 		}
@@ -573,7 +573,7 @@ namespace RALVEREL
 		/// Updates the player and table counts, then mirrors them into the model so later reads
 		/// match the screen.
 		/// </summary>
-		public void OnSignal_ClubLobbyUpdate_Lobby_Club_View(PopupParams args)
+		public void OnSignal_ClubLobbyUpdate_Lobby_Club_View(HSVariant2 args)
 		{
 			if(args.ContainsKey("update"))
 			{
@@ -604,13 +604,13 @@ namespace RALVEREL
 		/// Replaces the model's image name with the "name" argument and redraws the image, but only
 		/// for the displayed club.
 		/// </summary>
-		public void OnSignalClubImage(PopupParams args)
+		public void OnSignalClubImage(HSVariant2 args)
         {
             if (_clubInfoModel.club_data == null)
             {
                 return;
             }
-            int club_no = ParamReader.GetClubNo(args, 0);
+            int club_no = BundleExtensions.GetClubNo(args, 0);
 
 			if(_clubInfoModel.club_data.club_no != club_no)
 			{
@@ -633,7 +633,7 @@ namespace RALVEREL
 
 			if (this._clubImg != null)
 			{
-				this._clubImg.SetMembershipGrade(Singleton2<ClubSession>.Instance.GetMembershipGrade(_club_no));
+				this._clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
 			}
 
 
@@ -683,9 +683,9 @@ namespace RALVEREL
 				return;
 			}
 
-			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.GetUserInfo().role) && _is_input_change)
+			if (ClubPermissions.IsManagerOrMaster(_clubInfoModel.GetUserInfo().role) && _is_input_change)
 			{
-                NetworkHub.Sender.SendClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
+                NetworkHub.Sender.EditClubNotice(_clubInfoModel.GetClubInfo().club_no, _club_message_input.text);
             }
 			_is_input_change = false;
 		}
@@ -707,21 +707,21 @@ namespace RALVEREL
 				return;
 			}
 
-			if (WaitlistUtil.IsManagerOrMaster(_clubInfoModel.user_data.role) && _is_input_change)
+			if (ClubPermissions.IsManagerOrMaster(_clubInfoModel.user_data.role) && _is_input_change)
 			{
-                NetworkHub.Sender.SendClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
+                NetworkHub.Sender.EditClubNotice(_clubInfoModel.club_data.club_no, _club_message_input.text);
             }
 			_is_input_change = false;
 		}
 
-		public void OnSignalInsuranceImage(PopupParams args)
+		public void OnSignalInsuranceImage(HSVariant2 args)
         {
 			if (_clubInfoModel.club_data == null)
 			{
 				return;
 			}
 			// Here the club number is read with a default of 1.
-			int club_no = ParamReader.GetClubNo(args, 1);
+			int club_no = BundleExtensions.GetClubNo(args, 1);
 
 			if (_clubInfoModel.GetClubInfo().club_no != club_no)
 			{

@@ -350,7 +350,7 @@ namespace RALVEREL
             
             // The club must have a jackpot enabled. OnClickCreateGame repeats this check because
             // the toggle can be loaded on from a template.
-            if (false == this._clubService.GetClub(_club_no).BBJ.UseJackpot)
+            if (false == this._clubService.GetClubModel(_club_no).BBJ.UseJackpot)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200579"), MessageBoxKind.Warning, -1L);
                 return false;
@@ -475,7 +475,7 @@ namespace RALVEREL
                 option.time_bank_add_time = (byte)(_time_bank_after_add_secs);                
                 option.straddle_yn = _straddleToggle.IsSelected();
 
-                NetworkHub.Sender.SendRingTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, option);
+                NetworkHub.Sender.SaveClubRingTemplate(_club_no, _parent_popup.GetSINo(_game_variant_idx, IsHiLoEnabled()), _is_templete_create, option);
             }
             catch (System.Exception)
             {
@@ -600,7 +600,7 @@ namespace RALVEREL
 
             // For the Omaha family, the variant indexes 1 and 2 turn No Turn No Show on. Index 0
             // turns it off. The toggle is set without user action to match.
-            if (PokerGameExtensions.IsOmahaFamily(GetParentGameType()))
+            if (PokerGameExtensions.IsOmahaVariant(GetParentGameType()))
             {
                 switch (_game_variant_idx)
                 {
@@ -980,7 +980,7 @@ namespace RALVEREL
                 _time_bank_on_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
             else
                 _time_bank_off_obj.GetComponent<Lobby_Create_Game_New_Table_TimeBank>().InitDisplay();
-            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaFamily(_parent_popup._ring_templete_pk.SlotNo));
+            SetObjectActive(_high_low_obj, PokerGameExtensions.IsOmahaTable(_parent_popup._ring_templete_pk.SlotNo));
             if(_high_low_obj.activeSelf)
                 _high_low.SetSelect(PokerGameExtensions.IsHiLoTable(_parent_popup._ring_templete_pk.SlotNo));
 
@@ -1514,7 +1514,7 @@ namespace RALVEREL
 
                 // A template can load jackpot as on even when the club has since turned its
                 // jackpot off, so this is checked again before sending.
-                if(this.IsBbjOn() && false == this._clubService.GetClub(this._club_no).BBJ.UseJackpot)
+                if(this.IsBbjOn() && false == this._clubService.GetClubModel(this._club_no).BBJ.UseJackpot)
                 {
                     Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("-200579"), MessageBoxKind.Warning, -1L);
                     Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
@@ -1589,7 +1589,7 @@ namespace RALVEREL
                 }             
                 option.straddle_yn = _straddleToggle.IsSelected();
 
-                NetworkHub.Sender.SendRingOption(option);
+                NetworkHub.Sender.CreateClubRingGame(option);
             }
             catch (System.Exception)
             {

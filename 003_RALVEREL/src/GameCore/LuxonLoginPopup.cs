@@ -18,7 +18,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         if (rectTransform == null)
             return true;
         
-        LayoutFitter.ResetOffsets(rectTransform);
+        UiTextHelpers.ResetOffsets(rectTransform);
         
         return true;
     }
@@ -36,7 +36,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         _webView.OnClosePopup.RemoveAllListeners();
         _webView.OnClosePopup.AddListener(OnClickClose);
 
-        await _webView.InitializeAsync(new SimpleWebView.WebViewSettings{EntryUrl = $"{ApiClient.Domains.ExternalWebUrl}/luxonpay?uid={Singleton2<UserSession>.Instance.GetUserId()}"});
+        await _webView.InitializeAsync(new SimpleWebView.WebViewSettings{EntryUrl = $"{ApiClient.Domains.ExternalWebUrl}/luxonpay?uid={Singleton2<UserAccount>.Instance.GetUserId()}"});
 
         // Listeners are added only after initialization, so URL changes during the initial load
         // are not seen before the view is ready.
@@ -60,10 +60,10 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
                 case "CANCELLED":
                     break;
                 default:
-                    Singleton2<DialogManager>.Instance.ShowMessageBox(DialogButton.OK,
-                        Singleton2<LocalizationService>.Instance.Translate("title_luxon_redeem"), Singleton2<LocalizationService>.Instance.Translate("msg_luxon_complete"),
-                        Singleton2<LocalizationService>.Instance.Translate("btn_confirm"), "", null, null, DialogSize.Small,
-                        DialogStyle.Common);
+                    Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.OK,
+                        Singleton2<LocalizationManager>.Instance.Translate("title_luxon_redeem"), Singleton2<LocalizationManager>.Instance.Translate("msg_luxon_complete"),
+                        Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), "", null, null, SizeCategory.Small,
+                        PopupCode.Common);
                     NetworkHub.Sender.NoticeReconnect();
                     break;                                                                                                              
             }
@@ -72,7 +72,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
         }
         catch (Exception e)
         {
-            LogSettings.LogWarning("LuxonLoginPopup.UrlChanged_callback", e.Message);
+            Logger.LogWarning("LuxonLoginPopup.UrlChanged_callback", e.Message);
             ClosePopup(false);
         }    
     }

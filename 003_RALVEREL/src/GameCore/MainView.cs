@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace RALVEREL
 {
-	public class MainView : ViewBase<ServiceScope>
+	public class MainView : ViewBase<SimplePanelViewModel>
 	{
 		private bool _checkPcEnter;
 		private DateTime _svUpdateTime;
@@ -76,7 +76,7 @@ namespace RALVEREL
 			this.RefreshLobbyReStartUI();
 		}
 
-		protected override void BindRowFields(BindingSet<ViewBase<ServiceScope>, ServiceScope> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<SimplePanelViewModel>, SimplePanelViewModel> bindingSet)
 		{
 		}
 
@@ -117,7 +117,7 @@ namespace RALVEREL
 		public void Update()
 		{
 			if (Input.GetKeyDown(KeyCode.Escape))
-				SceneRouter.OnBackPressed();
+				SceneRouter.HandleBackKey();
 		}
 
 		private bool IsMyCustomization()
@@ -125,7 +125,7 @@ namespace RALVEREL
 			if (Singleton2<LoaderManager>.Instance.HasUnloadedLoader() || string.IsNullOrWhiteSpace(Singleton2<UserAccount>.Instance.GetNickname()) || string.IsNullOrWhiteSpace(Singleton2<UserAccount>.Instance.GetAvatarUrl()))
 				return true;
 			string avatarUrl = Singleton2<UserAccount>.Instance.GetAvatarUrl();
-			return !ClubImageExtensions.HasAddressableKey(avatarUrl) || Singleton2<LoaderManager>.Instance.AvatarCustom.IsMyDressUp(avatarUrl);
+			return !ClubImageExtensions.HasAddressableKey(avatarUrl) || Singleton2<LoaderManager>.Instance.AvatarCustom.IsCached(avatarUrl);
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace RALVEREL
 
         private void onClickKeyPadButton()
         {
-            Singleton2<DialogManager>.Instance.ShowRedeemKeypad(_redeemAmount, OnCallBackKeypad, true);
+            Singleton2<PopupManager3>.Instance.ShowRedeemKeypad(_redeemAmount, OnCallBackKeypad, true);
         }
 
         private void onValueChanged_NickNameInputField(string text)
@@ -37,7 +37,7 @@ namespace RALVEREL
             }
 
             // Reached only when the base check passes; the nickname goes as typed, untrimmed.
-            Singleton2<DialogManager>.Instance.ShowLiveEventRedeemPopup(_brand, _redeemAmount, _nickNameInputField.text, string.Empty);
+            Singleton2<PopupManager3>.Instance.ShowLiveEventRedeemPopup(_brand, _redeemAmount, _nickNameInputField.text, string.Empty);
             return true;
         }
         
@@ -52,7 +52,7 @@ namespace RALVEREL
         
         protected override void RefreshRedeemView()
         {
-            _redeemText.text = ChipFormatter.FormatSignedChips(_redeemAmount, false, ChipScale.NotScaled);
+            _redeemText.text = NumberFormatting.FormatSignedChips(_redeemAmount, false, ChipScale.NotScaled);
             // Enabled only with a non-empty nickname and a positive amount; 0 chips or a blank
             // name keeps it off.
             _redeemButton.interactable = _nickNameInputField.text.Length > 0 && _redeemAmount > 0;

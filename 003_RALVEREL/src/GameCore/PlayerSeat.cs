@@ -124,7 +124,7 @@ namespace RALVEREL
                 return;
             }
 
-            _playerStatusPanel.DisplayChips(_seatInfo.ipwrlvvthnq());
+            _playerStatusPanel.DisplayChips(_seatInfo.GetSeatInfo());
 
             // Only my own seat updates the bet-amount input UI after a chip change.
             if (_seatInfo.IsMySeat && _gameTable != null && _gameTable != null)
@@ -154,7 +154,7 @@ namespace RALVEREL
                 return;
             }
 
-            _playerStatusPanel.DisplayChips(_seatInfo.ipwrlvvthnq());
+            _playerStatusPanel.DisplayChips(_seatInfo.GetSeatInfo());
 
             if (_seatInfo.IsMySeat && _gameTable != null && _gameTable != null)
             {
@@ -266,7 +266,7 @@ namespace RALVEREL
         {
             // && binds tighter than ||. The reserve state is used when bBlock is set, or when seat
             // info exists and its own check is true.
-            if (bBlock || _seatInfo != null && _seatInfo.qjlhwwwktuw())
+            if (bBlock || _seatInfo != null && _seatInfo.IsReserved())
             {
                 SetReserveState();
                 return;
@@ -274,7 +274,7 @@ namespace RALVEREL
             
             // Checks run in priority order: reserve, then play, then hidden on a fold block. The
             // table lookup decides between empty and hidden only when none of those applied.
-            if (_seatInfo != null && _seatInfo.vlrmqwowjqv() == false)
+            if (_seatInfo != null && _seatInfo.IsEmptySeat() == false)
             {
                 SetPlayState();
                 return;
@@ -356,7 +356,7 @@ namespace RALVEREL
                 if (userInfo != null && _avatarUi != null)
                 {
                     //블록 처리된 User
-                    if (Singleton2<OptionsManager>.Instance.Setting.rhpvlvjkrhp(userInfo.No))
+                    if (Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(userInfo.No))
                     {
                         // Blocked users get the block avatar instead of their own image. The
                         // nickname is still shown.
@@ -454,7 +454,7 @@ namespace RALVEREL
                 // players only see the notice below and may still sit.
                 if (useVpip && tableInfo.ClubDataInfo.not_sitdown_by_vpip)
                 {
-                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_vpip_required_fail"), NumberFormatting.tltpruswrpr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps)), MessageBoxKind.Warning, -1L);
+                    Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_vpip_required_fail"), NumberFormatting.MakeVPIPStr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps)), MessageBoxKind.Warning, -1L);
                     DisplaySeatType(false);
                     return false;
                 }
@@ -463,7 +463,7 @@ namespace RALVEREL
                 {
                     //vpip 체크 팝업
                     var asyncResult = new AsyncResult();
-                    Singleton2<PopupManager3>.Instance.TryOpenOptionNoticePopup(_gcKey, PopupFactory.CreatePopup(TimeBankMode.VipRequired, _gcKey, () => asyncResult.SetResult(), new string[] { NumberFormatting.tltpruswrpr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps), string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_hands2"), tableInfo.ClubDataInfo.restrict_vpip_hand) }));
+                    Singleton2<PopupManager3>.Instance.TryOpenOptionNoticePopup(_gcKey, PopupFactory.CreatePopup(TimeBankMode.VipRequired, _gcKey, () => asyncResult.SetResult(), new string[] { NumberFormatting.MakeVPIPStr((ushort) tableInfo.ClubDataInfo.restrict_vpip_bps), string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_hands2"), tableInfo.ClubDataInfo.restrict_vpip_hand) }));
                     // Waits until the notice popup invokes its callback, so the next step does not
                     // open over it.
                     await asyncResult;
@@ -504,7 +504,7 @@ namespace RALVEREL
         {
             // Clicking does nothing if this is already my seat, the seat is taken, or the seat was
             // never given a display index (-1).
-            if (IsMySeat || (_seatInfo != null && !_seatInfo.vlrmqwowjqv()) || DisplayIndex == -1)
+            if (IsMySeat || (_seatInfo != null && !_seatInfo.IsEmptySeat()) || DisplayIndex == -1)
             {
                 return;
             }
@@ -531,7 +531,7 @@ namespace RALVEREL
             _handHistoryYn = false;
             _canShowProfile = true;
 
-            if (gameType.GetVariant() != eclubcommon.SeatInfoType._BLANK)
+            if (gameType.GetVariant() != GameVariant2.None2)
             {
                 _objCardsLarge.Initialize(gameType.GetVariant(), holdType, null);
             }
@@ -561,7 +561,7 @@ namespace RALVEREL
 
 
             // My own seat is undimmed only if it has not folded and sujqkpumksn() is false.
-            if (_seatInfo != null && _seatInfo.IsMySeat && !Folded && !_seatInfo.sujqkpumksn())
+            if (_seatInfo != null && _seatInfo.IsMySeat && !Folded && !_seatInfo.IsSittingOut())
                 _playerStatusPanel.RestoreDimmed();
 
             EndLongClick();
@@ -621,13 +621,13 @@ namespace RALVEREL
                 else
                 {
                     var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
-                    if (tableInfo != null && tableInfo.IsWaitingForAction() && !_seatInfo.iiloiippikm(SitDownState.SD_SITPLAY))
+                    if (tableInfo != null && tableInfo.IsWaitingForAction() && !_seatInfo.HasState(SitDownState.SD_SITPLAY))
                     {
                         Folded = true;
                     }
                 }
 
-                suppressed = _seatInfo.sujqkpumksn();
+                suppressed = _seatInfo.IsSittingOut();
                 isMine = _seatInfo.IsMySeat;
             }
 
@@ -711,7 +711,7 @@ namespace RALVEREL
             _gameTable = gameTable;
             _gcKey = tableInfo.GCKey;
 
-            if (tableInfo.SiNo.GetVariant() != eclubcommon.SeatInfoType._BLANK)
+            if (tableInfo.SiNo.GetVariant() != GameVariant2.None2)
             {
                 _objCardsLarge.Initialize(tableInfo.SiNo.GetVariant(), tableInfo.SeatRingViewModel.Type, gameTable.GetCardMoveOriginTf());
             }
@@ -763,7 +763,7 @@ namespace RALVEREL
             // point, not when the method is called.
             sequence.AppendCallback(() =>
             {
-                Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(Singleton2<OptionsManager>.Instance.Sound.tquvqnomlhk(action), tableInfo.GCIndex);
+                Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(Singleton2<OptionsManager>.Instance.Sound.GetActionSoundIndex(action), tableInfo.GCIndex);
                 DisplayChips();
                 if (_gameTable != null && _gameTable.GetChipsController() != null)
                 { 
@@ -786,12 +786,12 @@ namespace RALVEREL
             }
 
             var tableInfo = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
-            if (tableInfo == null || _seatInfo == null || _seatInfo.vlrmqwowjqv())
+            if (tableInfo == null || _seatInfo == null || _seatInfo.IsEmptySeat())
             {
                 return;
             }
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             var popup = TableExtensions.GetTablePopupById(_gcKey);
             if (popup == null)
             {
@@ -815,9 +815,9 @@ namespace RALVEREL
             {
                 // With an active membership, my own seat goes to the smart HUD box instead of the
                 // profile popup.
-                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
+                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != TicketTier.none)
                 {
-                    tableInfo.SmartHUDMyBox.pwuorwnmijp(profileData);
+                    tableInfo.SmartHUDMyBox.ShowMyBox(profileData);
 
                     return;
                 }
@@ -827,14 +827,14 @@ namespace RALVEREL
             }
             else
             {
-                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
+                if (Singleton2<UserAccount>.Instance.GetActiveMembership() != TicketTier.none)
                 {
                     Singleton2<PopupManager3>.Instance.ShowSmartHudProfilePopup(userInfo, profileData, tableInfo);
 
                     return;
                 }
 
-                Singleton2<PopupManager3>.Instance.ShowProfilePopup(popup, _gcKey, userInfo.No, profileData, userInfo.Id, userInfo.LabelNum, Singleton2<ClubLobbyManager>.Instance.qvsippusppw(tableInfo.ClubNo, tableInfo.CanMakeUnionGame()),
+                Singleton2<PopupManager3>.Instance.ShowProfilePopup(popup, _gcKey, userInfo.No, profileData, userInfo.Id, userInfo.LabelNum, Singleton2<ClubLobbyManager>.Instance.HasManagePermission(tableInfo.ClubNo, tableInfo.CanMakeUnionGame()),
                     tableInfo.SiNo, tableInfo.SiNo.IsTournamentOrSng() ? tableInfo.Tournament.DataInfo.satellite_stage : LevelStage.none);
             }
         }
@@ -877,7 +877,7 @@ namespace RALVEREL
             }
 
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(Singleton2<OptionsManager>.Instance.Sound.tquvqnomlhk(action), tableInfo.GCIndex);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(Singleton2<OptionsManager>.Instance.Sound.GetActionSoundIndex(action), tableInfo.GCIndex);
 
             if (_lastAction != null)
             {
@@ -894,7 +894,7 @@ namespace RALVEREL
             {
                 // The display index is mapped to the server seat index and narrowed to sbyte, so
                 // it must be within -128 to 127.
-                NetworkHub.Sender.soprvlnvrur(_gcKey, true, (sbyte)tableInfo.SeatRingViewModel.nlqjmkmpwvj(displayIndex), 16u, ClubWaitKind.none);
+                NetworkHub.Sender.SendSeat(_gcKey, true, (sbyte)tableInfo.SeatRingViewModel.ToArrangeIndex(displayIndex), 16u, ClubWaitKind.none);
             }
         }
 
@@ -917,7 +917,7 @@ namespace RALVEREL
                 if (_avatarUi != null)
                 {
                     //블록 처리된 User
-                    if (Singleton2<OptionsManager>.Instance.Setting.rhpvlvjkrhp(userInfo.No))
+                    if (Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(userInfo.No))
                     {
                         _avatarUi.SetProfileImage(new ProfileImage("ggi_BlockAvatar", userInfo.Membership, true)).SetNickName(userInfo.NickName);
                     }
@@ -952,7 +952,7 @@ namespace RALVEREL
 
             // The table-wide VPIP value is passed for both my seat and other seats. Only my seat
             // also gets the hand requirement and my joined-hand count.
-            int nMyVpipBps = tableInfo.hrvqwqopouw();
+            int nMyVpipBps = tableInfo.GetRestrictVpipBps();
 
             if (bMine)
             {
@@ -978,7 +978,7 @@ namespace RALVEREL
 
             // With an active membership, other players get the HUD box and a long press on my own
             // seat does nothing. Without one, a nickname tooltip is shown.
-            if (Singleton2<UserAccount>.Instance.GetActiveMembership() != eclubcommon.ClubPopupResType.none)
+            if (Singleton2<UserAccount>.Instance.GetActiveMembership() != TicketTier.none)
             {
                 if (_seatInfo.IsMySeat)
                     return;
@@ -1067,7 +1067,7 @@ namespace RALVEREL
             _handHistoryYn = true;
             _canShowProfile = false;
 
-            if (gameType.GetVariant() != eclubcommon.SeatInfoType._BLANK)
+            if (gameType.GetVariant() != GameVariant2.None2)
             {
                 _objCardsLarge.Initialize(gameType.GetVariant(), holdType, null);
             }

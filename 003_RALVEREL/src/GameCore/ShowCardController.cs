@@ -77,7 +77,7 @@ namespace RALVEREL
                 _goHoldem.transform.Find("ShowRButton").GetComponent<GGButtonEx>().UpdateColor();
                 _goHoldem.transform.Find("ShowLButton").GetComponent<GGButtonEx>().UpdateColor();
             }
-            else if (PokerGameExtensions.IsOmaha(serverOption.SiNo))
+            else if (PokerGameExtensions.IsOmahaTable(serverOption.SiNo))
             {
                 _goOmaha.SetActive(true);
                 var tmpCards = new List<Card>();
@@ -166,8 +166,8 @@ namespace RALVEREL
         /// </summary>
         private void SetPressed(CoButtonFlags action, List<ushort> cards)
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShotSound(SoundService.SoundEvent.buttun_click, -1L);
-            NetworkHub.Sender.CONN_REQ_PlayerPressedActionButton_V2(_inputController.GetGCKey(), action,
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
+            NetworkHub.Sender.ShowPCardOpen(_inputController.GetGCKey(), action,
                 cards);
             _inputController.ShowShowCardButton(false);
         }

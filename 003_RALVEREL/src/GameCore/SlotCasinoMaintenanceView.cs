@@ -16,7 +16,7 @@ namespace RALVEREL
 		/// </summary>
 		private CooldownTimer _dateTimer = new CooldownTimer(0.5f, true, true);
 
-		protected override void BindEndTime(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> builder)
+		protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoListPresenter>, SlotCasinoListPresenter> builder)
 		{
 			// One-way binding: the model's maintenance end time is written here through endTime.
 			builder.Bind(this).For(v => v.endTime).To(vm => vm.Model.Lobby.MaintenanceEndTime).OneWay();
@@ -34,7 +34,7 @@ namespace RALVEREL
 			long lastSec = Math.Max(0,
 				GeneralExtensions.ToUnixSeconds(endTime.Value) - GeneralExtensions.ToUnixSeconds(DateTime.UtcNow));
 			//残り時間表示部分　
-			_leftTimeText.text = TimeFormatUtil.FormatHoursMinutesSeconds(lastSec);
+			_leftTimeText.text = TimeHelpers.FormatHoursMinutesSeconds(lastSec);
 		}
 
 		public DateTime? GetEndTimeValue()

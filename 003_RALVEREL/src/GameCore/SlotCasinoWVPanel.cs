@@ -10,7 +10,7 @@ namespace RALVEREL
     /// Web-view panel that is moved off-screen until the page has loaded and drawing is enabled.
     /// Both are fed from the view model through one-way bindings.
     /// </summary>
-    public class SlotCasinoWVPanel : PanelBase<SlotCasinoWVViewModel>
+    public class SlotCasinoWVPanel : PanelBase<SlotCasinoWebViewModel>
 	{
 		private bool _draw;
 		private bool _pageFinished;
@@ -33,11 +33,11 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				LayoutFitter.SetOffsetsUniform(rectTransform, 10000f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);	
 			}
 			else
 			{
-				LayoutFitter.ResetOffsets(rectTransform);
+				UiTextHelpers.ResetOffsets(rectTransform);
 			}
 			
 			if (SelectedIndex >= 0 && SelectedIndex < _tabPanels.Length)
@@ -49,9 +49,9 @@ namespace RALVEREL
 			}
 		}
 
-		protected override void OnBindViewModel(SlotCasinoWVViewModel viewModel)
+		protected override void ApplyDataContext(SlotCasinoWebViewModel viewModel)
 		{
-			base.OnBindViewModel(viewModel);
+			base.ApplyDataContext(viewModel);
 
 			foreach (TabPanel panel in _tabPanels)
 			{
@@ -71,7 +71,7 @@ namespace RALVEREL
 			// Starts shifted with the same 10000 offset that UpdateShift uses, so the first flip
 			// to visible goes through ResetOffsets.
 			_shifted = true;
-			LayoutFitter.SetOffsetsUniform(rectTransform, 10000f);
+			UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);
 		}
 
 		/// <summary>
@@ -84,9 +84,9 @@ namespace RALVEREL
 			UpdateShiftAlt();
 		}
 
-		protected override void RegisterBindings(BindingSet<ViewBase<SlotCasinoWVViewModel>, SlotCasinoWVViewModel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<SlotCasinoWebViewModel>, SlotCasinoWebViewModel> bindingSet)
 		{
-			base.RegisterBindings(bindingSet);
+			base.BindRowFields(bindingSet);
 
 			bindingSet.Bind<SlotCasinoWVPanel>(this).For(v => v.Draw).To(vm => vm.Draw).OneWay();
 			bindingSet.Bind<SlotCasinoWVPanel>(this).For(v => v.PageFinished).To(vm => vm.PageLoadFinished).OneWay();
@@ -125,11 +125,11 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				LayoutFitter.SetOffsetsUniform(rectTransform, 371f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 371f);	
 			}
 			else
 			{
-				LayoutFitter.ResetOffsets(rectTransform);
+				UiTextHelpers.ResetOffsets(rectTransform);
 			}
 			
 			if (SelectedIndex >= 0 && SelectedIndex < _tabPanels.Length)

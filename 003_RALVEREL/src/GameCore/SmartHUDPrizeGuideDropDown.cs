@@ -49,13 +49,13 @@ namespace RALVEREL
 		/// </summary>
 		private void Update()
 		{
-			if (ObjectValidator.IsValid(_traceTarget))
+			if (UnityExtensions.IsValid(_traceTarget))
 			{
 				transform.position = _traceTarget.position;
 			}
 		}
 
-		protected override void CreateBindings(BindingSet<ViewBase<ViewModelBase4>, ViewModelBase4> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<ViewModelBase4>, ViewModelBase4> bindingSet)
 		{
 			bindingSet.Bind<Button>(_buttonDim).For<Button.ButtonClickedEvent>((Button v) => v.onClick)
 				.To<SimpleCommand>((ViewModelBase4 vm) => vm.ClickDimCommand).OneWay();

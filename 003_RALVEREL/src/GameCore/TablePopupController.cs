@@ -88,7 +88,7 @@ namespace RALVEREL
         // 현재 팝업을 사용 사용유무 상관없이 얻어옴
         public BasePopupMonoBehaviour FindPopup(PopupType2 name)
         {
-            return _controller.FindFirstPopupOfType(name);
+            return _controller.GetPopupOfType(name);
         }
 
         // 특정 팝업에게 명령을 내림
@@ -152,7 +152,7 @@ namespace RALVEREL
         // 위험함. 사용전 DetailCheck
         public BasePopupMonoBehaviour FindPopupById(PopupType2 name)
         {
-            return _controller.FindFirstPopupOfType(name);
+            return _controller.GetPopupOfType(name);
         }
         
         // 최상위 팝업 가져옴
@@ -163,14 +163,14 @@ namespace RALVEREL
         
         
         // 전체화면 팝업을 나타냄
-        public bool OpenPopup(PopupParams name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
+        public bool OpenPopup(HSVariant2 name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
         {
             // The layer object becomes the new pop-up's parent, so the layer decides which group
             // of windows it is drawn with.
             GameObject parent = GetChildObject(controller);
             if (!UnityExtensions.IsValid(parent))
             {
-                Logger.Error("TablePopupController", "popup parent is null");
+                Logger.LogError("TablePopupController", "popup parent is null");
                 return false;
             }
 
@@ -182,7 +182,7 @@ namespace RALVEREL
 
             if (result != ShowPrefabResult.Succeeded)
             {
-                Logger.Error("TablePopupOpenController", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(name, null), result.ToString());
+                Logger.LogError("TablePopupOpenController", "Failed to open popup {0} due to {1}.", BundleExtensions.GetPrefabPath(name, null), result.ToString());
                 return false;
             }
 
@@ -213,13 +213,13 @@ namespace RALVEREL
         // 위험함. 사용전 DetailCheck
         public BasePopupMonoBehaviour LookupPopup(PopupType2 name)
         {
-            return _controller.FindFirstPopupOfType(name);
+            return _controller.GetPopupOfType(name);
         }
         
         // 전체화면팝업 팝업 개수
         public int GetPopupCount()
         {
-            return _controller.GetPopupCount();
+            return _controller.GetCount();
         }
         
         // 특정 전체화면 팝업을 돌림
@@ -251,7 +251,7 @@ namespace RALVEREL
         // 특정 타입의 팝업을 얻음
         public bool TryGetPopup<T>(PopupType2 name, out T popup) where T : BasePopupMonoBehaviour
         {
-            return _controller.TryGetPopup<T>(name, out popup);
+            return _controller.TryGetPopupByType<T>(name, out popup);
         }
 
         /// <summary>

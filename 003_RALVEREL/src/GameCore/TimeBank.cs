@@ -198,13 +198,13 @@ namespace RALVEREL
 
 			if (data != null)
 			{
-				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.IsSingleSoundOutput())
+				if (AppEnvironment.IsStandaloneBuild() && Singleton2<OptionsManager>.Instance.Setting.SoundEffect)
 				{
-					Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.Time_Alert);
+					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert);
 				}
 				else
 				{
-					Singleton2<OptionsManager>.Instance.Sound.PlayAtTable(SoundService.SoundEvent.Time_Alert, data.GCIndex);
+					Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Time_Alert, data.GCIndex);
 				}
 			}
 		}
@@ -230,7 +230,7 @@ namespace RALVEREL
 			// after sending keeps a second completion from sending again.
 			if (data != null && data.SelectCmd != null)
 			{
-				NetworkHub.Sender.SendTurnTimeOut(_gc_key, data.TableState);
+				NetworkHub.Sender.SendTimeout(_gc_key, data.TableState);
 				data.SelectCmd = null;
 
 				if (UnityExtensions.IsValid(_inputController))
@@ -265,7 +265,7 @@ namespace RALVEREL
 				return;
 			}
 
-			ushort time = timer.GetTime();
+			ushort time = timer.GetRemainingSeconds();
 			// 시간이 0 이면 종료
 			if(0 >= time)
 			{

@@ -45,7 +45,7 @@ namespace RALVEREL
         {
             if (gameObject == null)
             {
-                Logger.iktouqjwuhl("BuyInPopup", "ClosePopup - gameObject is null");
+                Logger.LogError("BuyInPopup", "ClosePopup - gameObject is null");
                 return;
             }
 
@@ -65,7 +65,7 @@ namespace RALVEREL
             // The club number is read before the reward text is built, because the chip amount is
             // formatted per club.
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
-            _data = (ClubPackets.P_Club_TLB_End_Notify)_vParam.vjtjqwqhmsu("info");
+            _data = (ClubPackets.P_Club_TLB_End_Notify)_vParam.Get("info");
 
             _title_text.text = _data.title;
             // A rank of 0 means the player has no rank, and it shows as a dash instead of "0 /
@@ -84,7 +84,7 @@ namespace RALVEREL
 
             ShowRewardPanel();
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.show_popup, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 
             return true;
         }
@@ -95,7 +95,7 @@ namespace RALVEREL
             // acknowledged for this leaderboard.
             NetworkHub.Sender.ihrrhospnnp(_club_no, _data.lb_no);
 
-            Singleton2<OptionsManager>.Instance.Sound.lsukhhskrlp(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             ClosePopup(false);
         }

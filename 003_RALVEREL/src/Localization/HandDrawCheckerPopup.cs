@@ -5,7 +5,6 @@ using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Interactivity;
-using Loxodon.Framework.Localizations;
 using Loxodon.Framework.Services;
 using MPUIKIT;
 using UnityEngine;
@@ -24,9 +23,9 @@ namespace Localization {
 
         public override PopupType2 PopupType => PopupType2.HandDrawChecker;
         
-        protected override void OnRequestBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
+        protected override void OnCreateBindings(BindingSet<PopupBase<HandDrawCheckerViewModel>, HandDrawCheckerViewModel> b)
         {
-            base.OnRequestBindings(b);
+            base.OnCreateBindings(b);
 
             // TwoWay keeps each input field and its view-model string in step, so ComputeEquities
             // always reads the current text.

@@ -64,16 +64,16 @@ namespace RALVEREL
             refreshJackpot2();
         }
 
-        protected override void OnViewModelSet(ClubActionButton viewModel)
+        protected override void ApplyDataContext(ClubActionButton viewModel)
         {
-            base.OnViewModelSet(viewModel);
+            base.ApplyDataContext(viewModel);
 
             // Set before UpdateBtn so the unit lookup uses this club.
             _clubNo = viewModel.Club.ClubNo;
             UpdateBtn();
         }
 
-        protected override void RegisterBindings(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubActionButton>, ClubActionButton> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubActionButton>, ClubActionButton> bindingSet)
         {
             // One-way, so the banner follows the club's jackpot state but never writes back.
             bindingSet.Bind(this).For(v => v.IsOn).To(vm => vm.Club.BBJ.UseJackpot).OneWay();
@@ -94,7 +94,7 @@ namespace RALVEREL
             _onObj.SetActive(_isOn);
             _offObj.SetActive(!_isOn);
 
-            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubUnitType(_clubNo));
+            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
             {
                 _onCurrency.SetCurrency(_currency, UnitStr, true);
@@ -114,7 +114,7 @@ namespace RALVEREL
             _onObj.SetActive(_isOn);
             _offObj.SetActive(!_isOn);
 
-            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.none, Singleton2<ClubLobbyManager>.Instance.GetClubUnitType(_clubNo));
+            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.none, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
             {
                 _onCurrency.SetCurrency(_currency, UnitStr, true);
@@ -132,7 +132,7 @@ namespace RALVEREL
             _onObj.SetActive(_isOn);
             _offObj.SetActive(_isOn == isOn);
 
-            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubUnitType(_clubNo));
+            string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
             {
                 _onCurrency.SetCurrency(_currency, UnitStr, false);

@@ -23,22 +23,22 @@ namespace RALVEREL
         /// </summary>
         public override void ClosePopup(bool immediately = false)
         {
-            Singleton2<OptionsManager>.Instance.Sound.StopSoundUseToken(SoundService.SoundEvent.CoinDrop, _soundToken);
+            Singleton2<OptionsManager>.Instance.Sound.StopSoundOne(SoundService.SoundEvent.CoinDrop, BundleExtensions.GetGcIndex(_vParam, -1L), _soundToken);
             base.ClosePopup(immediately);
         }
 
-        protected override void OnSetViewModel(JackpotShareDialog viewModel)
+        protected override void onChangeViewModel(JackpotShareDialog viewModel)
         {
-            base.OnSetViewModel(viewModel);
+            base.onChangeViewModel(viewModel);
 
             _winnerPanel.SetViewModel(viewModel.Winner);
             _opponentPanel.SetViewModel(viewModel.Opponent);
             _restOfPlayersPanel.SetViewModel(viewModel.RestOfPlayers);
         }
 
-        protected override void BindShareFields(BindingSet<PopupBase<JackpotShareDialog>, JackpotShareDialog> bindingSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<JackpotShareDialog>, JackpotShareDialog> bindingSet)
         {
-            base.BindShareFields(bindingSet);
+            base.OnCreateBindings(bindingSet);
             bindingSet.Bind(_shareObj).For(v => v.Active).To(vm => vm.ShowShare).OneWay();
             // The confirm button is bound to sharing, not to closing.
             bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ShareCommand);
@@ -51,7 +51,7 @@ namespace RALVEREL
             _restOfPlayersPanel.ShowPanel();
             // Plays after base.ShowPopup and the rest-of-players panel, with a group index from
             // the popup parameters defaulting to -1.
-            _soundToken = Singleton2<OptionsManager>.Instance.Sound.PlaySoundFadeIn(SoundService.SoundEvent.CoinDrop, BundleExtensions.GetGcIndex(_vParam, -1L));
+            _soundToken = Singleton2<OptionsManager>.Instance.Sound.PlayInfoDataOne(SoundService.SoundEvent.CoinDrop, BundleExtensions.GetGcIndex(_vParam, -1L));
             
             return true;
         }

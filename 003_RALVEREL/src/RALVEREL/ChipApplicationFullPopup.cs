@@ -1,7 +1,6 @@
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Converters;
-using RTLTMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -26,13 +25,13 @@ namespace RALVEREL
         /// The keypad's complete and value-change events feed the view-model commands; the chip
         /// image is resolved once from IsClubChip and does not follow later changes.
         /// </summary>
-        protected override void CreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
+        protected override void OnCreateBindings(BindingSet<PopupBase<ChipApplicationViewModel>, ChipApplicationViewModel> bindSet)
         {
-            base.CreateBindings(bindSet);
+            base.OnCreateBindings(bindSet);
             
             bindSet.Bind(_keypad).For(v => v.onComplete).To(vm => vm.ApplicationCommand);
             bindSet.Bind(_keypad).For(v => v.onChangeValue).To(vm => vm.OnChangeKeyPadCommand);
-            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(ChipConverters.ChipImage).OneTime();
+            bindSet.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(FormatterRegistry.ChipImage).OneTime();
         }
     }
 }

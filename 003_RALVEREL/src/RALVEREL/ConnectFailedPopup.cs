@@ -18,7 +18,7 @@ namespace RALVEREL
             if (NetworkBridge.TryGetSocket(out client))
                 client.ReconnectTable();
             
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             // The callback runs before the popup closes.
             this._reconnectCallback?.Invoke();
             OnClickClose();
@@ -64,7 +64,7 @@ namespace RALVEREL
 
             // Expects a "reconnectCallback" parameter; a missing one leaves the callback null,
             // which OnClickReconnect tolerates.
-            this._reconnectCallback = (Action)_vParam.GetValue("reconnectCallback");
+            this._reconnectCallback = (Action)_vParam.Get("reconnectCallback");
 
             RectTransform rect = base.transform.GetComponent<RectTransform>();
             if (rect is not null)
@@ -88,7 +88,7 @@ namespace RALVEREL
         /// </summary>
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1);
             ClosePopup(false);
         }
     }

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<RecordViewModel>, IGameObjectHost
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IPanelView
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -19,32 +19,32 @@ namespace RALVEREL
 		[SerializeField]
 		private InputField _searchInput;
 
-		public override string PanelName => PanelNames.CounterPanelKind.Record.ToString();
+		public override string PanelName => PanelCatalog.CounterPanelKind.Record.ToString();
 
 		public UITab Tab => _tab;
 
 		/// <summary>
-		/// Explicit implementation exposes this component's GameObject through IGameObjectHost.
+		/// Explicit implementation exposes this component's GameObject through IPanelView.
 		/// </summary>
-		GameObject IGameObjectHost.gameObject => base.gameObject;
+		GameObject IPanelView.gameObject => base.gameObject;
 
-		protected override void BindViewModel(BindingSet<ViewBase<RecordViewModel>, RecordViewModel> bindingSet)
+		protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{
-			base.BindViewModel(bindingSet);
+			base.BindRowFields(bindingSet);
 			// The search field is optional. Without it, SearchText changes only from the view
 			// model.
-			if (ObjectValidator.IsValid(_searchInput))
+			if (UnityExtensions.IsValid(_searchInput))
 			{
 				// Two-way, so every keystroke updates SearchText, and changes to SearchText
 				// rewrite the field.
-				bindingSet.Bind(_searchInput).For((Expression<Func<InputField, string>>)((InputField v) => v.text), (Expression<Func<InputField, InputField.OnChangeEvent>>)((InputField v) => v.onValueChanged)).To((Expression<Func<RecordViewModel, string>>)((RecordViewModel vm) => vm.SearchText))
+				bindingSet.Bind(_searchInput).For((Expression<Func<InputField, string>>)((InputField v) => v.text), (Expression<Func<InputField, InputField.OnChangeEvent>>)((InputField v) => v.onValueChanged)).To((Expression<Func<TradeRecordPanel, string>>)((TradeRecordPanel vm) => vm.SearchText))
 					.TwoWay();
 			}
 		}
 
-		protected override void BindCustomViewModel(RecordViewModel vm)
+		protected override void ApplyDataContext(TradeRecordPanel vm)
 		{
-			base.BindCustomViewModel(vm);
+			base.ApplyDataContext(vm);
 			_filter.SetViewModel(vm.Filter);
 		}
 	}

@@ -79,7 +79,7 @@ namespace RALVEREL
                 return;
             }
 
-            if (NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.chat_bubble, _inputField.text))
+            if (NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.chat_bubble, _inputField.text))
             {
                 _inputField.text = string.Empty;
                 if (AppEnvironment.IsStandaloneBuild())
@@ -92,7 +92,7 @@ namespace RALVEREL
         private void onSendEmoji(int idx)
         {
             // Emoji ids sent are 1-based, so button 0 sends "1".
-            NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.Emoji, string.Format("{0}", idx + 1));
+            NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.Emoji, string.Format("{0}", idx + 1));
         }
 
         private bool checkSendBtn()
@@ -113,7 +113,7 @@ namespace RALVEREL
 
             _sendButton.interactable = checkSendBtn();
             // Asks for the recent chat; its reply reaches restrictChatCheck through ResDataInfo.
-            NetworkHub.Sender.stnpqshhmuk(_gcKey);
+            NetworkHub.Sender.GetChatBefore(_gcKey);
         }
 
 
@@ -223,7 +223,7 @@ namespace RALVEREL
                 else
                 {
                     //내 이모지 팩
-                    newItem = new InGameChatEmojiScroll.ltinqrltoti();
+                    newItem = new InGameChatEmojiScroll.MineImageItemModel();
                 }
             }
 
@@ -310,7 +310,7 @@ namespace RALVEREL
                 return;
             }
 
-            var chatDatas = tableData.owqiwshutpq();
+            var chatDatas = tableData.GetChats();
             if (chatDatas == null)
             {
                 return;
@@ -364,7 +364,7 @@ namespace RALVEREL
                     else
                     {
                         //내 이모지 팩
-                        newItem = new InGameChatEmojiScroll.ltinqrltoti();
+                        newItem = new InGameChatEmojiScroll.MineImageItemModel();
                     }
                 }
 
@@ -399,7 +399,7 @@ namespace RALVEREL
 
             // Resent as text even if the original was an emoji; the stored failed entry is dropped
             // only after the send call reports success.
-            if (NetworkHub.Sender.sqorrwtorpk(_gcKey, ChatItemKind.chat_bubble, info.msg))
+            if (NetworkHub.Sender.SendChat(_gcKey, ChatItemKind.chat_bubble, info.msg))
             {
                 var chatDatas = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
                 if (chatDatas == null)

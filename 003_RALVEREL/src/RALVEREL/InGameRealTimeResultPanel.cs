@@ -30,7 +30,7 @@ namespace RALVEREL
 
         private long _gcKey;
 
-        private BlindSchedule _siNo;
+        private TableTypeId _siNo;
         private bool _isTour;
         private int _gsNo;
         private int _tableNo;
@@ -106,10 +106,10 @@ namespace RALVEREL
         {
             // 리스트 채우는 과정이 처음 등록이나 갱신이나 같음.
 
-            List<InGameRealTimeResultScroll.ResultScrollEntry> ltData = new List<InGameRealTimeResultScroll.ResultScrollEntry>();
+            List<InGameRealTimeResultScroll.RealTimeResultData> ltData = new List<InGameRealTimeResultScroll.RealTimeResultData>();
             foreach (var data in ggRecv.data_list)
             {
-                ltData.Add(new InGameRealTimeResultScroll.ResultScrollEntry { ClubNo = _clubNo, GcKey = _gcKey, SiNo = _siNo, IsTour = _isTour, Data = data, GsNo = _gsNo, TableNo = _tableNo });
+                ltData.Add(new InGameRealTimeResultScroll.RealTimeResultData { ClubNo = _clubNo, GcKey = _gcKey, SiNo = _siNo, IsTour = _isTour, Data = data, GsNo = _gsNo, TableNo = _tableNo });
             }
 
             // Every refresh replaces the whole list, starting from the first item.
@@ -175,7 +175,7 @@ namespace RALVEREL
             _scrollSpc.SmoothScrollTo(_selectCardIdx, 0.1f);
         }
 
-        public void Init(int clubNo, long gcKey, BlindSchedule siNo, bool isTour, int gsNo, int TableNo)
+        public void Init(int clubNo, long gcKey, TableTypeId siNo, bool isTour, int gsNo, int TableNo)
         {
             _gcKey = gcKey;
             _siNo = siNo;
@@ -190,7 +190,7 @@ namespace RALVEREL
 
         void OnReqResultData(int index)
         {
-            NetworkHub.Sender.REQ_CheckRealTimeData(_gcKey);
+            NetworkHub.Sender.GetRealtimeResult(_gcKey);
         }
 
         private void UpdateButtons()

@@ -47,10 +47,10 @@ namespace RALVEREL
             // With at least one club in the user's list, the first club (index 0) becomes the
             // default selection. With none, the club tab is disabled rather than left opening an
             // empty panel.
-            if (0 < Singleton2<ClubLobbyManager>.Instance.Get_Club_User_List_Count())
+            if (0 < Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount())
             {
                 Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex = 0;
-                var clubData = Singleton2<ClubLobbyManager>.Instance.Get_Club_Lobby_User_Item_By_Index(0);
+                var clubData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(0);
                 _club_game_panel.SetClubNo(clubData.club_no, clubData.union_no);
             }
             else
@@ -110,7 +110,7 @@ namespace RALVEREL
             var showSlotCasinoButton = ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.ShowSlotCasinoButton;
             // The popup bundle must carry "gameProcessType". Its value is cast straight to
             // GameCategory, so the cast relies on it being a GameCategory value.
-            var eGameType = (GameCategory)_vParam.GetValue("gameProcessType");
+            var eGameType = (GameCategory)_vParam.GetInt("gameProcessType");
 
             switch (eGameType)
             {
@@ -124,12 +124,12 @@ namespace RALVEREL
                         // The navigation index is pointed at the selected club before the panel is
                         // given the club number. Manage_Club_Game_State is skipped on this path,
                         // so the club button keeps its current interactable state.
-                        Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex = Singleton2<ClubLobbyManager>.Instance.Get_Club_Lobby_User_Item_Index_By_Club_No(selectedClubNo);
+                        Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex = Singleton2<ClubLobbyManager>.Instance.FindClubIndex(selectedClubNo);
                         // If ClubService has no record for the club, the union number falls back
                         // to 0.
                         _club_game_panel.SetClubNo(selectedClubNo,
                             ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()
-                                .FindByClubNo(selectedClubNo)?.UnionNo.Value ?? 0);
+                                .GetClubModel(selectedClubNo)?.UnionNo.Value ?? 0);
                         On_Clicked_Club();
                     }
                     else

@@ -26,7 +26,7 @@ namespace RALVEREL
 
             // Requires the caller to have put a "Union_Join_Before" response in the params; the
             // cast and field reads below run with no null check.
-            _union_join_before_pk = (ClubPackets3.P_Club_Union_Join_Before_RES)_vParam.safeGetItem("Union_Join_Before");
+            _union_join_before_pk = (ClubPackets3.P_Club_Union_Join_Before_RES)_vParam.Get("Union_Join_Before");
             // Club number is cached so the join request uses the club from the same response as
             // the union number.
             _club_no = _union_join_before_pk.club_no;
@@ -42,12 +42,12 @@ namespace RALVEREL
         {
             // Sends both numbers from the response read in ShowPopup, so this is only valid after
             // ShowPopup has run.
-            NetworkHub.Sender.SEND_Union_Join_Apply(_club_no, _union_join_before_pk.union_no);
+            NetworkHub.Sender.JoinClubUnion(_club_no, _union_join_before_pk.union_no);
         }
 
         public override void OnClickClose()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayOneShot(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             ClosePopup();
         }
 

@@ -22,7 +22,7 @@ namespace RALVEREL
 			_keypad.Clear();
 		}
 
-		public void OnClickConfirm(ChipValue data)
+		public void OnClickConfirm(StringLongPair data)
 		{
 			// Sends the keypad input as a string, together with the club numbers that ShowPopup
 			// read.
@@ -35,11 +35,11 @@ namespace RALVEREL
 		{
 			var transression = this.transform.GetComponent<RectTransform>();
 			if (transression != null)
-				LayoutFitter.ResetOffsets(transression);
+				UiTextHelpers.ResetOffsets(transression);
 
 			// Falls back to 0 when no club number is given. This must run before the keypad
 			// confirms.
-			_club_no = ParamReader.GetClubNo(_vParam, 0);
+			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
 			_target_club_no = _vParam.GetInt("target_club_no");
 			return true;
 		}

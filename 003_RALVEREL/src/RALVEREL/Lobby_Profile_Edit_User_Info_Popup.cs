@@ -109,7 +109,7 @@ namespace RALVEREL
             var citizenCode = Singleton2<UserAccount>.Instance.GetCountryCode();
             // Activated here because Awake hides every panel.
             _panel_objs[(int)ProfileSection.citizenship].SetActive(true);
-            _citizenFlagImage.sprite = _citizenFlagImage.sprite = NumberFormatting.GetFlagSprite(citizenCode);
+            _citizenFlagImage.sprite = _citizenFlagImage.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(citizenCode);
             // While country data is missing, the name text keeps whatever it showed last; only the
             // flag refreshes.
             if (FSMonoSingleton<DataManager>.Instance.countryInfos != null)
@@ -185,7 +185,7 @@ namespace RALVEREL
                 case ReviewStatus.verify:
                     // Only the verified label carries a value, filled with the update time
                     // converted to local time.
-                    _kyc_state_texts[(int)netProtocol.kyc_state].text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_kyc_status_verified"), TimeHelpers.ToLocalTime(netProtocol.update_dt));
+                    _kyc_state_texts[(int)netProtocol.kyc_state].text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_kyc_status_verified"), TimeHelpers.FormatUnixFullDate(netProtocol.update_dt));
                     _kyc_btn.interactable = true;
                     break;
                 case ReviewStatus.reject:
@@ -211,7 +211,7 @@ namespace RALVEREL
                 item.SetActive(false);
             }
 
-            NetworkHub.Sender.SendP_Profile_Change_Before_REQ();
+            NetworkHub.Sender.StartProfileChangeBefore();
         }
 
         /// <summary>
@@ -279,12 +279,12 @@ namespace RALVEREL
                 case ReviewStatus.verify:
                     // For a verified account the result is requested while the same identity popup
                     // opens.
-                    NetworkHub.Sender.SendKycVerificationResultRequestREQ();
+                    NetworkHub.Sender.GetProfileKycRejectInfo();
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.reject:
                     // The rejection details are requested before the popup that shows the reason.
-                    NetworkHub.Sender.SendKycInfoRequestREQ();
+                    NetworkHub.Sender.GetProfileKyc();
                     Singleton2<PopupManager3>.Instance.ShowKycRejectionReason();
                     break;
                 case ReviewStatus.review:
@@ -305,11 +305,11 @@ namespace RALVEREL
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.verify:
-                    NetworkHub.Sender.SendKycVerificationResultRequestREQ();
+                    NetworkHub.Sender.GetProfileKycRejectInfo();
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.reject:
-                    NetworkHub.Sender.SendKycInfoRequestREQ();
+                    NetworkHub.Sender.GetProfileKyc();
                     Singleton2<PopupManager3>.Instance.ShowKycRejectionReason();
                     break;
                 case ReviewStatus.review:

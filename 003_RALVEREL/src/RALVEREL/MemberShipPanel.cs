@@ -57,7 +57,7 @@ namespace RALVEREL
             
             // Header fields (picture, name, id, expiry) are filled only when the info reply
             // reaches ResDataInfo, not here.
-            NetworkHub.Sender.ClubMemberShipInfo(_clubNo);
+            NetworkHub.Sender.GetClubMembershipInfo(_clubNo);
         }
         #endregion
 
@@ -73,13 +73,13 @@ namespace RALVEREL
         /// </summary>
         async void OnClickDiamondShopOpen()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlaySE(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             try
             {
                 // Pending diamonds are sent before the shop opens, so the shop opens only if that
                 // await completes without throwing.
                 await Singleton2<PurchaseManager>.Instance.SendPendingDiamondsAsync();
-                NetworkHub.Sender.ClubMemberShipJewelShopOpen();
+                NetworkHub.Sender.PurchaseBefore();
             }
             catch (Exception e)
             {
@@ -106,7 +106,7 @@ namespace RALVEREL
                 // through HandleClubInfoUpdate.
                 case PurchasePackets.P_Club_Membership_Purchase_RES _:
                     // 멤버쉽 구매 완료
-                    NetworkHub.Sender.ClubMemberShipInfo(_clubNo);
+                    NetworkHub.Sender.GetClubMembershipInfo(_clubNo);
                     break;
                 
             }
@@ -119,7 +119,7 @@ namespace RALVEREL
         
         void HandleClubInfoUpdate(PurchasePackets.P_Club_Membership_Info_RES pkt)
         {
-            ClubPackets._s_club_lobby_data club = Singleton2<ClubLobbyManager>.Instance.GetClub(_clubNo);
+            ClubPackets._s_club_lobby_data club = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_clubNo);
             // If the lobby manager has no data for this club, nothing on the screen is updated,
             // including diamonds and expiry.
             if (!(club is null))

@@ -421,7 +421,7 @@ namespace RALVEREL
 
         public void OnClickWaitForBB()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 
             // On mobile the click is forwarded to the checkbox first so it toggles before its
             // state is read; the desktop checkbox handles its own toggle.
@@ -443,23 +443,23 @@ namespace RALVEREL
                 isCheck = checkBox.IsCheck();
             }
             // Sends the checkbox's value after the toggle, not the value before it.
-            NetworkHub.Sender.PlayerIsCheckKind(_gcKey, SeatFlag.WaitForBB, isCheck);
+            NetworkHub.Sender.ChangeUserOption(_gcKey, SeatFlag.WaitForBB, isCheck);
 
         }
 
         public void OnClick_WaitListAdd()
         {
-            NetworkHub.Sender.SendWaitListAdd(_gcKey);
+            NetworkHub.Sender.AddWaitList(_gcKey);
         }
 
         public void OnClick_WaitListCancle()
         {
-            NetworkHub.Sender.SendWaitListCancel(_gcKey);
+            NetworkHub.Sender.CancelWaitList(_gcKey);
         }
 
         public void OnClickComeback()
         {
-            Singleton2<OptionsManager>.Instance.Sound.Play(SoundService.SoundEvent.buttun_click, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // The button hides right away even if no table is found for the key.
             HideComebackButton();
 

@@ -47,6 +47,10 @@ namespace RALVEREL
 			this.createBindingSet(this._viewModel);
 		}
 
+		protected virtual void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+		{
+		}
+
 		/// <summary>
 		/// Bindings are added by the subclass and take effect only once Build runs.
 		/// </summary>
@@ -55,6 +59,10 @@ namespace RALVEREL
 			BindingSet<PopupBase<T>, T> bindings = this.CreateBindingSet<PopupBase<T>, T>(_viewModel);
 			OnCreateBindings(bindings);
 			bindings.Build();
+		}
+
+		protected virtual void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+		{
 		}
 
 

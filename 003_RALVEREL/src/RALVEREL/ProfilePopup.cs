@@ -56,8 +56,8 @@ namespace RALVEREL
         private void TableChangeLabel(int newlabel)
         {
             // 라벨 UI 셋팅 
-            _label_image.color = ColorPalettes.SOColor.GetLabelColor(newlabel);
-            _labelLineImage.OutlineColor = ColorPalettes.SOColor.GetLabelLineColor(newlabel);
+            _label_image.color = ColorPalettes.SOColor.GetLabelTagColor(newlabel);
+            _labelLineImage.OutlineColor = ColorPalettes.SOColor.GetLabelTagLineColor(newlabel);
             _label_text.text = FSMonoSingleton<DataManager>.Instance.GetLabelText(newlabel);
         }
 
@@ -85,7 +85,7 @@ namespace RALVEREL
                 // success; the mark is cleared in every case so a failed check allows another try.
                 if (_checkMarker.Marked && res.err_cd == 0)
                 {
-                    Singleton2<OptionsManager>.Instance.Sound.PlaySound(SoundService.SoundEvent.buttun_click, -1L);
+                    Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
                     // This popup closes before the kick-out popup opens, which also sends any
                     // pending note edit.
                     ClosePopup();
@@ -127,7 +127,7 @@ namespace RALVEREL
             // overwrite the stored note with a blank field.
             if (_note != _note_input.text && _is_note_label_update)
             {
-                NetworkHub.Sender.SendPlayerNoteEdit(_gcKey, _user_no, _note_input.text);
+                NetworkHub.Sender.EditProfileGamePlayerNote(_gcKey, _user_no, _note_input.text);
             }
 
             // The note is sent before this check so an edit is not lost when the object is already
@@ -161,7 +161,7 @@ namespace RALVEREL
             if (_checkMarker.Marked == true)    { return; }
             _checkMarker.MarkSetNext();
 
-            NetworkHub.Sender.SendMenuPermissionCheck(_gcKey, "p9");
+            NetworkHub.Sender.CheckClubMenuPermission(_gcKey, "p9");
         }
 
         protected override void Awake()
@@ -184,7 +184,7 @@ namespace RALVEREL
 
         private void OnBlockAvatarToggleChanged(bool on)
         {
-            Singleton2<OptionsManager>.Instance.Setting.SetUserAvatarBlock(_user_no, on);
+            Singleton2<OptionsManager>.Instance.Setting.SetPrefixedAFlag(_user_no, on);
             Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(on ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_avatar_off"), MessageBoxKind.Confirm);
             INetworkClient seat;
             // With a relay client the reload is requested over the network; otherwise the avatar
@@ -197,13 +197,13 @@ namespace RALVEREL
             }
             else
             {
-                Singleton2<OptionsManager>.Instance.Setting.ReloadAvatarBlock(_gcKey, _user_no);
+                Singleton2<OptionsManager>.Instance.Setting.ShowPlayerUserInfo(_gcKey, _user_no);
             }
         }
 
         private void OnBlockChatToggleChanged(bool on)
         {
-            Singleton2<OptionsManager>.Instance.Setting.SetUserChatBlock(_user_no, on);
+            Singleton2<OptionsManager>.Instance.Setting.SetPrefixedCFlag(_user_no, on);
             Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(on ? Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_on") : Singleton2<LocalizationManager>.Instance.Translate("msg_chat_block_off"), MessageBoxKind.Confirm);
         }
 
@@ -216,7 +216,7 @@ namespace RALVEREL
                 return false;
             }
 
-            _avatarData = _vParam.GetObject<UserProfile>("avatar");
+            _avatarData = _vParam.Get<UserProfile>("avatar");
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
@@ -241,8 +241,8 @@ namespace RALVEREL
 
             // SetIsOnWithoutNotify keeps the stored block state from firing the change handlers,
             // which would save it again and show a confirm message on open.
-            _block_chat_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.IsUserChatBlock(_user_no));
-            _block_avatar_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.IsUserAvatarBlock(_user_no));
+            _block_chat_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.IsPrefixedCFlagSet(_user_no));
+            _block_avatar_toggle.SetIsOnWithoutNotify(Singleton2<OptionsManager>.Instance.Setting.HasPrefixedAFlag(_user_no));
 
             _kick_out_btn_obj.SetActive(_vParam.GetInt("kick_out_btn_yn") == 1 ? true : false);
             TableChangeLabel(_label);
@@ -250,7 +250,7 @@ namespace RALVEREL
 
             // Stats and note arrive later in OnProfilePlayerGetRes; until then the VPIP widget
             // stays hidden.
-            NetworkHub.Sender.SendProfilePlayerGet(_gcKey, _user_no, TableTypeId.none, LevelStage.none);
+            NetworkHub.Sender.GetPlayerProfile(_gcKey, _user_no, TableTypeId.none, LevelStage.none);
             return true;
         }
 
@@ -281,7 +281,7 @@ namespace RALVEREL
             {
                 _uiVpip.SetActive(true);
                 _uiVpip.UpdateUI_RunInfo(res.stat[0].run_icon);
-                _uiVpip.UpdateUI_VpipBps(false, table.GetGameType(), res.stat[0].vpip_bps, res.stat[0].hand_cnt);
+                _uiVpip.UpdateUI_VpipBps(false, table.GetRestrictVpipBps(), res.stat[0].vpip_bps, res.stat[0].hand_cnt);
             }
             else
             {

@@ -65,7 +65,7 @@ namespace RALVEREL
 			{
 				UiTextHelpers.ResetOffsets(rt);
 			}
-			Singleton2<OptionsManager>.Instance.Sound.PlaySFXLocal(SoundService.SoundEvent.show_popup, -1L);
+			Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.show_popup, -1L);
 			_tour_no = _vParam.GetInt("tour_no");
 			UiTextHelpers.SetTextTruncated(_title_text, _vParam.GetText("title"));
 			var membership = MembershipStatus.GetMembershipChecked();
@@ -203,7 +203,7 @@ namespace RALVEREL
 			}
 
 			// Only reached when the buy-in state is not a membership block.
-			NetworkHub.Sender.SatelliteBuyinReqCom(0,
+			NetworkHub.Sender.RegisterMtt(0,
 				_tour_no, 1, true, -1);
 		}
 		public void OnClickBuyInTicket()
@@ -224,7 +224,7 @@ namespace RALVEREL
 				Singleton2<PopupManager3>.Instance.SendClosePopup();
 				return;
 			}
-			NetworkHub.Sender.SatelliteBuyinReqCom(1, _tour_no, 1, true, -1);
+			NetworkHub.Sender.RegisterMtt(1, _tour_no, 1, true, -1);
 		}
 		public void OnClickBuyInNormal()
 		{
@@ -244,7 +244,7 @@ namespace RALVEREL
 				Singleton2<PopupManager3>.Instance.SendClosePopup();
 				return;
 			}
-			NetworkHub.Sender.SatelliteBuyinReqCom(0, _tour_no,	0, false, -1);
+			NetworkHub.Sender.RegisterMtt(0, _tour_no,	0, false, -1);
 		}
 
 		/// <summary>
@@ -265,7 +265,7 @@ namespace RALVEREL
 				{
 					gameClubKey = GetGCKey();
 				}
-				NetworkHub.Sender.MttRegistrationBeforeReqCom(_pk.club_no, _tour_no, "", true, gameClubKey);
+				NetworkHub.Sender.RegisterMttBefore(_pk.club_no, _tour_no, "", true, gameClubKey);
 			}
 		}
 

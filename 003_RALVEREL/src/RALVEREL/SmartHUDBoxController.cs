@@ -14,9 +14,9 @@ namespace RALVEREL
         /// The container method chosen decides which box view model is bound. The player info is
         /// applied before SetViewModel and Show, so the box is filled in before it becomes visible.
         /// </summary>
-        public void ShowNewBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowNewBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetNewBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -27,9 +27,9 @@ namespace RALVEREL
             _boxes[index].SetShown();
         }
 
-        public void UpdateOpponentBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void UpdateOpponentBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -52,10 +52,10 @@ namespace RALVEREL
             _boxes[index].Hide();
         }
 
-        public void ShowSeatBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowSeatBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetSeatBoxVM(profile);
-            boxVM.UpdatePlayerInfo(eventData);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
+            boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
@@ -65,15 +65,15 @@ namespace RALVEREL
             _boxes[index].Hide();
         }
 
-        public void RefreshSeatBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void RefreshSeatBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetRefreshSeatBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
 
-        public void Show(int index, PlayerProfile profile, DisplayData eventData)
+        public void Show(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
@@ -81,33 +81,33 @@ namespace RALVEREL
             _boxes[index].Show();
         }
 
-        public void ShowPlayerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowPlayerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetPlayerBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfoUnknownCountry(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
 
-        public void UpdatePlayerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void UpdatePlayerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
 
-        public void ShowDealerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void ShowDealerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetDealerBoxVM(profile);
-            boxVM.UpdatePlayerInfo(eventData);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
+            boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
 
-        public void RefreshDealerBox(int index, PlayerProfile profile, DisplayData eventData)
+        public void RefreshDealerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
-            var boxVM = _tableVm.SmartHudBoxContainer.GetOpponentBoxVM(profile);
+            var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
             boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
@@ -174,7 +174,7 @@ namespace RALVEREL
 
         #endregion
 
-        private BuyinContext _tableVm;
+        private HoldemTableViewModel _tableVm;
 
 
         public override void ClearAllAni()

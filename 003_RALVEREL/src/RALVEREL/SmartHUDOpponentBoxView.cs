@@ -22,9 +22,9 @@ namespace RALVEREL
         [SerializeField] private Text _currency;
         [SerializeField] private Text _note;
         //
-        private DisplayData _chipDispData = null;
+        private ITextFormatter _chipDispData = null;
 
-        public DisplayData ChipDispData
+        public ITextFormatter ChipDispData
         {
             get => _chipDispData;
             set
@@ -41,7 +41,7 @@ namespace RALVEREL
         /// Sections are bound OneTime, so later changes to them in the view model do not reach the
         /// images; Digit and Percent keep updating.
         /// </summary>
-        protected override void BindViewModel(BindingSet<ViewBase<PlayerInfoViewModel>, PlayerInfoViewModel> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<PlayerInfoViewModel>, PlayerInfoViewModel> bindingSet)
         {
             //
             bindingSet.Bind(_vpip).For(v => v.Sections).To(vm => vm.PreflopStats.VPIP.Sections).OneTime();

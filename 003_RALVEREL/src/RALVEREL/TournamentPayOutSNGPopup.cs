@@ -86,7 +86,7 @@ namespace RALVEREL
                     // One request goes out per missing range. Each response goes through
                     // Draw_P_Tour_Auto_Payout_Detail_Step2_RES, which only draws once the cache
                     // holds a step for every range.
-                    NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_Step2_REQ(pc.DetailRes.award_set_no, pair.enroll_start);
+                    NetworkHub.Sender.GetTourAutoPayoutDetailStep2(pc.DetailRes.award_set_no, pair.enroll_start);
                 }
             }
         }
@@ -100,7 +100,7 @@ namespace RALVEREL
             if (t1 != null)
                 UiTextHelpers.ResetOffsets(t1);
 
-            _type = (ViewerRole)_vParam.GetValue("type");
+            _type = (ViewerRole)_vParam.GetInt("type");
             // Only the creator gets the preset navigator. Other viewers see the table for the
             // preset passed in.
             if(_type == ViewerRole.creator)
@@ -112,7 +112,7 @@ namespace RALVEREL
                 _navigator.SetActive(false);
             }
 
-            _payout_type = (ClubSngRate)_vParam.GetValue("payout_type");
+            _payout_type = (ClubSngRate)_vParam.GetInt("payout_type");
             switch (_payout_type)
             {
                 case ClubSngRate.club_sng_type_1:
@@ -154,7 +154,7 @@ namespace RALVEREL
                 }
             }
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Latest_REQ(true);
+            NetworkHub.Sender.GetTourAutoPayoutLatest(true);
         }
 
         public void Draw_P_Tour_Auto_Payout_Latest_RES(LiveTourPackets.P_Tour_Auto_Payout_Latest_RES sdata)
@@ -166,7 +166,7 @@ namespace RALVEREL
             if (award_set_no == 0)
                 return;
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_REQ(award_set_no);
+            NetworkHub.Sender.GetTourAutoPayoutDetail(award_set_no);
         }
 
         public override void ClosePopup(bool ignore = false)
@@ -189,7 +189,7 @@ namespace RALVEREL
             if (award_set_no == 0)
                 return;
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_REQ(award_set_no);
+            NetworkHub.Sender.GetTourAutoPayoutDetail(award_set_no);
         }
 
         public void Draw_P_Tour_Auto_Payout_Latest_RES_Creator(LiveTourPackets.P_Tour_Auto_Payout_Latest_RES sdata)
@@ -199,7 +199,7 @@ namespace RALVEREL
             if (award_set_no == 0)
                 return;
 
-            NetworkHub.Sender.Send_P_Tour_Auto_Payout_Detail_REQ(award_set_no);
+            NetworkHub.Sender.GetTourAutoPayoutDetail(award_set_no);
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace RALVEREL
 
             // The step is stored even if the preset has changed meanwhile, so switching back can
             // reuse it without another request.
-            CollectionHelper.QuickSet(pc.Step2Reses, sdata.enroll_start, sdata);
+            DictionaryExtensions.AddOrUpdate(pc.Step2Reses, sdata.enroll_start, sdata);
 
             // Draws only if this preset is still the selected one. Otherwise the stored data waits
             // in the cache.
@@ -346,7 +346,7 @@ namespace RALVEREL
             if (pc == null)
                 return;
 
-            CollectionHelper.QuickSet(pc.Step2Reses, sdata.enroll_start, sdata);
+            DictionaryExtensions.AddOrUpdate(pc.Step2Reses, sdata.enroll_start, sdata);
 
             // Same gate as in Draw_P_Tour_Auto_Payout_Detail_Step2_RES, but the current group is
             // looked up through GetCurGroup_Player.

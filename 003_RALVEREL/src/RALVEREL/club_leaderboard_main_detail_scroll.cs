@@ -69,7 +69,7 @@ namespace RALVEREL
 
                 // Adjusts the view index and page size in place, by reference; the result is
                 // compared with the last request so that an identical one is not sent again.
-                NumberFormatting.uljtonrmuin(ref val_a, ref val_b);
+                NumberFormatting.AdjustPageRange(ref val_a, ref val_b);
 
                 if (_sended_view_index == val_a && val_b == _sended_page_cnt)
                     return;
@@ -239,7 +239,7 @@ namespace RALVEREL
 
                 // Rows are overwritten only when this comparison returns false; only visible
                 // holders are refreshed, and recycled ones get the data in UpdateViewsHolder.
-                if (!ranks[i].IsNotSameAs(ref _lists[val_a]._data, false))
+                if (ranks[i].IsEquivalentTo(ref _lists[val_a]._data, false))
                 {
                     _lists[val_a]._data = ranks[i];
 

@@ -29,7 +29,7 @@ namespace RALVEREL
             _markerBefore.MarkWithStamp(PanelMarker.create);
             // Which popup opens is decided when the permission response arrives, from the stamped
             // marker.
-            NetworkHub.Sender.PkgClubGetMyMemberInfoWithMenuPermisson(_parent.club_no, "p8");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_parent.club_no, "p8");
         }
 
         public void InitPanel()
@@ -47,7 +47,7 @@ namespace RALVEREL
 
         public void SendLiveEventList(int view_idx, int cnt)
         {
-            NetworkHub.Sender.PkgP_Club_Tournament_Create_LB_P(_view_uid, _parent.club_no, view_idx, cnt, _is_create_tab);
+            NetworkHub.Sender.StartTlbManageList(_view_uid, _parent.club_no, view_idx, cnt, _is_create_tab);
         }
         
         /// <summary>
@@ -56,7 +56,7 @@ namespace RALVEREL
         /// </summary>
         public void OnDisable()
         {
-            NetworkHub.Sender.PkgP_Club_Tournament_Create_LB_Win_Close_P(_view_uid, _parent.club_no);
+            NetworkHub.Sender.EndClubTlbManageList(_view_uid, _parent.club_no);
         }
 
         void Awake()
@@ -95,7 +95,7 @@ namespace RALVEREL
             if (_markerBefore.Marked) return;
 
             _markerBefore.MarkWithStamp(PanelMarker.template);
-            NetworkHub.Sender.PkgClubGetMyMemberInfoWithMenuPermisson(_parent.club_no, "p8");
+            NetworkHub.Sender.CheckClubMemberMenuPermission(_parent.club_no, "p8");
         }
 
         public int GetClubNo()

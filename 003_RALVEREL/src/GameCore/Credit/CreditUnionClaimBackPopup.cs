@@ -30,21 +30,21 @@ namespace RALVEREL.Credit {
             base.OnEndShowPopup();
             // The credit check is sent only after the popup has finished showing, so the list is
             // filled once the response arrives.
-            NetworkHub.Sender.ReqCreditRivalryCreditCheck(_clubNo, _clubNoList);
+            NetworkHub.Sender.CheckClubUnionCredit(_clubNo, _clubNoList);
         }
 
         public override bool ShowPopup() {
             // Must be read before the base show runs, because the later credit check sends this
             // list.
-            _clubNoList = _vParam.get("clubNoList") as List<int>;
+            _clubNoList = _vParam.Get("clubNoList") as List<int>;
             return base.ShowPopup();
         }
         
         #endregion
 
         #region 성공 콜백
-        protected override void SendSelectedClubs(ChipValue chipValue) {
-            NetworkHub.Sender.ReqCreditClaimBack(_clubNo,
+        protected override void SendSelectedClubs(StringLongPair chipValue) {
+            NetworkHub.Sender.ClaimBackClubUnion(_clubNo,
                 _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
                 chipValue.LongValue);
             // The send button is locked after the request, so it can't be sent twice in a row.
@@ -76,7 +76,7 @@ namespace RALVEREL.Credit {
 
             // The creator of the club sees an unlimited label instead of the union balance from
             // the response.
-            _unionTotalCreditText.text = Singleton2<ClubSession>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationService>.Instance.Translate("label_club_chip_unlimited") : ChipFormatter.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ChipScale.Auto);
 
             RefreshChipAmounts();
 
@@ -88,7 +88,7 @@ namespace RALVEREL.Credit {
             // Total shown is the keypad amount times the selected club count, since each selected
             // club is reclaimed by the same amount; e.g. 500 chips with 3 clubs selected shows
             // 1,500.
-            _holder._totalChipText.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_total_credit_amount"), ChipFormatter.FormatClubChip(_clubNo, _keypadChip * _holder._panel.GetSelectItemCount(), ChipScale.Auto));
+            _holder._totalChipText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_total_credit_amount"), NumberFormatting.FormatClubChip(_clubNo, _keypadChip * _holder._panel.GetSelectItemCount(), ChipScale.Auto));
         }
         #endregion
 

@@ -106,9 +106,9 @@ namespace RALVEREL.SlotCasino
             closeButton.onClick.RemoveListener(OnClickClose);
         }
         
-        protected override void Activated(CasinoChipPurchaseData source)
+        protected override void onChangeViewModel(CasinoChipPurchaseData source)
         {
-            base.Activated(source);
+            base.onChangeViewModel(source);
 
             // Every tab panel must be a SlotCasinoCompletePanel, or this cast throws. Only the
             // first panel whose name matches is bound.
@@ -128,7 +128,7 @@ namespace RALVEREL.SlotCasino
             // The shop popup message is sent only for a positive amount, with the chip count
             // passed as a string.
             if (_chargedChips > 0)
-                ShopCommands.Sender.qhkpuuvtqmw(global::PopupType.shop_casinochip_popup, _chargedChips.ToString(), 0);
+                NetworkHub.Sender.qhkpuuvtqmw(global::PopupType.shop_casinochip_popup, _chargedChips.ToString(), 0);
         }
     }
 }

@@ -7,11 +7,11 @@ namespace RALVEREL.CyveRel.Avatar
     public class AvatarDefaultPanel : PanelScrollBase_Grid<AvatarSelectPage>
     {
         [SerializeField] private Button _customButton;
-        public override string PanelName => AvatarPanelContentsType.Default.ToString();
+        public override string PanelName => AvatarPageState.Default.ToString();
 
-        protected override void BindData(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
+        protected override void BindRowFields(BindingSet<ViewBase<AvatarSelectPage>, AvatarSelectPage> set)
         {
-            base.BindData(set);
+            base.BindRowFields(set);
             // The custom button is optional. When it is missing or destroyed, only the base
             // bindings are applied.
             if (UnityExtensions.IsValid(_customButton))

@@ -1,20 +1,19 @@
 using RALVEREL.CyveRel.Avatar;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
 namespace RALVEREL.CyveRel.Avatar
 {
-    public class AvatarCustomPanel : PanelBase<AvatarChangeView>
+    public class AvatarCustomPanel : PanelBase<CustomAvatarViewModel>
     {
         /***********************************************
          * Unity Member
          * ********************************************/
         [SerializeField] private Button[] _customButtons;
 
-        protected override void BindCommands(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<AvatarChangeView>, AvatarChangeView> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<CustomAvatarViewModel>, CustomAvatarViewModel> bindingSet)
         {
-            base.BindCommands(bindingSet);
+            base.BindRowFields(bindingSet);
             foreach (var item in _customButtons)
             {
                 // Every custom button binds to the same command, so this binding alone does not
@@ -23,6 +22,6 @@ namespace RALVEREL.CyveRel.Avatar
             }
         }
         
-        public override string PanelName => panelKey.Custom.ToString();
+        public override string PanelName => AvatarPageState.Custom.ToString();
     }
 }

@@ -2,7 +2,6 @@ using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Binding.Converters;
 using Loxodon.Framework.Commands;
-using Loxodon.Framework.Localizations;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -40,7 +39,7 @@ public class AvatarNftPanel : PanelBase<NftAvatarViewModel>
 
 	private BrowserMode _nftAvatarView;
 
-	public override string PanelName => AvatarPanelIds.Nft.ToString();
+	public override string PanelName => AvatarPageState.Nft.ToString();
 
 	public BrowserMode NftAvatarView
 	{
@@ -61,9 +60,9 @@ public class AvatarNftPanel : PanelBase<NftAvatarViewModel>
 		}
 	}
 
-	protected override void BindViews(BindingSet<ViewBase<NftAvatarViewModel>, NftAvatarViewModel> bindingSet)
+	protected override void BindRowFields(BindingSet<ViewBase<NftAvatarViewModel>, NftAvatarViewModel> bindingSet)
 	{
-		base.BindViews(bindingSet);
+		base.BindRowFields(bindingSet);
 		// One-way, so the panel only follows the view model's mode and never writes it back.
 		bindingSet.Bind(this).For((AvatarNftPanel v) => v.NftAvatarView).To((NftAvatarViewModel vm) => vm.NftAvatarView)
 			.OneWay();

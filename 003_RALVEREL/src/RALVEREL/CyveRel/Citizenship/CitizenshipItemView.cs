@@ -51,7 +51,7 @@ namespace RALVEREL.CyveRel.Citizenship
             set
             {
                 _countryCode = value;
-                _flagImage.sprite = NumberFormatting.GetFlagSprite(_countryCode);
+                _flagImage.sprite = RALVEREL.FSMonoSingleton<RALVEREL.SpriteAtlasUGUIManager>.Instance.GetFlagSprite(_countryCode);
                 
                 // If country data has not loaded yet, the flag still updates but the name text
                 // keeps its old value.
@@ -65,7 +65,7 @@ namespace RALVEREL.CyveRel.Citizenship
             }
         }
 
-        protected override void BindItemView(BindingSet<ViewBase<StatusItemView>, StatusItemView> bindingSet)
+        protected override void BindRowFields(BindingSet<ViewBase<StatusItemView>, StatusItemView> bindingSet)
         {
             // All bindings are one-way, so the view never writes selection or state back to the
             // view model.

@@ -5,13 +5,13 @@ namespace RALVEREL.CyveRel.Password.Reset
 	/// <summary>
 	/// reset password popup
 	/// </summary>
-	public class ResetPasswordPopup : FullPopup<IViewModel> 
+	public class ResetPasswordPopup : FullPopup<PasswordChangeViewModel> 
 	{
 		[SerializeField]
 		private ResetPasswordPanel _panel;
 
-		protected override void OnChangedViewModel(IViewModel newViewModel) {
-			base.OnChangedViewModel(newViewModel);
+		protected override void onChangeViewModel(PasswordChangeViewModel newViewModel) {
+			base.onChangeViewModel(newViewModel);
 			_panel.SetViewModel(newViewModel);
         }
 
