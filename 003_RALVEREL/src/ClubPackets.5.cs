@@ -21,7 +21,7 @@ public partial class ClubPackets
 
         public int GameServerNo;
 
-        public GameOptionType game_option;
+        public BetMode game_option;
 
         public TableTypeId SeatIndex;
 
@@ -57,7 +57,7 @@ public partial class ClubPackets
             {
                 return false;
             }
-            // The enum goes on the wire as a single byte, so GameOptionType values above 255 would
+            // The enum goes on the wire as a single byte, so BetMode values above 255 would
             // be truncated.
             if (!tortenia.pk_encoder.write_byte(_wContentStream, (byte)this.game_option))
             {
@@ -173,7 +173,7 @@ public partial class ClubPackets
             {
                 return false;
             }
-            if (!tortenia.pk_encoder.read_byte<GameOptionType>(ref this.game_option, _rRaw, ref _rOffset))
+            if (!tortenia.pk_encoder.read_byte<BetMode>(ref this.game_option, _rRaw, ref _rOffset))
             {
                 return false;
             }
@@ -330,7 +330,7 @@ public partial class ClubPackets
 
         public TableTypeId SeatIndex;
 
-        public GameOptionType game_option;
+        public BetMode game_option;
 
         public ulong min_buyin;
 

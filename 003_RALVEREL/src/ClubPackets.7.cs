@@ -337,7 +337,7 @@ public partial class ClubPackets
         public bool restrict_ip;    //IP 제한 여부
         public bool restrict_gps;   //GPS 제한 여부
 
-        public GameOptionType game_option;                   //게임 옵션(hand for hand등...)
+        public BetMode game_option;                   //게임 옵션(hand for hand등...)
 
         public TimerState lr_state;                         //경품 진행 상태
         public int lr_minute;                 //다음 경품 시간은 lr_minute후에 진행

@@ -15,7 +15,7 @@ public partial class ClubPackets2
         public int table_no;
         public bool is_app_refresh;
         public BettingLimit gameLimitTy;
-        public GameOptionType gameOptionTy;
+        public BetMode gameOptionTy;
         public int blind_option_no;
         public string table_name;
 

@@ -108,7 +108,7 @@ public class HoldemTableViewModel : ContentUnit
     public bool IsChatSending { get; set; }
     public int BlindOptionNo { get; private set; }
     public BettingLimit GameLimit { get; set; }
-    public GameOptionType GameOptionType { get; set; }
+    public BetMode GameOptionType { get; set; }
     public TableState CmdState { get; set; }
     public TableState TableState { get; set; }
     public AiiData AiiData { get; set; }

@@ -391,7 +391,7 @@ public partial class ClubPackets
         public int gameOptionNo;
         public TableTypeId SeatIndex;
         public BettingLimit gameLimitTy;
-        public GameOptionType gameOptionTy;
+        public BetMode gameOptionTy;
         public ulong SmallBlind;
         public ulong BigBlind;
         public ulong ante;

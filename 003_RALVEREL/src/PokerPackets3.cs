@@ -136,7 +136,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public TableTypeId	si_no;//ushort
 		public BettingLimit	gameLimitTy;//byte
-		public GameOptionType	gameOptionTy;//byte
+		public BetMode	gameOptionTy;//byte
 		public long	SBlindChip;
 		public long	BBlindChip;
 		public long	AnteChip;
@@ -233,7 +233,7 @@ public partial class PokerPackets3
 				return false;
 			if(false == read_byte<BettingLimit>(ref gameLimitTy, getbuf, ref sp))
 				return false;
-			if(false == read_byte<GameOptionType>(ref gameOptionTy, getbuf, ref sp))
+			if(false == read_byte<BetMode>(ref gameOptionTy, getbuf, ref sp))
 				return false;
 			if(false == read_long(ref SBlindChip, getbuf, ref sp))
 				return false;

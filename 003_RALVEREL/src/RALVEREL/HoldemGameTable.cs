@@ -3474,7 +3474,7 @@ namespace RALVEREL
             {
                 ShowLoading(false, true);
                 RefreshAllOnResume();
-                _allin_tour_msg.SetActive(GameOptionType.allin == _tableInfo.GameOptionType);
+                _allin_tour_msg.SetActive(BetMode.allin == _tableInfo.GameOptionType);
             }
         }
 
