@@ -131,7 +131,7 @@ public class LocalizationService
     {
         try
         {
-            _selectedTab = _sheet.FindTabBySettingOrder(settingOrder);
+            _selectedTab = _sheet.GetTabBySettingOrder(settingOrder);
             return true;
         }
         catch
@@ -140,7 +140,7 @@ public class LocalizationService
 
         try
         {
-            _selectedTab = _sheet.SelectTabBySettingOrder(_sheet.DefaultTab.Info.SettingOrder);
+            _selectedTab = _sheet.GetTabBySettingOrder(_sheet.DefaultTab.Info.SettingOrder);
             return false;
         }
         catch
@@ -158,7 +158,7 @@ public class LocalizationService
     {
         try
         {
-            _selectedTab = _sheet.FindTabBySettingOrder(settingOrder);
+            _selectedTab = _sheet.GetTabBySettingOrder(settingOrder);
             return false;
         }
         catch
@@ -185,7 +185,7 @@ public class LocalizationService
     {
         try
         {
-            _selectedTab = _sheet.SelectTabBySettingOrder(settingOrder);
+            _selectedTab = _sheet.GetTabBySettingOrder(settingOrder);
             return true;
         }
         catch
@@ -194,7 +194,7 @@ public class LocalizationService
 
         try
         {
-            _selectedTab = _sheet.FindTabBySettingOrder(_sheet.DefaultTab.Info.SettingOrder);
+            _selectedTab = _sheet.GetTabBySettingOrder(_sheet.DefaultTab.Info.SettingOrder);
             return true;
         }
         catch
@@ -215,7 +215,7 @@ public class LocalizationService
 
         // A hit in the selected tab returns false while statement still holds the found text.
         // Callers must read statement, not the return value, to tell this apart from a miss.
-        if (_selectedTab.TryGetStatement_Agreement(key, out statement))
+        if (_selectedTab.TryGetWithEscapedNewline(key, out statement))
             return false;
 
         if (_selectedTab.IsDefault)
@@ -236,13 +236,13 @@ public class LocalizationService
             return true;
         }
 
-        if (_selectedTab.TryGetWithNewlineN(key, out statement))
+        if (_selectedTab.TryGetWithEscapedNewline(key, out statement))
             return true;
 
         if (_selectedTab.IsDefault)
             return true;
 
-        return _sheet.DefaultTab.TryGetStatement_Agreement(key, out statement);
+        return _sheet.DefaultTab.TryGetWithEscapedNewline(key, out statement);
     }
 
     /// <summary>
