@@ -17,7 +17,7 @@ public class ColorEntry
         if (string.IsNullOrWhiteSpace(uiKey))
             return;
 
-        if (ColorPalettes.CsvColor.TryGetValue(string.Format(format, uiKey), out var value) == false)
+        if (ColorPalettes.CsvColor.TryGetColor(string.Format(format, uiKey), out var value) == false)
             return;
 
         _colorString = value;

@@ -9,4 +9,18 @@ public static class DictionaryExtensions
     {
         dictionary[key] = value;
     }
+
+    /// <summary>
+    /// Adds the key only when it is not stored yet and tells whether it did, as Dictionary.TryAdd
+    /// does where the runtime has it.
+    /// </summary>
+    public static bool TryAdd<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key, TValue value)
+    {
+        if (dictionary.ContainsKey(key))
+        {
+            return false;
+        }
+        dictionary.Add(key, value);
+        return true;
+    }
 }

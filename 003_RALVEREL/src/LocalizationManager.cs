@@ -194,7 +194,7 @@ public class LocalizationManager : Singleton2<LocalizationManager>, IConverter<s
         {
             // Reads _model directly, not Model, so this cannot start a load; TryLoadModel calls it
             // mid-load. If the sheet is not ready, the fallback default is 0.
-            int defaultOrder = _model.Sheet.GetDefaultOrder();
+            int defaultOrder = _model.Sheet.DefaultTab.Info.SettingOrder;
             return PrefsStore.GetInt(PlayerPerfsKeySettingIndex, defaultOrder);
         }
         catch

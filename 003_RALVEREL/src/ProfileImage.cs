@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
  using Loxodon.Framework.Binding;
- using Loxodon.Framework.Binding.Proxy;
  using Loxodon.Framework.Interactivity;
 
 using Loxodon.Framework.Observables;
