@@ -77,12 +77,12 @@ public class ClubGameLauncher : WindowViewModel
 
     protected override void OnLayoutTile()
     {
-        _window.TileWindows(_gcProcContainer.GetSortedWithHandle());
+        _window.LayoutChildrenRow(_gcProcContainer.GetSortedWithHandle());
     }
 
     protected override void OnLayoutCascade()
     {
-        _window.CascadeWindows(_gcProcContainer.GetSortedWithHandle());
+        _window.LayoutChildrenStacked(_gcProcContainer.GetSortedWithHandle());
     }
 
     protected override void OnMenuClose()
@@ -226,7 +226,7 @@ public class ClubGameLauncher : WindowViewModel
     {
         // Each table is disposed before its close notice is sent, so the notice goes out while the
         // gc key may still be routable.
-        foreach (TableSession session in _gcProcContainer.GetByProcessId(processId))
+        foreach (TableSession session in _gcProcContainer.RemoveByProcessId(processId))
         {
             Singleton2<TableManager>.Instance.DisposeTableByGcKey(session.GcKey);
             SendPacketToClient(session.GcKey, new PacketIds.CloseInfoNotice());
@@ -263,11 +263,11 @@ public class ClubGameLauncher : WindowViewModel
         if (proc is null)
             return;
 
-        proc.Session?.SetSocketReady();
+        proc.Session?.OnConnected();
 
         // Only connected and login_complete count as live for CheckConnectStatusConnect;
         // connecting does not, so a connect check during a pending connect releases the session.
-        RelayConnectStatus.Set(message.GcKey, ConnectionState2.connected);
+        RelayConnectStatus.AddOrUpdate(message.GcKey, ConnectionState2.connected);
 
         SendPacketToClient(message.GcKey, new LobbyPacketIds.MgcRelayConnected());
     }
@@ -280,7 +280,7 @@ public class ClubGameLauncher : WindowViewModel
             is_close_socket = message.IsCloseSocket,
         });
 
-        RelayConnectStatus.Set(message.GcKey, ConnectionState2.disconnect);
+        RelayConnectStatus.AddOrUpdate(message.GcKey, ConnectionState2.disconnect);
     }
 
     private void OnCreateChannel(PacketIds.CreateChannelRequest packet)
@@ -303,7 +303,7 @@ public class ClubGameLauncher : WindowViewModel
         if (IntPtr.Zero == session.Handle)
             return;
 
-        _pkTransfer.RegisterClientHandle(packet.gc_key, session.Handle);
+        _pkTransfer.RegisterTargetWindow(packet.gc_key, session.Handle);
         // Writes the session back at its index after the handle update, in case the container
         // holds copies rather than references.
         _gcProcContainer.SetAt(index, session);
@@ -430,18 +430,18 @@ public class ClubGameLauncher : WindowViewModel
     private void OnMembershipRequest(PacketIds.MembershipRequest packet)
     {
         Singleton2<PopupManager3>.Instance.SendClosePopup();
-        _window.FocusWindow(ItemFactory.GetMainWindowHandle(ContextProvider.GetCurrentProcessId()));
+        _window.ActivateWindow(ItemFactory.GetNativeHandle(ContextProvider.GetCurrentProcessId()));
     }
 
     private void OnChangeLayout(PacketIds.ChangeLayoutRequest packet)
     {
         if (packet.type == 0)
         {
-            _window.CascadeWindows(_gcProcContainer.GetSortedWithHandle());
+            _window.LayoutChildrenStacked(_gcProcContainer.GetSortedWithHandle());
             return;
         }
 
-        _window.TileWindows(_gcProcContainer.GetSortedWithHandle());
+        _window.LayoutChildrenRow(_gcProcContainer.GetSortedWithHandle());
     }
 
     private void OnCloseRequest(PacketIds.CloseRequest packet)
@@ -461,7 +461,7 @@ public class ClubGameLauncher : WindowViewModel
             return;
         }
 
-        RelayConnectStatus.Set(proc.GCKey, ConnectionState2.connecting);
+        RelayConnectStatus.AddOrUpdate(proc.GCKey, ConnectionState2.connecting);
     }
 
     private void OnRelayDisconnect(LobbyPacketIds.GmcRelayDisConnect packet)
@@ -551,7 +551,7 @@ public class ClubGameLauncher : WindowViewModel
         // it asks the game processes to focus the target by process id.
         if (Focused)
         {
-            _window.FocusWindow(ItemFactory.GetMainWindowHandle(session.ProcessID));
+            _window.ActivateWindow(ItemFactory.GetNativeHandle(session.ProcessID));
             return;
         }
 
@@ -562,13 +562,13 @@ public class ClubGameLauncher : WindowViewModel
     {
         // Only sessions with a window handle are reached; tables still starting miss broadcasts.
         foreach (TableSession session in _gcProcContainer.GetWithHandle())
-            _pkTransfer.SendPackLCServer(session.GcKey, packet, category, protocol, 0, false, DefaultPacketType);
+            _pkTransfer.SendPacket(session.GcKey, packet, category, protocol, 0, false, DefaultPacketType);
     }
 
     public void BroadcastReliablePacket(ushort category, ushort protocol, PacketObject packet)
     {
         foreach (TableSession session in _gcProcContainer.GetWithHandle())
-            _pkTransfer.SendPackLCServerReliable(session.GcKey, packet, category, protocol, 0, true, ReliablePacketType);
+            _pkTransfer.SendPacketToTarget(session.GcKey, packet, category, protocol, 0, true, ReliablePacketType);
     }
 
     public void BroadcastPacket<T>(T packet, bool isSessionKey = false) where T : pk_encoder
@@ -579,7 +579,7 @@ public class ClubGameLauncher : WindowViewModel
         }
 
         foreach (TableSession session in _gcProcContainer.GetWithHandle())
-            _pkTransfer.SendPackLCServer(session.GcKey, packet, isSessionKey);
+            _pkTransfer.SendPacket(session.GcKey, packet, isSessionKey);
     }
 
     public bool SendPacketToClient<T>(long gc_key, T packet, bool isSessionKey = false) where T : pk_encoder
@@ -589,6 +589,6 @@ public class ClubGameLauncher : WindowViewModel
             ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.Packet, NetworkDefinitions.NetworkEvent.LocalSend, StepStatus.Succeeded).SetPacket(packet), false);
         }
 
-        return _pkTransfer.SendPackLCServer(gc_key, packet, isSessionKey);
+        return _pkTransfer.SendPacket(gc_key, packet, isSessionKey);
     }
 }

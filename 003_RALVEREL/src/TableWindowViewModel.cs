@@ -18,7 +18,7 @@ public class TableWindowViewModel : WindowViewModel
   {
     // Exit is requested only once and only for a detached window; an attached window or one
     // already exiting is left alone.
-    if (this._exit || this._window.IsAttached())
+    if (this._exit || this._window.IsMcProcessAlive())
       return;
     this.RequestExit();
   }
@@ -39,7 +39,7 @@ public class TableWindowViewModel : WindowViewModel
     machinePkSngTour.start_time = startTime;
     machinePkSngTour.si_no = tableType;
     this.SendPacket<LobbyPacketIds.GmcShowHoldemLobby>(machinePkSngTour, false);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   private void OnReconnect(
@@ -59,7 +59,7 @@ public class TableWindowViewModel : WindowViewModel
     {
       type = (int) type
     }, true);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   private void OnSmartFocus(PacketIds.SmartFocusRequest packet)
@@ -68,7 +68,7 @@ public class TableWindowViewModel : WindowViewModel
     // whichever process the packet names.
     if (!this.Focused.Value && packet.process_id != ContextProvider.GetProcessId())
       return;
-    this._window.Activate(packet.process_id);
+    this._window.ActivateWindow(packet.process_id);
   }
 
   public TableWindowViewModel(
@@ -80,7 +80,7 @@ public class TableWindowViewModel : WindowViewModel
 
   public void TryRefreshAlt()
   {
-    if (this._exit || this._window.IsAttached())
+    if (this._exit || this._window.IsMcProcessAlive())
       return;
     this.RequestExit();
   }
@@ -91,7 +91,7 @@ public class TableWindowViewModel : WindowViewModel
     HoldemTableViewModel table = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(AppEnvironment.GcKey);
     if (table == null)
       return;
-    table.Session?.OnRelayDisconnected();
+    table.Session?.OnDisconnected();
   }
 
   public void RequestTypeNoWait(int type)
@@ -112,7 +112,7 @@ public class TableWindowViewModel : WindowViewModel
     {
       if (!(tableView is CasinoGameEntry))
         return;
-      this._window.Activate(this._window.MCHandle);
+      this._window.ActivateWindow(this._window.MCHandle);
     }
     else
     {
@@ -130,7 +130,7 @@ public class TableWindowViewModel : WindowViewModel
         machinePkSngTour.start_time = 0L;
         machinePkSngTour.si_no = table.SiNo;
         this.SendPacket<LobbyPacketIds.GmcShowHoldemLobby>(machinePkSngTour, false);
-        this._window.Activate(this._window.MCHandle);
+        this._window.ActivateWindow(this._window.MCHandle);
       }
       else
       {
@@ -147,7 +147,7 @@ public class TableWindowViewModel : WindowViewModel
         machinePkSngTour.satellite_stage = dataInfo.satellite_stage;
         machinePkSngTour.multiday_step = dataInfo.multiday_step;
         this.SendPacket<LobbyPacketIds.GmcShowHoldemLobby>(machinePkSngTour, false);
-        this._window.Activate(this._window.MCHandle);
+        this._window.ActivateWindow(this._window.MCHandle);
       }
     }
   }
@@ -172,7 +172,7 @@ public class TableWindowViewModel : WindowViewModel
 
   private void OnSetNoTopMost(PacketIds.SetNoTopMostRequest packet)
   {
-    this._window.Activate(ContextProvider.GetProcessId());
+    this._window.ActivateWindow(ContextProvider.GetProcessId());
   }
 
   private void OnRelayConnectCheck(LobbyPacketIds.MgcRelayConnectCheckResponse packet)
@@ -190,7 +190,7 @@ public class TableWindowViewModel : WindowViewModel
       return;
     // The session is told first, then the relay connection and location are reported to the server
     // for this table's key.
-    table.Session?.OnRelayConnected();
+    table.Session?.OnConnected();
     NetworkHub.Sender.SendRelayConnected(AppEnvironment.GcKey);
     // Location is reported with a none status and zero coordinates; registration is checked live
     // for the table's tournament number.
@@ -205,7 +205,7 @@ public class TableWindowViewModel : WindowViewModel
       club_no = clubNo,
       union_no = unionNo
     });
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   protected override void SubscribeScreenEvents()
@@ -217,7 +217,7 @@ public class TableWindowViewModel : WindowViewModel
   public void SendMembershipRequest()
   {
     this.SendPacket<PacketIds.MembershipRequest>(new PacketIds.MembershipRequest(), false);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   /// <summary>
@@ -241,7 +241,7 @@ public class TableWindowViewModel : WindowViewModel
   protected override void OnMenuClose()
   {
     IPooledTableView tableView;
-    if (!Singleton2<TableManager>.Instance.TryGetTable(AppEnvironment.GcKey, out tableView))
+    if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey(AppEnvironment.GcKey, out tableView))
       return;
     tableView.Release();
   }
@@ -249,7 +249,7 @@ public class TableWindowViewModel : WindowViewModel
   public void SendHeartbeat()
   {
     this.SendPacket<PacketIds.GameSettingRequest>(new PacketIds.GameSettingRequest(), false);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   public void RequestType(KycPopupType type)
@@ -258,7 +258,7 @@ public class TableWindowViewModel : WindowViewModel
     {
       type = (int) type
     });
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   public void SendClubDetailRequest()
@@ -271,7 +271,7 @@ public class TableWindowViewModel : WindowViewModel
       club_no = table.ClubNo,
       union_no = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(table.ClubNo)
     }, true);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   public override bool Open(ArgumentPayload args)
@@ -285,7 +285,7 @@ public class TableWindowViewModel : WindowViewModel
       return false;
     // Packets sent through SendPacket go to this GcKey, so this registration must happen before
     // anything is sent.
-    this._pkTransfer.RegisterWindow(AppEnvironment.GcKey, mcHandle);
+    this._pkTransfer.RegisterTargetWindow(AppEnvironment.GcKey, mcHandle);
     return true;
   }
 
@@ -294,7 +294,7 @@ public class TableWindowViewModel : WindowViewModel
     // The window is hidden first; an attached window asks for close with this process id, and a
     // detached one exits directly.
     this._window.Hide();
-    if (this._window.IsAttached())
+    if (this._window.IsMcProcessAlive())
       this.SendPacket<PacketIds.CloseRequest>(new PacketIds.CloseRequest()
       {
         process_id = ContextProvider.GetProcessId()
@@ -305,7 +305,7 @@ public class TableWindowViewModel : WindowViewModel
 
   public void TryRefresh()
   {
-    if (this._exit || this._window.IsAttached())
+    if (this._exit || this._window.IsMcProcessAlive())
       return;
     this.RequestExit();
   }
@@ -322,7 +322,7 @@ public class TableWindowViewModel : WindowViewModel
       club_no = table.ClubNo,
       union_no = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(table.ClubNo)
     }, false);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   private void OnTourDataInfo(TournamentPackets.P_TGM_Tour_Data_Info packet) => this.UpdateTitle();
@@ -362,7 +362,7 @@ public class TableWindowViewModel : WindowViewModel
 
   public void TryRefreshNoWait()
   {
-    if (this._exit || this._window.IsAttached())
+    if (this._exit || this._window.IsMcProcessAlive())
       return;
     this.RequestExit();
   }
@@ -394,7 +394,7 @@ public class TableWindowViewModel : WindowViewModel
   {
     if (ProjectExtensions.ShouldLog((pk_encoder) packet))
       ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.Packet, NetworkDefinitions.NetworkEvent.LocalSend, StepStatus.Succeeded).SetPacket((object) packet), false);
-    return this._pkTransfer.Send(AppEnvironment.GcKey, (pk_encoder) packet, wait);
+    return this._pkTransfer.SendPacket(AppEnvironment.GcKey, (pk_encoder) packet, wait);
   }
 
   public void SendClubDetailRequestWait()
@@ -407,7 +407,7 @@ public class TableWindowViewModel : WindowViewModel
       club_no = table.ClubNo,
       union_no = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(table.ClubNo)
     }, true);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   public void SendClubSelectionWait(int clubNo)
@@ -418,7 +418,7 @@ public class TableWindowViewModel : WindowViewModel
       club_no = clubNo,
       union_no = unionNo
     }, true);
-    this._window.Activate(this._window.MCHandle);
+    this._window.ActivateWindow(this._window.MCHandle);
   }
 
   public void SendTypeRequest(int type)
