@@ -3,7 +3,8 @@ using RALVEREL;
 
 /// <summary>
 /// Inbox popup model: the system, club and ticket lists of a club, the system message detail, and
-/// the club's inbox badges, which are the club's notification flags themselves.
+/// the club's inbox badges, which are the club's notification flags themselves. A system message's
+/// detail, asked by clicking the message, opens the detail panel when it arrives.
 /// </summary>
 public class PanelRegistry : PanelHostBase<PanelRegistry.PanelKind>
 {
@@ -37,6 +38,15 @@ public class PanelRegistry : PanelHostBase<PanelRegistry.PanelKind>
         IsTicketNotification = notification.IsInboxTicket;
 
         SelectPanelName = PanelKind.System.ToString();
+        _socketSubscriber.Subscribe<ProfileMessages.P_Inbox_System_Detail_RES>(OnSystemDetail);
+    }
+
+    private void OnSystemDetail(ProfileMessages.P_Inbox_System_Detail_RES res)
+    {
+        if ((int)res.err_cd == 0)
+        {
+            SelectPanelName = PanelKind.SystemDetail.ToString();
+        }
     }
 
     protected override void UnsubscribeAll()

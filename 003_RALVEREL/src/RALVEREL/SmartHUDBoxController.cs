@@ -55,7 +55,7 @@ namespace RALVEREL
         public void ShowSeatBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
-            boxVM.UpdatePlayerInfo(eventData);
+            boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
@@ -100,7 +100,7 @@ namespace RALVEREL
         public void ShowDealerBox(int index, PlayerProfile profile, ITextFormatter eventData)
         {
             var boxVM = _tableVm.SmartHudBoxContainer.GetBoxVM(profile);
-            boxVM.UpdatePlayerInfo(eventData);
+            boxVM.SetPlayerInfo(eventData);
             _boxes[index].SetViewModel(boxVM);
             _boxes[index].Show();
         }
