@@ -64,7 +64,7 @@ public class AppLifecycle : Singleton2<AppLifecycle>
         }
         else
         {
-            _securityLifeCycle = new DefaultSecurityNoneWindowLifeCycle();
+            _securityLifeCycle = new LokiKillSwitch();
         }
         _securityLifeCycle.PrepareKill();
     }

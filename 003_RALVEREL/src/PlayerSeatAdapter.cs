@@ -8,7 +8,7 @@ public class PlayerSeatAdapter : ISeatProvider
 {
 	private PlayerSeatController _playerSeatController;
 
-	private ISeatTargetFactory _targetFactory;
+	private ISeatFinder _targetFactory;
 
 	public int SeatCount => _playerSeatController.SeatCount;
 

@@ -43,8 +43,8 @@ namespace RALVEREL
             // heightOtherWeight added, e.g. 80 + 120 + 20 = 220.
             UiTextHelpers.SetHeight(thisItemInfo.Root, heightHi + heightLo + (isMe ? 0 : heightOtherWeight));
             
-            thisItemInfo.ItemHi.ShowInfo(hi.Money, (int)EGameAction.Action_To_Head, default, hi.Cards,  hi.HandCardIndexes);
-            thisItemInfo.ItemLo.ShowInfo(lo.Money, (int)EGameAction.Action_To_Hand, default, lo.Cards,  lo.HandCardIndexes);
+            thisItemInfo.ItemHi.ShowInfo(hi.Money, (int)PotPriority.high, default, hi.Cards,  hi.HandCardIndexes);
+            thisItemInfo.ItemLo.ShowInfo(lo.Money, (int)PotPriority.low, default, lo.Cards,  lo.HandCardIndexes);
             
             // Runs after the heights are set so the parent picks up the new root size.
             SyncParentHeight(isMe ? _me.Root.gameObject : _other.Root.gameObject);

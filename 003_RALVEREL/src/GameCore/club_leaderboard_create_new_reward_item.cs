@@ -99,7 +99,7 @@ namespace RALVEREL
             {
                 title = Singleton2<LocalizationManager>.Instance.Translate("label_reward_membership")
                 ,data = member_ship.Select((x) => new FilterInfo.Data { field = DataManager.SendMembership.GetMembershipRewardLabel(x.grade, x.day, false, false) }).ToArray()
-            }, open_idx, UpdateMembership, KeyPadLayout.Dark);
+            }, open_idx, UpdateMembership, ThemeMode.Dark);
         }
 
         public string OnValueChanged_ChipAmount(string value)
@@ -237,7 +237,7 @@ namespace RALVEREL
             // Matches filter entries by the RewardType stored in etc; falls back to the first
             // entry when there is no match.
             var open_idx = GeneralExtensions.NonNegativeOr(GeneralExtensions.FindIndex(filterInfo.data, v => GetClubLeaderboardTypeByItemRewardInfo() == (RewardType)v.etc), 0);
-            Singleton2<PopupManager3>.Instance.ShowFilterPopup(filterInfo, open_idx, UpdateRewardType, KeyPadLayout.Dark);
+            Singleton2<PopupManager3>.Instance.ShowFilterPopup(filterInfo, open_idx, UpdateRewardType, ThemeMode.Dark);
         }
 
         public void OnClickDelete()

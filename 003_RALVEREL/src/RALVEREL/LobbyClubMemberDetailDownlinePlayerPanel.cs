@@ -30,7 +30,7 @@ namespace RALVEREL
 
             _filterButton.onClick.AddListener(() =>
             {
-                Singleton2<PopupManager3>.Instance.ShowFilterPopup(_filterInfo, _selectedIndex, ResetCommand, KeyPadLayout.Dark);
+                Singleton2<PopupManager3>.Instance.ShowFilterPopup(_filterInfo, _selectedIndex, ResetCommand, ThemeMode.Dark);
             });
         }
 

@@ -308,7 +308,7 @@ namespace RALVEREL
                         return new TextFitStyle((IsShortDeckType) ? "Pot" : "All-In");
 
                     // BB presets are in tenths, so 25 is shown as 2.5.
-                    return new NumericDisplay((_presetMultiBB[index] / 10f).ToString(CultureInfo.InvariantCulture));
+                    return new TextFitStyle((_presetMultiBB[index] / 10f).ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -331,7 +331,7 @@ namespace RALVEREL
                     else if (_presetMultiBB[index] == (int)BetKind.all_in)
                         return new TextFitStyle((IsShortDeckType) ? "Pot" : "All-In");
 
-                    return new NumericDisplay((_presetMultiBB[index] / 10f).ToString(CultureInfo.InvariantCulture));
+                    return new TextFitStyle((_presetMultiBB[index] / 10f).ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {

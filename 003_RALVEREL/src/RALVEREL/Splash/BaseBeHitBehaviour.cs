@@ -17,7 +17,7 @@ namespace RALVEREL.Splash
             }
         }
 
-        public override void Play(SplashItemSO item)
+        public override void Play(SplashTransitionRequest item)
         {
             base.Play(item);
             // A new play has not claimed the dim yet, so skipping is blocked until OnPopEnd.

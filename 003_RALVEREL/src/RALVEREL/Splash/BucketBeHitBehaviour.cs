@@ -34,7 +34,7 @@ namespace RALVEREL.Splash
         /// The screen is matched to the splash camera before moving, so the path between _from and
         /// _to is laid out in the matched frame.
         /// </summary>
-        public override void Play(HitData hitData)
+        public override void Play(SplashTransitionRequest hitData)
         {
             base.Play(hitData);
             _matchScreenBehaviour.Match(_dependency.SplashGraphics.Cam);

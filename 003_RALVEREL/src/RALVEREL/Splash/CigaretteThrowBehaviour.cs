@@ -40,7 +40,7 @@ namespace RALVEREL.Splash
             }
         }
 
-        public override void Play(SplashItem launchData)
+        public override void Play(SplashTransitionRequest launchData)
         {
             base.Play(launchData);
 

@@ -13,7 +13,7 @@ namespace RALVEREL.Splash
         [SerializeField]
         private GameObject fromGameObject; // 首次走字動畫
         
-        public override void Play(LaunchInfo launch)
+        public override void Play(SplashTransitionRequest launch)
         {
             base.Play(launch);
             // The intro text object is shown only on the first launch (index 0); later launches

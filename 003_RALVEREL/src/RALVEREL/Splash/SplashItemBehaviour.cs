@@ -26,7 +26,7 @@ namespace RALVEREL.Splash
 
         protected float _currentDuration;
         protected SharedUiHandles _dependency;
-        protected SplashPlaySetting _playSetting;
+        protected SplashTransitionRequest _playSetting;
         protected SplashTarget _from;
         protected SplashTarget _to;
         protected List<InstantSettingKey> _soundTokens = new List<InstantSettingKey>();
@@ -117,7 +117,7 @@ namespace RALVEREL.Splash
             gameObject.SetActive(false);
         }
 
-        public virtual void Play(SplashPlaySetting setting)
+        public virtual void Play(SplashTransitionRequest setting)
         {
             _currentDuration = _duration;
             _playSetting = setting;

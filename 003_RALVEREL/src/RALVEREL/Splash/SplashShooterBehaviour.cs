@@ -24,7 +24,7 @@ namespace RALVEREL.Splash {
             }
         }
         
-        public void Play(int loaderId, int itemId, PlayOptions options) {
+        public void Play(int loaderId, int itemId, SplashTransitionRequest options) {
             _loaderMat[loaderId, itemId].Refresh(options);
         }
 

@@ -22,7 +22,7 @@ namespace RALVEREL.Splash
         private int _currentState;
 
 
-        public override void Play(SplashItem splashItem)
+        public override void Play(SplashTransitionRequest splashItem)
         {
             base.Play(splashItem);
             // Set through the property so the Animator switches to the throw state before movement
