@@ -284,19 +284,19 @@ public class SoundEffectController : ISoundVolumeControl
     #region API
     public void InGameBgm(SoundSetting setting, long fadeTime)
     {
-        _sound.Play(_dict[setting.id], _tableInfo.GCIndex, fadeTime);
+        _sound.StopSoundOne(_dict[setting.id], _tableInfo.GCIndex, fadeTime);
     }
     public long GetEffectDuration(SoundSetting setting)
     {
-        return _sound.PlayOneShot(_dict[setting.id], _tableInfo.GCIndex);
+        return _sound.PlayInfoDataOne(_dict[setting.id], _tableInfo.GCIndex);
     }
     public void SetVolume(SoundSetting setting, long fadeTime)
     {
-        _sound.Play(_dict[setting.id], _tableInfo.GCIndex, fadeTime);
+        _sound.StopSoundOne(_dict[setting.id], _tableInfo.GCIndex, fadeTime);
     }
     public long GetEffectPosition(SoundSetting setting)
     {
-        return _sound.PlayOneShot(_dict[setting.id], _tableInfo.GCIndex);
+        return _sound.PlayInfoDataOne(_dict[setting.id], _tableInfo.GCIndex);
     }
     #endregion
 
@@ -353,14 +353,14 @@ public class SoundEffectController : ISoundVolumeControl
 
     public void SetEffectVolumeAlt(SoundSetting info, long fadeTime)
     {
-        _sound.Play(_dict[info.id], _tableInfo.GCIndex, fadeTime);
+        _sound.StopSoundOne(_dict[info.id], _tableInfo.GCIndex, fadeTime);
     }
 
     public int GetInvalidTokenSecond() { return -1; }
 
     public long GetEffectLength(SoundSetting setting)
     {
-        return _sound.InPlayOneShotV(_dict[setting.id], _tableInfo.GCIndex);
+        return _sound.PlayInfoDataOne(_dict[setting.id], _tableInfo.GCIndex);
     }
 
 
@@ -368,13 +368,13 @@ public class SoundEffectController : ISoundVolumeControl
     {
         foreach (var item in _effects)
         {
-            _sound.Stop(item, _tableInfo.GCIndex);
+            _sound.StopSoundOne(item, _tableInfo.GCIndex);
         }
     }
 
     public void FadeEffect(SoundSetting info, long fadeTime)
     {
-        _sound.PlaySoundInfo(_dict[info.id], _tableInfo.GCIndex, fadeTime);
+        _sound.StopSoundOne(_dict[info.id], _tableInfo.GCIndex, fadeTime);
     }
 
     public int GetInvalidTokenThird() { return -1; }
@@ -385,13 +385,13 @@ public class SoundEffectController : ISoundVolumeControl
     {
         foreach (var item in _effects)
         {
-            _sound.Stop(item, _tableInfo.GCIndex);
+            _sound.StopSoundOne(item, _tableInfo.GCIndex);
         }
     }
 
     public long GetVolume(SoundSetting setting)
     {
-        return _sound.InPlayOneShotV(_dict[setting.id], _tableInfo.GCIndex);
+        return _sound.PlayInfoDataOne(_dict[setting.id], _tableInfo.GCIndex);
     }
 }
 /// <summary>

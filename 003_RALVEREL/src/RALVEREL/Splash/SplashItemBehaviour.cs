@@ -27,8 +27,8 @@ namespace RALVEREL.Splash
         protected float _currentDuration;
         protected SharedUiHandles _dependency;
         protected SplashTransitionRequest _playSetting;
-        protected SplashTarget _from;
-        protected SplashTarget _to;
+        protected IUiTransformHolder _from;
+        protected IUiTransformHolder _to;
         protected List<InstantSettingKey> _soundTokens = new List<InstantSettingKey>();
 
         public bool IsPlaying()
@@ -97,7 +97,7 @@ namespace RALVEREL.Splash
             {
                 // An index out of range throws here and is reported through the handler instead of
                 // breaking the animation.
-                long token = _dependency.Sound.PlaySound(_soundSettings[index]);
+                long token = _dependency.Sound.GetVolume(_soundSettings[index]);
                 // Only valid tokens are kept, so StopSound never tries to stop a sound that failed
                 // to start.
                 if (token != _dependency.Sound.InvalidToken)
@@ -107,7 +107,7 @@ namespace RALVEREL.Splash
             }
             catch
             {
-                _dependency.ExceptionHandler?.Handle(new Exception(string.Format("SoundSetting with index {0} does not exist.", index)));
+                _dependency.ExceptionHandler?.ReportError(new Exception(string.Format("SoundSetting with index {0} does not exist.", index)));
             }
         }
 
@@ -137,11 +137,11 @@ namespace RALVEREL.Splash
         {
             try
             {
-                _dependency.Vibrate.Play(_vibrationSettings[index]);
+                _dependency.Vibrate.ApplyVibration(_vibrationSettings[index]);
             }
             catch
             {
-                _dependency.ExceptionHandler?.Handle(new Exception(string.Format("VibrationSetting with index {0} does not exist.", index)));
+                _dependency.ExceptionHandler?.ReportError(new Exception(string.Format("VibrationSetting with index {0} does not exist.", index)));
             }
         }
 
@@ -162,7 +162,7 @@ namespace RALVEREL.Splash
         {
             foreach (InstantSettingKey token in _soundTokens)
             {
-                _dependency.Sound.StopSound(_soundSettings[token.SettingIndex], token.InstantKey);
+                _dependency.Sound.SetVolume(_soundSettings[token.SettingIndex], token.InstantKey);
             }
         }
 

@@ -12,7 +12,7 @@ namespace RALVEREL.Splash
         [FormerlySerializedAs("bios")]
         [SerializeField] private float angleOffset;
 
-        public void LookAt(SplashTarget source, SplashTarget target)
+        public void LookAt(IUiTransformHolder source, IUiTransformHolder target)
         {
             Vector3 diff = target.Transform.position - source.Transform.position;
             // Only z is replaced, so x and y rotation stay as they were.
