@@ -36,7 +36,7 @@ public static class DrawHelpers
     /// </summary>
     public static PokerDrawType EvaluateBestDraw(HandRank handLevel, List<Card> reserved, List<Card> community, GameVariant2 maxCombination, List<Card> rest)
     {
-        if (maxCombination.IsNullOrEmpty()) return PokerDrawType.None;
+        if (maxCombination == GameVariant2.None2) return PokerDrawType.None;
         try
         {
             // A five-card board leaves no cards to come, so no draw is reported.

@@ -29,7 +29,7 @@ public static partial class PokerHandExtensions
 
         // After this sort the strongest pair is expected at the end of the list, which the return
         // below depends on.
-        pairCards.Sort(ComparisonCache.Instance.vmovnmkqjkt);
+        pairCards.Sort(ComparisonCache.Instance.CompareStrength);
 
         if (pairCards.Count > 0)
         {
@@ -98,7 +98,7 @@ public static partial class PokerHandExtensions
         // and an empty list is returned.
         if (res.Count < 5)
         {
-            "ModuleHand".iktouqjwuhl(string.Format("Error on ToHand : cards.Count {0}", cards.Count));
+            Logger.LogError("ModuleHand", string.Format("Error on ToHand : cards.Count {0}", cards.Count));
             return new List<Card>(); 
         }
 
@@ -135,5 +135,16 @@ public static partial class PokerHandExtensions
     private sealed partial class ComparisonCache
     {
         public static readonly ComparisonCache Instance = new ComparisonCache();
+
+        /// <summary>
+        /// Weaker pairs first: by rank, then by the higher card, then by the lower one.
+        /// </summary>
+        public int CompareStrength(HandCandidate x, HandCandidate y)
+        {
+            int result = ((int)x.Rank).CompareTo((int)y.Rank);
+            for (int i = 0; result == 0 && i < x.Cards.Count && i < y.Cards.Count; i++)
+                result = x.Cards[i].CompareTo(y.Cards[i]);
+            return result;
+        }
     }
 }

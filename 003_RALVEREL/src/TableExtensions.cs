@@ -19,8 +19,8 @@ public static int GetSeatCount(this TableSize tableSize) { switch (tableSize) { 
 /// otherwise Win for the single highest; the rest Lose. Fewer than two bets are left untouched.
 /// Sorting reorders the caller's list in place.
 /// </summary>
-public static void AssignResultTypes(this System.Collections.Generic.List<SeatBet> bets) { if (bets.Count < 2) return; int count = bets.Count; bets.Sort((x, y) => x.Amount.CompareTo(y.Amount)); ushort maxAmount = 0; int maxCount; for (int i = 0; i < count; i++) { if (bets[i].Amount > maxAmount) maxAmount = bets[i].Amount; } if (bets[0].Amount == bets[count - 1].Amount) { foreach (var bet in bets) bet.Type = GameResult.Tie; return; } maxCount = 0; for (int i = 0; i < count; i++) { if (bets[i].Amount == maxAmount) maxCount++; } if (maxCount > 1) { for (int i = 0; i < count; i++) bets[i].Type = bets[i].Amount == maxAmount ? GameResult.Draw : GameResult.Lose; return; }
-for (int i = 0; i < count; i++) bets[i].Type = bets[i].Amount == maxAmount ? GameResult.Win : GameResult.Lose; }
+public static void AssignResultTypes(this System.Collections.Generic.List<SeatBet> bets) { if (bets.Count < 2) return; int count = bets.Count; bets.Sort((x, y) => x.Amount.CompareTo(y.Amount)); ushort maxAmount = 0; int maxCount; for (int i = 0; i < count; i++) { if (bets[i].Amount > maxAmount) maxAmount = bets[i].Amount; } if (bets[0].Amount == bets[count - 1].Amount) { foreach (var bet in bets) bet.Type = GameResult.Tie; return; } maxCount = 0; for (int i = 0; i < count; i++) { if (bets[i].Amount == maxAmount) maxCount++; } if (maxCount > 1) { for (int i = 0; i < count; i++) bets[i].Type = bets[i].Amount == maxAmount ? GameResult.Tie : GameResult.Loss; return; }
+for (int i = 0; i < count; i++) bets[i].Type = bets[i].Amount == maxAmount ? GameResult.Win : GameResult.Loss; }
 /// <summary>
 /// Picks the smallest size that seats playerCount; zero or negative counts map to HeadsUp, anything
 /// above eight to FullRing.

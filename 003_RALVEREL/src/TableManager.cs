@@ -376,7 +376,7 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
         {
             RaiseHoldemLockLists(datas);
 
-            var index = FindTableIndexByNo(ErrorReporter.GetLastTourNo(), ErrorReporter.GetLastTableNo());
+            var index = FindTableIndexByNo(ErrorReporter.GetTourNo(), ErrorReporter.GetTableNo());
             if (-1 != index)
             {
                 RaiseMoveTable(index);

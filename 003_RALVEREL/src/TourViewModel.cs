@@ -14,7 +14,7 @@ public class TourViewModel : PanelViewModel
     public readonly TournamentInfoViewModel Status;
     public int StopBlindsTime { get; set; } = 0;
     public readonly ObsProperty<bool> FinalTable = new ObsProperty<bool>();
-    public readonly ObsProperty<GameFormat> Type = default(GameFormat);
+    public readonly ObsProperty<GameFormat> Type = new ObsProperty<GameFormat>(default(GameFormat));
     public readonly ObsProperty<TableSessionEvent> State = new ObsProperty<TableSessionEvent>();
     public bool IsPublicFinalStage { get; set; } = false;
     public string PublicBrandName { get; set; } = string.Empty;
@@ -71,8 +71,8 @@ public class TourViewModel : PanelViewModel
         // number 0 keeps the defaults.
         if (No != 0)
         {
-            FinalTable = selecteTableInfo.IsFinalTable;
-            Bounty = selecteTableInfo.BountyType;
+            FinalTable.Value = selecteTableInfo.IsFinalTable;
+            Bounty.Value = selecteTableInfo.BountyType;
         }
         
         Status = new TournamentInfoViewModel(tableVm, ContextHelper.GetServiceContainer(), _tableVm.GCKey);
@@ -340,9 +340,9 @@ public class TourViewModel : PanelViewModel
             {
                 switch (DataInfo.satellite_stage)
                 {
-                    case (LevelStage.stage_event):
-                    case (LevelStage.stage_path):
-                    case (LevelStage.stage_qual):
+                    case (LevelStage.stage_1):
+                    case (LevelStage.stage_2):
+                    case (LevelStage.stage_3):
                     case (LevelStage.stage_final):                        
                         // PlayerInfo is not checked for null on this path, so it must already have
                         // been received before a satellite stage is shown.
@@ -443,9 +443,9 @@ public class TourViewModel : PanelViewModel
             {
                 switch (DataInfo.satellite_stage)
                 {
-                    case (LevelStage.stage_event):
-                    case (LevelStage.stage_path):
-                    case (LevelStage.stage_qual):
+                    case (LevelStage.stage_1):
+                    case (LevelStage.stage_2):
+                    case (LevelStage.stage_3):
                     case (LevelStage.stage_final):
                         return NumberFormatting.FormatEntryLabel(
                             PrizeInfo.total_prize_name,
@@ -531,8 +531,8 @@ public class TourViewModel : PanelViewModel
             int order = 0;
             foreach (var b in PrizeListInfo.prize_range_list)
             {
-                if (prizeListAggregation.ContainsKey(b.ty, b.name) == false)
-                    prizeListAggregation.Add(b.ty, b.name, new Pair<int, PrizeEntry>(++order, new PrizeEntry(b)));
+                if (prizeListAggregation.ContainsKey2(b.ty, b.name) == false)
+                    prizeListAggregation.Add2(b.ty, b.name, new Pair<int, PrizeEntry>(++order, new PrizeEntry(b)));
                 else
                     prizeListAggregation[b.ty, b.name].Second.Amount += b.amount * (Math.Abs(b.end_rank - b.rank) + 1);                    
             }
