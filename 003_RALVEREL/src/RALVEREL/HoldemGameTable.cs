@@ -2296,7 +2296,7 @@ namespace RALVEREL
             var multiTableButtons = Singleton2<GameViewRegistry>.Instance.GetMultiTableButtonsValue();
             if (multiTableButtons.IsValid())
             {
-                multiTableButtons.ToggleTableInfoButtons(PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo));
+                multiTableButtons.TournamentButtonActive(PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo));
             }
 
             if (null != _detail_info_popup_btn)
@@ -2391,7 +2391,7 @@ namespace RALVEREL
                 return;
             }
 
-            _tableInfo.Tournament.Status.Refresh();
+            _tableInfo.Tournament.Status.RefreshView();
 
             if (_centerInfo.IsValid())
             {
