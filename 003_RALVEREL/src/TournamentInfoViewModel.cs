@@ -200,12 +200,12 @@ public class TournamentInfoViewModel : PanelViewModel {
                               NumberFormatting.FormatChipsForMode(true, _tableVm.ClubNo, stackInfo.min);
 
         Prize.Shunk.Title.Value = Singleton2<LocalizationManager>.Instance.Translate("label_prize");
-        Prize.Shunk.Content.Value = _tableVm.Tournament.nsqqswovuus();
+        Prize.Shunk.Content.Value = _tableVm.Tournament.BuildTotalPrizeText();
 
-        TotalPrize.Expanded.Content.Value = _tableVm.Tournament.jplwowlwlwj();
+        TotalPrize.Expanded.Content.Value = _tableVm.Tournament.BuildPrizeListText();
 
         PrizeLeft.Shunk.Title.Value = Singleton2<LocalizationManager>.Instance.Translate("label_prize_left");
-        var prizeLeft = _tableVm.Tournament.rijkqituvri();
+        var prizeLeft = _tableVm.Tournament.BuildRemainPrizeText();
         PrizeLeft.Expanded.Content.Value = PrizeLeft.Shunk.Content.Value = string.IsNullOrWhiteSpace(prizeLeft) ? Empty : prizeLeft;
 
         FirstPrize.Shunk.Title.Value = $"{NumberFormatting.ToOrdinalText(1)} {Singleton2<LocalizationManager>.Instance.Translate("label_prize")}";

@@ -108,7 +108,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
         // in place.
         if (_tourData.IsPublic)
         {
-            string bountyText = _tourData.Tournament.GetTotalPrizeText();
+            string bountyText = _tourData.Tournament.BuildTotalPrizeText();
             if (!string.IsNullOrWhiteSpace(bountyText))
                 UiTextHelpers.SetTextTruncated(_prizeInfo, bountyText);
         }
@@ -255,7 +255,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
             _prize2Title.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_1st_prize");
             _prize3Title.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_next_prize");
 
-            UiTextHelpers.SetTextTruncated(_prize1Value, _tourData.Tournament.GetTotalPrizeText());
+            UiTextHelpers.SetTextTruncated(_prize1Value, _tourData.Tournament.BuildTotalPrizeText());
 
             if (_prize != null && _prize.top_3_prizes.TryGetAt(0, out PokerMessages.P_Rank_Prize rankPrize))
                 UiTextHelpers.SetTextTruncated(_prize2Value, _tourData.FormatRankPrize(rankPrize));

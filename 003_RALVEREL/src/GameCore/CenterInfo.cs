@@ -216,13 +216,13 @@ namespace RALVEREL
                         {
                             var item5 =
                                 new InfoLine<InfoKind>(InfoKind.Prize,
-                                    string.Format(LocalizationManager.Instance.Translate("label_table_info_total_prize"), table.Tournament.nsqqswovuus()), true);
+                                    string.Format(LocalizationManager.Instance.Translate("label_table_info_total_prize"), table.Tournament.BuildTotalPrizeText()), true);
                             lines.Add(item5);
                         }
 
                         break;
                     case InfoKind.PrizeLeft:
-                        var text = table.Tournament.rijkqituvri();
+                        var text = table.Tournament.BuildRemainPrizeText();
                         if (!string.IsNullOrWhiteSpace(text))
                         {
                             var item7 = new InfoLine<InfoKind>(InfoKind.PrizeLeft, $"{LocalizationManager.Instance.Translate("label_prize_left")} {text}", true);

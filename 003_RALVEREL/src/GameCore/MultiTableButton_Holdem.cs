@@ -360,7 +360,7 @@ namespace RALVEREL
             string textureName = string.Empty;
             if (NumberFormatting.IsZero(controller.ClubNo))
             {
-                if (controller.Tournament.IsBounty())
+                if (controller.Tournament.HasBounty())
                 {
                     textureName = "ggi_img_MultiTable_Bg_Bounty";
                     _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonBounty);
@@ -381,7 +381,7 @@ namespace RALVEREL
                 textureName = "ggi_img_MultiTable_Bg_Final";
                 _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonFinalStage);
             }
-            else if (controller.Tournament.IsBounty())
+            else if (controller.Tournament.HasBounty())
             {
                 textureName = "ggi_img_MultiTable_Bg_Bounty";
                 _potInfoText.color = ColorPalettes.SOColor.GetEtcColor(ColorTableObject.EtcColorType.MultiButtonBounty);

@@ -569,7 +569,7 @@ namespace RALVEREL
             SetStraddle(_seatInfo?.IsStraddle ?? false);
             // The bounty is shown only at a live table. In reserved and hand-history modes its
             // visibility is left as set during initialization.
-            if(_gameTable!=null) _bounty.SetActive(_gameTable.ViewModel.Tournament.rrtthtjuqkt() && _gameTable.ViewModel.Tournament.IsBountyActivated);
+            if(_gameTable!=null) _bounty.SetActive(_gameTable.ViewModel.Tournament.HasBounty() && _gameTable.ViewModel.Tournament.IsBountyActivated);
             if (_bounty.activeSelf)
             {
                 _bounty.Refresh();
@@ -731,7 +731,7 @@ namespace RALVEREL
 
             _bounty.SetClubNo(tableInfo.ClubNo);
             _bounty.SetGcIndex(tableInfo.GCIndex);
-            _bounty.SetActive(tableInfo.Tournament.rrtthtjuqkt() && tableInfo.Tournament.IsBountyActivated);
+            _bounty.SetActive(tableInfo.Tournament.HasBounty() && tableInfo.Tournament.IsBountyActivated);
         }
 
         

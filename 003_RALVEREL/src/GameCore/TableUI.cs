@@ -51,7 +51,7 @@ namespace RALVEREL
 				{
 					isBrandSeries = true;
 
-					if (viewModel.Tournament.IsBounty())
+					if (viewModel.Tournament.HasBounty())
 					{
 						bgImage = "ggi_Mob_Table_Bounty_Bg_Tournament";
 						tableImage = "ggi_Mob_Table_Bounty";
@@ -133,7 +133,7 @@ namespace RALVEREL
 							tableImage = "ggi_Mob_Table_Final";
 							isFinalTable = true;
                         }
-						else if(viewModel.Tournament.IsBounty())
+						else if(viewModel.Tournament.HasBounty())
 						{
 							bgImage = "ggi_Mob_Table_Bounty_Bg_Tournament";
 							tableImage = "ggi_Mob_Table_Bounty";
@@ -181,7 +181,7 @@ namespace RALVEREL
 				{
 					isBrandSeries = true;
 
-					if (viewModel.Tournament.IsBounty())
+					if (viewModel.Tournament.HasBounty())
 					{
 						bgImage = "ggi_PC_Table_Bounty_Bg_Tournament";
 						tableImage = "ggi_PC_Table_Bounty";
@@ -247,7 +247,7 @@ namespace RALVEREL
 							bgImage = "ggi_PC_Table_Final_BG";
 							tableImage = "ggi_PC_Table_Final";
 						}
-						else if (viewModel.Tournament.IsBounty())
+						else if (viewModel.Tournament.HasBounty())
 						{
 							bgImage = "ggi_PC_Table_Bounty_Bg_Tournament";
 							tableImage = "ggi_PC_Table_Bounty";
