@@ -16,7 +16,7 @@ public class TableFocusController : Singleton2<TableFocusController>
             return false;
         }
 
-        if (table.lotiwjisqlu())
+        if (table.IsSqueezePopupOpen())
         {
             return false;
         }

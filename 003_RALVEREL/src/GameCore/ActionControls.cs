@@ -428,7 +428,7 @@ namespace RALVEREL
         {
             if (null == _ctrlKeypad) { return; }
 
-            _ctrlKeypad.ttilvrtomsl(show);
+            _ctrlKeypad.ShowKeyPad(show);
             if (show)
             {
                 _btnFold.gameObject.SetActive(false);

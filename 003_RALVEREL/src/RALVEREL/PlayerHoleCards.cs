@@ -479,7 +479,7 @@ namespace RALVEREL
             for (int i = 0, count = lists.Count; i < count; ++i)
             {
                 _holeCard[i].Set(lists[i].ToEncoded(), _cardCategory);
-                _holeCard[i].urrshowsqhk(false, Vector3.zero, Vector3.one, _cardTransformList[i]);
+                _holeCard[i].Show(false, Vector3.zero, Vector3.one, _cardTransformList[i]);
             }
         }
 
