@@ -14,7 +14,7 @@ public static class ProtocolHandlers2
         {
             // A missing or paused table ends handling here, so no tournament state or view is
             // touched for that packet.
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -33,7 +33,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -74,7 +74,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -186,7 +186,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -265,7 +265,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -281,7 +281,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -306,7 +306,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -363,7 +363,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -376,7 +376,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -424,7 +424,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }
@@ -448,7 +448,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel tableInfo) || tableInfo.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel tableInfo) || tableInfo.Model.IsSessionActive())
             {
                 return true;
             }
@@ -469,7 +469,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            if (!Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
+            if (!Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out HoldemTableViewModel table) || table.Model.IsSessionActive())
             {
                 return true;
             }

@@ -62,7 +62,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayDetail(info);
+				itemItem.ShowInfo(info);
 			}
 
 			SyncParentHeight(targetObject);
@@ -110,7 +110,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayNotice(info);
+				itemItem.ShowInfo(info);
 			}
 
 			SyncParentHeight(targetObject);
@@ -161,7 +161,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayNotice(info);
+				itemItem.ShowInfo(info);
 			}
 
 			// The height is synced after DisplayNotice so the parent matches the new text.
@@ -186,7 +186,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayNotice(info);
+				itemItem.ShowInfo(info);
 			}
 
 			SyncParentHeight(targetObject);
@@ -210,7 +210,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayNotice(info);
+				itemItem.ShowInfo(info);
 			}
 
 			SyncParentHeight(targetObject);
@@ -259,7 +259,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayNotice(info);
+				itemItem.ShowInfo(info);
 			}
 
 			// The height is synced after DisplayNotice so the parent matches the new text.
@@ -284,7 +284,7 @@ namespace RALVEREL
 
 			if (null != itemItem)
 			{
-				itemItem.DisplayDetail(info);
+				itemItem.ShowInfo(info);
 			}
 
 			SyncParentHeight(targetObject);

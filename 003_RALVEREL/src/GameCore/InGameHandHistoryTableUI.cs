@@ -38,7 +38,7 @@ namespace RALVEREL
             image.DOFade(1f, 0.12f).SetEase(Ease.OutQuad).OnKill(() => image.color = Color.white);
         }
 
-        public void Display(InGameHandHistoryPopup.HandHistoryShowData showData, HandHistoryResult result)
+        public void Display(InGameHandHistoryPopup.HandHistoryShowData showData, HandHistoryLoader result)
         {
             // Defaults are the NLH ring-game art, used when nothing below overrides them.
             bool isPublic = false;

@@ -72,7 +72,7 @@ namespace RALVEREL
             {
                 _boards[i].ApplyActiveFlag(false);
                 _boards[i].ShowCardsFromSecond(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i == max - 0);
-                _boards[i].ShowRabbitHunt(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
+                _boards[i].DisplayRabbit(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
             }
         }
 

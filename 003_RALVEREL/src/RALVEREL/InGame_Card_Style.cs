@@ -50,17 +50,17 @@ namespace RALVEREL
 		public void ShowInfoConcentration(int gameNumber, string deckkey)
 		{
             // Both writes target slot 0, so only the second sprite remains.
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(Get2Card(gameNumber, CardSuit.Heart, SizeMode.Small));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(Get2Card(gameNumber, CardSuit.Heart, SizeMode.SmallNumber));
             _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(GetNormalCard(gameNumber, CardSuit.RedJoker, SizeMode.Basic));
-            _cards_img[5].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Clover, SizeMode.Small));
-            _cards_img[1].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.Clover, SizeMode.Small));
+            _cards_img[5].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Clover, SizeMode.SmallNumber));
+            _cards_img[1].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.Clover, SizeMode.SmallNumber));
         }
 
 		public void ShowInfoMiddle(int gameNumber, string deckkey)
 		{
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(GetTwoCard(gameNumber, CardSuit.Joker, SizeMode.Small));
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(Get2Card(gameNumber, CardSuit.RedJoker, SizeMode.Small));
-            _cards_img[6].sprite = SpriteAtlasUGUIManager.Instance.GetPrizeLeftSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.Small));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(GetTwoCard(gameNumber, CardSuit.Joker, SizeMode.SmallNumber));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(Get2Card(gameNumber, CardSuit.RedJoker, SizeMode.SmallNumber));
+            _cards_img[6].sprite = SpriteAtlasUGUIManager.Instance.GetPrizeLeftSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.SmallNumber));
             // Writes slot 8, so _cards_img needs at least 9 entries.
             _cards_img[8].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.Basic));
         }
@@ -68,18 +68,18 @@ namespace RALVEREL
 		public void ShowDealtCards(int gameNumber, string deckkey)
 		{
             _cards_img[1].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Back, SizeMode.Basic));
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.BlackJoker, SizeMode.Small));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.BlackJoker, SizeMode.SmallNumber));
             // Slot 3 is written twice; the small diamond two is the one that remains.
             _cards_img[3].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Dia, SizeMode.Basic));
-            _cards_img[3].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.Small));
+            _cards_img[3].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.SmallNumber));
         }
 
 		public void ShowHandCards(int gameNumber, string deckkey)
 		{
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetPrizeLeftSprite(GetTwoCard(gameNumber, CardSuit.RedJoker, SizeMode.Small));
-            _cards_img[1].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(Get2Card(gameNumber, CardSuit.BlackJoker, SizeMode.Small));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetPrizeLeftSprite(GetTwoCard(gameNumber, CardSuit.RedJoker, SizeMode.SmallNumber));
+            _cards_img[1].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(Get2Card(gameNumber, CardSuit.BlackJoker, SizeMode.SmallNumber));
             // Slot 4 is written twice; the basic clover two is the one that remains.
-            _cards_img[4].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Clover, SizeMode.Small));
+            _cards_img[4].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Clover, SizeMode.SmallNumber));
             _cards_img[4].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(Get2Card(gameNumber, CardSuit.Clover, SizeMode.Basic));
         }
     }
