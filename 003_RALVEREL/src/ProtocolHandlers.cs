@@ -839,7 +839,7 @@ public static class ProtocolHandlers
 			}
 
 			HoldemTableViewModel find;
-			if (Singleton2<TableManager>.Instance.TryGetTable<HoldemTableViewModel>(packet.gc_key, out find))
+			if (Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(packet.gc_key, out find))
 			{
 				foreach (ClubPackets.P_Profile_Player_Label node in packet.data_list)
 				{
