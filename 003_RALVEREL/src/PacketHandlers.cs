@@ -865,7 +865,7 @@ public static partial class PacketHandlers
 
             if (_pk.noticeTy == TableNoticeType.notice_kick_out)
             {
-                table.Session?.Close(true);
+                table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
 
                 if (UnityExtensions.IsValid(table.View) && UnityExtensions.IsValid(table.View.Splash))
@@ -1072,7 +1072,7 @@ public static partial class PacketHandlers
 
             if (!_pk.process_stage_yn)
             {
-                table.Session?.Close(true);
+                table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(table.GCKey, DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_info"), Singleton2<LocalizationManager>.Instance.Translate("msg_empry_table_watching"), null, null, OnExitTableConfirmed, null, SizeCategory.Small, PopupCode.MustExitTable);
             }
@@ -1430,7 +1430,7 @@ public static partial class PacketHandlers
 
             if (_pk.err_cd != 0)
             {
-                table.Session?.Close(true);
+                table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(table.GCKey, DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_info"), Singleton2<LocalizationManager>.Instance.Translate("msg_table_enter_fail"), null, null, OnEnterFailConfirmed, null, SizeCategory.Small, PopupCode.Common);
             }
@@ -1465,7 +1465,7 @@ public static partial class PacketHandlers
                 return true;
 
             ActionTimerType timeType = _pk.TurnTimeData.timeTy;
-            if (timeType != ActionTimerType.turnWaitTime && timeType != ActionTimerType.turnTimeBank &&
+            if (timeType != ActionTimerType.turnWaitTime && timeType != ActionTimerType.turn_time_bank &&
                 timeType != ActionTimerType.turnTimeBankExtra && timeType != ActionTimerType.turnLockWaitTime)
                 return true;
 
@@ -1518,7 +1518,7 @@ public static partial class PacketHandlers
                 return true;
 
             ActionTimerType timeType = _pk.timeTy;
-            if (timeType == ActionTimerType.turnWaitTime || timeType == ActionTimerType.turnTimeBank ||
+            if (timeType == ActionTimerType.turnWaitTime || timeType == ActionTimerType.turn_time_bank ||
                 timeType == ActionTimerType.turnTimeBankExtra || timeType == ActionTimerType.turnLockWaitTime)
             {
                 foreach (PokerMessages.P_Turn_Time_Data2 data in _pk.datas)
