@@ -67,7 +67,7 @@ public class AvatarSelectPopupViewModel : PanelHostBase<AvatarPageState>
     private void SelectAvatar_ValueChanged(object sender, System.EventArgs e)
     {
         this.Avatar.ProfileImageData.Value = 
-            new ProfileImage(this.SelectAvatar.Value, TicketTier.None);
+            new ProfileImage(this.SelectAvatar.Value, TicketTier.none);
     }
 
 	protected override void OnStart()

@@ -65,33 +65,33 @@ public partial class ClubPackets
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int pos_idx)
 		{
-			if (!tortenia.pk_encoder.read_bool(out this.is_generic_ticket, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_bool(ref this.is_generic_ticket, bytes, ref pos_idx))
 			{
 				return false;
 			}
 			// The name uses the wstring encoding, while ticket_img uses the plain string encoding.
 			// Swapping either one breaks the layout on the other side.
-			if (!tortenia.pk_encoder.read_wstring(out this.name, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_wstring(ref this.name, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_byte<TicketTier>(out this.ticket_membership, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_byte<TicketTier>(ref this.ticket_membership, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int<int>(out this.ticket_cnt, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_int<int>(ref this.ticket_cnt, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_time(out this.expire, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_time(ref this.expire, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_string(out this.ticket_img, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_string(ref this.ticket_img, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_byte<LevelStage>(out this.satl_stage, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_byte<LevelStage>(ref this.satl_stage, bytes, ref pos_idx))
 			{
 				return false;
 			}
@@ -193,23 +193,23 @@ public partial class ClubPackets
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int pos_idx)
 		{
-			if (!tortenia.pk_encoder.read_int<int>(out this.brand_no, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_int<int>(ref this.brand_no, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_wstring(out this.passport_name, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_wstring(ref this.passport_name, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_string(out this.img, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_string(ref this.img, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_byte<CurrencyCode>(out this.curr_symbol, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_byte<CurrencyCode>(ref this.curr_symbol, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_long(out this.passport_amount, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_long(ref this.passport_amount, bytes, ref pos_idx))
 			{
 				return false;
 			}
@@ -335,51 +335,51 @@ public partial class ClubPackets
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int pos_idx)
 		{
-			if (!tortenia.pk_encoder.read_int<int>(out this.live_tour_no, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_int<int>(ref this.live_tour_no, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_wstring(out this.live_tour_name, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_wstring(ref this.live_tour_name, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int<int>(out this.time_zone, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_int<int>(ref this.time_zone, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_string(out this.start_time, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_string(ref this.start_time, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_long(out this.buy_in, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_long(ref this.buy_in, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_long(out this.prize, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_long(ref this.prize, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_byte<CurrencyCode>(out this.curr_symbol, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_byte<CurrencyCode>(ref this.curr_symbol, bytes, ref pos_idx))
 			{
 				return false;
 			}
 			// venue is a wstring, like live_tour_name. start_time and link use the plain string
 			// encoding.
-			if (!tortenia.pk_encoder.read_wstring(out this.venue, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_wstring(ref this.venue, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_bool(out this.reg_yn, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_bool(ref this.reg_yn, bytes, ref pos_idx))
 			{
 				return false;
 			}
 			// reg_dt is a long, but it travels in the time encoding, so it must be written with
 			// write_time.
-			if (!tortenia.pk_encoder.read_time(out this.reg_dt, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_time(ref this.reg_dt, bytes, ref pos_idx))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_string(out this.link, bytes, ref pos_idx))
+			if (!tortenia.pk_encoder.read_string(ref this.link, bytes, ref pos_idx))
 			{
 				return false;
 			}

@@ -88,7 +88,7 @@ public partial class ClubPackets3
 		public int club_no;
 		public long start_time;
 		public long end_time;
-		public TradeType trade_ty;
+		public TransferAction trade_ty;
 		public byte order;
 		public int s_idx;
 		public int page_size;
@@ -247,7 +247,7 @@ public partial class ClubPackets3
 				return false;
 			// trade_ty is one byte on the wire, so the read must stay paired with the (byte) cast
 			// in WriteContent.
-			if(pk_encoder.read_byte<TradeType>(ref trade_ty, buffer, ref offset) == false)
+			if(pk_encoder.read_byte<TransferAction>(ref trade_ty, buffer, ref offset) == false)
 				return false;
 			if(pk_encoder.read_byte<byte>(ref order, buffer, ref offset) == false)
 				return false;
@@ -357,7 +357,7 @@ public partial class ClubPackets3
 				return false;
 			if(pk_encoder.write_time(output, end_time) == false)
 				return false;
-			// Only the low byte of the TradeType value is sent, so enum values must fit in 0-255.
+			// Only the low byte of the TransferAction value is sent, so enum values must fit in 0-255.
 			if(pk_encoder.write_byte(output, (byte)trade_ty) == false)
 				return false;
 			if(pk_encoder.write_byte(output, order) == false)
@@ -483,7 +483,7 @@ public partial class ClubPackets3
 		public short time_zone_minute;
 		public long start_time;
 		public long end_time;
-		public TradeType trade_ty;
+		public TransferAction trade_ty;
 		public byte order;
 		public int s_idx;
 		public int page_size;
@@ -549,7 +549,7 @@ public partial class ClubPackets3
 				return false;
 			if(pk_encoder.read_time(ref end_time, buffer, ref offset) == false)
 				return false;
-			if(pk_encoder.read_byte<TradeType>(ref trade_ty, buffer, ref offset) == false)
+			if(pk_encoder.read_byte<TransferAction>(ref trade_ty, buffer, ref offset) == false)
 				return false;
 			if(pk_encoder.read_byte<byte>(ref order, buffer, ref offset) == false)
 				return false;

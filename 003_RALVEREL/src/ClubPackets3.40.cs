@@ -25,13 +25,13 @@ public partial class ClubPackets3 {
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int idx)
 		{
-			if (!pk_encoder.read_int(out this.err_cd, bytes, ref idx)) return false;
-			if (!pk_encoder.read_int(out this.club_no, bytes, ref idx)) return false;
-			if (!pk_encoder.read_bool(out this.is_apply_all, bytes, ref idx)) return false;
-			if (!pk_encoder.read_int(out this.chip_request_idx, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int(ref this.err_cd, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int(ref this.club_no, bytes, ref idx)) return false;
+			if (!pk_encoder.read_bool(ref this.is_apply_all, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int(ref this.chip_request_idx, bytes, ref idx)) return false;
 			// approve_ty travels as a single byte, so every ReviewDecision value must fit in
 			// 0..255 or the round trip through WriteContent changes it.
-			if (!pk_encoder.read_byte(out this.approve_ty, bytes, ref idx)) return false;
+			if (!pk_encoder.read_byte(ref this.approve_ty, bytes, ref idx)) return false;
 			// Each read advances idx; this final check rejects the packet if the cursor has run
 			// past the end of the buffer.
 			if (bytes.Length < idx) return false;
@@ -58,10 +58,10 @@ public partial class ClubPackets3 {
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int idx)
 		{
-			if (!pk_encoder.read_int(out this.club_no, bytes, ref idx)) return false;
-			if (!pk_encoder.read_bool(out this.is_apply_all, bytes, ref idx)) return false;
-			if (!pk_encoder.read_int(out this.chip_request_idx, bytes, ref idx)) return false;
-			if (!pk_encoder.read_byte(out this.approve_ty, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int(ref this.club_no, bytes, ref idx)) return false;
+			if (!pk_encoder.read_bool(ref this.is_apply_all, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int(ref this.chip_request_idx, bytes, ref idx)) return false;
+			if (!pk_encoder.read_byte(ref this.approve_ty, bytes, ref idx)) return false;
 			if (bytes.Length < idx) return false;
 			return true;
 		}
@@ -83,12 +83,12 @@ public partial class ClubPackets3 {
 		/// </summary>
 		public override bool ReadContent(byte[] bytes, ref int idx)
 		{
-			if (!pk_encoder.read_int(out this.club_no, bytes, ref idx)) return false;
+			if (!pk_encoder.read_int(ref this.club_no, bytes, ref idx)) return false;
 			// req_ty is narrowed to a byte on write, so PaymentType values above 255 would not
 			// survive.
-			if (!pk_encoder.read_byte(out this.req_ty, bytes, ref idx)) return false;
-			if (!pk_encoder.read_long(out this.req_balance, bytes, ref idx)) return false;
-			if (!pk_encoder.read_byte(out this.approve_ty, bytes, ref idx)) return false;
+			if (!pk_encoder.read_byte(ref this.req_ty, bytes, ref idx)) return false;
+			if (!pk_encoder.read_long(ref this.req_balance, bytes, ref idx)) return false;
+			if (!pk_encoder.read_byte(ref this.approve_ty, bytes, ref idx)) return false;
 			if (bytes.Length < idx) return false;
 			return true;
 		}

@@ -13,8 +13,8 @@ public partial class ClubPackets3
         /// Wire layout: int club_no, then the previous and new symbols as one byte each.
         /// </summary>
         public int club_no;
-        public CurrencySymbol relay_prev_symbol;
-        public CurrencySymbol curr_symbol;
+        public CurrencyCode relay_prev_symbol;
+        public CurrencyCode curr_symbol;
 
         public P_Club_Edit_Currency_Symbol_REQ() : base()
         {
@@ -25,7 +25,7 @@ public partial class ClubPackets3
         public override bool WriteContent(ArrayList wbufv3)
         {
             if(!write_int(wbufv3, club_no)) return false;
-            // Each symbol is cast to byte, so CurrencySymbol values above 255 would not survive
+            // Each symbol is cast to byte, so CurrencyCode values above 255 would not survive
             // the round trip.
             if(!write_byte(wbufv3, (byte)relay_prev_symbol)) return false;
             if(!write_byte(wbufv3, (byte)curr_symbol)) return false;
@@ -36,8 +36,8 @@ public partial class ClubPackets3
         {
             if(!read_int<int>(ref club_no, buffer, ref iReadPos)) return false;
             // Reads the byte back into the enum in the same position WriteContent placed it.
-            if(!read_byte<CurrencySymbol>(ref relay_prev_symbol, buffer, ref iReadPos)) return false;
-            if(!read_byte<CurrencySymbol>(ref curr_symbol, buffer, ref iReadPos)) return false;
+            if(!read_byte<CurrencyCode>(ref relay_prev_symbol, buffer, ref iReadPos)) return false;
+            if(!read_byte<CurrencyCode>(ref curr_symbol, buffer, ref iReadPos)) return false;
          
             // Fails when the read position has passed the buffer end.
             if (buffer.Length < iReadPos) return false;

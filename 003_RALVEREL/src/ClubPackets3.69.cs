@@ -159,7 +159,7 @@ public partial class ClubPackets3
 		public Int32 club_no;
 		public Int64 start_time;
 		public Int64 end_time;
-		public TradeType trade_ty;
+		public TransferAction trade_ty;
 		public Byte order;
 		/// <summary>
 		/// s_idx is the starting index of the page and page_size is the number of records asked

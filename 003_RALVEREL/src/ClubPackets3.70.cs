@@ -137,7 +137,7 @@ public partial class ClubPackets3
         public Int64 end_time;
 
         // 검색 거래 종류
-        public TradeType trade_ty;
+        public TransferAction trade_ty;
 
         // 검색 순서
         public byte order;

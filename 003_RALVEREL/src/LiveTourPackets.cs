@@ -6,6 +6,15 @@ public partial class LiveTourPackets
     public LiveTourPackets() { }
 
     /// <summary>
+    /// Logs which read failed and returns false, so that ReadContent can return fail("...").
+    /// </summary>
+    static bool fail(string step)
+    {
+        UnityEngine.Debug.LogWarning(step);
+        return false;
+    }
+
+    /// <summary>
     /// Every id here is built from group 91 plus a sub-number, so ids must stay unique within the
     /// group; two messages sharing a sub-number would be dispatched as the same packet.
     /// </summary>

@@ -63,7 +63,7 @@ public class LocalizationTable
                      {
                          var tableTab = new LocalizationTable2(new ServerTabInfo(keyValue.Key, keyValue.Value), keyValue.Value);
 
-                         if (tableTab.Info.ServerId != LanguageCode.None)
+                         if (tableTab.Info.ServerId != LanguageCode.none)
                          {
                              tabList.Add(tableTab);
                              infoList.Add(tableTab.Info);

@@ -160,7 +160,7 @@ public class NftAvatarViewModel : PanelViewModel
 	{
 		Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_disconnect_wallet"), Singleton2<LocalizationManager>.Instance.Translate("msg_disconnect_wallet"), Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), (YesNoUnknown code, object data) =>
 		{
-			if (code == YesNoUnknown.YES)
+			if (code == YesNoUnknown.Yes)
 			{
 				// The request goes out only on YES; state changes wait for OnDisconnectResponse.
 				NetworkHub.Sender.sruokiqrpkk();

@@ -1465,7 +1465,7 @@ public static partial class PacketHandlers
                 return true;
 
             ActionTimerType timeType = _pk.TurnTimeData.timeTy;
-            if (timeType != ActionTimerType.turnWaitTime && timeType != ActionTimerType.turnTimeBank &&
+            if (timeType != ActionTimerType.turnWaitTime && timeType != ActionTimerType.turn_time_bank &&
                 timeType != ActionTimerType.turnTimeBankExtra && timeType != ActionTimerType.turnLockWaitTime)
                 return true;
 
@@ -1518,7 +1518,7 @@ public static partial class PacketHandlers
                 return true;
 
             ActionTimerType timeType = _pk.timeTy;
-            if (timeType == ActionTimerType.turnWaitTime || timeType == ActionTimerType.turnTimeBank ||
+            if (timeType == ActionTimerType.turnWaitTime || timeType == ActionTimerType.turn_time_bank ||
                 timeType == ActionTimerType.turnTimeBankExtra || timeType == ActionTimerType.turnLockWaitTime)
             {
                 foreach (PokerMessages.P_Turn_Time_Data2 data in _pk.datas)

@@ -114,7 +114,7 @@ public class PopupTest : MonoBehaviour
 		}
 		// Knockout-group variant at rank 13 with a bounty, auto tour registration and a 30-entry
 		// list.
-		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.KO, new TournamentPackets.P_TGM_Reward_NOTI
+		Singleton2<PopupManager3>.Instance.ShowTournamentPrizePopup(table.GetTablePopupController(), viewModel.GCKey, 1, CountryGroup.ko, new TournamentPackets.P_TGM_Reward_NOTI
 		{
 			club_no = 3164,
 			tournament_name = "DUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENTDUMMY TOURNAMENT",

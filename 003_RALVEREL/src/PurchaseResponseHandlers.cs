@@ -393,7 +393,7 @@ public static class PurchaseResponseHandlers
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Upgrade;
 					}
-					else if (MembershipChangeType.NONE == packet.buy_ty)
+					else if (MembershipChangeType.none == packet.buy_ty)
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
@@ -423,7 +423,7 @@ public static class PurchaseResponseHandlers
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Upgrade;
 					}
-					else if (MembershipChangeType.NONE == packet.buy_ty)
+					else if (MembershipChangeType.none == packet.buy_ty)
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
@@ -435,7 +435,7 @@ public static class PurchaseResponseHandlers
 
 				// Only a new purchase or an upgrade changes the active membership right away.
 				// Downgrade reserve and downgrade cancel leave the stored subscription as it is.
-				if (MembershipChangeType.NONE == packet.buy_ty || MembershipChangeType.upgrade == packet.buy_ty)
+				if (MembershipChangeType.none == packet.buy_ty || MembershipChangeType.upgrade == packet.buy_ty)
 				{
 					Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.subscription, packet.SubscriptionPurchase.membership, packet.SubscriptionPurchase.membership_expire, packet.curr_product_id, packet.SubscriptionPurchase.purchased_token, false);
 
@@ -664,7 +664,7 @@ public static class PurchaseResponseHandlers
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Upgrade;
 					}
-					else if (MembershipChangeType.NONE == packet.buy_ty)
+					else if (MembershipChangeType.none == packet.buy_ty)
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
@@ -692,7 +692,7 @@ public static class PurchaseResponseHandlers
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Upgrade;
 					}
-					else if (MembershipChangeType.NONE == packet.buy_ty)
+					else if (MembershipChangeType.none == packet.buy_ty)
 					{
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
@@ -702,7 +702,7 @@ public static class PurchaseResponseHandlers
 					Singleton2<PopupManager3>.Instance.ShowMembershipCompletePopup(packet.Subscription.kyc_proof_of_identity_popup, packet.Subscription.final_ticket_cnt_by_membership_royalty_bonus, packet.Subscription.membership, _type, packet.Subscription.is_reward_casino_chip);
 				}
 
-				if (MembershipChangeType.NONE == packet.buy_ty || MembershipChangeType.upgrade == packet.buy_ty)
+				if (MembershipChangeType.none == packet.buy_ty || MembershipChangeType.upgrade == packet.buy_ty)
 				{
 					Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.subscription, packet.Subscription.membership, packet.Subscription.membership_expire, packet.curr_product_id, packet.Subscription.purchased_token, false);
 

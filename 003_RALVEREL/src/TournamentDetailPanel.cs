@@ -358,7 +358,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.SubField[(int)ShareField.BreakTime].Active = true;
 		this.SubField[(int)ShareField.BreakTime].Text = (this.FixData.IsBreakTime ? Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_break_description") : Singleton2<LocalizationManager>.Instance.Translate("label_mtt_option_not_available"));
 		// Any satellite group above None marks this as a satellite and enables the stage display.
-		this.IsSatellite.Value = (this.FixData.SatelliteGroup > TableGroup.None);
+		this.IsSatellite.Value = (this.FixData.SatelliteGroup > TableGroup.none);
 	}
 
 	/// <summary>
@@ -433,8 +433,8 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		int num = GeneralExtensions.GetDayNumber(this.FixData.MultiDayStep);
 		if (this.ChangeData.TargetTour != null)
 		{
-			this.SubField[(int)ShareField.TargetEvent].Text = ((this.ChangeData.TargetTour.multiday_step != DayStage.None) ? (this.ChangeData.TargetTour.name + " - [" + GeneralExtensions.GetDisplayName(this.ChangeData.TargetTour.multiday_step) + "]") : (this.ChangeData.TargetTour.name ?? ""));
-			if (this.FixData.MultiDayStep == DayStage.None)
+			this.SubField[(int)ShareField.TargetEvent].Text = ((this.ChangeData.TargetTour.multiday_step != DayStage.none) ? (this.ChangeData.TargetTour.name + " - [" + GeneralExtensions.GetDisplayName(this.ChangeData.TargetTour.multiday_step) + "]") : (this.ChangeData.TargetTour.name ?? ""));
+			if (this.FixData.MultiDayStep == DayStage.none)
 			{
 				this.SubField[(int)ShareField.TargetEventDesc].Text = Singleton2<LocalizationManager>.Instance.Translate("msg_sat_info");
 			}
@@ -818,7 +818,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		this.PlayModel.CurrentAnte.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_blinds_ante") + " " + NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.CurrBlindAnte);
 		this.PlayModel.NextAnte.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_blinds_ante") + " " + NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.NextBlindAnte);
-		if (this.FixData.MultiDayStep != DayStage.None && (int)this.FixData.MultiDayBlindEndLevel == this.ChangeData.CurrLevel)
+		if (this.FixData.MultiDayStep != DayStage.none && (int)this.FixData.MultiDayBlindEndLevel == this.ChangeData.CurrLevel)
 		{
 			this.PlayModel.IsShowNextBlind.Value = false;
 			this.PlayModel.Field[TournamentFilterFlags.MultiDayFinal].Active = true;

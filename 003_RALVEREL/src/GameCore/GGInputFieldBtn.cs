@@ -135,8 +135,8 @@ namespace RALVEREL
         {
             // Commas are removed so the club chip amount can go back into a numeric field as plain
             // digits.
-            return NumberFormatting.FormatClubChip(ItemKind.ClubChip, 
-                                  CurrencyCode.None, 
+            return NumberFormatting.FormatClubChip(ItemKind.club_chip, 
+                                  CurrencyCode.none, 
                                   chip).Replace(",", "");
         }
         void Awake()

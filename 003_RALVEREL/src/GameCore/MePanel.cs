@@ -241,7 +241,7 @@ namespace RALVEREL
             Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, Singleton2<LocalizationManager>.Instance.Translate("title_log_out_popup"), Singleton2<LocalizationManager>.Instance.Translate("msg_log_out"),
                 Singleton2<LocalizationManager>.Instance.Translate("btn_log_out"), Singleton2<LocalizationManager>.Instance.Translate("btn_cancel"), delegate (YesNoUnknown returnCode, object a)
                     {
-                        if (returnCode == YesNoUnknown.YES) NetworkHub.Sender.LogOut();
+                        if (returnCode == YesNoUnknown.Yes) NetworkHub.Sender.LogOut();
                     }, null, SizeCategory.Small, PopupCode.Common);
         }
 

@@ -97,7 +97,7 @@ namespace RALVEREL
         /// The panel stays open when the send returns false.
         /// </summary>
         public void OnClickSendEmoji(int idx){
-            bool has_send = NetworkHub.Sender.C2S_REQ_SEND_CHAT(_gcKey, ChatItemKind.EMOJI, _recommand_emoji_pck.datas[idx].ToString());
+            bool has_send = NetworkHub.Sender.C2S_REQ_SEND_CHAT(_gcKey, ChatItemKind.Emoji, _recommand_emoji_pck.datas[idx].ToString());
             if(has_send){
                 Hide();
             }

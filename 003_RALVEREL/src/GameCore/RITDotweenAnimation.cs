@@ -601,7 +601,7 @@ namespace RALVEREL
                 // A win of at least 50 big blinds plays the bigger sound; for example with BB 200,
                 // 10000 or more chips qualifies. A BB of zero or less always uses the normal
                 // sound.
-                var winnerSound = (bb > 0 && totalAmount >= bb * 50) ? SoundService.SoundEvent.winner_jackpot : SoundService.SoundEvent.winner;
+                var winnerSound = (bb > 0 && totalAmount >= bb * 50) ? SoundService.SoundEvent.winner_jackpot : SoundService.SoundEvent.Winner;
                 Singleton2<OptionsManager>.Instance.Sound.Play(
                     winnerSound,
                     tableInfo.GCIndex);

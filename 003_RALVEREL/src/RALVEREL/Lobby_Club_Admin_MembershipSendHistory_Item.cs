@@ -181,7 +181,7 @@ namespace RALVEREL
         private void Set_Send_Data2(short sctid)
         {
             _send_membership_date_text.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(_send_data.time, sctid, true)), sctid);
-            if (MembershipTier.basic == _send_data.user_membership)
+            if (MembershipTier.Basic == _send_data.user_membership)
             {
                 _send_membership_days_text.text = string.Format(Singleton2<LocalizationManager>.Instance.GetLocalizedText("/"), _send_data.day);
                 _membershipImg.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrLogMissing("msg_time_zone_change_completed", "System.Collections.IList");
@@ -200,7 +200,7 @@ namespace RALVEREL
         private void Set_Send_Data3(short sctid)
         {
             _send_membership_date_text.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(_send_data.time, sctid, true)), sctid);
-            if (MembershipTier.platinum == _send_data.user_membership)
+            if (MembershipTier.Platinum == _send_data.user_membership)
             {
                 _send_membership_days_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_color_membership"), _send_data.day);
                 _membershipImg.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", "ggi_icn_memberchip_s");

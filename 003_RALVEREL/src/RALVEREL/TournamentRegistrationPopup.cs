@@ -78,7 +78,7 @@ namespace RALVEREL
             if (_registrationRes == null)
                 return;
             
-            if (MembershipTier.platinum == registrationTournament && ButtonAvailability.disable_by_user_membership == _registrationRes.enable_buyin_ty)
+            if (MembershipTier.Platinum == registrationTournament && ButtonAvailability.disable_by_user_membership == _registrationRes.enable_buyin_ty)
             {
                 long gameCommKey = -1;
                 if (AppEnvironment.IsGameProcess())
