@@ -177,7 +177,7 @@ public class AnalyticsEvents {
 				value = string.Empty;
 			}
 			
-			_dict.AddOrUpdate(key, value);
+			_dict[key] = value;
 			return this;
 		}
 
@@ -193,7 +193,7 @@ public class AnalyticsEvents {
 				value = string.Empty;
 			}
 			
-			_dict.AddOrUpdate(key, value);
+			_dict[key] = value;
 			return this;
 		}
 		

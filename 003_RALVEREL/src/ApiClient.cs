@@ -57,7 +57,7 @@ public static partial class ApiClient
 
     public static Uri GetDomainUri(this ApiDomain domainType)
     {
-        return Domains.GetDomainByType(domainType).ParseUri();
+        return Domains.GetDomainByType(domainType).ToUri();
     }
 
     /// <summary>

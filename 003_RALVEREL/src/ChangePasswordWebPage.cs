@@ -26,7 +26,7 @@ public class ChangePasswordWebPage : WebViewBase
                 break;
             
             default:
-                siteURL = MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl);
+                siteURL = (string)(ApiClient.Domains.ExternalWebUrl);
                 break;
         }
         

@@ -38,7 +38,7 @@ public class DomainList
 			if (_length <= n)
 				return;
 
-			_domains[n] = new MediaLink(MediaLink.ConvertToText(value));
+			_domains[n] = new MediaLink((string)(value));
 		}
 	}
 	#endregion
@@ -52,7 +52,7 @@ public class DomainList
 
 		// This is the only setter that rebuilds through ConvertToUrlText. The other setters use
 		// ConvertToText.
-		_domains[n] = new MediaLink(MediaLink.ConvertToUrlText(domain));
+		_domains[n] = new MediaLink((string)(domain));
 	}
 
 	public MediaLink LookupDomainAt(int n)
@@ -73,7 +73,7 @@ public class DomainList
 		if (_length <= n)
 			return;
 
-		_domains[n] = new MediaLink(MediaLink.ConvertToText(domain));
+		_domains[n] = new MediaLink((string)(domain));
 	}
 
 	public MediaLink GetDomain(int n)
@@ -96,7 +96,7 @@ public class DomainList
 		if (_length <= n)
 			return;
 
-		_domains[n] = new MediaLink(MediaLink.ConvertToText(domain));
+		_domains[n] = new MediaLink((string)(domain));
 	}
 
 	public MediaLink FetchDomainAt(int n)
@@ -117,7 +117,7 @@ public class DomainList
 		if (_length <= n)
 			return;
 
-		_domains[n] = new MediaLink(MediaLink.ConvertToText(domain));
+		_domains[n] = new MediaLink((string)(domain));
 	}
 
 	public MediaLink PeekDomainAt(int n)
@@ -138,7 +138,7 @@ public class DomainList
 		if (_length <= n)
 			return;
 
-		_domains[n] = new MediaLink(MediaLink.ConvertToText(domain));
+		_domains[n] = new MediaLink((string)(domain));
 	}
 
 	public MediaLink ReadDomainAt(int n)

@@ -479,9 +479,9 @@ public class MembershipService : Singleton2<MembershipService>
 			// with no network.
 			RALVEREL.Pair<string, Exception> pair = await CheckInternetConnection();
 
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.WebApi));
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.WebApiV2));
-			errorLogData.TryAddLookupToList(MediaLink.ConvertToText(ApiClient.Domains.Akamai));
+			errorLogData.TryAddLookupToList((string)(ApiClient.Domains.WebApi));
+			errorLogData.TryAddLookupToList((string)(ApiClient.Domains.WebApiV2));
+			errorLogData.TryAddLookupToList((string)(ApiClient.Domains.Akamai));
 
 			// The probe result is stored in get_google.
 			errorLogData.get_google.res_message = pair.First;

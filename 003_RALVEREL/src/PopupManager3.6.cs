@@ -192,7 +192,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         var shopUrl = ApiClient.Domains.ExternalWebUrl;
         // An empty external web URL means there is nowhere to load the shop, so the window is not
         // opened at all.
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(shopUrl)))
+        if (string.IsNullOrEmpty((string)(shopUrl)))
             return;
 
         // One shop window at a time: if a Braintree shop popup already exists, this call does
@@ -202,7 +202,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         
         var buffer = new HSVariant2();
         BundleExtensions.SetPrefabPath(buffer, "Shop/popup_instantiate_fullscreen_braintree_Shop");
-        buffer.SetText("url", MediaLink.ConvertToText(shopUrl));
+        buffer.SetText("url", (string)(shopUrl));
         buffer.SetText("uid", Singleton2<UserAccount>.Instance.GetUserId());
         buffer.SetText("email", Singleton2<UserAccount>.Instance.GetEmail());
         buffer.SetText("title", "SHOP");
@@ -282,7 +282,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     {
         // Same guard as the shop popups: with no external web URL the purchase progress window
         // would have nothing to show.
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl)))
+        if (string.IsNullOrEmpty((string)(ApiClient.Domains.ExternalWebUrl)))
             return;
 
         var buffer = new HSVariant2();
@@ -415,7 +415,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
     public void OpenBraintreeShopAltPopup(string message)
     {
         var shopUrl = ApiClient.Domains.ExternalWebUrl;
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(shopUrl)))
+        if (string.IsNullOrEmpty((string)(shopUrl)))
             return;
 
         if (null != GetPopup(PopupType2.Braintree_Shop, -1L))
@@ -423,7 +423,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         
         var buffer = new HSVariant2();
         BundleExtensions.SetPrefabPath(buffer, "Shop/popup_instantiate_fullscreen_braintree_Shop");
-        buffer.SetText("url", MediaLink.ConvertToText(shopUrl));
+        buffer.SetText("url", (string)(shopUrl));
         buffer.SetText("uid", Singleton2<UserAccount>.Instance.GetUserId());
         buffer.SetText("email", Singleton2<UserAccount>.Instance.GetEmail());
         buffer.SetText("title", "SHOP");
@@ -607,7 +607,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
     public void OpenPurchaseProgressSecondaryPopup(string message)
     {
-        if (string.IsNullOrEmpty(MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl)))
+        if (string.IsNullOrEmpty((string)(ApiClient.Domains.ExternalWebUrl)))
             return;
 
         var buffer = new HSVariant2();

@@ -38,7 +38,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 		var user = new RALVEREL.CBConnectorPopup.UserData();
 		user.uid = Singleton2<UserAccount>.Instance.GetUserId();
 
-		string WebUrl     = MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl);
+		string WebUrl     = (string)(ApiClient.Domains.ExternalWebUrl);
 		// The user id is serialized as compact JSON and then encoded, so it travels as a single
 		// query value.
 		string jsonBase64 = NumberFormatting.EncodeSessionPayload(JsonConvert.SerializeObject(user, Formatting.None));

@@ -22,7 +22,7 @@ public class SignUpWebView : WebViewBase
                 break;
 
             default:
-                host = MediaLink.ConvertToText(ApiClient.Domains.ExternalWebUrl);
+                host = (string)(ApiClient.Domains.ExternalWebUrl);
                 break;
         }
 

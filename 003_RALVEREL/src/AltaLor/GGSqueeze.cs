@@ -481,8 +481,8 @@ namespace AltaLor
 			}
 
 			_obj_hot_spot.SetActive(true);
-			PageOrderHelper.ResetPage(papers[0].Front);
-			PageOrderHelper.DetachPage(papers[0].Back);
+			PageOrderHelper.ShowCanvas(papers[0].Front);
+			PageOrderHelper.HideCanvas(papers[0].Back);
 			papers[0].Front.GetComponent<RectTransform>().pivot = new Vector2(0, 0);
 			papers[0].Front.transform.position = RightPageTransform.transform.position;
 			papers[0].Front.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -683,17 +683,17 @@ namespace AltaLor
 
 			// Detaches both faces and puts them directly under BookPanel, undoing any parenting to
 			// the clipping plane from a previous fold.
-			PageOrderHelper.DetachPage(papers[0].Front);
+			PageOrderHelper.HideCanvas(papers[0].Front);
 			papers[0].Front.transform.SetParent(BookPanel.transform);
-			PageOrderHelper.DetachPage(papers[0].Back);
+			PageOrderHelper.HideCanvas(papers[0].Back);
 			papers[0].Back.transform.SetParent(BookPanel.transform);
 
 			if (hasTransparentPages)
 			{
-				PageOrderHelper.ResetPage(papers[0].Front);
+				PageOrderHelper.ShowCanvas(papers[0].Front);
 				// Sibling index 1 keeps the front face just above the first child of BookPanel.
 				papers[0].Front.transform.SetSiblingIndex(1);
-				PageOrderHelper.CopyRect(RightPageTransform.transform, papers[0].Front.transform);
+				PageOrderHelper.CopyTransform(RightPageTransform.transform, papers[0].Front.transform);
 			}
 		}
 		private void SetTweenLock(bool locked)
@@ -736,7 +736,7 @@ namespace AltaLor
 
 			_img_left = papers[0].Front.GetComponent<Image>();
 			_img_left.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_left.gameObject);
+			PageOrderHelper.ShowCanvas(_img_left.gameObject);
 			_img_left.rectTransform.pivot = new Vector2(0, 0);
 			_img_left.transform.position = RightPageTransform.transform.position;
 			_img_left.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -748,7 +748,7 @@ namespace AltaLor
 
 			_img_right = papers[0].Back.GetComponent<Image>();
 			_img_right.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_right.gameObject);
+			PageOrderHelper.ShowCanvas(_img_right.gameObject);
 			_img_right.rectTransform.pivot = new Vector2(0, 0);
 			_img_right.transform.position = RightPageTransform.transform.position;
 			_img_right.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -779,7 +779,7 @@ namespace AltaLor
 
 			_img_left = papers[0].Front.GetComponent<Image>();
 			_img_left.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_left.gameObject);
+			PageOrderHelper.ShowCanvas(_img_left.gameObject);
 			_img_left.rectTransform.pivot = new Vector2(0, 0);
 			_img_left.transform.position = RightPageTransform.transform.position;
 			_img_left.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -791,7 +791,7 @@ namespace AltaLor
 
 			_img_right = papers[0].Back.GetComponent<Image>();
 			_img_right.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_right.gameObject);
+			PageOrderHelper.ShowCanvas(_img_right.gameObject);
 			_img_right.rectTransform.pivot = new Vector2(0, 0);
 			_img_right.transform.position = RightPageTransform.transform.position;
 			_img_right.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -818,7 +818,7 @@ namespace AltaLor
 
 			_img_left = papers[0].Front.GetComponent<Image>();
 			_img_left.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_left.gameObject);
+			PageOrderHelper.ShowCanvas(_img_left.gameObject);
 			_img_left.rectTransform.pivot = new Vector2(0, 0);
 			_img_left.transform.position = RightPageTransform.transform.position;
 			_img_left.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -831,7 +831,7 @@ namespace AltaLor
 
 			_img_right = papers[0].Back.GetComponent<Image>();
 			_img_right.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_right.gameObject);
+			PageOrderHelper.ShowCanvas(_img_right.gameObject);
 			_img_right.rectTransform.pivot = new Vector2(0, 1);
 			_img_right.transform.position = RightPageTransform.transform.position;
 			_img_right.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -858,7 +858,7 @@ namespace AltaLor
 
 			_img_left = papers[0].Front.GetComponent<Image>();
 			_img_left.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_left.gameObject);
+			PageOrderHelper.ShowCanvas(_img_left.gameObject);
 			_img_left.rectTransform.pivot = new Vector2(0, 0);
 			_img_left.transform.position = RightPageTransform.transform.position;
 			_img_left.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -870,7 +870,7 @@ namespace AltaLor
 
 			_img_right = papers[0].Back.GetComponent<Image>();
 			_img_right.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_right.gameObject);
+			PageOrderHelper.ShowCanvas(_img_right.gameObject);
 			_img_right.rectTransform.pivot = new Vector2(0, 0);
 			_img_right.transform.position = RightPageTransform.transform.position;
 			_img_right.transform.localEulerAngles = new Vector3(0, 0, 0);
@@ -1246,10 +1246,10 @@ namespace AltaLor
 			ClippingPlane.gameObject.SetActive(false);
 			_img_left.gameObject.SetActive(false);
 
-			PageOrderHelper.ResetPage(papers[0].Back);
+			PageOrderHelper.ShowCanvas(papers[0].Back);
 			_img_right = papers[0].Back.GetComponent<Image>();
 			_img_right.transform.SetParent(BookPanel.transform, true);
-			PageOrderHelper.ResetPage(_img_right.gameObject);
+			PageOrderHelper.ShowCanvas(_img_right.gameObject);
 			_img_right.rectTransform.pivot = new Vector2(0, 0);
 			_img_right.transform.position = RightPageTransform.transform.position;
 			_img_right.transform.localScale = new Vector2(1.0f, 1.0f);
@@ -2739,13 +2739,13 @@ namespace AltaLor
 			UpdatePages();
 
 			_img_left = papers[0].Front.GetComponent<Image>();
-			PageOrderHelper.ResetPage(_img_left.gameObject);
+			PageOrderHelper.ShowCanvas(_img_left.gameObject);
 			_img_left.rectTransform.pivot = new Vector2(0, 0);
 			_img_left.transform.position = RightPageTransform.transform.position;
 			_img_left.transform.localEulerAngles = new Vector3(0, 0, 0);
 
 			_img_right = papers[0].Back.GetComponent<Image>();
-			PageOrderHelper.ResetPage(_img_right.gameObject);
+			PageOrderHelper.ShowCanvas(_img_right.gameObject);
 			_img_right.transform.position = RightPageTransform.transform.position;
 			_img_right.transform.localEulerAngles = new Vector3(0, 0, 0);
 			_img_right.GetComponent<UnityEngine.RectTransform>().pivot = new Vector2(0, 1);

@@ -74,16 +74,16 @@ namespace RALVEREL
 
 			// Each GetValue argument is the fallback hex colour used when the palette has no entry
 			// for that brand and slot.
-			_live_title_text.color = colors.TitleText.GetValue("#FFFFFF");
-			_list_start_time_head_text.color = colors.StartDateTitleText.GetValue("#CBC5B6");
-			_list_start_time_text.color = colors.StartDateContentText.GetValue("#E4E4E5");
-			_list_venue_head_text.color = colors.VenueTitleText.GetValue("#CBC5B6");
-			_list_venue_text.color = colors.VenueContentText.GetValue("#E4E4E5");
-			_list_buyin_head_text.color = colors.EligibleTitleText.GetValue("#CBC5B6");
+			_live_title_text.color = colors.TitleText.GetColor("#FFFFFF");
+			_list_start_time_head_text.color = colors.StartDateTitleText.GetColor("#CBC5B6");
+			_list_start_time_text.color = colors.StartDateContentText.GetColor("#E4E4E5");
+			_list_venue_head_text.color = colors.VenueTitleText.GetColor("#CBC5B6");
+			_list_venue_text.color = colors.VenueContentText.GetColor("#E4E4E5");
+			_list_buyin_head_text.color = colors.EligibleTitleText.GetColor("#CBC5B6");
 			if (_info.enable_register)
 			{
 				// 登録可能.
-				_list_buyin_text.color = colors.EligibleValueText.GetValue("#EFC442");
+				_list_buyin_text.color = colors.EligibleValueText.GetColor("#EFC442");
 			}
 			else
 			{
@@ -241,16 +241,16 @@ namespace RALVEREL
 		{
 			PassportPanelColors colors = ColorPalettes.CsvColor.PassportPanels.GetPanel(_info.SecondaryBrand);
 
-			_live_title_text.color = colors.TitleText.GetValue("");
-			_list_start_time_head_text.color = colors.StartDateTitleText.GetValue("Club/popup_instantiate_fullscreen_Club_Grant_ClaimBack");
-			_list_start_time_text.color = colors.StartDateContentText.GetValue("user_no");
-			_list_venue_head_text.color = colors.VenueTitleText.GetValue("TablePopupController");
-			_list_venue_text.color = colors.VenueContentText.GetValue("play_hands");
-			_list_buyin_head_text.color = colors.EligibleTitleText.GetValue("Empty Url");
+			_live_title_text.color = colors.TitleText.GetColor("");
+			_list_start_time_head_text.color = colors.StartDateTitleText.GetColor("Club/popup_instantiate_fullscreen_Club_Grant_ClaimBack");
+			_list_start_time_text.color = colors.StartDateContentText.GetColor("user_no");
+			_list_venue_head_text.color = colors.VenueTitleText.GetColor("TablePopupController");
+			_list_venue_text.color = colors.VenueContentText.GetColor("play_hands");
+			_list_buyin_head_text.color = colors.EligibleTitleText.GetColor("Empty Url");
 			if (_info.enable_register)
 			{
 				// 登録可能.
-				_list_buyin_text.color = colors.EligibleValueText.GetValue("info");
+				_list_buyin_text.color = colors.EligibleValueText.GetColor("info");
 			}
 			else
 			{

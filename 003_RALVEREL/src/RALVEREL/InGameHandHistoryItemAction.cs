@@ -61,7 +61,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.SetActionAndAmount( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -82,7 +82,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.UpdateAction( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -100,7 +100,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.UpdateAction( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -118,7 +118,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.SetActionAndAmount( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -156,7 +156,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.SetActionAndAmount( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -174,7 +174,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.SetActionAndAmount( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -192,7 +192,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.UpdateAction( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -264,7 +264,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.SetActionAndAmount( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -300,7 +300,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.UpdateAction( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }
@@ -318,7 +318,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
     InGame_Hand_History_action_item _historyActionItem = holder.GetComponent<InGame_Hand_History_action_item>();
     if( null != _historyActionItem )
     {
-      _historyActionItem.UpdateAction( betting_text, input_text );
+      _historyActionItem.ShowInfo( betting_text, input_text );
     }
 		SyncParentHeight(holder);
   }

@@ -24,7 +24,7 @@ namespace RALVEREL
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			// The action item component is optional. Without it only visibility and height change.
 			if (null != da)
-				da.SetActionAndAmount(action, amount);
+				da.ShowInfo(action, amount);
 
 			// Resize after the text is set so the parent height matches the new content of the
 			// visible side.
@@ -46,7 +46,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.SetActionAndAmount(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -84,7 +84,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.SetActionAndAmount(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -103,7 +103,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.UpdateAction(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -121,7 +121,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.SetActionAndAmount(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -137,7 +137,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.SetActionAndAmount(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -175,7 +175,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.SetActionAndAmount(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -191,7 +191,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.UpdateAction(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -207,7 +207,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.UpdateAction(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}
@@ -256,7 +256,7 @@ namespace RALVEREL
 			GameObject p = isMine ? _holder._mine_obj : _holder._other_obj;
 			InGame_Hand_History_action_item da = p.GetComponent<InGame_Hand_History_action_item>();
 			if (null != da)
-				da.UpdateAction(action, amount);
+				da.ShowInfo(action, amount);
 
 			SyncParentHeight(p);
 		}

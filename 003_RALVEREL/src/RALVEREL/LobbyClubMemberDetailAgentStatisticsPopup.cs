@@ -425,12 +425,12 @@ namespace RALVEREL
 
             foreach (var itr in inDatas.data_list)
             {
-                _statDict.AddOrUpdate(xGameType, itr.date_type, itr);
+                _statDict.Add2(xGameType, itr.date_type, itr);
 
                 if (!_statTimerDict.TryGetValue(xGameType, itr.date_type, out CooldownTimer xTimer))
                 {
                     xTimer = new CooldownTimer(StatCacheSec, true, true);
-                    _statTimerDict.AddOrUpdate(xGameType, itr.date_type, xTimer);
+                    _statTimerDict.Add2(xGameType, itr.date_type, xTimer);
                 }
 
                 xTimer.RestartNow();

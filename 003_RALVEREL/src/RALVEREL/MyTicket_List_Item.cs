@@ -141,10 +141,10 @@ namespace RALVEREL
                 // GetOrCreate means an unknown image key still yields a colour entry, so the
                 // fields below are read without a null check.
                 var ticketColorInfo = ColorPalettes.CsvColor.Ticket.GetOrCreate(my_ticket.ticket_img);
-                _ticket_expire_title_text.color = ticketColorInfo.ExpireTitleText.FromHexOrDefault(ColorPalettes.Color.DEFAULT_TICKET_ITEM_TITLE_TEXT_COLOR);
-                _ticket_eligibilly_title_text.color = ticketColorInfo.EligibilityTitleText.FromHexOrDefault(ColorPalettes.Color.DEFAULT_TICKET_ITEM_TITLE_TEXT_COLOR);
-                _ticket_expire_text.color = ticketColorInfo.ExpireContentText.FromHexOrDefault(ColorPalettes.Color.DEFAULT_TICKET_ITEM_CONTENT_TEXT_COLOR);
-                _ticket_eligibilly_text.color = ticketColorInfo.EligibilityContentText.FromHexOrDefault(ColorPalettes.Color.DEFAULT_TICKET_ITEM_CONTENT_TEXT_COLOR);
+                _ticket_expire_title_text.color = ticketColorInfo.ExpireTitleText.GetColor(ColorPalettes.Color.DEFAULT_TICKET_ITEM_TITLE_TEXT_COLOR);
+                _ticket_eligibilly_title_text.color = ticketColorInfo.EligibilityTitleText.GetColor(ColorPalettes.Color.DEFAULT_TICKET_ITEM_TITLE_TEXT_COLOR);
+                _ticket_expire_text.color = ticketColorInfo.ExpireContentText.GetColor(ColorPalettes.Color.DEFAULT_TICKET_ITEM_CONTENT_TEXT_COLOR);
+                _ticket_eligibilly_text.color = ticketColorInfo.EligibilityContentText.GetColor(ColorPalettes.Color.DEFAULT_TICKET_ITEM_CONTENT_TEXT_COLOR);
             }
 
             // ticket_img

@@ -54,7 +54,7 @@ namespace RALVEREL
             // This stops an earlier flash so two colour tweens do not fight.
             this._text.DOKill(false);
             this._text.color = this._currentStyle.Error;
-            this._text.DOColor((!GeneralExtensions.IsToday(this._date)) ? this._currentStyle.Default : this._currentStyle.ToDay, 0.5f);
+            this._text.DOColor((!GeneralExtensions.isToday(this._date)) ? this._currentStyle.Default : this._currentStyle.ToDay, 0.5f);
             colors.fadeDuration = fadeDuration;
             this._button.colors = colors;
         }
@@ -86,7 +86,7 @@ namespace RALVEREL
             this._text.DOKill(false);
             UnityEngine.UI.Text text = this._text;
             text.text = this._date.Day.ToString();
-            this._text.color = ((!GeneralExtensions.IsToday(this._date)) ? this._currentStyle.Default : this._currentStyle.ToDay);
+            this._text.color = ((!GeneralExtensions.isToday(this._date)) ? this._currentStyle.Default : this._currentStyle.ToDay);
         }
     }
 }
