@@ -27,4 +27,10 @@ public enum StepStatus
     Failed,
     Info,
     Exception,
+    Retried,
+    Cancelled,
+    TimedOut,
+    Pending,
+    Stopped,
+    Requested,
 }

@@ -29,7 +29,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.AddOrReplace(handler.GetHashCode(), handler);
+                _slots[handler.GetHashCode()] = handler;
             }
         }
     }
@@ -40,7 +40,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.AddOrReplace(handler.GetHashCode(), handler);
+                _slots[handler.GetHashCode()] = handler;
             }
         }
     }
@@ -54,7 +54,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.RemoveIfExists(handler.GetHashCode());
+                _slots.Remove(handler.GetHashCode());
             }
         }
     }
@@ -65,7 +65,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.AddOrReplace(handler.GetHashCode(), handler);
+                _slots[handler.GetHashCode()] = handler;
             }
         }
     }
@@ -249,7 +249,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.RemoveIfExists(handler.GetHashCode());
+                _slots.Remove(handler.GetHashCode());
             }
         }
     }
@@ -307,7 +307,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.AddOrReplace(handler.GetHashCode(), handler);
+                _slots[handler.GetHashCode()] = handler;
             }
         }
     }
@@ -318,7 +318,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.RemoveIfExists(handler.GetHashCode());
+                _slots.Remove(handler.GetHashCode());
             }
         }
     }
@@ -329,7 +329,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.RemoveIfExists(handler.GetHashCode());
+                _slots.Remove(handler.GetHashCode());
             }
         }
     }
@@ -392,7 +392,7 @@ public class NamedSignal
         {
             lock (_lock)
             {
-                _slots.AddOrReplace(handler.GetHashCode(), handler);
+                _slots[handler.GetHashCode()] = handler;
             }
         }
     }

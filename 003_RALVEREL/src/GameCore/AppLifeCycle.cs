@@ -79,7 +79,7 @@ namespace RALVEREL
                         .transform.localScale = Vector3.one;
                 }
 
-                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Succeeded)
+                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, StepStatus.Succeeded)
                 .SetPacket(new RALVEREL.Rum.DeviceInfo
                 {
                     Model = AppQuitter.DeviceModel,
@@ -91,7 +91,7 @@ namespace RALVEREL
             }
             catch(Exception e)
             {
-                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, LogResult.Exception)
+                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Entry, StepStatus.Exception)
                 .AddExceptionDetail(e), true);
                 return false;
             }
@@ -153,7 +153,7 @@ namespace RALVEREL
 
                 ScreenStateChecker.ChangeScene(SceneName.Init);
 
-                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Succeeded)
+                LogService.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, StepStatus.Succeeded)
                 .SetPacket(new RALVEREL.Rum.DeviceInfo 
                 {
                     Model = AppQuitter.DeviceModel,
@@ -166,7 +166,7 @@ namespace RALVEREL
             }
             catch(Exception e)
             {
-                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, LogResult.Exception)
+                LogService.SendRumLog(RALVEREL.Rum.RumLogData.CreateAppCoreEventLog(Lifecycle.LifeCycleKind.LifeCycle, Lifecycle.InitStage.Initialize, StepStatus.Exception)
                 .AddExceptionDetail(e), true);
 
                 ScreenStateChecker.ChangeScene(SceneName.Empty);

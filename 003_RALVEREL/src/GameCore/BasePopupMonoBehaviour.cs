@@ -47,7 +47,7 @@ namespace RALVEREL
         {
             if (gameObject.activeSelf == true)
             {
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded).AddText("Type", PopupType.ToString()), false);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded).AddText("Type", PopupType.ToString()), false);
                 gameObject.SetActive(false);
             }
 
@@ -156,7 +156,7 @@ namespace RALVEREL
 
         public virtual bool ShowPopup()
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded).AddText("Type", PopupType.ToString()), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded).AddText("Type", PopupType.ToString()), false);
             
             if (gameObject.activeSelf == false)
             {

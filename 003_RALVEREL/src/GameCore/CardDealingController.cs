@@ -64,7 +64,7 @@ namespace RALVEREL {
                 if(UnityExtensions.IsValid(at) && !at.IsPlayState()) {
                     // Logs seats that hold cards while their view is not in play state; the
                     // message is added only when the seat has user info.
-                    RumLogData logData = RumLogData.CreateGameLogFromString(SeatRequestKinds.SeatRequestKind.PlayerSeat, "PlayHoleCardDealing", LogResult.Info).AddJsonToken("TableNo", (JToken) tableInfo.TableNo).AddJsonToken("State", (JToken) plvm.State);
+                    RumLogData logData = RumLogData.CreateGameLogFromString(SeatRequestKinds.SeatRequestKind.PlayerSeat, "PlayHoleCardDealing", StepStatus.Info).AddJsonToken("TableNo", (JToken) tableInfo.TableNo).AddJsonToken("State", (JToken) plvm.State);
                     if(plvm.UserInfo != null)
                         logData.SetMessage("PlayerSeat of " + plvm.UserInfo.Id + " was not playing state. So its DisplaySeatType is called.");
                     ProjectExtensions.SendRumLogBatch(logData, false);

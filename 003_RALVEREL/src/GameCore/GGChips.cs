@@ -197,7 +197,7 @@ namespace RALVEREL
 			EventRouter.Register(flag, SignalNames.DisplayChipBB, new NamedSignal.SignalHandler(ChioPotUpdated));
 		}
 
-		private void ChioPotUpdated(PopupParams args)
+		private void ChioPotUpdated(HSVariant2 args)
 		{
 			RefreshBetChip();
 		}

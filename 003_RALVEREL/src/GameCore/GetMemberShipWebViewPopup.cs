@@ -93,7 +93,7 @@ namespace RALVEREL
             try
             {
                 // Sent before anything can throw, so a "Start" log exists even when setup fails.
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Start).AddText("Type", "braintree"), false);
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree"), false);
                 var param = ChipFormatter.BuildMembershipPurchaseQuery(_vParam);
 
                 // The query comes from the same popup parameters that ShowPopup read.
@@ -115,12 +115,12 @@ namespace RALVEREL
                 _webView.OnUrlChanged.AddListener(UrlChanged_callback);
 
                 // "Succeeded" marks that the page loaded, not that a purchase completed.
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Succeeded).AddText("Message", url).AddText("Type", "braintree"), false);
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", url).AddText("Type", "braintree"), false);
             }
             catch (Exception e)
             {
                 // Failures are only logged here; the popup stays open without a working page.
-                LogService.SendRumLog(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, LogResult.Exception).AddExceptionDetail(e).AddText("Type", "braintree"), false);
+                LogService.SendRumLog(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.Click, StepStatus.Exception).AddExceptionDetail(e).AddText("Type", "braintree"), false);
             }
         }
 
@@ -128,7 +128,7 @@ namespace RALVEREL
         {
             try
             {
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, LogResult.Start).AddText("Message", "Type:" + arg.Type + " Url:" + arg.Url).AddText("Type", "braintree"), false);
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, StepStatus.Start).AddText("Message", "Type:" + arg.Type + " Url:" + arg.Url).AddText("Type", "braintree"), false);
                 // A match is a prefix check, so any path or query after the result prefix also
                 // counts as the result page.
                 if (arg.Url.StartsWith(GetResultUrlPrefix()))
@@ -166,7 +166,7 @@ namespace RALVEREL
         {
             try
             {
-                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, LogResult.Start)
+                LogService.SendRumLogNow(RumLogData.CreateInAppLog(ProductType2.Subscription, PurchaseCommand.ProcessPurchase, StepStatus.Start)
                     .AddText("Message", string.Format("level : {0}, message : {1}, source : {2}, line : {3}", arg.Level, arg.Message, arg.Source, arg.Line))
                     .AddText("Type", "braintree"), false);
             }

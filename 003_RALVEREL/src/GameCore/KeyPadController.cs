@@ -43,7 +43,7 @@ namespace RALVEREL
             EventRouter.Register(isActive, SignalNames.DisplayChipBB, OnChangeDisplayType);
         }
 
-        private void OnChangeDisplayType(PopupParams e)
+        private void OnChangeDisplayType(HSVariant2 e)
         {
             UpdateKeypad();
         }

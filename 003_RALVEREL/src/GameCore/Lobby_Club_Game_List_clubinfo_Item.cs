@@ -70,7 +70,7 @@ namespace RALVEREL
         /// <summary>
         /// Refreshes only the chip texts. It does nothing until SetDisp has supplied club data.
         /// </summary>
-        public void OnSignal_Lobby_Club_View(PopupParams args)
+        public void OnSignal_Lobby_Club_View(HSVariant2 args)
 		{
 			if (_clubInfoModel.club_data == null)
 			{
@@ -250,7 +250,7 @@ namespace RALVEREL
 		/// Acts only when the signal's club matches the displayed club. A missing club number reads
 		/// as 0.
 		/// </summary>
-		public void OnSignalClubLeaderboardBtn(PopupParams args)
+		public void OnSignalClubLeaderboardBtn(HSVariant2 args)
         {
             if (_clubInfoModel.club_data == null)
             {
@@ -524,7 +524,7 @@ namespace RALVEREL
 		}
 
 
-		public void OnSignalClubBalance(PopupParams args)
+		public void OnSignalClubBalance(HSVariant2 args)
 		{
 			if (_clubInfoModel.GetClubInfo() == null)
 			{
@@ -573,7 +573,7 @@ namespace RALVEREL
 		/// Updates the player and table counts, then mirrors them into the model so later reads
 		/// match the screen.
 		/// </summary>
-		public void OnSignal_ClubLobbyUpdate_Lobby_Club_View(PopupParams args)
+		public void OnSignal_ClubLobbyUpdate_Lobby_Club_View(HSVariant2 args)
 		{
 			if(args.ContainsKey("update"))
 			{
@@ -604,7 +604,7 @@ namespace RALVEREL
 		/// Replaces the model's image name with the "name" argument and redraws the image, but only
 		/// for the displayed club.
 		/// </summary>
-		public void OnSignalClubImage(PopupParams args)
+		public void OnSignalClubImage(HSVariant2 args)
         {
             if (_clubInfoModel.club_data == null)
             {
@@ -714,7 +714,7 @@ namespace RALVEREL
 			_is_input_change = false;
 		}
 
-		public void OnSignalInsuranceImage(PopupParams args)
+		public void OnSignalInsuranceImage(HSVariant2 args)
         {
 			if (_clubInfoModel.club_data == null)
 			{

@@ -224,7 +224,7 @@ namespace RALVEREL
             // Stores the club last asked for.
             Preferences.SetInt("Club_No", _clubNo);
         }
-        public void OnSignalClubName(PopupParams msg)
+        public void OnSignalClubName(HSVariant2 msg)
         {
             _scroll.RenameClub(ParamReader.GetClubNo(msg, 0));
         }
@@ -318,7 +318,7 @@ namespace RALVEREL
             _isEnableClose = true;
         }
 
-        public void ClubLobbyUpdate_Lobby_Club_View(PopupParams msg)
+        public void ClubLobbyUpdate_Lobby_Club_View(HSVariant2 msg)
         {
             if (msg.ContainsKey("list"))
             {

@@ -83,7 +83,7 @@ namespace RALVEREL
         {
             try
             {
-                RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, LogResult.Start).AddText("Type", "braintree");
+                RumLogData startRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Start).AddText("Type", "braintree");
                 LogService.SendRumLogNow(startRum, false);
 
                 var shopUrl = "";
@@ -130,12 +130,12 @@ namespace RALVEREL
                 _webView.OnPopupUrlChanged.AddListener(CheckBrainTreeResult);
 
                 // The URL is logged with the session key masked.
-                RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, LogResult.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
+                RumLogData endRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.Click, StepStatus.Succeeded).AddText("Message", "url:" + MaskSessionKey(shopUrl)).AddText("Type", "braintree");
                 LogService.SendRumLogNow(endRum, false);
             }
             catch (System.Exception ex)
             {
-                var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
+                var faileRum = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddText("Message", "OnClickDiamondShopOpen").AddExceptionDetail(ex).AddText("Type", "braintree");
                 LogService.SendRumLog(faileRum, false);
             }
         }
@@ -144,7 +144,7 @@ namespace RALVEREL
         {
             try
             {
-                RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
+                RumLogData consumableData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Info).AddText("Message", "type:" + eventArgs.Type + " url:" + MaskSessionKey(eventArgs.Url)).AddText("Type", "braintree");
                 LogService.SendRumLogNow(consumableData, false);
 
                 // Any URL starting with the shop base plus "/braintree_res" ends the checkout; the
@@ -156,7 +156,7 @@ namespace RALVEREL
             }
             catch (System.Exception ex)
             {
-                RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, LogResult.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
+                RumLogData exceptionData = RumLogData.CreateInAppLog(Packets.ProductType2.Consumable, Packets.PurchaseCommand.ProcessPurchase, StepStatus.Exception).AddExceptionDetail(ex).AddText("Type", "braintree");
                 LogService.SendRumLog(exceptionData, false);
 
                 // Even if logging the navigation fails, the popup closes, so the user is not left

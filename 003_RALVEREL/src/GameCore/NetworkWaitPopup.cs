@@ -37,7 +37,7 @@ namespace RALVEREL
         private MessageSubscriber _socketSubscriber = null;
         private void OnEnable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded)
+            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         
@@ -161,7 +161,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
-            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded)
+            LogService.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded)
                                                .AddText("Type", nameof(NetworkWaitPopup)), false);
         }
         

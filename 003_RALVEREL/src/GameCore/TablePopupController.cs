@@ -163,7 +163,7 @@ namespace RALVEREL
         
         
         // 전체화면 팝업을 나타냄
-        public bool OpenPopup(PopupParams name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
+        public bool OpenPopup(HSVariant2 name, WindowLayer controller = WindowLayer.Normal, Action close_callback = null)
         {
             // The layer object becomes the new pop-up's parent, so the layer decides which group
             // of windows it is drawn with.

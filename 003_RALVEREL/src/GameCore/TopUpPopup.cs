@@ -153,7 +153,7 @@ namespace RALVEREL
 		}
 
 		//==============================================================================
-		private void OnClubGetBalance(PopupParams rec)
+		private void OnClubGetBalance(HSVariant2 rec)
 		{
 			if (rec.ContainsKey(@"data"))
 			{

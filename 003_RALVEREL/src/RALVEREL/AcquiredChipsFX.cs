@@ -85,7 +85,7 @@ public class AcquiredChipsFX : UIMonoBehaviour
 		sequence.Join(t);
 	}
 
-	private void OnDisplayChipChanged(PopupParams param)
+	private void OnDisplayChipChanged(HSVariant2 param)
 	{
 		RefreshChipText();
 	}

@@ -103,12 +103,12 @@ namespace RALVEREL
             // Clearing _show lets the next Update activate the overlay again if CanShow still
             // holds.
             _show = false;
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, LogResult.Succeeded).AddText("Type", "LoadingController"), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Close, StepStatus.Succeeded).AddText("Type", "LoadingController"), false);
         }
 
         private void OnEnable()
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, LogResult.Succeeded).AddText("Type", "LoadingController"), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateUiLog(LogEvent.RumCategory.Popup, LogEvent.RumAction.Open, StepStatus.Succeeded).AddText("Type", "LoadingController"), false);
         }
 
         private void Awake()

@@ -116,7 +116,7 @@ namespace RALVEREL
 			HandleListPanelChange(1);
 		}
 
-		private void OnReceiveMsg(PopupParams UIEvent)
+		private void OnReceiveMsg(HSVariant2 UIEvent)
 		{
 			// A hard cast, so a non-null payload of another type throws. Only null is skipped.
 			ClubPackets3.P_Club_Get_Balance_RES p_Club_Get_Balance_RES = (ClubPackets3.P_Club_Get_Balance_RES)UIEvent.Get("data");

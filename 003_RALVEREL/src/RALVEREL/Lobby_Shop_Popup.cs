@@ -120,7 +120,7 @@ namespace RALVEREL
         /// Only a failure notice hides the overlay here; any other purchase notice leaves it to the
         /// timer.
         /// </summary>
-        private void Receive_Buy_Chip(PopupParams noti)
+        private void Receive_Buy_Chip(HSVariant2 noti)
         {
             if (noti.ContainsKey("fail"))
             {
@@ -128,7 +128,7 @@ namespace RALVEREL
             }
         }
 
-        private void Notify_Game_Pause(PopupParams noti)
+        private void Notify_Game_Pause(HSVariant2 noti)
         {
             // Reads the "puase" key as written; the overlay hides when that flag is not true.
             if (!noti.IsTrue("puase"))

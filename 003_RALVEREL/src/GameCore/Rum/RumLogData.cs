@@ -309,22 +309,22 @@ namespace RALVEREL.Rum
             }
         }
 
-        public static RumLogData CreateWebViewLog(WebViewBackend kind, WebSignUpHost.WebViewEvent eventName, LogResult state = LogResult.Info)
+        public static RumLogData CreateWebViewLog(WebViewBackend kind, WebSignUpHost.WebViewEvent eventName, StepStatus state = StepStatus.Info)
         {
             return new RumLogData(LogCategory.WebView, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateAssetLog(AssetDefinitions.AssetLoaderType kind, AssetDefinitions.LoadStage eventName, LogResult state)
+        public static RumLogData CreateAssetLog(AssetDefinitions.AssetLoaderType kind, AssetDefinitions.LoadStage eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Asset, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateEctEventLog(LoginSupport.LoginMode kind, LoginSupport.LoginStage eventName, LogResult state)
+        public static RumLogData CreateEctEventLog(LoginSupport.LoginMode kind, LoginSupport.LoginStage eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Ect, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateLoginLog(LoginSupport.LoginMode kind, LoginSupport.LoginStage eventName, LogResult state)
+        public static RumLogData CreateLoginLog(LoginSupport.LoginMode kind, LoginSupport.LoginStage eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Login, kind.ToString(), eventName.ToString(), state.ToString());
         }
@@ -338,84 +338,84 @@ namespace RALVEREL.Rum
                     .AddText("Type", typeName);
         }
 
-        public static RumLogData CreateSocketEventLog(NetworkDefinitions.NetworkChannel kind, NetworkDefinitions.NetworkEvent eventName, LogResult state)
+        public static RumLogData CreateSocketEventLog(NetworkDefinitions.NetworkChannel kind, NetworkDefinitions.NetworkEvent eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Socket, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateInAppTraceLog(NetworkDefinitions.NetworkChannel kind, NetworkDefinitions.NetworkEvent eventName, LogResult state)
+        public static RumLogData CreateInAppTraceLog(NetworkDefinitions.NetworkChannel kind, NetworkDefinitions.NetworkEvent eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.InApp, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateApiLog(FeatureGroups.FeatureFlag minorType, FeatureGroups.RequestMethod eventName, LogResult state)
+        public static RumLogData CreateApiLog(FeatureGroups.FeatureFlag minorType, FeatureGroups.RequestMethod eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Api, minorType.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateHttpLog(FeatureGroups.RequestMethod eventName, LogResult state)
+        public static RumLogData CreateHttpLog(FeatureGroups.RequestMethod eventName, StepStatus state)
         {
             // MinorType is always the name of FeatureFlag.Api.
             return new RumLogData(LogCategory.Http, FeatureGroups.FeatureFlag.Api.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateHttpLogForUrl(Affix minorType, FeatureGroups.RequestMethod eventName, LogResult state)
+        public static RumLogData CreateHttpLogForUrl(Affix minorType, FeatureGroups.RequestMethod eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Http, minorType, eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateHttpRequestLog(FeatureGroups.FeatureFlag kind, FeatureGroups.RequestMethod eventName, LogResult state)
+        public static RumLogData CreateHttpRequestLog(FeatureGroups.FeatureFlag kind, FeatureGroups.RequestMethod eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Http, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateInAppUiLog(LogEvent.RumCategory kind, LogEvent.RumAction eventName, LogResult state)
+        public static RumLogData CreateInAppUiLog(LogEvent.RumCategory kind, LogEvent.RumAction eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.InApp, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateUiLog(LogEvent.RumCategory kind, LogEvent.RumAction eventName, LogResult state)
+        public static RumLogData CreateUiLog(LogEvent.RumCategory kind, LogEvent.RumAction eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.UI, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateEctLog(Diagnostics2.LogLevel kind, Diagnostics2.ReservedKind eventName, LogResult state = LogResult.None)
+        public static RumLogData CreateEctLog(Diagnostics2.LogLevel kind, Diagnostics2.ReservedKind eventName, StepStatus state = StepStatus.None)
         {
             return new RumLogData(LogCategory.Ect, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateInAppEventLog(FeatureGroups.FeatureFlag kind, FeatureGroups.RequestMethod eventName, LogResult state)
+        public static RumLogData CreateInAppEventLog(FeatureGroups.FeatureFlag kind, FeatureGroups.RequestMethod eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.InApp, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateUiLog(FeatureGroups.FeatureFlag minorType, FeatureGroups.RequestMethod eventName, LogResult state)
+        public static RumLogData CreateUiLog(FeatureGroups.FeatureFlag minorType, FeatureGroups.RequestMethod eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.UI, minorType.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateAppCoreEventLog(Lifecycle.LifeCycleKind kind, Lifecycle.InitStage eventName, LogResult state)
+        public static RumLogData CreateAppCoreEventLog(Lifecycle.LifeCycleKind kind, Lifecycle.InitStage eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.AppCore, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateGameLogFromString(SeatRequestKinds.SeatRequestKind kind, Affix eventName, LogResult state)
+        public static RumLogData CreateGameLogFromString(SeatRequestKinds.SeatRequestKind kind, Affix eventName, StepStatus state)
         {
             // eventName is used as given. A null value leaves Event out of the JSON.
             return new RumLogData(LogCategory.Game, kind.ToString(), eventName, state.ToString());
         }
 
-        public static RumLogData CreateGameLog(SeatRequestKinds.SeatRequestKind kind, SeatRequestKinds.TableEntryKind eventName, LogResult state)
+        public static RumLogData CreateGameLog(SeatRequestKinds.SeatRequestKind kind, SeatRequestKinds.TableEntryKind eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.Game, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateSlotCasinoLog(LobbyLinks.LinkTarget kind, LobbyLinks.UrlAction eventName, LogResult state)
+        public static RumLogData CreateSlotCasinoLog(LobbyLinks.LinkTarget kind, LobbyLinks.UrlAction eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.SlotCasino, kind.ToString(), eventName.ToString(), state.ToString());
         }
 
-        public static RumLogData CreateInAppLog(Packets.ProductType2 kind, Packets.PurchaseCommand eventName, LogResult state)
+        public static RumLogData CreateInAppLog(Packets.ProductType2 kind, Packets.PurchaseCommand eventName, StepStatus state)
         {
             return new RumLogData(LogCategory.InApp, kind.ToString(), eventName.ToString(), state.ToString());
         }
