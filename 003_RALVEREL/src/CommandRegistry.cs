@@ -11,7 +11,7 @@ public static class CommandRegistry
 {
     public class ConfirmCloseCommand : PacketHandler3<PacketIds.CreateChannelRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             Run();
             return true;
@@ -20,7 +20,7 @@ public static class CommandRegistry
     
     public class LoggedInCommand : PacketHandler3<PacketIds.CloseRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             // Only the main process acts on this packet. Other processes ignore it but still
             // report it as handled.
@@ -34,7 +34,7 @@ public static class CommandRegistry
     
     public class UpdateProfileCommand : PacketHandler3<PacketIds.ProfileUpdateRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             // Nickname and avatar are both taken from the same packet.
             Singleton2<UserAccount>.Instance.UpdateNickname(packet.nickname);
@@ -45,7 +45,7 @@ public static class CommandRegistry
     
     public class DismissCommand : PacketHandler3<PacketIds.SmartFocusGcRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             Run();
             return true;
@@ -54,7 +54,7 @@ public static class CommandRegistry
     
     public class ReloadCommand : PacketHandler3<PacketIds.MembershipRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             Run();
             return true;
@@ -68,7 +68,7 @@ public static class CommandRegistry
             
         }
         
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             Run();
             return true;
@@ -77,7 +77,7 @@ public static class CommandRegistry
     
     public class CloseInfoCommand : PacketHandler3<PacketIds.CloseInfoNotice>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             INetworkClient lounge;
             // Nothing happens when no relay client is available.
@@ -95,7 +95,7 @@ public static class CommandRegistry
         {
         }
 
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             if (AppEnvironment.IsMainProcess())
             {
@@ -108,7 +108,7 @@ public static class CommandRegistry
 
     public class KycVerifyCommand : PacketHandler3<PacketIds.NoticeRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             // Acts only in the main process and only for packet type 0.
             if (AppEnvironment.IsMainProcess() && packet.type == 0)
@@ -131,7 +131,7 @@ public static class CommandRegistry
     
     public class NavigateCommand : PacketHandler3<PacketIds.SmartFocusRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             Run();
             return true;
@@ -140,7 +140,7 @@ public static class CommandRegistry
     
     public class MembershipUpdateCommand : PacketHandler3<PacketIds.SubscriptionUpdateRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             // Every subscription field from the packet is passed through unchanged in a single
             // call.
@@ -152,7 +152,7 @@ public static class CommandRegistry
     
     public class SimpleCloseCommand : PacketHandler3<PacketIds.LoginResponse>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             Run();
             return true;
@@ -161,7 +161,7 @@ public static class CommandRegistry
     
     public class TourInfoCommand : PacketHandler3<PacketIds.GameSettingRequest>
     {
-        protected override bool Execute()
+        protected override bool CanProcess()
         {
             if (AppEnvironment.IsMainProcess())
             {

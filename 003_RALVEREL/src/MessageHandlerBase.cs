@@ -1,4 +1,5 @@
 using System;
+using tortenia;
 using RALVEREL.Rum;
 using Loxodon.Framework.Messaging;
 
