@@ -7,7 +7,7 @@ using RALVEREL;
 public class DLinkCustom : DLinkData
 {
     string _type;
-    public override string type => _type;
+    public override string ItemType => _type;
 
     public DLinkCustom(string type, Dictionary<string, string> parameters) : base(parameters)
     {

@@ -75,7 +75,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new RALVEREL.DLinkClub(clubNumber, clubName, setSponsorId ? Singleton2<UserAccount>.Instance.GetUserId() : string.Empty).ToLinkString(),
+            DLink = new RALVEREL.DLinkClub(clubNumber, clubName, setSponsorId ? Singleton2<UserAccount>.Instance.GetUserId() : string.Empty).Serialize(),
             MainText = string.Empty,
             Title = Singleton2<LocalizationManager>.Instance.Translate("social_share_club_title"),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_club_content"), clubNumber, clubName),
@@ -143,7 +143,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new RALVEREL.DLinkReferAFriend(Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkReferAFriend(Singleton2<UserAccount>.Instance.GetUserId()).Serialize(),
             MainText = string.Empty,
             Title = Singleton2<LocalizationManager>.Instance.Translate("title_refer_a_friend_share"),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("content_refer_a_friend_share"), Singleton2<UserAccount>.Instance.GetNickname(), Singleton2<UserAccount>.Instance.GetUserId()),
@@ -169,7 +169,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new RALVEREL.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).Serialize(),
             MainText = string.Empty,
             Title = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_title"), playerNickname),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_content"), prize),
@@ -181,7 +181,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new RALVEREL.DLinkPublicTournamentResult(tournamentNo, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkPublicTournamentResult(tournamentNo, Singleton2<UserAccount>.Instance.GetUserId()).Serialize(),
             MainText = string.Empty,
             Title = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_title"), playerNickname),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_result_content"), prize),
@@ -195,7 +195,7 @@ public static class DLinkShareHelper
         {
             // Builds a club tournament result link but uses the caller's own title, description
             // and image.
-            DLink = new RALVEREL.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkClubTournamentResult(tournamentNo, clubId, Singleton2<UserAccount>.Instance.GetUserId()).Serialize(),
             MainText = string.Empty,
             Title = titleText,
             Description = descriptionText,
@@ -207,7 +207,7 @@ public static class DLinkShareHelper
     {
         new DynamicLinkBuilder
         {
-            DLink = new RALVEREL.DLinkPublicTournament(tournamentNo.ToString(), Singleton2<UserAccount>.Instance.GetUserId()).ToLinkString(),
+            DLink = new RALVEREL.DLinkPublicTournament(tournamentNo.ToString(), Singleton2<UserAccount>.Instance.GetUserId()).Serialize(),
             MainText = string.Empty,
             Title = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_info_title"), tournamentName),
             Description = string.Format(Singleton2<LocalizationManager>.Instance.Translate("social_share_mtt_info_content"), tournamentName),

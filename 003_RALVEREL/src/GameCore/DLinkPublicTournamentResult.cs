@@ -12,7 +12,7 @@ namespace RALVEREL
     [Serializable]
     public class DLinkPublicTournamentResult : DLinkData
     {
-        public override string type => "tour_result";
+        public override string ItemType => "tour_result";
         public DLinkPublicTournamentResult(string tour_no, string club_no) : base(tour_no, club_no)
         {
         }

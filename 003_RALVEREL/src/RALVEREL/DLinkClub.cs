@@ -15,7 +15,7 @@ namespace RALVEREL
         private string _name = string.Empty;
 
         [JsonIgnore]
-        public override string type => "club";
+        public override string ItemType => "club";
 
         /// <summary>
         /// 클럽 이름
@@ -43,11 +43,11 @@ namespace RALVEREL
             }
         }
 
-        protected override QueryBuilder BuildLinkData()
+        protected override QueryBuilder BuildPropertyMap()
         {
             // Writes the name under the same key that the dictionary constructor reads, so a link
             // round-trips.
-            return base.BuildLinkData().AddArgument(PropertyNameName, name);
+            return base.BuildPropertyMap().AddArgument(PropertyNameName, name);
         }
 
         public static string GetPopupName() => "BuyInPopup";

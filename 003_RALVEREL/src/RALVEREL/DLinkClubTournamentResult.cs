@@ -12,7 +12,7 @@ namespace RALVEREL
         /// </summary>
         private string _club = string.Empty;
         public string club {get => _club; private set => _club = value;}
-        public override string type => "club_tour_result";
+        public override string ItemType => "club_tour_result";
 
         public DLinkClubTournamentResult(string type, string club, string source) : base(type, source) => 
             this.club = club;
@@ -30,7 +30,7 @@ namespace RALVEREL
         /// Adds club to the base query arguments so a rebuilt link round-trips through the table
         /// constructor.
         /// </summary>
-        protected override QueryBuilder BuildTable() => 
-            base.BuildTable().AddArgument(PropertyNameClub, club);
+        protected override QueryBuilder BuildPropertyMap() => 
+            base.BuildPropertyMap().AddArgument(PropertyNameClub, club);
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace RALVEREL {
     [System.Serializable]
     public class DLinkEmpty : DLinkData {
-        public override string type {
+        public override string ItemType {
             get {
                 return string.Empty;
             }

@@ -6,7 +6,7 @@ namespace RALVEREL
     [System.Serializable]
     public class DLinkPublicTournament : DLinkData
     {
-        public override string type
+        public override string ItemType
         {
             get
             {

@@ -11,7 +11,7 @@ namespace RALVEREL
         /// The type comes from the class itself, so it is kept out of the JSON.
         /// </summary>
         [JsonIgnore]
-        public override string type => "uid";
+        public override string ItemType => "uid";
 
         public DLinkReferAFriend(string uid) : base(uid, uid)
         {

@@ -15,7 +15,7 @@ namespace RALVEREL
         ///     type 'utm'
         /// </summary>
         [JsonIgnore]
-        public override string type => "utm";
+        public override string ItemType => "utm";
 
         /// <summary>
         ///     DLinkプロパティーリスト（utmを含む）
