@@ -11,7 +11,7 @@ public class ConnectionSteps : ApiRequestHandlerBase
         _passOnly = passOnly;
     }
 
-    public override async UniTask<RequestMessage> FetchLocationAsync(RequestMessage request)
+    public override async UniTask<RequestMessage> HandleAsync(RequestMessage request)
     {
         // A request that is already done passes through without a network call.
         if (request.IsDone)

@@ -40,7 +40,7 @@ public class MembershipViewModel : ItemListViewModel<ViewTypedViewModel>
         return Items[0];
     }
 
-    protected override void OnItemsRangeChanged(int startIndex, int count)
+    protected override void LoadPageData(int startIndex, int count)
     {
       
     }

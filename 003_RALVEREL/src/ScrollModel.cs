@@ -30,7 +30,7 @@ public class ScrollModel : ClubViewModelBase<TopUpHistoryItemViewModel>
         InitJackpotTopupHistoryPopup(cnt, sidx, datas);
     }
 
-    protected override TopUpHistoryItemViewModel CreateController() => new TopUpHistoryItemViewModel(Club.ClubNo, _container);
+    protected override TopUpHistoryItemViewModel CreateItemViewModel() => new TopUpHistoryItemViewModel(Club.ClubNo, _container);
 
-    protected override void RequestTopupHistory(int pageCnt, int startIdx) => NetworkHub.Sender.Draw_PopUpMain_Club_Jackpot_Topup_History_SEND(Club.ClubNo, pageCnt, startIdx);
+    protected override void LoadPageData(int pageCnt, int startIdx) => NetworkHub.Sender.Draw_PopUpMain_Club_Jackpot_Topup_History_SEND(Club.ClubNo, pageCnt, startIdx);
 }

@@ -31,7 +31,7 @@ namespace RALVEREL
                 // null and the first UpdateViews call throws.
                 _item = root.GetComponent<LobbyClubDataExportHistoryItem>();
             }
-            public override void UpdateViews(ExportHistoryViewModel newOrRecycledModel)
+            public override void Bind(ExportHistoryViewModel newOrRecycledModel)
             {
                 // A null model leaves the row's previous content in place.
                 if (newOrRecycledModel == null)

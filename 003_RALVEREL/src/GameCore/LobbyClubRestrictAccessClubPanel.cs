@@ -49,7 +49,7 @@ namespace RALVEREL
         }
 
 
-        protected override void ApplyPanelRestrict()
+        protected override void OnConfirm()
         {
 
 

@@ -21,7 +21,7 @@ namespace RALVEREL
             Singleton2<PopupManager3>.Instance.OpenLobbyGuidePopup(alertInfo, true);
         }
 
-        protected override void ClickedSaveButton()
+        protected override void OnConfirm()
         {
             // Writes the edited ranges back into the received data so the same list is sent on
             // save.

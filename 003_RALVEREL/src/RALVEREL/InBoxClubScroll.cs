@@ -20,7 +20,7 @@ namespace RALVEREL
 
         public class ClubItemView : ContentFitView<ClubItemViewHolder>
         {
-            public override void UpdateViews(ClubItemViewHolder model)
+            public override void Bind(ClubItemViewHolder model)
             {
                 // A null holder leaves the recycled view showing what it had before.
                 if (model == null)

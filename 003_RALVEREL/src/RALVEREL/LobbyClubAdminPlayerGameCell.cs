@@ -31,7 +31,7 @@ namespace RALVEREL
 
 		#region UIExpandable
 
-		protected override void ResetFromStyle(Style style)
+		protected override void UpdateStyle(Style style)
 		{
 			// Kills running tweens without completing them so an in-flight animation cannot
 			// overwrite the values set instantly below.

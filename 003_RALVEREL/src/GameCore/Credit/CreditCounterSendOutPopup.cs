@@ -47,7 +47,7 @@ namespace RALVEREL.Credit
 		/// The selected members are read at send time, so a change of selection after this call is
 		/// not sent.
 		/// </summary>
-		protected override void SendClaimBackRequest(StringLongPair value)
+		protected override void OnKeypadComplete(StringLongPair value)
 		{
 			global::ClubPackets._s_club_sendout_claimback_data packet = new global::ClubPackets._s_club_sendout_claimback_data
 			{

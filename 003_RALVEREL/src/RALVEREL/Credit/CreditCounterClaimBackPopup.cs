@@ -11,7 +11,7 @@ namespace RALVEREL.Credit
     public class CreditCounterClaimBackPopup : CreditClaimBackPopup
     {
 
-        protected override void SendClaimBack(StringLongPair selectItem)
+        protected override void OnKeypadComplete(StringLongPair selectItem)
         {
             NetworkHub.Sender.SEND_Club_Credit_Sendout_Claimback(new ClubPackets._s_club_sendout_claimback_data()
             {

@@ -53,7 +53,7 @@ namespace RALVEREL.Credit
             return true;
         }
 
-        protected override void SendClaimBackRequest(StringLongPair amount)
+        protected override void OnKeypadComplete(StringLongPair amount)
         {
             var check_list = _holder._panel.GetSelectItemList();
             // The request is sent only when exactly one agent is selected; otherwise nothing is

@@ -24,7 +24,7 @@ namespace RALVEREL.Credit
         }
 
 
-        protected override void OnSendOutAmountConfirmed(StringLongPair amount)
+        protected override void OnKeypadComplete(StringLongPair amount)
         {
             //클럽멤버를 한 명 선택하였을 경우만 진입 가능.
             var selectedUserList = _holder._panel.GetSelectItemList();
