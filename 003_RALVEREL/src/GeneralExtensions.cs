@@ -76,6 +76,13 @@ public static class GeneralExtensions
         self.AddRange(items);
     }
 
+    public static bool iTryGetValue<T>(this List<T> self, int index, out T value)
+    {
+        bool found = index >= 0 && index < self.Count;
+        value = found ? self[index] : default(T);
+        return found;
+    }
+
     public static bool IsOneOf<T>(this T value, params T[] ts) where T : System.IComparable
     {
         for (int i = 0, count = ts.Length; i < count; i++)

@@ -41,28 +41,28 @@ namespace RALVEREL.CyveRel.Password.Change
         private void OnChangePolicyAnimation(object sender, InteractionEventArgs args)
         {
             // Requests whose context is not a Policy change nothing.
-            if (args.Context is not PasswordChangeViewModel.Policy policy)
+            if (args.Context is not PasswordChangeViewModel.Result policy)
             {
                 return;
             }
-            _policyAnimators[0].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Length) ? 1 : 2);
-            _policyAnimators[1].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Alphabet) ? 1 : 2);
-            _policyAnimators[2].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.UpperLower) ? 1 : 2);
-            _policyAnimators[3].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Number) ? 1 : 2);
-            _policyAnimators[4].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Special) ? 1 : 2);
-            _policyAnimators[5].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Policy.Nickname) ? 1 : 2);
+            _policyAnimators[0].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Length) ? 1 : 2);
+            _policyAnimators[1].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Alphabet) ? 1 : 2);
+            _policyAnimators[2].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.UpperLower) ? 1 : 2);
+            _policyAnimators[3].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Number) ? 1 : 2);
+            _policyAnimators[4].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Special) ? 1 : 2);
+            _policyAnimators[5].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Nickname) ? 1 : 2);
         }
 
         private void OnShowInputPolicies(object sender, InteractionEventArgs args)
         {
-            if (args.Context is not PasswordChangeViewModel.Policy policy)
+            if (args.Context is not PasswordChangeViewModel.Result policy)
             {
                 return;
             }
             // Each warning is toggled on its own, so several can show at once.
-            _emptyPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Policy.Empty));
-            _emptyOldPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Policy.OldEmpty));
-            _notMatchPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Policy.NotMatch));
+            _emptyPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Result.Empty));
+            _emptyOldPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Result.OldEmpty));
+            _notMatchPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Result.NotMatch));
         }
     }
 }

@@ -26,13 +26,13 @@ public class ResetPasswordPanel : PanelBase<PasswordChangeViewModel>
 	{
 		// A context that is not a SecurityPolicy returns early and leaves both warnings as they
 		// were.
-		if (args.Context is not PasswordChangeViewModel.SecurityPolicy state)
+		if (args.Context is not PasswordChangeViewModel.Result state)
 			return;
 
 		// Each flag is tested on its own, so the empty and mismatch warnings can both show at
 		// once.
-		_emptyPolicy.SetActive((state & PasswordChangeViewModel.SecurityPolicy.Empty) != 0);
-		_notMatchPolicy.SetActive((state & PasswordChangeViewModel.SecurityPolicy.NotMatch) != 0);
+		_emptyPolicy.SetActive((state & PasswordChangeViewModel.Result.Empty) != 0);
+		_notMatchPolicy.SetActive((state & PasswordChangeViewModel.Result.NotMatch) != 0);
 	}
 
 	/// <summary>
@@ -43,18 +43,18 @@ public class ResetPasswordPanel : PanelBase<PasswordChangeViewModel>
 
 	private void OnSetState(object sender, InteractionEventArgs args)
 	{
-		if (args.Context is not PasswordChangeViewModel.SecurityPolicy state)
+		if (args.Context is not PasswordChangeViewModel.Result state)
 			return;
 
 		// Animator order is fixed: 0 length, 1 alphabet, 2 upper/lower, 3 number, 4 special, 5
 		// nickname. The array needs at least six entries. STATE becomes 1 when the flag is set and
 		// 2 otherwise.
-		_policyAnimators[0].SetInteger(State, (state & PasswordChangeViewModel.SecurityPolicy.Length) != 0 ? 1 : 2);
-		_policyAnimators[1].SetInteger(State, (state & PasswordChangeViewModel.SecurityPolicy.Alphabet) != 0 ? 1 : 2);
-		_policyAnimators[2].SetInteger(State, (state & PasswordChangeViewModel.SecurityPolicy.UpperLower) != 0 ? 1 : 2);
-		_policyAnimators[3].SetInteger(State, (state & PasswordChangeViewModel.SecurityPolicy.Number) != 0 ? 1 : 2);
-		_policyAnimators[4].SetInteger(State, (state & PasswordChangeViewModel.SecurityPolicy.Special) != 0 ? 1 : 2);
-		_policyAnimators[5].SetInteger(State, (state & PasswordChangeViewModel.SecurityPolicy.Nickname) != 0 ? 1 : 2);
+		_policyAnimators[0].SetInteger(State, (state & PasswordChangeViewModel.Result.Length) != 0 ? 1 : 2);
+		_policyAnimators[1].SetInteger(State, (state & PasswordChangeViewModel.Result.Alphabet) != 0 ? 1 : 2);
+		_policyAnimators[2].SetInteger(State, (state & PasswordChangeViewModel.Result.UpperLower) != 0 ? 1 : 2);
+		_policyAnimators[3].SetInteger(State, (state & PasswordChangeViewModel.Result.Number) != 0 ? 1 : 2);
+		_policyAnimators[4].SetInteger(State, (state & PasswordChangeViewModel.Result.Special) != 0 ? 1 : 2);
+		_policyAnimators[5].SetInteger(State, (state & PasswordChangeViewModel.Result.Nickname) != 0 ? 1 : 2);
 	}
 
 	public ResetPasswordPanel()
