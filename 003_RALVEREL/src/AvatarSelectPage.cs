@@ -185,7 +185,7 @@ public class AvatarSelectPage : ItemListViewModel<AvatarItemViewModel>
         CurTab.ValueChanged += OnTabChanged;
         SelectAvatar.ValueChanged += OnSelectAvatarChanged;
         
-        SelectAvatar.utisornhsro();
+        SelectAvatar.NotifyChanged();
         RefreshAvatarList();
     }
 

@@ -43,7 +43,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
 
         // The list inside TableUser is changed in place, so this call follows every Clear or Add
         // to let bound views see the change.
-        TableUser.utisornhsro();
+        TableUser.NotifyChanged();
 
         // The resize request is raised only when the expanded state actually changes; if already
         // expanded, the list is refreshed and the layout left alone.
@@ -70,7 +70,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
             });
         }
 
-        TableUser.utisornhsro();
+        TableUser.NotifyChanged();
 
         // Refreshing an already expanded table only swaps its rows; otherwise the size update is
         // requested and the state becomes expanded.
@@ -85,7 +85,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
     public void CollapseTableUsers()
     {
         TableUser.Value.Clear();
-        TableUser.utisornhsro();
+        TableUser.NotifyChanged();
 
         // Collapsing clears the rows even when already collapsed, but the resize is requested only
         // when leaving the expanded state.
@@ -100,7 +100,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
     public void HideTableUsers()
     {
         TableUser.Value.Clear();
-        TableUser.utisornhsro();
+        TableUser.NotifyChanged();
 
         if (!IsExpand.Value)
         {
@@ -113,7 +113,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
     public void ExpandTableUsers()
     {
         TableUser.Value.Clear();
-        TableUser.utisornhsro();
+        TableUser.NotifyChanged();
 
         // Returns when not expanded, so the resize and IsExpand = true below run only when
         // IsExpand is already true.

@@ -77,7 +77,7 @@ public class TourPrizeItemViewModel : ViewModelBase3<TournamentPrizeEntry>
 
             // Runs for both bounty and non-bounty prizes so the Currency fields set above are
             // turned into display text.
-            Currency.MessageAssemble();
+            Currency.NotifyChanged();
         }
     }
 

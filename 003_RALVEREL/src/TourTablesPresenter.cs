@@ -169,7 +169,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
         // path load the right page instead of the base first load.
         if (ViewFirstIndex.Value != 0)
         {
-            ViewFirstIndex.Invoke();
+            ViewFirstIndex.NotifyChanged();
             return;
         }
 

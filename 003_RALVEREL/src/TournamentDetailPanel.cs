@@ -418,7 +418,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		// Invoke forces a notify even when ShowTime already held the same value, so bound timers
 		// restart after an update.
-		this.ShowTime.Invoke();
+		this.ShowTime.NotifyChanged();
 	}
 
 	/// <summary>
@@ -1121,9 +1121,9 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		PokerPackets2.P_Rank_Prize p_Rank_Prize;
 		this.FirstMultiPrize.Value.prize = (IndexAccessExtension.TryGetValue<PokerPackets2.P_Rank_Prize>(this.ChangeData.Top3Prizes, 0, out p_Rank_Prize) ? p_Rank_Prize : null);
 		this.NextMultiPrize.Value.prize = this.ChangeData.NextRankPrize;
-		this.TotalMultiPrize.Invoke();
-		this.FirstMultiPrize.Invoke();
-		this.NextMultiPrize.Invoke();
+		this.TotalMultiPrize.NotifyChanged();
+		this.FirstMultiPrize.NotifyChanged();
+		this.NextMultiPrize.NotifyChanged();
 	}
 
 	public enum TournamentStatus

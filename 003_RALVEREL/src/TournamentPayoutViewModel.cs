@@ -214,7 +214,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
                     PrizePoolMultiPrize.Value.firstPrizeTy = result.first_prize_ty;
                 }
 
-                PrizePoolMultiPrize.utisornhsro();
+                PrizePoolMultiPrize.NotifyChanged();
             }
             else if (IsBounty.Value)
             {
@@ -264,9 +264,9 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
                     TotalMultiPrize.Value.firstPrizeTy = ItemKind.tdollar;
                 }
 
-                RegularMultiPrize.utisornhsro();
-                BountyMultiPrize.utisornhsro();
-                TotalMultiPrize.utisornhsro();
+                RegularMultiPrize.NotifyChanged();
+                BountyMultiPrize.NotifyChanged();
+                TotalMultiPrize.NotifyChanged();
             }
             else
             {
@@ -284,7 +284,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
                     PrizePoolMultiPrize.Value.firstPrizeTy = result.first_prize_ty;
                 }
 
-                PrizePoolMultiPrize.utisornhsro();
+                PrizePoolMultiPrize.NotifyChanged();
 
                 PrizePool.Value = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_hit_run_prize"), "<b>" + NumberFormatting.FormatGroupedLong(_targetStack) + "</b>");
             }

@@ -176,7 +176,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
                     // The PrizeInfo object is changed in place, so an explicit notify is needed
                     // for bindings to rebuild.
-                    TotalMultiPrize.NotifyValueChanged(); //rebuild
+                    TotalMultiPrize.NotifyChanged(); //rebuild
                 }
             }
         }
@@ -225,7 +225,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         // Expanding raises UpdateSizeInteraction only on the first change of state, so repeated
         // refreshes of an open row do not resize it.
@@ -248,7 +248,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         if (IsExpand.Value)
             return;
@@ -269,7 +269,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         if (IsExpand.Value)
             return;
@@ -280,7 +280,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
     public void ClearTableUsers() {
         TableUser.Value.Clear();
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
         // Only an expanded row is resized when cleared, and this method leaves it marked expanded.
         if (!IsExpand.Value)
             return;
@@ -301,7 +301,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         // Returns early when already expanded, so the list is refreshed but the row stays open.
         if (IsExpand.Value)
@@ -313,7 +313,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
     public void HideTableUsers() {
         TableUser.Value.Clear();
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
         if (!IsExpand.Value)
             return;
 
@@ -323,7 +323,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
     public void ResetTableUsers() {
         TableUser.Value.Clear();
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
         if (!IsExpand.Value)
             return;
 
@@ -343,7 +343,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         if (IsExpand.Value)
             return;
@@ -364,7 +364,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         if (IsExpand.Value)
             return;
@@ -385,7 +385,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             });
         }
 
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
 
         if (IsExpand.Value)
             return;
@@ -396,7 +396,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
     public void CollapseAndClearTableUsers() {
         TableUser.Value.Clear();
-        TableUser.NotifyValueChanged();
+        TableUser.NotifyChanged();
         if (!IsExpand.Value)
             return;
 

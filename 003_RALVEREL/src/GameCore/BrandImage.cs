@@ -103,13 +103,13 @@ namespace RALVEREL
         {
             if (!string.IsNullOrEmpty(imageName))
             {
-                Singleton2<LoaderManager>.Instance.BannerLoaderTwo().Register(this);
+                Singleton2<LoaderManager>.Instance.Brand.CancelRequestsFor(this);
                 // 혹시나하는 방어 코드
                 if (!ObjectValidator.IsValid(_image))    
                     return;
                 _imageName = imageName;
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.BrandLoaderThree().RequestImage(this, _imageName);
+                Singleton2<LoaderManager>.Instance.Brand.RequestImage(this, _imageName);
             }
         }
 

@@ -27,7 +27,7 @@ namespace RALVEREL
 				return;
 			}
 
-			if (Singleton2<ImageLoader>.Instance.LoadSprite(spriteName, _image, () =>
+			if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress(spriteName, _image, () =>
 			    {
 				    if (false == spriteName.Equals(_clubImageName))
 				    {

@@ -42,7 +42,7 @@ namespace RALVEREL
         /// </summary>
         protected virtual void OnDestroy()
         {
-            Singleton2<ImageLoader>.Instance.OnCompletedLoaderAddressable(this);
+            Singleton2<ImageLoader>.Instance.RemoveLoader(this);
             State = LoadState.None;
         }
 
@@ -91,7 +91,7 @@ namespace RALVEREL
         protected virtual void OnLoadComplteListener()
         {
             if (State == LoadState.Complete) {
-                Singleton2<ImageLoader>.Instance.OnCompletedLoaderAddressable(this);
+                Singleton2<ImageLoader>.Instance.RemoveLoader(this);
             }
             State = LoadState.None;
         }

@@ -148,7 +148,7 @@ namespace RALVEREL
         {
             // The callback shows the table and its shadow once the sprite arrives; if the load is
             // still pending, the image stays hidden until then.
-            bool pending = Singleton2<ImageLoader>.Instance.LoadSpriteAsync(spriteName, image, () =>
+            bool pending = Singleton2<ImageLoader>.Instance.QueueSpriteForAddress(spriteName, image, () =>
             {
                 if (null != _table_shadow)
                     _table_shadow.gameObject.SetActive(true);

@@ -129,7 +129,7 @@ namespace RALVEREL
 		{
 			// If RequestImage returns true, the image is hidden until the load callback shows it
 			// again, so an empty or stale sprite is not drawn in the meantime.
-			if (Singleton2<ImageLoader>.Instance.RequestImage(csv_file_name, target_image, () => 
+			if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress(csv_file_name, target_image, () => 
 			{
 				target_image.gameObject.SetActive(true);
 			}, false))

@@ -31,13 +31,13 @@ namespace RALVEREL {
 
 		public void RegisterUrlInCache(string url) {
 			if (!string.IsNullOrEmpty(url)) {
-				Singleton2<LoaderManager>.Instance.BannerLoaderAlt().hjrjijhkisu(this);
+				Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 				if (!UnityExtensions.IsValid(_image))
 					return;
 
 				_url = url;
 				_spriteCache = null;
-				Singleton2<LoaderManager>.Instance.BannerLoaderAlt().omnhmwqppol(this, _url);
+				Singleton2<LoaderManager>.Instance.SlotCasino.RequestImage(this, _url);
 			}
 		}
 
@@ -49,19 +49,19 @@ namespace RALVEREL {
 
 				_url = url;
 				_spriteCache = null;
-				Singleton2<LoaderManager>.Instance.BrandLoaderTwo().omnhmwqppol(this, _url);
+				Singleton2<LoaderManager>.Instance.SlotCasino.RequestImage(this, _url);
 			}
 		}
 
 		public void SetUrlOnCacheManager(string url) {
 			if (!string.IsNullOrEmpty(url)) {
-				Singleton2<LoaderManager>.Instance.BrandLoaderTwo().kwwohmjsikm(this);
+				Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 				if (!UnityExtensions.IsValid(_image))
 					return;
 
 				_url = url;
 				_spriteCache = null;
-				Singleton2<LoaderManager>.Instance.BannerLoaderAlt().rvqvsojjvhm(this, _url);
+				Singleton2<LoaderManager>.Instance.SlotCasino.RequestImage(this, _url);
 			}
 		}
 

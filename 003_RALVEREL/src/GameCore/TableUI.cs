@@ -364,7 +364,7 @@ namespace RALVEREL
 			if (image.TryGetComponent<LoaderSprite>(out var loaderSprite)
 				&& loaderSprite.State == LoaderAddressable.LoadState.Loading)
 			{
-				Singleton2<ImageLoader>.Instance.CancelLoad(loaderSprite);
+				Singleton2<ImageLoader>.Instance.RemoveLoader(loaderSprite);
 			}
 
 			UnityExtensions.SetActiveIfChanged(image.gameObject, true);

@@ -48,7 +48,7 @@ namespace RALVEREL
                     loader.Cancel();
                 }
 
-                Singleton2<ImageLoader>.Instance.CancelLoader(loader);
+                Singleton2<ImageLoader>.Instance.RemoveLoader(loader);
             }
             // This must be set before any request starts. Receive and ShowIfMatching compare
             // against this value to reject stale results.
@@ -131,7 +131,7 @@ namespace RALVEREL
                     loader.Cancel();
                 }
 
-                Singleton2<ImageLoader>.Instance.CancelLoader(loader);
+                Singleton2<ImageLoader>.Instance.RemoveLoader(loader);
             }
             _imageName = name;
 
@@ -185,7 +185,7 @@ namespace RALVEREL
                 // download
                 _image.gameObject.SetActive(false);
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.CommonLoader().RequestSprite(this, _imageName);
+                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestImage(this, _imageName);
             }
             else
             {
@@ -202,7 +202,7 @@ namespace RALVEREL
             if (!UnityExtensions.IsValid(_image)) return;
             if (name.Equals(_imageName)) return;
 
-            Singleton2<LoaderManager>.Instance.CommonLoader().RemoveReceiver(this);
+            Singleton2<LoaderManager>.Instance.AvatarCustom.CancelRequestsFor(this);
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
@@ -225,7 +225,7 @@ namespace RALVEREL
                 // download
                 _image.gameObject.SetActive(false);
                 _spriteCache = null;
-                Singleton2<LoaderManager>.Instance.CommonLoader().RequestSprite(this, _imageName);
+                Singleton2<LoaderManager>.Instance.AvatarCustom.RequestImage(this, _imageName);
             }
             else
             {
@@ -251,7 +251,7 @@ namespace RALVEREL
                     loader.Cancel();
                 }
 
-                Singleton2<ImageLoader>.Instance.CancelLoader(loader);
+                Singleton2<ImageLoader>.Instance.RemoveLoader(loader);
             }
             _imageName = name;
 
@@ -305,7 +305,7 @@ namespace RALVEREL
             im.spriteName = spriteName;
             im.Avatar = this;
             im.image = image;
-            if (Singleton2<ImageLoader>.Instance.SpriteAfter(
+            if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress(
                 im.spriteName,
                 im.image,
                 im.ShowIfMatching,
@@ -324,7 +324,7 @@ namespace RALVEREL
             im.spriteName = spriteName;
             im.Avatar = this;
             im.image = image;
-            if (Singleton2<ImageLoader>.Instance.SpriteBefore(
+            if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress(
                 im.spriteName,
                 im.image,
                 im.ShowIfMatching,

@@ -24,7 +24,7 @@ namespace RALVEREL
 
             // This detaches from BrandLoaderFour but then registers with Banner, so a pending
             // Banner request from an earlier name stays registered.
-            Singleton2<LoaderManager>.Instance.BrandLoaderFour().RemoveReceiver(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
             if (!UnityExtensions.IsValid(_image))
             {
                 return;
@@ -132,7 +132,7 @@ namespace RALVEREL
             }
 
             // Removes from BannerLoaderThree but adds to BannerLoader, two different loaders.
-            Singleton2<LoaderManager>.Instance.BannerLoaderThree().RemoveReceiver(this);
+            Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
             if (!UnityExtensions.IsValid(_image))
             {
                 return;
@@ -141,7 +141,7 @@ namespace RALVEREL
             _imageName = spriteName;
             _spriteCache = null;
 
-            Singleton2<LoaderManager>.Instance.BannerLoader().AddReceiver(this, _imageName);
+            Singleton2<LoaderManager>.Instance.Banner.RequestImage(this, _imageName);
         }
     }
 }

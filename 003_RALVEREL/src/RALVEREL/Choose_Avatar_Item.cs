@@ -17,7 +17,7 @@ namespace RALVEREL
         /// </summary>
         private void LoadGgiImage(string imageName, Image image)
         {
-            if (Singleton2<ImageLoader>.Instance.GetImgSpriteAtlas_("ggi_" + imageName, image, () =>
+            if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress("ggi_" + imageName, image, () =>
                 {
                     image.gameObject.SetActive(true);
                 }, false))
@@ -32,7 +32,7 @@ namespace RALVEREL
         /// </summary>
         private void LoadVImage(string imageName, Image image)
         {
-            if (Singleton2<ImageLoader>.Instance.GetImgSpriteAtlas_("v" + imageName, image, () =>
+            if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress("v" + imageName, image, () =>
                 {
                     image.gameObject.SetActive(true);
                 }, true))

@@ -144,7 +144,7 @@ namespace RALVEREL
         {
             // The image is hidden when GetVersionSprite returns true and shown again through the
             // callback once the sprite is set.
-            if (Singleton2<ImageLoader>.Instance.GetVersionSprite("ggi_Big" + logoName, _img, () => _img.gameObject.SetActive(true), false))
+            if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress("ggi_Big" + logoName, _img, () => _img.gameObject.SetActive(true), false))
                 _img.gameObject.SetActive(false);
 
         }

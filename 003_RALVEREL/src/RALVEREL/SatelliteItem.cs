@@ -678,7 +678,7 @@ namespace RALVEREL
         {
             // When the loader returns true the target is hidden at once and shown again from the
             // callback, so no stale sprite is visible while the image loads.
-            if (Singleton2<ImageLoader>.Instance.NavAsyncLoadPromotion(resName, target_object, () =>
+            if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress(resName, target_object, () =>
                 {
                     target_object.gameObject.SetActive(true);
                 }, false))

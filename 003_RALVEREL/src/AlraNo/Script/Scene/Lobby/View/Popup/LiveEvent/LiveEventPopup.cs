@@ -115,7 +115,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
                 } else {
                     // When SetMulti returns true, the image is hidden until the release callback
                     // turns it back on, so no blank or stale sprite shows in the meantime.
-                    if (Singleton2<ImageLoader>.Instance.SetMulti ("BG_Detail_default", _backgroundImage, new UnityAction (onDL_SpriteOnRelease), false)) {
+                    if (Singleton2<ImageLoader>.Instance.QueueSpriteForAddress ("BG_Detail_default", _backgroundImage, new UnityAction (onDL_SpriteOnRelease), false)) {
                         _backgroundImage.gameObject.SetActive (false);
                     }
                 }
