@@ -101,6 +101,6 @@ public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
 
         ClubPackets.P_Club_Jackpot_Prize_History previous = _data.PrizeHistory;
         Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1, LobbyTab2.JackpotClubWinnerDetail, Club.ClubNo, previous.stage_no, previous.SeatNo, previous.max_seat, previous.option_no, previous.SmallBlind, previous.BigBlind, previous.ante, previous.name,
-            false, false, String.Empty, CountryGroup.Normal, 0, 0, true, true, 0);
+            false, false, String.Empty, CountryGroup.None2, 0, 0, true, true, 0);
     }
 }

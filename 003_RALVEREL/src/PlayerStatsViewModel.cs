@@ -147,7 +147,7 @@ public class PlayerStatsViewModel : PanelViewModel
     {
         Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(GCKey, LobbyTab2.Hud_Detail_stress, _tableVm.ClubNo, packet.stage_no, GameType.SiNo.Value,
             (int)packet.max_seat, packet.option_no, packet.SmallBlind, packet.BigBlind, packet.ante, packet.name,
-            false, false, string.Empty, CountryGroup.none,
+            false, false, string.Empty, CountryGroup.None2,
             _tableVm.GsNo, _tableVm.TableNo, false, true, packet.session_key);
     }
 

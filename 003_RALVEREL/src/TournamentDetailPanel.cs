@@ -239,7 +239,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			{
 				this.SubField[(int)ShareField.BuyIn].Text = NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip, ScalingMode.Auto) + " + " + NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.FeeChip, ScalingMode.Auto);
 			}
-			else if (this.FixData.BountyType != CountryGroup.None)
+			else if (this.FixData.BountyType != CountryGroup.None2)
 			{
 				this.SubField[(int)ShareField.BuyIn].Text = NumberFormatting.FormatThreeChipValues(this.ClubNo, this.FixData.BuyInChip, this.FixData.BountyChip, this.FixData.FeeChip);
 			}
@@ -262,7 +262,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		this.SubField[(int)ShareField.StartingChips].Active = true;
 		this.SubField[(int)ShareField.StartingChips].Text = NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.FixData.StartChip) + " " + Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_players_chips");
-		if (this.FixData.BountyType != CountryGroup.None)
+		if (this.FixData.BountyType != CountryGroup.None2)
 		{
 			if (this.ClubNo > 0)
 			{
@@ -440,7 +440,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			}
 			else
 			{
-				string text = (this.FixData.BountyType == CountryGroup.None) ? ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info")) : ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty"));
+				string text = (this.FixData.BountyType == CountryGroup.None2) ? ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info")) : ((this.FixData.MultiDayStep == DayStage.day_final) ? Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty_final") : Singleton2<LocalizationManager>.Instance.Translate("msg_multi_day_prize_info_bounty"));
 				this.SubField[(int)ShareField.TargetEventDesc].Text = string
 					.Format(text, new object[]
 					{
@@ -944,7 +944,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			this.MainField[(int)PrizeInfoFlags.TotalPrize].Text = (this.IsClub ? NumberFormatting.FormatClubChip(this.ClubNo, this.ChangeData.TotalPrizeAmount + this.ChangeData.TotalBountyAmount, ScalingMode.Auto) : string.Empty);
 			if (this.ClubNo > 0)
 			{
-				this.MainField[(int)PrizeInfoFlags.BuyIn].Text = ((this.FixData.BountyType != CountryGroup.None) ? NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip + this.FixData.BountyChip, ScalingMode.Auto) : NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip, ScalingMode.Auto));
+				this.MainField[(int)PrizeInfoFlags.BuyIn].Text = ((this.FixData.BountyType != CountryGroup.None2) ? NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip + this.FixData.BountyChip, ScalingMode.Auto) : NumberFormatting.FormatClubChip(this.ClubNo, this.FixData.BuyInChip + this.FixData.FeeChip, ScalingMode.Auto));
 			}
 			else
 			{
@@ -1084,7 +1084,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (this.FixData.BountyType != CountryGroup.None)
+		if (this.FixData.BountyType != CountryGroup.None2)
 		{
 			List<PokerPackets2.P_MTT_Multi_Pirze> multiPrizeAmount = CurrencyExtensions.AddToDollarPrizes(this.FixData.MultiPrizeList, this.ChangeData.TotalBountyAmount, out var exceeded);
 			// When adding bounty pushes the prize past a single currency, the award is switched to

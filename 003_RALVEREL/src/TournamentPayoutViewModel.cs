@@ -46,7 +46,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
 
         // Bounty outranks target stack: a bounty tournament with a target stack still shows as
         // bounty.
-        if (_bounty != CountryGroup.regular)
+        if (_bounty != CountryGroup.None2)
         {
             IsNormal.Value = false;
             IsBounty.Value = true;
@@ -99,7 +99,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
         _payoutType = result.payout_type;
         _bounty = result.bounty_ty;
 
-        if (_bounty != CountryGroup.regular)
+        if (_bounty != CountryGroup.None2)
         {
             IsNormal.Value = false;
             IsBounty.Value = true;

@@ -119,7 +119,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         _state = packet.state;
         _bounty = packet.bounty_ty;
         // Bounty display is on for any bounty type other than none.
-        IsBounty.Value = _bounty != CountryGroup.none;
+        IsBounty.Value = _bounty != CountryGroup.None2;
     }
 
     private int _viewId;

@@ -117,7 +117,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 
 		// With no country group, only the base prize_amount is shown. Bounty and added amounts are
 		// ignored.
-		if (group == CountryGroup.None)
+		if (group == CountryGroup.None2)
 		{
 			if (noti.prize_currency_ty == ItemKind.none)
 			{
@@ -179,7 +179,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 		UnityExtensions.SetActiveIfChanged(_prizeSingleObj, true);
 		UnityExtensions.SetActiveIfChanged(_prizeDoubleObj, false);
 
-		if (group == CountryGroup.None)
+		if (group == CountryGroup.None2)
 		{
 			if (noti.prize_currency_ty == ItemKind.none)
 				ShowNoPrize();

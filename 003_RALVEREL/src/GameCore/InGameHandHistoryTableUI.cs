@@ -101,30 +101,30 @@ namespace RALVEREL
             {
                 // Club tables pick the logo by game variant; unlisted variants leave logoKey empty
                 // and show no logo.
-                switch (BlindLevelUtil.GetVariant(showData.SiNo))
+                switch (PokerGameExtensions.GetVariant(showData.SiNo))
                 {
-                    case GameType2.Holdem:
+                    case GameVariant2.Holdem:
                         logoKey = "ggi_HH_table_logo_NLH";
                         break;
-                    case GameType2.Omaha4:
+                    case GameVariant2.Omaha4:
                         logoKey = "ggi_HH_table_logo_PLO";
                         break;
-                    case GameType2.Omaha5:
+                    case GameVariant2.Omaha5:
                         logoKey = "ggi_HH_table_logo_PLO5";
                         break;
-                    case GameType2.Omaha6:
+                    case GameVariant2.Omaha6:
                         logoKey = "ggi_HH_table_logo_PLO6";
                         break;
-                    case GameType2.Omaha4HL:
+                    case GameVariant2.Omaha4HL:
                         logoKey = "ggi_HH_table_logo_PLO_Hi-Lo";
                         break;
-                    case GameType2.Omaha5HL:
+                    case GameVariant2.Omaha5HL:
                         logoKey = "ggi_HH_table_logo_PLO5_Hi-Lo";
                         break;
-                    case GameType2.Omaha6HL:
+                    case GameVariant2.Omaha6HL:
                         logoKey = "ggi_HH_table_logo_PLO6_Hi-Lo";
                         break;
-                    case GameType2.SixPlusHo:
+                    case GameVariant2.SixPlusHo:
                         logoKey = "ggi_HH_table_logo_SHO";
                         break;
                 }

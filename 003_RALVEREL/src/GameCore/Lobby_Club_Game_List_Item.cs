@@ -366,7 +366,7 @@ namespace RALVEREL
             UpdateStateText();
             CheckDispState();
 
-            _bountyObj.SetActive(_pk.bounty_ty != CountryGroup.none);
+            _bountyObj.SetActive(_pk.bounty_ty != CountryGroup.None2);
             _koBountyObj.SetActive(_pk.bounty_ty == CountryGroup.ko);
             _pkoBountyObj.SetActive(_pk.bounty_ty == CountryGroup.Progressive);
             // The multi-day badge shows whenever multiday_step differs from its default value.
@@ -386,7 +386,7 @@ namespace RALVEREL
             }
             else
             {
-                if (_pk.bounty_ty != CountryGroup.none)
+                if (_pk.bounty_ty != CountryGroup.None2)
                 {
                     // With a bounty, the shown amount is buyin + BigBlind + SmallBlind. For
                     // example, 100 + 10 + 5 shows 115. Without a bounty the SmallBlind is left

@@ -15,17 +15,17 @@ namespace RALVEREL
         public void OnClick_SixPlus()
         {
             // Six Plus uses the SHO_MTT blind schedule, while PLO and NLH use HO_MTT.
-            Singleton2<DialogManager>.Instance.OpenCreateGameNewTable(_club_no, _is_can_create_union_game, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, GameType2.SixPlusHo, null, null, null, BlindSchedule.SHO_MTT);
+            Singleton2<DialogManager>.Instance.OpenCreateGameNewTable(_club_no, _is_can_create_union_game, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, GameVariant2.SixPlusHo, null, null, null, BlindSchedule.SHO_MTT);
         }
 
         public void Onclick_PLO()
         {
-            Singleton2<DialogManager>.Instance.OpenCreateGameNewTable(_club_no, _is_can_create_union_game, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, GameType2.Omaha4, null, null, null, BlindSchedule.HO_MTT);
+            Singleton2<DialogManager>.Instance.OpenCreateGameNewTable(_club_no, _is_can_create_union_game, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, GameVariant2.Omaha4, null, null, null, BlindSchedule.HO_MTT);
         }
 
         public void OnClick_NLH()
         {
-            Singleton2<DialogManager>.Instance.OpenCreateGameNewTable(_club_no, _is_can_create_union_game, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, GameType2.Holdem, null, null, null, BlindSchedule.HO_MTT);
+            Singleton2<DialogManager>.Instance.OpenCreateGameNewTable(_club_no, _is_can_create_union_game, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_ring_game, GameVariant2.Holdem, null, null, null, BlindSchedule.HO_MTT);
         }
 
         /// <summary>

@@ -209,7 +209,7 @@ namespace RALVEREL
                     // For Holdem and SixPlusHo the timer is stopped only on seats that have seat
                     // info. Other game types stop every seat's timer and clear the action mark
                     // only where seat info exists.
-                    if (_tableInfo.Game == GameType2.Holdem || _tableInfo.Game == GameType2.SixPlusHo)
+                    if (_tableInfo.Game == GameVariant2.Holdem || _tableInfo.Game == GameVariant2.SixPlusHo)
                     {
                         if (component.SeatInfo != null)
                         {

@@ -127,7 +127,7 @@ namespace RALVEREL
 
 			PacketHub.Sender.ClubGetCounter(_club_no);
 			UpdateBg(gl.SiNo);
-			UpdateBlindText(gl.SiNo, gl.SB, gl.BB, BlindLevelUtil.IsTournamentOrSng(gl.SiNo), gl.Ante);
+			UpdateBlindText(gl.SiNo, gl.SB, gl.BB, PokerGameExtensions.IsTournamentOrSng(gl.SiNo), gl.Ante);
 			// Resets the amount to zero and disables confirm until the balance arrives.
 			ChangeSlider(0);
 
@@ -137,7 +137,7 @@ namespace RALVEREL
 		//==============================================================================
 		private void UpdateBlindText(BlindSchedule siNo, Int64 sb, Int64 bb, Boolean isSoloSi, Int64 ante)
 		{
-			if (BlindLevelUtil.GetVariant(siNo).Equals(GameType2.SixPlusHo))
+			if (PokerGameExtensions.GetVariant(siNo).Equals(GameVariant2.SixPlusHo))
 			{
 				_textBlind.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, sb), ChipFormatter.FormatChipsForMode(isSoloSi, _club_no, ante));
 				return;
@@ -218,7 +218,7 @@ namespace RALVEREL
 
 			_textGameType.color = ChipFormatter.ParseHexColor(colorsheme.BUYIN_TEXT, "#000000FF");
 
-			_textGameType.text = BlindLevelUtil.GetTableTypeLabel(siNo, false);
+			_textGameType.text = PokerGameExtensions.GetTableTypeLabel(siNo, false);
 
 			_imageGameTypeLine.OutlineColor = ChipFormatter.ParseHexColor(colorsheme.BUYIN_LINE_TEXT, "#000000FF");
 		}

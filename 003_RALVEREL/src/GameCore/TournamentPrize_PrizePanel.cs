@@ -46,7 +46,7 @@ namespace RALVEREL
         public void UpdateUI(TournamentPackets.P_TGM_Reward_NOTI rewardNoti, CountryGroup tournamentType)
         {
             _rewardNoti = rewardNoti;
-            if (tournamentType == CountryGroup.regular)
+            if (tournamentType == CountryGroup.None2)
             {
                 _totalPrizeDefault.UpdateUI(rewardNoti, tournamentType);
                 _bountyObj.SetActive(false);

@@ -18,8 +18,8 @@ namespace RALVEREL
         /// </summary>
         public void SetDisp(GameStateInfo flag)
         {
-            _text.text = BlindLevelUtil.GetGameStatusLabel(flag);
-            _image.GradientEffect = BlindLevelUtil.GetStatusGradient(flag);
+            _text.text = PokerGameExtensions.GetGameStatusLabel(flag);
+            _image.GradientEffect = PokerGameExtensions.GetStatusGradient(flag);
         }
     }
 }

@@ -19,9 +19,9 @@ namespace RALVEREL
         /// Call this before any seat lookup, because the seat group stays null until then. The
         /// table is loaded before a group is picked, and the group is chosen from the loaded table.
         /// </summary>
-        public void Initialize(TableSize tableSize, GameType2 gameType, float canvasScale)
+        public void Initialize(TableSize tableSize, GameVariant2 gameType, float canvasScale)
         {
-            _seatLocationTable.Load(BlindLevelUtil.GetCardCountMode(gameType));
+            _seatLocationTable.Load(PokerGameExtensions.GetCardCountMode(gameType));
 
             _seatSeatGroup = _seatLocationTable.SelectGroup(tableSize);
             _seatSeatGroup.UpdateScale(canvasScale);

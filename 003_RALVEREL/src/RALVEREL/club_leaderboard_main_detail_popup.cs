@@ -190,8 +190,8 @@ namespace RALVEREL
             _buyin_text.text = $"{ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_start, ChipScale.Auto)} ~ {ChipFormatter.FormatClubChip(club_no, res.lb_data.buyin_end, ChipScale.Auto)}";
             _participants_text.text = string.Format(Singleton2<LocalizationService>.Instance.Translate("label_autostart_players"), ChipFormatter.FormatGrouped(res.lb_data.joined_player_cnt));
 
-            _tourtype_text.text = BlindLevelUtil.GetTourKindLabel(res.lb_data.tour_ty);
-            _gametype_text.text = BlindLevelUtil.JoinGameNames(res.lb_data.game_list);
+            _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(res.lb_data.tour_ty);
+            _gametype_text.text = PokerGameExtensions.JoinGameNames(res.lb_data.game_list);
 
             // Any state not listed below is shown as announced.
             LeaderboardDetailState nState = LeaderboardDetailState.announced;

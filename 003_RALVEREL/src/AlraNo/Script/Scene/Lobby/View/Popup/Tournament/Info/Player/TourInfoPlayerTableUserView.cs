@@ -61,7 +61,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
             _chipText.text = NumberFormatting.FormatChipsBbLine(true, mttClubNo, mttBigBlind, info.stack, false);
 
             // Any bounty type other than Normal shows the bounty column.
-            if (mttBountyType != CountryGroup.Normal)
+            if (mttBountyType != CountryGroup.None2)
             {
                 _bountyGo.SetActive(true);
 
