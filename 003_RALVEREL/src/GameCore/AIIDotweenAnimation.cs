@@ -139,7 +139,7 @@ namespace RALVEREL
             // Starts at 1, so chip 0 keeps its earlier setup and callbacks.
             for (int i = 1; i < seatMax; ++i)
             {
-                _aiiChips[i].Initialize(seatPositionGroup.GetSeatAt(i));
+                _aiiChips[i].Initialize(seatPositionGroup[i]);
                 _aiiChips[i].onComplete.RemoveAllListeners();
                 _aiiChips[i].onComplete.AddListener(RemovedListener);
             }
@@ -158,7 +158,7 @@ namespace RALVEREL
             _table = table;
             for (int i = 0; i < seatMax; ++i)
             {
-                _aiiChips[i].Initialize(seatPositionGroup.GetSeatByIndex(i));
+                _aiiChips[i].Initialize(seatPositionGroup[i]);
                 _aiiChips[i].GetCompleteListeners().RemoveAllListeners();
                 _aiiChips[i].GetCompleteListeners().AddListener(RemovedListener2);
             }

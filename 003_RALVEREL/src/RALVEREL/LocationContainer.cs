@@ -14,7 +14,7 @@ namespace RALVEREL
         private RectTransform _cardDealingStart;
         private SeatLocationGroup _seatSeatGroup;
         public SeatLocation GetSeatLocation(int seatIndex) => _seatSeatGroup[seatIndex];
-        public SeatLocation FindSeatLocation(int seatIndex) => _seatSeatGroup.GetSeatByIndex(seatIndex);
+        public SeatLocation FindSeatLocation(int seatIndex) => _seatSeatGroup[seatIndex];
         /// <summary>
         /// Call this before any seat lookup, because the seat group stays null until then. The
         /// table is loaded before a group is picked, and the group is chosen from the loaded table.
@@ -37,7 +37,7 @@ namespace RALVEREL
         public SeatLocation GetMyLocation() => _seatSeatGroup.All.First(x => x.Mine);
 
         public SeatLocationGroup SeatGroup => _seatSeatGroup;
-        public SeatLocation FindMySeat() => _seatSeatGroup.GetSeatLocations().First(x => x.Mine);
+        public SeatLocation FindMySeat() => _seatSeatGroup.All.First(x => x.Mine);
         public PotLocation Pot => _potLocation;
     }
 }
