@@ -267,7 +267,7 @@ public class ClubGameLauncher : WindowViewModel
 
         // Only connected and login_complete count as live for CheckConnectStatusConnect;
         // connecting does not, so a connect check during a pending connect releases the session.
-        RelayConnectStatus.Set(message.GcKey, ConnectionState2.connected);
+        RelayConnectStatus[message.GcKey] = ConnectionState2.connected;
 
         SendPacketToClient(message.GcKey, new LobbyPacketIds.MgcRelayConnected());
     }
@@ -280,7 +280,7 @@ public class ClubGameLauncher : WindowViewModel
             is_close_socket = message.IsCloseSocket,
         });
 
-        RelayConnectStatus.Set(message.GcKey, ConnectionState2.disconnect);
+        RelayConnectStatus[message.GcKey] = ConnectionState2.disconnect;
     }
 
     private void OnCreateChannel(PacketIds.CreateChannelRequest packet)
@@ -461,7 +461,7 @@ public class ClubGameLauncher : WindowViewModel
             return;
         }
 
-        RelayConnectStatus.Set(proc.GCKey, ConnectionState2.connecting);
+        RelayConnectStatus[proc.GCKey] = ConnectionState2.connecting;
     }
 
     private void OnRelayDisconnect(LobbyPacketIds.GmcRelayDisConnect packet)

@@ -33,7 +33,7 @@ public class JackpotShareDialog : ClubDialogViewModel
         // ShowShare is true.
         string nickname = Singleton2<UserAccount>.Instance.GetNickname();
 
-        for (int i = default; i < info.winners.Length; i++)
+        for (int i = default; i < info.winners.Count; i++)
         {
             if (string.Equals(info.winners[i].nickname, nickname))
             {
@@ -44,7 +44,7 @@ public class JackpotShareDialog : ClubDialogViewModel
 
         if (!ShowShare)
         {
-            for (int i = default; i < info.opponents.Length; i++)
+            for (int i = default; i < info.opponents.Count; i++)
             {
                 if (string.Equals(info.opponents[i].nickname, nickname))
                 {
@@ -56,7 +56,7 @@ public class JackpotShareDialog : ClubDialogViewModel
 
         if (!ShowShare)
         {
-            for (int i = default; i < info.rest_of_players.Length; i++)
+            for (int i = default; i < info.rest_of_players.Count; i++)
             {
                 if (string.Equals(info.rest_of_players[i].nickname, nickname))
                 {

@@ -20,7 +20,7 @@ public class LoginServerConnector : NetworkRequestBase
     /// </summary>
     void OnConnected()
     {
-        _asyncResult.SetResult(true);
+        _asyncResult.Complete(true);
     }
 
     public async UniTask<ConnectResult> ConnectAsync(ConnectResult result, string ip, int port, bool useSsl)
@@ -30,7 +30,7 @@ public class LoginServerConnector : NetworkRequestBase
             _net.ls_create(ip, port, useSsl);
             // The waiter is reset before connecting so a callback from this attempt is not lost or
             // mixed with an earlier one.
-            _asyncResult.Init();
+            _asyncResult.Reset();
             var connectResult = _net.ls_connect();
             // Error code -1002 is also accepted as a connect still in progress; the outcome then
             // comes through the Connected or Disconnected callbacks.
@@ -44,7 +44,7 @@ public class LoginServerConnector : NetworkRequestBase
                 PrefsStore.SetInt("PP_LS_CONNECT_FAILED_CNT", failCnt + 1);
                 return result.Fail(OperationResult.HasError);
             }
-            return await _asyncResult.Wait(result);
+            return await _asyncResult.WaitAsync(result);
         }
         catch (Exception e)
         {
@@ -88,7 +88,7 @@ public class LoginServerConnector : NetworkRequestBase
         try
         {
             _net.ls_create(ip, port, useSsl);
-            _asyncResult.Init();
+            _asyncResult.Reset();
             var connectResult = _net.ls_connect();
             bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
@@ -97,7 +97,7 @@ public class LoginServerConnector : NetworkRequestBase
                 PrefsStore.SetInt("PP_LS_CONNECT_FAILED_CNT", failCnt + 1);
                 return result.Fail(OperationResult.HasError);
             }
-            return await _asyncResult.Wait(result);
+            return await _asyncResult.WaitAsync(result);
         }
         catch (Exception e)
         {
@@ -110,7 +110,7 @@ public class LoginServerConnector : NetworkRequestBase
         try
         {
             _net.ls_create(ip, port, useSsl);
-            _asyncResult.Init();
+            _asyncResult.Reset();
             var connectResult = _net.ls_connect();
             bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
@@ -119,7 +119,7 @@ public class LoginServerConnector : NetworkRequestBase
                 PrefsStore.SetInt("PP_LS_CONNECT_FAILED_CNT", failCnt + 1);
                 return result.Fail(OperationResult.HasError);
             }
-            return await _asyncResult.Wait(result);
+            return await _asyncResult.WaitAsync(result);
         }
         catch (Exception e)
         {
@@ -132,7 +132,7 @@ public class LoginServerConnector : NetworkRequestBase
         try
         {
             _net.ls_create(ip, port, useSsl);
-            _asyncResult.Init();
+            _asyncResult.Reset();
             var connectResult = _net.ls_connect();
             bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
@@ -141,7 +141,7 @@ public class LoginServerConnector : NetworkRequestBase
                 PrefsStore.SetInt("PP_LS_CONNECT_FAILED_CNT", failCnt + 1);
                 return result.Fail(OperationResult.HasError);
             }
-            return await _asyncResult.Wait(result);
+            return await _asyncResult.WaitAsync(result);
         }
         catch (Exception e)
         {
@@ -154,7 +154,7 @@ public class LoginServerConnector : NetworkRequestBase
         try
         {
             _net.ls_create(ip, port, useSsl);
-            _asyncResult.Init();
+            _asyncResult.Reset();
             var connectResult = _net.ls_connect();
             bool isConnecting = (connectResult == _e_error.no_error) || (-1002 == (int)connectResult);
             var failCnt = UpdateConnectFailedCount(ip + "_" + useSsl);
@@ -163,7 +163,7 @@ public class LoginServerConnector : NetworkRequestBase
                 PrefsStore.SetInt("PP_LS_CONNECT_FAILED_CNT", failCnt + 1);
                 return result.Fail(OperationResult.HasError);
             }
-            return await _asyncResult.Wait(result);
+            return await _asyncResult.WaitAsync(result);
         }
         catch (Exception e)
         {
@@ -187,6 +187,6 @@ public class LoginServerConnector : NetworkRequestBase
 
     private void OnDisconnected(_e_error error, string message)
     {
-        _asyncResult.SetResult(false);
+        _asyncResult.Complete(false);
     }
 }

@@ -36,7 +36,7 @@ public class PlayerInfoViewModel : PanelViewModel
     {
         Nickname.Value = _userInfo.NickName;
         ChipDispData.Value = chipDispData;
-        if(RALVEREL.FSMonoSingleton<DataManager>.Instance.countryInfos.GetCountry(
+        if(RALVEREL.FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(
             _userInfo.CountryCode, out var countryInfoNode))
         {
             Country.Value = countryInfoNode.Name;
@@ -113,7 +113,7 @@ public class PlayerInfoViewModel : PanelViewModel
     {
         Nickname.Value = _userInfo.NickName;
         ChipDispData.Value = chipDispData;
-        if(RALVEREL.FSMonoSingleton<DataManager>.Instance.countryInfos.GetCountry(
+        if(RALVEREL.FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(
             _userInfo.CountryCode, out var countryInfoNode))
         {
             Country.Value = countryInfoNode.Name;

@@ -33,7 +33,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
     public void UpdateCatalog(List<ProductEntry> diamonds, List<ProductInfo> subscriptions, List<CasinoChipProduct> casinoChips)
     {
-        this._model.Catalog.SetProducts(diamonds, subscriptions, casinoChips);
+        this._model.Catalog.SetCatalog(diamonds, subscriptions, casinoChips);
     }
 
 
@@ -347,7 +347,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                 this._appleExtensions?.SetApplicationUsername(Singleton2<UserAccount>.Instance.GetUserId());
             }
 
-            if (this._model.Catalog.IsCasinoChipProduct(product_id) == false)
+            if (this._model.Catalog.ContainsChipId(product_id) == false)
             {
                 throw new System.Exception("casino chips product error");
             }
@@ -464,7 +464,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
 
             HashSet<UnityEngine.Purchasing.ProductDefinition> definitions = new HashSet<UnityEngine.Purchasing.ProductDefinition>();
-            foreach (ProductInfo subscription in this._model.Catalog.GetMembershipProducts())
+            foreach (ProductInfo subscription in this._model.Catalog.GetSubscriptionsList())
             {
                 // The product type is set by casting the number 4, not by naming a ProductType
                 // member.
@@ -489,7 +489,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
     public string GetMembershipProductId(TicketTier membership)
     {
-        return this._model.Catalog.GetMembershipProductId(membership);
+        return this._model.Catalog.GetSubscriptionIdByGrade(membership);
     }
 
     void UnityEngine.Purchasing.IStoreListener.OnInitializeFailed(UnityEngine.Purchasing.InitializationFailureReason error)
@@ -768,12 +768,12 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                     switch (productType)
                     {
                         case ProductType.Consumable:
-                            if (_model.Catalog.IsDiamondProduct(google.productID))
+                            if (_model.Catalog.ContainsDiamondId(google.productID))
                             {
                                 _model.Purchase.DiasAos.Add(new PurchaseRecord2(key, google.transactionID, google.productID, google.purchaseToken));
                                 this.SendPendingDiamondsAsync().Forget();
                             }
-                            else if (_model.Catalog.IsCasinoChipProduct(google.productID))
+                            else if (_model.Catalog.ContainsChipId(google.productID))
                             {
                                 _model.Purchase.CasinoChipsAos.Add(new PurchaseVerification(key, google.transactionID, google.productID, google.purchaseToken));
                                 this.SendPendingCasinoChipsAsync().Forget();
@@ -824,12 +824,12 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                     else if (1 == apple.productType)
                     {
                         ushort key = _model.GetSpareToken();
-                        if (_model.Catalog.IsDiamondProduct(apple.productID))
+                        if (_model.Catalog.ContainsDiamondId(apple.productID))
                         {
                             _model.Purchase.DiasIos.Add(new DiamondIosEntry(key, receipts[i].transactionID, apple.productID, transactionReceipt, productType, MembershipChangeType.none));
                             this.SendPendingDiamondsAsync().Forget();
                         }
-                        else if (_model.Catalog.IsCasinoChipProduct(apple.productID))
+                        else if (_model.Catalog.ContainsChipId(apple.productID))
                         {
                             _model.Purchase.CasinoChipsIos.Add(new CasinoChipsIosEntry(key, receipts[i].transactionID, apple.productID, transactionReceipt, productType, MembershipChangeType.none));
                             this.SendPendingCasinoChipsAsync().Forget();
@@ -993,7 +993,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                         }
                         break;
                     case ProductType.Consumable:
-                        if (_model.Catalog.IsDiamondProduct(product.definition.id))
+                        if (_model.Catalog.ContainsDiamondId(product.definition.id))
                         {
                             if (AppEnvironment.IsIos())
                             {
@@ -1005,7 +1005,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                             }
                             this.SendPendingDiamondsAsync().Forget();
                         }
-                        else if (_model.Catalog.IsCasinoChipProduct(product.definition.id))
+                        else if (_model.Catalog.ContainsChipId(product.definition.id))
                         {
                             if (AppEnvironment.IsIos())
                             {
@@ -1415,7 +1415,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
                 this._appleExtensions?.SetApplicationUsername(Singleton2<UserAccount>.Instance.GetUserId());
             }
 
-            if (false == this._model.Catalog.IsDiamondProduct(product_id))
+            if (false == this._model.Catalog.ContainsDiamondId(product_id))
             {
                 throw new System.Exception("dia product error");
             }

@@ -41,7 +41,7 @@ public class SignupViewModel : PanelHostBase<SignupWorld_Panel.PanelEnum>
             ? string.Empty
             : Singleton2<UserAccount>.Instance.ReferrerId;
         // Falls back to the localized unknown label when the code has no entry in countryInfos.
-        CountryName.Value = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(ObsProperty<string>.ImplicitToValue(CountryCode), out CountryInfo info) ? info.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
+        CountryName.Value = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(ObsProperty<string>.ImplicitToValue(CountryCode), out CountryInfo info) ? info.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
 
         // Subscribed before the default avatar is assigned below, so the preview already reflects
         // that first value.

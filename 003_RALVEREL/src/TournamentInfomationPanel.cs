@@ -187,7 +187,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
                 _prize3Title.text = string.Format("{0}{1} {2}", NumberFormatting.FormatGrouped(3), NumberFormatting.GetOrdinalSuffixForInt(3), Singleton2<LocalizationManager>.Instance.Translate("label_prize"));
 
                 // A row is shown only when that rank exists in top_3_prizes.
-                if (_prize.top_3_prizes.TryGetAt(0, out PokerMessages.P_Rank_Prize _1st))
+                if (_prize.top_3_prizes.iTryGetValue(0, out PokerMessages.P_Rank_Prize _1st))
                 {
                     _prizeCount++;
                     _prize1Obj.SetActive(true);
@@ -198,7 +198,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
                     _prize1Obj.SetActive(false);
                 }
 
-                if (_prize.top_3_prizes.TryGetAt(1, out PokerMessages.P_Rank_Prize _2nd))
+                if (_prize.top_3_prizes.iTryGetValue(1, out PokerMessages.P_Rank_Prize _2nd))
                 {
                     _prizeCount++;
                     _prize2Obj.SetActive(true);
@@ -209,7 +209,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
                     _prize2Obj.SetActive(false);
                 }
 
-                if (_prize.top_3_prizes.TryGetAt(2, out PokerMessages.P_Rank_Prize _3rd))
+                if (_prize.top_3_prizes.iTryGetValue(2, out PokerMessages.P_Rank_Prize _3rd))
                 {
                     _prizeCount++;
                     _prize3Obj.SetActive(true);
@@ -257,7 +257,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
 
             UiTextHelpers.SetTextTruncated(_prize1Value, _tourData.Tournament.GetTotalPrizeText());
 
-            if (_prize != null && _prize.top_3_prizes.TryGetAt(0, out PokerMessages.P_Rank_Prize rankPrize))
+            if (_prize != null && _prize.top_3_prizes.iTryGetValue(0, out PokerMessages.P_Rank_Prize rankPrize))
                 UiTextHelpers.SetTextTruncated(_prize2Value, _tourData.FormatRankPrize(rankPrize));
             else
                 _prize2Value.text = string.Empty;

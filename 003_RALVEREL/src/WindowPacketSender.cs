@@ -103,7 +103,7 @@ public class WindowPacketSender
 
     public void RegisterTargetWindow(long key, IntPtr hWnd)
     {
-        _sTargetWndHwndList.SetValue(key, hWnd);
+        _sTargetWndHwndList[key] = hWnd;
     }
 
     public bool SendPacket(IntPtr _hWnd, PacketObject pk, ushort _high, ushort _low, ushort _request_uid = 0, bool _add_delay = false, _e_packet_type _pk_type = _e_packet_type.None)

@@ -553,7 +553,7 @@ namespace RALVEREL
 		{
 			var dic = new Dictionary<ushort, bool>();
 			foreach (var type in leaderboard_gametypes)
-				dic.TrySetValue((ushort)type, false);
+				dic[(ushort)type] = false;
 
 			foreach (var type in gameTypes)
 			{
@@ -578,7 +578,7 @@ namespace RALVEREL
 			for (int i = 0; i < array.Length; i++)
 			{
 				TableTypeId type = array[i];
-				dic.TrySetValue(type, false);
+				dic[type] = false;
 			}
 			foreach (var type2 in gameTypes)
 			{

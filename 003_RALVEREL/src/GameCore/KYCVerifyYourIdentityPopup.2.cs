@@ -283,7 +283,7 @@ namespace RALVEREL
             if(FSMonoSingleton<DataManager>.Instance.countryInfos != null) 
             {
                 string countryName;
-                if(FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetCountry(countryShort, out CountryInfo data)) {
+                if(FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(countryShort, out CountryInfo data)) {
                     countryName = data.Name;
                 }
                 else

@@ -53,7 +53,7 @@ namespace RALVEREL
                 {
                     // Unrecognised codes show the localized "unknown country" label instead of
                     // leaving the area blank.
-                    _countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(_country, out var country)
+                    _countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(_country, out var country)
                         ? country.Name
                         : Singleton2<LocalizationService>.Instance.Translate("label_country_unknown");
                 }

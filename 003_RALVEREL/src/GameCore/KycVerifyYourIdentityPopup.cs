@@ -64,7 +64,7 @@ namespace RALVEREL
 				CountryInfo countryInfo;
 				// A code missing from the list shows the localized "unknown" label instead of the
 				// raw code.
-				this._countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetValue(this._country, out countryInfo) ? countryInfo.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
+				this._countryArea.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(this._country, out countryInfo) ? countryInfo.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
 			}
 		}
 

@@ -330,7 +330,7 @@ namespace RALVEREL
             {
                 CountryInfo c;
                 // An unknown code shows the localized "unknown" label instead of a blank.
-                _country_obj.text =  FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetCountry(short_name, out c) ? c.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
+                _country_obj.text =  FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(short_name, out c) ? c.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
             }
             this._third_flag_img.sprite = NumberFormatting.GetFlagSprite(short_name);
         }

@@ -35,7 +35,7 @@ namespace RALVEREL
                 {
                     // AddForce is used here, so a key that repeats in the parameters does not stop
                     // the loop.
-                    AddQuery.AddForce(kvp.Key, kvp.Value);
+                    AddQuery[kvp.Key] = kvp.Value;
                 }
             }
         }

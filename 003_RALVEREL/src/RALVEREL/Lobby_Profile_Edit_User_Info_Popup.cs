@@ -115,7 +115,7 @@ namespace RALVEREL
             if (FSMonoSingleton<DataManager>.Instance.countryInfos != null)
             {
                 CountryInfo info;
-                _citizenNameText.text = FSMonoSingleton<DataManager>.Instance.countryInfos.GetValue(citizenCode, out info) ? info.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
+                _citizenNameText.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(citizenCode, out info) ? info.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
             }
         }
 

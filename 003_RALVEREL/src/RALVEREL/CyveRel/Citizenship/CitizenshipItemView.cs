@@ -60,7 +60,7 @@ namespace RALVEREL.CyveRel.Citizenship
                     CountryInfo r;
                     // An unknown code falls back to the localized "unknown" label rather than
                     // leaving the name blank.
-                    _nameText.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetCountry(_countryCode, out r) ? r.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
+                    _nameText.text = FSMonoSingleton<DataManager>.Instance.countryInfos.TryGetByCode(_countryCode, out r) ? r.Name : Singleton2<LocalizationManager>.Instance.Translate("label_country_unknown");
                 }
             }
         }
