@@ -1,3 +1,4 @@
+using tortenia;
 using System;
 using System.Collections.Generic;
 using Cysharp.Threading.Tasks;

@@ -1,3 +1,4 @@
+using tortenia;
 using System.Collections;
 
 /// <summary>

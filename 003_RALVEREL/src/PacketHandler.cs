@@ -1,3 +1,4 @@
+using tortenia;
 /// <summary>
 /// Receives a message split into main and sub codes, each limited to 0–65535 by ushort.
 /// </summary>

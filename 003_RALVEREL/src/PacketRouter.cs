@@ -1,3 +1,4 @@
+using tortenia;
 /// <summary>
 /// Base class that maps every incoming command to its handler type and runs it through the command
 /// system. Subclasses can override the public virtual entry points. The protected dispatchers stay

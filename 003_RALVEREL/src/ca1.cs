@@ -1,3 +1,4 @@
+using tortenia;
 /// <summary>
 /// The numeric values are what the pot type is stored and compared by, and they do not follow a
 /// low-to-high order: high is 1, low is 2, scoop is 3.
