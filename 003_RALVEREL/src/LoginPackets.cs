@@ -17,7 +17,7 @@ public static class LoginPackets
             {
                 // The session is marked closed before the network work is scheduled, so nothing
                 // treats the link as live while the notice is up.
-                tableInfo.Session?.SetClosed(true);
+                tableInfo.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(tableInfo.GCKey);
 
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(
@@ -104,7 +104,7 @@ public static class LoginPackets
             {
                 // Every failed connect closes the session and schedules network work first; the
                 // switch below only picks the notice.
-                tableInfo.Session?.SetClosed(true);
+                tableInfo.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
 
                 switch (_pk.err_cd)

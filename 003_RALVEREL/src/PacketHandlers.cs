@@ -865,7 +865,7 @@ public static partial class PacketHandlers
 
             if (_pk.noticeTy == TableNoticeType.notice_kick_out)
             {
-                table.Session?.Close(true);
+                table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
 
                 if (UnityExtensions.IsValid(table.View) && UnityExtensions.IsValid(table.View.Splash))
@@ -1072,7 +1072,7 @@ public static partial class PacketHandlers
 
             if (!_pk.process_stage_yn)
             {
-                table.Session?.Close(true);
+                table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(table.GCKey, DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_info"), Singleton2<LocalizationManager>.Instance.Translate("msg_empry_table_watching"), null, null, OnExitTableConfirmed, null, SizeCategory.Small, PopupCode.MustExitTable);
             }
@@ -1430,7 +1430,7 @@ public static partial class PacketHandlers
 
             if (_pk.err_cd != 0)
             {
-                table.Session?.Close(true);
+                table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
                 Singleton2<PopupManager3>.Instance.ShowMessageBox(table.GCKey, DialogButtons.OK, Singleton2<LocalizationManager>.Instance.Translate("title_info"), Singleton2<LocalizationManager>.Instance.Translate("msg_table_enter_fail"), null, null, OnEnterFailConfirmed, null, SizeCategory.Small, PopupCode.Common);
             }

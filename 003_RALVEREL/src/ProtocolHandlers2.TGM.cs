@@ -193,7 +193,7 @@ public static class ProtocolHandlers2
             // The final result is stored and the session closed before any popup, so every later
             // branch sees a finished table.
             table.SetRealtimeResultFinal(_pk);
-            table.Session?.SetFinished(true);
+            table.Session?.SetNoUse(true);
             NetworkBridge.Schedule(_gcKey);
             table.ReleaseTableSeq();
             // A stage that never ran counts as a cancellation; the message depends on whether it

@@ -91,7 +91,7 @@ public class TableWindowViewModel : WindowViewModel
     HoldemTableViewModel table = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(AppEnvironment.GcKey);
     if (table == null)
       return;
-    table.Session?.OnRelayDisconnected();
+    table.Session?.OnDisconnected();
   }
 
   public void RequestTypeNoWait(int type)
@@ -190,7 +190,7 @@ public class TableWindowViewModel : WindowViewModel
       return;
     // The session is told first, then the relay connection and location are reported to the server
     // for this table's key.
-    table.Session?.OnRelayConnected();
+    table.Session?.OnConnected();
     NetworkHub.Sender.SendRelayConnected(AppEnvironment.GcKey);
     // Location is reported with a none status and zero coordinates; registration is checked live
     // for the table's tournament number.

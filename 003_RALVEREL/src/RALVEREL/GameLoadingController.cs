@@ -111,7 +111,7 @@ namespace RALVEREL
             bool ret = false;
             // Throws if InitLoading has not been called, because _tableInfo would be null.
             if (_tableInfo.Session?.vm_is_null_yn() == false &&
-                (_tableInfo.Session?.vm_connection_state() != ConnectionState2.connected ||
+                (_tableInfo.Session?.GetState() != ConnectionState2.connected ||
                 _manual_show))
             {
                 ret = true;

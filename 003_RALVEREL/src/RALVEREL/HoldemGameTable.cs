@@ -1721,7 +1721,7 @@ namespace RALVEREL
                         // then told they must leave. Confirming disposes the table.
                         if (_tableInfo != null && _tableInfo.IsPublic.Value)
                         {
-                            _tableInfo.Session?.Stop(true);
+                            _tableInfo.Session?.SetNoUse(true);
                             NetworkBridge.Schedule(this.GCKey);
                             Singleton2<PopupManager3>.Instance.ShowMessageBox(this.GCKey,
                                 DialogButtons.OK,
@@ -3480,7 +3480,7 @@ namespace RALVEREL
 
         public void SetAppPause(bool isPaused)
         {
-            _tableInfo.Session?.SetPause(isPaused);
+            _tableInfo.Session?.SetAppPause(isPaused);
             if (isPaused)
             {
                 // On pause, animations are stopped, the loading cover is shown, and the timed
