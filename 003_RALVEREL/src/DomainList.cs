@@ -52,7 +52,7 @@ public class DomainList
 
 		// This is the only setter that rebuilds through ConvertToUrlText. The other setters use
 		// ConvertToText.
-		_domains[n] = new MediaLink(MediaLink.ConvertToUrlText(domain));
+		_domains[n] = new MediaLink((string)(domain));
 	}
 
 	public MediaLink LookupDomainAt(int n)

@@ -1,5 +1,6 @@
 using tortenia;
 using System;
+using tortenia;
 using RALVEREL.Rum;
 using Loxodon.Framework.Messaging;
 

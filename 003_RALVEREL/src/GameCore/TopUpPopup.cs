@@ -137,7 +137,7 @@ namespace RALVEREL
 		//==============================================================================
 		private void UpdateBlindText(TableTypeId siNo, Int64 sb, Int64 bb, Boolean isSoloSi, Int64 ante)
 		{
-			if (PokerGameExtensions.GetVariant(siNo).Equals(GameType2.SixPlusHo))
+			if (PokerGameExtensions.GetVariant(siNo).Equals(GameVariant2.SixPlusHo))
 			{
 				_textBlind.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color2"), "#FFFFFF", NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, sb), NumberFormatting.FormatChipsForMode(isSoloSi, _club_no, ante));
 				return;
