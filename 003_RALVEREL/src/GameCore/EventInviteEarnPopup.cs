@@ -3,6 +3,7 @@ using tortenia;
 using static ProtocolMessages;
 using static ColorPalettes;
 using UnityEngine;
+using Color = UnityEngine.Color;
 using UnityEngine.UI;
 using static PokerPackets2;
 
