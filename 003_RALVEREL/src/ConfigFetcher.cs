@@ -46,7 +46,7 @@ public class ConfigFetcher : ViewModelBase2
 
     public VendorCode EndPoint => _endPoint;
 
-    private RALVEREL.Rum.RumLogData CreatePostLog(StepStatus status) => RALVEREL.Rum.RumLogData.CreateHttpRequestLog(EnvironmentExtensions.ConvertHistory(_endPoint, _domainType), FeatureGroups.RequestMethod.Post, status);
+    private RALVEREL.Rum.RumLogData CreatePostLog(StepStatus status) => RALVEREL.Rum.RumLogData.CreateHttpRequestLog(EnvironmentExtensions.ToFeatureFlag(_endPoint, _domainType), FeatureGroups.RequestMethod.Post, status);
 
     public ConfigFetcher(VendorCode endPoint, DomainType domainType, string domain)
     {

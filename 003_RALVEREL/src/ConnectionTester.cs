@@ -135,7 +135,7 @@ public class ConnectionTester : ViewModelBase2
             }
             catch (Exception e)
             {
-                ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(EnvironmentExtensions.GetSocketType(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.PopPacket, StepStatus.Exception).AddExceptionDetail(e), false);
+                ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(EnvironmentExtensions.ToNetworkChannel(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.PopPacket, StepStatus.Exception).AddExceptionDetail(e), false);
                 // Any exception from PopPacket ends the loop. It restarts only when a Try method
                 // is called again.
                 break;
@@ -394,22 +394,22 @@ public class ConnectionTester : ViewModelBase2
 
     private RumLogData CreateConnectLog(StepStatus status)
     {
-        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.GetSocketType(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Connect, status);
+        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.ToNetworkChannel(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Connect, status);
     }
 
     private RumLogData CreatePingLog(StepStatus status)
     {
-        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.GetSocketType(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Ping, status);
+        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.ToNetworkChannel(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Ping, status);
     }
 
     private RumLogData CreateDisconnectLog(StepStatus status)
     {
-        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.GetSocketType(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Disconnect, status);
+        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.ToNetworkChannel(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Disconnect, status);
     }
 
     private RumLogData CreateNotifiedLog(StepStatus status)
     {
-        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.GetSocketType(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Notified, status);
+        return RumLogData.CreateSocketEventLog(EnvironmentExtensions.ToNetworkChannel(_endPoint, _domainType), NetworkDefinitions.NetworkEvent.Notified, status);
     }
 
     /// <summary>

@@ -48,12 +48,12 @@ public class PurchaseManager2
 
 	public ushort GetPrimaryToken()
 	{
-		return (ushort)_verifyToken.AdvanceValue();
+		return (ushort)_verifyToken.GetServerTime();
 	}
 
 	public ushort GetBackupToken()
 	{
-		return (ushort)_verifyToken.AdvanceValue();
+		return (ushort)_verifyToken.GetServerTime();
 	}
 
 	/// <summary>
@@ -67,7 +67,7 @@ public class PurchaseManager2
 
 	public ushort GetFallbackToken()
 	{
-		return (ushort)_verifyToken.AdvanceValue();
+		return (ushort)_verifyToken.GetServerTime();
 	}
 
 	public ushort GetReserveToken()
@@ -86,7 +86,7 @@ public class PurchaseManager2
 
 	public ushort GetTokenQuaternary()
 	{
-		return (ushort)_verifyToken.AdvanceValue();
+		return (ushort)_verifyToken.GetServerTime();
 	}
 
 	public ushort GetAuxiliaryToken()

@@ -49,7 +49,7 @@ public class RequestTokenRegistry
 
     public ushort RegisterWrapped(EntryBase entry)
     {
-        var token = (ushort)_tokenIncrement.AdvanceValue();
+        var token = (ushort)_tokenIncrement.GetServerTime();
         DictionaryExtensions.AddOrUpdate(_dict, token, entry);
         return token;
     }

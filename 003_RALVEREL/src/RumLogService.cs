@@ -97,7 +97,7 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 		data.ProcIdx = _model.ProcessIdx.ToString();
 		data.LogLevel = logLevel.ToString();
 		// Each entry takes the next token, so LogIdx rises in the order entries are added.
-		data.LogIdx = _model.LogToken.Next().ToString();
+		data.LogIdx = _model.LogToken.GetServerTime().ToString();
 
 		// 콘솔 로그 출력
 		try

@@ -52,7 +52,7 @@ public class KycProfileViewModel : SocketViewModel
 		BirthDate.Value = string.Empty;
 		foreach (FilePreviewItem uploadFile in UploadFiles)
 		{
-			uploadFile.ClearTexture();
+			uploadFile.ReleaseTexture();
 		}
 		UploadFiles.Clear();
 	}
@@ -75,43 +75,43 @@ public class KycProfileViewModel : SocketViewModel
 
 	public void DeleteUploadFile(FilePreviewItem file)
 	{
-		file.DisposeTexture();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 
 	public void ResetUploadFile(FilePreviewItem file)
 	{
-		file.ClearTexture();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 
 	public void ClearUploadFile(FilePreviewItem file)
 	{
-		file.ClearTexture();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 
 	public void RejectUploadFile(FilePreviewItem file)
 	{
-		file.RemoveTexture();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 
 	public void CancelUploadFile(FilePreviewItem file)
 	{
-		file.ReleaseImage();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 
 	public void VerifyUploadFile(FilePreviewItem file)
 	{
-		file.UnloadTexture();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 
 	public void ExpireUploadFile(FilePreviewItem file)
 	{
-		file.ResetTexture();
+		file.ReleaseTexture();
 		UploadFiles.Remove(file);
 	}
 }

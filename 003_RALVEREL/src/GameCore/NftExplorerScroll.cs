@@ -44,7 +44,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshFromSecond(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void BindRowSecondary(NftCardItem item)
@@ -52,7 +52,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshWithAnimation(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void BindRowSecondaryAlt(NftCardItem item)
@@ -60,7 +60,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshWithAnimation(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void RefreshRowDisplay(NftCardItem item)
@@ -84,7 +84,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshInteractable(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void RefreshRowPrimary(NftCardItem item)
@@ -92,7 +92,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshFromSecond(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void UpdateRowDisplay(NftCardItem item)
@@ -108,7 +108,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshWithAnimation(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void UpdateRowTrukq(NftCardItem item)
@@ -116,7 +116,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshInteractable(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
             public void UpdateRowPrimary(NftCardItem item)
@@ -124,7 +124,7 @@ namespace RALVEREL
                 if (item == null)
                     return;
 
-                root.GetComponent<NftExplorerRow>().RefreshFromSecond(item.data);
+                root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
             #endregion
         }
