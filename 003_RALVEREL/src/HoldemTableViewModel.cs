@@ -1201,7 +1201,7 @@ public class HoldemTableViewModel : SocketReceiverContext
             {
                 SeatInfo seat = GetSeat(bet.Seat);
                 if (seat != null)
-                    seat.WinProbs[pair.Key].SetWinProb(true, bet.Amount, bet.Type);
+                    seat.WinProbs[pair.Key].SetResult(true, bet.Amount, bet.Type);
             }
         }
 
@@ -1276,7 +1276,7 @@ public class HoldemTableViewModel : SocketReceiverContext
             seat.SetHoleCards(info.rPCard.cards);
             // Show entries are matched to WinProbs by position, entry i being board i.
             for (int i = 0, count = info.winProbList.Count; i < count; i++)
-                seat.WinProbs[i].SetWinProb(info.winProbList[i].isValidWinProb, info.winProbList[i].prob10k, GameResult.None);
+                seat.WinProbs[i].SetResult(info.winProbList[i].isValidWinProb, info.winProbList[i].prob10k, GameResult.None);
         }
 
         if (UnityExtensions.IsValid(View))
@@ -1348,7 +1348,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         {
             SeatInfo seat = GetSeat(bet.Seat);
             if (seat != null)
-                seat.WinProbs[0].SetWinProb(true, bet.Amount, bet.Type);
+                seat.WinProbs[0].SetResult(true, bet.Amount, bet.Type);
         }
 
         if (UnityExtensions.IsValid(View))
@@ -1385,7 +1385,7 @@ public class HoldemTableViewModel : SocketReceiverContext
         {
             SeatInfo seat = GetSeat(bet.Seat);
             if (seat != null)
-                seat.WinProbs[0].SetWinProb(true, bet.Amount, bet.Type);
+                seat.WinProbs[0].SetResult(true, bet.Amount, bet.Type);
         }
 
         if (UnityExtensions.IsValid(View))

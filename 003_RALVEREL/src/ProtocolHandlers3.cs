@@ -788,7 +788,7 @@ public static class ProtocolHandlers3
 					{
 						// WinProbs is indexed by hand index, so it must have a slot for every
 						// index the server sends, including the copied index 1.
-						seat.WinProbs[probInfoKvp.Key].SetWinProb(true, probSeatInfo.Amount, probSeatInfo.Type);
+						seat.WinProbs[probInfoKvp.Key].SetResult(true, probSeatInfo.Amount, probSeatInfo.Type);
 					}
 				}
 			}

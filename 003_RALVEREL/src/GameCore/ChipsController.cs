@@ -42,7 +42,7 @@ namespace RALVEREL
             // second flag false, unlike ShowSidePots.
             for (int i = 0, LC = _potChipsList.Count; i < LC; i++)
             {
-                _potChipsList[i].ApplyActiveFlag(false);
+                _potChipsList[i].SetActive(false);
                 
                 // SidePots can be shorter than the slot list. Extra slots are only deactivated.
                 if (i >= sidePots.Count)
@@ -51,7 +51,7 @@ namespace RALVEREL
                 if (sidePots[i] <= 0L) 
                     continue;
 
-                _potChipsList[i].ApplyActiveFlag(false);
+                _potChipsList[i].SetActive(false);
                 _potChipsList[i].DispChips(sidePots[i], false, PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo),
                     _tableInfo.ClubNo, _tableInfo.BB);
             }
@@ -66,7 +66,7 @@ namespace RALVEREL
             var sidePots = _tableInfo.SidePots;
             for (int i = 0, LC = _potChipsList.Count; i < LC; i++)
             {
-                _potChipsList[i].ApplyActiveFlag(true);
+                _potChipsList[i].SetActive(true);
 
                 if (i >= sidePots.Count)
                     continue;
@@ -108,7 +108,7 @@ namespace RALVEREL
                 return;
             // The slot is set inactive directly, before redrawing, instead of going through
             // SetActive.
-            _potChipsList[i].SetActiveStateDirect(false);
+            _potChipsList[i].SetActive(false);
             _potChipsList[i].DispChips(chipAmount, true, PokerGameExtensions.IsTournamentOrSng(seatInfo.SiNo),
                 _tableInfo.ClubNo, _tableInfo.BB);
         }

@@ -177,7 +177,7 @@ namespace RALVEREL
             if (UnityExtensions.IsValid(_image_script))
             {
                 // This uses ApplyActiveFlag where Hide uses SetActive.
-                _image_script.ApplyActiveFlag(false);
+                _image_script.SetActive(false);
             }
 
             StopAllCoroutines();

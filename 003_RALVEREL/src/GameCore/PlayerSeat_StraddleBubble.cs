@@ -75,7 +75,7 @@ namespace RALVEREL
         {
             if (blind || this._straddleGo.activeSelf)
             {
-                this.SetActiveStateDirect(true);
+                this.SetActive(true);
             }
         }
         public void ApplySeatRotationA(HorizontalSide side)
@@ -87,7 +87,7 @@ namespace RALVEREL
         {
             if (blind || this._straddleGo.activeSelf)
             {
-                this.ApplyActiveFlag(false);
+                this.SetActive(false);
             }
         }
         public void ApplySeatRotationB(HorizontalSide side)

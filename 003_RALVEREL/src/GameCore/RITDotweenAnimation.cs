@@ -352,7 +352,7 @@ namespace RALVEREL
                 var seatInfo = tableInfo?.GetSeat(eq.Seat);
                 if (null != seatInfo)
                 {
-                    seatInfo.WinProbs[0].Set(true, eq.Amount, eq.Type);
+                    seatInfo.WinProbs[0].SetResult(true, eq.Amount, eq.Type);
                 }
             }
             if (null != _table.GetPlayerSeatController())
