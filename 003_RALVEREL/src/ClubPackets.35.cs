@@ -200,7 +200,7 @@ public partial class ClubPackets
 	[Serializable]
 	public partial class P_Club_RestrictGame : tortenia.pk_encoder
 	{
-		public GameVariant Seat;
+		public TableTypeId Seat;
 		public Int64 min;
 		public Int64 max;
 		public Boolean is_restrict_freeroll;
