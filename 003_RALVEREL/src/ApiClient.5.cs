@@ -183,10 +183,10 @@ public static partial class ApiClient
                     form.AddField("key", key);
                     form.AddField("email", email);
                     form.AddField("content", content);
-                    // The attachment goes in between content and app_version. WwwFormHelper
+                    // The attachment goes in between content and app_version. FormHelper
                     // decides how the payload is encoded into the form, so this class does no size
                     // or null check of its own.
-                    WwwFormHelper.SetBinaryData(form, binaryData);
+                    FormHelper.AddBinaryPayload(form, binaryData);
                     form.AddField("app_version", app_version);
                     return form;
                 }

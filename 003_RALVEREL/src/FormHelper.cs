@@ -53,6 +53,11 @@ public static class FormHelper
         return request.error.Equals("SSL CA certificate error");
     }
 
+    public static bool HasCertificateHandler(this UnityWebRequest request)
+    {
+        return request?.certificateHandler != null;
+    }
+
     public static Texture2D CreateTexture(this DownloadHandlerTexture handler, string fileName)
     {
         var extension = Path.GetExtension(fileName).ToLowerInvariant();
