@@ -53,9 +53,9 @@ public static class FormHelper
         return request.error.Equals("SSL CA certificate error");
     }
 
-    public static bool HasCertificateHandler(UnityWebRequest request)
+    public static bool HasCertificateHandler(this UnityWebRequest request)
     {
-        return request != null && request.certificateHandler != null;
+        return request?.certificateHandler != null;
     }
 
     public static Texture2D CreateTexture(this DownloadHandlerTexture handler, string fileName)
