@@ -703,7 +703,7 @@ public partial class ClubPackets
 
 		public override bool WriteContent(ArrayList compress_stream)
 		{
-			// Seat is written as a ushort but read back as a GameVariant, so both sides depend on
+			// Seat is written as a ushort but read back as a TableTypeId, so both sides depend on
 			// the enum fitting in 16 bits.
 			if (false == write_ushort(compress_stream, (ushort)Seat))
 				return false;
@@ -722,7 +722,7 @@ public partial class ClubPackets
 		/// </summary>
 		public override bool ReadContent(byte[] was_stream, ref int offset)
 		{
-			if (false == read_ushort<GameVariant>(ref Seat, was_stream, ref offset))
+			if (false == read_ushort<TableTypeId>(ref Seat, was_stream, ref offset))
 				return false;
 			if (false == read_long(ref min, was_stream, ref offset))
 				return false;
