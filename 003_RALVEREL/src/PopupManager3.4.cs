@@ -520,7 +520,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         switch (cmd)
         {
             // Only a Yes answer sends the notice confirmation; No and Unknown do nothing.
-            case YesNoUnknown.Yes: NetworkHub.Sender.SendNoticeConfirm(); break;
+            case YesNoUnknown.Yes: NetworkHub.Sender.PurchaseBefore(); break;
         }
     }
 

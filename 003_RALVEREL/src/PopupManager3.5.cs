@@ -566,7 +566,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
     public void ShowBBJTopUpHistory(int clubNo)
     {
-        BBJTopUpHistoryViewModel model = new BBJTopUpHistoryViewModel(clubNo, ContextHelper.GetServiceContainer());
+        BBJSettingTopUpHistoryViewModel model = new BBJSettingTopUpHistoryViewModel(clubNo, ContextHelper.GetServiceContainer());
         HSVariant2 data = BundleExtensions.SetDataContext(CreatePopupData("BBJ/" + "popup_instantiate_fullscreen_BBJ_TopUp_History"), model);
         OpenPopup2(data);
     }

@@ -649,7 +649,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
     public void SendClosePopup()
     {
-        NetworkHub.Sender.GameExitCancelRequest();
+        NetworkHub.Sender.StartPurchaseSubscriptionBefore();
     }
     public void OpenEmptyPopup(LoginProvider2 provider, string message)
     {

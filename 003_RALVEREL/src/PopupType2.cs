@@ -1,5 +1,5 @@
 /// <summary>
-/// Values run 0 to 243 with no gaps, so MAX always equals the count of real popup types. Add new
+/// Values run 0 to 246 with no gaps, so MAX always equals the count of real popup types. Add new
 /// entries directly before MAX and raise MAX by one.
 /// </summary>
 public enum PopupType2
@@ -248,9 +248,12 @@ public enum PopupType2
     SlotCasinoInfo = 241,
     TourInfo = 242,
     LiveEvent = 243,
+    TableDayLabel = 244,
+    W_TournamentCouponHoldemPopup = 245,
+    InGameTableLabelPopup = 246,
     /// <summary>
     /// This is a count sentinel, not a popup. Code that sizes arrays or loops by popup type relies
     /// on it.
     /// </summary>
-    MAX = 244
+    MAX = 247
 }

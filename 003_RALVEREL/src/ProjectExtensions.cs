@@ -10,7 +10,7 @@ public static class          ProjectExtensions
 	/// Because &amp;&amp; binds tighter than ||, every message is logged when the log server flag
 	/// is set. Otherwise only group 90 connect and disconnect messages are logged.
 	/// </summary>
-	public static bool ShouldLog(ushort msgHigh, ushort msgLow) => msgHigh == 90 && ((MessageId)msgLow) is MessageId.s_con_in or MessageId.s_con_in_complet or MessageId.s_con_out or MessageId.s_con_out_complet || NetworkHub.Domains.IsLogServer;
+	public static bool ShouldLog(ushort msgHigh, ushort msgLow) => msgHigh == 90 && ((MessageId)msgLow) is MessageId.CONN_Login_V2_REQ or MessageId.CONN_Login_Complete_INFO or MessageId.CONN_Logout_REQ or MessageId.CONN_Logout_RES || NetworkHub.Domains.IsLogServer;
 	
 	
 	#region Rum.LogTrigger extend

@@ -266,7 +266,7 @@ public class UserAccount : Singleton2<UserAccount>, IProgressReceiver, IValidata
 	public void SetUserId(string id)
 	{
 		this._data._user_ID = id;
-		Singleton2<AnalyticsManager>.Instance.SetUserId(id);
+		Singleton2<AnalyticsManager>.Instance.Init(id);
 	}
 
 	/// <summary>
@@ -572,7 +572,7 @@ public class UserAccount : Singleton2<UserAccount>, IProgressReceiver, IValidata
 		{
 			Singleton2<PurchaseManager>.Instance.Reset();
 			Singleton2<PurchaseManager>.Instance.InitializeStore();
-			NetworkHub.Sender.VIP_BenefitSync();
+			NetworkHub.Sender.CheckMembershipExpire();
 			this._expireTimer = null;
 		}
 	}
