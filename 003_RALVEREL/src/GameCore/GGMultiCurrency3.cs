@@ -222,7 +222,7 @@ namespace RALVEREL
 				// An inner width of zero falls back to _fitMax. Otherwise a 300-wide widget and a
 				// 600-wide row give 0.5, kept within [_fitMin, _fitMax].
 				float scale = System.Math.Abs(_layout.rect.width) < float.Epsilon ? _fitMax : rectTransform.rect.width / _layout.rect.width;
-				_layout.localScale = Vector3.one * System.Math.Clamp(scale, _fitMin, _fitMax);
+				_layout.localScale = Vector3.one * Mathf.Clamp(scale, _fitMin, _fitMax);
 			}
 
 			// After a non-forced rebuild, LateUpdate does one forced rebuild on the next frame.

@@ -1067,7 +1067,7 @@ namespace RALVEREL
             // every placed item goes to the end of its parent, this order is the order shown.
             for (int loop = 0, count = DataManager.Streets.Length; loop < count; loop++)
             {
-                var records = handParms.Street.GetRecords(DataManager.Streets[loop]);
+                var records = handParms.Street.GetStreetState(DataManager.Streets[loop]);
                 for (int loop2 = 0, count2 = records.Count; loop2 < count2; loop2++)
                 {
                     HH_turn_action_Use(records, loop, loop2, handParms);

@@ -544,7 +544,7 @@ namespace RALVEREL
             _gcKey = gcKey;
             _clubNo = clubNo;
             _isTour = gameType.IsTournamentOrSng();
-            _bounty.AssignClubNo(clubNo);
+            _bounty.SetClubNo(clubNo);
         }
 
         public void Refresh(bool clearMoveCard = false)

@@ -27,7 +27,7 @@ namespace RALVEREL
 
                 // ToRunType's value is treated as one-based, so entry i of _goRunTypes matches run
                 // type i+1; a result of zero or out of range leaves every icon hidden.
-                int runType = (int)VpipColorHelper.ToRunType(_runIcon) - 1;
+                int runType = (int)VpipColorHelper.ConvertEarningSustainLevel(_runIcon) - 1;
                 for (int i = 0, count = _goRunTypes.Length; i < count; i++)
                 {
                     _goRunTypes[i].SetActive((runType == i));

@@ -56,6 +56,15 @@ namespace RALVEREL
         }
 
         /// <summary>
+        /// Hides the template chip and shows the gradient.
+        /// </summary>
+        public void HideRootShowGradient()
+        {
+            _origin.SetActive(false);
+            _gradientObj.SetActive(true);
+        }
+
+        /// <summary>
         /// Hides every pooled chip but keeps them for reuse.
         /// </summary>
         public void Hide()
