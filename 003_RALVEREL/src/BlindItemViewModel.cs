@@ -22,7 +22,7 @@ public class BlindItemViewModel : ViewModelBase3<ClubLevelInfo> {
 		IsCurrentLv.Value = info.isCurrentLv;
 		// The current level gets the content text colour, and every other level gets the dimmed
 		// one.
-		TextColor.Value = IsCurrentLv.Value ? UiThemeElement.Text_Content : UiThemeElement.SpotlightMask;
+		TextColor.Value = IsCurrentLv.Value ? UiThemeElement.TourInfoBlindCurrentLvText : UiThemeElement.TourInfoBlindText;
 		
 		// A nonzero multiDay marks an end-of-day row. It shows only the localized marker, with a
 		// key such as "label_end_day_2", and blanks the level columns.
