@@ -19,7 +19,7 @@ namespace RALVEREL
         public void Save()
         {
             // The bet is stored as int, so it round-trips only within int range.
-            Preferences.SetInt(GetSaveKey(), (int)_currentBet);
+            PrefsStore.SetInt(GetSaveKey(), (int)_currentBet);
         }
         protected abstract string FormatBetText(long num, string text);
         protected abstract void OnKeypadComplete(long num);
@@ -72,7 +72,7 @@ namespace RALVEREL
         private void SelectBetFirst()
         {
             // The saved bet is used if one exists under the key; otherwise _currentBet is.
-            SetBet(Preferences.GetInt(GetSaveKey(), (int)_currentBet));
+            SetBet(PrefsStore.GetInt(GetSaveKey(), (int)_currentBet));
         }
 
         protected abstract string GetSaveKey();
