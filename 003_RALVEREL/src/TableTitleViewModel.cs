@@ -138,7 +138,7 @@ public class TableTitleViewModel : PanelViewModel
     
     private void OnClickGameSetting()
     {
-        if (Singleton2<TableManager>.Instance.GetCurrentTable(AppEnvironment.GcKey, out var table))
+        if (Singleton2<TableManager>.Instance.TryFindTableByGcKey(AppEnvironment.GcKey, out var table))
         {
             switch (table)
             {
