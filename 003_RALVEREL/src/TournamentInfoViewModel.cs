@@ -91,7 +91,7 @@ public class TournamentInfoViewModel : PanelViewModel {
         // Unlike GetTableStage, this reads lr_state without the da.state check, so the late-reg
         // tile can still show a countdown after the stage has moved on.
         var lrState = null != da ? da.lr_state : TimerState.none;
-        var isReg = _tableVm.Tournament.mkhvsjnlpin();
+        var isReg = _tableVm.Tournament.CanShowRank();
         var type = null != da ? da.multiday_step : DayStage.none;
         var multidayRank = null != da ? GeneralExtensions.GetDayNumber(da.multiday_step) : 0;
         var multidayEndBlindLevel = null != da ? da.multiday_end_blind_level : 0;
@@ -228,7 +228,7 @@ public class TournamentInfoViewModel : PanelViewModel {
             : $"{NumberFormatting.ToOrdinalText(prizeInfo.itm_rank)} {Singleton2<LocalizationManager>.Instance.Translate("label_prize")}";
 
         NextPrize.Shunk.Title.Value = nextItm;
-        NextPrize.Shunk.Content.Value = _tableVm.Tournament.wttrpmhhklr();
+        NextPrize.Shunk.Content.Value = _tableVm.Tournament.BuildPlayerPrizeText();
 
         EndTime.Shunk.Title.Value = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_end_time"));
         EndTime.Shunk.Content.Value = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_level"), null == da ? 0 : da.multiday_end_blind_level);
