@@ -493,7 +493,7 @@ public class TournamentInfoViewModel : PanelViewModel {
             RankRange.Value = _range.rank == _range.end_rank
                 ? NumberFormatting.ToGroupedString(_range.rank)
                 : string.Format(RangeFormat, NumberFormatting.ToGroupedString(_range.rank), NumberFormatting.ToGroupedString(_range.end_rank));
-            Prize.Value = CurrencyFactory.tjhunjhomvk(_range, clubNo, true);
+            Prize.Value = CurrencyFactory.FormatAmount(_range.ty, clubNo, _range.name, _range.amount, true);
             ApplyStyleWhenNotInLr(inLr);
         }
 
