@@ -141,7 +141,7 @@ namespace RALVEREL
             _tableUI.UpdateSize(AppEnvironment.IsDesktopGameClient());
             if (_goLoading.IsValid() && !AppEnvironment.IsDesktopGameClient())
             {
-                _goLoading.Bg.GetComponent<RectTransform>().sizeDelta = new Vector2(LayoutManager.CurrentStyle.GetWidthScale() * _tableUI.TableWidth, 0f);
+                _goLoading.Bg.GetComponent<RectTransform>().sizeDelta = new Vector2(LayoutManager.CurrentStyle.GetScaleFactor() * _tableUI.TableWidth, 0f);
             }
             // The manual loading stays visible until OnTableDataInfo receives P_Table_Data_INFO.
             ShowLoading(true, true);
@@ -342,7 +342,7 @@ namespace RALVEREL
             _tableInfo.onDispose.AddListener(OnFinalize);
             this._goLoading.InitLoading(_tableInfo);
 
-            float width = LayoutManager.CurrentStyle.GetWidthScale();
+            float width = LayoutManager.CurrentStyle.GetScaleFactor();
             _locationContainer.Initialize(_tableInfo.SeatRingViewModel.Type, _tableInfo.Game, width);
             _recommand_emoji_parent_obj.Reposition(this._locationContainer.GetMyLocation().transform, _tableInfo.Game);
             _splash.Initialize(this);
