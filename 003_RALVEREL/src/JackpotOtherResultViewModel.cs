@@ -7,7 +7,7 @@ using Loxodon.Framework.Services;
 /// View model for replaying another table's jackpot result: the blind text and up to two winner
 /// avatars.
 /// </summary>
-public class JackpotOtherResultViewModel : ClubViewModelBase
+public class JackpotOtherResultViewModel : ClubCommandBase
 {
     /// <summary>
     /// {0} is the table colour, {1} the game name, then small blind, big blind and ante.
