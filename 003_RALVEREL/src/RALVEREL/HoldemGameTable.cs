@@ -1923,7 +1923,7 @@ namespace RALVEREL
             // Delayed popups only run for the focused table.
             if (Singleton2<TableManager>.Instance.FocusedGCIndex == _tableInfo.GCIndex)
             {
-                Singleton2<PopupManager3>.Instance.Seq.RunDelayTriggers(GCKey);
+                Singleton2<PopupManager3>.Instance.Seq.ShowNextPopup(GCKey);
             }
             _communityCardController.RefreshByTabChange(isActive);
         }
@@ -2376,7 +2376,7 @@ namespace RALVEREL
         /// </summary>
         void OnFinalize()
         {
-            Singleton2<PopupManager3>.Instance.Seq.RemoveDelayTriggerDic(this.GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ClearReserved(this.GCKey);
 
             Singleton2<PopupManager3>.Instance.SyncSystem(_tableInfo.Tournament.No, _tableInfo.TableNo, true);
 
@@ -3621,7 +3621,7 @@ namespace RALVEREL
         {
             ClearAllAnimations();
             RefreshTableUI();
-            Singleton2<PopupManager3>.Instance.Seq.RunDelayTriggers(GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ShowNextPopup(GCKey);
 
             // When the session is known to be disconnected, only the table UI and delayed popups
             // are refreshed. A null session still goes through the full redraw.
