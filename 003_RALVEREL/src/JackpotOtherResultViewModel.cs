@@ -28,6 +28,7 @@ public class JackpotOtherResultViewModel : ClubCommandBase
     public readonly ObsProperty<bool> IsSingle = new ObsProperty<bool>(true);
     public readonly ObsProperty<UserProfile> AvatarLeft = new ObsProperty<UserProfile>();
     public readonly ObsProperty<UserProfile> AvatarRight = new ObsProperty<UserProfile>();
+    private ChipConverter ClubChip => Club.Converters.ClubChip;
 
     public JackpotOtherResultViewModel(long id, int index, IServiceContainer container) : base(index, container, -1L)
     {
