@@ -7,7 +7,7 @@ using Loxodon.Framework.Services;
 /// View model for replaying another table's jackpot result: the blind text and up to two winner
 /// avatars.
 /// </summary>
-public class JackpotOtherResultViewModel : ClubViewModelBase
+public class JackpotOtherResultViewModel : ClubCommandBase
 {
     /// <summary>
     /// {0} is the table colour, {1} the game name, then small blind, big blind and ante.
@@ -28,6 +28,7 @@ public class JackpotOtherResultViewModel : ClubViewModelBase
     public readonly ObsProperty<bool> IsSingle = new ObsProperty<bool>(true);
     public readonly ObsProperty<UserProfile> AvatarLeft = new ObsProperty<UserProfile>();
     public readonly ObsProperty<UserProfile> AvatarRight = new ObsProperty<UserProfile>();
+    private ChipConverter ClubChip => Club.Converters.ClubChip;
 
     public JackpotOtherResultViewModel(long id, int index, IServiceContainer container) : base(index, container, -1L)
     {

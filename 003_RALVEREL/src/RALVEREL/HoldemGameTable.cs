@@ -141,7 +141,7 @@ namespace RALVEREL
             _tableUI.UpdateSize(AppEnvironment.IsDesktopGameClient());
             if (_goLoading.IsValid() && !AppEnvironment.IsDesktopGameClient())
             {
-                _goLoading.Bg.GetComponent<RectTransform>().sizeDelta = new Vector2(LayoutManager.CurrentStyle.GetWidthScale() * _tableUI.TableWidth, 0f);
+                _goLoading.Bg.GetComponent<RectTransform>().sizeDelta = new Vector2(LayoutManager.CurrentStyle.GetScaleFactor() * _tableUI.TableWidth, 0f);
             }
             // The manual loading stays visible until OnTableDataInfo receives P_Table_Data_INFO.
             ShowLoading(true, true);
@@ -342,7 +342,7 @@ namespace RALVEREL
             _tableInfo.onDispose.AddListener(OnFinalize);
             this._goLoading.InitLoading(_tableInfo);
 
-            float width = LayoutManager.CurrentStyle.GetWidthScale();
+            float width = LayoutManager.CurrentStyle.GetScaleFactor();
             _locationContainer.Initialize(_tableInfo.SeatRingViewModel.Type, _tableInfo.Game, width);
             _recommand_emoji_parent_obj.Reposition(this._locationContainer.GetMyLocation().transform, _tableInfo.Game);
             _splash.Initialize(this);
@@ -1923,7 +1923,7 @@ namespace RALVEREL
             // Delayed popups only run for the focused table.
             if (Singleton2<TableManager>.Instance.FocusedGCIndex == _tableInfo.GCIndex)
             {
-                Singleton2<PopupManager3>.Instance.Seq.RunDelayTriggers(GCKey);
+                Singleton2<PopupManager3>.Instance.Seq.ShowNextPopup(GCKey);
             }
             _communityCardController.RefreshByTabChange(isActive);
         }
@@ -2376,7 +2376,7 @@ namespace RALVEREL
         /// </summary>
         void OnFinalize()
         {
-            Singleton2<PopupManager3>.Instance.Seq.RemoveDelayTriggerDic(this.GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ClearReserved(this.GCKey);
 
             Singleton2<PopupManager3>.Instance.SyncSystem(_tableInfo.Tournament.No, _tableInfo.TableNo, true);
 
@@ -3621,7 +3621,7 @@ namespace RALVEREL
         {
             ClearAllAnimations();
             RefreshTableUI();
-            Singleton2<PopupManager3>.Instance.Seq.RunDelayTriggers(GCKey);
+            Singleton2<PopupManager3>.Instance.Seq.ShowNextPopup(GCKey);
 
             // When the session is known to be disconnected, only the table UI and delayed popups
             // are refreshed. A null session still goes through the full redraw.
