@@ -7,7 +7,6 @@ using Loxodon.Framework.Views;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.ViewModels;
-using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Log;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Cysharp.Threading.Tasks;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Services;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Views;
 using UnityEngine;
 using UnityEngine.UI;

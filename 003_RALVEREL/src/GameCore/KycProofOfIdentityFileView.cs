@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Contexts;
 
 namespace RALVEREL
 {

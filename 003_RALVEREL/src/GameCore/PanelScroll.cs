@@ -3,7 +3,6 @@ using System.Linq;
 using Com.TheFallenGames.OSA.Core;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Views.UI;

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.Serialization;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Contexts;
 
 namespace RALVEREL
 {

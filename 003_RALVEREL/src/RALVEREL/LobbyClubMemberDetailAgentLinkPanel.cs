@@ -9,7 +9,6 @@ using DG.Tweening;
 using Loxodon.Framework.Observables;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;
-using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.ViewModels;
 using Loxodon.Framework.Views;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Loxodon.Framework.Binding.Contexts;
 using Loxodon.Framework.Binding.Builder;
 
 namespace RALVEREL
