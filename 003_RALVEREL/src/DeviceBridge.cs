@@ -97,9 +97,9 @@ public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoo
 
     public override void StartRound() => NetworkHub.Command.BeginRound();
 
-    protected override void ConfigureServices(Loxodon.Framework.Services.IServiceContainer container)
+    protected override void OnInitialize(Loxodon.Framework.Services.IServiceContainer container)
     {
-        base.ConfigureServices(container);
+        base.OnInitialize(container);
         // The model is built after the base services are registered, from the same Messenger and
         // container.
         Model = new ClubTableModel(Messenger, container);

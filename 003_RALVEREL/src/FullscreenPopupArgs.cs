@@ -42,11 +42,11 @@ public class FullscreenPopupArgs : AccountViewModel
         Singleton2<PopupManager3>.Instance.ShowKeypadDate(onApplyValue, null, ThemeMode.Auto);
     }
 
-    protected override void OnCleanup()
+    public override void OnDisposing()
     {
         // The KYC fields are reset before base cleanup, so a reopened form starts empty.
         Account.KycModel.Reset();
-        base.OnCleanup();
+        base.OnDisposing();
     }
 
     /// <summary>

@@ -68,13 +68,13 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
     /// <summary>
     /// 破棄されるときの処理
     /// </summary>
-    public override void Cleanup()
+    public override void Reset()
     {
         // Only the deep-link subscriber is disposed here; the scene and socket subscribers are not
         // released by this method.
         _dLinkSubscriber.Dispose();
         ClearLobbyData();
-        base.Cleanup();
+        base.Reset();
     }
 
 

@@ -214,6 +214,11 @@ public static partial class NumberFormatting
     public static string FormatBigBlindLabel(string content, Text label) => content ?? string.Empty;
 
     /// <summary>
+    /// Shows the nickname on the label; the code holds no tier colours, so the label keeps its own.
+    /// </summary>
+    public static void SetTextColorByTier(string nickName, Text label) => label.text = nickName;
+
+    /// <summary>
     /// "Don't show again" hides the Braintree notice for the rest of the day.
     /// </summary>
     public static void SaveBraintreeNoticeDate() => PrefsStore.SetString(BraintreeNoticeKey, DateTime.Now.ToString("yyyyMMdd", Invariant));

@@ -160,9 +160,9 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 	/// <summary>
 	/// 로그 활성화 여부
 	/// </summary>
-	public override void Disable()
+	public override void Reset()
 	{
-		base.Disable();
+		base.Reset();
 		_enabled = false;
 	}
 

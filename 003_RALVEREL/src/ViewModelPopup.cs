@@ -52,9 +52,10 @@ public abstract class ViewModelPopup<T> : ProcessBase, IProgressReceiver, IValid
 		return Cysharp.Threading.Tasks.UniTask.CompletedTask;
 	}
 
-	protected override void DisposeModel()
+	protected override void OnDisposed()
 	{
 		Model.Dispose();
+		base.OnDisposed();
 	}
 
 	public void NotifyModel()
