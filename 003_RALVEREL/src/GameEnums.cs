@@ -201,6 +201,10 @@ public enum PlayerStatus : byte
     authorized_buyin = 1,
     registed = 2,
     bust_out = 3,
+    // Values as TournamentRegistry's IsInStateFour/Six/Seven name them.
+    bust = 4,
+    out_of_tourney = 6,
+    finished = 7,
 }
 
 public enum OperationResult

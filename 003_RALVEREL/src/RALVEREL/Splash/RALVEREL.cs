@@ -690,8 +690,8 @@ namespace RALVEREL
         public void SetSelect(bool selected)
         {
             _isSelected = selected;
-            _onGroup.wiowowjqmvp(selected);
-            _offGroup.wiowowjqmvp(!selected);
+            _onGroup.SetAllActiveForEach(selected);
+            _offGroup.SetAllActiveForEach(!selected);
         }
 
         public bool GetSelectedFlag()
