@@ -345,9 +345,9 @@ public class LoginManager : Singleton2<LoginManager>
         // [백엔드 서버]세션키 저장
         SessionKey = rsp.login_session_key;
         
-        NetworkHub.Sender.tswwpturjps();
-        NetworkHub.Sender.qhnkwwhtvpm();
-        NetworkHub.Sender.nsqlrnppqop();
+        NetworkHub.Sender.UpdateLoginOneSignal();
+        NetworkHub.Sender.StartAppGuard();
+        NetworkHub.Sender.SendServerTime();
 
         // [로컬 파일]자동로그인
         if (!string.IsNullOrWhiteSpace(rsp.auto_login_pw))

@@ -42,6 +42,6 @@ public class RedeemPopup : PanelHostBase<RedeemPopup.RedeemStep>
     private void ExecuteRedeem()
     {
         // The amount sent is _lDollar times 100, e.g. 25 goes out as 2500.
-        NetworkHub.Sender.PacketToPanelType19Command(_lDollar * 100);
+        NetworkHub.Sender.RedeemCasinoChip(_lDollar * 100);
     }
 }
