@@ -185,7 +185,7 @@ public class IntegrationViewModel : PanelHostBase<IntegrationViewModel.Integrati
         // sent.
         ChangeNickName.Value = ChangeNickName.Value.TrimEnd();
         
-        if (ChangeNickName.Value.ObsIsNullOrEmpty())
+        if (string.IsNullOrEmpty(ChangeNickName.Value))
             return;
         
         var resp = await ConnectionsIntegrationNickname(IntegrationApi.IntegrationStep.CheckNickName,
@@ -249,7 +249,7 @@ public class IntegrationViewModel : PanelHostBase<IntegrationViewModel.Integrati
                     // Closes before opening the reset popup, so the two screens never show
                     // together.
                     CloseAndDispose();
-                    Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new ResetPasswordViewModel(
+                    Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new LoginPasswordChangeViewModel(
                         ContextHelper.GetServiceContainer(), string.Empty, _preVdbUserKey, string.Empty));
                     break;
                 default:
@@ -262,7 +262,7 @@ public class IntegrationViewModel : PanelHostBase<IntegrationViewModel.Integrati
     private async UniTask<IntegrationApi.IntegrationResponse> ConnectionsIntegrationNickname(IntegrationApi.IntegrationStep step,
         string nickName, string nickNameChange = "")
     {
-        var result = await IntegrationApi.RequestIntegration(step, _preVdbUserKey, nickName, nickNameChange, true);
+        var result = await IntegrationApi.IntegrateAsync(step, _preVdbUserKey, nickName, nickNameChange, true);
         if (!result.IsSucceeded)
         {
             Singleton2<PopupManager3>.Instance.ShowApiError((int)result.ErrorType);

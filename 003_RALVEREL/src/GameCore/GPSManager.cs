@@ -84,8 +84,8 @@ namespace RALVEREL
 					// the previous coordinates, which may still be the 1000.0 placeholder.
 					if (!string.IsNullOrWhiteSpace(latitude) && !string.IsNullOrWhiteSpace(longitude))
 					{
-						ApiLatitude = latitude.ToDoubleYn();
-						ApiLongitude = longitude.ToDoubleYn();
+						ApiLatitude = NumberUtil.ParseDouble(latitude);
+						ApiLongitude = NumberUtil.ParseDouble(longitude);
 					}
 				}
 				else
@@ -343,7 +343,7 @@ namespace RALVEREL
 			Singleton2<UserAccount>.Instance.SetCountrySubdivision(result.subdivision, result.subdivision_cd);
 			// The client IP from the reply is handed to ServerAddress before the API location is
 			// stored and the callback runs.
-			AppEnvironment.ServerAddress.SetData(result.clientip);
+			AppEnvironment.ServerAddress.SetAddressAndFamily(result.clientip);
 			CurrentLocation2.SetApiLocation(true, ret.Resp.latitude, ret.Resp.longitude);
 			callback_?.Invoke(gc_key_);
 
