@@ -147,7 +147,7 @@ public class MembershipService : Singleton2<MembershipService>
 		_sendMembershipSvVersion = response.v_send_membership;
 		// Clears cached send-membership grades so RefreshSendMembership rebuilds them against the
 		// new server version.
-		RALVEREL.DataManager.SendMembership.Reset();
+		RALVEREL.DataManager.SendMembership.ClearRewards();
 		ClubMembershipApiVersion = response.shop_m;
 		Singleton2<AssetBundleManager>.Instance.BundleVersion = response.v_brand;
 		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.ShowRedeemBtn = response.redeem_yn;
@@ -237,7 +237,7 @@ public class MembershipService : Singleton2<MembershipService>
 	public async UniTask LoadTlbBuyIn()
 	{
 		// The gift info is reset here even though this method loads buy-in data.
-		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.refer_gift_info.Reset();
+		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.refer_gift_info.ClearList();
 
 		var result = await ApiClient.Endpoints.BuyinData.PostLeaderboardCreate(false);
 
@@ -324,7 +324,7 @@ public class MembershipService : Singleton2<MembershipService>
 		for (int i = 0, j = infoData.list.Count; i < j; ++i)
 		{
 			// grade is narrowed to byte before the TicketTier cast.
-			RALVEREL.DataManager.SendMembership.SetMembershipInfo((TicketTier)(byte)infoData.list[i].grade, infoData.list[i].day, infoData.list[i].jewel, infoData.list[i].gp_no);
+			RALVEREL.DataManager.SendMembership.AddReward((TicketTier)(byte)infoData.list[i].grade, infoData.list[i].day, infoData.list[i].jewel, infoData.list[i].gp_no);
 		}
 	}
 
@@ -373,7 +373,7 @@ public class MembershipService : Singleton2<MembershipService>
 			return;
 		}
 
-		string url_ = log.Serialize();
+		string url_ = log.ToJson();
 		int logType = log.type;
 		// Nothing is sent for an empty serialization or a log type of 0.
 		if (string.IsNullOrEmpty(url_) || log.type == 0)
@@ -386,7 +386,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 	public async UniTask LoadGiftInfo()
 	{
-		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.refer_gift_info.Reset();
+		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.refer_gift_info.ClearList();
 
 		var result = await ApiClient.Endpoints.ReferAFriendEndpoint.PostReferAFriendReward(false);
 
