@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.Networking;
 using BundleInfo = ApiClient.BrandInfo;
-using DownloadResult = ApiClient.DownloadResult;
 
 public class AssetBundleManager : Singleton2<AssetBundleManager>
 {
@@ -55,7 +54,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         StreamReader streamReader = new StreamReader(this.GetAssetBundleCsvPath(), System.Text.Encoding.UTF8);
         string text = streamReader.ReadToEnd();
         streamReader.Close();
-        return CsvColorPalette.BuildSecondaryMap(CsvParser.ParseCsvGrid(text));
+        return CsvColorPalette.ParseKeyIdentityMap(CsvParser.ParseCsvGrid(text));
     }
 
     public Dictionary<string, string> ReadBundleCsvDuplicate()
@@ -110,7 +109,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                 item.Complete(false);
                 continue;
             }
-            var cacheTargetType = isPackSystem ? ApiClient.PathKind.BundleCsv : ApiClient.PathKind.AssetBundle;
+            var cacheTargetType = isPackSystem ? ApiClient.PathKind.AkamaiCsv : ApiClient.PathKind.AkamaiAssetbundle;
             var sourceUri = FormHelper.AppendPaths(ApiClient.GetDomainUri(ApiClient.ApiDomain.Akamai),
                 new[]
                 {
@@ -241,7 +240,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
         StreamReader streamReader = new StreamReader(this.GetAssetBundleCsvPath(), System.Text.Encoding.UTF8);
         string text = streamReader.ReadToEnd();
         streamReader.Close();
-        return CsvColorPalette.BuildTertiaryMap(CsvParser.ParseCsvGrid(text));
+        return CsvColorPalette.ParseColorRows(CsvParser.ParseCsvGrid(text));
     }
 
     /// <summary>
