@@ -85,7 +85,7 @@ public class LogSender{
         return RumLogBatch.TryDeserializeAuto(read.Content, out var restoreData) && restoreData.Data.Count > 0 ? restoreData : null;
     }
 
-    public async UniTask UploadLogs(List<RALVEREL.Rum.RumLogData> logs){
+    public async UniTask SendAsync(List<RALVEREL.Rum.RumLogData> logs){
         await CacheLogs(logs);
 
         var restore = await LoadPendingLogs();
@@ -117,6 +117,24 @@ public class LogSender{
                     break;
             }
         }
+    }
+
+    /// <summary>
+    /// Opens this process's log file and lets failed batches wait there; a failed file write falls
+    /// back to memory.
+    /// </summary>
+    public void Start(){
+        SaveRumLogFile();
+        Mode = TransferMode.Direct;
+    }
+
+    public void Resume() => Start();
+
+    /// <summary>
+    /// Unsent logs wait in memory only from here on.
+    /// </summary>
+    public void Stop(){
+        Mode = TransferMode.DirectOnly;
     }
 
     public void SaveRumLogFile(){

@@ -47,7 +47,7 @@ public class LogUploader
         }
     }
 
-    public static async UniTask<bool> sendAsync<T>(T req) where T : RumLogBatch
+    public static async UniTask<bool> UploadAsync<T>(T req) where T : RumLogBatch
     {
         var uri = FormHelper.AppendPaths(new Uri(Domain), new[] { Path });
         // An empty batch counts as sent, and no request is made.

@@ -29,4 +29,14 @@ public class ProcessIndexTracker
 		PrefsStore.SetInt("RumProcessIdx", _processIdx);
 		_logToken.ResetCounter();
 	}
+
+	/// <summary>
+	/// On close the stored run index goes back to 0 and the log counter restarts.
+	/// </summary>
+	public void ResetProcessIndexOnClose()
+	{
+		_processIdx = 0;
+		PrefsStore.SetInt("RumProcessIdx", _processIdx);
+		_logToken.ResetCounter();
+	}
 }

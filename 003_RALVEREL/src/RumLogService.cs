@@ -208,7 +208,7 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 		}
 		_initialized = true;
 		_sender.Start();
-		_model.AdvanceProcessIndexFromMsg();
+		_model.IncrementRumProcessIndex();
 	}
 
 	public void Resume()
@@ -230,7 +230,7 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 		}
 		_initialized = false;
 		_sender.Start();
-		_model.AdvanceProcessIndexFromMsg();
+		_model.IncrementRumProcessIndex();
 	}
 
 	public void Shutdown()

@@ -692,6 +692,9 @@ public enum LogLevel
     WARNING,
     ERROR,
     EXCEPTION,
+    // Sent by name (RumLogService), so only the names matter.
+    CRITICAL,
+    NOTICE,
 }
 
 /// <summary>
