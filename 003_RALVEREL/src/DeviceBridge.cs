@@ -43,7 +43,7 @@ public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoo
         // The timer is reset before TryRefresh, so the next refresh waits a full interval.
         if (_checkAliveMCTimer.IsExpired())
         {
-            _checkAliveMCTimer.Reset();
+            _checkAliveMCTimer.RestartNow();
             Model.TryRefresh();
         }
     }

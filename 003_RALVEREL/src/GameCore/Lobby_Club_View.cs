@@ -144,7 +144,7 @@ namespace RALVEREL
 
             // The date is read through StringPreference but written through Preferences; both must
             // use the same storage for the daily limit to hold.
-            Preferences.SetString($"membership_alert_{_clubNo}", date);
+            PrefsStore.SetString($"membership_alert_{_clubNo}", date);
 
             Singleton2<PopupManager3>.Instance.ShowMembershipExpireAlert(_clubNo);
 
@@ -222,7 +222,7 @@ namespace RALVEREL
                 _union_no, _club_game_list_key, useFilter
             );
             // Stores the club last asked for.
-            Preferences.SetInt("Club_No", _clubNo);
+            PrefsStore.SetInt("Club_No", _clubNo);
         }
         public void OnSignalClubName(HSVariant2 msg)
         {
