@@ -52,7 +52,7 @@ namespace RALVEREL
             if (pck.should_balance_refresh != true)
                 return;
 
-            var flowerInfo = Singleton2<TournamentRegistry>.Instance.GetRegistration(pck.tour_no, PlayerStatus.none);
+            var flowerInfo = Singleton2<TournamentRegistry>.Instance.FindRegistration(pck.tour_no, PlayerStatus.none);
             if (flowerInfo.club_no != _clubNo)
                 return;
 
@@ -121,12 +121,12 @@ namespace RALVEREL
             _clubMemebershipExpireChecked = true;
 
             // Only managers and masters get the expiry alert.
-            if (!ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)))
+            if (!ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo)))
                 return;
 
-            int dayLeft = Singleton2<ClubLobbyManager>.Instance.GetRemainDays(_clubNo);
+            int dayLeft = Singleton2<ClubLobbyManager>.Instance.GetClubUnionMemberLeftDay(_clubNo);
 
-            if (0 >= Singleton2<ClubLobbyManager>.Instance.GetDayToCheckExpitration(_clubNo))
+            if (0 >= Singleton2<ClubLobbyManager>.Instance.GetMembershipExpired(_clubNo))
                 return;
 
             // Alerts only when five or fewer days remain; zero and negative values also pass this
@@ -218,7 +218,7 @@ namespace RALVEREL
                 _club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
                     
             NetworkHub.Sender.SendClubRegGameUpdate(
-                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter.GetServerFilterRequestOptionString(),
+                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.GetServerFilterRequestOptionString(),
                 _union_no, _club_game_list_key, useFilter
             );
             // Stores the club last asked for.
@@ -354,7 +354,7 @@ namespace RALVEREL
         public void OnClickGameTypeTab(int tabindex)
         {
             // Choosing the tab that is already active does nothing.
-            if (Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index == tabindex)
+            if (Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter._game_type_button_index == tabindex)
                 return;
 
             _scroll.SetGameFilterView(tabindex);
@@ -371,7 +371,7 @@ namespace RALVEREL
         {
             if (_lobby_view_pck == null)
                 return;
-            Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetMemberType(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubGrade(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetAdminLv(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
+            Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(_clubNo, Singleton2<ClubLobbyManager>.Instance.GetClubLogoImgURL(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubLogoPrevImgURL(_lobby_view_pck.club_data.club_no), Singleton2<ClubLobbyManager>.Instance.GetClubName(_lobby_view_pck.club_data.club_no), _lobby_view_pck.club_data.club_id, _lobby_view_pck.club_data.club_cover_img, _lobby_view_pck.club_data.club_cover_img_prev);
         }
 
         public void OnClickClubMemberList()
@@ -432,7 +432,7 @@ namespace RALVEREL
 
         public void OnTabSlider(bool isNext)
         {
-            int tabIndex = Singleton2<ClubLobbyManager>.Instance.GetClubVisitingData(_clubNo).Filter._game_type_button_index;
+            int tabIndex = Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter._game_type_button_index;
 
             // Tab indices run from 0 to 5; the slider stops at both ends rather than wrapping.
             if (isNext && 5 > tabIndex)
@@ -452,7 +452,7 @@ namespace RALVEREL
             if (_lobby_view_pck == null || _lobby_view_pck.club_data == null)
                 return;
 
-            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetMemberRole(_clubNo)));
+            DLinkShareHelper.ShareClubLink(_lobby_view_pck.club_data.club_name, _lobby_view_pck.club_data.club_id, ClubPermissions.IsSuperAgent(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo)));
         }
 
         /// <summary>
