@@ -5,7 +5,7 @@ using tortenia;
 /// <summary>
 /// Relays table, tour and club requests from the popup to ClubTableModel.
 /// </summary>
-public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoomEvents, ITableLifecycle
+public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient, IRoomEvents, ITableLifecycle
 {
     public override void EndRound()
     {
@@ -102,7 +102,7 @@ public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoo
         base.OnInitialize(container);
         // The model is built after the base services are registered, from the same Messenger and
         // container.
-        Model = new ClubTableModel(Messenger, container);
+        Model = new TableWindowViewModel(Messenger, container);
     }
 
     public void RefreshModelState() => Model.SendCurrentTourInfo();
