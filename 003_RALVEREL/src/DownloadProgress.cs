@@ -115,7 +115,7 @@ public class DownloadProgress
 	{
 		if (IsDone || (float)_downloadedBytes / (float)Bundle.size_byte > 520f)
 		{
-			return Bundle.skjpsiljojt();
+			return Bundle.GetSizeByteValue();
 		}
 		return _downloadedBytes;
 	}
