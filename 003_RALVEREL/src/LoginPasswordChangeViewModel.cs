@@ -32,7 +32,7 @@ public class LoginPasswordChangeViewModel : PasswordChangeViewModel
 			{
 				Singleton2<PopupManager3>.Instance.ShowApiError((int)t_Result.ErrorType);
 			}
-			else if (ErrorPopups.TryHandleErrorCode(t_Result.Resp.result, t_Result.Resp.code, Q0sg148ZDYAF6JJ2lt.UH43ZYQQZXQhkOSvZI("H"), null, Q0sg148ZDYAF6JJ2lt.UH43ZYQQZXQhkOSvZI("I")) is false)
+			else if (ErrorPopups.TryHandleErrorCode(t_Result.Resp.result, t_Result.Resp.code, string.Empty, null, string.Empty) is false)
 			{
 				// Here only an Unauthorized code closes the view; other failures leave it open for
 				// another try.
@@ -53,7 +53,7 @@ public class LoginPasswordChangeViewModel : PasswordChangeViewModel
 
 	protected override async UniTaskVoid ConfirmAsync()
 	{
-		var t_GetPasswordOptionsResult = await ApiClient.AccountApi.PasswordRuleApi.ivlwnjoqlhs(_preVdbUserKey, _accessToken, true);
+		var t_GetPasswordOptionsResult = await ApiClient.AccountApi.PasswordRuleApi.RequestPasswordRule(_preVdbUserKey, _accessToken, true);
 		if (!t_GetPasswordOptionsResult.IsSucceeded)
 		{
 			Singleton2<PopupManager3>.Instance.ShowApiError((int)t_GetPasswordOptionsResult.ErrorType);
@@ -61,7 +61,7 @@ public class LoginPasswordChangeViewModel : PasswordChangeViewModel
 			CloseAndDispose();
 		}
 		else if (ErrorPopups.TryHandleErrorCode(t_GetPasswordOptionsResult.Resp.result, t_GetPasswordOptionsResult.Resp.code,
-			Q0sg148ZDYAF6JJ2lt.UH43ZYQQZXQhkOSvZI("="), null, Q0sg148ZDYAF6JJ2lt.UH43ZYQQZXQhkOSvZI("9")) is false)
+			string.Empty, null, string.Empty) is false)
 		{
 			CloseAndDispose();
 		}
