@@ -5,7 +5,7 @@ using tortenia;
 /// <summary>
 /// Relays table, tour and club requests from the popup to ClubTableModel.
 /// </summary>
-public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoomEvents, ITableLifecycle
+public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient, IRoomEvents, ITableLifecycle
 {
     public override void EndRound()
     {
@@ -43,7 +43,7 @@ public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoo
         // The timer is reset before TryRefresh, so the next refresh waits a full interval.
         if (_checkAliveMCTimer.IsExpired())
         {
-            _checkAliveMCTimer.Reset();
+            _checkAliveMCTimer.RestartNow();
             Model.TryRefresh();
         }
     }
@@ -97,12 +97,12 @@ public class DeviceBridge : ViewModelPopup<ClubTableModel>, INetworkClient, IRoo
 
     public override void StartRound() => NetworkHub.Command.BeginRound();
 
-    protected override void ConfigureServices(Loxodon.Framework.Services.IServiceContainer container)
+    protected override void OnInitialize(Loxodon.Framework.Services.IServiceContainer container)
     {
-        base.ConfigureServices(container);
+        base.OnInitialize(container);
         // The model is built after the base services are registered, from the same Messenger and
         // container.
-        Model = new ClubTableModel(Messenger, container);
+        Model = new TableWindowViewModel(Messenger, container);
     }
 
     public void RefreshModelState() => Model.SendCurrentTourInfo();

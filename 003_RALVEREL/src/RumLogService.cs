@@ -160,9 +160,9 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 	/// <summary>
 	/// 로그 활성화 여부
 	/// </summary>
-	public override void Disable()
+	public override void Reset()
 	{
-		base.Disable();
+		base.Reset();
 		_enabled = false;
 	}
 
@@ -208,7 +208,7 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 		}
 		_initialized = true;
 		_sender.Start();
-		_model.AdvanceProcessIndexFromMsg();
+		_model.IncrementRumProcessIndex();
 	}
 
 	public void Resume()
@@ -230,7 +230,7 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 		}
 		_initialized = false;
 		_sender.Start();
-		_model.AdvanceProcessIndexFromMsg();
+		_model.IncrementRumProcessIndex();
 	}
 
 	public void Shutdown()
