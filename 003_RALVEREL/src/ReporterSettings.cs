@@ -10,7 +10,7 @@ public class ReporterSettings
 	/// None doubles as "not loaded yet": on first read the saved view is fetched, defaulting to
 	/// Log. Storing None re-reads prefs on the next get.
 	/// </summary>
-	public DebugMode CurrentViewType { get { if (_currentViewType == DebugMode.None) _currentViewType = (DebugMode)PlayerPrefs.GetInt("Reporter_currentView", (int)DebugMode.Log); return _currentViewType; } set { PlayerPrefs.SetInt("Reporter_currentView", (int)value); _currentViewType = value; } }
+	public DebugMode CurrentViewType { get { if (_currentViewType == DebugMode.None) _currentViewType = (DebugMode)PlayerPrefs.GetInt("Reporter_currentView", (int)DebugMode.Logs); return _currentViewType; } set { PlayerPrefs.SetInt("Reporter_currentView", (int)value); _currentViewType = value; } }
 	public bool showTime;
 	public bool showScene;
 	public bool showMemory;

@@ -142,7 +142,7 @@ public static class SmartHudViewModels
                 }
                 
                 HasData.Value = true;
-                Date.Value = TimeHelpers.ToShortMonthDateTime(TimeHelpers.ParseDateTimeString(hand.date_time, false));
+                Date.Value = TimeHelpers.ToShortMonthDateTime(TimeHelpers.UnixToLocalDate(hand.date_time, false));
                 // Tournament and sit-and-go games format the amount differently from cash games,
                 // so the game kind is read from the stage item at bind time.
                 WinLoss.Value = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(stageItem.GameKind.Value), ClubNo.Value, hand.win_loss);

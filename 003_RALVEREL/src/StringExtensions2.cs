@@ -16,7 +16,7 @@ public static class StringExtensions2
       value = Regex.Replace(value, @"[^0-9|.]", string.Empty);
 
       // A leading dot yields an empty result rather than an amount like ".5".
-      if(value.StartsWith('.'))
+      if(value.StartsWith("."))
       {
           return string.Empty;
       }

@@ -9,7 +9,7 @@ namespace RALVEREL.CyveRel.Password.Set
     /// </summary>
     public class SetPasswordPopup : FullPopup<ResetPasswordPanel2>
     {
-        public override PopupType2 PopupType => PopupType2.CyveRelSetPassword;
+        public override PopupType2 PopupType => PopupType2.GGPassSetPassword;
 
         [SerializeField]
         private GameObjectWrapper  _closeGo;
