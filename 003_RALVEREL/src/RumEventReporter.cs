@@ -28,7 +28,7 @@ public class RumEventReporter : TestUnitRunner
         }
         // Reached only when EventState is Start; the record carries StepStatus.None with the flag
         // true.
-        ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.None, ProjectExtensions.ToRequestType(_mode), StepStatus.None).AddData("p", ResultObj).AddToken("v", Flags), true);
+        ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.None, ProjectExtensions.ToRequestType(_mode), StepStatus.None).AddData("p", ResultObj).AddJsonToken("v", Flags), true);
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ public class RumEventReporter : TestUnitRunner
         }
         else
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.GROUP_TEST, ProjectExtensions.ToRequestType(_mode), StepStatus.Retried).AddData("vm", ResultObj).AddToken("B", Flags), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.GROUP_TEST, ProjectExtensions.ToRequestType(_mode), StepStatus.Retried).AddData("vm", ResultObj).AddJsonToken("B", Flags), false);
             return;
         }
         // The flags are attached under an empty key here, so this record's flag token has no name.
@@ -83,11 +83,11 @@ public class RumEventReporter : TestUnitRunner
         switch (EventState)
         {
             case StepStatus.Cancelled:
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.None).AddData("tour_no", ResultObj).AddToken("notice", Flags), true);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.None).AddData("tour_no", ResultObj).AddJsonToken("notice", Flags), true);
                 break;
 
             case StepStatus.Retried:
-                ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA, ProjectExtensions.ToRequestType(_mode), StepStatus.Info).AddData("-", ResultObj).AddToken(".ruleset", Flags), false);
+                ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA, ProjectExtensions.ToRequestType(_mode), StepStatus.Info).AddData("-", ResultObj).AddJsonToken(".ruleset", Flags), false);
                 break;
         }
     }
@@ -117,7 +117,7 @@ public class RumEventReporter : TestUnitRunner
         }
         else
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.Main, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("D2", ResultObj).AddToken("Membership/popup_instantiate_fullscreen_GetMemberShipBenefitInfo_W", Flags), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.Main, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("D2", ResultObj).AddJsonToken("Membership/popup_instantiate_fullscreen_GetMemberShipBenefitInfo_W", Flags), false);
             return;
         }
         ProjectExtensions.SendRumLog(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.TEST_FF, ProjectExtensions.ToRequestType(_mode), StepStatus.Start).AddData("nft_res", ResultObj).AddJsonToken(", ", Flags), true);
@@ -132,7 +132,7 @@ public class RumEventReporter : TestUnitRunner
         switch (EventState)
         {
             case StepStatus.None:
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.None, ProjectExtensions.ToRequestType(_mode), StepStatus.Retried).AddData(".def", ResultObj).AddToken("title_sort_filter", Flags), true);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.None, ProjectExtensions.ToRequestType(_mode), StepStatus.Retried).AddData(".def", ResultObj).AddJsonToken("title_sort_filter", Flags), true);
                 break;
 
             case StepStatus.Exception:
@@ -204,7 +204,7 @@ public class RumEventReporter : TestUnitRunner
         switch (EventState)
         {
             case StepStatus.None:
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_FF, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("messageType", ResultObj).AddToken("", Flags), false);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_FF, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("messageType", ResultObj).AddJsonToken("", Flags), false);
                 break;
 
             case StepStatus.Succeeded:
@@ -243,11 +243,11 @@ public class RumEventReporter : TestUnitRunner
         switch (EventState)
         {
             case StepStatus.Cancelled:
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA, ProjectExtensions.ToRequestType(_mode), StepStatus.TimedOut).AddData("label_permanent", ResultObj).AddToken("ON", Flags), false);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA, ProjectExtensions.ToRequestType(_mode), StepStatus.TimedOut).AddData("label_permanent", ResultObj).AddJsonToken("ON", Flags), false);
                 break;
 
             case StepStatus.Retried:
-                ProjectExtensions.SendRumLog(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.Start).AddData("is_on", ResultObj).AddToken("vm", Flags), true);
+                ProjectExtensions.SendRumLog(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.Start).AddData("is_on", ResultObj).AddJsonToken("vm", Flags), true);
                 break;
         }
     }
@@ -271,7 +271,7 @@ public class RumEventReporter : TestUnitRunner
             ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("play_tour", ResultObj).AddJsonToken("OnDisConnected", Flags), false);
             return;
         }
-        ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Exception).AddData("multiDay", ResultObj).AddToken("label_draw_value_ds", Flags), false);
+        ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Exception).AddData("multiDay", ResultObj).AddJsonToken("label_draw_value_ds", Flags), false);
     }
 
     /// <summary>
@@ -293,7 +293,7 @@ public class RumEventReporter : TestUnitRunner
             ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.TEST_FF_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Retried).AddData(".thn", ResultObj).AddJsonToken(".3gp2", Flags), false);
             return;
         }
-        ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Succeeded).AddData(" has existed!", ResultObj).AddToken(".rat", Flags), true);
+        ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Succeeded).AddData(" has existed!", ResultObj).AddJsonToken(".rat", Flags), true);
     }
 
     /// <summary>
@@ -305,7 +305,7 @@ public class RumEventReporter : TestUnitRunner
         switch (EventState)
         {
             case StepStatus.None:
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_FF_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Exception).AddData("message", ResultObj).AddToken("v", Flags), false);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_FF_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Exception).AddData("message", ResultObj).AddJsonToken("v", Flags), false);
                 break;
 
             case StepStatus.Succeeded:
@@ -323,11 +323,11 @@ public class RumEventReporter : TestUnitRunner
         switch (EventState)
         {
             case StepStatus.None:
-                ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.Cancelled).AddData("audio/x-sd2", ResultObj).AddToken("{0} {1}", Flags), true);
+                ProjectExtensions.SendRumLogNow(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.Cancelled).AddData("audio/x-sd2", ResultObj).AddJsonToken("{0} {1}", Flags), true);
                 break;
 
             case StepStatus.Succeeded:
-                ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.Main, ProjectExtensions.ToRequestType(_mode), StepStatus.Succeeded).AddData("MemberShip_version", ResultObj).AddToken("", Flags), false);
+                ProjectExtensions.SendRumLog(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.Main, ProjectExtensions.ToRequestType(_mode), StepStatus.Succeeded).AddData("MemberShip_version", ResultObj).AddJsonToken("", Flags), false);
                 break;
         }
     }
@@ -357,7 +357,7 @@ public class RumEventReporter : TestUnitRunner
         }
         else
         {
-            ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("#000000FF", ResultObj).AddToken("Release", Flags), false);
+            ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.TEST_VA_SYS, ProjectExtensions.ToRequestType(_mode), StepStatus.Failed).AddData("#000000FF", ResultObj).AddJsonToken("Release", Flags), false);
             return;
         }
         ProjectExtensions.SendRumLog(RumLogData.CreateInAppTraceLog(NetworkDefinitions.NetworkChannel.GOOGLE, ProjectExtensions.ToRequestType(_mode), StepStatus.Cancelled).AddData("label_draw_value_lw", ResultObj).AddJsonToken("", Flags), false);

@@ -108,7 +108,7 @@ public abstract class TestUnitRunner
     /// </summary>
     public async UniTask ExecuteAsync()
     {
-        foreach (var unit in _unitDict.otlipmrilhu())
+        foreach (var unit in _unitDict.ToList())
         {
             await unit.uijuwnwmqjv();
         }
@@ -138,7 +138,7 @@ public abstract class TestUnitRunner
         EventState = StepStatus.Succeeded;
         Flags = 0;
 
-        _unitDict.uukrnlssvjn((endpoint, domainType, unit) =>
+        _unitDict.ForEach((endpoint, domainType, unit) =>
                               {
                                   var tempJObject = new JObject();
                                   // Unit properties are added after "EventState", so a property
@@ -174,7 +174,7 @@ public abstract class TestUnitRunner
     /// </summary>
     public void AddUnit(VendorCode vendorCode, DomainType domainType, TestUnit unit)
     {
-        _unitDict.qrrujstmvtp(vendorCode, domainType, unit);
+        _unitDict.Add2(vendorCode, domainType, unit);
     }
 
     protected DoubleKeyDictionary< VendorCode, DomainType, TestUnit > _unitDict = new DoubleKeyDictionary< VendorCode, DomainType, TestUnit >();

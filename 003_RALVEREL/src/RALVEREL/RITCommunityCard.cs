@@ -131,7 +131,7 @@ namespace RALVEREL
 
 		public Tweener AnimateHighlightWhenEnabled(bool isHighlighted, bool isTweenPos)
 		{
-			if (!IsActiveNow())
+			if (!Active)
 			{
 				return null;
 			}
