@@ -18,7 +18,7 @@ public class ResetPasswordViewModel : PasswordChangeViewModel
 
     protected async override UniTaskVoid ConfirmAsync()
     {
-        var result = await ApiClient.AccountApi.PasswordRuleApi.GetInternalSecurityPolicy(string.Empty, _accessToken, true);
+        var result = await ApiClient.AccountApi.PasswordRuleApi.RequestPasswordRule(string.Empty, _accessToken, true);
         
         // Transport failure: show the API error and stop, leaving the rule properties at their
         // previous values.
@@ -33,7 +33,7 @@ public class ResetPasswordViewModel : PasswordChangeViewModel
         {
             if (result.Resp.code.Equals("Unauthorized"))
             {
-                OnReceiveUnauthorized();
+                CloseAndDispose();
             }
 
             return;
@@ -75,7 +75,7 @@ public class ResetPasswordViewModel : PasswordChangeViewModel
         {
             if (result.Resp.code.Equals("Unauthorized"))
             {
-                OnReceiveUnauthorized();
+                CloseAndDispose();
             }
 
             return;

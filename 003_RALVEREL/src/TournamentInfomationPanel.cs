@@ -99,7 +99,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
         int multidayBlindLevel = _info == null ? 0 : _info.multiday_end_blind_level;
 
         // 상금
-        if (_info != null && (_info.multiday_step == DayStage._1st || _info.multiday_step == DayStage.day_final))
+        if (_info != null && (_info.multiday_step == DayStage.day_1_first || _info.multiday_step == DayStage.day_final))
             _prizeTitle.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_prize_prizes");
         else
             _prizeTitle.text = Singleton2<LocalizationManager>.Instance.Translate("label_end_time");
@@ -116,7 +116,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
         {
             // The conditional binds looser than +, so this is prize plus bounty, or 0 when there
             // is no prize info.
-            if (_info != null && (_info.multiday_step == DayStage._1st || _info.multiday_step == DayStage.day_final))
+            if (_info != null && (_info.multiday_step == DayStage.day_1_first || _info.multiday_step == DayStage.day_final))
                 UiTextHelpers.SetTextTruncated(_prizeInfo, NumberFormatting.FormatClubChip(_tourData.ClubNo, _prize == null ? 0 : _prize.total_prize_amount + _prize.total_bounty_chip, ScalingMode.Auto));
             else
                 UiTextHelpers.SetTextTruncated(_prizeInfo, string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_level"), multidayBlindLevel));
