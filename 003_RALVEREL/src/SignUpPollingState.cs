@@ -26,7 +26,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	public void PollSignUpStop(string key, float startDelay = 5f) {
 		// All Poll* methods share one shape: send a RUM log, store the key, then restart polling
 		// after startDelay seconds. Only the logged backend, message type, status and flag differ.
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.Stopped), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.Stopped), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -37,7 +37,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "key">key param. use get state</param>
 	/// <param name = "startDelay">default 5f</param>
 	public void PollSignUpStartFromUrl(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Requested), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Vuplex, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Requested), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -48,7 +48,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "key">key param. use get state</param>
 	/// <param name = "startDelay">default 5f</param>
 	public void PollSignUpStartFailed(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Failed), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Failed), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -60,7 +60,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "startDelay">default 5f</param>
 	public void PollForgotPasswordSuccess(string key, float startDelay = 5f)
 	{
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.UniSafe, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordSuccess, StepStatus.Start), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.UniSafe, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordSuccess, StepStatus.Start), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -71,31 +71,31 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	/// <param name = "key">key param. use get state</param>
 	/// <param name = "startDelay">default 5f</param>
 	public void PollSignUpCancelAlt(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.SystemBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.None), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.SystemBrowser, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.None), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollForgotPasswordStart(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordStart, StepStatus.Pending), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordStart, StepStatus.Pending), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollLoadState(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.Load, StepStatus.None), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.Load, StepStatus.None), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollForgotPasswordCancel(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordCancel, StepStatus.Start), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.InAppBrowser, WebSignUpHost.SignUpEvent.PollingExternalForgotPasswordCancel, StepStatus.Start), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollChangedUrl(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.Embedded, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Pending), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Embedded, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Pending), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -113,7 +113,7 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	}
 
 	public void PollSignUpCancelFailed(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewTraceLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.Failed), true);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.External, WebSignUpHost.SignUpEvent.PollingExternalSignUpCancel, StepStatus.Failed), true);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
@@ -125,13 +125,13 @@ public class SignUpPollingState : PollingPresenter<ApiClient.ApiResult<ApiClient
 	}
 
 	public void PollSignUpSuccessSucceeded(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}
 
 	public void PollChangedUrlException(string key, float startDelay = 5f) {
-		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewEventLog (WebViewBackend.Embedded, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Exception), false);
+		ProjectExtensions.SendRumLogNow (RumLogData.CreateWebViewLog (WebViewBackend.Embedded, WebSignUpHost.SignUpEvent.ChangedUrl, StepStatus.Exception), false);
 		_cKey = key;
 		base.StartCooldown (startDelay);
 	}

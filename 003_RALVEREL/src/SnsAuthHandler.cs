@@ -216,9 +216,9 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
 
             _snsWebViewType = new WebViewBackend[] 
             {
-                Enum.Parse<WebViewBackend>(Singleton2<LocalizationManager>.Instance.Translate(string.Format("webview_{0}_{1}", AppEnvironment.OSType, LoginProvider.google.ToString()))),
-                Enum.Parse<WebViewBackend>(Singleton2<LocalizationManager>.Instance.Translate(string.Format("webview_{0}_{1}", AppEnvironment.OSType, LoginProvider.apple.ToString()))),
-                Enum.Parse<WebViewBackend>(Singleton2<LocalizationManager>.Instance.Translate(string.Format("webview_{0}_{1}", AppEnvironment.OSType, LoginProvider.facebook.ToString()))),
+                (WebViewBackend)Enum.Parse(typeof(WebViewBackend), Singleton2<LocalizationManager>.Instance.Translate(string.Format("webview_{0}_{1}", AppEnvironment.OSType, LoginProvider.google.ToString()))),
+                (WebViewBackend)Enum.Parse(typeof(WebViewBackend), Singleton2<LocalizationManager>.Instance.Translate(string.Format("webview_{0}_{1}", AppEnvironment.OSType, LoginProvider.apple.ToString()))),
+                (WebViewBackend)Enum.Parse(typeof(WebViewBackend), Singleton2<LocalizationManager>.Instance.Translate(string.Format("webview_{0}_{1}", AppEnvironment.OSType, LoginProvider.facebook.ToString()))),
             };
         }
         catch
