@@ -56,7 +56,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value != slotItem.gameid ||
 			   !string.Equals(Name.Value, slotItem.GetName()) ||
-			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.GetMaintenances()) == OnMaintenance.Value ;
+			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value ;
 	}
 
 	/// <summary>
@@ -73,7 +73,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 
 		switch (MembershipStatus.GetMembershipChecked())
 		{
-			case ECasinoMembership.Guest:
+			case TicketTier.none:
 				//게스트는 카지노 멤버쉽 기능이 풀리는 안내 팝업을 띄운다.
 				Singleton2<PopupManager3>.Instance.ShowSlotCasinoMembership("msg_get_membership_casino");
 				break;
@@ -93,7 +93,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value == slotItem.gameid &&
 				string.Equals(Name.Value, slotItem.name) &&
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.GetMaintenances()) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 	
 	public bool IsSameLobbyItemByDisplayName(ApiClient.SlotCasinoLobbyItemInfo slotItem)
@@ -117,7 +117,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 		Name.Value = slotItem.name;
 		ImageUrl.Value = slotItem.imageurl;
 		MultiTableImage.Value = slotItem.imageurl2;
-		_maintenanceInfo = slotItem.GetMaintenances();
+		_maintenanceInfo = slotItem.maintenances;
 		OnMaintenance.Value = MaintenanceTimeUtil.HasActiveMaintenance(_maintenanceInfo);
 	}
 
@@ -139,7 +139,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value != slotItem.gameid ||
 				!string.Equals(Name.Value, slotItem.name) ||
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.GetMaintenances()) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
 	public bool IsChangedFromLobbyItemWithMaintenances(ApiClient.SlotCasinoLobbyItemInfo slotItem)
@@ -192,7 +192,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 		Name.Value = slotItem.name;
 		ImageUrl.Value = slotItem.imageurl;
 		MultiTableImage.Value = slotItem.imageurl2;
-		_maintenanceInfo = slotItem.GetMaintenances();
+		_maintenanceInfo = slotItem.maintenances;
 		OnMaintenance.Value = MaintenanceTimeUtil.HasActiveMaintenance(_maintenanceInfo);
 	}
 
