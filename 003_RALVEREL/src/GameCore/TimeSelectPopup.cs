@@ -312,9 +312,9 @@ namespace RALVEREL
             {
                 MaxDate = 180;
             }
-            _date.Init(TimeSelectPopup_DatePickPanel.Type.date, _new_time[_time_type], MaxDate);
-            _hour.Init(TimeSelectPopup_DatePickPanel.Type.hour, _new_time[_time_type], MaxDate);
-            _minute.Init(TimeSelectPopup_DatePickPanel.Type.minute, _new_time[_time_type], MaxDate);
+            _date.Init(TimeSelectPopup_DatePickPanel.DateType.date, _new_time[_time_type], MaxDate);
+            _hour.Init(TimeSelectPopup_DatePickPanel.DateType.hour, _new_time[_time_type], MaxDate);
+            _minute.Init(TimeSelectPopup_DatePickPanel.DateType.minute, _new_time[_time_type], MaxDate);
         }
 
         /// <summary>
