@@ -79,7 +79,7 @@ public class TableFocusController : Singleton2<TableFocusController>
             }
 
             // Coupon Popup
-            if (UnityExtensions.IsValid(popupController.FindPopupById(PopupType2.CouponPopup)))
+            if (UnityExtensions.IsValid(popupController.FindPopupById(PopupType2.CouponRewardPopup)))
             {
                 return false;
             }

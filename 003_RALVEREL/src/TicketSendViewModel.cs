@@ -117,7 +117,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 
 	private List<long> GetSelectUserNo() {
 		// Distinct drops repeated user numbers so the same member is not sent twice.
-		return Items.Where(x => x.IsSelect).Select(x => x.Data.Member.ud.user_no).Distinct().ToList();
+		return Items.Where(x => x.IsSelect).Select(x => x.Data.Member.UserData.user_no).Distinct().ToList();
 	}
 
 	public void OnMemberDetailInteraction(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs args) {

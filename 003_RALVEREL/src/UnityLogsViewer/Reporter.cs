@@ -163,7 +163,7 @@ namespace UnityLogsViewer
             // model on the main thread.
             while (Singleton2<LogCollector>.Instance.TryDequeueNext( out var log))
             {
-                _logModel.AddLog(log.Condition, log.Stacktrace, log.LogType);
+                _logModel.AddLog(log.Condition, log.Stacktrace, (UnityEngine.LogType)log.LogType);
             }
             _sampleModel.UpdateFrameStats();
 
