@@ -68,7 +68,7 @@ public class SplashScenePresenter : PanelViewModel
 
 	private void OnDisposeRequested(WalletProviders.ThirdWalletProvider message)
 	{
-		Dispose(isDisposing: true);
+		Dispose(disposing: true);
 	}
 
 	protected override void UnsubscribeAll()

@@ -127,8 +127,8 @@ namespace RALVEREL.Splash
 			// Sizes are truncated to whole pixels, e.g. a 1080.6 by 719.9 rect gives 1080 by 719.
 			_splashRenderTexture = new RenderTextureHandle((int)_cachedRectSize.x, (int)_cachedRectSize.y);
 
-			_splashCamera.SetRenderTexture(_splashRenderTexture.Tex);
-			_splashRawImage.SetRenderTexture(_splashRenderTexture.Tex);
+			_splashCamera.SetRenderTexture(_splashRenderTexture.RenderTarget);
+			_splashRawImage.SetRenderTexture(_splashRenderTexture.RenderTarget);
 
 			gap?.Dispose();
 		}
