@@ -5,7 +5,7 @@
 public class TableVibrator : IVibrationHandler {
     private HoldemTableViewModel _tableInfo;
     public void ApplyVibration(RALVEREL.Splash.VibrationSetting setting) {
-        Singleton2<OptionsManager>.Instance.Vibration.Vibrate(_tableInfo.GCIndex, setting.strength, setting.duration, 1f);
+        Singleton2<OptionsManager>.Instance.Vibration.PlayConstant(_tableInfo.GCIndex, setting.strength, setting.duration, 1f);
     }
     public TableVibrator(HoldemTableViewModel tableInfo) {
         _tableInfo = tableInfo;

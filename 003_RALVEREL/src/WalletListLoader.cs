@@ -126,7 +126,7 @@ public class WalletListLoader : Singleton2<WalletListLoader>
                         {
                             id = bundlelinkData.Key,
                             name = wallet.name,
-                            imageUrl = wallet.image_url.md,
+                            imageUrl = wallet.image_url.MediumUrl,
                             applink = bundlelinkData.Value.mobile.native,
                             universalLink = bundlelinkData.Value.mobile.universal
 
