@@ -384,7 +384,7 @@ namespace RALVEREL
 			// "PC/ggi_PC_Table_NLH".
 			key = AppEnvironment.IsDesktopGameClient() ? "PC/" + key : "Mobile/" + key;
 
-			if (Singleton2<ImageLoader>.Instance.LoadImage(key, image, () =>
+			if (Singleton2<ImageLoader>.Instance.TryQueueSpriteForAddress(key, image, () =>
 			{
 				// The load can finish after this view is destroyed, so the callback bails out on a
 				// destroyed image instead of touching it.
