@@ -26,7 +26,7 @@ public class ClubTriggerHandler : ClubCommandBase
         base(clubNo, container, -1)
     {
         // OnRefresh runs each time RingClubInfo for this club arrives through the subscriber.
-        _clubSubscirber.Add<ClubModels.RingClubInfo>(OnRefresh);
+        _clubSubscirber.Subscribe<ClubModels.RingClubInfo>(OnRefresh);
     }
 
     private RingGameModel CreateTrigger(TriggerData model) =>
