@@ -27,7 +27,7 @@ public class ScrollModel : ClubViewModelBase<TopUpHistoryItemViewModel>
         // covers entries 20 to 29.
         int sidx = res.s_idx;
         ObservableModel[] datas = res.datas.Select(x => new JackpotTopUpViewModel(x)).ToArray();
-        InitJackpotTopupHistoryPopup(cnt, sidx, datas);
+        ApplyItemData(cnt, sidx, datas);
     }
 
     protected override TopUpHistoryItemViewModel CreateItemViewModel() => new TopUpHistoryItemViewModel(Club.ClubNo, _container);
