@@ -19,7 +19,7 @@ public static class ReportTypeExtensions
 			switch (role)
 			{
 			// S and M share the union-level label; X and A get the SA or agent label.
-			case MembershipRole.Union:
+			case MembershipRole.UnionMaster:
 				switch (panelName)
 				{
 				case "S":
@@ -31,7 +31,7 @@ public static class ReportTypeExtensions
 					return Singleton2<LocalizationManager>.Instance.Translate("label_agent_data");
 				}
 				return string.Empty;
-			case MembershipRole.UnionClub:
+			case MembershipRole.UnionMember:
 			case MembershipRole.Club:
 				switch (panelName)
 				{
@@ -49,7 +49,7 @@ public static class ReportTypeExtensions
 		case ReportTab.MemberBalance:
 			switch (role)
 			{
-			case MembershipRole.Union:
+			case MembershipRole.UnionMaster:
 				switch (panelName)
 				{
 				case "S":
@@ -60,7 +60,7 @@ public static class ReportTypeExtensions
 					return Singleton2<LocalizationManager>.Instance.Translate("label_downline_member_balance");
 				}
 				return string.Empty;
-			case MembershipRole.UnionClub:
+			case MembershipRole.UnionMember:
 			case MembershipRole.Club:
 				switch (panelName)
 				{
@@ -100,8 +100,8 @@ public static class ReportTypeExtensions
 		case ReportTab.Data:
 			switch (role)
 			{
-			case MembershipRole.Union:
-			case MembershipRole.UnionClub:
+			case MembershipRole.UnionMaster:
+			case MembershipRole.UnionMember:
 				return 250;
 			case MembershipRole.Club:
 				return 80;
@@ -111,8 +111,8 @@ public static class ReportTypeExtensions
 		case ReportTab.MemberBalance:
 			switch (role)
 			{
-			case MembershipRole.Union:
-			case MembershipRole.UnionClub:
+			case MembershipRole.UnionMaster:
+			case MembershipRole.UnionMember:
 				return 80;
 			case MembershipRole.Club:
 				return 20;

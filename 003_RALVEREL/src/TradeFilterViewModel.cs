@@ -98,13 +98,13 @@ public class TradeFilterViewModel : ObservableObject
 		switch (Data.period)
 		{
 		case 2:
-			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(1.0), isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(1.0), applyLatency: false);
 		case 3:
-			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(1.0), isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(1.0), applyLatency: false);
 		default:
-			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(1.0), isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(1.0), applyLatency: false);
 		case 1:
-			return TimeHelpers.ToUnixSeconds(today, isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today, applyLatency: false);
 		}
 	}
 
@@ -162,13 +162,13 @@ public class TradeFilterViewModel : ObservableObject
 		switch (Data.period)
 		{
 		case 3:
-			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(-29.0), isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(-29.0), applyLatency: false);
 		case 2:
-			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(-6.0), isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(-6.0), applyLatency: false);
 		case 1:
-			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(-1.0), isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today.Date.AddDays(-1.0), applyLatency: false);
 		default:
-			return TimeHelpers.ToUnixSeconds(today, isStartTime: false);
+			return TimeHelpers.ToUnixSeconds(today, applyLatency: false);
 		}
 	}
 

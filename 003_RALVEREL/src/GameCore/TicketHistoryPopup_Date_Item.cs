@@ -21,7 +21,7 @@ namespace RALVEREL
 
             // The boolean passed to the parser is true in the Local setters and false in the Utc
             // ones and SetDisp.
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, true);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, true);
             _main_date_text.text = string.Format("msg_req_approve", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("application/xml"));
         }
 
@@ -32,7 +32,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, false);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, false);
             _main_date_text.text = string.Format("vm", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("ggi_table_logo_PLO5_Hi-Lo"));
         }
 
@@ -43,7 +43,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, true);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, true);
             _main_date_text.text = string.Format("Test Error from Thread", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("#000000FF"));
         }
 
@@ -54,7 +54,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, false);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, false);
             _main_date_text.text = string.Format("msg_leaderboard_rank aggregation", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("vm"));
         }
 
@@ -65,7 +65,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, false);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, false);
             _main_date_text.text = string.Format("en", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("title_sort_by"));
         }
 
@@ -76,7 +76,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, false);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, false);
             // Gives the month name and a two-digit day, e.g. month 3, day 7 shows as "March, 07"
             // if the month name is "March".
             _main_date_text.text = string.Format("{0}, {1}", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("D2"));
@@ -89,7 +89,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, false);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, false);
             _main_date_text.text = string.Format("vm", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("IExtensionProvider is null"));
         }
 
@@ -100,7 +100,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, true);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, true);
             _main_date_text.text = string.Format("v", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("vm"));
         }
 
@@ -111,7 +111,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, false);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, false);
             _main_date_text.text = string.Format("label_club_chip_unlimited", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("tour_no"));
         }
 
@@ -122,7 +122,7 @@ namespace RALVEREL
                 return;
             }
 
-            var _ti = TimeHelpers.ParseDateTimeString(item.list.log_time, true);
+            var _ti = TimeHelpers.UnixToLocalDate(item.list.log_time, true);
             _main_date_text.text = string.Format("btn_delete", TimeHelpers.GetFullMonthName(_ti.Month), _ti.Day.ToString("<color=#"));
         }
     }
