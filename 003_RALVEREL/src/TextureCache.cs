@@ -45,10 +45,10 @@ public class TextureCache
         {
             // A collected or dead sprite means nothing displays this texture anymore, so the
             // texture itself is destroyed.
-            if (!_dictCache[key].TryGetTarget(out var texture) || !texture.IsSpriteAlive())
+            if (!_dictCache[key].TryGetTarget(out var texture) || !texture.IsSpriteValid())
             {
                 _dictCache.Remove(key);
-                _dictTexture.Remove(key, out var destroyTexture);
+                if (_dictTexture.TryGetValue(key, out var destroyTexture)) _dictTexture.Remove(key);
                 if (destroyTexture.IsValid())
                     UnityEngine.Object.DestroyImmediate(destroyTexture);
             }
@@ -72,7 +72,7 @@ public class TextureCache
         // held.
         if (!_dictCache.ContainsKey(inStrUID))
             return false;
-        if (_dictCache[inStrUID].TryGetTarget(out outSprite) && outSprite.IsSpriteAlive())
+        if (_dictCache[inStrUID].TryGetTarget(out outSprite) && outSprite.IsSpriteValid())
         {
             _cleanTimer.RestartNow();// Reset the time to take an action after the cache hit is finished
             return true;
@@ -108,7 +108,7 @@ public class TextureCache
     public TextureSprite GetOrAddTexture(string inStrUID, Texture2D inTexture)
     {
         _cleanTimer.RestartNow();// 캐시 작업 작업이 발생했으므로 시간을 다시 설정합니다.
-        if (TryGetEntry(inStrUID, out var outSprite) && outSprite.IsSpriteAlive())
+        if (TryGetEntry(inStrUID, out var outSprite) && outSprite.IsSpriteValid())
         {
             // The incoming texture is destroyed when a live sprite already uses a different one,
             // so the caller must not use it after this call.
@@ -119,7 +119,7 @@ public class TextureCache
         // Any older texture under this key is destroyed before the new one replaces it.
         if (_dictTexture.ContainsKey(inStrUID))
         {
-            if (_dictTexture.Remove(inStrUID, out var destroyTexture) && destroyTexture.IsValid())
+            if (_dictTexture.TryGetValue(inStrUID, out var destroyTexture) && _dictTexture.Remove(inStrUID) && destroyTexture.IsValid())
                 UnityEngine.Object.DestroyImmediate(destroyTexture);
         }
 
