@@ -57,10 +57,10 @@ namespace RALVEREL
         }
         protected override void BindRowFields(BindingSet<ViewBase<CasinoGameEntry>, CasinoGameEntry> bindingSet)
         {
-            bindingSet.Bind(this).For(v => v.PageLoadFinished).To(vm => vm.GameView.PageLoadFinished).OneWay();
-            bindingSet.Bind(this).For(v => v.OnPageLoadFinished).To(vm => vm.GameView.PageLoadFinishedRequest);
-            bindingSet.Bind(this).For(v => v.OnPageLoadFailed).To(vm => vm.GameView.PageLoadFailedRequest);
-            bindingSet.Bind(this).For(v => v.OnExitRequested).To(vm => vm.GameView.ExitRequest);
+            bindingSet.Bind(this).For(v => v.PageLoadFinished).To(vm => vm.WV.PageLoadFinished).OneWay();
+            bindingSet.Bind(this).For(v => v.OnPageLoadFinished).To(vm => vm.WV.PageLoadFinishedRequest);
+            bindingSet.Bind(this).For(v => v.OnPageLoadFailed).To(vm => vm.WV.PageLoadFailedRequest);
+            bindingSet.Bind(this).For(v => v.OnExitRequested).To(vm => vm.WV.ExitRequest);
         }
         void OnPageLoadFinished(object sender, InteractionEventArgs args)
         {
@@ -99,7 +99,7 @@ namespace RALVEREL
             _tableInfo = tableInfo;
             // The panel gets the entry's view model only after the base setup has run and the
             // entry is stored, so bindings and LateUpdate see the same entry.
-            _panel.SetViewModel(_tableInfo.GameView);
+            _panel.SetViewModel(_tableInfo.WV);
         }
         
         protected void Awake()
@@ -115,7 +115,7 @@ namespace RALVEREL
             {
                 // Draw is true only when the page has loaded, the popup manager reports status 0
                 // and this table has no popups of its own.
-                _tableInfo.GameView.Draw.Value = PageLoadFinished && Singleton2<PopupManager3>.Instance.GetSystemStatus() == 0 && this._tablePopupController.GetPopupCount() == 0;
+                _tableInfo.WV.Draw.Value = PageLoadFinished && Singleton2<PopupManager3>.Instance.GetSystemStatus() == 0 && this._tablePopupController.GetPopupCount() == 0;
                 bool isThisTableFocused = Singleton2<TableManager>.Instance.FocusedGCIndex == _tableInfo.GCIndex;
                 // Acts only on the frame this table becomes focused, not while it stays focused,
                 // so the menu is closed once per switch to this table.
