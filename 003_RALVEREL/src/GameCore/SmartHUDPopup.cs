@@ -41,7 +41,7 @@ namespace RALVEREL
 
         private void QuestAvatar()
         {
-            if (_viewHolder.UiAvatar.AvatarType == AvatarType.Nft)
+            if (_viewHolder.UiAvatar.AvatarType == MembershipTier.Nft)
             {
                 // onClickNFTProfile is bound to ClickNFTProfileCommand in RegisterBindings, so
                 // invoking it runs that command.
