@@ -39,7 +39,7 @@ public class TextFileWriter
         {
             // With no path yet, nothing is cleared and the queued writes are left untouched.
             if (_exceptionCaught || string.IsNullOrWhiteSpace(Path)) return FileResult.Pass;
-            await File.WriteAllTextAsync(Path, string.Empty);
+            await System.Threading.Tasks.Task.Run(() => File.WriteAllText(Path, string.Empty));
             return FileResult.Done;
         }
         catch (Exception ex)
@@ -73,11 +73,11 @@ public class TextFileWriter
             // 文件大小过一百万 消耗性能清除之
             if (fi.Length > 1024 * 1024)
             {
-                await File.WriteAllTextAsync(Path, string.Empty);
+                await System.Threading.Tasks.Task.Run(() => File.WriteAllText(Path, string.Empty));
                 return new ReadResult(FileResult.Done, string.Empty);
             }
 
-            var content = await File.ReadAllTextAsync(Path);
+            var content = await System.Threading.Tasks.Task.Run(() => File.ReadAllText(Path));
             return content == null ? new ReadResult(FileResult.Failed, string.Empty) : new ReadResult(FileResult.Done, content);
         }
         catch (Exception ex)
@@ -247,7 +247,7 @@ public class TextFileWriter
 
 
             // Replaces the whole file rather than appending.
-            await File.WriteAllTextAsync(Path, content);
+            await System.Threading.Tasks.Task.Run(() => File.WriteAllText(Path, content));
 
             return FileResult.Done;
         }
