@@ -14,7 +14,7 @@ public static class RingGameResponseHandlers
         /// </summary>
         protected override bool CanProcess()
         {
-            return packet.err_cd == RingGamePackets.RingGame_Error.OK || ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
+            return packet.err_cd == ErrorCode2.no_error || ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
         }
     }
 
@@ -22,7 +22,7 @@ public static class RingGameResponseHandlers
     {
         protected override bool CanProcess()
         {
-            return packet.err_cd == RingGamePackets.RingGame_Error.OK || ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
+            return packet.err_cd == ErrorCode2.no_error || ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
         }
     }
 
@@ -74,7 +74,7 @@ public static class RingGameResponseHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != RingGamePackets.RingGame_Error.OK)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
@@ -104,7 +104,7 @@ public static class RingGameResponseHandlers
     {
         protected override bool CanProcess()
         {
-            return packet.err_cd == RingGamePackets.RingGame_Error.OK || ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
+            return packet.err_cd == ErrorCode2.no_error || ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
         }
     }
 
