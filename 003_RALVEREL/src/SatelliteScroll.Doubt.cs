@@ -110,7 +110,7 @@ public abstract class TestUnitRunner
     {
         foreach (var unit in _unitDict.ToList())
         {
-            await unit.uijuwnwmqjv();
+            await unit.WaitUntilDoneAsync();
         }
 
         Calculate();
@@ -150,7 +150,7 @@ public abstract class TestUnitRunner
                                   }
 
                                   RecordResult(unit.Result, GetUnitKey(endpoint, domainType),
-                                               (int) EnvironmentExtensions.onwnnovismt(endpoint, domainType),
+                                               (int) EnvironmentExtensions.ToServerTypeFlags(endpoint, domainType),
                                                tempJObject);
 
                                   // Only Unset and Canceled mark the run as failed. Any other
@@ -158,7 +158,7 @@ public abstract class TestUnitRunner
                                   // still adds no flag.
                                   switch (unit.Result)
                                   {
-                                      case OperationResult2.Unset:
+                                      case OperationResult2.None:
                                       case OperationResult2.Canceled:
                                           EventState = StepStatus.Failed;
                                           break;

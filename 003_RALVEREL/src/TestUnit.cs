@@ -52,7 +52,7 @@ public class TestUnit
     public void Reset()
     {
         Result = OperationResult2.None;
-        Status = TestState.Ready;
+        Status = TestState.Stopped;
         _timeoutTimer.RestartNow();
     }
 
