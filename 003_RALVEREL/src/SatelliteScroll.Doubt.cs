@@ -108,9 +108,9 @@ public abstract class TestUnitRunner
     /// </summary>
     public async UniTask ExecuteAsync()
     {
-        foreach (var unit in _unitDict.otlipmrilhu())
+        foreach (var unit in _unitDict.ToList())
         {
-            await unit.uijuwnwmqjv();
+            await unit.WaitUntilDoneAsync();
         }
 
         Calculate();
@@ -138,7 +138,7 @@ public abstract class TestUnitRunner
         EventState = StepStatus.Succeeded;
         Flags = 0;
 
-        _unitDict.uukrnlssvjn((endpoint, domainType, unit) =>
+        _unitDict.ForEach((endpoint, domainType, unit) =>
                               {
                                   var tempJObject = new JObject();
                                   // Unit properties are added after "EventState", so a property
@@ -150,7 +150,7 @@ public abstract class TestUnitRunner
                                   }
 
                                   RecordResult(unit.Result, GetUnitKey(endpoint, domainType),
-                                               (int) EnvironmentExtensions.onwnnovismt(endpoint, domainType),
+                                               (int) EnvironmentExtensions.ToServerTypeFlags(endpoint, domainType),
                                                tempJObject);
 
                                   // Only Unset and Canceled mark the run as failed. Any other
@@ -158,7 +158,7 @@ public abstract class TestUnitRunner
                                   // still adds no flag.
                                   switch (unit.Result)
                                   {
-                                      case OperationResult2.Unset:
+                                      case OperationResult2.None:
                                       case OperationResult2.Canceled:
                                           EventState = StepStatus.Failed;
                                           break;
@@ -174,7 +174,7 @@ public abstract class TestUnitRunner
     /// </summary>
     public void AddUnit(VendorCode vendorCode, DomainType domainType, TestUnit unit)
     {
-        _unitDict.qrrujstmvtp(vendorCode, domainType, unit);
+        _unitDict.Add2(vendorCode, domainType, unit);
     }
 
     protected DoubleKeyDictionary< VendorCode, DomainType, TestUnit > _unitDict = new DoubleKeyDictionary< VendorCode, DomainType, TestUnit >();
