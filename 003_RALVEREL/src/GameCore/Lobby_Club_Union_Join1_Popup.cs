@@ -11,7 +11,7 @@ namespace RALVEREL
 
 		void on_keypad_number(StringLongPair number)
 		{
-			NetworkHub.Sender.JoinClubUnion(_club_no, number.StringValue);
+			NetworkHub.Sender.BeforeJoinClubUnion(_club_no, number.StringValue);
 		}
 
 		protected override void Start()

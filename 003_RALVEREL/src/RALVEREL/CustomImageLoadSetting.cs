@@ -66,7 +66,7 @@ namespace RALVEREL {
                     // Url is set only for these three categories.
                     Url      = fileName;
                     SendName = fileName;
-                    FileName = fileName.Split("/").Last(); // url random image hash
+                    FileName = fileName.Split('/').Last(); // url random image hash
                     break;
             }
 
