@@ -16,7 +16,7 @@ public class InBoxDetailViewModel : PanelViewModel
     void ResponseDetail(ProfileMessages.P_Inbox_System_Detail_RES res)
     {
         // Failed responses leave the earlier time, title and body in place.
-        if(res.err_cd != ErrorType.Success) { return; }
+        if(res.err_cd != ErrorCode2.no_error) { return; }
         ReceiveTime.Value = res.time;
         Title.Value = res.title;
         Body.Value = res.body;

@@ -110,7 +110,7 @@ namespace RALVEREL
             _normal_bet_panel.InitialSetting();
             // The stored preference is inverted: 0 means snap to nearest blind is on, and 0 is
             // also the default when the key is absent.
-            _nearest_blind_toggle.isOn = (Preferences.GetInt("custom_bet_nearest_blind", 0) == 0);
+            _nearest_blind_toggle.isOn = (PrefsStore.GetInt("custom_bet_nearest_blind", 0) == 0);
 
             return true;
         }
@@ -145,7 +145,7 @@ namespace RALVEREL
             _opening_bet_panel.SaveCustomOpeningData();
             _normal_bet_panel.SaveCustomOpeningData();
             // Writes 0 when the toggle is on, matching the inverted read in ShowPopup.
-            Preferences.SetInt("custom_bet_nearest_blind", (_nearest_blind_toggle.isOn) ? 0 : 1);
+            PrefsStore.SetInt("custom_bet_nearest_blind", (_nearest_blind_toggle.isOn) ? 0 : 1);
             ClosePopup(false);
         }
     }

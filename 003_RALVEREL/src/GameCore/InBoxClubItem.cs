@@ -80,7 +80,7 @@ namespace RALVEREL
 			}
 
 			// data.time is Unix time and is shown in the device's local time.
-			_date_text.text = TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToLocalDate(data.time));
+			_date_text.text = TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToLocalDate(data.time, false));
 
 			if (NumberFormatting.TryGetInboxText(data, out var title, out var msg))
 			{

@@ -58,7 +58,7 @@ namespace RALVEREL
 		public override bool ShowPopup()
 		{
 			_club_no = BundleExtensions.GetClubNo(_vParam);
-			_panel.InitScroll(_club_no);
+			_panel.InitScroll(_club_no, 0);
 
 			return true;
 		}

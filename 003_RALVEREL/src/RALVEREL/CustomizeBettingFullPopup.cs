@@ -27,7 +27,7 @@ namespace RALVEREL
 
             // Stored inverted: 0 means the toggle is on, 1 means off, matching the read in
             // ShowPopup.
-            Preferences.SetInt("custom_bet_nearest_blind", _nearestBlindToggle.isOn ? 0 : 1);
+            PrefsStore.SetInt("custom_bet_nearest_blind", _nearestBlindToggle.isOn ? 0 : 1);
             OnClickClose();
         }
 
@@ -44,7 +44,7 @@ namespace RALVEREL
             base.ShowPopup();
 
             // With nothing stored the default 0 turns the toggle on.
-            _nearestBlindToggle.isOn = Preferences.GetInt("custom_bet_nearest_blind", 0) == 0;
+            _nearestBlindToggle.isOn = PrefsStore.GetInt("custom_bet_nearest_blind", 0) == 0;
             return true;
         }
     }
