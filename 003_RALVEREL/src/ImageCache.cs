@@ -41,13 +41,13 @@ public class ImageCache {
             return;
         }
         // Joining the in-flight load first avoids starting a second download of the same file.
-        if (_currentRequest != null && string.Equals(_currentRequest.Setting.GetFileNameValue(), fileName) && _currentRequest.AddReceiver(receiver)) {
+        if (_currentRequest != null && string.Equals(_currentRequest.Setting.FileName, fileName) && _currentRequest.AddReceiver(receiver)) {
             return;
         }
         // Only the first queued dispatcher for the name that accepts the receiver gets it; if none
         // accepts, a new dispatcher is queued.
         foreach (ImageCacheDispatcher request in _requests) {
-            if (string.Equals(request.Setting.GetFileNameValue(), fileName) && request.TryAddReceiver(receiver)) {
+            if (string.Equals(request.Setting.FileName, fileName) && request.TryAddReceiver(receiver)) {
                 return;
             }
         }

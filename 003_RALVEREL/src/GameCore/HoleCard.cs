@@ -134,7 +134,7 @@ namespace RALVEREL
             // Returns null for an inactive card, so callers must check before chaining on the
             // tweener.
             if (!activeSelf) return null;
-            SetColor(highlight == true ? ColorMode.HighLight : ColorMode.Grey);
+            SetColor(highlight == true ? ColorMode.Normal : ColorMode.Grey);
             // Kills any running highlight move so quick toggles do not stack.
             _imageLargeCard.DOKill();
             return _imageLargeCard.transform.DOLocalMoveY(highlight == true ? _posYHighlighted : _posDownWeight.y, 0.2f);

@@ -80,12 +80,12 @@ namespace Localization {
                 // cards are reported, not any existing made hand.
                 ResultNlhPlo.Value = DrawHelpers.GetDrawLabel(DrawHelpers.EvaluateBestDraw(
                     HandRank.CX_PKHAND_NONE, holdCards, communityCards, GameVariant2.Holdem, ignored));
-                // The hi-lo high result pairs EvaluateNoSpecialDraw with the wrap-draw label, and
-                // the low result below pairs EvaluateNoWrapDraw with the special-draw label; each
-                // label must match what its evaluator can return.
-                ResultHiLoHigh.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateNoSpecialDraw(
+                // The hi-lo high result pairs EvaluateNoSpecialDraw (a DrawType) with the
+                // special-draw label, and the low result below pairs EvaluateNoWrapDraw (a
+                // LowDrawKind) with the wrap-draw label.
+                ResultHiLoHigh.Value = DrawHelpers.GetSpecialDrawLabel(DrawHelpers.EvaluateNoSpecialDraw(
                     HandRank.CX_PKHAND_NONE, holdCards, communityCards, ignored));
-                ResultHiLoLow.Value = DrawHelpers.GetSpecialDrawLabel(DrawHelpers.EvaluateNoWrapDraw(
+                ResultHiLoLow.Value = DrawHelpers.GetWrapDrawLabel(DrawHelpers.EvaluateNoWrapDraw(
                     HandRank.CX_PKHAND_NONE, holdCards, communityCards, ignored));
                 // Same call as the first result but with GameVariant2.SixPlusHo, so the short-deck
                 // result can differ for the same cards.
