@@ -94,7 +94,7 @@ namespace RALVEREL
         public void OnClickConfirm()
         {
             // Only sends the request. The popup stays open and the panel does not change here.
-            NetworkHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
+            NetworkHub.Sender.CancelUnionCreate(_club_no);
         }
 
         public void OnClickConfirmThird()
@@ -132,7 +132,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickSubmitPending()
         {
-            NetworkHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
+            NetworkHub.Sender.CancelUnionCreate(_club_no);
         }
 
         public void OnClickDismiss()
@@ -171,7 +171,7 @@ namespace RALVEREL
 
         public void OnClickSubmitClub()
         {
-            NetworkHub.Sender.Req_Club_Union_Create_Confirm(_club_no);
+            NetworkHub.Sender.CancelUnionCreate(_club_no);
         }
 
         public void ShowStep2Panel()

@@ -50,7 +50,7 @@ namespace RALVEREL
 		/// for _club_no. A wrong button binding sends it again rather than being ignored.
 		/// </summary>
 		public void
-			OnClickConfirm() => NetworkHub.Sender.SendClubUnionRequest(_club_no);
+			OnClickConfirm() => NetworkHub.Sender.CancelClubUnionJoin(_club_no);
 
 		public void CloseWithoutResult() =>
 			ClosePopup();
@@ -115,7 +115,7 @@ namespace RALVEREL
 		}
 
 		public void
-			SendUnionApplication() => NetworkHub.Sender.SendClubUnionRequest(_club_no);
+			SendUnionApplication() => NetworkHub.Sender.CancelClubUnionJoin(_club_no);
 
 		public void OnShowSecondAndThird() => ShowSecondAndThirdPanels();
 		
@@ -152,7 +152,7 @@ namespace RALVEREL
 			_panel_third_obj.SetActive(true);
 		}
 
-		public void SendUnionJoinRequest() => NetworkHub.Sender.SendClubUnionRequest(_club_no);
+		public void SendUnionJoinRequest() => NetworkHub.Sender.CancelClubUnionJoin(_club_no);
 
 		public void OnShowSecondPanelOnly() =>
 			ShowSecondPanelOnly();
