@@ -176,7 +176,7 @@ public class LiveTourRegistrationView : PanelViewModel, IPanelCommands
 
         IsRegister.Value = false;
         // 토너먼트 창 유지한다
-        NetworkHub.Sender.GetBalance(CurrencyFlags.LIVE_TOUR_LIST_REQ);  // 서버 갱신 요청
+        NetworkHub.Sender.GetBalance(CurrencyFlags.live_ticket);  // 서버 갱신 요청
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_td_unregister_completed"), MessageBoxKind.Confirm, -1L);
     }
 }

@@ -20,7 +20,7 @@ namespace RALVEREL
         {
             // When the loader returns true the image is hidden until the loaded callback fades it
             // in; otherwise it is left as is.
-            if (Singleton2<ImageLoader>.Instance.LoadImage(key, image, () => FadeInImage(image), true))
+            if (Singleton2<ImageLoader>.Instance.TryQueueSpriteForAddress(key, image, () => FadeInImage(image), true))
             {
                 image.gameObject.SetActive(false);
             }

@@ -21,7 +21,7 @@ namespace RALVEREL
         {
             // When the link parameters carry no value, the uid stands in for it, just as in the
             // single-uid constructor.
-            if (string.IsNullOrWhiteSpace(value)) value = uid;
+            if (string.IsNullOrWhiteSpace(value)) value = Uid;
         }
     }
 }
