@@ -13,7 +13,7 @@ namespace RALVEREL.UI
     /// symbols, and mirrors caret, selection and arrow keys while the text contains right-to-left
     /// script.
     /// </summary>
-    public class GGInputField_Default : InputField
+    public class GGInputField_Default : BaseInputField
     {
         static private readonly Regex emoziRegex = new Regex(@"(\u00a9|\u00ae|\ud83c[\ud000-\udfff]|\ud83d[\ud000-\udfff]|\ud83e[\ud000-\udfff])");
         /// <summary>
