@@ -36,9 +36,9 @@ namespace RALVEREL
             // share the same three pickers.
             var newTime = _newTimes[(int) _timeType];
             var maxHour = 30;
-            _date.Init(TimeSelectPopup_DatePickPanel.timeType.date, newTime, maxHour);
-            _hour.Init(TimeSelectPopup_DatePickPanel.timeType.hour, newTime, maxHour);
-            _minute.Init(TimeSelectPopup_DatePickPanel.timeType.minute, newTime, maxHour);
+            _date.Init(TimeSelectPopup_DatePickPanel.DateType.date, newTime, maxHour);
+            _hour.Init(TimeSelectPopup_DatePickPanel.DateType.hour, newTime, maxHour);
+            _minute.Init(TimeSelectPopup_DatePickPanel.DateType.minute, newTime, maxHour);
         }
 
         public override bool ShowPopup()

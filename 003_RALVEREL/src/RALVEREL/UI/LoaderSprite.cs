@@ -54,7 +54,7 @@ namespace RALVEREL.UI
             // after being hidden in Load.
             if (OnLoadComplete!=null)
             {
-                OnLoadComplete();
+                OnLoadComplete.Invoke();
             }    
             else
             {
@@ -116,7 +116,7 @@ namespace RALVEREL.UI
 
                 if (OnLoadComplete!=null)
                 {
-                    OnLoadComplete();
+                    OnLoadComplete.Invoke();
                 }    
                 else
                 {
