@@ -84,7 +84,7 @@ namespace RALVEREL
             _selectedClubNo = clubItemData.club_no;
             // The chosen club number is stored so the same club can be chosen again the next time
             // the home screen opens.
-            Preferences.SetInt("Opt_Lobby_Club_No", _selectedClubNo);           
+            PrefsStore.SetInt("Opt_Lobby_Club_No", _selectedClubNo);           
             
             NetworkHub.Sender.StartMainLobby(clubItemData.club_no, clubItemData.union_no, false);
         }
@@ -104,7 +104,7 @@ namespace RALVEREL
             }
             
             _selectedClubNo = clubItemData.club_no;
-            Preferences.SetInt("", _selectedClubNo);           
+            PrefsStore.SetInt("", _selectedClubNo);           
             
             NetworkHub.Sender.StartMainLobby(clubItemData.club_no, clubItemData.union_no, true);
         }

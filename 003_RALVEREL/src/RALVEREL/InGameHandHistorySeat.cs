@@ -270,7 +270,7 @@ namespace RALVEREL
                     // The pot is shown only for a win greater than zero; zero or negative winnings
                     // stay hidden.
                     _chips[displaySeat].gameObject.SetActive(hasWin);
-                    _chips[displaySeat].DispChips_HH(ps.WinMoney, hasWin, showData.SiNo.IsTournament(), showData.ClubNo, result.Table.BB, ps.Jackpot.Win);
+                    _chips[displaySeat].DispChips_HH(ps.WinMoney, hasWin, showData.SiNo.IsTournamentOrSng(), showData.ClubNo, result.Table.BigBlind, ps.Jackpot.Win);
 
                     // 座席情報
                     _playerSeats[displaySeat].SetSeatInfo(ps.Seat);
@@ -286,7 +286,7 @@ namespace RALVEREL
                     }
 
                     // Bounty
-                    if (showData.BountyTy != BountyType.none)
+                    if (showData.BountyTy != CountryGroup.None2)
                     {
                         // The third value is the bounty gained in this hand, for example start 100
                         // and last 150 give 50.
@@ -325,7 +325,7 @@ namespace RALVEREL
                     {
                         // The bubble is reused to show the payout, not a chat message.
                         _chatBubbles[displaySeat].gameObject.SetActive(true);
-                        _chatBubbles[displaySeat].SetDisp(showData.SiNo.IsTournament(), showData.ClubNo, ps.Payout);
+                        _chatBubbles[displaySeat].SetDisp(showData.SiNo.IsTournamentOrSng(), showData.ClubNo, ps.Payout);
                     }
                     else {
                         _chatBubbles[displaySeat].gameObject.SetActive(false);
