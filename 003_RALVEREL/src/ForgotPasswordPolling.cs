@@ -28,7 +28,7 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     public void LogSignUpStartException(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewEventLog((WebViewBackend)8, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Exception), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog((WebViewBackend)8, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Exception), true);
         base.StartCooldown(cooldown);
     }
 
@@ -92,14 +92,14 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     public void LogSignUpSuccess(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewTraceLog(WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.Default, WebSignUpHost.SignUpEvent.PollingExternalSignUpSuccess, StepStatus.Succeeded), false);
         base.StartCooldown(cooldown);
     }
 
     public void LogSignUpStop(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewEventLog((WebViewBackend)7, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.None), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog((WebViewBackend)7, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.None), true);
         base.StartCooldown(cooldown);
     }
 }
