@@ -35,8 +35,8 @@ namespace RALVEREL.CyveRel.Choose
                 .OneTime();
             bindingSet.Bind(_avatar).For(v => v.ProfileImageData).To(vm => vm.ProfileImageData)
                 .OneTime();
-            // The rename marker is shown only when op equals 1, and it is read once when bound.
-            bindingSet.Bind(_changeNameGo).For(v => v.Active).ToExpression(vm => vm.Data.op == 1)
+            // The rename marker is shown only when Option equals 1, and it is read once when bound.
+            bindingSet.Bind(_changeNameGo).For(v => v.Active).ToExpression(vm => vm.Data.Option == 1)
                 .OneTime();
             
             // The click is bound without a mode, unlike the one-time display bindings above.
