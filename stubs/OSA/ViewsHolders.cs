@@ -37,9 +37,11 @@ namespace Com.TheFallenGames.OSA.Core
                 CollectViews();
         }
 
-        public virtual void Init(RectTransform rootPrefab, RectTransform parent, int itemIndex, bool activateRootGameObject = true, bool callCollectViews = true)
+        public virtual void Init(RectTransform rootPrefab, RectTransform parent, int itemIndex, bool isRecyclable = true, bool markForRebuildRecursively = true)
         {
-            Init(rootPrefab.gameObject, parent, itemIndex, activateRootGameObject, callCollectViews);
+            Init(rootPrefab.gameObject, parent, itemIndex);
+            if (markForRebuildRecursively)
+                MarkForRebuild();
         }
 
         public virtual void CollectViews()
