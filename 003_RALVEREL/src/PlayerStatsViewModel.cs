@@ -106,14 +106,14 @@ public class PlayerStatsViewModel : PanelViewModel
 
         // The reply carries its own game type, so the state and dropdown follow what the server
         // answered for.
-        GameType.RefreshState(packet.si_no, packet.satellite_stage);
+        GameType.UpdateState(packet.si_no, packet.satellite_stage);
         GameTypeDropDown.SelectGameType(GameType);
 
         // Each stat list may be empty; only the first entry is used, and an empty one leaves that
         // section as it was.
         if (1 <= packet.smartHud_stat.Count)
         {
-            Stats.ApplyOpponentStats(packet.smartHud_stat[0], true);
+            Stats.ApplySelfStats(packet.smartHud_stat[0], true);
 
             var vpip = packet.smartHud_stat[0];
             ApplyVpipStatsRecord(vpip.VpipBps, vpip.hand_cnt);
@@ -145,7 +145,7 @@ public class PlayerStatsViewModel : PanelViewModel
 
     private void OnStressHUD(PokerPackets.P_SmartHud_bestWorst packet)
     {
-        Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(GCKey, LobbyTab2.Hud_Detail_stress, _tableVm.ClubNo, packet.stage_no, GameType.SiNo.Value,
+        Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(GCKey, LobbyTab2.best_worst, _tableVm.ClubNo, packet.stage_no, GameType.GameKind.Value,
             (int)packet.max_seat, packet.option_no, packet.SmallBlind, packet.BigBlind, packet.ante, packet.name,
             false, false, string.Empty, CountryGroup.None2,
             _tableVm.GsNo, _tableVm.TableNo, false, true, packet.session_key);
@@ -166,7 +166,7 @@ public class PlayerStatsViewModel : PanelViewModel
 
     protected virtual void SendGameTypeUpdate(GameTypeStageItem gameTypeModel)
     {
-        NetworkHub.Sender.GetProfileSelf(GCKey, gameTypeModel.SiNo.Value, gameTypeModel.SatelliteStage.Value);
+        NetworkHub.Sender.GetProfileSelf(GCKey, gameTypeModel.GameKind.Value, gameTypeModel.SatelliteStage.Value);
     }
     #endregion
 
