@@ -167,7 +167,7 @@ namespace RALVEREL
         /// <param name="createData">ICreateTableData</param>
         void ShowTable(TableCreateData createData)
         {
-            Singleton2<AnalyticsManager>.Instance.TrackEvent(new AnalyticsEvent("AddTable"));
+            Singleton2<AnalyticsManager>.Instance.TrackEvent(new GameStopRoute("AddTable"));
 
             if (!TryCreateTable(createData, out var gcKey, out int gcIndex, out int seatIndex))
             {
@@ -295,7 +295,7 @@ namespace RALVEREL
             var rectTransform = _clubLobbyView.transform as RectTransform;
             rectTransform.localScale = Vector3.one;
             rectTransform.anchoredPosition3D = Vector3.zero;
-            _clubLobbyView.OpenClub(clubNo, viewOption);
+            _clubLobbyView.ShowPopup(clubNo, viewOption);
         }
 
         /// <summary>
@@ -703,7 +703,7 @@ namespace RALVEREL
         /// </summary>
         public void RefreshLobbyCareerPanel()
         {
-            if (UnityExtensions.IsValid(_main_lobby) && _main_lobby.IsActiveValue())
+            if (UnityExtensions.IsValid(_main_lobby) && _main_lobby.Active)
                 _main_lobby.LobbyCareerPanelSetting();
         }
 
