@@ -240,7 +240,7 @@ namespace RALVEREL
 			_page_cnt = _c_cl_page_count;
 			_lists.Clear();
 			_send_req_yn = false;
-			_go_parent.SendNewViewOffset(_view_index, false);
+			_go_parent.SendUpdate(_view_index, false);
 		}
 		//date 가 바뀔시에 불러오는 루틴
 		public void ChangeFilter()
@@ -262,7 +262,7 @@ namespace RALVEREL
 			_c_cl_page_count = NumberFormatting.CalcPageCount(_go_items);
 			_page_cnt = _c_cl_page_count;
 			_send_req_yn = true;
-			_go_parent.SendUpdateOffsetGroups(_view_index, false);
+			_go_parent.SendUpdate(_view_index, false);
 		}
 
 
