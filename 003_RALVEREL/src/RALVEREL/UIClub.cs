@@ -50,7 +50,7 @@ namespace RALVEREL
             _nameImg = imageName;
             if (UnityExtensions.IsValid(_club_image))
             {
-                _club_image.SetClubImageWithLabel(imageNo, imageName);
+                _club_image.SetClubImage(imageNo, imageName);
             }
         }
 
