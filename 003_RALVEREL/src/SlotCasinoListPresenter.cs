@@ -54,7 +54,7 @@ public class SlotCasinoListPresenter : ItemListViewModel<SlotCasinoLobbyGameItem
 
     public void RefreshLobby()
     {
-        Model.Lobby.RefreshRecentGames();
+        Model.Lobby.RequestLoadAll();
     }
 
     public readonly InteractionRequest<ObservableList<SlotCasinoLobbyGameItem>>
@@ -121,12 +121,12 @@ public class SlotCasinoListPresenter : ItemListViewModel<SlotCasinoLobbyGameItem
 
     public void OpenLobby()
     {
-        Model.Lobby.RefreshRecommendSlotCasinoGames();
+        Model.Lobby.StartLoadAll();
     }
 
     public void RefreshLobbyCache()
     {
-        Model.Lobby.RefreshJackpotGames();
+        Model.Lobby.RequestLoadAll();
     }
 
     public void RefreshRecentGames()
@@ -139,7 +139,7 @@ public class SlotCasinoListPresenter : ItemListViewModel<SlotCasinoLobbyGameItem
 
     public void ReloadLobby()
     {
-        Model.Lobby.RefreshJackpotGames();
+        Model.Lobby.RequestLoadAll();
     }
 
     public void RefreshRecentGamesInverted()
@@ -208,7 +208,7 @@ public class SlotCasinoListPresenter : ItemListViewModel<SlotCasinoLobbyGameItem
 
         public SlotCasinoItemBuilder BuildLegacyCasinoItems(ApiClient.SlotCasinoLobbyItemInfo[] songames)
         {
-            return AddGame(SlotCasinoKind.Legacy, songames, 5, _casinoGames, _casinoComingSoon, _casinoComingSoons);
+            return AddGame(SlotCasinoKind.Casino, songames, 5, _casinoGames, _casinoComingSoon, _casinoComingSoons);
         }
 
         /// <summary>
