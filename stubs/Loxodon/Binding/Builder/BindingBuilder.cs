@@ -47,6 +47,14 @@ namespace Loxodon.Framework.Binding.Builder
             return this;
         }
 
+        public BindingBuilder<TTarget, TSource> To(string path)
+        {
+            var source = Expression.Parameter(typeof(TSource), "vm");
+            _description.Source = Expression.Lambda(Expression.PropertyOrField(source, path), source);
+            _description.SourceIsExpression = false;
+            return this;
+        }
+
         public BindingBuilder<TTarget, TSource> ToExpression<TResult>(Expression<Func<TSource, TResult>> expression)
         {
             _description.Source = expression;
