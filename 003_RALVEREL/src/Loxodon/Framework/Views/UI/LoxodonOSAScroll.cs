@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using Com.TheFallenGames.OSA.Core;
 using RALVEREL;
+using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Interactivity;
 using UnityEngine;
 using UnityEngine.Events;
@@ -308,6 +309,25 @@ namespace Loxodon.Framework.Views.UI
                 ViewLastIndex = newOrRecycled.ItemIndex;
                 // The event carries the new furthest bound index.
                 OnViewLastIndexChanged?.Invoke(newOrRecycled.ItemIndex);
+            }
+        }
+
+        /// <summary>
+        /// Binds a paged list model: its items, the furthest index shown and its page count request.
+        /// </summary>
+        public virtual void Binding<T>(BindingSet<ViewBase<T>, T> bindingSet) where T : PagedListViewModel
+        {
+            bindingSet.Bind(this).For(v => v.Items).To(PagedListViewModel.PropertyNameItems).OneWay();
+            bindingSet.Bind(this).For(v => v.ViewLastIndex, v => v.OnViewLastIndexChanged).To(vm => vm.ViewLastIndex).OneWayToSource();
+            bindingSet.Bind(this).For(v => v.OnGetPageCountRequest).To(vm => vm.GetPageCountRequest);
+        }
+
+        public void OnGetPageCountRequest(object sender, InteractionEventArgs e)
+        {
+            if (e.Context is PagingOptions context)
+            {
+                context.PageCount = _Params.GetPrefabCountA();
+                e.Callback?.Invoke();
             }
         }
 
