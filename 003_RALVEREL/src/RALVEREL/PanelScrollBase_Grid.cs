@@ -5,7 +5,6 @@ using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
-using Util = RALVEREL.Const.Util;
 
 namespace RALVEREL
 {

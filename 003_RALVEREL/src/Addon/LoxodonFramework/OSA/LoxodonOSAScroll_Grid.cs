@@ -2,7 +2,9 @@ using Com.TheFallenGames.OSA.CustomAdapters.GridView;
 using Com.TheFallenGames.OSA.Core;
 using Loxodon.Framework.Views;
 using System.Linq;
+using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Interactivity;
+using RALVEREL;
 using Loxodon.Framework.Commands;
 using System;
 using Loxodon.Framework.Observables;
@@ -69,6 +71,18 @@ namespace Addon.LoxodonFramework.OSA
             var g1 = this._Params.GetGroupInfoOrNull(viewsHolder.ItemIndex);
             var g2 = this._Params.GetGroupInfoOrNull(indexIfRecycled);
             return g1.CellIndexes.Count == g2.CellIndexes.Count && !g1.CellIndexes.Where((t, i) => t != g2.CellIndexes[i]).Any();
+        }
+
+        /// <summary>
+        /// Binds a paged list model: its items, the furthest index shown and its scroll requests.
+        /// </summary>
+        public void Binding<T>(BindingSet<ViewBase<T>, T> bindingSet) where T : PagedListViewModel
+        {
+            bindingSet.Bind(this).For(v => v.Items).To(PagedListViewModel.PropertyNameItems).OneWay();
+            bindingSet.Bind(this).For(v => v.ViewLastIndex, v => v.OnViewLastIndexChanged).To(vm => vm.ViewLastIndex).OneWayToSource();
+            bindingSet.Bind(this).For(v => v.OnGetPageCountRequest).To(vm => vm.GetPageCountRequest);
+            bindingSet.Bind(this).For(v => v.OnResetPosScroll).To(vm => vm.ResetPosScrollRequest);
+            bindingSet.Bind(this).For(v => v.OnMovePosScroll).To(vm => vm.MovePosScrollRequest);
         }
 
         /// <summary>
