@@ -263,6 +263,11 @@ namespace Com.TheFallenGames.OSA.Core
             return null;
         }
 
+        public bool IsViewsHolderEnabled(TItemViewsHolder vh)
+        {
+            return vh.root != null && vh.root.gameObject.activeSelf;
+        }
+
         public TItemViewsHolder GetItemViewsHolderIfVisible(RectTransform withRoot)
         {
             foreach (var vh in _VisibleItems)
