@@ -1,5 +1,9 @@
 public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
 {
+    private int _viewType;
+
+    public override int ViewType => _viewType;
+
     public PanelScrollItem(Loxodon.Framework.Services.IServiceContainer container)
 		: base(container)
     {
@@ -12,6 +16,6 @@ public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
     public override void Initialize(PanelViewEntry entry)
     {
         base.Initialize(entry);
-        this.ViewType = entry.ViewType;
+        this._viewType = entry.ViewType;
     }
 }
