@@ -16,7 +16,7 @@ public class TournamentRegistry : Singleton2<TournamentRegistry>
         {
             if (item.tour_no == tourNo)
             {
-                return PlayerStatus.finished == item.state;
+                return PlayerStatus.bust_out == item.state;
             }
         }
         return false;
@@ -45,7 +45,7 @@ public class TournamentRegistry : Singleton2<TournamentRegistry>
         {
             if (item.tour_no == tourNo)
             {
-                return PlayerStatus.bust == item.state;
+                return PlayerStatus.bust_out == item.state;
             }
         }
         return true;
@@ -69,7 +69,7 @@ public class TournamentRegistry : Singleton2<TournamentRegistry>
         {
             if (item.tour_no == tourNo)
             {
-                return PlayerStatus.out_of_tourney == item.state;
+                return PlayerStatus.bust_out == item.state;
             }
         }
         return false;
@@ -690,8 +690,8 @@ namespace RALVEREL
         public void SetSelect(bool selected)
         {
             _isSelected = selected;
-            _onGroup.wiowowjqmvp(selected);
-            _offGroup.wiowowjqmvp(!selected);
+            _onGroup.SetAllActiveForEach(selected);
+            _offGroup.SetAllActiveForEach(!selected);
         }
 
         public bool GetSelectedFlag()
