@@ -54,11 +54,10 @@ public abstract class WebViewBase : PanelHostBase<WebViewBackend>
     {
         try
         {
-            // Only errors are forwarded to the log; Log and Warn entries are dropped.
+            // Only errors are forwarded to the log; Info entries are dropped.
             switch (log.LogLevel)
             {
-                case MessageSeverity.Log:
-                case MessageSeverity.Warn:
+                case MessageSeverity.Info:
                     break;
                 case MessageSeverity.Error:
                     Logger.LogLine("WEB_VIEW", "ConsoleLog {0}", log.Message);
