@@ -4,9 +4,9 @@
 /// </summary>
 public class MembershipInfo2 { private ProductKind2 _membershipType; private TicketTier _membership; private string _purchaseToken = ""; private long _expireDt; private bool _isAutoRenewCancel;
 [System.Runtime.CompilerServices.SpecialName] public string ReadPurchaseToken() { return _purchaseToken; } 
-public bool IsSubscription() { return ProductRules.IsSubscription(product_id); }
+public bool IsSubscription() { return ProductRules.IsAosIos(product_id); }
 public long expire_dt { get { return _expireDt; } private set { _expireDt = value; } }
-public bool IsLifetimeProduct() { return ProductRules.IsLifetimeProduct(product_id); }
+public bool IsLifetimeProduct() { return ProductRules.IsIos(product_id); }
 public string product_id { get; private set; } = "";
 public ProductKind2 membership_ty { get { return _membershipType; } private set { _membershipType = value; } }
 /// <summary>
@@ -20,15 +20,15 @@ public string purchase_token { get { return _purchaseToken; } private set { _pur
 /// IsMembershipExpired.
 /// </summary>
 public bool HasValidExpiry() { if (ReadMembershipType() == ProductKind2.none) return false; return TimeHelpers.IsExpired(ReadExpireDate()); }
-public bool IsOneTimeProduct() { return ProductRules.IsConsumable(product_id); }
-public bool HasSubscriptionProduct() { return ProductRules.IsSubscription(product_id); }
+public bool IsOneTimeProduct() { return ProductRules.IsAndroid(product_id); }
+public bool HasSubscriptionProduct() { return ProductRules.IsAosIos(product_id); }
 public bool is_auto_renew_cancel { get { return _isAutoRenewCancel; }  private set { _isAutoRenewCancel = value; } }
 /// <summary>
 /// Null product or token is stored as an empty string to keep the no-null rule.
 /// </summary>
 public void SetMembershipDetails(ProductKind2 membershipType, TicketTier tier, long expireDt, string productId, string purchaseToken, bool isAutoRenewCancel = false) { membership_ty = membershipType; membership = tier; expire_dt = expireDt; product_id = productId ?? ""; purchase_token = purchaseToken ?? ""; is_auto_renew_cancel = isAutoRenewCancel; }
 [System.Runtime.CompilerServices.SpecialName] public ProductKind2 ReadMembershipType() { return _membershipType; }
-public bool IsConsumable() { return ProductRules.IsConsumable(product_id); }
+public bool IsConsumable() { return ProductRules.IsAndroid(product_id); }
 /// <summary>
 /// No membership type counts as expired regardless of expire_dt.
 /// </summary>
