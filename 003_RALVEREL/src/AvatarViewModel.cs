@@ -63,12 +63,12 @@ public class AvatarViewModel : ObservableObject
 
     /// <summary>
     /// Only the country and image are updated; name, role and id keep their earlier values, and the
-    /// image always uses the User tier.
+    /// image always uses no membership tier.
     /// </summary>
     public void SetData(PokerPackets2.P_User_Data data)
     {
         CountryCode.Value = data.country_code;
         
-        ProfileImageData.Value = new ProfileImage(data, TicketTier.User);
+        ProfileImageData.Value = new ProfileImage(data, TicketTier.none);
     }
 }
