@@ -100,7 +100,7 @@ namespace RALVEREL
 
         public void OnClickClubLobbyScrollRGDetail()
         {
-            Lobby_Club_Game_List_Item_Expand expand = _scroll.GetExpandItem();
+            Lobby_Club_Game_List_Item_Expand expand = _scroll.GetExpand();
             expand.SetMine(this);
             expand.Init(this, _expandPos, _pk.SiteNo);
 
@@ -253,7 +253,7 @@ namespace RALVEREL
         /// </summary>
         public void on_expand_pos(bool yn)
         {
-            Lobby_Club_Game_List_Item_Expand expand = _scroll.GetExpandItem();
+            Lobby_Club_Game_List_Item_Expand expand = _scroll.GetExpand();
             if ( yn )
             {
                 if(!expand.IsMine(this))
@@ -375,7 +375,7 @@ namespace RALVEREL
 
             UnityExtensions.ToExisting(_tour_private_game_yn).SetActive(_pk.private_yn);
 
-            UiTextHelpers.RebuildLayout(_tour_title_layout);
+            UiTextHelpers.FitHorizontalGroupWidth(_tour_title_layout);
             _tour_title_text.SetText(title);
 
             _multiDayText.text = GeneralExtensions.GetDisplayName(_pk.multiday_step);
@@ -667,7 +667,7 @@ namespace RALVEREL
             TableTypeId si_no = game_info.SiteNo;
             // For an unknown site number, _pk is already replaced but nothing is redrawn, so the
             // child objects keep their last state.
-            if (si_no == TableTypeId.unknown)
+            if (si_no == TableTypeId.none)
             {
                 ErrorDisp();
                 return;
@@ -739,7 +739,7 @@ namespace RALVEREL
             _pk = game_info;
 
             TableTypeId si_no = game_info.SiteNo;
-            if (si_no == TableTypeId.unknown)
+            if (si_no == TableTypeId.none)
             {
                 ErrorDisp();
                 return;
