@@ -31,13 +31,13 @@ namespace RALVEREL
                     _all_filter.SetExpandObj(expand);
                     break;
                 case 1: 
-                    _nlh_filter.SetExpandVisible(expand);
+                    _nlh_filter.SetExpandObj(expand);
                     break;
                 case 2:
                     _plo_filter.SetExpandObj(expand);
                     break;
                 case 3:
-                    _shortdeck_filter.SetFilterExpandState(expand);
+                    _shortdeck_filter.SetExpandObj(expand);
                     break;
                 case 4:
                     _sng_filter.SetFilterExpanded(expand);
@@ -68,7 +68,7 @@ namespace RALVEREL
             // get it.
             if (_filterModel._rg_blind_list != null)
             {
-                _all_filter.SetBlindFilterList(_filterModel._rg_blind_list);
+                _all_filter.InitialFilterData(_filterModel._rg_blind_list);
                 _nlh_filter.InitialFilterData(_filterModel._rg_blind_list);
                 _plo_filter.InitialFilterData(_filterModel._rg_blind_list);
                 _shortdeck_filter.InitialFilterData(_filterModel._rg_blind_list);
@@ -116,15 +116,15 @@ namespace RALVEREL
             }
             _all_filter.Club_No = _filterModel._club_game_list.club_no;
             _all_filter.Load_Filter(this);
-            _nlh_filter.SetClubNo(_filterModel._club_game_list.club_no);
-            _nlh_filter.InitializeFromHideFlags(this);
+            _nlh_filter.Club_No = _filterModel._club_game_list.club_no;
+            _nlh_filter.Load_Filter(this);
             _plo_filter.Club_No = _filterModel._club_game_list.club_no;
             _plo_filter.Load_Filter(this);
             _sng_filter.SetClubNumber(_filterModel._club_game_list.club_no);
             _sng_filter.Load_Filter(this);
             _mtt_filter.Club_No = _filterModel._club_game_list.club_no;
             _mtt_filter.Load_Filter(this);
-            _shortdeck_filter.SetClubNo(_filterModel._club_game_list.club_no);
+            _shortdeck_filter.Club_No = _filterModel._club_game_list.club_no;
             _shortdeck_filter.Load_Filter(this);
         }
 
@@ -139,15 +139,15 @@ namespace RALVEREL
             }
             _all_filter.Club_No = _filterModel._club_game_list.club_no;
             _all_filter.Load_Filter(this);
-            _nlh_filter.SetClubNo(_filterModel._club_game_list.club_no);
-            _nlh_filter.InitializeFromTableFlags(this);
+            _nlh_filter.Club_No = _filterModel._club_game_list.club_no;
+            _nlh_filter.Load_Filter(this);
             _plo_filter.Club_No = _filterModel._club_game_list.club_no;
             _plo_filter.Load_Filter(this);
             _sng_filter.Club_No = _filterModel._club_game_list.club_no;
             _sng_filter.Load_Filter(this);
             _mtt_filter.Club_No = _filterModel._club_game_list.club_no;
             _mtt_filter.Load_Filter(this);
-            _shortdeck_filter.SetClubNo(_filterModel._club_game_list.club_no);
+            _shortdeck_filter.Club_No = _filterModel._club_game_list.club_no;
             _shortdeck_filter.Load_Filter(this);
         }
 
@@ -189,7 +189,7 @@ namespace RALVEREL
             if (_filterModel._rg_blind_list != null)
             {
                 _all_filter.InitialFilterData(_filterModel._rg_blind_list);
-                _nlh_filter.SetBlindFilterList(_filterModel._rg_blind_list);
+                _nlh_filter.InitialFilterData(_filterModel._rg_blind_list);
                 _plo_filter.InitialFilterData(_filterModel._rg_blind_list);
                 _shortdeck_filter.InitialFilterData(_filterModel._rg_blind_list);
             }
@@ -205,15 +205,15 @@ namespace RALVEREL
             }
             _all_filter.Club_No = _filterModel._club_game_list.club_no;
             _all_filter.Load_Filter(this);
-            _nlh_filter.SetClubNo(_filterModel._club_game_list.club_no);
-            _nlh_filter.InitializeFromHideFlags(this);
+            _nlh_filter.Club_No = _filterModel._club_game_list.club_no;
+            _nlh_filter.Load_Filter(this);
             _plo_filter.Club_No = _filterModel._club_game_list.club_no;
             _plo_filter.Load_Filter(this);
             _sng_filter.Club_No = _filterModel._club_game_list.club_no;
             _sng_filter.LoadFilterAndHide(this);
             _mtt_filter.Club_No = _filterModel._club_game_list.club_no;
             _mtt_filter.Load_Filter(this);
-            _shortdeck_filter.SetClubNo(_filterModel._club_game_list.club_no);
+            _shortdeck_filter.Club_No = _filterModel._club_game_list.club_no;
             _shortdeck_filter.Load_Filter(this);
         }
 
@@ -289,7 +289,7 @@ namespace RALVEREL
                     _plo_filter.SetExpandObj(expand);
                     break;
                 case 3:
-                    _shortdeck_filter.SetFilterExpandState(expand);
+                    _shortdeck_filter.SetExpandObj(expand);
                     break;
                 case 4:
                     _sng_filter.SetExpandObj(expand);
@@ -337,13 +337,13 @@ namespace RALVEREL
                     _all_filter.SetExpandObj(expand);
                     break;
                 case 1:
-                    _nlh_filter.SetExpandVisible(expand);
+                    _nlh_filter.SetExpandObj(expand);
                     break;
                 case 2:
-                    _plo_filter.SetFilterExpandVisible(expand);
+                    _plo_filter.SetExpandObj(expand);
                     break;
                 case 3:
-                    _shortdeck_filter.SetFilterExpandState(expand);
+                    _shortdeck_filter.SetExpandObj(expand);
                     break;
                 case 4:
                     _sng_filter.SetFilterExpanded(expand);
