@@ -430,7 +430,7 @@ public static class PokerGameExtensions
 	/// </summary>
 	public static string GetThemeColor(this GameVariant2 variant, GameSessionKind kind)
 	{
-		return ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetGameColorSet(variant, kind, true, true).COMMON_TEXT;
+		return ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfile(variant, kind, true, true).COMMON_TEXT;
 	}
 
 	/// <summary>

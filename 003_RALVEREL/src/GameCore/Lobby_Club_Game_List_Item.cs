@@ -838,7 +838,7 @@ namespace RALVEREL
 
             // Cash tables also recolour the blind and buy-in texts. Tournament rows only recolour
             // their position marker.
-            var value = _colorTheme.CLUB_GAME_LIST.GetTgStateColor(si_no, complex_my_position_yn, true);
+            var value = _colorTheme.CLUB_GAME_LIST.ResolveProfileByDescriptor(si_no, complex_my_position_yn, true);
             if ( PokerGameExtensions.IsTournamentOrSng(si_no) )
             {
                 _tg_my_position_img.color = NumberFormatting.ParseHexColor( value.SELECTION_LINE, "#000000FF" );
