@@ -55,8 +55,8 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItem(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-			   !string.Equals(Name.Value, slotItem.GetName()) ||
-			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.GetMaintenances()) == OnMaintenance.Value ;
+			   !string.Equals(Name.Value, slotItem.name) ||
+			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value ;
 	}
 
 	/// <summary>
@@ -73,7 +73,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 
 		switch (MembershipStatus.GetMembershipChecked())
 		{
-			case ECasinoMembership.Guest:
+			case TicketTier.none:
 				//게스트는 카지노 멤버쉽 기능이 풀리는 안내 팝업을 띄운다.
 				Singleton2<PopupManager3>.Instance.ShowSlotCasinoMembership("msg_get_membership_casino");
 				break;
@@ -85,21 +85,20 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	}
 
 	/// <summary>
-	/// This compares against the raw slotItem.name, while the ByDisplayName variants compare
-	/// against GetName(). The Apply methods store the raw name, so pick the variant that matches
-	/// how Name was set.
+	/// This and the ByDisplayName variants compare against slotItem.name, which the Apply methods
+	/// store.
 	/// </summary>
 	public bool IsSameLobbyItem(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value == slotItem.gameid &&
 				string.Equals(Name.Value, slotItem.name) &&
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.GetMaintenances()) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 	
 	public bool IsSameLobbyItemByDisplayName(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value == slotItem.gameid &&
-				string.Equals(Name.Value, slotItem.GetName()) &&
+				string.Equals(Name.Value, slotItem.name) &&
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -117,7 +116,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 		Name.Value = slotItem.name;
 		ImageUrl.Value = slotItem.imageurl;
 		MultiTableImage.Value = slotItem.imageurl2;
-		_maintenanceInfo = slotItem.GetMaintenances();
+		_maintenanceInfo = slotItem.maintenances;
 		OnMaintenance.Value = MaintenanceTimeUtil.HasActiveMaintenance(_maintenanceInfo);
 	}
 
@@ -131,7 +130,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItemMaintenances(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-				!string.Equals(Name.Value, slotItem.GetName()) ||
+				!string.Equals(Name.Value, slotItem.name) ||
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -139,13 +138,13 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value != slotItem.gameid ||
 				!string.Equals(Name.Value, slotItem.name) ||
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.GetMaintenances()) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
 	public bool IsChangedFromLobbyItemWithMaintenances(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-				!string.Equals(Name.Value, slotItem.GetName()) ||
+				!string.Equals(Name.Value, slotItem.name) ||
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -164,7 +163,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItemDisplayNameCheck(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-				!string.Equals(Name.Value, slotItem.GetName()) ||
+				!string.Equals(Name.Value, slotItem.name) ||
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -192,7 +191,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 		Name.Value = slotItem.name;
 		ImageUrl.Value = slotItem.imageurl;
 		MultiTableImage.Value = slotItem.imageurl2;
-		_maintenanceInfo = slotItem.GetMaintenances();
+		_maintenanceInfo = slotItem.maintenances;
 		OnMaintenance.Value = MaintenanceTimeUtil.HasActiveMaintenance(_maintenanceInfo);
 	}
 
