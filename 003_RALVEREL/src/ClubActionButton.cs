@@ -1,7 +1,7 @@
 using Loxodon.Framework.Commands;
 using Loxodon.Framework.Services;
 
-public class ClubActionButton : ClubViewModelBase
+public class ClubActionButton : ClubCommandBase
 {
     public SimpleCommand ClickCommand;
 

@@ -6,7 +6,7 @@ using System;
 using System.Reflection;
 using UnityEngine;
 
-public class JackpotShareDialog : ClubDialogViewModel
+public class JackpotShareDialog : ClubCommandBase
 {
     private readonly WinnerView _winner;
     private Texture2D _texture2D;
@@ -129,7 +129,7 @@ public class JackpotShareDialog : ClubDialogViewModel
             _texture2D = texture2dResult.Result;
             // The name is set before the upload finishes. If the upload fails, _fileName stays
             // set, so the next share skips the upload and links an image that was never stored.
-            _fileName = Singleton2<OptionsManager>.Instance.Gallery.CreateFileName("jpg");
+            _fileName = Singleton2<OptionsManager>.Instance.Gallery.BuildBjrFileName("jpg");
 
             byte[] jpgBytes = _texture2D.EncodeToJPG();
 

@@ -4,7 +4,7 @@ using Loxodon.Framework.Observables;
 /// <summary>
 /// Holds two avatars, a prize value and exactly five card slots.
 /// </summary>
-public class PrizeCardSlot : HandyViewModelBase
+public class PrizeCardSlot : ClubCommandBase
 {
     /// <summary>
     /// Card value 53 marks an empty card slot.
