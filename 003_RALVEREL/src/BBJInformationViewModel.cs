@@ -33,7 +33,7 @@ public class BBJInformationViewModel : ClubViewModelBase, IPanelCommands
 		PanelViewModel = new PanelNavigationViewModel() { InitPanelName = typeof(RALVEREL.BBJInformationWinnersPanel).ToString()};
 		Winners = new ClubJackpotPrizeViewModel(clubNo, services);
 		// The constructor starts the club data load without waiting for it to finish.
-		Club.BBJ.GetClubData().Forget();
+		Club.Jackpot.RefreshRecentMessage().Forget();
 	}
 
 }

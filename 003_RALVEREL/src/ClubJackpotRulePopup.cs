@@ -38,7 +38,7 @@ public class ClubJackpotRulePopup : ClubCommandBase
 
         // Rows arrive through OnRingClubInfoChanged after the refresh, so UpdateState here only
         // sets the empty-list state.
-        Club.Jackpot.RefreshAsync().Forget();
+        Club.Jackpot.RefreshRecentMessage().Forget();
         UpdateState();
     }
 

@@ -76,8 +76,8 @@ namespace RALVEREL
         protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<ClubActionButton>, ClubActionButton> bindingSet)
         {
             // One-way, so the banner follows the club's jackpot state but never writes back.
-            bindingSet.Bind(this).For(v => v.IsOn).To(vm => vm.Club.BBJ.UseJackpot).OneWay();
-            bindingSet.Bind(this).For(v => v.Currency).To(vm => vm.Club.BBJ.JackpotPool).OneWay();
+            bindingSet.Bind(this).For(v => v.IsOn).To(vm => vm.Club.Jackpot.UseJackpot).OneWay();
+            bindingSet.Bind(this).For(v => v.Currency).To(vm => vm.Club.Jackpot.JackpotPool).OneWay();
             if (_clickable)
             {
                 bindingSet.Bind(_button).For(v => v.onClick).To(vm => vm.ClickCommand).OneWay();
