@@ -2,7 +2,7 @@
 /// View model for the jackpot information screen. It owns the banner, winners, triggers and payouts
 /// sections.
 /// </summary>
-public class BBJInformationViewModel : ClubViewModelBase, IPanelCommands
+public class BBJInformationViewModel : ClubCommandBase, IPanelCommands
 {
 	public readonly ClubActionButton Banner;
 	public readonly ClubJackpotPrizeViewModel Winners;
