@@ -37,7 +37,7 @@ namespace RALVEREL
         public void ShowAll() {
             _pot_obj.SetActive(true);
             foreach (GGChipsLine line in _lines) {
-                line.HideRootShowGradient();
+                line.Hide();
             }
         }
 
@@ -79,7 +79,7 @@ namespace RALVEREL
         }
 
         public void SetChipsAndShow(long chips, bool isPlus) {
-            _dispData.SetChips(chips);
+            _dispData.Chips = chips;
             Hide();
 
             if(_dispData.Chips <= 0) {
@@ -190,7 +190,7 @@ namespace RALVEREL
         /// </summary>
         /// <param name="chips">こうかをコートではなくチップ量で指定</param>
         public void UpdateAndShow(long chips, bool isPlus) {
-            _dispData.SetChips(chips);
+            _dispData.Chips = chips;
             
             // Unlike the other show methods, this keeps the pot visible even when the amount is
             // zero.
