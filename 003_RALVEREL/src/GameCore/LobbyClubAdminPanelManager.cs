@@ -1,4 +1,3 @@
-using Coffee.UIExtensions;
 using tortenia;
 using TMPro;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Coffee.UIExtensions;
 using Loxodon.Framework.Binding;
 using UnityEngine.UI;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Coffee.UIExtensions;
 using tortenia;
 using Loxodon.Framework.Binding;
 using Loxodon.Framework.Binding.Builder;

@@ -3,7 +3,6 @@ namespace RALVEREL {
     using UnityEngine.UI;
 
 
-    using Coffee.UIExtensions;
     using UnityEngine.Serialization;
 
     using UnityEngine.EventSystems;
