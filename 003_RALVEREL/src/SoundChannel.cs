@@ -10,7 +10,7 @@ public class SoundChannel : SoundPlayerBase
         {
             if (!_soundSlots[i].isPlaying)
             {
-                return _soundSlots[i].PlaySound(soundInfo);
+                return _soundSlots[i].PlayClip(soundInfo);
             }
         }
         return -1L;

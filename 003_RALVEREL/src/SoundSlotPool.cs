@@ -9,7 +9,7 @@ public class SoundSlotPool : SoundPlayerBase
         {
             if (!_soundSlots[i].isPlaying)
             {
-                return _soundSlots[i].Play(soundInfo);
+                return _soundSlots[i].PlayClip(soundInfo);
             }
         }
         return -1L;
