@@ -179,7 +179,7 @@ namespace RALVEREL
 
         public void ButtonUpdate()
         {
-            // The on button shows while auto-hide is active for this club, and the off button
+            // The on button shows while a PLO filter is selected for this club, and the off button
             // shows otherwise.
             if (Singleton2<ClubLobbyManager>.Instance.IsExistPLOSelect(_club_no))
             {
