@@ -52,7 +52,7 @@ namespace RALVEREL
             if (pck.should_balance_refresh != true)
                 return;
 
-            var flowerInfo = Singleton2<TournamentRegistry>.Instance.GetRegistration(pck.tour_no, PlayerStatus.none);
+            var flowerInfo = Singleton2<TournamentRegistry>.Instance.FindRegistration(pck.tour_no, PlayerStatus.none);
             if (flowerInfo.club_no != _clubNo)
                 return;
 
