@@ -121,8 +121,8 @@ namespace RALVEREL
                 // The cap is parsed with the same currency rules as the input so both sides
                 // compare in one unit; anything above 100,000,000 falls back to the last accepted
                 // text.
-                var before_value = NumberFormatting.ParseChipAmount("100,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
-                var value_amount = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
+                var before_value = NumberFormatting.ParseChipAmount("100,000,000", ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_parent.GetClubNo()));
+                var value_amount = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_parent.GetClubNo()));
                 if (before_value < value_amount)
                     return _before_chipamount;
 
@@ -136,7 +136,7 @@ namespace RALVEREL
 
         public string OnConvertDisplayText(string value)
         {
-            var convert_value = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
+            var convert_value = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_parent.GetClubNo()));
             return NumberFormatting.FormatClubChip(_parent.GetClubNo(), convert_value, ScalingMode.Auto);
         }
 
@@ -153,7 +153,7 @@ namespace RALVEREL
 
         public void OnChangeEndChipAmount(string value)
         {
-            _item_info.reward_amount = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrency(_parent.GetClubNo()));
+            _item_info.reward_amount = NumberFormatting.ParseChipAmount(value, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_parent.GetClubNo()));
             _parent.Reward_Edit(_item_idx, ItemKind.club_chip, _item_info.reward_amount, "");
         }
 
