@@ -53,7 +53,7 @@ namespace RALVEREL
             // This starts at index 1, so the first board stays hidden.
             for (int i = 1, max = street.Board.Count; i < max; i++)
             {
-                _boards[i].ApplyActiveFlag(true);
+                _boards[i].ApplyActiveState(true);
                 _boards[i].ShowMiddleTwoCards(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i != max - 1);
                 _boards[i].DisplayRabbit(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
             }
@@ -65,12 +65,12 @@ namespace RALVEREL
             // The hiding loop skips index 0, so the first board keeps its current state.
             for (int i = 1; i < boards.Length; i++)
             {
-                boards[i].SetActiveStateDirect(false);
+                boards[i].SetActive(false);
             }
 
             for (int i = 0, max = street.Board.Count; i < max; i++)
             {
-                _boards[i].ApplyActiveFlag(false);
+                _boards[i].ApplyActiveState(false);
                 _boards[i].ShowCardsFromSecond(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i == max - 0);
                 _boards[i].DisplayRabbit(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
             }

@@ -34,20 +34,20 @@ namespace RALVEREL
             /// </summary>
             public void ShowDoubleBoardPreset()
             {
-                Normal.Item.SetActiveStateDirect(false);
-                DoubleBoard.Item.ApplyActiveFlag(true);
+                Normal.Item.SetActive(false);
+                DoubleBoard.Item.ApplyActiveState(true);
                 HiLo.Item.ApplyActiveState(false);
 
-                this.BBJ.Item.SetActiveStateDirect(true);
+                this.BBJ.Item.SetActive(true);
             }
 
             public void ShowNormalPreset()
             {
-                Normal.Item.ApplyActiveFlag(true);
+                Normal.Item.ApplyActiveState(true);
                 DoubleBoard.Item.ApplyActiveState(false);
-                HiLo.Item.ApplyActiveFlag(false);
+                HiLo.Item.ApplyActiveState(false);
 
-                this.BBJ.Item.SetActiveStateDirect(true);
+                this.BBJ.Item.SetActive(true);
             }
 
             public void HideAllItems()

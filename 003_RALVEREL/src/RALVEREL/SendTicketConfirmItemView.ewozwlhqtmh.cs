@@ -42,13 +42,13 @@ namespace RALVEREL
             if (_itemModel != null)
             {
                 SetViewModel(_itemModel);
-                SetActiveStateDirect(true);
+                SetActive(true);
             }
             else
             {
                 // A null item still passes true here, unlike the ItemModel setter, which hides the
                 // row.
-                ApplyActiveFlag(true);
+                ApplyActiveState(true);
             }
         }
 

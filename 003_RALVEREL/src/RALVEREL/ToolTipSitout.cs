@@ -55,7 +55,7 @@ namespace RALVEREL
             _nickname_text.text = nickname;
             _chips_text.text = chips.FormatText(_chips_text, false, false);
             _show = false;
-            ApplyActiveFlag(true);
+            ApplyActiveState(true);
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace RALVEREL
             _nickname_text.text = nickname;
             _chips_text.text = chips.FormatText(_chips_text, false, true);
             _show = false;
-            SetActiveStateDirect(false);
+            SetActive(false);
         }
 
         public void HideTooltipWithChips(string nickname, ITextFormatter chips)
@@ -133,7 +133,7 @@ namespace RALVEREL
             _nickname_text.text = nickname;
             _chips_text.text = chips.FormatText(_chips_text, true, true);
             _show = false;
-            ApplyActiveFlag(true);
+            ApplyActiveState(true);
         }
 
         public void DisableShowFlag()
