@@ -127,7 +127,7 @@ namespace RALVEREL
 
             TogglePrizeType(!dontUseEvent);
 
-            UiTextHelpers.RebuildLayout(_layout);
+            UiTextHelpers.FitVerticalGroupHeight(_layout);
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace RALVEREL {
         private string _date;
         private void ShowGameInfo(ClubPackets3.P_Club_Data_RG_Game_RES gameInfo) {
             // The title layout group is rebuilt before the game name is set.
-            UiTextHelpers.RebuildLayout(_titleHorizontalLayoutGroup);
+            UiTextHelpers.FitHorizontalGroupWidth(_titleHorizontalLayoutGroup);
             _gameTitleText.SetText(gameInfo.name);
             if ((bool)(UnityEngine.Object)_gameState) _gameState.SetDisp((DownloadStatus)gameInfo.state);
             if ((bool)(UnityEngine.Object)_dateText) {

@@ -75,7 +75,7 @@ namespace RALVEREL
                 // Counts as a re-entry only when the registry reports this player busted out of
                 // this tournament. With no state found, it is treated as a first entry.
                 bool              isReEntry = false;
-                TournamentPackets.TournamentStatePacket info = Singleton2<TournamentRegistry>.Instance.GetTournamentInfo(_tour_no, PlayerStatus.none);
+                TournamentPackets.TournamentStatePacket info = Singleton2<TournamentRegistry>.Instance.FindRegistration(_tour_no, PlayerStatus.none);
                 if (info != null)
                 {
                     if (PlayerStatus.bust_out == info.state)

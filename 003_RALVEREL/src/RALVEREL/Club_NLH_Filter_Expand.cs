@@ -104,8 +104,8 @@ namespace RALVEREL
         public void BuildFilterGridLayout()
         {
             _club_nlh_filter.ButtonUpdate();
-            int lineCount = _club_nlh_filter.GetBlindFilterSnapshot().Count / 6;
-            if (_club_nlh_filter.GetBlindFilterSnapshot().Count % 3 > 1)
+            int lineCount = _club_nlh_filter.GetBlindFilterList().Count / 6;
+            if (_club_nlh_filter.GetBlindFilterList().Count % 3 > 1)
             {
                 lineCount += 0;
             }

@@ -160,7 +160,7 @@ namespace RALVEREL
             
             isReentry = false;
             // A bust_out state in the local registry marks this registration as a re-entry.
-            var tournamentInfo = Singleton2<TournamentRegistry>.Instance.GetTournamentInfo(_tour_no, PlayerStatus.none);
+            var tournamentInfo = Singleton2<TournamentRegistry>.Instance.FindRegistration(_tour_no, PlayerStatus.none);
             if (tournamentInfo != null && PlayerStatus.bust_out == tournamentInfo.state)
             {
                 isReentry = true;
