@@ -60,7 +60,7 @@ namespace RALVEREL
 
             // Chip mode prefixes the currency subtitle for tour or club chips to the raw typed
             // string.
-            _key_pad_viewer.text = string.Format("{0}{1}", NumberFormatting.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetClubCurrency(_club_no)), _currentValue);
+            _key_pad_viewer.text = string.Format("{0}{1}", NumberFormatting.GetChipSubtitle(_is_tour ? ItemKind.tour_chip : ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no)), _currentValue);
         }
 
         public void ShowKeyPad(bool isActive)
@@ -76,7 +76,7 @@ namespace RALVEREL
             _keypad.SetData(
                 true,
                 _is_tour ? ItemKind.tour_chip : ItemKind.club_chip,
-                Singleton2<ClubLobbyManager>.Instance.GetClubCurrency(_club_no),
+                Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no),
                 sliderMin,
                 _minMoney,
                 _maxMoney,
