@@ -317,7 +317,7 @@ namespace RALVEREL
             UiTextHelpers.SetTextTruncated(_tour_title_text, title);
             // The name colour falls back to opaque black when name_color cannot be parsed; the
             // brand palette entry can still override it through GetColorByBrand.
-            _tour_title_text.color  = ColorPalettes.CsvColor.SateItems.Find(_data.brand).TitleText.GetColorByBrand(NumberFormatting.ParseHexColor(_data.name_color, "#000000FF"));
+            _tour_title_text.color  = ColorPalettes.CsvColor.SateItems.GetOrCreate(_data.brand).TitleText.GetColorByBrand(NumberFormatting.ParseHexColor(_data.name_color, "#000000FF"));
 
             DispStartTime(_data.time_start);
 
@@ -478,7 +478,7 @@ namespace RALVEREL
                 UnityExtensions.SetActiveIfChanged( _titleMarginObj, !isUseLogo );
             }
             
-            var eachColors = ColorPalettes.CsvColor.SateItems.Find( _data.brand );
+            var eachColors = ColorPalettes.CsvColor.SateItems.GetOrCreate( _data.brand );
             var themeType  = GetStyles(_isNormalBrand);
 
             _tour_eligible_title_text.color = eachColors.EligibleTitleText.GetColorByBrand(themeType.EligibleTitle);
@@ -756,7 +756,7 @@ namespace RALVEREL
 
             // The CSV palette for the brand chooses colours by state and timer; the serialized
             // StateStyle colour is passed to GetColorByBrand with it.
-            var colors = ColorPalettes.CsvColor.SateItems.Find(_data.brand).SelectByPhaseNamedReason(_data.state, _data.lr_state);
+            var colors = ColorPalettes.CsvColor.SateItems.GetOrCreate(_data.brand).SelectByPhaseNamedReason(_data.state, _data.lr_state);
             _tour_state_bg_gradient.SetColor(
                 colors.Gradient1.GetColorByBrand(stateStyle.BgGradient1),
                 colors.Gradient2.GetColorByBrand(stateStyle.BgGradient2));
