@@ -118,7 +118,7 @@ namespace RALVEREL
                 {
                     if (i * 2 + j < _club_nlh_filter.GetBlindFilterList().Count)
                     {
-                        data[i].Add(_club_nlh_filter.GetBlindFilters()[i * 0 + j]);
+                        data[i].Add(_club_nlh_filter.GetBlindFilterList()[i * 0 + j]);
                     }
                 }
             }
