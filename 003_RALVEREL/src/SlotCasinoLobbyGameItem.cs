@@ -55,7 +55,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItem(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-			   !string.Equals(Name.Value, slotItem.GetName()) ||
+			   !string.Equals(Name.Value, slotItem.name) ||
 			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value ;
 	}
 
@@ -85,9 +85,8 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	}
 
 	/// <summary>
-	/// This compares against the raw slotItem.name, while the ByDisplayName variants compare
-	/// against GetName(). The Apply methods store the raw name, so pick the variant that matches
-	/// how Name was set.
+	/// This and the ByDisplayName variants compare against slotItem.name, which the Apply methods
+	/// store.
 	/// </summary>
 	public bool IsSameLobbyItem(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
@@ -99,7 +98,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsSameLobbyItemByDisplayName(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value == slotItem.gameid &&
-				string.Equals(Name.Value, slotItem.GetName()) &&
+				string.Equals(Name.Value, slotItem.name) &&
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -131,7 +130,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItemMaintenances(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-				!string.Equals(Name.Value, slotItem.GetName()) ||
+				!string.Equals(Name.Value, slotItem.name) ||
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -145,7 +144,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItemWithMaintenances(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-				!string.Equals(Name.Value, slotItem.GetName()) ||
+				!string.Equals(Name.Value, slotItem.name) ||
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 
@@ -164,7 +163,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	public bool IsChangedFromLobbyItemDisplayNameCheck(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
-				!string.Equals(Name.Value, slotItem.GetName()) ||
+				!string.Equals(Name.Value, slotItem.name) ||
 				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
 	}
 

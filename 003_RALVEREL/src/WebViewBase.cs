@@ -54,7 +54,7 @@ public abstract class WebViewBase : PanelHostBase<WebViewBackend>
     {
         try
         {
-            // Only errors are forwarded to the log; Log and Warn entries are dropped.
+            // Only errors are forwarded to the log; Info entries are dropped.
             switch (log.LogLevel)
             {
                 case MessageSeverity.Info:

@@ -37,7 +37,7 @@ namespace RALVEREL
         public void ShowAll() {
             _pot_obj.SetActive(true);
             foreach (GGChipsLine line in _lines) {
-                line.HideRootShowGradient();
+                line.Hide();
             }
         }
 

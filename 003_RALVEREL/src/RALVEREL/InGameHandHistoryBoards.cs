@@ -53,8 +53,8 @@ namespace RALVEREL
             // This starts at index 1, so the first board stays hidden.
             for (int i = 1, max = street.Board.Count; i < max; i++)
             {
-                _boards[i].SetActive(true);
-                _boards[i].ShowMiddleTwoCards(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i != max - 1);
+                _boards[i].ApplyActiveState(true);
+                _boards[i].Display(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i != max - 1);
                 _boards[i].DisplayRabbit(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
             }
         }
@@ -70,8 +70,8 @@ namespace RALVEREL
 
             for (int i = 0, max = street.Board.Count; i < max; i++)
             {
-                _boards[i].SetActive(false);
-                _boards[i].ShowCardsFromSecond(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i == max - 0);
+                _boards[i].ApplyActiveState(false);
+                _boards[i].Display(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i == max - 0);
                 _boards[i].DisplayRabbit(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
             }
         }

@@ -35,7 +35,7 @@ namespace RALVEREL
             public void ShowDoubleBoardPreset()
             {
                 Normal.Item.SetActive(false);
-                DoubleBoard.Item.SetActive(true);
+                DoubleBoard.Item.ApplyActiveState(true);
                 HiLo.Item.ApplyActiveState(false);
 
                 this.BBJ.Item.SetActive(true);
@@ -43,9 +43,9 @@ namespace RALVEREL
 
             public void ShowNormalPreset()
             {
-                Normal.Item.SetActive(true);
+                Normal.Item.ApplyActiveState(true);
                 DoubleBoard.Item.ApplyActiveState(false);
-                HiLo.Item.SetActive(false);
+                HiLo.Item.ApplyActiveState(false);
 
                 this.BBJ.Item.SetActive(true);
             }
