@@ -33,7 +33,7 @@ public class ChipApplicationViewModel : PanelViewModel
 
         _clubNo = clubNo;
         _requestType = type;
-        IsClubChip = _requestType != PaymentType.club_chip;
+        IsClubChip.Value = _requestType != PaymentType.club_chip;
         ChipInput.ValueChanged += OnChipValueChanged; 
     }
 

@@ -43,7 +43,7 @@ public class ChipRequestPagingModel : ClubViewModel3<ChipRequestMessage>
 	public override void Initialize(ChipRequestMessage message)
 	{
 		base.Initialize(message);
-		Avatar.SetMember(message.ChipRequest.member);
+		Avatar.SetData(message.ChipRequest.member);
 		// IsClubChip is true only for requests of type credit.
 		IsClubChip = message.ChipRequest.req_ty == PaymentType.credit;
 		RequestBalance.Value = message.ChipRequest.req_balance;

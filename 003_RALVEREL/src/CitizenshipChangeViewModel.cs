@@ -118,7 +118,7 @@ public class CitizenshipChangeViewModel : ItemListViewModel<StatusItemView>
         //현재선택 국가부터 셋팅.
         _selectModel = Items.FirstOrDefault(IsAccountCountry);
         if(null != _selectModel)
-            _selectModel.IsSelect = true;
+            _selectModel.IsSelect.Value = true;
 
     }
 

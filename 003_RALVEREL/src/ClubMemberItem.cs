@@ -26,7 +26,7 @@ public class ClubMemberItem : ClubViewModel3<ClubMemberMessage>
     public override void Initialize(ClubMemberMessage model)
     {
         base.Initialize(model);
-        Avatar.TrySetValue(model.Member.UserData);
+        Avatar.SetData(model.Member.UserData);
         Chip.Value = model.Member.club_chip;
     }
 

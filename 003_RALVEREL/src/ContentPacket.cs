@@ -20,7 +20,7 @@ public class ContentPacket : tortenia.pk_encoder
 		set( _trans_no, _count, _index, _bClient, _packet_type );
 		// Without a supplied packet, an empty one is built with the event type taken from the
 		// header set above.
-		packet = _pk ?? new PacketObject((tortenia._e_pk_event) type, 0, 0, "");
+		packet = _pk ?? new PacketObject((tortenia._e_pk_event) _pk_type, 0, 0, "");
 	}
 
 	public override bool ReadContent( byte[] _buffer, ref int _offset )

@@ -486,7 +486,7 @@ namespace RALVEREL
             // timer.
             if (AppEnvironment.IsGameProcess() == false)
             {
-                Singleton2<TableFocusController>.Instance.FocusWaitingTable(_tableInfo.GCKey);
+                Singleton2<TableFocusController>.Instance.FocusWaitingTableById(_tableInfo.GCKey);
                 yield break;
             }
 

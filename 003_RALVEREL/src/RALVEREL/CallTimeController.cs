@@ -94,7 +94,7 @@ namespace RALVEREL
 
         private void UpdateSeatInfo(int index, SeatInfo seatInfo)
         {
-            _callTimes[index].UpdateSeatInfo(seatInfo);
+            _callTimes[index].SetSeatInfo(seatInfo);
         }
 
         public PlayerSeat_CallTime GetAt(int index)

@@ -129,7 +129,7 @@ namespace RALVEREL
                 var sec = SitoutConfig.SitoutKeepTime;
                 // Clamping to the keep time keeps the fill at or below 1 when the end lies further
                 // away than one full sit-out period.
-                var remainTime = System.Math.Clamp((_timeEnd - nowTime).TotalSeconds, 0.0, sec);
+                var remainTime = Mathf.Clamp((float)(_timeEnd - nowTime).TotalSeconds, 0f, sec);
                 var normalAmount = ((float)(sec - remainTime) / sec);
                 _sliderTime.fillAmount = Mathf.Clamp01((float)(1.0 - normalAmount));
             }

@@ -246,7 +246,7 @@ namespace RALVEREL
                     {
                         return _maxWidth.Value;//hardcode
                     }
-                    size = Math.Clamp(size, _minWidth.Value, _maxWidth.Value);//minが先
+                    size = Mathf.Clamp(size, _minWidth.Value, _maxWidth.Value);//minが先
                 }
                 else if(_maxWidth.IsEnable)
                 {
@@ -266,7 +266,7 @@ namespace RALVEREL
                     {
                         return _minHeight.Value;//hardcode
                     }
-                    size = Math.Clamp(size, _minHeight.Value, _maxHeight.Value);//minが先
+                    size = Mathf.Clamp(size, _minHeight.Value, _maxHeight.Value);//minが先
                 }
                 else if(_maxHeight.IsEnable)
                 {

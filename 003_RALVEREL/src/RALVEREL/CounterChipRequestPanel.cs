@@ -74,7 +74,7 @@ namespace RALVEREL
 			if (context is bool)
 			{
 				bool select = (bool)context;
-				this._autoRejectToggle.SetSelectedImmediate(select);
+				this._autoRejectToggle.SetSelect(select);
 			}
 		}
 

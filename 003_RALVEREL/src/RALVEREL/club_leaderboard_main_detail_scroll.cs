@@ -138,7 +138,7 @@ namespace RALVEREL
 
         public int GetParentItemCount()
         {
-            return _parent.ClubNumber();
+            return _parent.GetClubNo();
         }
 
 

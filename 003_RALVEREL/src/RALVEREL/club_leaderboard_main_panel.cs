@@ -75,7 +75,7 @@ namespace RALVEREL
             if( pk_data is ClubPackets3.P_Club_Member_MenuPermission_Check_RES res )
             {
                 // The popup opens only on success, in the create tab, and with a pending click.
-                if(_is_create_tab && _markerBefore.Marked && res.err_cd == ClubPackets3.P_COMMON_ERR_CD.E00_SUCCESS)
+                if(_is_create_tab && _markerBefore.Marked && res.err_cd == ErrorCode2.no_error)
                 {
                     switch (_markerBefore.Stamp)
                     {

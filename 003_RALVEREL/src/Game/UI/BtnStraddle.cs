@@ -37,7 +37,7 @@ namespace Game.UI
 
         public void OnWaitForBBClick()
         {
-            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_effect, -1L);
+            Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             // Uses the wait-for-big-blind flag, not the straddle flag, with the current toggle
             // state.
             NetworkHub.Sender.ChangeUserOption(_gcKey,

@@ -20,7 +20,7 @@ namespace RALVEREL.Splash
         public override void Play(SplashTransitionRequest item)
         {
             base.Play(item);
-            // A new play has not claimed the dim yet, so skipping is blocked until OnPopEnd.
+            // A new play has not claimed the dim yet, so skipping is blocked until EnableDim.
             _useDim = false;
         }
 
@@ -40,7 +40,7 @@ namespace RALVEREL.Splash
             return false;
         }
 
-        protected override void OnPopEnd()
+        protected override void EnableDim()
         {
             if (_dependency != null && _dependency.SplashSkipDim != null)
             {
