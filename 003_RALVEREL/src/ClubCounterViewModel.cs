@@ -320,14 +320,14 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
 
             // The contains check prevents duplicates when the same member is ticked again after a
             // reload.
-            if (!_selectUserList.Contains(memberItemModel.Data.Member.ud.user_no))
-                _selectUserList.Add(memberItemModel.Data.Member.ud.user_no);
+            if (!_selectUserList.Contains(memberItemModel.Data.Member.UserData.user_no))
+                _selectUserList.Add(memberItemModel.Data.Member.UserData.user_no);
         }
         else
         {
-            if (_selectUserList.Contains(memberItemModel.Data.Member.ud.user_no))
+            if (_selectUserList.Contains(memberItemModel.Data.Member.UserData.user_no))
             {
-                _selectUserList.Remove(memberItemModel.Data.Member.ud.user_no);
+                _selectUserList.Remove(memberItemModel.Data.Member.UserData.user_no);
             }
         }
 

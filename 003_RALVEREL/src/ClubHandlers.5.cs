@@ -262,7 +262,7 @@ public static partial class ClubHandlers
 
 				// After a successful send-out, a further request is made with the same club_no.
 				// The open popups below are still refreshed right away from this reply.
-				NetworkHub.Sender.vlqiqnnmrpk( packet.club_no );
+				NetworkHub.Sender.GetClubBalance( packet.club_no );
 
 				BasePopupMonoBehaviour g_P1 =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberGrantCredit);
 				if( null != g_P1 ) { g_P1.ResDataInfo( packet ); }
@@ -292,7 +292,7 @@ public static partial class ClubHandlers
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_calimback_complete"), MessageBoxKind.Confirm );
 
 				// Same follow-up request as after a send-out, sent on a successful claim-back.
-				NetworkHub.Sender.vlqiqnnmrpk( packet.club_no );
+				NetworkHub.Sender.GetClubBalance( packet.club_no );
 
 				BasePopupMonoBehaviour g_P1 =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberGrantCredit);
 				if( null != g_P1 ) { g_P1.ResDataInfo( packet ); }

@@ -74,7 +74,7 @@ public static partial class ClubHandlers
                 // The refresh request is sent after the confirm popup is queued but before the
                 // counter popup is updated, so the popup shows this response first and the later
                 // server reply can overwrite it.
-                NetworkHub.Sender.vlqiqnnmrpk(packet.club_no);
+                NetworkHub.Sender.GetClubBalance(packet.club_no);
                 var popup_counter = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCounter);
                 // GetPopup yields null when the counter screen is closed; skipping it leaves the
                 // request above as the only refresh.
@@ -139,7 +139,7 @@ public static partial class ClubHandlers
             if (0 == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_claim_complete"), MessageBoxKind.Confirm, -1L);
-                NetworkHub.Sender.vlqiqnnmrpk(packet.club_no);
+                NetworkHub.Sender.GetClubBalance(packet.club_no);
                 var popup_counter = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCounter);
                 if (null != popup_counter)
                 {
@@ -166,7 +166,7 @@ public static partial class ClubHandlers
             {
                 popup.ResDataInfo(pk);
             }, packet, new PopupType2[] { PopupType2.ClubCounter });
-            NetworkHub.Sender.vlqiqnnmrpk(packet.club_no);
+            NetworkHub.Sender.GetClubBalance(packet.club_no);
             return true;
         }
     }
@@ -177,7 +177,7 @@ public static partial class ClubHandlers
         /// </summary>
         protected override bool CanProcess()
         {
-            NetworkHub.Sender.vlqiqnnmrpk(packet.club_no);
+            NetworkHub.Sender.GetClubBalance(packet.club_no);
             return true;
         }
     }
@@ -293,7 +293,7 @@ public static partial class ClubHandlers
             // flag.
             if (packet.approve_ty == ReviewDecision.approve)
             {
-                NetworkHub.Sender.vlqiqnnmrpk(packet.club_no);
+                NetworkHub.Sender.GetClubBalance(packet.club_no);
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<ClubPackets3.P_Club_Chip_Request_Approve_INFO>(delegate (BasePopupMonoBehaviour popup, ClubPackets3.P_Club_Chip_Request_Approve_INFO pk)
                 {
                     popup.ResDataInfo(pk);

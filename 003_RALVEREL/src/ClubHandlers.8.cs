@@ -320,7 +320,7 @@ public static partial class ClubHandlers
             // This push packet has no error code check. It only asks the server again for the
             // club's credit data, so the popups are refreshed by the reply rather than by this
             // packet.
-            NetworkHub.Sender.vlqiqnnmrpk(packet.club_no);
+            NetworkHub.Sender.GetClubBalance(packet.club_no);
             return true;
         }
     }

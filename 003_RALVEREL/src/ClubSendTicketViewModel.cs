@@ -88,16 +88,16 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 				RefreshContinueEnabled();
 				return;
 			}
-			if (!_selectUserList.Contains(memberItemModel.Data.Member.ud.user_no))
+			if (!_selectUserList.Contains(memberItemModel.Data.Member.UserData.user_no))
 			{
-				_selectUserList.Add(memberItemModel.Data.Member.ud.user_no);
+				_selectUserList.Add(memberItemModel.Data.Member.UserData.user_no);
 			}
 		}
 		else
 		{
-			if (_selectUserList.Contains(memberItemModel.Data.Member.ud.user_no))
+			if (_selectUserList.Contains(memberItemModel.Data.Member.UserData.user_no))
 			{
-				_selectUserList.Remove(memberItemModel.Data.Member.ud.user_no);
+				_selectUserList.Remove(memberItemModel.Data.Member.UserData.user_no);
 			}
 		}
 

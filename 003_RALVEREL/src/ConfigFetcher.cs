@@ -23,7 +23,7 @@ public class ConfigFetcher : ViewModelBase2
         public void PrepareAllUnits()
         {
             foreach (var data in _testUnits.Values)
-                data.AllClear();
+                data.ResetAll();
         }
 
 
@@ -61,7 +61,7 @@ public class ConfigFetcher : ViewModelBase2
 
         // Timing starts before the URI is built and the request is created, so Duration includes
         // that setup.
-        _testUnits.Post.StartAction();
+        _testUnits.Post.Start();
 
         var domain = FormHelper.AppendPaths(new Uri(_domain), "conf");
         try
@@ -88,7 +88,7 @@ public class ConfigFetcher : ViewModelBase2
                 if (!string.IsNullOrWhiteSpace(www.error))
                     throw new Exception(www.error);
 
-                _testUnits.Post.SucceededAction();
+                _testUnits.Post.Succeed();
 
                 CreatePostLog(StepStatus.Succeeded)
                     .AddJsonToken("Duration", _testUnits.Post.Duration)
@@ -98,8 +98,8 @@ public class ConfigFetcher : ViewModelBase2
         }
         catch (Exception e)
         {
-            _testUnits.Post.ExceptionAction()
-                .AddText("Message", e.ToString());
+            _testUnits.Post.Fail()
+                .AddTruncatedStringProperty("Message", e.ToString());
 
 
             CreatePostLog(StepStatus.Exception)

@@ -225,12 +225,12 @@ public class ConnectionTester : ViewModelBase2
         if (_testUnits.Connect.IsTimedOut())
         {
             ProjectExtensions.SendRumLog(CreateConnectLog(StepStatus.Failed).AddText("Message", "Timeout"), false);
-            _testUnits.Connect.Fail().AddText("Message", "Timeout");
+            _testUnits.Connect.Fail().AddTruncatedStringProperty("Message", "Timeout");
         }
         if (_testUnits.Ping.IsTimedOut())
         {
             ProjectExtensions.SendRumLog(CreatePingLog(StepStatus.Failed).AddText("Message", "Timeout"), false);
-            _testUnits.Ping.Fail().AddText("Message", "Timeout");
+            _testUnits.Ping.Fail().AddTruncatedStringProperty("Message", "Timeout");
         }
     }
 
@@ -245,7 +245,7 @@ public class ConnectionTester : ViewModelBase2
         _netState = ConnectServerState.none;
         if (_testUnits.Connect.Status == TestState.Testing)
         {
-            _testUnits.Connect.Fail().AddJsonToken("ErrorCode", (int)error).AddText("Message", message);
+            _testUnits.Connect.Fail().AddProperty("ErrorCode", (int)error).AddTruncatedStringProperty("Message", message);
             ProjectExtensions.SendRumLog(CreateConnectLog(StepStatus.Failed).AddJsonToken("ErrorCode", (int)error).AddText("Message", message), false);
             // A disconnect during a running test counts as that test's failure and is not logged
             // again as a plain disconnect.
@@ -253,7 +253,7 @@ public class ConnectionTester : ViewModelBase2
         }
         if (_testUnits.Ping.Status == TestState.Testing)
         {
-            _testUnits.Ping.Fail().AddJsonToken("ErrorCode", (int)error).AddText("Message", message);
+            _testUnits.Ping.Fail().AddProperty("ErrorCode", (int)error).AddTruncatedStringProperty("Message", message);
             ProjectExtensions.SendRumLog(CreatePingLog(StepStatus.Failed).AddJsonToken("ErrorCode", (int)error).AddText("Message", message), false);
             return;
         }
@@ -268,7 +268,7 @@ public class ConnectionTester : ViewModelBase2
     private void OnConnectedAsync()
     {
         _netState = ConnectServerState.connected;
-        _testUnits.Connect.Complete();
+        _testUnits.Connect.Succeed();
         ProjectExtensions.SendRumLogNow(CreateConnectLog(StepStatus.Succeeded).AddJsonToken("Duration", _testUnits.Connect.Duration), false);
     }
 
@@ -278,7 +278,7 @@ public class ConnectionTester : ViewModelBase2
         // here.
         if (mainType == 90 && subType == 9012)
         {
-            _testUnits.Ping.Complete();
+            _testUnits.Ping.Succeed();
             ProjectExtensions.SendRumLogNow(CreatePingLog(StepStatus.Succeeded).AddJsonToken("Duration", _testUnits.Ping.Duration), false);
         }
     }
@@ -289,12 +289,12 @@ public class ConnectionTester : ViewModelBase2
         // test gets the failure.
         if (_testUnits.Connect.Status == TestState.Testing)
         {
-            _testUnits.Connect.Fail().AddJsonToken("ErrorCode", errorCode);
+            _testUnits.Connect.Fail().AddProperty("ErrorCode", errorCode);
             ProjectExtensions.SendRumLog(CreateConnectLog(StepStatus.Failed).AddJsonToken("ErrorCode", errorCode), false);
         }
         else if (_testUnits.Ping.Status == TestState.Testing)
         {
-            _testUnits.Ping.Fail().AddJsonToken("ErrorCode", errorCode);
+            _testUnits.Ping.Fail().AddProperty("ErrorCode", errorCode);
             ProjectExtensions.SendRumLog(CreatePingLog(StepStatus.Failed).AddJsonToken("ErrorCode", errorCode), false);
         }
         else
@@ -309,13 +309,13 @@ public class ConnectionTester : ViewModelBase2
     {
         if (_testUnits.Connect.Status == TestState.Testing)
         {
-            _testUnits.Connect.Fail().AddText("Message", message);
+            _testUnits.Connect.Fail().AddTruncatedStringProperty("Message", message);
             ProjectExtensions.SendRumLog(CreateConnectLog(StepStatus.Failed).AddText("Message", message).AddText("Uri", _domain), false);
             return;
         }
         if (_testUnits.Ping.Status == TestState.Testing)
         {
-            _testUnits.Ping.Fail().AddText("Message", message);
+            _testUnits.Ping.Fail().AddTruncatedStringProperty("Message", message);
             ProjectExtensions.SendRumLog(CreatePingLog(StepStatus.Failed).AddText("Message", message).AddText("Uri", _domain), false);
             return;
         }
@@ -332,7 +332,7 @@ public class ConnectionTester : ViewModelBase2
         {
             // Begin runs before the checks so that every path below can Fail the unit and report
             // its Duration.
-            _testUnits.Connect.Begin();
+            _testUnits.Connect.Start();
             if (_netState == ConnectServerState.connected)
             {
                 // The exception is caught below. It fails the test and disconnects the existing
@@ -352,14 +352,14 @@ public class ConnectionTester : ViewModelBase2
             tortenia._e_error error = _net.ls_connect();
             if (error != default(tortenia._e_error))
             {
-                _testUnits.Connect.Fail().AddJsonToken("ErrorCode", (int)error);
+                _testUnits.Connect.Fail().AddProperty("ErrorCode", (int)error);
                 ProjectExtensions.SendRumLog(CreateConnectLog(StepStatus.Failed).AddJsonToken("ErrorCode", (int)error).AddJsonToken("Duration", _testUnits.Connect.Duration), false);
                 Disconnect();
             }
         }
         catch (Exception e)
         {
-            _testUnits.Connect.Fail().AddText("Message", e.ToString());
+            _testUnits.Connect.Fail().AddTruncatedStringProperty("Message", e.ToString());
             ProjectExtensions.SendRumLog(CreateConnectLog(StepStatus.Exception).AddExceptionDetail(e).AddJsonToken("Duration", _testUnits.Connect.Duration), false);
             Disconnect();
         }
@@ -367,11 +367,11 @@ public class ConnectionTester : ViewModelBase2
 
     private void StartPingTest()
     {
-        _testUnits.Ping.Begin();
+        _testUnits.Ping.Start();
         // Ping needs an existing connection. It fails at once and sends no log.
         if (_netState != ConnectServerState.connected)
         {
-            _testUnits.Ping.Fail().AddText("Message", "Not Connected");
+            _testUnits.Ping.Fail().AddTruncatedStringProperty("Message", "Not Connected");
             return;
         }
         DateTime now = DateTime.Now;
@@ -387,7 +387,7 @@ public class ConnectionTester : ViewModelBase2
         // in OnRecvedAsync.
         if (error != default(tortenia._e_error))
         {
-            _testUnits.Ping.Fail().AddJsonToken("ErrorCode", (int)error);
+            _testUnits.Ping.Fail().AddProperty("ErrorCode", (int)error);
             ProjectExtensions.SendRumLog(CreatePingLog(StepStatus.Failed).AddJsonToken("ErrorCode", (int)error).AddJsonToken("Duration", _testUnits.Ping.Duration), false);
         }
     }
@@ -458,7 +458,7 @@ public class ConnectionTester : ViewModelBase2
         {
             foreach (TestUnit unit in _testUnits.Values)
             {
-                unit.Activate();
+                unit.ResetAll();
             }
         }
 
@@ -466,7 +466,7 @@ public class ConnectionTester : ViewModelBase2
         {
             foreach (TestUnit unit in _testUnits.Values)
             {
-                unit.Activate();
+                unit.ResetAll();
             }
         }
     }
