@@ -71,7 +71,7 @@ public class CasinoChipViewModel : FreeChipItemBase
                 , ""
                 , (returnCode, data) =>
                 {
-                    if (returnCode == YesNoUnknown.OK)
+                    if (returnCode == YesNoUnknown.Yes)
                     {
                         Singleton2<PopupManager3>.Instance.ShowSlotCasinoMembership(null);
                     }

@@ -165,7 +165,7 @@ public class ClubCounterViewModel : ClubViewModelBase<ClubMemberSelectItem>, IPa
     {
         // The club counter totals are requested only when _isRequestCounter is set, which happens
         // at most once per 60 seconds unless a send or claim completes.
-        NetworkHub.Sender.RequestCounterMain(Club.ClubNo, CounterTradeKind.counter_trade, TabRole,
+        NetworkHub.Sender.LoadClubCounterMain(Club.ClubNo, CounterTradeKind.counter_trade, TabRole,
             Filter.Data.etc as string, Filter.Data.order, pageIdx, pageListCount, SearchText, _isRequestCounter);
 
         if (_isRequestCounter)

@@ -393,7 +393,7 @@ public static partial class ClubHandlers
 		/// </summary>
 		private void OnApproveAcceptSkip(YesNoUnknown result, object state)
 		{
-			if (result == YesNoUnknown.Confirm)
+			if (result == YesNoUnknown.Yes)
 			{
 				// The table is built from this handler's packet, so the handler instance must
 				// still hold the approved packet when the prompt is answered.
@@ -430,7 +430,7 @@ public static partial class ClubHandlers
 				// blind passes the tournament flag, which is true when tour_no is not zero.
 				string title = string.Format("{0} - {1} ({2} / {3})", new object[]
 				{
-					PokerGameExtensions.GetVariantGameLabel(this.packet.SeatNo),
+					PokerGameExtensions.GetTableGameName(this.packet.SeatNo),
 					this.packet.game_name,
 					NumberFormatting.FormatChipsForMode(this.packet.tour_no != 0, this.packet.club_no, this.packet.SmallBlind),
 					NumberFormatting.FormatChipsForMode(false, this.packet.club_no, this.packet.BigBlind)

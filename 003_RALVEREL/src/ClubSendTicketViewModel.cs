@@ -166,7 +166,7 @@ public class ClubSendTicketViewModel : ClubViewModelBase<ClubMemberSelectItem>
 	
 	protected override void LoadPageData(int startIndex, int count)
 	{
-		NetworkHub.Sender.RequestCounterMain(Club.ClubNo,
+		NetworkHub.Sender.LoadClubCounterMain(Club.ClubNo,
 		                               CounterTradeKind.counter_send_ticket,
 		                               RALVEREL.ObsProperty<string>.ImplicitToValue(TabRole),
 		                               Filter.Data.etc as string,

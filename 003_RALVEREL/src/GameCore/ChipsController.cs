@@ -560,12 +560,12 @@ namespace RALVEREL
 
         public void ResetMainPot()
         {
-            _totalPot.DeactivateEffect();
+            _totalPot.Hide();
         }
 
         public void AnimateMainPot()
         {
-            _totalPot.ActivateObject();
+            _totalPot.Show();
         }
 
         private bool IsValidSeatIndex(int index)

@@ -9,11 +9,11 @@ namespace RALVEREL
     [System.Serializable]
     public class ContentSizeFitterLayoutProperty
     {
-        [SerializeField] LayoutSizeMode _type = LayoutSizeMode.Disable;
+        [SerializeField] LayoutSizeMode _type = LayoutSizeMode.None;
         [SerializeField] RectTransform _target;
         [SerializeField] float _value = 0.0f;
 
-        public bool IsEnable => _type != LayoutSizeMode.Disable;
+        public bool IsEnable => _type != LayoutSizeMode.None;
 
         /// <summary>
         /// Returns 0 when disabled or when the target is not valid, so callers always get a number.

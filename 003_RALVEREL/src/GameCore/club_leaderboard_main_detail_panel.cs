@@ -46,7 +46,7 @@ namespace RALVEREL
 
             // Resets use the cycling allocator instead of alloc_sequential_key, and init_yn goes
             // back to false.
-            _view_uid = DataManager.Instance.AllocSequentialKeyCycle();
+            _view_uid = DataManager.Instance.alloc_sequential_key_2();
             _list_scroll.SendUpdate(true);
         }
 
