@@ -15,7 +15,7 @@ public static class BettingLimitTable
 	/// </summary>
 	public static int GetMaxPlayersByVariant(GameVariant2 variant, GameSessionKind sessionKind)
 	{
-		if (sessionKind == GameSessionKind.Tournament || sessionKind == GameSessionKind.SitAndGo)
+		if (sessionKind == GameSessionKind.mtt_game || sessionKind == GameSessionKind.sng_game)
 		{
 			switch (variant)
 			{
@@ -57,7 +57,7 @@ public static class BettingLimitTable
 	/// </summary>
 	public static int GetMaxPlayersForSide(GameVariant2 variant, GameSessionKind sessionKind)
 	{
-		if (sessionKind == GameSessionKind.Tournament || sessionKind == GameSessionKind.SitAndGo)
+		if (sessionKind == GameSessionKind.mtt_game || sessionKind == GameSessionKind.sng_game)
 		{
 			switch (variant)
 			{

@@ -55,12 +55,12 @@ public class AcquiredChipsFX : UIMonoBehaviour
 
 	public void Clear()
 	{
-		SetActive(active: false);
+		SetActive(isActive: false);
 	}
 
 	public void Hide()
 	{
-		SetActive(active: false);
+		SetActive(isActive: false);
 	}
 
 	public void PlayAcquiredChips(Sequence sequence, long chips, bool isBB, int digits, long bigBlind, bool isAlternatePath)
@@ -72,7 +72,7 @@ public class AcquiredChipsFX : UIMonoBehaviour
 		{
 			return;
 		}
-		SetActive(active: true);
+		SetActive(isActive: true);
 		RefreshChipText();
 		_textAcquiredChips.gameObject.SetActive(value: true);
 		// The start position is set in world space from the path point, but the target is that
@@ -98,6 +98,6 @@ public class AcquiredChipsFX : UIMonoBehaviour
 	private void OnDisable()
 	{
 		ListenDisplayChip(listen: false);
-		SetActive(active: false);
+		SetActive(isActive: false);
 	}
 }
