@@ -23,7 +23,7 @@ public static partial class ClubHandlers
                 // The club may not be cached locally, so the refresh is skipped on null rather
                 // than failing the handler.
                 ClubViewModel ClubData = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(packet.club_no);
-                if (null != ClubData) ClubData.Jackpot.ovihpvrjrlm().Forget();
+                if (null != ClubData) ClubData.Jackpot.RefreshRecentMessage().Forget();
             }
             else
             {

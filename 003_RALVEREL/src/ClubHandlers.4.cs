@@ -622,6 +622,13 @@ public static partial class ClubHandlers
             /// used above.
             /// </summary>
             public static Action<BasePopupMonoBehaviour, P_Club_Member_Detail_ChatBlock_Before_RES> ChatBlockBeforeResultAction;
+
+            public static readonly ChatBlockBeforeCallbacks Instance = new ChatBlockBeforeCallbacks();
+
+            internal void ShowChatBlockResponse(BasePopupMonoBehaviour popup, P_Club_Member_Detail_ChatBlock_Before_RES pk)
+            {
+                popup.ResDataInfo(pk);
+            }
         }
     }
     #endregion

@@ -24,7 +24,7 @@ public class ClubJackpotViewModel : ClubCommandBase
         {
             return;
         }
-        base.Club.Jackpot.wulptjkpolh(packet.use_jackpot, true);
+        base.Club.Jackpot.ApplyJackpotUse(packet.use_jackpot, true);
     }
 
     private void ShowTopUp()
@@ -74,9 +74,9 @@ public class ClubJackpotViewModel : ClubCommandBase
         this.ShowTopUpCommand = new SimpleCommand(new Action(this.ShowTopUp), false);
         this.ShowTopUpHistoryCommand = new SimpleCommand(new Action(this.ShowTopUpHistory), false);
         this.ShowCustomizedSettingCommand = new SimpleCommand(new Action(this.ShowCustomizedSetting), false);
-        this._socketSubscriber.iwsjwwqmlhv<ClubPackets3.P_Club_Jackpot_Use_RES>(new Action<ClubPackets3.P_Club_Jackpot_Use_RES>(this.OnJackpotUseResponse));
+        this._socketSubscriber.Subscribe<ClubPackets3.P_Club_Jackpot_Use_RES>(new Action<ClubPackets3.P_Club_Jackpot_Use_RES>(this.OnJackpotUseResponse));
         NetworkHub.Sender.GetClubJackpotInfo(clubNo);
-        base.Club.Jackpot.ovihpvrjrlm().Forget();
+        base.Club.Jackpot.RefreshRecentMessage().Forget();
     }
 
     public readonly ClubActionButton BBJBanner;
