@@ -105,14 +105,14 @@ public class ClubMemberSelectItem : ClubViewModel3<SelectableClubMember>
     /// </summary>
     public void BindAndMarkData(ClubPackets._s_club_member_sel member)
     {
-        Avatar.vpsuwlopplj(member.UserData);
+        Avatar.SetData(member.UserData);
         Chip.Value = member.club_chip;
         IsData = true;
     }
 
     public void BindSelection(ClubPackets._s_club_member_sel member)
     {
-        Avatar.rhlhwtoriwu(member.UserData);
+        Avatar.SetData(member.UserData);
         Chip.Value = member.club_chip;
         IsData = true;
     }
@@ -123,7 +123,7 @@ public class ClubMemberSelectItem : ClubViewModel3<SelectableClubMember>
     /// </summary>
     public void BindAndClearData(ClubPackets._s_club_member_sel member)
     {
-        Avatar.rhlhwtoriwu(member.UserData);
+        Avatar.SetData(member.UserData);
         Chip.Value = member.club_chip;
         SetIsDataFlag(false);
     }
@@ -131,7 +131,7 @@ public class ClubMemberSelectItem : ClubViewModel3<SelectableClubMember>
     public override void Initialize(SelectableClubMember member)
     {
         base.Initialize(member);
-        Avatar.rhlhwtoriwu(member.Member.UserData);
+        Avatar.SetData(member.Member.UserData);
         Member.Alias = member.Member.alias;
         Member.AgentName = member.Member.upline_agent_user_name;
         // Agent and super agent are separate flags; any other upline level leaves both false.

@@ -94,7 +94,7 @@ namespace RALVEREL
         public void SetAlternateDisplayData(CandidateGameData value)
         {
             this._data = value;
-            this._item.qljvlnlwnin(this._clubNo, value.GameData);
+            this._item.SetDisp(this._clubNo, value.GameData);
         }
 
         public CandidateGameData GetStoredData()
@@ -110,7 +110,7 @@ namespace RALVEREL
         public void SetStoredData(CandidateGameData value)
         {
             this._data = value;
-            this._item.qljvlnlwnin(this._clubNo, value.GameData);
+            this._item.SetDisp(this._clubNo, value.GameData);
         }
 
         /// <summary>
