@@ -34,13 +34,13 @@ public class ClubChooseItemViewsHolder : BaseItemViewsHolder
 	public void UpdateItemSelection(CachedTypeBase2 cached)
 	{
 		ClubSelectItem item = cached as ClubSelectItem;
-		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().lrmqiiuwppm(item._data, item.selected_yn);
+		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().SetDisp(item._data, item.selected_yn);
 	}
 
 	public void UpdateItemHighlight(CachedTypeBase2 cached)
 	{
 		ClubSelectItem item = cached as ClubSelectItem;
-		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().httjppmthit(item._data, item.selected_yn);
+		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().SetDisp(item._data, item.selected_yn);
 	}
 
 	public bool CanCreateItem(System.Type itemType)
@@ -61,7 +61,7 @@ public class ClubChooseItemViewsHolder : BaseItemViewsHolder
 	public void ShowItemDetail(CachedTypeBase2 cached)
 	{
 		ClubSelectItem item = cached as ClubSelectItem;
-		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().hrrrkijljun(item._data, item.selected_yn);
+		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().SetDisp(item._data, item.selected_yn);
 	}
 
 	public void BindItemContent(CachedTypeBase2 cached)
@@ -78,7 +78,7 @@ public class ClubChooseItemViewsHolder : BaseItemViewsHolder
 	public void ShowItemInfo(CachedTypeBase2 cached)
 	{
 		ClubSelectItem item = cached as ClubSelectItem;
-		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().hrrrkijljun(item._data, item.selected_yn);
+		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().SetDisp(item._data, item.selected_yn);
 	}
 
 	public bool CanRefreshItem(System.Type itemType)
@@ -94,7 +94,7 @@ public class ClubChooseItemViewsHolder : BaseItemViewsHolder
 	public void ApplyItemState(CachedTypeBase2 cached)
 	{
 		ClubSelectItem item = cached as ClubSelectItem;
-		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().mmhsmmmjlqq(item._data, item.selected_yn);
+		root.GetComponent<RALVEREL.club_leaderboard_choose_the_club_scroll_item>().SetDisp(item._data, item.selected_yn);
 	}
 
 	public bool CanBindItem(System.Type itemType)

@@ -110,7 +110,7 @@ namespace RALVEREL
         {
             TModel model = Data[newOrRecycled.ItemIndex];
 
-            newOrRecycled.orsjkinnhiv(model);
+            newOrRecycled.Bind(model);
 
             // Tracks the highest index shown so far, and the setter raises onChangeLastIndex for
             // each new maximum.
