@@ -43,13 +43,13 @@ namespace RALVEREL
 		/// </summary>
 		public void ShowAndClear ()
 		{
-			SetActiveStateDirect ( 	true );
+			SetActive ( 	true );
 			_text.text = string.Empty;
 		}
 		
 		public void HideAndClear ()
 		{
-			SetActiveStateDirect ( 	false );
+			SetActive ( 	false );
 			_text.text = string.Empty;
 		}
 		
@@ -61,13 +61,13 @@ namespace RALVEREL
 		
 		public void ConcealLabel ()
 		{
-			SetActiveStateDirect ( 	false );
+			SetActive ( 	false );
 			_text.text = string.Empty;
 		}
 		
 		public void DimLabel ()
 		{
-			SetActiveStateDirect ( 	false );
+			SetActive ( 	false );
 			_text.text = string.Empty;
 		}
 		
@@ -79,7 +79,7 @@ namespace RALVEREL
 
 		public void ConcealBubble ()
 		{
-			ApplyActiveFlag ( 	false );
+			SetActive ( 	false );
 			_text.text = string.Empty;
 		}
 		
@@ -91,7 +91,7 @@ namespace RALVEREL
 		
 		public void DismissBubble ()
 		{
-			ApplyActiveFlag ( 	false );
+			SetActive ( 	false );
 			_text.text = string.Empty;
 		}
 	}

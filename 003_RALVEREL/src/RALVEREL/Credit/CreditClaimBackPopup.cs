@@ -6,7 +6,7 @@ namespace RALVEREL.Credit
 {
     public abstract class CreditClaimBackPopup : CreditPopup
     {
-        protected override void RefreshChipAmounts()
+        protected override void UpdateMaxChipLimit()
         {
             // With nothing selected the cap is 0; otherwise it is the smallest chip balance among
             // selected players, since reclaiming from all of them can't exceed that.
@@ -19,12 +19,12 @@ namespace RALVEREL.Credit
             _holder._minChipText.text = NumberFormatting.FormatClubChip(_clubNo, _maxChip, ScalingMode.Auto);
             _holder._minChip2Text.color = color;
             _holder._minChip2Text.text = NumberFormatting.FormatClubChip(_clubNo, _maxChip, ScalingMode.Auto);
-            base.RefreshChipAmounts();
+            base.UpdateMaxChipLimit();
         }
 
-        protected override void RefreshTotalChipText()
+        protected override void RefreshTotals()
         {
-            base.RefreshTotalChipText();
+            base.RefreshTotals();
             if (_holder._allToggle.IsSelected())
             {
                 // With "all" on the total is the selected players' chip sum, replacing the text
@@ -41,9 +41,9 @@ namespace RALVEREL.Credit
             return base.ShowPopup();
         }
 
-        protected override void UpdateToggleState()
+        protected override void OnPanelChanged()
         {
-            base.UpdateToggleState();
+            base.OnPanelChanged();
             if (_holder._panel.GetSelectItemCount() == 0)
             {
                 if (_holder._allToggle.IsSelected())
@@ -65,16 +65,16 @@ namespace RALVEREL.Credit
             // Entered digits are cleared on every toggle so a typed amount never mixes with the
             // "all" mode.
             _holder._keypad.Clear();
-            RefreshChipAmounts();
-            RefreshTotalChipText();
+            UpdateMaxChipLimit();
+            RefreshTotals();
             if (_holder._allToggle.IsSelected())
             {
                 // In "all" mode the amount is fixed, so number keys are locked.
-                _holder._keypad.LockNumberKey(lockKeypad: true);
+                _holder._keypad.LockNumberKey(isLock: true);
             }
             else
             {
-                _holder._keypad.LockNumberKey(lockKeypad: false);
+                _holder._keypad.LockNumberKey(isLock: false);
             }
         }
     }
