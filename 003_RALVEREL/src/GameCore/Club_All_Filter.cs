@@ -38,7 +38,7 @@ namespace RALVEREL
         {
             // Read the stored flags first, so changing the empty-table bit keeps the full-table
             // bit as it was.
-            TableVisibilityFilter data = Singleton2<ClubLobbyManager>.Instance.GetOptions(_club_no);
+            TableVisibilityFilter data = Singleton2<ClubLobbyManager>.Instance.GFilterRingHideAll(_club_no);
             if (_running_table_toggle.isOn)
             {
                 // The running toggle being on means empty tables are hidden.
@@ -48,14 +48,14 @@ namespace RALVEREL
             {
                 data &= (~TableVisibilityFilter.hide_empty_table);
             }
-            Singleton2<ClubLobbyManager>.Instance.SetOptions(data, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterRingHideAll(data, _club_no);
             // Reset the scroll so the list reflects the new filter at once.
             ResetScroll();
         }
         public void Load_Filter(Lobby_Club_Game_List_filter_Item p_owner)
         {
             _parent = p_owner;
-            TableVisibilityFilter data = Singleton2<ClubLobbyManager>.Instance.GetOptions(_club_no);
+            TableVisibilityFilter data = Singleton2<ClubLobbyManager>.Instance.GFilterRingHideAll(_club_no);
             
             // Masking tests only this bit, so other flags set at the same time don't affect the
             // result.
@@ -77,7 +77,7 @@ namespace RALVEREL
             _running_table_toggle.isOn = false;
             TableVisibilityFilter option = TableVisibilityFilter.none;
             // Storing none clears every flag for this club at once.
-            Singleton2<ClubLobbyManager>.Instance.SetOptions(option, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterRingHideAll(option, _club_no);
         }
         /// <summary>
         /// Called on both enable and disable so the on/off buttons follow the session state.
@@ -110,7 +110,7 @@ namespace RALVEREL
         public void OnChangeValueToggle()
         {
             // Read-modify-write keeps the empty-table bit while the full-table bit changes.
-            TableVisibilityFilter data = Singleton2<ClubLobbyManager>.Instance.GetOptions(_club_no);
+            TableVisibilityFilter data = Singleton2<ClubLobbyManager>.Instance.GFilterRingHideAll(_club_no);
             if (_full_table_toggle.isOn)
             {
                 data |= TableVisibilityFilter.hide_full_table;
@@ -119,7 +119,7 @@ namespace RALVEREL
             {
                 data &= (~TableVisibilityFilter.hide_full_table);
             }
-            Singleton2<ClubLobbyManager>.Instance.SetOptions(data, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterRingHideAll(data, _club_no);
             ResetScroll();
         }
  

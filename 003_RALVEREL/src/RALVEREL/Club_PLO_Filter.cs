@@ -50,7 +50,7 @@ namespace RALVEREL
 
             // Both hide options are cleared for this club, and the stored value becomes none.
             TableVisibilityFilter t = TableVisibilityFilter.none;
-            Singleton2<ClubLobbyManager>.Instance.SetClubHideTable(t, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterRingHidePlo(t, _club_no);
         }
 
         void Start() { }
@@ -64,7 +64,7 @@ namespace RALVEREL
         {
             // This reads the stored flags, changes only the empty-table bit and writes them back,
             // so the full-table choice is kept.
-            TableVisibilityFilter club_hide_table = Singleton2<ClubLobbyManager>.Instance.GetClubHideTable(_club_no);
+            TableVisibilityFilter club_hide_table = Singleton2<ClubLobbyManager>.Instance.GFilterRingHidePlo(_club_no);
 
             if (_running_table_toggle.isOn)
             {
@@ -75,7 +75,7 @@ namespace RALVEREL
                 club_hide_table = club_hide_table & ~TableVisibilityFilter.hide_empty_table;
             }
 
-            Singleton2<ClubLobbyManager>.Instance.SetClubHideTable(club_hide_table, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterRingHidePlo(club_hide_table, _club_no);
 
             ResetScroll();
         }
@@ -144,7 +144,7 @@ namespace RALVEREL
         {
             _parent = parent;
 
-            TableVisibilityFilter club_hide_table = Singleton2<ClubLobbyManager>.Instance.GetClubHideTable(_club_no);
+            TableVisibilityFilter club_hide_table = Singleton2<ClubLobbyManager>.Instance.GFilterRingHidePlo(_club_no);
 
             // Bit 1 drives the full-table toggle and bit 2 the empty-table toggle. These literals
             // must stay in step with the TableVisibilityFilter flags set by the toggle handlers.
@@ -161,7 +161,7 @@ namespace RALVEREL
 
         public void OnChangeValueToggle()
         {
-            TableVisibilityFilter club_hide_table = Singleton2<ClubLobbyManager>.Instance.GetClubHideTable(_club_no);
+            TableVisibilityFilter club_hide_table = Singleton2<ClubLobbyManager>.Instance.GFilterRingHidePlo(_club_no);
 
             if (_full_table_toggle.isOn)
             {
@@ -172,7 +172,7 @@ namespace RALVEREL
                 club_hide_table = club_hide_table & ~TableVisibilityFilter.hide_full_table;
             }
 
-            Singleton2<ClubLobbyManager>.Instance.SetClubHideTable(club_hide_table, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.SetGFilterRingHidePlo(club_hide_table, _club_no);
 
             ResetScroll();
         }
