@@ -128,7 +128,7 @@ namespace RALVEREL
 
             foreach (var aiiChip in _aiiChips)
             {
-                aiiChip.ResetPot();
+                aiiChip.Kill();
             }
         }
 
@@ -159,8 +159,8 @@ namespace RALVEREL
             for (int i = 0; i < seatMax; ++i)
             {
                 _aiiChips[i].Initialize(seatPositionGroup[i]);
-                _aiiChips[i].GetCompleteListeners().RemoveAllListeners();
-                _aiiChips[i].GetCompleteListeners().AddListener(RemovedListener2);
+                _aiiChips[i].onComplete.RemoveAllListeners();
+                _aiiChips[i].onComplete.AddListener(RemovedListener2);
             }
             
             ClearRestChips();
@@ -246,8 +246,8 @@ namespace RALVEREL
             for (int i = 1; i < seatMax; ++i)
             {
                 _aiiChips[i].Initialize(seatPositionGroup[i]);
-                _aiiChips[i].GetCompleteEvent().RemoveAllListeners();
-                _aiiChips[i].GetCompleteListeners().AddListener(RemovedListener2);
+                _aiiChips[i].onComplete.RemoveAllListeners();
+                _aiiChips[i].onComplete.AddListener(RemovedListener2);
             }
             Clear();
         }
