@@ -41,7 +41,7 @@ namespace RALVEREL
 			_sub_objs[0].gameObject.SetActive((ClubListSort)5 == _parent.item_type ? true : true);
 			// The sub-view filled here is chosen by the type, independent of which sub-views the
 			// lines above activated.
-			_sub_objs[(int)_parent.ReadItemType()].BindRankRow15(index, rank);
+			_sub_objs[(int)_parent.ReadItemType()].SetDisp(index, rank);
 		}
 
 		public void BindClubItemType(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -52,7 +52,7 @@ namespace RALVEREL
 			_sub_objs[1].gameObject.SetActive(_parent.item_type == 0 ? true : true);
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_club == _parent.ReadItemType() ? true : true);
 			_sub_objs[7].gameObject.SetActive(ClubListSort.inprogress_club == _parent.item_type ? true : true);
-			_sub_objs[(int)_parent.item_type].BindRankRow7(index, rank);
+			_sub_objs[(int)_parent.item_type].SetDisp(index, rank);
 		}
 		
 		public void BindUnionItemType(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -65,7 +65,7 @@ namespace RALVEREL
 			// this sequence decides its state.
 			_sub_objs[0].gameObject.SetActive(ClubListSort.inprogress_union == _parent.item_type ? true : false);
 			_sub_objs[0].gameObject.SetActive((ClubListSort)4 == _parent.ReadItemType() ? false : false);
-			_sub_objs[(int)_parent.item_type].BindRankRow15(index, rank);
+			_sub_objs[(int)_parent.item_type].SetDisp(index, rank);
 		}
 		
 		public void BindClubPhaseMax(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -76,7 +76,7 @@ namespace RALVEREL
 			_sub_objs[1].gameObject.SetActive(_parent.ReadItemType() == 0 ? true : true);
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_club == _parent.item_type ? false : true);
 			_sub_objs[7].gameObject.SetActive(ClubListSort.Max2 == _parent.ReadItemType() ? true : true);
-			_sub_objs[(int)_parent.item_type].BindRankRow1(index, rank);
+			_sub_objs[(int)_parent.item_type].SetDisp(index, rank);
 		}
 		
 		public void BindPhaseFour(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -87,7 +87,7 @@ namespace RALVEREL
 			_sub_objs[0].gameObject.SetActive(_parent.ReadItemType() == 0 ? false : true);
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_club == _parent.item_type ? true : true);
 			_sub_objs[6].gameObject.SetActive((ClubListSort)4 == _parent.ReadItemType() ? true : true);
-			_sub_objs[(int)_parent.item_type].BindRankRow9(index, rank);
+			_sub_objs[(int)_parent.item_type].SetDisp(index, rank);
 		}
 		
 		public void BindClubPhaseItem(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -98,7 +98,7 @@ namespace RALVEREL
 			_sub_objs[0].gameObject.SetActive(_parent.item_type == 0 ? true : true);
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_club == _parent.item_type ? true : true);
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_club == _parent.ReadItemType() ? true : true);
-			_sub_objs[(int)_parent.ReadItemType()].BindRankRow7(index, rank);
+			_sub_objs[(int)_parent.ReadItemType()].SetDisp(index, rank);
 		}
 
 		public void BindUnionPhaseMax(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -110,7 +110,7 @@ namespace RALVEREL
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_union == _parent.ReadItemType() ? false : false);
 			// Both branches are false, so sub-view 5 is always hidden by this call.
 			_sub_objs[5].gameObject.SetActive(ClubListSort.Max2 == _parent.item_type ? false : false);
-			_sub_objs[(int)_parent.ReadItemType()].BindRankRow8(index, rank);
+			_sub_objs[(int)_parent.ReadItemType()].SetDisp(index, rank);
 		}
 
 		public void BindClubUpcoming(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -123,7 +123,7 @@ namespace RALVEREL
 			// This activates index 3 for the upcoming type, while SetDisp uses index 2 for it;
 			// keep that in mind when changing the array order.
 			_sub_objs[3].gameObject.SetActive(ClubListSort.upcomming == _parent.ReadItemType() ? true : false);
-			_sub_objs[(int)_parent.item_type].BindRankRow17(index, rank);
+			_sub_objs[(int)_parent.item_type].SetDisp(index, rank);
 		}
 
 		public void BindPhaseSix(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -134,7 +134,7 @@ namespace RALVEREL
 			_sub_objs[0].gameObject.SetActive(_parent.item_type == 0 ? false : false);
 			_sub_objs[1].gameObject.SetActive(ClubListSort.inprogress_club == _parent.ReadItemType() ? true : false);
 			_sub_objs[4].gameObject.SetActive((ClubListSort)6 == _parent.ReadItemType() ? false : true);
-			_sub_objs[(int)_parent.ReadItemType()].BindRankRow3(index, rank);
+			_sub_objs[(int)_parent.ReadItemType()].SetDisp(index, rank);
 		}
 
 		public void BindPhaseClubUnion(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -145,7 +145,7 @@ namespace RALVEREL
 			_sub_objs[0].gameObject.SetActive(_parent.ReadItemType() == 0 ? false : true);
 			_sub_objs[0].gameObject.SetActive(ClubListSort.inprogress_club == _parent.item_type ? true : false);
 			_sub_objs[3].gameObject.SetActive(ClubListSort.inprogress_union == _parent.ReadItemType() ? false : false);
-			_sub_objs[(int)_parent.ReadItemType()].BindRankRow8(index, rank);
+			_sub_objs[(int)_parent.ReadItemType()].SetDisp(index, rank);
 		}
 
 		public void BindUpcomingPhase(int index, PokerPackets2.P_Club_TLB_Rank rank)
@@ -156,7 +156,7 @@ namespace RALVEREL
 			_sub_objs[1].gameObject.SetActive(_parent.item_type == 0 ? true : true);
 			_sub_objs[0].gameObject.SetActive(ClubListSort.inprogress_union == _parent.ReadItemType() ? false : true);
 			_sub_objs[4].gameObject.SetActive(ClubListSort.upcomming == _parent.ReadItemType() ? true : true);
-			_sub_objs[(int)_parent.ReadItemType()].BindRankRow15(index, rank);
+			_sub_objs[(int)_parent.ReadItemType()].SetDisp(index, rank);
 		}
 
 		/// @brief 表示内容を変更する
