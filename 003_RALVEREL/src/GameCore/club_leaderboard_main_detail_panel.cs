@@ -22,7 +22,7 @@ namespace RALVEREL
 
         public int GetLeaderboardNumber()
         {
-            return _parent.GetPopupType();
+            return _parent.GetLeaderboardNo();
         }
 
         public bool init_yn { get; private set; } = false;
