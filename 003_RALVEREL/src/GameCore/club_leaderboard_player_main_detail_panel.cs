@@ -27,7 +27,7 @@ public class club_leaderboard_player_main_detail_panel : MonoBehaviour
         _list_scroll.InitScroll(is_bookmark, enum_type);
         // A new key per InitPanel, so updates from an earlier session of this panel are rejected.
         view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
-        _list_scroll.SendUpdate(blank: true);
+        _list_scroll.SendUpdate(forceSend: true);
     }
 
     public void OnSecTime()

@@ -273,7 +273,7 @@ namespace RALVEREL
 
         public void RefreshSelectAll()
         {
-            _list_scroll.SendLstSetOb(_select_all_clubs_checkbtn.IsCheckActive());
+            _list_scroll.callbackChangeSelectAll(_select_all_clubs_checkbtn.IsCheckActive());
         }
     }
 
