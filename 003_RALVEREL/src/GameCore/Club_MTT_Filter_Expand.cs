@@ -116,7 +116,7 @@ namespace RALVEREL {
 
 			// The saved game type is a flag set; a button is on when its own flag is in it, so a
 			// button covering several flags lights up if any of them is saved.
-			GameVariant filter_game_type = Singleton2<ClubLobbyManager>.Instance.GetLobbyClubMTTFilterGameType(_club_mtt_filter.Club_No);
+			GameVariant filter_game_type = Singleton2<ClubLobbyManager>.Instance.GFilterTourGameTypes(_club_mtt_filter.Club_No);
 			foreach (FilterButton filterButton in _filterButtons) {
 				// Clearing IsBase here lets the next view update see a change against a freshly
 				// opened popup, though the buy-in base flags keep their last values.
@@ -124,7 +124,7 @@ namespace RALVEREL {
 				filterButton.IsOn = (filter_game_type & filterButton.GameType) > 0;
 			}
 
-			StakesLevel filter_buyin = Singleton2<ClubLobbyManager>.Instance.GetLobbyClubMTTFilterBuyinType(_club_mtt_filter.Club_No);
+			StakesLevel filter_buyin = Singleton2<ClubLobbyManager>.Instance.GFilterTourFilters(_club_mtt_filter.Club_No);
 
 			if ((filter_buyin & StakesLevel.freeroll) > 0) {
 				_is_freeroll = true;
@@ -212,8 +212,8 @@ namespace RALVEREL {
 							| (_is_medium ? StakesLevel.medium : StakesLevel.none)
 							| (_is_high ? StakesLevel.high : StakesLevel.none);
 
-			Singleton2<ClubLobbyManager>.Instance.SetLobbyClubMTTFilterGameType(game_type, _club_mtt_filter.Club_No);
-			Singleton2<ClubLobbyManager>.Instance.SetLobbyClubMTTFilterBuyinType(mtt_buyin_type, _club_mtt_filter.Club_No);
+			Singleton2<ClubLobbyManager>.Instance.SetGFilterTourGameTypes(game_type, _club_mtt_filter.Club_No);
+			Singleton2<ClubLobbyManager>.Instance.SetGFilterTourFilters(mtt_buyin_type, _club_mtt_filter.Club_No);
 
 			// The parent summary is refreshed before the viewer, which may also reset its scroll.
 			_club_mtt_filter.ButtonUpdate();

@@ -29,7 +29,7 @@ namespace RALVEREL {
             _nlh_range_on_button.transform.Find("Text").GetComponent<UnityEngine.UI.Text>().text = string.Format("{0}/{1}", NumberFormatting.FormatChipsForMode(false, clubNo, blind.sb), NumberFormatting.FormatChipsForMode(false, clubNo, blind.bb));
             // Index -1 means this big blind is not in the club's filter list, so the off button is
             // shown.
-            if (Singleton2<ClubLobbyManager>.Instance.FindRingBlindFilterIndex(_filter_data_bb, _club_no) == -1) {
+            if (Singleton2<ClubLobbyManager>.Instance.NLHFilterSelectListHistory(_filter_data_bb, _club_no) == -1) {
                 UpdateFilterButtonViewer(false);
                 return;
             }
@@ -40,7 +40,7 @@ namespace RALVEREL {
         /// match.
         /// </summary>
         public void OnClickRangeOnButtonClick() {
-            Singleton2<ClubLobbyManager>.Instance.RemoveRingBlindFilter(_filter_data_bb, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.NLHFilterSelectListRemove(_filter_data_bb, _club_no);
             UpdateFilterButtonViewer(false);
             GameListUpdate_NLH();
         }
@@ -53,7 +53,7 @@ namespace RALVEREL {
         /// refresh reads it.
         /// </summary>
         public void OnClickRangeOffButtonClick() {
-            Singleton2<ClubLobbyManager>.Instance.AddRingBlindFilter(_filter_data_bb, _club_no);
+            Singleton2<ClubLobbyManager>.Instance.NLHFilterSelectListAdd(_filter_data_bb, _club_no);
             UpdateFilterButtonViewer(true);
             GameListUpdate_NLH();
         }

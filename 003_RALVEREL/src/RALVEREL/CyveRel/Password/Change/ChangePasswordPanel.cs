@@ -60,9 +60,9 @@ namespace RALVEREL.CyveRel.Password.Change
                 return;
             }
             // Each warning is toggled on its own, so several can show at once.
-            _emptyPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Result.Empty));
-            _emptyOldPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Result.OldEmpty));
-            _notMatchPolicy.SetActive(policy.HasFlagAny(PasswordChangeViewModel.Result.NotMatch));
+            _emptyPolicy.SetActive(policy.HasFlag(PasswordChangeViewModel.Result.Empty));
+            _emptyOldPolicy.SetActive(policy.HasFlag(PasswordChangeViewModel.Result.OldEmpty));
+            _notMatchPolicy.SetActive(policy.HasFlag(PasswordChangeViewModel.Result.NotMatch));
         }
     }
 }
