@@ -154,7 +154,7 @@ namespace RALVEREL
         /// The formatter is read only for bet, raise and all-in states whose max-bet flag is not
         /// set.
         /// </summary>
-        public void SetButton(bool isTour, long gcKey, int clubNo, PokerPackets3.P_Select_CMD selectCmd, int buttonIndex, CoButtonFlags[] buttons, NHPLOInputController inputController, bool isMaxBet, long money = 0L, ITextFormatter formatter = null, bool maxBetSet = false)
+        public void SetButton(bool isTour, long gcKey, int clubNo, PokerPackets3.P_Select_CMD selectCmd, int buttonIndex, CoButtonFlags[] buttons, NHPLOInputController inputController, bool isMaxBet = false, long money = 0L, ITextFormatter formatter = null, bool maxBetSet = false)
         {
             // A null command leaves every field as it was, so the button keeps its previous state
             // and labels.

@@ -55,7 +55,7 @@ namespace RALVEREL
         /// it. A null onClickDo leaves the overlay button disabled. Each call adds one overlay,
         /// which stays until ClearStageEnd.
         /// </summary>
-        public void RabbitHuntSet(int index, int pathsIndex, List<Card> pokers, UnityAction onClickDo)
+        public void RabbitHuntSet(int index, int pathsIndex, List<Card> pokers, UnityAction onClickDo = null)
         {
             _cards[index].Set(pokers[index].ToEncoded(), _cardCategory);
 
