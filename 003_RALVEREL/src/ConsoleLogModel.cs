@@ -73,8 +73,8 @@ public class ConsoleLogModel : IMemoryMonitor
 
         // The entry takes the sample stamp minus one.
         _addSample.AddSample(out int stamp);
-        LogEntry message1 = new LogEntry(type, messageToUse, stackTraceToUse, stamp - 1);
-        memoryUsed += message1.GetStructureSize();
+        LogEntry message1 = new LogEntry((LogLevel3)type, messageToUse, stackTraceToUse, stamp - 1);
+        memoryUsed += message1.EstimateMemoryCost();
 
         // MemoryUsage is kept in megabytes; 1,048,576 bytes adds 1.0.
         MemoryUsage += memoryUsed / 1024f / 1024f;
