@@ -225,7 +225,7 @@ namespace RALVEREL
                     return;
 
                 var item = root.GetComponent<ClubLeaderBoardTemplateItem>();
-                item.BindTemplateSwapped(mod.data);
+                item.SetDisp(mod.data);
             }
 
             public void RefreshDisplay(ClubItem mod)
@@ -243,7 +243,7 @@ namespace RALVEREL
                     return;
 
                 var item = root.GetComponent<ClubLeaderBoardTemplateItem>();
-                item.BindTemplateDefault(mod.data);
+                item.SetDisp(mod.data);
             }
 
             public void ShowDisplayData(ClubItem mod)
@@ -261,7 +261,7 @@ namespace RALVEREL
                     return;
 
                 var item = root.GetComponent<ClubLeaderBoardTemplateItem>();
-                item.BindTemplateVersion(mod.data);
+                item.SetDisp(mod.data);
             }
 
             public void UpdateRowState(ClubItem mod)
@@ -270,7 +270,7 @@ namespace RALVEREL
                     return;
 
                 var item = root.GetComponent<ClubLeaderBoardTemplateItem>();
-                item.BindTemplateEmptyFormat(mod.data);
+                item.SetDisp(mod.data);
             }
 
             public void DisplayDataFallback(ClubItem mod)
