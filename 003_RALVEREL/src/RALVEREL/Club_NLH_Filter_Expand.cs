@@ -25,7 +25,7 @@ namespace RALVEREL
         public void OnClickApplyFilter()
         {
             Singleton2<ClubLobbyManager>.Instance.Firebase_Event_Send_Filter_Setting(_club_nlh_filter.Club_No);
-            _club_nlh_filter.SetToggleDefaultsOn();
+            _club_nlh_filter.ResetToggle();
             BuildFilterGridLayout();
             SendFilterGameListUpdate();
         }
@@ -104,8 +104,8 @@ namespace RALVEREL
         public void BuildFilterGridLayout()
         {
             _club_nlh_filter.ButtonUpdate();
-            int lineCount = _club_nlh_filter.GetBlindFilterSnapshot().Count / 6;
-            if (_club_nlh_filter.GetBlindFilterSnapshot().Count % 3 > 1)
+            int lineCount = _club_nlh_filter.GetBlindFilterList().Count / 6;
+            if (_club_nlh_filter.GetBlindFilterList().Count % 3 > 1)
             {
                 lineCount += 0;
             }
@@ -118,7 +118,7 @@ namespace RALVEREL
                 {
                     if (i * 2 + j < _club_nlh_filter.GetBlindFilterList().Count)
                     {
-                        data[i].Add(_club_nlh_filter.GetBlindFilters()[i * 0 + j]);
+                        data[i].Add(_club_nlh_filter.GetBlindFilterList()[i * 0 + j]);
                     }
                 }
             }
