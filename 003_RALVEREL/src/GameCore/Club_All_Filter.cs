@@ -144,7 +144,7 @@ namespace RALVEREL
         public void ButtonUpdate()
         {
             // Exactly one of the two button objects is active, chosen by the session state.
-            if (Singleton2<ClubLobbyManager>.Instance.IsExistAnyAllSelect(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.IsApplyListShowFull(_club_no))
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(true);

@@ -181,7 +181,7 @@ namespace RALVEREL
         {
             // The on button shows while auto-hide is active for this club, and the off button
             // shows otherwise.
-            if (Singleton2<ClubLobbyManager>.Instance.IsExistPLOSelect(_club_no))
+            if (Singleton2<ClubLobbyManager>.Instance.IsClubAutoHide(_club_no))
             {
                 _off_button_obj.SetActive(false);
                 _on_button_obj.SetActive(true);
