@@ -69,7 +69,7 @@ public static class LocalizationLoader
                 if (www.isDone && www.result == UnityWebRequest.Result.Success)
                 {
                     var bytes = www.downloadHandler.data;
-                    await File.WriteAllBytesAsync(_downloadPath + "All.csv", bytes);
+                    await System.Threading.Tasks.Task.Run(() => File.WriteAllBytes(_downloadPath + "All.csv", bytes));
                     // The version is saved only after the file write finishes, so a stored version
                     // never runs ahead of a file that failed to write.
                     SaveVersion(version);

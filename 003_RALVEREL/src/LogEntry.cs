@@ -70,6 +70,6 @@ public class LogEntry
     {
       ShortCondition = string.Empty;
       return;
-    } ShortCondition = Condition.Replace(CarriageReturnNewLine, NewLine).Split(NewLine)[0];
+    } ShortCondition = Condition.Replace(CarriageReturnNewLine, NewLine).Split(new[] { NewLine }, System.StringSplitOptions.None)[0];
   }
 }

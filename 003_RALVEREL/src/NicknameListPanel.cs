@@ -118,7 +118,7 @@ public class NicknameListPanel : PanelViewModel
             {
                 NicknameItem itemInfo = new NicknameItem(
                     response.datas[i].nickname,
-                    TimeHelpers.ToShortMonthDateYear(TimeHelpers.ParseDateTimeString(response.datas[i].change_dt, false)),
+                    TimeHelpers.ToShortMonthDateYear(TimeHelpers.UnixToLocalDate(response.datas[i].change_dt, false)),
                     _container, GCKey);
                 // Row 0 gets the highlight colour and only the row at count - 1 gets IsLast; with
                 // three rows, index 2 is last.

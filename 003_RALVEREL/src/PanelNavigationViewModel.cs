@@ -142,8 +142,9 @@ public class PanelNavigationViewModel : ViewModelBase, ITabPanelViewModel
         string lastOne;
         // Going back writes the field directly so the popped name is not pushed onto the history
         // again.
-        if (_history.TryPop(out lastOne))
+        if (_history.Count > 0)
         {
+            lastOne = _history.Pop();
             _selectPanelName2 = lastOne;
             RaisePropertyChanged(() => SelectPanelName2);
         }

@@ -12,6 +12,7 @@ public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
     public override void Initialize(PanelViewEntry entry)
     {
         base.Initialize(entry);
-        this.ViewType = entry.ViewType;
     }
+
+    public override int ViewType => Data != null ? Data.ViewType : 0;
 }

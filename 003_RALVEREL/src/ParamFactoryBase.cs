@@ -7,5 +7,5 @@ public abstract class ParamFactoryBase<T, TKey, TParam1, TParam2> : DisposableCo
     /// <summary>
     /// Subclasses build one resource from its key and two extra parameters.
     /// </summary>
-    protected abstract T Create2(TKey key, TParam1 param1, TParam2 param2);
+    public abstract T Create(TKey key, TParam1 param1, TParam2 param2);
 }

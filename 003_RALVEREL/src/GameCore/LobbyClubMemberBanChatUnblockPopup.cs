@@ -67,7 +67,7 @@ namespace RALVEREL
                 // The expiry is shown in the member's time zone offset given in minutes, with an
                 // offset label.
                 _infoText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("msg_chat_ban_unblock_info"),
-                                               string.Format(FormatRed, TimeHelpers.WithUtcOffsetLabel(TimeHelpers.FormatDateTimeMinutes(TimeHelpers.UnixToDateTimeWithOffset(_expireTime, _timeZoneMinute, true)), _timeZoneMinute)));
+                                               string.Format(FormatRed, TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateHourMinuteString(TimeHelpers.UnixToDateTimeWithOffset(_expireTime, _timeZoneMinute, true)), _timeZoneMinute)));
             }
             else
             {

@@ -66,7 +66,7 @@ namespace RALVEREL
 			PokerPackets2.P_CLUB_USER_DATA value = _vParam.Get<PokerPackets2.P_CLUB_USER_DATA>("avatar");
 			if (UnityExtensions.IsValid(_avatarUi))
 			{
-				_avatarUi.SetProfileImage(new ProfileImage(value, (MembershipTier)_vParam.GetInt("avatar_membership")));
+				_avatarUi.SetProfileImage(new ProfileImage(value, (TicketTier)_vParam.GetInt("avatar_membership")));
 				_avatarUi.SetNickName(_vParam.GetString("player_nickname"));
 				_avatarUi.SetCountryCode(_vParam.GetString("flag_img"));
 				_avatarUi.SetRole(_vParam.GetString("role_img"));

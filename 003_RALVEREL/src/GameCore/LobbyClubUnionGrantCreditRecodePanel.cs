@@ -42,7 +42,7 @@ namespace RALVEREL
 
         private void OnBalance(ClubPackets3.P_Club_Get_Balance_RES res)
         {
-            if (res.err_cd != ErrorCode.None)
+            if (res.err_cd != ErrorCode2.no_error)
             {
                 return;
             }

@@ -42,7 +42,7 @@ namespace RALVEREL
 
                 // A gift membership counts as needing a membership. The top objects must hold at
                 // least two entries.
-                var isNeedMembership = !Singleton2<UserAccount>.Instance.GetActiveMembership();
+                var isNeedMembership = TicketTier.none == Singleton2<UserAccount>.Instance.GetActiveMembership();
                 if (!isNeedMembership)
                 {
                     MembershipInfo2 memberShipInfo = Singleton2<UserAccount>.Instance.GetSubscriptionInfo();

@@ -144,7 +144,7 @@ namespace RALVEREL
             // restores these.
             _keypad_buffer_bb = _step_4_bb_arr[vop_idx];
             _keypad_buffer_idx = _select_idx[vop_idx];
-            _betting_pop.OnClick(isOpeningBetting: false, vop_idx);
+            _betting_pop.OnClick(false, vop_idx);
         }
 
         public void SelctObject(int vop_idx, bool active)

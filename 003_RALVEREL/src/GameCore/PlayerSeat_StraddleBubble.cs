@@ -120,7 +120,7 @@ namespace RALVEREL
         }
         public void RefreshBubbleAuto(StraddleOption kind, long bb_bet, int bb_seat, long currUserBet)
         {
-            SetActiveStateDirect(false);
+            ApplyActiveState(false);
             if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);

@@ -123,7 +123,7 @@ namespace RALVEREL
             UpdateOsi(viewsHolder, newOrRecycled.ItemIndex);
             // A second pass is scheduled so item sizes changed by the new content are measured
             // again.
-            ScheduleComputeVisibilityTwinPass( reverseDirection: false );
+            ScheduleComputeVisibilityTwinPass( false );
         }
 
         private void UpdateOsi(BaseItemViewsHolder uiitem, int idx)

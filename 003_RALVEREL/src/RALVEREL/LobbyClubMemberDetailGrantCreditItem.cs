@@ -19,7 +19,7 @@ namespace RALVEREL
 		/// </summary>
 		private Color32[] 	_chip_colors = new Color32[] { new Color32( 92, 237, 88, 255 ), new Color32( 255, 76, 76, 255 ) };
 
-		public void SetDisp( LobbyClubMemberDetailGrantCreditScroll.CreditEntry value )
+		public void SetDisp( LobbyClubMemberDetailGrantCreditScroll.GrantCreditModel value )
 		{
 			// A null entry leaves the row as it was.
 			if( value == null ) return;

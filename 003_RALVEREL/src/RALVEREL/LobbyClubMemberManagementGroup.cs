@@ -53,7 +53,7 @@ namespace RALVEREL
                         // The Unix expire time is shown shifted by the profile's time zone
                         // minutes, with the offset label appended so the viewer knows which zone
                         // applies.
-                        BanChat.TextStatus.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.FormatDateTime(TimeHelpers.UnixToDateTimeWithOffset(profile.chat_block_expire_time, profile.time_zone_minute, true)), profile.time_zone_minute);
+                        BanChat.TextStatus.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeString(TimeHelpers.UnixToDateTimeWithOffset(profile.chat_block_expire_time, profile.time_zone_minute, true)), profile.time_zone_minute);
                     }
                 }
             }

@@ -33,7 +33,7 @@ namespace RALVEREL
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
             // The popup closes without animation before the external link opens.
-            ClosePopup(is_animation: false);
+            ClosePopup(false);
             // The URL itself is a localisation entry, so each language can point to its own page.
             ApiClient.OpenExternalUrl(Singleton2<LocalizationManager>.Instance.Translate("link_unable_to_pay"));
         }

@@ -81,7 +81,7 @@ namespace RALVEREL
         {
             _bubble.SetDirection(data.CallTimeBubbleDirection);
             if (!_styles.TryGetValue(data.CallTimeExpandDirection, out var style)) return;
-            style.SetNormal(_expandRect);
+            style.ApplyLayout01(_expandRect);
         }
 
         public void SetSeatInfo(SeatInfo data)

@@ -74,7 +74,7 @@ namespace RALVEREL
         /// </summary>
         public void SetDirection(CornerPosition lp)
         {
-            UnityExtensions.SetActiveIfChanged(_bgTop, lp == CornerPosition.TopLeft || lp == CornerPosition.TopRight);
+            UnityExtensions.SetActiveIfChanged(_bgTop, lp == CornerPosition.LT || lp == CornerPosition.TopRight);
             UnityExtensions.SetActiveIfChanged(_bgBottom, lp == CornerPosition.BottomLeft || lp == CornerPosition.BottomRight);
 
             if (!_styles.TryGetValue(lp, out var style))

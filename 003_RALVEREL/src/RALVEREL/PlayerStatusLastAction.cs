@@ -210,7 +210,7 @@ namespace RALVEREL
             bool hasNewActionText = false;
             if (isDisable == false
                 && playerTable != null
-                && playerTable.LastAction != CoButtonFlags.NONE
+                && playerTable.LastAction != CoButtonFlags.CO_BTN_NONE
                 && _AddLastActionImage(_imageAction, playerTable.LastAction) == true)
             {
                 hasNewActionText = true;
