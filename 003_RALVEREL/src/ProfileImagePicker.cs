@@ -36,7 +36,7 @@ public class ProfileImagePicker
     {
         ProfileImagePicker.ScreenshotCapture capture = new ProfileImagePicker.ScreenshotCapture();
         capture.result = new AsyncResult<Texture2D>();
-        CoroutineRunner.Run(new Action(capture.CaptureScreenshot));
+        CoroutineRunner.StartAfterFrame(new Action(capture.CaptureScreenshot));
         await capture.result;
         return capture.result;
     }
@@ -215,7 +215,7 @@ public class ProfileImagePicker
     {
         ProfileImagePicker.ScreenshotCapture capture = new ProfileImagePicker.ScreenshotCapture();
         capture.result = new AsyncResult<Texture2D>();
-        CoroutineRunner.Run(new Action(capture.CaptureScreenshot));
+        CoroutineRunner.StartAfterFrame(new Action(capture.CaptureScreenshot));
         await capture.result;
         return capture.result;
     }

@@ -8,7 +8,7 @@ using static ClubPackets3;
 /// Trade record tab of the club counter: pages through the club's chip trades for the filter's
 /// period, type and order, narrowed by the search text.
 /// </summary>
-public class TradeRecordPanel : ClubViewModelBase<RecodeItemViewModel>
+public class TradeRecordPanel : ClubViewModelBase<RecodeItemViewModel>, IPanelCommands
 {
     string _searchText = string.Empty;
     readonly CooldownActionRunner _searchDelayed = new CooldownActionRunner(.5f);

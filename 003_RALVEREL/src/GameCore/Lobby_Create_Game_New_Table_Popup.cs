@@ -99,7 +99,7 @@ namespace RALVEREL
         {
             _new_table_open = PopupOpenType.new_ring_game;
 
-            _popup_title_text.text = string.Format("{0} - {1}", Singleton2<LocalizationManager>.Instance.Translate("title_create_new_table"), PokerGameExtensions.ColoredGameLabel(_game_type, GameSessionKind.none));
+            _popup_title_text.text = string.Format("{0} - {1}", Singleton2<LocalizationManager>.Instance.Translate("title_create_new_table"), PokerGameExtensions.ColoredGameLabel(_game_type, GameSessionKind.None2));
 
             _new_table_nlh_panel.gameObject.SetActive(true);
             _new_table_sng_panel.gameObject.SetActive(false);
@@ -318,7 +318,7 @@ namespace RALVEREL
         {
             _new_table_open = PopupOpenType.new_ring_game;
 
-            _popup_title_text.text = string.Format("{0} - {1}", Singleton2<LocalizationManager>.Instance.Translate("title_templete_detail"), PokerGameExtensions.ColoredGameLabel(_game_type, GameSessionKind.none));
+            _popup_title_text.text = string.Format("{0} - {1}", Singleton2<LocalizationManager>.Instance.Translate("title_templete_detail"), PokerGameExtensions.ColoredGameLabel(_game_type, GameSessionKind.None2));
 
             _new_table_nlh_panel.gameObject.SetActive(true);
             _new_table_sng_panel.gameObject.SetActive(false);

@@ -351,7 +351,7 @@ namespace RALVEREL
             }
 
             // 데이터가 없거나 지난 데이터면 다시 요청
-            if (!_statTimerDict.ContainsKey(GameType, inDate) || _statTimerDict[GameType, inDate].IsExpired())
+            if (!_statTimerDict.ContainsKey2(GameType, inDate) || _statTimerDict[GameType, inDate].IsExpired())
             {
                 ReqGameType();
             }
@@ -374,7 +374,7 @@ namespace RALVEREL
 
             // This check looks only at the custom period, so a cached total or today entry for the
             // new type still causes a request.
-            if (_statDict.ContainsKey(GameType, PeriodKind.custom))
+            if (_statDict.ContainsKey2(GameType, PeriodKind.custom))
             {
                 RefreshDateData(_currentDateType);
             }
