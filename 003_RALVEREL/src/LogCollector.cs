@@ -23,7 +23,9 @@ public class LogCollector : Singleton2<LogCollector>
         Application.logMessageReceivedThreaded -= HandleLog;
         lock (_threadedLogs)
         {
-            _threadedLogs.Clear();
+            while (_threadedLogs.TryDequeue(out _))
+            {
+            }
         }
     }
 

@@ -154,8 +154,8 @@ namespace RALVEREL
             _valueText.color = style.TextColor;
             _headerText.color = style.TextColor;
 
-            _selectedGroup.SetActive(_isSelected);
-            _unselectedGroup.SetActive(!_isSelected);
+            _selectedGroup.SetAllActiveForEach(_isSelected);
+            _unselectedGroup.SetAllActiveForEach(!_isSelected);
         }
         
         [System.Serializable]

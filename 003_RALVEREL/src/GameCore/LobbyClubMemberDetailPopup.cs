@@ -122,7 +122,7 @@ namespace RALVEREL
                 // 나의 상위 혹은 자식으로 부터 링크 취소된 경우
                 else
                 {
-                    string myRole = Singleton2<ClubLobbyManager>.Instance.GetMyRole(_clubNo);
+                    string myRole = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubNo);
                     // With the viewer's own role "X" or "A", the popup closes. Any other role
                     // reloads the detail.
                     if (myRole == "X" ||

@@ -46,7 +46,7 @@ namespace RALVEREL
                 // Minutes are turned into whole hours and clamped to 0..12. int.MaxValue is the
                 // unlimited value and maps to the top index, 13. Example: 150 minutes becomes
                 // index 2, because 150 / 60 truncates.
-                _ratholeIndex = (minutes == int.MaxValue) ? IndexMax : Math.Clamp(minutes / MinutePerIndex, 0, 12);
+                _ratholeIndex = (minutes == int.MaxValue) ? IndexMax : Mathf.Clamp(minutes / MinutePerIndex, 0, 12);
                 _timeSlider.value = _ratholeIndex;
                 _timeText.text = ToString();
             }
@@ -63,7 +63,7 @@ namespace RALVEREL
             {
                 // The slider can hold a fractional or out-of-range value, so it is truncated and
                 // clamped to 0..IndexMax before the label is rebuilt.
-                _ratholeIndex = Math.Clamp((int)_timeSlider.value, 0, IndexMax);
+                _ratholeIndex = Mathf.Clamp((int)_timeSlider.value, 0, IndexMax);
                 _timeText.text = ToString();
             }
 

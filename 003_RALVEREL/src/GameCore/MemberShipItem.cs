@@ -72,7 +72,7 @@ namespace RALVEREL
                 }      
                 // Level is narrowed to a byte, so only levels from 0 to 255 reach the request
                 // unchanged.
-                NetworkHub.Sender.SendMembership(_modelData.clubNo,(byte)_modelData.level, clubMemberLimit, _modelData.price, _modelData.memberLimit, _modelData.day);
+                NetworkHub.Sender.PurchaseClubMembershipStep1(_modelData.clubNo,(byte)_modelData.level, clubMemberLimit, _modelData.price, _modelData.memberLimit, _modelData.day);
             }
             catch (Exception)
             {

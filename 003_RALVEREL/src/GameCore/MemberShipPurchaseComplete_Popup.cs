@@ -54,7 +54,7 @@ namespace RALVEREL
             // Falls back to club 0 when the bundle has no club number.
             _club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
-            var club_info = Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no);
+            var club_info = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_club_no);
             // With no cached club info every field keeps its previous text, yet the popup still
             // opens.
             if (club_info != null)

@@ -26,7 +26,7 @@ namespace RALVEREL
 		{
 			// Sends the keypad input as a string, together with the club numbers that ShowPopup
 			// read.
-			NetworkHub.Sender.S2C_Requset_Club_Detache(_club_no, _target_club_no, data.StringValue);
+			NetworkHub.Sender.RemoveClubFromUnion(_club_no, _target_club_no, data.StringValue);
         }
 
 		public override PopupType2 PopupType => PopupType2.Union_Removal_Club;

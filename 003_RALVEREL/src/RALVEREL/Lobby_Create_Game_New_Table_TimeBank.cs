@@ -75,7 +75,7 @@ namespace RALVEREL
         public void ApplyToggleSelection()
         {
             // Unlike the other refresh methods, this sets the toggle with no transition.
-            _toggle.SetSelectedImmediate(_used_by_on);
+            _toggle.SetSelect(_used_by_on);
 
             if (_used_by_on == true)
                 DisplayInfo();

@@ -61,7 +61,7 @@ namespace RALVEREL
         }
         private async UniTaskVoid SetUserQRCode(string qrUrl, QrScanHub.ImageLoadCallback callback)
         {
-            ApiResult<ApiClient.QrApi.QrTokenApi.QrTokenResponse> result = await ApiClient.QrApi.QrTokenApi.RequestQrTokenAsync(Singleton2<UserAccount>.Instance.GetUserNo().ToString(), Singleton2<LoginManager>.Instance.SessionKey, false);
+            ApiClient.ApiResult<ApiClient.QrApi.QrTokenApi.QrTokenResponse> result = await ApiClient.QrApi.QrTokenApi.RequestQrTokenAsync(Singleton2<UserAccount>.Instance.GetUserNo().ToString(), Singleton2<LoginManager>.Instance.SessionKey, false);
 
             if (result.IsSucceeded &&
                 result.Resp.result == 0
@@ -194,7 +194,7 @@ namespace RALVEREL
             if (string.IsNullOrWhiteSpace(emailText))
                 return;
 
-            ApiResult<ApiClient.ImageUploadApi.QrImageUpload.QrImageUploadResponse> result = await ApiClient.ImageUploadApi.QrImageUpload.PostQrImageUploadAsync(emailText, Singleton2<UserAccount>.Instance.GetUserNo().ToString(), Singleton2<LoginManager>.Instance.SessionKey, new ApiClient.BinaryPayload("file", _data, "qr_code.jpg", "image/jpg"), true);
+            ApiClient.ApiResult<ApiClient.ImageUploadApi.QrImageUpload.QrImageUploadResponse> result = await ApiClient.ImageUploadApi.QrImageUpload.PostQrImageUploadAsync(emailText, Singleton2<UserAccount>.Instance.GetUserNo().ToString(), Singleton2<LoginManager>.Instance.SessionKey, new ApiClient.BinaryPayload("file", _data, "qr_code.jpg", "image/jpg"), true);
 
             if (result.IsSucceeded &&
                 result.Resp.result == 0
