@@ -16,9 +16,9 @@ public class LogCollector : Singleton2<LogCollector>
         Application.logMessageReceivedThreaded += HandleLog;
     }
 
-    public override void OnDestroy()
+    public override void Reset()
     {
-        base.OnDestroy();
+        base.Reset();
         // Unsubscribing before clearing means no new entry arrives after the clear.
         Application.logMessageReceivedThreaded -= HandleLog;
         lock (_threadedLogs)
@@ -33,7 +33,7 @@ public class LogCollector : Singleton2<LogCollector>
     {
         lock (_threadedLogs)
         {
-            _threadedLogs.Enqueue(new LogEntry(type, logString, stackTrace,0));
+            _threadedLogs.Enqueue(new LogEntry((LogLevel3)type, logString, stackTrace,0));
         }
     }
 

@@ -37,7 +37,7 @@ namespace RALVEREL
                 if ((item == null) || (item.data == null))
                     return;
                 
-                root.GetComponent<Lobby_Club_Game_List_Item>().SetInf(item.data.clubNo, item.data.data);
+                root.GetComponent<Lobby_Club_Game_List_Item>().SetDisp(item.data.clubNo, item.data.data);
             }
 
             public void RefreshClubEntry(ClubGameItem item)
@@ -53,7 +53,7 @@ namespace RALVEREL
                 if ((item == null) || (item.data == null))
                     return;
 
-                root.GetComponent<Lobby_Club_Game_List_Item>().SetInf(item.data.clubNo, item.data.data);
+                root.GetComponent<Lobby_Club_Game_List_Item>().SetDisp(item.data.clubNo, item.data.data);
             }
 
             public void ReapplyClubEntry(ClubGameItem item)
@@ -61,7 +61,7 @@ namespace RALVEREL
                 if ((item == null) || (item.data == null))
                     return;
                 
-                root.GetComponent<Lobby_Club_Game_List_Item>().SetInf(item.data.clubNo, item.data.data);
+                root.GetComponent<Lobby_Club_Game_List_Item>().SetDisp(item.data.clubNo, item.data.data);
             }
 
             public void UpdateClubEntry(ClubGameItem item)
@@ -93,7 +93,7 @@ namespace RALVEREL
                 if ((item == null) || (item.data == null))
                     return;
                 
-                root.GetComponent<Lobby_Club_Game_List_Item>().SetInf(item.data.clubNo, item.data.data);
+                root.GetComponent<Lobby_Club_Game_List_Item>().SetDisp(item.data.clubNo, item.data.data);
             }
 
             public void FillClubEntry(ClubGameItem item)
@@ -101,7 +101,7 @@ namespace RALVEREL
                 if ((item == null) || (item.data == null))
                     return;
 
-                root.GetComponent<Lobby_Club_Game_List_Item>().SetInf(item.data.clubNo, item.data.data);
+                root.GetComponent<Lobby_Club_Game_List_Item>().SetDisp(item.data.clubNo, item.data.data);
             }
 
             public void DisplayClubEntry(ClubGameItem item)
@@ -141,7 +141,7 @@ namespace RALVEREL
                 if ((item == null) || (item.data == null))
                     return;
                 
-                root.GetComponent<Lobby_Club_Game_List_Item>().SetInf(item.data.clubNo, item.data.data);
+                root.GetComponent<Lobby_Club_Game_List_Item>().SetDisp(item.data.clubNo, item.data.data);
             }
         }
 

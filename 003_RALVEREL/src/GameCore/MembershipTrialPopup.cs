@@ -37,10 +37,10 @@ namespace RALVEREL
 			{
 				switch (membership_trial_info.banner_ty)
 				{
-				case otljupnttin.url:
+				case LinkTargetType.url:
 					Singleton2<PopupManager3>.Instance.OpenUrlCallback(".pot", membership_trial_info.link_txt);
 					break;
-				case otljupnttin.shop:
+				case LinkTargetType.shop:
 					if (membership_trial_info.link_txt.Equals("msg_no_ranking_info"))
 					{
 						Singleton2<PopupManager3>.Instance.ShowInviteEarnPopup();
@@ -80,7 +80,7 @@ namespace RALVEREL
 			ProtocolMessages.P_Subscription_Trial_Event_Popup_INFO membership_trial_info = FSMonoSingleton<DataManager>.Instance._membership_trial_info;
 			// Popup-type banners take the button label from a key built from link_txt. For
 			// example, link_txt "abc" looks up "btn_popup_abc". Other types use a fixed label.
-			if (membership_trial_info.banner_ty == otljupnttin.popup)
+			if (membership_trial_info.banner_ty == LinkTargetType.popup)
 			{
 				_buttonText.text = Singleton2<LocalizationManager>.Instance.Translate("btn_popup_" + membership_trial_info.link_txt);
 			}
@@ -127,7 +127,7 @@ namespace RALVEREL
 			{
 				switch (membership_trial_info.banner_ty)
 				{
-				case otljupnttin.url:
+				case LinkTargetType.url:
 					Singleton2<PopupManager3>.Instance.OpenUrlCallback("#{0}", membership_trial_info.link_txt);
 					break;
 				case otljupnttin.ante:
@@ -151,10 +151,10 @@ namespace RALVEREL
 			{
 				switch (membership_trial_info.banner_ty)
 				{
-				case otljupnttin.url:
+				case LinkTargetType.url:
 					Singleton2<PopupManager3>.Instance.OpenUrlCallback("BMM", membership_trial_info.link_txt);
 					break;
-				case otljupnttin.popup:
+				case LinkTargetType.popup:
 					if (membership_trial_info.link_txt.Equals("wsoppevent"))
 					{
 						Singleton2<PopupManager3>.Instance.ShowInviteEarnPopup();
@@ -181,10 +181,10 @@ namespace RALVEREL
 			{
 				switch (membership_trial_info.banner_ty)
 				{
-				case otljupnttin.url:
+				case LinkTargetType.url:
 					Singleton2<PopupManager3>.Instance.OpenUrlCallback("player_nickname", membership_trial_info.link_txt);
 					break;
-				case otljupnttin.satellite:
+				case LinkTargetType.satellite:
 					if (membership_trial_info.link_txt.Equals("errorReason:{0} message{1}"))
 					{
 						Singleton2<PopupManager3>.Instance.ShowInviteEarnPopup();

@@ -139,7 +139,7 @@ namespace RALVEREL
 
 		public void ApplyVpipRunInfo(TemperatureLevel discardingType)
 		{
-			_vpip.SetRunIconValue(discardingType);
+			_vpip.UpdateUI_RunInfo(discardingType);
 		}
 
 		public void SetNickName(string nickName)

@@ -279,7 +279,7 @@ namespace RALVEREL
 					return;
 
 				var item = root.GetComponent<Lobby_Club_Game_List_Item>();
-				item.RefreshDisp(handler.model.data.clubNo, handler.model.data.data);
+				item.SetDisp(handler.model.data.clubNo, handler.model.data.data);
 				item.GetComponent<Button>().onClick.AddListener(handler.OnItemClicked);
 			}
 
@@ -305,7 +305,7 @@ namespace RALVEREL
 					return;
 
 				var item = root.GetComponent<Lobby_Club_Game_List_Item>();
-				item.RefreshDisp(handler.model.data.clubNo, handler.model.data.data);
+				item.SetDisp(handler.model.data.clubNo, handler.model.data.data);
 				item.GetComponent<Button>().onClick.AddListener(handler.OnItemClicked);
 			}
 

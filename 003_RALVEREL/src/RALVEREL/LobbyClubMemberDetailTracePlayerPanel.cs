@@ -37,10 +37,10 @@ namespace RALVEREL
         private void ApplyTraceData(ClubPackets3.P_Club_Member_Trace_Update_INFO traceInfo)
         {
             // Each entry carries this panel's club number alongside the server record.
-            var list = new List<LobbyClubMemberDetailTracePlayerScroll.nhvtkhkpijl>();
+            var list = new List<LobbyClubMemberDetailTracePlayerScroll.ClubGameEntry>();
             foreach (var data in traceInfo.data_list)
             {
-                list.Add(new LobbyClubMemberDetailTracePlayerScroll.nhvtkhkpijl()
+                list.Add(new LobbyClubMemberDetailTracePlayerScroll.ClubGameEntry()
                 { clubNo = this._clubNo, data = data, });
             }
 

@@ -41,7 +41,7 @@ namespace RALVEREL
         }
         public void ReloadQrCode()
         {
-            _qrCodeLoader.LoadQrCodeBilinearAlt(SendQrCodeEmail);
+            _qrCodeLoader.LoadQrCodePoint(SendQrCodeEmail);
         }
         public void SetQRCode(QrCodeData _qrCode)
         {
