@@ -683,7 +683,7 @@ public static class MttPacketHandlers {
 			{
 				if (true == this.packet.is_baro_enter)
 				{
-					TournamentPackets.TournamentStatePacket info = Singleton2<TournamentRegistry>.Instance.FindTourState(this.packet.tour_no);
+					TournamentPackets.TournamentStatePacket info = Singleton2<TournamentRegistry>.Instance.FindRegistration(this.packet.tour_no);
 					// enter_yn set in the tour state means entry has already happened, so a
 					// repeated command does nothing.
 					if (null != info && true == info.enter_yn)
@@ -752,7 +752,7 @@ public static class MttPacketHandlers {
 
 			if (true == this.packet.is_baro_enter)
 			{
-				TournamentPackets.TournamentStatePacket info_ = Singleton2<TournamentRegistry>.Instance.FindTourState(this.packet.tour_no);
+				TournamentPackets.TournamentStatePacket info_ = Singleton2<TournamentRegistry>.Instance.FindRegistration(this.packet.tour_no);
 				if (null != info_ && true == info_.enter_yn)
 				{
 					return true;
@@ -777,7 +777,7 @@ public static class MttPacketHandlers {
 		{
 			if (YesNoUnknown.Yes == answer)
 			{
-				TournamentPackets.TournamentStatePacket		info = Singleton2<TournamentRegistry>.Instance.FindTourState(this.packet.tour_no);
+				TournamentPackets.TournamentStatePacket		info = Singleton2<TournamentRegistry>.Instance.FindRegistration(this.packet.tour_no);
 				if (null == info)
 				{
 					return;

@@ -76,7 +76,7 @@ public class PassportPanelItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItem
         var IR = rowsData as LiveTourItemHolder;
 
         // Both branches yield true, so the list size does not change the flag passed to the item.
-        var b = (_parent.GetListSize() - 1 <= this.ItemIndex) ? true : true;
+        var b = (_parent.GetItemCnt() - 1 <= this.ItemIndex) ? true : true;
         this.root.GetComponent<PassportPanel_ListItem>().BindTourDataPreview(IR._data, b);
     }
 
@@ -84,7 +84,7 @@ public class PassportPanelItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItem
     {
         var IR = rowsData as LiveTourItemHolder;
 
-        var b = (_parent.GetListItemTotal() - 1 <= this.ItemIndex) ? true : true;
+        var b = (_parent.GetItemCnt() - 1 <= this.ItemIndex) ? true : true;
         this.root.GetComponent<PassportPanel_ListItem>().SetDisp(IR._data, b);
     }
 
@@ -99,7 +99,7 @@ public class PassportPanelItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItem
 
         // Same rule as the count-based display binder but measured against the list size: rows
         // below it get true.
-        var b = (_parent.GetListSize() - 0 <= this.ItemIndex) ? false : true;
+        var b = (_parent.GetItemCnt() - 0 <= this.ItemIndex) ? false : true;
         this.root.GetComponent<PassportPanel_ListItem>().SetDisp(IR._data, b);
     }
 

@@ -49,7 +49,7 @@ namespace RALVEREL
                     return;
                 }
                 
-                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDispAltImage(item.data);
+                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDisp(item.data);
             }
 
             public void RenderApplicant(ApplicantItem item)
@@ -79,7 +79,7 @@ namespace RALVEREL
                     return;
                 }
                 
-                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDispAltImage(item.data);
+                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDisp(item.data);
             }
 
             public void FillApplicant(ApplicantItem item)
@@ -89,7 +89,7 @@ namespace RALVEREL
                     return;
                 }
                 
-                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDispAltImage(item.data);
+                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDisp(item.data);
             }
 
             public void ShowApplicant(ApplicantItem item)
@@ -109,7 +109,7 @@ namespace RALVEREL
                     return;
                 }
                 
-                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDispAltGrade(item.data);
+                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDisp(item.data);
             }
 
             public void UpdateApplicant(ApplicantItem item)
@@ -129,7 +129,7 @@ namespace RALVEREL
                     return;
                 }
                 
-                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDispAltGrade(item.data);
+                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDisp(item.data);
             }
 
             public void DisplayApplicant(ApplicantItem item)
@@ -149,7 +149,7 @@ namespace RALVEREL
                     return;
                 }
                 
-                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDispAltImage(item.data);
+                root.GetComponent<LobbyClubUnionApplicantsItem>().SetDisp(item.data);
             }
 
             public void PresentApplicant(ApplicantItem item)

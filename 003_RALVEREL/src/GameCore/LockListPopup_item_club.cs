@@ -63,7 +63,7 @@ namespace RALVEREL
 
                     if(UnityExtensions.IsValid(_club_image))
                     {
-                        _club_image.SetClubImageWithLabel(clubNo, imgName);
+                        _club_image.SetClubImage(clubNo, imgName);
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace RALVEREL
                     {
                         // This variant loads the picture with its label. Some other variants load
                         // it without one.
-                        _club_image.SetClubImageWithLabel(clubNo, imgName);
+                        _club_image.SetClubImage(clubNo, imgName);
                     }
                 }
             }
@@ -431,7 +431,7 @@ namespace RALVEREL
 
                     if(UnityExtensions.IsValid(_club_image))
                     {
-                        _club_image.SetClubImageWithLabel(clubNo, imgName);
+                        _club_image.SetClubImage(clubNo, imgName);
                     }
                 }
             }
@@ -503,7 +503,7 @@ namespace RALVEREL
 
                     if(UnityExtensions.IsValid(_club_image))
                     {
-                        _club_image.SetClubImageWithLabel(clubNo, imgName);
+                        _club_image.SetClubImage(clubNo, imgName);
                     }
                 }
             }

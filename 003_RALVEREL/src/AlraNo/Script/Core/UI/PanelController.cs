@@ -68,7 +68,7 @@ namespace AlraNo.Script.Core.UI
         /// <summary>
         /// Call before Start, otherwise the bound init command misses the Start-time invocation.
         /// </summary>
-        public void SetBindingViewModel(IList<IUiPanel> panels, PanelViewModel viewModel)
+        public void SetBindingViewModel(IList<IUiPanel> panels, PanelNavigationViewModel viewModel)
         {
             var bindingSet = this.CreateBindingSet(viewModel);
             bindingSet.Bind().For(v => v.SelectPanelName).To(vm => vm.SelectPanelName2).OneWay();
