@@ -86,7 +86,7 @@ public class NicknameChangeViewModel : PanelViewModel
 
                 if (resp.IsSucceeded)
                 {
-                    if (ErrorPopups.TryHandleErrorCode(resp.Resp.result, resp.Resp.code, ""))
+                    if (ErrorPopups.TryHandleErrorCode(resp.Resp.result, resp.Resp.Code, ""))
                         NetworkHub.Sender.ChangeProfileNickname(RALVEREL.ObsProperty<string>.ImplicitToValue(this.NickName));
                 }
                 else

@@ -151,11 +151,11 @@ namespace RALVEREL
                             }
                             _statesText.text = Singleton2<LocalizationManager>.Instance.Translate("lable_multi_table_waitbb");
                         }
-                        else if(pGameController.TableState <= eGameState.CO_STATE_GAME_END || pGameController.TableState >= eGameState.CO_STATE_END)
+                        else if(pGameController.TableState <= TableState.CO_STATE_GAME_END || pGameController.TableState >= TableState.CO_STATE_END)
                         {
                             // Sends back cards only, with isBackOpen false, so no reveal starts.
                             // The call still records the stage number.
-                            if (eGameState.CO_STATE_NONE != pGameController.TableState)
+                            if (TableState.CO_STATE_NONE != pGameController.TableState)
                             {
                                 List<Card> cardList = new List<Card>();
                                 byte holdCardCnt = CardExtensions.GetHoleCardCount(pGameController.Game);
@@ -179,7 +179,7 @@ namespace RALVEREL
 						// From CO_STATE_ALLIN_DEAL through CO_STATE_END, the player's real cards
 						// are shown. A player who is not playing gets them drawn at once, without
 						// the delayed reveal.
-						if (eGameState.CO_STATE_ALLIN_DEAL <= pGameController.TableState && eGameState.CO_STATE_END >= pGameController.TableState)
+						if (TableState.CO_STATE_ALLIN_DEAL <= pGameController.TableState && TableState.CO_STATE_END >= pGameController.TableState)
 						{
 							MultiTableButton_Holdem_BackCardDirect(pGameController.StageNo, user.HoleCards, true, user.IsNotPlaying());
 						}
@@ -197,7 +197,7 @@ namespace RALVEREL
 
                         // The hand is dimmed to 0.4 when the player is not playing or the hand has
                         // reached CO_STATE_END.
-                        _handGroup.alpha = user.IsNotPlaying() || pGameController.TableState == eGameState.CO_STATE_END ? 0.4f : 1f;
+                        _handGroup.alpha = user.IsNotPlaying() || pGameController.TableState == TableState.CO_STATE_END ? 0.4f : 1f;
                     }
 				}
 			}
