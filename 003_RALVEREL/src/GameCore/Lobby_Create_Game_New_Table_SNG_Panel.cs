@@ -189,17 +189,17 @@ namespace RALVEREL
 
         public void OnClickPayoutStructureDetail()
         {
-            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.PayoutOpenType.creator, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.creator, _payout_type_set, true);
         }
 
         public void ShowPayoutGuideCreator()
         {
-            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.PayoutOpenType.creator_guide, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.creator_guide, _payout_type_set, true);
         }
 
         public void ShowPayoutGuideOption()
         {
-            Singleton2<PopupManager3>.Instance.ShowMembershipCasinoPopup(_payout_structure_guide_button, TournamentPayOutMTTPopup.PayoutOpenType.option, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowMembershipCasinoPopup(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.option, _payout_type_set, true);
         }
 
         public void OnClickAutoCreateTable(bool select)
