@@ -63,7 +63,7 @@ namespace RALVEREL
 
 			// Reset so the same-start guard in the request method cannot skip the first page.
 			_sendDataIdx = -1;
-			_viewUid = FSMonoSingleton<DataManager>.Instance.AllocSequentialKeyCycle();
+			_viewUid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
 			RequestPageExtended(0);
 		}
 

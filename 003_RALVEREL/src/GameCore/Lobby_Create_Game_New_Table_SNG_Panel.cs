@@ -189,12 +189,12 @@ namespace RALVEREL
 
         public void OnClickPayoutStructureDetail()
         {
-            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.creator, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutSNGPopup.ViewerRole.creator, _payout_type_set, true);
         }
 
         public void ShowPayoutGuideCreator()
         {
-            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutMTTPopup.TYPE.creator_guide, _payout_type_set, true);
+            Singleton2<PopupManager3>.Instance.ShowSngPayouts(_payout_structure_guide_button, TournamentPayOutSNGPopup.ViewerRole.creator_guide, _payout_type_set, true);
         }
 
         public void ShowPayoutGuideOption()

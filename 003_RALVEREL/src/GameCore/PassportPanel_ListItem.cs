@@ -70,7 +70,7 @@ namespace RALVEREL
 		{
 			// The palette is picked by the tour's SecondaryBrand, so _info must already be set;
 			// only the Bind and SetDisp methods call this, after they assign _info.
-			PassportPanelColors colors = ColorPalettes.CsvColor.PassportPanels.GetPanel(_info.SecondaryBrand);
+			PassportPanelColors colors = ColorPalettes.CsvColor.PassportPanels.GetOrCreate(_info.SecondaryBrand);
 
 			// Each GetValue argument is the fallback hex colour used when the palette has no entry
 			// for that brand and slot.
@@ -239,7 +239,7 @@ namespace RALVEREL
 		/// </summary>
 		private void ApplyPreviewColors()
 		{
-			PassportPanelColors colors = ColorPalettes.CsvColor.PassportPanels.GetPanel(_info.SecondaryBrand);
+			PassportPanelColors colors = ColorPalettes.CsvColor.PassportPanels.GetOrCreate(_info.SecondaryBrand);
 
 			_live_title_text.color = colors.TitleText.GetColor("");
 			_list_start_time_head_text.color = colors.StartDateTitleText.GetColor("Club/popup_instantiate_fullscreen_Club_Grant_ClaimBack");

@@ -332,8 +332,8 @@ namespace RALVEREL
         /// </summary>
         public void RefreshTourListView()
         {
-            _view_uid = FSMonoSingleton<DataManager>.Instance.AllocSequentialKeyCycle();
-            _list_scroll.SendUnitUpdate(true, true,false, false);
+            _view_uid = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
+            _list_scroll.SendUpdate(true, true,false, false);
         }
         
         /// <summary>
