@@ -79,7 +79,7 @@ namespace RALVEREL
 
         protected virtual void OnScrollSelectionChanged()
         {
-            if (_scroll.GetDataHelper() == null)
+            if (_scroll.Data == null)
             {
                 return;
             }

@@ -33,7 +33,7 @@ namespace RALVEREL
 
 		protected virtual void RefreshFromPageOne()
 		{
-			if (!(_scroll.GetDataHelper() == null))
+			if (!(_scroll.Data == null))
 			{
 				// Clearing the guard forces a new request even when page one was the last one
 				// asked for.
@@ -55,7 +55,7 @@ namespace RALVEREL
 				_sendDataIdx = startIndex;
 				// The first request (start 0) asks for CountPagesForPrefab rows; later ones ask
 				// for GetTotalPages * 6.
-				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetTotalPages() * 6) : _scroll.CountPagesForPrefab(), _handHistoryListKey);
+				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 6) : _scroll.GetPageCount(), _handHistoryListKey);
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace RALVEREL
 			if (_sendDataIdx != startIndex)
 			{
 				_sendDataIdx = startIndex;
-				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 1) : _scroll.CountPagesForPrefab(), _handHistoryListKey);
+				NetworkHub.Sender.GetClubAdminGameHistory(_clubNo, _gameType, startIndex, (_sendDataIdx != 0) ? (_scroll.GetPageCount() * 1) : _scroll.GetPageCount(), _handHistoryListKey);
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace RALVEREL
 
 		protected virtual void ReloadFirstPage()
 		{
-			if (!(_scroll.GetDataHelper() == null))
+			if (!(_scroll.Data == null))
 			{
 				_sendDataIdx = -1;
 				RequestPageExtended(0);

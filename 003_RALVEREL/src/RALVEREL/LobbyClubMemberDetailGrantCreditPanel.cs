@@ -183,7 +183,7 @@ namespace RALVEREL
             if (_sendDataIdx != sIdx)
             {
                 _sendDataIdx = sIdx;
-                NetworkHub.Sender.GrantClubAgentCredit(_clubNo, _agentNo, sIdx, _sendDataIdx == 0 ? _scroll.GetItemsPerPage() : _scroll.CalculatePageItemCount() * 3);
+                NetworkHub.Sender.GrantClubAgentCredit(_clubNo, _agentNo, sIdx, _sendDataIdx == 0 ? _scroll.GetPageCount() : _scroll.GetPageCount() * 3);
             }
         }
 

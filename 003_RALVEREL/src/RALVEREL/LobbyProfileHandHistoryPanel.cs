@@ -215,7 +215,7 @@ namespace RALVEREL
             _sendDataIdx = idx;
 
             // The first request is sized to the item prefab count and later ones to six pages.
-            NetworkHub.Sender.GetHndHstMain(_clubNo, _gameType, idx, _sendDataIdx == 0 ?_scroll.GetItemPrefabCount() : _scroll.GetPageCount() * 6,_handHistoryListKey);
+            NetworkHub.Sender.GetHndHstMain(_clubNo, _gameType, idx, _sendDataIdx == 0 ?_scroll.GetPageCount() : _scroll.GetPageCount() * 6,_handHistoryListKey);
         }
 
         void changeScrollLastIndex2(int lastIndex)
