@@ -116,7 +116,7 @@ namespace RALVEREL
         private async UniTask SetCustomImage(Texture2D texture)
         {
             byte[] bytes = Singleton2<OptionsManager>.Instance.Gallery.EncodeTexture(texture, true);
-            var resultVal = await Singleton2<MembershipService>.Instance.MakeAwsFileUrl(bytes);
+            var resultVal = await Singleton2<MembershipService>.Instance.UploadClubLogo(bytes);
             
             // A failed call returns silently; a nonzero server result shows an error popup
             // instead.

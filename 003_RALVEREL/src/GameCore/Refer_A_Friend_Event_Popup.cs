@@ -52,12 +52,12 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
 
         public void ApplyReferrerReward(ProtocolMessages.P_Refer_Friend_Event_Referrer_Reward_RES res)
         {
-            _scroll.ApplyReferrerReward(res);
+            _scroll.Draw_P_Refer_Friend_Event_Referrer_Reward_RES(res);
         }
 
         public void ShowReferrerReward(ProtocolMessages.P_Refer_Friend_Event_Referrer_Reward_RES res)
         {
-            _scroll.ShowReferrerReward(res);
+            _scroll.Draw_P_Refer_Friend_Event_Referrer_Reward_RES(res);
         }
 
         public void Draw_P_Refer_Friend_Event_Referrer_Reward_RES(ProtocolMessages.P_Refer_Friend_Event_Referrer_Reward_RES res)

@@ -56,7 +56,7 @@ namespace RALVEREL {
 
         public void OnClickViewClubInfo()
         {
-            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowChangePopup(_club_no, 0);
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyPopup(_club_no, 0);
             OnClickClose();
         }
 
@@ -70,7 +70,7 @@ namespace RALVEREL {
         /// OnClickShowClubLobby. Each pair exists as a separate entry point.
         /// </summary>
         public void OnClickNavigateToClub() {
-            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowChangePopup(_club_no, 0);
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyPopup(_club_no, 0);
             OnClickClose();
         }
 
