@@ -18,4 +18,6 @@ public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
         base.Initialize(entry);
         this._viewType = entry.ViewType;
     }
+
+    public override int ViewType => Data != null ? Data.ViewType : 0;
 }
