@@ -19,5 +19,4 @@ public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
         this._viewType = entry.ViewType;
     }
 
-    public override int ViewType => Data != null ? Data.ViewType : 0;
 }
