@@ -18,5 +18,4 @@ public class PanelScrollItem : ViewModelBase3<PanelViewEntry>
         base.Initialize(entry);
         this._viewType = entry.ViewType;
     }
-
 }
