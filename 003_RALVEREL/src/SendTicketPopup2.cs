@@ -63,7 +63,7 @@ public class SendTicketPopup2 : PanelViewModel
     /// Back from the confirm panel returns to the previous panel; from any other panel it closes
     /// the whole popup.
     /// </summary>
-    protected override void HandleNavigation()
+    protected override void CloseAndDispose()
     {
         if (SelectPanelName.Equals(SendTicketPanel.Confirm.ToString()))
         {

@@ -153,7 +153,7 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
                 // The wait popup stays up while the join request goes out, and this popup closes
                 // without waiting for the reply.
                 Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None);
-                NetworkHub.Sender.nlnwlihnrkq(
+                NetworkHub.Sender.EnterMttTour(
                     tourInfo.ClubNo,
                     tourInfo.TourNo,
                     Data.tableData.table_no,

@@ -52,7 +52,7 @@ public class TestUnit
     public void Reset()
     {
         Result = OperationResult2.None;
-        Status = TestState.Stopped;
+        Status = TestState.Ready;
         _timeoutTimer.RestartNow();
     }
 

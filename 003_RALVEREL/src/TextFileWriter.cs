@@ -77,7 +77,7 @@ public class TextFileWriter
                 return new ReadResult(FileResult.Done, string.Empty);
             }
 
-            var content = System.Threading.Tasks.Task.Run(() => File.ReadAllText(Path));
+            var content = await System.Threading.Tasks.Task.Run(() => File.ReadAllText(Path));
             return content == null ? new ReadResult(FileResult.Failed, string.Empty) : new ReadResult(FileResult.Done, content);
         }
         catch (Exception ex)

@@ -315,7 +315,7 @@ public class TournamentPayoutViewModel : ItemListViewModel<TourPrizeItemViewMode
         switch (PokerGameExtensions.GetTourKind(TourInfo.Currency))
         {
             case GameSessionKind.sng_game:
-                Singleton2<PopupManager3>.Instance.ShowSngPayouts(null, TournamentPayOutMTTPopup.TYPE.player, _payoutType, false);
+                Singleton2<PopupManager3>.Instance.ShowSngPayouts(null, TournamentPayOutSNGPopup.ViewerRole.player, _payoutType, false);
                 return;
 
             case GameSessionKind.mtt_game:

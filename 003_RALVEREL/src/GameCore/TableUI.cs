@@ -419,7 +419,7 @@ namespace RALVEREL
 				return;
 			}
 
-			float scale = LayoutManager.CurrentStyle.GetTableScale();
+			float scale = LayoutManager.CurrentStyle.GetScaleFactor();
 			_tableImage.gameObject.transform.localScale = new Vector3(scale, scale, 1);
 			// The background parent's width follows the scaled table width, for example scale 0.8
 			// on a 1000-wide table gives 800; height stays 0.

@@ -1,4 +1,3 @@
-using Loxodon.Framework.Utilities;
 
 namespace RALVEREL
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
-using Com.TheFallenGames.OSA.DataSource;
 using UnityEngine;
 using UnityEngine.UI;
 

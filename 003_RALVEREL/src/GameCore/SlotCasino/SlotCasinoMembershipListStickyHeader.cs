@@ -1,7 +1,6 @@
 using System;
 using Com.TheFallenGames.OSA.Core;
 using frame8.Logic.Misc.Other.Extensions;
-using frame8.Logic.Misc.Visual.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -20,7 +20,7 @@ namespace RALVEREL.SlotCasino
             base.BindRowFields(bindingSet);
             // Each kind binds the amount one time, so later changes in the view model do not
             // update the text; other kinds leave it unbound.
-            if (_panelType == CasinoChipPurchaseData.PanelKind.AmountPurchasedChipsComplete)
+            if (_panelType == CasinoChipPurchaseData.PanelKind.PurchaseCompleted)
             {
                 bindingSet.Bind(chipsAmount)
                     .For(v => v.text)

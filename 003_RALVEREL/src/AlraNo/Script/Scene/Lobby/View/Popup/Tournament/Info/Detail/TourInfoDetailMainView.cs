@@ -102,7 +102,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Detail
             return TimeHelpers.FormatCountdown(time, true, false);
         }
 
-        protected override void MakeBindings(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.ViewBase<TournamentDetailPanel>, TournamentDetailPanel> bindingSet)
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<RALVEREL.ViewBase<TournamentDetailPanel>, TournamentDetailPanel> bindingSet)
         {
             bindingSet.Bind(this).For(v => v.Status).To(vm => vm.Status).OneWay();
 
