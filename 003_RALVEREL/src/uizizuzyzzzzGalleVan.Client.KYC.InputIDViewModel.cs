@@ -40,7 +40,7 @@ public class KycUploadViewModel2 : AccountViewModel
 		// starts.
 		if (Items.Count >= 3)
 		{
-			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error3"));
+			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error3"), MessageBoxKind.Warning);
 			return;
 		}
 		ExtensionFilter[] extensions = new ExtensionFilter[2]
@@ -88,7 +88,7 @@ public class KycUploadViewModel2 : AccountViewModel
 			// any type through to here.
 			if (!IsSupportedExtension(path))
 			{
-				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error4"));
+				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error4"), MessageBoxKind.Warning);
 			}
 			else if (Items.Any((FilterItemViewModel x) => x.Model.Path.Value.Equals(path)))
 			{
@@ -131,7 +131,7 @@ public class KycUploadViewModel2 : AccountViewModel
 	{
 		if (Items.Count == 0)
 		{
-			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error1"));
+			Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error1"), MessageBoxKind.Warning);
 		}
 		else
 		{

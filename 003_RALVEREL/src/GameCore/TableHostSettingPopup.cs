@@ -198,9 +198,9 @@ namespace RALVEREL
             }
         }
 
-        protected override void SendSettingsOnClose()
+        public override void OnClickClose()
         {
-            base.SendSettingsOnClose();
+            base.OnClickClose();
             if (_pk == null)
                 return;
             

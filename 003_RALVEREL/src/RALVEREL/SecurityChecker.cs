@@ -23,7 +23,7 @@ namespace RALVEREL
 
                 if (Singleton2<AppLifecycle>.Instance.IsKillReady)
                 {
-                    Singleton2<AppLifecycle>.Instance.KillTheSession();
+                    Singleton2<AppLifecycle>.Instance.Kill();
                     yield break;
                 }
             }
