@@ -121,7 +121,7 @@ public class SignupViewModel : PanelHostBase<AvatarPageState>
         }
         // Server-side result codes are handled separately from transport failures; a false result
         // stops the flow.
-        if (!ErrorPopups.TryHandleErrorCode(updateResult.Resp.result, updateResult.Resp.code, "", null, ""))
+        if (!ErrorPopups.TryHandleErrorCode(updateResult.Resp.result, updateResult.Resp.Code, "", null, ""))
         {
             return;
         }

@@ -222,7 +222,7 @@ public class TwoFactorAuthViewModel : PanelViewModel
 
             if (result.Resp.result != 0)
             {
-                ErrorPopups.TryHandleErrorCode(result.Resp.result, result.Resp.code, _method.ToString(), null, "");
+                ErrorPopups.TryHandleErrorCode(result.Resp.result, result.Resp.Code, _method.ToString(), null, "");
                 return;
             }
         }

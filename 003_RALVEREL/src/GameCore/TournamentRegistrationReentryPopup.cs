@@ -53,9 +53,9 @@ namespace RALVEREL
         /// When the reply says buy-in is blocked by membership, confirm acts as the upgrade button.
         /// If no relay client is available, the popup just closes.
         /// </summary>
-        protected override void ConfirmReentry()
+        protected override void HandleConfirm()
         {
-            base.ConfirmReentry();
+            base.HandleConfirm();
 
             // 멤버십 업데이트 보여주기
             if (ButtonAvailability.disable_by_user_membership ==
@@ -88,7 +88,7 @@ namespace RALVEREL
                 // plain registration.
                 if (_registrationRes.do_autho_buyin_register)
                 {
-                    NetworkHub.Sender.Send_Req_MTT_Club_Buyin_Before(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), (int)_gcKey);
+                    NetworkHub.Sender.RegisterMttAuthoBuyin(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), (int)_gcKey);
                 }
                 else
                 {

@@ -168,7 +168,7 @@ namespace RALVEREL
 
             if (_registrationRes.do_autho_buyin_register)
             {
-                NetworkHub.Sender.RegisterMttAuthoBuyin(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.IsOpenMTTRoom(_clubNo), (int)_gcKey);
+                NetworkHub.Sender.RegisterMttAuthoBuyin(_clubNo, _tour_no, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), (int)_gcKey);
             }
             else
             {

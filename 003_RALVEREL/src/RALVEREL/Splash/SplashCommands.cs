@@ -108,7 +108,7 @@ namespace RALVEREL.Splash
             }
             if (self)
             {
-                system.ShowLauncher(system.ItemIdConverter.Convert(weaponId));
+                system.ReadyLaunch(system.ItemIdConverter.Convert(weaponId));
                 system.AimTargets(targets);
             }
             else
