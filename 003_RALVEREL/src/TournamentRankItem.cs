@@ -83,7 +83,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
         PlayerName.Value = NumberFormatting.AppendCountSuffix(data.nickname, data.entry_no);
         // Before the game runs, the rank shows "-" on day one or earlier, and the grouped ranking
         // on later days; once running, a ranking of 0 shows "-".
-        if (rank.state < GameState.Running) {
+        if (rank.state < TableSessionEvent.Playing) {
             Rank.Value = GeneralExtensions.GetDayNumber(rank.multiDayStep) <= 1 ? "-" : NumberFormatting.FormatGrouped(data.ranking);
         } else {
             Rank.Value = data.ranking == 0 ? "-" : NumberFormatting.FormatGrouped(data.ranking);
@@ -92,7 +92,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
         // Club tournaments show the bounty as a club chip label, others as the LDollar label; both
         // use the same formatter and show "-" when the bounty is zero or negative.
-        if (rank.bounty != BountyType.None) {
+        if (rank.bounty != CountryGroup.None2) {
             if (IsClub.Value) {
                 BountyLDollar.Active = false;
                 BountyClubChip.Active = true;
@@ -109,7 +109,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
             BountyPrize.Value = string.Empty;
         }
 
-        if (rank.state < GameState.Running) {
+        if (rank.state < TableSessionEvent.Playing) {
             Chips.Value = NumberFormatting.FormatChipsBbLine(true, rank.clubNo, rank.bb, data.stack, false);
         } else {
             // While the player is still in, the chips column shows the stack; once finished it
@@ -206,7 +206,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
         // Only the row whose nickname matches the local account gets the MeLine background;
         // matching is by nickname, not user number.
         BgColor.Value = isFollowerMe ? ColorPalettes.SOColor.GetThemePopupColor(TourInfo.Theme, UiThemeElement.MeLine) : Color.clear;
-        IsBounty.Value = rank.bounty != BountyType.None;
+        IsBounty.Value = rank.bounty != CountryGroup.None2;
     }
 
     /// <summary>
