@@ -91,7 +91,7 @@ namespace SuperScrollView
 
         float ViewportSize => IsVertList ? mViewPortTrans.rect.height : mViewPortTrans.rect.width;
 
-        public void InitListView(int itemTotalCount, Func<LoopListView2, int, LoopListViewItem2> onGetItemByIndex, LoopListViewInitParam initParam = null)
+        public void InitListView(int listCount, Func<LoopListView2, int, LoopListViewItem2> onGetItemByIndex, LoopListViewInitParam initParam = null)
         {
             if (initParam != null)
                 mInitParam = initParam;
@@ -116,7 +116,7 @@ namespace SuperScrollView
             }
             mOnGetItemByIndex = onGetItemByIndex;
             mListViewInited = true;
-            SetListItemCount(itemTotalCount, true);
+            SetListItemCount(listCount, true);
         }
 
         void ReadPrefabConfs()

@@ -22,7 +22,7 @@ namespace RALVEREL
 		private void Awake()
 		{
 			// Starts empty. Rows are built on demand through OnGetItemByIndex as the view scrolls.
-			_view.InitListView(itemTotalCount : 0, onGetItemByIndex :  OnGetItemByIndex);
+			_view.InitListView(listCount : 0, onGetItemByIndex :  OnGetItemByIndex);
 		}
 
 		LoopListViewItem2 OnGetItemByIndex(LoopListView2 loopListView2, int index)
