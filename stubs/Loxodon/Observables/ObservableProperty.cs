@@ -17,7 +17,7 @@ namespace Loxodon.Framework.Observables
             _value = value;
         }
 
-        protected void RaiseValueChanged()
+        public void RaiseValueChanged()
         {
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
