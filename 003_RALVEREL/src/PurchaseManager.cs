@@ -212,7 +212,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
             // A deferred proration is accepted only when the server reports an active subscription
             // and the product itself is a subscription.
-            if (ProductKind2.subscription != MembershipStatus.GetMembershipKind() || (UnityEngine.Purchasing.ProductType.Subscription != e.definition.type)) throw new System.Exception(string.Format("product check error Membership:{0} product:{1}", MembershipStatus.GetMembershipKind().ToString(), Newtonsoft.Json.JsonConvert.SerializeObject(e)));
+            if (ProductKind2.subscription != MembershipStatus.GetMembershipType() || (UnityEngine.Purchasing.ProductType.Subscription != e.definition.type)) throw new System.Exception(string.Format("product check error Membership:{0} product:{1}", MembershipStatus.GetMembershipType().ToString(), Newtonsoft.Json.JsonConvert.SerializeObject(e)));
 
             ushort w = this._model.GetSpareToken();
             this._model.Purchase.SubsAosDeferredProration.Add(new PurchaseRecord(w, e.definition.id));

@@ -89,7 +89,7 @@ public static class PurchaseResponseHandlers
 			{
 				casinoOffer.Purchase(packet.is_braintree_of_psp, packet.is_xsolla_of_sbsc, packet.is_unable_pruchase, packet.is_down_reserve, packet.can_no_more_up_down_for_pc);
 			}
-			else if (ProductKind2.gift == MembershipStatus.GetMembershipKind())
+			else if (ProductKind2.gift == MembershipStatus.GetMembershipType())
 			{
 				Singleton2<PopupManager3>.Instance.ShowMembershipCheck(packet.is_braintree_of_psp, packet.is_xsolla_of_sbsc, packet.is_unable_pruchase, packet.is_down_reserve, packet.can_no_more_up_down_for_pc);
 			}

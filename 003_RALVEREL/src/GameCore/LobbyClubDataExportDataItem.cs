@@ -58,7 +58,7 @@ namespace RALVEREL
         {
             // Forced, cost, visibility and label all depend on the same role and game id, so
             // recompute them together whenever either changes.
-            _forced = ReportTypeExtensions.IsForced(_type, fromBank, gameId);
+            _forced = ReportTypeExtensions.ShouldReloadData(_type, fromBank, gameId);
             _dia = ReportTypeExtensions.GetDisplayLimit(_type, fromBank, gameId);
             _visible = ReportTypeExtensions.IsSupported(_type, fromBank, gameId);
             _day = day;
@@ -79,7 +79,7 @@ namespace RALVEREL
 
         public void LoadData(MembershipRole fromBank, string gameId, int day)
         {
-            _forced = ReportTypeExtensions.IsForced(_type, fromBank, gameId);
+            _forced = ReportTypeExtensions.ShouldReloadData(_type, fromBank, gameId);
             _dia = ReportTypeExtensions.GetDisplayLimit(_type, fromBank, gameId);
             _visible = ReportTypeExtensions.IsSupported(_type, fromBank, gameId);
             _day = day;
@@ -100,7 +100,7 @@ namespace RALVEREL
         
         public void ReloadData(MembershipRole fromBank, string gameId, int day)
         {
-            _forced = ReportTypeExtensions.IsForced(_type, fromBank, gameId);
+            _forced = ReportTypeExtensions.ShouldReloadData(_type, fromBank, gameId);
             _dia = ReportTypeExtensions.GetDisplayLimit(_type, fromBank, gameId);
             _visible = ReportTypeExtensions.IsSupported(_type, fromBank, gameId);
             _day = day;

@@ -154,8 +154,8 @@ namespace RALVEREL
 
             // Sponsored-pro accounts cannot change their avatar and real-name accounts cannot
             // change their nickname; the click handlers repeat these checks.
-            _changeAvatarGo.SetActive(Singleton2<UserAccount>.Instance.GetGgpassAccountType() != UserAccount.GgpassAccountType.SPONSORED_PRO);
-            _changeNickNameGo.SetActive(Singleton2<UserAccount>.Instance.GetGgpassAccountType() != UserAccount.GgpassAccountType.REAL_NAME);
+            _changeAvatarGo.SetActive(Singleton2<UserAccount>.Instance.GetGgpassAccountType() != UserAccount.E_GGPASS_ACCOUNT_TYPE.SPONSORED_PRO);
+            _changeNickNameGo.SetActive(Singleton2<UserAccount>.Instance.GetGgpassAccountType() != UserAccount.E_GGPASS_ACCOUNT_TYPE.REAL_NAME);
             
             return true;
         }
@@ -431,7 +431,7 @@ namespace RALVEREL
 
         public void OnClickChangeAvatar()
         {
-            if (Singleton2<UserAccount>.Instance.GetGgpassAccountType() == UserAccount.GgpassAccountType.SPONSORED_PRO)
+            if (Singleton2<UserAccount>.Instance.GetGgpassAccountType() == UserAccount.E_GGPASS_ACCOUNT_TYPE.SPONSORED_PRO)
             {
                 return;
             }
@@ -449,7 +449,7 @@ namespace RALVEREL
 
         public void OnClickChangeNickname()
         {
-            if (Singleton2<UserAccount>.Instance.GetGgpassAccountType() == UserAccount.GgpassAccountType.REAL_NAME)
+            if (Singleton2<UserAccount>.Instance.GetGgpassAccountType() == UserAccount.E_GGPASS_ACCOUNT_TYPE.REAL_NAME)
             {
                 return;
             }
@@ -461,7 +461,7 @@ namespace RALVEREL
         /// </summary>
         public void RequestNickNameChange()
         {
-            if (Singleton2<UserAccount>.Instance.GetGgpassAccountType() == UserAccount.GgpassAccountType.REAL_NAME)
+            if (Singleton2<UserAccount>.Instance.GetGgpassAccountType() == UserAccount.E_GGPASS_ACCOUNT_TYPE.REAL_NAME)
             {
                 return;
             }

@@ -317,7 +317,7 @@ namespace RALVEREL
             UiTextHelpers.SetTextTruncated(_tour_title_text, title);
             // The name colour falls back to opaque black when name_color cannot be parsed; the
             // brand palette entry can still override it through GetColorByBrand.
-            _tour_title_text.color  = ColorPalettes.CsvColor.SateItems.GetOrCreate(_data.brand).TitleText.GetColorByBrand(NumberFormatting.ParseHexColor(_data.name_color, "#000000FF"));
+            _tour_title_text.color  = ColorPalettes.CsvColor.SateItems.GetOrCreate(_data.brand).TitleText.GetColor(NumberFormatting.ParseHexColor(_data.name_color, "#000000FF"));
 
             DispStartTime(_data.time_start);
 
@@ -481,11 +481,11 @@ namespace RALVEREL
             var eachColors = ColorPalettes.CsvColor.SateItems.GetOrCreate( _data.brand );
             var themeType  = GetStyles(_isNormalBrand);
 
-            _tour_eligible_title_text.color = eachColors.EligibleTitleText.GetColorByBrand(themeType.EligibleTitle);
+            _tour_eligible_title_text.color = eachColors.EligibleTitleText.GetColor(themeType.EligibleTitle);
             if( UnityExtensions.IsValid(_tour_eligible_text) )
             {
                 _tour_eligible_text.color =
-                    eachColors.EligibleContentText.GetColorByBrand(themeType.EligibleContent);
+                    eachColors.EligibleContentText.GetColor(themeType.EligibleContent);
                 // Venue events use brand-specific eligibility text when it exists and fall back to
                 // the buy-in text.
                 if( _data.venue_event_yn )
@@ -506,14 +506,14 @@ namespace RALVEREL
             }
 
             _tour_game_time_image.color =
-                eachColors.StartTimeImage.GetColorByBrand(themeType.StartTimeImage);
+                eachColors.StartTimeImage.GetColor(themeType.StartTimeImage);
             _tour_start_text.color =
-                eachColors.StarTimeText.GetColorByBrand(themeType.StartTimeText);
+                eachColors.StarTimeText.GetColor(themeType.StartTimeText);
 
             _tour_game_player_image.color =
-                eachColors.PlayerImage.GetColorByBrand(themeType.PlayerImage);
+                eachColors.PlayerImage.GetColor(themeType.PlayerImage);
             _tour_player_count_text.color =
-                eachColors.PlayerText.GetColorByBrand(themeType.PlayerText);
+                eachColors.PlayerText.GetColor(themeType.PlayerText);
 
             if( null != _final_tour_bg_image )
             {
@@ -758,17 +758,17 @@ namespace RALVEREL
             // StateStyle colour is passed to GetColorByBrand with it.
             var colors = ColorPalettes.CsvColor.SateItems.GetOrCreate(_data.brand).SelectByPhaseNamedReason(_data.state, _data.lr_state);
             _tour_state_bg_gradient.SetColor(
-                colors.Gradient1.GetColorByBrand(stateStyle.BgGradient1),
-                colors.Gradient2.GetColorByBrand(stateStyle.BgGradient2));
+                colors.Gradient1.GetColor(stateStyle.BgGradient1),
+                colors.Gradient2.GetColor(stateStyle.BgGradient2));
 
             // The first time text is optional in some layouts, while the second one is always
             // written.
             if (UnityExtensions.IsValid(_tour_state_time_text1))
             {
-                _tour_state_time_text1.color = colors.StateText.GetColorByBrand(stateStyle.TextColorState);
+                _tour_state_time_text1.color = colors.StateText.GetColor(stateStyle.TextColorState);
             }
 
-            _tour_state_time_text2.color = colors.TimeText.GetColorByBrand(stateStyle.TextColorTime);
+            _tour_state_time_text2.color = colors.TimeText.GetColor(stateStyle.TextColorTime);
         }
 
         /// <summary>
