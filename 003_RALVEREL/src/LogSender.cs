@@ -92,7 +92,7 @@ public class LogSender{
         if (restore == null || restore.Data.Count == 0){
             _sendDataCache.Reset();
             var read = await _textFile.ClearFileAsync();
-        }else if (await LogUploader.sendAsync(restore)){
+        }else if (await LogUploader.UploadAsync(restore)){
             _sendDataCache.Reset();
 
             if (Mode == TransferMode.FileTransfer){

@@ -74,7 +74,7 @@ namespace RALVEREL
 
             string gameString = PokerGameExtensions.IsTournamentKind(category) ? PokerGameExtensions.GetTourKindLabel(category) : PokerGameExtensions.GetVariantGameLabel(gameType);
 
-            string titleColor = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetThemeColor(gameType, category, true, true).COMMON_TEXT;
+            string titleColor = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfile(gameType, category, true, true).COMMON_TEXT;
 
             _itemDict[games].SetInfos(
                 new UISimpleKeyPad_Number.Info

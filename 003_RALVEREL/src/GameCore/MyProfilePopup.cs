@@ -74,8 +74,8 @@ namespace RALVEREL
             // statistics with no table or stage filter.
             _satelliteStage = (LevelStage)_vParam.GetInt("satellite_stage");
             var tableType = (TableTypeId)_vParam.GetInt("si_no");
-            _total_title_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTableColor(tableType, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(tableType));
-            _table_title_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTableColor(tableType, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(tableType));
+            _total_title_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(tableType, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(tableType));
+            _table_title_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(tableType, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(tableType));
 
             // Sending none for table type and stage asks for every statistic for the profile.
             NetworkHub.Sender.GetProfileSelf(_gcKey, TableTypeId.none, LevelStage.none);  //프로필 statistic 모두 보이도록

@@ -71,7 +71,7 @@ namespace RALVEREL {
             _siNo = game;
 
             // Falls back to opaque black when the palette color fails to parse.
-            _gameTypeText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTableColor(_siNo, true, true).COMMON_TEXT, "#000000FF");
+            _gameTypeText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(_siNo, true, true).COMMON_TEXT, "#000000FF");
             _gameTypeText.text = PokerGameExtensions.GetTableTypeLabel(_siNo, false);
             // Rebuilds the layout right away so the resized label is placed correctly this frame.
             LayoutRebuilder.ForceRebuildLayoutImmediate(_gameTypeText.rectTransform);

@@ -75,7 +75,7 @@ namespace RALVEREL
 			GameVariant2 variant = PokerGameExtensions.GetVariant(_siNo);
 			GameSessionKind tourKind = PokerGameExtensions.GetTourKind(_siNo);
 			_header.text = PokerGameExtensions.IsTournamentKind(tourKind) ? PokerGameExtensions.GetTourKindLabel(tourKind) : PokerGameExtensions.GetVariantGameLabel(variant);
-			var color = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetGameColorSet(variant, tourKind, true, true);
+			var color = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfile(variant, tourKind, true, true);
 			_header.color = NumberFormatting.ParseHexColor(color.COMMON_TEXT, "#000000FF");
 		}
 	}
