@@ -8,7 +8,7 @@ public class PlayerSeatState
     /// <summary>
     /// Each seat state resolves the service container at construction time.
     /// </summary>
-    public readonly SeatInfo Seat = new SeatInfo(ContextHelper.GetServiceContainer());
+    public readonly SeatInfo Seat = new SeatInfo(ContextHelper.GetServiceContainer(), -1);
 
     public long lastChips;
     public BlindType seat_type;

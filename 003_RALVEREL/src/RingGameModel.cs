@@ -5,7 +5,7 @@ using Loxodon.Framework.Services;
 /// <summary>
 /// Game summary with a coloured, bold game type label and a localized hand description.
 /// </summary>
-public class RingGameModel : BaseBetInfo
+public class RingGameModel : ClubCommandBase
 {
     /// <summary>
     /// Rich text for Unity UI: the table colour fills {0} and the game name {1}.
