@@ -32,7 +32,7 @@ namespace RALVEREL
         {
             _holder._dateText.text = TimeHelpers.ToIsoDateString(TimeHelpers.UnixToLocalDate(res.time, false));
             _holder._gameTitleText.text = PokerGameExtensions.GetLobbyFilterLabel(res.game_ty);
-            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetData(res.game_ty).COMMON_TEXT, "#000000FF");
+            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.SelectProfileByFamily(res.game_ty).COMMON_TEXT, "#000000FF");
             _holder._gameDataText.text = NumberFormatting.FormatGrouped(res.game_cnt);
             _holder._handDataText.text = NumberFormatting.FormatGrouped(res.hand_cnt);
             _holder._feeDataText.text = NumberFormatting.FormatClubChip(res.club_no, res.fee, ScalingMode.Auto);
@@ -98,7 +98,7 @@ namespace RALVEREL
             // The title uses the selected GameType field rather than the argument, so it shows the
             // tab the user last chose.
             _holder._gameTitleText.text = PokerGameExtensions.GetLobbyFilterLabel(GameType);
-            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetData(GameType).COMMON_TEXT, "#000000FF");
+            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.SelectProfileByFamily(GameType).COMMON_TEXT, "#000000FF");
 
             // Each game type shows different rows: tournaments hide insurance, sit and go hides
             // insurance, overlay and revenue, and cash games hide overlay.

@@ -351,7 +351,7 @@ namespace RALVEREL
 		{
 			if (null != _inputController)
 			{
-				_inputController.GetActionControls().ChangeSetting(false);
+				_inputController.GetActionControls().SetKeypadState(false);
 			}
 		}
 	}

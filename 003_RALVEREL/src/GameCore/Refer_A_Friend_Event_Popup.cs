@@ -34,7 +34,7 @@ public class Refer_A_Friend_Event_Popup : BasePopupMonoBehaviour
 
 
             // Opening the popup clears the stored mark flag.
-            PersistedSetting<bool>.Set("Popup_Refer_A_Friend_Mark", false);
+            new PersistentBoolOption("Popup_Refer_A_Friend_Mark", true).Value = false;
 
             // A value of another type throws InvalidCastException here. A null value passes the
             // cast and then fails inside SetDisp.

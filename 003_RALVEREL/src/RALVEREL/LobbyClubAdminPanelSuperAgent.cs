@@ -86,7 +86,7 @@ namespace RALVEREL
 
             _holder._gameTitleText.text = PokerGameExtensions.GetLobbyFilterLabel(data.game_ty);
             // Falls back to opaque black when the theme color string cannot be parsed.
-            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetThemeColor(data.game_ty).COMMON_TEXT, "#000000FF");
+            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.SelectProfileByFamily(data.game_ty).COMMON_TEXT, "#000000FF");
 
             _holder._gameDataText.text = NumberFormatting.FormatGrouped(data.game_cnt);
             _holder._handDataText.text = NumberFormatting.FormatGrouped(data.hand_cnt);
@@ -126,7 +126,7 @@ namespace RALVEREL
             // Title and color come from the selected filter, not from the argument, so they stay
             // correct even before a reply arrives.
             _holder._gameTitleText.text = PokerGameExtensions.GetLobbyFilterLabel(GameType);
-            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetThemeColor(GameType).COMMON_TEXT, "#000000FF");
+            _holder._gameTitleText.color = NumberFormatting.ParseHexColor(ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.SelectProfileByFamily(GameType).COMMON_TEXT, "#000000FF");
             // Tournaments show overlay and revenue but not insurance; sit-and-go shows none of the
             // three.
             switch (data)

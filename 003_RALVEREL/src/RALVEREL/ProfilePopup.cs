@@ -237,7 +237,7 @@ namespace RALVEREL
             // Narrowed to ushort before the enum cast, keeping only the low 16 bits.
             var level = (TableTypeId)(ushort)_vParam.GetInt("si_no");
 
-            _sub_title_text.text = $"<color={ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTableColor(level).COMMON_TEXT}>{PokerGameExtensions.GetTableGameName(level)}</color>";
+            _sub_title_text.text = $"<color={ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(level, true, false).COMMON_TEXT}>{PokerGameExtensions.GetTableGameName(level)}</color>";
 
             // SetIsOnWithoutNotify keeps the stored block state from firing the change handlers,
             // which would save it again and show a confirm message on open.

@@ -20,7 +20,7 @@ namespace RALVEREL
 			_panel.Init(eventType);
 			_panel.Enter();
 			// Opening the popup clears the stored refer-a-friend notice flag.
-			PersistedSetting<bool>.SetValue("Popup_Refer_A_Friend_Mark", false);
+			new PersistentBoolOption("Popup_Refer_A_Friend_Mark", true).Value = false;
 			return true;
 		}
 
