@@ -6,7 +6,7 @@ using Loxodon.Framework.Interactivity;
 /// </summary>
 public class PopupView : PanelHostBase<PopupView.PopupState>
 {
-    public MembershipStartVM DefaultVM;
+    public MembershipViewModel DefaultVM;
     
     /// <summary>
     /// Constructor
@@ -15,7 +15,7 @@ public class PopupView : PanelHostBase<PopupView.PopupState>
     /// <param name="popupVMName"></param>
     public PopupView(Loxodon.Framework.Services.IServiceContainer container, string popupVMName = null) : base(container, -1)
     {
-        DefaultVM = new MembershipStartVM(container, popupVMName);
+        DefaultVM = new MembershipViewModel(container, popupVMName);
     }
 
     /// <summary>
