@@ -135,9 +135,9 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         {
             if (false == Singleton2<LoginManager>.Instance.IsLogined) throw new System.Exception("login fail");
 
-            if (ProductRules.IsNullOrEmpty<ProductEntry>(_model.Catalog.Diamonds)) throw new System.Exception("return no diamond");
-            if (ProductRules.IsNullOrEmpty<ProductInfo>(_model.Catalog.Subscriptions)) throw new System.Exception("return no subscription");
-            if (ProductRules.IsNullOrEmpty<CasinoChipProduct>(_model.Catalog.CasinoChips)) throw new System.Exception("return no casino chips");
+            if (ProductRules.IsEmpty<ProductEntry>(_model.Catalog.Diamonds)) throw new System.Exception("return no diamond");
+            if (ProductRules.IsEmpty<ProductInfo>(_model.Catalog.Subscriptions)) throw new System.Exception("return no subscription");
+            if (ProductRules.IsEmpty<CasinoChipProduct>(_model.Catalog.CasinoChips)) throw new System.Exception("return no casino chips");
 
 
             foreach (ProductInfo subscription in this._model.Catalog.Subscriptions)

@@ -26,7 +26,7 @@ namespace RALVEREL
             }
 
             var cash_list = Singleton2<PurchaseManager>.Instance.GetDiamonds();
-            if (false == ProductRules.IsNullOrEmpty(cash_list))
+            if (false == ProductRules.IsEmpty(cash_list))
             {
                 // The diamond entries map one-to-one to _diaGoList by index; more entries than
                 // objects would overrun the array.
