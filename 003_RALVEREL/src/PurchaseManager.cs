@@ -118,7 +118,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
     public string GetSubscriptionId()
     {
-        return _model.Subscription.GetProductId();
+        return _model.Subscription.GetFirstProductId();
     }
 
     public void InitializeStore()
@@ -412,7 +412,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         {
             if (TryGetActiveSubscriptionInfo(p, out UnityEngine.Purchasing.SubscriptionInfo info))
             {
-                this._model.Subscription.Add(new SubscriptionReceiptValidator(p.transactionID, info));
+                this._model.Subscription.AddInfo(new SubscriptionReceiptValidator(p.transactionID, info));
             }
         }
     }
