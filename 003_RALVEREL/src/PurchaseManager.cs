@@ -696,7 +696,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             this.ShowMembershipMismatch("msg_membership_aos");
             throw new ClientException("server and store do not match  subscription id:" + membership.product_id);
         }
-        if (false == AppEnvironment.IsWindowsPlatform() && membership.IsPcProduct())
+        if (false == AppEnvironment.IsWindowsPlatform() && membership.IsSubscription())
         {
             this.ShowMembershipMismatch("msg_membership_pc");
             throw new ClientException("server and store do not match  subscription id:" + membership.product_id);

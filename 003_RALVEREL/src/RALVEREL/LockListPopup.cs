@@ -106,7 +106,7 @@ namespace RALVEREL
 
             Singleton2<TableManager>.Instance.RaiseHoldemLockLists(data);
 
-            int lobby_id = Singleton2<TableManager>.Instance.FindTableIndexByNo(ErrorReporter.GetGameType(), ErrorReporter.GetTableNo(), true);
+            int lobby_id = Singleton2<TableManager>.Instance.FindTableIndexByNo(ErrorReporter.GetTourNo(), ErrorReporter.GetTableNo(), true);
 
             if (lobby_id != -1)
             {
