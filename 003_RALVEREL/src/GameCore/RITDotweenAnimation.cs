@@ -805,7 +805,7 @@ namespace RALVEREL
                 var seatInfo = pseat.SeatInfo;
                 if (null != seatInfo)
                 {
-                    seatInfo.UserInfo.AddMoney(amount);
+                    seatInfo.UserInfo.AddChip(amount);
                 }
                 pseat.DisplayChips();
             }
