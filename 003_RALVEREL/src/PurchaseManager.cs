@@ -118,7 +118,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
     public string GetSubscriptionId()
     {
-        return _model.Subscription.GetProductId();
+        return _model.Subscription.GetFirstProductId();
     }
 
     public void InitializeStore()
@@ -135,9 +135,9 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         {
             if (false == Singleton2<LoginManager>.Instance.IsLogined) throw new System.Exception("login fail");
 
-            if (ProductRules.IsNullOrEmpty<ProductEntry>(_model.Catalog.Diamonds)) throw new System.Exception("return no diamond");
-            if (ProductRules.IsNullOrEmpty<ProductInfo>(_model.Catalog.Subscriptions)) throw new System.Exception("return no subscription");
-            if (ProductRules.IsNullOrEmpty<CasinoChipProduct>(_model.Catalog.CasinoChips)) throw new System.Exception("return no casino chips");
+            if (ProductRules.IsEmpty<ProductEntry>(_model.Catalog.Diamonds)) throw new System.Exception("return no diamond");
+            if (ProductRules.IsEmpty<ProductInfo>(_model.Catalog.Subscriptions)) throw new System.Exception("return no subscription");
+            if (ProductRules.IsEmpty<CasinoChipProduct>(_model.Catalog.CasinoChips)) throw new System.Exception("return no casino chips");
 
 
             foreach (ProductInfo subscription in this._model.Catalog.Subscriptions)
@@ -212,7 +212,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
             // A deferred proration is accepted only when the server reports an active subscription
             // and the product itself is a subscription.
-            if (ProductKind2.subscription != MembershipStatus.GetMembershipKind() || (UnityEngine.Purchasing.ProductType.Subscription != e.definition.type)) throw new System.Exception(string.Format("product check error Membership:{0} product:{1}", MembershipStatus.GetMembershipKind().ToString(), Newtonsoft.Json.JsonConvert.SerializeObject(e)));
+            if (ProductKind2.subscription != MembershipStatus.GetMembershipType() || (UnityEngine.Purchasing.ProductType.Subscription != e.definition.type)) throw new System.Exception(string.Format("product check error Membership:{0} product:{1}", MembershipStatus.GetMembershipType().ToString(), Newtonsoft.Json.JsonConvert.SerializeObject(e)));
 
             ushort w = this._model.GetSpareToken();
             this._model.Purchase.SubsAosDeferredProration.Add(new PurchaseRecord(w, e.definition.id));
@@ -412,7 +412,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         {
             if (TryGetActiveSubscriptionInfo(p, out UnityEngine.Purchasing.SubscriptionInfo info))
             {
-                this._model.Subscription.Add(new SubscriptionReceiptValidator(p.transactionID, info));
+                this._model.Subscription.AddInfo(new SubscriptionReceiptValidator(p.transactionID, info));
             }
         }
     }
@@ -696,7 +696,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             this.ShowMembershipMismatch("msg_membership_aos");
             throw new ClientException("server and store do not match  subscription id:" + membership.product_id);
         }
-        if (false == AppEnvironment.IsWindowsPlatform() && membership.IsPcProduct())
+        if (false == AppEnvironment.IsWindowsPlatform() && membership.IsSubscription())
         {
             this.ShowMembershipMismatch("msg_membership_pc");
             throw new ClientException("server and store do not match  subscription id:" + membership.product_id);
