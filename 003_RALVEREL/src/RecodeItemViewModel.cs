@@ -1,5 +1,4 @@
 using Loxodon.Framework.Binding;
-using Loxodon.Framework.Binding.Proxy;
 using Loxodon.Framework.Interactivity;
 
 using Loxodon.Framework.Observables;

@@ -3,7 +3,6 @@ using System.Linq;
 using Com.TheFallenGames.OSA.Core;
 using Com.TheFallenGames.OSA.CustomParams;
 using Com.TheFallenGames.OSA.DataHelpers;
-using Com.TheFallenGames.OSA.Demos;
 using Com.TheFallenGames.OSA.Util;
 using Loxodon.Framework.Contexts;
 using Loxodon.Log;

@@ -1,4 +1,3 @@
-using Loxodon.Framework.Execution;
 using DG.Tweening;
 using Loxodon.Log;
 using System.Collections.Generic;

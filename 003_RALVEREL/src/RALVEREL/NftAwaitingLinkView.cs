@@ -1,6 +1,5 @@
 using System;
 using Cysharp.Threading.Tasks;
-using Doozy.Runtime.UIManager.Components;
 using tortenia;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,7 +1,6 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using Loxodon.Framework.Execution;
 using Loxodon.Framework.Contexts;
 
 namespace RALVEREL.CyveRel.NickName.Change
