@@ -14,7 +14,7 @@ public class ChangePasswordViewModel : PasswordChangeViewModel
 
     protected override async UniTaskVoid ConfirmAsync()
     {
-        var result = await ApiClient.AccountApi.PasswordRuleApi.SendRulePassword(_userNo, _otpLoginSessionKey, true);
+        var result = await ApiClient.AccountApi.PasswordRuleApi.RequestPasswordRule(_userNo, _otpLoginSessionKey, true);
 
         if (!result.IsSucceeded)
         {

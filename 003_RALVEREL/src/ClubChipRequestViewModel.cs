@@ -86,7 +86,7 @@ public class ClubChipRequestViewModel : ClubViewModelBase<ChipRequestPagingModel
     /// </summary>
     public void SetAutoRejectMode(bool pIsAutoReject)
     {
-        if (RequestMarker.IsComeFromApprove())
+        if (RequestMarker.IsMarked())
         {
             setAutoRejectView(pIsAutoReject == true);
 

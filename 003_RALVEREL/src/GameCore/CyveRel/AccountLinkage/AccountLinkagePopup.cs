@@ -19,6 +19,6 @@ namespace RALVEREL.CyveRel.AccountLinkage
 			_panel.SetViewModel(viewModel);
 		}
 
-		public override PopupType2 PopupType => PopupType2.CyveRelAccountLinkage;
+		public override PopupType2 PopupType => PopupType2.GGPassAccountLinkage;
 	}
 }

@@ -98,7 +98,7 @@ namespace RALVEREL.CyveRel.ChooseAvatar
                 (-buttonWidthSum, _scrollRectType.content.GetComponent<RectTransform>().anchoredPosition.y);
         }
 
-        public override PopupType2 PopupType => PopupType2.CyveRelChooseAvatar;
+        public override PopupType2 PopupType => PopupType2.GGPassChooseAvatar;
 
         protected override void onChangeViewModel(AvatarSelectPopupViewModel viewModel)
         {

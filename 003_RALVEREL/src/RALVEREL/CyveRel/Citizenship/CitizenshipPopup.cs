@@ -21,7 +21,7 @@ namespace RALVEREL.CyveRel.Citizenship
         {
             get
             {
-                PopupType2 cyveRelCitizenship = PopupType2.CyveRelCitizenship;
+                PopupType2 cyveRelCitizenship = PopupType2.GGPassCitizenship;
                 return cyveRelCitizenship;
             }
         }

@@ -7,7 +7,7 @@ namespace RALVEREL.CyveRel.NickName.Change
     /// </summary>
     public class ChangeNickNamePopup : FullPopup<NicknameChangeViewModel>
     {
-        public override PopupType2 PopupType => PopupType2.CyveRelChangeNickName;
+        public override PopupType2 PopupType => PopupType2.GGPassChangeNickName;
         
         [SerializeField] private ChangeNickNamePanel _panel;
         
