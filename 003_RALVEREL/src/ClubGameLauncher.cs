@@ -339,7 +339,7 @@ public class ClubGameLauncher : WindowViewModel
         {
             // Tournament registration is attached only for Holdem tables that have a matching
             // tournament state; other tables get the login without it.
-            TournamentPackets.TournamentStatePacket state = Singleton2<TournamentRegistry>.Instance.FindTournamentState(holdem.Tournament.No, PlayerStatus.none);
+            TournamentPackets.TournamentStatePacket state = Singleton2<TournamentRegistry>.Instance.FindRegistration(holdem.Tournament.No, PlayerStatus.none);
             if (state is not null)
             {
                 login.tour_reg_info.club_no = state.club_no;

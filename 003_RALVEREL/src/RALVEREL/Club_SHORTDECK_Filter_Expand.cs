@@ -40,7 +40,7 @@ namespace RALVEREL
         /// </summary>
         public void OnClickResetButton()
         {
-            Singleton2<ClubLobbyManager>.Instance.shnuojhtljv(_club_nlh_filter.Club_No);
+            Singleton2<ClubLobbyManager>.Instance.SnGFilterSelectListClear(_club_nlh_filter.Club_No);
             _club_nlh_filter.ResetToggle();//초기화부터.
             ScrollDisplay();
             SendFilterGameListUpdate();
