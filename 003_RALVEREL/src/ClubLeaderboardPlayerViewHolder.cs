@@ -14,7 +14,7 @@ public class ClubLeaderboardPlayerViewHolder : BaseItemViewsHolder
         return newItem == typeof(ClubRankData);
     }
 
-    public void BindDetailView(ItemModelBase newItem)
+    public void BindDetailView(TypeCacheBase2 newItem)
     {
         ClubRankData model = newItem as ClubRankData;
         // Expects root to carry the detail item component and _parent to be set before binding.
