@@ -86,7 +86,7 @@ public class AvatarSelectPage : ItemListViewModel<AvatarItemViewModel>
 
         var profileInfo = await Singleton2<MembershipService>.Instance.GetAvatarList(_userNo, _otp_login_session_key, _pre_vdb_user_key);
 
-        if (profileInfo == null || profileInfo.result != 0 || !string.IsNullOrEmpty(profileInfo.code))
+        if (profileInfo == null || profileInfo.result != 0 || !string.IsNullOrEmpty(profileInfo.Code))
         {
             ClosePopupRequest.Raise();
             return;
@@ -164,7 +164,7 @@ public class AvatarSelectPage : ItemListViewModel<AvatarItemViewModel>
             return;
         }
 
-        if (ErrorPopups.TryHandleErrorCode((int)resp.Resp.result, resp.Resp.code, "", null, "") == false)
+        if (ErrorPopups.TryHandleErrorCode((int)resp.Resp.result, resp.Resp.Code, "", null, "") == false)
         {
             return;
         }
