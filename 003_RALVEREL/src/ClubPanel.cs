@@ -1,6 +1,6 @@
 using Loxodon.Framework.Commands;
 
-public class ClubPanel : KeyPadArea
+public class ClubPanel : ClubCommandBase
 {
     public SimpleCommand<StringLongPair> KeyPadCompleteCommand;
     public readonly ClubActionButton BBJBanner;
