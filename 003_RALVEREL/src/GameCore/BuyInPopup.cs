@@ -342,7 +342,7 @@ namespace RALVEREL
         }
         private void SetGameTypeByColor(TableTypeId type)
         {
-            GameProfile clubSea = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetSea(type, true, true);
+            GameProfile clubSea = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(type, true, true);
             _textGameType.color = NumberFormatting.ParseHexColor(clubSea.BUYIN_TEXT, "#000000FF");
             _textGameType.text = PokerGameExtensions.GetTableTypeLabel(type, false);
             _imageGameTypeLine.OutlineColor = NumberFormatting.ParseHexColor(clubSea.BUYIN_LINE_TEXT, "#000000FF");
