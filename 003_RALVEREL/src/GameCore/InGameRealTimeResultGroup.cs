@@ -25,7 +25,7 @@ namespace RALVEREL
 
         void OnClickHandHistory()
         {
-            Singleton2<PopupManager3>.Instance.OpenTableDetail(_gcKey, LobbyTab2.Recent, _stageNo, false);
+            Singleton2<PopupManager3>.Instance.OpenTableDetail(_gcKey, LobbyTab2.ingame, _stageNo, false);
         }
 
         /// <summary>

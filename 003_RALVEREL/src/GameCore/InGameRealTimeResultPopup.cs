@@ -296,7 +296,7 @@ namespace RALVEREL
             _table_name_text.text = _showData.TableName;
             _blinds_text.text = _showData.Blinds;
             _restriction_text.text = _showData.Restriction;
-            _game_type_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetTitleColor(_showData.SiNo, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(_showData.SiNo));
+            _game_type_text.text = string.Format("<color={0}>{1}</color>", ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(_showData.SiNo, true, false).COMMON_TEXT, PokerGameExtensions.GetTableGameName(_showData.SiNo));
 
             // Runs after _showData is assigned, because SetDurationTime reads it once the short
             // open delay has passed.

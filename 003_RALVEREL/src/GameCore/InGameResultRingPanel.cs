@@ -79,7 +79,7 @@ namespace RALVEREL
             if (-1 == _gcKey)
             {
                 _nameText.text = string.Format("<color={0}>{1}</color> - {2}",
-                                                  ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetItem(siNo, true, false).COMMON_TEXT,
+                                                  ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(siNo, true, false).COMMON_TEXT,
                                                   PokerGameExtensions.GetHandHistoryFilterLabel(siNo),
                                                   title);
                 _blindsText.text = NumberFormatting.FormatBlindAnte(false, _clubNo, sb, bb, ante, siNo);
@@ -90,7 +90,7 @@ namespace RALVEREL
                 // the next line.
                 var m = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
                 _nameText.text = string.Format("<color={0}>{1}</color> - {2}",
-                                                  ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetItem(siNo, true, false).COMMON_TEXT,
+                                                  ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(siNo, true, false).COMMON_TEXT,
                                                   PokerGameExtensions.GetTableGameName(m.SiNo),
                                                   m.TableName);
                 _blindsText.text = NumberFormatting.FormatBlindAnte(false, _clubNo, m.SB, m.BB, m.Ante, m.SiNo);

@@ -422,7 +422,7 @@ namespace RALVEREL
             // no panel is chosen here.
             if (!PokerGameExtensions.IsCashTable(_si_no))
             {
-                NetworkHub.Sender.Req_DefaultTemplate(_si_no);
+                NetworkHub.Sender.GetBlindsLatest(_si_no);
             }
             else
             {

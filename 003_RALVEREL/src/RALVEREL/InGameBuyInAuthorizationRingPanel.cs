@@ -53,7 +53,7 @@ namespace RALVEREL
                     nickname = userData.user.nickname,
                     country_code = userData.user.country_code,
                     avatar = userData.user.avatar,
-                    membership = userData.user.user_membership
+                    membership = (MembershipTier)userData.user.user_membership
                 };
                 // Every row forwards its approve or reject click straight to the server. Rows are
                 // only removed once a reply arrives.

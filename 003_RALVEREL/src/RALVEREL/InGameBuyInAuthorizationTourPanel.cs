@@ -32,7 +32,7 @@ namespace RALVEREL
 
         protected override void SendBuyInDecision(bool isApprove, long userNo)
         {
-            NetworkHub.Sender.ApproveClubAuthoBuyin(_tourNo, _clubNo, Singleton2<ClubLobbyManager>.Instance.GetClubNickname(_clubNo), userNo, isApprove);
+            NetworkHub.Sender.ApproveClubAuthoBuyin(_tourNo, _clubNo, Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubNo), userNo, isApprove);
         }
 
         protected override void ApplyBuyInList(int startIndex)
@@ -64,7 +64,7 @@ namespace RALVEREL
                     nickname = data.nickname,
                     country_code = data.country_code,
                     avatar = new PokerPackets.P_AVATAR { Type = data.avatar_ty, url = data.avatar_url, Id = data.avatar_id },
-                    membership = data.user_membership
+                    membership = (MembershipTier)data.user_membership
                 };
                 ite.onClickApprove.AddListener(SendBuyInDecision);
                 datas.Add(ite);

@@ -63,9 +63,8 @@ namespace RALVEREL.UI
             
         }
 
-        protected override void ReleaseAddressable()
+        protected virtual void ReleaseAddressable()
         {
-            base.ReleaseAddressable();
             if (IsRelease)
             {
                 if (_operationHandle.IsValid())
