@@ -1,5 +1,4 @@
 using RALVEREL;
-using Loxodon.Framework.Prefs;
 using Loxodon.Log;
 using UnityEngine;
 using Debug = UnityEngine.Debug;

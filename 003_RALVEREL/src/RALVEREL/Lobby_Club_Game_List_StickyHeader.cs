@@ -6,8 +6,6 @@ using System;
 using Com.TheFallenGames.OSA.Core;
 
 using frame8.Logic.Misc.Other.Extensions;
-using frame8.Logic.Misc.Visual.UI;
-using frame8.Logic.Misc.Visual.UI.MyScrollView;
 
 namespace RALVEREL
 {
