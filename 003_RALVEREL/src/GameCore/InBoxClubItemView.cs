@@ -78,7 +78,7 @@ namespace RALVEREL
                     {
                         // System messages use a fixed inbox icon instead of a sender's profile
                         // picture.
-                        _avatarUi.SetProfileImage(new ProfileImage("ggi_alrano_inbox_icon", TicketTier.Normal));
+                        _avatarUi.SetProfileImage(new ProfileImage("ggi_alrano_inbox_icon", TicketTier.none));
                     }
                 }
                 else if (MessageSender.send_union == club.sender_ty)

@@ -33,7 +33,7 @@ namespace RALVEREL
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {
-                            clubItem.RefreshItemData(clubLobbyData.club_no);                        
+                            clubItem.SetItemData(clubLobbyData.club_no);                        
                         }
                     }
                 }
@@ -97,7 +97,7 @@ namespace RALVEREL
         
         private void UpdateSelect()
         {
-            var clubItemData = Singleton2<ClubLobbyManager>.Instance.FindClubLobbyData(_scroll.CurrentPanel);
+            var clubItemData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_scroll.CurrentPanel);
             if (clubItemData == null || _selectedClubNo == clubItemData.club_no)
             {
                 return;
@@ -177,7 +177,7 @@ namespace RALVEREL
         {
             // Highlighting is done before UpdateSelect, so the bar reflects the page even when the
             // club has not changed.
-            _brand_navi.SelectItemHighlighted(_scroll.GetCurrentPanelIndex());
+            _brand_navi.SetPosition(_scroll.GetCurrentPanelIndex());
             UpdateSelect();
         }
     }

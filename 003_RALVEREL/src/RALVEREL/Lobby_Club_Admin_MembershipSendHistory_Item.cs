@@ -113,7 +113,7 @@ namespace RALVEREL
             // The time is shown with the offset for sctid plus an offset label. This path passes
             // false where the send paths pass true.
             _send_membership_date_text.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(_send_data.time, sctid, false)), sctid);
-            if (MembershipTier.None2 == _send_data.user_membership)
+            if (TicketTier.none == _send_data.user_membership)
             {
                 _send_membership_days_text.text = string.Format(Singleton2<LocalizationManager>.Instance.GetLocalizedText("info_disband_union1"), _send_data.day);
                 _membershipImg.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrLogMissing("", "lcs_mtt_P_Ended_Tour_Load_REQ");
@@ -181,7 +181,7 @@ namespace RALVEREL
         private void Set_Send_Data2(short sctid)
         {
             _send_membership_date_text.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(_send_data.time, sctid, true)), sctid);
-            if (MembershipTier.Basic == _send_data.user_membership)
+            if (MembershipTier.Basic == (MembershipTier)_send_data.user_membership)
             {
                 _send_membership_days_text.text = string.Format(Singleton2<LocalizationManager>.Instance.GetLocalizedText("/"), _send_data.day);
                 _membershipImg.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrLogMissing("msg_time_zone_change_completed", "System.Collections.IList");
@@ -200,7 +200,7 @@ namespace RALVEREL
         private void Set_Send_Data3(short sctid)
         {
             _send_membership_date_text.text = TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(_send_data.time, sctid, true)), sctid);
-            if (MembershipTier.Platinum == _send_data.user_membership)
+            if (MembershipTier.Platinum == (MembershipTier)_send_data.user_membership)
             {
                 _send_membership_days_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_color_membership"), _send_data.day);
                 _membershipImg.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", "ggi_icn_memberchip_s");
