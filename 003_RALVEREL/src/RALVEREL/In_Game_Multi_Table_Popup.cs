@@ -243,7 +243,7 @@ namespace RALVEREL
         {
             if (pData == null) return;
 
-            _club_game_panel.ApplyGameListStartFilter(pData);
+            _club_game_panel.Draw_P_Club_Game_List_Start_RES(pData);
         }
 
         public void Draw_P_Club_Game_List_Update_INFO(P_Club_Game_List_Update_INFO pData)
@@ -271,14 +271,14 @@ namespace RALVEREL
         {
             if (pData == null) return;
 
-            _club_game_panel.ForwardWaitListAdd(pData);
+            _club_game_panel.Draw_P_Club_RG_Detail_Wait_List_Add_RES(pData);
         }
 
         public void ForwardClubWaitListRemove(P_Club_RG_Detail_Wait_List_Add_RES pData)
         {
             if (pData == null) return;
 
-            _club_game_panel.RedrawWaitListAdd(pData);
+            _club_game_panel.Draw_P_Club_RG_Detail_Wait_List_Add_RES(pData);
         }
 
         public void Draw_P_MTT_Lists_Start_RES(P_MTT_Lists_Start_RES pData)
