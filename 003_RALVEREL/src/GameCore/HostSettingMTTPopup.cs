@@ -105,8 +105,8 @@ namespace RALVEREL
 
             // Detail-change pushes are not applied directly: they go through the reservation,
             // which applies them from FixedUpdate instead of overwriting the toggle here.
-            _reservationAutho.ActionData(IN_SC_CONN_Tour_Detail_Change_RES_INFO.detailChange.authorized);
-            _reservationPin.ActionData(IN_SC_CONN_Tour_Detail_Change_RES_INFO.detailChange.pin_of_top);
+            _reservationAutho.SetReservedValueWithoutSideEffect(IN_SC_CONN_Tour_Detail_Change_RES_INFO.detailChange.authorized);
+            _reservationPin.SetReservedValueWithoutSideEffect(IN_SC_CONN_Tour_Detail_Change_RES_INFO.detailChange.pin_of_top);
         }
 
         private void OnClickStart()
@@ -155,8 +155,8 @@ namespace RALVEREL
 
         private void ViewClubOption(ClubPackets2.P_Club_Option_Change_INFO IN_SC_CONN_Tour_Detail_Change_RES_INFO)
         {
-            _reservationAutho.ActionData(IN_SC_CONN_Tour_Detail_Change_RES_INFO.authorized_buyin);
-            _reservationPin.ActionData(IN_SC_CONN_Tour_Detail_Change_RES_INFO.pin_of_top);
+            _reservationAutho.SetReservedValueWithoutSideEffect(IN_SC_CONN_Tour_Detail_Change_RES_INFO.authorized_buyin);
+            _reservationPin.SetReservedValueWithoutSideEffect(IN_SC_CONN_Tour_Detail_Change_RES_INFO.pin_of_top);
         }
 
         bool Equalspin2(bool isPinToTheTop)

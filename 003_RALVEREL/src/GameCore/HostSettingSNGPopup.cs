@@ -220,8 +220,8 @@ namespace RALVEREL
         /// </summary>
         private void Net_Event_NoteChange(ClubPackets2.P_Club_Option_Change_INFO resInfo)
         {
-            _reservationAutho.Reserve(resInfo.authorized_buyin);
-            _reservationAutoCreate.Reserve(resInfo.sng_auto_create_yn);
+            _reservationAutho.SetReservedValueWithoutSideEffect(resInfo.authorized_buyin);
+            _reservationAutoCreate.SetReservedValueWithoutSideEffect(resInfo.sng_auto_create_yn);
         }
         #endregion
 
@@ -298,8 +298,8 @@ namespace RALVEREL
                 return;
             }
 
-            _reservationAutho.Reserve(resInfo.detailChange.authorized);
-            _reservationAutoCreate.Reserve(resInfo.detailChange.clubSng_autoCreate_yn);
+            _reservationAutho.SetReservedValueWithoutSideEffect(resInfo.detailChange.authorized);
+            _reservationAutoCreate.SetReservedValueWithoutSideEffect(resInfo.detailChange.clubSng_autoCreate_yn);
         }
 
         /// <summary>
