@@ -39,7 +39,7 @@ namespace RALVEREL
             var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
             if (null != miniBoardHistoryObj)
             {
-                miniBoardHistoryObj.SetMembershipRewardStatus(userId, sendCheck);
+                miniBoardHistoryObj.ShowInfo(userId, sendCheck);
             }
             SyncParentHeight(target);
         }
@@ -54,7 +54,7 @@ namespace RALVEREL
             var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
             if (null != miniBoardHistoryObj)
             {
-                miniBoardHistoryObj.SetCallActionStatus(userId, sendCheck);
+                miniBoardHistoryObj.ShowInfo(userId, sendCheck);
             }
             SyncParentHeight(target);
         }
@@ -72,7 +72,7 @@ namespace RALVEREL
             var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
             if (null != miniBoardHistoryObj)
             {
-                miniBoardHistoryObj.SetD2Status(userId, sendCheck);
+                miniBoardHistoryObj.ShowInfo(userId, sendCheck);
             }
             SyncParentHeight(target);
         }
@@ -107,7 +107,7 @@ namespace RALVEREL
             var miniBoardHistoryObj = target.GetComponent<InGame_Hand_History_disconnect_item>();
             if (null != miniBoardHistoryObj)
             {
-                miniBoardHistoryObj.SetD2Status(userId, sendCheck);
+                miniBoardHistoryObj.ShowInfo(userId, sendCheck);
             }
             SyncParentHeight(target);
         }
