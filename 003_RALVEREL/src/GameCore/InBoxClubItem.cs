@@ -38,7 +38,7 @@ namespace RALVEREL
 
 			var data = item.data;
 
-			if (MessageSender.Club2 == data.sender_ty) // CLUB
+			if (MessageSender.club == data.sender_ty) // CLUB
 			{
 				_club_obj.SetActive(true);
 				_avata_obj.SetActive(false);
@@ -53,7 +53,7 @@ namespace RALVEREL
 				_avata_obj.SetActive(true);
 				_unionLogo.SetActive(false);
 				if (_avatarUi.IsValid())
-					_avatarUi.SetProfileImage(new ProfileImage("ggi_alrano_inbox_icon", MembershipTier.None));
+					_avatarUi.SetProfileImage(new ProfileImage("ggi_alrano_inbox_icon", TicketTier.none));
 				_from_text.text = "AlraNo";
 			}
 			else if (MessageSender.send_union == data.sender_ty) // 명예의전당(연합우승) = GG로고
