@@ -546,7 +546,7 @@ namespace RALVEREL
             SetObjectActive(this._bombPot.OnObj, isOn);
 
             this._bombPot.IsOn = isOn;
-            this._bombPot.ResetSliders();
+            this._bombPot.ResetToDefaults();
         }
 
         protected override void ApplyTimeBankAfterAddSecs(int seconds)
@@ -1153,7 +1153,7 @@ namespace RALVEREL
             // are reset.
             this.OnToggleClickBombPot(false);
             this.OnToggleClickCallTime(false);
-            this._bombPot.ResetSliders();
+            this._bombPot.ResetToDefaults();
             this._callTime.ResetProfitSliderZero();
             // Six Plus has no bomb pot or double board, so both of their rows are hidden even
             // after the toggle handlers have shown one of them.
@@ -1217,7 +1217,7 @@ namespace RALVEREL
 
         public void OnSlideBombPotAnte()
         {
-            this._bombPot.OnAnteSliderChanged();
+            this._bombPot.RefreshAnte();
         }
 
         /// <summary>
@@ -1682,12 +1682,12 @@ namespace RALVEREL
 
         public void OnSlideBombPotCycle()
         {
-            this._bombPot.OnCycleSliderChanged();
+            this._bombPot.RefreshCycle();
         }
 
         public void OnClickBombPotCycleToggle(int selectIndex)
         {
-            _bombPot.SelectCycleToggle(selectIndex);
+            _bombPot.SetCycleMode(selectIndex);
         }
 
         public override void UpdateViewFullDisplay()
