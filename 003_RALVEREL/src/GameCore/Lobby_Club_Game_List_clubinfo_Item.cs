@@ -83,7 +83,7 @@ namespace RALVEREL
 
 			// The role comes from the session for this club, not from user_data.role, so the two
 			// can disagree.
-			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -332,7 +332,7 @@ namespace RALVEREL
 			// With index 0 of 3 clubs, previous is off and next is on. At index 2, next is off
 			// because 3 < 3 is false.
 			_club_navigation_btns[0].interactable = (0 < Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex);
-			_club_navigation_btns[1].interactable = (Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubLobbyManager>.Instance.GetIndexMaxCount();
+			_club_navigation_btns[1].interactable = (Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount();
 		}
 
 		// 데이터 세팅
@@ -387,7 +387,7 @@ namespace RALVEREL
                     this._club_message_view_text.text = _clubInfoModel.club_data.club_notice;
                 }
             }
-            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -450,7 +450,7 @@ namespace RALVEREL
 				bool is_union_btn = false;
 				// The union button shows only for a manager or master whose club has a nonzero
 				// union number.
-				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.club_data.club_no)))
 				{
 					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
 				}
@@ -513,7 +513,7 @@ namespace RALVEREL
             if (this._union_button_obj != null)
 			{
 				bool is_union_btn = false;
-				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)))
 				{
 					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) != 0;
 				}
@@ -534,7 +534,7 @@ namespace RALVEREL
 
 			Debug.Log("PUT");
 
-			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.GetClubInfo().club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(true);
 			}
@@ -633,7 +633,7 @@ namespace RALVEREL
 
 			if (this._clubImg != null)
 			{
-				this._clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
+				this._clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_club_no));
 			}
 
 

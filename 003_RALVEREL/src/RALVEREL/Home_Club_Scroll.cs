@@ -97,7 +97,7 @@ namespace RALVEREL
         
         private void UpdateSelect()
         {
-            var clubItemData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_scroll.CurrentPanel);
+            var clubItemData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(_scroll.CurrentPanel);
             if (clubItemData == null || _selectedClubNo == clubItemData.club_no)
             {
                 return;
