@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
 					}
 				}
 			}
@@ -305,7 +305,7 @@ namespace RALVEREL
 			_club_no = club_no;
 
 
-			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubLobbyManager>.Instance.GetClubNavigationPrevClubData(club_no);
+			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club_no);
 			if(prev_data != null)
 				Set_P_Club_Lobby_View_Update_INFO(prev_data);
 			// _clubInfoModel here is still whatever SetDisp last stored.
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
 					}
                 }
             }
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ScalingMode.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ScalingMode.Auto);
 					}
 				}
 			}
