@@ -45,7 +45,7 @@ namespace RALVEREL
 
                 var resultItem = root.GetComponent<InGameRealTimeResultObserverItem>();
 
-                resultItem.SetResultsFromSecondSeatHideEmpty( item.model );
+                resultItem.SetDisp( item.model );
             }
 
             public void ApplyItemColor( ScrollItem item )
@@ -62,7 +62,7 @@ namespace RALVEREL
 
                 var resultItem = root.GetComponent<InGameRealTimeResultObserverItem>();
 
-                resultItem.SetResultsFromSecondSeatShowAll( item.model );
+                resultItem.SetDisp( item.model );
             }
 
             public void ApplyItemLayout( ScrollItem item )
@@ -79,7 +79,7 @@ namespace RALVEREL
 
                 var resultItem = root.GetComponent<InGameRealTimeResultObserverItem>();
 
-                resultItem.SetResultsFromSecondSeatAllShown( item.model );
+                resultItem.SetDisp( item.model );
             }
 
             public void ApplyItemIcon( ScrollItem item )
@@ -96,7 +96,7 @@ namespace RALVEREL
 
                 var resultItem = root.GetComponent<InGameRealTimeResultObserverItem>();
 
-                resultItem.SetResultsShowActive( item.model );
+                resultItem.SetDisp( item.model );
             }
 
             public void ApplyItemText( ScrollItem item )
@@ -113,7 +113,7 @@ namespace RALVEREL
 
                 var resultItem = root.GetComponent<InGameRealTimeResultObserverItem>();
 
-                resultItem.SetResultsFromSecondSeatShowActive( item.model );
+                resultItem.SetDisp( item.model );
             }
 
             public void ApplyItemDisplay( ScrollItem item )
