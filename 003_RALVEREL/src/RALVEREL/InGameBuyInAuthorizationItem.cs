@@ -32,7 +32,7 @@ namespace RALVEREL
             if (UnityExtensions.IsValid(_avatarUi))
             {
                 // Avatar is optional in the prefab; the name and ID texts are always set.
-                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, _data.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, (TicketTier)_data.membership));
                 _avatarUi.SetNickName(_data.nickname);
             }
 
@@ -52,7 +52,7 @@ namespace RALVEREL
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
-                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, _data.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, (TicketTier)_data.membership));
                 _avatarUi.SetNickName(_data.nickname);
             }
 
@@ -72,7 +72,7 @@ namespace RALVEREL
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
-                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, _data.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, (TicketTier)_data.membership));
                 _avatarUi.SetNickName(_data.nickname);
             }
 
@@ -92,7 +92,7 @@ namespace RALVEREL
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
-                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, _data.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, (TicketTier)_data.membership));
                 _avatarUi.SetNickName(_data.nickname);
             }
 
@@ -162,7 +162,7 @@ namespace RALVEREL
 
             if (UnityExtensions.IsValid(_avatarUi))
             {
-                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, _data.membership));
+                _avatarUi.SetProfileImage(new ProfileImage(param.avatar, (TicketTier)_data.membership));
                 _avatarUi.SetNickName(_data.nickname);
             }
 
