@@ -18,6 +18,8 @@ public class ItemPopupPresenter : ItemListViewModel<TournamentDetailPanel>, IPan
 		ClosePopupRequest.Raise();
 	}
 
+	protected override TournamentDetailPanel CreateItemViewModel() => _itemModel;
+
 	protected override void LoadPageData(int id, int clientWidth)
 	{
 	}
