@@ -105,32 +105,32 @@ namespace RALVEREL
 			};
 			if (!string.IsNullOrWhiteSpace(csvSateCode))
 			{
-				SateItemColors sateItemColors = ColorPalettes.CsvColor.SateItems.Search(csvSateCode);
+				SateItemColors sateItemColors = ColorPalettes.CsvColor.SateItems.GetOrCreate(csvSateCode);
 				// Only the l_dollar kind reads the LDollar colours; every other kind uses the
 				// Prize colours, while the plus colour is shared.
 				if (CurrencySpriteType == RewardKind.multicurrency_l_dollar)
 				{
-					if (sateItemColors.LDollarImage.HasContent(out var value))
+					if (sateItemColors.LDollarImage.TryGetColor(out var value))
 					{
 						style._iconColor = value;
 					}
-					if (sateItemColors.LDollarText.HasContent(out value))
+					if (sateItemColors.LDollarText.TryGetColor(out value))
 					{
 						style._textColor = value;
 					}
 				}
 				else
 				{
-					if (sateItemColors.PrizeImage.HasContent(out value))
+					if (sateItemColors.PrizeImage.TryGetColor(out var value))
 					{
 						style._iconColor = value;
 					}
-					if (sateItemColors.PrizeText.HasContent(out value))
+					if (sateItemColors.PrizeText.TryGetColor(out value))
 					{
 						style._textColor = value;
 					}
 				}
-				if (sateItemColors.PrizePlusSymbol.HasContent(out var value2))
+				if (sateItemColors.PrizePlusSymbol.TryGetColor(out var value2))
 				{
 					style._plusColor = value2;
 				}
