@@ -83,7 +83,7 @@ namespace RALVEREL
 
 			// The role comes from the session for this club, not from user_data.role, so the two
 			// can disagree.
-			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -100,7 +100,7 @@ namespace RALVEREL
 					{
 						// Clubs with usable unlimited chips show a localized label instead of the
 						// balance number.
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
 					}
 				}
 			}
@@ -305,7 +305,7 @@ namespace RALVEREL
 			_club_no = club_no;
 
 
-			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubLobbyManager>.Instance.GetClubNavigationPrevClubData(club_no);
+			ClubPackets._s_club_lobby_data prev_data = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club_no);
 			if(prev_data != null)
 				Set_P_Club_Lobby_View_Update_INFO(prev_data);
 			// _clubInfoModel here is still whatever SetDisp last stored.
@@ -332,7 +332,7 @@ namespace RALVEREL
 			// With index 0 of 3 clubs, previous is off and next is on. At index 2, next is off
 			// because 3 < 3 is false.
 			_club_navigation_btns[0].interactable = (0 < Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex);
-			_club_navigation_btns[1].interactable = (Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubLobbyManager>.Instance.GetIndexMaxCount();
+			_club_navigation_btns[1].interactable = (Singleton2<ClubLobbyManager>.Instance.LobbyNavigationIndex + 1) < Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataCount();
 		}
 
 		// 데이터 세팅
@@ -387,7 +387,7 @@ namespace RALVEREL
                     this._club_message_view_text.text = _clubInfoModel.club_data.club_notice;
                 }
             }
-            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+            if (ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.club_data.club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(false);
 			}
@@ -403,7 +403,7 @@ namespace RALVEREL
 					else
 					{
 						// 관리 칩량 ( 무한으로 표시 )
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubInfoModel.club_data.club_no) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.user_data.club_balance, ScalingMode.Auto);
 					}
                 }
             }
@@ -450,7 +450,7 @@ namespace RALVEREL
 				bool is_union_btn = false;
 				// The union button shows only for a manager or master whose club has a nonzero
 				// union number.
-				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.club_data.club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.club_data.club_no)))
 				{
 					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_clubInfoModel.club_data.club_no) != 0;
 				}
@@ -513,7 +513,7 @@ namespace RALVEREL
             if (this._union_button_obj != null)
 			{
 				bool is_union_btn = false;
-				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_club_no)))
+				if (ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_club_no)))
 				{
 					is_union_btn = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(_club_no) != 0;
 				}
@@ -534,7 +534,7 @@ namespace RALVEREL
 
 			Debug.Log("PUT");
 
-			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetMyClubRole(_clubInfoModel.GetClubInfo().club_no)))
+			if(ClubPermissions.IsPlayer(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(_clubInfoModel.GetClubInfo().club_no)))
 			{
 				this._club_manage_chip_obj.SetActive(true);
 			}
@@ -549,7 +549,7 @@ namespace RALVEREL
 					}
 					else
 					{
-						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.GetUsableUnlimitedClubChip(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ScalingMode.Auto);
+						_club_manage_chips_text.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubInfoModel.GetClubInfo().club_no) ? Singleton2<LocalizationManager>.Instance.Translate("target_user_no") : NumberFormatting.FormatClubChip(_clubInfoModel.club_data.club_no, _clubInfoModel.GetUserInfo().club_balance, ScalingMode.Auto);
 					}
 				}
 			}
@@ -633,7 +633,7 @@ namespace RALVEREL
 
 			if (this._clubImg != null)
 			{
-				this._clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMembershipGrade(_club_no));
+				this._clubImg.SetMembershipGrade(Singleton2<ClubLobbyManager>.Instance.GetMemberShip(_club_no));
 			}
 
 
