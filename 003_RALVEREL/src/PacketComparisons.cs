@@ -18,29 +18,17 @@ public static class PacketComparisons
     public static bool IsEqualTo<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, int.MaxValue);
     public static bool IsEquivalentTo<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, int.MaxValue);
     public static bool IsStrictlyEqual<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, int.MaxValue);
-    public static bool IsPotFullyEqual<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, int.MaxValue);
-    public static bool MatchesSnapshot<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, int.MaxValue);
     public static bool IsNotSameAs<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, int.MaxValue);
     public static bool DiffersInAnyField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, int.MaxValue);
     public static bool HasAnyChange<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, int.MaxValue);
-    public static bool HasChangesAgainst<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, int.MaxValue);
-    public static bool ChangedSince<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, int.MaxValue);
 
     public static bool MatchesLeadingFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, 1);
     public static bool MatchesKeyFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, 1);
-    public static bool MatchesPrimaryFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, 1);
     public static bool MatchesCoreFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 0, 1);
     public static bool DiffersInLeadingField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, 1);
-    public static bool DiffersInKeyField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, 1);
-    public static bool DiffersInPrimaryField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, 1);
-    public static bool DiffersInCoreField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 0, 1);
 
     public static bool MatchesTrailingFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 1, int.MaxValue);
-    public static bool MatchesSecondaryFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 1, int.MaxValue);
-    public static bool MatchesTailFields<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => Same(self, other, 1, int.MaxValue);
     public static bool DiffersInTrailingField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 1, int.MaxValue);
-    public static bool DiffersInSecondaryField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 1, int.MaxValue);
-    public static bool DiffersInTailField<T>(this T self, ref T other, bool flag = false) where T : pk_encoder => !Same(self, other, 1, int.MaxValue);
 
     private static bool Same(pk_encoder a, pk_encoder b, int from, int to)
     {
