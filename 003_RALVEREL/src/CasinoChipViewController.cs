@@ -42,7 +42,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount <= 1)
         {
-            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Idle)
+            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.None)
             {
                 NetworkHub.Sender.EndCasinoChipView();
             }
@@ -107,7 +107,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount == 1)
         {
-            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Connecting)
+            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
                 NetworkHub.Sender.StartCasinoChipView();
             }
@@ -123,7 +123,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount == 0)
         {
-            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Connecting)
+            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
                 NetworkHub.Sender.StartCasinoChipView();
             }
@@ -140,7 +140,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount == 0)
         {
-            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Connected)
+            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
                 NetworkHub.Sender.StartCasinoChipView();
             }
@@ -230,7 +230,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount == 0)
         {
-            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Connected)
+            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
                 NetworkHub.Sender.StartCasinoChipView();
             }
@@ -291,7 +291,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount <= 0)
         {
-            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Connecting)
+            if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
                 NetworkHub.Sender.EndCasinoChipView();
             }
@@ -337,7 +337,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount == 0)
         {
-            if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.Connected)
+            if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.Done)
             {
                 NetworkHub.Sender.StartCasinoChipView();
             }
@@ -353,7 +353,7 @@ public class CasinoChipViewController : SocketViewModel
     {
         if (this.casinoChipViewReqCount == 1)
         {
-            if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.Idle)
+            if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.None)
             {
                 NetworkHub.Sender.StartCasinoChipView();
             }

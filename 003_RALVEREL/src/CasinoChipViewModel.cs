@@ -94,6 +94,6 @@ public class CasinoChipViewModel : FreeChipItemBase
             }
         }
         // Sent on every purchase click by a member, whether or not the popup was found.
-        NetworkHub.Sender.RequestSlotCasinoShopInfo();
+        NetworkHub.Sender.PurchaseCasinoChipBefore();
     }
 }

@@ -21,7 +21,7 @@ public class ChangePasswordWebPage : WebViewBase
         switch (AppEnvironment.CurrentSiteType)
         {
             case ServerEnvironment.st_local:
-            case ServerEnvironment.st_development:
+            case ServerEnvironment.DEV:
                 siteURL = "http://10.10.3.131:8443";
                 break;
             

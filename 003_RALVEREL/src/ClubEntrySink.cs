@@ -35,11 +35,11 @@ public class ClubEntrySink : NodeProcessor
                 list.Add(clubUnion);
             }
         }
-        // With no jackpot clubs there are no rooms to ask about, so the module is reported ready
-        // at once.
+        // With no jackpot clubs there are no rooms to ask about, so the lobby jackpot view is
+        // ended instead.
         if (list.Count == 0)
         {
-            NetworkHub.Sender.ReqJackpotModuleReady();
+            NetworkHub.Sender.EndClubLobbyJackpot();
             return;
         }
         NetworkHub.Sender.StartClubLobbyJackpot(list);

@@ -299,7 +299,7 @@ public static partial class ClubHandlers
                     popup.ResDataInfo(pk);
                 }, packet, new PopupType2[] { PopupType2.ClubCounter });
             }
-            NetworkHub.Sender.oolirtpmnrn(packet.club_no, false);
+            NetworkHub.Sender.SendNotification(packet.club_no, false);
             return true;
         }
     }

@@ -591,8 +591,8 @@ public static partial class ClubHandlers
                     {
                         PopupType2.Union_Applicants
                     });
-            // tuhqsqphunt is sent for club_no after every successful approve or reject.
-            NetworkHub.Sender.tuhqsqphunt(this.packet.club_no);
+            // The union main is reloaded for club_no after every successful approve or reject.
+            NetworkHub.Sender.LoadClubUnionMain(this.packet.club_no);
             return true;
         }
     }

@@ -15,6 +15,8 @@ public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient
 
     public void Handle(KycPopupType popupType) => Model.RequestType(popupType);
 
+    public void ShowMembership() => Model.SendMembershipRequest();
+
     public void Start() => Model.SendHeartbeat();
 
     public bool Serialize<T>(T packet, bool immediate = false) where T : pk_encoder

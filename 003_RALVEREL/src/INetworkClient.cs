@@ -14,6 +14,7 @@ public interface INetworkClient : IRoomEvents, ITableLifecycle
     /// </summary>
     bool Serialize<T>(T packet, bool immediate = false) where T : tortenia.pk_encoder;
     void Handle(KycPopupType popupType);
+    void ShowMembership();
     void Start();
     void Stop();
 }

@@ -27,8 +27,8 @@ public class LoginRequest : AsyncNetworkRequest
         // Login_InvalidAccountType before anything reaches the server.
         switch (_account)
         {
-            case LoginProvider2.normal:
-            case LoginProvider2.gg:
+            case LoginProvider2.email:
+            case LoginProvider2.apple:
             case LoginProvider2.google:
             case LoginProvider2.facebook:
             case LoginProvider2.guest:

@@ -27,8 +27,8 @@ public class LokiKillSwitch : IConnectionKillable, IDisposable
     public void PrepareKill()
     {
         var siteType = AppEnvironment.CurrentSiteType;
-        // Live and LiveReview both map to "prod"; any other site maps to "stage".
-        if (siteType == ServerEnvironment.Live || siteType == ServerEnvironment.LiveReview)
+        // Live and CheckLive both map to "prod"; any other site maps to "stage".
+        if (siteType == ServerEnvironment.Live || siteType == ServerEnvironment.CheckLive)
             Environment.SetEnvironmentVariable("ALRANO_SITE_IDENTIFIER", "prod");
         else
             Environment.SetEnvironmentVariable("ALRANO_SITE_IDENTIFIER", "stage");

@@ -880,7 +880,7 @@ public static partial class PacketHandlers
                 else if (_pk.param1 == 102u)
                 {
                     GameFormat format = table.Tournament.Type;
-                    string messageKey = format == GameFormat.RingGame ? "info_notice_kickout_ringgame" : "info_notice_kickout_mtt";
+                    string messageKey = format == GameFormat.none ? "info_notice_kickout_ringgame" : "info_notice_kickout_mtt";
                     popupManager.ShowMessageBox(table.GCKey, DialogButtons.OK, localization.Translate("title_notice_popup"), localization.Translate(messageKey), localization.Translate("btn_confirm"), null, OnExitTableConfirmed, null, SizeCategory.Small, PopupCode.MustExitTable);
                 }
                 else if (_pk.param1 == 1u || _pk.param1 == 2u || _pk.param1 == 3u || _pk.param1 == 4u || _pk.param1 == 101u || _pk.param1 == 103u)
@@ -1307,7 +1307,7 @@ public static partial class PacketHandlers
             HoldemTableViewModel table;
             if (Singleton2<TableManager>.Instance.TryFindTableByGcKey<HoldemTableViewModel>(_gcKey, out table))
             {
-                !table.Model.Validate();
+                table.Model.Validate();
             }
 
             return true;

@@ -519,6 +519,13 @@ public enum ServerEnvironment : int
     Ian = 1000,
     Charlie = 1001,
     MAX = 1002,
+    /// <summary>
+    /// The site checks name these environments, but no file shows their numbers. Until they are
+    /// known they stand above MAX, so no site index that is sent or stored matches one.
+    /// </summary>
+    st_local = 2000,
+    DEV_STAGE = 2001,
+    DEV_STAGE_PC = 2002,
 }
 
 /// <summary>

@@ -276,7 +276,7 @@ public static class ProtocolHandlers
 			table.Port = packet.port;
 			if (null != table.Session)
 			{
-				table.Session.Set_SessionUpgrade(true);
+				table.Session.AttemptConnect(true);
 			}
 			table.Tournament.FinalTable.Value = packet.is_final_table;
 			table.Tournament.IsPublicFinalStage = (LevelStage.stage_final == packet.satellite_stage ? true : false);

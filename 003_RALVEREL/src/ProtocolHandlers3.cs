@@ -310,7 +310,7 @@ public static class ProtocolHandlers3
 
 					// This vibration call runs whenever the refresh flag is clear, whatever the
 					// vibration setting.
-					Singleton2<OptionsManager>.Instance.Vibration.NoMatterSettingSetVibrate(-1L, 1f, 0.5f, 1f);
+					Singleton2<OptionsManager>.Instance.Vibration.PlayConstant(-1L, 1f, 0.5f, 1f);
 				}
 			}
 

@@ -1026,7 +1026,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             {
                 // The server is told about the cancel before the popup. A user cancel gets only
                 // this notice and a log entry at Info level.
-                NetworkHub.Sender.SendPurchaseCanceled();
+                NetworkHub.Sender.ResetPurchaseSubscriptionStep();
                 if (PurchaseFailureReason.UserCancelled != reason)
                 {
                     if (_model.Catalog.Subscriptions.Exists(x => x.id == product.definition.id))

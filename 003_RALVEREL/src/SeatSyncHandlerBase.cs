@@ -33,11 +33,11 @@ public abstract class SeatSyncHandlerBase : ProcessBase{
         if (layout == null)
             return;
 
-        // Refresh the local session's table list first, then ask the server for the current list
-        // and counts.
-        layout.Session?.UpdateTableList();
+        // The session is marked connected first, then the version and the connect request are
+        // sent.
+        layout.Session?.OnConnected();
 
-        NetworkHub.Sender.C2W_TableList(p.GcKey);
+        NetworkHub.Sender.SendConnectVersion(p.GcKey);
         // Location is sent as none with zero coordinates; the last argument reports whether the
         // user is registered for this tournament.
         NetworkHub.Sender.ConnectTable(p.GcKey, layout.SiNo, layout.Tournament.No, layout.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), layout.ClubNo, 0, LocationStatus.none, 0d, 0d, Singleton2<TournamentRegistry>.Instance.IsRegistered(layout.Tournament.No, true));

@@ -3524,7 +3524,7 @@ public class ServerRequestSender
     /// <summary>
     /// 클럽 메인 로비 인게임 요청
     /// </summary>
-    public void EndClubMainLobbyInGame()
+    public void RequestClubMainLobbyInGame()
     {
         ls_send(new ClubPackets3.P_Club_Main_Lobby_InGame_REQ());
     }

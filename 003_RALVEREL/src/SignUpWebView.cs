@@ -17,7 +17,7 @@ public class SignUpWebView : WebViewBase
         switch (AppEnvironment.CurrentSiteType)
         {
             case ServerEnvironment.DEV:
-            case ServerEnvironment.UAT:
+            case ServerEnvironment.TEST:
                 host = "http://10.10.3.131:8443";
                 break;
 

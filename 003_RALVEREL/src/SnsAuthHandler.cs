@@ -109,12 +109,12 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
             }
 			else if (alert.isPasswordSetRequired == true)
             {
-                Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new LoginPasswordAgreementPopupViewModel(ContextHelper.GetServiceContainer(), string.Empty, string.Empty, alert.accessToken));
+                Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new LoginPasswordChangeViewModel(ContextHelper.GetServiceContainer(), string.Empty, string.Empty, alert.accessToken));
             }
             else if ((tokenSubject == LoginProvider3.OAUTH_GOOGLE_MFA || tokenSubject == LoginProvider3.OAUTH_APPLE_MFA || tokenSubject == LoginProvider3.OAUTH_FACEBOOK_MFA)
                 && Enum.TryParse<TwoFactorAuthViewModel.TwoFactorMethod>(alert.methodType, out TwoFactorAuthViewModel.TwoFactorMethod methodType))
             {
-                Singleton2<LoginManager>.Instance.WithAccount(OAUTH_TYPE.GetOauthTypeBy(tokenSubject), alert.oauthUserId);
+                Singleton2<LoginManager>.Instance.WithAccount(ToLoginProvider(tokenSubject), alert.oauthUserId);
                 Singleton2<PopupManager3>.Instance.ShowGgpassMfa(new TwoFactorAuthViewModel(ContextHelper.GetServiceContainer(), methodType, alert.methodValue, alert.accessToken, false));
             }
             else if (tokenSubject == LoginProvider3.NONE || string.IsNullOrWhiteSpace(alert.oauthUserId) || string.IsNullOrWhiteSpace(alert.accessToken))
@@ -128,7 +128,7 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
             else
             {
 			    Singleton2<UserAccount>.Instance.SetEmail(alert.email);
-			    Singleton2<LoginManager>.Instance.WithAccount(OAUTH_TYPE.GetOauthTypeBy(tokenSubject), alert.oauthUserId).ResumeLoginWithToken(alert.accessToken, false).Forget();
+			    Singleton2<LoginManager>.Instance.WithAccount(ToLoginProvider(tokenSubject), alert.oauthUserId).ResumeLoginWithToken(alert.accessToken, false).Forget();
             }
 
             // The callback is cleared on every handled branch, including errors, so a stale link
@@ -186,14 +186,14 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
 
     public SnsAuthHandler()
     {
-        // TEST and LIVE_INSPECTION_PREVIEW reuse the DEV localization keys. Every other
+        // TEST and CheckLive reuse the DEV localization keys. Every other
         // environment uses its own name as the key suffix.
         string strCurrentSiteType = string.Empty;
 
         switch (AppEnvironment.CurrentSiteType)
         {
             case ServerEnvironment.TEST:
-            case ServerEnvironment.LIVE_INSPECTION_PREVIEW:
+            case ServerEnvironment.CheckLive:
                 strCurrentSiteType = ServerEnvironment.DEV.ToString();
                 break;
 
@@ -299,6 +299,27 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
 
 		// Same as StartSilentAuth: with the flag left true, this popup's replies are ignored.
 		_receiveMessage = true;
+	}
+
+	/// <summary>
+	/// The account kind of a token subject; the MFA subjects belong to the same provider.
+	/// </summary>
+	private static LoginProvider2 ToLoginProvider(LoginProvider3 tokenSubject)
+	{
+		switch (tokenSubject)
+		{
+			case LoginProvider3.OAUTH_GOOGLE:
+			case LoginProvider3.OAUTH_GOOGLE_MFA:
+				return LoginProvider2.google;
+			case LoginProvider3.OAUTH_APPLE:
+			case LoginProvider3.OAUTH_APPLE_MFA:
+				return LoginProvider2.apple;
+			case LoginProvider3.OAUTH_FACEBOOK:
+			case LoginProvider3.OAUTH_FACEBOOK_MFA:
+				return LoginProvider2.facebook;
+			default:
+				return LoginProvider2.none;
+		}
 	}
 
 	/// <summary>

@@ -54,6 +54,8 @@ public class TableConnector : System.IDisposable
     
     public ConnectionState2 GetState() => _state;
 
+    public bool IsTableInfoMissing() => _tableInfo == null;
+
     public void SetNoUse(bool value = true) => _noUse = value;
     
     public bool IsNoUse() => _noUse;
@@ -247,18 +249,18 @@ public class TableConnector : System.IDisposable
 
     private void OnReconnectMessage(NetworkMessages.ReconnectMessage msg)
     {
-        NetworkHub.Sender.RequestJoinTable(_gcKey, true);
+        NetworkHub.Sender.SendAppBackground(_gcKey, true);
     }
 
     private void OnCloseMessage(NetworkMessages.CloseMessage msg)
     {
         if (Singleton2<LoginManager>.Instance.IsLogined)
         {
-            // Already joined, only a table rejoin is needed; otherwise the lobby-connected path
-            // decides whether to reconnect.
+            // Already joined, the table only needs the back-from-background notice; otherwise the
+            // lobby-connected path decides whether to reconnect.
             if (IsLoginComplete())
             {
-                NetworkHub.Sender.RequestJoinTable(_gcKey, false);
+                NetworkHub.Sender.SendAppBackground(_gcKey, false);
                 return;
             }
 

@@ -191,7 +191,7 @@ public class TableWindowViewModel : WindowViewModel
     // The session is told first, then the relay connection and location are reported to the server
     // for this table's key.
     table.Session?.OnConnected();
-    NetworkHub.Sender.SendRelayConnected(AppEnvironment.GcKey);
+    NetworkHub.Sender.SendConnectVersion(AppEnvironment.GcKey);
     // Location is reported with a none status and zero coordinates; registration is checked live
     // for the table's tournament number.
     NetworkHub.Sender.ConnectTable(AppEnvironment.GcKey, table.SiNo, table.Tournament.No, table.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), table.ClubNo, 0, LocationStatus.none, 0.0, 0.0, Singleton2<TournamentRegistry>.Instance.IsRegistered(table.Tournament.No, true));

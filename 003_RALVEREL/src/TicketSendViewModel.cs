@@ -146,7 +146,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 				? Singleton2<LocalizationManager>.Instance.Translate("msg_ticket_sent_success")
 				: Singleton2<LocalizationManager>.Instance.Translate("msg_voucher_sent_success"), MessageBoxKind.Confirm, -1L);
 		// After a successful send this sender call is made with the club number.
-		NetworkHub.Sender.vlqiqnnmrpk(Club.ClubNo);
+		NetworkHub.Sender.GetClubBalance(Club.ClubNo);
 	}
 
 	public string ChipHeader {
@@ -168,7 +168,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 
 		Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
 			response.tour_no != 0 ? Singleton2<LocalizationManager>.Instance.Translate("msg_ticket_sent_success") : Singleton2<LocalizationManager>.Instance.Translate("msg_voucher_sent_success"), MessageBoxKind.Confirm, -1L);
-		NetworkHub.Sender.vlqiqnnmrpk(Club.ClubNo);
+		NetworkHub.Sender.GetClubBalance(Club.ClubNo);
 	}
 
 	public ClubMemberItem SingleMemberModel {

@@ -889,7 +889,7 @@ public class TournamentPanelViewModel : PanelViewModel
             return;
         }
         // Any notice of a list change makes the host fetch the full authorization list again.
-        NetworkHub.Sender.ReqAutoBuyinList(TourNo, ClubNo);
+        NetworkHub.Sender.UpdateClubAutoAuthoIcon(TourNo, ClubNo);
     }
 
     private void OnP_Club_Sng_Auto_Create_Edit_RES(ClubPackets3.P_Club_Sng_Auto_Create_Edit_RES pk)
@@ -930,7 +930,7 @@ public class TournamentPanelViewModel : PanelViewModel
         {
             // The main process sends -1 in place of the table key. Other processes send their own
             // GCKey, cast to int.
-            NetworkHub.Sender.ReqTourRelease(TourNo, AppEnvironment.IsMainProcess() ? -1 : (int)GCKey, ClubNo);
+            NetworkHub.Sender.CancelMttRegistration(TourNo, AppEnvironment.IsMainProcess() ? -1 : (int)GCKey, ClubNo);
         }
     }
 

@@ -40,7 +40,7 @@ namespace RALVEREL
             // while the create request is in flight.
             Singleton2<PopupManager3>.Instance.ShowNetworkWait(NetworkWaitPopup.WaitPopupType.None, "OnClickCreate");
 
-            NetworkHub.Sender.SendTemplateCreate(_clubNo, _templateNo);
+            NetworkHub.Sender.GetClubTlbTemplateView(_clubNo, _templateNo);
         }
         /// <summary>
         /// Deleting always asks for confirmation first. The request is sent only from the answer

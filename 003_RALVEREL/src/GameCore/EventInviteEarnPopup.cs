@@ -144,7 +144,7 @@ namespace RALVEREL
             _bgImage.color = CsvColor.SateItems.GetOrCreate(type).PopupImage.ToColor(Color.black);
             _backIcon.color = CsvColor.SateItems.GetOrCreate(type).BackIcon.ToColor(Color.white);
 
-            NetworkHub.Sender.InitIgnoreAlreadyInit();
+            NetworkHub.Sender.GetReferFriendEventBahama();
             return true;
         }
     }

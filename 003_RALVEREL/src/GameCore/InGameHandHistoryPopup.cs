@@ -503,7 +503,7 @@ namespace RALVEREL
 		}
 		private void RequestHandHistoryInfo(long stageNo, int stageIdx, int totalCount)
 		{
-			_delayedExecutorV2.RunOrQueueAction(() => NetworkHub.Sender.lntrrvlpoio(_gc_key, stageNo, stageIdx, totalCount));
+			_delayedExecutorV2.RunOrQueueAction(() => NetworkHub.Sender.GetHndHstInfoV2(_gc_key, stageNo, stageIdx, totalCount));
 		}
 		public void OnFastForwardLarge() => _slider.value += 1319f;
 		private int FindStageIndex(long stageNo)

@@ -648,7 +648,7 @@ namespace RALVEREL
             {
                 if (_request_uid != 0)
                 {
-                    NetworkHub.Sender.CancelRequest(_request_uid);
+                    NetworkHub.Sender.EndClubRgDetail(_request_uid);
                     _request_uid = 0;
                 }
             }

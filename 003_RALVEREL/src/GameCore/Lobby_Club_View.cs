@@ -217,7 +217,7 @@ namespace RALVEREL
             if (_club_game_list_key == 0 || use_first_PK)
                 _club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
                     
-            NetworkHub.Sender.SendClubRegGameUpdate(
+            NetworkHub.Sender.StartClubGameList(
                 _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.GetServerFilterRequestOptionString(),
                 _union_no, _club_game_list_key, useFilter
             );
@@ -235,7 +235,7 @@ namespace RALVEREL
 
             // Cancels pending list updates before the key is cleared, so later replies cannot
             // match a new session.
-            NetworkHub.Sender.SendClubGameListUpdateCancel();
+            NetworkHub.Sender.EndClubLobbyView();
             NetworkHub.Sender.EndClubGameList(_clubNo, _club_game_list_key);
             _club_game_list_key = 0;
 

@@ -434,11 +434,11 @@ namespace RALVEREL
             }
             else if (PokerGameExtensions.IsMttTable(templ_data.si_no))
             {
-                NetworkHub.Sender.rmimohhmwul(_club_no, templ_data.template_no);
+                NetworkHub.Sender.GetClubMttTemplateDetail(_club_no, templ_data.template_no);
             }
             else if (PokerGameExtensions.IsSngTable(templ_data.si_no))
             {
-                NetworkHub.Sender.rwqlsvrirkk(_club_no, templ_data.template_no);
+                NetworkHub.Sender.GetClubSngTemplateDetail(_club_no, templ_data.template_no);
             }
 
             // The network-wait popup is tagged with this handler's name.

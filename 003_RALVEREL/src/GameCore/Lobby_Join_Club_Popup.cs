@@ -91,7 +91,7 @@ namespace RALVEREL
             if (_joinRequested)
             {
                 // Sender for referesh on club search popup
-                NetworkHub.Sender.SendClubSearch(0, 0, true);
+                NetworkHub.Sender.StartMainLobby(0, 0, true);
 
                 Lobby_Search_Club_Popup popup = (Lobby_Search_Club_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubSearch, -1);
                 if (null != popup)

@@ -26,7 +26,7 @@ namespace RALVEREL
 		private async UniTaskVoid ChangeTask()
 		{
             Singleton2<LocalizationManager>.Instance.SaveSettingIndex(this._settingIndex);
-            NetworkHub.Sender.SendLanguageChanged();
+            NetworkHub.Sender.ChangeSetting();
             Singleton2<PopupManager3>.Instance.ShowLoading(true, true, "", true, 11f);
             SceneRouter.ClearFocus();
             await UniTask.Delay(1000);

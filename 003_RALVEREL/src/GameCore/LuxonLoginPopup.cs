@@ -64,7 +64,7 @@ public class LuxonLoginPopup : FullPopupMonoBehaviour
                         Singleton2<LocalizationManager>.Instance.Translate("title_luxon_redeem"), Singleton2<LocalizationManager>.Instance.Translate("msg_luxon_complete"),
                         Singleton2<LocalizationManager>.Instance.Translate("btn_confirm"), "", null, null, SizeCategory.Small,
                         PopupCode.Common);
-                    NetworkHub.Sender.NoticeReconnect();
+                    NetworkHub.Sender.GetLiveTourLuxonpayAuthoInfo();
                     break;                                                                                                              
             }
 

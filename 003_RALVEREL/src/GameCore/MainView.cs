@@ -43,7 +43,7 @@ namespace RALVEREL
 			this._svUpdateTime = DateTime.Now.AddMinutes(10.0);
 			if (!AppEnvironment.IsTestProcess() && !AppEnvironment.IsMainProcess())
 				return;
-			NetworkHub.Sender.SendLobbyEventUpdate();
+			NetworkHub.Sender.SendServerTime();
 		}
 
 		private void Awake()
@@ -87,7 +87,7 @@ namespace RALVEREL
 			{
 				HoldemTableViewModel lobbyUiOfPageType;
 				if (Singleton2<TableManager>.Instance.TryGetTableAt<HoldemTableViewModel>(pageType, out lobbyUiOfPageType))
-					lobbyUiOfPageType.Session?.SetDataDirty(true);
+					lobbyUiOfPageType.Session?.AttemptConnect(true);
 			}
 			PageController currentPage = Singleton2<GameViewRegistry>.Instance.GetPageController();
 			LobbyUISlideController lobbyUISlideController;

@@ -125,7 +125,7 @@ namespace RALVEREL
 			// is not missed.
 			SendClubGetBalance(true);
 
-			NetworkHub.Sender.ClubGetCounter(_club_no);
+			NetworkHub.Sender.GetClubBalance(_club_no);
 			UpdateBg(gl.SiNo);
 			UpdateBlindText(gl.SiNo, gl.SB, gl.BB, PokerGameExtensions.IsTournamentOrSng(gl.SiNo), gl.Ante);
 			// Resets the amount to zero and disables confirm until the balance arrives.

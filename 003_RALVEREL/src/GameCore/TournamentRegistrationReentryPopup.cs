@@ -63,7 +63,7 @@ namespace RALVEREL
             {
                 if (NetworkBridge.TryGetRelay(out INetworkClient lobby))
                 {
-                    lobby.UpdateMembership();
+                    lobby.ShowMembership();
                 }
                 else
                 {

@@ -93,7 +93,7 @@ namespace RALVEREL
         {
             // Sends the club and leaderboard number to the server before closing, so the result is
             // acknowledged for this leaderboard.
-            NetworkHub.Sender.ihrrhospnnp(_club_no, _data.lb_no);
+            NetworkHub.Sender.EndClubTlbNotifyClose(_club_no, _data.lb_no);
 
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
 

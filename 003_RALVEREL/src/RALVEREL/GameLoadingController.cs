@@ -110,7 +110,7 @@ namespace RALVEREL
         {
             bool ret = false;
             // Throws if InitLoading has not been called, because _tableInfo would be null.
-            if (_tableInfo.Session?.vm_is_null_yn() == false &&
+            if (_tableInfo.Session?.IsTableInfoMissing() == false &&
                 (_tableInfo.Session?.GetState() != ConnectionState2.connected ||
                 _manual_show))
             {

@@ -131,7 +131,7 @@ namespace RALVEREL
             if (AppEnvironment.IsGameProcess())
             {
                 NetworkHub.Sender.request_game_init();
-                NetworkHub.Sender.request_game_sync();
+                NetworkHub.Sender.SendServerTime();
             }
         }
 
@@ -2709,17 +2709,17 @@ namespace RALVEREL
                     }
                 }
             });
-            // This 2.3 s gap covers the acquired-chips effect before the turbo time bank deduction
+            // This 2.3 s gap covers the acquired-chips effect before the stage-end notice
             // and the emoji cleanup run.
             _sequences.Main.Value.AppendInterval(2.3f);
             _sequences.Main.Value.AppendCallback(() =>
             {
                 var mySeatInfo = _tableInfo.GetMySeat();
-                // The turbo time bank deduction is sent only while this client is in the sit-down
+                // The stage-end notice is sent only while this client is in the sit-down
                 // state. Spectators and sitting-out players never send it.
                 if (null != mySeatInfo && mySeatInfo.HasState(SitDownState.SD_SITDOWN))
                 {
-                    NetworkHub.Sender.turbo_time_bank_deduct(GCKey, _tableInfo.StageNo);
+                    NetworkHub.Sender.SendStageEndComplete(GCKey, _tableInfo.StageNo);
                 }
                 EndEmoji();
             });
@@ -3166,7 +3166,7 @@ namespace RALVEREL
 
                                 // The client subscribes to the new player's object updates so
                                 // their profile data keeps arriving.
-                                NetworkHub.Sender.object_subscribe(this.GCKey, new List<long>() { pkt.userData.user_no });
+                                NetworkHub.Sender.GetProfilePlayerLabel(this.GCKey, new List<long>() { pkt.userData.user_no });
                             }
                         }
                         else
@@ -3685,7 +3685,7 @@ namespace RALVEREL
             // is seated.
             if (_playerSeatController.GetUserNoAll().Count > 0)
             {
-                NetworkHub.Sender.object_subscribe(this.GCKey, _playerSeatController.GetUserNoAll());
+                NetworkHub.Sender.GetProfilePlayerLabel(this.GCKey, _playerSeatController.GetUserNoAll());
             }
 
             if (_tableInfo.TableState != TableState.CO_STATE_NONE && _tableInfo.TableState != TableState.CO_STATE_START_TIME && _rit.GetRITResultInfo() == null)

@@ -63,7 +63,7 @@ namespace RALVEREL
             // The stored error is reset before sending, so an old failure cannot block once this
             // request has gone out.
             _recentCreateError = ErrorCode2.no_error;
-            NetworkHub.Sender.ovtrthquiih();
+            NetworkHub.Sender.CreateClubBefore();
 
         }
 
@@ -91,7 +91,7 @@ namespace RALVEREL
             if (bPanelMainLbby)
             {
                 ClubListMainLobbyInfo();
-                NetworkHub.Sender.khhuunihkit();
+                NetworkHub.Sender.GetBannerList();
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new PanelOpenedMessage(this.GetType()));
             }
             else
@@ -105,7 +105,7 @@ namespace RALVEREL
             if (bPanelMainLbby == true)
             {
                 ClubListMainLobbyInfo();
-                NetworkHub.Sender.khhuunihkit();
+                NetworkHub.Sender.GetBannerList();
 
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new PanelOpenedMessage(this.GetType()));
             }
@@ -148,7 +148,7 @@ namespace RALVEREL
 
             _markerCreateClub.MarkSetNext();
             _recentCreateError = ErrorCode2.no_error;
-            NetworkHub.Sender.ovtrthquiih();
+            NetworkHub.Sender.CreateClubBefore();
         }
 
         public void TryCreateClubWithResponse()
@@ -168,7 +168,7 @@ namespace RALVEREL
             // This path stores no_error_value_1 rather than no_error; the guard above tests the
             // stored value against zero.
             _recentCreateError = ErrorCode2.no_error_value_1;
-            NetworkHub.Sender.ovtrthquiih();
+            NetworkHub.Sender.CreateClubBefore();
         }
 
         public void SetMembershipRenewal(bool bRenewal)

@@ -43,7 +43,7 @@ namespace RALVEREL
 		public void OnEnable()
 		{
 			DisplayClubInfo(-1);
-			NetworkHub.Sender.Send_P_Club_Lobby_View_Start_ASK();
+			NetworkHub.Sender.RequestClubMainLobbyInGame();
 		}
 
 		public void Draw_P_Club_Game_List_Start_RES(P_Club_Game_List_Start_RES pk)
@@ -82,7 +82,7 @@ namespace RALVEREL
 			// Ignores refresh requests aimed at a club other than the one shown.
 			if (clubNo != _clubNo) return;
 			
-			NetworkHub.Sender.Send_P_Club_Main_Lobby_InGame_ASK(this._clubNo, this._unionNo);
+			NetworkHub.Sender.StartClubLobbyView(this._clubNo, this._unionNo);
 			_scroll.ResetScroll(true);
 		}
 
@@ -211,7 +211,7 @@ namespace RALVEREL
 
 		public void OnClickClose()
 		{
-			NetworkHub.Sender.Send_P_Club_Game_List_End_ASK();
+			NetworkHub.Sender.EndClubLobbyView();
 			NetworkHub.Sender.EndClubGameList(this._clubNo, _club_game_list_key);
 			// Clears the key so the next SendUpdate allocates a fresh subscription.
 			_club_game_list_key = 0;
@@ -306,7 +306,7 @@ namespace RALVEREL
 			// and client stay in step.
 			if (-1 != prevClubNo) //동기 맞추기
 			{
-				NetworkHub.Sender.Send_P_Club_Game_List_End_ASK();
+				NetworkHub.Sender.EndClubLobbyView();
 				NetworkHub.Sender.EndClubGameList(prevClubNo, _club_game_list_key);
 				_club_game_list_key = 0;
 			}
@@ -326,7 +326,7 @@ namespace RALVEREL
 				_scroll.PrevDispCreateGameViewHolder();
 			}
 			EnableBottomButton();
-			NetworkHub.Sender.Send_P_Club_Main_Lobby_InGame_ASK(this._clubNo, this._unionNo);
+			NetworkHub.Sender.StartClubLobbyView(this._clubNo, this._unionNo);
 		}
 
 		public void SetClubNo(int clubNo, int unionNo)

@@ -20,7 +20,7 @@ public class KYCReviewingDocumentsPopup : FullPopupMonoBehaviour
     public override void OnClickClose()
     {
         Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
-        NetworkHub.Sender.tohkvwkvswt();
+        NetworkHub.Sender.GetProfileKyc();
         if (Singleton2<PopupManager3>.Instance.TryGetPopup<KycVerifyYourIdentityPopup>(PopupType2.KYCVerifyYourIdentity, out KycVerifyYourIdentityPopup kycVerifyYourIdentityPopup))
         {
             kycVerifyYourIdentityPopup.OnClickClose();

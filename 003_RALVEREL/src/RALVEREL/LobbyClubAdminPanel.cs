@@ -137,7 +137,7 @@ namespace RALVEREL
             }
             else
             {
-                NetworkHub.Sender.vhuquollsnh();
+                NetworkHub.Sender.LoginPokerCraft();
             }
         }
 

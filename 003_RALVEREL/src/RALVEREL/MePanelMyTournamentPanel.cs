@@ -81,12 +81,12 @@ namespace RALVEREL
             if (_sendDataIdx == 0)
             {
                 //이만큼 있으면 이 개수만큼 요청
-                NetworkHub.Sender.ReqUserStats(_is_item_set, idx, _scroll.GetPageCount());
+                NetworkHub.Sender.GetPubHndHstList(_is_item_set, idx, _scroll.GetPageCount());
             }
             else
             {
                 //이만큼 있으면 이 개수의 3배 요청
-                NetworkHub.Sender.ReqUserStats(_is_item_set, idx, _scroll.GetPageCount() * 3);
+                NetworkHub.Sender.GetPubHndHstList(_is_item_set, idx, _scroll.GetPageCount() * 3);
             }
         }
 
@@ -124,7 +124,7 @@ namespace RALVEREL
         {
             base.Enter();
 
-            NetworkHub.Sender.ReqUserStatsRecentList();
+            NetworkHub.Sender.GetPubHndHstMain();
 
             RefreshList();
         }

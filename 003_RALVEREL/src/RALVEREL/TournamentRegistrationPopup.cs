@@ -150,7 +150,7 @@ namespace RALVEREL
             {
                 if (NetworkBridge.TryGetRelay(out INetworkClient networkClient))
                 {
-                    networkClient.OnPopupClosed();
+                    networkClient.ShowMembership();
                     return;
                 }
 

@@ -98,7 +98,7 @@ namespace RALVEREL.Credit
         {
             base.OnEndShowPopup();
             // The last-selection request is sent only after the open animation has finished.
-            NetworkHub.Sender.P_Last_select(_clubNo, _clubNoList);
+            NetworkHub.Sender.CheckClubUnionCredit(_clubNo, _clubNoList);
         }
     }
 }

@@ -146,7 +146,7 @@ namespace RALVEREL.SlotCasino
                 Singleton2<PopupManager3>.Instance.ShowSlotCasinoCompletedPopup(showResultModel);
 
                 // Sent only after a successful claim, once the result popup has been queued.
-                NetworkHub.Sender.iiikupmprnk();
+                NetworkHub.Sender.GetCasinoChipFreeInfo();
             }
             else if (resData.err_cd == ErrorCode2.no_error_value_1)
             {
