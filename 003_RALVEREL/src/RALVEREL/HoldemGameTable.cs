@@ -122,15 +122,15 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// Init and sync are requested in Awake, before Start, and only in the game process. The
-        /// table data reply later hides the loading set in Start.
+        /// The app guard start and the server time sync go out in Awake, before Start, and only in
+        /// the game process. The table data reply later hides the loading set in Start.
         /// </summary>
         protected virtual void Awake()
         {
             _socketSubscriber = new MessageSubscriber(NetworkHub.Messenger);
             if (AppEnvironment.IsGameProcess())
             {
-                NetworkHub.Sender.request_game_init();
+                NetworkHub.Sender.StartAppGuard();
                 NetworkHub.Sender.SendServerTime();
             }
         }
