@@ -62,7 +62,7 @@ public class ChangePasswordWebPage : WebViewBase
         var externalLogin = ContextHelper.GetAppContext().GetService<ExternalLoginViewModel>();
 
         if (externalLogin != null)
-            externalLogin.ExternalForgotPasswordModel.StopPolling();
+            externalLogin.ExternalForgotPasswordModel.StopCooldown();
 
         base.OnPageFinished();
     }
@@ -120,11 +120,11 @@ public class ChangePasswordWebPage : WebViewBase
             var externalLogin = ContextHelper.GetAppContext().GetService<ExternalLoginViewModel>();
 
             if (externalLogin == null)
-                externalLogin = ServiceContainerExtensions.CreateService<ExternalLoginViewModel>(ContextHelper.GetServiceContainer());
+                externalLogin = ServiceContainerExtensions.GetOrCreate<ExternalLoginViewModel>(ContextHelper.GetServiceContainer());
 
             // Polls with the same key used in the page URL, so either channel can report the
             // change.
-            externalLogin.ExternalForgotPasswordModel.StartPolling(CKey, 5f);
+            externalLogin.ExternalForgotPasswordModel.StartForgotPasswordPolling(CKey, 5f);
             SelectPanel(WebViewBackend.External);
             return;
         }

@@ -50,10 +50,10 @@ public class SignUpWebView : WebViewBase
             var signupService = ContextHelper.GetAppContext().GetService<ExternalLoginViewModel>();
             if (signupService == null)
             {
-                signupService = ServiceContainerExtensions.Spawn<ExternalLoginViewModel>(ContextHelper.GetServiceContainer());
+                signupService = ServiceContainerExtensions.GetOrCreate<ExternalLoginViewModel>(ContextHelper.GetServiceContainer());
             }
 
-            signupService.ExternalSignUpModel.SetOpenUrl(CKey, 5f);
+            signupService.ExternalSignUpModel.PollSignUpStartFromUrl(CKey, 5f);
             Url.Value = _urlbase + "&is_w=1";
 
             SelectPanel(WebViewBackend.External);
@@ -70,7 +70,7 @@ public class SignUpWebView : WebViewBase
         var model = ContextHelper.GetAppContext().GetService<ExternalLoginViewModel>();
         if (model != null)
         {
-            model.ExternalSignUpModel.OnActivate();
+            model.ExternalSignUpModel.StopCooldown();
         }
 
         base.OnPageFinished();

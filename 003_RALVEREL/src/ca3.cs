@@ -42,6 +42,13 @@ public enum WebViewBackend : int {
     External = 2,
     UniSafe = 3,
     Default = 4,
+    Overlay = 5,
+    OverlayFullScreen = 6,
+    OverlayStatusBar = 7,
+    OverlayFullScreen_StatusBar = 8,
+    InAppBrowser = 9,
+    SystemBrowser = 10,
+    Embedded = 11,
 }
 /// <summary>
 /// liveDollar is set apart at 100, away from the external providers 0 to 2.

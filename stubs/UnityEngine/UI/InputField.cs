@@ -75,6 +75,29 @@ namespace UnityEngine.UI
         [SerializeField]
         protected string m_Text = string.Empty;
 
+        [SerializeField]
+        private Color m_CaretColor = new Color(0.2f, 0.2f, 0.2f, 1f);
+
+        [SerializeField]
+        private Color m_SelectionColor = new Color(0.66f, 0.81f, 1f, 0.75f);
+
+        [SerializeField]
+        protected int m_CaretWidth = 1;
+
+        // The caret shows while the field has focus; its mesh is four vertices.
+        protected bool m_CaretVisible;
+        protected UIVertex[] m_CursorVerts;
+
+        // Renders the caret mesh in Unity; nothing renders here, so none is made.
+        protected CanvasRenderer m_CachedInputRenderer;
+
+        // First character shown; text is not laid out or scrolled here, so it stays 0.
+        protected int m_DrawStart;
+
+        // The caret (the moving end) and the other end of the selection, as text indices.
+        private int m_CaretPosition;
+        private int m_CaretSelectPosition;
+
         private OnChangeEvent m_OnValueChanged = new OnChangeEvent();
         private SubmitEvent m_OnEndEdit = new SubmitEvent();
         private SubmitEvent m_OnSubmit = new SubmitEvent();
@@ -82,7 +105,6 @@ namespace UnityEngine.UI
 
         private bool m_Focused;
         private bool m_WasCanceled;
-        private bool m_AllSelected;
         private string m_OriginalText = string.Empty;
 
         public string text
@@ -99,6 +121,42 @@ namespace UnityEngine.UI
         public bool isFocused
         {
             get { return m_Focused; }
+        }
+
+        public CharacterValidation characterValidation
+        {
+            get { return m_CharacterValidation; }
+            set { m_CharacterValidation = value; }
+        }
+
+        public Color caretColor
+        {
+            get { return m_CaretColor; }
+            set { m_CaretColor = value; }
+        }
+
+        public Color selectionColor
+        {
+            get { return m_SelectionColor; }
+            set { m_SelectionColor = value; }
+        }
+
+        protected int caretPositionInternal
+        {
+            get { return m_CaretPosition; }
+            set { m_CaretPosition = Math.Max(0, Math.Min(value, m_Text.Length)); }
+        }
+
+        protected int caretSelectPositionInternal
+        {
+            get { return m_CaretSelectPosition; }
+            set { m_CaretSelectPosition = Math.Max(0, Math.Min(value, m_Text.Length)); }
+        }
+
+        // The input of the current event system, where the IME candidate list is placed.
+        protected BaseInput input
+        {
+            get { return EventSystem.current != null ? EventSystem.current.GetComponent<BaseInput>() : null; }
         }
 
         public int characterLimit
@@ -178,6 +236,7 @@ namespace UnityEngine.UI
                 return;
             }
             m_Text = filtered;
+            caretPositionInternal = caretSelectPositionInternal = m_Text.Length;
             UpdateLabel();
             if (sendCallback)
             {
@@ -217,7 +276,7 @@ namespace UnityEngine.UI
             return Validate(current, pos, ch);
         }
 
-        protected char Validate(string current, int pos, char ch)
+        protected virtual char Validate(string current, int pos, char ch)
         {
             switch (m_CharacterValidation)
             {
@@ -245,7 +304,7 @@ namespace UnityEngine.UI
         }
 
         // The label shows the text, masked for passwords.
-        protected void UpdateLabel()
+        protected virtual void UpdateLabel()
         {
             if (m_TextComponent == null)
             {
@@ -253,6 +312,16 @@ namespace UnityEngine.UI
             }
             bool masked = m_ContentType == ContentType.Password || m_ContentType == ContentType.Pin;
             m_TextComponent.text = masked ? new string('*', m_Text.Length) : m_Text;
+        }
+
+        protected void CreateCursorVerts()
+        {
+            m_CursorVerts = new UIVertex[4];
+            for (int i = 0; i < m_CursorVerts.Length; i++)
+            {
+                m_CursorVerts[i] = UIVertex.simpleVert;
+                m_CursorVerts[i].uv0 = Vector2.zero;
+            }
         }
 
         public void ForceLabelUpdate()
@@ -267,8 +336,8 @@ namespace UnityEngine.UI
                 return;
             }
             m_Focused = true;
+            m_CaretVisible = true;
             m_WasCanceled = false;
-            m_AllSelected = false;
             m_OriginalText = m_Text;
         }
 
@@ -279,7 +348,8 @@ namespace UnityEngine.UI
                 return;
             }
             m_Focused = false;
-            m_AllSelected = false;
+            m_CaretVisible = false;
+            caretSelectPositionInternal = caretPositionInternal;
             if (m_WasCanceled)
             {
                 text = m_OriginalText;
@@ -289,23 +359,24 @@ namespace UnityEngine.UI
 
         protected void SelectAll()
         {
-            m_AllSelected = m_Text.Length > 0;
+            caretSelectPositionInternal = 0;
+            caretPositionInternal = m_Text.Length;
         }
 
-        // One key of typing: the caret stays at the end, and a selection of all text is replaced.
-        protected EditState KeyPressed(Event evt)
+        // One key of typing at the caret; a selection is replaced.
+        protected virtual EditState KeyPressed(Event evt)
         {
             switch (evt.keyCode)
             {
                 case KeyCode.Backspace:
-                    if (m_AllSelected)
+                    if (caretPositionInternal != caretSelectPositionInternal)
                     {
-                        m_AllSelected = false;
-                        text = string.Empty;
+                        Replace(string.Empty);
                     }
-                    else if (m_Text.Length > 0)
+                    else if (caretPositionInternal > 0)
                     {
-                        text = m_Text.Substring(0, m_Text.Length - 1);
+                        caretSelectPositionInternal = caretPositionInternal - 1;
+                        Replace(string.Empty);
                     }
                     return EditState.Continue;
                 case KeyCode.Escape:
@@ -338,9 +409,18 @@ namespace UnityEngine.UI
 
         private void Append(char c)
         {
-            var baseText = m_AllSelected ? string.Empty : m_Text;
-            m_AllSelected = false;
-            text = baseText + c;
+            Replace(c.ToString());
+        }
+
+        private void Replace(string inserted)
+        {
+            int start = Math.Min(caretPositionInternal, caretSelectPositionInternal);
+            int end = Math.Max(caretPositionInternal, caretSelectPositionInternal);
+            int expectedLength = m_Text.Length - (end - start) + inserted.Length;
+            text = m_Text.Substring(0, start) + inserted + m_Text.Substring(end);
+            // The caret follows the insertion, less what validation or the limit dropped.
+            int dropped = expectedLength - m_Text.Length;
+            caretPositionInternal = caretSelectPositionInternal = Math.Max(start, start + inserted.Length - dropped);
         }
 
         public virtual void OnUpdateSelected(BaseEventData eventData)

@@ -115,6 +115,29 @@ namespace UnityEngine.UI
             }
         }
 
+        // The nearest active, interactable selectable below this one, by the transforms' positions.
+        public virtual Selectable FindSelectableOnDown()
+        {
+            Selectable nearest = null;
+            float nearestDistance = float.MaxValue;
+            Vector3 here = transform.position;
+            foreach (var other in FindObjectsOfType<Selectable>())
+            {
+                if (other == this || !other.IsActive() || !other.IsInteractable())
+                {
+                    continue;
+                }
+                Vector3 offset = other.transform.position - here;
+                float distance = offset.sqrMagnitude;
+                if (offset.y < 0f && distance < nearestDistance)
+                {
+                    nearest = other;
+                    nearestDistance = distance;
+                }
+            }
+            return nearest;
+        }
+
         public virtual void Select()
         {
             EventSystem.current.SetSelectedGameObject(gameObject);

@@ -11,9 +11,9 @@ namespace RALVEREL.WebView
 
 		private SlotCasinoKind _gameType;
 
-        protected override void InjectMessageBridge(CanvasWebViewPrefab _webView)
+        protected override void OnPageLoaded(CanvasWebViewPrefab _webView)
         {
-            base.InjectMessageBridge(_webView);
+            base.OnPageLoaded(_webView);
             _webView.WebView.ExecuteJavaScript(
 			@"
 (()=>{
@@ -61,7 +61,7 @@ namespace RALVEREL.WebView
             }
         }
 
-        protected override void HandleWebMessage(object sender, Vuplex.WebView.EventArgs<string> message)
+        protected override void OnMessageEmitted(object sender, Vuplex.WebView.EventArgs<string> message)
         {
             if (BridgeMessage2.TryParseUrlVariant8(message.Value, out BridgeMessage2 data))
             {

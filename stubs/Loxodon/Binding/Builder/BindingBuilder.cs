@@ -47,6 +47,14 @@ namespace Loxodon.Framework.Binding.Builder
             return this;
         }
 
+        // A view-model method that the view's event calls with its argument.
+        public BindingBuilder<TTarget, TSource> To<TParameter>(Expression<Func<TSource, Action<TParameter>>> path)
+        {
+            _description.Source = path;
+            _description.SourceIsExpression = false;
+            return this;
+        }
+
         public BindingBuilder<TTarget, TSource> To(string path)
         {
             var source = Expression.Parameter(typeof(TSource), "vm");

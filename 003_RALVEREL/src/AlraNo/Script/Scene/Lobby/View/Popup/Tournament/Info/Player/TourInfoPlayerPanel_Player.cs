@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
 {
-    public class TourInfoPlayerPanel_Player : PanelScrollBase<TournamentPlayerListPresenter>, IPanelView
+    public class TourInfoPlayerPanel_Player : PanelScrollBase<TournamentPlayerListPresenter>, IPanelView, IUiPanel
     {
         [SerializeField]
         private UITab _tab;

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
 {
-    public class TourInfoPlayerPanel_Table : PanelScrollBase<TourTablesPresenter>, IPanelView
+    public class TourInfoPlayerPanel_Table : PanelScrollBase<TourTablesPresenter>, IPanelView, IUiPanel
     {
         public override string PanelName
         {
