@@ -414,8 +414,9 @@ namespace UnityEngine.UI
 
         private void Replace(string inserted)
         {
-            int start = Math.Min(caretPositionInternal, caretSelectPositionInternal);
-            int end = Math.Max(caretPositionInternal, caretSelectPositionInternal);
+            // A subclass may have shortened m_Text under the caret.
+            int end = Math.Min(Math.Max(caretPositionInternal, caretSelectPositionInternal), m_Text.Length);
+            int start = Math.Min(Math.Min(caretPositionInternal, caretSelectPositionInternal), end);
             int expectedLength = m_Text.Length - (end - start) + inserted.Length;
             text = m_Text.Substring(0, start) + inserted + m_Text.Substring(end);
             // The caret follows the insertion, less what validation or the limit dropped.
