@@ -64,7 +64,7 @@ public class AnalyticsTracker : DisposableViewModel
 		ICouponItem link;
 		// The utm link is consumed only when it is a DLinkUTM, so any other link kind stays for
 		// other readers.
-		if (Singleton2<OptionsManager>.Instance.DLink.oropipnrwpm("utm", out link))
+		if (Singleton2<OptionsManager>.Instance.DLink.TryGetDataByType("utm", out link))
 		{
 			RALVEREL.DLinkUTM dLinkUTM = link as RALVEREL.DLinkUTM;
 			if (dLinkUTM != null)
@@ -87,17 +87,17 @@ public class AnalyticsTracker : DisposableViewModel
 		int num = PrefsStore.GetInt("open_count", 0);
 		if (num == 0)
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.imsmlqjmppt().hpshqproqhp(_advertisingId).uqnquopowpq(_trackingEnabled.ToString())
-				.mouprrjphhr(_referrer)
-				.vjsslismhlo(_utmAddon)
-				.opultimrvui());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateAppInstall().WithAdvertisingId(_advertisingId).WithAdTracking(_trackingEnabled.ToString())
+				.WithReferer(_referrer)
+				.AddParameters(_utmAddon)
+				.Build());
 		}
 		else
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.opiliutwihq().hpshqproqhp(_advertisingId).uqnquopowpq(_trackingEnabled.ToString())
-				.mouprrjphhr(_referrer)
-				.vjsslismhlo(_utmAddon)
-				.opultimrvui());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateOpen().WithAdvertisingId(_advertisingId).WithAdTracking(_trackingEnabled.ToString())
+				.WithReferer(_referrer)
+				.AddParameters(_utmAddon)
+				.Build());
 		}
 		// Incremented after sending, so the first-launch event goes out at most once per stored
 		// count.
@@ -116,10 +116,10 @@ public class AnalyticsTracker : DisposableViewModel
 		// are not tracked.
 		if (SceneRouter.IsCurrentScene(AppScene.Login) && !AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.nwjokrmukpj().uivvkmmjwpr(Singleton2<LoginManager>.Instance.Account.ToString())
-				.murqkjvqpvw(Singleton2<UserAccount>.Instance.GetUserNo().ToString())
-				.spuowsnwoit(Singleton2<UserAccount>.Instance.GetEmail())
-				.opultimrvui());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateLogin().WithSignupType(Singleton2<LoginManager>.Instance.Account.ToString())
+				.WithGgpassId(Singleton2<UserAccount>.Instance.GetUserNo().ToString())
+				.WithUserEmail(Singleton2<UserAccount>.Instance.GetEmail())
+				.Build());
 		}
 	}
 
@@ -127,7 +127,7 @@ public class AnalyticsTracker : DisposableViewModel
 	{
 		if (!AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.ktprqrouwnw().pvtiomtompv(eventName).kqlutkhqhhk());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateV().WithVmTag(eventName).BuildCopy());
 		}
 	}
 
@@ -139,10 +139,10 @@ public class AnalyticsTracker : DisposableViewModel
 	{
 		if (SceneRouter.IsCurrentScene(AppScene.Intro) && !AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.rrkihnoswsl().uivvkmmjwpr(Singleton2<LoginManager>.Instance.Account.ToString())
-				.rjlmvowskro(Singleton2<UserAccount>.Instance.GetUserNo().ToString())
-				.pvtiomtompv(Singleton2<UserAccount>.Instance.GetEmail())
-				.oqommrtqjpp());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateVm().WithSignupType(Singleton2<LoginManager>.Instance.Account.ToString())
+				.WithD2(Singleton2<UserAccount>.Instance.GetUserNo().ToString())
+				.WithVmTag(Singleton2<UserAccount>.Instance.GetEmail())
+				.BuildSnapshot());
 		}
 	}
 
@@ -150,7 +150,7 @@ public class AnalyticsTracker : DisposableViewModel
 	{
 		if (!AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.ktprqrouwnw().pvtiomtompv(eventName).kqlutkhqhhk());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateV().WithVmTag(eventName).BuildCopy());
 		}
 	}
 
@@ -158,7 +158,7 @@ public class AnalyticsTracker : DisposableViewModel
 	{
 		if (!AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.rwwookstjhn().pvtiomtompv(eventName).opultimrvui());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateSignup().WithVmTag(eventName).Build());
 		}
 	}
 
@@ -177,7 +177,7 @@ public class AnalyticsTracker : DisposableViewModel
 	{
 		if (!AppEnvironment.IsOfflineMode() && AppEnvironment.IsMobile())
 		{
-			_segmentBridge.HandlePayload(AnalyticsEvents.koqhurvrhnn.rwwookstjhn().spuowsnwoit(label).opultimrvui());
+			_segmentBridge.HandlePayload(AnalyticsEvents.AnalyticsEventBuilder.CreateSignup().WithUserEmail(label).Build());
 		}
 	}
 }

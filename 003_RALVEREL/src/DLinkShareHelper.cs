@@ -17,7 +17,7 @@ public static class DLinkShareHelper
         if(AppEnvironment.IsStandaloneBuild())
             Singleton2<MembershipService>.Instance.CopyShareLink(FirebaseApiKey, param.BuildLongDynamicLink()).Forget();
         else
-            Singleton2<OptionsManager>.Instance.DLink.ShowDlgShareLink(param);
+            Singleton2<OptionsManager>.Instance.DLink.ShareMainTextLinkWhenInit(param);
     }
     
     public static bool TryParseDLink(this Uri uri, out ICouponItem outdata)

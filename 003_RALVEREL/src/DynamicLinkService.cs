@@ -99,7 +99,7 @@ public class DynamicLinkService
         if (!Singleton2<StepManager>.Instance.IsStateFour()) return;
 
         var options = new DynamicLinkOptions();
-        DynamicLinks.GetShortLinkAsync(form.CreateLinkComponentsWithClubSuffix(), options)
+        DynamicLinks.GetShortLinkAsync(form.CreateLinkComponentsWithDomainPrefix(), options)
             .ContinueWithOnMainThread(task =>
             {
                 // On a canceled or faulted task, reading task.Result rethrows inside the
@@ -144,7 +144,7 @@ public class DynamicLinkService
         if (!Singleton2<StepManager>.Instance.IsStateFour()) return;
 
         var options = new DynamicLinkOptions();
-        DynamicLinks.GetShortLinkAsync(form.CreateLinkComponentsWithD2Path(), options)
+        DynamicLinks.GetShortLinkAsync(form.CreateLinkComponentsWithDomainPrefix(), options)
             .ContinueWithOnMainThread(task =>
             {
                 if (task.IsCanceled)
@@ -266,7 +266,7 @@ public class DynamicLinkService
         if (!Singleton2<StepManager>.Instance.IsStateSixB()) return;
 
         var options = new DynamicLinkOptions();
-        DynamicLinks.GetShortLinkAsync(form.CreateLinkComponentsWithEmailPath(), options)
+        DynamicLinks.GetShortLinkAsync(form.CreateLinkComponentsWithDomainPrefix(), options)
             .ContinueWithOnMainThread(task =>
             {
                 if (task.IsCanceled)

@@ -50,7 +50,7 @@ public class GGCurrencyClub : MonoBehaviour
         {
             visibleType = PrizeKind.membership;
             // The amount is narrowed to int here. The other branches pass it as a long.
-            UiTextHelpers.SetTextAndClampWidth(_prize_texts[(int)PrizeKind.membership], RALVEREL.DataManager.SendMembership.GetPrstPopLogoName(logo, (int)debug, false, true), _maxWidthMembership, _minWidthMembership);
+            UiTextHelpers.SetTextAndClampWidth(_prize_texts[(int)PrizeKind.membership], RALVEREL.DataManager.SendMembership.GetMembershipRewardLabel(logo, (int)debug, false, true), _maxWidthMembership, _minWidthMembership);
         }
         else if (ItemKind.merchandise == prizeType)
         {

@@ -32,6 +32,12 @@ public class LongCycleCounter : ITimestampProvider
         return ret;
     }
 
+    /// <summary>The ID that GetServerTime hands out next, without advancing.</summary>
+    public long CurrentValue()
+    {
+        return _token;
+    }
+
     /// <summary>IDを最小値に戻す</summary>
     public void ResetCounter()
     {

@@ -10,7 +10,7 @@ using UnityEngine.Purchasing.Security;
 using Cysharp.Threading.Tasks;
 using RALVEREL.Rum;
 
-public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasing.IDetailedStoreListener, UnityEngine.Purchasing.IStoreListener
+public class PurchaseManager : Singleton2<PurchaseManager>, IResettable, UnityEngine.Purchasing.IDetailedStoreListener, UnityEngine.Purchasing.IStoreListener
 {
     public void Reset()
     {
@@ -266,7 +266,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
     public bool IsSubscribed()
     {
-        return this._model.Subscription.IsSubscribed();
+        return !this._model.Subscription.IsEmpty();
     }
 
     public async UniTask<bool> SendSubscriptionReceiptAsync(ushort reqKey = 0)
@@ -407,7 +407,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
     {
         // The list is rebuilt from scratch on every call, so it reflects only the store's current
         // receipts.
-        this._model.Subscription.Clear();
+        this._model.Subscription.UnlinkAndClear();
         foreach (UnityEngine.Purchasing.Product p in this._storeController.products.all)
         {
             if (TryGetActiveSubscriptionInfo(p, out UnityEngine.Purchasing.SubscriptionInfo info))
@@ -468,7 +468,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             {
                 // The product type is set by casting the number 4, not by naming a ProductType
                 // member.
-                definitions.Add(new UnityEngine.Purchasing.ProductDefinition(subscription.GetStoreId(), (UnityEngine.Purchasing.ProductType)4));
+                definitions.Add(new UnityEngine.Purchasing.ProductDefinition(subscription.id, (UnityEngine.Purchasing.ProductType)4));
             }
 
             this._storeController.FetchAdditionalProducts(definitions, this.OnAdditionalProductsFetched, OnAdditionalProductsFetchFailed);
@@ -539,7 +539,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
             switch (product_type)
             {
                 case ProductType.Consumable:
-                    NetworkHub.Sender.SendIosPurchase(verifyPurchaseProcessKey, transaction_id_, product_id_, isEnd: isEnd, totalString, rawReceiptArray[i]);
+                    NetworkHub.Sender.SendIosPurchase(verifyPurchaseProcessKey, transaction_id_, product_id_, isLastReceipt: isEnd, totalString, rawReceiptArray[i]);
                     break;
             }
         }
@@ -736,7 +736,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
 
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            CrossPlatformValidator validator = new CrossPlatformValidator(PayloadStore.GetPayloadPart8(), GoogleRootKey.GetData(), Application.identifier);
+            CrossPlatformValidator validator = new CrossPlatformValidator(PayloadStore.GetPayloadPart8(), GoogleRootKey.GetDecodedData(), Application.identifier);
             IPurchaseReceipt[] receipts = validator.Validate(e.purchasedProduct.receipt);
             if (null == receipts || 0 == receipts.Length) throw new System.Exception("receipts is null.");
 
@@ -919,9 +919,10 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
         }
     }
 
-    public override void Dispose()
+    // The app-quit reset that every singleton gets; the public Reset above only clears purchase state.
+    void IResettable.Reset()
     {
-        base.Dispose();
+        base.Reset();
         _loginSubscriber.Dispose();
     }
 
@@ -1383,7 +1384,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, UnityEngine.Purchasi
     {
         // A failed fetch clears the subscription list, so IsSubscribed and the account link check
         // see no receipts until the next refresh.
-        this._model.Subscription.Clear();
+        this._model.Subscription.UnlinkAndClear();
         Singleton2<PopupManager3>.Instance.ShowLoading(false, true, "", true, 11f);
 
         ProjectExtensions.SendRumLog(RumLogData.CreateInAppLog(Packets.ProductType2.Subscription, Packets.PurchaseCommand.Check, StepStatus.Failed).AddText("Message", string.Format("Fetching failed for the specified reason:{0} message:{1}", error, message)), false);

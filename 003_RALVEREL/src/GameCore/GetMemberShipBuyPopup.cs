@@ -255,7 +255,7 @@ namespace RALVEREL
                     string membershipMsg = string.Empty;
                     // Exactly one of these platform messages is expected. If none applies, the box
                     // is shown with an empty body.
-                    if (myMembershipInfo.IsWebPlanType())
+                    if (myMembershipInfo.IsSubscription())
                     {
                         membershipMsg = Singleton2<LocalizationManager>.Instance.Translate("msg_membership_pc");
                     }
@@ -382,7 +382,7 @@ namespace RALVEREL
             {
                 string text = string.Empty;
                 MembershipInfo2 membershipInfo = MembershipStatus.GetActiveMembership();
-                if (membershipInfo.IsWebPlanType())
+                if (membershipInfo.IsSubscription())
                 {
                     text = Singleton2<LocalizationManager>.Instance.Translate("msg_membership_pc");
                 }
@@ -626,7 +626,7 @@ namespace RALVEREL
             if (subscriptionData.membership_ty != ProductKind2.subscription)//멤버쉽 타입이 구독 타입인 경우만 체크
                 return true;
 
-            if (subscriptionData.IsWebPlanType() && AppEnvironment.IsWindowsPlatform())
+            if (subscriptionData.IsSubscription() && AppEnvironment.IsWindowsPlatform())
                 return true;
             if (subscriptionData.IsConsumable() && AppEnvironment.IsAndroid()) // And Plan은 And 체크
                 return true;

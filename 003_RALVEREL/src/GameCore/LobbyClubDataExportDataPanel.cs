@@ -188,8 +188,8 @@ namespace RALVEREL
             // role. Any other role leaves both flags false.
             switch (_clubState)
             {
-                case MembershipRole.None:
-                case MembershipRole.Member:
+                case MembershipRole.UnionMaster:
+                case MembershipRole.UnionMember:
                     clubBalance = GetItem(ReportTab.MemberBalance).IsSelected;
                     break;
                 case MembershipRole.Club:

@@ -130,7 +130,7 @@ namespace RALVEREL
 				case LinkTargetType.url:
 					Singleton2<PopupManager3>.Instance.OpenUrlCallback("#{0}", membership_trial_info.link_txt);
 					break;
-				case otljupnttin.ante:
+				case LinkTargetType.popup:
 					if (membership_trial_info.link_txt.Equals("ante"))
 					{
 						Singleton2<PopupManager3>.Instance.ShowInviteEarnPopup();

@@ -223,7 +223,7 @@ namespace RALVEREL
                     continue;
 
                 if (_rewards[ix].reward_ty == ItemKind.membership)
-                    total_diamonds += DataManager.SendMembership.GetDiamondCost((int)_rewards[ix].reward_amount);
+                    total_diamonds += DataManager.SendMembership.GetJewelByGp((int)_rewards[ix].reward_amount);
             }
 
             _total_diamonds.text = NumberFormatting.FormatGrouped(total_diamonds);

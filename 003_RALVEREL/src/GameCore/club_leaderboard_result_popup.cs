@@ -135,13 +135,13 @@ namespace RALVEREL
                                     _panel_type = PrizePanelType.standard_membership;
                                     // The reward amount is cast to int here for the membership
                                     // text.
-                                    _prize_texts[(int)_panel_type].text = DataManager.SendMembership.jhioshhjqju(_data.reward_grade, (int)_data.reward_amount, false, false);
+                                    _prize_texts[(int)_panel_type].text = DataManager.SendMembership.GetMembershipRewardLabel(_data.reward_grade, (int)_data.reward_amount, false, false);
                                     break;
                                 }
                             case TicketTier.platinum:
                                 {
                                     _panel_type = PrizePanelType.platinum_membership;
-                                    _prize_texts[(int)_panel_type].text = DataManager.SendMembership.jhioshhjqju(_data.reward_grade, (int)_data.reward_amount, false, false);
+                                    _prize_texts[(int)_panel_type].text = DataManager.SendMembership.GetMembershipRewardLabel(_data.reward_grade, (int)_data.reward_amount, false, false);
                                     break;
                                 }
                         }

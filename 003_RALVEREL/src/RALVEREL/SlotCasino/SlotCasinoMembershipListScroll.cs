@@ -38,7 +38,7 @@ namespace RALVEREL.SlotCasino
 				return;
 			// Sizes are applied only after the reset, because ResetItems rebuilds the items and
 			// the later UpdateSizeForItem calls set each row's height.
-			ResetItems(_totalCount, maintainPosition: false, alignToBeginning: true);
+			ResetItems(_totalCount, false, true);
             
             UpdateSizeForItem(0, _title);
             UpdateSizeForItem(1, _membershipOverview);
@@ -92,7 +92,7 @@ namespace RALVEREL.SlotCasino
 				return overview.GetPreferredHeight();
 
 			if (viewsHolderModel is HeaderModel header)
-				return header.GetItemHeight();
+				return header.GetSmallHeight();
 
 			if (viewsHolderModel is ItemSizeProvider item)
 				return item.GetMinItemSize();
@@ -181,7 +181,7 @@ namespace RALVEREL.SlotCasino
             if (itemType == typeof(ItemSizeProvider) || GetModelAt(itemIndex) is ItemSizeProvider)
             {
                 var item = new BenefitViewsHolder();
-                item.Init(_Params.Benefits[itemIndex - 3].Origin, _Params.Content, itemIndex, itemType);
+                item.InitializeTarget(_Params.Benefits[itemIndex - 3].Origin, _Params.Content, itemIndex, itemType);
                 return item;
             }
 
