@@ -14,6 +14,13 @@ public abstract class SeatSyncHandlerBase : ProcessBase{
     protected SeatSyncHandlerBase() : base() { }
 
     /// <summary>
+    /// The one action of a store-link handler (AppStoreLinkAction, OpenStoreLinkAction); the base has none.
+    /// </summary>
+    public virtual void OpenStoreLink() { }
+
+    public virtual void Execute() { }
+
+    /// <summary>
     /// Outside offline mode this initialization ends the game through ErrorReporter; it completes
     /// at once either way.
     /// </summary>
