@@ -6,14 +6,14 @@ using Loxodon.Framework.Binding.Converters;
 /// </summary>
 public class ChipConverter : IConverter<long, string>, IConverter
 {
-    private readonly int _clubNo;
+    protected readonly int _clubNo;
 
     public ChipConverter(int clubNo)
     {
         _clubNo = clubNo;
     }
 
-    public string Convert(long value)
+    public virtual string Convert(long value)
     {
         return NumberFormatting.FormatClubChip(_clubNo, value, ScalingMode.Auto);
     }

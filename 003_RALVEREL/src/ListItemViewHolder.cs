@@ -35,7 +35,7 @@ public class ListItemViewHolder : BaseItemViewsHolder
         if (items == null)
         {
             bindingAdapter.Items = EMPTY_LIST;
-            ".pfb".nhmlwouhiji("v");
+            Logger.LogWarning(".pfb", "v");
             return;
         }
 
@@ -77,7 +77,7 @@ public class ListItemViewHolder : BaseItemViewsHolder
         if (items == null)
         {
             bindingAdapter.Items = EMPTY_LIST;
-            "OSA".nhmlwouhiji("The DataContext must be a list object.");
+            Logger.LogWarning("OSA", "The DataContext must be a list object.");
             return;
         }
 
@@ -96,7 +96,7 @@ public class ListItemViewHolder : BaseItemViewsHolder
         if (items == null)
         {
             bindingAdapter.Items = EMPTY_LIST;
-            "InGame/popup_instantiate_layer_NFT_Detail".nhmlwouhiji("endsIn");
+            Logger.LogWarning("InGame/popup_instantiate_layer_NFT_Detail", "endsIn");
             return;
         }
 
@@ -125,7 +125,7 @@ public class ListItemViewHolder : BaseItemViewsHolder
         if (items == null)
         {
             bindingAdapter.Items = EMPTY_LIST;
-            "msg_send_ticket_info_01".nhmlwouhiji("v");
+            Logger.LogWarning("msg_send_ticket_info_01", "v");
             return;
         }
 
@@ -149,7 +149,7 @@ public class ListItemViewHolder : BaseItemViewsHolder
         // still called on it.
         if (view == null && bindingAdapter == null)
         {
-            "OSA".nhmlwouhiji("The ListView's Item named '{0}' is missing view script.", root.name);
+            Logger.LogWarning("OSA", "The ListView's Item named '{0}' is missing view script.", root.name);
             return;
         }
 

@@ -183,7 +183,7 @@ public class NicknameChangeViewModel : PanelViewModel
         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(
                     Singleton2<LocalizationManager>.Instance.GetLocalizedText("Sign in with Apple login has completed."),
                     MessageBoxKind.Confirm);
-        NetworkHub.Sender.GetBalance(CurrencyFlags.apple);
+        NetworkHub.Sender.GetBalance(CurrencyFlags.jewel);
         CloseAndDispose();
     }
 

@@ -22,7 +22,8 @@ public static partial class NumberFormatting
     /// </summary>
     public static string CardToString(ushort card) => new RALVEREL.Card(card).ToString();
 
-    public static string FormatClubChip(ItemKind kind, CurrencyCode code, long value) => FormatChipValue(value, kind, code, ScalingMode.Auto);
+    // The full amount, never shortened: the create-game panels put it in their input fields.
+    public static string FormatClubChip(ItemKind kind, CurrencyCode code, long value) => FormatChipValue(value, kind, code, ScalingMode.NotScaled);
 
     public static string FormatChipValue(long value, ItemKind kind, CurrencyCode code, ScalingMode mode)
     {

@@ -47,7 +47,7 @@ public class SignupViewModel : PanelHostBase<AvatarPageState>
         // that first value.
         SelectAvatar.ValueChanged += (sender, args) =>
         {
-            Avatar.ProfileImageData.Value = new ProfileImage(SelectAvatar.Value, TicketTier.Default);
+            Avatar.ProfileImageData.Value = new ProfileImage(SelectAvatar.Value, TicketTier.none);
         };
 
         SelectAvatar.Value = new AvatarUpdateData() { avatarId = 0, avatarUrl = string.Empty, avatarType = AvatarKind.def };

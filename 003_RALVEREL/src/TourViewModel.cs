@@ -576,7 +576,7 @@ public class TourViewModel : PanelViewModel
         {
             // Club tables ignore the range list and show only the total prize amount as a single
             // entry.
-            return CurrencyFactory.GetCurrencyText(new PrizeEntry(ItemKind.auto_other_tour, string.Empty, PrizeInfo.total_prize_amount), ClubNo, false);
+            return CurrencyFactory.GetCurrencyText(new PrizeEntry(ItemKind.club_chip, string.Empty, PrizeInfo.total_prize_amount), ClubNo, false);
         }
     }
 

@@ -82,7 +82,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 	/// </summary>
 	private GGMultiCurrency3.ColorStrings GetColorOverride(ItemKind currency)
 	{
-		return (int)CurrencyFactory.GetCurrencyKind(currency) == 0 ? _ldollarOverride : _defaultOverride;
+		return (int)currency.ToIconType() == 0 ? _ldollarOverride : _defaultOverride;
 	}
 
 	private void ShowNoPrize()
@@ -153,7 +153,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 			UnityExtensions.SetActiveIfChanged(_noPrizeObj, false);
 
 			string extraText = NumberFormatting.FormatSignedChips(noti.bounty_prize + noti.prize_added_amount, false, ScalingMode.NotScaled);
-			_prizes[0].SetSingleCurrency(ItemKind.ldollar, extraText, false, "", true, false).ColorOverride(_ldollarOverride);
+			_prizes[0].SetSingleCurrency(ItemKind.tdollar, extraText, false, "", true, false).ColorOverride(_ldollarOverride);
 
 			string prizeText = CurrencyFactory.FormatAmount(noti.prize_currency_ty, noti.club_no, noti.prize_name, noti.prize_amount, false);
 			_prizes[1].SetSingleCurrency(noti.prize_currency_ty, prizeText, false, "", true, false).ColorOverride(GetColorOverride(noti.prize_currency_ty));
@@ -167,7 +167,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 			_prize.SetActive(true);
 			UnityExtensions.SetActiveIfChanged(_noPrizeObj, false);
 			string bountyText = NumberFormatting.FormatSignedChips(noti.bounty_prize, false, ScalingMode.NotScaled);
-			_prize.SetSingleCurrency(ItemKind.ldollar, bountyText, false, "", true, false);
+			_prize.SetSingleCurrency(ItemKind.tdollar, bountyText, false, "", true, false);
 			return;
 		}
 

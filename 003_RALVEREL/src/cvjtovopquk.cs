@@ -111,6 +111,13 @@ public enum DayStage : byte
     day_3 = 0x1E,
     day_4 = 0x28,
     day_final = 0x5A,
+    /// <summary>
+    /// TicketLabelConverter names these stages, but no file shows their numbers. Until the server's
+    /// numbers are known they stand above every known stage, from 0xF1 up, so no real value matches one.
+    /// </summary>
+    shadow = 0xF1,
+    separator = 0xF2,
+    set2 = 0xF3,
 }
 
 /// <summary>

@@ -267,7 +267,7 @@ namespace RALVEREL
             else
             {
                 long value = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string buyInStr = NumberFormatting.FormatClubChip(ItemKind.PDT_TOURNAMENT_NAME_SET, CurrencyCode.FST_LOW, value);
+                string buyInStr = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, value);
                 // The input field is given the value without thousands separators, so the decimal
                 // checks in the value-changed handler see plain digits.
                 buyInStr = buyInStr.Replace(",", "");
@@ -398,7 +398,7 @@ namespace RALVEREL
             else
             {
                 long value = NumberFormatting.ParseChipAmount(_fee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string feeStr = NumberFormatting.FormatClubChip(ItemKind.PDT_TOURNAMENT_NAME_SET, CurrencyCode.FST_LOW, value);
+                string feeStr = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, value);
                 // Separators are stripped for the same reason as in the total buy-in input.
                 feeStr = feeStr.Replace(",", "");
 
@@ -987,12 +987,12 @@ namespace RALVEREL
             // The text view gets the formatted total, and the input field gets the same amount
             // without separators for editing.
             _total_buy_in_text.text = NumberFormatting.FormatClubChip(_club_no, _buy_in_set_value + _fee_set_value, ScalingMode.Auto);
-            string totalBuyinStr = NumberFormatting.FormatClubChip(ItemKind.PDT_TOURNAMENT_NAME_SET, CurrencyCode.FST_LOW, _buy_in_set_value + _fee_set_value);
+            string totalBuyinStr = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _buy_in_set_value + _fee_set_value);
             totalBuyinStr = totalBuyinStr.Replace(",", "");
             _total_buy_in_inputfield.text = totalBuyinStr;
             _buy_in_text.text = NumberFormatting.FormatClubChip(_club_no, _buy_in_set_value, ScalingMode.Auto);
             _fee_text.text = NumberFormatting.FormatClubChip(_club_no, _fee_set_value, ScalingMode.Auto);
-            string feeStr = NumberFormatting.FormatClubChip(ItemKind.PDT_TOURNAMENT_NAME_SET, CurrencyCode.FST_LOW, _fee_set_value);
+            string feeStr = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _fee_set_value);
             feeStr = feeStr.Replace(",", "");
             _fee_inputfield.text = feeStr;
 

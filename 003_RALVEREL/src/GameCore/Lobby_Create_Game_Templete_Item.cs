@@ -217,7 +217,7 @@ namespace RALVEREL
 
                     _game_private_lock_obj.SetActive(data.private_yn);
 
-                    UiTextHelpers.rrloulrmtut(_game_title_layout);
+                    UiTextHelpers.FitHorizontalGroupWidth(_game_title_layout);
                     UiTextHelpers.SetEllipsizedText(_game_title_text, data.name, "...");
 
                     _ringGameBubble.SetSiNo(data.si_no);
@@ -330,7 +330,7 @@ namespace RALVEREL
 
                     _mtt_private_lock_obj.SetActive(data.private_yn);
 
-                    UiTextHelpers.rrloulrmtut(_mtt_title_layout);
+                    UiTextHelpers.FitHorizontalGroupWidth(_mtt_title_layout);
                     UiTextHelpers.SetEllipsizedText(_mtt_title_text, data.name, "...");
                     
                     // A small blind of zero or below is displayed as a freeroll instead of an
@@ -364,7 +364,7 @@ namespace RALVEREL
 
                     _mtt_private_lock_obj.SetActive(data.private_yn);
 
-                    UiTextHelpers.rrloulrmtut(_mtt_title_layout);
+                    UiTextHelpers.FitHorizontalGroupWidth(_mtt_title_layout);
                     UiTextHelpers.SetEllipsizedText(_mtt_title_text, data.name, "...");
 
                     if(data.sb <= 0)

@@ -316,7 +316,7 @@ namespace RALVEREL
                     _pokerCraftGo.SetActive(FSMonoSingleton<DataManager>.Instance.PokerCraftBtn);
                 }
 
-                NetworkHub.Sender.GetBalance(CurrencyFlags.MyDollar);
+                NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar);
                 Singleton2<AnalyticsManager>.Instance.TrackEvent(new PanelOpenedMessage(GetType()));
             }
         }

@@ -32,12 +32,12 @@ namespace RALVEREL
         {
             // Each amount setter formats the same long unscaled; the bool passed to
             // FormatSignedChips and the display call differ per variant.
-            _selectAmountText.ShowThreeTimesAgree(NumberFormatting.FormatSignedChips(amount, false, ScalingMode.NotScaled), 1663f, 1198f, 1409f, null, true);
+            _selectAmountText.SetText(NumberFormatting.FormatSignedChips(amount, false, ScalingMode.NotScaled), 1663f, 1198f, 1409f, null, true);
         }
 
         public void ShowCompactAmount(long amount)
         {
-            _selectAmountText.ShowEmptyLabel(NumberFormatting.FormatSignedChips(amount, true, ScalingMode.NotScaled), 140f, 1085f, 590f, null, false);
+            _selectAmountText.SetText(NumberFormatting.FormatSignedChips(amount, true, ScalingMode.NotScaled), 140f, 1085f, 590f, null, false);
         }
 
         public void SetAmountPlain(long amount)
@@ -62,7 +62,7 @@ namespace RALVEREL
 
         public void ShowIconAmount(long amount)
         {
-            _selectAmountText.ShowCreateFreerollMessage(NumberFormatting.FormatSignedChips(amount, false, ScalingMode.NotScaled), 54f, 496f, 786f, null, true);
+            _selectAmountText.SetText(NumberFormatting.FormatSignedChips(amount, false, ScalingMode.NotScaled), 54f, 496f, 786f, null, true);
         }
     }
  }

@@ -70,7 +70,7 @@ namespace RALVEREL
                             // With no added amount, only the base prize is shown.
                             if (0 >= rewardNoti.prize_added_amount)
                             {
-                                string regularPrizeStr = CurrencyFactory.partner_core_get_currency_tournament_regular_string(
+                                string regularPrizeStr = CurrencyFactory.FormatAmount(
                                     rewardNoti.prize_currency_ty,
                                     rewardNoti.club_no,
                                     rewardNoti.prize_name,
@@ -80,7 +80,7 @@ namespace RALVEREL
                                 _bountyRegularSingle.SetSingleCurrency(
                                         rewardNoti.prize_currency_ty,
                                         regularPrizeStr)
-                                    .ColorOverride(CurrencyFactory.partner_get_currency_icon_type(rewardNoti.prize_currency_ty) == RewardKind.ldollar
+                                    .ColorOverride(rewardNoti.prize_currency_ty.ToIconType() == RewardKind.tdollar
                                         ? _ldollarOverride
                                         : _defaultOverride);
                             }
@@ -90,7 +90,7 @@ namespace RALVEREL
                                 // figure: for example 100 plus 50 is shown as 150.
                                 if (rewardNoti.prize_currency_ty == ItemKind.tdollar)
                                 {
-                                    string regularPrizeStr = CurrencyFactory.partner_core_get_currency_tournament_regular_string(
+                                    string regularPrizeStr = CurrencyFactory.FormatAmount(
                                         rewardNoti.prize_currency_ty,
                                         rewardNoti.club_no,
                                         rewardNoti.prize_name,
@@ -112,7 +112,7 @@ namespace RALVEREL
                                             str1)
                                         .ColorOverride(_ldollarOverride);
 
-                                    string str2 = CurrencyFactory.partner_core_get_currency_tournament_regular_string(
+                                    string str2 = CurrencyFactory.FormatAmount(
                                         rewardNoti.prize_currency_ty,
                                         rewardNoti.club_no,
                                         rewardNoti.prize_name,
@@ -122,7 +122,7 @@ namespace RALVEREL
                                     _bountyRegularDouble[1].SetSingleCurrency(
                                             rewardNoti.prize_currency_ty,
                                             str2)
-                                        .ColorOverride(CurrencyFactory.partner_get_currency_icon_type(rewardNoti.prize_currency_ty) == RewardKind.ldollar
+                                        .ColorOverride(rewardNoti.prize_currency_ty.ToIconType() == RewardKind.tdollar
                                             ? _ldollarOverride
                                             : _defaultOverride);
                                 }

@@ -89,7 +89,7 @@ namespace RALVEREL
         {
             if (0 >= maxInputSize || onInputChanged == null || onInputCanceled == null)
             {
-                GetType().Name.iktouqjwuhl("{0} {1} {2} {3}", MethodInfo.GetCurrentMethod().Name, maxInputSize, onInputChanged != null, onInputCanceled != null);
+                Logger.LogError(GetType().Name, "{0} {1} {2} {3}", MethodInfo.GetCurrentMethod().Name, maxInputSize, onInputChanged != null, onInputCanceled != null);
                 return false;
             }
 
@@ -109,7 +109,7 @@ namespace RALVEREL
         {
             if (0 >= maxInputSize || onInputChanged == null || onInputCanceled == null)
             {
-                GetType().Name.iktouqjwuhl("{0} {1} {2} {3}", MethodInfo.GetCurrentMethod().Name, maxInputSize, onInputChanged != null, onInputCanceled != null);
+                Logger.LogError(GetType().Name, "{0} {1} {2} {3}", MethodInfo.GetCurrentMethod().Name, maxInputSize, onInputChanged != null, onInputCanceled != null);
                 return false;
             }
             
@@ -171,7 +171,7 @@ namespace RALVEREL
         {
             if (_max_input_size <= 0 || _callback_input_changed == null || _callback_input_canceled == null)
             {
-                GetType().Name.iktouqjwuhl("{0} {1} {2} {3}", MethodInfo.GetCurrentMethod().Name, _max_input_size, _callback_input_changed != null, _callback_input_canceled != null);
+                Logger.LogError(GetType().Name, "{0} {1} {2} {3}", MethodInfo.GetCurrentMethod().Name, _max_input_size, _callback_input_changed != null, _callback_input_canceled != null);
                 gameObject.SetActive(false);
                 return;
             }

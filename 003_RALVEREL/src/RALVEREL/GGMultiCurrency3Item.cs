@@ -108,7 +108,7 @@ namespace RALVEREL
 				SateItemColors sateItemColors = ColorPalettes.CsvColor.SateItems.GetOrCreate(csvSateCode);
 				// Only the l_dollar kind reads the LDollar colours; every other kind uses the
 				// Prize colours, while the plus colour is shared.
-				if (CurrencySpriteType == RewardKind.multicurrency_l_dollar)
+				if (CurrencySpriteType == RewardKind.tdollar)
 				{
 					if (sateItemColors.LDollarImage.TryGetColor(out var value))
 					{

@@ -471,7 +471,7 @@ namespace RALVEREL
             else
             {
                 long _total_chip = NumberFormatting.ParseChipAmount(_total_buy_in_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
+                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _total_chip);
                 // Group separators are removed so the input field holds plain digits.
                 buffer = buffer.Replace(",", "");
                 _total_buy_in_inputfield.text = buffer;
@@ -963,7 +963,7 @@ namespace RALVEREL
             else
             {
                 long _total_chip = NumberFormatting.ParseChipAmount(_guarantee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
+                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _total_chip);
                 buffer = buffer.Replace(",", "");
                 _guarantee_input_field.text = buffer;
             }
@@ -1107,7 +1107,7 @@ namespace RALVEREL
             else
             {
                 long _total_chip = NumberFormatting.ParseChipAmount(_fee_text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
+                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _total_chip);
                 buffer = buffer.Replace(",", "");
                 _fee_inputfield.text = buffer;
             }
@@ -2132,7 +2132,7 @@ namespace RALVEREL
             else
             {
                 long _total_chip = NumberFormatting.ParseChipAmount(__buy_In_Text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
+                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _total_chip);
                 buffer = buffer.Replace(",", "");
                 __buy_In_Input.text = buffer;
             }
@@ -2434,14 +2434,14 @@ namespace RALVEREL
             _fee_set_value = _parent_popup._mtt_templete_pk.temp.buyin_cost.fee;
 
             _total_buy_in_text.text = NumberFormatting.FormatClubChip(_club_no, _buy_in_set_value + _fee_set_value, ScalingMode.Auto);
-            string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _buy_in_set_value + _fee_set_value);
+            string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _buy_in_set_value + _fee_set_value);
             buffer = buffer.Replace(",", "");
             _total_buy_in_inputfield.text = buffer;
 
             _buy_in_text.text = NumberFormatting.FormatClubChip(_club_no, _buy_in_set_value, ScalingMode.Auto);
             _fee_text.text = NumberFormatting.FormatClubChip(_club_no, _fee_set_value, ScalingMode.Auto);
 
-            buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _fee_set_value);
+            buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _fee_set_value);
             buffer = buffer.Replace(",", "");
             _fee_inputfield.text = buffer;
 
@@ -2720,7 +2720,7 @@ namespace RALVEREL
             else
             {
                 long _total_chip = NumberFormatting.ParseChipAmount(__fee_Text.text, ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_club_no));
-                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip_odd_fraction, CurrencyCode.value_type_only_real, _total_chip);
+                string buffer = NumberFormatting.FormatClubChip(ItemKind.club_chip, CurrencyCode.none, _total_chip);
                 buffer = buffer.Replace(",", "");
                 __fee_Input.text = buffer;
             }

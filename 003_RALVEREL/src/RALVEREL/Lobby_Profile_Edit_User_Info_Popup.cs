@@ -269,7 +269,7 @@ namespace RALVEREL
                 case ReviewStatus.none:
                     // Guests cannot start verification, so they get a message instead of the
                     // verify popup.
-                    if (Singleton2<UserAccount>.Instance.GetActiveMembership() == TicketTier.guest)
+                    if (Singleton2<UserAccount>.Instance.GetActiveMembership() == TicketTier.none)
                     {
                         Singleton2<PopupManager3>.Instance.OpenWithCallback(Singleton2<LocalizationManager>.Instance.GetLocalizedText("ggi_Mob_Table_NLH"), MessageBoxKind.Confirm, -1L);
                         return;
@@ -297,7 +297,7 @@ namespace RALVEREL
             switch (_kyc_state)
             {
                 case ReviewStatus.none:
-                    if (Singleton2<UserAccount>.Instance.GetActiveMembership() == TicketTier.guest)
+                    if (Singleton2<UserAccount>.Instance.GetActiveMembership() == TicketTier.none)
                     {
                         Singleton2<PopupManager3>.Instance.OpenWithCallback(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_status"), MessageBoxKind.Warning, -1L);
                         return;

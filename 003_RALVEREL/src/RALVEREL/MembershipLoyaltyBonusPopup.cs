@@ -52,7 +52,7 @@ namespace RALVEREL
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click);
 
-            NetworkHub.Sender.GetBalance(CurrencyFlags.BuyInAction);
+            NetworkHub.Sender.GetBalance(CurrencyFlags.stage_final_ticket);
 
             ClosePopup(); 
             // The key is checked for existence first, so a missing flag counts as false and is not

@@ -652,9 +652,9 @@ namespace RALVEREL
                 }
 
                 // The single-currency path shows the first converted entry as the amount and
-                // always uses ItemKind.DIRECT, so the converted list must hold at least one entry
+                // always uses ItemKind.tdollar, so the converted list must hold at least one entry
                 // here.
-                var first_prize_type = ItemKind.DIRECT;
+                var first_prize_type = ItemKind.tdollar;
                 _multi_currency.SetSingleCurrency(
                     _data.award_ty,
                     first_prize_type,

@@ -36,11 +36,11 @@ namespace RALVEREL.Credit
 				};
 				list.Add(item);
 			}
-			// Items must be in place before the chip limit is recomputed and the send-out button
-			// is enabled.
-			SetItemGroup(res.split_info.total_cnt, res.split_info.start_idx, list);
+			// Items must be in place before the chip limit and the totals are recomputed from
+			// the selection.
+			AddPanelData(res.split_info.total_cnt, res.split_info.start_idx, list);
 			UpdateMaxChipLimit();
-			EnableSendOutButton();
+			RefreshTotals();
 		}
 		
 		/// <summary>
@@ -56,8 +56,8 @@ namespace RALVEREL.Credit
 				chip = value.LongValue
 			};
 			global::NetworkHub.Sender.SendOutClub(packet);
-			// RealWay is started right after the send and does not wait for a reply.
-			StartCoroutine(RealWay());
+			// CloseAnimation is started right after the send and does not wait for a reply.
+			StartCoroutine(CloseAnimation());
 		}
 		
 		protected override void Start()

@@ -43,12 +43,12 @@ namespace RALVEREL.Credit {
         #endregion
 
         #region 성공 콜백
-        protected override void SendSelectedClubs(StringLongPair chipValue) {
+        protected override void OnKeypadComplete(StringLongPair chipValue) {
             NetworkHub.Sender.ClaimBackClubUnion(_clubNo,
                 _holder._panel.GetSelectItemList().Select(clubId => (int)clubId).ToList(),
                 chipValue.LongValue);
             // The send button is locked after the request, so it can't be sent twice in a row.
-            StartCoroutine(LockSendButton());
+            StartCoroutine(CloseAnimation());
         }
 
 
@@ -72,18 +72,18 @@ namespace RALVEREL.Credit {
                 tmpSource.Add(data);
             }
 
-            SetItemList(tmpSource);
+            SetPanelData(tmpSource);
 
             // The creator of the club sees an unlimited label instead of the union balance from
             // the response.
             _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
-            RefreshChipAmounts();
+            UpdateMaxChipLimit();
 
-            RefreshTotalChipText();
+            RefreshTotals();
         }
         
-        protected override void RefreshTotalChipText() {
+        protected override void RefreshTotals() {
             _holder._selectCountText.text = $"{_holder._panel.GetSelectItemCount()}";
             // Total shown is the keypad amount times the selected club count, since each selected
             // club is reclaimed by the same amount; e.g. 500 chips with 3 clubs selected shows

@@ -19,7 +19,7 @@ namespace RALVEREL.Credit
                 user_no_list = _holder._panel.GetSelectItemList(),
                 chip = _holder._allToggle.IsSelected() ? 0 : selectItem.LongValue // ALL이면 0
             });
-            StartCoroutine(DelayCoBack());
+            StartCoroutine(CloseAnimation());
         }
 
         public override void ResDataInfo(pk_encoder pk)
@@ -61,12 +61,12 @@ namespace RALVEREL.Credit
 
             // Total count and start index are passed through so the list can place this page
             // within the full member set.
-            OpenPopup(ret.split_info.total_cnt, ret.split_info.start_idx, itemDatas);
+            AddPanelData(ret.split_info.total_cnt, ret.split_info.start_idx, itemDatas);
 
             // Chip figures are refreshed only after the list is rebuilt, so totals reflect the new
             // items.
-            RefreshChipAmounts();
-            RefreshTotalChipText();
+            UpdateMaxChipLimit();
+            RefreshTotals();
         }
 
         public override PopupType2 PopupType => PopupType2.ClubCounterClaimBack;

@@ -38,9 +38,9 @@ namespace RALVEREL.Credit
                 _userRole = _profile.member.role
             };
             list.Add(elem);
-            spsqjnjppmo(list);
-            RefreshChipAmounts();
-            RefreshTotalChipText();
+            SetPanelData(list);
+            UpdateMaxChipLimit();
+            RefreshTotals();
         }
 
         public override bool ShowPopup()

@@ -43,7 +43,7 @@ namespace RALVEREL.Credit
             //멤버 보내기
             NetworkHub.Sender.SendClubAgentSendOut(data);
             // The popup closes through a coroutine after the send request, not in the same frame.
-            StartCoroutine(WaitPopupClose());
+            StartCoroutine(CloseAnimation());
         }
 
         public override PopupType2 PopupType
@@ -76,11 +76,11 @@ namespace RALVEREL.Credit
                 _userRole = _profile.member.role,
             };
             profileData.Add(itemData);
-            BindCreditItemPanelCategory(profileData);
+            SetPanelData(profileData);
             // The chip limit is updated after the member list is bound so it can take the member's
             // balance into account.
             UpdateMaxChipLimit();
-            bindCreditItemPanelHistory();
+            RefreshTotals();
         }
     }
 }

@@ -61,7 +61,7 @@ namespace RALVEREL.Credit
             public int _clubNo;
             public long _userNo;
             public long _userChip;
-            public MembershipTier _userMembership;
+            public TicketTier _userMembership;
             public string _userName;
             public string _userId;
             public PokerPackets2.P_AVATAR _avatar;

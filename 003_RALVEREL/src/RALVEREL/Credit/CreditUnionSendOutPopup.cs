@@ -17,7 +17,7 @@ namespace RALVEREL.Credit
         List<int> _clubNoList;
         public override PopupType2 PopupType => PopupType2.Union_Grant_SendOut;
 
-        protected override void SubmitGrant(StringLongPair value)
+        protected override void OnKeypadComplete(StringLongPair value)
         {
             // Selected item ids are cast to int club numbers; the keypad value is sent once and
             // the server applies it to each club.
@@ -49,7 +49,7 @@ namespace RALVEREL.Credit
                 };
                 items.Add(item);
             }
-            RefreshItemList(items);
+            SetPanelData(items);
 
             // An unlimited club shows a label instead of a number, so balance formatting is
             // skipped for it.
@@ -59,10 +59,10 @@ namespace RALVEREL.Credit
                     : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
             UpdateMaxChipLimit();
-            UpdateSelectionText();
+            RefreshTotals();
         }
 
-        protected override void UpdateSelectionText()
+        protected override void RefreshTotals()
         {
             _holder._selectCountText.text = $"{_holder._panel.GetSelectItemCount()}";
             // Total equals the per-club amount times the number of selected clubs; for example,
