@@ -488,6 +488,10 @@ public enum ConnectionState : int
     Processing = 2,
     Failed = 3,
     Done = 4,
+    // CasinoChipViewController's checks name these; its methods call 6 and 7 by number.
+    Idle = 5,
+    Connecting = 6,
+    Connected = 7,
 }
 
 /// <summary>
