@@ -58,10 +58,12 @@ public static partial class NumberFormatting
     {
         title = string.Empty;
         message = string.Empty;
+        if (info == null)
+            return false;
         LocalizationManager loc = Singleton2<LocalizationManager>.Instance;
-        string titleKey = "inbox_title_" + info?.string_code;
-        string messageKey = "inbox_msg_" + info?.string_code;
-        if (info == null || !loc.HasKey(messageKey))
+        string titleKey = "inbox_title_" + info.string_code;
+        string messageKey = "inbox_msg_" + info.string_code;
+        if (!loc.HasKey(messageKey))
             return false;
         title = loc.HasKey(titleKey) ? loc.Translate(titleKey) : info.name;
         message = string.Format(loc.Translate(messageKey), info.Param1, info.Param2, info.Param3, info.Param4, info.Param5);
