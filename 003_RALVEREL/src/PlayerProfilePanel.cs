@@ -87,7 +87,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		
 		if( rev.smartHud_tour.Count > 0 )
 		{
-			Prize.Set_Result( GameType, rev.smartHud_tour[ 0 ] );
+			Prize.ApplyTourProfile( GameType, rev.smartHud_tour[ 0 ] );
 		}
 	}
 }

@@ -15,7 +15,7 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
         OpenTourInfoItem item = model as OpenTourInfoItem;
         // The view component is looked up on root on every call, so root must carry a
         // SatelliteItemMain.
-        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public void UpdateDisplay(CachedTypeBase3 model) {
@@ -37,7 +37,7 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
 
     public void RebindItem(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     /// <summary>
@@ -58,20 +58,17 @@ public class SatelliteItemViewsHolder : Com.TheFallenGames.OSA.Core.BaseItemView
 
     public void BindDetails(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        // This passes the same index and data as the other binders but goes through a different
-        // SetDisp variant.
-        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispInteractiveAlt(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public void ReloadItem(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispMixed(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public void BindSummary(CachedTypeBase3 model) {
         OpenTourInfoItem item = model as OpenTourInfoItem;
-        // Same input as the other binders, using SetDispByEnabled.
-        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDispByEnabled(ItemIndex, item._data);
+        root.GetComponent<RALVEREL.SatelliteItemMain>().SetDisp(ItemIndex, item._data);
     }
 
     public SatelliteItemViewsHolder()

@@ -596,6 +596,12 @@ public class TourViewModel : PanelViewModel
         FinalTableInfo = null;
     }
 
+    public bool IsFreeroll()
+    {
+        // A buy-in of zero or less is a freeroll, as the lobby's game list shows it.
+        return DataInfo != null && DataInfo.buyin <= 0;
+    }
+
     public bool IsGameStarted()
     {
         // A missing start notice counts as not started.

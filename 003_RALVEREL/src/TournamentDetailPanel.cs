@@ -222,7 +222,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	{
 		this.SubField[(int)ShareField.GameType].Active = true;
 		this.SubField[(int)ShareField.GameType].Text = (this.IsClub ? PokerGameExtensions.GetTableGameName(this.TourInfo.Currency) : PokerGameExtensions.GetVariantLimitLabel(PokerGameExtensions.GetVariant(this.TourInfo.Currency)));
-		this.SubField[(int)ShareField.GameType].Color = NumberFormatting.ParseHexColor(((this.TourInfo.Theme == StoneColor.Black) ? ColorPalettes.Color.DARK_THEME : ColorPalettes.Color.WHITE_THEME).CLUB_GAME_LIST.GetGameColor(this.TourInfo.Currency, true, false).COMMON_TEXT, "#000000FF");
+		this.SubField[(int)ShareField.GameType].Color = NumberFormatting.ParseHexColor(((this.TourInfo.Theme == StoneColor.Black) ? ColorPalettes.Color.DARK_THEME : ColorPalettes.Color.WHITE_THEME).CLUB_GAME_LIST.ResolveProfileByDescriptor(this.TourInfo.Currency, true, false).COMMON_TEXT, "#000000FF");
 		this.SubField[(int)ShareField.TableType].Active = true;
 		this.SubField[(int)ShareField.TableType].Text = string.Format(this.IsSng ? Singleton2<LocalizationManager>.Instance.Translate("label_max") : Singleton2<LocalizationManager>.Instance.Translate("label_player_per_table"), this.FixData.MaxSeat);
 		this.SubField[(int)ShareField.BuyIn].Active = true;
@@ -365,9 +365,9 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	/// Chained subscriptions route this popup's packets. Every handler first filters by tour
 	/// number, because packets for other tournaments arrive on the same subscriber.
 	/// </summary>
-	public override void RegisterSocketHandlers()
+	public override void BindCommands()
 	{
-		base.RegisterSocketHandlers();
+		base.BindCommands();
 		this._socketSubscriber.Subscribe<LiveTourPackets.P_MTT_Detail_Info_Start_RES>(new Action<LiveTourPackets.P_MTT_Detail_Info_Start_RES>(this.ReceivedTournamentDetailInfoRes)).Subscribe<LiveTourPackets.P_MTT_Detail_Change_INFO>(new Action<LiveTourPackets.P_MTT_Detail_Change_INFO>(this.ReceivedTournamentDetailChange)).Subscribe<LiveTourPackets.P_MTT_State_Change_INFO>(new Action<LiveTourPackets.P_MTT_State_Change_INFO>(this.ReceivedTournamentStateChange)).Subscribe<ClubPackets3.P_Club_Set_StartTime_RES>(new Action<ClubPackets3.P_Club_Set_StartTime_RES>(this.ReceivedClubSetStartTime));
 	}
 
@@ -407,7 +407,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 			break;
 		case TableSessionEvent.end:
 			this.ShowTime.Value = 0L;
-			this.StopTime.Value = TimeHelpers.ToShortDateTimeString(this.ChangeData.EndTime);
+			this.StopTime.Value = TimeHelpers.FormatUnixShortMonthDateTime(this.ChangeData.EndTime);
 			this.IsEnd.Value = true;
 			this.Status.Value = TournamentDetailPanel.TournamentStatus.End;
 			break;
@@ -582,7 +582,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.SetRenewalPlayModel();
 		this.DefineMainText();
 		this.DefineMainPrize();
-		this.UpdateOrderItems();
+		this.Highlight();
 		this.ResizeRequest.Raise();
 	}
 
@@ -608,7 +608,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.SetRenewalPlayModel();
 		this.DefineMainText();
 		this.DefineMainPrize();
-		this.UpdateOrderItems();
+		this.Highlight();
 		this.ResizeRequest.Raise();
 	}
 
@@ -663,14 +663,14 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	}
 
 	/// <summary>
-	/// A fresh view id is allocated for this popup's server subscription, and ReleaseViewSlot uses
+	/// A fresh view id is allocated for this popup's server subscription, and OnHidePanel uses
 	/// it to unsubscribe. The countdown loop starts here and ends when the view hides or is
 	/// disposed.
 	/// </summary>
-	protected override void OnActivated()
+	protected override void OnShowPanel()
 	{
 		this._viewId = RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.alloc_sequential_key();
-		base.OnActivated();
+		base.OnShowPanel();
 		NetworkHub.Sender.StartMttDetailInfo(this.GCKey, this.TourNo, (byte)this.TourInfo.EntryNo, this.ClubNo, ClubPermissions.IsManagerOrMaster(Singleton2<ClubLobbyManager>.Instance.GetClubInfo(this.ClubNo)), this._viewId);
 		this.RenewalTime().Forget();
 	}
@@ -732,9 +732,9 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.SetRenewalPlayModel();
 	}
 
-	protected override void ReleaseViewSlot()
+	protected override void OnHidePanel()
 	{
-		base.ReleaseViewSlot();
+		base.OnHidePanel();
 		NetworkHub.Sender.EndMttDetailInfo(this.GCKey, this._viewId);
 		this._viewId = -1;
 	}

@@ -262,7 +262,7 @@ public class TournamentInfomationPanel : RALVEREL.UIMonoBehaviour
             else
                 _prize2Value.text = string.Empty;
 
-            UiTextHelpers.SetTextTruncated(_prize3Value, _tourData.Tournament.GetNextPrizeText());
+            UiTextHelpers.SetTextTruncated(_prize3Value, _tourData.Tournament.BuildPlayerPrizeText());
         }
 
         // Blinds

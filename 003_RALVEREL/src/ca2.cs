@@ -27,6 +27,10 @@ public enum PopupCode : int {
     MTT_Unregistration = 3,
     MTT_RegistrationComplete = 4,
     MTT_Ended = 5,
+    WinnerHaveBroadCast = 6,
+    WinnerHaveGoDeclare = 7,
+    Tournament_Prize = 8,
+    TournamentInfo = 9,
 }
 /// <summary>
 /// These are ordinal indexes, not seat counts: HeadsUp is 0 for two seats, and each later value

@@ -769,6 +769,13 @@ public enum ButtonAvailability : byte
     enable = 0x1,
     disable_by_user_membership = 0x2,
     disable_by_satelite_ticket = 0x3,
+
+    /// <summary>
+    /// The handlers name this state, but no file shows its number. Until the server's number is
+    /// known it stands at the top of the byte range, well apart from the known states, so no real
+    /// answer matches it.
+    /// </summary>
+    enable_use_membership = 0xFF,
 }
 
 /// <summary>

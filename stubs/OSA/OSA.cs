@@ -624,6 +624,16 @@ namespace Com.TheFallenGames.OSA.Core
             _SmoothScroll = null;
         }
 
+        /// <summary>The content has no inertia here: it moves only while dragged or smoothly scrolled.</summary>
+        public Vector2 Velocity => Vector2.zero;
+
+        public bool IsAnyAnimationRunning() => _SmoothScroll != null;
+
+        public void CancelAllAnimations()
+        {
+            _SmoothScroll = null;
+        }
+
         double GetOffsetToShow(int itemIndex, float normalizedOffsetFromViewportStart, float normalizedPositionOfItemPivotToUse)
         {
             if (itemIndex < 0 || itemIndex >= GetItemsCount())

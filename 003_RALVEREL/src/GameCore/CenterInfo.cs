@@ -48,7 +48,7 @@ namespace RALVEREL
             // Defaults to 1 when prizeInfo is null. It only reaches the PlacesPaid text in that
             // case, because NextPrize requires prizeInfo.
             var itm_rank = prizeInfo != null ? prizeInfo.itm_rank : 1;
-            var isFreeRoll = table.Tournament.mkhvsjnlpin();
+            var isFreeRoll = table.Tournament.IsFreeroll();
             var rank = rankInfo == null ? 0 : rankInfo.rank;
             if (hasTargetStack)
             {
@@ -240,7 +240,7 @@ namespace RALVEREL
                             var nextPlace = itm_rank >= playerInfo.remain_players ? playerInfo.remain_players : prizeInfo.itm_rank;
                             var item8 = new InfoLine<InfoKind>(InfoKind.NextPrize,
                                 string.Format(LocalizationManager.Instance.Translate("label_table_info_next_prize1"), nextPlace, NumberFormatting.GetOrdinalSuffix(nextPlace),
-                                    table.Tournament.wttrpmhhklr()), true);
+                                    table.Tournament.BuildPlayerPrizeText()), true);
                             lines.Add(item8);
                         }
                         break;

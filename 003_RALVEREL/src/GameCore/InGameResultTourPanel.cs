@@ -156,10 +156,10 @@ namespace RALVEREL
                 // stopped they fall back to the plain prize pool.
                 switch (_satelliteStage)
                 {
-                    case LevelStage.tour: //토너 위성
-                    case LevelStage.day_second: //2조 : 재진입
-                    case LevelStage.day_final: //마지막 조 : 진출
-                    case LevelStage.substep: //서브스텝 : 출전
+                    case LevelStage.stage_1: //토너 위성
+                    case LevelStage.stage_2: //2조 : 재진입
+                    case LevelStage.stage_final: //마지막 조 : 진출
+                    case LevelStage.stage_3: //서브스텝 : 출전
                         {
                             if (!_isStop)
                             {

@@ -847,7 +847,7 @@ namespace RALVEREL
                 {
                     // This uses the last show sequence, which is already running;
                     // PlayAcquiredChips may add to it.
-                    ps.AcquiredChipsFX.PlayAcquiredChips(_showBoardSequence, handData.Value, PokerGameExtensions.IsTournamentOrSng(table_info.SiNo), table_info.ClubNo, table_info.BB,table_info.Tournament.GetChipDisplayMode());
+                    ps.AcquiredChipsFX.PlayAcquiredChips(_showBoardSequence, handData.Value, PokerGameExtensions.IsTournamentOrSng(table_info.SiNo), table_info.ClubNo, table_info.BB,table_info.Tournament.IsGameStarted());
                 }
             }
         

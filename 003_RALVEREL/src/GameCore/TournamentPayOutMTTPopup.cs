@@ -26,6 +26,7 @@ namespace RALVEREL
             player,   // 참가자
             creator,  // 만든사람
             satellite,// 새틀라이트
+            option,
         }
 
         private TYPE _type;

@@ -214,7 +214,7 @@ namespace RALVEREL
 
             // A free-chip prize shows the not-ranked panel whatever the rank, and shows either
             // re-entry or share, never both.
-            if (_data.prize_currency_ty == hs_enums.E_CMD_CURRENCY_TYPE.cmd_currency_free_chip)
+            if (_data.prize_currency_ty == ItemKind.casino_chip)
             {
 
                 _reentry_btn_obj.SetActive(_data.re_entry_yn);
@@ -280,7 +280,7 @@ namespace RALVEREL
 
 
 
-            _panel.Init();
+            _panel.Init(_data.club_no);
 
            
            
@@ -302,7 +302,7 @@ namespace RALVEREL
             // A finished public table is disposed when the popup closes. Other tables are left
             // open.
             var e = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(_gcKey);
-            if (e != null && e.Model.IsFinished() && (bool)e.IsPublic)
+            if (e != null && e.Model.IsSessionInactive() && (bool)e.IsPublic)
             {
                 e.Dispose();
             }

@@ -34,7 +34,7 @@ namespace RALVEREL
         {
             // Hooked once in Start, and the lambda reads _pk when clicked, so a later SetDisp on a
             // reused row opens the new row's history without rebinding.
-            _showHandHistoryButton.onClick.AddListener(() => ShowTocsHandHistory(LobbyTab2.P_Pub_Hnd_Hst_Game));
+            _showHandHistoryButton.onClick.AddListener(() => ShowTocsHandHistory(LobbyTab2.my_tournament));
         }
 
         #endregion

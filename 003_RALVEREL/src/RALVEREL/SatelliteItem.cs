@@ -597,7 +597,7 @@ namespace RALVEREL
         void Prize()
         {
             // 현상금이 없거나 현상금 총액이 0 이하일 때
-            if (_data.bounty_ty == TournamentFeature2.pub_none || _data.total_bounty_amount <= 0)
+            if (_data.bounty_ty == CountryGroup.None2 || _data.total_bounty_amount <= 0)
             {
                 if (TournamentFeature2.pub_multiple_currency == _data.award_ty)
                 {

@@ -38,7 +38,8 @@ namespace RALVEREL
         {
             none,
             player,
-            creator
+            creator,
+            creator_guide
         }
 
         private ClubSngRate _payout_type;

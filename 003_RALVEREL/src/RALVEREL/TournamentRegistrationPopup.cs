@@ -73,12 +73,12 @@ namespace RALVEREL
             // Runs on the UpdateMembership signal; if the user reached platinum while buy-in was
             // blocked by membership, the pre-registration info is requested again so the buttons
             // refresh.
-            MembershipTier registrationTournament = MembershipStatus.GetMembershipChecked();
+            TicketTier registrationTournament = MembershipStatus.GetMembershipChecked();
 
             if (_registrationRes == null)
                 return;
             
-            if (MembershipTier.Platinum == registrationTournament && ButtonAvailability.disable_by_user_membership == _registrationRes.enable_buyin_ty)
+            if (TicketTier.platinum == registrationTournament && ButtonAvailability.disable_by_user_membership == _registrationRes.enable_buyin_ty)
             {
                 long gameCommKey = -1;
                 if (AppEnvironment.IsGameProcess())

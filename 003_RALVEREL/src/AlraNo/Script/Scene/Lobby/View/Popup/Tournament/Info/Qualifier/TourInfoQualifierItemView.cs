@@ -9,7 +9,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
 	/// Row view for one qualifier entry. It keeps a single TableSessionEvent value, and every
 	/// countdown text is formatted from that value.
 	/// </summary>
-	public class TourInfoQualifierItemView : LoxodonOSAScrollItemFixedView<TourInfoQualifierModel>
+	public class TourInfoQualifierItemView : LoxodonOSAScrollItemFixedView<LimitedRingVM>
 	{
 		[SerializeField] private Text _titleText;
 		[SerializeField] private Text _headText;

@@ -8,7 +8,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
     /// <summary>
     /// Qualifier tab of tournament info; PanelName must match the Qualifier panel type's string.
     /// </summary>
-    public class TourInfoQualifierPanel : PanelScrollBase<TourInfoQualifierViewModel>, IPanelView
+    public class TourInfoQualifierPanel : PanelScrollBase<SatelliteTourPanel>, IPanelView
     {
         [SerializeField] private UITab _tab;
 
@@ -29,7 +29,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
         /// <summary>
         /// The target field view is bound after the base binding, from the TargetEvent view model.
         /// </summary>
-        protected override void ApplyDataContext(TourInfoQualifierViewModel viewModel)
+        protected override void ApplyDataContext(SatelliteTourPanel viewModel)
         {
             base.ApplyDataContext(viewModel);
             _targetView.SetViewModel(viewModel.TargetEvent);
