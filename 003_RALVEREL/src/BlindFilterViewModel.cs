@@ -3,7 +3,7 @@ using RALVEREL;
 /// <summary>
 /// Wraps a MaxBlindSelector and reports the chosen maximum blinds on confirm.
 /// </summary>
-public class BlindFilterViewModel : HightRoomClubSettingBase
+public class BlindFilterViewModel : ClubCommandBase
 {
     private readonly System.Action<int, int, int> _confirmCallback;
 

@@ -9,7 +9,7 @@ public class ClubChatItemViewModel : ClubViewModel3<ClubInfoMessage>
         // message.
         From.Value = message.ClubInfo.sender_ty == MessageSender.system ? "AlraNo" : message.ClubInfo.name;
         // Raised after From is set, so listeners read the new sender.
-        NotifyUpdated();
+        Highlight();
     }
 
     public ObsProperty<string> From = ObsProperty<string>.ImplicitFromValue(string.Empty);

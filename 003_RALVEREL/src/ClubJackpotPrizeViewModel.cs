@@ -100,7 +100,7 @@ public class ClubJackpotPrizeViewModel : ClubViewModelBase<JackpotContext>
         if (ShowBiggestWinner.Value == false || _data == null || _data.PrizeHistory == null) return;
 
         ClubPackets.P_Club_Jackpot_Prize_History previous = _data.PrizeHistory;
-        Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1, LobbyTab2.JackpotClubWinnerDetail, Club.ClubNo, previous.stage_no, previous.SeatNo, previous.max_seat, previous.option_no, previous.SmallBlind, previous.BigBlind, previous.ante, previous.name,
+        Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1, LobbyTab2.bbj, Club.ClubNo, previous.stage_no, previous.SeatNo, previous.max_seat, previous.option_no, previous.SmallBlind, previous.BigBlind, previous.ante, previous.name,
             false, false, String.Empty, CountryGroup.None2, 0, 0, true, true, 0);
     }
 }

@@ -120,9 +120,9 @@ public static class ClubPermissions
     public static FilterInfo GetRoleFilter (string accessRole)
     {
         return accessRole switch {
-            RoleCodes.Master     => FilterBuilder.GetFilterInfoByItem( DataCategory.MemberRole_Master ),
-            RoleCodes.Manager    => FilterBuilder.GetFilterInfoByItem( DataCategory.MemberRole_Manager ),
-            RoleCodes.SuperAgent => FilterBuilder.GetFilterInfoByItem( DataCategory.MemberRole_SuperAgent ),
+            RoleCodes.Master     => FilterBuilder.GetFilterInfo( DataCategory.MemberRole_Master ),
+            RoleCodes.Manager    => FilterBuilder.GetFilterInfo( DataCategory.MemberRole_Manager ),
+            RoleCodes.SuperAgent => FilterBuilder.GetFilterInfo( DataCategory.MemberRole_SuperAgent ),
             _                    => null
         };
     }

@@ -22,7 +22,7 @@ public class FilePreviewItem : ObservableObject
     /// </summary>
     public FilePreviewItem(string path)
     {
-        FilterInfo = FilterBuilder.MakeFilterInfo(DataCategory.KycFile);
+        FilterInfo = FilterBuilder.GetFilterInfo(DataCategory.KycFile);
             
         FileType.Value = 0;
         FilterName.Value = FilterInfo.data[FileType.Value].field; 

@@ -44,7 +44,7 @@ public class FilterItemViewModel : AccountViewModel
     {
         // Opens the popup on the current FileType so the list starts at the saved choice.
         Singleton2<PopupManager3>.Instance.ShowFilterPopup(
-            FilterBuilder.Build(DataCategory.KycFile, Array.Empty<string>()),
+            FilterBuilder.GetFilterInfo(DataCategory.KycFile, Array.Empty<string>()),
             Model.FileType.Value,
             OnForcusLeft, ThemeMode.Auto);
     }

@@ -288,6 +288,9 @@ public enum ClubListFilter
     inprogress_club = 1,
     upcomming = 2,
     max = 3,
+    contract_left_remote_storage,
+    history,
+    quarter_statistics,
 }
 
 public enum AgentLevel : byte

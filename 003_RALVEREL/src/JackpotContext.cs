@@ -33,6 +33,6 @@ public class JackpotContext : ClubViewModel3<JackpotWinnerItem>
         ClubPackets.P_Club_Jackpot_Prize_History history = Data.PrizeHistory;
         // Opens the hand history for this club, using the stage, seat and blind values from the
         // history.
-        Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1L, LobbyTab2.Club, Club.ClubNo, history.stage_no, history.SeatNo, history.max_seat, history.option_no, history.SmallBlind, history.BigBlind, history.ante, history.name, false, false, string.Empty, default(CountryGroup), 0, 0, true, true, 0);
+        Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1L, LobbyTab2.bbj, Club.ClubNo, history.stage_no, history.SeatNo, history.max_seat, history.option_no, history.SmallBlind, history.BigBlind, history.ante, history.name, false, false, string.Empty, default(CountryGroup), 0, 0, true, true, 0);
     }
 }

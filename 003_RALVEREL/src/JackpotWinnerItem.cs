@@ -7,5 +7,18 @@ public class JackpotWinnerItem : ObservableModel
     /// </summary>
     public bool IsSingle { get; } = true;
 
-    private readonly prunqpokvjmPlaceholder _unused;
+    public ClubPackets.P_Club_Jackpot_Prize_History PrizeHistory { get; }
+
+    public JackpotWinnerItem()
+    {
+    }
+
+    /// <summary>
+    /// The blinds are shown as small/big in the club's chip format, for example "50/100".
+    /// </summary>
+    public JackpotWinnerItem(ClubPackets.P_Club_Jackpot_Prize_History history, ChipConverter chips)
+    {
+        PrizeHistory = history;
+        BlindInfoText.Value = string.Format("{0}/{1}", chips.Convert((long)history.SmallBlind), chips.Convert((long)history.BigBlind));
+    }
 }

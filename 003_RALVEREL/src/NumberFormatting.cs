@@ -101,6 +101,14 @@ public static partial class NumberFormatting
     }
 
     /// <summary>
+    /// A trade's plus_or_minus of 2 is a minus; other values are a plus.
+    /// </summary>
+    public static string FormatSignedChipsByType(long clubNo, byte plusOrMinus, long value)
+    {
+        return FormatSignedChipsByType(clubNo, plusOrMinus != 2, value);
+    }
+
+    /// <summary>
     /// Winnings in green with a "+", losses in red with a "-", zero uncoloured.
     /// </summary>
     public static string FormatColoredChips(bool isTour, long clubNo, long value)

@@ -671,7 +671,7 @@ public static partial class PacketHandlers
             if (_pk.clubNo > 0 && _pk.jackpot_yn && NetworkBridge.TryGetRelay(out relay))
             {
                 //잭팟 자동 참여 설정
-                ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(table.ClubNo).Jackpot.SwitchToAutoParticipationOn(true, true);
+                ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(table.ClubNo).Jackpot.ApplyJackpotUse(true, true);
 
                 //잭팟 자동 참여 요청
                 relay.Serialize<LobbyPacketIds.JackpotInfoRequest>(new LobbyPacketIds.JackpotInfoRequest() { club_no = table.ClubNo, union_no = _pk.union_no }, false);

@@ -189,7 +189,7 @@ public static class ServerCommandHandlers
                     // is refreshed, then listeners are told. The reply carries error_code 1 and no
                     // pool.
                     club.UnionNo.Value = packet.union_no;
-                    club.Jackpot.Refresh(true, true);
+                    club.Jackpot.ApplyJackpotUse(true, true);
                     clubService.RefreshClubEntryTable();
                     client.SendPacket<LobbyPacketIds.JackpotInfoResponse>(new LobbyPacketIds.JackpotInfoResponse
                     {

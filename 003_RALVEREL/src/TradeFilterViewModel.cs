@@ -115,7 +115,7 @@ public class TradeFilterViewModel : ObservableObject
 	public TradeFilterViewModel(DataCategory filterType)
 	{
 		_filterType = filterType;
-		_filterInfo = FilterBuilder.ttvmwnrvprt(filterType);
+		_filterInfo = FilterBuilder.GetFilterInfo(filterType);
 		// Only Recode builds its label from the three parts; other categories use the entry's own
 		// field as built.
 		if (_filterType == DataCategory.Recode)

@@ -79,7 +79,7 @@ namespace RALVEREL
             _titleText.text = m.title;
             _unionGo.SetActive(m.is_union);
 
-            _tourText.text = PokerGameExtensions.GetTourKindLabel(m.tour_ty);
+            _tourText.text = PokerGameExtensions.GetTourFilterLabel(m.tour_ty);
             _gameText.text = PokerGameExtensions.JoinGameNames(m.game_list);
 
             // The buy-in is shown as "start ~ end", with each end formatted for this club. For

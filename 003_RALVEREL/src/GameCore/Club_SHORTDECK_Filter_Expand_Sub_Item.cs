@@ -62,7 +62,7 @@ public class Club_SHORTDECK_Filter_Expand_Sub_Item : MonoBehaviour
 
     public void RequestFilterReset()
     {
-        Object.FindObjectOfType<Club_SHORTDECK_Filter_Expand>().ResetScrollPosition();
+        Object.FindObjectOfType<Club_SHORTDECK_Filter_Expand>().SendFilterGameListUpdate();
     }
 
     /// <summary>

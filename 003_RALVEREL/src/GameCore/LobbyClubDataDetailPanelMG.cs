@@ -146,7 +146,7 @@ namespace RALVEREL
         protected override void Start()
         {
             base.Start();
-            _filter = FilterBuilder.GetFilter(DataCategory.ClubData_TG);
+            _filter = FilterBuilder.GetFilterInfo(DataCategory.ClubData_TG);
             _filterText.text = _filter.data[0].ToString();
         }
 

@@ -56,7 +56,7 @@ namespace RALVEREL {
         }
         protected override void Start() {
             base.Start();
-            _filter = FilterBuilder.Create(DataCategory.ClubData_RG);
+            _filter = FilterBuilder.GetFilterInfo(DataCategory.ClubData_RG);
             // The filter label starts as the first entry of the filter built for ClubData_RG.
             _filterText.text = _filter.data[0].ToString();
         }

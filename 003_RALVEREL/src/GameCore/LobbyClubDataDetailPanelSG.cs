@@ -54,7 +54,7 @@ namespace RALVEREL
 		{
 			base.Start();
 
-			_filter = FilterBuilder.GetSortItem( DataCategory.ClubData_SG );
+			_filter = FilterBuilder.GetFilterInfo( DataCategory.ClubData_SG );
 			_filterText.text = _filter.data[0].ToString();
 		}
 

@@ -309,7 +309,7 @@ namespace RALVEREL
 			if(prev_data != null)
 				Set_P_Club_Lobby_View_Update_INFO(prev_data);
 			// _clubInfoModel here is still whatever SetDisp last stored.
-			SetMakeBanner(_clubInfoModel.IsClubBannerPause());
+			SetMakeBanner(_clubInfoModel.IsJackpotEnabled());
 			UpdateNavigationBtn(is_first);
         }
 
@@ -457,7 +457,7 @@ namespace RALVEREL
 				this._union_button_obj.gameObject.SetActive(is_union_btn);
 			}
 			// The banner is set up before the image and navigation refresh.
-			SetMakeBanner(_clubInfoModel.IsClubBannerPause());
+			SetMakeBanner(_clubInfoModel.IsJackpotEnabled());
 			SetClubImage();
 			UpdateNavigationBtn();
 		}

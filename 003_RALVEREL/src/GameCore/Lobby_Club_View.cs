@@ -218,7 +218,7 @@ namespace RALVEREL
                 _club_game_list_key = FSMonoSingleton<DataManager>.Instance.alloc_sequential_key();
                     
             NetworkHub.Sender.SendClubRegGameUpdate(
-                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.GetServerFilterRequestOptionString(),
+                _clubNo, s_idx, cnt, use_first_PK, Singleton2<ClubLobbyManager>.Instance.GetLobbyData(_clubNo).Filter.GetFilterByTab(),
                 _union_no, _club_game_list_key, useFilter
             );
             // Stores the club last asked for.
@@ -315,6 +315,14 @@ namespace RALVEREL
             }
 
             // The flag stays set after an immediate close too, so every later enable also closes.
+            _isEnableClose = true;
+        }
+
+        /// <summary>
+        /// Leaves the view as it is and closes it at its next OnEnable.
+        /// </summary>
+        public void MarkCloseRequested()
+        {
             _isEnableClose = true;
         }
 

@@ -166,7 +166,7 @@ namespace RALVEREL
                 , NumberFormatting.FormatClubChip(club_no, d.lb_data.buyin_start, ScalingMode.Auto)
                 , NumberFormatting.FormatClubChip(club_no, d.lb_data.buyin_end, ScalingMode.Auto));
 
-            _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(d.lb_data.tour_ty);
+            _tourtype_text.text = PokerGameExtensions.GetTourFilterLabel(d.lb_data.tour_ty);
             _gametype_text.text = PokerGameExtensions.JoinGameNames(d.lb_data.game_list);
 
             // Ended and deleted share one look; a state outside these cases keeps whatever colours

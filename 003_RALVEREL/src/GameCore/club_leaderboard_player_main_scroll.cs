@@ -8,7 +8,7 @@ using Com.TheFallenGames.OSA.Core;
 using msVMHolder = RALVEREL.club_leaderboard_player_main_scroll;
 namespace RALVEREL
 {
-    public class club_leaderboard_player_main_scroll : Com.TheFallenGames.OSA.Core.OSA<BaseParamsWithPrefab, ClubLeaderboardPlayerViewsHolder>
+    public class club_leaderboard_player_main_scroll : Com.TheFallenGames.OSA.Core.OSA<BaseParamsWithPrefab, ClubLeaderboardPlayerItemViewsHolder>
     {//리스트 프리팹의 높이는 모두 같다는 가정하에서만 동작한다.
         [SerializeField]
         private club_leaderboard_player_main_panel _parent;
@@ -198,17 +198,17 @@ namespace RALVEREL
 
             return new ClubListDataMessage(null);
         }
-        protected override void UpdateViewsHolder(ClubLeaderboardPlayerViewsHolder vh)
+        protected override void UpdateViewsHolder(ClubLeaderboardPlayerItemViewsHolder vh)
         {
             var list = GetPlayerItemModel(vh.ItemIndex);
             vh.BindPlayerItemByClubNo(list);
         }
-        protected override ClubLeaderboardPlayerViewsHolder CreateViewsHolder(int itemIndex)
+        protected override ClubLeaderboardPlayerItemViewsHolder CreateViewsHolder(int itemIndex)
         {//최초 리스트가 처음 생성할 때.
             var model = this.GetPlayerItemModel(itemIndex);
             var t = model.CachedType;
 
-            var vh = new ClubLeaderboardPlayerViewsHolder();
+            var vh = new ClubLeaderboardPlayerItemViewsHolder();
             vh.Init(this._Params.ItemPrefab, this._Params.Content, itemIndex);
             vh._parent = this;
             return vh;
@@ -316,7 +316,7 @@ namespace RALVEREL
             for (int i = 0; i < VisibleItemsCount; i++)
             {
                 int view_index = this.GetItemViewsHolder(i).ItemIndex;
-                ClubLeaderboardPlayerViewsHolder vh = GetItemViewsHolderIfVisible(view_index);
+                ClubLeaderboardPlayerItemViewsHolder vh = GetItemViewsHolderIfVisible(view_index);
                 if (vh != null)
                 {
                     vh.root.GetComponent<club_leaderboard_player_main_scroll_item>().OnTimeSec();

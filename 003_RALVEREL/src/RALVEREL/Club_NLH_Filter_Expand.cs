@@ -25,7 +25,7 @@ namespace RALVEREL
         public void OnClickApplyFilter()
         {
             Singleton2<ClubLobbyManager>.Instance.Firebase_Event_Send_Filter_Setting(_club_nlh_filter.Club_No);
-            _club_nlh_filter.SetToggleDefaultsOn();
+            _club_nlh_filter.ResetToggle();
             BuildFilterGridLayout();
             SendFilterGameListUpdate();
         }

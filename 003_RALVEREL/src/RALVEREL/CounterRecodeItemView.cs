@@ -31,11 +31,11 @@ namespace RALVEREL
         Text _memberClubText;
         #endregion
         #region Fields
-        ClubTradeData _recodeItemData;
+        ClubTradeRequest _recodeItemData;
         #endregion
 
         #region Public Properties
-        public ClubTradeData RecodeItemData
+        public ClubTradeRequest RecodeItemData
         {
             get => _recodeItemData;
             set

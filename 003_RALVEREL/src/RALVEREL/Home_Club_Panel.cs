@@ -141,7 +141,7 @@ namespace RALVEREL
                 return;
             }
 
-            if (_markerCreateClub.qurswhktsoo() is true)
+            if (_markerCreateClub.IsMarked() is true)
             {
                 return;
             }
@@ -159,7 +159,7 @@ namespace RALVEREL
                 return;
             }
 
-            if (_markerCreateClub.hvktwvrmrrp() is true)
+            if (_markerCreateClub.IsMarked() is true)
             {
                 return;
             }

@@ -404,7 +404,7 @@ namespace RALVEREL
 
             // The first filter entry is the initial selection, and its label is shown on the
             // filter button.
-            _filterInfo = FilterBuilder.CreateFilterInfo(DataCategory.GameType, Array.Empty<string>());
+            _filterInfo = FilterBuilder.GetFilterInfo(DataCategory.GameType, Array.Empty<string>());
             _filterText.text = _filterInfo.data[0].field;
             _selectFilterIdx = 0;
 

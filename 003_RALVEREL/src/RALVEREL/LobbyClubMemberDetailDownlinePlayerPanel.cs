@@ -97,7 +97,7 @@ namespace RALVEREL
 
         private void Awake()
         {
-            _filterInfo = FilterBuilder.CreateMemberFilter(DataCategory.DownlineSort);
+            _filterInfo = FilterBuilder.GetFilterInfo(DataCategory.DownlineSort);
         }
 
         public override void ResDataInfo(pk_encoder obj)

@@ -226,7 +226,7 @@ namespace RALVEREL
                 etc = 0 // klub_no
             };
 			
-            _filterInfoOrder = FilterBuilder.GetOrderFilter(DataCategory.UnionMember);
+            _filterInfoOrder = FilterBuilder.GetFilterInfo(DataCategory.UnionMember);
 			
             var clubFilterInitialData = _filterInfoClub.data[0];
             _clubFilter.SetFilterData(clubFilterInitialData);

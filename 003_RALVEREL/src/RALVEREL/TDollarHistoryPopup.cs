@@ -91,7 +91,7 @@ namespace RALVEREL
 
             UpdateBalanceText();
 
-            _filterInfo = FilterBuilder.Create(DataCategory.TDollarHistory);
+            _filterInfo = FilterBuilder.GetFilterInfo(DataCategory.TDollarHistory);
             FilterInfo.Data filter = _filterInfo.data[0];
             _filter.SetFilterData(filter);
 

@@ -81,7 +81,7 @@ namespace RALVEREL
         private void ShowPartipants(bool bShow)
         {
             // 유니온 속한 클럽 인지 확인
-            bool isUnion = Singleton2<ClubLobbyManager>.Instance.IsUnionClub(club_no);
+            bool isUnion = Singleton2<ClubLobbyManager>.Instance.GetUnionNo(club_no) > 0;
             // Each AddAndSubSize call adds or subtracts a row height, so it runs only when the
             // state really changes. Otherwise the height would be counted twice.
             if (isUnion != _union_info_obj.activeSelf)
@@ -190,7 +190,7 @@ namespace RALVEREL
             _buyin_text.text = $"{NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_start, ScalingMode.Auto)} ~ {NumberFormatting.FormatClubChip(club_no, res.lb_data.buyin_end, ScalingMode.Auto)}";
             _participants_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_autostart_players"), NumberFormatting.FormatGrouped(res.lb_data.joined_player_cnt));
 
-            _tourtype_text.text = PokerGameExtensions.GetTourKindLabel(res.lb_data.tour_ty);
+            _tourtype_text.text = PokerGameExtensions.GetTourFilterLabel(res.lb_data.tour_ty);
             _gametype_text.text = PokerGameExtensions.JoinGameNames(res.lb_data.game_list);
 
             // Any state not listed below is shown as announced.

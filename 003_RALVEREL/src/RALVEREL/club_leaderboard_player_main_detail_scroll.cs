@@ -286,13 +286,13 @@ namespace RALVEREL{
             var _model = GetItemModelAt(newOrRecycled.ItemIndex);
             newOrRecycled.BindDetailView(_model);
         }
-        protected ClubLeaderItemModel GetItemAt(int index)
+        protected ClubRankData GetItemAt(int index)
         {
             if (index < 0 || index >= _lists.Count)
                 return null;
             return _lists[index];
         }
-        protected ClubLeaderItemModel GetItemModelAt(int index)
+        protected ClubRankData GetItemModelAt(int index)
         {
             if (index < 0 || index >= _lists.Count)
                 return null;

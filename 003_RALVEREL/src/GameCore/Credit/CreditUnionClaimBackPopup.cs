@@ -76,7 +76,7 @@ namespace RALVEREL.Credit {
 
             // The creator of the club sees an unlimited label instead of the union balance from
             // the response.
-            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.IsClubCreator(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
+            _unionTotalCreditText.text = Singleton2<ClubLobbyManager>.Instance.HasUnionClubPermission(_clubNo) ? Singleton2<LocalizationManager>.Instance.Translate("label_club_chip_unlimited") : NumberFormatting.FormatClubChip(res.club_no, res.club_balance, ScalingMode.Auto);
 
             RefreshChipAmounts();
 

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+namespace RALVEREL
+{
+	/// <summary>
+	/// Asks for the union's 6-digit ID and sends the leave request with it; the reply handler
+	/// closes this popup.
+	/// </summary>
+	public class Lobby_Club_Union_Leave_Popup : FullPopupMonoBehaviour
+	{
+		[SerializeField] UISimpleKeyPad_Number _keypad;
+		private int _club_no;
+
+		protected override void Start()
+		{
+			base.Start();
+
+			_keypad.max_digit = 6;
+			_keypad.min_digit = 6;
+			_keypad.onComplete.AddListener(OnClickConfirm);
+			_keypad.Clear();
+		}
+
+		public void OnClickConfirm(StringLongPair data)
+		{
+			NetworkHub.Sender.LeaveClubUnion(_club_no, data.StringValue);
+		}
+
+		public override PopupType2 PopupType => PopupType2.Union_Leave;
+
+		public override bool ShowPopup()
+		{
+			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
+			return true;
+		}
+	}
+}
