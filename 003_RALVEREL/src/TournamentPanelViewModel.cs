@@ -171,7 +171,7 @@ public class TournamentPanelViewModel : PanelViewModel
         Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
         // The current auto buy-in setting for the club is sent along with the edit request, and
         // the server answers with the new value.
-        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, Singleton2<ClubLobbyManager>.Instance.IsAutoBuyinOn(ClubNo));
+        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, IsAuth.Value);
     }
 
     private void OnShowAuth()
