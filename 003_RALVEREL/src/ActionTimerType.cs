@@ -16,5 +16,12 @@ public enum ActionTimerType : byte
     showdownWaitTime = 41,
     endWaitTime = 51,
     buyin_time = 91,
-    buyin_time_wait_list = 92
+    buyin_time_wait_list = 92,
+    /// <summary>
+    /// The handlers name these timers, but no file shows their numbers. Until the server's numbers are
+    /// known they stand at the top of the byte range, from 255 down, so no real timer matches one.
+    /// </summary>
+    turnTimeBankExtra = 255,
+    turn_time = 254,
+    turn_time_opponent = 253,
 }

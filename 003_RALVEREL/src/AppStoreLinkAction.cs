@@ -5,7 +5,7 @@ public class AppStoreLinkAction : SeatSyncHandlerBase {
 	/// <summary>
 	/// Opens the app's App Store page in an external browser.
 	/// </summary>
-	public override void OpenStoreLink() {
+	public override void EndRound() {
 		 ApiClient.OpenExternalUrl("https://apps.apple.com/us/app/example-app/id0000000000");
 	}
 }

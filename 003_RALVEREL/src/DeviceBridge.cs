@@ -22,7 +22,7 @@ public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient
 
     public void SendRequest() => Model.SendCurrentTourInfo();
 
-    public void SendPending() => Model.SendPending();
+    public void SendPending() => Model.SendMembershipRequest();
 
     public void SetSessionId(int sessionId) => Model.SendClubSelection(sessionId);
 

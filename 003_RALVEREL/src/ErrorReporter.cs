@@ -47,6 +47,11 @@ public static class ErrorReporter
     /// Call once: each call adds the four handlers again, so every notification would then be
     /// handled more than once.
     /// </summary>
+    public static void QuitGame()
+    {
+        Application.Quit();
+    }
+
     public static void InitializeOneSignal()
     {
         try

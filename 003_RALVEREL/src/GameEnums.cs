@@ -600,4 +600,10 @@ public enum ActionButtonMode : byte
     ReserveBtn = 2,
     Auto = 3,
     Slider = 4,
+    /// <summary>
+    /// The senders name these modes, but no file shows their numbers. Until the server's numbers are
+    /// known they stand at the top of the byte range, from 255 down, so no real mode matches one.
+    /// </summary>
+    Straddle = 255,
+    AllIn = 254,
 }

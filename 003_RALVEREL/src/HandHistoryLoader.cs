@@ -77,7 +77,7 @@ public class HandHistoryLoader
                         UserGroup[seat_index].Seat.UserInfo = new PlayerProfile();
                         UserGroup[seat_index].Seat.UserInfo.No = uid;
                         UserGroup[seat_index].Seat.UserInfo.NickName = item.Text1;
-                        if (UserGroup.jmimpqotist(uid, out ClubPackets.P_Profile_Player_Label labelData))
+                        if (UserGroup.TryGetOtherinfo(uid, out ClubPackets.P_Profile_Player_Label labelData))
                         {
                             UserGroup[seat_index].Seat.UserInfo.NoteExists = labelData.is_exist_note;
                             UserGroup[seat_index].Seat.UserInfo.LabelNum = labelData.label_num;

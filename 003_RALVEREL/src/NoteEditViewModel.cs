@@ -32,6 +32,21 @@ public class NoteEditViewModel : PanelViewModel
 		}
 	}
 
+	/// <summary>
+	/// The input field pushes the typed text here on each change, which refreshes the counter.
+	/// </summary>
+	public string StrLimit
+	{
+		get
+		{
+			return _note;
+		}
+		set
+		{
+			UpdateNoteCount(value);
+		}
+	}
+
 	public NoteEditViewModel(string nickName, long userNo, string note, IServiceContainer container, long ownerKey)
 		: base(container, ownerKey)
 	{

@@ -76,13 +76,13 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		// that section as it was.
 		if( rev.smartHud_stat.Count > 0 )
 		{
-			Stats.Set_Stats( rev.smartHud_stat[ 0 ], false );
+			Stats.ApplyOpponentStats( rev.smartHud_stat[ 0 ], false );
 			ApplyVpipStatsRecord( rev.smartHud_stat[ 0 ].VpipBps, rev.smartHud_stat[ 0 ].hand_cnt );
 		}
 
 		if( rev.smartHud_ring.Count > 0 )
 		{
-			MyHistory.Set_Result( GameType, rev.smartHud_ring[ 0 ] );
+			MyHistory.ApplyRingProfile( GameType, rev.smartHud_ring[ 0 ] );
 		}
 		
 		if( rev.smartHud_tour.Count > 0 )

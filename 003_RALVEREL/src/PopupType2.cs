@@ -1,5 +1,5 @@
 /// <summary>
-/// Values run 0 to 246 with no gaps, so MAX always equals the count of real popup types. Add new
+/// Values run 0 to 247 with no gaps, so MAX always equals the count of real popup types. Add new
 /// entries directly before MAX and raise MAX by one.
 /// </summary>
 public enum PopupType2
@@ -251,9 +251,10 @@ public enum PopupType2
     TableDayLabel = 244,
     W_TournamentCouponHoldemPopup = 245,
     InGameTableLabelPopup = 246,
+    ItemResultPopup = 247,
     /// <summary>
     /// This is a count sentinel, not a popup. Code that sizes arrays or loops by popup type relies
     /// on it.
     /// </summary>
-    MAX = 247
+    MAX = 248
 }

@@ -17,7 +17,7 @@ public abstract class SeatSyncHandlerBase : ProcessBase{
     /// Outside offline mode this initialization ends the game through ErrorReporter; it completes
     /// at once either way.
     /// </summary>
-    public override UniTask InitializeAsync() {
+    public override UniTask InitializeModelAsync() {
         if (!AppEnvironment.IsOfflineMode()) {
             ErrorReporter.QuitGame();
         }
@@ -43,22 +43,22 @@ public abstract class SeatSyncHandlerBase : ProcessBase{
         NetworkHub.Sender.ConnectTable(p.GcKey, layout.SiNo, layout.Tournament.No, layout.TableNo, Singleton2<UserAccount>.Instance.GetUserNo(), layout.ClubNo, 0, LocationStatus.none, 0d, 0d, Singleton2<TournamentRegistry>.Instance.IsRegistered(layout.Tournament.No, true));
     }
 
-    public override void ResetSeatView() {
+    public override void FailProcess() {
         SceneRouter.LoadScene(AppScene.Empty);
     }
 
-    protected override void ReleaseSubscriptions() {
+    public override void OnRelease() {
         _socketSubscriber.Dispose();
     }
 
-    public override bool IsReusable() => true;
+    public override bool IsModelFocused() => true;
 
     /// <summary>
     /// Socket handlers are registered only once services exist, so subclasses can rely on the
     /// container in RegisterSocketHandlers.
     /// </summary>
-    protected override void OnServicesRegistered(Loxodon.Framework.Services.IServiceContainer container) {
-        base.OnServicesRegistered(container);
+    protected override void OnInitialize(Loxodon.Framework.Services.IServiceContainer container) {
+        base.OnInitialize(container);
         RegisterSocketHandlers();
     }
 
@@ -69,11 +69,11 @@ public abstract class SeatSyncHandlerBase : ProcessBase{
         _socketSubscriber.Subscribe<NetworkMessages.SessionKeyMessage>(OnTableList);
     }
 
-    public override UniTask PauseAsync() {
+    public override UniTask WaitForReconnectAsync() {
         return UniTask.CompletedTask;
     }
 
-    public override UniTask ResumeAsync() {
+    public override UniTask LoadTableAsync() {
         return UniTask.CompletedTask;
     }
 

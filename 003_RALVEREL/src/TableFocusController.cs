@@ -108,7 +108,7 @@ public class TableFocusController : Singleton2<TableFocusController>
                 return false;
             }
 
-            if (!AppEnvironment.IsDesktopGameClient() && Singleton2<GameViewRegistry>.Instance.GetTableSnap().ssujimspool())
+            if (!AppEnvironment.IsDesktopGameClient() && Singleton2<GameViewRegistry>.Instance.GetTableSnap().IsShowMenu)
             {
                 return true;
             }

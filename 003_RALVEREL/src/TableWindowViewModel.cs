@@ -375,7 +375,7 @@ public class TableWindowViewModel : WindowViewModel
     // The raw site index is cast straight to ServerEnvironment, so an index with no matching
     // member still passes through as a bare number.
     AppEnvironment.CurrentSiteType = (ServerEnvironment) packet.site_idx;
-    FSMonoSingleton<GPSManager>.Instance.CurrentLocation2.ApplyLogin(packet);
+    FSMonoSingleton<GPSManager>.Instance.CurrentLocation2.ApplyApiResponse(packet);
     Singleton2<UserAccount>.Instance.UpdateSubscription(packet.membership_ty, packet.subs_membership, packet.subs_expire_dt, packet.subs_product_id, packet.subs_purchase_token, packet.subs_is_auto_renew_cancel);
     // Registration is copied only on the WinHoldem process type, and only when the login carries a
     // tour number; zero means no pending tournament entry.

@@ -402,7 +402,7 @@ public class TournamentPanelViewModel : PanelViewModel
             return;
         }
 
-        if (state is TableSessionEvent.reg or TableSessionEvent.view)
+        if (state is TableSessionEvent.Registration or TableSessionEvent.view)
         {
             // Multi-day tournaments past day one and invitational ones show the Invitational
             // button during registration, whatever this player's own state is.

@@ -50,6 +50,9 @@ public enum CardSuit : int
     Heart = 2,
     Spade = 3,
     Back = 4,
+    Joker,
+    RedJoker,
+    BlackJoker,
 }
 
 public enum ItemType : byte

@@ -104,6 +104,13 @@ public enum TableState : int {
     CO_STATE_AII_PROPOSE = 8110,
     CO_STATE_SHOW = 9010,
     CO_STATE_END = 9110,
+    /// <summary>
+    /// The handlers name these states, but no file shows their numbers. Until the server's numbers are
+    /// known they stand below every known state, from -900001 down, so no real state matches one.
+    /// </summary>
+    CO_STATE_GAME_END = -900001,
+    CO_STATE_ALLIN_DEAL = -900002,
+    ms_rpt_play = -900003,
 }
 public enum ThemeMode : int {
     Dark = 0,

@@ -202,6 +202,11 @@ public enum TableTypeId : ushort {
     OM4HL_SNG = 306,
     OM5HL_SNG = 307,
     OM6HL_SNG = 308,
+    /// <summary>
+    /// The code names this type, but no file shows its number. Until the server's number is known it
+    /// stands at the top of the ushort range, so no real type matches it.
+    /// </summary>
+    seat1 = 65535,
 }
 public enum HandHighlight : byte {
     none = 0,

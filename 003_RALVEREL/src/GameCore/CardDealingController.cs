@@ -71,7 +71,7 @@ namespace RALVEREL {
                 }
             }
             // Games without fast deal get the staggered deal.
-            if(!PokerGameExtensions.UsesFastDeal(tableInfo.Game))
+            if(!PokerGameExtensions.IsSixCardVariant(tableInfo.Game))
                 return PlayDealingInTurn(dealCount, tableInfo, sequence, ref delay);
             return PlayDealingAtOnce(dealCount, tableInfo, sequence, ref delay);
         }

@@ -78,7 +78,7 @@ namespace RALVEREL
 			if (UnityExtensions.IsValid(_move_obj))
 				_ = _move_obj.DOAnchorPosX(-1200.0f, 0.5f).SetEase(Ease.OutQuad).OnComplete(CloseAfterSlide);
 			else
-				StartCoroutine(lnstkkujqiv());
+				StartCoroutine(CloseAnimation());
 		}
 		public override void ResDataInfo(pk_encoder packet)
 		{
@@ -106,7 +106,7 @@ namespace RALVEREL
 				return;
 			if (_parser != null)
 			{
-				_parser.UserGroup.volskvlqhtn(response.data_list);
+				_parser.UserGroup.ApplyLabels(response.data_list);
 				_seat.UpdateLabelNotes(_showData);
 			}
 		}
@@ -307,7 +307,7 @@ namespace RALVEREL
 				// Each label shows the running pot total up to and including its street. With
 				// street amounts 10, 30 and 60, the labels read 10, 40 and 100.
 				for (int index1 = 0; index1 <= index; index1++)
-					amount = amount + _parser.Street.ooktusjvwot(DataManager.Streets[index1]);
+					amount = amount + _parser.Street.GetMoney(DataManager.Streets[index1]);
 				_street_moneys_text[index].text = NumberFormatting.FormatChipsForMode(PokerGameExtensions.IsTournamentOrSng(_showData.SiNo), _showData.ClubNo, amount);
 			}
 			_scroll.SetDisp(PokerGameExtensions.IsTournamentOrSng(_showData.SiNo), _showData.ClubNo, _parser);
@@ -328,7 +328,7 @@ namespace RALVEREL
 			_parser.ApplyHandHistory(PokerGameExtensions.GetVariant(_showData.SiNo), handHistoryInfo.Data);
 			// Rebuilds the loaded history for the given table key before drawing; the parser was
 			// cleared just above, so this must follow ApplyHandHistory.
-			_parser.UserGroup.pnsnpqulvth(_gc_key);
+			_parser.UserGroup.RequestMissingNotes(_gc_key);
 			DisplayStage(stageNo: handHistoryInfo.Data.stage_no);
 			UiTextHelpers.SetTextTruncated(_title_text, BuildTitleText());
 			_stage_no_text.text = string.Format(format: "#{0}", arg0: handHistoryInfo.Data.stage_no);

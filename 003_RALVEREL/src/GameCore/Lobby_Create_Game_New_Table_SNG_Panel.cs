@@ -851,7 +851,7 @@ namespace RALVEREL
             _buy_in_set_value = BettingLimitTable.GetChipCapLarge(ResolveGameType(), GetTableVariant());
             _fee_set_value = BettingLimitTable.GetChipCapSmall(ResolveGameType(), GetTableVariant());
             _is_authorized_register_set = false;
-            _startingChip = BettingLimitTable.GetDefaultSngStartStack(ResolveGameType(), GetTableVariant());
+            _startingChip = BettingLimitTable.GetChipCapMedium(ResolveGameType(), GetTableVariant());
             _blindUpMinute = BettingLimitTable.GetDefaultLimit();
             _blind_up_speed_set = AnimationSpeed.standard;
             _payout_type_set = ClubSngRate.club_sng_type_1;

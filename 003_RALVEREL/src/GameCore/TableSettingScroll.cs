@@ -39,35 +39,35 @@ namespace RALVEREL
 			{
 				if (data == null || data.data == null)
 					return;
-				root.GetComponent<TableSettingItem>().ShowHoleCards(data.data.styleIdx);
+				root.GetComponent<TableSettingItem>().ShowInfo(data.data.styleIdx);
 			}
 			
 			public void HoverOn(TableSettingItemModel data)
 			{
 				if (data == null || data.data == null)
 					return;
-				root.GetComponent<TableSettingItem>().ShowBoardCards(data.data.styleIdx);
+				root.GetComponent<TableSettingItem>().ShowInfo(data.data.styleIdx);
 			}
 			
 			public void HoverOff(TableSettingItemModel data)
 			{
 				if (data == null || data.data == null)
 					return;
-				root.GetComponent<TableSettingItem>().ShowRestrictedAccess(data.data.styleIdx);
+				root.GetComponent<TableSettingItem>().ShowInfo(data.data.styleIdx);
 			}
 			
 			public void ActiveHover(TableSettingItemModel data)
 			{
 				if (data == null || data.data == null)
 					return;
-				root.GetComponent<TableSettingItem>().ActiveHover(data.data.styleIdx);
+				root.GetComponent<TableSettingItem>().ShowInfo(data.data.styleIdx);
 			}
 			
 			public void SetSelectStyle(TableSettingItemModel data)
 			{
 				if (data == null || data.data == null)
 					return;
-				root.GetComponent<TableSettingItem>().ShowRestrictedAccess(data.data.styleIdx);
+				root.GetComponent<TableSettingItem>().ShowInfo(data.data.styleIdx);
 			}
 		}
 		

@@ -285,7 +285,7 @@ namespace RALVEREL
 			{
 				turn_notice_yn = true;
 			}
-			else if (timer.is_action_time_check())
+			else if (timer.IsTimerFull())
 			{
 				turn_notice_yn = true;
 			}

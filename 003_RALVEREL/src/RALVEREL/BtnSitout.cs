@@ -34,7 +34,7 @@ namespace RALVEREL
 			bool isOnWithoutNotify = false;
 			SeatInfo hmStatusWithParam = _tableInfo.GetMySeat();
 			// The box shows only while seated and not standing up.
-			if (hmStatusWithParam != null && hmStatusWithParam.HasState(SitDownState.SD_SITDOWN) && !hmStatusWithParam.IsStandingUp())
+			if (hmStatusWithParam != null && hmStatusWithParam.HasState(SitDownState.SD_SITDOWN) && !_tableInfo.Model.IsStandUpRequested)
 			{
 				waitDispBtn = true;
 				isOnWithoutNotify = hmStatusWithParam.HasState(SitDownState.SD_SITOUT) || hmStatusWithParam.SitOutNextBB;

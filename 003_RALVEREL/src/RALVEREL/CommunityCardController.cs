@@ -121,6 +121,13 @@ namespace RALVEREL
             return _boards[0].IsOpenSqueezePopup();
         }
 
+        public bool IsFirstBoardReady()
+        {
+            // Board 0 is ready once its flop has been dealt.
+            var data = _tableInfo.GetBoardCards(0);
+            return data != null && data.Count >= 3;
+        }
+
         public bool TurnCardRabbitHunt_Set(HoldemGameTable gameTable, int cardCount)
         {
             bool ret = false;

@@ -711,7 +711,7 @@ namespace RALVEREL
                 _sequences.Main.Value.AppendCallback(() =>
                 {
                     _tableInfo.TotalPot = pkt.Pot.totalPot;
-                    _tableInfo.CalculateVisibleTotalPot();
+                    _tableInfo.GetTotalPotWithBets();
                     _tableInfo.SidePots = pkt.Pot.curPotList;
                     RefleshSidePot();
                     _tableInfo.ResetSeatRing();
@@ -2157,7 +2157,7 @@ namespace RALVEREL
             if (playerSeat.IsValid() && playerSeat.HoleCards.IsValid() && _sequences.Showdowns.TryGetProxy(idx, out tween))
             {
                 Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.Card_Showdown, _tableInfo.GCIndex);
-                playerSeat.HoleCards.PlayOpenAll_ShowCard(_tableInfo.GCIndex, SequenceHolder.ExtractSequence(tween), PokerGameExtensions.IsNHPLO(_tableInfo.Game));
+                playerSeat.HoleCards.PlayOpenAll_ShowCard(_tableInfo.GCIndex, SequenceHolder.ExtractSequence(tween), PokerGameExtensions.IsHoldemLikeVariant(_tableInfo.Game));
             }
         }
 
@@ -3354,7 +3354,7 @@ namespace RALVEREL
                     var playerSeat = _playerSeatController.GetAt(_tableInfo.SeatRingViewModel.ToDisplayIndex(pkt.seatIdx));
                     if (playerSeat != null)
                     {
-                        playerSeat.DisplaySeatType(is_sitted: true, isAnimation: true);
+                        playerSeat.DisplaySeatType(true, true);
                     }
                 }
             }

@@ -50,8 +50,8 @@ namespace RALVEREL
 		public void ShowInfoConcentration(int gameNumber, string deckkey)
 		{
             // Both writes target slot 0, so only the second sprite remains.
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(Get2Card(gameNumber, CardSuit.Heart, SizeMode.SmallNumber));
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(GetNormalCard(gameNumber, CardSuit.RedJoker, SizeMode.Basic));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCachedSprite(Get2Card(gameNumber, CardSuit.Heart, SizeMode.SmallNumber));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCachedSprite(GetNormalCard(gameNumber, CardSuit.RedJoker, SizeMode.Basic));
             _cards_img[5].sprite = SpriteAtlasUGUIManager.Instance.GetFormattedSprite(GetNormalCard(gameNumber, CardSuit.Clover, SizeMode.SmallNumber));
             _cards_img[1].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.Clover, SizeMode.SmallNumber));
         }
@@ -59,7 +59,7 @@ namespace RALVEREL
 		public void ShowInfoMiddle(int gameNumber, string deckkey)
 		{
             _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(GetTwoCard(gameNumber, CardSuit.Joker, SizeMode.SmallNumber));
-            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.SetSpriteToCache(Get2Card(gameNumber, CardSuit.RedJoker, SizeMode.SmallNumber));
+            _cards_img[0].sprite = SpriteAtlasUGUIManager.Instance.GetCachedSprite(Get2Card(gameNumber, CardSuit.RedJoker, SizeMode.SmallNumber));
             _cards_img[6].sprite = SpriteAtlasUGUIManager.Instance.GetPrizeLeftSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.SmallNumber));
             // Writes slot 8, so _cards_img needs at least 9 entries.
             _cards_img[8].sprite = SpriteAtlasUGUIManager.Instance.GetCardSprite(Get2Card(gameNumber, CardSuit.Dia, SizeMode.Basic));

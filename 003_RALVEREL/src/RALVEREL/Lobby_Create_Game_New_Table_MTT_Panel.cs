@@ -1266,7 +1266,7 @@ namespace RALVEREL
             _buy_in_set_value = BettingLimitTable.GetChipCapLarge(ResolveGameType(), GetTableVariant());
             _fee_set_value = BettingLimitTable.GetChipCapSmall(ResolveGameType(), GetTableVariant());
             _is_authorized_register_set = false;
-            _startingChip = BettingLimitTable.GetDefaultStartingChips(ResolveGameType(), GetTableVariant());
+            _startingChip = BettingLimitTable.GetChipCapMedium(ResolveGameType(), GetTableVariant());
             _blindUpMinute = BettingLimitTable.GetDefaultLimit();
             _re_entry_set = 0;
             _blind_up_speed_set = AnimationSpeed.standard;

@@ -108,12 +108,12 @@ namespace RALVEREL.Splash
             }
             if (self)
             {
-                system.ReadyLaunch(system.ItemIdConverter.Convert(weaponId));
+                system.ReadyLaunch(system.ItemIdConverter.Convert(weaponId).GetValueOrDefault());
                 system.AimTargets(targets);
             }
             else
             {
-                system.Play(system.ItemIdConverter.Convert(weaponId), launcher.Value, targets);
+                system.Play(system.ItemIdConverter.Convert(weaponId).GetValueOrDefault(), launcher.Value, targets);
             }
         }
 
@@ -238,12 +238,12 @@ namespace RALVEREL.Splash
             // throw is played.
             if (self)
             {
-                system.ReadyLaunch(system.ItemIdConverter.Convert(weaponId));
+                system.ReadyLaunch(system.ItemIdConverter.Convert(weaponId).GetValueOrDefault());
                 system.AimTargets(targets);
             }
             else
             {
-                system.Play(system.ItemIdConverter.Convert(weaponId), launcher.Value, targets);
+                system.Play(system.ItemIdConverter.Convert(weaponId).GetValueOrDefault(), launcher.Value, targets);
             }
         }
 

@@ -104,7 +104,7 @@ namespace RALVEREL.Splash
             
             gameObject.SetActive(false);
             
-            hjtwjkonoqp(_target);
+            SetPos(_target);
             
             // Started while the object is inactive, so the loop's condition fails at once and the
             // coroutine makes no tracked moves.
@@ -124,7 +124,7 @@ namespace RALVEREL.Splash
             
             gameObject.SetActive(false);
             
-            nnlhrrrtqus(_target);
+            SetPos(_target);
             
             StartCoroutine(nameof(trackPlayer));
         }
@@ -142,7 +142,7 @@ namespace RALVEREL.Splash
             
             gameObject.SetActive(true);
             
-            wpsunjusrum(_target);
+            SetPos(_target);
             
             StartCoroutine(nameof(trackPlayer));
         }
@@ -153,7 +153,7 @@ namespace RALVEREL.Splash
             
             gameObject.SetActive(true);
             
-            qjoplpiskhq(_target);
+            SetPos(_target);
             
             StartCoroutine(nameof(trackPlayer));
         }
