@@ -33,7 +33,7 @@ namespace RALVEREL
 
             _doTweenSequence.AppendCallback(() =>
             {
-                Set(BaseCardType, category);
+                Set((ushort)CardConstants.CARD_BACK, category);
                 Show(true, Vector3.zero, Vector3.one * 0.85f, originTransform_);
                 //원래 있었던 길이를 만들어두고 이동한 후에 카드를 날리는 방식 
                 _imageLargeCard.color = new Color(_imageLargeCard.color.r, _imageLargeCard.color.g,

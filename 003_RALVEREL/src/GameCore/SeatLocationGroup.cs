@@ -40,8 +40,8 @@ namespace RALVEREL
         {
             foreach (var locationinfo in _settings)
             {
-                // Calls each seat's dealer-button location for the given alignment.
-                locationinfo.GetDealerButtonLocation(lineAllignment);
+                // Moves each seat's dealer mark to its place for the given alignment.
+                locationinfo.UpdateDealerMarkLocation(lineAllignment);
             }
         }
     }

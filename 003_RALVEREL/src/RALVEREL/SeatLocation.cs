@@ -163,6 +163,11 @@ namespace RALVEREL
 
 
 
+        public void UpdateDealerMarkLocation(DeckType seatCount)
+        {
+            _locationCacheGroup.DealerMark.ApplyLocationOverride(seatCount, DealerMark);
+        }
+
         /// <summary>
         /// Restores every element from all cached data for the given player count, with no variant
         /// picked.
