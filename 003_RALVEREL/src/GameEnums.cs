@@ -20,6 +20,8 @@ public enum ColorMode
 {
     Normal = 0,
     Grey = 1,
+    TYPE_NONE,
+    TYPE_WHITE,
 }
 
 /// <summary>

@@ -29,7 +29,7 @@ namespace RALVEREL
             {
                 return null;
             }
-            SetColor(glow ? ColorMode.Normal : ColorMode.Grey);
+            SetColor(glow ? ColorMode.TYPE_NONE : ColorMode.TYPE_WHITE);
 
             // Any running move is killed so the new position does not fight an old tween.
             _imageLargeCard.DOKill(false);
