@@ -7,5 +7,10 @@ public enum AvatarKind : byte
     def = 1,
     special = 2,
     custom = 3,
-    nft = 4
+    nft = 4,
+    /// <summary>
+    /// The code names this kind, but no file shows its number. Until the server's number is known
+    /// it stands far above every known kind, so no real answer matches it.
+    /// </summary>
+    vip = 200,
 }

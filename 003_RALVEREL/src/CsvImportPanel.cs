@@ -59,7 +59,7 @@ public class CsvImportPanel : PanelViewModel
 		int count;
 		// The report is the path, a blank line, the key report, then the value report; both counts
 		// go to the same variable and are left unused.
-		builder.AppendLine(path).AppendNewLines(1).AppendLine(CsvValueReader.BuildKeyReport(service, out count).ToString()).AppendLine(CsvValueReader.BuildValueReport(service, out count).ToString());
+		builder.AppendLine(path).AppendNewLines(1).AppendLine(CsvValueReader.CheckColumns(service, out count).ToString()).AppendLine(CsvValueReader.CheckEmptyValues(service, out count).ToString());
 		Result.Value = builder.ToString();
 		// Each report is copied right away, and a blank report shows a warning instead.
 		OnClickCopy();

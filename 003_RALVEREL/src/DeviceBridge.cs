@@ -17,12 +17,20 @@ public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient
 
     public void Start() => Model.SendHeartbeat();
 
+    public void Stop()
+    {
+    }
+
+    public void OnTableReady()
+    {
+    }
+
     public bool Serialize<T>(T packet, bool immediate = false) where T : pk_encoder
         => Model.SendPacket(packet, immediate);
 
     public void SendRequest() => Model.SendCurrentTourInfo();
 
-    public void SendPending() => Model.SendPending();
+    public void SendPending() => Model.SendMembershipRequest();
 
     public void SetSessionId(int sessionId) => Model.SendClubSelection(sessionId);
 

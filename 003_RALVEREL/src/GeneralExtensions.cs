@@ -88,6 +88,22 @@ public static class GeneralExtensions
         return found;
     }
 
+    /// <summary>
+    /// Gives the first item that matches, in list order; false with default(T) when none does.
+    /// </summary>
+    public static bool PickFirst<T>(this List<T> self, Func<T, bool> match, out T value)
+    {
+        for (int i = 0, count = self.Count; i < count; i++)
+        {
+            if (!match(self[i])) continue;
+            value = self[i];
+            return true;
+        }
+
+        value = default(T);
+        return false;
+    }
+
     public static bool IsOneOf<T>(this T value, params T[] ts) where T : System.IComparable
     {
         for (int i = 0, count = ts.Length; i < count; i++)

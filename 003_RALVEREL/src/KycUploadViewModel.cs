@@ -21,7 +21,7 @@ public class KycUploadViewModel : AccountViewModel
 
     private async Cysharp.Threading.Tasks.UniTask<bool> SubmitKycAsync()
     {
-        ApiClient.ApiResult<ApiClient.qhoptinknmp.KycSubmission.KycSubmissionResponse> result;
+        ApiClient.ApiResult<ApiClient.KycApi.KycSubmission.KycSubmissionResponse> result;
         System.Collections.Generic.List<int> fileTypes;
         System.Collections.Generic.List<string> filePaths;
         string[] dateParts;

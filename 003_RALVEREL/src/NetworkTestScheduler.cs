@@ -44,7 +44,7 @@ public class NetworkTestScheduler : Singleton2<NetworkTestScheduler>, IProgressR
     public NetworkTestScheduler()
     {
         // Expired from the start so the first eligible idle tick triggers a test.
-        _coolTimer = new CooldownTimer(CoolTimeSec, useTimeScale: true, doneWhenCompleted: true);
+        _coolTimer = new CooldownTimer(CoolTimeSec, true, true);
         _coolTimer.SetExpired();
     }
     

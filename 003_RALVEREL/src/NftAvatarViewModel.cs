@@ -126,7 +126,7 @@ public class NftAvatarViewModel : PanelViewModel
 			byte[] imageBytes = Singleton2<OptionsManager>.Instance.Gallery.EncodeTexture(texture, true);
 			// The contract address and token id are read when the upload starts, so edits made
 			// while the image was downloading are sent with it.
-			ApiClient.ApiResult<ApiClient.AccountApi.rovpinjntrr.AvatarResponse> http_response = await ApiClient.AccountApi.rovpinjntrr.PostAsync(Singleton2<UserAccount>.Instance.GetUserNo(), Singleton2<UserAccount>.Instance.GetOtpLoginSessionKey(), _contactAddress, _tokenId, new ApiClient.BinaryPayload("file", imageBytes, "custom_avatar.jpg", "image/jpeg"), true);
+			ApiClient.ApiResult<ApiClient.AccountApi.AvatarChangeApi.AvatarResponse> http_response = await ApiClient.AccountApi.AvatarChangeApi.PostAsync(Singleton2<UserAccount>.Instance.GetUserNo(), Singleton2<UserAccount>.Instance.GetOtpLoginSessionKey(), _contactAddress, _tokenId, new ApiClient.BinaryPayload("file", imageBytes, "custom_avatar.jpg", "image/jpeg"), true);
 			if (!http_response.IsSucceeded)
 			{
 				Singleton2<PopupManager3>.Instance.ShowApiError((int)http_response.ErrorType);

@@ -20,14 +20,14 @@ public class NicknameChangeView : PanelViewModel
 		// Trailing spaces are stripped before validation, and the trimmed value is written back to
 		// the bound property.
 		ChangeNickName.Value = ChangeNickName.Value.TrimEnd();
-		if (!StringValidator.qmhntormjth(ObsProperty<string>.ImplicitToValue(ChangeNickName)))
+		if (!StringValidator.IsValidNickname(ObsProperty<string>.ImplicitToValue(ChangeNickName)))
 		{
 			return;
 		}
 
 		// The request is made only when the trimmed name passes validation. Transport failure and
 		// server error codes are handled separately below.
-		ApiClient.ApiResult<ApiClient.AccountApi.IntegrationApi.IntegrationResponse> result = await ApiClient.AccountApi.IntegrationApi.ivlwnjoqlhs(
+		ApiClient.ApiResult<ApiClient.AccountApi.IntegrationApi.IntegrationResponse> result = await ApiClient.AccountApi.IntegrationApi.IntegrateAsync(
 			ApiClient.AccountApi.IntegrationApi.IntegrationStep.Reset, _preVdbUserKey, ObsProperty<string>.ImplicitToValue(ChangeNickName), string.Empty, true);
 		if (!result.IsSucceeded)
 		{

@@ -47,6 +47,8 @@ public static class Packets
         Init = 1,
         Subscription = 2,
         Consumable = 3,
+        Xsolla,
+        XsollaZero,
     }
 }
 

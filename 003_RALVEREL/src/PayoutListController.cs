@@ -12,7 +12,7 @@ public class PayoutListController : ClubCommandBase
     public PayoutListController(int clubNo, IServiceContainer container)
         : base(clubNo, container, -1L)
     {
-        _clubSubscirber.iwsjwwqmlhv<ClubModels.RingClubInfo>(OnRingClubInfo);
+        _clubSubscirber.Subscribe<ClubModels.RingClubInfo>(OnRingClubInfo);
     }
 
     #endregion //Contructors

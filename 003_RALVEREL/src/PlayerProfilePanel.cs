@@ -53,7 +53,7 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 		Singleton2<OptionsManager>.Instance.Sound.PlayInfoData( SoundService.SoundEvent.buttun_click, -1L );
 		// This panel is closed before the player menu opens, so any note edit is sent first.
 		CloseAndDispose();
-		Singleton2<PopupManager3>.Instance.OpenPlayerMenu( TableExtensions.GetTablePopupById( GCKey ), GCKey, _userNo, _userId, _avatar );
+		Singleton2<PopupManager3>.Instance.ShowKickOutPopup( TableExtensions.GetTablePopupById( GCKey ), GCKey, _userNo, _userId, _avatar );
 	}
 
 	void PACKET_RESULT_CLUBMEMBER_DETAIL_PLAYER_GET( ClubPackets2.P_Profile_Player_Get_RES rev )
@@ -65,8 +65,8 @@ public class PlayerProfilePanel : PlayerStatsViewModel
 			return;
 		}
 
-		GameType.RefreshState( rev.si_no, rev.satellite_stage );
-		GameTypeDropDown.Set_CType( GameType );
+		GameType.UpdateState( rev.si_no, rev.satellite_stage );
+		GameTypeDropDown.SelectGameType( GameType );
 
 		EditUser.Note = rev.note;
 		// Both are set to the loaded note so an unchanged note compares equal on close.

@@ -34,8 +34,8 @@ public class RecodeItemViewModel : ClubViewModel3<ClubTradeRequest>
 	{
 		base.Initialize(_value);
 		
-		Manager.RefreshProxy(_value.Trade.manager);
-		Member.RefreshProxy(_value.Trade.member);
+		Manager.SetData(_value.Trade.manager);
+		Member.SetData(_value.Trade.member);
 		MemberClubName = _value.Trade.member_club_name;
 
 	}

@@ -98,7 +98,7 @@ public class RumEventReporter : TestUnitRunner
     /// </summary>
     protected override string GetUnitKey(VendorCode vendor, DomainType domain)
     {
-        return EnvironmentExtensions.GetUnitId(vendor, domain).ToString();
+        return EnvironmentExtensions.ToNetworkChannel(vendor, domain).ToString();
     }
 
     /// <summary>

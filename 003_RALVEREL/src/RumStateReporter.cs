@@ -25,6 +25,6 @@ public class RumStateReporter : TestUnitRunner
 	}
 	protected override string GetUnitKey(VendorCode vendorCode, DomainType domainType)
 	{
-		return EnvironmentExtensions.GetUnitKey(vendorCode, domainType).ToString();
+		return EnvironmentExtensions.ToFeatureFlag(vendorCode, domainType).ToString();
 	}
 }

@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class RunDisplayModel : ObservableObject
 {
-    public readonly ObsProperty<TemperatureLevel> RunIcon = new ObsProperty<TemperatureLevel>(TemperatureLevel.TableGame);
+    public readonly ObsProperty<TemperatureLevel> RunIcon = new ObsProperty<TemperatureLevel>(TemperatureLevel.none);
     public readonly ObsProperty<string> DisplayText = new ObsProperty<string>(string.Empty);
 
     public readonly ObsProperty<Color> DisplayColor = new ObsProperty<Color> ();

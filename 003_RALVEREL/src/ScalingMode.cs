@@ -6,5 +6,6 @@ public enum ScalingMode
     Auto = 0,
     NotScaled = 1,
     ScalingN2 = 2,
-    ScalingN1_Limit3 = 3
+    ScalingN1_Limit3 = 3,
+    Custom
 }

@@ -182,8 +182,6 @@ public class TwoFactorAuthViewModel : PanelViewModel
                 {
                     Singleton2<PopupManager3>.Instance.ShowGgpassResetPassword(new ResetPasswordViewModel(
                         ContextHelper.GetServiceContainer(),
-                        string.Empty,
-                        string.Empty,
                         result.Resp.accessToken));
                 }
 

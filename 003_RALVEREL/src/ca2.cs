@@ -84,6 +84,11 @@ public enum LobbyTab2 : byte {
     winner_history = 4,
     best_worst = 5,
     my_tournament = 6,
+    /// <summary>
+    /// The code names these view types, but no file shows their numbers. Until the server's numbers
+    /// are known they stand far above every known type, from 200 up, so no real answer matches one.
+    /// </summary>
+    HandHistory = 200,
 }
 public static class WebSignUpHost {
     public enum SignUpEvent : int {

@@ -10,6 +10,7 @@ public enum AppScene : int {
     Main = 4,
     Empty = 5,
     MAX = 6,
+    Toast,
 }
 public enum PeriodKind : byte {
     none = 0,

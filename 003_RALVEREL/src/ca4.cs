@@ -53,6 +53,11 @@ public enum CountryGroup : byte {
     None2 = 0,
     ko = 1,
     Progressive = 2,
+    /// <summary>
+    /// The code names this group, but no file shows its number. Until the server's number is known
+    /// it stands far above every known group, so no real answer matches it.
+    /// </summary>
+    Fold = 200,
 }
 public enum FilterDecision : byte {
     none = 0,

@@ -141,8 +141,8 @@ namespace RALVEREL
                 _bgImages[i].SetNativeSize();
             }
 
-            _bgImage.color = CsvColor.SateItems.GetOrCreate(type).PopupImage.ToColor(Color.black);
-            _backIcon.color = CsvColor.SateItems.GetOrCreate(type).BackIcon.ToColor(Color.white);
+            _bgImage.color = CsvColor.SateItems.GetOrCreate(type).PopupImage.GetColor(Color.black);
+            _backIcon.color = CsvColor.SateItems.GetOrCreate(type).BackIcon.GetColor(Color.white);
 
             NetworkHub.Sender.InitIgnoreAlreadyInit();
             return true;

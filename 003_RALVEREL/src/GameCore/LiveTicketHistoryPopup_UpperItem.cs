@@ -31,9 +31,9 @@ namespace RALVEREL
 			Sprite iconBundleImage = Singleton2<AssetBundleManager>.Instance.LoadSprite(ticket.brand_2, "BG_Ticket_" + ticket.brand_2);
 			if (null != iconBundleImage)
 			{
-				LiveEventColors liveEventColors = ColorPalettes.CsvColor.LiveEvent.vlrrloomsjk(ticket.brand_2);
+				LiveEventColors liveEventColors = ColorPalettes.CsvColor.LiveEvent.GetOrCreate(ticket.brand_2);
 				_image.sprite = iconBundleImage;
-				_amount_text.color = liveEventColors.AmountText.jqplihwljqw(AmountTextColorDefault);
+				_amount_text.color = liveEventColors.AmountText.GetColor(AmountTextColorDefault);
 			}
 			else
 			{

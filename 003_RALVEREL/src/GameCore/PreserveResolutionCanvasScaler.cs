@@ -48,7 +48,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			float num = LayoutManager.CurrentStyle.ltmhpvphrru(area.width, area.height);
+			float num = LayoutManager.CurrentStyle.ComputeHeightForWidth(area.width, area.height);
 			RectTransform[] rootPanels = _rootPanels;
 			foreach (RectTransform rectTransform in rootPanels)
 			{

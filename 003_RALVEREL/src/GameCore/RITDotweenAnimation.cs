@@ -524,7 +524,7 @@ namespace RALVEREL
                 }
             }
 
-            if (_table.PacketReservation.TryTake(out ClubPackets2.P_Club_Jackpot_Result_INFO jpPacket))
+            if (_table.PacketReservation.TryConsume(out ClubPackets2.P_Club_Jackpot_Result_INFO jpPacket))
             {
                 if (UnityExtensions.IsValid(tableInfo.View))
                 {

@@ -16,6 +16,15 @@ public class PerformanceStats
     public float memory;
     public float fps;
     public string fpsText;
+
+    /// <summary>
+    /// Bytes one sample takes for its number fields (time, scene, memory and fps); the text is not
+    /// counted.
+    /// </summary>
+    public static int GetSampleLimit()
+    {
+        return sizeof(float) + sizeof(byte) + sizeof(float) + sizeof(float);
+    }
 }
 namespace RALVEREL
 {

@@ -214,7 +214,7 @@ namespace RALVEREL
 		//==============================================================================
 		private void UpdateBg(TableTypeId siNo)
 		{
-			var colorsheme = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.GetClubGameListBgColorSheme(siNo, true, true);
+			var colorsheme = ColorPalettes.Color.DARK_THEME.CLUB_GAME_LIST.ResolveProfileByDescriptor(siNo, true, true);
 
 			_textGameType.color = NumberFormatting.ParseHexColor(colorsheme.BUYIN_TEXT, "#000000FF");
 

@@ -57,6 +57,15 @@ namespace RALVEREL
             _pot.DispChips(defaultBet, true, false, seatIdx, half);
         }
 
+        /// <summary>
+        /// Ends a running move at once, so the chips land in the pot and report as if played out.
+        /// </summary>
+        public void CompleteTween()
+        {
+            if (activeSelf == false) return;
+            _pot.transform.DOKill(true);
+        }
+
         public void Kill()
         {
             if (activeSelf == false) return;

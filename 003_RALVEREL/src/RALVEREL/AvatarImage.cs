@@ -166,7 +166,7 @@ namespace RALVEREL
 
             if (_image.TryGetComponent<LoaderSprite>(out var loader))
             {
-                if (loader.State == LoaderAddressable.LoadState.Released)
+                if (loader.State == LoaderAddressable.LoadState.Loading)
                 {
                     loader.Cancel();
                 }

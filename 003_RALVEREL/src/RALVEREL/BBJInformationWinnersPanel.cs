@@ -9,7 +9,7 @@ namespace RALVEREL
 	/// Jackpot winners panel: scroll list of winners, a biggest-winner section with one or two
 	/// avatars, and the prize, blind, date and share info.
 	/// </summary>
-	public class BBJInformationWinnersPanel : PanelScrollBase<WinnerItemView>, IPanelView, IUiPanel
+	public class BBJInformationWinnersPanel : PanelScrollBase<ClubJackpotPrizeViewModel>, IPanelView, IUiPanel
 	{
 		[Header("Tab")] [SerializeField] private UITab _tab;
 

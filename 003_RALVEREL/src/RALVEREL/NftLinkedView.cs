@@ -47,8 +47,12 @@ namespace RALVEREL
 
         private void Start()
         {
-            // The wallet address is read once at start, so a change later in the session is not
-            // shown.
+            // The wallet address is read at start; a later change shows only after Refresh.
+            _wallet_address_text.text = Singleton2<UserAccount>.Instance.GetNftWalletAddress();
+        }
+
+        public void Refresh()
+        {
             _wallet_address_text.text = Singleton2<UserAccount>.Instance.GetNftWalletAddress();
         }
 

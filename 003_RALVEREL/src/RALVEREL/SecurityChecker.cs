@@ -19,11 +19,11 @@ namespace RALVEREL
             {
                 yield return WaitForSecondsCache.GetWaitForSeconds(5f);
 
-                Singleton2<AppLifecycle>.Instance.NotifyUnpermit();
+                Singleton2<AppLifecycle>.Instance.Kill();
 
                 if (Singleton2<AppLifecycle>.Instance.IsKillReady)
                 {
-                    Singleton2<AppLifecycle>.Instance.Kill();
+                    Singleton2<AppLifecycle>.Instance.ReleaseKill();
                     yield break;
                 }
             }

@@ -141,7 +141,7 @@ namespace UnityLogsViewer
         protected virtual void Update()
         {
             _sampleModel.UpdateFpsText();
-            _memoryModel?.miiknkwsrim();
+            _memoryModel?.SampleGcTotalMemory();
             var currentScene = SceneManager.GetActiveScene().buildIndex;
             // Scenes is set only by the first instance's InitializeReporter, so nothing below runs
             // until then.
@@ -169,7 +169,7 @@ namespace UnityLogsViewer
 
             // When the memory limit is reached, logs and samples are dropped and a GC is forced
             // rather than letting memory keep growing.
-            if (_memoryModel.lijpkohpqmo())
+            if (_memoryModel.IsTotalMemoryOverLimit())
             {
                 ClearLogsAndSamples();
                 Debug.Log("Memory Usage Reach" + Setting.MaxMemorySize + " mb So It is Cleared");

@@ -21,7 +21,7 @@ namespace RALVEREL.SlotCasino
         {
             CurrencyFlags currency = CurrencyFlags.casino_chip;
             NetworkHub.Sender.GetBalance(currency);
-            ContextHelper.GetServiceContainer().Resolve<ChipsModelProvider>().Model.OpenEvent.SetValue(0L);
+            ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.Activate(0L);
             base.ShowPopup();
             RectTransform rectTransform = transform.GetComponent<RectTransform>();
             // ReferenceEquals skips Unity's overloaded null check, so only a truly null reference

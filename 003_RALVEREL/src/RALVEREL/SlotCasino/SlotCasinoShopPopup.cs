@@ -85,7 +85,7 @@ namespace RALVEREL.SlotCasino
         /// </summary>
         private void ResDataInfo(PurchasePackets.P_CasinoChip_Free_Info_RES resData)
         {
-            model.CasinoChipsVM.nqowivhnlwi(resData);
+            model.CasinoChipsVM.ApplyChargeInfo(resData);
         }
 
         /// <summary>

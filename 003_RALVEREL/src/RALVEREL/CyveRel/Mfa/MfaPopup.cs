@@ -10,7 +10,7 @@ namespace RALVEREL.CyveRel.Mfa
     public class MfaPopup : BottomPopup<TwoFactorAuthViewModel>
     {
         [SerializeField] private MfaPanel _panel;
-        public override PopupType2 PopupType => PopupType2.CyveRelMfa;
+        public override PopupType2 PopupType => PopupType2.GGPassMfa;
 
         protected override void onChangeViewModel(TwoFactorAuthViewModel data)
         {
