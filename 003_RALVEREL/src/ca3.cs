@@ -10,6 +10,9 @@ public enum AppScene : int {
     Main = 4,
     Empty = 5,
     MAX = 6,
+    /// <summary>
+    /// Named by the network test, but no scene is built under it, so the scene is never current.
+    /// </summary>
     Toast,
 }
 public enum PeriodKind : byte {
