@@ -19,6 +19,14 @@ public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient
 
     public void Start() => Model.SendHeartbeat();
 
+    public void Stop()
+    {
+    }
+
+    public void OnTableReady()
+    {
+    }
+
     public bool Serialize<T>(T packet, bool immediate = false) where T : pk_encoder
         => Model.SendPacket(packet, immediate);
 
