@@ -105,7 +105,7 @@ namespace RALVEREL
 					return;
 				}
 				_markerBbj.MarkSetNext();
-				NetworkHub.Sender.Req_P_Club_Member_MenuPermission_Check(_clubNo, "p10");
+				NetworkHub.Sender.CheckClubMemberMenuPermission(_clubNo, "p10");
 			});
 			
 			_holder._leaderboardAlertGo.SetActive(clubViewModel.Notification.IsNewLeadBoard);

@@ -14,6 +14,7 @@ namespace RALVEREL
         [SerializeField] private Text _joinedText;
         [SerializeField] private Button _applyJoiningButton;
         private int _unionNo;
+        private int _clubNo;
 
         public event Action OnApplyJoiningActionEvent;
         
@@ -29,6 +30,7 @@ namespace RALVEREL
             // The union number sent when applying is derived from the list position: index 0 gives
             // union 1. It therefore depends on the scroll order matching the numbering.
             _unionNo = sData.index + 1;
+            _clubNo = unionData.club_no;
             if (UnityExtensions.IsValid(_clubImg))
             {
                 _clubImg.SetClubImg(unionData.club_no,unionData.club_img);
@@ -91,7 +93,7 @@ namespace RALVEREL
         
         private void OnTappedApplyJoiningButton()
         {
-            NetworkHub.Sender.P_Union_Apply_Join(_unionNo);
+            NetworkHub.Sender.JoinClubUnion(_clubNo, _unionNo);
             // The event is raised right after sending and does not wait for any server reply.
             OnApplyJoiningActionEvent?.Invoke();
         }
