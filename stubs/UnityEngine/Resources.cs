@@ -9,6 +9,7 @@ namespace UnityEngine
     public static class Resources
     {
         private static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
+        private static readonly Dictionary<string, Type[]> s_Prefabs = new Dictionary<string, Type[]>();
         private static readonly string[] s_TextExtensions = { ".txt", ".json", ".csv", ".bytes", ".xml", ".html", ".htm", ".yaml", ".yml", ".fnt" };
         private static readonly string[] s_ImageExtensions = { ".png", ".jpg", ".jpeg" };
 
@@ -26,12 +27,17 @@ namespace UnityEngine
             {
                 return cached;
             }
-            Object asset = FromFile(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
+            Object asset = FromFile(path, systemTypeInstance) ?? FromPrefabs(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
             if (asset != null)
             {
                 s_Cache[key] = asset;
             }
             return asset;
+        }
+
+        internal static void Register(string path, Type[] components)
+        {
+            s_Prefabs[path] = components;
         }
 
         public static void UnloadAsset(Object assetToUnload)
@@ -93,6 +99,26 @@ namespace UnityEngine
                 }
             }
             return null;
+        }
+
+        // A registered prefab: an asset object holding its components, filled as a loaded scene fills them.
+        private static Object FromPrefabs(string path, Type type)
+        {
+            if (!s_Prefabs.TryGetValue(path, out Type[] components) || !(type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
+            {
+                return null;
+            }
+            GameObject prefab = Assets.NewPrefab(Path.GetFileName(path));
+            prefab.AddComponentSilently(typeof(RectTransform));
+            foreach (Type t in components)
+            {
+                Component c = prefab.AddComponentSilently(t);
+                if (c != null)
+                {
+                    SceneFiller.Fill(c);
+                }
+            }
+            return typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent(type) : prefab;
         }
 
         // What a missing asset gives: a blank of the asked type; a prefab asked as a component type is an asset object holding that component.

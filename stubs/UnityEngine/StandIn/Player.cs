@@ -33,6 +33,12 @@ namespace UnityEngine.StandIn
             SceneManager.Register(name, rootBehaviours);
         }
 
+        // A prefab under Resources (path without extension) is its components, as a scene is its root behaviours.
+        public static void RegisterPrefab(string path, params Type[] components)
+        {
+            Resources.Register(path, components);
+        }
+
         public static void PlayFrame()
         {
             if (s_MainThread == null)

@@ -1,0 +1,48 @@
+using System.Linq;
+using RALVEREL;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Dialogs, popups and scenes, through the Unity stand-in's scenes and prefabs (issue 13).
+    /// </summary>
+    [Collection("Unity player")]
+    public class UiTests
+    {
+        [Fact]
+        public void MessageBoxShowsItsTextsAndReturnsThePressedButton()
+        {
+            Player.RegisterScene("UiTests_Popups", typeof(PopupViewHolder));
+            Player.RegisterPrefab("UI/Popup/System/popup_instantiate_layer_W_Message_Box", typeof(MessageBoxPopup));
+            SceneManager.LoadScene("UiTests_Popups", LoadSceneMode.Additive);
+            YesNoUnknown pressed = YesNoUnknown.Unknown;
+            object returned = null;
+
+            BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.ShowMessageBox(DialogButtons.YesNo, "Leave table", "Leave this table?", "Leave", "Stay",
+                (state, data) => { pressed = state; returned = data; }, 42);
+            Player.PlayFrame();
+
+            MessageBoxPopup box = Assert.IsType<MessageBoxPopup>(popup);
+            string[] texts = box.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray();
+            Assert.Contains("Leave table", texts);
+            Assert.Contains("Leave this table?", texts);
+            Assert.Contains("Stay", texts);
+
+            // The prefab's YES button calls OnClickYES.
+            Button yes = new GameObject("YES").AddComponent<Button>();
+            yes.transform.SetParent(box.transform);
+            yes.onClick.AddListener(box.OnClickYES);
+            yes.onClick.Invoke();
+
+            Assert.Equal(YesNoUnknown.Yes, pressed);
+            Assert.Equal(42, returned);
+            Assert.False(box.gameObject.activeSelf);
+            Assert.Null(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.MessageBox));
+        }
+    }
+}
