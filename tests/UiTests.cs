@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using RALVEREL;
 using UnityEngine;
@@ -43,6 +44,25 @@ namespace Tests
             Assert.Equal(42, returned);
             Assert.False(box.gameObject.activeSelf);
             Assert.Null(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.MessageBox));
+        }
+
+        [Fact]
+        public void RoutingToASceneLoadsItsRootBehaviours()
+        {
+            Player.RegisterScene("PBP_Login", typeof(LoginScene), typeof(LoginPanel), typeof(LoginController));
+            var routed = new List<AppScene>();
+            var subscription = SceneRouter.Messenger.Subscribe<RouteArgs.RouteCloseArgs>(args => routed.Add(args.Target));
+
+            SceneRouter.LoadScene(AppScene.Login);
+            Player.PlayFrame();
+
+            Scene scene = SceneManager.GetActiveScene();
+            Assert.Equal("PBP_Login", scene.name);
+            Assert.Contains(scene.GetRootGameObjects(), root => root.GetComponent<LoginScene>() != null);
+            Assert.True(SceneRouter.IsCurrentScene(AppScene.Login));
+            Assert.True(SceneRouter.LoginEnteredOnce);
+            Assert.Equal(AppScene.Login, Assert.Single(routed));
+            subscription.Dispose();
         }
     }
 }
