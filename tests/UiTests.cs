@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Loxodon.Framework.Services;
 using RALVEREL;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -63,6 +64,33 @@ namespace Tests
             Assert.True(SceneRouter.LoginEnteredOnce);
             Assert.Equal(AppScene.Login, Assert.Single(routed));
             subscription.Dispose();
+        }
+
+        [Fact]
+        public void InboxRowsFollowTheListTheServerSends()
+        {
+            IServiceContainer container = ContextHelper.GetServiceContainer();
+            container.GetOrCreate<SessionController>();
+            container.GetOrCreate<ClubService>();
+            var inbox = new InboxPresenter(7, container);
+
+            NetworkHub.Messenger.Publish(InboxList(ErrorCode2.no_error, "Welcome", "Maintenance"));
+            Assert.Equal(new[] { "Welcome", "Maintenance" }, inbox.Items.Select(row => row.Title.Value));
+            Assert.Equal(new[] { 0L, 1L }, inbox.Items.Select(row => row.Time.Value));
+
+            // A failed answer leaves the rows; a shorter list drops the rows past its end.
+            NetworkHub.Messenger.Publish(InboxList(ErrorCode2.no_error_value_1, "Ignored"));
+            Assert.Equal(2, inbox.Items.Count);
+            NetworkHub.Messenger.Publish(InboxList(ErrorCode2.no_error, "Maintenance"));
+            Assert.Equal("Maintenance", Assert.Single(inbox.Items).Title.Value);
+            inbox.Dispose();
+        }
+
+        private static ProfileMessages.P_Inbox_System_List_RES InboxList(ErrorCode2 error, params string[] titles)
+        {
+            var list = new ProfileMessages.P_Inbox_System_List_RES { err_cd = error, club_no = 7 };
+            list.datas = titles.Select((title, i) => new ClubPackets.P_Inbox_Sys_Info { inbox_seq = i, title = title, time = i }).ToList();
+            return list;
         }
     }
 }
