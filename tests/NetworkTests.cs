@@ -14,6 +14,7 @@ namespace Tests
     /// <summary>
     /// The game's lobby connection (NetworkConnector over tortenia) against the lobby-server stand-in.
     /// </summary>
+    [Collection("Game")]
     public class NetworkTests : IDisposable
     {
         private readonly Networker _net = new Networker();

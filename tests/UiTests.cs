@@ -13,7 +13,7 @@ namespace Tests
     /// <summary>
     /// Dialogs, popups and scenes, through the Unity stand-in's scenes and prefabs (issue 13).
     /// </summary>
-    [Collection("Unity player")]
+    [Collection("Game")]
     public class UiTests
     {
         [Fact]
