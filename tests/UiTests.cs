@@ -29,15 +29,16 @@ namespace Tests
                 (state, data) => { pressed = state; returned = data; }, 42);
             Player.PlayFrame();
 
+            // The prefab's parts are the box's children, named after its fields.
             MessageBoxPopup box = Assert.IsType<MessageBoxPopup>(popup);
-            string[] texts = box.GetComponentsInChildren<Text>(true).Select(t => t.text).ToArray();
-            Assert.Contains("Leave table", texts);
-            Assert.Contains("Leave this table?", texts);
-            Assert.Contains("Stay", texts);
+            string Shown(string part) => box.transform.Find(part).GetComponent<Text>().text;
+            Assert.Equal(new[] { "Leave table", "Leave this table?", "Leave", "Stay" }, new[] { Shown("_title_text"), Shown("_msg_text"), Shown("_yes_text"), Shown("_no_text") });
+            Assert.True(box.transform.Find("_goYESNO").gameObject.activeSelf);
+            Assert.False(box.transform.Find("_goOK").gameObject.activeSelf);
 
-            // The prefab's YES button calls OnClickYES.
+            // The prefab's YES button, under the yes/no group, calls OnClickYES.
             Button yes = new GameObject("YES").AddComponent<Button>();
-            yes.transform.SetParent(box.transform);
+            yes.transform.SetParent(box.transform.Find("_goYESNO"));
             yes.onClick.AddListener(box.OnClickYES);
             yes.onClick.Invoke();
 
