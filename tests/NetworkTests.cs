@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Cysharp.Threading.Tasks;
+using System.Runtime.CompilerServices;
 using Server;
 using tortenia;
 using UnityEngine.StandIn;
@@ -14,6 +16,7 @@ namespace Tests
     /// <summary>
     /// The game's lobby connection (NetworkConnector over tortenia) against the lobby-server stand-in.
     /// </summary>
+    [Collection("Game")]
     public class NetworkTests : IDisposable
     {
         private readonly Networker _net = new Networker();
@@ -55,29 +58,16 @@ namespace Tests
         }
 
         [Fact]
-        public void LobbyStartRequestReachesTheServerAndItsAnswerComesBack()
+        public void SecondConnectWhileConnectedIsRefusedWithoutTouchingTheLink()
         {
             var server = new LobbyServer();
-            ClubPackets3.P_Club_Main_Lobby_Start_REQ seen = null;
-            server.On(93, 1013, (from, packet, key) =>
-            {
-                seen = new ClubPackets3.P_Club_Main_Lobby_Start_REQ();
-                Assert.True(seen.read(packet));
-                from.Send(new TextPacket(93, 1014, "clubs of " + seen.center_club_no, seen.request_uid));
-            });
             int port = server.Start(0);
             try
             {
                 _connector.SetConnectionInfo("127.0.0.1", port, false);
-                ConnectResult result = Run(_connector.ConnectAsync());
-                Assert.True(result.Succeeded);
+                Assert.True(Run(_connector.ConnectAsync()).Succeeded);
                 Assert.Equal(ConnectServerState.connected, _connector.State);
 
-                Assert.True(_connector.SendPacket(new ClubPackets3.P_Club_Main_Lobby_Start_REQ { center_club_no = 12, center_union_no = 3, is_requset_club_list = true }));
-                Assert.True(WaitFor(() => _received.Contains("93/1014")));
-                Assert.Equal(new object[] { 12, 3, true }, new object[] { seen.center_club_no, seen.center_union_no, seen.is_requset_club_list });
-
-                // A second connect while connected is refused without touching the link.
                 Assert.Equal(OperationResult.Already, Run(_connector.ConnectAsync()).ErrorCode);
                 Assert.Equal(ConnectServerState.connected, _connector.State);
             }
@@ -121,5 +111,147 @@ namespace Tests
                 silent.Stop();
             }
         }
+    }
+
+    /// <summary>
+    /// The game's own requests, from a panel's view model through NetworkHub (lobby server) and
+    /// ApiClient (HTTP API) to the server stand-ins, and their answers back to the view model. The
+    /// servers and NetworkHub's one lobby link last as long as the test run.
+    /// </summary>
+    [Collection("Game")]
+    public class GameRequestTests
+    {
+        private static readonly int ApiPort = FreePort();
+        private static Account s_account;
+        private static int s_lsPort;
+        private static int s_connectedPort;
+
+        // ApiClient reads its host once, so the setting is made before any test runs, as start/lobby.sh does.
+        [ModuleInitializer]
+        internal static void PointTheApiAtThisMachine()
+        {
+            Environment.SetEnvironmentVariable("RALVEREL_API_HOST", "http://127.0.0.1:" + ApiPort);
+        }
+
+        public GameRequestTests()
+        {
+            if (null == s_account)
+            {
+                s_account = Account.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"), "player@example.com", "secret");
+                LobbyServer ls = new LobbyServer();
+                s_lsPort = ls.Start(0);
+                ProfileAnswers.Register(ls, s_account);
+                new ApiServer(s_account).Start(ApiPort, s_lsPort);
+            }
+            s_account.nickname_changed_ms = 0;
+            ConnectTo(s_lsPort);
+        }
+
+        private static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        // The lobby link as the login makes it: the address the API's LS info gives, then its connect step.
+        private static void ConnectTo(int port)
+        {
+            if (port == s_connectedPort && NetworkHub.IsConnected())
+                return;
+            NetworkHub.Domains.ConnectWithDomains("127.0.0.1", "", port, false);
+            Assert.False(Run(new LsConnectCommand().HandleAsync(new RequestMessage())).IsDone);
+            s_connectedPort = port;
+        }
+
+        private static T Run<T>(UniTask<T> task, int timeoutMs = 15000)
+        {
+            var awaiter = task.GetAwaiter();
+            Assert.True(WaitFor(() => awaiter.IsCompleted, timeoutMs));
+            return awaiter.GetResult();
+        }
+
+        // Plays frames: NetworkHub's SocketLifeCycle pops packets and runs their handlers; UniTask goes on.
+        private static bool WaitFor(Func<bool> done, int timeoutMs = 5000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < timeoutMs)
+            {
+                Player.PlayFrame();
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void NicknamePanelAsksTheLobbyServerWhatAChangeTakes()
+        {
+            s_account.jewel = 30;
+            var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
+            Assert.True(WaitFor(() => 30 == panel.AvailableDiamonds.Value));
+            Assert.Equal(NicknameChangeViewModel.NicknameChangeState.Change, panel.ChangeState.Value);
+            panel.Dispose();
+        }
+
+        [Fact]
+        public void NicknameChangeIsCheckedByTheApiThenMadeOnTheLobbyServer()
+        {
+            // The session key as the lobby login hands it to both sides.
+            s_account.session_key = Account.NewKey();
+            Singleton2<UserAccount>.Instance.SetUserNo(s_account.user_no);
+            string before = Singleton2<UserAccount>.Instance.GetNickname();
+            string name = "Player" + Account.NewKey().Substring(0, 8);
+            var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
+            panel.NickName.Value = name;
+
+            // A stale key: the API answers an error code and the change goes no further.
+            Singleton2<UserAccount>.Instance.SetOtpLoginSessionKey("stale");
+            panel.ChangeNickNameCommand.Execute(null);
+            WaitFor(() => false, 1500);
+            Assert.Equal(before, Singleton2<UserAccount>.Instance.GetNickname());
+            Assert.NotEqual(name, s_account.nickname);
+
+            Singleton2<UserAccount>.Instance.SetOtpLoginSessionKey(s_account.session_key);
+            panel.ChangeNickNameCommand.Execute(null);
+            Assert.True(WaitFor(() => name == Singleton2<UserAccount>.Instance.GetNickname()));
+            Assert.Equal(name, s_account.nickname);
+        }
+
+        [Fact]
+        public void TheLobbyServersWaitCodeReachesThePanelsLimitBranch()
+        {
+            s_account.nickname_changed_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
+            Assert.True(WaitFor(() => NicknameChangeViewModel.NicknameChangeState.LimitTime == panel.ChangeState.Value));
+            Assert.Equal(s_account.nickname_changed_ms + ProfileAnswers.NicknameChangeWaitMs, panel.LimitDateTime.Value);
+            panel.Dispose();
+        }
+
+        [Fact]
+        public void ARequestTheLobbyServerNeverAnswersTimesOut()
+        {
+            var silent = new LobbyServer(); // answers the handshake and pings only
+            try
+            {
+                ConnectTo(silent.Start(0));
+                RequestMessage result = Run(new VersionCertifyCommand().HandleAsync(new RequestMessage()), 40000);
+                Assert.False(result.Succeeded);
+                Assert.Equal(ErrorCode3.Ls_Timeout, result.ErrorCode);
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }

@@ -11,6 +11,10 @@ namespace Server
         public string password = "";
         public long user_no = 1;
         public string nickname = "";
+        public long jewel;
+
+        // When the nickname was last changed (Unix ms); one change a week.
+        public long nickname_changed_ms;
 
         // Issued by the API login; the lobby server takes it once as the login password.
         public string access_token = "";

@@ -167,6 +167,8 @@ namespace Server
                         ["result"] = 0, ["clientip"] = client_ip_, ["country"] = "US", ["country_nm"] = "United States",
                         ["state"] = "", ["subdivision"] = "", ["subdivision_cd"] = "", ["latitude"] = "0", ["longitude"] = "0"
                     };
+                case "/cyverel?4": // CheckNickName
+                    return CheckNickName(fields_);
                 case "/cyverel?1": // Login
                     return Login(fields_);
             }
@@ -188,6 +190,15 @@ namespace Server
                 ["result"] = 0, ["code"] = "", ["accessToken"] = _account.access_token,
                 ["pre_vdb_user_key"] = _account.user_no.ToString(), ["popup1"] = 0, ["popup2"] = 0
             };
+        }
+
+        // Asked before a nickname change: the name is free (one account), the session key must be the account's.
+        private JObject CheckNickName(Dictionary<string, string> fields_)
+        {
+            fields_.TryGetValue("user_no", out string user_no);
+            fields_.TryGetValue("otp_login_session_key", out string key);
+            bool ok = user_no == _account.user_no.ToString() && !string.IsNullOrEmpty(key) && key == _account.session_key;
+            return new JObject { ["result"] = ok ? 0 : WrongPassword, ["code"] = "" };
         }
     }
 }

@@ -8,6 +8,7 @@ namespace Server
     {
         static partial void RegisterLobbyAnswers(LobbyServer ls_, Account account_)
         {
+            ProfileAnswers.Register(ls_, account_);
             ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
             ls_.On(90, 21011, (c, po, key) => Login(c, po, account_));
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
