@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using Cysharp.Threading.Tasks;
 using System.Runtime.CompilerServices;
+using Cysharp.Threading.Tasks;
 using Server;
 using tortenia;
 using UnityEngine.StandIn;
@@ -119,12 +119,11 @@ namespace Tests
     /// servers and NetworkHub's one lobby link last as long as the test run.
     /// </summary>
     [Collection("Game")]
-    public class GameRequestTests
+    public class GameRequestTests : IDisposable
     {
         private static readonly int ApiPort = FreePort();
         private static Account s_account;
         private static int s_lsPort;
-        private static int s_connectedPort;
 
         // ApiClient reads its host once, so the setting is made before any test runs, as start/lobby.sh does.
         [ModuleInitializer]
@@ -138,6 +137,7 @@ namespace Tests
             if (null == s_account)
             {
                 s_account = Account.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"), "player@example.com", "secret");
+                AppDomain.CurrentDomain.ProcessExit += (o, e) => File.Delete(s_account.Path);
                 LobbyServer ls = new LobbyServer();
                 s_lsPort = ls.Start(0);
                 ProfileAnswers.Register(ls, s_account);
@@ -145,6 +145,13 @@ namespace Tests
             }
             s_account.nickname_changed_ms = 0;
             ConnectTo(s_lsPort);
+        }
+
+        // Each test leaves NetworkHub's lobby link down, as a logout does.
+        public void Dispose()
+        {
+            NetworkHub.StartConnecting();
+            Assert.True(WaitFor(() => !NetworkHub.IsConnected()));
         }
 
         private static int FreePort()
@@ -159,11 +166,8 @@ namespace Tests
         // The lobby link as the login makes it: the address the API's LS info gives, then its connect step.
         private static void ConnectTo(int port)
         {
-            if (port == s_connectedPort && NetworkHub.IsConnected())
-                return;
             NetworkHub.Domains.ConnectWithDomains("127.0.0.1", "", port, false);
             Assert.False(Run(new LsConnectCommand().HandleAsync(new RequestMessage())).IsDone);
-            s_connectedPort = port;
         }
 
         private static T Run<T>(UniTask<T> task, int timeoutMs = 15000)
@@ -206,7 +210,8 @@ namespace Tests
             var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
             panel.NickName.Value = name;
 
-            // A stale key: the API answers an error code and the change goes no further.
+            // A stale key: the API answers an error code and the change goes no further (the answer
+            // comes within milliseconds; frames are played a while longer).
             Singleton2<UserAccount>.Instance.SetOtpLoginSessionKey("stale");
             panel.ChangeNickNameCommand.Execute(null);
             WaitFor(() => false, 1500);
