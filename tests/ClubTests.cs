@@ -1,0 +1,118 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using Cysharp.Threading.Tasks;
+using Loxodon.Framework.Contexts;
+using Loxodon.Framework.Services;
+using Server;
+using UnityEngine.StandIn;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Club and tournament screens (issue 11): the lobby server stand-in answers the game's own
+    /// requests, NetworkHub routes the answers to the game's handlers, and the screens' view models
+    /// read them back.
+    /// </summary>
+    [Collection("Game")]
+    public class ClubTests : IClassFixture<ClubTests.Lobby>
+    {
+        public class Lobby : IDisposable
+        {
+            public readonly LobbyServer Server = new LobbyServer();
+            public readonly IServiceContainer Container = Context.GetApplicationContext().GetContainer();
+
+            public Lobby()
+            {
+                Server.On(93, 1013, (c, po, key) =>
+                {
+                    var req = new ClubPackets3.P_Club_Main_Lobby_Start_REQ();
+                    Assert.True(req.read(po));
+                    var res = new ClubPackets3.P_Club_Main_Lobby_Start_RES { request_uid = req.request_uid, is_requset_club_list = req.is_requset_club_list };
+                    res.list.Add(new ClubPackets._s_club_lobby_data { club_no = 11, club_name = "Aces", role = "R", club_chip = 123456, membership_level = 2, membership_expire_time = DateTimeOffset.UtcNow.AddDays(3).ToUnixTimeSeconds() });
+                    res.list.Add(new ClubPackets._s_club_lobby_data { club_no = 22, club_name = "Kings", role = "M", union_no = 5, membership_expire_time = DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds() });
+                    c.Send(res);
+                });
+                Server.On(93, 1303, (c, po, key) =>
+                {
+                    var req = new ClubPackets3.P_Club_Lobby_View_Start_REQ();
+                    Assert.True(req.read(po));
+                    var res = new ClubPackets3.P_Club_Lobby_View_Start_RES { request_uid = req.request_uid, use_jackpot = true };
+                    Blank(res.club_data).club_no = req.club_no;
+                    res.club_data.club_name = "Aces";
+                    res.club_data.union_no = req.union_no;
+                    Blank(res.user_data).role = "R";
+                    res.user_data.club_balance = 50000;
+                    res.user_data.club_chip = 123456;
+                    c.Send(res);
+                });
+                int port = Server.Start(0);
+
+                // As InitScene registers the services, and the lobby-server info points NetworkHub at the server.
+                Container.GetOrCreate<SessionController>();
+                Container.GetOrCreate<ClubService>();
+                Container.GetOrCreate<TourRegistry>();
+                NetworkHub.Domains.ConnectWithDomains("127.0.0.1", "", port, false);
+                var connect = NetworkHub.ConnectAsync().GetAwaiter();
+                Assert.True(PlayUntil(() => connect.IsCompleted, 15000));
+                Assert.True(connect.GetResult());
+            }
+
+            public void Dispose()
+            {
+                Server.Stop();
+            }
+        }
+
+        private readonly Lobby _lobby;
+
+        public ClubTests(Lobby lobby)
+        {
+            _lobby = lobby;
+        }
+
+        // Plays frames, as the player does, until done or the time is up.
+        private static bool PlayUntil(Func<bool> done, int timeoutMs = 5000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < timeoutMs)
+            {
+                Player.PlayFrame();
+                System.Threading.Thread.Sleep(2);
+            }
+            return done();
+        }
+
+        // Packet strings start null; the wire needs them written.
+        private static T Blank<T>(T packet)
+        {
+            foreach (FieldInfo f in typeof(T).GetFields())
+            {
+                if (f.FieldType == typeof(string) && f.GetValue(packet) == null)
+                    f.SetValue(packet, "");
+            }
+            return packet;
+        }
+
+        [Fact]
+        public void ClubLobbyFillsFromItsPacketsAndTheClubScreensReadIt()
+        {
+            ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(PlayUntil(() => clubs.GetClubLobbyDataCount() == 2));
+            Assert.Equal("Kings", clubs.GetClubName(22));
+            Assert.Equal(5, clubs.GetUnionNo(22));
+            Assert.Equal(MembershipRole.UnionMember, clubs.GetMembershipType(22));
+            Assert.Equal(MembershipRole.Club, clubs.GetMembershipType(11));
+
+            // Opening club 11's lobby fills its lobby model and the club's chip view models.
+            NetworkHub.Sender.StartClubLobbyView(11, 0);
+            Assert.True(PlayUntil(() => clubs.HasClubDetail(11)));
+            Assert.Equal("Aces", clubs.GetLobbyData(11).CurrentClubInfo.club_data.club_name);
+            ClubViewModel club = _lobby.Container.Resolve<ClubService>().GetClubModel(11);
+            Assert.Equal(123456L, club.ClubChip.ClubChip.Value);
+            Assert.Equal("500", club.ClubChip.Balance.Display);
+        }
+    }
+}
