@@ -100,8 +100,8 @@ namespace Tests
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
             NetworkHub.Sender.StartMainLobby();
-            Assert.True(PlayUntil(() => clubs.GetClubLobbyDataCount() == 2));
-            Assert.Equal("Kings", clubs.GetClubName(22));
+            Assert.True(PlayUntil(() => clubs.GetClubName(22) == "Kings"));
+            Assert.Equal(2, clubs.GetClubLobbyDataCount());
             Assert.Equal(5, clubs.GetUnionNo(22));
             Assert.Equal(MembershipRole.UnionMember, clubs.GetMembershipType(22));
             Assert.Equal(MembershipRole.Club, clubs.GetMembershipType(11));
@@ -113,6 +113,75 @@ namespace Tests
             ClubViewModel club = _lobby.Container.Resolve<ClubService>().GetClubModel(11);
             Assert.Equal(123456L, club.ClubChip.ClubChip.Value);
             Assert.Equal("500", club.ClubChip.Balance.Display);
+        }
+
+        [Fact]
+        public void ClubChipsShowAsTheirClubsRulesSay()
+        {
+            // The main lobby list as the handler hands it to the club service.
+            var lobbyStart = new ClubPackets3.P_Club_Main_Lobby_Start_RES();
+            lobbyStart.list.Add(new ClubPackets._s_club_lobby_data { club_no = 31, role = "R", club_chip = 2500050 });
+            lobbyStart.list.Add(new ClubPackets._s_club_lobby_data { club_no = 32, role = "S", club_chip = 700 });
+            lobbyStart.list.Add(new ClubPackets._s_club_lobby_data { club_no = 33, role = "S", club_chip = 700, union_no = 7 });
+            lobbyStart.list.Add(new ClubPackets._s_club_lobby_data { club_no = 34, role = "S", club_chip = 700, union_no = 7, is_union_master = true });
+            NetworkHub.Messenger.Publish(lobbyStart);
+            ClubService service = _lobby.Container.Resolve<ClubService>();
+            string Shown(int clubNo) => new ClubChipViewModel2(service.GetClubModel(clubNo), false).Chip.Display;
+
+            // A player sees the club chips, in hundredths; a master's are unlimited, outside a union or as its master.
+            Assert.Equal("25,000.5", Shown(31));
+            Assert.Equal("label_club_chip_unlimited", Shown(32));
+            Assert.Equal("0", Shown(33));
+            Assert.Equal("label_club_chip_unlimited", Shown(34));
+            Assert.Equal(MembershipRole.UnionMember, service.GetClubModel(33).ClubState.Value);
+        }
+
+        [Fact]
+        public void TournamentDetailFollowsItsPackets()
+        {
+            LobbyConnection client = null;
+            _lobby.Server.On(91, 1031, (c, po, key) =>
+            {
+                var req = new LiveTourPackets.P_MTT_Detail_Info_Start_REQ();
+                Assert.True(req.read(po));
+                var res = new LiveTourPackets.P_MTT_Detail_Info_Start_RES { request_uid = req.request_uid, tour_no = req.tour_no, club_no = req.club_no, view_uid = req.view_uid };
+                res.baseData.tour_no = req.tour_no;
+                res.baseData.buyin = 10000;
+                res.baseData.fee = 1000;
+                res.baseData.start_chip = 20000;
+                res.updateData.state = TableSessionEvent.Registration;
+                res.updateData.join_user_cnt = 12;
+                Blank(res.updateData.next_rank_prize);
+                client = c;
+                c.Send(res);
+            });
+            var tour = new TournamentInfo2(_lobby.Container, 11, 77, TableTypeId.HO_MTT, "Sunday", "", LevelStage.none, TableGroup.none, DayStage.none, 0, false);
+            var detail = new TournamentDetailPanel(_lobby.Container, tour, -1);
+            detail.BindCommands();
+            detail.ShowPanelCommand.Enabled = true;
+            detail.ShowPanelCommand.Execute(null);
+
+            Assert.True(PlayUntil(() => detail.Status.Value == TournamentDetailPanel.TournamentStatus.Register));
+            Assert.Equal("100 + 10", detail.SubField[(int)ShareField.BuyIn].Text);
+            Assert.Equal("110", detail.MainField[(int)PrizeInfoFlags.BuyIn].Text);
+            Assert.Equal("12", detail.MainField[(int)PrizeInfoFlags.Entry].Text);
+            Assert.False(detail.PlayModel.IsShow.Value);
+
+            // Play starts with late registration open: the detail follows the change.
+            var change = new LiveTourPackets.P_MTT_Detail_Change_INFO { tour_no = 77, club_no = 11 };
+            change.detailChange.state = TableSessionEvent.Playing;
+            change.detailChange.lr_state = TimerState.time;
+            change.detailChange.curr_blind_sb = 100;
+            change.detailChange.curr_blind_bb = 200;
+            change.detailChange.join_user_cnt = 12;
+            change.detailChange.remain_user_cnt = 9;
+            Blank(change.detailChange.next_rank_prize);
+            client.Send(change);
+            Assert.True(PlayUntil(() => detail.Status.Value == TournamentDetailPanel.TournamentStatus.LateReg));
+            Assert.True(detail.PlayModel.IsShow.Value);
+            Assert.Equal("100 / 200", detail.PlayModel.CurrentBlind.Value);
+            Assert.True(detail.MainField[(int)PrizeInfoFlags.LeftPlayer].Active);
+            Assert.False(detail.MainField[(int)PrizeInfoFlags.BuyIn].Active);
         }
     }
 }
