@@ -31,7 +31,7 @@ namespace Tests
                     Assert.True(req.read(po));
                     var res = new ClubPackets3.P_Club_Main_Lobby_Start_RES { request_uid = req.request_uid, is_requset_club_list = req.is_requset_club_list };
                     res.list.Add(new ClubPackets._s_club_lobby_data { club_no = 11, club_name = "Aces", role = "R", club_chip = 123456, membership_level = 2, membership_expire_time = DateTimeOffset.UtcNow.AddDays(3).ToUnixTimeSeconds() });
-                    res.list.Add(new ClubPackets._s_club_lobby_data { club_no = 22, club_name = "Kings", role = "M", union_no = 5, membership_expire_time = DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds() });
+                    res.list.Add(new ClubPackets._s_club_lobby_data { club_no = 22, club_name = "Kings", role = "M", union_no = 5, membership_expire_time = DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds(), club_cover_img_prev = "kings.png" });
                     c.Send(res);
                 });
                 Server.On(93, 1303, (c, po, key) =>
@@ -72,7 +72,8 @@ namespace Tests
             _lobby = lobby;
         }
 
-        // Plays frames, as the player does, until done or the time is up.
+        // Plays frames, as the player does, until done or the time is up. Other tests may play frames on
+        // their own threads, so the waits are on the last value a handler writes.
         private static bool PlayUntil(Func<bool> done, int timeoutMs = 5000)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -100,18 +101,22 @@ namespace Tests
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
             NetworkHub.Sender.StartMainLobby();
-            Assert.True(PlayUntil(() => clubs.GetClubName(22) == "Kings"));
+            Assert.True(PlayUntil(() => clubs.GetClubLobbyData(22)?.club_cover_img_prev == "kings.png"));
             Assert.Equal(2, clubs.GetClubLobbyDataCount());
+            Assert.Equal("Kings", clubs.GetClubName(22));
             Assert.Equal(5, clubs.GetUnionNo(22));
             Assert.Equal(MembershipRole.UnionMember, clubs.GetMembershipType(22));
             Assert.Equal(MembershipRole.Club, clubs.GetMembershipType(11));
+            Assert.False(clubs.IsClubMembershipExpired(11));
+            Assert.True(clubs.IsClubMembershipExpired(22));
+            Assert.False(clubs.IsClubMembershipExpired(99));
 
             // Opening club 11's lobby fills its lobby model and the club's chip view models.
-            NetworkHub.Sender.StartClubLobbyView(11, 0);
-            Assert.True(PlayUntil(() => clubs.HasClubDetail(11)));
-            Assert.Equal("Aces", clubs.GetLobbyData(11).CurrentClubInfo.club_data.club_name);
             ClubViewModel club = _lobby.Container.Resolve<ClubService>().GetClubModel(11);
-            Assert.Equal(123456L, club.ClubChip.ClubChip.Value);
+            NetworkHub.Sender.StartClubLobbyView(11, 0);
+            Assert.True(PlayUntil(() => club.ClubChip.ClubChip.Value == 123456L));
+            Assert.True(clubs.HasClubDetail(11));
+            Assert.Equal("Aces", clubs.GetLobbyData(11).CurrentClubInfo.club_data.club_name);
             Assert.Equal("500", club.ClubChip.Balance.Display);
         }
 
@@ -157,11 +162,14 @@ namespace Tests
             });
             var tour = new TournamentInfo2(_lobby.Container, 11, 77, TableTypeId.HO_MTT, "Sunday", "", LevelStage.none, TableGroup.none, DayStage.none, 0, false);
             var detail = new TournamentDetailPanel(_lobby.Container, tour, -1);
+            int laidOut = 0;
+            detail.ResizeRequest.Raised += (sender, e) => laidOut++;
             detail.BindCommands();
             detail.ShowPanelCommand.Enabled = true;
             detail.ShowPanelCommand.Execute(null);
 
-            Assert.True(PlayUntil(() => detail.Status.Value == TournamentDetailPanel.TournamentStatus.Register));
+            Assert.True(PlayUntil(() => laidOut == 1));
+            Assert.Equal(TournamentDetailPanel.TournamentStatus.Register, detail.Status.Value);
             Assert.Equal("100 + 10", detail.SubField[(int)ShareField.BuyIn].Text);
             Assert.Equal("110", detail.MainField[(int)PrizeInfoFlags.BuyIn].Text);
             Assert.Equal("12", detail.MainField[(int)PrizeInfoFlags.Entry].Text);
@@ -177,7 +185,8 @@ namespace Tests
             change.detailChange.remain_user_cnt = 9;
             Blank(change.detailChange.next_rank_prize);
             client.Send(change);
-            Assert.True(PlayUntil(() => detail.Status.Value == TournamentDetailPanel.TournamentStatus.LateReg));
+            Assert.True(PlayUntil(() => laidOut == 2));
+            Assert.Equal(TournamentDetailPanel.TournamentStatus.LateReg, detail.Status.Value);
             Assert.True(detail.PlayModel.IsShow.Value);
             Assert.Equal("100 / 200", detail.PlayModel.CurrentBlind.Value);
             Assert.True(detail.MainField[(int)PrizeInfoFlags.LeftPlayer].Active);
