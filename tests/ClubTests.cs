@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using Cysharp.Threading.Tasks;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Services;
 using Server;
@@ -99,6 +98,8 @@ namespace Tests
         [Fact]
         public void ClubLobbyFillsFromItsPacketsAndTheClubScreensReadIt()
         {
+            // The handler applies the list, then refreshes the main lobby's page, which the Main scene
+            // would give it (no scene here: that refresh fails and is logged).
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
             NetworkHub.Sender.StartMainLobby();
             Assert.True(PlayUntil(() => clubs.GetClubLobbyData(22)?.club_cover_img_prev == "kings.png"));
@@ -191,6 +192,7 @@ namespace Tests
             Assert.Equal("100 / 200", detail.PlayModel.CurrentBlind.Value);
             Assert.True(detail.MainField[(int)PrizeInfoFlags.LeftPlayer].Active);
             Assert.False(detail.MainField[(int)PrizeInfoFlags.BuyIn].Active);
+            detail.Dispose();
         }
     }
 }
