@@ -176,6 +176,12 @@ namespace Tests
             Assert.Equal("12", detail.MainField[(int)PrizeInfoFlags.Entry].Text);
             Assert.False(detail.PlayModel.IsShow.Value);
 
+            // Every detail view model hears every tournament's changes; another's end leaves this one as it was.
+            var other = new LiveTourPackets.P_MTT_Detail_Change_INFO { tour_no = 78, club_no = 11 };
+            other.detailChange.state = TableSessionEvent.end;
+            Blank(other.detailChange.next_rank_prize);
+            client.Send(other);
+
             // Play starts with late registration open: the detail follows the change.
             var change = new LiveTourPackets.P_MTT_Detail_Change_INFO { tour_no = 77, club_no = 11 };
             change.detailChange.state = TableSessionEvent.Playing;
