@@ -15,10 +15,10 @@ namespace AlraNo
     {
         private const int FrameRate = 60;
 
-        // The scenes of AppScene in build order, with their root behaviours.
+        // The scenes of AppScene in build order, with their root behaviours ("A+B": one object with both).
         private static readonly string[][] Scenes =
         {
-            new[] { "PBP_Intro", "RALVEREL.AppLifeCycle", "RALVEREL.IntroScene" },
+            new[] { "PBP_Intro", "RALVEREL.AppLifeCycle+RALVEREL.FSDontDestroyObject", "RALVEREL.IntroScene" },
             new[] { "PBP_Init", "RALVEREL.InitScene" },
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
@@ -55,20 +55,28 @@ namespace AlraNo
             return Environment.ExitCode;
         }
 
-        private static Type[] RootBehaviours(Assembly game, string[] scene)
+        private static Type[][] RootBehaviours(Assembly game, string[] scene)
         {
-            List<Type> types = new List<Type>();
+            List<Type[]> objects = new List<Type[]>();
             for (int i = 1; i < scene.Length; i++)
             {
-                Type type = game.GetType(scene[i]);
-                if (type == null)
+                List<Type> types = new List<Type>();
+                foreach (string name in scene[i].Split('+'))
                 {
-                    Console.WriteLine("start: " + scene[i] + " is not in the build; scene " + scene[0] + " goes without it");
-                    continue;
+                    Type type = game.GetType(name);
+                    if (type == null)
+                    {
+                        Console.WriteLine("start: " + name + " is not in the build; scene " + scene[0] + " goes without it");
+                        continue;
+                    }
+                    types.Add(type);
                 }
-                types.Add(type);
+                if (types.Count > 0)
+                {
+                    objects.Add(types.ToArray());
+                }
             }
-            return types.ToArray();
+            return objects.ToArray();
         }
 
         private static void RunInitializeMethods(Assembly game, RuntimeInitializeLoadType loadType)

@@ -15,9 +15,9 @@ public static class AppEnvironment
 
 	public const int InvalidSvIndex = -1;
 
-	private static CancellationTokenSource _cancellation;
+	private static CancellationTokenSource _cancellation = new CancellationTokenSource();
 
-	public static readonly Loxodon.Framework.Messaging.Messenger Messenger;
+	public static readonly Loxodon.Framework.Messaging.Messenger Messenger = new Loxodon.Framework.Messaging.Messenger();
 
 	public const PlayMode ProcessType = PlayMode.Multi;
 
@@ -25,11 +25,11 @@ public static class AppEnvironment
 
 	private static string _deviceCID;
 
-	public static readonly NetworkAddress ServerAddress;
+	public static readonly NetworkAddress ServerAddress = new NetworkAddress();
 
 	private static string _deviceSCID;
 
-	public static Dictionary<ServerEnvironment, string> SiteNames;
+	public static Dictionary<ServerEnvironment, string> SiteNames = new Dictionary<ServerEnvironment, string>();
 
 	public static string DeviceModel
 	{
@@ -197,7 +197,7 @@ public static class AppEnvironment
 	}
 
 	/// <summary>
-	/// Throws if read while _cancellation is null. Nothing shown assigns it.
+	/// True once Shutdown has run.
 	/// </summary>
 	public static bool IsCancellationRequested
 	{

@@ -66,7 +66,7 @@ namespace UnityEngine.SceneManagement
         internal const int DontDestroyOnLoadHandle = -1;
         private const int UntitledHandle = 1;
         private static readonly List<string> s_Names = new List<string>();
-        private static readonly List<Type[]> s_Roots = new List<Type[]>();
+        private static readonly List<Type[][]> s_Roots = new List<Type[][]>();
         private static readonly List<KeyValuePair<int, int>> s_Loaded = new List<KeyValuePair<int, int>> { new KeyValuePair<int, int>(UntitledHandle, -1) };
         private static readonly List<Action> s_Pending = new List<Action>();
         private static int s_NextHandle = UntitledHandle + 1;
@@ -80,16 +80,17 @@ namespace UnityEngine.SceneManagement
         public static int sceneCount => s_Loaded.Count;
         public static int sceneCountInBuildSettings => s_Names.Count;
 
-        internal static void Register(string name, Type[] rootBehaviours)
+        // rootObjects: the components of each root object of the scene.
+        internal static void Register(string name, Type[][] rootObjects)
         {
             int i = s_Names.IndexOf(name);
             if (i >= 0)
             {
-                s_Roots[i] = rootBehaviours ?? Type.EmptyTypes;
+                s_Roots[i] = rootObjects ?? new Type[0][];
                 return;
             }
             s_Names.Add(name);
-            s_Roots.Add(rootBehaviours ?? Type.EmptyTypes);
+            s_Roots.Add(rootObjects ?? new Type[0][]);
         }
 
         internal static string NameOf(int handle)
@@ -300,17 +301,20 @@ namespace UnityEngine.SceneManagement
                 ActiveHandle = handle;
             }
             List<GameObject> roots = new List<GameObject>();
-            List<Type> types = new List<Type>(s_Roots[index]);
-            types.Sort((a, b) => Lifecycle.OrderOf(a).CompareTo(Lifecycle.OrderOf(b)));
-            foreach (Type t in types)
+            List<Type[]> objects = new List<Type[]>(s_Roots[index]);
+            objects.Sort((a, b) => Lifecycle.OrderOf(a[0]).CompareTo(Lifecycle.OrderOf(b[0])));
+            foreach (Type[] types in objects)
             {
-                GameObject go = new GameObject(t.Name, true);
+                GameObject go = new GameObject(types[0].Name, true);
                 go.MoveToScene(handle);
                 go.AddComponentSilently(typeof(RectTransform));
-                Component c = go.AddComponentSilently(t);
-                if (c != null)
+                foreach (Type t in types)
                 {
-                    SceneFiller.Fill(c);
+                    Component c = go.AddComponentSilently(t);
+                    if (c != null)
+                    {
+                        SceneFiller.Fill(c);
+                    }
                 }
                 roots.Add(go);
             }

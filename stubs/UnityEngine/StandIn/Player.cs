@@ -30,7 +30,13 @@ namespace UnityEngine.StandIn
         // Build index = registration order; registering a name again replaces that scene's behaviours.
         public static void RegisterScene(string name, params Type[] rootBehaviours)
         {
-            SceneManager.Register(name, rootBehaviours);
+            SceneManager.Register(name, Array.ConvertAll(rootBehaviours, t => new[] { t }));
+        }
+
+        // The same, with the components of each root object: rootObjects[i] are the behaviours of one object.
+        public static void RegisterScene(string name, Type[][] rootObjects)
+        {
+            SceneManager.Register(name, rootObjects);
         }
 
         public static void PlayFrame()
