@@ -151,6 +151,8 @@ namespace Server
                         ["result"] = 0, ["ls_ip"] = "127.0.0.1", ["ls_ip2"] = "127.0.0.1", ["ls_port"] = _ls_port,
                         ["ls_dns_yn"] = false, ["client_ip"] = client_ip_
                     };
+                case "/conf?32": // RingGameInfo: no blind presets
+                    return new JObject { ["result"] = 0, ["blind1"] = new JArray(), ["blind2"] = new JArray(), ["bbj_trigger"] = new JArray(), ["bbj_payout"] = new JArray() };
                 case "/conf?7": // ClubMembershipInfoList
                 case "/conf?8": // BrandInfoList: no bundles to download
                 case "/cyverel?8": // AvatarList
