@@ -22,9 +22,17 @@ namespace AlraNo
             new[] { "PBP_Init", "RALVEREL.InitScene" },
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
-            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.MainView", "RALVEREL.PageController",
-                "RALVEREL.LobbyUISlideController", "RALVEREL.LobbyUIBottomController" },
+            // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields.
+            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController" },
             new[] { "PBP_Empty" },
+        };
+
+        // Prefab arrays that scene behaviours name (scene files are not written): the behaviour on each prefab.
+        // The lobby's slides, one a LobbyTab; the code holds no panel for slotcasino (5), which stays blank.
+        private static readonly Dictionary<string, string[]> Prefabs = new Dictionary<string, string[]>
+        {
+            ["RALVEREL.LobbyUISlideController._objs"] = new[] { "RALVEREL.Home_Club_Panel", "RALVEREL.PassportPanel",
+                "RALVEREL.SatellitePanel", "RALVEREL.SatellitePanel", "RALVEREL.SatellitePanel", "", "RALVEREL.MePanel" },
         };
 
         public static int Main(string[] args)
@@ -36,6 +44,7 @@ namespace AlraNo
                 Player.RegisterScene(scene[0], RootBehaviours(game, scene));
             }
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
+            SceneManager.sceneLoaded += (scene, mode) => GivePrefabs(game);
 
             RunInitializeMethods(game, RuntimeInitializeLoadType.SubsystemRegistration);
             RunInitializeMethods(game, RuntimeInitializeLoadType.AfterAssembliesLoaded);
@@ -77,6 +86,35 @@ namespace AlraNo
                 }
             }
             return objects.ToArray();
+        }
+
+        // Each prefab is an object under an inactive holder, so it sleeps until Instantiate copies it.
+        public static void GivePrefabs(Assembly game)
+        {
+            foreach (KeyValuePair<string, string[]> it in Prefabs)
+            {
+                int dot = it.Key.LastIndexOf('.');
+                Type owner = game.GetType(it.Key.Substring(0, dot));
+                FieldInfo field = owner.GetField(it.Key.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(owner))
+                {
+                    Component c = (Component)o;
+                    GameObject holder = new GameObject(field.Name);
+                    holder.SetActive(false);
+                    holder.transform.SetParent(c.transform, false);
+                    GameObject[] prefabs = new GameObject[it.Value.Length];
+                    for (int i = 0; i < prefabs.Length; i++)
+                    {
+                        prefabs[i] = new GameObject(it.Value[i] == "" ? "blank" : it.Value[i].Substring(it.Value[i].LastIndexOf('.') + 1));
+                        prefabs[i].transform.SetParent(holder.transform, false);
+                        if (it.Value[i] != "")
+                        {
+                            Player.FillSerializedFields(prefabs[i].AddComponent(game.GetType(it.Value[i])));
+                        }
+                    }
+                    field.SetValue(c, prefabs);
+                }
+            }
         }
 
         private static void RunInitializeMethods(Assembly game, RuntimeInitializeLoadType loadType)

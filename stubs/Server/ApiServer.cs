@@ -155,8 +155,10 @@ namespace Server
                     return new JObject { ["result"] = 0, ["blind1"] = new JArray(), ["blind2"] = new JArray(), ["bbj_trigger"] = new JArray(), ["bbj_payout"] = new JArray() };
                 case "/conf?7": // ClubMembershipInfoList
                 case "/conf?8": // BrandInfoList: no bundles to download
-                case "/cyverel?8": // AvatarList
                     return new JObject { ["result"] = 0, ["list"] = new JArray() };
+                case "/cyverel?8": // AvatarList before signup, by the key the login gave
+                case "/cyverel?18": // AvatarList of the logged-in user, by its session
+                    return AvatarList(fields_);
                 case "/conf?9": // SendMembershipInfo
                 case "/conf?13": // ReferAFriendRewardInfo
                 case "/conf?31": // LeaderboardCreateInfo
@@ -173,6 +175,16 @@ namespace Server
                     return Login(fields_);
             }
             return null;
+        }
+
+        private JObject AvatarList(Dictionary<string, string> fields_)
+        {
+            fields_.TryGetValue("pre_vdb_user_key", out string key);
+            fields_.TryGetValue("user_no", out string user_no);
+            fields_.TryGetValue("otp_login_session_key", out string session);
+            bool known = key == _account.user_no.ToString() || (user_no == _account.user_no.ToString() && session == _account.session_key);
+            return known ? new JObject { ["result"] = 0, ["code"] = "", ["list1"] = new JArray(), ["list2"] = new JArray() }
+                : new JObject { ["result"] = WrongPassword, ["code"] = "" };
         }
 
         private JObject Login(Dictionary<string, string> fields_)

@@ -11,6 +11,42 @@ namespace Server
             ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
             ls_.On(90, 21011, (c, po, key) => Login(c, po, account_));
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
+            ls_.On(90, 21021, (c, po, key) => LoginUpdate(c, po));
+            ls_.On(90, 9011, (c, po, key) => ServerTime(c, po));
+            ls_.On(90, 1081, (c, po, key) => Notification(c, po));
+            ls_.On(90, 21041, (c, po, key) => { });
+        }
+
+        private static void LoginUpdate(LobbyConnection c_, PacketObject po_)
+        {
+            ProfileMessages.P_CONN_Login_Update_REQ req = new ProfileMessages.P_CONN_Login_Update_REQ();
+            if (req.read(po_))
+                c_.Send(new ProfileMessages.P_CONN_Login_Update_RES { request_uid = req.request_uid, err_cd = ErrorCode2.no_error });
+        }
+
+        // Echoes the client's clock beside this machine's.
+        private static void ServerTime(LobbyConnection c_, PacketObject po_)
+        {
+            ProfileMessages.P_Server_Time_REQ req = new ProfileMessages.P_Server_Time_REQ();
+            if (!req.read(po_))
+                return;
+            DateTime now = DateTime.UtcNow;
+            c_.Send(new ProfileMessages.P_Server_Time_RES
+            {
+                request_uid = req.request_uid, relay_client_time = req.relay_client_time,
+                relay_client_time_millisecond = (ushort)req.relay_client_time_millisecond,
+                server_time = new DateTimeOffset(now).ToUnixTimeSeconds(), server_time_millisecond = (ushort)now.Millisecond,
+                relay_gc_key = req.relay_gc_key
+            });
+        }
+
+        // The account has no inbox and no events: nothing new.
+        private static void Notification(LobbyConnection c_, PacketObject po_)
+        {
+            ProfileMessages.P_Notification_REQ req = new ProfileMessages.P_Notification_REQ();
+            if (req.read(po_))
+                c_.Send(new ProfileMessages.P_Notification_RES { request_uid = req.request_uid, err_cd = ErrorCode2.no_error, club_no = req.club_no,
+                    only_refresh_bravonor_event_bahama = req.only_refresh_bravonor_event_bahama });
         }
 
         private static void VersionCertify(LobbyConnection c_, PacketObject po_)
@@ -85,6 +121,7 @@ namespace Server
             res.center_club_no = req.center_club_no;
             res.center_union_no = req.center_union_no;
             res.is_requset_club_list = req.is_requset_club_list;
+            Console.WriteLine("LS club main lobby: no clubs");
             c_.Send(res);
         }
     }

@@ -12,6 +12,7 @@ namespace DanielLochner.Assets.SimpleScrollSnap
     /// normalized position; CurrentPanel is the panel nearest to it, and onPanelChanged is raised when that changes.
     /// GoToPanel moves there at once or, when smooth, at snapSpeed panels a second.
     /// </summary>
+    [RequireComponent(typeof(ScrollRect))]
     public class SimpleScrollSnap : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     {
         public enum MovementAxis

@@ -223,9 +223,16 @@ namespace UnityEngine.StandIn
                 Component c = child.gameObject.AddComponentSilently(ft);
                 if (c != null)
                 {
-                    path.Add(ft);
-                    FillObject(c, ft, c, depth + 1, path);
-                    path.Remove(ft);
+                    // The components it requires came with it, and are filled as well.
+                    foreach (Component each in child.gameObject.GetComponents<Component>())
+                    {
+                        if (!(each is Transform))
+                        {
+                            path.Add(ft);
+                            FillObject(each, each.GetType(), each, depth + 1, path);
+                            path.Remove(ft);
+                        }
+                    }
                 }
                 return c;
             }
