@@ -2,6 +2,7 @@
 // methods, loads scene 0 and plays frames until Application.Quit; a console stands in for screen, mouse and keys.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
@@ -18,7 +19,8 @@ namespace AlraNo
         // The scenes of AppScene in build order, with their root behaviours ("A+B": one object with both).
         private static readonly string[][] Scenes =
         {
-            new[] { "PBP_Intro", "RALVEREL.AppLifeCycle+RALVEREL.FSDontDestroyObject", "RALVEREL.IntroScene" },
+            new[] { "PBP_Intro", "RALVEREL.AppLifeCycle+RALVEREL.FSDontDestroyObject", "RALVEREL.PopupViewHolder+RALVEREL.FSDontDestroyObject",
+                "RALVEREL.IntroScene" },
             new[] { "PBP_Init", "RALVEREL.InitScene" },
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
@@ -27,12 +29,25 @@ namespace AlraNo
             new[] { "PBP_Empty" },
         };
 
-        // Prefab arrays that scene behaviours name (scene files are not written): the behaviour on each prefab.
-        // The lobby's slides, one a LobbyTab; the code holds no panel for slotcasino (5), which stays blank.
-        private static readonly Dictionary<string, string[]> Prefabs = new Dictionary<string, string[]>
+        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
+        private static readonly string[][] PrefabTable =
         {
-            ["RALVEREL.LobbyUISlideController._objs"] = new[] { "RALVEREL.Home_Club_Panel", "RALVEREL.PassportPanel",
-                "RALVEREL.SatellitePanel", "RALVEREL.SatellitePanel", "RALVEREL.SatellitePanel", "", "RALVEREL.MePanel" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_W_Message_Box", "RALVEREL.MessageBoxPopup" },
+            new[] { "UI/Popup/popup_instantiate_topmost_MessageBoxPopup", "RALVEREL.MessageBoxPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message_W", "RALVEREL.ToastPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message", "RALVEREL.ToastPopup" },
+            new[] { "Lobby/club", "RALVEREL.Home_Club_Panel" },
+            new[] { "Lobby/passport", "RALVEREL.PassportPanel" },
+            new[] { "Lobby/satellite", "RALVEREL.SatellitePanel" },
+            new[] { "Lobby/slotcasino" },
+            new[] { "Lobby/me", "RALVEREL.MePanel" },
+        };
+
+        // Prefab arrays of scene behaviours. The lobby's slides, one a LobbyTab; the code holds no panel for slotcasino.
+        private static readonly Dictionary<string, string[]> PrefabArrays = new Dictionary<string, string[]>
+        {
+            ["RALVEREL.LobbyUISlideController._objs"] = new[] { "Lobby/club", "Lobby/passport", "Lobby/satellite", "Lobby/satellite",
+                "Lobby/satellite", "Lobby/slotcasino", "Lobby/me" },
         };
 
         public static int Main(string[] args)
@@ -42,6 +57,10 @@ namespace AlraNo
             foreach (string[] scene in Scenes)
             {
                 Player.RegisterScene(scene[0], RootBehaviours(game, scene));
+            }
+            foreach (string[] prefab in PrefabTable)
+            {
+                Resources.RegisterPrefab(prefab[0], Array.ConvertAll(prefab, name => game.GetType(name)).Where(t => t != null).ToArray());
             }
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
             SceneManager.sceneLoaded += (scene, mode) => GivePrefabs(game);
@@ -88,31 +107,16 @@ namespace AlraNo
             return objects.ToArray();
         }
 
-        // Each prefab is an object under an inactive holder, so it sleeps until Instantiate copies it.
         public static void GivePrefabs(Assembly game)
         {
-            foreach (KeyValuePair<string, string[]> it in Prefabs)
+            foreach (KeyValuePair<string, string[]> it in PrefabArrays)
             {
                 int dot = it.Key.LastIndexOf('.');
                 Type owner = game.GetType(it.Key.Substring(0, dot));
                 FieldInfo field = owner.GetField(it.Key.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(owner))
                 {
-                    Component c = (Component)o;
-                    GameObject holder = new GameObject(field.Name);
-                    holder.SetActive(false);
-                    holder.transform.SetParent(c.transform, false);
-                    GameObject[] prefabs = new GameObject[it.Value.Length];
-                    for (int i = 0; i < prefabs.Length; i++)
-                    {
-                        prefabs[i] = new GameObject(it.Value[i] == "" ? "blank" : it.Value[i].Substring(it.Value[i].LastIndexOf('.') + 1));
-                        prefabs[i].transform.SetParent(holder.transform, false);
-                        if (it.Value[i] != "")
-                        {
-                            Player.FillSerializedFields(prefabs[i].AddComponent(game.GetType(it.Value[i])));
-                        }
-                    }
-                    field.SetValue(c, prefabs);
+                    field.SetValue(o, Array.ConvertAll(it.Value, path => Resources.Load<GameObject>(path)));
                 }
             }
         }

@@ -15,6 +15,14 @@ namespace UnityEngine
         // The Resources folder: UNITY_RESOURCES_PATH, else Resources under Application.dataPath.
         public static string Folder => Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH") ?? Path.Combine(Application.dataPath, "Resources");
 
+        private static readonly Dictionary<string, Type[]> s_Prefabs = new Dictionary<string, Type[]>();
+
+        // A prefab the start names by its path (prefab files are not written): an asset object holding these behaviours.
+        public static void RegisterPrefab(string path, params Type[] components)
+        {
+            s_Prefabs[path] = components;
+        }
+
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
         public static Object Load(string path) => Load(path, typeof(Object));
@@ -26,7 +34,7 @@ namespace UnityEngine
             {
                 return cached;
             }
-            Object asset = FromFile(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
+            Object asset = FromFile(path, systemTypeInstance) ?? Registered(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
             if (asset != null)
             {
                 s_Cache[key] = asset;
@@ -93,6 +101,24 @@ namespace UnityEngine
                 }
             }
             return null;
+        }
+
+        private static Object Registered(string path, Type type)
+        {
+            if (!s_Prefabs.TryGetValue(path, out Type[] components) || !(type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
+            {
+                return null;
+            }
+            GameObject prefab = Assets.NewPrefab(Path.GetFileName(path));
+            foreach (Type t in components)
+            {
+                Component c = prefab.AddComponentSilently(t);
+                if (c != null)
+                {
+                    SceneFiller.Fill(c);
+                }
+            }
+            return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
         }
 
         // What a missing asset gives: a blank of the asked type; a prefab asked as a component type is an asset object holding that component.
