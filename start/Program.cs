@@ -26,7 +26,7 @@ namespace AlraNo
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
             // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields.
             new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController" },
-            new[] { "PBP_Empty" },
+            new[] { "PBP_Empty", "EmptyScene" },
         };
 
         // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.

@@ -27,6 +27,8 @@ namespace Server
 
         public int Port { get; private set; }
 
+        public int LsPort => _ls_port;
+
         public string Host => "http://127.0.0.1:" + Port;
 
         /// <summary>

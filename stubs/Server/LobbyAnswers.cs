@@ -111,7 +111,7 @@ namespace Server
         }
 
         // The account belongs to no club yet: the club lobby starts empty.
-        private static void ClubMainLobby(LobbyConnection c_, PacketObject po_)
+        public static void ClubMainLobby(LobbyConnection c_, PacketObject po_)
         {
             ClubPackets3.P_Club_Main_Lobby_Start_REQ req = new ClubPackets3.P_Club_Main_Lobby_Start_REQ();
             if (!req.read(po_))

@@ -43,16 +43,25 @@ namespace Server
                 Console.Error.WriteLine("no account: give --email and --password (kept in " + account.Path + ")");
                 return 2;
             }
-            LobbyServer ls = new LobbyServer();
-            ls_port = ls.Start(ls_port);
-            RegisterLobbyAnswers(ls, account);
-            ApiServer api = new ApiServer(account);
-            api.Start(http_port, ls_port);
-            Console.WriteLine("LS on 127.0.0.1:" + ls_port);
+            ApiServer api = StartServers(account, ls_port, http_port, out LobbyServer ls);
+            Console.WriteLine("LS on 127.0.0.1:" + api.LsPort);
             Console.WriteLine("API on " + api.Host);
             Console.WriteLine("account " + account.email);
             Thread.Sleep(Timeout.Infinite);
             return 0;
+        }
+
+        /// <summary>
+        /// Starts the lobby server and the HTTP API for the account on 127.0.0.1 (0 = a free port).
+        /// </summary>
+        public static ApiServer StartServers(Account account_, int ls_port_, int http_port_, out LobbyServer ls_)
+        {
+            ls_ = new LobbyServer();
+            int ls_port = ls_.Start(ls_port_);
+            RegisterLobbyAnswers(ls_, account_);
+            ApiServer api = new ApiServer(account_);
+            api.Start(http_port_, ls_port);
+            return api;
         }
 
         // The lobby server's answers in the game's packets (LobbyAnswers.cs, built once those packets compile).
