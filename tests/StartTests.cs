@@ -34,6 +34,13 @@ namespace Tests
         {
             _api.Stop();
             _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
         }
 
         [Fact]
