@@ -107,8 +107,39 @@ namespace AlraNo
             return objects.ToArray();
         }
 
+        // Arrays of a prefab's own objects that the code indexes (by its comments and indices): how many blank objects.
+        private static readonly Dictionary<string, int> PrefabContent = new Dictionary<string, int>
+        {
+            ["RALVEREL.SatellitePanel._stage_objs"] = 3,
+            ["RALVEREL.SatellitePanel._stage_change_btns_"] = 2,
+            ["RALVEREL.MePanel._membership_objs"] = 3,
+        };
+
         public static void GivePrefabs(Assembly game)
         {
+            foreach (KeyValuePair<string, int> it in PrefabContent)
+            {
+                int dot = it.Key.LastIndexOf('.');
+                Type owner = game.GetType(it.Key.Substring(0, dot));
+                FieldInfo field = owner.GetField(it.Key.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                Type element = field.FieldType.GetElementType();
+                foreach (string[] prefab in PrefabTable)
+                {
+                    Component c = Array.IndexOf(prefab, owner.FullName) > 0 ? Resources.Load(prefab[0], owner) as Component : null;
+                    if (c == null || ((Array)field.GetValue(c)).Length > 0)
+                    {
+                        continue;
+                    }
+                    Array blanks = Array.CreateInstance(element, it.Value);
+                    for (int i = 0; i < it.Value; i++)
+                    {
+                        GameObject go = new GameObject(field.Name + "[" + i + "]");
+                        go.transform.SetParent(c.transform, false);
+                        blanks.SetValue(element == typeof(GameObject) ? (object)go : go.AddComponent(element), i);
+                    }
+                    field.SetValue(c, blanks);
+                }
+            }
             foreach (KeyValuePair<string, string[]> it in PrefabArrays)
             {
                 int dot = it.Key.LastIndexOf('.');

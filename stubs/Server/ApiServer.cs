@@ -161,6 +161,7 @@ namespace Server
                 case "/cyverel?8": // AvatarList before signup, by the key the login gave
                 case "/cyverel?18": // AvatarList of the logged-in user, by its session
                     return AvatarList(fields_);
+                case "/bi?": // analytics events: taken, not kept
                 case "/conf?9": // SendMembershipInfo
                 case "/conf?13": // ReferAFriendRewardInfo
                 case "/conf?31": // LeaderboardCreateInfo

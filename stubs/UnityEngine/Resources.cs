@@ -109,13 +109,18 @@ namespace UnityEngine
             {
                 return null;
             }
-            GameObject prefab = Assets.NewPrefab(Path.GetFileName(path));
-            foreach (Type t in components)
+            string key = typeof(GameObject).FullName + ":" + path;
+            GameObject prefab = s_Cache.TryGetValue(key, out Object built) && built != null ? (GameObject)built : null;
+            if (prefab == null)
             {
-                Component c = prefab.AddComponentSilently(t);
-                if (c != null)
+                s_Cache[key] = prefab = Assets.NewPrefab(Path.GetFileName(path));
+                foreach (Type t in components)
                 {
-                    SceneFiller.Fill(c);
+                    Component c = prefab.AddComponentSilently(t);
+                    if (c != null)
+                    {
+                        SceneFiller.Fill(c);
+                    }
                 }
             }
             return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
