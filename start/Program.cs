@@ -43,11 +43,16 @@ namespace AlraNo
             new[] { "Lobby/me", "RALVEREL.MePanel" },
         };
 
-        // Prefab arrays of scene behaviours. The lobby's slides, one a LobbyTab; the code holds no panel for slotcasino.
-        private static readonly Dictionary<string, string[]> PrefabArrays = new Dictionary<string, string[]>
+        // What scenes and prefabs give their fields (prefab paths, "" for an own blank object), where the code needs it:
+        // the lobby's slides, one a LobbyTab (the code holds no panel for slotcasino); arrays the panels index.
+        private static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>
         {
+            ["RALVEREL.AppLifeCycle._pcFrame"] = new[] { "PCFrame" },
             ["RALVEREL.LobbyUISlideController._objs"] = new[] { "Lobby/club", "Lobby/passport", "Lobby/satellite", "Lobby/satellite",
                 "Lobby/satellite", "Lobby/slotcasino", "Lobby/me" },
+            ["RALVEREL.SatellitePanel._stage_objs"] = new[] { "", "", "" },
+            ["RALVEREL.SatellitePanel._stage_change_btns_"] = new[] { "", "" },
+            ["RALVEREL.MePanel._membership_objs"] = new[] { "", "", "" },
         };
 
         public static int Main(string[] args)
@@ -58,12 +63,15 @@ namespace AlraNo
             {
                 Player.RegisterScene(scene[0], RootBehaviours(game, scene));
             }
+            foreach (KeyValuePair<string, string[]> it in SceneFields)
+            {
+                Player.SceneFields[it.Key] = it.Value;
+            }
             foreach (string[] prefab in PrefabTable)
             {
                 Resources.RegisterPrefab(prefab[0], Array.ConvertAll(prefab, name => game.GetType(name)).Where(t => t != null).ToArray());
             }
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
-            SceneManager.sceneLoaded += (scene, mode) => GivePrefabs(game);
 
             RunInitializeMethods(game, RuntimeInitializeLoadType.SubsystemRegistration);
             RunInitializeMethods(game, RuntimeInitializeLoadType.AfterAssembliesLoaded);
@@ -105,51 +113,6 @@ namespace AlraNo
                 }
             }
             return objects.ToArray();
-        }
-
-        // Arrays of a prefab's own objects that the code indexes (by its comments and indices): how many blank objects.
-        private static readonly Dictionary<string, int> PrefabContent = new Dictionary<string, int>
-        {
-            ["RALVEREL.SatellitePanel._stage_objs"] = 3,
-            ["RALVEREL.SatellitePanel._stage_change_btns_"] = 2,
-            ["RALVEREL.MePanel._membership_objs"] = 3,
-        };
-
-        public static void GivePrefabs(Assembly game)
-        {
-            foreach (KeyValuePair<string, int> it in PrefabContent)
-            {
-                int dot = it.Key.LastIndexOf('.');
-                Type owner = game.GetType(it.Key.Substring(0, dot));
-                FieldInfo field = owner.GetField(it.Key.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                Type element = field.FieldType.GetElementType();
-                foreach (string[] prefab in PrefabTable)
-                {
-                    Component c = Array.IndexOf(prefab, owner.FullName) > 0 ? Resources.Load(prefab[0], owner) as Component : null;
-                    if (c == null || ((Array)field.GetValue(c)).Length > 0)
-                    {
-                        continue;
-                    }
-                    Array blanks = Array.CreateInstance(element, it.Value);
-                    for (int i = 0; i < it.Value; i++)
-                    {
-                        GameObject go = new GameObject(field.Name + "[" + i + "]");
-                        go.transform.SetParent(c.transform, false);
-                        blanks.SetValue(element == typeof(GameObject) ? (object)go : go.AddComponent(element), i);
-                    }
-                    field.SetValue(c, blanks);
-                }
-            }
-            foreach (KeyValuePair<string, string[]> it in PrefabArrays)
-            {
-                int dot = it.Key.LastIndexOf('.');
-                Type owner = game.GetType(it.Key.Substring(0, dot));
-                FieldInfo field = owner.GetField(it.Key.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(owner))
-                {
-                    field.SetValue(o, Array.ConvertAll(it.Value, path => Resources.Load<GameObject>(path)));
-                }
-            }
         }
 
         private static void RunInitializeMethods(Assembly game, RuntimeInitializeLoadType loadType)

@@ -150,7 +150,18 @@ namespace UnityEngine.StandIn
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (typeof(Object).IsAssignableFrom(ft))
+                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                {
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    Type element = ft.IsArray ? ft.GetElementType() : ft;
+                    Array values = Array.CreateInstance(element, given.Length);
+                    for (int i = 0; i < given.Length; i++)
+                    {
+                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                    }
+                    f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
+                }
+                else if (typeof(Object).IsAssignableFrom(ft))
                 {
                     if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
