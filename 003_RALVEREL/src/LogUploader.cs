@@ -10,7 +10,8 @@ using System.Manager.SKey;
 /// </summary>
 public class LogUploader
 {
-    public const string Domain = "https://rum-api.telemetry.example/";
+    // RALVEREL_API_HOST, the setting that points the API host tables at one server, points this one there too.
+    public static readonly string Domain = string.IsNullOrEmpty(Environment.GetEnvironmentVariable("RALVEREL_API_HOST")) ? "https://rum-api.telemetry.example/" : Environment.GetEnvironmentVariable("RALVEREL_API_HOST") + "/";
     private const int RetryCount = 3;
     private const int TimeoutSec = 10;
 

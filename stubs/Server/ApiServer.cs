@@ -162,6 +162,7 @@ namespace Server
                 case "/cyverel?18": // AvatarList of the logged-in user, by its session
                     return AvatarList(fields_);
                 case "/bi?": // analytics events: taken, not kept
+                case "/app-rum-kinesis-prod?": // the client's own log batches: taken, not kept
                 case "/conf?9": // SendMembershipInfo
                 case "/conf?13": // ReferAFriendRewardInfo
                 case "/conf?31": // LeaderboardCreateInfo
