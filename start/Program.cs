@@ -32,6 +32,7 @@ namespace AlraNo
         // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
         private static readonly string[][] PrefabTable =
         {
+            new[] { "PCFrame", "RALVEREL.PCFrame" },
             new[] { "UI/Popup/System/popup_instantiate_layer_W_Message_Box", "RALVEREL.MessageBoxPopup" },
             new[] { "UI/Popup/popup_instantiate_topmost_MessageBoxPopup", "RALVEREL.MessageBoxPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message_W", "RALVEREL.ToastPopup" },
@@ -69,7 +70,7 @@ namespace AlraNo
             }
             foreach (string[] prefab in PrefabTable)
             {
-                Resources.RegisterPrefab(prefab[0], Array.ConvertAll(prefab, name => game.GetType(name)).Where(t => t != null).ToArray());
+                Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
             }
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
 
