@@ -70,6 +70,7 @@ namespace UnityEngine.SceneManagement
         private static readonly List<KeyValuePair<int, int>> s_Loaded = new List<KeyValuePair<int, int>> { new KeyValuePair<int, int>(UntitledHandle, -1) };
         private static readonly List<Action> s_Pending = new List<Action>();
         private static int s_NextHandle = UntitledHandle + 1;
+        private static bool s_Loading;
 
         internal static int ActiveHandle { get; private set; } = UntitledHandle;
 
@@ -183,13 +184,22 @@ namespace UnityEngine.SceneManagement
             {
                 return;
             }
-            if (Player.InFrame)
+            // A load asked in a frame, or by a behaviour of a scene being loaded, comes at the next frame.
+            if (Player.InFrame || s_Loading)
             {
                 s_Pending.Add(() => Load(index, mode));
             }
             else
             {
-                Load(index, mode);
+                s_Loading = true;
+                try
+                {
+                    Load(index, mode);
+                }
+                finally
+                {
+                    s_Loading = false;
+                }
             }
         }
 
