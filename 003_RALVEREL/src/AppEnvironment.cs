@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 using SystemInfo = UnityEngine.Device.SystemInfo;
@@ -29,7 +30,8 @@ public static class AppEnvironment
 
 	private static string _deviceSCID;
 
-	public static Dictionary<ServerEnvironment, string> SiteNames = new Dictionary<ServerEnvironment, string>();
+	// A site's name is its environment's name, as the site keys in SnsAuthHandler are.
+	public static Dictionary<ServerEnvironment, string> SiteNames = Enum.GetValues(typeof(ServerEnvironment)).Cast<ServerEnvironment>().Distinct().ToDictionary(site => site, site => site.ToString());
 
 	public static string DeviceModel
 	{
