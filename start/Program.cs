@@ -2,6 +2,7 @@
 // methods, loads scene 0 and plays frames until Application.Quit; a console stands in for screen, mouse and keys.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
@@ -15,16 +16,44 @@ namespace AlraNo
     {
         private const int FrameRate = 60;
 
-        // The scenes of AppScene in build order, with their root behaviours.
+        // The scenes of AppScene in build order, with their root behaviours ("A+B": one object with both).
         private static readonly string[][] Scenes =
         {
-            new[] { "PBP_Intro", "RALVEREL.AppLifeCycle", "RALVEREL.IntroScene" },
+            new[] { "PBP_Intro", "RALVEREL.AppLifeCycle+RALVEREL.FSDontDestroyObject", "RALVEREL.PopupViewHolder+RALVEREL.FSDontDestroyObject",
+                "RALVEREL.IntroScene" },
             new[] { "PBP_Init", "RALVEREL.InitScene" },
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
-            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.MainView", "RALVEREL.PageController",
-                "RALVEREL.LobbyUISlideController", "RALVEREL.LobbyUIBottomController" },
-            new[] { "PBP_Empty" },
+            // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields.
+            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController" },
+            new[] { "PBP_Empty", "EmptyScene" },
+        };
+
+        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
+        private static readonly string[][] PrefabTable =
+        {
+            new[] { "PCFrame", "RALVEREL.PCFrame" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_W_Message_Box", "RALVEREL.MessageBoxPopup" },
+            new[] { "UI/Popup/popup_instantiate_topmost_MessageBoxPopup", "RALVEREL.MessageBoxPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message_W", "RALVEREL.ToastPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message", "RALVEREL.ToastPopup" },
+            new[] { "Lobby/club", "RALVEREL.Home_Club_Panel" },
+            new[] { "Lobby/passport", "RALVEREL.PassportPanel" },
+            new[] { "Lobby/satellite", "RALVEREL.SatellitePanel" },
+            new[] { "Lobby/slotcasino" },
+            new[] { "Lobby/me", "RALVEREL.MePanel" },
+        };
+
+        // What scenes and prefabs give their fields (prefab paths, "" for an own blank object), where the code needs it:
+        // the lobby's slides, one a LobbyTab (the code holds no panel for slotcasino); arrays the panels index.
+        private static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>
+        {
+            ["RALVEREL.AppLifeCycle._pcFrame"] = new[] { "PCFrame" },
+            ["RALVEREL.LobbyUISlideController._objs"] = new[] { "Lobby/club", "Lobby/passport", "Lobby/satellite", "Lobby/satellite",
+                "Lobby/satellite", "Lobby/slotcasino", "Lobby/me" },
+            ["RALVEREL.SatellitePanel._stage_objs"] = new[] { "", "", "" },
+            ["RALVEREL.SatellitePanel._stage_change_btns_"] = new[] { "", "" },
+            ["RALVEREL.MePanel._membership_objs"] = new[] { "", "", "" },
         };
 
         public static int Main(string[] args)
@@ -34,6 +63,14 @@ namespace AlraNo
             foreach (string[] scene in Scenes)
             {
                 Player.RegisterScene(scene[0], RootBehaviours(game, scene));
+            }
+            foreach (KeyValuePair<string, string[]> it in SceneFields)
+            {
+                Player.SceneFields[it.Key] = it.Value;
+            }
+            foreach (string[] prefab in PrefabTable)
+            {
+                Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
             }
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
 
@@ -55,20 +92,28 @@ namespace AlraNo
             return Environment.ExitCode;
         }
 
-        private static Type[] RootBehaviours(Assembly game, string[] scene)
+        private static Type[][] RootBehaviours(Assembly game, string[] scene)
         {
-            List<Type> types = new List<Type>();
+            List<Type[]> objects = new List<Type[]>();
             for (int i = 1; i < scene.Length; i++)
             {
-                Type type = game.GetType(scene[i]);
-                if (type == null)
+                List<Type> types = new List<Type>();
+                foreach (string name in scene[i].Split('+'))
                 {
-                    Console.WriteLine("start: " + scene[i] + " is not in the build; scene " + scene[0] + " goes without it");
-                    continue;
+                    Type type = game.GetType(name);
+                    if (type == null)
+                    {
+                        Console.WriteLine("start: " + name + " is not in the build; scene " + scene[0] + " goes without it");
+                        continue;
+                    }
+                    types.Add(type);
                 }
-                types.Add(type);
+                if (types.Count > 0)
+                {
+                    objects.Add(types.ToArray());
+                }
             }
-            return types.ToArray();
+            return objects.ToArray();
         }
 
         private static void RunInitializeMethods(Assembly game, RuntimeInitializeLoadType loadType)

@@ -20,7 +20,7 @@ namespace Tests
         public void MessageBoxShowsItsTextsAndReturnsThePressedButton()
         {
             Player.RegisterScene("UiTests_Popups", typeof(PopupViewHolder));
-            Player.RegisterPrefab("UI/Popup/System/popup_instantiate_layer_W_Message_Box", typeof(MessageBoxPopup));
+            Resources.RegisterPrefab("UI/Popup/System/popup_instantiate_layer_W_Message_Box", typeof(MessageBoxPopup));
             SceneManager.LoadScene("UiTests_Popups", LoadSceneMode.Additive);
             YesNoUnknown pressed = YesNoUnknown.Unknown;
             object returned = null;

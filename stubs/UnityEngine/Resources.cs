@@ -9,12 +9,19 @@ namespace UnityEngine
     public static class Resources
     {
         private static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
-        private static readonly Dictionary<string, Type[]> s_Prefabs = new Dictionary<string, Type[]>();
         private static readonly string[] s_TextExtensions = { ".txt", ".json", ".csv", ".bytes", ".xml", ".html", ".htm", ".yaml", ".yml", ".fnt" };
         private static readonly string[] s_ImageExtensions = { ".png", ".jpg", ".jpeg" };
 
         // The Resources folder: UNITY_RESOURCES_PATH, else Resources under Application.dataPath.
         public static string Folder => Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH") ?? Path.Combine(Application.dataPath, "Resources");
+
+        private static readonly Dictionary<string, Type[]> s_Prefabs = new Dictionary<string, Type[]>();
+
+        // A prefab the start names by its path (prefab files are not written): an asset object holding these behaviours.
+        public static void RegisterPrefab(string path, params Type[] components)
+        {
+            s_Prefabs[path] = components;
+        }
 
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
@@ -27,17 +34,12 @@ namespace UnityEngine
             {
                 return cached;
             }
-            Object asset = FromFile(path, systemTypeInstance) ?? FromPrefabs(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
+            Object asset = FromFile(path, systemTypeInstance) ?? Registered(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
             if (asset != null)
             {
                 s_Cache[key] = asset;
             }
             return asset;
-        }
-
-        internal static void Register(string path, Type[] components)
-        {
-            s_Prefabs[path] = components;
         }
 
         public static void UnloadAsset(Object assetToUnload)
@@ -101,24 +103,28 @@ namespace UnityEngine
             return null;
         }
 
-        // A registered prefab: an asset object holding its components, filled as a loaded scene fills them.
-        private static Object FromPrefabs(string path, Type type)
+        private static Object Registered(string path, Type type)
         {
             if (!s_Prefabs.TryGetValue(path, out Type[] components) || !(type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)))
             {
                 return null;
             }
-            GameObject prefab = Assets.NewPrefab(Path.GetFileName(path));
-            prefab.AddComponentSilently(typeof(RectTransform));
-            foreach (Type t in components)
+            string key = typeof(GameObject).FullName + ":" + path;
+            GameObject prefab = s_Cache.TryGetValue(key, out Object built) && built != null ? (GameObject)built : null;
+            if (prefab == null)
             {
-                Component c = prefab.AddComponentSilently(t);
-                if (c != null)
+                s_Cache[key] = prefab = Assets.NewPrefab(Path.GetFileName(path));
+                prefab.AddComponentSilently(typeof(RectTransform));
+                foreach (Type t in components)
                 {
-                    SceneFiller.Fill(c);
+                    Component c = prefab.AddComponentSilently(t);
+                    if (c != null)
+                    {
+                        SceneFiller.Fill(c);
+                    }
                 }
             }
-            return typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent(type) : prefab;
+            return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
         }
 
         // What a missing asset gives: a blank of the asked type; a prefab asked as a component type is an asset object holding that component.

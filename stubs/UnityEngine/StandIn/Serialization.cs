@@ -150,7 +150,18 @@ namespace UnityEngine.StandIn
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (typeof(Object).IsAssignableFrom(ft))
+                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                {
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    Type element = ft.IsArray ? ft.GetElementType() : ft;
+                    Array values = Array.CreateInstance(element, given.Length);
+                    for (int i = 0; i < given.Length; i++)
+                    {
+                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                    }
+                    f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
+                }
+                else if (typeof(Object).IsAssignableFrom(ft))
                 {
                     if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
@@ -223,9 +234,16 @@ namespace UnityEngine.StandIn
                 Component c = child.gameObject.AddComponentSilently(ft);
                 if (c != null)
                 {
-                    path.Add(ft);
-                    FillObject(c, ft, c, depth + 1, path);
-                    path.Remove(ft);
+                    // The components it requires came with it, and are filled as well.
+                    foreach (Component each in child.gameObject.GetComponents<Component>())
+                    {
+                        if (!(each is Transform))
+                        {
+                            path.Add(ft);
+                            FillObject(each, each.GetType(), each, depth + 1, path);
+                            path.Remove(ft);
+                        }
+                    }
                 }
                 return c;
             }
