@@ -58,8 +58,11 @@ namespace Tests
                 Assert.True(connect.GetResult());
             }
 
+            // Leaves NetworkHub's lobby link down for the next test class, as a logout does.
             public void Dispose()
             {
+                NetworkHub.StartConnecting();
+                Assert.True(PlayUntil(() => !NetworkHub.IsConnected(), 5000));
                 Server.Stop();
             }
         }
