@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using tortenia;
 
+// The game has one Unity player and one lobby link a process: test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>
