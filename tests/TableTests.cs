@@ -1,5 +1,12 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Loxodon.Framework.Messaging;
+using tortenia;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests
@@ -13,6 +20,53 @@ namespace Tests
         private class SeatPacket
         {
             public int Seat;
+        }
+
+        private const long MyUserNo = 501;
+        private static long s_gcKey = 9100;
+        private static readonly GamePacketHandler s_router = new GamePacketHandler(NetworkHub.Command, NetworkHub.Relay);
+
+        // A table as the page controller opens one: the factory builds the view model and the table manager holds it.
+        private static HoldemTableViewModel OpenTable()
+        {
+            Singleton2<UserAccount>.Instance.SetUserNo(MyUserNo);
+            long gcKey = ++s_gcKey;
+            var table = (HoldemTableViewModel)TableFactory.CreateTable(gcKey, (int)(gcKey % 1000), 0, new HoldemTableCreateData(12, TableTypeId.RING, 1, 0, 77, 6, false, CountryGroup.None2));
+            Singleton2<TableManager>.Instance.AddTable(table);
+            NetworkHub.Command.SetTableId(gcKey);
+            return table;
+        }
+
+        // A packet of the table's game server as the relay hands it on: tortenia's relay frame, routed by group and id, run on the next frame.
+        private static void Deliver(HoldemTableViewModel table, pk_encoder packet)
+        {
+            ArrayList buffer = new ArrayList();
+            Assert.True(packet.relay_write(table.GCKey, buffer));
+            PacketObject po = new PacketObject(_e_pk_event.recv_packet);
+            po.SetBytes((byte[])buffer.ToArray(typeof(byte)), buffer.Count);
+            s_router.DispatchChannel(table.GCKey, packet.high, packet.low, po);
+            Player.PlayFrame();
+        }
+
+        private static PokerPackets3.P_Table_Data_INFO.SEAT_DATA Seat(sbyte seatIdx, long userNo, long chips)
+        {
+            var seat = new PokerPackets3.P_Table_Data_INFO.SEAT_DATA { seatIdx = seatIdx };
+            seat.userData.user_no = userNo;
+            seat.userData.nickname = "player" + userNo;
+            seat.userData.user_chip = chips;
+            return seat;
+        }
+
+        private static PokerPackets3.P_Table_Data_INFO TableData(params PokerPackets3.P_Table_Data_INFO.SEAT_DATA[] seats)
+        {
+            var data = new PokerPackets3.P_Table_Data_INFO { stageNo = 1, dealerSeatIdx = 3 };
+            data.seatDataList.AddRange(seats);
+            return data;
+        }
+
+        private static PokerMessages.P_PCard Cards(params ushort[] cards)
+        {
+            return new PokerMessages.P_PCard { cards = cards.ToList() };
         }
 
         [Fact]
@@ -37,6 +91,53 @@ namespace Tests
 
             Assert.Equal(new[] { 3 }, tableOne);
             Assert.Equal(new[] { 5 }, tableTwo);
+        }
+
+        [Fact]
+        public void TableViewModelFollowsTheTablePacketsOfOneHand()
+        {
+            HoldemTableViewModel table = OpenTable();
+            HoldemTableViewModel other = OpenTable();
+
+            Deliver(table, TableData(Seat(0, MyUserNo, 10000), Seat(3, 502, 8000)));
+            Assert.Equal(new long[] { MyUserNo, 502 }, table.SeatRingViewModel.Infos.Select(s => s.UserInfo.No));
+            Assert.Equal(0, table.GetMySeat().RealSeatIndex);
+            Assert.Equal(3, table.DealerSeat);
+            Assert.Empty(other.SeatRingViewModel.Infos);
+
+            var bigBlind = new PokerPackets3.P_Blind_INFO { seatIdx = 0, userChip = 9900 };
+            bigBlind.rBlind.raiseChip = 100;
+            Deliver(table, bigBlind);
+            var smallBlind = new PokerPackets3.P_Blind_INFO { seatIdx = 3, userChip = 7950 };
+            smallBlind.rBlind.raiseChip = 50;
+            Deliver(table, smallBlind);
+            Assert.Equal(new long[] { 100 }, table.GetSeat(0).CurBetChips);
+            Assert.Equal(7950, table.GetSeat(3).UserInfo.Chip);
+            Assert.Equal(150, table.GetTotalPotWithBets());
+
+            // Hole cards: the player's own face up (ace of clubs, ace of diamonds), the other's backs.
+            Deliver(table, new PokerPackets3.P_Self_PCard_INFO { rPCards = Cards(0, 13) });
+            var pcards = new PokerPackets3.P_PCard_INFO();
+            pcards.seatPCardList.Add(new PokerPackets3.P_PCard_INFO.SEAT_PCARD { seatIdx = 3, rPCards = Cards(53, 53) });
+            Deliver(table, pcards);
+            Assert.Equal(new[] { "_A Clover", "_A Dia" }, table.GetMySeat().HoleCards.Select(c => c.Number + " " + c.Suit));
+            Assert.True(table.GetSeat(3).HoleCards.All(c => c.IsBackCard()));
+
+            // The flop: king of spades, ten of hearts, two of clubs.
+            var flop = new PokerPackets3.P_BCard_INFO { handCnt = 1 };
+            flop.boardList.Add(new PokerMessages.P_BCard { handIdx = 0, cardValList = new List<ushort> { 51, 35, 1 } });
+            Deliver(table, flop);
+            Assert.Equal(new[] { "_K Spade", "Ten Heart", "_2 Clover" }, table.CommunityCards[0].Select(c => c.Number + " " + c.Suit));
+            Assert.Equal(1, table.BoardCount);
+
+            var result = new PokerPackets3.P_Result_INFO();
+            result.resultList.Add(new PokerMessages.P_ResultSeatInfo { seatIdx = 0, returnHiChip = 250, userChip = 10150 });
+            result.resultList.Add(new PokerMessages.P_ResultSeatInfo { seatIdx = 3, userChip = 7850, isFold = true });
+            Deliver(table, result);
+            Assert.Equal(10150, table.GetMySeat().UserInfo.Chip);
+            Assert.Equal(7850, table.GetSeat(3).UserInfo.Chip);
+            Assert.Equal(250, table.ResultInfo.Single(r => r.seatIdx == 0).returnHiChip);
+            Assert.Empty(other.SeatRingViewModel.Infos);
         }
     }
 }
