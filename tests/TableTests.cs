@@ -15,6 +15,7 @@ namespace Tests
     /// Table packets reach a table view model through the messenger, keyed by its gc key and gated
     /// by its model, the way HoldemTableViewModel subscribes to them.
     /// </summary>
+    [Collection("Game")]
     public class TableTests
     {
         private class SeatPacket
@@ -67,6 +68,58 @@ namespace Tests
         private static PokerMessages.P_PCard Cards(params ushort[] cards)
         {
             return new PokerMessages.P_PCard { cards = cards.ToList() };
+        }
+
+        // The buy-in popup as PopupManager3.OpenBuyIn opens it for a table: its prefab, the same parameters, then ShowPopup.
+        private static RALVEREL.BuyInPopup OpenBuyIn(HoldemTableViewModel table)
+        {
+            // A popup prefab's root is laid out by a RectTransform.
+            var prefab = Resources.Load<RALVEREL.BuyInPopup>("UI/Popup/popup_instantiate_layer_BuyIn");
+            prefab.gameObject.AddComponent<RectTransform>();
+            var popup = UnityEngine.Object.Instantiate(prefab.gameObject).GetComponent<RALVEREL.BuyInPopup>();
+            var param = new HSVariant2();
+            BundleExtensions.SetGcKey(param, table.GCKey);
+            param.SetInt("type", 0);
+            param.SetInt("seat_cmd", (int)ClubWaitKind.none);
+            popup.SetParam(param);
+            Assert.True(popup.ShowPopup());
+            for (int i = 0; i < 5; i++)
+            {
+                Player.PlayFrame();
+                System.Threading.Thread.Sleep(5);
+            }
+            return popup;
+        }
+
+        // The prefab's parts are the popup's children, named after its fields.
+        private static T Part<T>(Component popup, string field) where T : Component
+        {
+            return popup.transform.Find(field).GetComponent<T>();
+        }
+
+        // The popup's range as shown, min and max, and the amount it would send.
+        private static string[] Shown(RALVEREL.BuyInPopup popup)
+        {
+            return new[] { "_textMinBuyIn", "_textMaxBuyIn", "_textAmountValue" }.Select(f => Part<Text>(popup, f).text).ToArray();
+        }
+
+        private static string Chips(long value)
+        {
+            return NumberFormatting.FormatClubChip(12, value, ScalingMode.Auto);
+        }
+
+        // A table with its limits (blinds 50/100, buy-in 2000..10000), the player seated with chips or not, then the server's buy-in command.
+        private static HoldemTableViewModel BuyInTable(long seatedChips, bool firstBuyin, long account, long ratholing = 0)
+        {
+            HoldemTableViewModel table = OpenTable();
+            Deliver(table, new PokerPackets3.P_Option_INFO { SBlindChip = 50, BBlindChip = 100, buyinMinChip = 2000, buyinMaxChip = 10000 });
+            if (seatedChips > 0)
+                Deliver(table, TableData(Seat(0, MyUserNo, seatedChips)));
+            var cmd = new ClubPackets2.P_Buyin_CMD { isFirstBuyin = firstBuyin, account = account, min = 2000, max = 10000, ratholingChip = ratholing };
+            cmd.timer.remain_secs = 30;
+            cmd.timer.sv_time_end = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 30;
+            Deliver(table, cmd);
+            return table;
         }
 
         [Fact]
@@ -138,6 +191,31 @@ namespace Tests
             Assert.Equal(7850, table.GetSeat(3).UserInfo.Chip);
             Assert.Equal(250, table.ResultInfo.Single(r => r.seatIdx == 0).returnHiChip);
             Assert.Empty(other.SeatRingViewModel.Infos);
+        }
+    
+
+        [Fact]
+        public void BuyInTakesTheServersRangeLessTheSeatedChipsCappedByTheBalance()
+        {
+            // A first buy-in: the rathole amount raises the minimum, the balance caps the maximum; confirm sends and closes.
+            RALVEREL.BuyInPopup first = OpenBuyIn(BuyInTable(0, true, 6000, 3000));
+            Assert.Equal(new[] { Chips(3000), Chips(6000), Chips(3000) }, Shown(first));
+            first.OnClickMaximumButton();
+            Assert.Equal(Chips(6000), Shown(first)[2]);
+            Part<Button>(first, "_confirmButton").onClick.Invoke();
+            Assert.False(first.gameObject.activeSelf);
+
+            // A rebuy: the table's range less the chips already on the seat.
+            RALVEREL.BuyInPopup rebuy = OpenBuyIn(BuyInTable(1500, false, 20000));
+            Assert.Equal(new[] { Chips(500), Chips(8500), Chips(500) }, Shown(rebuy));
+
+            // A balance below the minimum leaves nothing to choose: the slider and its buttons are off and confirm sends nothing.
+            RALVEREL.BuyInPopup poor = OpenBuyIn(BuyInTable(0, true, 1000));
+            Assert.Equal(Chips(1000), Shown(poor)[1]);
+            Assert.False(Part<Slider>(poor, "_sliderBuyIn").enabled);
+            Assert.False(Part<Button>(poor, "_max_btn").interactable);
+            Part<Button>(poor, "_confirmButton").onClick.Invoke();
+            Assert.True(poor.gameObject.activeSelf);
         }
     }
 }

@@ -25,11 +25,11 @@ public static class AppEnvironment
 
 	private static string _deviceCID;
 
-	public static readonly NetworkAddress ServerAddress;
+	public static readonly NetworkAddress ServerAddress = new NetworkAddress();
 
 	private static string _deviceSCID;
 
-	public static Dictionary<ServerEnvironment, string> SiteNames;
+	public static Dictionary<ServerEnvironment, string> SiteNames = new Dictionary<ServerEnvironment, string>();
 
 	public static string DeviceModel
 	{
