@@ -106,11 +106,14 @@ public enum TableState : int {
     CO_STATE_END = 9110,
     /// <summary>
     /// The handlers name these states, but no file shows their numbers. Until the server's numbers are
-    /// known they stand below every known state, from -900001 down, so no real state matches one.
+    /// known they stand where the handlers' tests keep their meaning and no known state matches one:
+    /// CO_STATE_GAME_END below every known state (the idle side of MultiTableButton_Holdem's test),
+    /// CO_STATE_ALLIN_DEAL after the all-in proposals and before the showdown (the player's cards show
+    /// from there through CO_STATE_END), ms_rpt_play on a bit no known state has (HasTableState tests bits).
     /// </summary>
     CO_STATE_GAME_END = -900001,
-    CO_STATE_ALLIN_DEAL = -900002,
-    ms_rpt_play = -900003,
+    CO_STATE_ALLIN_DEAL = 8111,
+    ms_rpt_play = 0x40000000,
 }
 public enum ThemeMode : int {
     Dark = 0,
