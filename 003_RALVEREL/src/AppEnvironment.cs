@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 using SystemInfo = UnityEngine.Device.SystemInfo;
@@ -15,9 +16,9 @@ public static class AppEnvironment
 
 	public const int InvalidSvIndex = -1;
 
-	private static CancellationTokenSource _cancellation;
+	private static CancellationTokenSource _cancellation = new CancellationTokenSource();
 
-	public static readonly Loxodon.Framework.Messaging.Messenger Messenger;
+	public static readonly Loxodon.Framework.Messaging.Messenger Messenger = new Loxodon.Framework.Messaging.Messenger();
 
 	public const PlayMode ProcessType = PlayMode.Multi;
 
@@ -29,7 +30,8 @@ public static class AppEnvironment
 
 	private static string _deviceSCID;
 
-	public static Dictionary<ServerEnvironment, string> SiteNames = new Dictionary<ServerEnvironment, string>();
+	// A site's name is its environment's name, as the site keys in SnsAuthHandler are.
+	public static Dictionary<ServerEnvironment, string> SiteNames = Enum.GetValues(typeof(ServerEnvironment)).Cast<ServerEnvironment>().Distinct().ToDictionary(site => site, site => site.ToString());
 
 	public static string DeviceModel
 	{
@@ -197,7 +199,7 @@ public static class AppEnvironment
 	}
 
 	/// <summary>
-	/// Throws if read while _cancellation is null. Nothing shown assigns it.
+	/// True once Shutdown has run.
 	/// </summary>
 	public static bool IsCancellationRequested
 	{

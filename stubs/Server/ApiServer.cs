@@ -27,6 +27,8 @@ namespace Server
 
         public int Port { get; private set; }
 
+        public int LsPort => _ls_port;
+
         public string Host => "http://127.0.0.1:" + Port;
 
         /// <summary>
@@ -151,10 +153,16 @@ namespace Server
                         ["result"] = 0, ["ls_ip"] = "127.0.0.1", ["ls_ip2"] = "127.0.0.1", ["ls_port"] = _ls_port,
                         ["ls_dns_yn"] = false, ["client_ip"] = client_ip_
                     };
+                case "/conf?32": // RingGameInfo: no blind presets
+                    return new JObject { ["result"] = 0, ["blind1"] = new JArray(), ["blind2"] = new JArray(), ["bbj_trigger"] = new JArray(), ["bbj_payout"] = new JArray() };
                 case "/conf?7": // ClubMembershipInfoList
                 case "/conf?8": // BrandInfoList: no bundles to download
-                case "/cyverel?8": // AvatarList
                     return new JObject { ["result"] = 0, ["list"] = new JArray() };
+                case "/cyverel?8": // AvatarList before signup, by the key the login gave
+                case "/cyverel?18": // AvatarList of the logged-in user, by its session
+                    return AvatarList(fields_);
+                case "/bi?": // analytics events: taken, not kept
+                case "/app-rum-kinesis-prod?": // the client's own log batches: taken, not kept
                 case "/conf?9": // SendMembershipInfo
                 case "/conf?13": // ReferAFriendRewardInfo
                 case "/conf?31": // LeaderboardCreateInfo
@@ -167,10 +175,22 @@ namespace Server
                         ["result"] = 0, ["clientip"] = client_ip_, ["country"] = "US", ["country_nm"] = "United States",
                         ["state"] = "", ["subdivision"] = "", ["subdivision_cd"] = "", ["latitude"] = "0", ["longitude"] = "0"
                     };
+                case "/cyverel?4": // CheckNickName
+                    return CheckNickName(fields_);
                 case "/cyverel?1": // Login
                     return Login(fields_);
             }
             return null;
+        }
+
+        private JObject AvatarList(Dictionary<string, string> fields_)
+        {
+            fields_.TryGetValue("pre_vdb_user_key", out string key);
+            fields_.TryGetValue("user_no", out string user_no);
+            fields_.TryGetValue("otp_login_session_key", out string session);
+            bool known = key == _account.user_no.ToString() || (user_no == _account.user_no.ToString() && session == _account.session_key);
+            return known ? new JObject { ["result"] = 0, ["code"] = "", ["list1"] = new JArray(), ["list2"] = new JArray() }
+                : new JObject { ["result"] = WrongPassword, ["code"] = "" };
         }
 
         private JObject Login(Dictionary<string, string> fields_)
@@ -188,6 +208,15 @@ namespace Server
                 ["result"] = 0, ["code"] = "", ["accessToken"] = _account.access_token,
                 ["pre_vdb_user_key"] = _account.user_no.ToString(), ["popup1"] = 0, ["popup2"] = 0
             };
+        }
+
+        // Asked before a nickname change: the name is free (one account), the session key must be the account's.
+        private JObject CheckNickName(Dictionary<string, string> fields_)
+        {
+            fields_.TryGetValue("user_no", out string user_no);
+            fields_.TryGetValue("otp_login_session_key", out string key);
+            bool ok = user_no == _account.user_no.ToString() && !string.IsNullOrEmpty(key) && key == _account.session_key;
+            return new JObject { ["result"] = ok ? 0 : WrongPassword, ["code"] = "" };
         }
     }
 }

@@ -14,6 +14,10 @@ namespace UnityEngine.StandIn
         private static float s_FixedAccumulator;
         private static Thread s_MainThread;
 
+        // What scenes and prefabs give serialized fields, by "Namespace.Type.field": prefabs by Resources path, "" for
+        // a blank object of the scene's own; the rest get blanks of their type.
+        public static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>();
+
         // Raised each frame after behaviours' Update and coroutines, before LateUpdate.
         public static event Action Update;
 
@@ -30,7 +34,13 @@ namespace UnityEngine.StandIn
         // Build index = registration order; registering a name again replaces that scene's behaviours.
         public static void RegisterScene(string name, params Type[] rootBehaviours)
         {
-            SceneManager.Register(name, rootBehaviours);
+            SceneManager.Register(name, Array.ConvertAll(rootBehaviours, t => new[] { t }));
+        }
+
+        // The same, with the components of each root object: rootObjects[i] are the behaviours of one object.
+        public static void RegisterScene(string name, Type[][] rootObjects)
+        {
+            SceneManager.Register(name, rootObjects);
         }
 
         public static void PlayFrame()
