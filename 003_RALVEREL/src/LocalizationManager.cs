@@ -178,14 +178,13 @@ public class LocalizationManager : Singleton2<LocalizationManager>, IConverter<s
     public void SaveSettingIndex(int settingIndex)
     {
         //이전 데이터가 없거나 잘못되었을 경우에 대한 기본처리
-        // Reads _model, as LoadSettingIndex does, since TryLoadModel calls this mid-load.
-        if (_model.SelectTab(settingIndex))
+        if (Model.SelectTab(settingIndex))
         {
             PrefsStore.SetInt(PlayerPerfsKeySettingIndex, settingIndex);
         }
         else
         {
-            PrefsStore.SetInt(PlayerPerfsKeySettingIndex, _model.SelectedTab.Info.SettingOrder);
+            PrefsStore.SetInt(PlayerPerfsKeySettingIndex, Model.SelectedTab.Info.SettingOrder);
         }
     }
 
