@@ -70,25 +70,18 @@ namespace Tests
             return new PokerMessages.P_PCard { cards = cards.ToList() };
         }
 
-        // The buy-in popup as PopupManager3.OpenBuyIn opens it for a table: its prefab, the same parameters, then ShowPopup.
-        private static RALVEREL.BuyInPopup OpenBuyIn(HoldemTableViewModel table)
+        // The buy-in popup as a table opens it: PopupManager3.OpenBuyIn on the table's popup controller, from the buy-in prefab (a popup's root is laid out by a RectTransform).
+        private static RALVEREL.BuyInPopup OpenBuyIn(HoldemTableViewModel table, out RALVEREL.TablePopupController controller)
         {
-            // A popup prefab's root is laid out by a RectTransform.
-            var prefab = Resources.Load<RALVEREL.BuyInPopup>("UI/Popup/popup_instantiate_layer_BuyIn");
-            prefab.gameObject.AddComponent<RectTransform>();
-            var popup = UnityEngine.Object.Instantiate(prefab.gameObject).GetComponent<RALVEREL.BuyInPopup>();
-            var param = new HSVariant2();
-            BundleExtensions.SetGcKey(param, table.GCKey);
-            param.SetInt("type", 0);
-            param.SetInt("seat_cmd", (int)ClubWaitKind.none);
-            popup.SetParam(param);
-            Assert.True(popup.ShowPopup());
+            Resources.RegisterPrefab("UI/Popup/popup_instantiate_layer_BuyIn", typeof(RectTransform), typeof(RALVEREL.BuyInPopup));
+            controller = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.TablePopupController>("TableTests/TablePopupController"));
+            Assert.True(Singleton2<PopupManager3>.Instance.OpenBuyIn(controller, ClubWaitKind.none, table.GCKey));
             for (int i = 0; i < 5; i++)
             {
                 Player.PlayFrame();
                 System.Threading.Thread.Sleep(5);
             }
-            return popup;
+            return (RALVEREL.BuyInPopup)controller.GetPopup(PopupType2.BuyIn);
         }
 
         // The prefab's parts are the popup's children, named after its fields.
@@ -192,30 +185,29 @@ namespace Tests
             Assert.Equal(250, table.ResultInfo.Single(r => r.seatIdx == 0).returnHiChip);
             Assert.Empty(other.SeatRingViewModel.Infos);
         }
-    
 
         [Fact]
         public void BuyInTakesTheServersRangeLessTheSeatedChipsCappedByTheBalance()
         {
             // A first buy-in: the rathole amount raises the minimum, the balance caps the maximum; confirm sends and closes.
-            RALVEREL.BuyInPopup first = OpenBuyIn(BuyInTable(0, true, 6000, 3000));
+            RALVEREL.BuyInPopup first = OpenBuyIn(BuyInTable(0, true, 6000, 3000), out RALVEREL.TablePopupController controller);
             Assert.Equal(new[] { Chips(3000), Chips(6000), Chips(3000) }, Shown(first));
             first.OnClickMaximumButton();
             Assert.Equal(Chips(6000), Shown(first)[2]);
             Part<Button>(first, "_confirmButton").onClick.Invoke();
-            Assert.False(first.gameObject.activeSelf);
+            Assert.Null(controller.GetPopup(PopupType2.BuyIn));
 
             // A rebuy: the table's range less the chips already on the seat.
-            RALVEREL.BuyInPopup rebuy = OpenBuyIn(BuyInTable(1500, false, 20000));
+            RALVEREL.BuyInPopup rebuy = OpenBuyIn(BuyInTable(1500, false, 20000), out controller);
             Assert.Equal(new[] { Chips(500), Chips(8500), Chips(500) }, Shown(rebuy));
 
             // A balance below the minimum leaves nothing to choose: the slider and its buttons are off and confirm sends nothing.
-            RALVEREL.BuyInPopup poor = OpenBuyIn(BuyInTable(0, true, 1000));
+            RALVEREL.BuyInPopup poor = OpenBuyIn(BuyInTable(0, true, 1000), out controller);
             Assert.Equal(Chips(1000), Shown(poor)[1]);
             Assert.False(Part<Slider>(poor, "_sliderBuyIn").enabled);
             Assert.False(Part<Button>(poor, "_max_btn").interactable);
             Part<Button>(poor, "_confirmButton").onClick.Invoke();
-            Assert.True(poor.gameObject.activeSelf);
+            Assert.Same(poor, controller.GetPopup(PopupType2.BuyIn));
         }
     }
 }
