@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Table packets reach a table view model through the messenger, keyed by its gc key and gated
-    /// by its model, the way HoldemTableViewModel subscribes to them.
+    /// Tables (issue 12): a table view model follows its game server's packets as the packet router
+    /// hands them on, and the buy-in popup checks a buy-in's range.
     /// </summary>
     [Collection("Game")]
     public class TableTests
