@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using tortenia;
 
 // The game has one Unity player and one lobby link a process: test classes run one after another.
@@ -8,6 +9,25 @@ using tortenia;
 
 namespace Tests
 {
+    /// <summary>
+    /// The tests' player keeps its PlayerPrefs in a folder of its own, as StartTests give AlraNo.exe one: a login
+    /// that the game saved on this machine would make the login scene log in by itself and take over the lobby link.
+    /// </summary>
+    internal static class PlayerData
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void KeepApart()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
+            AppDomain.CurrentDomain.DomainUnload += (o, e) =>
+            {
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+            };
+        }
+    }
+
     /// <summary>
     /// The app side of tortenia for the tests: records what Networker hands to callback_app and
     /// pumps PopPacket the way the game's update loop does.
