@@ -137,7 +137,7 @@ namespace Tests
             if (null == s_account)
             {
                 s_account = Account.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"), "player@example.com", "secret");
-                AppDomain.CurrentDomain.ProcessExit += (o, e) => File.Delete(s_account.Path);
+                AppDomain.CurrentDomain.DomainUnload += (o, e) => File.Delete(s_account.Path);
                 LobbyServer ls = new LobbyServer();
                 s_lsPort = ls.Start(0);
                 ProfileAnswers.Register(ls, s_account);
