@@ -220,7 +220,7 @@ namespace Tests
 
             Singleton2<UserAccount>.Instance.SetOtpLoginSessionKey(s_account.session_key);
             panel.ChangeNickNameCommand.Execute(null);
-            Assert.True(WaitFor(() => name == Singleton2<UserAccount>.Instance.GetNickname(), 15000));
+            Assert.True(WaitFor(() => name == Singleton2<UserAccount>.Instance.GetNickname()));
             Assert.Equal(name, s_account.nickname);
         }
 
