@@ -1,37 +1,16 @@
-using UnityEngine;
-
 namespace RALVEREL
 {
 	/// <summary>
-	/// Asks for the union's 6-digit ID and sends the disband request with it; the reply handler
-	/// closes this popup.
+	/// Asks for the union's 6-digit ID, as the leave popup does, and sends the disband request with it;
+	/// the reply handler closes this popup.
 	/// </summary>
-	public class Lobby_Club_Union_Disband_Popup : FullPopupMonoBehaviour
+	public class Lobby_Club_Union_Disband_Popup : Lobby_Club_Union_Leave_Popup
 	{
-		[SerializeField] UISimpleKeyPad_Number _keypad;
-		private int _club_no;
-
-		protected override void Start()
-		{
-			base.Start();
-
-			_keypad.max_digit = 6;
-			_keypad.min_digit = 6;
-			_keypad.onComplete.AddListener(OnClickConfirm);
-			_keypad.Clear();
-		}
-
-		public void OnClickConfirm(StringLongPair data)
+		public override void OnClickConfirm(StringLongPair data)
 		{
 			NetworkHub.Sender.DisbandClubUnion(_club_no, data.StringValue);
 		}
 
 		public override PopupType2 PopupType => PopupType2.Union_Disband;
-
-		public override bool ShowPopup()
-		{
-			_club_no = BundleExtensions.GetClubNo(_vParam, 0);
-			return true;
-		}
 	}
 }

@@ -9,7 +9,7 @@ namespace RALVEREL
 	public class Lobby_Club_Union_Leave_Popup : FullPopupMonoBehaviour
 	{
 		[SerializeField] UISimpleKeyPad_Number _keypad;
-		private int _club_no;
+		protected int _club_no;
 
 		protected override void Start()
 		{
@@ -21,7 +21,7 @@ namespace RALVEREL
 			_keypad.Clear();
 		}
 
-		public void OnClickConfirm(StringLongPair data)
+		public virtual void OnClickConfirm(StringLongPair data)
 		{
 			NetworkHub.Sender.LeaveClubUnion(_club_no, data.StringValue);
 		}
