@@ -114,15 +114,7 @@ namespace UnityEngine
             if (prefab == null)
             {
                 s_Cache[key] = prefab = Assets.NewPrefab(Path.GetFileName(path));
-                prefab.AddComponentSilently(typeof(RectTransform));
-                foreach (Type t in components)
-                {
-                    Component c = prefab.AddComponentSilently(t);
-                    if (c != null)
-                    {
-                        SceneFiller.Fill(c);
-                    }
-                }
+                SceneFiller.AddFilled(prefab, components);
             }
             return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
         }

@@ -317,15 +317,7 @@ namespace UnityEngine.SceneManagement
             {
                 GameObject go = new GameObject(types[0].Name, true);
                 go.MoveToScene(handle);
-                go.AddComponentSilently(typeof(RectTransform));
-                foreach (Type t in types)
-                {
-                    Component c = go.AddComponentSilently(t);
-                    if (c != null)
-                    {
-                        SceneFiller.Fill(c);
-                    }
-                }
+                SceneFiller.AddFilled(go, types);
                 roots.Add(go);
             }
             foreach (GameObject go in roots)

@@ -138,6 +138,20 @@ namespace UnityEngine.StandIn
             FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
         }
 
+        // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
+        internal static void AddFilled(GameObject go, Type[] components)
+        {
+            go.AddComponentSilently(typeof(RectTransform));
+            foreach (Type t in components)
+            {
+                Component c = go.AddComponentSilently(t);
+                if (c != null)
+                {
+                    Fill(c);
+                }
+            }
+        }
+
         internal static void FillAsset(object asset)
         {
             s_Budget = MaxObjects;
