@@ -1,10 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.Reflection;
 using Loxodon.Framework.Contexts;
 using Loxodon.Framework.Services;
 using Server;
-using UnityEngine.StandIn;
 using Xunit;
 
 namespace Tests
@@ -54,7 +52,7 @@ namespace Tests
                 Container.GetOrCreate<TourRegistry>();
                 NetworkHub.Domains.ConnectWithDomains("127.0.0.1", "", port, false);
                 var connect = NetworkHub.ConnectAsync().GetAwaiter();
-                Assert.True(PlayUntil(() => connect.IsCompleted, 15000));
+                Assert.True(Frames.PlayUntil(() => connect.IsCompleted, 15000));
                 Assert.True(connect.GetResult());
             }
 
@@ -62,7 +60,7 @@ namespace Tests
             public void Dispose()
             {
                 NetworkHub.StartConnecting();
-                Assert.True(PlayUntil(() => !NetworkHub.IsConnected(), 5000));
+                Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected(), 5000));
                 Server.Stop();
             }
         }
@@ -72,19 +70,6 @@ namespace Tests
         public ClubTests(Lobby lobby)
         {
             _lobby = lobby;
-        }
-
-        // Plays frames, as the player does, until done or the time is up. Other tests may play frames on
-        // their own threads, so the waits are on the last value a handler writes.
-        private static bool PlayUntil(Func<bool> done, int timeoutMs = 5000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < timeoutMs)
-            {
-                Player.PlayFrame();
-                System.Threading.Thread.Sleep(2);
-            }
-            return done();
         }
 
         // Packet strings start null; the wire needs them written.
@@ -105,7 +90,7 @@ namespace Tests
             // would give it (no scene here: that refresh fails and is logged).
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
             NetworkHub.Sender.StartMainLobby();
-            Assert.True(PlayUntil(() => clubs.GetClubLobbyData(22)?.club_cover_img_prev == "kings.png"));
+            Assert.True(Frames.PlayUntil(() => clubs.GetClubLobbyData(22)?.club_cover_img_prev == "kings.png"));
             Assert.Equal(2, clubs.GetClubLobbyDataCount());
             Assert.Equal("Kings", clubs.GetClubName(22));
             Assert.Equal(5, clubs.GetUnionNo(22));
@@ -118,7 +103,7 @@ namespace Tests
             // Opening club 11's lobby fills its lobby model and the club's chip view models.
             ClubViewModel club = _lobby.Container.Resolve<ClubService>().GetClubModel(11);
             NetworkHub.Sender.StartClubLobbyView(11, 0);
-            Assert.True(PlayUntil(() => club.ClubChip.ClubChip.Value == 123456L));
+            Assert.True(Frames.PlayUntil(() => club.ClubChip.ClubChip.Value == 123456L));
             Assert.True(clubs.HasClubDetail(11));
             Assert.Equal("Aces", clubs.GetLobbyData(11).CurrentClubInfo.club_data.club_name);
             Assert.Equal("500", club.ClubChip.Balance.Display);
@@ -172,7 +157,7 @@ namespace Tests
             detail.ShowPanelCommand.Enabled = true;
             detail.ShowPanelCommand.Execute(null);
 
-            Assert.True(PlayUntil(() => laidOut == 1));
+            Assert.True(Frames.PlayUntil(() => laidOut == 1));
             Assert.Equal(TournamentDetailPanel.TournamentStatus.Register, detail.Status.Value);
             Assert.Equal("100 + 10", detail.SubField[(int)ShareField.BuyIn].Text);
             Assert.Equal("110", detail.MainField[(int)PrizeInfoFlags.BuyIn].Text);
@@ -195,7 +180,7 @@ namespace Tests
             change.detailChange.remain_user_cnt = 9;
             Blank(change.detailChange.next_rank_prize);
             client.Send(change);
-            Assert.True(PlayUntil(() => laidOut == 2));
+            Assert.True(Frames.PlayUntil(() => laidOut == 2));
             Assert.Equal(TournamentDetailPanel.TournamentStatus.LateReg, detail.Status.Value);
             Assert.True(detail.PlayModel.IsShow.Value);
             Assert.Equal("100 / 200", detail.PlayModel.CurrentBlind.Value);

@@ -151,7 +151,7 @@ namespace Tests
         public void Dispose()
         {
             NetworkHub.StartConnecting();
-            Assert.True(WaitFor(() => !NetworkHub.IsConnected()));
+            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
         }
 
         private static int FreePort()
@@ -173,20 +173,8 @@ namespace Tests
         private static T Run<T>(UniTask<T> task, int timeoutMs = 15000)
         {
             var awaiter = task.GetAwaiter();
-            Assert.True(WaitFor(() => awaiter.IsCompleted, timeoutMs));
+            Assert.True(Frames.PlayUntil(() => awaiter.IsCompleted, timeoutMs));
             return awaiter.GetResult();
-        }
-
-        // Plays frames: NetworkHub's SocketLifeCycle pops packets and runs their handlers; UniTask goes on.
-        private static bool WaitFor(Func<bool> done, int timeoutMs = 5000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < timeoutMs)
-            {
-                Player.PlayFrame();
-                System.Threading.Thread.Sleep(5);
-            }
-            return done();
         }
 
         [Fact]
@@ -194,7 +182,7 @@ namespace Tests
         {
             s_account.jewel = 30;
             var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
-            Assert.True(WaitFor(() => 30 == panel.AvailableDiamonds.Value));
+            Assert.True(Frames.PlayUntil(() => 30 == panel.AvailableDiamonds.Value));
             Assert.Equal(NicknameChangeViewModel.NicknameChangeState.Change, panel.ChangeState.Value);
             panel.Dispose();
         }
@@ -214,13 +202,13 @@ namespace Tests
             // comes within milliseconds; frames are played a while longer).
             Singleton2<UserAccount>.Instance.SetOtpLoginSessionKey("stale");
             panel.ChangeNickNameCommand.Execute(null);
-            WaitFor(() => false, 1500);
+            Frames.PlayUntil(() => false, 1500);
             Assert.Equal(before, Singleton2<UserAccount>.Instance.GetNickname());
             Assert.NotEqual(name, s_account.nickname);
 
             Singleton2<UserAccount>.Instance.SetOtpLoginSessionKey(s_account.session_key);
             panel.ChangeNickNameCommand.Execute(null);
-            Assert.True(WaitFor(() => name == Singleton2<UserAccount>.Instance.GetNickname()));
+            Assert.True(Frames.PlayUntil(() => name == Singleton2<UserAccount>.Instance.GetNickname()));
             Assert.Equal(name, s_account.nickname);
         }
 
@@ -229,7 +217,7 @@ namespace Tests
         {
             s_account.nickname_changed_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
-            Assert.True(WaitFor(() => NicknameChangeViewModel.NicknameChangeState.LimitTime == panel.ChangeState.Value));
+            Assert.True(Frames.PlayUntil(() => NicknameChangeViewModel.NicknameChangeState.LimitTime == panel.ChangeState.Value));
             Assert.Equal(s_account.nickname_changed_ms + ProfileAnswers.NicknameChangeWaitMs, panel.LimitDateTime.Value);
             panel.Dispose();
         }

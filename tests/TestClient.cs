@@ -107,4 +107,22 @@ namespace Tests
         public override bool ReadContent(byte[] buff, ref int index) { return read_wstring(ref text, buff, ref index); }
         public override bool WriteContent(System.Collections.ArrayList buffer) { return write_wstring(buffer, text); }
     }
+
+    /// <summary>
+    /// Plays the Unity stand-in's frames, as the player does (NetworkHub's SocketLifeCycle pops packets and
+    /// runs their handlers; UniTask goes on), until done or the time is up.
+    /// </summary>
+    internal static class Frames
+    {
+        public static bool PlayUntil(Func<bool> done, int timeoutMs = 5000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < timeoutMs)
+            {
+                UnityEngine.StandIn.Player.PlayFrame();
+                System.Threading.Thread.Sleep(5);
+            }
+            return done();
+        }
+    }
 }
