@@ -1,8 +1,11 @@
 // The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
-// and toggles through the UI stand-in's own events. Commands: show, type PATH TEXT, click PATH, toggle PATH, quit.
+// and toggles through the UI stand-in's own events, and calls what a prefab wires to a button.
+// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using TMPro;
@@ -32,20 +35,35 @@ namespace AlraNo
             }) { IsBackground = true }.Start();
         }
 
+        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit";
+
         public static void Execute(string line_)
         {
             List<string> words = Split(line_);
             string verb = words.Count > 0 ? words[0] : "show";
             GameObject target = words.Count > 1 ? Find(words[1]) : null;
-            if (verb != "show" && verb != "quit" && target == null)
+            if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null)
             {
-                s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : "commands: show, type PATH TEXT, click PATH, toggle PATH, quit");
+                s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : Commands);
                 return;
             }
             switch (verb)
             {
                 case "show":
+                    if (target != null)
+                    {
+                        ShowMethods(target);
+                        break;
+                    }
                     Show();
+                    break;
+                case "call":
+                    if (words.Count < 3)
+                    {
+                        s_Out.WriteLine(Commands);
+                        return;
+                    }
+                    Call(target, words[2], words.GetRange(3, words.Count - 3));
                     break;
                 case "type":
                     Type(target, string.Join(" ", words.GetRange(2, words.Count - 2).ToArray()));
@@ -65,7 +83,7 @@ namespace AlraNo
                     Application.Quit();
                     break;
                 default:
-                    s_Out.WriteLine("commands: show, type PATH TEXT, click PATH, toggle PATH, quit");
+                    s_Out.WriteLine(Commands);
                     break;
             }
         }
@@ -129,6 +147,59 @@ namespace AlraNo
             {
                 handler.OnPointerClick(click);
             }
+        }
+
+        // The game's public methods that a button could be wired to, declared by the behaviour's own classes.
+        private static IEnumerable<MethodInfo> ButtonMethods(MonoBehaviour behaviour_)
+        {
+            return behaviour_.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                .Where(m => !m.IsSpecialName && m.DeclaringType.Assembly != typeof(MonoBehaviour).Assembly && m.DeclaringType != typeof(object));
+        }
+
+        private static void ShowMethods(GameObject target_)
+        {
+            foreach (MonoBehaviour behaviour in target_.GetComponents<MonoBehaviour>())
+            {
+                s_Out.WriteLine(behaviour.GetType().FullName);
+                foreach (MethodInfo m in ButtonMethods(behaviour))
+                {
+                    s_Out.WriteLine("  " + m.Name + "(" + string.Join(", ", m.GetParameters().Select(p => p.ParameterType.Name + " " + p.Name).ToArray()) + ")");
+                }
+            }
+        }
+
+        // A button wired to METHOD of a behaviour on the object: the words become its arguments, converted to their types.
+        private static void Call(GameObject target_, string method_, List<string> args_)
+        {
+            foreach (MonoBehaviour behaviour in target_.GetComponents<MonoBehaviour>())
+            {
+                foreach (MethodInfo m in ButtonMethods(behaviour))
+                {
+                    ParameterInfo[] parameters = m.GetParameters();
+                    if (m.Name != method_ || parameters.Length < args_.Count || parameters.Skip(args_.Count).Any(p => !p.IsOptional))
+                    {
+                        continue;
+                    }
+                    object[] values = new object[parameters.Length];
+                    for (int i = 0; i < parameters.Length; i++)
+                    {
+                        Type type = parameters[i].ParameterType;
+                        values[i] = i >= args_.Count ? parameters[i].DefaultValue
+                            : type.IsEnum ? Enum.Parse(type, args_[i], true)
+                            : Convert.ChangeType(args_[i], type, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    try
+                    {
+                        m.Invoke(behaviour, values);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        s_Out.WriteLine("Exception: " + e.InnerException);
+                    }
+                    return;
+                }
+            }
+            s_Out.WriteLine("no method " + method_ + " taking " + args_.Count + " argument(s) on " + target_.name);
         }
 
         private static GameObject Find(string path_)
