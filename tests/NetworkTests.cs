@@ -122,6 +122,7 @@ namespace Tests
     public class GameRequestTests : IDisposable
     {
         private static readonly int ApiPort = FreePort();
+        private static World s_world;
         private static Account s_account;
         private static int s_lsPort;
 
@@ -136,15 +137,25 @@ namespace Tests
         {
             if (null == s_account)
             {
-                s_account = Account.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"), "player@example.com", "secret");
-                AppDomain.CurrentDomain.DomainUnload += (o, e) => File.Delete(s_account.Path);
+                s_world = World.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"));
+                s_account = s_world.AddAccount("player@example.com", "secret");
+                AppDomain.CurrentDomain.DomainUnload += (o, e) => File.Delete(s_world.Path);
                 LobbyServer ls = new LobbyServer();
                 s_lsPort = ls.Start(0);
-                ProfileAnswers.Register(ls, s_account);
-                new ApiServer(s_account).Start(ApiPort, s_lsPort);
+                Server.Program.RegisterLobbyAnswers(ls, s_world);
+                new ApiServer(s_world).Start(ApiPort, s_lsPort);
             }
             s_account.nickname_changed_ms = 0;
             ConnectTo(s_lsPort);
+            LogIn();
+        }
+
+        // The lobby-server login step with the token an API login gave.
+        private static void LogIn()
+        {
+            s_account.access_token = Account.NewKey();
+            var login = new LoginRequest.LoginRequestCloner(LoginKind.login, LoginProvider2.email, s_account.email, s_account.access_token, false);
+            Assert.True(Run(login.CreateHandler().HandleAsync(new RequestMessage())).Succeeded);
         }
 
         // Each test leaves NetworkHub's lobby link down, as a logout does.

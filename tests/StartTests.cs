@@ -22,7 +22,9 @@ namespace Tests
         public StartTests()
         {
             Directory.CreateDirectory(_dir);
-            _api = Server.Program.StartServers(Account.Load(Path.Combine(_dir, "account.json"), "player@example.com", "secret"), 0, 0, out _ls);
+            World world = World.Load(Path.Combine(_dir, "state.json"));
+            world.AddAccount("player@example.com", "secret");
+            _api = Server.Program.StartServers(world, 0, 0, out _ls);
             _ls.On(93, 1013, (c, po, key) =>
             {
                 Interlocked.Increment(ref _club_lobby_answers);

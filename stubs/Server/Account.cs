@@ -1,11 +1,9 @@
-// Stand-in for the game's servers: the one account they keep, stored in a JSON file between runs.
+// Stand-in for the game's servers: one account they keep (each area adds its own fields in its own file to this partial class).
 using System;
-using System.IO;
-using Newtonsoft.Json;
 
 namespace Server
 {
-    public class Account
+    public partial class Account
     {
         public string email = "";
         public string password = "";
@@ -23,40 +21,9 @@ namespace Server
         public string auto_login_pw = "";
         public string session_key = "";
 
-        [JsonIgnore]
-        public string Path;
-
-        public static Account Load(string path_, string email_, string password_)
-        {
-            Account a = File.Exists(path_) ? JsonConvert.DeserializeObject<Account>(File.ReadAllText(path_)) : new Account();
-            a.Path = path_;
-            if (!string.IsNullOrEmpty(email_))
-            {
-                a.email = email_;
-            }
-            if (!string.IsNullOrEmpty(password_))
-            {
-                a.password = password_;
-            }
-            if (string.IsNullOrEmpty(a.nickname))
-            {
-                a.nickname = a.email.Split('@')[0];
-            }
-            a.Save();
-            return a;
-        }
-
         public static string NewKey()
         {
             return Guid.NewGuid().ToString("N");
-        }
-
-        public void Save()
-        {
-            lock (this)
-            {
-                File.WriteAllText(Path, JsonConvert.SerializeObject(this, Formatting.Indented));
-            }
         }
     }
 }

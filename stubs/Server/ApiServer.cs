@@ -1,4 +1,4 @@
-// Stand-in for the game's HTTP API on 127.0.0.1: answers by path and field p, from the request and the kept account.
+// Stand-in for the game's HTTP API on 127.0.0.1: answers by path and field p, from the request and the kept accounts.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,18 +11,47 @@ using Newtonsoft.Json.Linq;
 
 namespace Server
 {
+    /// <summary>
+    /// A request as the answers see it: its path, its field p, its form or JSON fields and the caller's address.
+    /// </summary>
+    public class ApiRequest
+    {
+        public string Path;
+        public string P;
+        public string ClientIp;
+        public Dictionary<string, string> Fields;
+
+        public string Field(string name_)
+        {
+            return Fields.TryGetValue(name_, out string v) ? v : null;
+        }
+    }
+
     public class ApiServer
     {
         // The error the client shows for a refused API login (ErrorCode2.private_api_invalid_parameter).
         public const int WrongPassword = -400004;
 
-        private readonly Account _account;
+        private readonly World _world;
         private readonly HttpListener _listener = new HttpListener();
+        private readonly Dictionary<string, Func<ApiRequest, object>> _answers = new Dictionary<string, Func<ApiRequest, object>>();
         private int _ls_port;
 
-        public ApiServer(Account account_)
+        public ApiServer(World world_)
         {
-            _account = account_;
+            _world = world_;
+        }
+
+        /// <summary>
+        /// Registers (or replaces) the answer to path_ with field p_ ("" for a path without one): a JObject is
+        /// sent as JSON, a string as an HTML page, null as 404.
+        /// </summary>
+        public void On(string path_, string p_, Func<ApiRequest, object> answer_)
+        {
+            lock (_answers)
+            {
+                _answers[path_ + "?" + p_] = answer_;
+            }
         }
 
         public int Port { get; private set; }
@@ -75,22 +104,28 @@ namespace Server
         private void Serve(HttpListenerContext ctx_)
         {
             string path = ctx_.Request.Url.AbsolutePath.TrimEnd('/');
-            JObject answer;
+            object answer;
             try
             {
                 Dictionary<string, string> fields = ReadFields(ctx_.Request);
                 fields.TryGetValue("p", out string p);
-                answer = Answer(path, p ?? "", fields, ctx_.Request.RemoteEndPoint.Address.ToString());
-                Console.WriteLine("API " + path + " p=" + p + (null == answer ? " -> 404" : " -> result " + answer["result"]));
+                ApiRequest request = new ApiRequest { Path = path, P = p ?? "", Fields = fields, ClientIp = ctx_.Request.RemoteEndPoint.Address.ToString() };
+                Func<ApiRequest, object> registered;
+                lock (_answers)
+                {
+                    _answers.TryGetValue(path + "?" + request.P, out registered);
+                }
+                answer = null != registered ? registered(request) : Answer(path, request.P, fields, request.ClientIp);
+                Console.WriteLine("API " + path + " p=" + p + (null == answer ? " -> 404" : answer is JObject json ? " -> result " + json["result"] : " -> page"));
             }
             catch (Exception ex)
             {
                 Console.WriteLine("API " + path + ": " + ex.Message);
                 answer = null;
             }
-            byte[] body = Encoding.UTF8.GetBytes(null == answer ? "" : answer.ToString(Formatting.None));
+            byte[] body = Encoding.UTF8.GetBytes(answer is JObject j ? j.ToString(Formatting.None) : answer as string ?? "");
             ctx_.Response.StatusCode = null == answer ? 404 : 200;
-            ctx_.Response.ContentType = "application/json";
+            ctx_.Response.ContentType = answer is string ? "text/html; charset=utf-8" : "application/json";
             ctx_.Response.ContentLength64 = body.Length;
             ctx_.Response.OutputStream.Write(body, 0, body.Length);
             ctx_.Response.Close();
@@ -186,9 +221,7 @@ namespace Server
         private JObject AvatarList(Dictionary<string, string> fields_)
         {
             fields_.TryGetValue("pre_vdb_user_key", out string key);
-            fields_.TryGetValue("user_no", out string user_no);
-            fields_.TryGetValue("otp_login_session_key", out string session);
-            bool known = key == _account.user_no.ToString() || (user_no == _account.user_no.ToString() && session == _account.session_key);
+            bool known = null != _world.BySession(fields_) || (long.TryParse(key, out long user_no) && null != _world.ByUserNo(user_no));
             return known ? new JObject { ["result"] = 0, ["code"] = "", ["list1"] = new JArray(), ["list2"] = new JArray() }
                 : new JObject { ["result"] = WrongPassword, ["code"] = "" };
         }
@@ -197,26 +230,30 @@ namespace Server
         {
             fields_.TryGetValue("email", out string email);
             fields_.TryGetValue("pwd", out string pwd);
-            if (!string.Equals(email, _account.email, StringComparison.OrdinalIgnoreCase) || pwd != _account.password)
+            Account account = _world.Find(email);
+            if (null == account || pwd != account.password)
             {
                 return new JObject { ["result"] = WrongPassword, ["code"] = "" };
             }
-            _account.access_token = Account.NewKey();
-            _account.Save();
+            lock (_world)
+            {
+                account.access_token = Account.NewKey();
+                _world.Save();
+            }
             return new JObject
             {
-                ["result"] = 0, ["code"] = "", ["accessToken"] = _account.access_token,
-                ["pre_vdb_user_key"] = _account.user_no.ToString(), ["popup1"] = 0, ["popup2"] = 0
+                ["result"] = 0, ["code"] = "", ["accessToken"] = account.access_token,
+                ["pre_vdb_user_key"] = account.user_no.ToString(), ["popup1"] = 0, ["popup2"] = 0
             };
         }
 
-        // Asked before a nickname change: the name is free (one account), the session key must be the account's.
+        // Asked before a nickname change: the name must be free, the session key the account's.
         private JObject CheckNickName(Dictionary<string, string> fields_)
         {
-            fields_.TryGetValue("user_no", out string user_no);
-            fields_.TryGetValue("otp_login_session_key", out string key);
-            bool ok = user_no == _account.user_no.ToString() && !string.IsNullOrEmpty(key) && key == _account.session_key;
-            return new JObject { ["result"] = ok ? 0 : WrongPassword, ["code"] = "" };
+            Account account = _world.BySession(fields_);
+            fields_.TryGetValue("nickname", out string name);
+            bool taken = null != name && _world.accounts.Exists(a => a != account && string.Equals(a.nickname, name, StringComparison.OrdinalIgnoreCase));
+            return new JObject { ["result"] = null != account && !taken ? 0 : WrongPassword, ["code"] = "" };
         }
     }
 }

@@ -6,11 +6,12 @@ namespace Server
 {
     public static partial class Program
     {
-        static partial void RegisterLobbyAnswers(LobbyServer ls_, Account account_)
+        // The lobby server's answers in the game's packets; each area registers its own.
+        public static void RegisterLobbyAnswers(LobbyServer ls_, World world_)
         {
-            ProfileAnswers.Register(ls_, account_);
+            ProfileAnswers.Register(ls_, world_);
             ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
-            ls_.On(90, 21011, (c, po, key) => Login(c, po, account_));
+            ls_.On(90, 21011, (c, po, key) => Login(c, po, world_));
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
             ls_.On(90, 21021, (c, po, key) => LoginUpdate(c, po));
             ls_.On(90, 9011, (c, po, key) => ServerTime(c, po));
@@ -67,7 +68,7 @@ namespace Server
         /// A login takes the token the API login issued (once), an auto-login the auto-login password
         /// this server gave at the last login, a relogin the session key.
         /// </summary>
-        private static void Login(LobbyConnection c_, PacketObject po_, Account account_)
+        private static void Login(LobbyConnection c_, PacketObject po_, World world_)
         {
             ProfileMessages.P_CONN_Login_V2_REQ req = new ProfileMessages.P_CONN_Login_V2_REQ();
             if (!req.read(po_))
@@ -76,13 +77,13 @@ namespace Server
             res.request_uid = req.request_uid;
             res.login_ty = req.login_ty;
             res.login_acc_ty = req.login_acc_ty;
-            lock (account_)
+            lock (world_)
             {
-                bool ok = !string.IsNullOrEmpty(req.login_pw) && (
-                    (LoginKind.login == req.login_ty && req.login_pw == account_.access_token) ||
-                    (LoginKind.auto_login == req.login_ty && req.login_pw == account_.auto_login_pw) ||
-                    (LoginKind.relogin == req.login_ty && req.relogin_user_no == account_.user_no && req.login_pw == account_.session_key));
-                if (!ok)
+                Account account_ = string.IsNullOrEmpty(req.login_pw) ? null : world_.accounts.Find(a =>
+                    (LoginKind.login == req.login_ty && req.login_pw == a.access_token) ||
+                    (LoginKind.auto_login == req.login_ty && req.login_pw == a.auto_login_pw) ||
+                    (LoginKind.relogin == req.login_ty && req.relogin_user_no == a.user_no && req.login_pw == a.session_key));
+                if (null == account_)
                 {
                     res.err_cd = LoginKind.login == req.login_ty ? ErrorCode2.private_api_invalid_parameter : ErrorCode2.db_auto_login_token_expired;
                     Console.WriteLine("LS login refused (" + req.login_ty + ")");
@@ -95,7 +96,8 @@ namespace Server
                     account_.auto_login_pw = Account.NewKey();
                 }
                 account_.session_key = Account.NewKey();
-                account_.Save();
+                world_.Save();
+                c_.Account = account_;
                 res.err_cd = ErrorCode2.no_error;
                 res.login_id_relay = account_.email;
                 res.email = account_.email;
@@ -107,7 +109,7 @@ namespace Server
                 res.auto_login_pw = account_.auto_login_pw;
                 res.lang = req.lang;
             }
-            Console.WriteLine("LS login " + account_.email + " (" + req.login_ty + ")");
+            Console.WriteLine("LS login " + res.email + " (" + req.login_ty + ")");
             c_.Send(res);
         }
 

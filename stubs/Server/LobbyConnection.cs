@@ -20,6 +20,11 @@ namespace Server
         /// </summary>
         public readonly Dictionary<long, long> Relays = new Dictionary<long, long>();
 
+        /// <summary>
+        /// The account logged in on this connection (null before the login).
+        /// </summary>
+        public Account Account;
+
         public LobbyConnection(LobbyServer server_, TcpClient client_)
         {
             _server = server_;

@@ -91,6 +91,17 @@ namespace Server
             }
         }
 
+        /// <summary>
+        /// The connections logged in as user_no_, for the packets a server pushes to a user.
+        /// </summary>
+        public List<LobbyConnection> ConnectionsOf(long user_no_)
+        {
+            lock (_connections)
+            {
+                return _connections.FindAll(c => null != c.Account && c.Account.user_no == user_no_);
+            }
+        }
+
         internal void Remove(LobbyConnection c_)
         {
             lock (_connections)

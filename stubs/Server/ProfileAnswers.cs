@@ -6,22 +6,25 @@ namespace Server
 {
     public static class ProfileAnswers
     {
-        public static void Register(LobbyServer ls_, Account account_)
+        public static void Register(LobbyServer ls_, World world_)
         {
-            ls_.On(90, 1211, (c, po, key) => NicknameChangeBefore(c, po, account_));
-            ls_.On(90, 1213, (c, po, key) => NicknameChange(c, po, account_));
+            ls_.On(90, 1211, (c, po, key) => NicknameChangeBefore(c, po));
+            ls_.On(90, 1213, (c, po, key) => NicknameChange(c, po, world_));
         }
 
         public const long NicknameChangeWaitMs = 7L * 24 * 3600 * 1000;
 
         // The change costs nothing here; within a week of the last one it is refused (code 3) with the time it opens again.
-        private static void NicknameChangeBefore(LobbyConnection c_, PacketObject po_, Account account_)
+        private static void NicknameChangeBefore(LobbyConnection c_, PacketObject po_)
         {
             ProfileMessages.P_Profile_Nickname_Change_Before_REQ req = new ProfileMessages.P_Profile_Nickname_Change_Before_REQ();
             if (!req.read(po_))
                 return;
             ProfileMessages.P_Profile_Nickname_Change_Before_RES res = new ProfileMessages.P_Profile_Nickname_Change_Before_RES();
             res.request_uid = req.request_uid;
+            Account account_ = c_.Account;
+            if (null == account_)
+                return;
             lock (account_)
             {
                 long next = account_.nickname_changed_ms + NicknameChangeWaitMs;
@@ -33,18 +36,21 @@ namespace Server
             c_.Send(res);
         }
 
-        private static void NicknameChange(LobbyConnection c_, PacketObject po_, Account account_)
+        private static void NicknameChange(LobbyConnection c_, PacketObject po_, World world_)
         {
             ProfileMessages.P_Profile_Nickname_Change_REQ req = new ProfileMessages.P_Profile_Nickname_Change_REQ();
             if (!req.read(po_))
                 return;
             ProfileMessages.P_Profile_Nickname_Change_RES res = new ProfileMessages.P_Profile_Nickname_Change_RES();
             res.request_uid = req.request_uid;
-            lock (account_)
+            Account account_ = c_.Account;
+            if (null == account_)
+                return;
+            lock (world_)
             {
                 account_.nickname = req.new_nickname;
                 account_.nickname_changed_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-                account_.Save();
+                world_.Save();
                 res.err_cd = ErrorCode2.no_error;
                 res.code = "";
                 res.new_nickname = account_.nickname;
