@@ -12,7 +12,7 @@ using UnityEngine.StandIn;
 
 namespace AlraNo
 {
-    public static class Program
+    public static partial class Program
     {
         private const int FrameRate = 60;
 
@@ -30,7 +30,8 @@ namespace AlraNo
         };
 
         // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
-        private static readonly string[][] PrefabTable =
+        // Each area adds its own in start/Tables.<Area>.cs, as a static string[][] field whose name ends in Prefabs.
+        private static readonly string[][] StartPrefabs =
         {
             new[] { "PCFrame", "RALVEREL.PCFrame" },
             new[] { "UI/Popup/System/popup_instantiate_layer_W_Message_Box", "RALVEREL.MessageBoxPopup" },
@@ -46,7 +47,8 @@ namespace AlraNo
 
         // What scenes and prefabs give their fields (prefab paths, "" for an own blank object), where the code needs it:
         // the lobby's slides, one a LobbyTab (the code holds no panel for slotcasino); arrays the panels index.
-        private static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>
+        // Each area adds its own beside its prefabs, in a Dictionary field whose name ends in SceneFields.
+        private static readonly Dictionary<string, string[]> StartSceneFields = new Dictionary<string, string[]>
         {
             ["RALVEREL.AppLifeCycle._pcFrame"] = new[] { "PCFrame" },
             ["RALVEREL.LobbyUISlideController._objs"] = new[] { "Lobby/club", "Lobby/passport", "Lobby/satellite", "Lobby/satellite",
@@ -59,19 +61,7 @@ namespace AlraNo
         public static int Main(string[] args)
         {
             SynchronizationContext.SetSynchronizationContext(new PlayerSynchronizationContext());
-            Assembly game = Assembly.Load("Assembly-CSharp");
-            foreach (string[] scene in Scenes)
-            {
-                Player.RegisterScene(scene[0], RootBehaviours(game, scene));
-            }
-            foreach (KeyValuePair<string, string[]> it in SceneFields)
-            {
-                Player.SceneFields[it.Key] = it.Value;
-            }
-            foreach (string[] prefab in PrefabTable)
-            {
-                Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
-            }
+            Assembly game = RegisterTables();
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
 
             RunInitializeMethods(game, RuntimeInitializeLoadType.SubsystemRegistration);
@@ -90,6 +80,36 @@ namespace AlraNo
             ConsoleScreen.Attach(Console.In, Console.Out);
             Player.Run(FrameRate);
             return Environment.ExitCode;
+        }
+
+        /// <summary>
+        /// Fills the scene table, the scene fields and the prefab table, as a build's scenes and prefabs would hold them.
+        /// </summary>
+        public static Assembly RegisterTables()
+        {
+            Assembly game = Assembly.Load("Assembly-CSharp");
+            foreach (string[] scene in Scenes)
+            {
+                Player.RegisterScene(scene[0], RootBehaviours(game, scene));
+            }
+            foreach (FieldInfo field in typeof(Program).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+            {
+                if (field.Name.EndsWith("SceneFields") && field.GetValue(null) is Dictionary<string, string[]> fields)
+                {
+                    foreach (KeyValuePair<string, string[]> it in fields)
+                    {
+                        Player.SceneFields[it.Key] = it.Value;
+                    }
+                }
+                if (field.Name.EndsWith("Prefabs") && field.GetValue(null) is string[][] prefabs)
+                {
+                    foreach (string[] prefab in prefabs)
+                    {
+                        Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
+                    }
+                }
+            }
+            return game;
         }
 
         private static Type[][] RootBehaviours(Assembly game, string[] scene)

@@ -142,8 +142,9 @@ namespace Tests
                 AppDomain.CurrentDomain.DomainUnload += (o, e) => File.Delete(s_world.Path);
                 LobbyServer ls = new LobbyServer();
                 s_lsPort = ls.Start(0);
-                Server.Program.RegisterLobbyAnswers(ls, s_world);
-                new ApiServer(s_world).Start(ApiPort, s_lsPort);
+                var api = new ApiServer(s_world);
+                Server.Program.RegisterAnswers(ls, api, s_world);
+                api.Start(ApiPort, s_lsPort);
             }
             s_account.nickname_changed_ms = 0;
             ConnectTo(s_lsPort);

@@ -6,10 +6,18 @@ namespace Server
 {
     public static partial class Program
     {
-        // The lobby server's answers in the game's packets; each area registers its own.
-        public static void RegisterLobbyAnswers(LobbyServer ls_, World world_)
+        /// <summary>
+        /// The answers of the start and the login, then each area's: every class here with a
+        /// public static Register(LobbyServer, ApiServer, World) registers its own (in its own file).
+        /// </summary>
+        public static void RegisterAnswers(LobbyServer ls_, ApiServer api_, World world_)
         {
-            ProfileAnswers.Register(ls_, world_);
+            foreach (Type type in typeof(Program).Assembly.GetTypes())
+            {
+                System.Reflection.MethodInfo register = type.GetMethod("Register", new[] { typeof(LobbyServer), typeof(ApiServer), typeof(World) });
+                if (null != register && register.IsStatic)
+                    register.Invoke(null, new object[] { ls_, api_, world_ });
+            }
             ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
             ls_.On(90, 21011, (c, po, key) => Login(c, po, world_));
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));

@@ -6,7 +6,7 @@ namespace Server
 {
     public static class ProfileAnswers
     {
-        public static void Register(LobbyServer ls_, World world_)
+        public static void Register(LobbyServer ls_, ApiServer api_, World world_)
         {
             ls_.On(90, 1211, (c, po, key) => NicknameChangeBefore(c, po));
             ls_.On(90, 1213, (c, po, key) => NicknameChange(c, po, world_));

@@ -66,8 +66,8 @@ namespace Server
         {
             ls_ = new LobbyServer();
             int ls_port = ls_.Start(ls_port_);
-            RegisterLobbyAnswers(ls_, world_);
             ApiServer api = new ApiServer(world_);
+            RegisterAnswers(ls_, api, world_);
             api.Start(http_port_, ls_port);
             return api;
         }
