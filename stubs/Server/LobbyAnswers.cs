@@ -8,16 +8,10 @@ namespace Server
     {
         /// <summary>
         /// The answers of the start and the login, then each area's: every class here with a
-        /// public static Register(LobbyServer, ApiServer, World) registers its own (in its own file).
+        /// public static Register(LobbyServer, ApiServer, World) registers its own (in its own file), and may replace these.
         /// </summary>
         public static void RegisterAnswers(LobbyServer ls_, ApiServer api_, World world_)
         {
-            foreach (Type type in typeof(Program).Assembly.GetTypes())
-            {
-                System.Reflection.MethodInfo register = type.GetMethod("Register", new[] { typeof(LobbyServer), typeof(ApiServer), typeof(World) });
-                if (null != register && register.IsStatic)
-                    register.Invoke(null, new object[] { ls_, api_, world_ });
-            }
             ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
             ls_.On(90, 21011, (c, po, key) => Login(c, po, world_));
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
@@ -25,6 +19,12 @@ namespace Server
             ls_.On(90, 9011, (c, po, key) => ServerTime(c, po));
             ls_.On(90, 1081, (c, po, key) => Notification(c, po));
             ls_.On(90, 21041, (c, po, key) => { });
+            foreach (Type type in typeof(Program).Assembly.GetTypes())
+            {
+                System.Reflection.MethodInfo register = type.GetMethod("Register", new[] { typeof(LobbyServer), typeof(ApiServer), typeof(World) });
+                if (null != register && register.IsStatic)
+                    register.Invoke(null, new object[] { ls_, api_, world_ });
+            }
         }
 
         private static void LoginUpdate(LobbyConnection c_, PacketObject po_)
