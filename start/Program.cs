@@ -25,11 +25,12 @@ namespace AlraNo
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
             // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields.
-            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController" },
+            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController", "RALVEREL.Splash.SplashMainCanvas" },
             new[] { "PBP_Empty", "EmptyScene" },
         };
 
-        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
+        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab, then
+        // "field=value" for a value the code looks its objects up by.
         // Each area adds its own in start/Tables.<Area>.cs, as a static string[][] field whose name ends in Prefabs.
         private static readonly string[][] StartPrefabs =
         {
@@ -61,6 +62,7 @@ namespace AlraNo
         public static int Main(string[] args)
         {
             SynchronizationContext.SetSynchronizationContext(new PlayerSynchronizationContext());
+            TableConsole.Hold();
             Assembly game = RegisterTables();
             SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("scene: " + scene.name);
 
@@ -77,7 +79,8 @@ namespace AlraNo
             SceneManager.sceneLoaded += afterFirstLoad;
             SceneManager.LoadScene(0);
 
-            ConsoleScreen.Attach(Console.In, Console.Out);
+            // The first scene has read the command line: a table window gets a console of its own.
+            TableConsole.Release(AppEnvironment.IsGameProcess());
             Player.Run(FrameRate);
             return Environment.ExitCode;
         }
@@ -105,11 +108,33 @@ namespace AlraNo
                 {
                     foreach (string[] prefab in prefabs)
                     {
-                        Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
+                        Type[] types = prefab.Skip(1).Where(name => !name.Contains("=")).Select(name => game.GetType(name, true)).ToArray();
+                        string[] values = prefab.Where(name => name.Contains("=")).ToArray();
+                        Resources.RegisterPrefab(prefab[0], types, values.Length > 0 ? go => SetValues(go, values) : (Action<GameObject>)null);
                     }
                 }
             }
             return game;
+        }
+
+        // A prefab row's "field=value" words: the values its behaviours hold (an enum member by name, a number, true);
+        // "name=" an empty child the code finds by its name.
+        private static void SetValues(GameObject prefab, IEnumerable<string> values)
+        {
+            foreach (string value in values)
+            {
+                string[] pair = value.Split('=');
+                if (pair[1] == "")
+                {
+                    new GameObject(pair[0]).transform.SetParent(prefab.transform, false);
+                    continue;
+                }
+                foreach (Component c in prefab.GetComponents<Component>())
+                {
+                    FieldInfo f = c.GetType().GetField(pair[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    f?.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, pair[1]) : Convert.ChangeType(pair[1], f.FieldType));
+                }
+            }
         }
 
         private static Type[][] RootBehaviours(Assembly game, string[] scene)

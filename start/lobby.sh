@@ -20,4 +20,6 @@ else
     sleep 1
 fi
 export UNITY_PERSISTENT_DATA_PATH=${UNITY_PERSISTENT_DATA_PATH:-$PWD/start/bin/prefs/$EMAIL}
-RALVEREL_API_HOST="http://127.0.0.1:$PORT" mono start/bin/Debug/net48/AlraNo.exe $$ -screen-width 1280 -screen-height 720
+# In the executable's folder, as the launcher starts it: the lobby starts its tables there by the name AlraNo.exe.
+cd start/bin/Debug/net48
+RALVEREL_API_HOST="http://127.0.0.1:$PORT" mono AlraNo.exe $$ -screen-width 1280 -screen-height 720

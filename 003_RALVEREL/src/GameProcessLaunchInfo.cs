@@ -32,7 +32,7 @@ public class GameProcessLaunchInfo : ArgumentPayload
                 ipcHandle,
                 mcProcId,
                 cgTbInfo.ClubNo,
-                cgTbInfo.SiNo,
+                (int)cgTbInfo.SiNo,
                 cgTbInfo.GsNo,
             cgTbInfo.TourNo,
                 cgTbInfo.TableNo,

@@ -122,6 +122,28 @@ public class PCVersionMenu : ViewBase<TableTitleViewModel>
         _bodyCanvasGroup.blocksRaycasts = true;
     }
 
+    /// <summary>
+    /// The title and host option follow the table; the frame's buttons run its window's commands.
+    /// </summary>
+    protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TableTitleViewModel>, TableTitleViewModel> bindingSet)
+    {
+        bindingSet.Bind(this).For(v => v.OnTableInfoChanged).To(vm => vm.TitleChangeRequest);
+        bindingSet.Bind(this).For(v => v.IsHost).To(vm => vm.IsHost).OneWay();
+        bindingSet.Bind(_gameSettingObj).For(v => v.Active).To(vm => vm.ShowSetting).OneWay();
+        bindingSet.Bind(_maximizeObj).For(v => v.Active).ToExpression(vm => !vm.Context.Maximized.Value).OneWay();
+        bindingSet.Bind(_restoreObj).For(v => v.Active).ToExpression(vm => vm.Context.Maximized.Value).OneWay();
+        bindingSet.Bind(_buttonMaximize).For(v => v.onClick).To(vm => vm.Context.MaximizeCommand);
+        bindingSet.Bind(_buttonRestore).For(v => v.onClick).To(vm => vm.Context.MaximizeCommand);
+        bindingSet.Bind(_buttonMinimize).For(v => v.onClick).To(vm => vm.Context.MinimizeCommand);
+        bindingSet.Bind(_buttonClose).For(v => v.onClick).To(vm => vm.Context.MenuCloseCommand);
+        bindingSet.Bind(_buttonLayoutCascade).For(v => v.onClick).To(vm => vm.Context.LayoutCascadeCommand);
+        bindingSet.Bind(_buttonLayoutTile).For(v => v.onClick).To(vm => vm.Context.LayoutTileCommand);
+        bindingSet.Bind(_buttonToLobby).For(v => v.onClick).To(vm => vm.Context.ToLobbyCommand);
+        bindingSet.Bind(_buttonHostOption).For(v => v.onClick).To(vm => vm.ClickHostOptionCommand);
+        bindingSet.Bind(_buttonGameSetting).For(v => v.onClick).To(vm => vm.ClickGameSettingCommand);
+        bindingSet.Bind(this).For(v => v._onFrameSizeChanged).To(vm => vm.Context.FrameSizeChangedCommand);
+    }
+
     private void OnTableInfoChanged(object sender, InteractionEventArgs args)
     {
         TableProcessInfo info = args.Context as TableProcessInfo;

@@ -23,6 +23,15 @@ namespace UnityEngine
             s_Prefabs[path] = components;
         }
 
+        private static readonly Dictionary<string, Action<GameObject>> s_Built = new Dictionary<string, Action<GameObject>>();
+
+        // built: what the prefab holds beyond blanks (the start's values), given to it once it is built.
+        public static void RegisterPrefab(string path, Type[] components, Action<GameObject> built)
+        {
+            s_Prefabs[path] = components;
+            s_Built[path] = built;
+        }
+
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
         public static Object Load(string path) => Load(path, typeof(Object));
@@ -115,6 +124,10 @@ namespace UnityEngine
             {
                 s_Cache[key] = prefab = Assets.NewPrefab(Path.GetFileName(path));
                 SceneFiller.AddFilled(prefab, components);
+                if (s_Built.TryGetValue(path, out Action<GameObject> values))
+                {
+                    values?.Invoke(prefab);
+                }
             }
             return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
         }

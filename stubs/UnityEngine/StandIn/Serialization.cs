@@ -158,20 +158,25 @@ namespace UnityEngine.StandIn
             FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
         }
 
-        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
+        // scope: the field path of a serializable class's instance ("Type._field"), under which the start may name its fields apart.
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string scope = null)
         {
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                string key = (scope ?? f.DeclaringType.FullName) + "." + f.Name;
+                if (Player.SceneFields.TryGetValue(key, out string[] given) || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    // What the start says the scene or asset gives the field: prefabs and assets by Resources path, "+path" for an
+                    // own copy of a prefab (a nested prefab), "" for an own blank object (or a serializable class's instance).
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                        values.SetValue(given[i] == "" ? typeof(Object).IsAssignableFrom(element) ? Blank(element, f.Name + "[" + i + "]", owner, depth, path)
+                            : Default(element, owner, depth, path, key) : given[i][0] == '+' ? Nested(given[i].Substring(1), element, owner)
+                            : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
@@ -193,12 +198,12 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path));
+                    f.SetValue(target, Default(ft, owner, depth, path, key));
                 }
             }
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string scope)
         {
             if (ft == typeof(string))
             {
@@ -222,7 +227,7 @@ namespace UnityEngine.StandIn
             }
             object o = Serialized.NewInstance(ft);
             path.Add(ft);
-            FillObject(o, ft, owner, depth + 1, path);
+            FillObject(o, ft, owner, depth + 1, path, scope);
             path.Remove(ft);
             return o;
         }
@@ -262,6 +267,13 @@ namespace UnityEngine.StandIn
                 return c;
             }
             return Assets.Blank(ft, fieldName);
+        }
+
+        private static Object Nested(string prefabPath, Type element, Component owner)
+        {
+            GameObject copy = (GameObject)Object.Instantiate(Resources.Load<GameObject>(prefabPath), owner.transform, false);
+            copy.name = System.IO.Path.GetFileName(prefabPath);
+            return element == typeof(GameObject) ? copy : (Object)copy.GetComponent(element);
         }
 
         private static Transform NewChild(Component owner, string fieldName)

@@ -1,0 +1,132 @@
+// The start's console for a table window: a table process shares the lobby's terminal, so each line it writes is
+// marked as that table's, and it reads its commands from a file of its own, tables/<process id> beside the executable.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+namespace AlraNo
+{
+    public static class TableConsole
+    {
+        private static MarkedWriter s_Out;
+        private static MarkedWriter s_Error;
+
+        // Holds what the process writes until it knows its role (Release).
+        public static void Hold()
+        {
+            Console.SetOut(s_Out = new MarkedWriter(Console.Out));
+            Console.SetError(s_Error = new MarkedWriter(Console.Error));
+        }
+
+        // A table marks its lines and takes commands from its own file; the lobby keeps the terminal as it is.
+        public static void Release(bool table_)
+        {
+            int pid = System.Diagnostics.Process.GetCurrentProcess().Id;
+            string mark = table_ ? "[table " + pid + "] " : "";
+            s_Out.Release(mark);
+            s_Error.Release(mark);
+            if (!table_)
+            {
+                ConsoleScreen.Attach(Console.In, Console.Out);
+                return;
+            }
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tables", pid.ToString());
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "");
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => File.Delete(file);
+            Console.WriteLine("console: echo COMMAND >> " + file);
+            ConsoleScreen.Attach(new FollowReader(file), Console.Out);
+        }
+
+        // Writes through, with the mark at the start of each line, once released.
+        private class MarkedWriter : TextWriter
+        {
+            private readonly TextWriter _inner;
+            private readonly StringBuilder _held = new StringBuilder();
+            private string _mark;
+            private bool _lineStart = true;
+
+            public MarkedWriter(TextWriter inner_)
+            {
+                _inner = inner_;
+            }
+
+            public override Encoding Encoding => _inner.Encoding;
+
+            public void Release(string mark_)
+            {
+                lock (_held)
+                {
+                    _mark = mark_;
+                    string held = _held.ToString();
+                    _held.Clear();
+                    Write(held);
+                }
+            }
+
+            public override void Write(char value)
+            {
+                Write(value.ToString());
+            }
+
+            public override void Write(char[] buffer, int index, int count)
+            {
+                Write(new string(buffer, index, count));
+            }
+
+            public override void Write(string value)
+            {
+                lock (_held)
+                {
+                    if (null == _mark)
+                    {
+                        _held.Append(value);
+                        return;
+                    }
+                    for (int start = 0, end; null != value && start < value.Length; start = end)
+                    {
+                        if (_lineStart)
+                            _inner.Write(_mark);
+                        int newline = value.IndexOf('\n', start);
+                        end = newline < 0 ? value.Length : newline + 1;
+                        _inner.Write(value.Substring(start, end - start));
+                        _lineStart = newline >= 0;
+                    }
+                }
+            }
+
+            public override void Flush()
+            {
+                _inner.Flush();
+            }
+        }
+
+        // Reads the lines added to a file, waiting for each.
+        private class FollowReader : TextReader
+        {
+            private readonly StreamReader _reader;
+
+            public FollowReader(string file_)
+            {
+                _reader = new StreamReader(new FileStream(file_, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete));
+            }
+
+            public override string ReadLine()
+            {
+                List<char> line = new List<char>();
+                while (true)
+                {
+                    int c = _reader.Read();
+                    if (-1 == c)
+                        Thread.Sleep(200);
+                    else if ('\n' == c)
+                        return new string(line.ToArray()).TrimEnd('\r');
+                    else
+                        line.Add((char)c);
+                }
+            }
+        }
+    }
+}

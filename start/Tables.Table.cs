@@ -1,0 +1,79 @@
+// The start's tables for a table window: the table prefabs GameTableMonoFactory builds a table from, and the seat
+// places of each table size (a group per TableSize, the player's own seat first).
+using System.Collections.Generic;
+
+namespace AlraNo
+{
+    public static partial class Program
+    {
+        private static readonly string[][] TablePrefabs =
+        {
+            new[] { "Table/HoldemGameTable", "RALVEREL.HoldemGameTable" },
+            new[] { "Table/SlotCasinoGameTable", "RALVEREL.SlotCasinoGameTable" },
+            new[] { "Table/PlayerSeat", "RALVEREL.PlayerSeat" },
+            new[] { "Table/ChatEmoji", "RALVEREL.PlayerSeat_ChatEmoji" },
+            new[] { "Table/DealerMark" },
+            new[] { "Table/Chip", "RALVEREL.GGChips" },
+            new[] { "Table/Pot", "RALVEREL.ChipPot" },
+            new[] { "Table/ToolTip", "RALVEREL.ToolTipSitout" },
+            new[] { "Table/SmartHUDBox", "RALVEREL.SmartHUDOpponentBoxView" },
+            new[] { "Table/RabbitHunt" },
+            new[] { "Table/CallTime", "RALVEREL.PlayerSeat_CallTime" },
+            new[] { "Table/BBJCurrencyCharacter", "RALVEREL.BBJCurrencyCharacter" },
+            new[] { "Table/InputController", "RALVEREL.NHPLOInputController", "InPlay=", "NoPlay=" },
+            new[] { "Table/Board/0", "RALVEREL.Board", "_index=0" },
+            new[] { "Table/Board/1", "RALVEREL.Board", "_index=1" },
+            new[] { "Table/Seats/HeadsUp", "RALVEREL.SeatLocationGroup", "RingType=HeadsUp" },
+            new[] { "Table/Seats/ThreeMax", "RALVEREL.SeatLocationGroup", "RingType=ThreeMax" },
+            new[] { "Table/Seats/FourMax", "RALVEREL.SeatLocationGroup", "RingType=FourMax" },
+            new[] { "Table/Seats/FiveMax", "RALVEREL.SeatLocationGroup", "RingType=FiveMax" },
+            new[] { "Table/Seats/SixMax", "RALVEREL.SeatLocationGroup", "RingType=SixMax" },
+            new[] { "Table/Seats/SevenMax", "RALVEREL.SeatLocationGroup", "RingType=SevenMax" },
+            new[] { "Table/Seats/EightMax", "RALVEREL.SeatLocationGroup", "RingType=EightMax" },
+            new[] { "Table/Seats/FullRing", "RALVEREL.SeatLocationGroup", "RingType=FullRing" },
+            new[] { "Table/Seat/0", "RALVEREL.SeatLocation", "Mine=true" },
+            new[] { "Table/Seat/1", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/2", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/3", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/4", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/5", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/6", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/7", "RALVEREL.SeatLocation" },
+            new[] { "Table/Seat/8", "RALVEREL.SeatLocation" },
+        };
+
+        private static readonly Dictionary<string, string[]> TableSceneFields = new Dictionary<string, string[]>
+        {
+            ["RALVEREL.GameTableMonoFactory._holdem.Horizontal"] = new[] { "Table/HoldemGameTable" },
+            ["RALVEREL.GameTableMonoFactory._holdem.Vertical"] = new[] { "Table/HoldemGameTable" },
+            ["RALVEREL.GameTableMonoFactory._slotCasino.Horizontal"] = new[] { "Table/SlotCasinoGameTable" },
+            ["RALVEREL.GameTableMonoFactory._slotCasino.Vertical"] = new[] { "Table/SlotCasinoGameTable" },
+            ["RALVEREL.SeatLocationTable.Groups"] = new[] { "+Table/Seats/HeadsUp", "+Table/Seats/ThreeMax", "+Table/Seats/FourMax",
+                "+Table/Seats/FiveMax", "+Table/Seats/SixMax", "+Table/Seats/SevenMax", "+Table/Seats/EightMax", "+Table/Seats/FullRing" },
+            ["RALVEREL.SeatLocationGroup._settings"] = new[] { "+Table/Seat/0", "+Table/Seat/1", "+Table/Seat/2", "+Table/Seat/3", "+Table/Seat/4",
+                "+Table/Seat/5", "+Table/Seat/6", "+Table/Seat/7", "+Table/Seat/8" },
+            // The table's prefabs asset: what it builds for each seat, chip, pot and mark; the pot places (main and side pots).
+            ["RALVEREL.HoldemGameTable._gamePrefab"] = new[] { "Table/GamePrefab" },
+            ["RALVEREL.GamePrefab.PlayerSeat"] = new[] { "Table/PlayerSeat" },
+            ["RALVEREL.GamePrefab.ChatEmoji"] = new[] { "Table/ChatEmoji" },
+            ["RALVEREL.GamePrefab.DealerMark"] = new[] { "Table/DealerMark" },
+            ["RALVEREL.GamePrefab.Chip"] = new[] { "Table/Chip" },
+            ["RALVEREL.GamePrefab.Pot"] = new[] { "Table/Pot" },
+            ["RALVEREL.GamePrefab.ToolTip"] = new[] { "Table/ToolTip" },
+            ["RALVEREL.GamePrefab.SmartHUDBox"] = new[] { "Table/SmartHUDBox" },
+            ["RALVEREL.GamePrefab.RabitHunt"] = new[] { "Table/RabbitHunt" },
+            ["RALVEREL.GamePrefab.CallTime"] = new[] { "Table/CallTime" },
+            // The betting controls, with the parts shown in and out of a hand; the two boards of community cards.
+            ["RALVEREL.HoldemGameTable._inputController"] = new[] { "+Table/InputController" },
+            ["RALVEREL.Boards._boards"] = new[] { "+Table/Board/0", "+Table/Board/1" },
+            ["RALVEREL.Board._cards"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Board._paths"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.BBJCurrency._currencyCharacterPrefab"] = new[] { "Table/BBJCurrencyCharacter" },
+            ["RALVEREL.AIIDotweenAnimation._aiiChips"] = new[] { "", "", "", "", "", "", "", "", "" },
+            ["RALVEREL.PotLocation._rectTransforms"] = new[] { "", "", "", "", "", "", "", "", "" },
+            // The throwables' settings asset: its two groups (thrown, received), no items.
+            ["RALVEREL.Splash.SplashSystemBehaviour.setting"] = new[] { "Table/SplashSetting" },
+            ["RALVEREL.Splash.SplashSettingObject.settingGroups"] = new[] { "", "" },
+        };
+    }
+}
