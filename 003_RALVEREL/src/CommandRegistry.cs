@@ -83,7 +83,7 @@ public static class CommandRegistry
             // Nothing happens when no relay client is available.
             if (NetworkBridge.TryGetRelay(out lounge))
             {
-                lounge.Close();
+                lounge.Stop();
             }
             return true;
         }

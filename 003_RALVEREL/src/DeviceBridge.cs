@@ -19,9 +19,7 @@ public class DeviceBridge : ViewModelPopup<TableWindowViewModel>, INetworkClient
 
     public void Start() => Model.SendHeartbeat();
 
-    public void Stop()
-    {
-    }
+    public void Stop() => NotifyModel();
 
     public void OnTableReady()
     {

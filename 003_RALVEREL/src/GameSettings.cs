@@ -375,7 +375,7 @@ public class GameSettings
                 HoldemTableViewModel table = Singleton2<TableManager>.Instance.FindTableByGcKey<HoldemTableViewModel>(gcKey);
                 if (table != null)
                 {
-                    NetworkHub.Sender.SendAppBackground(table.GCKey, false);
+                    NetworkHub.Sender.RequestTableInfo(table.GCKey, false);
                     return;
                 }
             }
@@ -386,7 +386,7 @@ public class GameSettings
                     HoldemTableViewModel table2 = Singleton2<TableManager>.Instance.GetTable<HoldemTableViewModel>(i);
                     if (table2 != null)
                     {
-                        NetworkHub.Sender.SendAppBackground(table2.GCKey, false);
+                        NetworkHub.Sender.RequestTableInfo(table2.GCKey, false);
                     }
                 }
             }

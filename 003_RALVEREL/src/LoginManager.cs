@@ -346,7 +346,7 @@ public class LoginManager : Singleton2<LoginManager>
         SessionKey = rsp.login_session_key;
         
         NetworkHub.Sender.UpdateLoginOneSignal();
-        NetworkHub.Sender.StartAppGuard();
+        NetworkHub.Sender.LoadProfileLabels();
         NetworkHub.Sender.SendServerTime();
 
         // [로컬 파일]자동로그인

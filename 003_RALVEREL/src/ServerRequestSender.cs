@@ -3617,6 +3617,16 @@ public class ServerRequestSender
     }
 
     /// <summary>
+    /// Asks the table's game server for the table again (it answers with the table entry, marked as a
+    /// refresh). The packet has no field for isReconnect: a rejoin after a lobby reconnect and a plain
+    /// refresh send the same request.
+    /// </summary>
+    public void RequestTableInfo(long gcKey, bool isReconnect)
+    {
+        session_send(gcKey, new PacketTypes.P_App_Refresh_REQ());
+    }
+
+    /// <summary>
     /// 클럽 리더보드 리스트 관리 상세보기
     /// </summary>
     public void StartClubTlbManageView(int clubNo, int leaderboardNo)

@@ -249,18 +249,18 @@ public class TableConnector : System.IDisposable
 
     private void OnReconnectMessage(NetworkMessages.ReconnectMessage msg)
     {
-        NetworkHub.Sender.SendAppBackground(_gcKey, true);
+        NetworkHub.Sender.RequestTableInfo(_gcKey, true);
     }
 
     private void OnCloseMessage(NetworkMessages.CloseMessage msg)
     {
         if (Singleton2<LoginManager>.Instance.IsLogined)
         {
-            // Already joined, the table only needs the back-from-background notice; otherwise the
-            // lobby-connected path decides whether to reconnect.
+            // Already joined, the table is only asked for again; otherwise the lobby-connected path
+            // decides whether to reconnect.
             if (IsLoginComplete())
             {
-                NetworkHub.Sender.SendAppBackground(_gcKey, false);
+                NetworkHub.Sender.RequestTableInfo(_gcKey, false);
                 return;
             }
 

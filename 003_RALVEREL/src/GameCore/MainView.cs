@@ -43,7 +43,7 @@ namespace RALVEREL
 			this._svUpdateTime = DateTime.Now.AddMinutes(10.0);
 			if (!AppEnvironment.IsTestProcess() && !AppEnvironment.IsMainProcess())
 				return;
-			NetworkHub.Sender.SendServerTime();
+			NetworkHub.Sender.SendNotification(0, false);
 		}
 
 		private void Awake()

@@ -122,7 +122,7 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// The app guard start and the server time sync go out in Awake, before Start, and only in
+        /// The profile labels request and the server time sync go out in Awake, before Start, and only in
         /// the game process. The table data reply later hides the loading set in Start.
         /// </summary>
         protected virtual void Awake()
@@ -130,7 +130,7 @@ namespace RALVEREL
             _socketSubscriber = new MessageSubscriber(NetworkHub.Messenger);
             if (AppEnvironment.IsGameProcess())
             {
-                NetworkHub.Sender.StartAppGuard();
+                NetworkHub.Sender.LoadProfileLabels();
                 NetworkHub.Sender.SendServerTime();
             }
         }
