@@ -5,10 +5,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using DanielLochner.Assets.SimpleScrollSnap;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 
 namespace AlraNo
 {
@@ -41,22 +43,49 @@ namespace AlraNo
             new[] { "Lobby/club", "RALVEREL.Home_Club_Panel" },
             new[] { "Lobby/passport", "RALVEREL.PassportPanel" },
             new[] { "Lobby/satellite", "RALVEREL.SatellitePanel" },
-            new[] { "Lobby/slotcasino" },
+            new[] { "Lobby/slotcasino", "RALVEREL.SlotCasinoMainLobbyPanel" },
             new[] { "Lobby/me", "RALVEREL.MePanel" },
         };
 
         // What scenes and prefabs give their fields (prefab paths, "" for an own blank object), where the code needs it:
-        // the lobby's slides, one a LobbyTab (the code holds no panel for slotcasino); arrays the panels index.
+        // the lobby's slides, one a LobbyTab, and its bottom tabs, one a LobbyTab; arrays the panels index.
         // Each area adds its own beside its prefabs, in a Dictionary field whose name ends in SceneFields.
         private static readonly Dictionary<string, string[]> StartSceneFields = new Dictionary<string, string[]>
         {
             ["RALVEREL.AppLifeCycle._pcFrame"] = new[] { "PCFrame" },
             ["RALVEREL.LobbyUISlideController._objs"] = new[] { "Lobby/club", "Lobby/passport", "Lobby/satellite", "Lobby/satellite",
                 "Lobby/satellite", "Lobby/slotcasino", "Lobby/me" },
+            ["RALVEREL.LobbyUIBottomController._toggles"] = new[] { "", "", "", "", "", "", "" },
             ["RALVEREL.SatellitePanel._stage_objs"] = new[] { "", "", "" },
             ["RALVEREL.SatellitePanel._stage_change_btns_"] = new[] { "", "" },
             ["RALVEREL.MePanel._membership_objs"] = new[] { "", "", "" },
         };
+
+        // What scenes wire beyond their fields, by behaviour (each area may add its own in a Dictionary field whose name
+        // ends in SceneWiring): the bottom tabs are one toggle group, each toggle calling OnClick(its index); the lobby's
+        // scroll snap reports a page change to OnScrollEnd.
+        private static readonly Dictionary<string, Action<Component>> StartSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            ["RALVEREL.LobbyUIBottomController"] = bar =>
+            {
+                ToggleGroup group = bar.gameObject.AddComponent<ToggleGroup>();
+                Toggle[] toggles = Field<Toggle[]>(bar, "_toggles");
+                for (int i = 0; i < toggles.Length; i++)
+                {
+                    int index = i;
+                    toggles[i].group = group;
+                    toggles[i].onValueChanged.AddListener(on => ((RALVEREL.LobbyUIBottomController)bar).OnClick(index));
+                }
+            },
+            ["RALVEREL.LobbyUISlideController"] = slide =>
+                Field<SimpleScrollSnap>(slide, "_scroll").onPanelChanged.AddListener(((RALVEREL.LobbyUISlideController)slide).OnScrollEnd),
+        };
+
+        // A serialized field of a behaviour, as the scene's wiring reads it.
+        private static T Field<T>(Component component_, string name_)
+        {
+            return (T)component_.GetType().GetField(name_, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(component_);
+        }
 
         public static int Main(string[] args)
         {
@@ -99,6 +128,13 @@ namespace AlraNo
                     foreach (KeyValuePair<string, string[]> it in fields)
                     {
                         Player.SceneFields[it.Key] = it.Value;
+                    }
+                }
+                if (field.Name.EndsWith("SceneWiring") && field.GetValue(null) is Dictionary<string, Action<Component>> wiring)
+                {
+                    foreach (KeyValuePair<string, Action<Component>> it in wiring)
+                    {
+                        Player.SceneWiring[it.Key] = it.Value;
                     }
                 }
                 if (field.Name.EndsWith("Prefabs") && field.GetValue(null) is string[][] prefabs)

@@ -105,7 +105,7 @@ namespace Tests
         /// <summary>
         /// AlraNo.exe with the launcher's six arguments, its console on pipes.
         /// </summary>
-        private class Lobby : IDisposable
+        internal class Lobby : IDisposable
         {
             private readonly Process _process;
             private readonly List<string> _lines = new List<string>();

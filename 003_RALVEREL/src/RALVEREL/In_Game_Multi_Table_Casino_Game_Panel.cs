@@ -9,11 +9,11 @@ namespace RALVEREL
     public class In_Game_Multi_Table_Casino_Game_Panel : MonoBehaviour
     {
         [SerializeField]
-        private SlotCasinoLobbyPanel _panel;
+        private SlotCasinoMainLobbyPanel _panel;
 
-        private void OnEnable() => _panel.ShowPanel();
+        private void OnEnable() => _panel.SetActivePanel(true);
 
-        private void OnDisable() => _panel.HidePanel();
+        private void OnDisable() => _panel.SetActivePanel(false);
     }
 
 }

@@ -18,6 +18,10 @@ namespace UnityEngine.StandIn
         // a blank object of the scene's own; the rest get blanks of their type.
         public static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>();
 
+        // What scenes wire beyond their fields (persistent listeners, toggle groups), by behaviour "Namespace.Type":
+        // run on each such behaviour a scene load or prefab fills, once its fields are filled.
+        public static readonly Dictionary<string, Action<Component>> SceneWiring = new Dictionary<string, Action<Component>>();
+
         // Raised each frame after behaviours' Update and coroutines, before LateUpdate.
         public static event Action Update;
 

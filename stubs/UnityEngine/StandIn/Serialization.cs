@@ -136,6 +136,16 @@ namespace UnityEngine.StandIn
         {
             s_Budget = MaxObjects;
             FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+            Wire(component);
+        }
+
+        // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
+        private static void Wire(Component component)
+        {
+            if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
+            {
+                wire(component);
+            }
         }
 
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
@@ -177,6 +187,12 @@ namespace UnityEngine.StandIn
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
+                    if (path.Contains(ft) && owner != null && !Object.IsAlive(value as Object))
+                    {
+                        // A field of the type of an object above it: the scene wires it to that object (a back reference).
+                        f.SetValue(target, owner.transform.parent?.gameObject.GetComponentInParent(ft, true));
+                        continue;
+                    }
                     if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
@@ -194,6 +210,13 @@ namespace UnityEngine.StandIn
                 else if (value == null)
                 {
                     f.SetValue(target, Default(ft, owner, depth, path));
+                }
+                else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
+                {
+                    // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
+                    path.Add(ft);
+                    FillObject(value, ft, owner, depth, path);
+                    path.Remove(ft);
                 }
             }
         }
@@ -256,6 +279,7 @@ namespace UnityEngine.StandIn
                             path.Add(ft);
                             FillObject(each, each.GetType(), each, depth + 1, path);
                             path.Remove(ft);
+                            Wire(each);
                         }
                     }
                 }
