@@ -209,6 +209,10 @@ namespace UnityEngine
         {
             int before = m_Components.Count;
             Component c = AddComponentSilently(componentType);
+            if (c != null)
+            {
+                StandIn.SceneFiller.SetEmptyDefaults(c);
+            }
             if (c != null && activeInHierarchy)
             {
                 for (int i = before; i < m_Components.Count; i++)

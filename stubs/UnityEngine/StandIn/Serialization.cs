@@ -148,6 +148,19 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // A component the code adds: Unity's serializer still gives its serialized strings, arrays and lists empty values.
+        internal static void SetEmptyDefaults(Component component)
+        {
+            foreach (FieldInfo f in Serialized.Of(component.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(component) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(component, Default(ft, component, 0, null));
+                }
+            }
+        }
+
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
         internal static void AddFilled(GameObject go, Type[] components)
         {
