@@ -36,7 +36,6 @@ public abstract class WebViewBase : PanelHostBase<WebViewBackend>
 
     protected WebViewBase(IServiceContainer container, long panelId = (-1)) : base(container, panelId)
     {
-        // Every command is created disabled, so callbacks do nothing until something enables them.
         OnUrlChangeCommand = new SimpleCommand<string>(OnUrlChanged, false);
         OnProgressCommand = new SimpleCommand<float>(OnProgressChanged, false);
         OnPostMessageCommand = new SimpleCommand<string>(OnPostMessageReceived, false);

@@ -175,7 +175,8 @@ namespace Server
                 case "/conf?1": // ClientInfo
                     return new JObject
                     {
-                        ["result"] = 0, ["m_yn"] = 0, ["v_force"] = "", ["v_recommand"] = "", ["v_check"] = "",
+                        ["result"] = 0, ["m_yn"] = _world.m_yn, ["m_start"] = _world.m_start, ["m_end"] = _world.m_end, ["m_msg"] = _world.m_msg,
+                        ["v_force"] = _world.v_force, ["v_recommand"] = _world.v_recommand, ["v_check"] = "",
                         ["ls_ip"] = "127.0.0.1", ["ls_ip2"] = "127.0.0.1", ["ls_port"] = _ls_port, ["ls_dns_yn"] = false,
                         ["web_url"] = Host, ["web_url2"] = Host, ["ggpassavatar_url"] = Host + "/avatar",
                         ["client_ip"] = client_ip_, ["alive_send_ms"] = 6000, ["alive_expire_ms"] = 25000,
@@ -212,8 +213,6 @@ namespace Server
                     };
                 case "/cyverel?4": // CheckNickName
                     return CheckNickName(fields_);
-                case "/cyverel?1": // Login
-                    return Login(fields_);
             }
             return null;
         }
@@ -224,27 +223,6 @@ namespace Server
             bool known = null != _world.BySession(fields_) || (long.TryParse(key, out long user_no) && null != _world.ByUserNo(user_no));
             return known ? new JObject { ["result"] = 0, ["code"] = "", ["list1"] = new JArray(), ["list2"] = new JArray() }
                 : new JObject { ["result"] = WrongPassword, ["code"] = "" };
-        }
-
-        private JObject Login(Dictionary<string, string> fields_)
-        {
-            fields_.TryGetValue("email", out string email);
-            fields_.TryGetValue("pwd", out string pwd);
-            Account account = _world.Find(email);
-            if (null == account || pwd != account.password)
-            {
-                return new JObject { ["result"] = WrongPassword, ["code"] = "" };
-            }
-            lock (_world)
-            {
-                account.access_token = Account.NewKey();
-                _world.Save();
-            }
-            return new JObject
-            {
-                ["result"] = 0, ["code"] = "", ["accessToken"] = account.access_token,
-                ["pre_vdb_user_key"] = account.user_no.ToString(), ["popup1"] = 0, ["popup2"] = 0
-            };
         }
 
         // Asked before a nickname change: the name must be free, the session key the account's.

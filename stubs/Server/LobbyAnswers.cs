@@ -1,5 +1,6 @@
 // Stand-in for the game's lobby server (LS): the answers of the start and the login, in the game's own packets.
 using System;
+using System.Collections.Generic;
 using tortenia;
 
 namespace Server
@@ -12,8 +13,8 @@ namespace Server
         /// </summary>
         public static void RegisterAnswers(LobbyServer ls_, ApiServer api_, World world_)
         {
-            ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
-            ls_.On(90, 21011, (c, po, key) => Login(c, po, world_));
+            ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po, world_));
+            ls_.On(90, 21011, (c, po, key) => Login(c, po, world_, ls_));
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
             ls_.On(90, 21021, (c, po, key) => LoginUpdate(c, po));
             ls_.On(90, 9011, (c, po, key) => ServerTime(c, po));
@@ -59,14 +60,16 @@ namespace Server
                     only_refresh_bravonor_event_bahama = req.only_refresh_bravonor_event_bahama });
         }
 
-        private static void VersionCertify(LobbyConnection c_, PacketObject po_)
+        // A protocol version below the kept lowest one is refused.
+        private static void VersionCertify(LobbyConnection c_, PacketObject po_, World world_)
         {
             ProfileMessages.P_Version_Certify_REQ req = new ProfileMessages.P_Version_Certify_REQ();
             if (!req.read(po_))
                 return;
             ProfileMessages.P_Version_Certify_RES res = new ProfileMessages.P_Version_Certify_RES();
             res.request_uid = req.request_uid;
-            res.err_cd = ErrorCode2.no_error;
+            res.err_cd = Version.TryParse(world_.min_protocol_version, out Version min) && Version.TryParse(req.cl_version, out Version cl) && cl < min
+                ? ErrorCode2.less_then_min_version : ErrorCode2.no_error;
             res.cl_time = req.cl_time;
             res.sv_time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             c_.Send(res);
@@ -74,9 +77,10 @@ namespace Server
 
         /// <summary>
         /// A login takes the token the API login issued (once), an auto-login the auto-login password
-        /// this server gave at the last login, a relogin the session key.
+        /// this server gave at the last login, a relogin the session key. A blocked account is refused; one
+        /// logged in elsewhere is asked to end that session first; one with steps pending (popup1/popup2) gets them.
         /// </summary>
-        private static void Login(LobbyConnection c_, PacketObject po_, World world_)
+        private static void Login(LobbyConnection c_, PacketObject po_, World world_, LobbyServer ls_)
         {
             ProfileMessages.P_CONN_Login_V2_REQ req = new ProfileMessages.P_CONN_Login_V2_REQ();
             if (!req.read(po_))
@@ -98,6 +102,22 @@ namespace Server
                     c_.Send(res);
                     return;
                 }
+                res.forced_update_app_version = world_.forced_update_app_version;
+                List<LobbyConnection> others = ls_.ConnectionsOf(account_.user_no).FindAll(o => o != c_);
+                res.err_cd = account_.blocked ? ErrorCode2.db_login_login_block
+                    : LoginKind.relogin != req.login_ty && 0 < others.Count && !req.terminate_pre_connection ? ErrorCode2.login_multi_login_info
+                    : 0 != account_.popup1 || 0 != account_.popup2 ? ErrorCode2.no_error_value_1 : ErrorCode2.no_error;
+                if (ErrorCode2.no_error != res.err_cd)
+                {
+                    res.popup1 = account_.popup1;
+                    res.popup2 = account_.popup2;
+                    res.pre_vdb_user_key = account_.user_no.ToString();
+                    res.UserData.nickname = account_.nickname;
+                    Console.WriteLine("LS login " + account_.email + " (" + req.login_ty + ") -> " + res.err_cd);
+                    c_.Send(res);
+                    return;
+                }
+                others.ForEach(o => o.Close());
                 if (LoginKind.login == req.login_ty)
                 {
                     account_.access_token = "";

@@ -1,4 +1,4 @@
-// Stand-in for the Loxodon Framework (Loxodon.Framework.Commands): commands with an Enabled switch.
+// Stand-in for the Loxodon Framework (Loxodon.Framework.Commands): commands with an Enabled switch, on at creation.
 using System;
 
 namespace Loxodon.Framework.Commands
@@ -40,7 +40,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action _execute;
 
-        public SimpleCommand(Action execute, bool enabled = true) : base(enabled)
+        public SimpleCommand(Action execute, bool keepAlive = false) : base(true)
         {
             _execute = execute;
         }
@@ -58,7 +58,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action<T> _execute;
 
-        public SimpleCommand(Action<T> execute, bool enabled = true) : base(enabled)
+        public SimpleCommand(Action<T> execute, bool keepAlive = false) : base(true)
         {
             _execute = execute;
         }

@@ -67,6 +67,11 @@ namespace Loxodon.Framework.Observables
             return property.Value;
         }
 
+        public override string ToString()
+        {
+            return Value == null ? "" : Value.ToString();
+        }
+
         Type IObservableProperty.Type
         {
             get { return typeof(T); }

@@ -164,14 +164,16 @@ namespace UnityEngine.StandIn
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                if (owner != null && (Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given)
+                    || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
                     // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Part(element, given[i], owner, depth, path)
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
@@ -196,6 +198,26 @@ namespace UnityEngine.StandIn
                     f.SetValue(target, Default(ft, owner, depth, path));
                 }
             }
+        }
+
+        // An element of a plain serializable class (a tab with its panel): its components come from a copy of the prefab
+        // given, a child of the owner as the prefab's own part would be; the rest is filled as Default fills it.
+        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path)
+        {
+            object part = Serialized.NewInstance(element);
+            if (prefab != "")
+            {
+                GameObject copy = (GameObject)Object.Instantiate(Resources.Load(prefab), owner.transform);
+                foreach (FieldInfo f in Serialized.Of(element))
+                {
+                    if (typeof(Component).IsAssignableFrom(f.FieldType) && copy.GetComponent(f.FieldType) is Component c)
+                    {
+                        f.SetValue(part, c);
+                    }
+                }
+            }
+            FillObject(part, element, owner, depth + 1, path);
+            return part;
         }
 
         private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)

@@ -52,6 +52,15 @@ namespace RALVEREL.CyveRel.Mfa
             }
         }
 
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<TwoFactorAuthViewModel>, TwoFactorAuthViewModel> bindingSet)
+        {
+            base.BindRowFields(bindingSet);
+            bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand);
+            bindingSet.Bind(_resendButton).For(v => v.onClick).To(vm => vm.ResendCommand);
+            bindingSet.Bind(this).For(v => v.ResendTime).To(vm => vm.ResendTime);
+            bindingSet.Bind(_codeHiddenInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.CodeValue).TwoWay();
+        }
+
         protected override void ApplyDataContext(TwoFactorAuthViewModel dataContext)
         {
             base.ApplyDataContext(dataContext);
@@ -76,6 +85,7 @@ namespace RALVEREL.CyveRel.Mfa
                     // stacks duplicate handlers.
                     _codeInput[i].onValueChanged.AddListener(s =>
                     {
+                        dataContext.Code[idx].Value = s;
                         if (s.Length == 0)
                         {
                             // Focus moves back on delete and forward on entry, but only after

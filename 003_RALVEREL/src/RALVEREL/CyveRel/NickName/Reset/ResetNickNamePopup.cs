@@ -17,7 +17,7 @@ namespace RALVEREL.CyveRel.NickName.Reset
 
         protected override void onChangeViewModel(NicknameChangeView viewmodel)
         {
-            base.SetViewModel(viewmodel);
+            base.onChangeViewModel(viewmodel);
             _panel.SetViewModel(viewmodel);
         }
 

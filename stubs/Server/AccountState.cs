@@ -1,0 +1,37 @@
+// Stand-in for the game's servers: the account states a real server reports at the start and the login (set by the operator commands of AccountAnswers.cs, or in server-state.json while the server is stopped).
+namespace Server
+{
+    public partial class Account
+    {
+        // A login asks a code sent by this method ("EMAIL", "MOBILE" or "GOOGLE"; "" for none) to mfa_value; mfa_code is the code last sent.
+        public string mfa_method = "";
+        public string mfa_value = "";
+        public string mfa_code = "";
+
+        // What the login asks of the account first: popup1 1 = account integration; popup2 1 = sign-up profile,
+        // 2 = a new nickname, 3 = a new password, 12/13 = integration choosing or changing the nickname.
+        public int popup1;
+        public int popup2;
+
+        // A blocked account is refused at every login.
+        public bool blocked;
+    }
+
+    public partial class World
+    {
+        // Maintenance: m_yn 1 with its window (text as the client shows it) and message.
+        public int m_yn;
+        public string m_start = "";
+        public string m_end = "";
+        public string m_msg = "";
+
+        // App versions the client config names: a forced update and a recommended one ("" for none);
+        // forced_update_app_version is what the lobby-server login names.
+        public string v_force = "";
+        public string v_recommand = "";
+        public string forced_update_app_version = "";
+
+        // The lowest protocol version the lobby server certifies ("" for any).
+        public string min_protocol_version = "";
+    }
+}
