@@ -22,6 +22,7 @@ namespace AlraNo
         private static readonly Dictionary<string, string[]> AccountSceneFields = new Dictionary<string, string[]>
         {
             ["RALVEREL.CyveRel.Mfa.MfaPanel._codeInput"] = new[] { "", "", "", "", "", "" },
+            ["RALVEREL.CyveRel.Password.Reset.ResetPasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.IntegrationPopup._tabPanels"] = new[] { "Account/IntegrationWelcome", "Account/IntegrationChangeNick", "Account/IntegrationChooseNick",
                 "Account/IntegrationChangeNick" },
             ["RALVEREL.ContactUsPopup._step_objs"] = new[] { "", "" },

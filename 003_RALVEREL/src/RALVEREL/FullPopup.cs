@@ -17,6 +17,18 @@ namespace RALVEREL
         private FullScreenPopupOpenAnimator _animator;
         private bool _onClosing;
 
+        // The close button asks the view model to close; its close request plays the way out.
+        protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<T>, T> bindingSet)
+        {
+            base.OnCreateBindings(bindingSet);
+            bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
+        }
+
+        protected override void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs eventArgs)
+        {
+            OnCloseButtonClicked(sender, eventArgs);
+        }
+
         protected void OnCloseButtonClicked(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs eventArgs)
         {
             // Ignores clicks while the close animation runs, so the click sound plays only once.

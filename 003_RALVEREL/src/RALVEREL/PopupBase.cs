@@ -47,6 +47,11 @@ namespace RALVEREL
 			this.createBindingSet(this._viewModel);
 		}
 
+		protected virtual void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs args)
+		{
+			ClosePopup(false);
+		}
+
 		protected virtual void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
 		{
 		}
@@ -57,6 +62,10 @@ namespace RALVEREL
 		private void createBindingSet(T _viewModel)
 		{
 			BindingSet<PopupBase<T>, T> bindings = this.CreateBindingSet<PopupBase<T>, T>(_viewModel);
+			// The view model starts and ends with the popup, and its close request closes it.
+			bindings.Bind(this).For(v => v._onStart).To(vm => vm.StartCommand);
+			bindings.Bind(this).For(v => v._onDestroy).To(vm => vm.DestroyCommand);
+			bindings.Bind(this).For(v => v.OnClosePopupRequest).To(vm => vm.ClosePopupRequest);
 			OnCreateBindings(bindings);
 			bindings.Build();
 		}

@@ -38,6 +38,16 @@ public class ResetPasswordPanel : PanelBase<PasswordChangeViewModel>
 	/// The parameter name is hashed once and shared, so the per-rule updates skip the string
 	/// lookup.
 	/// </summary>
+	protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<PasswordChangeViewModel>, PasswordChangeViewModel> bindingSet)
+	{
+		base.BindRowFields(bindingSet);
+		bindingSet.Bind(_passwordInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.NewPassword).TwoWay();
+		bindingSet.Bind(_repeatInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.RepeatPassword).TwoWay();
+		bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand);
+		bindingSet.Bind(this).For(v => v.OnShowErrorMessage).To(vm => vm.CheckConfirmRequest);
+		bindingSet.Bind(this).For(v => v.OnSetState).To(vm => vm.CheckUpdateRequest);
+	}
+
 	private static readonly int State = Animator.StringToHash("STATE");
 
 	private void OnSetState(object sender, InteractionEventArgs args)
