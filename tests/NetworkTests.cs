@@ -122,7 +122,7 @@ namespace Tests
     public class GameRequestTests : IDisposable
     {
         private static readonly int ApiPort = FreePort();
-        private static World s_world;
+        internal static World s_world;
         private static Account s_account;
         private static int s_lsPort;
 
@@ -135,6 +135,15 @@ namespace Tests
 
         public GameRequestTests()
         {
+            StartServers();
+            s_account.nickname_changed_ms = 0;
+            ConnectTo(s_lsPort);
+            LogIn();
+        }
+
+        // The servers on the port ApiClient was pointed at, once for the test run; the lobby link to them.
+        internal static void StartServers()
+        {
             if (null == s_account)
             {
                 s_world = World.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"));
@@ -146,9 +155,11 @@ namespace Tests
                 Server.Program.RegisterAnswers(ls, api, s_world);
                 api.Start(ApiPort, s_lsPort);
             }
-            s_account.nickname_changed_ms = 0;
+        }
+
+        internal static void Connect()
+        {
             ConnectTo(s_lsPort);
-            LogIn();
         }
 
         // The lobby-server login step with the token an API login gave.
@@ -182,7 +193,7 @@ namespace Tests
             Assert.False(Run(new LsConnectCommand().HandleAsync(new RequestMessage())).IsDone);
         }
 
-        private static T Run<T>(UniTask<T> task, int timeoutMs = 15000)
+        internal static T Run<T>(UniTask<T> task, int timeoutMs = 15000)
         {
             var awaiter = task.GetAwaiter();
             Assert.True(Frames.PlayUntil(() => awaiter.IsCompleted, timeoutMs));

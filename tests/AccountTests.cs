@@ -1,0 +1,147 @@
+using System;
+using Cysharp.Threading.Tasks;
+using RALVEREL;
+using Server;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The account jobs (issue 21): the login's MFA code and the steps a server asks of an account at login, from the
+    /// game's view models through ApiClient and the lobby link to the server stand-in.
+    /// </summary>
+    [Collection("Game")]
+    public class AccountTests : IDisposable
+    {
+        private const string Password = "secret123";
+        private readonly Account _account;
+
+        public AccountTests()
+        {
+            GameRequestTests.StartServers();
+            _account = GameRequestTests.s_world.AddAccount("acc" + Account.NewKey().Substring(0, 8) + "@example.com", Password);
+            GameRequestTests.Connect();
+            Singleton2<LoginManager>.Instance.WithAccount(LoginProvider2.email, _account.email);
+        }
+
+        // Each test leaves the lobby link down and no relogin pending.
+        public void Dispose()
+        {
+            Singleton2<LoginManager>.Instance.StopReconnect();
+            Frames.PlayUntil(() => ConnectionState.Processing != Singleton2<LoginManager>.Instance.CurState, 30000);
+            NetworkHub.StartConnecting();
+            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+        }
+
+        private bool LoggedIn() => Frames.PlayUntil(() => !string.IsNullOrEmpty(_account.auto_login_pw), 15000);
+
+        private static RequestMessage LsLogin(LoginKind kind, string id, string key) =>
+            GameRequestTests.Run(new LoginRequest(kind, LoginProvider2.email, id, key, false).HandleAsync(new RequestMessage()));
+
+        [Fact]
+        public void MfaCodeSentAtLoginIsTheOnlyOneTaken()
+        {
+            _account.mfa_method = "EMAIL";
+            _account.mfa_value = _account.email;
+            ApiClient.AccountApi.LoginApi.LoginResponse asked = null;
+            var asking = Singleton2<LoginManager>.Instance.VerifyMfaAsync(Password, r => asked = r).GetAwaiter();
+            Assert.True(Frames.PlayUntil(() => asking.IsCompleted, 15000));
+            Assert.Equal("EMAIL", asked.methodType);
+            string code = _account.mfa_code;
+
+            var mfa = new TwoFactorAuthViewModel(ContextHelper.GetServiceContainer(), TwoFactorAuthViewModel.TwoFactorMethod.EMAIL, asked.methodValue, Password, true);
+            string wrong = "000000" == code ? "111111" : "000000";
+            for (int i = 0; i < 6; i++)
+                mfa.Code[i].Value = wrong.Substring(i, 1);
+            mfa.ConfirmCommand.Execute(null);
+            Assert.False(LoggedIn());
+            Assert.Equal(code, _account.mfa_code);
+
+            for (int i = 0; i < 6; i++)
+                mfa.Code[i].Value = code.Substring(i, 1);
+            mfa.ConfirmCommand.Execute(null);
+            Assert.True(LoggedIn());
+            Assert.Equal("", _account.mfa_code);
+        }
+
+        [Fact]
+        public void NicknameResetTakesAValidFreeNameThenLogsIn()
+        {
+            _account.popup2 = 2;
+            var reset = new NicknameChangeView(ContextHelper.GetServiceContainer(), _account.user_no.ToString());
+            reset.ChangeNickName.Value = "ab"; // too short for the code's rules: nothing is sent
+            reset.ConfirmCommand.Execute(null);
+            Frames.PlayUntil(() => false, 1000);
+            Assert.Equal(2, _account.popup2);
+
+            string name = "Nick" + Account.NewKey().Substring(0, 6);
+            reset.ChangeNickName.Value = name;
+            reset.ConfirmCommand.Execute(null);
+            Assert.True(LoggedIn());
+            Assert.Equal(name, _account.nickname);
+            Assert.Equal(0, _account.popup2);
+        }
+
+        [Fact]
+        public void PasswordResetAtLoginNeedsTheSamePasswordTwice()
+        {
+            _account.popup2 = 3;
+            var reset = new LoginPasswordChangeViewModel(ContextHelper.GetServiceContainer(), "", _account.user_no.ToString(), "");
+            reset.NewPassword.Value = "newsecret1";
+            reset.RepeatPassword.Value = "newsecret2";
+            reset.ConfirmCommand.Execute(null);
+            Frames.PlayUntil(() => false, 1000);
+            Assert.Equal(Password, _account.password);
+
+            reset.RepeatPassword.Value = "newsecret1";
+            reset.ConfirmCommand.Execute(null);
+            Assert.True(LoggedIn());
+            Assert.Equal("newsecret1", _account.password);
+            Assert.Equal(0, _account.popup2);
+        }
+
+        [Fact]
+        public void IntegrationWelcomeEndsTheStepAndLogsIn()
+        {
+            _account.popup1 = 1;
+            var integration = new IntegrationViewModel(ContextHelper.GetServiceContainer(), new ProfileMessages.P_CONN_Login_V2_RES
+            {
+                err_cd = ErrorCode2.no_error_value_1, UserData = new PokerPackets2.P_User_Data(), pre_vdb_user_key = _account.user_no.ToString(), popup1 = 1
+            });
+            Assert.Equal(IntegrationViewModel.IntegrationPanel.Welcome, integration.Panel.Value);
+            integration.ContinueWelcomeCommand.Execute(null);
+            Assert.True(LoggedIn());
+            Assert.Equal(0, _account.popup1);
+        }
+
+        // What the lobby server reports of the account decides the login's branch; a refused version stops it first.
+        [Fact]
+        public void LobbyLoginRoutesTheAccountsStates()
+        {
+            _account.access_token = Account.NewKey();
+            _account.popup2 = 2;
+            Assert.Equal(ErrorCode3.GGPass_ResetNickname, LsLogin(LoginKind.login, _account.email, _account.access_token).ErrorCode);
+            _account.access_token = Account.NewKey();
+            _account.popup1 = 1;
+            Assert.Equal(ErrorCode3.GGPass_Integration, LsLogin(LoginKind.login, _account.email, _account.access_token).ErrorCode);
+
+            _account.popup1 = _account.popup2 = 0;
+            _account.blocked = true;
+            _account.session_key = Account.NewKey();
+            Singleton2<LoginManager>.Instance.WithAccount(LoginProvider2.email, _account.email);
+            var relogin = new LoginRequest(LoginKind.relogin, LoginProvider2.email, _account.email, _account.session_key, false);
+            Singleton2<UserAccount>.Instance.SetUserNo(_account.user_no);
+            Assert.Equal(ErrorCode3.Relogin_Blocked, GameRequestTests.Run(relogin.HandleAsync(new RequestMessage())).ErrorCode);
+
+            GameRequestTests.s_world.min_protocol_version = "9.0";
+            try
+            {
+                Assert.Equal(ErrorCode3.Ls_ErrorOnVersionCertify, GameRequestTests.Run(new VersionCertifyCommand().HandleAsync(new RequestMessage())).ErrorCode);
+            }
+            finally
+            {
+                GameRequestTests.s_world.min_protocol_version = "";
+            }
+        }
+    }
+}
