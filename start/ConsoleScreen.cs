@@ -1,6 +1,6 @@
 // The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
 // and toggles through the UI stand-in's own events, and calls what a prefab wires to a button.
-// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit.
+// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -42,7 +42,8 @@ namespace AlraNo
             List<string> words = Split(line_);
             string verb = words.Count > 0 ? words[0] : "show";
             GameObject target = words.Count > 1 ? Find(words[1]) : null;
-            if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null)
+            object singleton = target == null && words.Count > 2 && verb == "call" ? Singleton(words[1]) : null;
+            if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null && singleton == null)
             {
                 s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : Commands);
                 return;
@@ -63,7 +64,7 @@ namespace AlraNo
                         s_Out.WriteLine(Commands);
                         return;
                     }
-                    Call(target, words[2], words.GetRange(3, words.Count - 3));
+                    Call(target != null ? target.GetComponents<MonoBehaviour>() : new[] { singleton }, target != null ? target.name : words[1], words[2], words.GetRange(3, words.Count - 3));
                     break;
                 case "type":
                     Type(target, string.Join(" ", words.GetRange(2, words.Count - 2).ToArray()));
@@ -150,7 +151,7 @@ namespace AlraNo
         }
 
         // The game's public methods that a button could be wired to, declared by the behaviour's own classes.
-        private static IEnumerable<MethodInfo> ButtonMethods(MonoBehaviour behaviour_)
+        private static IEnumerable<MethodInfo> ButtonMethods(object behaviour_)
         {
             return behaviour_.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => !m.IsSpecialName && m.DeclaringType.Assembly != typeof(MonoBehaviour).Assembly && m.DeclaringType != typeof(object));
@@ -168,10 +169,18 @@ namespace AlraNo
             }
         }
 
-        // A button wired to METHOD of a behaviour on the object: the words become its arguments, converted to their types.
-        private static void Call(GameObject target_, string method_, List<string> args_)
+        // The game's singleton of that class name (Singleton2<T>.Instance), for what the code opens with no caller of its own.
+        private static object Singleton(string name_)
         {
-            foreach (MonoBehaviour behaviour in target_.GetComponents<MonoBehaviour>())
+            System.Type type = Assembly.Load("Assembly-CSharp").GetTypes().FirstOrDefault(t => t.FullName == name_ || t.Name == name_);
+            System.Type singleton = type == null || type.IsGenericTypeDefinition ? null : System.Type.GetType("Singleton2`1, Assembly-CSharp")?.MakeGenericType(type);
+            return singleton?.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
+        }
+
+        // A button wired to METHOD of a behaviour on the object (or of a singleton): the words become its arguments, converted to their types.
+        private static void Call(IEnumerable<object> targets_, string name_, string method_, List<string> args_)
+        {
+            foreach (object behaviour in targets_)
             {
                 foreach (MethodInfo m in ButtonMethods(behaviour))
                 {
@@ -199,7 +208,7 @@ namespace AlraNo
                     return;
                 }
             }
-            s_Out.WriteLine("no method " + method_ + " taking " + args_.Count + " argument(s) on " + target_.name);
+            s_Out.WriteLine("no method " + method_ + " taking " + args_.Count + " argument(s) on " + name_);
         }
 
         private static GameObject Find(string path_)

@@ -11,7 +11,7 @@ namespace Server
     {
         private static readonly Dictionary<string, Action<World, LobbyServer, string[]>> s_verbs = new Dictionary<string, Action<World, LobbyServer, string[]>>
         {
-            // account EMAIL PASSWORD: adds the account, or sets its password.
+            // account EMAIL PASSWORD: adds the account (a kept one keeps its password).
             ["account"] = (w, ls, words) => Console.WriteLine("account " + w.AddAccount(words[1], words.Length > 2 ? words[2] : null).email),
         };
 

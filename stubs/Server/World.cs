@@ -36,7 +36,7 @@ namespace Server
         }
 
         /// <summary>
-        /// The account of email_, made with password_ if there is none; a password given replaces the kept one.
+        /// The account of email_, made with password_ if there is none (a kept account keeps its own password).
         /// </summary>
         public Account AddAccount(string email_, string password_)
         {
@@ -45,12 +45,8 @@ namespace Server
                 Account a = Find(email_);
                 if (null == a)
                 {
-                    a = new Account { email = email_, user_no = next_user_no++, nickname = email_.Split('@')[0] };
+                    a = new Account { email = email_, password = password_ ?? "", user_no = next_user_no++, nickname = email_.Split('@')[0] };
                     accounts.Add(a);
-                }
-                if (!string.IsNullOrEmpty(password_))
-                {
-                    a.password = password_;
                 }
                 Save();
                 return a;
