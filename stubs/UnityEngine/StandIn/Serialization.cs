@@ -136,6 +136,29 @@ namespace UnityEngine.StandIn
         {
             s_Budget = MaxObjects;
             FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+            Wire(component);
+        }
+
+        // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
+        private static void Wire(Component component)
+        {
+            if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
+            {
+                wire(component);
+            }
+        }
+
+        // A component the code adds: Unity's serializer still gives its serialized strings, arrays and lists empty values.
+        internal static void SetEmptyDefaults(Component component)
+        {
+            foreach (FieldInfo f in Serialized.Of(component.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(component) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(component, Default(ft, component, 0, null));
+                }
+            }
         }
 
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
@@ -166,7 +189,8 @@ namespace UnityEngine.StandIn
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
                 string key = (scope ?? f.DeclaringType.FullName) + "." + f.Name;
-                if (Player.SceneFields.TryGetValue(key, out string[] given) || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given))
+                if (Player.SceneFields.TryGetValue(key, out string[] given) || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
+                    || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given))
                 {
                     // What the start says the scene or asset gives the field: prefabs and assets by Resources path, "+path" for an
                     // own copy of a prefab (a nested prefab), "" for an own blank object (or a serializable class's instance).
@@ -174,14 +198,20 @@ namespace UnityEngine.StandIn
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(given[i] == "" ? typeof(Object).IsAssignableFrom(element) ? Blank(element, f.Name + "[" + i + "]", owner, depth, path)
-                            : Default(element, owner, depth, path, key) : given[i][0] == '+' ? Nested(given[i].Substring(1), element, owner)
-                            : Resources.Load(given[i], element), i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Part(element, given[i], owner, depth, path, key)
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path)
+                            : given[i][0] == '+' ? Nested(given[i].Substring(1), element, owner) : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
+                    if (path.Contains(ft) && owner != null && !Object.IsAlive(value as Object))
+                    {
+                        // A field of the type of an object above it: the scene wires it to that object (a back reference).
+                        f.SetValue(target, owner.transform.parent?.gameObject.GetComponentInParent(ft, true));
+                        continue;
+                    }
                     if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
@@ -200,10 +230,37 @@ namespace UnityEngine.StandIn
                 {
                     f.SetValue(target, Default(ft, owner, depth, path, key));
                 }
+                else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
+                {
+                    // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
+                    path.Add(ft);
+                    FillObject(value, ft, owner, depth, path, key);
+                    path.Remove(ft);
+                }
             }
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string scope)
+        // An element of a plain serializable class (a tab with its panel): its components come from a copy of the prefab
+        // given, a child of the owner as the prefab's own part would be; the rest is filled as Default fills it.
+        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path, string scope)
+        {
+            object part = Serialized.NewInstance(element);
+            if (prefab != "")
+            {
+                GameObject copy = (GameObject)Object.Instantiate(Resources.Load(prefab), owner.transform);
+                foreach (FieldInfo f in Serialized.Of(element))
+                {
+                    if (typeof(Component).IsAssignableFrom(f.FieldType) && copy.GetComponent(f.FieldType) is Component c)
+                    {
+                        f.SetValue(part, c);
+                    }
+                }
+            }
+            FillObject(part, element, owner, depth + 1, path, scope);
+            return part;
+        }
+
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string scope = null)
         {
             if (ft == typeof(string))
             {
@@ -261,6 +318,7 @@ namespace UnityEngine.StandIn
                             path.Add(ft);
                             FillObject(each, each.GetType(), each, depth + 1, path);
                             path.Remove(ft);
+                            Wire(each);
                         }
                     }
                 }
