@@ -89,6 +89,11 @@ namespace AlraNo
             }
         }
 
+        private struct WindowRect
+        {
+            public int Left, Top, Right, Bottom;
+        }
+
         private static void Show()
         {
             StringBuilder sb = new StringBuilder();
@@ -124,6 +129,9 @@ namespace AlraNo
                     sb.Append("button ").Append(it.Key).AppendLine(button.interactable ? "" : " (disabled)");
                 }
             }
+            // The window's place on the screen, as the window stand-in keeps it (the lobby moves its tables' windows).
+            NativeWindows.GetWindowRect((IntPtr)System.Diagnostics.Process.GetCurrentProcess().Id, out WindowRect r);
+            sb.Append("window ").Append(r.Left).Append(',').Append(r.Top).Append(' ').Append(r.Right - r.Left).Append('x').AppendLine((r.Bottom - r.Top).ToString());
             s_Out.Write(sb.Append("scene ").AppendLine(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name).ToString());
         }
 

@@ -34,10 +34,27 @@ namespace AlraNo
             }
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tables", pid.ToString());
             Directory.CreateDirectory(Path.GetDirectoryName(file));
+            // A table's process ends by a kill (EmptyScene): the files of gone tables are dropped here.
+            foreach (string old in Directory.GetFiles(Path.GetDirectoryName(file)))
+            {
+                if (!int.TryParse(Path.GetFileName(old), out int other) || !Alive(other))
+                    File.Delete(old);
+            }
             File.WriteAllText(file, "");
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => File.Delete(file);
             Console.WriteLine("console: echo COMMAND >> " + file);
             ConsoleScreen.Attach(new FollowReader(file), Console.Out);
+        }
+
+        private static bool Alive(int pid_)
+        {
+            try
+            {
+                return !System.Diagnostics.Process.GetProcessById(pid_).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
         // Writes through, with the mark at the start of each line, once released.

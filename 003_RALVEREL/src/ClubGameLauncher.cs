@@ -77,12 +77,12 @@ public class ClubGameLauncher : WindowViewModel
 
     protected override void OnLayoutTile()
     {
-        _window.LayoutChildrenRow(_gcProcContainer.GetSortedWithHandle());
+        _window.LayoutChildrenStacked(_gcProcContainer.GetSortedWithHandle());
     }
 
     protected override void OnLayoutCascade()
     {
-        _window.LayoutChildrenStacked(_gcProcContainer.GetSortedWithHandle());
+        _window.LayoutChildrenRow(_gcProcContainer.GetSortedWithHandle());
     }
 
     protected override void OnMenuClose()
@@ -437,11 +437,11 @@ public class ClubGameLauncher : WindowViewModel
     {
         if (packet.type == 0)
         {
-            _window.LayoutChildrenStacked(_gcProcContainer.GetSortedWithHandle());
+            _window.LayoutChildrenRow(_gcProcContainer.GetSortedWithHandle());
             return;
         }
 
-        _window.LayoutChildrenRow(_gcProcContainer.GetSortedWithHandle());
+        _window.LayoutChildrenStacked(_gcProcContainer.GetSortedWithHandle());
     }
 
     private void OnCloseRequest(PacketIds.CloseRequest packet)

@@ -1,4 +1,4 @@
-// Stand-in for the Win32 window calls (user32/shell32 P/Invoke) of NativeWindows: each process has one window whose handle is its process id; messages to another process's window (WM_COPYDATA and the like) travel over a loopback socket found through a file per window in the temp folder.
+// Stand-in for the Win32 window calls (user32/shell32 P/Invoke) of NativeWindows: each process has one window whose handle is its process id; messages to another process's window (WM_COPYDATA and the like) travel over a loopback socket found through a file per window in the temp folder, and so do the reads and moves of its place (show state and rectangle), which that process keeps.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +28,8 @@ public static class NativeWindows
     private const uint SWP_NOMOVE = 0x0002;
     private const uint SWP_SHOWWINDOW = 0x0040;
     private const string WindowClass = "UnityWndClass";
+    // Not a Win32 message: asks a window's process for its place (show command, rectangle), setting it first when given.
+    private const uint StandInPlace = 0xBF01;
 
     private static readonly IntPtr s_Self = (IntPtr)System.Diagnostics.Process.GetCurrentProcess().Id;
     private static readonly string s_Folder = Path.Combine(Path.GetTempPath(), "NativeWindows");
@@ -64,6 +66,17 @@ public static class NativeWindows
                     uint msg = reader.ReadUInt32();
                     long dwData = reader.ReadInt64();
                     byte[] data = reader.ReadBytes(reader.ReadInt32());
+                    if (msg == StandInPlace)
+                    {
+                        client.GetStream().WriteByte(1);
+                        var writer = new BinaryWriter(client.GetStream());
+                        foreach (int value in Place(s_Self, data.Length == 0 ? null : Ints(data)))
+                        {
+                            writer.Write(value);
+                        }
+                        writer.Flush();
+                        continue;
+                    }
                     Player.Post(() => Deliver(sender, msg, dwData, data));
                     client.GetStream().WriteByte(1);
                 }
@@ -104,7 +117,39 @@ public static class NativeWindows
         return proc != null ? proc(hWnd, msg, wParam, lParam) : DefWindowProc(hWnd, msg, wParam, lParam);
     }
 
-    private static bool PostRemote(IntPtr hWnd, uint msg, IntPtr wParam, long dwData, byte[] data)
+    // A window's place: show command, left, top, right, bottom; set first when given. Another process's window answers
+    // over its socket (null when it is gone).
+    private static int[] Place(IntPtr hWnd, int[] set = null)
+    {
+        if (hWnd != s_Self)
+        {
+            byte[] answer = new byte[20];
+            byte[] data = new byte[set == null ? 0 : 20];
+            if (set != null)
+            {
+                Buffer.BlockCopy(set, 0, data, 0, 20);
+            }
+            return PostRemote(hWnd, StandInPlace, IntPtr.Zero, 0, data, answer) ? Ints(answer) : null;
+        }
+        lock (s_Lock)
+        {
+            if (set != null)
+            {
+                s_ShowCmd = set[0];
+                SetRect(set[1], set[2], set[3], set[4]);
+            }
+            return new[] { s_ShowCmd, s_Left, s_Top, s_Right, s_Bottom };
+        }
+    }
+
+    private static int[] Ints(byte[] data)
+    {
+        int[] ints = new int[data.Length / 4];
+        Buffer.BlockCopy(data, 0, ints, 0, ints.Length * 4);
+        return ints;
+    }
+
+    private static bool PostRemote(IntPtr hWnd, uint msg, IntPtr wParam, long dwData, byte[] data, byte[] answer = null)
     {
         string file = Path.Combine(s_Folder, hWnd.ToString());
         if (!File.Exists(file))
@@ -124,7 +169,14 @@ public static class NativeWindows
                 writer.Write(data.Length);
                 writer.Write(data);
                 writer.Flush();
-                return client.GetStream().ReadByte() == 1;
+                bool received = client.GetStream().ReadByte() == 1;
+                if (received && answer != null)
+                {
+                    byte[] read = new BinaryReader(client.GetStream()).ReadBytes(answer.Length);
+                    Buffer.BlockCopy(read, 0, answer, 0, read.Length);
+                    return read.Length == answer.Length;
+                }
+                return received;
             }
         }
         catch (Exception e) when (e is IOException || e is SocketException || e is FormatException)
@@ -280,82 +332,71 @@ public static class NativeWindows
 
     public static bool ShowWindow(IntPtr hWnd, uint nCmdShow)
     {
-        if (hWnd != s_Self)
+        int[] place = Place(hWnd);
+        if (place == null)
         {
             return false;
         }
-        bool visible = s_ShowCmd != 0;
-        s_ShowCmd = nCmdShow == 9 ? 1 : (int)nCmdShow;
-        return visible;
+        place[0] = nCmdShow == 9 ? 1 : (int)nCmdShow;
+        Place(hWnd, place);
+        return place[0] != 0;
     }
 
     public static bool IsIconic(IntPtr hWnd)
     {
-        return hWnd == s_Self && s_ShowCmd == 2;
+        return Place(hWnd)?[0] == 2;
     }
 
     // WINDOWPLACEMENT: length, flags, showCmd, ptMinPosition, ptMaxPosition, rcNormalPosition.
     public static bool GetWindowPlacement<T>(IntPtr hWnd, ref T lpwndpl) where T : struct
     {
-        if (hWnd != s_Self)
+        int[] place = Place(hWnd);
+        if (place == null)
         {
             return false;
         }
-        lpwndpl = Fill(lpwndpl, 8, s_ShowCmd);
-        lpwndpl = Fill(lpwndpl, 28, s_Left, s_Top, s_Right, s_Bottom);
+        lpwndpl = Fill(lpwndpl, 8, place[0]);
+        lpwndpl = Fill(lpwndpl, 28, place[1], place[2], place[3], place[4]);
         return true;
     }
 
     public static bool SetWindowPlacement<T>(IntPtr hWnd, ref T lpwndpl) where T : struct
     {
-        if (hWnd != s_Self)
-        {
-            return false;
-        }
-        int[] values = Read(lpwndpl, 8, 1);
-        s_ShowCmd = values[0];
-        values = Read(lpwndpl, 28, 4);
-        SetRect(values[0], values[1], values[2], values[3]);
-        return true;
+        int[] rect = Read(lpwndpl, 28, 4);
+        return Place(hWnd, new[] { Read(lpwndpl, 8, 1)[0], rect[0], rect[1], rect[2], rect[3] }) != null;
     }
 
     public static bool GetWindowRect<T>(IntPtr hWnd, out T lpRect) where T : struct
     {
         lpRect = default(T);
-        if (hWnd != s_Self)
+        int[] place = Place(hWnd);
+        if (place == null)
         {
             return false;
         }
-        lpRect = Fill(lpRect, 0, s_Left, s_Top, s_Right, s_Bottom);
+        lpRect = Fill(lpRect, 0, place[1], place[2], place[3], place[4]);
         return true;
     }
 
     public static bool MoveWindow(IntPtr hWnd, int x, int y, int nWidth, int nHeight, bool bRepaint)
     {
-        if (hWnd != s_Self)
-        {
-            return false;
-        }
-        SetRect(x, y, x + nWidth, y + nHeight);
-        return true;
+        int[] place = Place(hWnd);
+        return place != null && Place(hWnd, new[] { place[0], x, y, x + nWidth, y + nHeight }) != null;
     }
 
     public static bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags)
     {
-        if (hWnd != s_Self)
+        int[] place = Place(hWnd);
+        if (place == null)
         {
             return false;
         }
-        int left = (uFlags & SWP_NOMOVE) != 0 ? s_Left : x;
-        int top = (uFlags & SWP_NOMOVE) != 0 ? s_Top : y;
-        int width = (uFlags & SWP_NOSIZE) != 0 ? s_Right - s_Left : cx;
-        int height = (uFlags & SWP_NOSIZE) != 0 ? s_Bottom - s_Top : cy;
-        SetRect(left, top, left + width, top + height);
-        if ((uFlags & SWP_SHOWWINDOW) != 0 && s_ShowCmd == 0)
-        {
-            s_ShowCmd = 1;
-        }
-        return true;
+        int left = (uFlags & SWP_NOMOVE) != 0 ? place[1] : x;
+        int top = (uFlags & SWP_NOMOVE) != 0 ? place[2] : y;
+        int width = (uFlags & SWP_NOSIZE) != 0 ? place[3] - place[1] : cx;
+        int height = (uFlags & SWP_NOSIZE) != 0 ? place[4] - place[2] : cy;
+        int showCmd = (uFlags & SWP_SHOWWINDOW) != 0 && place[0] == 0 ? 1 : place[0];
+        return Place(hWnd, new[] { showCmd, left, top, left + width, top + height }) != null;
     }
 
     public static bool SetForegroundWindow(IntPtr hWnd)
