@@ -153,18 +153,12 @@ namespace AlraNo
             return game;
         }
 
-        // A prefab row's "field=value" words: the values its behaviours hold (an enum member by name, a number, true);
-        // "name=" an empty child the code finds by its name.
+        // A prefab row's "field=value" words: the values its behaviours hold (an enum member by name, a number, true).
         private static void SetValues(GameObject prefab, IEnumerable<string> values)
         {
             foreach (string value in values)
             {
                 string[] pair = value.Split('=');
-                if (pair[1] == "")
-                {
-                    new GameObject(pair[0]).transform.SetParent(prefab.transform, false);
-                    continue;
-                }
                 foreach (Component c in prefab.GetComponents<Component>())
                 {
                     FieldInfo f = c.GetType().GetField(pair[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -1,6 +1,8 @@
-// The start's tables for a table window: the table prefabs GameTableMonoFactory builds a table from, and the seat
-// places of each table size (a group per TableSize, the player's own seat first).
+// The start's tables for a table window: the table prefabs GameTableMonoFactory builds a table from, the seat
+// places of each table size (a group per TableSize, the player's own seat first) and what the table's scene wires.
+using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace AlraNo
 {
@@ -20,7 +22,7 @@ namespace AlraNo
             new[] { "Table/RabbitHunt" },
             new[] { "Table/CallTime", "RALVEREL.PlayerSeat_CallTime" },
             new[] { "Table/BBJCurrencyCharacter", "RALVEREL.BBJCurrencyCharacter" },
-            new[] { "Table/InputController", "RALVEREL.NHPLOInputController", "InPlay=", "NoPlay=" },
+            new[] { "Table/InputController", "RALVEREL.NHPLOInputController" },
             new[] { "Table/Board/0", "RALVEREL.Board", "_index=0" },
             new[] { "Table/Board/1", "RALVEREL.Board", "_index=1" },
             new[] { "Table/Seats/HeadsUp", "RALVEREL.SeatLocationGroup", "RingType=HeadsUp" },
@@ -74,6 +76,16 @@ namespace AlraNo
             // The throwables' settings asset: its two groups (thrown, received), no items.
             ["RALVEREL.Splash.SplashSystemBehaviour.setting"] = new[] { "Table/SplashSetting" },
             ["RALVEREL.Splash.SplashSettingObject.settingGroups"] = new[] { "", "" },
+        };
+
+        private static readonly Dictionary<string, Action<Component>> TableSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            // The betting controls' parts shown in and out of a hand, which it finds by name.
+            ["RALVEREL.NHPLOInputController"] = controls =>
+            {
+                new GameObject("InPlay").transform.SetParent(controls.transform, false);
+                new GameObject("NoPlay").transform.SetParent(controls.transform, false);
+            },
         };
     }
 }
