@@ -29,7 +29,7 @@ namespace AlraNo
             new[] { "PBP_Empty", "EmptyScene" },
         };
 
-        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
+        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab (the game's or the stand-in's).
         // Each area adds its own in start/Tables.<Area>.cs, as a static string[][] field whose name ends in Prefabs.
         private static readonly string[][] StartPrefabs =
         {
@@ -105,7 +105,7 @@ namespace AlraNo
                 {
                     foreach (string[] prefab in prefabs)
                     {
-                        Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
+                        Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name) ?? typeof(UnityEngine.Object).Assembly.GetType(name, true)).ToArray());
                     }
                 }
             }

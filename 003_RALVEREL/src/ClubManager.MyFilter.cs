@@ -402,13 +402,9 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
         return cfHide.ring_hide_all;
     }
 
-    /// <summary>
-    /// Looks the entry up with TryFindItem, while GFilterAllCards uses TryGetCached for the same
-    /// field.
-    /// </summary>
     public TableVisibilityFilter GFilterRingHideAll (int club_no)
     {
-        if (!_clubGameFilterTable.TryFindItem(club_no, out var cfHide))
+        if (!_clubGameFilterTable.TryGetCached(club_no, out var cfHide))
         {
             return TableVisibilityFilter.none;
         }

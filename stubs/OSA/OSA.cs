@@ -371,7 +371,8 @@ namespace Com.TheFallenGames.OSA.Core
             };
         }
 
-        Vector2 ViewportSizeVector => _Params.Viewport ? _Params.Viewport.rect.size : Vector2.zero;
+        // Nothing lays the canvas out here (a scene's objects keep their blank size): a list shows at least a screen of items.
+        Vector2 ViewportSizeVector => _Params.Viewport ? new Vector2(Mathf.Max(_Params.Viewport.rect.width, Screen.width), Mathf.Max(_Params.Viewport.rect.height, Screen.height)) : Vector2.zero;
 
         double ViewportSize => _Params.IsHorizontal ? ViewportSizeVector.x : ViewportSizeVector.y;
 

@@ -142,6 +142,7 @@ namespace UnityEngine
             m_Components.Add(c);
             if (c is MonoBehaviour mb)
             {
+                Serialized.InitEmpty(mb);
                 Lifecycle.Register(mb);
             }
             return c;

@@ -171,7 +171,7 @@ namespace RALVEREL
             
             if (_isMustStep2)   //카페 생성 강제
             {
-                NetworkHub.Sender.CreateClubRequest(value, _selectedItem.SpriteName);
+                NetworkHub.Sender.CreateClubStep2(value, _selectedItem.SpriteName);
             } else
             {
                 NetworkHub.Sender.CreateClubRequest(value, _selectedItem.SpriteName);

@@ -29,7 +29,7 @@ namespace RALVEREL
                     Transform child = _scroll.Content.GetChild(i);
                     if (UnityExtensions.IsValid(child))
                     {
-                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(i);
+                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {
@@ -54,7 +54,7 @@ namespace RALVEREL
                     Transform child = _scroll.Content.GetChild(i);               
                     if (UnityExtensions.IsValid(child))
                     {
-                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(i);
+                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {
@@ -73,7 +73,7 @@ namespace RALVEREL
 
         private void CallNotifySelect()
         {
-            var clubItemData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(_scroll.CurrentPanel);
+            var clubItemData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(_scroll.CurrentPanel);
             // A request goes out only when the selected club changes, so repeated scroll-end or
             // refresh calls on the same club send nothing.
             if (clubItemData == null || _selectedClubNo == clubItemData.club_no)
@@ -154,7 +154,7 @@ namespace RALVEREL
                     Transform child = _scroll.Content.GetChild(i);               
                     if (UnityExtensions.IsValid(child))
                     {
-                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(i);
+                        var clubLobbyData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyDataByIndex(i);
                         var clubItem = child.gameObject.GetComponent<Home_Club_Scroll_Item>();
                         if (clubLobbyData != null && (clubItem != null))
                         {

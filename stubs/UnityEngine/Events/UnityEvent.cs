@@ -1,6 +1,7 @@
-// Stand-in for Unity (UnityEngine.Events): UnityEvent and UnityAction with runtime listeners.
+// Stand-in for Unity (UnityEngine.Events): UnityEvent and UnityAction with runtime and persistent listeners.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine.Events
 {
@@ -33,6 +34,9 @@ namespace UnityEngine.Events
     {
         private readonly List<Delegate> m_Listeners = new List<Delegate>();
 
+        // Persistent listeners, as a scene or prefab wires them: a method of a target object, called with the event's arguments.
+        internal readonly List<KeyValuePair<Object, string>> m_PersistentCalls = new List<KeyValuePair<Object, string>>();
+
         protected void AddDelegate(Delegate d)
         {
             if (d != null)
@@ -52,6 +56,13 @@ namespace UnityEngine.Events
 
         protected void InvokeAll(params object[] args)
         {
+            foreach (KeyValuePair<Object, string> call in m_PersistentCalls.ToArray())
+            {
+                if (Object.IsAlive(call.Key))
+                {
+                    call.Key.GetType().GetMethods().First(m => m.Name == call.Value && m.GetParameters().Length == args.Length).Invoke(call.Key, args);
+                }
+            }
             foreach (Delegate d in m_Listeners.ToArray())
             {
                 Call(d, args);

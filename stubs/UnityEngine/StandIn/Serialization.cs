@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.Events;
 
@@ -113,6 +114,19 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // A new behaviour, as Unity's serializer leaves it: its null strings, arrays and lists empty (no objects made).
+        internal static void InitEmpty(object target)
+        {
+            foreach (FieldInfo f in Of(target.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(target) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(target, ft == typeof(string) ? "" : ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
+                }
+            }
+        }
+
         internal static object NewInstance(Type t)
         {
             try
@@ -158,20 +172,43 @@ namespace UnityEngine.StandIn
             FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
         }
 
-        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
+        // within_: the field holding target when it is a serializable class ("Type.field"), so that a scene field of a nested
+        // class may be named by where it stands ("Type.field.nestedField") as well as by its class ("Type+Nested.nestedField").
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null)
         {
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                if (owner != null && (within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out string[] given)
+                    || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object,
+                    // "./path" for an own instance of that prefab (a prefab nested in the owner's); a value for a number or text.
+                    if (value is UnityEventBase wired)
+                    {
+                        // "Type.Method" for each persistent listener: that method of the nearest behaviour of that type, the owner or above it.
+                        foreach (string call in given)
+                        {
+                            int dot = call.LastIndexOf('.');
+                            Type targetType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(call.Substring(0, dot))).First(t => t != null);
+                            Transform at = owner.transform;
+                            while (at.GetComponent(targetType) == null)
+                            {
+                                at = at.parent;
+                            }
+                            wired.m_PersistentCalls.Add(new KeyValuePair<Object, string>(at.GetComponent(targetType), call.Substring(dot + 1)));
+                        }
+                        continue;
+                    }
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture)
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path)
+                            : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
+                            : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
@@ -193,12 +230,12 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path));
+                    f.SetValue(target, Default(ft, owner, depth, path, f.DeclaringType.FullName + "." + f.Name));
                 }
             }
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string within_)
         {
             if (ft == typeof(string))
             {
@@ -222,7 +259,7 @@ namespace UnityEngine.StandIn
             }
             object o = Serialized.NewInstance(ft);
             path.Add(ft);
-            FillObject(o, ft, owner, depth + 1, path);
+            FillObject(o, ft, owner, depth + 1, path, within_);
             path.Remove(ft);
             return o;
         }
@@ -262,6 +299,13 @@ namespace UnityEngine.StandIn
                 return c;
             }
             return Assets.Blank(ft, fieldName);
+        }
+
+        private static Object Nested(string prefab, Type type, string fieldName, Component owner)
+        {
+            Object instance = Object.Instantiate(Resources.Load(prefab, type), owner.transform);
+            (instance as GameObject ?? ((Component)instance).gameObject).name = fieldName;
+            return instance;
         }
 
         private static Transform NewChild(Component owner, string fieldName)
@@ -385,9 +429,15 @@ namespace UnityEngine.StandIn
             {
                 return value;
             }
-            if (value is UnityEventBase)
+            if (value is UnityEventBase wiredEvent)
             {
-                return Activator.CreateInstance(t);
+                // Runtime listeners stay behind; persistent ones come along, pointed at the copies of their targets.
+                UnityEventBase copy = (UnityEventBase)Activator.CreateInstance(t);
+                foreach (KeyValuePair<Object, string> call in wiredEvent.m_PersistentCalls)
+                {
+                    copy.m_PersistentCalls.Add(new KeyValuePair<Object, string>(map.TryGetValue(call.Key, out object target) ? (Object)target : call.Key, call.Value));
+                }
+                return copy;
             }
             if (value is Array a)
             {
