@@ -20,6 +20,14 @@ namespace AlraNo
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Complete_Create_Club", "RALVEREL.Lobby_Create_Club_Complete_Popup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Search_Club", "RALVEREL.Lobby_Search_Club_Popup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Join_Club", "RALVEREL.Lobby_Join_Club_Popup" },
+            // Creating a game: the custom and template tabs, then the new table's options.
+            new[] { "UI/Popup/CreateGame/popup_instantiate_fullscreen_CreateGame", "RALVEREL.Lobby_Create_Game_Popup" },
+            new[] { "UI/Popup/CreateGame/popup_instantiate_fullscreen_CreateGame_NewTable", "RALVEREL.Lobby_Create_Game_New_Table_Popup" },
+            new[] { "UI/Popup/CreateGame/popup_instantiate_layer_Create_Templete_Lock", "RALVEREL.Lobby_Create_Templete_Lock_Popup" },
+            new[] { "UI/CreateGame/template_item", "RALVEREL.Lobby_Create_Game_Templete_Item" },
+            // A plus or minus key that repeats while held, and the time-bank rows of the new table's panels.
+            new[] { "UI/CreateGame/repeat_button", "UnityEngine.UI.Button", "RALVEREL.Lobby_Create_Game_Button_Event" },
+            new[] { "UI/CreateGame/time_bank", "RALVEREL.Lobby_Create_Game_New_Table_TimeBank" },
             // A key pad's dot key, with its label.
             new[] { "UI/Keypad/dot_button", "UnityEngine.UI.Button", "UnityEngine.UI.Text" },
         };
@@ -43,6 +51,47 @@ namespace AlraNo
             ["RALVEREL.UISimpleKeyPad_Number._dot_button"] = new[] { "./UI/Keypad/dot_button" },
             // A club picture's five membership badges.
             ["RALVEREL.UIClub._membership_images_obj"] = new[] { "", "", "", "", "" },
+            // A switch's off and on parents and their handles.
+            ["RALVEREL.ToggleEffect2._parent_objs"] = new[] { "", "" },
+            ["RALVEREL.ToggleEffect2._handle_objs"] = new[] { "", "" },
+            // The new table's panels: blind groups (micro, low, medium, high), the Omaha variants (4, 5, 6 cards), private
+            // off/on, the five action times (two labels each), restrictions (ip, gps, device, chat), bomb pot and call time off/on with their
+            // hands/minutes choices, the tournaments' two-way switches.
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._blind_buttons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._restrictions"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._game_variant_buttons"] = new[] { "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._private_game_toggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._action_time_buttons"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._action_time_buttons_text"] = new[] { "", "", "", "", "", "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._time_bank_on_obj"] = new[] { "./UI/CreateGame/time_bank" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._time_bank_off_obj"] = new[] { "./UI/CreateGame/time_bank" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._max_seat_minus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._max_seat_plus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._ante_minus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._ante_plus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._auto_start_minus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._auto_start_plus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._auto_extention_minus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel._auto_extention_plus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_minus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_plus_button"] = new[] { "./UI/CreateGame/repeat_button" },
+            ["RALVEREL.Club.CreateTable.BombPot._toggles"] = new[] { "", "" },
+            ["RALVEREL.Club.CreateTable.BombPot._cycleToggles"] = new[] { "", "" },
+            ["RALVEREL.Club.CreateTable.CallTime._toggles"] = new[] { "", "" },
+            ["RALVEREL.Club.CreateTable.CallTime._releaseToggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._satellite_game_toggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._bounty_toggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._multiDayGameToggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._descriptionToggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._descriptionToggles"] = new[] { "", "" },
+            // The template list: its row (also the row it measures), its five tabs (NLH, PLO, 6+, SNG, MTT).
+            ["RALVEREL.Lobby_Create_Game_Templete_Panel._goItem"] = new[] { "./UI/CreateGame/template_item" },
+            ["RALVEREL.Lobby_Create_Game_Templete_Panel._Params.ItemPrefab"] = new[] { "./UI/CreateGame/template_item" },
+            ["RALVEREL.Lobby_Create_Game_Templete_Panel._template_tab_buttons"] = new[] { "", "", "", "", "" },
+            // A new table's name, taken when its field is left.
+            ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._table_name_input_field.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_Panel_Base.OnEndEditTableName" },
+            // A game row's option badges: ip, gps, vpip, call time.
+            ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
         };
     }
 }

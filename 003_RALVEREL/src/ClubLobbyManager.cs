@@ -118,11 +118,12 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     }
 
     /// <summary>
-    /// A listed club whose membership end time has passed; an unknown club is not expired.
+    /// A listed club whose membership end time has passed; an unknown club is not expired, and an end time of 0 is
+    /// an unlimited membership (as the membership panel shows it).
     /// </summary>
     public bool IsClubMembershipExpired (int club_no)
     {
-        if (_clubInfoTable.TryGetMembershipExpireTime(club_no, out long lexpired))
+        if (_clubInfoTable.TryGetMembershipExpireTime(club_no, out long lexpired) && 0 != lexpired)
             return TimeHelpers.WholeSecondsUntil(TimeHelpers.UnixToLocalDate(lexpired, false)) <= 0;
 
         return false;

@@ -371,10 +371,11 @@ namespace Com.TheFallenGames.OSA.Core
             };
         }
 
-        // Nothing lays the canvas out here (a scene's objects keep their blank size): a list shows at least a screen of items.
-        Vector2 ViewportSizeVector => _Params.Viewport ? new Vector2(Mathf.Max(_Params.Viewport.rect.width, Screen.width), Mathf.Max(_Params.Viewport.rect.height, Screen.height)) : Vector2.zero;
+        Vector2 ViewportSizeVector => _Params.Viewport ? _Params.Viewport.rect.size : Vector2.zero;
 
-        double ViewportSize => _Params.IsHorizontal ? ViewportSizeVector.x : ViewportSizeVector.y;
+        // Nothing lays the canvas out here (a scene's objects keep their blank size) and the console does not scroll: the viewport
+        // holds all the items.
+        double ViewportSize => Math.Max(_Params.IsHorizontal ? ViewportSizeVector.x : ViewportSizeVector.y, GetContentSize());
 
         double GetContentSize()
         {

@@ -42,6 +42,7 @@ namespace Server
             On<P_Club_Join_REQ>(ls_, 1051, Join);
             On<P_Club_Lobby_View_Start_REQ>(ls_, 1303, LobbyView);
             On<P_Club_Lobby_View_End_REQ>(ls_, 1306, (a, req) => new P_Club_Lobby_View_End_RES());
+            RegisterGames(ls_, api_);
             On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) => new P_Club_Popup_Notice_Get_RES { club_no = req.club_no });
         }
 
@@ -172,7 +173,7 @@ namespace Server
             {
                 foreach (Club club in s_world.ClubsOf(a_.user_no))
                     res.list.Add(LobbyData(club, club.Member(a_.user_no)));
-                Console.WriteLine("LS club main lobby: " + res.list.Count + " club(s)");
+                Console.WriteLine("LS club main lobby: " + (0 == res.list.Count ? "no clubs" : res.list.Count + " club(s)"));
             }
             return res;
         }

@@ -31,7 +31,7 @@ namespace Server
     /// <summary>
     /// A club: what its owner set, its members with their roles and chips, and who asked to join.
     /// </summary>
-    public class Club
+    public partial class Club
     {
         public int club_no;
         public string club_id = "";

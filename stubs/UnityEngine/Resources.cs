@@ -23,6 +23,8 @@ namespace UnityEngine
             s_Prefabs[path] = components;
         }
 
+        internal static Type[] RegisteredComponents(string path) => s_Prefabs[path];
+
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
         public static Object Load(string path) => Load(path, typeof(Object));
@@ -76,6 +78,17 @@ namespace UnityEngine
         private static Object FromFile(string path, Type type)
         {
             string name = Path.GetFileName(path);
+            if (typeof(ScriptableObject).IsAssignableFrom(type))
+            {
+                // An asset's serialized fields as JsonUtility writes them; what the file leaves out stays blank.
+                string file = FindFile(path, new[] { ".json" });
+                if (file != null)
+                {
+                    Object asset = Placeholder(path, type);
+                    JsonUtility.FromJsonOverwrite(File.ReadAllText(file), asset);
+                    return asset;
+                }
+            }
             if (type.IsAssignableFrom(typeof(TextAsset)))
             {
                 string file = FindFile(path, s_TextExtensions);

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine.Events
 {
@@ -60,7 +61,9 @@ namespace UnityEngine.Events
             {
                 if (Object.IsAlive(call.Key))
                 {
-                    call.Key.GetType().GetMethods().First(m => m.Name == call.Value && m.GetParameters().Length == args.Length).Invoke(call.Key, args);
+                    // The event's arguments, or none for a method that takes none (Unity's void listeners).
+                    MethodInfo method = call.Key.GetType().GetMethods().First(m => m.Name == call.Value && (m.GetParameters().Length == args.Length || m.GetParameters().Length == 0));
+                    method.Invoke(call.Key, method.GetParameters().Length == 0 ? new object[0] : args);
                 }
             }
             foreach (Delegate d in m_Listeners.ToArray())

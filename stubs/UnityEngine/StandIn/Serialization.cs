@@ -172,8 +172,8 @@ namespace UnityEngine.StandIn
             FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
         }
 
-        // within_: the field holding target when it is a serializable class ("Type.field"), so that a scene field of a nested
-        // class may be named by where it stands ("Type.field.nestedField") as well as by its class ("Type+Nested.nestedField").
+        // within_: the field holding target ("Type.field"), a serializable class or a blank component made for it, so that a scene
+        // field of it may be named by where it stands ("Type.field.itsField") as well as by its class ("Class.itsField").
         private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null)
         {
             foreach (FieldInfo f in Serialized.Of(type))
@@ -192,12 +192,11 @@ namespace UnityEngine.StandIn
                         {
                             int dot = call.LastIndexOf('.');
                             Type targetType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(call.Substring(0, dot))).First(t => t != null);
-                            Transform at = owner.transform;
-                            while (at.GetComponent(targetType) == null)
+                            Component listener = owner.GetComponent(targetType) ?? Above(owner.transform.parent, targetType);
+                            if (listener != null)
                             {
-                                at = at.parent;
+                                wired.m_PersistentCalls.Add(new KeyValuePair<Object, string>(listener, call.Substring(dot + 1)));
                             }
-                            wired.m_PersistentCalls.Add(new KeyValuePair<Object, string>(at.GetComponent(targetType), call.Substring(dot + 1)));
                         }
                         continue;
                     }
@@ -206,7 +205,7 @@ namespace UnityEngine.StandIn
                     for (int i = 0; i < given.Length; i++)
                     {
                         values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture)
-                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path)
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target))
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
                     }
@@ -214,7 +213,18 @@ namespace UnityEngine.StandIn
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
-                    if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
+                    if (Object.IsAlive(value as Object))
+                    {
+                        continue;
+                    }
+                    // A field of the game's own type of a behaviour above the owner is wired to it, as the prefab wires it.
+                    Component above = owner != null && typeof(Component).IsAssignableFrom(ft) && ft.Assembly != typeof(Object).Assembly ? Above(owner.transform.parent, ft) : null;
+                    if (above != null)
+                    {
+                        f.SetValue(target, above);
+                        continue;
+                    }
+                    if (depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
                     }
@@ -222,7 +232,7 @@ namespace UnityEngine.StandIn
                     {
                         continue;
                     }
-                    Object blank = Blank(ft, f.Name, owner, depth, path);
+                    Object blank = Blank(ft, f.Name, owner, depth, path, Where(f, target));
                     if (blank != null)
                     {
                         f.SetValue(target, blank);
@@ -230,7 +240,7 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path, f.DeclaringType.FullName + "." + f.Name));
+                    f.SetValue(target, Default(ft, owner, depth, path, Where(f, target)));
                 }
             }
         }
@@ -264,7 +274,8 @@ namespace UnityEngine.StandIn
             return o;
         }
 
-        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path)
+        // within_: the field the blank is made for, so that the scene fields of its component may be named by it as well.
+        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path, string within_ = null)
         {
             s_Budget--;
             if (ft == typeof(GameObject))
@@ -291,7 +302,7 @@ namespace UnityEngine.StandIn
                         if (!(each is Transform))
                         {
                             path.Add(ft);
-                            FillObject(each, each.GetType(), each, depth + 1, path);
+                            FillObject(each, each.GetType(), each, depth + 1, path, within_);
                             path.Remove(ft);
                         }
                     }
@@ -301,11 +312,32 @@ namespace UnityEngine.StandIn
             return Assets.Blank(ft, fieldName);
         }
 
+        // A field by its class and name; one of a generic base class by the class of the object holding it.
+        private static string Where(FieldInfo f, object target)
+        {
+            return (f.DeclaringType.IsGenericType ? target.GetType() : f.DeclaringType).FullName + "." + f.Name;
+        }
+
+        private static Component Above(Transform at, Type type)
+        {
+            for (; at != null; at = at.parent)
+            {
+                Component c = at.GetComponent(type);
+                if (c != null)
+                {
+                    return c;
+                }
+            }
+            return null;
+        }
+
+        // A prefab nested in the owner's: its behaviours on a new child of the owner, filled there, so that its references to the
+        // behaviours above it are wired as the outer prefab wires them.
         private static Object Nested(string prefab, Type type, string fieldName, Component owner)
         {
-            Object instance = Object.Instantiate(Resources.Load(prefab, type), owner.transform);
-            (instance as GameObject ?? ((Component)instance).gameObject).name = fieldName;
-            return instance;
+            GameObject go = NewChild(owner, fieldName).gameObject;
+            AddFilled(go, Resources.RegisteredComponents(prefab));
+            return type == typeof(GameObject) ? go : (Object)go.GetComponent(type);
         }
 
         private static Transform NewChild(Component owner, string fieldName)

@@ -98,8 +98,8 @@ namespace UnityEngine.UI
         private int m_CaretPosition;
         private int m_CaretSelectPosition;
 
-        private OnChangeEvent m_OnValueChanged = new OnChangeEvent();
-        private SubmitEvent m_OnEndEdit = new SubmitEvent();
+        [SerializeField] private OnChangeEvent m_OnValueChanged = new OnChangeEvent();
+        [SerializeField] private SubmitEvent m_OnEndEdit = new SubmitEvent();
         private SubmitEvent m_OnSubmit = new SubmitEvent();
         private OnValidateInput m_OnValidateInput;
 

@@ -1,0 +1,294 @@
+using System;
+using System.IO;
+using System.Linq;
+using Cysharp.Threading.Tasks;
+using RALVEREL;
+using Server;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The club jobs (issue 24) as the lobby runs them: the start's tables give the Main scene's PageController its
+    /// club slide, club lobby and popups; the lobby link goes to the server stand-in with its club answers, logged in
+    /// as the owner; the tests press what a person would press and read the screen and the server's world.
+    /// </summary>
+    [Collection("Game")]
+    public class ClubJobTests : IDisposable
+    {
+        private static World s_world;
+        private static Account s_owner;
+        private static Account s_other;
+        private static int s_lsPort;
+        private static LobbyServer s_ls;
+        private static Home_Club_Panel s_panel;
+
+        public ClubJobTests()
+        {
+            if (null == s_world)
+            {
+                s_world = World.Load(Path.Combine(Path.GetTempPath(), "club-tests-" + Account.NewKey() + ".json"));
+                AppDomain.CurrentDomain.DomainUnload += (o, e) => File.Delete(s_world.Path);
+                s_owner = s_world.AddAccount("owner@example.com", "secret");
+                s_other = s_world.AddAccount("other@example.com", "secret");
+                s_ls = new LobbyServer();
+                s_lsPort = s_ls.Start(0);
+                Server.Program.RegisterAnswers(s_ls, new ApiServer(s_world), s_world);
+                AlraNo.Program.RegisterTables();
+                // The services InitScene registers.
+                var container = Loxodon.Framework.Contexts.Context.GetApplicationContext().GetContainer();
+                container.GetOrCreate<PlaceholderState>();
+                container.GetOrCreate<EventLobbyModel>();
+                container.GetOrCreate<ClubService>();
+                container.GetOrCreate<LogoutController>();
+                container.GetOrCreate<SessionController>();
+                container.GetOrCreate<TourRegistry>();
+                Player.RegisterScene("ClubJobTests", typeof(PopupViewHolder), typeof(PageController));
+            }
+            lock (s_world)
+            {
+                s_world.clubs.Clear();
+                s_world.tables.Clear();
+            }
+            NetworkHub.Domains.ConnectWithDomains("127.0.0.1", "", s_lsPort, false);
+            Assert.False(Run(new LsConnectCommand().HandleAsync(new RequestMessage())).IsDone);
+            s_owner.access_token = Account.NewKey();
+            var login = new LoginRequest.LoginRequestCloner(LoginKind.login, LoginProvider2.email, s_owner.email, s_owner.access_token, false);
+            Assert.True(Run(login.CreateHandler().HandleAsync(new RequestMessage())).Succeeded);
+            if (!UnityExtensions.IsValid(s_panel))
+            {
+                SceneManager.LoadScene("ClubJobTests", LoadSceneMode.Additive);
+                Assert.True(Frames.PlayUntil(() => null != (s_panel = UnityEngine.Object.FindObjectOfType<Home_Club_Panel>())));
+            }
+        }
+
+        // Each test leaves the lobby link down and no popup open.
+        public void Dispose()
+        {
+            foreach (BasePopupMonoBehaviour popup in UnityEngine.Object.FindObjectsOfType<BasePopupMonoBehaviour>())
+                popup.ClosePopup(true);
+            Singleton2<GameViewRegistry>.Instance.GetPageController().CloseClubLobbyView();
+            NetworkHub.StartConnecting();
+            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+        }
+
+        private static T Run<T>(UniTask<T> task)
+        {
+            var awaiter = task.GetAwaiter();
+            Assert.True(Frames.PlayUntil(() => awaiter.IsCompleted, 15000));
+            return awaiter.GetResult();
+        }
+
+        private static T Popup<T>(PopupType2 type) where T : BasePopupMonoBehaviour
+        {
+            T popup = null;
+            Frames.PlayUntil(() => null != (popup = Singleton2<PopupManager3>.Instance.GetPopup(type) as T));
+            // Its behaviours' Start comes with the next frame.
+            Player.PlayFrame();
+            return popup;
+        }
+
+        private static T Part<T>(Component root, string path) where T : Component
+        {
+            Transform part = root.transform.Find(path);
+            Assert.True(null != part, root.name + " has no " + path);
+            return part.GetComponent<T>();
+        }
+
+        // A club kept by the server, with its master and members.
+        private static Club KeptClub(string name, Account master, params Account[] members)
+        {
+            lock (s_world)
+            {
+                int no = s_world.next_club_no++;
+                Club club = new Club { club_no = no, club_id = (100000 + no).ToString(), name = name };
+                club.members.Add(new ClubMember { user_no = master.user_no, role = ClubPermissions.RoleCodes.Master });
+                foreach (Account m in members)
+                    club.members.Add(new ClubMember { user_no = m.user_no });
+                s_world.clubs.Add(club);
+                return club;
+            }
+        }
+
+        [Fact]
+        public void OwnerCreatesAClubAndSeesItsCardOnTheClubSlide()
+        {
+            s_panel.OnClickCreateClub();
+            var popup = Popup<Lobby_Create_Club_Popup>(PopupType2.ClubCreate);
+            InputField name = Part<InputField>(popup, "_clubNameArea/_inputField");
+            Button create = Part<Button>(popup, "_createButton");
+
+            // The code's check: a name of fewer than four characters leaves the button off.
+            name.text = "  ";
+            Assert.False(create.interactable);
+            name.text = "Aces High";
+            create.onClick.Invoke();
+
+            var complete = Popup<Lobby_Create_Club_Complete_Popup>(PopupType2.ClubCreateComplete);
+            Club club = Assert.Single(s_world.clubs);
+            Assert.Equal("Aces High", club.name);
+            Assert.Equal(ClubPermissions.RoleCodes.Master, club.Member(s_owner.user_no).role);
+            Assert.Equal("(ID : " + club.club_id + ")", Part<Text>(complete, "_club_id_text").text);
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Home_Club_Scroll_Item>().Any(i => "Aces High" == Part<Text>(i, "_club_name_text").text)));
+        }
+
+        [Fact]
+        public void MemberSearchesAClubByItsIdAndApplies()
+        {
+            Club club = KeptClub("Kings", s_other);
+            s_panel.OnClickSearchClub();
+            var search = Popup<Lobby_Search_Club_Popup>(PopupType2.ClubSearch);
+            foreach (char digit in club.club_id)
+                Part<Button>(search, "_keyPad/_number_buttons[" + digit + "]").onClick.Invoke();
+            Part<Button>(search, "_search_club_btn").onClick.Invoke();
+
+            var join = Popup<Lobby_Join_Club_Popup>(PopupType2.ClubJoin);
+            Assert.Equal("Kings", Part<Text>(join, "_club_name_text").text);
+            Part<InputField>(join, "_informationArea/_inputField").text = "Hello";
+            join.OnClickJoinClub();
+
+            Assert.True(Frames.PlayUntil(() => "msg_join_waiting1" == Part<Text>(join, "_auth_message_title_text").text));
+            ClubApplicant applicant = Assert.Single(club.applicants);
+            Assert.Equal(s_owner.user_no, applicant.user_no);
+            Assert.Equal("Hello", applicant.memo);
+        }
+
+        [Fact]
+        public void ClubCardOpensTheClubLobbyWithItsGameList()
+        {
+            Club club = KeptClub("Queens", s_owner);
+            lock (s_world)
+            {
+                s_world.tables.Add(new GameTable { table_no = s_world.next_table_no++, club_no = club.club_no,
+                    option = new ClubPackets._s_club_ringgame_option { name = "Friday Game", SeatNo = TableTypeId.HO_RING, SmallBlind = 10, BigBlind = 20, max_players = 6 } });
+            }
+            NetworkHub.Sender.StartMainLobby();
+            Home_Club_Scroll_Item card = null;
+            Assert.True(Frames.PlayUntil(() => null != (card = UnityEngine.Object.FindObjectsOfType<Home_Club_Scroll_Item>().FirstOrDefault(i => "Queens" == Part<Text>(i, "_club_name_text").text))));
+            Part<Button>(card, "_buttonEnter").onClick.Invoke();
+
+            Lobby_Club_Game_List_Item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectOfType<Lobby_Club_Game_List_Item>())));
+            Assert.Equal("Friday Game", Part<Text>(row, "_game_title_text").text);
+            Assert.Equal("0/6", Part<Text>(row, "_game_player_text").text);
+        }
+
+        [Fact]
+        public void OwnerCreatesARingTableFromATemplate()
+        {
+            Club club = KeptClub("Jacks", s_owner);
+            lock (s_world)
+            {
+                club.ring_templates.Add(new RingTemplate { si_no = TableTypeId.HO_RING, temp = new ClubPackets._s_club_rg_templ
+                    { template_no = club.next_template_no++, name = "Weekly NLH", sb = 10, bb = 20, max_players = 6, min_buyin_multiply = 20, max_buyin_multiply = 100 } });
+            }
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
+            var create = Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame);
+            create.OnClickTempleteTab();
+
+            Lobby_Create_Game_Templete_Item item = null;
+            Assert.True(Frames.PlayUntil(() => null != (item = create.GetComponentsInChildren<Lobby_Create_Game_Templete_Item>().FirstOrDefault(i => "Weekly NLH" == Part<Text>(i, "_game_title_text").text))));
+            item.OnClickNLH();
+            create.get_templete_panel().OnClickCreateTempleteGame();
+
+            Assert.True(Frames.PlayUntil(() => 1 == s_world.tables.Count));
+            GameTable table = s_world.tables[0];
+            Assert.Equal(club.club_no, table.club_no);
+            Assert.Equal("Weekly NLH", table.option.name);
+            Assert.Equal(20, table.option.BigBlind);
+            Assert.Equal(TableTypeId.HO_RING, table.option.SeatNo);
+            Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame)));
+        }
+
+        [Fact]
+        public void ClubCardsFollowTheClubListByPosition()
+        {
+            // Club numbers far from the cards' positions: each card shows the club at its own position.
+            s_world.next_club_no = 40;
+            KeptClub("First", s_owner);
+            KeptClub("Second", s_other, s_owner);
+            NetworkHub.Sender.StartMainLobby();
+            var scroll = UnityEngine.Object.FindObjectOfType<Home_Club_Scroll>();
+            Assert.True(Frames.PlayUntil(() => 2 == scroll.GetComponentsInChildren<Home_Club_Scroll_Item>().Length));
+            Assert.Equal(new[] { "First", "Second" }, scroll.GetComponentsInChildren<Home_Club_Scroll_Item>().Select(i => Part<Text>(i, "_club_name_text").text));
+        }
+
+        [Fact]
+        public void AClubWhoseMembershipHasNoEndMakesGamesAndAnEndedOneDoesNot()
+        {
+            Club club = KeptClub("Unlimited", s_owner);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            // An end time of 0 is the unlimited membership the membership panel shows.
+            Assert.False(Singleton2<ClubLobbyManager>.Instance.IsClubMembershipExpired(club.club_no));
+            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
+            Assert.NotNull(Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame));
+            Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.ClubCreateGame, true);
+
+            Singleton2<ClubLobbyManager>.Instance.SetMembership(club.club_no, 1, DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeSeconds());
+            Assert.True(Singleton2<ClubLobbyManager>.Instance.IsClubMembershipExpired(club.club_no));
+            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
+            Assert.NotNull(Popup<MessageBoxPopup>(PopupType2.MessageBox));
+            Assert.Null(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame));
+        }
+
+        [Fact]
+        public void AClubThatMustTakeTheSecondStepIsCreatedByIt()
+        {
+            bool first_step = false;
+            s_ls.On(93, 1021, (c, po, key) => first_step = true);
+            try
+            {
+                Singleton2<PopupManager3>.Instance.ShowCreateClub(true, 0);
+                var popup = Popup<Lobby_Create_Club_Popup>(PopupType2.ClubCreate);
+                Part<InputField>(popup, "_clubNameArea/_inputField").text = "Second Step";
+                Part<Button>(popup, "_createButton").onClick.Invoke();
+                Assert.NotNull(Popup<Lobby_Create_Club_Complete_Popup>(PopupType2.ClubCreateComplete));
+                Assert.Equal("Second Step", Assert.Single(s_world.clubs).name);
+                Assert.False(first_step);
+            }
+            finally
+            {
+                ClubAnswers.Register(s_ls, new ApiServer(s_world), s_world);
+            }
+        }
+
+        [Fact]
+        public void ASearchOrJoinTheServerRefusesShowsItsErrorAndChangesNothing()
+        {
+            Club club = KeptClub("Aces", s_other);
+            // No club has this id: the search popup stays, with the code's error toast.
+            NetworkHub.Sender.JoinClubSearch("999999", "");
+            Assert.NotNull(Popup<Lobby_Search_Club_Popup>(PopupType2.ClubSearch));
+            Assert.NotNull(Popup<ToastPopup>(PopupType2.ToastPopup));
+
+            // A second application to the same club is refused; the first one stays alone.
+            NetworkHub.Sender.JoinClubWithReferrer(club.club_no, "first", "");
+            Assert.True(Frames.PlayUntil(() => 1 == club.applicants.Count));
+            NetworkHub.Sender.JoinClubWithReferrer(club.club_no, "again", "");
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal("first", Assert.Single(club.applicants).memo);
+
+            // A member may not search his club.
+            NetworkHub.Sender.JoinClubSearch(KeptClub("Kings", s_other, s_owner).club_id, "");
+            Frames.PlayUntil(() => false, 500);
+            Assert.Null(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubJoin));
+        }
+
+        [Fact]
+        public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
+        {
+            ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
+            Assert.Equal(TableVisibilityFilter.none, clubs.GFilterRingHideAll(77));
+            clubs.SetGFilterRingHideAll(TableVisibilityFilter.hide_full_table, 77);
+            Assert.Equal(TableVisibilityFilter.hide_full_table, clubs.GFilterRingHideAll(77));
+            Assert.Equal(clubs.GFilterAllCards(77), clubs.GFilterRingHideAll(77));
+        }
+    }
+}
