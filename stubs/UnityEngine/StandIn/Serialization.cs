@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.Events;
 
@@ -113,6 +114,19 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // A new behaviour, as Unity's serializer leaves it: its null strings, arrays and lists empty (no objects made).
+        internal static void InitEmpty(object target)
+        {
+            foreach (FieldInfo f in Of(target.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(target) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(target, ft == typeof(string) ? "" : ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
+                }
+            }
+        }
+
         internal static object NewInstance(Type t)
         {
             try
@@ -148,19 +162,6 @@ namespace UnityEngine.StandIn
             }
         }
 
-        // A component the code adds: Unity's serializer still gives its serialized strings, arrays and lists empty values.
-        internal static void SetEmptyDefaults(Component component)
-        {
-            foreach (FieldInfo f in Serialized.Of(component.GetType()))
-            {
-                Type ft = f.FieldType;
-                if (f.GetValue(component) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
-                {
-                    f.SetValue(component, Default(ft, component, 0, null));
-                }
-            }
-        }
-
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
         internal static void AddFilled(GameObject go, Type[] components)
         {
@@ -181,34 +182,60 @@ namespace UnityEngine.StandIn
             FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
         }
 
-        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
+        // within_: the field holding target ("Type.field"), a serializable class or a blank component made for it, so that a scene
+        // field of it may be named by where it stands ("Type.field.itsField") as well as by its class ("Class.itsField").
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null)
         {
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && (Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given)
+                if (owner != null && (within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out string[] given)
+                    || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
                     || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object,
+                    // "./path" for an own instance of that prefab (a prefab nested in the owner's); a value for a number or text.
+                    if (value is UnityEventBase wired)
+                    {
+                        // "Type.Method" for each persistent listener: that method of the nearest behaviour of that type, the owner or above it.
+                        foreach (string call in given)
+                        {
+                            int dot = call.LastIndexOf('.');
+                            Type targetType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(call.Substring(0, dot))).First(t => t != null);
+                            Component listener = owner.GetComponent(targetType) ?? Above(owner.transform.parent, targetType);
+                            if (listener != null)
+                            {
+                                wired.m_PersistentCalls.Add(new KeyValuePair<Object, string>(listener, call.Substring(dot + 1)));
+                            }
+                        }
+                        continue;
+                    }
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Part(element, given[i], owner, depth, path)
-                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path))
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target))
+                            : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
+                            : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
-                    if (path.Contains(ft) && owner != null && !Object.IsAlive(value as Object))
+                    if (Object.IsAlive(value as Object))
                     {
-                        // A field of the type of an object above it: the scene wires it to that object (a back reference).
-                        f.SetValue(target, owner.transform.parent?.gameObject.GetComponentInParent(ft, true));
                         continue;
                     }
-                    if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
+                    // A field of the game's own type of a behaviour above the owner is wired to it, as the prefab wires it.
+                    Component above = owner != null && typeof(Component).IsAssignableFrom(ft) && ft.Assembly != typeof(Object).Assembly ? Above(owner.transform.parent, ft) : null;
+                    if (above != null)
+                    {
+                        f.SetValue(target, above);
+                        continue;
+                    }
+                    if (depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
                     }
@@ -216,7 +243,7 @@ namespace UnityEngine.StandIn
                     {
                         continue;
                     }
-                    Object blank = Blank(ft, f.Name, owner, depth, path);
+                    Object blank = Blank(ft, f.Name, owner, depth, path, Where(f, target));
                     if (blank != null)
                     {
                         f.SetValue(target, blank);
@@ -224,13 +251,13 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path));
+                    f.SetValue(target, Default(ft, owner, depth, path, Where(f, target)));
                 }
                 else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
                 {
                     // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
                     path.Add(ft);
-                    FillObject(value, ft, owner, depth, path);
+                    FillObject(value, ft, owner, depth, path, Where(f, target));
                     path.Remove(ft);
                 }
             }
@@ -256,7 +283,7 @@ namespace UnityEngine.StandIn
             return part;
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string within_)
         {
             if (ft == typeof(string))
             {
@@ -280,12 +307,13 @@ namespace UnityEngine.StandIn
             }
             object o = Serialized.NewInstance(ft);
             path.Add(ft);
-            FillObject(o, ft, owner, depth + 1, path);
+            FillObject(o, ft, owner, depth + 1, path, within_);
             path.Remove(ft);
             return o;
         }
 
-        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path)
+        // within_: the field the blank is made for, so that the scene fields of its component may be named by it as well.
+        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path, string within_ = null)
         {
             s_Budget--;
             if (ft == typeof(GameObject))
@@ -312,7 +340,7 @@ namespace UnityEngine.StandIn
                         if (!(each is Transform))
                         {
                             path.Add(ft);
-                            FillObject(each, each.GetType(), each, depth + 1, path);
+                            FillObject(each, each.GetType(), each, depth + 1, path, within_);
                             path.Remove(ft);
                             Wire(each);
                         }
@@ -321,6 +349,34 @@ namespace UnityEngine.StandIn
                 return c;
             }
             return Assets.Blank(ft, fieldName);
+        }
+
+        // A field by its class and name; one of a generic base class by the class of the object holding it.
+        private static string Where(FieldInfo f, object target)
+        {
+            return (f.DeclaringType.IsGenericType ? target.GetType() : f.DeclaringType).FullName + "." + f.Name;
+        }
+
+        private static Component Above(Transform at, Type type)
+        {
+            for (; at != null; at = at.parent)
+            {
+                Component c = at.GetComponent(type);
+                if (c != null)
+                {
+                    return c;
+                }
+            }
+            return null;
+        }
+
+        // A prefab nested in the owner's: its behaviours on a new child of the owner, filled there, so that its references to the
+        // behaviours above it are wired as the outer prefab wires them.
+        private static Object Nested(string prefab, Type type, string fieldName, Component owner)
+        {
+            GameObject go = NewChild(owner, fieldName).gameObject;
+            AddFilled(go, Resources.RegisteredComponents(prefab));
+            return type == typeof(GameObject) ? go : (Object)go.GetComponent(type);
         }
 
         private static Transform NewChild(Component owner, string fieldName)
@@ -444,9 +500,15 @@ namespace UnityEngine.StandIn
             {
                 return value;
             }
-            if (value is UnityEventBase)
+            if (value is UnityEventBase wiredEvent)
             {
-                return Activator.CreateInstance(t);
+                // Runtime listeners stay behind; persistent ones come along, pointed at the copies of their targets.
+                UnityEventBase copy = (UnityEventBase)Activator.CreateInstance(t);
+                foreach (KeyValuePair<Object, string> call in wiredEvent.m_PersistentCalls)
+                {
+                    copy.m_PersistentCalls.Add(new KeyValuePair<Object, string>(map.TryGetValue(call.Key, out object target) ? (Object)target : call.Key, call.Value));
+                }
+                return copy;
             }
             if (value is Array a)
             {
