@@ -31,8 +31,8 @@ namespace AlraNo
             new[] { "PBP_Empty", "EmptyScene" },
         };
 
-        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab, then
-        // "field=value" for a value the code looks its objects up by.
+        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab (the game's or the stand-in's),
+        // then "field=value" for a value the code looks its objects up by.
         // Each area adds its own in start/Tables.<Area>.cs, as a static string[][] field whose name ends in Prefabs.
         private static readonly string[][] StartPrefabs =
         {
@@ -144,7 +144,7 @@ namespace AlraNo
                 {
                     foreach (string[] prefab in prefabs)
                     {
-                        Type[] types = prefab.Skip(1).Where(name => !name.Contains("=")).Select(name => game.GetType(name, true)).ToArray();
+                        Type[] types = prefab.Skip(1).Where(name => !name.Contains("=")).Select(name => game.GetType(name) ?? typeof(UnityEngine.Object).Assembly.GetType(name, true)).ToArray();
                         string[] values = prefab.Where(name => name.Contains("=")).ToArray();
                         Resources.RegisterPrefab(prefab[0], types, values.Length > 0 ? go => SetValues(go, values) : (Action<GameObject>)null);
                     }

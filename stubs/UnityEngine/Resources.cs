@@ -32,6 +32,16 @@ namespace UnityEngine
             s_Built[path] = built;
         }
 
+        internal static Type[] RegisteredComponents(string path) => s_Prefabs[path];
+
+        internal static void Built(string path, GameObject prefab)
+        {
+            if (s_Built.TryGetValue(path, out Action<GameObject> values))
+            {
+                values?.Invoke(prefab);
+            }
+        }
+
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
         public static Object Load(string path) => Load(path, typeof(Object));
@@ -85,6 +95,17 @@ namespace UnityEngine
         private static Object FromFile(string path, Type type)
         {
             string name = Path.GetFileName(path);
+            if (typeof(ScriptableObject).IsAssignableFrom(type))
+            {
+                // An asset's serialized fields as JsonUtility writes them; what the file leaves out stays blank.
+                string file = FindFile(path, new[] { ".json" });
+                if (file != null)
+                {
+                    Object asset = Placeholder(path, type);
+                    JsonUtility.FromJsonOverwrite(File.ReadAllText(file), asset);
+                    return asset;
+                }
+            }
             if (type.IsAssignableFrom(typeof(TextAsset)))
             {
                 string file = FindFile(path, s_TextExtensions);
@@ -124,10 +145,7 @@ namespace UnityEngine
             {
                 s_Cache[key] = prefab = Assets.NewPrefab(Path.GetFileName(path));
                 SceneFiller.AddFilled(prefab, components);
-                if (s_Built.TryGetValue(path, out Action<GameObject> values))
-                {
-                    values?.Invoke(prefab);
-                }
+                Built(path, prefab);
             }
             return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
         }
