@@ -71,6 +71,12 @@ namespace AlraNo
             ["RALVEREL.Board._cards"] = new[] { "", "", "", "", "" },
             ["RALVEREL.Board._paths"] = new[] { "", "", "", "", "" },
             ["RALVEREL.BBJCurrency._currencyCharacterPrefab"] = new[] { "Table/BBJCurrencyCharacter" },
+            // A seat's hole cards (up to six) and their places for two, four, five and six cards.
+            ["RALVEREL.PlayerHoleCards._holeCard"] = new[] { "", "", "", "", "", "" },
+            ["RALVEREL.PlayerHoleCards._cards2"] = new[] { "", "" },
+            ["RALVEREL.PlayerHoleCards._cards4"] = new[] { "", "", "", "" },
+            ["RALVEREL.PlayerHoleCards._cards5"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.PlayerHoleCards._cards6"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.AIIDotweenAnimation._aiiChips"] = new[] { "", "", "", "", "", "", "", "", "" },
             ["RALVEREL.PotLocation._rectTransforms"] = new[] { "", "", "", "", "", "", "", "", "" },
             // The throwables' settings asset: its two groups (thrown, received), no items.

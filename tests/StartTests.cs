@@ -118,6 +118,8 @@ namespace Tests
                 {
                     Arguments = (mono ? "\"" + exe + "\" " : "") + "4242 -screen-width 1280 -screen-height 720",
                     UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
+                    // In the executable's folder, as the launcher starts it (the lobby starts its tables there).
+                    WorkingDirectory = Path.GetDirectoryName(exe),
                 };
                 info.EnvironmentVariables["RALVEREL_API_HOST"] = api_host_;
                 info.EnvironmentVariables["UNITY_PERSISTENT_DATA_PATH"] = data_dir_;
