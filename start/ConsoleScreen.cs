@@ -1,6 +1,6 @@
 // The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
 // and toggles through the UI stand-in's own events, and calls what a prefab wires to a button.
-// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], quit.
+// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], open LINK, quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,7 +35,7 @@ namespace AlraNo
             }) { IsBackground = true }.Start();
         }
 
-        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit";
+        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], open LINK, quit";
 
         public static void Execute(string line_)
         {
@@ -43,7 +43,7 @@ namespace AlraNo
             string verb = words.Count > 0 ? words[0] : "show";
             GameObject target = words.Count > 1 ? Find(words[1]) : null;
             object singleton = target == null && words.Count > 2 && verb == "call" ? Singleton(words[1]) : null;
-            if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null && singleton == null)
+            if ((verb != "show" || words.Count > 1) && verb != "quit" && verb != "open" && target == null && singleton == null)
             {
                 s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : Commands);
                 return;
@@ -79,6 +79,9 @@ namespace AlraNo
                         return;
                     }
                     Click(target);
+                    break;
+                case "open":
+                    Open(words.Count > 1 ? words[1] : "");
                     break;
                 case "quit":
                     Application.Quit();
@@ -139,6 +142,24 @@ namespace AlraNo
             EventSystem.current.SetSelectedGameObject(target_);
             input.text = text_;
             EventSystem.current.SetSelectedGameObject(null);
+        }
+
+        // The system opens a link of a scheme the game registered (a browser's page sending the user back to the app):
+        // the scheme's launcher leaves the link in the scheme's key, and the game's window gets the focus again.
+        private static void Open(string link_)
+        {
+            int colon = link_.IndexOf(':');
+            using (Microsoft.Win32.RegistryKey key = colon > 0 ? Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Classes\\" + link_.Substring(0, colon), true) : null)
+            {
+                if (key?.OpenSubKey("shell\\open\\command") == null)
+                {
+                    s_Out.WriteLine("no application for " + link_);
+                    return;
+                }
+                key.SetValue("uri", link_);
+            }
+            Player.ApplicationFocus(false);
+            Player.ApplicationFocus(true);
         }
 
         private static void Click(GameObject target_)

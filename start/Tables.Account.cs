@@ -1,5 +1,7 @@
 // The start's tables for the account jobs: the popups of the login's steps, the start's checks and contact us.
+using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace AlraNo
 {
@@ -13,6 +15,12 @@ namespace AlraNo
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_ResetPassword", "RALVEREL.CyveRel.Password.Reset.ResetPasswordPopup" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_Integration", "RALVEREL.CyveRel.IntegrationPopup" },
             new[] { "UI/Popup/popup_instantiate_fullscreen_W_Contact_US", "RALVEREL.ContactUsPopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SignUp", "RALVEREL.SignUpWebPopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_ForgotPassword", "RALVEREL.ForgotPasswordWebPopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SnsAuth", "RALVEREL.SnsAuthWebPopup" },
+            // The web popups' panels, one a backend: the in-app web view, the system browser.
+            new[] { "Account/WebVuplex", "RALVEREL.WebView.VuplexPanel" },
+            new[] { "Account/WebExternal", "RALVEREL.WebView.ExternalPanel" },
             // The integration popup's parts: its welcome, nickname and choice panels (the change panel stands in the confirm tab too).
             new[] { "Account/IntegrationWelcome", "RALVEREL.CyveRel.IntegrationWelcomePanel" },
             new[] { "Account/IntegrationChangeNick", "RALVEREL.CyveRel.IntegrationChangeNickPanel" },
@@ -25,12 +33,22 @@ namespace AlraNo
             ["RALVEREL.CyveRel.Password.Reset.ResetPasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.IntegrationPopup._tabPanels"] = new[] { "Account/IntegrationWelcome", "Account/IntegrationChangeNick", "Account/IntegrationChooseNick",
                 "Account/IntegrationChangeNick" },
+            ["RALVEREL.SignUpWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
+            ["RALVEREL.ForgotPasswordWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
+            ["RALVEREL.SnsAuthWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.ContactUsPopup._step_objs"] = new[] { "", "" },
             ["RALVEREL.ContactUsPopup._confirm_btns"] = new[] { "", "" },
             ["RALVEREL.ContactUsPopup._upload_objs"] = new[] { "", "" },
             ["RALVEREL.ContactUsPopup._upload_btns"] = new[] { "", "", "" },
             ["RALVEREL.ContactUsPopup._upload_imgs"] = new[] { "", "", "" },
             ["RALVEREL.ContactUsPopup._imgs"] = new[] { "", "", "" },
+        };
+
+        // A web panel waits hidden until its popup selects its backend.
+        private static readonly Dictionary<string, Action<Component>> AccountSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            ["RALVEREL.WebView.VuplexPanel"] = panel => panel.gameObject.SetActive(false),
+            ["RALVEREL.WebView.ExternalPanel"] = panel => panel.gameObject.SetActive(false),
         };
     }
 }

@@ -2,6 +2,7 @@
 // integration, password rules and reset, sign-up profile, contact us, log out) and the operator commands that set
 // the states a real server reports.
 using System;
+using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using tortenia;
@@ -56,13 +57,13 @@ namespace Server
             }
         }
 
-        private static JObject Result(int result_, string code_ = "")
+        internal static JObject Result(int result_, string code_ = "")
         {
             return new JObject { ["result"] = result_, ["code"] = code_ };
         }
 
         // A new access token, which the lobby-server login then takes.
-        private static JObject Token(World world_, Account account_)
+        internal static JObject Token(World world_, Account account_)
         {
             account_.access_token = Account.NewKey();
             world_.Save();
@@ -80,7 +81,7 @@ namespace Server
                 : world_.BySession(req_.Fields);
         }
 
-        private static string NewMfaCode(Account account_)
+        internal static string NewMfaCode(Account account_)
         {
             account_.mfa_code = new Random().Next(0, 1000000).ToString("D6");
             Console.WriteLine("MFA code for " + account_.email + " (" + account_.mfa_method + " " + account_.mfa_value + "): " + account_.mfa_code);
@@ -184,6 +185,12 @@ namespace Server
             }
         }
 
+        // The rules p5/p6/p27 give: a length in bounds, with letters and digits.
+        internal static bool FollowsPasswordRules(string pwd_)
+        {
+            return pwd_.Length >= PasswordMinLength && pwd_.Length <= PasswordMaxLength && pwd_.Any(char.IsLetter) && pwd_.Any(char.IsDigit);
+        }
+
         private static JObject PasswordRule(ApiRequest req_, World world_)
         {
             if (null == ByKey(world_, req_))
@@ -208,7 +215,7 @@ namespace Server
                 string pwd = req_.Field("newPassword") ?? "";
                 if (null == account)
                     return Result(ApiServer.WrongPassword, "Unauthorized");
-                if (pwd.Length < PasswordMinLength || pwd.Length > PasswordMaxLength)
+                if (!FollowsPasswordRules(pwd))
                     return Result(ApiServer.WrongPassword);
                 account.password = pwd;
                 if (3 == account.popup2)

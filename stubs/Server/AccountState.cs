@@ -1,4 +1,6 @@
 // Stand-in for the game's servers: the account states a real server reports at the start and the login (set by the operator commands of AccountAnswers.cs, or in server-state.json while the server is stopped).
+using System.Collections.Generic;
+
 namespace Server
 {
     public partial class Account
@@ -15,6 +17,10 @@ namespace Server
 
         // A blocked account is refused at every login.
         public bool blocked;
+
+        // The forgot-password page's code sent to the e-mail, and the key (c_key) the page was opened with.
+        public string pw_code = "";
+        public string pw_c_key = "";
     }
 
     public partial class World
@@ -30,6 +36,9 @@ namespace Server
         public string v_force = "";
         public string v_recommand = "";
         public string forced_update_app_version = "";
+
+        // The web pages' flows done (sign up, forgot password), by the key the client opened them with: the account's e-mail.
+        public Dictionary<string, string> web_done = new Dictionary<string, string>();
 
         // The lowest protocol version the lobby server certifies ("" for any).
         public string min_protocol_version = "";

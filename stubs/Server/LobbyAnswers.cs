@@ -92,7 +92,7 @@ namespace Server
             lock (world_)
             {
                 Account account_ = string.IsNullOrEmpty(req.login_pw) ? null : world_.accounts.Find(a =>
-                    (LoginKind.login == req.login_ty && req.login_pw == a.access_token) ||
+                    (LoginKind.login == req.login_ty && req.login_pw == a.access_token && "" == a.mfa_code) ||
                     (LoginKind.auto_login == req.login_ty && req.login_pw == a.auto_login_pw) ||
                     (LoginKind.relogin == req.login_ty && req.relogin_user_no == a.user_no && req.login_pw == a.session_key));
                 if (null == account_)

@@ -21,6 +21,23 @@ namespace Vuplex.WebView
             return _initialized.Task;
         }
 
+        // What the user does on the page shown (console: call PATH FollowLink TEXT, call PATH SubmitForm "name=value&...").
+        public void FollowLink(string textOrUrl)
+        {
+            if (!(WebView is StandaloneWebView view && view.FollowLink(textOrUrl)))
+            {
+                Debug.Log("web view: no link " + textOrUrl);
+            }
+        }
+
+        public void SubmitForm(string fields)
+        {
+            if (!(WebView is StandaloneWebView view && view.SubmitForm(fields)))
+            {
+                Debug.Log("web view: no form");
+            }
+        }
+
         public void Destroy()
         {
             UnityEngine.Object.Destroy(gameObject);
