@@ -1,6 +1,7 @@
 // The start's tables for the account jobs: the popups of the login's steps, the start's checks and contact us.
 using System;
 using System.Collections.Generic;
+using Addon.LoxodonFramework.OSA;
 using UnityEngine;
 
 namespace AlraNo
@@ -18,6 +19,11 @@ namespace AlraNo
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SignUp", "RALVEREL.SignUpWebPopup" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_ForgotPassword", "RALVEREL.ForgotPasswordWebPopup" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SnsAuth", "RALVEREL.SnsAuthWebPopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SignUpProfile", "RALVEREL.CyveRel.SignUpProfile.SignUpProfilePopup" },
+            // The sign-up profile's two tabs (default avatars, a custom picture) and an avatar of the list.
+            new[] { "Account/AvatarDefault", "RALVEREL.CyveRel.Avatar.AvatarDefaultPanel" },
+            new[] { "Account/AvatarCustom", "RALVEREL.CyveRel.Avatar.AvatarCustomPanel" },
+            new[] { "Account/AvatarItem", "RALVEREL.CyveRel.Avatar.AvatarDefaultItemView" },
             // The web popups' panels, one a backend: the in-app web view, the system browser.
             new[] { "Account/WebVuplex", "RALVEREL.WebView.VuplexPanel" },
             new[] { "Account/WebExternal", "RALVEREL.WebView.ExternalPanel" },
@@ -36,6 +42,7 @@ namespace AlraNo
             ["RALVEREL.SignUpWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.ForgotPasswordWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.SnsAuthWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
+            ["RALVEREL.CyveRel.SignUpProfile.SignUpProfilePopup._tabPanels"] = new[] { "Account/AvatarDefault", "Account/AvatarCustom" },
             ["RALVEREL.ContactUsPopup._step_objs"] = new[] { "", "" },
             ["RALVEREL.ContactUsPopup._confirm_btns"] = new[] { "", "" },
             ["RALVEREL.ContactUsPopup._upload_objs"] = new[] { "", "" },
@@ -44,9 +51,16 @@ namespace AlraNo
             ["RALVEREL.ContactUsPopup._imgs"] = new[] { "", "", "" },
         };
 
-        // A web panel waits hidden until its popup selects its backend.
+        // A web panel waits hidden until its popup selects its backend. The avatar grid makes its avatars from one prefab,
+        // in a viewport as large as the screen, as the laid-out scene makes it.
         private static readonly Dictionary<string, Action<Component>> AccountSceneWiring = new Dictionary<string, Action<Component>>
         {
+            ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel"] = panel =>
+            {
+                LoxodonOSAParam_Grid grid = Field<LoxodonOSAScroll_Grid>(panel, "_scroll").Parameters;
+                grid.Prefabs = new[] { Resources.Load<GameObject>("Account/AvatarItem") };
+                grid.Viewport.sizeDelta = new Vector2(Screen.width, Screen.height);
+            },
             ["RALVEREL.WebView.VuplexPanel"] = panel => panel.gameObject.SetActive(false),
             ["RALVEREL.WebView.ExternalPanel"] = panel => panel.gameObject.SetActive(false),
         };

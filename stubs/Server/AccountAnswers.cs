@@ -28,6 +28,9 @@ namespace Server
             foreach (string p in new[] { "10", "24", "25" })
                 api_.On("/cyverel", p, req => ResetPassword(req, world_));
             api_.On("/cyverel", "16", req => SignupUpdateAccount(req, world_));
+            // The avatars a new account picks from, by the key its login gave.
+            api_.On("/cyverel", "8", req => null == ByKey(world_, req) ? Result(ApiServer.WrongPassword)
+                : new JObject { ["result"] = 0, ["code"] = "", ["list1"] = world_.Data["avatars"] ?? new JArray(), ["list2"] = new JArray() });
             api_.On("/contactus", "", req => ContactUs(req, world_));
             ls_.On(90, 21031, (c, po, key) => Logout(c, po, world_));
             // set EMAIL|server FIELD VALUE: sets a field the account (or the server) keeps, e.g. "set player@example.com mfa_method EMAIL".

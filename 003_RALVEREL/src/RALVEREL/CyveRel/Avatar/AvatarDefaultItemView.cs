@@ -27,8 +27,9 @@ namespace RALVEREL.CyveRel.Avatar
         {
             base.ApplyDataContext(vm);
             // Renames the object after the item data to tell recycled items apart in the
-            // hierarchy.
-            gameObject.name = vm.Data.name;
+            // hierarchy; a row the list shows before its data is bound keeps its name.
+            if (vm.Data != null)
+                gameObject.name = vm.Data.name;
         }
     }
 }
