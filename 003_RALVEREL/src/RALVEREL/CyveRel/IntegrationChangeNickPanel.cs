@@ -20,6 +20,14 @@ namespace RALVEREL.CyveRel
         [SerializeField] private Button _continueButton;
         [SerializeField] private InputField _nickNameInput;
         [SerializeField] private GameObjectWrapper _backGo;
+
+        // The nickname typed goes to the view model, whose continue checks it before the confirm step.
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<IntegrationViewModel>, IntegrationViewModel> bindingSet)
+        {
+            base.BindRowFields(bindingSet);
+            bindingSet.Bind(_nickNameInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.ChangeNickName).TwoWay();
+            bindingSet.Bind(_continueButton).For(v => v.onClick).To(vm => vm.ContinueChangeCommand);
+        }
     }
 
 }
