@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Threading;
 using Cysharp.Threading.Tasks;
+using Loxodon.Framework.Services;
 using RALVEREL;
 using Server;
 using Xunit;
@@ -114,6 +117,32 @@ namespace Tests
             Assert.Equal(0, _account.popup1);
         }
 
+        [Fact]
+        public void LogOutEndsTheSessionAndTheNextAutoLogin()
+        {
+            // The Init scene's model that a logout resets.
+            ServiceContainerExtensions.GetOrCreate<EventLobbyModel>(ContextHelper.GetServiceContainer());
+            _account.access_token = Account.NewKey();
+            Singleton2<LoginManager>.Instance.ResumeLoginWithToken(_account.access_token, false).Forget();
+            Assert.True(LoggedIn());
+            Assert.True(Frames.PlayUntil(() => _account.session_key == Singleton2<LoginManager>.Instance.SessionKey, 15000));
+
+            NetworkHub.Sender.Logout();
+            Assert.True(Frames.PlayUntil(() => "" == Singleton2<LoginManager>.Instance.SessionKey, 15000));
+            Assert.Equal("", _account.auto_login_pw);
+        }
+
+        // The in-app question goes as the popup sends it (a multipart form with the log attached); the desk wants an e-mail.
+        [Fact]
+        public void ContactUsTakesAQuestionWithAnEmailToAnswer()
+        {
+            var refused = GameRequestTests.Run(Singleton2<MembershipService>.Instance.SendInquiry("", "no-address", "The table froze.", new[] { "", "", "" }));
+            Assert.NotEqual(0, refused.Resp.result);
+            var sent = GameRequestTests.Run(Singleton2<MembershipService>.Instance.SendInquiry("", _account.email, "The table froze.", new[] { "", "", "" }));
+            Assert.True(sent.IsSucceeded);
+            Assert.Equal(0, sent.Resp.result);
+        }
+
         // What the lobby server reports of the account decides the login's branch; a refused version stops it first.
         [Fact]
         public void LobbyLoginRoutesTheAccountsStates()
@@ -141,6 +170,74 @@ namespace Tests
             finally
             {
                 GameRequestTests.s_world.min_protocol_version = "";
+            }
+        }
+    }
+
+    /// <summary>
+    /// The account jobs that start from the lobby's start: AlraNo.exe against the server stand-in, through its console.
+    /// </summary>
+    public class AccountStartTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "account-" + Guid.NewGuid().ToString("N"));
+        private readonly World _world;
+        private readonly ApiServer _api;
+        private readonly LobbyServer _ls;
+
+        public AccountStartTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _world = World.Load(Path.Combine(_dir, "state.json"));
+            _api = Server.Program.StartServers(_world, 0, 0, out _ls);
+        }
+
+        public void Dispose()
+        {
+            _api.Stop();
+            _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        // The sign-up page in the popup's web view: passwords that differ make nothing; then the account is made and the
+        // page's link back logs it in, where its first login asks its profile.
+        [Fact]
+        public void SignUpPageMakesAnAccountWhoseFirstLoginAsksItsProfile()
+        {
+            const string Page = "PopupViewHolder/_middleLayer/popup_instantiate_fullscreen_GGPass_SignUp(Clone)/WebVuplex(Clone)/_webView";
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
+                lobby.Send("click LoginPanel/_signUpButton");
+                Assert.True(lobby.WaitFor(l => l.StartsWith("web view ") && l.Contains("/signup?c_key=")));
+                lobby.Send("call " + Page + " SubmitForm email=new@example.com&password=abc12345&repeat=abc12346");
+                Assert.True(lobby.WaitFor(l => l.EndsWith("The passwords differ. email [email] password [password] repeat [repeat] Sign up")));
+                Assert.Null(_world.Find("new@example.com"));
+
+                lobby.Send("call " + Page + " SubmitForm email=new@example.com&password=abc12345&repeat=abc12345");
+                Assert.True(lobby.WaitFor(l => l.EndsWith("Back to the app")));
+                lobby.Send("call " + Page + " FollowLink \"Back to the app\"");
+                Assert.True(lobby.Show(l => l.EndsWith("popup_instantiate_fullscreen_GGPass_SignUpProfile(Clone)/_view/_confirm")));
+                Assert.Equal("abc12345", _world.Find("new@example.com").password);
+            }
+        }
+
+        [Fact]
+        public void MaintenanceStopsTheStartWithItsWindowAndMessage()
+        {
+            _world.m_yn = 1;
+            _world.m_start = "2026-12-20 01:00:00";
+            _world.m_end = "2026-12-20 03:00:00";
+            _world.m_msg = "Scheduled maintenance";
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                Assert.True(lobby.Show(l => l.EndsWith("/popup_instantiate_layer_W_Maintenance(Clone)/_description_text = \"Scheduled maintenance\"")));
+                Assert.DoesNotContain("scene: PBP_Login", lobby.Lines());
             }
         }
     }
