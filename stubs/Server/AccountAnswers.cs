@@ -2,6 +2,7 @@
 // integration, password rules and reset, sign-up profile, contact us, log out) and the operator commands that set
 // the states a real server reports.
 using System;
+using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using tortenia;
@@ -27,6 +28,9 @@ namespace Server
             foreach (string p in new[] { "10", "24", "25" })
                 api_.On("/cyverel", p, req => ResetPassword(req, world_));
             api_.On("/cyverel", "16", req => SignupUpdateAccount(req, world_));
+            // The avatars a new account picks from, by the key its login gave.
+            api_.On("/cyverel", "8", req => null == ByKey(world_, req) ? Result(ApiServer.WrongPassword)
+                : new JObject { ["result"] = 0, ["code"] = "", ["list1"] = world_.Data["avatars"] ?? new JArray(), ["list2"] = new JArray() });
             api_.On("/contactus", "", req => ContactUs(req, world_));
             ls_.On(90, 21031, (c, po, key) => Logout(c, po, world_));
             // set EMAIL|server FIELD VALUE: sets a field the account (or the server) keeps, e.g. "set player@example.com mfa_method EMAIL".
@@ -56,13 +60,13 @@ namespace Server
             }
         }
 
-        private static JObject Result(int result_, string code_ = "")
+        internal static JObject Result(int result_, string code_ = "")
         {
             return new JObject { ["result"] = result_, ["code"] = code_ };
         }
 
         // A new access token, which the lobby-server login then takes.
-        private static JObject Token(World world_, Account account_)
+        internal static JObject Token(World world_, Account account_)
         {
             account_.access_token = Account.NewKey();
             world_.Save();
@@ -80,7 +84,7 @@ namespace Server
                 : world_.BySession(req_.Fields);
         }
 
-        private static string NewMfaCode(Account account_)
+        internal static string NewMfaCode(Account account_)
         {
             account_.mfa_code = new Random().Next(0, 1000000).ToString("D6");
             Console.WriteLine("MFA code for " + account_.email + " (" + account_.mfa_method + " " + account_.mfa_value + "): " + account_.mfa_code);
@@ -184,6 +188,12 @@ namespace Server
             }
         }
 
+        // The rules p5/p6/p27 give: a length in bounds, with letters and digits.
+        internal static bool FollowsPasswordRules(string pwd_)
+        {
+            return pwd_.Length >= PasswordMinLength && pwd_.Length <= PasswordMaxLength && pwd_.Any(char.IsLetter) && pwd_.Any(char.IsDigit);
+        }
+
         private static JObject PasswordRule(ApiRequest req_, World world_)
         {
             if (null == ByKey(world_, req_))
@@ -208,7 +218,7 @@ namespace Server
                 string pwd = req_.Field("newPassword") ?? "";
                 if (null == account)
                     return Result(ApiServer.WrongPassword, "Unauthorized");
-                if (pwd.Length < PasswordMinLength || pwd.Length > PasswordMaxLength)
+                if (!FollowsPasswordRules(pwd))
                     return Result(ApiServer.WrongPassword);
                 account.password = pwd;
                 if (3 == account.popup2)
