@@ -38,7 +38,7 @@ namespace AlraNo
             new[] { "UI/Popup/popup_instantiate_topmost_MessageBoxPopup", "RALVEREL.MessageBoxPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message_W", "RALVEREL.ToastPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message", "RALVEREL.ToastPopup" },
-            new[] { "Lobby/club", "RALVEREL.Home_Club_Panel" },
+            new[] { "Lobby/club", "RALVEREL.Home_Club_Panel", "RALVEREL.GGLobbyTopBar" },
             new[] { "Lobby/passport", "RALVEREL.PassportPanel" },
             new[] { "Lobby/satellite", "RALVEREL.SatellitePanel" },
             new[] { "Lobby/slotcasino" },

@@ -27,7 +27,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.Failed)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -44,7 +44,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.None)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -61,7 +61,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -78,7 +78,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 1;
@@ -109,7 +109,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 1;
@@ -125,7 +125,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -142,7 +142,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 1;
@@ -163,7 +163,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.AwaitReconnect)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -179,7 +179,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Failed)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -195,7 +195,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Failed)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 1;
@@ -215,7 +215,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.AwaitReconnect)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -232,7 +232,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -253,7 +253,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -273,7 +273,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Done)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 1;
@@ -293,7 +293,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -313,7 +313,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.CurState == ConnectionState.Processing)
             {
-                NetworkHub.Sender.EndCasinoChipView();
+                NetworkHub.Sender.StartCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;
@@ -339,7 +339,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.Done)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 1;
@@ -355,7 +355,7 @@ public class CasinoChipViewController : SocketViewModel
         {
             if (Singleton2<LoginManager>.Instance.GetLoginState() == ConnectionState.None)
             {
-                NetworkHub.Sender.StartCasinoChipView();
+                NetworkHub.Sender.EndCasinoChipView();
             }
 
             this.casinoChipViewReqCount = 0;

@@ -168,6 +168,14 @@ namespace Server
             return fields;
         }
 
+        /// <summary>
+        /// The server's own answer to the request, for an area's answer that adds to it.
+        /// </summary>
+        public JObject Answer(ApiRequest request_)
+        {
+            return Answer(request_.Path, request_.P, request_.Fields, request_.ClientIp);
+        }
+
         private JObject Answer(string path_, string p_, Dictionary<string, string> fields_, string client_ip_)
         {
             switch (path_ + "?" + p_)

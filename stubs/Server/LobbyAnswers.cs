@@ -112,6 +112,7 @@ namespace Server
                 res.linked_email = account_.email;
                 res.UserData.user_no = account_.user_no;
                 res.UserData.nickname = account_.nickname;
+                ShopAnswers.LoginState(res, account_);
                 res.login_session_key = account_.session_key;
                 res.otp_login_session_key = account_.session_key;
                 res.auto_login_pw = account_.auto_login_pw;

@@ -77,7 +77,7 @@ namespace RALVEREL.SlotCasino
         
         public void OnClickShop()
         {
-            NetworkHub.Sender.PurchaseCasinoChipBefore();
+            NetworkHub.Sender.GetCasinoChipFreeInfo();
         }
 
         /// <summary>
