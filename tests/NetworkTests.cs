@@ -122,8 +122,8 @@ namespace Tests
     public class GameRequestTests : IDisposable
     {
         private static readonly int ApiPort = FreePort();
-        private static World s_world;
-        private static Account s_account;
+        internal static World s_world;
+        internal static Account s_account;
         private static int s_lsPort;
 
         // ApiClient reads its host once, so the setting is made before any test runs, as start/lobby.sh does.

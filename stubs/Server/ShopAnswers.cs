@@ -39,8 +39,8 @@ namespace Server
             ls_.On(95, 4003, (c, po, key) => FreeChipSet(c, po, world_));
             ls_.On(95, 4005, (c, po, key) => Redeem(c, po, world_));
             ls_.On(95, 4011, (c, po, key) => CasinoChipBefore(c, po, world_));
-            ls_.On(90, 2201, (c, po, key) => ChipViewStart(c, po));
-            ls_.On(90, 2203, (c, po, key) => Console.WriteLine("LS casino chip view ends"));
+            ls_.On(90, 2201, (c, po, key) => ChipView(c, po, new ProfileMessages.P_Casino_Chip_View_Start_REQ(), true));
+            ls_.On(90, 2203, (c, po, key) => ChipView(c, po, new ProfileMessages.P_Casino_Chip_View_End_INFO(), false));
         }
 
         private static JObject Shop(World world_) => world_.Data["shop"] as JObject ?? new JObject();
@@ -343,13 +343,14 @@ namespace Server
             c_.Send(res);
         }
 
-        private static void ChipViewStart(LobbyConnection c_, PacketObject po_)
+        private static void ChipView(LobbyConnection c_, PacketObject po_, pk_encoder req_, bool on_)
         {
-            ProfileMessages.P_Casino_Chip_View_Start_REQ req = new ProfileMessages.P_Casino_Chip_View_Start_REQ();
-            if (!req.read(po_))
+            if (!req_.read(po_) || null == c_.Account)
                 return;
-            Console.WriteLine("LS casino chip view starts");
-            c_.Send(new ProfileMessages.P_Casino_Chip_View_Start_RES { request_uid = req.request_uid, err_cd = ErrorCode2.no_error });
+            c_.Account.casino_chip_view = on_;
+            Console.WriteLine("LS casino chip view " + (on_ ? "starts" : "ends"));
+            if (on_)
+                c_.Send(new ProfileMessages.P_Casino_Chip_View_Start_RES { request_uid = req_.request_uid, err_cd = ErrorCode2.no_error });
         }
     }
 }

@@ -21,6 +21,9 @@ namespace Server
         public long free_chip_next_ms;
 
         public string wallet_address = "";
+
+        // Whether a lobby of the account shows its casino chips (90/2201 until 90/2203).
+        public bool casino_chip_view;
     }
 
     public class ClubMembership
