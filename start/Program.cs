@@ -43,7 +43,7 @@ namespace AlraNo
             new[] { "Lobby/club", "RALVEREL.Home_Club_Panel", "RALVEREL.GGLobbyTopBar" },
             new[] { "Lobby/passport", "RALVEREL.PassportPanel" },
             new[] { "Lobby/satellite", "RALVEREL.SatellitePanel" },
-            new[] { "Lobby/slotcasino", "RALVEREL.SlotCasinoMainLobbyPanel" },
+            new[] { "Lobby/slotcasino", "RALVEREL.SlotCasinoMainLobbyPanel", "RALVEREL.SlotCasino.SlotCasinoChips" },
             new[] { "Lobby/me", "RALVEREL.MePanel" },
         };
 

@@ -1,5 +1,14 @@
-// The start's tables for the shop and the casino: the popups their jobs open, with the arrays their code indexes.
+// The start's tables for the shop and the casino: the popups their jobs open, with the arrays their code indexes,
+// the rows of their grids, and what their prefabs wire beyond their fields.
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Addon.LoxodonFramework.OSA;
+using RALVEREL;
+using RALVEREL.SlotCasino;
+using UnityEngine;
+using UnityEngine.UI;
 
 namespace AlraNo
 {
@@ -13,6 +22,27 @@ namespace AlraNo
             new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_Purchase_progress_PC", "RALVEREL.PurchaseProgress_PC_Popup" },
             new[] { "UI/Popup/Membership/popup_instantiate_fullscreen_GetMemberShipBuy_W", "RALVEREL.GetMemberShipBuyPopup" },
             new[] { "UI/Popup/Membership/popup_instantiate_fullscreen_GetMemberShipWebView_W", "RALVEREL.GetMemberShipWebViewPopup" },
+            new[] { "UI/Popup/SlotCasino/popup_instantiate_bottom_Slotcasino_membership", "RALVEREL.SlotCasino.SlotCasinoMembershipPopup" },
+            new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_shop", "RALVEREL.SlotCasino.SlotCasinoShopPopup" },
+            new[] { "UI/Popup/SlotCasino/popup_instantiate_bottom_Slotcasino_completed", "RALVEREL.SlotCasino.SlotCasinoCompletePopup" },
+            new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_Redeem", "RALVEREL.SlotCasino.SlotCasinoRedeemPopup" },
+            new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_RedeemConfirm", "RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup" },
+            new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_Redeem_complete", "RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_CoinBase", "RALVEREL.WebView.CoinBase.CoinBaseWebPopup" },
+            // The popups' tab panels.
+            new[] { "SlotCasino/MembershipPanel", "RALVEREL.SlotCasino.SlotCasinoMembershipDefaultPanel" },
+            new[] { "SlotCasino/ChipsPanel", "RALVEREL.SlotCasino.SlotCasinoShopCasinoChipsPanel" },
+            new[] { "SlotCasino/RedeemPanel", "RALVEREL.SlotCasino.SlotCasinoRedeemPanel" },
+            new[] { "SlotCasino/RedeemConfirmPanel", "RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPanel" },
+            new[] { "SlotCasino/RedeemCompletePanel", "RALVEREL.SlotCasino.SlotCasinoRedeemCompletePanel" },
+            new[] { "WebView/ExternalPanel", "RALVEREL.WebView.ExternalPanel" },
+            // The grids' rows: the casino lobby's headers, spacing and empty rows, its slot and casino games; the chip
+            // shop's free chips (the code holds no view for a chip pack: its row is blank).
+            new[] { "SlotCasino/LobbyRow", "RALVEREL.SlotCasinoLobbyItemView" },
+            new[] { "SlotCasino/LobbySlotGame", "RALVEREL.SlotCasinoLobbySlotItemView" },
+            new[] { "SlotCasino/LobbyCasinoGame", "RALVEREL.SlotCasinoLobbyCasinoItemView" },
+            new[] { "SlotCasino/ChipPack" },
+            new[] { "SlotCasino/FreeChips", "RALVEREL.SlotCasino.SlotCasinoShopFreeChipsItem" },
         };
 
         private static readonly Dictionary<string, string[]> ShopSceneFields = new Dictionary<string, string[]>
@@ -24,5 +54,59 @@ namespace AlraNo
             ["RALVEREL.GetMemberShipBuyPopup._standardStatusGo"] = new[] { "", "", "", "" },
             ["RALVEREL.GetMemberShipBuyPopup._platinumStatusGo"] = new[] { "", "", "", "" },
         };
+
+        private static readonly Dictionary<string, Action<Component>> ShopSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            // The membership buttons' labels.
+            ["RALVEREL.GetMemberShipBuyPopup"] = popup =>
+            {
+                foreach (string button in new[] { "_confirmButton", "_cancelButton", "_revertButton" })
+                    Field<Button>(popup, button).gameObject.AddComponent<Text>();
+            },
+            ["RALVEREL.GetMemberShipWebViewPopup"] = popup =>
+            {
+                Field<GameObject>(popup, "_webviewObj").AddComponent<Image>();
+                Field<GameObject>(popup, "_loadingUIGradient").AddComponent<JoshH.UI.UIGradient>();
+            },
+            // The grids' rows, one prefab a row's view type (SlotCasinoListPresenter.ItemKind; FreeChipItemBase's 0 and 1).
+            ["RALVEREL.SlotCasinoLobbyPanel"] = panel => Rows(panel, "SlotCasino/LobbyRow", "SlotCasino/LobbySlotGame", "SlotCasino/LobbySlotGame",
+                "SlotCasino/LobbyRow", "SlotCasino/LobbyRow", "SlotCasino/LobbyCasinoGame", "SlotCasino/LobbyCasinoGame", "SlotCasino/LobbyRow", "SlotCasino/LobbyRow"),
+            ["RALVEREL.SlotCasino.SlotCasinoShopCasinoChipsPanel"] = panel => Rows(panel, "SlotCasino/ChipPack", "SlotCasino/FreeChips"),
+            // The membership benefits list: its title, overview (a text) and header rows and its eleven benefit rows, each
+            // a row of the screen's width.
+            ["RALVEREL.SlotCasino.SlotCasinoMembershipListScroll"] = list =>
+            {
+                SlotCasinoMembershipParams rows = ((SlotCasinoMembershipListScroll)list).Parameters;
+                rows.Benefits = Enumerable.Range(0, 11).Select(i => new SlotCasinoMembershipParams.Prefab { Origin = new GameObject("_benefit[" + i + "]").AddComponent<RectTransform>() }).ToArray();
+                rows.MembershipOverview.Origin.gameObject.AddComponent<Text>();
+                foreach (RectTransform row in new[] { rows.Title.Origin, rows.MembershipOverview.Origin, rows.Header.Origin }.Concat(rows.Benefits.Select(b => b.Origin)))
+                {
+                    row.SetParent(list.transform, false);
+                    row.sizeDelta = new Vector2(Screen.width, 100);
+                }
+            },
+            // The popups' tab panels.
+            ["RALVEREL.SlotCasino.SlotCasinoMembershipPopup"] = popup => Tabs(popup, "SlotCasino/MembershipPanel"),
+            ["RALVEREL.SlotCasino.SlotCasinoShopPopup"] = popup => Tabs(popup, "SlotCasino/ChipsPanel"),
+            ["RALVEREL.SlotCasino.SlotCasinoRedeemPopup"] = popup => Tabs(popup, "SlotCasino/RedeemPanel"),
+            ["RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup"] = popup => Tabs(popup, "SlotCasino/RedeemConfirmPanel"),
+            ["RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup"] = popup => Tabs(popup, "SlotCasino/RedeemCompletePanel"),
+            ["RALVEREL.WebView.CoinBase.CoinBaseWebPopup"] = popup => Tabs(popup, "WebView/ExternalPanel"),
+        };
+
+        // A grid's row prefabs, by view type, and its viewport as large as the screen, as the laid-out scene makes it.
+        private static void Rows(Component panel_, params string[] rows_)
+        {
+            LoxodonOSAParam_Grid grid = Field<LoxodonOSAScroll_Grid>(panel_, "_scroll").Parameters;
+            grid.Prefabs = rows_.Select(path => Resources.Load<GameObject>(path)).ToArray();
+            grid.Viewport.sizeDelta = new Vector2(Screen.width, Screen.height);
+        }
+
+        // A popup's tab panels, each a child made from its prefab.
+        private static void Tabs(Component popup_, params string[] panels_)
+        {
+            FieldInfo tabs = popup_.GetType().GetField("_tabPanels", BindingFlags.Instance | BindingFlags.NonPublic);
+            tabs.SetValue(popup_, panels_.Select(path => new TabPanel { _panel = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(path), popup_.transform).GetComponent<UIMonoBehaviour>() }).ToArray());
+        }
     }
 }

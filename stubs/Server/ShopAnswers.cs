@@ -68,9 +68,8 @@ namespace Server
             res_.membership_ty = 0 == membership ? ProductKind2.none : ProductKind2.gift;
             res_.membership = (TicketTier)membership;
             res_.membership_expire = 0 == membership ? 0 : account_.membership_expire_ms / 1000;
-            res_.balances.Add(new ClubPackets._s_balance { curr_ty = ItemKind.tdollar, value = account_.tdollar });
-            res_.balances.Add(new ClubPackets._s_balance { curr_ty = ItemKind.jewel, value = account_.jewel });
-            res_.balances.Add(new ClubPackets._s_balance { curr_ty = ItemKind.casino_chip, value = account_.casino_chip });
+            foreach (ItemKind kind in new[] { ItemKind.tdollar, ItemKind.jewel, ItemKind.casino_chip })
+                res_.balances.Add(new ClubPackets._s_balance { curr_ty = kind, value = account_.Balance(kind) });
         }
 
         // The client config with the shop's product lists and whether the casino is open.
@@ -126,7 +125,7 @@ namespace Server
             Account account = world_.ByUserNo(user_no);
             if (null == game || null == account)
                 return Page("Game not found", "No such game.");
-            return Page((string)game["name"], "Casino chips: " + account.casino_chip);
+            return Page((string)game["name"], "Casino chips: " + account.Balance(ItemKind.casino_chip));
         }
 
         // A checkout page names what would be bought and takes no payment: its form only leads to the result page.
@@ -258,7 +257,7 @@ namespace Server
         {
             byte membership = MembershipOf(account_);
             JToken free = FreeChips(world_, membership);
-            if (null != free && account_.free_chip_next_ms <= NowMs && 0 < account_.free_chip_claims)
+            if (0 != account_.free_chip_next_ms && account_.free_chip_next_ms <= NowMs)
             {
                 // The wait is over: the claims are there again.
                 account_.free_chip_claims = 0;
@@ -303,22 +302,22 @@ namespace Server
                 PurchasePackets.P_CasinoChip_Free_Info_RES state = FreeChipState(account, world_);
                 JToken free = FreeChips(world_, state.membership_level);
                 res.err_cd = null == free || 0 == (int?)free["count"] ? ErrorCode2.no_error_value_1
-                    : account.casino_chip >= state.free_charge_chip || 0 == state.free_cnt_remain ? ErrorCode2.err_casino_chip_free_limit
+                    : account.Balance(ItemKind.casino_chip) >= state.free_charge_chip || 0 == state.free_cnt_remain ? ErrorCode2.err_casino_chip_free_limit
                     : ErrorCode2.no_error;
                 if (ErrorCode2.no_error == res.err_cd)
                 {
-                    account.casino_chip += state.free_charge_chip;
+                    account.AddBalance(ItemKind.casino_chip, state.free_charge_chip);
                     res.free_charge_chip = state.free_charge_chip;
                     if (++account.free_chip_claims >= (int)free["count"])
                         account.free_chip_next_ms = NowMs + 1000L * ((int?)free["refill_seconds"] ?? 0);
                     world_.Save();
                 }
-                res.casinochip_after = account.casino_chip;
+                res.casinochip_after = account.Balance(ItemKind.casino_chip);
             }
             c_.Send(res);
         }
 
-        // T-dollars (cents) into casino chips at the casino's rate, for a member with the T-dollars.
+        // T-dollars (cents) into casino chips at the casino's rate, as far as the account holds them.
         private static void Redeem(LobbyConnection c_, PacketObject po_, World world_)
         {
             PurchasePackets.P_CasinoChip_Redeem_REQ req = new PurchasePackets.P_CasinoChip_Redeem_REQ();
@@ -328,17 +327,15 @@ namespace Server
             PurchasePackets.P_CasinoChip_Redeem_RES res = new PurchasePackets.P_CasinoChip_Redeem_RES { request_uid = req.request_uid };
             lock (world_)
             {
-                res.err_cd = 0 == MembershipOf(account) ? ErrorCode2.no_error_value_1
-                    : req.redeem_ldollar <= 0 || req.redeem_ldollar > account.tdollar ? ErrorCode2.lack_gold_tournaments
-                    : ErrorCode2.no_error;
+                res.err_cd = req.redeem_ldollar <= 0 || req.redeem_ldollar > account.Balance(ItemKind.tdollar) ? ErrorCode2.lack_gold_tournaments : ErrorCode2.no_error;
                 if (ErrorCode2.no_error == res.err_cd)
                 {
                     res.redeem_charge_chip = req.redeem_ldollar / 100 * ((long?)Casino(world_)["ldollar_trans_rate"] ?? 0);
-                    account.tdollar -= req.redeem_ldollar;
-                    account.casino_chip += res.redeem_charge_chip;
+                    account.AddBalance(ItemKind.tdollar, -req.redeem_ldollar);
+                    account.AddBalance(ItemKind.casino_chip, res.redeem_charge_chip);
                     world_.Save();
                 }
-                res.casinochip_after = account.casino_chip;
+                res.casinochip_after = account.Balance(ItemKind.casino_chip);
             }
             c_.Send(res);
         }

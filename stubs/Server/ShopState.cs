@@ -6,10 +6,6 @@ namespace Server
 {
     public partial class Account
     {
-        // Casino chips, and T-dollars in cents (what a casino chip redeem takes).
-        public long casino_chip;
-        public long tdollar;
-
         // The subscription membership (TicketTier: 0 none, 1 standard, 2 platinum) and its end (Unix ms); nothing
         // here sells one, since no purchase is ever paid.
         public byte membership;
@@ -24,6 +20,11 @@ namespace Server
 
         // Whether a lobby of the account shows its casino chips (90/2201 until 90/2203).
         public bool casino_chip_view;
+
+        public long AddBalance(ItemKind kind_, long amount_)
+        {
+            return balances[kind_.ToString()] = Balance(kind_) + amount_;
+        }
     }
 
     public class ClubMembership
