@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Addon.LoxodonFramework.OSA;
 using RALVEREL;
 using RALVEREL.SlotCasino;
@@ -53,6 +52,13 @@ namespace AlraNo
             // One a membership status (None, Current, Downgrade, Upgrade).
             ["RALVEREL.GetMemberShipBuyPopup._standardStatusGo"] = new[] { "", "", "", "" },
             ["RALVEREL.GetMemberShipBuyPopup._platinumStatusGo"] = new[] { "", "", "", "" },
+            // The popups' tab panels.
+            ["RALVEREL.SlotCasino.SlotCasinoMembershipPopup._tabPanels"] = new[] { "SlotCasino/MembershipPanel" },
+            ["RALVEREL.SlotCasino.SlotCasinoShopPopup._tabPanels"] = new[] { "SlotCasino/ChipsPanel" },
+            ["RALVEREL.SlotCasino.SlotCasinoRedeemPopup._tabPanels"] = new[] { "SlotCasino/RedeemPanel" },
+            ["RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup._tabPanels"] = new[] { "SlotCasino/RedeemConfirmPanel" },
+            ["RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup._tabPanels"] = new[] { "SlotCasino/RedeemCompletePanel" },
+            ["RALVEREL.WebView.CoinBase.CoinBaseWebPopup._tabPanels"] = new[] { "WebView/ExternalPanel" },
         };
 
         private static readonly Dictionary<string, Action<Component>> ShopSceneWiring = new Dictionary<string, Action<Component>>
@@ -85,13 +91,6 @@ namespace AlraNo
                     row.sizeDelta = new Vector2(Screen.width, 100);
                 }
             },
-            // The popups' tab panels.
-            ["RALVEREL.SlotCasino.SlotCasinoMembershipPopup"] = popup => Tabs(popup, "SlotCasino/MembershipPanel"),
-            ["RALVEREL.SlotCasino.SlotCasinoShopPopup"] = popup => Tabs(popup, "SlotCasino/ChipsPanel"),
-            ["RALVEREL.SlotCasino.SlotCasinoRedeemPopup"] = popup => Tabs(popup, "SlotCasino/RedeemPanel"),
-            ["RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup"] = popup => Tabs(popup, "SlotCasino/RedeemConfirmPanel"),
-            ["RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup"] = popup => Tabs(popup, "SlotCasino/RedeemCompletePanel"),
-            ["RALVEREL.WebView.CoinBase.CoinBaseWebPopup"] = popup => Tabs(popup, "WebView/ExternalPanel"),
         };
 
         // A grid's row prefabs, by view type, and its viewport as large as the screen, as the laid-out scene makes it.
@@ -100,13 +99,6 @@ namespace AlraNo
             LoxodonOSAParam_Grid grid = Field<LoxodonOSAScroll_Grid>(panel_, "_scroll").Parameters;
             grid.Prefabs = rows_.Select(path => Resources.Load<GameObject>(path)).ToArray();
             grid.Viewport.sizeDelta = new Vector2(Screen.width, Screen.height);
-        }
-
-        // A popup's tab panels, each a child made from its prefab.
-        private static void Tabs(Component popup_, params string[] panels_)
-        {
-            FieldInfo tabs = popup_.GetType().GetField("_tabPanels", BindingFlags.Instance | BindingFlags.NonPublic);
-            tabs.SetValue(popup_, panels_.Select(path => new TabPanel { _panel = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(path), popup_.transform).GetComponent<UIMonoBehaviour>() }).ToArray());
         }
     }
 }
