@@ -28,6 +28,8 @@ namespace AlraNo
             new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_RedeemConfirm", "RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup" },
             new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_Redeem_complete", "RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_CoinBase", "RALVEREL.WebView.CoinBase.CoinBaseWebPopup" },
+            // The message box a table's or the casino's refusal opens.
+            new[] { "UI/Popup/popup_instantiate_layer_InGameMessageBoxPopup", "RALVEREL.MessageBoxPopup" },
             // The popups' tab panels.
             new[] { "SlotCasino/MembershipPanel", "RALVEREL.SlotCasino.SlotCasinoMembershipDefaultPanel" },
             new[] { "SlotCasino/ChipsPanel", "RALVEREL.SlotCasino.SlotCasinoShopCasinoChipsPanel" },

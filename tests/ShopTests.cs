@@ -5,52 +5,112 @@ using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json.Linq;
 using RALVEREL;
+using RALVEREL.SlotCasino;
+using RALVEREL.WebView;
+using RALVEREL.WebView.CoinBase;
 using Server;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Shop and casino (issue 28): the game's own requests to the server stand-ins (GameRequestTests' servers, lobby
-    /// link and login), whose answers come from the test's shop data and the account; nothing is ever paid.
+    /// Shop and casino (issue 28): the game's own requests and popups (the start's tables) to the server stand-ins,
+    /// whose answers come from the test's shop data and a new account logged in by the lobby's login; nothing is
+    /// ever paid.
     /// </summary>
     [Collection("Game")]
     public class ShopTests : IDisposable
     {
-        private readonly GameRequestTests _lobby = new GameRequestTests();
         private readonly IServiceContainer _container = ContextHelper.GetServiceContainer();
-        private readonly Account _account = GameRequestTests.s_account;
+        private readonly Account _account;
+        private static PopupViewHolder s_layers;
+
+        static ShopTests()
+        {
+            AlraNo.Program.RegisterTables();
+            Player.RegisterScene("ShopTests", new[] { new[] { typeof(PopupViewHolder), typeof(FSDontDestroyObject) } });
+        }
 
         public ShopTests()
         {
-            GameRequestTests.s_world.Data["shop"] = JObject.Parse(@"{ ""braintree"": false,
-                ""diamonds"": [ { ""id"": ""d100"", ""name"": ""100"", ""quantity"": 100, ""price"": 199 } ],
-                ""memberships"": [ { ""id"": ""m1"", ""grade"": 1, ""price"": 999 } ],
-                ""casino_chips"": [ { ""id"": ""c1"", ""quantity"": 10000, ""price"": 499 } ] }");
-            GameRequestTests.s_world.Data["casino"] = JObject.Parse(@"{ ""open"": true, ""ldollar_trans_rate"": 100,
-                ""maintenance"": { ""start"": """", ""end"": """" },
-                ""free_chips"": [ { ""membership"": 0, ""count"": 0 }, { ""membership"": 2, ""count"": 2, ""chips"": 500, ""refill_seconds"": 60 } ],
-                ""slot_games"": [ { ""gameid"": 101, ""name"": ""Lucky Sevens"", ""maintenances"": [] } ],
-                ""casino_games"": [ { ""gameid"": 201, ""name"": ""Blackjack"", ""maintenances"": [] } ] }");
-            _account.membership = 0;
-            _account.membership_expire_ms = 0;
-            // The lobby's own login on the link, which the account's shop and casino state comes with.
+            // The popups' layers, kept across scenes as the Intro scene keeps them (another test's scene may have taken over).
+            if (!s_layers)
+            {
+                SceneManager.LoadScene("ShopTests", LoadSceneMode.Additive);
+                Player.PlayFrame();
+                s_layers = UnityEngine.Object.FindObjectsOfType<PopupViewHolder>().First(h => h.GetComponent<FSDontDestroyObject>());
+            }
+            Singleton2<PopupManager3>.Instance.SetViewHolder(s_layers);
+            GameRequestTests.StartServers();
+            World world = GameRequestTests.s_world;
+            world.Data["shop"] = JObject.Parse(@"{ 'braintree': false, 'diamonds': [ { 'id': 'd100', 'quantity': 100, 'price': 199 } ],
+                'memberships': [ { 'id': 'm1', 'grade': 1, 'price': 999 } ], 'casino_chips': [ { 'id': 'c1', 'quantity': 10000, 'price': 499 } ] }");
+            world.Data["casino"] = JObject.Parse(@"{ 'open': true, 'ldollar_trans_rate': 100, 'maintenance': { 'start': '', 'end': '' },
+                'free_chips': [ { 'membership': 0, 'count': 1, 'chips': 500, 'refill_seconds': 60 }, { 'membership': 1, 'count': 0 } ],
+                'slot_games': [ { 'gameid': 101, 'name': 'Lucky Sevens', 'maintenances': [] } ],
+                'casino_games': [ { 'gameid': 201, 'name': 'Blackjack', 'maintenances': [] } ] }");
+            _account = world.AddAccount("shop" + Account.NewKey().Substring(0, 8) + "@example.com", "secret");
             _account.access_token = Account.NewKey();
+            GameRequestTests.Connect();
+            // The shop and the casino are used from the lobby (another test may have left the login scene current).
+            SceneRouter.SetCurrentScene(AppScene.Main);
             var login = Singleton2<LoginManager>.Instance.WithAccount(LoginProvider2.email, _account.email).LoginWithToken(_account.access_token).GetAwaiter();
             Assert.True(Frames.PlayUntil(() => login.IsCompleted, 15000));
             Assert.True(Singleton2<LoginManager>.Instance.IsLogined);
             _container.GetOrCreate<EventLobbyModel>();
+            // The client config as the start fetches it: the shop's web address, its products, the casino open.
+            Assert.True(GameRequestTests.Run(Singleton2<MembershipService>.Instance.FetchClientConfig()).IsSucceeded);
         }
 
+        // Each test leaves its popups closed and the lobby link down, as a logout does.
         public void Dispose()
         {
-            _lobby.Dispose();
+            Singleton2<PopupManager3>.Instance.RestartSystem();
+            Singleton2<LoginManager>.Instance.StopReconnect();
+            NetworkHub.StartConnecting();
+            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
         }
 
-        private void GiveMembership()
+        private static T Popup<T>(PopupType2 type) where T : BasePopupMonoBehaviour
         {
-            _account.membership = 2;
+            Assert.True(Frames.PlayUntil(() => Singleton2<PopupManager3>.Instance.GetPopup(type) is T));
+            return (T)Singleton2<PopupManager3>.Instance.GetPopup(type);
+        }
+
+        // The text of the message box the code shows last.
+        private static string Message() => Popup<MessageBoxPopup>(PopupType2.MessageBox).transform.Find("_msg_text").GetComponent<Text>().text;
+
+        private void GiveMembership(byte tier)
+        {
+            _account.membership = tier;
             _account.membership_expire_ms = DateTimeOffset.UtcNow.AddDays(30).ToUnixTimeMilliseconds();
+        }
+
+        [Fact]
+        public void DiamondShopShowsTheServersProductsAndAPurchaseEndsUnpaid()
+        {
+            NetworkHub.Sender.PurchaseBefore();
+            Lobby_Shop_Purchase_Item item = Popup<Lobby_Shop_Popup>(PopupType2.Diamond_Shop).GetComponentInChildren<Lobby_Shop_Purchase_Item>();
+            Assert.Equal("$1.99", item.transform.Find("_purchase_money_arr_text").GetComponent<Text>().text);
+
+            item.OnClickPurchase();
+            Popup<PurchaseProgress_PC_Popup>(PopupType2.PurchaseProgressPCPopup).OnClickLoginComplete();
+            Assert.Equal("info_purchase_fail", Message());
+            Assert.Equal(0, _account.jewel);
+        }
+
+        [Fact]
+        public void MembershipPurchaseEndsUnpaid()
+        {
+            NetworkHub.Sender.StartPurchaseSubscriptionBefore();
+            Popup<GetMemberShipBuyPopup>(PopupType2.GetMemberShipBuyPopup).OnClickConfirm();
+            Popup<PurchaseProgress_PC_Popup>(PopupType2.PurchaseProgressPCPopup).OnClickLoginComplete();
+            Assert.Equal("info_purchase_fail_membership", Message());
+            Assert.Equal(0, ShopAnswers.MembershipOf(_account));
         }
 
         [Fact]
@@ -65,33 +125,62 @@ namespace Tests
             Assert.Equal(201, Assert.Single(list.casinoGames).gameid);
             subscription.Dispose();
 
-            SlotCasinoTableCreateData launched = null;
+            // A game asks for its launch link, which opens its table (the table window is another job's).
             TableManager tables = Singleton2<TableManager>.Instance;
-            void Added(TableCreateData data) => launched = data as SlotCasinoTableCreateData;
-            tables.onAddTable.AddListener(Added);
+            var refused = new SlotCasinoTableCreateData(SlotCasinoKind.Slot, 101, "Lucky Sevens", string.Empty);
+            tables.CreateSlotCasinoTable(refused);
+            // Without a membership the server refuses; the message it names is not in the sheet, so the code's general one shows.
+            Assert.Equal("msg_failed_connection", Message());
+            Assert.Equal(string.Empty, refused.LaunchUrl);
+
+            GiveMembership(2);
+            var launched = new SlotCasinoTableCreateData(SlotCasinoKind.Slot, 101, "Lucky Sevens", string.Empty);
+            tables.CreateSlotCasinoTable(launched);
+            Assert.True(Frames.PlayUntil(() => !string.IsNullOrEmpty(launched.LaunchUrl)));
+            using (WebClient web = new WebClient())
+                Assert.Contains("Lucky Sevens", web.DownloadString(launched.LaunchUrl));
+        }
+
+        [Fact]
+        public void ChipShopOpensFromTheSlideAndFreeChipsAreClaimedOnce()
+        {
+            GameObject slide = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Lobby/slotcasino"));
             try
             {
-                // Without a membership the server refuses, and the code's message names why.
-                tables.CreateSlotCasinoTable(new SlotCasinoTableCreateData(SlotCasinoKind.Slot, 101, "Lucky Sevens", string.Empty));
-                Frames.PlayUntil(() => false, 1500);
-                Assert.Null(launched);
-
-                GiveMembership();
-                tables.CreateSlotCasinoTable(new SlotCasinoTableCreateData(SlotCasinoKind.Slot, 101, "Lucky Sevens", string.Empty));
-                Assert.True(Frames.PlayUntil(() => null != launched));
-                using (WebClient web = new WebClient())
-                    Assert.Contains("Lucky Sevens", web.DownloadString(launched.LaunchUrl));
+                Frames.PlayUntil(() => false, 200);
+                slide.GetComponent<SlotCasinoChips>().OnClickShop();
+                SlotCasinoShopPopup shop = Popup<SlotCasinoShopPopup>(PopupType2.SlotCasinoShop);
+                Assert.True(Frames.PlayUntil(() => null != shop.GetComponentInChildren<SlotCasinoShopFreeChipsItem>()));
+                Button claim = shop.GetComponentInChildren<SlotCasinoShopFreeChipsItem>().transform.Find("availableFreeChipButton").GetComponent<Button>();
+                claim.onClick.Invoke();
+                Assert.True(Frames.PlayUntil(() => 500 == Singleton2<UserAccount>.Instance.GetCasinoChipBalance()));
+                Assert.Equal(500, _account.Balance(ItemKind.casino_chip));
+                Assert.True(Frames.PlayUntil(() => !claim.gameObject.activeSelf));
             }
             finally
             {
-                tables.onAddTable.RemoveListener(Added);
+                UnityEngine.Object.Destroy(slide);
             }
+        }
+
+        [Fact]
+        public void WalletPageConnectsTheAccountsWalletAndTheLobbyIsTold()
+        {
+            Singleton2<PopupManager3>.Instance.ShowCoinBasePopup();
+            string url = Popup<CoinBaseWebPopup>(PopupType2.User_Nft_Coinbase_WebView).GetComponentInChildren<ExternalPanel>().Url;
+            using (WebClient web = new WebClient())
+            {
+                Assert.Contains("/nft_res", web.DownloadString(url));
+                web.DownloadString(url.Replace("/nft?", "/nft_res?wallet=0xabc&"));
+            }
+            Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.User_Nft_Coinbase_WebView)));
+            Assert.Equal("0xabc", _account.wallet_address);
         }
 
         [Fact]
         public void ChipViewStartsOnTheFirstOpeningAndEndsOnTheLastClosing()
         {
-            CasinoChipViewController chips = _container.Resolve<EventLobbyModel>().Model;
+            var chips = new CasinoChipViewController(new Messenger(), _container);
             chips.AcquireWhenDoneFirst();
             Assert.True(Frames.PlayUntil(() => _account.casino_chip_view));
             chips.AcquireWhenDoneFirst();
@@ -100,6 +189,56 @@ namespace Tests
             Assert.True(_account.casino_chip_view);
             chips.ReleaseLastWhenDone();
             Assert.True(Frames.PlayUntil(() => !_account.casino_chip_view));
+        }
+
+        [Fact]
+        public void FreeChipsAreRefusedWithoutAnAllowanceAndWhenAClaimIsHeldAlready()
+        {
+            // The standard membership has no free chips here: the code offers a membership.
+            GiveMembership(1);
+            NetworkHub.Sender.GetCasinoChipFreeInfo();
+            Popup<SlotCasinoShopPopup>(PopupType2.SlotCasinoShop);
+            NetworkHub.Sender.SetCasinoChipFree();
+            Popup<SlotCasinoMembershipPopup>(PopupType2.SlotCasinoMembership);
+            Assert.Equal(0, _account.Balance(ItemKind.casino_chip));
+
+            // Without a membership a claim gives 500, but not to a player who holds that many.
+            GiveMembership(0);
+            _account.AddBalance(ItemKind.casino_chip, 500);
+            NetworkHub.Sender.SetCasinoChipFree();
+            Frames.PlayUntil(() => false, 1000);
+            Assert.Equal(500, _account.Balance(ItemKind.casino_chip));
+            Assert.Equal(0, _account.free_chip_claims);
+        }
+
+        [Fact]
+        public void RedeemTurnsTDollarsIntoChipsAtTheRateAndNoMoreThanHeld()
+        {
+            _account.balances["tdollar"] = 5000; // 50.00 T$
+            var redeem = new RedeemPopup(_container, 30, 3000);
+            redeem.RedeemCommand.Execute(null);
+            Popup<SlotCasinoRedeemCompletePopup>(PopupType2.SlotCasinoRedeemComplete);
+            Assert.Equal(3000, Singleton2<UserAccount>.Instance.GetCasinoChipBalance());
+            Assert.Equal(2000, _account.Balance(ItemKind.tdollar));
+
+            redeem.RedeemCommand.Execute(null); // 30 T$ more than the 20 left
+            Frames.PlayUntil(() => false, 1000);
+            Assert.Equal(2000, _account.Balance(ItemKind.tdollar));
+            Assert.Equal(3000, _account.Balance(ItemKind.casino_chip));
+        }
+
+        [Fact]
+        public void CasinoUnderFullMaintenanceShowsNoGames()
+        {
+            GameRequestTests.s_world.Data["casino"]["maintenance"] = new JObject
+            {
+                ["start"] = DateTime.UtcNow.AddHours(-1).ToString("o"), ["end"] = DateTime.UtcNow.AddHours(1).ToString("o")
+            };
+            CasinoLobbyManager casino = _container.Resolve<EventLobbyModel>().Model.Lobby;
+            casino.StartLoadAll();
+            Assert.True(Frames.PlayUntil(() => casino.UnderFullMaintenance.Value));
+            Assert.Null(casino.RecentGameList);
+            Assert.NotNull(casino.MaintenanceEndTime.Value);
         }
     }
 }

@@ -587,6 +587,19 @@ namespace RALVEREL.WebView
 
         public abstract void UpdateFrame();
 
+        // The page's address comes from the web view model, and the page's events go to its commands.
+        protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<T>, T> bindingSet)
+        {
+            base.BindRowFields(bindingSet);
+            bindingSet.Bind(this).For(v => v.Url).To(vm => vm.Url).OneWay();
+            bindingSet.Bind(this).For(v => v.OnChangeUrl).To(vm => vm.OnUrlChangeCommand);
+            bindingSet.Bind(this).For(v => v.OnPostMessage).To(vm => vm.OnPostMessageCommand);
+            bindingSet.Bind(this).For(v => v.OnPageFinished).To(vm => vm.PageFinishedCommand);
+            bindingSet.Bind(this).For(v => v.OnPageLoadFailed).To(vm => vm.PageLoadFailedCommand);
+            bindingSet.Bind(this).For(v => v.OnConsoleLog).To(vm => vm.ConsoleLogCommand);
+            bindingSet.Bind(this).For(v => v.OnProgress).To(vm => vm.OnProgressCommand);
+        }
+
         protected override void Start()
         {
             base.Start();
