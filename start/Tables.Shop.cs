@@ -28,6 +28,9 @@ namespace AlraNo
             new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_RedeemConfirm", "RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup" },
             new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_Redeem_complete", "RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_CoinBase", "RALVEREL.WebView.CoinBase.CoinBaseWebPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_Membership", "RALVEREL.MemberShipPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_MemberShip_Purchase_Confirm", "RALVEREL.MemberShipPurchaseConfirm_Popup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_MemberShip_Purchase_Complete", "RALVEREL.MemberShipPurchaseComplete_Popup" },
             // The message box a table's or the casino's refusal opens.
             new[] { "UI/Popup/popup_instantiate_layer_InGameMessageBoxPopup", "RALVEREL.MessageBoxPopup" },
             // The popups' tab panels.
@@ -51,6 +54,8 @@ namespace AlraNo
             // One slot a diamond product of the shop's data.
             ["RALVEREL.Lobby_Shop_Popup_MainPanel._item"] = new[] { "", "", "" },
             ["RALVEREL.Lobby_Shop_Braintree_Shop_Popup._top_objs"] = new[] { "", "" },
+            // One slot a club membership level of the shop's data.
+            ["RALVEREL.MemberShipPanel._items"] = new[] { "", "", "" },
             // One a membership status (None, Current, Downgrade, Upgrade).
             ["RALVEREL.GetMemberShipBuyPopup._standardStatusGo"] = new[] { "", "", "", "" },
             ["RALVEREL.GetMemberShipBuyPopup._platinumStatusGo"] = new[] { "", "", "", "" },

@@ -35,6 +35,10 @@ namespace Server
             ls_.On(95, 1003, (c, po, key) => SubscriptionStep1(c, po, world_));
             ls_.On(95, 1005, (c, po, key) => SubscriptionStepReset(c, po, world_));
             ls_.On(95, 1011, (c, po, key) => PurchaseBefore(c, po, world_));
+            api_.On("/conf", "7", req => new JObject { ["result"] = 0, ["list"] = Shop(world_)["club_memberships"] ?? new JArray() });
+            ls_.On(95, 3001, (c, po, key) => ClubMembershipInfo(c, po, world_));
+            ls_.On(95, 3011, (c, po, key) => ClubMembershipStep1(c, po, world_));
+            ls_.On(95, 3021, (c, po, key) => ClubMembershipPurchase(c, po, world_));
             ls_.On(95, 4001, (c, po, key) => FreeChipInfo(c, po, world_));
             ls_.On(95, 4003, (c, po, key) => FreeChipSet(c, po, world_));
             ls_.On(95, 4005, (c, po, key) => Redeem(c, po, world_));
@@ -231,6 +235,90 @@ namespace Server
             PurchasePackets.P_Purchase_Before_REQ req = new PurchasePackets.P_Purchase_Before_REQ();
             if (req.read(po_) && null != c_.Account)
                 c_.Send(new PurchasePackets.P_Purchase_Before_RES { request_uid = req.request_uid, err_cd = ErrorCode2.no_error, is_braintree_of_psp = (bool?)Shop(world_)["braintree"] ?? false });
+        }
+
+        // A club's membership as kept, none until one is bought.
+        private static ClubMembership ClubMembershipOf(World world_, int club_no_)
+        {
+            ClubMembership m = world_.club_memberships.Find(c => c.club_no == club_no_);
+            if (null == m)
+                world_.club_memberships.Add(m = new ClubMembership { club_no = club_no_ });
+            return m;
+        }
+
+        // A club membership level the shop sells (data.json shop.club_memberships: lv, jewel, member, day).
+        private static JToken ClubLevel(World world_, byte level_)
+        {
+            return (Shop(world_)["club_memberships"] as JArray ?? new JArray()).FirstOrDefault(l => (int?)l["lv"] == level_);
+        }
+
+        private static void ClubMembershipInfo(LobbyConnection c_, PacketObject po_, World world_)
+        {
+            PurchasePackets.P_Club_Membership_Info_REQ req = new PurchasePackets.P_Club_Membership_Info_REQ();
+            if (!req.read(po_) || null == c_.Account)
+                return;
+            lock (world_)
+            {
+                ClubMembership m = ClubMembershipOf(world_, req.club_no);
+                c_.Send(new PurchasePackets.P_Club_Membership_Info_RES
+                {
+                    request_uid = req.request_uid, err_cd = ErrorCode2.no_error, club_no = req.club_no, jewel = c_.Account.jewel,
+                    membership_level = m.level, membership_expire_time = m.expire_ms / 1000,
+                });
+            }
+        }
+
+        // What a level costs and adds, as the shop sells it: refused for a level or price it doesn't sell.
+        private static void ClubMembershipStep1(LobbyConnection c_, PacketObject po_, World world_)
+        {
+            PurchasePackets.P_Club_Membership_Purchase_Step1_REQ req = new PurchasePackets.P_Club_Membership_Purchase_Step1_REQ();
+            if (!req.read(po_) || null == c_.Account)
+                return;
+            JToken level = ClubLevel(world_, req.membership_level);
+            PurchasePackets.P_Club_Membership_Purchase_Step1_RES res = new PurchasePackets.P_Club_Membership_Purchase_Step1_RES
+            {
+                request_uid = req.request_uid, err_cd = null != level && (int)level["jewel"] == req.relay_new_price ? ErrorCode2.no_error : ErrorCode2.end_of_sale,
+                club_no = req.club_no, membership_level = req.membership_level, relay_cur_member_limit = req.relay_cur_member_limit,
+                relay_new_price = req.relay_new_price, relay_new_member_limit = req.relay_new_member_limit, relay_new_day = req.relay_new_day,
+            };
+            lock (world_)
+            {
+                ClubMembership m = ClubMembershipOf(world_, req.club_no);
+                res.curr_membership_level = m.level;
+                res.remain_days = (int)Math.Max(0, (m.expire_ms - NowMs) / 86400000);
+                res.add_days = (int?)level?["day"] ?? 0;
+            }
+            c_.Send(res);
+        }
+
+        // A club membership is bought with diamonds: the days add to what is left, the level's member limit applies.
+        private static void ClubMembershipPurchase(LobbyConnection c_, PacketObject po_, World world_)
+        {
+            PurchasePackets.P_Club_Membership_Purchase_REQ req = new PurchasePackets.P_Club_Membership_Purchase_REQ();
+            Account account = c_.Account;
+            if (!req.read(po_) || null == account)
+                return;
+            JToken level = ClubLevel(world_, req.membership_level);
+            PurchasePackets.P_Club_Membership_Purchase_RES res = new PurchasePackets.P_Club_Membership_Purchase_RES
+            {
+                request_uid = req.request_uid, club_no = req.club_no, membership_level = req.membership_level, days = req.days,
+                relay_new_member_limit = req.relay_new_member_limit,
+            };
+            lock (world_)
+            {
+                ClubMembership m = ClubMembershipOf(world_, req.club_no);
+                res.err_cd = null == level ? ErrorCode2.end_of_sale : account.jewel < (int)level["jewel"] ? ErrorCode2.out_of_jewel : ErrorCode2.no_error;
+                if (ErrorCode2.no_error == res.err_cd)
+                {
+                    account.jewel -= (int)level["jewel"];
+                    m.level = req.membership_level;
+                    m.member_limit = (int)level["member"];
+                    m.expire_ms = Math.Max(NowMs, m.expire_ms) + 86400000L * (int)level["day"];
+                    world_.Save();
+                }
+                res.membership_expire_time = m.expire_ms / 1000;
+            }
+            c_.Send(res);
         }
 
         private static void CasinoChipBefore(LobbyConnection c_, PacketObject po_, World world_)
