@@ -100,12 +100,10 @@ namespace AlraNo
             },
         };
 
-        // A grid's row prefabs, by view type, and its viewport as large as the screen, as the laid-out scene makes it.
+        // A grid's row prefabs, by view type.
         private static void Rows(Component panel_, params string[] rows_)
         {
-            LoxodonOSAParam_Grid grid = Field<LoxodonOSAScroll_Grid>(panel_, "_scroll").Parameters;
-            grid.Prefabs = rows_.Select(path => Resources.Load<GameObject>(path)).ToArray();
-            grid.Viewport.sizeDelta = new Vector2(Screen.width, Screen.height);
+            Field<LoxodonOSAScroll_Grid>(panel_, "_scroll").Parameters.Prefabs = rows_.Select(path => Resources.Load<GameObject>(path)).ToArray();
         }
     }
 }
