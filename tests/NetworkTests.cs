@@ -123,7 +123,7 @@ namespace Tests
     {
         private static readonly int ApiPort = FreePort();
         internal static World s_world;
-        private static Account s_account;
+        internal static Account s_account;
         private static int s_lsPort;
 
         // ApiClient reads its host once, so the setting is made before any test runs, as start/lobby.sh does.
