@@ -177,32 +177,8 @@ namespace Tests
     /// <summary>
     /// The account jobs that start from the lobby's start: AlraNo.exe against the server stand-in, through its console.
     /// </summary>
-    public class AccountStartTests : IDisposable
+    public class AccountStartTests : StartedServers
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "account-" + Guid.NewGuid().ToString("N"));
-        private readonly World _world;
-        private readonly ApiServer _api;
-        private readonly LobbyServer _ls;
-
-        public AccountStartTests()
-        {
-            Directory.CreateDirectory(_dir);
-            _world = World.Load(Path.Combine(_dir, "state.json"));
-            _api = Server.Program.StartServers(_world, 0, 0, out _ls);
-        }
-
-        public void Dispose()
-        {
-            _api.Stop();
-            _ls.Stop();
-            try
-            {
-                Directory.Delete(_dir, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
 
         // The sign-up page in the popup's web view: passwords that differ make nothing; then the account is made and the
         // page's link back logs it in, where its first login asks its profile.

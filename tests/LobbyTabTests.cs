@@ -10,34 +10,15 @@ namespace Tests
     /// The lobby's bottom tabs and slides (issue 20): AlraNo.exe as the launcher starts it, whose start fills the
     /// scene and prefab tables and loads the scenes, against the server stand-in on free local ports.
     /// </summary>
-    public class LobbyTabTests : IDisposable
+    public class LobbyTabTests : StartedServers
     {
         private const string Tabs = "toggle PageController/_main_lobby/_bottomUIController/_toggles";
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "tabs-" + Guid.NewGuid().ToString("N"));
-        private readonly ApiServer _api;
-        private readonly LobbyServer _ls;
         private int _club_views_ended;
 
         public LobbyTabTests()
         {
-            Directory.CreateDirectory(_dir);
-            World world = World.Load(Path.Combine(_dir, "state.json"));
-            world.AddAccount("player@example.com", "secret").balances["tdollar"] = 123456;
-            _api = Server.Program.StartServers(world, 0, 0, out _ls);
+            _world.AddAccount("player@example.com", "secret").balances["tdollar"] = 123456;
             _ls.On(93, 1306, (c, po, key) => Interlocked.Increment(ref _club_views_ended));
-        }
-
-        public void Dispose()
-        {
-            _api.Stop();
-            _ls.Stop();
-            try
-            {
-                Directory.Delete(_dir, true);
-            }
-            catch (IOException)
-            {
-            }
         }
 
         [Fact]

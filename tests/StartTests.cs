@@ -12,37 +12,18 @@ namespace Tests
     /// The lobby's start: AlraNo.exe started as the launcher starts it, against the server stand-in on free
     /// local ports, used through its console as a person would.
     /// </summary>
-    public class StartTests : IDisposable
+    public class StartTests : StartedServers
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-        private readonly ApiServer _api;
-        private readonly LobbyServer _ls;
         private int _club_lobby_answers;
 
         public StartTests()
         {
-            Directory.CreateDirectory(_dir);
-            World world = World.Load(Path.Combine(_dir, "state.json"));
-            world.AddAccount("player@example.com", "secret");
-            _api = Server.Program.StartServers(world, 0, 0, out _ls);
+            _world.AddAccount("player@example.com", "secret");
             _ls.On(93, 1013, (c, po, key) =>
             {
                 Interlocked.Increment(ref _club_lobby_answers);
                 Server.Program.ClubMainLobby(c, po);
             });
-        }
-
-        public void Dispose()
-        {
-            _api.Stop();
-            _ls.Stop();
-            try
-            {
-                Directory.Delete(_dir, true);
-            }
-            catch (IOException)
-            {
-            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using Server;
 using tortenia;
 
 // The game has one Unity player and one lobby link a process: test classes run one after another.
@@ -123,6 +124,38 @@ namespace Tests
                 System.Threading.Thread.Sleep(5);
             }
             return done();
+        }
+    }
+
+    /// <summary>
+    /// The servers a started lobby (AlraNo.exe) talks to, on free local ports, keeping their world and the lobby's
+    /// PlayerPrefs in a folder of the test's own that goes with it.
+    /// </summary>
+    public abstract class StartedServers : IDisposable
+    {
+        protected readonly string _dir = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+        protected readonly World _world;
+        protected readonly Server.ApiServer _api;
+        protected readonly Server.LobbyServer _ls;
+
+        protected StartedServers()
+        {
+            Directory.CreateDirectory(_dir);
+            _world = World.Load(Path.Combine(_dir, "state.json"));
+            _api = Server.Program.StartServers(_world, 0, 0, out _ls);
+        }
+
+        public void Dispose()
+        {
+            _api.Stop();
+            _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
         }
     }
 }
