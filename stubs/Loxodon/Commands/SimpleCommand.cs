@@ -1,4 +1,5 @@
-// Stand-in for the Loxodon Framework (Loxodon.Framework.Commands): commands with an Enabled switch.
+// Stand-in for the Loxodon Framework (Loxodon.Framework.Commands): commands with an Enabled switch (on when made; the
+// second argument, keepStrongRef, only says how the framework holds the action).
 using System;
 
 namespace Loxodon.Framework.Commands
@@ -40,7 +41,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action _execute;
 
-        public SimpleCommand(Action execute, bool enabled = true) : base(enabled)
+        public SimpleCommand(Action execute, bool keepStrongRef = false) : base(true)
         {
             _execute = execute;
         }
@@ -58,7 +59,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action<T> _execute;
 
-        public SimpleCommand(Action<T> execute, bool enabled = true) : base(enabled)
+        public SimpleCommand(Action<T> execute, bool keepStrongRef = false) : base(true)
         {
             _execute = execute;
         }

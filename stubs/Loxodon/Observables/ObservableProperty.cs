@@ -26,6 +26,11 @@ namespace Loxodon.Framework.Observables
         {
             return EqualityComparer<T>.Default.Equals(x, y);
         }
+
+        public override string ToString()
+        {
+            return null == _value ? "" : _value.ToString();
+        }
     }
 
     internal interface IObservableProperty

@@ -14,8 +14,10 @@ namespace UnityEngine.StandIn
         private static float s_FixedAccumulator;
         private static Thread s_MainThread;
 
-        // What scenes and prefabs give serialized fields, by "Namespace.Type.field": prefabs by Resources path, "" for
-        // a blank object of the scene's own; the rest get blanks of their type.
+        // What scenes and prefabs give serialized fields, by "Namespace.Type.field" (the type declaring the field), or by
+        // where the field hangs, "Namespace.Type.field.field..." from the scene's, prefab's or named behaviour down:
+        // prefabs by Resources path, "" for a blank object of the scene's own, a behaviour's type name for an own object
+        // with that behaviour; the rest get blanks of their type.
         public static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>();
 
         // Raised each frame after behaviours' Update and coroutines, before LateUpdate.

@@ -135,7 +135,7 @@ namespace UnityEngine.StandIn
         internal static void Fill(Component component)
         {
             s_Budget = MaxObjects;
-            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() }, component.GetType().FullName);
         }
 
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
@@ -155,23 +155,35 @@ namespace UnityEngine.StandIn
         internal static void FillAsset(object asset)
         {
             s_Budget = MaxObjects;
-            FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
+            FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() }, asset.GetType().FullName);
         }
 
-        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
+        // route: where the object hangs, from the behaviour that starts it ("Type._field._field"), for the start's keys.
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string route)
         {
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                string at = route + "." + f.Name;
+                if (owner != null && (Player.SceneFields.TryGetValue(at, out string[] given) || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object, a
+                    // behaviour's type name for an own object with it (for an element of a serializable class: in its fields that take it).
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                        Type named = given[i] == "" ? null : owner.GetType().Assembly.GetType(given[i]);
+                        object v = !typeof(Object).IsAssignableFrom(element) ? Default(element, owner, depth, path, at)
+                            : given[i] == "" || named != null ? Blank(named ?? element, f.Name + "[" + i + "]", owner, depth, path, named?.FullName ?? at) : Resources.Load(given[i], element);
+                        v = element == typeof(GameObject) && v is Component c ? c.gameObject : v;
+                        foreach (FieldInfo each in null == named || v is Object ? new FieldInfo[0] : Serialized.Of(element))
+                        {
+                            if (each.FieldType.IsAssignableFrom(named))
+                                each.SetValue(v, Blank(named, f.Name + "[" + i + "]", owner, depth, path, named.FullName));
+                        }
+                        values.SetValue(v, i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
@@ -185,7 +197,7 @@ namespace UnityEngine.StandIn
                     {
                         continue;
                     }
-                    Object blank = Blank(ft, f.Name, owner, depth, path);
+                    Object blank = Blank(ft, f.Name, owner, depth, path, at);
                     if (blank != null)
                     {
                         f.SetValue(target, blank);
@@ -193,12 +205,12 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path));
+                    f.SetValue(target, Default(ft, owner, depth, path, at));
                 }
             }
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string route)
         {
             if (ft == typeof(string))
             {
@@ -222,12 +234,12 @@ namespace UnityEngine.StandIn
             }
             object o = Serialized.NewInstance(ft);
             path.Add(ft);
-            FillObject(o, ft, owner, depth + 1, path);
+            FillObject(o, ft, owner, depth + 1, path, route);
             path.Remove(ft);
             return o;
         }
 
-        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path)
+        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path, string route)
         {
             s_Budget--;
             if (ft == typeof(GameObject))
@@ -254,7 +266,7 @@ namespace UnityEngine.StandIn
                         if (!(each is Transform))
                         {
                             path.Add(ft);
-                            FillObject(each, each.GetType(), each, depth + 1, path);
+                            FillObject(each, each.GetType(), each, depth + 1, path, each == c ? route : each.GetType().FullName);
                             path.Remove(ft);
                         }
                     }
