@@ -72,7 +72,6 @@ public class PanelViewModel : ViewModelBase, IContainerProvider
         //panel command requset
 
         StartCommand = new SimpleCommand(OnStart, false);
-        // All commands are created disabled; the view is expected to enable them.
         ClosePopupCommand = new SimpleCommand(CloseAndDispose, false);
         DestroyCommand = new SimpleCommand(OnDeastroyExe, false);
 

@@ -22,10 +22,16 @@ public class ViewModelBase3<T> : PanelViewModel, IClickableItem
 
     public virtual int ViewType => 0;
 
+    private T _data;
+
     /// <summary>
-    /// The item last bound, or the default until one is.
+    /// The item last bound, or the default until one is; the row's view follows it.
     /// </summary>
-    public T Data { get; private set; }
+    public T Data
+    {
+        get => _data;
+        private set => Set(ref _data, value, "Data");
+    }
 
     public ViewModelBase3(IServiceContainer container, long id = -1L) : base(container, id)
     {

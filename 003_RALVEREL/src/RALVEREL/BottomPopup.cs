@@ -1,6 +1,7 @@
 using System.Collections;
 
 using Lean.Gui;
+using Loxodon.Framework.Binding.Builder;
 
 using UnityEngine;
 using UnityEngine.UI;
@@ -82,6 +83,16 @@ namespace RALVEREL
 			ClosePopup(false);
 		}
 
+
+		/// <summary>
+		/// The dim area asks the view model to close; its close request slides the sheet away.
+		/// </summary>
+		protected override void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+		{
+			base.OnCreateBindings(bindingSet);
+			bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
+			bindingSet.Bind(this).For(v => v.OnCloseClicked).To(vm => vm.ClosePopupRequest);
+		}
 
 		public override void OnClickClose()
 		{

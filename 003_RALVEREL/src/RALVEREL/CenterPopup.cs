@@ -1,5 +1,6 @@
 using RALVEREL;
 using Lean.Gui;
+using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -78,6 +79,16 @@ namespace RALVEREL
         }
         
         
+        /// <summary>
+        /// The dim area asks the view model to close; its close request closes the popup.
+        /// </summary>
+        protected override void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+        {
+            base.OnCreateBindings(bindingSet);
+            bindingSet.Bind(_dimButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
+            bindingSet.Bind(this).For(v => v.HandleDimClick).To(vm => vm.ClosePopupRequest);
+        }
+
         /// <summary>
         /// Goes through the cancel button so that its bound command runs, the same as a real click.
         /// </summary>

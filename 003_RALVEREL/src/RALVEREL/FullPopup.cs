@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -55,6 +56,16 @@ namespace RALVEREL
             yield return StartCoroutine( _animator.MoveOutFullScreen() );            
 
             ClosePopup(false);
+        }
+
+        /// <summary>
+        /// The close button asks the view model to close; its close request runs the close animation.
+        /// </summary>
+        protected override void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+        {
+            base.OnCreateBindings(bindingSet);
+            bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
+            bindingSet.Bind(this).For(v => v.OnCloseButtonClicked).To(vm => vm.ClosePopupRequest);
         }
 
         public override void OnClickClose()

@@ -47,8 +47,13 @@ namespace RALVEREL
 			this.createBindingSet(this._viewModel);
 		}
 
+		/// <summary>
+		/// The popup's start and end run the view model's.
+		/// </summary>
 		protected virtual void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
 		{
+			bindingSet.Bind(this).For(v => v._onStart).To(vm => vm.StartCommand);
+			bindingSet.Bind(this).For(v => v._onDestroy).To(vm => vm.DestroyCommand);
 		}
 
 		/// <summary>
