@@ -230,7 +230,7 @@ namespace Tests
             s_account.nickname_changed_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
             Assert.True(Frames.PlayUntil(() => NicknameChangeViewModel.NicknameChangeState.LimitTime == panel.ChangeState.Value));
-            Assert.Equal(s_account.nickname_changed_ms + ProfileAnswers.NicknameChangeWaitMs, panel.LimitDateTime.Value);
+            Assert.Equal((s_account.nickname_changed_ms + ProfileAnswers.NicknameChangeWaitMs) / 1000, panel.LimitDateTime.Value);
             panel.Dispose();
         }
 

@@ -21,6 +21,9 @@ namespace Server
         public string ClientIp;
         public Dictionary<string, string> Fields;
 
+        // The files of a multipart form: part name to its bytes.
+        public Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+
         public string Field(string name_)
         {
             return Fields.TryGetValue(name_, out string v) ? v : null;
@@ -107,9 +110,10 @@ namespace Server
             object answer;
             try
             {
-                Dictionary<string, string> fields = ReadFields(ctx_.Request);
+                Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+                Dictionary<string, string> fields = ReadFields(ctx_.Request, files);
                 fields.TryGetValue("p", out string p);
-                ApiRequest request = new ApiRequest { Path = path, P = p ?? "", Fields = fields, ClientIp = ctx_.Request.RemoteEndPoint.Address.ToString() };
+                ApiRequest request = new ApiRequest { Path = path, P = p ?? "", Fields = fields, Files = files, ClientIp = ctx_.Request.RemoteEndPoint.Address.ToString() };
                 Func<ApiRequest, object> registered;
                 lock (_answers)
                 {
@@ -131,15 +135,35 @@ namespace Server
             ctx_.Response.Close();
         }
 
-        // Form fields or the keys of a JSON body.
-        private static Dictionary<string, string> ReadFields(HttpListenerRequest request_)
+        // Form fields (a multipart form's files apart) or the keys of a JSON body.
+        private static Dictionary<string, string> ReadFields(HttpListenerRequest request_, Dictionary<string, byte[]> files_)
         {
             Dictionary<string, string> fields = new Dictionary<string, string>();
             string body;
-            using (StreamReader reader = new StreamReader(request_.InputStream, Encoding.UTF8))
+            Encoding latin1 = Encoding.GetEncoding(28591);
+            using (StreamReader reader = new StreamReader(request_.InputStream, latin1))
             {
                 body = reader.ReadToEnd();
             }
+            int boundary = (request_.ContentType ?? "").IndexOf("boundary=", StringComparison.Ordinal);
+            if (0 <= boundary)
+            {
+                foreach (string part in body.Split(new[] { "--" + request_.ContentType.Substring(boundary + 9).Trim('"') }, StringSplitOptions.None))
+                {
+                    int head = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                    int name = part.IndexOf("name=\"", StringComparison.Ordinal);
+                    if (0 > head || 0 > name || name > head)
+                        continue;
+                    string key = part.Substring(name + 6, part.IndexOf('"', name + 6) - name - 6);
+                    byte[] value = latin1.GetBytes(part.Substring(head + 4, Math.Max(0, part.Length - head - 6)));
+                    if (part.LastIndexOf("filename=", head, StringComparison.Ordinal) > 0)
+                        files_[key] = value;
+                    else
+                        fields[key] = Encoding.UTF8.GetString(value);
+                }
+                body = "";
+            }
+            body = Encoding.UTF8.GetString(latin1.GetBytes(body));
             if (body.TrimStart().StartsWith("{"))
             {
                 foreach (KeyValuePair<string, JToken> it in JObject.Parse(body))

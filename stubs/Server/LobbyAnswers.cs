@@ -7,6 +7,11 @@ namespace Server
     public static partial class Program
     {
         /// <summary>
+        /// After each lobby-server login has been answered: the pushes an area sends a user who logs in.
+        /// </summary>
+        public static event Action<LobbyConnection> LoggedIn;
+
+        /// <summary>
         /// The answers of the start and the login, then each area's: every class here with a
         /// public static Register(LobbyServer, ApiServer, World) registers its own (in its own file), and may replace these.
         /// </summary>
@@ -112,13 +117,18 @@ namespace Server
                 res.linked_email = account_.email;
                 res.UserData.user_no = account_.user_no;
                 res.UserData.nickname = account_.nickname;
+                res.UserData.country_code = account_.country;
+                res.UserData.avatar_ty = (AvatarKind)account_.avatar_ty;
+                res.UserData.avatar_id = account_.avatar_id;
+                res.UserData.avatar_url = account_.avatar_url;
                 res.login_session_key = account_.session_key;
                 res.otp_login_session_key = account_.session_key;
                 res.auto_login_pw = account_.auto_login_pw;
-                res.lang = req.lang;
+                res.lang = 0 == account_.lang ? req.lang : (LanguageCode)account_.lang;
             }
             Console.WriteLine("LS login " + res.email + " (" + req.login_ty + ")");
             c_.Send(res);
+            LoggedIn?.Invoke(c_);
         }
 
         // The account belongs to no club yet: the club lobby starts empty.

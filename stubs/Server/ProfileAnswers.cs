@@ -14,7 +14,7 @@ namespace Server
 
         public const long NicknameChangeWaitMs = 7L * 24 * 3600 * 1000;
 
-        // The change costs nothing here; within a week of the last one it is refused (code 3) with the time it opens again.
+        // The change costs nothing here; within a week of the last one it is refused (code 3) with the time it opens again (Unix seconds).
         private static void NicknameChangeBefore(LobbyConnection c_, PacketObject po_)
         {
             ProfileMessages.P_Profile_Nickname_Change_Before_REQ req = new ProfileMessages.P_Profile_Nickname_Change_Before_REQ();
@@ -30,7 +30,7 @@ namespace Server
                 long next = account_.nickname_changed_ms + NicknameChangeWaitMs;
                 bool wait = 0 != account_.nickname_changed_ms && DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() < next;
                 res.err_cd = wait ? ErrorCode2.no_error_value_3 : ErrorCode2.no_error;
-                res.next_change_dt = wait ? next : 0;
+                res.next_change_dt = wait ? next / 1000 : 0;
                 res.my_jewel = account_.jewel;
             }
             c_.Send(res);

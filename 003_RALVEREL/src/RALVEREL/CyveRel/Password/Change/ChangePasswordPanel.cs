@@ -1,3 +1,4 @@
+using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Interactivity;
 using UnityEngine;
 using UnityEngine.UI;
@@ -51,6 +52,26 @@ namespace RALVEREL.CyveRel.Password.Change
             _policyAnimators[3].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Number) ? 1 : 2);
             _policyAnimators[4].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Special) ? 1 : 2);
             _policyAnimators[5].SetInteger(State, policy.HasFlag(PasswordChangeViewModel.Result.Nickname) ? 1 : 2);
+        }
+
+        /// <summary>
+        /// The three fields are typed into the view model, whose checks come back as the rule marks and warnings;
+        /// a rule's line shows when the server's rule asks for it.
+        /// </summary>
+        protected override void BindRowFields(BindingSet<ViewBase<PasswordChangeViewModel>, PasswordChangeViewModel> bindingSet)
+        {
+            base.BindRowFields(bindingSet);
+            bindingSet.Bind(_oldInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.OldPassword).TwoWay();
+            bindingSet.Bind(_newInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.NewPassword).TwoWay();
+            bindingSet.Bind(_repeatInput).For(v => v.text, v => v.onValueChanged).To(vm => vm.RepeatPassword).TwoWay();
+            bindingSet.Bind(_confirmButton).For(v => v.onClick).To(vm => vm.ConfirmCommand);
+            bindingSet.Bind(this).For(v => v.OnChangePolicyAnimation).To(vm => vm.CheckUpdateRequest);
+            bindingSet.Bind(this).For(v => v.OnShowInputPolicies).To(vm => vm.CheckConfirmRequest);
+            bindingSet.Bind(_alphabetRuleGo).For(v => v.Active).To(vm => vm.PasswordIncludeAlphabet).OneWay();
+            bindingSet.Bind(_numberRuleGo).For(v => v.Active).To(vm => vm.PasswordIncludeNumber).OneWay();
+            bindingSet.Bind(_upperLowerRuleGo).For(v => v.Active).To(vm => vm.PasswordIncludeBothUpperLowerCase).OneWay();
+            bindingSet.Bind(_specialRuleGo).For(v => v.Active).To(vm => vm.PasswordIncludeSpecialCharacter).OneWay();
+            bindingSet.Bind(_nicknameRuleGo).For(v => v.Active).To(vm => vm.PasswordAllowedUsername).OneWay();
         }
 
         private void OnShowInputPolicies(object sender, InteractionEventArgs args)
