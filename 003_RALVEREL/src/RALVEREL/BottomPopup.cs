@@ -1,7 +1,6 @@
 using System.Collections;
 
 using Lean.Gui;
-using Loxodon.Framework.Binding.Builder;
 
 using UnityEngine;
 using UnityEngine.UI;
@@ -84,14 +83,16 @@ namespace RALVEREL
 		}
 
 
-		/// <summary>
-		/// The dim area asks the view model to close; its close request slides the sheet away.
-		/// </summary>
-		protected override void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+		// The dim area asks the view model to close; its close request slides the sheet away.
+		protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<T>, T> bindingSet)
 		{
 			base.OnCreateBindings(bindingSet);
 			bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
-			bindingSet.Bind(this).For(v => v.OnCloseClicked).To(vm => vm.ClosePopupRequest);
+		}
+
+		protected override void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs eventArgs)
+		{
+			OnCloseClicked(sender, eventArgs);
 		}
 
 		public override void OnClickClose()

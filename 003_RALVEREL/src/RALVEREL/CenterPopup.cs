@@ -1,6 +1,5 @@
 using RALVEREL;
 using Lean.Gui;
-using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -79,14 +78,16 @@ namespace RALVEREL
         }
         
         
-        /// <summary>
-        /// The dim area asks the view model to close; its close request closes the popup.
-        /// </summary>
-        protected override void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
+        // The dim area asks the view model to close; its close request closes the popup (or ends the swipe).
+        protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<T>, T> bindingSet)
         {
             base.OnCreateBindings(bindingSet);
             bindingSet.Bind(_dimButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
-            bindingSet.Bind(this).For(v => v.HandleDimClick).To(vm => vm.ClosePopupRequest);
+        }
+
+        protected override void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs e)
+        {
+            HandleDimClick(sender, e);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Loxodon.Framework.Binding.Builder;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -17,6 +16,18 @@ namespace RALVEREL
 
         private FullScreenPopupOpenAnimator _animator;
         private bool _onClosing;
+
+        // The close button asks the view model to close; its close request plays the way out.
+        protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<T>, T> bindingSet)
+        {
+            base.OnCreateBindings(bindingSet);
+            bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
+        }
+
+        protected override void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs eventArgs)
+        {
+            OnCloseButtonClicked(sender, eventArgs);
+        }
 
         protected void OnCloseButtonClicked(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs eventArgs)
         {
@@ -56,16 +67,6 @@ namespace RALVEREL
             yield return StartCoroutine( _animator.MoveOutFullScreen() );            
 
             ClosePopup(false);
-        }
-
-        /// <summary>
-        /// The close button asks the view model to close; its close request runs the close animation.
-        /// </summary>
-        protected override void OnCreateBindings(BindingSet<PopupBase<T>, T> bindingSet)
-        {
-            base.OnCreateBindings(bindingSet);
-            bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
-            bindingSet.Bind(this).For(v => v.OnCloseButtonClicked).To(vm => vm.ClosePopupRequest);
         }
 
         public override void OnClickClose()

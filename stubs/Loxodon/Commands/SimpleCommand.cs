@@ -1,5 +1,4 @@
-// Stand-in for the Loxodon Framework (Loxodon.Framework.Commands): commands with an Enabled switch (on when made; the
-// second argument, keepStrongRef, only says how the framework holds the action).
+// Stand-in for the Loxodon Framework (Loxodon.Framework.Commands): commands with an Enabled switch, on at creation.
 using System;
 
 namespace Loxodon.Framework.Commands
@@ -41,7 +40,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action _execute;
 
-        public SimpleCommand(Action execute, bool keepStrongRef = false) : base(true)
+        public SimpleCommand(Action execute, bool keepAlive = false) : base(true)
         {
             _execute = execute;
         }
@@ -59,7 +58,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action<T> _execute;
 
-        public SimpleCommand(Action<T> execute, bool keepStrongRef = false) : base(true)
+        public SimpleCommand(Action<T> execute, bool keepAlive = false) : base(true)
         {
             _execute = execute;
         }

@@ -14,11 +14,14 @@ namespace UnityEngine.StandIn
         private static float s_FixedAccumulator;
         private static Thread s_MainThread;
 
-        // What scenes and prefabs give serialized fields, by "Namespace.Type.field" (the type declaring the field), or by
-        // where the field hangs, "Namespace.Type.field.field..." from the scene's, prefab's or named behaviour down:
-        // prefabs by Resources path, "" for a blank object of the scene's own, a behaviour's type name for an own object
-        // with that behaviour; the rest get blanks of their type.
+        // What scenes and prefabs give serialized fields, by "Namespace.Type.field", or by where the field hangs,
+        // "Namespace.Type.field.field..." from the scene's or prefab's behaviour down: prefabs by Resources path, "" for
+        // a blank object of the scene's own; the rest get blanks of their type.
         public static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>();
+
+        // What scenes wire beyond their fields (persistent listeners, toggle groups), by behaviour "Namespace.Type":
+        // run on each such behaviour a scene load or prefab fills, once its fields are filled.
+        public static readonly Dictionary<string, Action<Component>> SceneWiring = new Dictionary<string, Action<Component>>();
 
         // Raised each frame after behaviours' Update and coroutines, before LateUpdate.
         public static event Action Update;

@@ -136,6 +136,29 @@ namespace UnityEngine.StandIn
         {
             s_Budget = MaxObjects;
             FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() }, component.GetType().FullName);
+            Wire(component);
+        }
+
+        // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
+        private static void Wire(Component component)
+        {
+            if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
+            {
+                wire(component);
+            }
+        }
+
+        // A component the code adds: Unity's serializer still gives its serialized strings, arrays and lists empty values.
+        internal static void SetEmptyDefaults(Component component)
+        {
+            foreach (FieldInfo f in Serialized.Of(component.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(component) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(component, Default(ft, component, 0, null, null));
+                }
+            }
         }
 
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
@@ -158,7 +181,7 @@ namespace UnityEngine.StandIn
             FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() }, asset.GetType().FullName);
         }
 
-        // route: where the object hangs, from the behaviour that starts it ("Type._field._field"), for the start's keys.
+        // route: where the object hangs, from the behaviour that starts it down its fields ("Type._field._field").
         private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string route)
         {
             foreach (FieldInfo f in Serialized.Of(type))
@@ -166,29 +189,27 @@ namespace UnityEngine.StandIn
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
                 string at = route + "." + f.Name;
-                if (owner != null && (Player.SceneFields.TryGetValue(at, out string[] given) || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)))
+                if (owner != null && (Player.SceneFields.TryGetValue(at, out string[] given) || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
+                    || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object, a
-                    // behaviour's type name for an own object with it (for an element of a serializable class: in its fields that take it).
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        Type named = given[i] == "" ? null : owner.GetType().Assembly.GetType(given[i]);
-                        object v = !typeof(Object).IsAssignableFrom(element) ? Default(element, owner, depth, path, at)
-                            : given[i] == "" || named != null ? Blank(named ?? element, f.Name + "[" + i + "]", owner, depth, path, named?.FullName ?? at) : Resources.Load(given[i], element);
-                        v = element == typeof(GameObject) && v is Component c ? c.gameObject : v;
-                        foreach (FieldInfo each in null == named || v is Object ? new FieldInfo[0] : Serialized.Of(element))
-                        {
-                            if (each.FieldType.IsAssignableFrom(named))
-                                each.SetValue(v, Blank(named, f.Name + "[" + i + "]", owner, depth, path, named.FullName));
-                        }
-                        values.SetValue(v, i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Part(element, given[i], owner, depth, path, at)
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, at) : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
+                    if (path.Contains(ft) && owner != null && !Object.IsAlive(value as Object))
+                    {
+                        // A field of the type of an object above it: the scene wires it to that object (a back reference).
+                        f.SetValue(target, owner.transform.parent?.gameObject.GetComponentInParent(ft, true));
+                        continue;
+                    }
                     if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
@@ -207,7 +228,34 @@ namespace UnityEngine.StandIn
                 {
                     f.SetValue(target, Default(ft, owner, depth, path, at));
                 }
+                else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
+                {
+                    // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
+                    path.Add(ft);
+                    FillObject(value, ft, owner, depth, path, at);
+                    path.Remove(ft);
+                }
             }
+        }
+
+        // An element of a plain serializable class (a tab with its panel): its components come from a copy of the prefab
+        // given, a child of the owner as the prefab's own part would be; the rest is filled as Default fills it.
+        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path, string route)
+        {
+            object part = Serialized.NewInstance(element);
+            if (prefab != "")
+            {
+                GameObject copy = (GameObject)Object.Instantiate(Resources.Load(prefab), owner.transform);
+                foreach (FieldInfo f in Serialized.Of(element))
+                {
+                    if (typeof(Component).IsAssignableFrom(f.FieldType) && copy.GetComponent(f.FieldType) is Component c)
+                    {
+                        f.SetValue(part, c);
+                    }
+                }
+            }
+            FillObject(part, element, owner, depth + 1, path, route);
+            return part;
         }
 
         private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string route)
@@ -268,6 +316,7 @@ namespace UnityEngine.StandIn
                             path.Add(ft);
                             FillObject(each, each.GetType(), each, depth + 1, path, each == c ? route : each.GetType().FullName);
                             path.Remove(ft);
+                            Wire(each);
                         }
                     }
                 }
