@@ -1,6 +1,6 @@
 // The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
 // and toggles through the UI stand-in's own events, and calls what a prefab wires to a button.
-// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], quit.
+// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], pick FILE, quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,12 +35,19 @@ namespace AlraNo
             }) { IsBackground = true }.Start();
         }
 
-        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit";
+        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], pick FILE, quit";
 
         public static void Execute(string line_)
         {
             List<string> words = Split(line_);
             string verb = words.Count > 0 ? words[0] : "show";
+            if (verb == "pick" && words.Count == 2)
+            {
+                // The file a person would choose in the next file dialog.
+                Crosstales.FB.FileBrowser.Picked = System.IO.Path.GetFullPath(words[1]);
+                s_Out.WriteLine("the next file dialog answers " + Crosstales.FB.FileBrowser.Picked);
+                return;
+            }
             GameObject target = words.Count > 1 ? Find(words[1]) : null;
             object singleton = target == null && words.Count > 2 && verb == "call" ? Singleton(words[1]) : null;
             if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null && singleton == null)

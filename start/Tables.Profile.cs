@@ -13,6 +13,26 @@ namespace AlraNo
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_ChangePassword", "RALVEREL.CyveRel.Password.Change.ChangePasswordPopup" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_bottom_GGPass_Citizenship", "RALVEREL.CyveRel.Citizenship.CitizenshipPopup" },
             new[] { "Profile/CitizenshipItem", "RALVEREL.CyveRel.Citizenship.CitizenshipItemView" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_bottom_GGPass_ChooseAvatar", "RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup" },
+            new[] { "Profile/AvatarDefaultPanel", "RALVEREL.CyveRel.Avatar.AvatarDefaultPanel" },
+            new[] { "Profile/AvatarCustomPanel", "RALVEREL.CyveRel.Avatar.AvatarCustomPanel" },
+            new[] { "Profile/AvatarNftPanel", "RALVEREL.CyveRel.Avatar.AvatarNftPanel" },
+            new[] { "Profile/AvatarItem", "RALVEREL.CyveRel.Avatar.AvatarDefaultItemView" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_AccountDelete", "RALVEREL.CyveRel.AccountDelete.AccountDeletePopup" },
+            new[] { "Profile/AccountDeletePanel", "RALVEREL.CyveRel.AccountDelete.AccountDeletePanel" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_center_GGPass_AccountDeleteCancel", "RALVEREL.AccountDeleteCancelPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYCVerifyYourIdentity", "RALVEREL.KycVerifyYourIdentityPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Keypad_Date_W", "RALVEREL.KeyPadDatePopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYCProofOfIdentity", "RALVEREL.KycProofOfIdentityPopup" },
+            new[] { "Profile/KycFile", "RALVEREL.KycProofOfIdentityFileView" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYCCheckInformation", "RALVEREL.KycCheckInformationPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYC_ReviewingDocuments", "RALVEREL.KYCReviewingDocumentsPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYC_ReasonForRejection", "RALVEREL.KYCReasonForRejectionPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Change_Language", "RALVEREL.Lobby_Profile_Language_Popup" },
+            new[] { "Profile/LanguageItem", "RALVEREL.Lobby_Profile_Language_Item" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_Game_Setting_W", "RALVEREL.TableSettingPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Customize_Setting", "RALVEREL.CustomizeBettingFullPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Help", "RALVEREL.Lobby_Profile_Help_Popup" },
         };
 
         private static readonly Dictionary<string, string[]> ProfileSceneFields = new Dictionary<string, string[]>
@@ -24,6 +44,20 @@ namespace AlraNo
             // The password rules' marks: length, alphabet, upper and lower case, number, special character, nickname.
             ["RALVEREL.CyveRel.Password.Change.ChangePasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.Citizenship.CitizenshipPopup._panel._scroll._Params.Prefabs"] = new[] { "Profile/CitizenshipItem" },
+            // The avatar chooser's tabs in the code's order (default, custom picture, NFT); the default one's grid of avatars.
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tabPanels"] = new[] { "Profile/AvatarDefaultPanel", "Profile/AvatarCustomPanel", "Profile/AvatarNftPanel" },
+            ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel._scroll._Params.Prefabs"] = new[] { "Profile/AvatarItem" },
+            ["RALVEREL.CyveRel.Avatar.AvatarCustomPanel._customButtons"] = new[] { "" },
+            ["RALVEREL.CyveRel.AccountDelete.AccountDeletePopup._tabPanels"] = new[] { "Profile/AccountDeletePanel" },
+            // The date keypad's digit keys 0-9; the uploaded documents' rows, a default icon a document type (0-3).
+            ["RALVEREL.UISimpleKeyPad_Number._number_buttons"] = new[] { "", "", "", "", "", "", "", "", "", "" },
+            ["RALVEREL.KycProofOfIdentityPopup._layout._prefab"] = new[] { "Profile/KycFile" },
+            ["RALVEREL.KycCheckInformationPopup._layout._prefab"] = new[] { "Profile/KycFile" },
+            ["RALVEREL.KycProofOfIdentityFileView._defaultIcons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Profile_Language_Popup._origin"] = new[] { "Profile/LanguageItem" },
+            // An on/off switch's two sides (off, on) and their handles.
+            ["RALVEREL.ToggleEffect2._parent_objs"] = new[] { "", "" },
+            ["RALVEREL.ToggleEffect2._handle_objs"] = new[] { "", "" },
         };
     }
 }

@@ -84,6 +84,9 @@ public abstract class ItemListViewModel<TItemViewModel>
 				{
 					TItemViewModel itemViewModel = CreateItemViewModel();
 					itemViewModel.OnClickEvent.AddListener(HandleItemClick);
+					// A new row that this page covers gets its data before the list shows it.
+					if (0 <= count + i - startIndex && count + i - startIndex < models.Length)
+						itemViewModel.Bind(models[count + i - startIndex]);
 					array[i] = itemViewModel;
 				}
 

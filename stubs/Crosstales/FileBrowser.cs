@@ -1,4 +1,5 @@
-// Stand-in for Crosstales File Browser (Crosstales.FB, Crosstales.Common.Util): no dialog opens here, so no file is picked.
+// Stand-in for Crosstales File Browser (Crosstales.FB, Crosstales.Common.Util): no dialog opens here; the next dialog
+// answers the file the person named beforehand (the start's console: pick FILE), else it is cancelled.
 namespace Crosstales.Common.Util
 {
     public abstract class Singleton<T> where T : Singleton<T>, new()
@@ -25,15 +26,19 @@ namespace Crosstales.FB
 
     public class FileBrowser : Common.Util.Singleton<FileBrowser>
     {
-        // As a cancelled dialog answers: an empty path.
+        // The file the next dialog answers, once; empty: the dialog is cancelled (an empty path).
+        public static string Picked = string.Empty;
+
         public string OpenSingleFile(string title, string directory, string defaultName, params ExtensionFilter[] extensions)
         {
-            return string.Empty;
+            string picked = Picked;
+            Picked = string.Empty;
+            return picked;
         }
 
         public string OpenSingleFile(string title, string directory, string defaultName, params string[] extensions)
         {
-            return string.Empty;
+            return OpenSingleFile(title, directory, defaultName, new ExtensionFilter[0]);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the answers of the profile and settings screens (profile, avatar, password,
+// Stand-in for the game's servers: the answers of the profile and settings screens (profile, avatar, password change,
 // citizenship, account deletion, KYC, language and settings), from the account they keep and data.json.
 using System;
 using System.Collections.Generic;
@@ -28,7 +28,6 @@ namespace Server
             ls_.On(90, 2011, (c, po, key) => SettingGet(c, po));
             Program.LoggedIn += c => DeletionPending(c);
 
-            api_.On("/cyverel", "6", req => WithAccount(world_, req, a => PasswordRule(world_)));
             api_.On("/cyverel", "17", req => WithAccount(world_, req, a => ChangePassword(world_, a, req)));
             api_.On("/cyverel", "18", req => WithAccount(world_, req, a => new JObject { ["result"] = 0, ["code"] = "", ["list1"] = world_.Data["avatars"] ?? new JArray(), ["list2"] = new JArray() }));
             api_.On("/cyverel", "19", req => WithAccount(world_, req, a => ChangeAvatar(world_, a, Number(req.Field("avatar_ty")), (int)Number(req.Field("avatar_id")), req.Field("avatar_url"))));
@@ -84,6 +83,7 @@ namespace Server
                 res.email = a.email;
                 res.sns_account_list = new List<ClubPackets.P_SNS_Account> { new ClubPackets.P_SNS_Account { AccountType = LoginProvider2.email, email = a.email } };
             }
+            Console.WriteLine("LS profile " + a.email + ": kyc " + res.kyc_state);
             c_.Send(res);
         }
 
@@ -94,6 +94,7 @@ namespace Server
             Account a = c_.Account;
             if (!req.read(po_) || null == a)
                 return;
+            Console.WriteLine("LS KYC details of " + a.email);
             lock (a)
             {
                 c_.Send(new ProfileMessages.P_Profile_KYC_Get_RES
@@ -117,6 +118,7 @@ namespace Server
                 res.reject_items = new List<string>(a.kyc_reject_items);
                 res.reject_reason = a.kyc_reject_reason;
             }
+            Console.WriteLine("LS KYC rejection of " + a.email + ": " + res.err_cd);
             c_.Send(res);
         }
 
@@ -159,24 +161,12 @@ namespace Server
             return "kyc " + a.email + " " + words_[2];
         }
 
-        private static JObject PasswordRule(World world_)
-        {
-            JObject rule = (JObject)(world_.Data["password_rule"] ?? new JObject()).DeepClone();
-            rule["result"] = 0;
-            rule["code"] = "";
-            return rule;
-        }
-
-        // The old password must be the account's, the new one follow the rule the server gives (data.json password_rule).
+        // The old password must be the account's, the new one follow the rule the server gives (AccountAnswers' p6).
         private static JObject ChangePassword(World world_, Account a_, ApiRequest req_)
         {
             string next = req_.Field("newPassword") ?? "";
-            JToken rule = world_.Data["password_rule"] ?? new JObject();
-            bool follows = next.Length >= (int)(rule["passwordMinLength"] ?? 1) && next.Length <= (int)(rule["passwordMaxLength"] ?? int.MaxValue)
-                && (!(bool)(rule["passwordIncludeAlphabet"] ?? false) || Regex.IsMatch(next, "[a-zA-Z]"))
-                && (!(bool)(rule["passwordIncludeBothUpperLowerCase"] ?? false) || Regex.IsMatch(next, "[a-z]") && Regex.IsMatch(next, "[A-Z]"))
-                && (!(bool)(rule["passwordIncludeNumber"] ?? false) || Regex.IsMatch(next, "[0-9]"))
-                && (!(bool)(rule["passwordIncludeSpecialCharacter"] ?? false) || Regex.IsMatch(next, @"\W"));
+            bool follows = next.Length >= AccountAnswers.PasswordMinLength && next.Length <= AccountAnswers.PasswordMaxLength
+                && Regex.IsMatch(next, "[a-zA-Z]") && Regex.IsMatch(next, "[0-9]");
             if (req_.Field("oldPassword") != a_.password || !follows)
                 return Refused;
             lock (world_)
@@ -278,6 +268,7 @@ namespace Server
                 a.setting_json = req.setting_json ?? "";
                 world_.Save();
             }
+            Console.WriteLine("LS settings of " + a.email + ": language " + req.new_lang);
             c_.Send(new ProfileMessages.P_Setting_Change_RES
             {
                 request_uid = req.request_uid, err_cd = ErrorCode2.no_error, new_lang = req.new_lang, setting_json = a.setting_json, relay_gc_key = req.relay_gc_key

@@ -78,18 +78,6 @@ namespace RALVEREL
         }
         
         
-        // The dim area asks the view model to close; its close request closes the popup (or ends the swipe).
-        protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<T>, T> bindingSet)
-        {
-            base.OnCreateBindings(bindingSet);
-            bindingSet.Bind(_dimButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
-        }
-
-        protected override void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs e)
-        {
-            HandleDimClick(sender, e);
-        }
-
         /// <summary>
         /// Goes through the cancel button so that its bound command runs, the same as a real click.
         /// </summary>

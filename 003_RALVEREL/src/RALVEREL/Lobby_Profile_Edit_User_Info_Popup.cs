@@ -277,14 +277,14 @@ namespace RALVEREL
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.verify:
-                    // For a verified account the result is requested while the same identity popup
-                    // opens.
-                    NetworkHub.Sender.GetProfileKycRejectInfo();
+                    // For a verified account the details it sent are requested while the same identity
+                    // popup opens.
+                    NetworkHub.Sender.GetProfileKyc();
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.reject:
                     // The rejection details are requested before the popup that shows the reason.
-                    NetworkHub.Sender.GetProfileKyc();
+                    NetworkHub.Sender.GetProfileKycRejectInfo();
                     Singleton2<PopupManager3>.Instance.ShowKycRejectionReason();
                     break;
                 case ReviewStatus.review:
@@ -305,11 +305,11 @@ namespace RALVEREL
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.verify:
-                    NetworkHub.Sender.GetProfileKycRejectInfo();
+                    NetworkHub.Sender.GetProfileKyc();
                     Singleton2<PopupManager3>.Instance.ShowKycVerifyIdentityPopup(false);
                     break;
                 case ReviewStatus.reject:
-                    NetworkHub.Sender.GetProfileKyc();
+                    NetworkHub.Sender.GetProfileKycRejectInfo();
                     Singleton2<PopupManager3>.Instance.ShowKycRejectionReason();
                     break;
                 case ReviewStatus.review:
