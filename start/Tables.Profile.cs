@@ -1,5 +1,8 @@
 // The start's tables for the profile and settings screens of the Me slide: their popups and what their code indexes.
+using System;
 using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
 
 namespace AlraNo
 {
@@ -58,6 +61,12 @@ namespace AlraNo
             // An on/off switch's two sides (off, on) and their handles.
             ["RALVEREL.ToggleEffect2._parent_objs"] = new[] { "", "" },
             ["RALVEREL.ToggleEffect2._handle_objs"] = new[] { "", "" },
+        };
+
+        // The keypad's decimal key carries its label (the code writes the separator into it).
+        private static readonly Dictionary<string, Action<Component>> ProfileSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            ["RALVEREL.UISimpleKeyPad_Number"] = pad => Field<Button>(pad, "_dot_button").gameObject.AddComponent<Text>(),
         };
     }
 }
