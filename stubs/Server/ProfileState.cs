@@ -1,5 +1,5 @@
-// Stand-in for the game's servers: what they keep of an account's profile and settings (citizenship, avatar, KYC,
-// pending deletion, language and settings, player labels and notes).
+// Stand-in for the game's servers: what they keep of an account's profile and settings (citizenship, avatar, NFT
+// wallet, KYC, pending deletion, language and settings).
 using System.Collections.Generic;
 
 namespace Server
@@ -29,10 +29,5 @@ namespace Server
         // LanguageCode, and the settings JSON the client last sent.
         public byte lang;
         public string setting_json = "";
-
-        // The labels the player names (number to name and colour), and the label and note put on each opponent.
-        public List<ClubPackets.P_Profile_Label> labels = new List<ClubPackets.P_Profile_Label>();
-        public Dictionary<long, byte> player_labels = new Dictionary<long, byte>();
-        public Dictionary<long, string> player_notes = new Dictionary<long, string>();
     }
 }
