@@ -1,8 +1,5 @@
 // The start's tables for the profile and settings screens of the Me slide: their popups and what their code indexes.
-using System;
 using System.Collections.Generic;
-using UnityEngine;
-using UnityEngine.UI;
 
 namespace AlraNo
 {
@@ -52,21 +49,11 @@ namespace AlraNo
             ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel._scroll._Params.Prefabs"] = new[] { "Profile/AvatarItem" },
             ["RALVEREL.CyveRel.Avatar.AvatarCustomPanel._customButtons"] = new[] { "" },
             ["RALVEREL.CyveRel.AccountDelete.AccountDeletePopup._tabPanels"] = new[] { "Profile/AccountDeletePanel" },
-            // The date keypad's digit keys 0-9; the uploaded documents' rows, a default icon a document type (0-3).
-            ["RALVEREL.UISimpleKeyPad_Number._number_buttons"] = new[] { "", "", "", "", "", "", "", "", "", "" },
+            // The uploaded documents' rows, a default icon a document type (0-3). (The date keypad's keys: the clubs' rows.)
             ["RALVEREL.KycProofOfIdentityPopup._layout._prefab"] = new[] { "Profile/KycFile" },
             ["RALVEREL.KycCheckInformationPopup._layout._prefab"] = new[] { "Profile/KycFile" },
             ["RALVEREL.KycProofOfIdentityFileView._defaultIcons"] = new[] { "", "", "", "" },
             ["RALVEREL.Lobby_Profile_Language_Popup._origin"] = new[] { "Profile/LanguageItem" },
-            // An on/off switch's two sides (off, on) and their handles.
-            ["RALVEREL.ToggleEffect2._parent_objs"] = new[] { "", "" },
-            ["RALVEREL.ToggleEffect2._handle_objs"] = new[] { "", "" },
-        };
-
-        // The keypad's decimal key carries its label (the code writes the separator into it).
-        private static readonly Dictionary<string, Action<Component>> ProfileSceneWiring = new Dictionary<string, Action<Component>>
-        {
-            ["RALVEREL.UISimpleKeyPad_Number"] = pad => Field<Button>(pad, "_dot_button").gameObject.AddComponent<Text>(),
         };
     }
 }
