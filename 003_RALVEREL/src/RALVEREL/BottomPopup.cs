@@ -83,6 +83,18 @@ namespace RALVEREL
 		}
 
 
+		// The dim area asks the view model to close; its close request slides the sheet away.
+		protected override void OnCreateBindings(Loxodon.Framework.Binding.Builder.BindingSet<PopupBase<T>, T> bindingSet)
+		{
+			base.OnCreateBindings(bindingSet);
+			bindingSet.Bind(_closeButton).For(v => v.onClick).To(vm => vm.ClosePopupCommand);
+		}
+
+		protected override void OnClosePopupRequest(object sender, Loxodon.Framework.Interactivity.InteractionEventArgs eventArgs)
+		{
+			OnCloseClicked(sender, eventArgs);
+		}
+
 		public override void OnClickClose()
 		{
 			_closeButton.onClick.Invoke();

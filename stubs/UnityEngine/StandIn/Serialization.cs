@@ -149,7 +149,7 @@ namespace UnityEngine.StandIn
         internal static void Fill(Component component)
         {
             s_Budget = MaxObjects;
-            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() }, null, component.GetType().FullName);
             Wire(component);
         }
 
@@ -183,14 +183,17 @@ namespace UnityEngine.StandIn
         }
 
         // within_: the field holding target ("Type.field"), a serializable class or a blank component made for it, so that a scene
-        // field of it may be named by where it stands ("Type.field.itsField") as well as by its class ("Class.itsField").
-        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null)
+        // field of it may be named by where it stands ("Type.field.itsField") as well as by its class ("Class.itsField");
+        // route_: the whole way down from the scene's or prefab's behaviour ("Type.field.field.itsField").
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null, string route_ = null)
         {
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && (within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out string[] given)
+                string at = null == route_ ? null : route_ + "." + f.Name;
+                if (owner != null && (at != null && Player.SceneFields.TryGetValue(at, out string[] given)
+                    || within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out given)
                     || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
                     || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
@@ -215,8 +218,8 @@ namespace UnityEngine.StandIn
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path))
-                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target))
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path, at))
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target), at)
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
                     }
@@ -243,7 +246,7 @@ namespace UnityEngine.StandIn
                     {
                         continue;
                     }
-                    Object blank = Blank(ft, f.Name, owner, depth, path, Where(f, target));
+                    Object blank = Blank(ft, f.Name, owner, depth, path, Where(f, target), at);
                     if (blank != null)
                     {
                         f.SetValue(target, blank);
@@ -251,13 +254,13 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path, Where(f, target)));
+                    f.SetValue(target, Default(ft, owner, depth, path, Where(f, target), at));
                 }
                 else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
                 {
                     // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
                     path.Add(ft);
-                    FillObject(value, ft, owner, depth, path, Where(f, target));
+                    FillObject(value, ft, owner, depth, path, Where(f, target), at);
                     path.Remove(ft);
                 }
             }
@@ -265,7 +268,7 @@ namespace UnityEngine.StandIn
 
         // An element of a plain serializable class (a tab with its panel): its components come from a copy of the prefab
         // given, a child of the owner as the prefab's own part would be; the rest is filled as Default fills it.
-        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path)
+        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path, string route_)
         {
             object part = Serialized.NewInstance(element);
             if (prefab != "")
@@ -279,11 +282,11 @@ namespace UnityEngine.StandIn
                     }
                 }
             }
-            FillObject(part, element, owner, depth + 1, path);
+            FillObject(part, element, owner, depth + 1, path, null, route_);
             return part;
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string within_)
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string within_, string route_)
         {
             if (ft == typeof(string))
             {
@@ -307,13 +310,13 @@ namespace UnityEngine.StandIn
             }
             object o = Serialized.NewInstance(ft);
             path.Add(ft);
-            FillObject(o, ft, owner, depth + 1, path, within_);
+            FillObject(o, ft, owner, depth + 1, path, within_, route_);
             path.Remove(ft);
             return o;
         }
 
         // within_: the field the blank is made for, so that the scene fields of its component may be named by it as well.
-        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path, string within_ = null)
+        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path, string within_ = null, string route_ = null)
         {
             s_Budget--;
             if (ft == typeof(GameObject))
@@ -340,7 +343,7 @@ namespace UnityEngine.StandIn
                         if (!(each is Transform))
                         {
                             path.Add(ft);
-                            FillObject(each, each.GetType(), each, depth + 1, path, within_);
+                            FillObject(each, each.GetType(), each, depth + 1, path, within_, each == c ? route_ : null);
                             path.Remove(ft);
                             Wire(each);
                         }
