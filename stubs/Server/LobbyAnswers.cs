@@ -8,6 +8,11 @@ namespace Server
     public static partial class Program
     {
         /// <summary>
+        /// After each lobby-server login has been answered: the pushes an area sends a user who logs in.
+        /// </summary>
+        public static event Action<LobbyConnection> LoggedIn;
+
+        /// <summary>
         /// The answers of the start and the login, then each area's: every class here with a
         /// public static Register(LobbyServer, ApiServer, World) registers its own (in its own file), and may replace these.
         /// </summary>
@@ -92,7 +97,7 @@ namespace Server
             lock (world_)
             {
                 Account account_ = string.IsNullOrEmpty(req.login_pw) ? null : world_.accounts.Find(a =>
-                    (LoginKind.login == req.login_ty && req.login_pw == a.access_token) ||
+                    (LoginKind.login == req.login_ty && req.login_pw == a.access_token && "" == a.mfa_code) ||
                     (LoginKind.auto_login == req.login_ty && req.login_pw == a.auto_login_pw) ||
                     (LoginKind.relogin == req.login_ty && req.relogin_user_no == a.user_no && req.login_pw == a.session_key));
                 if (null == account_)
@@ -132,13 +137,19 @@ namespace Server
                 res.linked_email = account_.email;
                 res.UserData.user_no = account_.user_no;
                 res.UserData.nickname = account_.nickname;
+                ShopAnswers.LoginState(res, account_);
+                res.UserData.country_code = account_.country;
+                res.UserData.avatar_ty = (AvatarKind)account_.avatar_ty;
+                res.UserData.avatar_id = account_.avatar_id;
+                res.UserData.avatar_url = account_.avatar_url;
                 res.login_session_key = account_.session_key;
                 res.otp_login_session_key = account_.session_key;
                 res.auto_login_pw = account_.auto_login_pw;
-                res.lang = req.lang;
+                res.lang = 0 == account_.lang ? req.lang : (LanguageCode)account_.lang;
             }
             Console.WriteLine("LS login " + res.email + " (" + req.login_ty + ")");
             c_.Send(res);
+            LoggedIn?.Invoke(c_);
         }
 
         // The account belongs to no club yet: the club lobby starts empty.

@@ -1,0 +1,59 @@
+// The start's tables for the profile and settings screens of the Me slide: their popups and what their code indexes.
+using System.Collections.Generic;
+
+namespace AlraNo
+{
+    public static partial class Program
+    {
+        private static readonly string[][] ProfilePrefabs =
+        {
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Profile_Setting", "RALVEREL.Lobby_Profile_Edit_User_Info_Popup" },
+            new[] { "Profile/LinkedSocialAccount", "RALVEREL.GGLinkedSocialAccount" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_ChangeNickname", "RALVEREL.CyveRel.NickName.Change.ChangeNickNamePopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_ChangePassword", "RALVEREL.CyveRel.Password.Change.ChangePasswordPopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_bottom_GGPass_Citizenship", "RALVEREL.CyveRel.Citizenship.CitizenshipPopup" },
+            new[] { "Profile/CitizenshipItem", "RALVEREL.CyveRel.Citizenship.CitizenshipItemView" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_bottom_GGPass_ChooseAvatar", "RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup" },
+            new[] { "Profile/AvatarDefaultPanel", "RALVEREL.CyveRel.Avatar.AvatarDefaultPanel" },
+            new[] { "Profile/AvatarCustomPanel", "RALVEREL.CyveRel.Avatar.AvatarCustomPanel" },
+            new[] { "Profile/AvatarNftPanel", "RALVEREL.CyveRel.Avatar.AvatarNftPanel" },
+            new[] { "Profile/AvatarItem", "RALVEREL.CyveRel.Avatar.AvatarDefaultItemView" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_AccountDelete", "RALVEREL.CyveRel.AccountDelete.AccountDeletePopup" },
+            new[] { "Profile/AccountDeletePanel", "RALVEREL.CyveRel.AccountDelete.AccountDeletePanel" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_center_GGPass_AccountDeleteCancel", "RALVEREL.AccountDeleteCancelPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYCVerifyYourIdentity", "RALVEREL.KycVerifyYourIdentityPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Keypad_Date_W", "RALVEREL.KeyPadDatePopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYCProofOfIdentity", "RALVEREL.KycProofOfIdentityPopup" },
+            new[] { "Profile/KycFile", "RALVEREL.KycProofOfIdentityFileView" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYCCheckInformation", "RALVEREL.KycCheckInformationPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYC_ReviewingDocuments", "RALVEREL.KYCReviewingDocumentsPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_KYC_ReasonForRejection", "RALVEREL.KYCReasonForRejectionPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Change_Language", "RALVEREL.Lobby_Profile_Language_Popup" },
+            new[] { "Profile/LanguageItem", "RALVEREL.Lobby_Profile_Language_Item" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_Game_Setting_W", "RALVEREL.TableSettingPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Customize_Setting", "RALVEREL.CustomizeBettingFullPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Help", "RALVEREL.Lobby_Profile_Help_Popup" },
+        };
+
+        private static readonly Dictionary<string, string[]> ProfileSceneFields = new Dictionary<string, string[]>
+        {
+            // The hub: a KYC label a ReviewStatus, the email, social, citizenship and KYC sections, a row for a linked account.
+            ["RALVEREL.Lobby_Profile_Edit_User_Info_Popup._kyc_state_texts"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Profile_Edit_User_Info_Popup._panel_objs"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Profile_Edit_User_Info_Popup._socialItemPrefab"] = new[] { "Profile/LinkedSocialAccount" },
+            // The password rules' marks: length, alphabet, upper and lower case, number, special character, nickname.
+            ["RALVEREL.CyveRel.Password.Change.ChangePasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
+            ["RALVEREL.CyveRel.Citizenship.CitizenshipPopup._panel._scroll._Params.Prefabs"] = new[] { "Profile/CitizenshipItem" },
+            // The avatar chooser's tabs in the code's order (default, custom picture, NFT); the default one's grid of avatars.
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tabPanels"] = new[] { "Profile/AvatarDefaultPanel", "Profile/AvatarCustomPanel", "Profile/AvatarNftPanel" },
+            ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel._scroll._Params.Prefabs"] = new[] { "Profile/AvatarItem" },
+            ["RALVEREL.CyveRel.Avatar.AvatarCustomPanel._customButtons"] = new[] { "" },
+            ["RALVEREL.CyveRel.AccountDelete.AccountDeletePopup._tabPanels"] = new[] { "Profile/AccountDeletePanel" },
+            // The uploaded documents' rows, a default icon a document type (0-3). (The date keypad's keys: the clubs' rows.)
+            ["RALVEREL.KycProofOfIdentityPopup._layout._prefab"] = new[] { "Profile/KycFile" },
+            ["RALVEREL.KycCheckInformationPopup._layout._prefab"] = new[] { "Profile/KycFile" },
+            ["RALVEREL.KycProofOfIdentityFileView._defaultIcons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Profile_Language_Popup._origin"] = new[] { "Profile/LanguageItem" },
+        };
+    }
+}
