@@ -137,6 +137,7 @@ namespace Server
                 handHistoryMaxStageCnt = (byte)(play?.Value<int>("hand_history_max_stage_cnt") ?? 0),
                 sitout_keep_time = play?.Value<int>("sitout_keep_time") ?? 0,
             });
+            TableSocialAnswers.SendEnter(client_, table_, world_);
             client_.Send(new ClubPackets2.P_Table_Enter_Complete_INFO { err_cd = ErrorCode.no_error });
         }
 
