@@ -20,6 +20,13 @@ namespace AlraNo
             new[] { "Table/RealTimeResult/Hand", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultGroup" },
             new[] { "Table/RealTimeResult/Winner", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultItem" },
             new[] { "Table/RealTimeResult/Observer", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultObserverItem" },
+            new[] { "UI/Popup/InGame/popup_instantiate_layer_ProfilePopup", "UnityEngine.RectTransform", "RALVEREL.ProfilePopup" },
+            new[] { "UI/Popup/InGame/popup_instantiate_layer_ProfilePopup_Me", "UnityEngine.RectTransform", "RALVEREL.MyProfilePopup" },
+            new[] { "UI/Popup/InGame/popup_instantiate_layer_KickOut", "UnityEngine.RectTransform", "RALVEREL.KickOutPopup" },
+            new[] { "UI/Popup/InGame/SmartHUD/popup_instantiate_center_SmartHUD_Profile", "UnityEngine.RectTransform", "RALVEREL.SmartHUDPopup" },
+            new[] { "UI/Popup/InGame/SmartHUD/popup_instantiate_center_SmartHUD_MyProfile", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyPopup" },
+            new[] { "UI/Popup/InGame/SmartHUD/popup_instantiate_center_SmartHUD_Note_Edit", "UnityEngine.RectTransform", "RALVEREL.InGameNoteEditPopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "UnityEngine.RectTransform", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/InGame/popup_instantiate_fullscreen_HandHistory_PC", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryPopup" },
         };
 

@@ -447,6 +447,7 @@ namespace Server
                     foreach (ClubPackets.P_Profile_Label l in req.data_list)
                         a.label_names[l.label_num - 1] = l.label_name ?? "";
                     world_.Save();
+                    Console.WriteLine("LS " + a.email + " names labels: " + string.Join(", ", a.label_names));
                 }
                 c_.Send(new ProfileMessages.P_Profile_Save_Labels_RES { request_uid = req.request_uid, err_cd = ok ? ErrorCode2.no_error : ErrorCode2.common_invalid_parameter, gc_key_relay = req.gc_key_relay, lists = Labels(a) });
             }
@@ -466,6 +467,7 @@ namespace Server
                     res.data_list.Add(new ClubPackets.P_Profile_Player_Label { user_no = user_no, label_num = n?.label_num ?? 0, is_exist_note = !string.IsNullOrEmpty(n?.note) });
                 }
             }
+            Console.WriteLine("LS labels of " + res.data_list.Count + " player(s) for " + c_.Account.email);
             c_.Send(res);
         }
 
@@ -482,6 +484,7 @@ namespace Server
                 {
                     c_.Account.Note(req.opponent_user_no, true).label_num = req.label_num;
                     world_.Save();
+                    Console.WriteLine("LS " + c_.Account.email + " labels " + world_.ByUserNo(req.opponent_user_no).email + ": " + req.label_num);
                 }
             }
             c_.Send(new ProfileMessages.P_Profile_Game_Player_Label_Edit_RES { request_uid = req.request_uid, err_cd = err, gc_key = req.gc_key, opponent_user_no = req.opponent_user_no, label_num = req.label_num });
@@ -499,6 +502,7 @@ namespace Server
                 {
                     c_.Account.Note(req.opponent_user_no, true).note = req.note ?? "";
                     world_.Save();
+                    Console.WriteLine("LS " + c_.Account.email + " notes on " + world_.ByUserNo(req.opponent_user_no).email + ": " + req.note);
                 }
             }
             c_.Send(new ProfileMessages.P_Profile_Game_Player_Note_Edit_RES { request_uid = req.request_uid, err_cd = err, gc_key_relay = req.gc_key_relay, opponent_user_no = req.opponent_user_no, exist_note_yn = !string.IsNullOrEmpty(req.note) });
