@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Server;
+using tortenia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A table's talk and company (issue 27): the game-server stand-in answers, through tortenia's relay frames, chat, the
+    /// waiting list, the host's options and kick, the real-time result; the lobby server keeps labels and notes per account.
+    /// </summary>
+    public class TableSocialTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "social-" + Guid.NewGuid().ToString("N"));
+        private readonly World _world;
+        private readonly ApiServer _api;
+        private readonly LobbyServer _ls;
+        private readonly int _port;
+        private readonly Account _owner;
+        private readonly Account _bob;
+        private readonly GameTable _table;
+        private readonly List<TestClient> _clients = new List<TestClient>();
+
+        public TableSocialTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _world = World.Load(Path.Combine(_dir, "state.json"));
+            _owner = _world.AddAccount("player@example.com", "secret");
+            _bob = _world.AddAccount("bob@example.com", "secret");
+            Club club = new Club { club_no = 1, club_id = "100001", name = "Aces High" };
+            club.members.Add(new ClubMember { user_no = _owner.user_no, role = ClubPermissions.RoleCodes.Master });
+            club.members.Add(new ClubMember { user_no = _bob.user_no });
+            _world.clubs.Add(club);
+            _table = new GameTable { table_no = 1, club_no = 1, created_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
+            _table.option = new ClubPackets._s_club_ringgame_option { club_no = 1, SeatNo = TableTypeId.HO_RING, name = "Friday Game",
+                SmallBlind = 10, BigBlind = 20, min_buyin_multiply = 50, max_buyin_multiply = 200, max_players = 2, game_length_minute = 60, auto_extention_cnt = 2 };
+            _table.seats.Add(new TableSeat { seat_idx = 1, user_no = _bob.user_no, chips = 2500, state = 0x90 });
+            _world.tables.Add(_table);
+            _api = Server.Program.StartServers(_world, 0, 0, out _ls);
+            _port = _api.LsPort;
+        }
+
+        public void Dispose()
+        {
+            _clients.ForEach(c => c.Dispose());
+            _api.Stop();
+            _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        private const long Gc = 7;
+
+        // A lobby link logged in as the account (its auto-login password), with the table open through the relay when asked.
+        private TestClient Open(Account account_, bool table_ = true)
+        {
+            TestClient client = new TestClient();
+            _clients.Add(client);
+            client.Connect(_port);
+            account_.auto_login_pw = Account.NewKey();
+            client.Net.ls_send(new ProfileMessages.P_CONN_Login_V2_REQ { login_ty = LoginKind.auto_login, login_pw = account_.auto_login_pw });
+            Recv<ProfileMessages.P_CONN_Login_V2_RES>(client, 90, 21012);
+            if (!table_)
+                return client;
+            client.Net.session_create(Gc, "127.0.0.1", 7000);
+            client.Net.session_connect(Gc, 0);
+            Assert.True(client.WaitFor(() => client.Events.Contains("relay connected " + Gc)));
+            client.Net.session_send(Gc, new PacketTypes.P_Connect_REQ { tableNo = 1, userNo = account_.user_no, otp_login_session_key = account_.session_key });
+            Recv<ClubPackets2.P_Table_Enter_Complete_INFO>(client, 12, 1102);
+            return client;
+        }
+
+        // The next packet of that id the link got (relayed or not), taken off its list.
+        private static T Recv<T>(TestClient client_, ushort high_, ushort low_) where T : pk_encoder, new()
+        {
+            PacketObject po = null;
+            Assert.True(client_.WaitFor(() => null != (po = client_.Packets.ToArray().FirstOrDefault(p =>
+                BitConverter.ToUInt16(p.GetBytes(), 2) == high_ && BitConverter.ToUInt16(p.GetBytes(), 4) == low_))), high_ + "/" + low_);
+            client_.Packets.Remove(po);
+            T packet = new T();
+            Assert.True(1 == po.GetBytes()[8] ? packet.read_relay(po) : packet.read(po));
+            return packet;
+        }
+
+        [Fact]
+        public void ChatGoesToEveryoneAtTheTableAndIsKeptForWhoComesLater()
+        {
+            TestClient owner = Open(_owner);
+            TestClient bob = Open(_bob);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Chat_REQ { type = ChatItemKind.chat_bubble, msg = "good luck" });
+            Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Chat_RES>(owner, 12, 2102).err_cd);
+            Assert.Equal("good luck", Recv<ClubPackets2.P_Chat_INFO>(owner, 12, 2103).data.msg);
+            PokerMessages.P_Chat_Data line = Recv<ClubPackets2.P_Chat_INFO>(bob, 12, 2103).data;
+            Assert.Equal(new object[] { "good luck", _owner.user_no, "player", (sbyte)-1 }, new object[] { line.msg, line.user_no, line.nickname, line.seat_idx });
+            bob.Net.session_send(Gc, new ClubPackets2.P_Chat_REQ { type = ChatItemKind.Emoji, msg = "3" });
+            Assert.Equal((sbyte)1, Recv<ClubPackets2.P_Chat_INFO>(owner, 12, 2103).data.seat_idx);
+
+            TestClient later = Open(_world.AddAccount("carol@example.com", "secret"));
+            Assert.Equal(new[] { "good luck", "3" }, Recv<ClubPackets2.P_Chat_Enter_INFO>(later, 12, 2104).datas.Select(d => d.msg));
+        }
+
+        [Fact]
+        public void ChatRefusesBlankLinesAndTextWhereTheHostRestrictsChat()
+        {
+            _table.option.restrict_chat_yn = true;
+            TestClient owner = Open(_owner);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Chat_REQ { type = ChatItemKind.chat_bubble, msg = "hi" });
+            Assert.Equal(ErrorCode.no_permission, Recv<ClubPackets2.P_Chat_RES>(owner, 12, 2102).err_cd);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Chat_REQ { type = ChatItemKind.Emoji, msg = " " });
+            Assert.Equal(ErrorCode.common_invalid_parameter, Recv<ClubPackets2.P_Chat_RES>(owner, 12, 2102).err_cd);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Chat_REQ { type = ChatItemKind.Emoji, msg = "2" });
+            Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Chat_RES>(owner, 12, 2102).err_cd);
+            Assert.Single(_table.chats);
+        }
+
+        [Fact]
+        public void LabelsAndNotesAreTheAccountsOwn()
+        {
+            TestClient owner = Open(_owner, false);
+            owner.Net.ls_send(new ProfileMessages.P_Profile_Game_Player_Label_Edit_REQ { gc_key = Gc, opponent_user_no = _bob.user_no, label_num = 3 });
+            Assert.Equal(ErrorCode2.no_error, Recv<ProfileMessages.P_Profile_Game_Player_Label_Edit_RES>(owner, 90, 1272).err_cd);
+            owner.Net.ls_send(new ProfileMessages.P_Profile_Game_Player_Note_Edit_REQ { opponent_user_no = _bob.user_no, note = "calls light" });
+            Assert.True(Recv<ProfileMessages.P_Profile_Game_Player_Note_Edit_RES>(owner, 90, 1274).exist_note_yn);
+            owner.Net.ls_send(new ProfileMessages.P_Profile_Game_Player_Label_Edit_REQ { gc_key = Gc, opponent_user_no = _bob.user_no, label_num = 11 });
+            Assert.Equal(ErrorCode2.common_invalid_parameter, Recv<ProfileMessages.P_Profile_Game_Player_Label_Edit_RES>(owner, 90, 1272).err_cd);
+            owner.Net.ls_send(new ProfileMessages.P_Profile_Save_Labels_REQ { data_list = new List<ClubPackets.P_Profile_Label> { new ClubPackets.P_Profile_Label { label_num = 3, label_name = "fish" } } });
+            Assert.Equal("fish", Recv<ProfileMessages.P_Profile_Save_Labels_RES>(owner, 90, 1254).lists[2].label_name);
+
+            owner.Net.ls_send(new ProfileMessages.P_Profile_Player_Label_REQ { gc_key = Gc, user_list = new List<long> { _bob.user_no } });
+            ClubPackets.P_Profile_Player_Label mine = Recv<ProfileMessages.P_Profile_Player_Label_RES>(owner, 90, 1262).data_list.Single();
+            Assert.Equal(new object[] { (byte)3, true }, new object[] { mine.label_num, mine.is_exist_note });
+            TestClient bob = Open(_bob, false);
+            bob.Net.ls_send(new ProfileMessages.P_Profile_Load_Labels_REQ());
+            Assert.All(Recv<ProfileMessages.P_Profile_Load_Labels_RES>(bob, 90, 1252).data_list, l => Assert.Equal("", l.label_name));
+            bob.Net.ls_send(new ProfileMessages.P_Profile_Player_Label_REQ { gc_key = Gc, user_list = new List<long> { _bob.user_no } });
+            Assert.Equal(0, Recv<ProfileMessages.P_Profile_Player_Label_RES>(bob, 90, 1262).data_list.Single().label_num);
+        }
+
+        [Fact]
+        public void WaitingTakesAFullTableAndAClubBalanceForTheMinimumBuyIn()
+        {
+            _table.option.max_players = 3;
+            TestClient owner = Open(_owner);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Wait_List_Add_Wait_REQ());
+            Assert.Equal(ErrorCode.ls_gs_cant_set_wait_list, Recv<ClubPackets2.P_Wait_List_Add_Wait_RES>(owner, 12, 2422).err_cd);
+            _table.option.max_players = 1;
+            owner.Net.session_send(Gc, new ClubPackets2.P_Wait_List_Add_Wait_REQ());
+            ClubPackets2.P_Wait_List_Add_Wait_RES poor = Recv<ClubPackets2.P_Wait_List_Add_Wait_RES>(owner, 12, 2422);
+            Assert.Equal(new object[] { ErrorCode.ls_gs_buyin_insufficient_chip, 0L, 1000L }, new object[] { poor.err_cd, poor.balance, poor.min_buyin });
+
+            _world.clubs[0].members[0].chip = 1000;
+            owner.Packets.Clear();
+            owner.Net.session_send(Gc, new ClubPackets2.P_Wait_List_Add_Wait_REQ());
+            Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Wait_List_Add_Wait_RES>(owner, 12, 2422).err_cd);
+            ClubPackets2.P_Wait_List_Update_Wait_INFO place = Recv<ClubPackets2.P_Wait_List_Update_Wait_INFO>(owner, 12, 2429);
+            Assert.Equal(new object[] { true, 1, true, 1 }, new object[] { place.wait_list_on, place.wait_user_cnt, place.is_reg, place.reg_order_num });
+            owner.Net.session_send(Gc, new ClubPackets2.P_Wait_List_Add_Wait_REQ());
+            Assert.Equal(ErrorCode.ls_gs_already_exist_wait_list, Recv<ClubPackets2.P_Wait_List_Add_Wait_RES>(owner, 12, 2422).err_cd);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Wait_List_Cancel_Wait_REQ());
+            Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Wait_List_Cancel_Wait_RES>(owner, 12, 2426).err_cd);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Wait_List_Cancel_Wait_REQ());
+            Assert.Equal(ErrorCode.ls_gs_not_exist_wait_list, Recv<ClubPackets2.P_Wait_List_Cancel_Wait_RES>(owner, 12, 2426).err_cd);
+        }
+
+        [Fact]
+        public void HostOptionsStartAndKickAreTheClubOwnersAlone()
+        {
+            TestClient owner = Open(_owner);
+            TestClient bob = Open(_bob);
+            Assert.Equal(_table.created_ms / 1000 + 3600, Recv<ClubPackets2.P_Club_Data_INFO>(owner, 12, 3011).expire_time);
+            bob.Net.session_send(Gc, new ClubPackets2.P_Club_Option_REQ());
+            Assert.Equal(ErrorCode.not_club_manager, Recv<ClubPackets2.P_Club_Option_RES>(bob, 12, 3014).err_cd);
+            bob.Net.session_send(Gc, new ClubPackets2.P_Profile_Kick_Out_REQ { user_no = _owner.user_no, menu_name = "p9" });
+            Assert.Equal(ErrorCode.no_permission, Recv<ClubPackets2.P_Profile_Kick_Out_RES>(bob, 12, 2022).err_cd);
+
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Option_REQ());
+            Assert.Equal((byte)2, Recv<ClubPackets2.P_Club_Option_RES>(owner, 12, 3014).auto_extension_remain_cnt);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Option_Change_REQ { auto_extension_update = true, auto_extension_cnt = 3 });
+            Assert.Equal(ErrorCode.invalid_table_option, Recv<ClubPackets2.P_Club_Option_Change_RES>(owner, 12, 3032).err_cd);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Option_Change_REQ { authorized_buyin_update = true, authorized_buyin = true, extend_duration_add_minute = 30 });
+            ClubPackets2.P_Club_Option_Change_INFO changed = Recv<ClubPackets2.P_Club_Option_Change_INFO>(bob, 12, 3033);
+            Assert.Equal(new object[] { true, _table.created_ms / 1000 + 5400 }, new object[] { changed.authorized_buyin, changed.expire_time });
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Game_Start_REQ());
+            Assert.True(Recv<ClubPackets2.P_Club_Game_Start_INFO>(bob, 12, 3003).expireTime >= _table.started_ms / 1000 + 5400);
+
+            owner.Net.session_send(Gc, new ClubPackets2.P_Profile_Kick_Out_REQ { user_no = _bob.user_no, menu_name = "p9" });
+            Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Profile_Kick_Out_RES>(owner, 12, 2022).err_cd);
+            Assert.Equal(TableNoticeType.notice_kick_out, Recv<ClubPackets2.P_NOTICE_INFO>(bob, 12, 2201).noticeTy);
+            Assert.Empty(_table.seats);
+        }
+
+        [Fact]
+        public void RealtimeResultNamesWhoWatchesAndHandHistoryHasNoHandBeforeOneIsPlayed()
+        {
+            TestClient owner = Open(_owner);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Realtime_Result_REQ());
+            Assert.Equal(new[] { "player" }, Recv<ClubPackets2.P_Realtime_Result_Spc_INFO>(owner, 12, 2415).users.Select(u => u.nickname));
+            Assert.Empty(Recv<ClubPackets2.P_Realtime_Result_Hnd_INFO>(owner, 12, 2414).data_list);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Hnd_Hst_Info_V2_REQ { stage_idx = 0 });
+            ClubPackets2.P_Hnd_Hst_Info_V2_RES history = Recv<ClubPackets2.P_Hnd_Hst_Info_V2_RES>(owner, 12, 2302);
+            Assert.Equal(new object[] { ErrorCode.common_invalid_parameter, 0 }, new object[] { history.err, history.total_stage_cnt });
+        }
+    }
+}
