@@ -144,6 +144,11 @@ namespace AlraNo
         private static void Click(GameObject target_)
         {
             PointerEventData click = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left };
+            // A press and a release come before the click, as with a mouse.
+            foreach (IPointerDownHandler handler in target_.GetComponents<IPointerDownHandler>())
+                handler.OnPointerDown(click);
+            foreach (IPointerUpHandler handler in target_.GetComponents<IPointerUpHandler>())
+                handler.OnPointerUp(click);
             foreach (IPointerClickHandler handler in target_.GetComponents<IPointerClickHandler>())
             {
                 handler.OnPointerClick(click);

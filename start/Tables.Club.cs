@@ -28,6 +28,22 @@ namespace AlraNo
             // A plus or minus key that repeats while held, and the time-bank rows of the new table's panels.
             new[] { "UI/CreateGame/repeat_button", "UnityEngine.UI.Button", "RALVEREL.Lobby_Create_Game_Button_Event" },
             new[] { "UI/CreateGame/time_bank", "RALVEREL.Lobby_Create_Game_New_Table_TimeBank" },
+            // Members and applicants: the list with its rows, a member's detail and what it opens.
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Member", "RALVEREL.LobbyClubMemberListPopup" },
+            new[] { "Club/member_item", "RALVEREL.LobbyClubMemberListItem" },
+            new[] { "Club/applicant_item", "RALVEREL.LobbyClubMemberListApplicationItem" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Member_Detail", "RALVEREL.LobbyClubMemberDetailPopup" },
+            new[] { "Club/member_manage_group", "RALVEREL.LobbyClubMemberManagementGroup" },
+            new[] { "UI/Popup/System/popup_instantiate_layer_Filter", "RALVEREL.FilterPopup" },
+            new[] { "System/filter_item", "RALVEREL.FilterItem" },
+            new[] { "System/filter_content", "UnityEngine.UI.VerticalLayoutGroup" },
+            new[] { "UI/Popup/Club/popup_instantiate_layer_Member_Role_Change", "RALVEREL.LobbyClubMemberDetailRoleChangePopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_layer_Member_Removal", "RALVEREL.LobbyClubMemberDetailRemovalPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_BanChat", "RALVEREL.LobbyClubMemberBanChatPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_layer_UnblockChat", "RALVEREL.LobbyClubMemberBanChatUnblockPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_layer_Trace_Player", "RALVEREL.LobbyClubMemberDetailTracePlayerPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Permission", "RALVEREL.LobbyClubMemberPermissionPopup" },
+            new[] { "Club/permission_item", "RALVEREL.LobbyClubMemberPermissionItem" },
             // A key pad's dot key, with its label.
             new[] { "UI/Keypad/dot_button", "UnityEngine.UI.Button", "UnityEngine.UI.Text" },
         };
@@ -90,6 +106,23 @@ namespace AlraNo
             ["RALVEREL.Lobby_Create_Game_Templete_Panel._template_tab_buttons"] = new[] { "", "", "", "", "" },
             // A new table's name, taken when its field is left.
             ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._table_name_input_field.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_Panel_Base.OnEndEditTableName" },
+            // The member and applicant lists' rows; a member's three statistics periods (all, 7 days, custom) and management menu;
+            // a filter's rows (with their label) and their list; the chat ban's periods; the menu permission rows.
+            ["RALVEREL.LobbyClubMemberListScroll._Params.ItemPrefab"] = new[] { "./Club/member_item" },
+            ["RALVEREL.LobbyClubMemberListApplicationScroll._Params.ItemPrefab"] = new[] { "./Club/applicant_item" },
+            ["RALVEREL.LobbyClubMemberDetailHolder._gameStatButtons"] = new[] { "", "", "" },
+            ["RALVEREL.LobbyClubMemberDetailHolder._manageGroup"] = new[] { "./Club/member_manage_group" },
+            ["RALVEREL.FilterPopup._prefab"] = new[] { "./System/filter_item" },
+            ["RALVEREL.FilterItem._fieldTexts"] = new[] { "" },
+            ["RALVEREL.FilterPopup._scroll.m_Content"] = new[] { "./System/filter_content" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items"] = new[] { "", "", "", "", "", "" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items[0]._period"] = new[] { "block_1day" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items[1]._period"] = new[] { "block_7day" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items[2]._period"] = new[] { "block_30day" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items[3]._period"] = new[] { "block_60day" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items[4]._period"] = new[] { "block_90day" },
+            ["RALVEREL.LobbyClubMemberBanChatPopup._items[5]._period"] = new[] { "permenent" },
+            ["RALVEREL.LobbyClubMemberPermissionPopup._prefab"] = new[] { "Club/permission_item" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
         };

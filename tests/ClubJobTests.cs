@@ -282,6 +282,23 @@ namespace Tests
         }
 
         [Fact]
+        public void OwnerApprovesAnApplicantWhoThenStandsInTheMemberList()
+        {
+            Club club = KeptClub("Tens", s_owner);
+            club.applicants.Add(new ClubApplicant { user_no = s_other.user_no, memo = "Let me in" });
+            Singleton2<PopupManager3>.Instance.OpenClubMemberPopup(club.club_no);
+            var popup = Popup<LobbyClubMemberListPopup>(PopupType2.ClubMember);
+            LobbyClubMemberListApplicationItem applicant = null;
+            Assert.True(Frames.PlayUntil(() => null != (applicant = popup.GetComponentsInChildren<LobbyClubMemberListApplicationItem>().FirstOrDefault(i => "Let me in" == Part<Text>(i, "_messageText").text))));
+            Player.PlayFrame();
+            Part<Button>(applicant, "_approveButton").onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => 2 == popup.GetComponentsInChildren<LobbyClubMemberListItem>().Count(i => i.transform.parent.name == "Content")));
+            Assert.Empty(club.applicants);
+            Assert.Equal(ClubPermissions.RoleCodes.Player, club.Member(s_other.user_no).role);
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;

@@ -43,6 +43,8 @@ namespace Server
             On<P_Club_Lobby_View_Start_REQ>(ls_, 1303, LobbyView);
             On<P_Club_Lobby_View_End_REQ>(ls_, 1306, (a, req) => new P_Club_Lobby_View_End_RES());
             RegisterGames(ls_, api_);
+            RegisterMembers(ls_);
+            RegisterChips(ls_);
             On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) => new P_Club_Popup_Notice_Get_RES { club_no = req.club_no });
         }
 

@@ -60,6 +60,13 @@ namespace Server
         public string role = ClubPermissions.RoleCodes.Player;
         public long chip;
         public long joined_ms;
+        // What the club's managers note of the member, and a chat ban (until chat_block_until, Unix seconds; 0 for ever).
+        public string alias = "";
+        public string note = "";
+        public bool chat_block;
+        public long chat_block_until;
+        // The menus (p1-p11) the master turned off for this manager.
+        public List<string> menus_off = new List<string>();
     }
 
     public class ClubApplicant

@@ -190,7 +190,9 @@ namespace UnityEngine.StandIn
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && (within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out string[] given)
+                // An element of an array field stands at "Type.field[i]", and as any element at "Type.field".
+                if (owner != null && (within_ != null && (Player.SceneFields.TryGetValue(within_ + "." + f.Name, out string[] given)
+                        || within_.EndsWith("]") && Player.SceneFields.TryGetValue(within_.Substring(0, within_.LastIndexOf('[')) + "." + f.Name, out given))
                     || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
                     || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
@@ -215,8 +217,8 @@ namespace UnityEngine.StandIn
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path))
-                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target))
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsEnum ? Enum.Parse(element, given[i]) : element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path))
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target) + (ft.IsArray ? "[" + i + "]" : ""))
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
                     }

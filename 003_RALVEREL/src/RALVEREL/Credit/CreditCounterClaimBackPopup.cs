@@ -13,7 +13,7 @@ namespace RALVEREL.Credit
 
         protected override void OnKeypadComplete(StringLongPair selectItem)
         {
-            NetworkHub.Sender.SendOutClub(new ClubPackets._s_club_sendout_claimback_data()
+            NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data()
             {
                 club_no = _clubNo,
                 user_no_list = _holder._panel.GetSelectItemList(),

@@ -69,7 +69,7 @@ namespace RALVEREL.Credit
                 agent_user_no = check_list[0],
                 club_chip = amount.LongValue,
             };
-            NetworkHub.Sender.SendClubAgentSendOut(send_info);
+            NetworkHub.Sender.ClaimBackClubAgent(send_info);
 
             // The popup closes right after sending, without waiting for the reply.
             StartCoroutine(CloseAnimation());
