@@ -44,6 +44,9 @@ namespace AlraNo
             new[] { "UI/Popup/Club/popup_instantiate_layer_Trace_Player", "RALVEREL.LobbyClubMemberDetailTracePlayerPopup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Permission", "RALVEREL.LobbyClubMemberPermissionPopup" },
             new[] { "Club/permission_item", "RALVEREL.LobbyClubMemberPermissionItem" },
+            // Leaving and disbanding a club (the club's id typed on a key pad).
+            new[] { "UI/Popup/Admin/popup_instantiate_fullscreen_Admin_Leave", "RALVEREL.LobbyClubLeavePopup" },
+            new[] { "UI/Popup/Admin/popup_instantiate_fullscreen_Admin_Disband", "RALVEREL.LobbyClubDisbandPopup" },
             // A key pad's dot key, with its label.
             new[] { "UI/Keypad/dot_button", "UnityEngine.UI.Button", "UnityEngine.UI.Text" },
         };
@@ -123,6 +126,9 @@ namespace AlraNo
             ["RALVEREL.LobbyClubMemberBanChatPopup._items[4]._period"] = new[] { "block_90day" },
             ["RALVEREL.LobbyClubMemberBanChatPopup._items[5]._period"] = new[] { "permenent" },
             ["RALVEREL.LobbyClubMemberPermissionPopup._prefab"] = new[] { "Club/permission_item" },
+            // The club notice on the club's row, sent when it is left after a change.
+            ["RALVEREL.Lobby_Club_Game_List_clubinfo_Item._club_message_input.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Club_Game_List_clubinfo_Item.OnValueChangedNotice" },
+            ["RALVEREL.Lobby_Club_Game_List_clubinfo_Item._club_message_input.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Club_Game_List_clubinfo_Item.OnValueEndNotice" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
         };

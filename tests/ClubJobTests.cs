@@ -7,6 +7,7 @@ using Server;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -296,6 +297,92 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => 2 == popup.GetComponentsInChildren<LobbyClubMemberListItem>().Count(i => i.transform.parent.name == "Content")));
             Assert.Empty(club.applicants);
             Assert.Equal(ClubPermissions.RoleCodes.Player, club.Member(s_other.user_no).role);
+        }
+
+        [Fact]
+        public void OwnerBansAMemberFromChatForAWeekFromHisDetail()
+        {
+            Club club = KeptClub("Nines", s_owner, s_other);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.OpenClubMemberPopup(club.club_no);
+            var list = Popup<LobbyClubMemberListPopup>(PopupType2.ClubMember);
+            LobbyClubMemberListItem row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = list.GetComponentsInChildren<LobbyClubMemberListItem>().FirstOrDefault(i => s_other.nickname == Part<Text>(i, "_clubMemberBasic/_uiAvatar/_nickNameText").text))));
+            Player.PlayFrame();
+            Part<Button>(row, "_detailButton").onClick.Invoke();
+
+            var detail = Popup<LobbyClubMemberDetailPopup>(PopupType2.ClubMemberDetail);
+            Assert.True(Frames.PlayUntil(() => "0" == Part<Text>(detail, "_playerPanel/_holder/_playerClubChipText").text));
+            Part<Button>(detail, "_playerPanel/_holder/_manageGroup/BanChat/Button").onClick.Invoke();
+            var ban = Popup<LobbyClubMemberBanChatPopup>(PopupType2.ClubMemberBanChat);
+            Part<Button>(ban, "_items[1]/_button").onClick.Invoke();
+            Part<Button>(ban, "_buttonConfirm").onClick.Invoke();
+
+            ClubMember member = club.Member(s_other.user_no);
+            Assert.True(Frames.PlayUntil(() => member.chat_block));
+            Assert.InRange(member.chat_block_until - DateTimeOffset.UtcNow.ToUnixTimeSeconds(), 7 * 86400 - 60, 7 * 86400);
+        }
+
+        [Fact]
+        public void OwnerChangesTheClubNoticeOnTheClubsRow()
+        {
+            Club club = KeptClub("Eights", s_owner);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Lobby_Club_Game_List_clubinfo_Item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>().FirstOrDefault(i => "Eights" == Part<Text>(i, "_club_name_text").text))));
+            // The row takes edits once the club's lobby view (93/1303) has told the member's role.
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetLobbyData(club.club_no).CurrentClubInfo.user_data));
+            Player.PlayFrame();
+            InputField notice = Part<InputField>(row, "_club_message_input");
+            EventSystem.current.SetSelectedGameObject(notice.gameObject);
+            notice.text = "Friday at eight";
+            EventSystem.current.SetSelectedGameObject(null);
+
+            Assert.True(Frames.PlayUntil(() => "Friday at eight" == club.notice));
+        }
+
+        [Fact]
+        public void ChipsGoOutToMembersAndComeBackNoMoreThanTheyHold()
+        {
+            Club club = KeptClub("Sevens", s_owner, s_other);
+            var data = new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = new System.Collections.Generic.List<long> { s_other.user_no }, chip = 500 };
+            NetworkHub.Sender.SendOutClub(data);
+            Assert.True(Frames.PlayUntil(() => 500 == club.Member(s_other.user_no).chip));
+            Assert.Equal(-500, club.balance);
+
+            // More than he holds is refused; 0 claims back all he holds.
+            NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 501 });
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(500, club.Member(s_other.user_no).chip);
+            NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 0 });
+            Assert.True(Frames.PlayUntil(() => 0 == club.Member(s_other.user_no).chip));
+            Assert.Equal(0, club.balance);
+            Assert.Equal(new[] { TransferAction2.send_out, TransferAction2.claim_back }, club.trades.Select(t => t.type).ToArray());
+        }
+
+        [Fact]
+        public void AMemberMayNotManageAndAMasterMayNotLeave()
+        {
+            Club club = KeptClub("Sixes", s_other, s_owner);
+            // A player may not approve applicants nor remove a member.
+            club.applicants.Add(new ClubApplicant { user_no = 99 });
+            NetworkHub.Sender.ApproveClubApplicant(club.club_no, 0, ReviewDecision.approve);
+            NetworkHub.Sender.DeleteClubMember(club.club_no, s_other.user_no);
+            Frames.PlayUntil(() => false, 500);
+            Assert.Single(club.applicants);
+            Assert.Equal(2, club.members.Count);
+
+            // The master leaves nothing: he disbands; a wrong id leaves the club as it is.
+            Club own = KeptClub("Fives", s_owner);
+            NetworkHub.Sender.LeaveClub(own.club_no, own.club_id);
+            NetworkHub.Sender.DisbandClub(own.club_no, "999999");
+            Frames.PlayUntil(() => false, 500);
+            Assert.Contains(own, s_world.clubs);
+            NetworkHub.Sender.DisbandClub(own.club_no, own.club_id);
+            Assert.True(Frames.PlayUntil(() => !s_world.clubs.Contains(own)));
         }
 
         [Fact]
