@@ -13,7 +13,11 @@ namespace Server
         public static void RegisterAnswers(LobbyServer ls_, ApiServer api_, World world_)
         {
             ls_.On(90, 21001, (c, po, key) => VersionCertify(c, po));
-            ls_.On(90, 21011, (c, po, key) => Login(c, po, world_));
+            ls_.On(90, 21011, (c, po, key) =>
+            {
+                if (Login(c, po, world_))
+                    ls_.OnLoggedIn(c);
+            });
             ls_.On(93, 1013, (c, po, key) => ClubMainLobby(c, po));
             ls_.On(90, 21021, (c, po, key) => LoginUpdate(c, po));
             ls_.On(90, 9011, (c, po, key) => ServerTime(c, po));
@@ -74,13 +78,13 @@ namespace Server
 
         /// <summary>
         /// A login takes the token the API login issued (once), an auto-login the auto-login password
-        /// this server gave at the last login, a relogin the session key.
+        /// this server gave at the last login, a relogin the session key; true when the account is logged in.
         /// </summary>
-        private static void Login(LobbyConnection c_, PacketObject po_, World world_)
+        private static bool Login(LobbyConnection c_, PacketObject po_, World world_)
         {
             ProfileMessages.P_CONN_Login_V2_REQ req = new ProfileMessages.P_CONN_Login_V2_REQ();
             if (!req.read(po_))
-                return;
+                return false;
             ProfileMessages.P_CONN_Login_V2_RES res = new ProfileMessages.P_CONN_Login_V2_RES();
             res.request_uid = req.request_uid;
             res.login_ty = req.login_ty;
@@ -96,7 +100,7 @@ namespace Server
                     res.err_cd = LoginKind.login == req.login_ty ? ErrorCode2.private_api_invalid_parameter : ErrorCode2.db_auto_login_token_expired;
                     Console.WriteLine("LS login refused (" + req.login_ty + ")");
                     c_.Send(res);
-                    return;
+                    return false;
                 }
                 if (LoginKind.login == req.login_ty)
                 {
@@ -118,7 +122,7 @@ namespace Server
                 res.lang = req.lang;
             }
             Console.WriteLine("LS login " + res.email + " (" + req.login_ty + ")");
-            c_.Send(res);
+            return c_.Send(res);
         }
 
         // The account belongs to no club yet: the club lobby starts empty.

@@ -17,6 +17,11 @@ namespace Server
     {
         public delegate void Handler(LobbyConnection from_, PacketObject packet_, long relay_key_);
 
+        /// <summary>
+        /// Raised after a lobby-server login, for what a server pushes then.
+        /// </summary>
+        public event Action<LobbyConnection> LoggedIn;
+
         private readonly Dictionary<uint, Handler> _handlers = new Dictionary<uint, Handler>();
         private readonly List<LobbyConnection> _connections = new List<LobbyConnection>();
         private TcpListener _listener;
@@ -100,6 +105,11 @@ namespace Server
             {
                 return _connections.FindAll(c => null != c.Account && c.Account.user_no == user_no_);
             }
+        }
+
+        internal void OnLoggedIn(LobbyConnection c_)
+        {
+            LoggedIn?.Invoke(c_);
         }
 
         internal void Remove(LobbyConnection c_)

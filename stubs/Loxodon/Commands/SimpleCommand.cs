@@ -40,7 +40,8 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action _execute;
 
-        public SimpleCommand(Action execute, bool enabled = true) : base(enabled)
+        // keepStrongRef: the framework keeps the action weakly unless asked; here it is always held. A command starts enabled.
+        public SimpleCommand(Action execute, bool keepStrongRef = false) : base(true)
         {
             _execute = execute;
         }
@@ -58,7 +59,7 @@ namespace Loxodon.Framework.Commands
     {
         private readonly Action<T> _execute;
 
-        public SimpleCommand(Action<T> execute, bool enabled = true) : base(enabled)
+        public SimpleCommand(Action<T> execute, bool keepStrongRef = false) : base(true)
         {
             _execute = execute;
         }

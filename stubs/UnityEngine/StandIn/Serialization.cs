@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.Events;
 
@@ -164,14 +165,15 @@ namespace UnityEngine.StandIn
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out string[] given))
+                string key = f.DeclaringType.FullName + "." + f.Name;
+                if (owner != null && (Player.SceneFields.TryGetValue(Where(owner.transform) + ":" + key, out string[] given) || Player.SceneFields.TryGetValue(key, out given)))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object.
+                    // What the start says the scene gives the field.
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path) : Resources.Load(given[i], element), i);
+                        values.SetValue(Given(given[i], element, f.Name + "[" + i + "]", owner, depth, path), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
@@ -196,6 +198,29 @@ namespace UnityEngine.StandIn
                     f.SetValue(target, Default(ft, owner, depth, path));
                 }
             }
+        }
+
+        // "" an own blank object, "." the owner's own object (or its component of the field's type), "+A+B" an own object
+        // holding behaviours A and B (full type names), else a prefab by Resources path.
+        private static Object Given(string given, Type element, string name, Component owner, int depth, HashSet<Type> path)
+        {
+            if (given == "" || given == ".")
+            {
+                return given == "" ? Blank(element, name, owner, depth, path) : element == typeof(GameObject) ? owner.gameObject : (Object)owner.GetComponent(element);
+            }
+            if (!given.StartsWith("+", StringComparison.Ordinal))
+            {
+                return Resources.Load(given, element);
+            }
+            Transform child = NewChild(owner, name);
+            foreach (string typeName in given.Substring(1).Split('+'))
+            {
+                Type t = Array.ConvertAll(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetType(typeName)).First(x => x != null);
+                // Filled as fully as a scene's root.
+                Component c = child.gameObject.AddComponentSilently(t);
+                FillObject(c, t, c, 0, new HashSet<Type> { t });
+            }
+            return element == typeof(GameObject) ? child.gameObject : (Object)child.GetComponent(element);
         }
 
         private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
@@ -262,6 +287,12 @@ namespace UnityEngine.StandIn
                 return c;
             }
             return Assets.Blank(ft, fieldName);
+        }
+
+        // The object's place under its root ("Root/child/grandchild"): a field given there goes before the same field given everywhere.
+        private static string Where(Transform t)
+        {
+            return t.parent == null ? t.name : Where(t.parent) + "/" + t.name;
         }
 
         private static Transform NewChild(Component owner, string fieldName)

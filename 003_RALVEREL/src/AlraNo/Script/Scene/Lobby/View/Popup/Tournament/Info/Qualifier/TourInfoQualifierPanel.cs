@@ -8,7 +8,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
     /// <summary>
     /// Qualifier tab of tournament info; PanelName must match the Qualifier panel type's string.
     /// </summary>
-    public class TourInfoQualifierPanel : PanelScrollBase<SatelliteTourPanel>, IPanelView
+    public class TourInfoQualifierPanel : PanelScrollBase<SatelliteTourPanel>, IUiPanel
     {
         [SerializeField] private UITab _tab;
 
@@ -22,9 +22,9 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
         public UITab Tab => _tab;
 
         /// <summary>
-        /// Explicit implementation exposing the component's own GameObject through IPanelView.
+        /// Explicit implementation exposing the component's own GameObject through IUiPanel.
         /// </summary>
-        GameObject IPanelView.gameObject => base.gameObject;
+        GameObject IUiPanel.gameObject => base.gameObject;
 
         /// <summary>
         /// The target field view is bound after the base binding, from the TargetEvent view model.
