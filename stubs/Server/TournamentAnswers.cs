@@ -436,14 +436,14 @@ namespace Server
                     res.tour_name = t.name;
                     res.buyin = t.buyin;
                     res.Fee = t.fee;
-                    res.club_balance = c_.Account.tdollar;
+                    res.club_balance = c_.Account.Balance(ItemKind.tdollar);
                     res.last_entry_no = (byte)(e?.entry_no ?? 0);
                     res.re_entry_cnt = t.re_entry;
                     res.start_chip = t.start_chip;
                     res.enable_buyin_ty = ButtonAvailability.enable;
                     res.buyin_txt = t.buyin_txt;
                     res.satellite_stage = t.stage;
-                    c_.Account.tickets.TryGetValue(t.ticket, out res.ticket_cnt);
+                    res.ticket_cnt = ItemKind.none == t.ticket ? 0 : (int)c_.Account.Balance(t.ticket);
                     res.satellite_upcomming_tour_info = world_.AllTournaments().Where(x => ItemKind.none != t.ticket && x.prize_ticket == t.ticket).Select(Base).ToList();
                 }
             }
@@ -466,8 +466,8 @@ namespace Server
                 TourEntry e = t?.Entry(a.user_no);
                 res.err_cd = CanEnter(t, e);
                 long cost = null == t ? 0 : t.buyin + t.fee;
-                bool ticket = null != t && ItemKind.none != t.ticket && a.tickets.TryGetValue(t.ticket, out int held) && 0 < held;
-                if (ErrorCode2.no_error == res.err_cd && !ticket && a.tdollar < cost)
+                bool ticket = null != t && ItemKind.none != t.ticket && 0 < a.Balance(t.ticket);
+                if (ErrorCode2.no_error == res.err_cd && !ticket && a.Balance(ItemKind.tdollar) < cost)
                     res.err_cd = ErrorCode2.lack_gold_tournaments;
                 if (null != t)
                 {
@@ -479,14 +479,11 @@ namespace Server
                 }
                 if (ErrorCode2.no_error != res.err_cd)
                 {
-                    Console.WriteLine("LS tournament " + req.tour_no + ": " + a.email + " refused, " + res.err_cd + " (T$ " + a.tdollar / 100m + ")");
+                    Console.WriteLine("LS tournament " + req.tour_no + ": " + a.email + " refused, " + res.err_cd + " (T$ " + a.Balance(ItemKind.tdollar) / 100m + ")");
                     Send(c_, res);
                     return;
                 }
-                if (ticket)
-                    a.tickets[t.ticket]--;
-                else
-                    a.tdollar -= cost;
+                a.AddBalance(ticket ? t.ticket : ItemKind.tdollar, ticket ? -1 : -cost);
                 if (null == e)
                     t.entries.Add(e = new TourEntry { user_no = a.user_no, nickname = a.nickname, entry_no = 0 });
                 e.entry_no++;
@@ -502,7 +499,7 @@ namespace Server
                 // Late registration goes straight to the table.
                 res.is_baro_enter = TableSessionEvent.Playing == t.state;
                 Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " entry " + e.entry_no + " paid with " + (ticket ? t.ticket + "" : "T$ " + cost / 100m)
-                    + " (T$ " + a.tdollar / 100m + " left)");
+                    + " (T$ " + a.Balance(ItemKind.tdollar) / 100m + " left)");
             }
             Send(c_, res);
         }
@@ -533,10 +530,7 @@ namespace Server
                     : TableSessionEvent.Registration != t.state ? ErrorCode2.ls_gs_mtt_already_start : ErrorCode2.no_error;
                 if (ErrorCode2.no_error == res.err_cd)
                 {
-                    if (ItemKind.tdollar == e.paid)
-                        a.tdollar += t.buyin + t.fee;
-                    else
-                        a.tickets[e.paid] = a.tickets.TryGetValue(e.paid, out int held) ? held + 1 : 1;
+                    a.AddBalance(e.paid, ItemKind.tdollar == e.paid ? t.buyin + t.fee : 1);
                     res.return_club_chip = ItemKind.tdollar == e.paid ? t.buyin + t.fee : 0;
                     if (1 == e.entry_no)
                         t.entries.Remove(e);
@@ -546,7 +540,7 @@ namespace Server
                         e.state = PlayerStatus.bust_out;
                     }
                     world_.Save();
-                    Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " unregistered (T$ " + a.tdollar / 100m + ")");
+                    Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " unregistered (T$ " + a.Balance(ItemKind.tdollar) / 100m + ")");
                 }
             }
             Send(c_, res);
@@ -670,9 +664,9 @@ namespace Server
                 if ("tdollar" == words_[1])
                 {
                     Account a = world_.Find(words_[2]) ?? throw new ArgumentException("no account " + words_[2]);
-                    a.tdollar += long.Parse(words_[3]);
+                    a.AddBalance(ItemKind.tdollar, long.Parse(words_[3]));
                     world_.Save();
-                    Console.WriteLine("tour: " + a.email + " has T$ " + a.tdollar / 100m);
+                    Console.WriteLine("tour: " + a.email + " has T$ " + a.Balance(ItemKind.tdollar) / 100m);
                     return;
                 }
                 Tournament t = world_.Tour(int.Parse(words_[2])) ?? throw new ArgumentException("no tournament " + words_[2]);
@@ -721,10 +715,7 @@ namespace Server
                                 Account a = world_.ByUserNo(e.user_no);
                                 e.prize_ty = p.prize_ty;
                                 e.prize = p.prize_amount;
-                                if (ItemKind.tdollar == p.prize_ty)
-                                    a.tdollar += p.prize_amount;
-                                else
-                                    a.tickets[p.prize_ty] = a.tickets.TryGetValue(p.prize_ty, out int held) ? held + 1 : 1;
+                                a.AddBalance(p.prize_ty, p.prize_amount);
                             }
                         break;
                     default:

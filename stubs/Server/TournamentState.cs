@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the tournaments they keep (schedule, buy-in, blinds and prizes from data.json's
-// "tournaments"), their entries and tables, and the accounts' T-dollars and tickets that pay the buy-ins.
+// "tournaments"), their entries and tables; the accounts' T-dollars and tickets (their balances) pay the buy-ins.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -69,9 +69,11 @@ namespace Server
 
     public partial class Account
     {
-        // T-dollars in hundredths, and tickets by kind (satellite wins), that buy tournament entries.
-        public long tdollar;
-        public Dictionary<ItemKind, int> tickets = new Dictionary<ItemKind, int>();
+        // Adds to what the account holds of a currency (takes, for a negative value_): buy-ins, refunds and prizes.
+        public void AddBalance(ItemKind kind_, long value_)
+        {
+            balances[kind_.ToString()] = Balance(kind_) + value_;
+        }
     }
 
     /// <summary>

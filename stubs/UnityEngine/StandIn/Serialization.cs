@@ -137,6 +137,29 @@ namespace UnityEngine.StandIn
         {
             s_Budget = MaxObjects;
             FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+            Wire(component);
+        }
+
+        // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
+        private static void Wire(Component component)
+        {
+            if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
+            {
+                wire(component);
+            }
+        }
+
+        // A component the code adds: Unity's serializer still gives its serialized strings, arrays and lists empty values.
+        internal static void SetEmptyDefaults(Component component)
+        {
+            foreach (FieldInfo f in Serialized.Of(component.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(component) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(component, Default(ft, component, 0, null));
+                }
+            }
         }
 
         // A scene's root object or a prefab: a RectTransform and these behaviours, each filled as a loaded scene fills it.
@@ -161,24 +184,34 @@ namespace UnityEngine.StandIn
 
         private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
         {
+            string where = owner == null ? "" : Where(owner.transform) + ":";
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                string key = f.DeclaringType.FullName + "." + f.Name;
-                if (owner != null && (Player.SceneFields.TryGetValue(Where(owner.transform) + ":" + key, out string[] given) || Player.SceneFields.TryGetValue(key, out given)))
+                if (owner != null && (Player.SceneFields.TryGetValue(where + f.DeclaringType.FullName + "." + f.Name, out string[] given)
+                    || Player.SceneFields.TryGetValue(where + type.FullName + "." + f.Name, out given)
+                    || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
+                    || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
                     // What the start says the scene gives the field.
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(Given(given[i], element, f.Name + "[" + i + "]", owner, depth, path), i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Part(element, given[i], owner, depth, path)
+                            : Given(given[i], element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner, depth, path), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
+                    if (path.Contains(ft) && owner != null && !Object.IsAlive(value as Object))
+                    {
+                        // A field of the type of an object above it: the scene wires it to that object (a back reference).
+                        f.SetValue(target, owner.transform.parent?.gameObject.GetComponentInParent(ft, true));
+                        continue;
+                    }
                     if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
@@ -196,6 +229,13 @@ namespace UnityEngine.StandIn
                 else if (value == null)
                 {
                     f.SetValue(target, Default(ft, owner, depth, path));
+                }
+                else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
+                {
+                    // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
+                    path.Add(ft);
+                    FillObject(value, ft, owner, depth, path);
+                    path.Remove(ft);
                 }
             }
         }
@@ -221,6 +261,26 @@ namespace UnityEngine.StandIn
                 FillObject(c, t, c, 0, new HashSet<Type> { t });
             }
             return element == typeof(GameObject) ? child.gameObject : (Object)child.GetComponent(element);
+        }
+
+        // An element of a plain serializable class (a tab with its panel): its components come from a copy of the prefab
+        // given, a child of the owner as the prefab's own part would be; the rest is filled as Default fills it.
+        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path)
+        {
+            object part = Serialized.NewInstance(element);
+            if (prefab != "")
+            {
+                GameObject copy = (GameObject)Object.Instantiate(Resources.Load(prefab), owner.transform);
+                foreach (FieldInfo f in Serialized.Of(element))
+                {
+                    if (typeof(Component).IsAssignableFrom(f.FieldType) && copy.GetComponent(f.FieldType) is Component c)
+                    {
+                        f.SetValue(part, c);
+                    }
+                }
+            }
+            FillObject(part, element, owner, depth + 1, path);
+            return part;
         }
 
         private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
@@ -281,6 +341,7 @@ namespace UnityEngine.StandIn
                             path.Add(ft);
                             FillObject(each, each.GetType(), each, depth + 1, path);
                             path.Remove(ft);
+                            Wire(each);
                         }
                     }
                 }
