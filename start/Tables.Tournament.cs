@@ -1,6 +1,9 @@
 // The start's tables for the tournament screens: the popups' prefabs and the arrays their code indexes.
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
 
 namespace AlraNo
 {
@@ -20,7 +23,11 @@ namespace AlraNo
             new[] { "UI/Popup/Tournament/popup_instantiate_layer_ReEntry_PC", "RALVEREL.TournamentRegistrationReentryPopup" },
             new[] { "UI/Popup/OnlineSatellite/popup_instantiate_layer_Tournament_Registration_W", "RALVEREL.Satellite_Registration_Popup" },
             new[] { "UI/Popup/OnlineSatellite/popup_instantiate_layer_ReEntry_W", "RALVEREL.Satellite_ReEntry_Popup" },
-            // The rows of the info tabs' lists.
+            // The call to a tournament's table when it starts.
+            new[] { "UI/Popup/popup_instantiate_layer_Top_Message_Box_W", "RALVEREL.TopMessageBoxPopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_Top_Message_Box", "RALVEREL.TopMessageBoxPopup" },
+            // A row of the satellite and final-stage lists, and the rows of the info tabs' lists.
+            new[] { "Tournament/SatelliteItem", "RALVEREL.SatelliteItemMain" },
             new[] { "Tournament/TourInfoDetailItem", TourInfo + "Detail.TourInfoDetailItemView" },
             new[] { "Tournament/TourInfoPlayerItem", TourInfo + "Player.TourInfoPlayerItemView_Player" },
             new[] { "Tournament/TourInfoTableItem", TourInfo + "Player.TourInfoPlayerItemView_Table" },
@@ -43,10 +50,45 @@ namespace AlraNo
 
         private static readonly Dictionary<string, string[]> TournamentSceneFields = TourInfoFields(new Dictionary<string, string[]>
         {
+            ["satellite/_scroll:Com.TheFallenGames.OSA.CustomParams.BaseParamsWithPrefab.ItemPrefab"] = new[] { "Tournament/SatelliteItem" },
             // One a TourButtonState, None to RegisterHide.
             [TourInfo + "TourInfoPopup._bottomButtons"] = new[] { "", "+GGButton", "+GGButton", "+GGButton", "", "+GGButton", "", "", "" },
             ["RALVEREL.PanelScrollItemView._panelView"] = new[] { "." },
+            ["RALVEREL.Satellite_ReEntry_Popup._myInformationObjs"] = new[] { "", "", "" },
+            ["RALVEREL.Satellite_ReEntry_Popup._reentry_my_tickets"] = new[] { "", "" },
+            [TourInfo + "Player.TourInfoPlayerItemView_Player._expandBackSprites"] = new[] { "", "" },
+            [TourInfo + "Player.TourInfoPlayerItemView_Table._expandBackSprites"] = new[] { "", "" },
+            // A prize shows in the item of its kind of reward, one each.
+            ["RALVEREL.GGMultiCurrency3._items"] = Enumerable.Repeat("", (int)RewardKind.max).ToArray(),
+            // A button with its label.
+            ["RALVEREL.Satellite_Registration_Popup._confirmButton"] = new[] { "+UnityEngine.UI.Button+UnityEngine.UI.Text" },
         });
+
+        // The list's "my tournaments" check starts off and filters the list again; the arrows step through the stages. A
+        // prize shows in the item of its kind. Of the info popup's bottom buttons only the one of the tournament's state shows.
+        private static readonly Dictionary<string, Action<Component>> TournamentSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            ["RALVEREL.SatellitePanel"] = panel =>
+            {
+                RALVEREL.SatellitePanel satellites = (RALVEREL.SatellitePanel)panel;
+                GGCheckButton mine = Field<GGCheckButton>(panel, "_my_tournament");
+                mine.InitCheck(false);
+                mine.OnClick.AddListener(satellites.OnClickToggleMyTournamentFilter);
+                Button[] arrows = Field<Button[]>(panel, "_stage_change_btns_");
+                arrows[0].onClick.AddListener(() => satellites.OnClickStageChangeBtn(false));
+                arrows[1].onClick.AddListener(() => satellites.OnClickStageChangeBtn(true));
+            },
+            ["RALVEREL.GGMultiCurrency3"] = prize =>
+            {
+                RALVEREL.GGMultiCurrency3Item[] items = Field<RALVEREL.GGMultiCurrency3Item[]>(prize, "_items");
+                for (int i = 0; i < items.Length; i++)
+                    items[i].CurrencySpriteType = (RewardKind)i;
+            },
+            // The prize tab's payout button is part of what shows only for a club's tournament.
+            [TourInfo + "Prize.TourInfoPrizePanel"] = prize =>
+                Field<Button>(prize, "_payoutButton").transform.SetParent(Field<RALVEREL.GameObjectWrapper>(prize, "_payoutButtonGo").Value.transform),
+            [TourInfo + "TourInfoPopup"] = popup => Array.ForEach(Field<GameObject[]>(popup, "_bottomButtons"), button => button.SetActive(false)),
+        };
 
         // The tabs and their lists, in both info popups.
         private static Dictionary<string, string[]> TourInfoFields(Dictionary<string, string[]> fields)

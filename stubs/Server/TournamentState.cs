@@ -162,9 +162,10 @@ namespace Server
             return list;
         }
 
+        // The prize pool: the seats a satellite gives, or the buy-ins (at least the guarantee).
         public long PrizePool()
         {
-            return ItemKind.none != prize_ticket ? 0 : Math.Max(guaranteed, buyin * Buyins());
+            return ItemKind.none != prize_ticket ? prize_seats : Math.Max(guaranteed, buyin * Buyins());
         }
     }
 

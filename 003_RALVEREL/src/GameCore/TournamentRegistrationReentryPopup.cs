@@ -92,7 +92,7 @@ namespace RALVEREL
                 }
                 else
                 {
-                    NetworkHub.Sender.RegisterMttBefore(_clubNo, _tour_no, _tourName, isReEntry, (int)_gcKey);
+                    NetworkHub.Sender.RegisterMtt(_clubNo, _tour_no, 1, isReEntry, (int)_gcKey);
                 }
             }
         }

@@ -141,7 +141,7 @@ namespace UnityEngine.StandIn
         }
 
         // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
-        private static void Wire(Component component)
+        internal static void Wire(Component component)
         {
             if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
             {
@@ -259,6 +259,7 @@ namespace UnityEngine.StandIn
                 // Filled as fully as a scene's root.
                 Component c = child.gameObject.AddComponentSilently(t);
                 FillObject(c, t, c, 0, new HashSet<Type> { t });
+                Wire(c);
             }
             return element == typeof(GameObject) ? child.gameObject : (Object)child.GetComponent(element);
         }
@@ -391,6 +392,14 @@ namespace UnityEngine.StandIn
                 if (pair.Key is Component c && !(c is Transform))
                 {
                     CopyFields(c, pair.Value, map);
+                }
+            }
+            foreach (object copied in new List<object>(map.Values))
+            {
+                if (copied is Component c && !(c is Transform))
+                {
+                    // The listeners a prefab wires are part of it, and come with each copy.
+                    SceneFiller.Wire(c);
                 }
             }
             if (parent != null)

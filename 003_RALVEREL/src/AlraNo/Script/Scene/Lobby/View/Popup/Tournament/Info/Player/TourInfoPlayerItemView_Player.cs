@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Addon.LoxodonFramework.OSA;
 using DG.Tweening;
 using RALVEREL;
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.Binding.Builder;
 using Loxodon.Framework.Interactivity;
 using Loxodon.Framework.Views;
 using MPUIKIT;
@@ -175,6 +177,19 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player {
             // Disabling a row always reports it to the scroll as collapsed to _initSizeY and hides
             // the outline.
             ExpandOff();
+        }
+
+        // The row shows its player's rank, name, chips or prize, as the table row shows its table.
+        protected override void BindRowFields(BindingSet<ViewBase<TournamentRankItem>, TournamentRankItem> bindSet) {
+            bindSet.Bind(_rankText).For(v => v.text).To(vm => vm.Rank).OneWay();
+            bindSet.Bind(_playerText).For(v => v.text).To(vm => vm.PlayerName).OneWay();
+            bindSet.Bind(_chipText).For(v => v.text).To(vm => vm.Chips).OneWay();
+            bindSet.Bind(_prize).For(v => v.PrizeData).To(vm => vm.TotalMultiPrize).OneWay();
+            bindSet.Bind(_openTableButton).For(v => v.onClick).To(vm => vm.OpenTableCommand);
+            bindSet.Bind(_expandButton).For(v => v.onClick).To(vm => vm.ClickCommand);
+            bindSet.Bind(this).For(v => v.IsClub).To(vm => vm.IsClub).OneWay();
+            bindSet.Bind(this).For(v => v.Index).To(vm => vm.Index).OneWay();
+            bindSet.Bind(this).For(v => v.TableUser).To(vm => vm.TableUser).OneWay();
         }
 
         protected override void ApplyDataContext(TournamentRankItem viewModel) {
