@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -87,8 +88,17 @@ namespace AlraNo
             // The prize tab's payout button is part of what shows only for a club's tournament.
             [TourInfo + "Prize.TourInfoPrizePanel"] = prize =>
                 Field<Button>(prize, "_payoutButton").transform.SetParent(Field<RALVEREL.GameObjectWrapper>(prize, "_payoutButtonGo").Value.transform),
+            // The payout lists make their rows from the row the panel holds.
+            ["RALVEREL.TournamentPayOutPopup_PanelPlacePaid"] = ListRow,
+            ["RALVEREL.TournamentPayOutPopup_PanelPrize"] = ListRow,
             [TourInfo + "TourInfoPopup"] = popup => Array.ForEach(Field<GameObject[]>(popup, "_bottomButtons"), button => button.SetActive(false)),
         };
+
+        private static void ListRow(Component panel)
+        {
+            typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<SuperScrollView.LoopListView2>(panel, "_view"),
+                new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<Component>(panel, "_goItem").gameObject } });
+        }
 
         // The tabs and their lists, in both info popups.
         private static Dictionary<string, string[]> TourInfoFields(Dictionary<string, string[]> fields)

@@ -38,7 +38,7 @@ namespace Server
             foreach (int end in new[] { 1004, 1034, 1044, 1054, 1064, 1094, 1114, 2194 })
                 ls_.On(91, end, (c, po, key) => { });
             ls_.LoggedIn += c => TourList(c, world_);
-            Commands.On("tour", (w, ls, words) => Command(world_, ls, words));
+            Commands.On("tour", (w, ls, words) => Command(w, ls, words));
         }
 
         private static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();

@@ -1,0 +1,214 @@
+using System;
+using System.IO;
+using System.Linq;
+using RALVEREL;
+using Server;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The tournament jobs (issue 25): the satellite slide's list and a tournament's info, registration, re-entry,
+    /// entering the table, results and payouts, from the game's popups as the start's tables make them, through the
+    /// lobby link to the server stand-in, which keeps the tournaments of its data file.
+    /// </summary>
+    [Collection("Game")]
+    public class TournamentTests : IDisposable
+    {
+        private static bool s_scene;
+        private readonly Account _account;
+
+        public TournamentTests()
+        {
+            GameRequestTests.StartServers();
+            _account = GameRequestTests.s_world.AddAccount("tour" + Account.NewKey().Substring(0, 8) + "@example.com", "secret");
+            if (!s_scene)
+            {
+                // The start's prefab tables, and the popups' holder as the Intro scene gives it.
+                AlraNo.Program.RegisterTables();
+                if (null == UnityEngine.Object.FindObjectOfType<PopupViewHolder>())
+                {
+                    Player.RegisterScene("TournamentTests", typeof(PopupViewHolder));
+                    SceneManager.LoadScene("TournamentTests", LoadSceneMode.Additive);
+                }
+                var container = ContextHelper.GetServiceContainer();
+                container.GetOrCreate<SessionController>();
+                container.GetOrCreate<ClubService>();
+                container.GetOrCreate<TourRegistry>();
+                s_scene = true;
+            }
+            GameRequestTests.Connect();
+            _account.access_token = Account.NewKey();
+            var login = new LoginRequest(LoginKind.login, LoginProvider2.email, _account.email, _account.access_token, false);
+            Assert.True(GameRequestTests.Run(login.HandleAsync(new RequestMessage())).Succeeded);
+        }
+
+        // Closes the popups, leaves the lobby link down and lets its reset end before the next test.
+        public void Dispose()
+        {
+            foreach (PopupType2 popup in new[] { PopupType2.TourInfo, PopupType2.Satellite_Registration_Popup, PopupType2.Satellite_ReEntry_Popup,
+                PopupType2.TopMessgeBox, PopupType2.MessageBox, PopupType2.Tournament_PayOut_MTT })
+                Singleton2<PopupManager3>.Instance.ClosePopup(popup, false);
+            Frames.PlayUntil(() => null == Popup(PopupType2.TourInfo));
+            NetworkHub.StartConnecting();
+            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.PlayUntil(() => false, 300);
+        }
+
+        // An open popup of the type, as PopupManager3 keeps it.
+        private static Transform Popup(PopupType2 type) => Singleton2<PopupManager3>.Instance.GetPopup(type)?.transform;
+
+        private static bool Shows(PopupType2 type) => Frames.PlayUntil(() => null != Popup(type));
+
+        private static string Text(PopupType2 type, string path) => Popup(type)?.Find(path)?.GetComponent<Text>().text;
+
+        // A button of a popup, as the console's click presses it; then the answers come back.
+        private static void Click(PopupType2 type, string path)
+        {
+            Popup(type).Find(path).GetComponent<Button>().onClick.Invoke();
+            Frames.PlayUntil(() => false, 500);
+        }
+
+        private static bool BottomButton(int state) => Popup(PopupType2.TourInfo).Find("_bottomButtons[" + state + "]").gameObject.activeSelf;
+
+        // As a satellite row's OnClickEnter opens a public tournament's info.
+        private static void OpenInfo(Tournament t)
+        {
+            Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
+            Assert.True(Frames.PlayUntil(() => null == Popup(PopupType2.TourInfo)));
+            Singleton2<PopupManager3>.Instance.ShowTournamentInfo(-1, t.tour_no, t.name, t.time_start, t.site, "", t.buyin_txt, t.group, t.stage, false);
+            Assert.True(Shows(PopupType2.TourInfo));
+        }
+
+        private static void Operator(string line) => Commands.Execute(GameRequestTests.s_world, GameRequestTests.s_ls, line);
+
+        [Fact]
+        public void SatelliteSlideListsTheTournamentsAndOpensOnesInfoWithItsTabs()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tour-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            World world = World.Load(Path.Combine(dir, "state.json"));
+            world.AddAccount("player@example.com", "secret");
+            ApiServer api = Server.Program.StartServers(world, 0, 0, out LobbyServer ls);
+            const string Slide = "PageController/_main_lobby/_scroll/m_Content/satellite(Clone)";
+            const string Info = "PopupViewHolder/_middleLayer/popup_instantiate_fullscreen_TourInfo_W(Clone)";
+            try
+            {
+                using (StartTests.Lobby lobby = new StartTests.Lobby(api.Host, dir))
+                {
+                    Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
+                    lobby.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
+                    lobby.Send("type LoginPanel/_passwordArea/_inputField secret");
+                    lobby.Send("click LoginPanel/_login_button");
+                    Assert.True(lobby.WaitFor(l => l == "scene: PBP_Main"));
+                    lobby.Send("toggle PageController/_main_lobby/_bottomUIController/_toggles[2]");
+                    Assert.True(lobby.Show(l => l == "text   " + Slide + "/_scroll/Content/SatelliteItem(Clone)/_normal/_tour_title_text = \"Daily Satellite Stage 1\""));
+
+                    lobby.Send("call " + Slide + "/_scroll/Content/SatelliteItem(Clone)/_normal OnClickEnter");
+                    Assert.True(lobby.Show(l => l.StartsWith("text   " + Info) && l.EndsWith("/_mainView/_statusText = \"label_mtt_info_status_registering\"")));
+                    lobby.Send("click " + Info + "/_panelScroll/_panelViews[2]/_tab/button");
+                    Assert.True(lobby.Show(l => l.StartsWith("text   " + Info) && l.EndsWith("/TourInfoBlindItem(Clone)/_blindText = \"50/100\"")));
+                    Assert.True(lobby.Show(l => l == "button " + Info + "/_bottomButtons[1]"));
+                }
+            }
+            finally
+            {
+                api.Stop();
+                ls.Stop();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void RegisteringWantsTheBuyInAndUnregisteringGivesItBack()
+        {
+            Tournament t = GameRequestTests.s_world.Tour(101);
+            OpenInfo(t);
+            Assert.True(Frames.PlayUntil(() => BottomButton(1)));
+            Click(PopupType2.TourInfo, "_bottomButtons[1]");
+            Assert.True(Shows(PopupType2.Satellite_Registration_Popup));
+
+            // No T-dollars: the server refuses and the popup's toast says so.
+            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+            Assert.Equal("msg_common_err", Text(PopupType2.ToastPopup, "_messageText"));
+            Assert.Null(t.Entry(_account.user_no));
+
+            _account.AddBalance(ItemKind.tdollar, 5000);
+            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+            Assert.Equal(PlayerStatus.registed, t.Entry(_account.user_no).state);
+            Assert.Equal(3900, _account.Balance(ItemKind.tdollar));
+            Assert.True(Frames.PlayUntil(() => BottomButton(2)));
+
+            Click(PopupType2.TourInfo, "_bottomButtons[2]");
+            ((MessageBoxPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.MessageBox)).OnClickYES();
+            Assert.True(Frames.PlayUntil(() => 5000 == _account.Balance(ItemKind.tdollar)));
+            Assert.Null(t.Entry(_account.user_no));
+            Assert.True(Frames.PlayUntil(() => BottomButton(1)));
+        }
+
+        [Fact]
+        public void BustedPlayerReEntersWithATicketThenIsFinishedAndEntersNoMore()
+        {
+            Tournament t = GameRequestTests.s_world.Tour(102);
+            _account.AddBalance(ItemKind.stage_2_ticket, 2);
+            OpenInfo(t);
+            Click(PopupType2.TourInfo, "_bottomButtons[1]");
+            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+            Assert.Equal(ItemKind.stage_2_ticket, t.Entry(_account.user_no).paid);
+
+            // The start calls the player to the table; entering asks for it and opens the table the server gives.
+            Operator("tour start 102");
+            Assert.True(Shows(PopupType2.TopMessgeBox));
+            HoldemTableCreateData opened = null;
+            Singleton2<TableManager>.Instance.onAddTable.AddListener(d => opened = (HoldemTableCreateData)d);
+            Click(PopupType2.TourInfo, "_bottomButtons[3]");
+            Assert.True(Frames.PlayUntil(() => null != opened));
+            Assert.Equal(new[] { 102, t.Entry(_account.user_no).table_no }, new[] { opened.TourNo, opened.TableNo });
+            Singleton2<TableManager>.Instance.onAddTable.RemoveAllListeners();
+
+            // Out with late registration open: register again is a re-entry, paid with the second ticket.
+            Operator("tour bust 102 " + _account.email);
+            OpenInfo(t);
+            Assert.True(Frames.PlayUntil(() => BottomButton(1)));
+            Click(PopupType2.TourInfo, "_bottomButtons[1]");
+            Assert.True(Shows(PopupType2.Satellite_ReEntry_Popup));
+            Assert.Equal("<color=#08a555>1</color>/1", Text(PopupType2.Satellite_ReEntry_Popup, "_reentry_info_text"));
+            ((Satellite_ReEntry_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Satellite_ReEntry_Popup)).OnClickRegister();
+            Assert.True(Frames.PlayUntil(() => 2 == t.Entry(_account.user_no).entry_no));
+            Assert.Equal(0, _account.Balance(ItemKind.stage_2_ticket));
+
+            // Out again with the one re-entry used: the tournament is finished for the player.
+            Operator("tour bust 102 " + _account.email);
+            OpenInfo(t);
+            Assert.True(Frames.PlayUntil(() => BottomButton(4)));
+            Assert.False(BottomButton(1));
+        }
+
+        [Fact]
+        public void EndedTournamentShowsRanksAndPrizesAndThePayoutStructure()
+        {
+            Tournament t = GameRequestTests.s_world.Tour(103);
+            _account.AddBalance(ItemKind.tdollar, 22000);
+            OpenInfo(t);
+            Click(PopupType2.TourInfo, "_bottomButtons[1]");
+            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+            Operator("tour start 103");
+            Operator("tour end 103");
+            Assert.Equal(100000, _account.Balance(ItemKind.tdollar));
+
+            OpenInfo(t);
+            Click(PopupType2.TourInfo, "_panelScroll/_panelViews[1]/_tab/button");
+            string Row(string part) => Text(PopupType2.TourInfo, "_panelScroll/_scroll/Content/_panelViews[1](Clone)/_playerPanel/_scroll/Content/TourInfoPlayerItem(Clone)/" + part);
+            Assert.True(Frames.PlayUntil(() => "1" == Row("_rankText")));
+            Assert.Equal(_account.nickname, Row("_playerText"));
+
+            Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(null, TournamentPayOutMTTPopup.TYPE.player, t.payout_ty, false);
+            Assert.True(Frames.PlayUntil(() => "100.00%" == Text(PopupType2.Tournament_PayOut_MTT, "_prize_panel/_view/Content/_goItem/_prize_text")));
+            Assert.Equal("2~6", Text(PopupType2.Tournament_PayOut_MTT, "_place_paid_panel/_view/Content/_goItem/_entries_text"));
+        }
+    }
+}
