@@ -1,6 +1,6 @@
 // The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
 // and toggles through the UI stand-in's own events, and calls what a prefab wires to a button.
-// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit.
+// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], open LINK, pick FILE, quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,14 +35,22 @@ namespace AlraNo
             }) { IsBackground = true }.Start();
         }
 
-        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit";
+        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], open LINK, pick FILE, quit";
 
         public static void Execute(string line_)
         {
             List<string> words = Split(line_);
             string verb = words.Count > 0 ? words[0] : "show";
+            if (verb == "pick" && words.Count == 2)
+            {
+                // The file a person would choose in the next file dialog.
+                Crosstales.FB.FileBrowser.Picked = System.IO.Path.GetFullPath(words[1]);
+                s_Out.WriteLine("the next file dialog answers " + Crosstales.FB.FileBrowser.Picked);
+                return;
+            }
             GameObject target = words.Count > 1 ? Find(words[1]) : null;
-            if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null)
+            object singleton = target == null && words.Count > 2 && verb == "call" ? Singleton(words[1]) : null;
+            if ((verb != "show" || words.Count > 1) && verb != "quit" && verb != "open" && target == null && singleton == null)
             {
                 s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : Commands);
                 return;
@@ -63,7 +71,7 @@ namespace AlraNo
                         s_Out.WriteLine(Commands);
                         return;
                     }
-                    Call(target, words[2], words.GetRange(3, words.Count - 3));
+                    Call(target != null ? target.GetComponents<MonoBehaviour>() : new[] { singleton }, target != null ? target.name : words[1], words[2], words.GetRange(3, words.Count - 3));
                     break;
                 case "type":
                     Type(target, string.Join(" ", words.GetRange(2, words.Count - 2).ToArray()));
@@ -78,6 +86,9 @@ namespace AlraNo
                         return;
                     }
                     Click(target);
+                    break;
+                case "open":
+                    Open(words.Count > 1 ? words[1] : "");
                     break;
                 case "quit":
                     Application.Quit();
@@ -140,6 +151,24 @@ namespace AlraNo
             EventSystem.current.SetSelectedGameObject(null);
         }
 
+        // The system opens a link of a scheme the game registered (a browser's page sending the user back to the app):
+        // the scheme's launcher leaves the link in the scheme's key, and the game's window gets the focus again.
+        private static void Open(string link_)
+        {
+            int colon = link_.IndexOf(':');
+            using (Microsoft.Win32.RegistryKey key = colon > 0 ? Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Classes\\" + link_.Substring(0, colon), true) : null)
+            {
+                if (key?.OpenSubKey("shell\\open\\command") == null)
+                {
+                    s_Out.WriteLine("no application for " + link_);
+                    return;
+                }
+                key.SetValue("uri", link_);
+            }
+            Player.ApplicationFocus(false);
+            Player.ApplicationFocus(true);
+        }
+
         private static void Click(GameObject target_)
         {
             PointerEventData click = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left };
@@ -150,7 +179,7 @@ namespace AlraNo
         }
 
         // The game's public methods that a button could be wired to, declared by the behaviour's own classes.
-        private static IEnumerable<MethodInfo> ButtonMethods(MonoBehaviour behaviour_)
+        private static IEnumerable<MethodInfo> ButtonMethods(object behaviour_)
         {
             return behaviour_.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => !m.IsSpecialName && m.DeclaringType.Assembly != typeof(MonoBehaviour).Assembly && m.DeclaringType != typeof(object));
@@ -168,10 +197,18 @@ namespace AlraNo
             }
         }
 
-        // A button wired to METHOD of a behaviour on the object: the words become its arguments, converted to their types.
-        private static void Call(GameObject target_, string method_, List<string> args_)
+        // The game's singleton of that class name (Singleton2<T>.Instance), for what the code opens with no caller of its own.
+        private static object Singleton(string name_)
         {
-            foreach (MonoBehaviour behaviour in target_.GetComponents<MonoBehaviour>())
+            System.Type type = Assembly.Load("Assembly-CSharp").GetTypes().FirstOrDefault(t => t.FullName == name_ || t.Name == name_);
+            System.Type singleton = type == null || type.IsGenericTypeDefinition ? null : System.Type.GetType("Singleton2`1, Assembly-CSharp")?.MakeGenericType(type);
+            return singleton?.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
+        }
+
+        // A button wired to METHOD of a behaviour on the object (or of a singleton): the words become its arguments, converted to their types.
+        private static void Call(IEnumerable<object> targets_, string name_, string method_, List<string> args_)
+        {
+            foreach (object behaviour in targets_)
             {
                 foreach (MethodInfo m in ButtonMethods(behaviour))
                 {
@@ -199,7 +236,7 @@ namespace AlraNo
                     return;
                 }
             }
-            s_Out.WriteLine("no method " + method_ + " taking " + args_.Count + " argument(s) on " + target_.name);
+            s_Out.WriteLine("no method " + method_ + " taking " + args_.Count + " argument(s) on " + name_);
         }
 
         private static GameObject Find(string path_)

@@ -31,7 +31,7 @@ namespace AlraNo
             new[] { "PBP_Empty", "EmptyScene" },
         };
 
-        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab.
+        // Prefabs the code loads or names (prefab files are not written): path, then the behaviours on the prefab (the game's or the stand-in's).
         // Each area adds its own in start/Tables.<Area>.cs, as a static string[][] field whose name ends in Prefabs.
         private static readonly string[][] StartPrefabs =
         {
@@ -40,10 +40,10 @@ namespace AlraNo
             new[] { "UI/Popup/popup_instantiate_topmost_MessageBoxPopup", "RALVEREL.MessageBoxPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message_W", "RALVEREL.ToastPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_Toast_message", "RALVEREL.ToastPopup" },
-            new[] { "Lobby/club", "RALVEREL.Home_Club_Panel" },
+            new[] { "Lobby/club", "RALVEREL.Home_Club_Panel", "RALVEREL.GGLobbyTopBar" },
             new[] { "Lobby/passport", "RALVEREL.PassportPanel" },
             new[] { "Lobby/satellite", "RALVEREL.SatellitePanel" },
-            new[] { "Lobby/slotcasino", "RALVEREL.SlotCasinoMainLobbyPanel" },
+            new[] { "Lobby/slotcasino", "RALVEREL.SlotCasinoMainLobbyPanel", "RALVEREL.SlotCasino.SlotCasinoChips" },
             new[] { "Lobby/me", "RALVEREL.MePanel" },
         };
 
@@ -141,7 +141,7 @@ namespace AlraNo
                 {
                     foreach (string[] prefab in prefabs)
                     {
-                        Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name, true)).ToArray());
+                        Resources.RegisterPrefab(prefab[0], prefab.Skip(1).Select(name => game.GetType(name) ?? typeof(UnityEngine.Object).Assembly.GetType(name, true)).ToArray());
                     }
                 }
             }

@@ -1,4 +1,5 @@
-// The start's tables for the tournament screens: the popups' prefabs and the arrays their code indexes.
+// The start's tables for the tournament screens: the popups' prefabs, the parts and arrays their code indexes, and what
+// their prefabs wire.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +13,11 @@ namespace AlraNo
     {
         private const string TourInfo = "AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.";
 
-        private static readonly string[][] TournamentPrefabs =
+        // The info popup's tabs, in the order of TournamentPanelViewModel.PanelType; each is its scroll's item.
+        private static readonly string[] TourInfoPanels = { "Detail.TourInfoDetailPanel", "Player.TourInfoPlayerPanel", "Blind.TourInfoBlindPanel",
+            "Prize.TourInfoPrizePanel", "Satellite.TourInfoSatellitePanel", "Qualifier.TourInfoQualifierPanel" };
+
+        private static readonly string[][] TournamentPrefabs = new[]
         {
             new[] { "UI/Popup/Tournament/popup_instantiate_fullscreen_TourInfo_W", TourInfo + "TourInfoPopup" },
             new[] { "UI/Popup/Tournament/popup_instantiate_fullscreen_TourInfo", TourInfo + "TourInfoPopup" },
@@ -27,6 +32,9 @@ namespace AlraNo
             // The call to a tournament's table when it starts.
             new[] { "UI/Popup/popup_instantiate_layer_Top_Message_Box_W", "RALVEREL.TopMessageBoxPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_Top_Message_Box", "RALVEREL.TopMessageBoxPopup" },
+            // A button, and one with its label.
+            new[] { "Tournament/Button", "GGButton" },
+            new[] { "Tournament/LabelledButton", "GGButton", "RALVEREL.OverflowText" },
             // A row of the satellite and final-stage lists, and the rows of the info tabs' lists.
             new[] { "Tournament/SatelliteItem", "RALVEREL.SatelliteItemMain" },
             new[] { "Tournament/TourInfoDetailItem", TourInfo + "Detail.TourInfoDetailItemView" },
@@ -35,38 +43,34 @@ namespace AlraNo
             new[] { "Tournament/TourInfoBlindItem", TourInfo + "Blind.TourInfoBlindItemView" },
             new[] { "Tournament/TourInfoPrizeItem", TourInfo + "Prize.TourInfoPrizeItemView" },
             new[] { "Tournament/TourInfoQualifierItem", TourInfo + "Qualifier.TourInfoQualifierItemView" },
-        };
+        }.Concat(TourInfoPanels.Select(panel => new[] { "Tournament/" + panel, TourInfo + panel, "RALVEREL.PanelScrollItemView" })).ToArray();
 
-        // The info popup's tabs, in the order of TournamentPanelViewModel.PanelType (each panel is its scroll item), and
-        // the prefab of each one's list rows.
-        private static readonly string[][] TourInfoPanels =
+        private static readonly Dictionary<string, string[]> TournamentSceneFields = new Dictionary<string, string[]>
         {
-            new[] { "Detail.TourInfoDetailPanel", "Tournament/TourInfoDetailItem" },
-            new[] { "Player.TourInfoPlayerPanel", "" },  // two lists of its own, below
-            new[] { "Blind.TourInfoBlindPanel", "Tournament/TourInfoBlindItem" },
-            new[] { "Prize.TourInfoPrizePanel", "Tournament/TourInfoPrizeItem" },
-            new[] { "Satellite.TourInfoSatellitePanel", "" },
-            new[] { "Qualifier.TourInfoQualifierPanel", "Tournament/TourInfoQualifierItem" },
-        };
-
-        private static readonly Dictionary<string, string[]> TournamentSceneFields = TourInfoFields(new Dictionary<string, string[]>
-        {
-            ["satellite/_scroll:Com.TheFallenGames.OSA.CustomParams.BaseParamsWithPrefab.ItemPrefab"] = new[] { "Tournament/SatelliteItem" },
-            // One a TourButtonState, None to RegisterHide.
-            [TourInfo + "TourInfoPopup._bottomButtons"] = new[] { "", "+GGButton", "+GGButton", "+GGButton", "", "+GGButton", "", "", "" },
+            ["RALVEREL.SatellitePanel._scroll._Params.ItemPrefab"] = new[] { "Tournament/SatelliteItem" },
+            [TourInfo + "TourInfoPopup._panelScroll._panelViews"] = TourInfoPanels.Select(panel => "./Tournament/" + panel).ToArray(),
             ["RALVEREL.PanelScrollItemView._panelView"] = new[] { "." },
-            ["RALVEREL.Satellite_ReEntry_Popup._myInformationObjs"] = new[] { "", "", "" },
-            ["RALVEREL.Satellite_ReEntry_Popup._reentry_my_tickets"] = new[] { "", "" },
+            [TourInfo + "Detail.TourInfoDetailPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoDetailItem" },
+            [TourInfo + "Player.TourInfoPlayerPanel._playerPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoPlayerItem" },
+            [TourInfo + "Player.TourInfoPlayerPanel._tablePanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoTableItem" },
+            [TourInfo + "Blind.TourInfoBlindPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoBlindItem" },
+            [TourInfo + "Prize.TourInfoPrizePanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoPrizeItem" },
+            [TourInfo + "Qualifier.TourInfoQualifierPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoQualifierItem" },
             [TourInfo + "Player.TourInfoPlayerItemView_Player._expandBackSprites"] = new[] { "", "" },
             [TourInfo + "Player.TourInfoPlayerItemView_Table._expandBackSprites"] = new[] { "", "" },
+            // One a TourButtonState, None to RegisterHide.
+            [TourInfo + "TourInfoPopup._bottomButtons"] = new[] { "", "./Tournament/Button", "./Tournament/Button", "./Tournament/Button", "", "./Tournament/Button", "", "", "" },
+            ["RALVEREL.Satellite_Registration_Popup._confirmButton"] = new[] { "./Tournament/LabelledButton" },
+            ["RALVEREL.Satellite_ReEntry_Popup._myInformationObjs"] = new[] { "", "", "" },
+            ["RALVEREL.Satellite_ReEntry_Popup._reentry_my_tickets"] = new[] { "", "" },
             // A prize shows in the item of its kind of reward, one each.
             ["RALVEREL.GGMultiCurrency3._items"] = Enumerable.Repeat("", (int)RewardKind.max).ToArray(),
-            // A button with its label.
-            ["RALVEREL.Satellite_Registration_Popup._confirmButton"] = new[] { "+UnityEngine.UI.Button+UnityEngine.UI.Text" },
-        });
+        };
 
         // The list's "my tournaments" check starts off and filters the list again; the arrows step through the stages. A
-        // prize shows in the item of its kind. Of the info popup's bottom buttons only the one of the tournament's state shows.
+        // prize shows in the item of its kind. The prize tab's payout button is part of what shows only for a club's
+        // tournament. The payout lists make their rows from the row the panel holds. Of the info popup's bottom buttons
+        // only the one of the tournament's state shows.
         private static readonly Dictionary<string, Action<Component>> TournamentSceneWiring = new Dictionary<string, Action<Component>>
         {
             ["RALVEREL.SatellitePanel"] = panel =>
@@ -85,10 +89,8 @@ namespace AlraNo
                 for (int i = 0; i < items.Length; i++)
                     items[i].CurrencySpriteType = (RewardKind)i;
             },
-            // The prize tab's payout button is part of what shows only for a club's tournament.
             [TourInfo + "Prize.TourInfoPrizePanel"] = prize =>
                 Field<Button>(prize, "_payoutButton").transform.SetParent(Field<RALVEREL.GameObjectWrapper>(prize, "_payoutButtonGo").Value.transform),
-            // The payout lists make their rows from the row the panel holds.
             ["RALVEREL.TournamentPayOutPopup_PanelPlacePaid"] = ListRow,
             ["RALVEREL.TournamentPayOutPopup_PanelPrize"] = ListRow,
             [TourInfo + "TourInfoPopup"] = popup => Array.ForEach(Field<GameObject[]>(popup, "_bottomButtons"), button => button.SetActive(false)),
@@ -98,25 +100,6 @@ namespace AlraNo
         {
             typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<SuperScrollView.LoopListView2>(panel, "_view"),
                 new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<Component>(panel, "_goItem").gameObject } });
-        }
-
-        // The tabs and their lists, in both info popups.
-        private static Dictionary<string, string[]> TourInfoFields(Dictionary<string, string[]> fields)
-        {
-            foreach (string popup in new[] { "popup_instantiate_fullscreen_TourInfo_W", "popup_instantiate_fullscreen_TourInfo" })
-            {
-                fields[popup + "/_panelScroll:RALVEREL.PanelScroll._panelViews"] = TourInfoPanels.Select(p => "+" + TourInfo + p[0] + "+RALVEREL.PanelScrollItemView").ToArray();
-                for (int i = 0; i < TourInfoPanels.Length; i++)
-                {
-                    if (TourInfoPanels[i][1] != "")
-                    {
-                        fields[popup + "/_panelScroll/_panelViews[" + i + "]/_scroll:RALVEREL.LoxdonOSAParam.Prefabs"] = new[] { TourInfoPanels[i][1] };
-                    }
-                }
-                fields[popup + "/_panelScroll/_panelViews[1]/_playerPanel/_scroll:RALVEREL.LoxdonOSAParam.Prefabs"] = new[] { "Tournament/TourInfoPlayerItem" };
-                fields[popup + "/_panelScroll/_panelViews[1]/_tablePanel/_scroll:RALVEREL.LoxdonOSAParam.Prefabs"] = new[] { "Tournament/TourInfoTableItem" };
-            }
-            return fields;
         }
     }
 }

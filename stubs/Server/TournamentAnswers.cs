@@ -1,5 +1,6 @@
 // Stand-in for the game's lobby server (LS): the tournament answers (lists, info and its tabs, registration,
-// re-entry, entering the table, payouts) and the operator's tournament commands, in the game's own packets.
+// re-entry, entering the table, payouts) and the operator's tournament commands, in the game's own packets. The blind
+// structures a host chooses from (91/1075) are answered with the clubs' (ClubGames.cs), from the same data.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,7 +24,6 @@ namespace Server
             ls_.On(91, 1111, (c, po, key) => TableUsers(c, po, world_));
             ls_.On(91, 1071, (c, po, key) => Blinds(c, po, world_));
             ls_.On(91, 1073, (c, po, key) => BlindLevels(c, po, world_));
-            ls_.On(91, 1075, (c, po, key) => BlindSets(c, po, world_));
             ls_.On(91, 1091, (c, po, key) => Prize(c, po, world_));
             ls_.On(91, 2191, (c, po, key) => Qualifiers(c, po, world_));
             ls_.On(91, 1025, (c, po, key) => RegistrationBefore(c, po, world_));
@@ -37,7 +37,7 @@ namespace Server
             // A view that closes ends what it asked for; nothing is pushed to views here, so there is nothing to stop.
             foreach (int end in new[] { 1004, 1034, 1044, 1054, 1064, 1094, 1114, 2194 })
                 ls_.On(91, end, (c, po, key) => { });
-            ls_.LoggedIn += c => TourList(c, world_);
+            Program.LoggedIn += c => TourList(c, world_);
             Commands.On("tour", (w, ls, words) => Command(w, ls, words));
         }
 
@@ -328,17 +328,6 @@ namespace Server
             }
         }
 
-        // 91/1075: the blind structures a host may choose, one a speed.
-        private static void BlindSets(LobbyConnection c_, PacketObject po_, World world_)
-        {
-            P_Tour_Blinds_Latest_REQ req = new P_Tour_Blinds_Latest_REQ();
-            if (!req.read(po_))
-                return;
-            Send(c_, new P_Tour_Blinds_Latest_RES { request_uid = req.request_uid, Seat = req.Seat, data_list = ((IEnumerable<JToken>)world_.Data["tournaments"]?["blind_sets"]
-                ?? new JArray()).Select(b => new ClubPackets.P_Blind_Pair { speed = b["speed"].ToObject<AnimationSpeed>(), blind_set_no = (int)b["blind_set_no"],
-                    blind_interval = (int)b["minutes"], last_blind_level = b["levels"].Count() }).ToList() });
-        }
-
         // 91/1073: the levels of a blind structure.
         private static void BlindLevels(LobbyConnection c_, PacketObject po_, World world_)
         {
@@ -349,7 +338,7 @@ namespace Server
             Send(c_, new P_Tour_Blinds_Detail_Info_RES { request_uid = req.request_uid, err_cd = null == set ? ErrorCode2.tour_blinds_view_error : ErrorCode2.no_error,
                 is_club_game = req.is_club_game, tour_no = req.tour_no, blind_set_no = req.blind_set_no, level_start = 1, level_end = set?["levels"].Count() ?? 0,
                 relay_gc_key = req.relay_gc_key, datas = ((IEnumerable<JToken>)set?["levels"] ?? new JArray()).Select(b => new ClubPackets.P_Blind { sb = (int)b[0],
-                    bb = (int)b[1], ante = (int)b[2], interval = (int)set["minutes"] * 60 }).ToList() });
+                    bb = (int)b[1], ante = (int)b[2], interval = (int)set["blind_interval"] * 60 }).ToList() });
         }
 
         // 91/1091: the prize tab: the prize pool and the prizes by rank.
@@ -637,12 +626,14 @@ namespace Server
                     new ClubPackets.P_Auto_Payout_Step2_Range { rank_start = (ushort)r[0], rank_end = (ushort)r[1], percent = (int)r[2] }).ToList() });
         }
 
-        // 90/21007 after a login: the tournaments the account is in.
+        // 90/21007 after a login: the tournaments the account is in (on the server that keeps the account).
         private static void TourList(LobbyConnection c_, World world_)
         {
             ProfileMessages.P_CONN_TourList_INFO info = new ProfileMessages.P_CONN_TourList_INFO();
             lock (world_)
             {
+                if (!world_.accounts.Contains(c_.Account))
+                    return;
                 foreach (Tournament t in world_.tournaments.Where(x => TableSessionEvent.end != x.state))
                 {
                     TourEntry e = t.Entry(c_.Account.user_no);

@@ -26,7 +26,7 @@ namespace Server
                     t = def.ToObject<Tournament>();
                     JToken set = BlindSet(t.blind_set_no);
                     t.blinds = set?["levels"]?.ToObject<int[][]>() ?? t.blinds;
-                    t.blind_minutes = (int?)set?["minutes"] ?? t.blind_minutes;
+                    t.blind_minutes = (int?)set?["blind_interval"] ?? t.blind_minutes;
                     DateTime now = DateTime.UtcNow;
                     DateTime start = now.Date + TimeSpan.Parse(t.start);
                     t.time_start = new DateTimeOffset(start < now ? start.AddDays(1) : start).ToUnixTimeSeconds();
@@ -51,11 +51,11 @@ namespace Server
         }
 
         /// <summary>
-        /// A blind structure: its speed, minutes a level and the levels' small blind, big blind and ante.
+        /// A blind structure of data.json's "blind_sets": its speed, minutes a level and the levels' small blind, big blind and ante.
         /// </summary>
         public JToken BlindSet(int blind_set_no_)
         {
-            return Data["tournaments"]?["blind_sets"]?.FirstOrDefault(b => (int)b["blind_set_no"] == blind_set_no_);
+            return Data["blind_sets"]?.FirstOrDefault(b => (int)b["blind_set_no"] == blind_set_no_);
         }
 
         /// <summary>
@@ -64,15 +64,6 @@ namespace Server
         public JToken Payout(ClubSngRate payout_ty_)
         {
             return Data["tournaments"]?["payouts"]?.FirstOrDefault(p => (int)p["payout_ty"] == (int)payout_ty_);
-        }
-    }
-
-    public partial class Account
-    {
-        // Adds to what the account holds of a currency (takes, for a negative value_): buy-ins, refunds and prizes.
-        public void AddBalance(ItemKind kind_, long value_)
-        {
-            balances[kind_.ToString()] = Balance(kind_) + value_;
         }
     }
 

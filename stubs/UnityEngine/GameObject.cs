@@ -142,6 +142,7 @@ namespace UnityEngine
             m_Components.Add(c);
             if (c is MonoBehaviour mb)
             {
+                Serialized.InitEmpty(mb);
                 Lifecycle.Register(mb);
             }
             return c;
@@ -209,10 +210,6 @@ namespace UnityEngine
         {
             int before = m_Components.Count;
             Component c = AddComponentSilently(componentType);
-            if (c != null)
-            {
-                StandIn.SceneFiller.SetEmptyDefaults(c);
-            }
             if (c != null && activeInHierarchy)
             {
                 for (int i = before; i < m_Components.Count; i++)

@@ -114,6 +114,19 @@ namespace UnityEngine.StandIn
             }
         }
 
+        // A new behaviour, as Unity's serializer leaves it: its null strings, arrays and lists empty (no objects made).
+        internal static void InitEmpty(object target)
+        {
+            foreach (FieldInfo f in Of(target.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (f.GetValue(target) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    f.SetValue(target, ft == typeof(string) ? "" : ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
+                }
+            }
+        }
+
         internal static object NewInstance(Type t)
         {
             try
@@ -136,7 +149,7 @@ namespace UnityEngine.StandIn
         internal static void Fill(Component component)
         {
             s_Budget = MaxObjects;
-            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() });
+            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() }, null, component.GetType().FullName);
             Wire(component);
         }
 
@@ -146,19 +159,6 @@ namespace UnityEngine.StandIn
             if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
             {
                 wire(component);
-            }
-        }
-
-        // A component the code adds: Unity's serializer still gives its serialized strings, arrays and lists empty values.
-        internal static void SetEmptyDefaults(Component component)
-        {
-            foreach (FieldInfo f in Serialized.Of(component.GetType()))
-            {
-                Type ft = f.FieldType;
-                if (f.GetValue(component) == null && (ft == typeof(string) || ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
-                {
-                    f.SetValue(component, Default(ft, component, 0, null));
-                }
             }
         }
 
@@ -182,37 +182,65 @@ namespace UnityEngine.StandIn
             FillObject(asset, asset.GetType(), null, 0, new HashSet<Type> { asset.GetType() });
         }
 
-        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path)
+        // within_: the field holding target ("Type.field"), a serializable class or a blank component made for it, so that a scene
+        // field of it may be named by where it stands ("Type.field.itsField") as well as by its class ("Class.itsField");
+        // route_: the whole way down from the scene's or prefab's behaviour ("Type.field.field.itsField").
+        private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null, string route_ = null)
         {
-            string where = owner == null ? "" : Where(owner.transform) + ":";
             foreach (FieldInfo f in Serialized.Of(type))
             {
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
-                if (owner != null && (Player.SceneFields.TryGetValue(where + f.DeclaringType.FullName + "." + f.Name, out string[] given)
-                    || Player.SceneFields.TryGetValue(where + type.FullName + "." + f.Name, out given)
+                string at = null == route_ ? null : route_ + "." + f.Name;
+                if (owner != null && (at != null && Player.SceneFields.TryGetValue(at, out string[] given)
+                    || within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out given)
                     || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
                     || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
                 {
-                    // What the start says the scene gives the field.
+                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object,
+                    // "./path" for an own instance of that prefab (a prefab nested in the owner's), "." for the owner's own
+                    // object (or its component of the field's type); a value for a number or text.
+                    if (value is UnityEventBase wired)
+                    {
+                        // "Type.Method" for each persistent listener: that method of the nearest behaviour of that type, the owner or above it.
+                        foreach (string call in given)
+                        {
+                            int dot = call.LastIndexOf('.');
+                            Type targetType = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(call.Substring(0, dot))).First(t => t != null);
+                            Component listener = owner.GetComponent(targetType) ?? Above(owner.transform.parent, targetType);
+                            if (listener != null)
+                            {
+                                wired.m_PersistentCalls.Add(new KeyValuePair<Object, string>(listener, call.Substring(dot + 1)));
+                            }
+                        }
+                        continue;
+                    }
                     Type element = ft.IsArray ? ft.GetElementType() : ft;
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? Part(element, given[i], owner, depth, path)
-                            : Given(given[i], element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner, depth, path), i);
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path, at))
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target), at)
+                            : given[i] == "." ? (element == typeof(GameObject) ? owner.gameObject : (Object)owner.GetComponent(element))
+                            : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
+                            : Resources.Load(given[i], element), i);
                     }
                     f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
-                    if (path.Contains(ft) && owner != null && !Object.IsAlive(value as Object))
+                    if (Object.IsAlive(value as Object))
                     {
-                        // A field of the type of an object above it: the scene wires it to that object (a back reference).
-                        f.SetValue(target, owner.transform.parent?.gameObject.GetComponentInParent(ft, true));
                         continue;
                     }
-                    if (Object.IsAlive(value as Object) || depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
+                    // A field of the game's own type of a behaviour above the owner is wired to it, as the prefab wires it.
+                    Component above = owner != null && typeof(Component).IsAssignableFrom(ft) && ft.Assembly != typeof(Object).Assembly ? Above(owner.transform.parent, ft) : null;
+                    if (above != null)
+                    {
+                        f.SetValue(target, above);
+                        continue;
+                    }
+                    if (depth >= MaxDepth || s_Budget <= 0 || path.Contains(ft))
                     {
                         continue;
                     }
@@ -220,7 +248,7 @@ namespace UnityEngine.StandIn
                     {
                         continue;
                     }
-                    Object blank = Blank(ft, f.Name, owner, depth, path);
+                    Object blank = Blank(ft, f.Name, owner, depth, path, Where(f, target), at);
                     if (blank != null)
                     {
                         f.SetValue(target, blank);
@@ -228,45 +256,21 @@ namespace UnityEngine.StandIn
                 }
                 else if (value == null)
                 {
-                    f.SetValue(target, Default(ft, owner, depth, path));
+                    f.SetValue(target, Default(ft, owner, depth, path, Where(f, target), at));
                 }
                 else if (!ft.IsValueType && !ft.IsArray && !ft.IsGenericType && !(value is string) && !path.Contains(ft) && depth < MaxDepth)
                 {
                     // A nested object its field's initializer made: the scene fills its fields as well, as the owner's own.
                     path.Add(ft);
-                    FillObject(value, ft, owner, depth, path);
+                    FillObject(value, ft, owner, depth, path, Where(f, target), at);
                     path.Remove(ft);
                 }
             }
         }
 
-        // "" an own blank object, "." the owner's own object (or its component of the field's type), "+A+B" an own object
-        // holding behaviours A and B (full type names), else a prefab by Resources path.
-        private static Object Given(string given, Type element, string name, Component owner, int depth, HashSet<Type> path)
-        {
-            if (given == "" || given == ".")
-            {
-                return given == "" ? Blank(element, name, owner, depth, path) : element == typeof(GameObject) ? owner.gameObject : (Object)owner.GetComponent(element);
-            }
-            if (!given.StartsWith("+", StringComparison.Ordinal))
-            {
-                return Resources.Load(given, element);
-            }
-            Transform child = NewChild(owner, name);
-            foreach (string typeName in given.Substring(1).Split('+'))
-            {
-                Type t = Array.ConvertAll(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetType(typeName)).First(x => x != null);
-                // Filled as fully as a scene's root.
-                Component c = child.gameObject.AddComponentSilently(t);
-                FillObject(c, t, c, 0, new HashSet<Type> { t });
-                Wire(c);
-            }
-            return element == typeof(GameObject) ? child.gameObject : (Object)child.GetComponent(element);
-        }
-
         // An element of a plain serializable class (a tab with its panel): its components come from a copy of the prefab
         // given, a child of the owner as the prefab's own part would be; the rest is filled as Default fills it.
-        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path)
+        private static object Part(Type element, string prefab, Component owner, int depth, HashSet<Type> path, string route_)
         {
             object part = Serialized.NewInstance(element);
             if (prefab != "")
@@ -280,11 +284,11 @@ namespace UnityEngine.StandIn
                     }
                 }
             }
-            FillObject(part, element, owner, depth + 1, path);
+            FillObject(part, element, owner, depth + 1, path, null, route_);
             return part;
         }
 
-        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path)
+        private static object Default(Type ft, Component owner, int depth, HashSet<Type> path, string within_, string route_)
         {
             if (ft == typeof(string))
             {
@@ -308,12 +312,13 @@ namespace UnityEngine.StandIn
             }
             object o = Serialized.NewInstance(ft);
             path.Add(ft);
-            FillObject(o, ft, owner, depth + 1, path);
+            FillObject(o, ft, owner, depth + 1, path, within_, route_);
             path.Remove(ft);
             return o;
         }
 
-        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path)
+        // within_: the field the blank is made for, so that the scene fields of its component may be named by it as well.
+        private static Object Blank(Type ft, string fieldName, Component owner, int depth, HashSet<Type> path, string within_ = null, string route_ = null)
         {
             s_Budget--;
             if (ft == typeof(GameObject))
@@ -340,7 +345,7 @@ namespace UnityEngine.StandIn
                         if (!(each is Transform))
                         {
                             path.Add(ft);
-                            FillObject(each, each.GetType(), each, depth + 1, path);
+                            FillObject(each, each.GetType(), each, depth + 1, path, within_, each == c ? route_ : null);
                             path.Remove(ft);
                             Wire(each);
                         }
@@ -351,10 +356,32 @@ namespace UnityEngine.StandIn
             return Assets.Blank(ft, fieldName);
         }
 
-        // The object's place under its root ("Root/child/grandchild"): a field given there goes before the same field given everywhere.
-        private static string Where(Transform t)
+        // A field by its class and name; one of a generic base class by the class of the object holding it.
+        private static string Where(FieldInfo f, object target)
         {
-            return t.parent == null ? t.name : Where(t.parent) + "/" + t.name;
+            return (f.DeclaringType.IsGenericType ? target.GetType() : f.DeclaringType).FullName + "." + f.Name;
+        }
+
+        private static Component Above(Transform at, Type type)
+        {
+            for (; at != null; at = at.parent)
+            {
+                Component c = at.GetComponent(type);
+                if (c != null)
+                {
+                    return c;
+                }
+            }
+            return null;
+        }
+
+        // A prefab nested in the owner's: its behaviours on a new child of the owner, filled there, so that its references to the
+        // behaviours above it are wired as the outer prefab wires them.
+        private static Object Nested(string prefab, Type type, string fieldName, Component owner)
+        {
+            GameObject go = NewChild(owner, fieldName).gameObject;
+            AddFilled(go, Resources.RegisteredComponents(prefab));
+            return type == typeof(GameObject) ? go : (Object)go.GetComponent(type);
         }
 
         private static Transform NewChild(Component owner, string fieldName)
@@ -398,7 +425,7 @@ namespace UnityEngine.StandIn
             {
                 if (copied is Component c && !(c is Transform))
                 {
-                    // The listeners a prefab wires are part of it, and come with each copy.
+                    // What the start wires of a prefab beyond its fields comes with each copy.
                     SceneFiller.Wire(c);
                 }
             }
@@ -486,9 +513,15 @@ namespace UnityEngine.StandIn
             {
                 return value;
             }
-            if (value is UnityEventBase)
+            if (value is UnityEventBase wiredEvent)
             {
-                return Activator.CreateInstance(t);
+                // Runtime listeners stay behind; persistent ones come along, pointed at the copies of their targets.
+                UnityEventBase copy = (UnityEventBase)Activator.CreateInstance(t);
+                foreach (KeyValuePair<Object, string> call in wiredEvent.m_PersistentCalls)
+                {
+                    copy.m_PersistentCalls.Add(new KeyValuePair<Object, string>(map.TryGetValue(call.Key, out object target) ? (Object)target : call.Key, call.Value));
+                }
+                return copy;
             }
             if (value is Array a)
             {
