@@ -84,6 +84,14 @@ namespace Tests
             Assert.True(Shows(PopupType2.TourInfo));
         }
 
+        // The info's register button, then the registration popup's.
+        private static void Register(Tournament t)
+        {
+            OpenInfo(t);
+            Click(PopupType2.TourInfo, "_bottomButtons[1]");
+            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+        }
+
         private static void Operator(string line) => Commands.Execute(GameRequestTests.s_world, GameRequestTests.s_ls, line);
 
         [Fact]
@@ -155,9 +163,7 @@ namespace Tests
         {
             Tournament t = GameRequestTests.s_world.Tour(102);
             _account.AddBalance(ItemKind.stage_2_ticket, 2);
-            OpenInfo(t);
-            Click(PopupType2.TourInfo, "_bottomButtons[1]");
-            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+            Register(t);
             Assert.Equal(ItemKind.stage_2_ticket, t.Entry(_account.user_no).paid);
 
             // The start calls the player to the table; entering asks for it and opens the table the server gives.
@@ -193,9 +199,7 @@ namespace Tests
         {
             Tournament t = GameRequestTests.s_world.Tour(103);
             _account.AddBalance(ItemKind.tdollar, 22000);
-            OpenInfo(t);
-            Click(PopupType2.TourInfo, "_bottomButtons[1]");
-            Click(PopupType2.Satellite_Registration_Popup, "_confirmButton");
+            Register(t);
             Operator("tour start 103");
             Operator("tour end 103");
             Assert.Equal(100000, _account.Balance(ItemKind.tdollar));
