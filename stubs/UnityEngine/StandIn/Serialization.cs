@@ -192,14 +192,16 @@ namespace UnityEngine.StandIn
                 object value = f.GetValue(target);
                 Type ft = f.FieldType;
                 string at = null == route_ ? null : route_ + "." + f.Name;
-                if (owner != null && (at != null && Player.SceneFields.TryGetValue(at, out string[] given)
-                    || within_ != null && Player.SceneFields.TryGetValue(within_ + "." + f.Name, out given)
+                // An element of an array field stands at "Type.field[i]", and as any element at "Type.field".
+                if (at != null && Player.SceneFields.TryGetValue(at, out string[] given)
+                    || within_ != null && (Player.SceneFields.TryGetValue(within_ + "." + f.Name, out given)
+                        || within_.EndsWith("]") && Player.SceneFields.TryGetValue(within_.Substring(0, within_.LastIndexOf('[')) + "." + f.Name, out given))
                     || Player.SceneFields.TryGetValue(f.DeclaringType.FullName + "." + f.Name, out given)
-                    || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given)))
+                    || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given))
                 {
-                    // What the start says the scene gives the field: prefabs by Resources path, "" for an own blank object,
-                    // "./path" for an own instance of that prefab (a prefab nested in the owner's), "." for the owner's own
-                    // object (or its component of the field's type); a value for a number or text.
+                    // What the start says the scene (or an asset) gives the field: prefabs by Resources path, "" for an own blank object,
+                    // "./path" for an own instance of that prefab (a prefab nested in the owner's), "." for the owner's own object
+                    // (or its component of the field's type); a value for a number or text.
                     if (value is UnityEventBase wired)
                     {
                         // "Type.Method" for each persistent listener: that method of the nearest behaviour of that type, the owner or above it.
@@ -219,8 +221,8 @@ namespace UnityEngine.StandIn
                     Array values = Array.CreateInstance(element, given.Length);
                     for (int i = 0; i < given.Length; i++)
                     {
-                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path, at))
-                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target), at)
+                        values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsEnum ? Enum.Parse(element, given[i]) : element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path, at))
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target) + (ft.IsArray ? "[" + i + "]" : ""), at)
                             : given[i] == "." ? (element == typeof(GameObject) ? owner.gameObject : (Object)owner.GetComponent(element))
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
@@ -381,6 +383,7 @@ namespace UnityEngine.StandIn
         {
             GameObject go = NewChild(owner, fieldName).gameObject;
             AddFilled(go, Resources.RegisteredComponents(prefab));
+            Resources.Built(prefab, go);
             return type == typeof(GameObject) ? go : (Object)go.GetComponent(type);
         }
 
