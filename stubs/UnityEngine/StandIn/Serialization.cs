@@ -154,7 +154,7 @@ namespace UnityEngine.StandIn
         }
 
         // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
-        private static void Wire(Component component)
+        internal static void Wire(Component component)
         {
             if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
             {
@@ -200,7 +200,8 @@ namespace UnityEngine.StandIn
                     || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given))
                 {
                     // What the start says the scene (or an asset) gives the field: prefabs by Resources path, "" for an own blank object,
-                    // "./path" for an own instance of that prefab (a prefab nested in the owner's); a value for a number or text.
+                    // "./path" for an own instance of that prefab (a prefab nested in the owner's), "." for the owner's own object
+                    // (or its component of the field's type); a value for a number or text.
                     if (value is UnityEventBase wired)
                     {
                         // "Type.Method" for each persistent listener: that method of the nearest behaviour of that type, the owner or above it.
@@ -222,6 +223,7 @@ namespace UnityEngine.StandIn
                     {
                         values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsEnum ? Enum.Parse(element, given[i]) : element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path, at))
                             : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target) + (ft.IsArray ? "[" + i + "]" : ""), at)
+                            : given[i] == "." ? (element == typeof(GameObject) ? owner.gameObject : (Object)owner.GetComponent(element))
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
                     }
@@ -420,6 +422,14 @@ namespace UnityEngine.StandIn
                 if (pair.Key is Component c && !(c is Transform))
                 {
                     CopyFields(c, pair.Value, map);
+                }
+            }
+            foreach (object copied in new List<object>(map.Values))
+            {
+                if (copied is Component c && !(c is Transform))
+                {
+                    // What the start wires of a prefab beyond its fields comes with each copy.
+                    SceneFiller.Wire(c);
                 }
             }
             if (parent != null)
