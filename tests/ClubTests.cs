@@ -154,7 +154,6 @@ namespace Tests
             int laidOut = 0;
             detail.ResizeRequest.Raised += (sender, e) => laidOut++;
             detail.BindCommands();
-            detail.ShowPanelCommand.Enabled = true;
             detail.ShowPanelCommand.Execute(null);
 
             Assert.True(Frames.PlayUntil(() => laidOut == 1));
