@@ -27,10 +27,17 @@ namespace AlraNo
             // The web popups' panels, one a backend: the in-app web view, the system browser.
             new[] { "Account/WebVuplex", "RALVEREL.WebView.VuplexPanel" },
             new[] { "Account/WebExternal", "RALVEREL.WebView.ExternalPanel" },
-            // The integration popup's parts: its welcome, nickname and choice panels (the change panel stands in the confirm tab too).
+            // The integration popup's parts: its welcome, nickname, choice and confirm panels, and a nickname of the choice.
             new[] { "Account/IntegrationWelcome", "RALVEREL.CyveRel.IntegrationWelcomePanel" },
             new[] { "Account/IntegrationChangeNick", "RALVEREL.CyveRel.IntegrationChangeNickPanel" },
             new[] { "Account/IntegrationChooseNick", "RALVEREL.CyveRel.IntegrationChooseNickPanel" },
+            new[] { "Account/IntegrationConfirm", "RALVEREL.CyveRel.IntegrationConfirmPanel" },
+            new[] { "Account/IntegrationChooseItem", "RALVEREL.CyveRel.Choose.IntegrationChooseItemView" },
+            // Linking a social account, and the password the link asks for then (its form and its done step).
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_bottom_GGPass_Linkage", "RALVEREL.CyveRel.AccountLinkage.AccountLinkagePopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SetPassword", "RALVEREL.CyveRel.Password.Set.SetPasswordPopup" },
+            new[] { "Account/SetPasswordForm", "RALVEREL.CyveRel.Password.Reset.ResetPasswordPanel" },
+            new[] { "Account/SetPasswordComplete", "RALVEREL.CyveRel.Password.Set.SetPasswordCompletePanel" },
         };
 
         private static readonly Dictionary<string, string[]> AccountSceneFields = new Dictionary<string, string[]>
@@ -38,7 +45,9 @@ namespace AlraNo
             ["RALVEREL.CyveRel.Mfa.MfaPanel._codeInput"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.Password.Reset.ResetPasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.IntegrationPopup._tabPanels"] = new[] { "Account/IntegrationWelcome", "Account/IntegrationChangeNick", "Account/IntegrationChooseNick",
-                "Account/IntegrationChangeNick" },
+                "Account/IntegrationConfirm" },
+            ["RALVEREL.CyveRel.IntegrationChooseNickPanel._scroll._Params.Prefabs"] = new[] { "Account/IntegrationChooseItem" },
+            ["RALVEREL.CyveRel.Password.Set.SetPasswordPopup._tabPanels"] = new[] { "Account/SetPasswordForm", "Account/SetPasswordComplete" },
             ["RALVEREL.SignUpWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.ForgotPasswordWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.SnsAuthWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Cysharp.Threading.Tasks;
 using Loxodon.Framework.Services;
@@ -200,6 +202,70 @@ namespace Tests
                 lobby.Send("call " + Page + " FollowLink \"Back to the app\"");
                 Assert.True(lobby.Show(l => l.EndsWith("popup_instantiate_fullscreen_GGPass_SignUpProfile(Clone)/_view/_confirm")));
                 Assert.Equal("abc12345", _world.Find("new@example.com").password);
+            }
+        }
+
+        private static void LogIn(StartTests.Lobby lobby_)
+        {
+            Assert.True(lobby_.WaitFor(l => l == "scene: PBP_Login"));
+            lobby_.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
+            lobby_.Send("type LoginPanel/_passwordArea/_inputField secret");
+            lobby_.Send("click LoginPanel/_login_button");
+        }
+
+        // Choosing a nickname at the integration: the lobby-server login offers the account's names, the chosen one is
+        // confirmed on the confirm tab (p12) and the login goes on.
+        [Fact]
+        public void IntegrationChoiceIsConfirmedAndKept()
+        {
+            const string P = "PopupViewHolder/_middleLayer/popup_instantiate_fullscreen_GGPass_Integration(Clone)/";
+            Account account = _world.AddAccount("player@example.com", "secret");
+            account.popup2 = 12;
+            account.integration_nicknames = "Oldtimer";
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                LogIn(lobby);
+                Assert.True(lobby.Show(l => l.EndsWith(P + "IntegrationChooseNick(Clone)/_scroll/Content/IntegrationChooseItem(Clone)/_nickNameText = \"Oldtimer\"")));
+                lobby.Send("click " + P + "IntegrationChooseNick(Clone)/_scroll/Content/IntegrationChooseItem(Clone)/_button");
+                lobby.Send("click " + P + "IntegrationChooseNick(Clone)/_continueButton");
+                Assert.True(lobby.Show(l => l.EndsWith(P + "IntegrationConfirm(Clone)/_nickNameText = \"Oldtimer\"")));
+                lobby.Send("click " + P + "IntegrationConfirm(Clone)/_continueButton");
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Main"));
+                Assert.Equal("Oldtimer", account.nickname);
+                Assert.Equal(0, account.popup2);
+            }
+        }
+
+        // Linking a social account: its sign-in page, opened by the logged-in lobby, links it; the app then asks a
+        // password, and the profile lists the link.
+        [Fact]
+        public void SocialAccountLinkedFromTheLobbyIsListedInTheProfile()
+        {
+            const string P = "PopupViewHolder/_middleLayer/";
+            const string S = P + "popup_instantiate_fullscreen_GGPass_SetPassword(Clone)/";
+            Account account = _world.AddAccount("player@example.com", "secret");
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                LogIn(lobby);
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Main"));
+                lobby.Send("call PopupManager3 ShowGgpassLinkage google");
+                Assert.True(lobby.Show(l => l.EndsWith(P + "popup_instantiate_bottom_GGPass_Linkage(Clone)/_panel/_linkageButton")));
+                lobby.Send("click " + P + "popup_instantiate_bottom_GGPass_Linkage(Clone)/_panel/_linkageButton");
+                Assert.True(lobby.WaitFor(l => l.StartsWith("Application.OpenURL: ")));
+                string page;
+                using (WebClient web = new WebClient())
+                {
+                    web.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                    page = web.UploadString(lobby.Lines().Find(l => l.StartsWith("Application.OpenURL: ")).Substring(21), "email=gamer@gmail.com&tokenSubject=OAUTH_GOOGLE");
+                }
+                lobby.Send("open " + WebUtility.HtmlDecode(Regex.Match(page, "alrano://[^\"]*").Value));
+                Assert.True(lobby.Show(l => l.EndsWith(S + "SetPasswordForm(Clone)/_confirmButton")));
+                lobby.Send("type " + S + "SetPasswordForm(Clone)/_passwordInput linked123");
+                lobby.Send("type " + S + "SetPasswordForm(Clone)/_repeatInput linked123");
+                lobby.Send("click " + S + "SetPasswordForm(Clone)/_confirmButton");
+                Assert.True(SpinWait.SpinUntil(() => "linked123" == account.password, 15000));
+                lobby.Send("call PageController/_main_lobby/_scroll/m_Content/me(Clone) OnClickEditProfile");
+                Assert.True(lobby.Show(l => l.EndsWith("/_socialItemParent/LinkedSocialAccount(Clone)[2]/_emailLabel = \"gamer@gmail.com\"")));
             }
         }
 

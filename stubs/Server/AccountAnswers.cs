@@ -116,7 +116,8 @@ namespace Server
                         return Result(ApiServer.WrongPassword);
                     account.mfa_code = "";
                 }
-                if (1 == account.popup1 || Array.IndexOf(new[] { 2, 3, 11, 12, 13 }, account.popup2) >= 0)
+                // Choosing a nickname (popup2 12) is the lobby-server login's step, which gives the names to choose from.
+                if ((1 == account.popup1 || Array.IndexOf(new[] { 2, 3, 11, 13 }, account.popup2) >= 0) && 12 != account.popup2)
                 {
                     JObject steps = Result(2);
                     steps["pre_vdb_user_key"] = account.user_no.ToString();
@@ -163,8 +164,21 @@ namespace Server
             return string.IsNullOrWhiteSpace(name_) || world_.accounts.Exists(a => a != account_ && string.Equals(a.nickname, name_, StringComparison.OrdinalIgnoreCase));
         }
 
+        private static string[] IntegrationNicknames(Account account_)
+        {
+            return account_.integration_nicknames.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToArray();
+        }
+
+        // The names an account choosing its nickname (popup2 12) is offered, as the lobby-server login sends them.
+        internal static string SelectableNicknames(World world_, Account account_)
+        {
+            return 12 != account_.popup2 ? "" : new JArray(IntegrationNicknames(account_).Select(n =>
+                new JObject { ["nm"] = n, ["opt"] = NicknameTaken(world_, account_, n) ? 1 : 0, ["nm_mig"] = n })).ToString(Newtonsoft.Json.Formatting.None);
+        }
+
         // Integration steps and the nickname reset, by the key the login gave: p3 checks a nickname; p11 ends the
-        // integration, p12 keeps a chosen nickname, p13/p14/p15 take a new one; each ends its step with a token.
+        // integration, p12 keeps a chosen nickname, p13 one chosen under a new name, p14/p15 take a new one; each ends
+        // its step with a token.
         private static JObject Integrate(ApiRequest req_, World world_, bool finish_)
         {
             lock (world_)
@@ -175,6 +189,8 @@ namespace Server
                 string name = req_.Field("nickname_change") ?? req_.Field("nickname");
                 if ("11" == req_.P)
                     account.popup1 = 0;
+                else if (("12" == req_.P || "13" == req_.P) && !IntegrationNicknames(account).Contains(req_.Field("nickname")))
+                    return Result(ApiServer.WrongPassword);
                 else if (NicknameTaken(world_, account, name))
                     return Result(ApiServer.WrongPassword);
                 else if (!finish_)

@@ -20,7 +20,7 @@ namespace Server
             api_.On("/forgotpw", "4", req => SendCode(req, world_));
             api_.On("/forgotpw", "5", req => ChangePassword(req, world_));
             // The social sign-in (every provider's SSO host is this server): the root page.
-            api_.On("", "", req => SocialSignIn(req, world_));
+            api_.On("", "", req => SocialSignIn(req, world_, ls_));
         }
 
         private static string Html(string text_)
@@ -146,20 +146,34 @@ namespace Server
             }
         }
 
-        // The provider's sign-in: the account of that e-mail, or a new one whose profile its first login asks; an
-        // account with MFA gets a code first, which the app confirms with the token given (p9).
-        private static string SocialSignIn(ApiRequest req_, World world_)
+        // The provider's sign-in: the account linked to that social account, else the account of that e-mail, or a new
+        // one whose profile its first login asks; an account with MFA gets a code first, which the app confirms with the
+        // token given (p9). Opened on a device where an account is logged in in the lobby, the page links the social
+        // account to that account instead (one a provider), unless it signs in to another account.
+        private static string SocialSignIn(ApiRequest req_, World world_, LobbyServer ls_)
         {
             string email = req_.Field("email")?.Trim();
             string subject = req_.Field("tokenSubject") ?? "";
             string scheme = req_.Field("schemeUrl") ?? "alrano";
+            string device = req_.Field("clientDeviceIdNew") ?? "";
+            string[] form = { "schemeUrl", scheme, "clientDeviceIdNew", device };
             if (null == email || !email.Contains("@") || !new[] { "OAUTH_GOOGLE", "OAUTH_APPLE", "OAUTH_FACEBOOK" }.Contains(subject))
                 return Page("Sign in", null == email ? "" : "Enter your e-mail address and OAUTH_GOOGLE, OAUTH_APPLE or OAUTH_FACEBOOK.",
-                    Form("/", new[] { "schemeUrl", scheme }, new[] { "email", "tokenSubject" }, "Sign in"));
+                    Form("/", form, new[] { "email", "tokenSubject" }, "Sign in"));
+            string provider = subject.Substring("OAUTH_".Length).ToLowerInvariant();
             lock (world_)
             {
-                Account account = world_.Find(email);
-                if (null == account)
+                Account account = world_.accounts.Find(a => a.sns_links.TryGetValue(provider, out string linked) && email == linked) ?? world_.Find(email);
+                Account linking = "" == device ? null : world_.accounts.Find(a => device == a.login_device && 0 < ls_.ConnectionsOf(a.user_no).Count);
+                if (null != linking && null != account && linking != account)
+                    return Page("Sign in", "That " + provider + " account signs in to another account.", Form("/", form, new[] { "email", "tokenSubject" }, "Sign in"));
+                if (null != linking)
+                {
+                    account = linking;
+                    account.sns_links[provider] = email;
+                    Console.WriteLine("social link " + account.email + ": " + provider + " " + email);
+                }
+                else if (null == account)
                 {
                     account = world_.AddAccount(email, Account.NewKey());
                     account.popup2 = 1;
@@ -168,7 +182,7 @@ namespace Server
                 result["email"] = account.email;
                 result["oauthUserId"] = account.user_no.ToString();
                 result["tokenSubject"] = subject;
-                if ("" != account.mfa_method)
+                if ("" != account.mfa_method && null == linking)
                 {
                     result["tokenSubject"] = subject + "_MFA";
                     result["methodType"] = account.mfa_method;
@@ -177,7 +191,8 @@ namespace Server
                     world_.Save();
                 }
                 Console.WriteLine("social sign-in " + account.email + " (" + subject + ")");
-                return Page("Signed in", "Signed in as " + account.email + ".", AppLink(scheme, "sns", result));
+                return Page(null != linking ? "Linked" : "Signed in", (null != linking ? provider + " " + email + " is linked to " : "Signed in as ") + account.email + ".",
+                    AppLink(scheme, "sns", result));
             }
         }
     }

@@ -18,6 +18,16 @@ namespace Server
         // A blocked account is refused at every login.
         public bool blocked;
 
+        // The nicknames of the game accounts integrated into this one (comma-separated), which the lobby-server login
+        // offers to choose from (popup2 12); one that another account has must be changed.
+        public string integration_nicknames = "";
+
+        // The social accounts linked to this one, by provider (LoginProvider2: "google", "apple", "facebook"): the
+        // e-mail each signs in with. A sign-in page opened on the device (login_device) where the account is logged in
+        // in the lobby links the social account it signs in with.
+        public Dictionary<string, string> sns_links = new Dictionary<string, string>();
+        public string login_device = "";
+
         // The forgot-password page's code sent to the e-mail, and the key (c_key) the page was opened with.
         public string pw_code = "";
         public string pw_c_key = "";

@@ -118,6 +118,7 @@ namespace Server
                     res.popup2 = account_.popup2;
                     res.pre_vdb_user_key = account_.user_no.ToString();
                     res.UserData.nickname = account_.nickname;
+                    res.selectable_nicknames_json = AccountAnswers.SelectableNicknames(world_, account_);
                     Console.WriteLine("LS login " + account_.email + " (" + req.login_ty + ") -> " + res.err_cd);
                     c_.Send(res);
                     return;
@@ -129,6 +130,7 @@ namespace Server
                     account_.auto_login_pw = Account.NewKey();
                 }
                 account_.session_key = Account.NewKey();
+                account_.login_device = req.device_id;
                 world_.Save();
                 c_.Account = account_;
                 res.err_cd = ErrorCode2.no_error;

@@ -82,6 +82,7 @@ namespace Server
                 res.nft_wallet_address = a.nft_wallet;
                 res.email = a.email;
                 res.sns_account_list = new List<ClubPackets.P_SNS_Account> { new ClubPackets.P_SNS_Account { AccountType = LoginProvider2.email, email = a.email } };
+                res.sns_account_list.AddRange(a.sns_links.Select(l => new ClubPackets.P_SNS_Account { AccountType = (LoginProvider2)Enum.Parse(typeof(LoginProvider2), l.Key), email = l.Value }));
             }
             Console.WriteLine("LS profile " + a.email + ": kyc " + res.kyc_state);
             c_.Send(res);
