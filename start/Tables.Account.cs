@@ -23,7 +23,6 @@ namespace AlraNo
             // The sign-up profile's two tabs (default avatars, a custom picture) and an avatar of the list.
             new[] { "Account/AvatarDefault", "RALVEREL.CyveRel.Avatar.AvatarDefaultPanel" },
             new[] { "Account/AvatarCustom", "RALVEREL.CyveRel.Avatar.AvatarCustomPanel" },
-            new[] { "Account/AvatarItem", "RALVEREL.CyveRel.Avatar.AvatarDefaultItemView" },
             // The web popups' panels, one a backend: the in-app web view, the system browser.
             new[] { "Account/WebVuplex", "RALVEREL.WebView.VuplexPanel" },
             new[] { "Account/WebExternal", "RALVEREL.WebView.ExternalPanel" },
@@ -60,16 +59,9 @@ namespace AlraNo
             ["RALVEREL.ContactUsPopup._imgs"] = new[] { "", "", "" },
         };
 
-        // A web panel waits hidden until its popup selects its backend. The avatar grid makes its avatars from one prefab,
-        // in a viewport as large as the screen, as the laid-out scene makes it.
+        // A web panel waits hidden until its popup selects its backend.
         private static readonly Dictionary<string, Action<Component>> AccountSceneWiring = new Dictionary<string, Action<Component>>
         {
-            ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel"] = panel =>
-            {
-                LoxodonOSAParam_Grid grid = Field<LoxodonOSAScroll_Grid>(panel, "_scroll").Parameters;
-                grid.Prefabs = new[] { Resources.Load<GameObject>("Account/AvatarItem") };
-                grid.Viewport.sizeDelta = new Vector2(Screen.width, Screen.height);
-            },
             ["RALVEREL.WebView.VuplexPanel"] = panel => panel.gameObject.SetActive(false),
             ["RALVEREL.WebView.ExternalPanel"] = panel => panel.gameObject.SetActive(false),
         };
