@@ -23,14 +23,20 @@ namespace AlraNo
             // The sign-up profile's two tabs (default avatars, a custom picture) and an avatar of the list.
             new[] { "Account/AvatarDefault", "RALVEREL.CyveRel.Avatar.AvatarDefaultPanel" },
             new[] { "Account/AvatarCustom", "RALVEREL.CyveRel.Avatar.AvatarCustomPanel" },
-            new[] { "Account/AvatarItem", "RALVEREL.CyveRel.Avatar.AvatarDefaultItemView" },
             // The web popups' panels, one a backend: the in-app web view, the system browser.
             new[] { "Account/WebVuplex", "RALVEREL.WebView.VuplexPanel" },
             new[] { "Account/WebExternal", "RALVEREL.WebView.ExternalPanel" },
-            // The integration popup's parts: its welcome, nickname and choice panels (the change panel stands in the confirm tab too).
+            // The integration popup's parts: its welcome, nickname, choice and confirm panels, and a nickname of the choice.
             new[] { "Account/IntegrationWelcome", "RALVEREL.CyveRel.IntegrationWelcomePanel" },
             new[] { "Account/IntegrationChangeNick", "RALVEREL.CyveRel.IntegrationChangeNickPanel" },
             new[] { "Account/IntegrationChooseNick", "RALVEREL.CyveRel.IntegrationChooseNickPanel" },
+            new[] { "Account/IntegrationConfirm", "RALVEREL.CyveRel.IntegrationConfirmPanel" },
+            new[] { "Account/IntegrationChooseItem", "RALVEREL.CyveRel.Choose.IntegrationChooseItemView" },
+            // Linking a social account, and the password the link asks for then (its form and its done step).
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_bottom_GGPass_Linkage", "RALVEREL.CyveRel.AccountLinkage.AccountLinkagePopup" },
+            new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_SetPassword", "RALVEREL.CyveRel.Password.Set.SetPasswordPopup" },
+            new[] { "Account/SetPasswordForm", "RALVEREL.CyveRel.Password.Reset.ResetPasswordPanel" },
+            new[] { "Account/SetPasswordComplete", "RALVEREL.CyveRel.Password.Set.SetPasswordCompletePanel" },
         };
 
         private static readonly Dictionary<string, string[]> AccountSceneFields = new Dictionary<string, string[]>
@@ -38,7 +44,9 @@ namespace AlraNo
             ["RALVEREL.CyveRel.Mfa.MfaPanel._codeInput"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.Password.Reset.ResetPasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.IntegrationPopup._tabPanels"] = new[] { "Account/IntegrationWelcome", "Account/IntegrationChangeNick", "Account/IntegrationChooseNick",
-                "Account/IntegrationChangeNick" },
+                "Account/IntegrationConfirm" },
+            ["RALVEREL.CyveRel.IntegrationChooseNickPanel._scroll._Params.Prefabs"] = new[] { "Account/IntegrationChooseItem" },
+            ["RALVEREL.CyveRel.Password.Set.SetPasswordPopup._tabPanels"] = new[] { "Account/SetPasswordForm", "Account/SetPasswordComplete" },
             ["RALVEREL.SignUpWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.ForgotPasswordWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
             ["RALVEREL.SnsAuthWebPopup._tabPanels"] = new[] { "Account/WebVuplex", "Account/WebExternal" },
@@ -51,16 +59,9 @@ namespace AlraNo
             ["RALVEREL.ContactUsPopup._imgs"] = new[] { "", "", "" },
         };
 
-        // A web panel waits hidden until its popup selects its backend. The avatar grid makes its avatars from one prefab,
-        // in a viewport as large as the screen, as the laid-out scene makes it.
+        // A web panel waits hidden until its popup selects its backend.
         private static readonly Dictionary<string, Action<Component>> AccountSceneWiring = new Dictionary<string, Action<Component>>
         {
-            ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel"] = panel =>
-            {
-                LoxodonOSAParam_Grid grid = Field<LoxodonOSAScroll_Grid>(panel, "_scroll").Parameters;
-                grid.Prefabs = new[] { Resources.Load<GameObject>("Account/AvatarItem") };
-                grid.Viewport.sizeDelta = new Vector2(Screen.width, Screen.height);
-            },
             ["RALVEREL.WebView.VuplexPanel"] = panel => panel.gameObject.SetActive(false),
             ["RALVEREL.WebView.ExternalPanel"] = panel => panel.gameObject.SetActive(false),
         };
