@@ -1,5 +1,6 @@
 // Stand-in for the game's servers: the clubs they keep, with their members and applicants.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Server
 {
@@ -51,6 +52,7 @@ namespace Server
             return members.Find(m => m.user_no == user_no_);
         }
 
+        [JsonIgnore]
         public ClubMember Master => members.Find(m => ClubPermissions.IsMaster(m.role));
     }
 
