@@ -105,11 +105,13 @@ namespace Server
         // The table entry, from what the table keeps: its options, seats and the server's play options.
         private static void SendTable(TableClient client_, GameTable table_, World world_, bool refresh_)
         {
+            TournamentTables.Update(world_, table_);
             ClubPackets._s_club_ringgame_option o = table_.option;
             client_.Send(new ClubPackets2.P_Table_Enter_Start_INFO
             {
                 si_no = o.SeatNo, is_club_game = 0 != table_.club_no, max_seat = (byte)o.max_players, table_no = (int)table_.table_no,
                 is_app_refresh = refresh_, gameLimitTy = BettingLimit.no_limit, gameOptionTy = BetMode.normal, table_name = o.name ?? "",
+                tour_type = table_.tour_type, tournament_id = table_.tour_no,
             });
             client_.Send(new PokerPackets3.P_Option_INFO
             {
@@ -117,6 +119,7 @@ namespace Server
                 SBlindChip = o.SmallBlind, BBlindChip = o.BigBlind, AnteChip = o.ante,
                 buyinMinChip = (long)o.BigBlind * o.min_buyin_multiply, buyinMaxChip = (long)o.BigBlind * o.max_buyin_multiply,
             });
+            TournamentTables.SendEnter(client_, table_, world_);
             PokerPackets3.P_Table_Data_INFO data = new PokerPackets3.P_Table_Data_INFO { dealerSeatIdx = -1, sblindSeatIdx = -1, bblindSeatIdx = -1 };
             lock (world_)
             {

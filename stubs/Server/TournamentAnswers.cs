@@ -205,8 +205,8 @@ namespace Server
                 ClubPackets.P_MTT_Lobby_Detail_Update_Data u = res.updateData;
                 List<TourEntry> playing = t.Playing();
                 int level = t.Level();
-                int[] blind = 0 < level ? t.blinds[level - 1] : new int[3];
-                int[] next = level < t.blinds.Length ? t.blinds[level] : blind;
+                int[] blind = t.Blinds(level);
+                int[] next = level < t.blinds.Length ? t.Blinds(level + 1) : blind;
                 u.remain_user_cnt = playing.Count;
                 u.join_user_cnt = t.entries.Count;
                 u.curr_level = level;
@@ -481,7 +481,7 @@ namespace Server
                 e.rank = 0;
                 e.stack = t.start_chip;
                 if (TableSessionEvent.Playing == t.state)
-                    Seat(t, e);
+                    TournamentTables.Seat(world_, t, e);
                 world_.Save();
                 res.entry_no = e.entry_no;
                 res.is_ticket = ticket;
@@ -491,15 +491,6 @@ namespace Server
                     + " (T$ " + a.Balance(ItemKind.tdollar) / 100m + " left)");
             }
             Send(c_, res);
-        }
-
-        // At the table with the fewest players (a new one when all are full).
-        private static void Seat(Tournament t_, TourEntry e_)
-        {
-            List<IGrouping<int, TourEntry>> tables = t_.Playing().Where(x => 0 < x.table_no && x != e_).GroupBy(x => x.table_no).ToList();
-            IGrouping<int, TourEntry> table = tables.Where(g => g.Count() < t_.max_seat).OrderBy(g => g.Count()).FirstOrDefault();
-            e_.table_no = table?.Key ?? tables.Select(g => g.Key).DefaultIfEmpty().Max() + 1;
-            e_.seat = Enumerable.Range(0, t_.max_seat).First(s => null == table || table.All(x => x.seat != s));
         }
 
         // 91/1023: unregisters before the start, giving back what the entry was paid with.
@@ -579,7 +570,8 @@ namespace Server
                     res.relay_table_no = e.table_no;
                     res.Seat = t.site;
                     res.max_seat = t.max_seat;
-                    res.is_final_table = t.Playing().All(x => x.table_no == e.table_no);
+                    res.is_final_table = TournamentTables.IsFinal(t, e.table_no);
+                    res.bounty_ty = t.bounty_ty;
                     Console.WriteLine("LS tournament " + t.tour_no + ": " + c_.Account.email + " enters table " + e.table_no);
                 }
             }
@@ -669,11 +661,8 @@ namespace Server
                         t.state = TableSessionEvent.Playing;
                         t.time_start = Now;
                         List<TourEntry> playing = t.Playing();
-                        for (int i = 0; i < playing.Count; i++)
-                        {
-                            playing[i].table_no = i / t.max_seat + 1;
-                            playing[i].seat = i % t.max_seat;
-                        }
+                        foreach (TourEntry e in playing)
+                            TournamentTables.Seat(world_, t, e);
                         foreach (TourEntry e in playing)
                             Push(ls_, e.user_no, new P_MTT_Tour_Enter_CMD { tour_type = GameFormat.mtt_game, tour_no = t.tour_no, table_no = e.table_no, max_seat = t.max_seat,
                                 Seat = t.site, GroupNo = 1, is_club = 0 < t.club_no, tour_name = t.name });
@@ -685,6 +674,7 @@ namespace Server
                         busted.rank = t.Playing().Count;
                         busted.state = PlayerStatus.bust_out;
                         busted.stack = 0;
+                        TournamentTables.Leave(world_, busted);
                         Push(ls_, busted.user_no, new P_MTT_Tour_Bust_Out_INFO { club_no = t.club_no, tour_no = t.tour_no });
                         if (1 < t.Playing().Count || t.LateRegistration())
                             break;
@@ -697,6 +687,7 @@ namespace Server
                         {
                             rest[i].rank = i + 1;
                             rest[i].state = PlayerStatus.bust_out;
+                            TournamentTables.Leave(world_, rest[i]);
                         }
                         t.state = TableSessionEvent.end;
                         t.time_end = Now;

@@ -95,6 +95,7 @@ namespace Server
         public ItemKind prize_ticket;
         public int prize_seats;
         public ClubSngRate payout_ty;
+        public CountryGroup bounty_ty;
         // The levels of its blind set, kept as they were when it was made.
         public int[][] blinds = new int[0][];
 
@@ -132,6 +133,12 @@ namespace Server
                 return TableSessionEvent.end == state ? blinds.Length : 0;
             long played = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - time_start;
             return (int)Math.Min(blinds.Length, 1 + played / (blind_minutes * 60L));
+        }
+
+        // The small blind, big blind and ante of a level (none outside the structure).
+        public int[] Blinds(int level_)
+        {
+            return blinds.ElementAtOrDefault(level_ - 1) ?? new int[3];
         }
 
         /// <summary>
