@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
 using RALVEREL;
 using Server;
 using UnityEngine;
@@ -121,6 +123,51 @@ namespace Tests
                     lobby.Send("click " + Info + "/_panelScroll/_panelViews[2]/_tab/button");
                     Assert.True(lobby.Show(l => l.StartsWith("text   " + Info) && l.EndsWith("/TourInfoBlindItem(Clone)/_blindText = \"50/100\"")));
                     Assert.True(lobby.Show(l => l == "button " + Info + "/_bottomButtons[1]"));
+                }
+            }
+            finally
+            {
+                api.Stop();
+                ls.Stop();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void StartedTournamentsTableOpensInItsOwnProcessWithItsPlayersChipsAndBlinds()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tour-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            World world = World.Load(Path.Combine(dir, "state.json"));
+            Tournament t = world.Tour(101);
+            foreach (Account a in new[] { world.AddAccount("player@example.com", "secret"), world.AddAccount("bob@example.com", "secret") })
+                t.entries.Add(new TourEntry { user_no = a.user_no, nickname = a.nickname, stack = t.start_chip });
+            ApiServer api = Server.Program.StartServers(world, 0, 0, out LobbyServer ls);
+            const string Box = "PopupViewHolder/_middleLayer/popup_instantiate_layer_Top_Message_Box_W(Clone)";
+            try
+            {
+                using (StartTests.Lobby lobby = new StartTests.Lobby(api.Host, dir))
+                {
+                    Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
+                    lobby.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
+                    lobby.Send("type LoginPanel/_passwordArea/_inputField secret");
+                    lobby.Send("click LoginPanel/_login_button");
+                    Assert.True(lobby.WaitFor(l => l == "scene: PBP_Main"));
+
+                    // The start calls the player to the table; going there starts AlraNo.exe with the tournament's numbers.
+                    Commands.Execute(world, ls, "tour start 101");
+                    Assert.True(lobby.Show(l => l == "text   " + Box + "/_yes_text = \"btn_go_to_table\""));
+                    lobby.Send("call " + Box + " OnClickYES");
+                    GameTable table = world.Table(t.Entry(world.Find("player@example.com").user_no).table_no);
+                    Assert.True(SpinWait.SpinUntil(() => 1 == table.clients.Count, 90000));
+                    Assert.Contains(lobby.Lines(), l => Regex.IsMatch(l, "AlraNo.exe, 100, \\d+, 0, 0, \\d+, 0, 201, 1, 101, " + table.table_no + ", 9, 0, 0, -screen-width, 850, -screen-height, 631, -popupwindow$"));
+
+                    // The game server's table: the tournament and its blinds in the title, both players with their chips.
+                    string pid = lobby.Lines().Select(l => Regex.Match(l, "^\\[table (\\d+)\\] console: ")).First(m => m.Success).Groups[1].Value;
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l == "text   AppLifeCycle/PCFrame(Clone)/_pcMenu/_titleText = \"Daily Satellite Stage 1 - 50/100\""));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textName = \"bob\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textChips = \"10,000\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/_gameStatusTournament/_shrunk/Content[4] = \"2\"")));
                 }
             }
             finally
