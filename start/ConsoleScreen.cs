@@ -236,6 +236,7 @@ namespace AlraNo
                         Type type = parameters[i].ParameterType;
                         values[i] = i >= args_.Count ? parameters[i].DefaultValue
                             : type.IsEnum ? Enum.Parse(type, args_[i], true)
+                            : "null" == args_[i] && !type.IsValueType ? null
                             : Convert.ChangeType(args_[i], type, System.Globalization.CultureInfo.InvariantCulture);
                     }
                     try

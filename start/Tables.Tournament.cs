@@ -29,6 +29,12 @@ namespace AlraNo
             new[] { "UI/Popup/Tournament/popup_instantiate_layer_ReEntry_PC", "RALVEREL.TournamentRegistrationReentryPopup" },
             new[] { "UI/Popup/OnlineSatellite/popup_instantiate_layer_Tournament_Registration_W", "RALVEREL.Satellite_Registration_Popup" },
             new[] { "UI/Popup/OnlineSatellite/popup_instantiate_layer_ReEntry_W", "RALVEREL.Satellite_ReEntry_Popup" },
+            // A tournament table's final table, prize and game result, which the table's tournament packets open.
+            new[] { "UI/Popup/InGame/popup_instantiate_fullscreen_FinalTable", "RALVEREL.InGameFinalTablePopup" },
+            new[] { "UI/Popup/InGame/popup_instantiate_fullscreen_FinalTable_PC", "RALVEREL.InGameFinalTablePopup" },
+            new[] { "UI/Popup/Tournament/popup_instantiate_layer_TournamentPrize", "RALVEREL.TournamentPrizePopup" },
+            new[] { "UI/Popup/InGame/popup_instantiate_layer_Game_Result", "RALVEREL.InGameResultPopup" },
+            new[] { "UI/Popup/InGame/popup_instantiate_layer_Game_Result_PC", "RALVEREL.InGameResultPopup" },
             // The call to a tournament's table when it starts.
             new[] { "UI/Popup/popup_instantiate_layer_Top_Message_Box_W", "RALVEREL.TopMessageBoxPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_Top_Message_Box", "RALVEREL.TopMessageBoxPopup" },
@@ -43,6 +49,7 @@ namespace AlraNo
             new[] { "Tournament/TourInfoBlindItem", TourInfo + "Blind.TourInfoBlindItemView" },
             new[] { "Tournament/TourInfoPrizeItem", TourInfo + "Prize.TourInfoPrizeItemView" },
             new[] { "Tournament/TourInfoQualifierItem", TourInfo + "Qualifier.TourInfoQualifierItemView" },
+            new[] { "Tournament/GameResultItem", "RALVEREL.InGameResultTourItem" },
         }.Concat(TourInfoPanels.Select(panel => new[] { "Tournament/" + panel, TourInfo + panel, "RALVEREL.PanelScrollItemView" })).ToArray();
 
         private static readonly Dictionary<string, string[]> TournamentSceneFields = new Dictionary<string, string[]>
@@ -56,6 +63,7 @@ namespace AlraNo
             [TourInfo + "Blind.TourInfoBlindPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoBlindItem" },
             [TourInfo + "Prize.TourInfoPrizePanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoPrizeItem" },
             [TourInfo + "Qualifier.TourInfoQualifierPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoQualifierItem" },
+            ["RALVEREL.InGameResultTourPanel._scroll._Params.ItemPrefab"] = new[] { "Tournament/GameResultItem" },
             [TourInfo + "Player.TourInfoPlayerItemView_Player._expandBackSprites"] = new[] { "", "" },
             [TourInfo + "Player.TourInfoPlayerItemView_Table._expandBackSprites"] = new[] { "", "" },
             // One a TourButtonState, None to RegisterHide.

@@ -34,6 +34,7 @@ namespace Server
             ls_.On(91, 2101, (c, po, key) => PayoutLatest(c, po, world_));
             ls_.On(91, 2105, (c, po, key) => PayoutDetail(c, po, world_));
             ls_.On(91, 2107, (c, po, key) => PayoutStep2(c, po, world_));
+            ls_.On(93, 5121, (c, po, key) => Result(c, po, world_));
             // A view that closes ends what it asked for; nothing is pushed to views here, so there is nothing to stop.
             foreach (int end in new[] { 1004, 1034, 1044, 1054, 1064, 1094, 1114, 2194 })
                 ls_.On(91, end, (c, po, key) => { });
@@ -616,6 +617,24 @@ namespace Server
             Send(c_, new P_Tour_Auto_Payout_Detail_Step2_RES { request_uid = req.request_uid, err_cd = null == step ? ErrorCode2.tour_prize_view_error : ErrorCode2.no_error,
                 award_set_no = req.award_set_no, enroll_start = req.enroll_start, list = ((IEnumerable<JToken>)step?["ranges"] ?? new JArray()).Select(r =>
                     new ClubPackets.P_Auto_Payout_Step2_Range { rank_start = (ushort)r[0], rank_end = (ushort)r[1], percent = (int)r[2] }).ToList() });
+        }
+
+        // 93/5121: a tournament's result (its game result popup): the places decided so far, one page, with their prizes.
+        private static void Result(LobbyConnection c_, PacketObject po_, World world_)
+        {
+            ClubPackets3.P_Club_Game_Result_Detail_TG_REQ req = new ClubPackets3.P_Club_Game_Result_Detail_TG_REQ();
+            if (!req.read(po_))
+                return;
+            lock (world_)
+            {
+                Tournament t = world_.Tour(req.tour_no);
+                List<TourEntry> ranked = t?.entries.Where(e => 0 < e.rank).OrderBy(e => e.rank).ToList() ?? new List<TourEntry>();
+                Send(c_, new ClubPackets3.P_Club_Game_Result_Detail_TG_RES { err_cd = null == t ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error, gc_key = req.gc_key,
+                    tour_no = req.tour_no, s_idx = req.s_idx, page_size = req.page_size, total_cnt = ranked.Count, data_list = Page(ranked, req.s_idx, req.page_size)
+                    .Select(e => new ClubPackets.P_Game_Result_Tour { User = new PokerPackets2.P_User_Data_A { user_id = ClubAnswers.UserId(world_.ByUserNo(e.user_no)), nickname = e.nickname },
+                        rank = e.rank, prize = e.prize, entry_no = e.entry_no, is_ticket = ItemKind.tdollar != e.prize_ty && 0 < e.prize }).ToList() });
+                Console.WriteLine("LS tournament " + req.tour_no + " result: " + ranked.Count + " places");
+            }
         }
 
         // 90/21007 after a login: the tournaments the account is in (on the server that keeps the account).
