@@ -260,7 +260,7 @@ namespace Server
 
         private static int GameCount(Club club_)
         {
-            return s_world.tables.FindAll(t => t.club_no == club_.club_no).Count;
+            return s_world.tables.FindAll(t => t.club_no == club_.club_no && 0 == t.tour_no).Count;
         }
     }
 }

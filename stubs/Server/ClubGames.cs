@@ -209,7 +209,7 @@ namespace Server
 
         private static IEnumerable<GameTable> Tables(Club club_)
         {
-            return s_world.tables.Where(t => t.club_no == club_.club_no);
+            return s_world.tables.Where(t => t.club_no == club_.club_no && 0 == t.tour_no);
         }
 
         // A new ring table of the club with the host's options; the club's watchers see it at once.
