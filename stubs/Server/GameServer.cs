@@ -17,7 +17,7 @@ namespace Server
         public readonly List<TableClient> clients = new List<TableClient>();
     }
 
-    public class TableSeat
+    public partial class TableSeat
     {
         public sbyte seat_idx;
         public long user_no;
@@ -130,6 +130,7 @@ namespace Server
                     data.seatDataList.Add(s);
                 }
             }
+            GameHand.Of(table_, world_).Describe(data, client_.user_no);
             client_.Send(data);
             JToken play = world_.Data["table_play_option"];
             client_.Send(new ClubPackets2.P_Play_Option_INFO
@@ -137,6 +138,7 @@ namespace Server
                 handHistoryMaxStageCnt = (byte)(play?.Value<int>("hand_history_max_stage_cnt") ?? 0),
                 sitout_keep_time = play?.Value<int>("sitout_keep_time") ?? 0,
             });
+            GameSeats.SendClubData(client_, table_);
             client_.Send(new ClubPackets2.P_Table_Enter_Complete_INFO { err_cd = ErrorCode.no_error });
         }
 
@@ -165,6 +167,7 @@ namespace Server
             lock (world_)
             {
                 table.clients.Remove(client);
+                GameSeats.Leave(world_, table, client.user_no);
             }
             Console.WriteLine("GS " + c_.Account?.email + " leaves table " + table.table_no);
             client.Send(new ClubPackets2.P_Table_Leave_Complete_INFO());

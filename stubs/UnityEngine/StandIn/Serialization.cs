@@ -198,7 +198,7 @@ namespace UnityEngine.StandIn
                     || Player.SceneFields.TryGetValue(type.FullName + "." + f.Name, out given))
                 {
                     // What the start says the scene (or an asset) gives the field: prefabs by Resources path, "" for an own blank object,
-                    // "./path" for an own instance of that prefab (a prefab nested in the owner's); a value for a number or text.
+                    // "./path" for an own instance of that prefab (a prefab nested in the owner's); a value for a number or text; none for a field left empty.
                     if (value is UnityEventBase wired)
                     {
                         // "Type.Method" for each persistent listener: that method of the nearest behaviour of that type, the owner or above it.
@@ -223,7 +223,7 @@ namespace UnityEngine.StandIn
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
                     }
-                    f.SetValue(target, ft.IsArray ? values : values.GetValue(0));
+                    f.SetValue(target, ft.IsArray ? values : values.Length > 0 ? values.GetValue(0) : null);
                 }
                 else if (typeof(Object).IsAssignableFrom(ft))
                 {
