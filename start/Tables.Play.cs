@@ -11,7 +11,10 @@ namespace AlraNo
         private static readonly string[][] PlayPrefabs =
         {
             new[] { "UI/Popup/popup_instantiate_layer_OptionNotice", "RALVEREL.OptionNoticePopup" },
-            new[] { "UI/Popup/popup_instantiate_layer_BuyIn", "UnityEngine.RectTransform", "RALVEREL.BuyInPopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_BuyIn", "RALVEREL.BuyInPopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "RALVEREL.InsufficientBalancePopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_TopUp", "RALVEREL.TopUpPopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_AutoTopUp", "RALVEREL.AutoTopUpPopup" },
             new[] { "Table/RingInformationItem", "RALVEREL.RingInformationItem" },
             new[] { "Table/PresetButton", "RALVEREL.ActionButton", "GGButtonEx" },
             new[] { "Table/ChipLine", "RALVEREL.GGChipsLine" },

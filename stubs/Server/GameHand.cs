@@ -49,7 +49,7 @@ namespace Server
         // Milliseconds between the steps of a hand, before the stand-in's own action, and waiting for the windows'
         // end of the result (12/1611); tests make them short.
         public static int Pause = 1500;
-        public static int BotPause = 1000;
+        public static int BotPause = 2000;
         public static int EndWait = 10000;
         public static readonly Random Rng = new Random();
 
@@ -351,6 +351,9 @@ namespace Server
             HandSeat p = players[turn_];
             _bank = BankState.none;
             TimeInfo(ActionTimerType.turnWaitTime, p, TurnSeconds);
+            // The others may choose their action ahead (check/fold, or fold facing a bet).
+            foreach (HandSeat q in Actors.Where(q => q != p && !Bot(q)))
+                GameSeats.ToUser(_table, q.seat.user_no, new PokerPackets3.P_Select_Reserve_INFO { revBtnFlags = top > q.bet ? FoldType.FOLD : FoldType.check_fold, isShow = true });
             if (Bot(p))
             {
                 After(BotPause, () => Act(p, top > p.bet ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK, 0));
@@ -682,7 +685,28 @@ namespace Server
                     GameSeats.SitOutNow(_world, _table, s);
                 else if (0 == s.chips)
                     GameSeats.AskBuyin(_world, _table, s, false);
+                AutoTopUp(s);
             }
+        }
+
+        // Auto top-up, as the player set it (settings atu_use, atu_set1, atu_set2): a stack fallen under set1 big
+        // blinds is filled to set2 big blinds from the club's chips, within the table's most.
+        private void AutoTopUp(TableSeat seat_)
+        {
+            Newtonsoft.Json.Linq.JObject set = null;
+            try
+            {
+                set = Newtonsoft.Json.Linq.JObject.Parse(_world.ByUserNo(seat_.user_no)?.setting_json ?? "");
+            }
+            catch (JsonException)
+            {
+            }
+            ClubMember wallet = GameSeats.Wallet(_world, _table, seat_.user_no);
+            if (null == set || 1 != (int?)set["atu_use"] || null == wallet || !_table.seats.Contains(seat_) || seat_.chips >= ((int?)set["atu_set1"] ?? 0) * BB)
+                return;
+            long add = Math.Min(Math.Min(((int?)set["atu_set2"] ?? 0) * BB, GameSeats.BuyinMax(_table)) - seat_.chips, wallet.chip);
+            if (add > 0 && ErrorCode.no_error == GameSeats.TakeChips(_world, _table, seat_, wallet, ChipTransactionKind.top_up_res, add))
+                Console.WriteLine("GS table " + _table.table_no + ": " + _world.ByUserNo(seat_.user_no)?.nickname + " auto top-up " + add + ", chips " + seat_.chips);
         }
 
         /// <summary>

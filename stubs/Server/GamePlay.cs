@@ -71,6 +71,7 @@ namespace Server
             On<ClubPackets2.P_Stage_End_Complete_REQ>(ls_, world_, 12, 1611, (g, p, c, req) =>
             {
                 c.Send(new ClubPackets2.P_Stage_End_Complete_RES { request_uid = req.request_uid, err_cd = ErrorCode.no_error });
+                Console.WriteLine("GS table " + g._table.table_no + ": hand " + req.stageNo + " shown to its end by " + c.connection.Account?.email);
                 if (req.stageNo == g._table.stage_no)
                     g.Ended(c.user_no);
             });

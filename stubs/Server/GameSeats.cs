@@ -218,6 +218,7 @@ namespace Server
             {
                 seat_.state = Playing;
                 ToAll(table_, new ClubPackets2.P_Sit_Play_INFO { seatIdx = seat_.seat_idx, seatState = seat_.state });
+                SeatInfo(world_, table_, seat_, true, SitDown);
             }
             return ErrorCode.no_error;
         }
@@ -302,6 +303,7 @@ namespace Server
             seat_.sitout_next = false;
             seat_.state = SitDown | SitOut;
             SeatInfo(world_, table_, seat_, true, SitOut);
+            Console.WriteLine("GS " + world_.ByUserNo(seat_.user_no)?.email + " sits out at table " + table_.table_no);
         }
 
         public static void ComeBack(World world_, GameTable table_, TableSeat seat_)
@@ -310,6 +312,7 @@ namespace Server
             SeatInfo(world_, table_, seat_, false, SitOut);
             seat_.state = Playing;
             ToAll(table_, new ClubPackets2.P_Sit_Play_INFO { seatIdx = seat_.seat_idx, seatState = seat_.state });
+            Console.WriteLine("GS " + world_.ByUserNo(seat_.user_no)?.email + " comes back at table " + table_.table_no);
         }
 
         /// <summary>

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Server;
+using tortenia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Play at a table (issue 27): a window's seat, buy-in and hand through tortenia's relay frames to the game-server
+    /// stand-in, and the rules a hand is paid by.
+    /// </summary>
+    public class PlayTests : IDisposable
+    {
+        private const long Key = 77;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"));
+        private readonly World _world;
+        private readonly ApiServer _api;
+        private readonly LobbyServer _ls;
+        private readonly Account _player;
+        private readonly Account _bob;
+        private readonly HashSet<int> _taken = new HashSet<int>();
+
+        public PlayTests()
+        {
+            GameHand.Pause = GameHand.BotPause = 20;
+            Directory.CreateDirectory(_dir);
+            _world = World.Load(Path.Combine(_dir, "state.json"));
+            _player = _world.AddAccount("player@example.com", "secret");
+            _bob = _world.AddAccount("bob@example.com", "secret");
+            Club club = new Club { club_no = 1, club_id = "100001", name = "Aces High" };
+            club.members.Add(new ClubMember { user_no = _player.user_no, role = ClubPermissions.RoleCodes.Master, chip = 5000 });
+            _world.clubs.Add(club);
+            GameTable table = new GameTable { table_no = 1, club_no = 1 };
+            table.option = new ClubPackets._s_club_ringgame_option { club_no = 1, SeatNo = TableTypeId.HO_RING, name = "Friday Game", SmallBlind = 10, BigBlind = 20,
+                min_buyin_multiply = 50, max_buyin_multiply = 200, max_players = 6, action_time = 30 };
+            table.seats.Add(new TableSeat { seat_idx = 3, user_no = _bob.user_no, chips = 2000 });
+            _world.tables.Add(table);
+            _api = Server.Program.StartServers(_world, 0, 0, out _ls);
+        }
+
+        public void Dispose()
+        {
+            _api.Stop();
+            _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        // The first packet of T's ids the table's window got and the test didn't take yet, as the game reads a relayed one.
+        private T Take<T>(TestClient client_) where T : pk_encoder, new()
+        {
+            T packet = new T();
+            for (int i = 0; i < client_.Packets.Count; i++)
+            {
+                byte[] bytes = client_.Packets[i].GetBytes();
+                long key = 0;
+                if (!_taken.Contains(i) && BitConverter.ToUInt16(bytes, 2) == packet.high && BitConverter.ToUInt16(bytes, 4) == packet.low)
+                {
+                    _taken.Add(i);
+                    Assert.True(packet.read_relay(ref key, client_.Packets[i]));
+                    return packet;
+                }
+            }
+            return null;
+        }
+
+        private T Next<T>(TestClient client_) where T : pk_encoder, new()
+        {
+            T found = null;
+            Assert.True(client_.WaitFor(() => null != (found = Take<T>(client_)), 10000), typeof(T).Name);
+            return found;
+        }
+
+        private static void Send(TestClient client_, pk_encoder packet_)
+        {
+            Assert.Equal(_e_error.no_error, client_.Net.session_send(Key, ClubAnswers.Blank(packet_)));
+        }
+
+        // A table window of the player's: logged in to the lobby server, its relay session joined to the table.
+        private TestClient OpenTable()
+        {
+            TestClient client = new TestClient();
+            client.Connect(_api.LsPort);
+            _player.access_token = Account.NewKey();
+            client.Net.ls_send(ClubAnswers.Blank(new ProfileMessages.P_CONN_Login_V2_REQ { login_ty = LoginKind.login, login_pw = _player.access_token }));
+            Assert.True(client.WaitFor(() => "" != _player.session_key));
+            Assert.Equal(_e_error.no_error, client.Net.session_create(Key, "127.0.0.1", _api.LsPort));
+            Assert.Equal(_e_error.no_error, client.Net.session_connect(Key, 0));
+            Assert.True(client.WaitFor(() => client.Events.Contains("relay connected " + Key)));
+            Send(client, new PacketTypes.P_Connect_REQ { si_no = TableTypeId.HO_RING, tableNo = 1, userNo = _player.user_no, my_club_no = 1, otp_login_session_key = _player.session_key });
+            Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Table_Enter_Complete_INFO>(client).err_cd);
+            return client;
+        }
+
+        [Fact]
+        public void APlayerSitsBuysInWithinTheRangeAndPlaysAHandToItsResult()
+        {
+            using (TestClient client = OpenTable())
+            {
+                Send(client, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 0, actSeatState = (uint)SitDownState.SD_SITDOWN });
+                Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Seat_RES>(client).err_cd);
+                ClubPackets2.P_Buyin_CMD ask = Next<ClubPackets2.P_Buyin_CMD>(client);
+                Assert.Equal(new long[] { 5000, 1000, 4000 }, new[] { ask.account, ask.min, ask.max });
+
+                // One below the table's minimum is refused and moves no chips; the minimum is taken from the club's chips.
+                Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 999 });
+                Assert.Equal(ErrorCode.buyin_overflow_chip, Next<ClubPackets2.P_Buyin_RES>(client).err_cd);
+                Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 1000 });
+                Assert.Equal(1000, Next<ClubPackets2.P_Buyin_RES>(client).userChip);
+                Assert.Equal(4000, _world.Club(1).Member(_player.user_no).chip);
+
+                // The hand: blinds, own cards, each turn the choices; the player calls or checks, bob (no window) too.
+                Assert.Equal(2, Next<PokerPackets3.P_Self_PCard_INFO>(client).rPCards.cards.Count);
+                PokerPackets3.P_Select_CMD turn = Next<PokerPackets3.P_Select_CMD>(client);
+                Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)CoButtonFlags.CO_BTN_CHECK });
+                Assert.Equal(ErrorCode.invalid_btn_flag, Next<PokerPackets3.P_Select_RES>(client).err_cd);
+                turn = Next<PokerPackets3.P_Select_CMD>(client);
+                while (null != turn)
+                {
+                    bool call = 0 != (turn.rSelect.btnFlags & CoButtonFlags.CO_BTN_CALL);
+                    Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)(call ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK) });
+                    Assert.Equal(ErrorCode.no_error, Next<PokerPackets3.P_Select_RES>(client).err_cd);
+                    turn = null;
+                    Assert.True(client.WaitFor(() => _world.hands.Any() || null != (turn = Take<PokerPackets3.P_Select_CMD>(client)), 10000));
+                }
+                PokerPackets3.P_Result_INFO result = Next<PokerPackets3.P_Result_INFO>(client);
+                Assert.All(_world.hands[0].players, p => Assert.True(p.showdown));
+                Assert.Equal(3000, result.resultList.Sum(r => r.userChip));
+                Assert.Equal(40, result.handList[0].totalPotChip);
+                Assert.Equal(3000, _world.tables[0].seats.Sum(s => s.chips));
+                Assert.Single(_world.hands);
+
+                Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
+                Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Stage_End_Complete_RES>(client).err_cd);
+            }
+        }
+
+        private static List<ushort> Cards(string cards_)
+        {
+            return cards_.Split(' ').Select(c => (ushort)("cdhs".IndexOf(c[1]) * 13 + ("A23456789TJQK".IndexOf(c[0])))).ToList();
+        }
+
+        private static HandSeat Seat(string hole_, long put_, bool folded_ = false, bool allin_ = false)
+        {
+            return new HandSeat { seat = new TableSeat(), hole = Cards(hole_), put = put_, folded = folded_, allin = allin_ };
+        }
+
+        [Fact]
+        public void HandsRankByClassThenByTheCardsThatBreakTies()
+        {
+            // Hole cards and board, weakest first: high card, pair, two pair, trips, straight, flush, full house, four, straight flush.
+            List<ushort> board = Cards("2c 7d 9h Jc Qs");
+            string[][] ascending =
+            {
+                new[] { "3d 4h", "2c 7d 9h Jc Qs" }, new[] { "2d 5h", "2c 7d 9h Jc Qs" }, new[] { "9d 2h", "2c 7d 9h Jc Qs" }, new[] { "7s 7h", "2c 7d 9h Jc Qs" },
+                new[] { "Td 8h", "2c 7d 9h Jc Qs" }, new[] { "Ac 5c", "2c 7d 9c Jc Qs" }, new[] { "7s 7h", "2c 7d 9h Jc Jd" }, new[] { "7s 7h", "7c 7d 9h Jc Qs" },
+                new[] { "Tc 8c", "2h 9c Jc Qc 4d" },
+            };
+            List<RankedHand> hands = ascending.Select(h => HandRanking.Best(Cards(h[0]), Cards(h[1]))).ToList();
+            Assert.Equal(hands.Select(h => h.score).OrderBy(s => s), hands.Select(h => h.score));
+            Assert.Equal(new[] { HandRank.CX_PKHAND_NONE, HandRank.CX_PKHAND_ONEPAIR, HandRank.CX_PKHAND_TWOPAIR, HandRank.CX_PKHAND_THREECARD, HandRank.CX_PKHAND_STRAIGHT,
+                HandRank.CX_PKHAND_FLUSH, HandRank.CX_PKHAND_FULLHOUSE, HandRank.CX_PKHAND_FOURCARD, HandRank.CX_PKHAND_STRAIGHTFLUSH }, hands.Select(h => h.rank).ToArray());
+            // The wheel is the lowest straight; a straight flush to the ace is the royal flush.
+            Assert.True(HandRanking.Best(Cards("Ac 2d"), Cards("3h 4s 5c Kd Kh")).score < HandRanking.Best(Cards("6c 2d"), Cards("3h 4s 5c Kd Kh")).score);
+            RankedHand royal = HandRanking.Best(Cards("Ah Kh"), Cards("Qh Jh Th 2c 3d"));
+            Assert.Equal(HandRank.CX_PKHAND_ROYALFLUSH, royal.rank);
+            Assert.Equal(new byte[] { 0, 1, 2, 3, 4 }, royal.positions);
+            // Kickers: the pair of jacks with the ace beats it with the king.
+            Assert.True(HandRanking.Best(Cards("Jd Ad"), board).score > HandRanking.Best(Cards("Jh Kd"), board).score);
+        }
+
+        [Fact]
+        public void PotsGoToTheBestHandsSplitOnATieWithSidePotsForAllIns()
+        {
+            // A tie: the board plays for both, the odd chip to the first after the dealer; the folded seat's chips go in.
+            List<ushort> board = Cards("Ac Kd Qh Js Tc");
+            HandSeat a = Seat("2c 3d", 100), b = Seat("4h 5s", 100), c = Seat("9h 9s", 51, true);
+            Dictionary<HandSeat, long> won = GameHand.Pay(new List<HandSeat> { a, b, c }, board);
+            Assert.Equal(new long[] { 126, 125, 0 }, new[] { won[a], won[b], won[c] });
+
+            // The short all-in wins the main pot it matched; the side pot above it goes to the best of the others.
+            board = Cards("2c 7d 9h Jc 4s");
+            HandSeat shortStack = Seat("Ah As", 100, allin_: true), big = Seat("Kh Ks", 300), mid = Seat("Qh Qs", 300);
+            List<HandSeat> players = new List<HandSeat> { shortStack, big, mid };
+            Assert.Equal(new long[] { 300, 400 }, GameHand.Pots(players).Select(p => p.chips));
+            won = GameHand.Pay(players, board);
+            Assert.Equal(new long[] { 300, 400, 0 }, new[] { won[shortStack], won[big], won[mid] });
+        }
+    }
+}
