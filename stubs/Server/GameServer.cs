@@ -17,7 +17,7 @@ namespace Server
         public readonly List<TableClient> clients = new List<TableClient>();
     }
 
-    public class TableSeat
+    public partial class TableSeat
     {
         public sbyte seat_idx;
         public long user_no;
@@ -133,6 +133,7 @@ namespace Server
                     data.seatDataList.Add(s);
                 }
             }
+            GameHand.Of(table_, world_).Describe(data, client_.user_no);
             client_.Send(data);
             JToken play = world_.Data["table_play_option"];
             client_.Send(new ClubPackets2.P_Play_Option_INFO
@@ -169,6 +170,7 @@ namespace Server
             lock (world_)
             {
                 table.clients.Remove(client);
+                GameSeats.Leave(world_, table, client.user_no);
             }
             Console.WriteLine("GS " + c_.Account?.email + " leaves table " + table.table_no);
             client.Send(new ClubPackets2.P_Table_Leave_Complete_INFO());

@@ -123,6 +123,7 @@ namespace Server
             return new ClubPackets2.P_Club_Data_INFO
             {
                 clubNo = (int)table_.club_no, my_club_no = (int)table_.club_no, expire_time = table_.ExpireSeconds,
+                auto_start_player_cnt = o.auto_start_player_cnt, restrict_gps = o.restrict_gps_yn, restrict_ip = o.restrict_ip_yn, aii_yn = o.insurance_yn,
                 authorized_buyin_on = table_.authorized_buyin, restrict_device = o.restrict_device_yn, restrict_chat = o.restrict_chat_yn,
                 restrict_vpip_bps = o.restrict_vpip_bps, restrict_vpip_hand = o.restrict_vpip_hand, anonymouse = o.anonymous_yn,
                 rit_yn = o.RunItTwice, game_length_minute = o.game_length_minute + table_.extended_minutes, straddle_yn = o.straddle_yn,
