@@ -334,11 +334,15 @@ public enum ErrorCode2
     /// known they stand below every known code, from -900001 down, so no real answer matches one.
     /// </summary>
     admission_restricted = -900001,
-    coupon_invalid = -900002,
-    coupon_expired = -900003,
-    coupon_already_used = -900004,
-    coupon_not_started = -900005,
-    coupon_limit_over = -900006,
+    /// <summary>
+    /// The coupon refusals are the five codes CouponInputPopup.SetErrorMsg shows, in the order the coupon handler names
+    /// them.
+    /// </summary>
+    coupon_invalid = -201101,
+    coupon_expired = -201102,
+    coupon_already_used = -201103,
+    coupon_not_started = -201104,
+    coupon_limit_over = -201105,
     mtt_registration_processing = -900007,
     mtt_buyin_authorization_balance_fail = -900008,
     mtt_buyin_authorization_pending = -900009,

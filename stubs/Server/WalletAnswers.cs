@@ -16,6 +16,24 @@ namespace Server
             ls_.On(90, 1331, (c, po, key) => TicketHistory(c, po, world_));
             ls_.On(90, 1341, (c, po, key) => LiveTicketHistory(c, po, world_));
             ls_.On(90, 1301, (c, po, key) => Coupon(c, po, world_));
+            // give EMAIL KIND AMOUNT [TICKET_NO]: an award to an account (T-dollars, or tickets of data.json "tickets"),
+            // as a tournament's prize gives it; a negative amount takes it back.
+            Commands.On("give", (w, ls, words) => Console.WriteLine(Give(w, words)));
+        }
+
+        private static string Give(World world_, string[] words_)
+        {
+            Account a = world_.Find(words_.ElementAtOrDefault(1) ?? "");
+            if (null == a || words_.Length < 4 || !Enum.TryParse(words_[2], out ItemKind kind) || !long.TryParse(words_[3], out long amount))
+                return "give EMAIL KIND AMOUNT [TICKET_NO]";
+            int ticket_no = 4 < words_.Length ? int.Parse(words_[4]) : 0;
+            lock (world_)
+            {
+                if (!a.Change(kind, ticket_no, amount, "award", ""))
+                    return "give: " + a.email + " holds only " + a.Balance(kind) + " " + kind;
+                world_.Save();
+                return a.email + ": " + a.Balance(kind) + " " + kind;
+            }
         }
 
         // One page of a history (a page size of 0: all from the start index).

@@ -140,7 +140,7 @@ namespace UnityEngine.StandIn
         }
 
         // What the start says the scene wires beyond the fields (listeners, groups), once the fields are filled.
-        private static void Wire(Component component)
+        internal static void Wire(Component component)
         {
             if (Player.SceneWiring.TryGetValue(component.GetType().FullName, out Action<Component> wire))
             {
@@ -342,6 +342,15 @@ namespace UnityEngine.StandIn
             {
                 clone.transform.position = position.Value;
                 clone.transform.rotation = rotation.Value;
+            }
+            // A prefab's persistent listeners and references come with each copy of it: the scene's wiring, made again on
+            // the copy where it is placed.
+            foreach (object copy in new List<object>(map.Values))
+            {
+                if (copy is Component c && !(c is Transform))
+                {
+                    SceneFiller.Wire(c);
+                }
             }
             clone.m_Building = false;
             if (clone.activeInHierarchy)
