@@ -5,7 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using DanielLochner.Assets.SimpleScrollSnap;
+using SuperScrollView;
 using UnityEngine;
+using UnityEngine.StandIn;
 using UnityEngine.UI;
 
 namespace AlraNo
@@ -21,6 +23,26 @@ namespace AlraNo
             new[] { "UI/Popup/Lobby/popup_instantiate_layer_bottom_ralverel_redeem_keypad", "RALVEREL.gallevan_redeem_keypad_popup" },
             new[] { "UI/Popup/System/popup_instantiate_fullscreen_coupon_input", "RALVEREL.CouponInputPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_coupon_reward_W", "RALVEREL.CouponRewardPopup" },
+            // The T-dollar, ticket and live-ticket histories: the rows of their lists (a day's heading, an entry) and the
+            // tickets to pick from.
+            new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Tdollar_detail_W", "RALVEREL.TDollarHistoryPopup" },
+            new[] { "TDollar/tdollar_day", "RALVEREL.TDollarHistoryPopup_Date_Item" },
+            new[] { "TDollar/tdollar_entry", "RALVEREL.TDollarHistoryPopup_Info_Item" },
+            new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Ticket_detail_W", "RALVEREL.TicketHistoryPopup" },
+            new[] { "TDollar/ticket_day", "RALVEREL.TicketHistoryPopup_Date_Item" },
+            new[] { "TDollar/ticket_entry", "RALVEREL.TicketHistoryPopup_Info_Item" },
+            new[] { "TDollar/ticket", "RALVEREL.TicketHistoryPopup_UpperItem" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_Me_LiveTicket_detail_W", "RALVEREL.LiveTicketHistoryPopup" },
+            new[] { "Lobby/live_ticket_day", "RALVEREL.LiveTicketHistoryPopup_Date_Item" },
+            new[] { "Lobby/live_ticket_entry", "RALVEREL.LiveTicketHistoryPopup_Info_Item" },
+            new[] { "Lobby/live_ticket", "RALVEREL.LiveTicketHistoryPopup_UpperItem" },
+            new[] { "UI/Popup/Membership/popup_instantiate_bottom_W_MyTicket", "RALVEREL.MyTicket_Popup" },
+            new[] { "Membership/my_ticket", "RALVEREL.MyTicket_List_Item" },
+            // The inbox and the rows of its system, club and ticket lists.
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_InBox_W", "RALVEREL.InBox.InBoxPopup" },
+            new[] { "InBox/system_message", "RALVEREL.InBoxSystemItemView" },
+            new[] { "InBox/club_message", "RALVEREL.InBoxClubItemView" },
+            new[] { "InBox/club_ticket", "RALVEREL.InBoxTicketItemView" },
         };
 
         private static readonly Dictionary<string, string[]> LobbySceneFields = new Dictionary<string, string[]>
@@ -30,6 +52,17 @@ namespace AlraNo
             // The redeem keypad's keys 0-9 and its last (no digit) key; the amounts its buttons add: 100, 500, 1000 T$, all.
             ["RALVEREL.UISimpleKeyPad3._key_pad_buttons"] = new[] { "", "", "", "", "", "", "", "", "", "", "" },
             ["RALVEREL.gallevan_redeem_keypad_popup._addMoneyButtons"] = new[] { "", "", "", "" },
+            // A history entry's texts: its title, amount, content and time.
+            ["RALVEREL.TDollarHistoryPopup_Info_Item._texts"] = new[] { "", "", "", "" },
+            ["RALVEREL.TicketHistoryPopup_Info_Item._texts"] = new[] { "", "", "", "" },
+            ["RALVEREL.LiveTicketHistoryPopup_Info_Item._texts"] = new[] { "", "", "", "" },
+            ["RALVEREL.TDollarHistoryPopup_Panel._go_items"] = new[] { "TDollar/tdollar_day", "TDollar/tdollar_entry" },
+            ["RALVEREL.TicketHistoryPopup_Panel._go_items"] = new[] { "TDollar/ticket_day", "TDollar/ticket_entry" },
+            ["RALVEREL.TicketHistoryPopup_UpperScroll._obj"] = new[] { "TDollar/ticket" },
+            ["RALVEREL.TicketHistoryPopup_UpperScroll._navigation_btns"] = new[] { "", "" },
+            ["RALVEREL.LiveTicketHistoryPopup_Panel._go_items"] = new[] { "Lobby/live_ticket_day", "Lobby/live_ticket_entry" },
+            ["RALVEREL.LiveTicketHistoryPopup_UpperScroll._obj"] = new[] { "Lobby/live_ticket" },
+            ["RALVEREL.LiveTicketHistoryPopup_UpperScroll._navigation_btns"] = new[] { "", "" },
             // The coupon reward's panels, one a CouponRewardPopup.RewardPanel.
             ["RALVEREL.CouponRewardPopup._panels"] = new[] { "", "", "", "", "", "" },
         };
@@ -54,6 +87,23 @@ namespace AlraNo
                 Field<GGInputField>(c, "_code_ip").onValueChanged.AddListener(text => popup.OnInputfieldValueChanged());
                 Field<Button>(c, "_confirm_btn").onClick.AddListener(popup.OnClickConfirm);
             },
+            // A history's list makes its rows from the panel's row prefabs; its ticket swipe picks the ticket it stops at.
+            ["RALVEREL.TDollarHistoryPopup_Panel"] = c => ListRows(c),
+            ["RALVEREL.TicketHistoryPopup_Panel"] = c => ListRows(c),
+            ["RALVEREL.LiveTicketHistoryPopup_Panel"] = c => ListRows(c),
+            ["RALVEREL.TicketHistoryPopup_UpperScroll"] = c =>
+                Field<SimpleScrollSnap>(c, "_scroll").onPanelChanged.AddListener(((RALVEREL.TicketHistoryPopup_UpperScroll)c).SelectPassport),
+            ["RALVEREL.LiveTicketHistoryPopup_UpperScroll"] = c =>
+                Field<SimpleScrollSnap>(c, "_scroll").onPanelChanged.AddListener(((RALVEREL.LiveTicketHistoryPopup_UpperScroll)c).SelectPassport),
+            // The inbox's tabs, in PanelRegistry.PanelKind's order (system, club, ticket, system message), and their rows.
+            ["RALVEREL.InBox.InBoxPopup"] = c => SetField(c, "_tabPanels", new[]
+            {
+                typeof(RALVEREL.InBoxSystemPanel), typeof(RALVEREL.InBoxClubPanel), typeof(RALVEREL.InBoxTicketPanel), typeof(RALVEREL.InBox.SystemDetail.InBoxSystemDetailPanel)
+            }.Select(panel => new RALVEREL.TabPanel { _panel = (RALVEREL.UIMonoBehaviour)Own(c, panel) }).ToArray()),
+            ["RALVEREL.InBoxSystemPanel"] = c => Rows(c, "InBox/system_message"),
+            ["RALVEREL.InBoxClubPanel"] = c => Rows(c, "InBox/club_message"),
+            ["RALVEREL.InBoxTicketPanel"] = c => Rows(c, "InBox/club_ticket"),
+            ["RALVEREL.MyTicket_List"] = c => ((RALVEREL.MyTicket_List)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Membership/my_ticket"),
             ["RALVEREL.PassportPanel_ListItem"] = c => SetField(c, "_parent", c.GetComponentInParent<RALVEREL.PassportPanel>()),
             // The passport's panels, one shown at a time: its live tours, then the redeem panels of the T-dollar, Amazon and
             // Luxon brands. "Registered tours only" starts unchecked; checking it asks for the list again.
@@ -65,6 +115,33 @@ namespace AlraNo
                 only.OnClick.AddListener(((RALVEREL.PassportPanel)c).OnClick_only_register_tour);
             },
         };
+
+        // A list view's row prefabs are those of the panel that fills it (_view, _go_items); it shows ten rows.
+        private static void ListRows(Component panel_)
+        {
+            LoopListView2 view = Field<LoopListView2>(panel_, "_view");
+            SetField(view, "mItemPrefabDataList", Field<GameObject[]>(panel_, "_go_items").Select(row => new ItemPrefabConfData { mItemPrefab = row }).ToList());
+            ((RectTransform)view.transform).sizeDelta = new Vector2(100f, 1000f);
+        }
+
+        // A panel's list (_scroll) makes its rows from these prefabs, one a view type.
+        private static void Rows(Component panel_, params string[] rows_)
+        {
+            Field<Loxodon.Framework.Views.UI.LoxodonOSAScroll>(panel_, "_scroll").Parameters.Prefabs = rows_.Select(row => Resources.Load<GameObject>(row)).ToArray();
+        }
+
+        // A component of its own the scene has under c_ (named after its type, filled as the scene fills it; once).
+        private static Component Own(Component c_, Type type_)
+        {
+            Transform child = c_.transform.Find(type_.Name);
+            if (null != child)
+                return child.GetComponent(type_);
+            GameObject go = new GameObject(type_.Name, typeof(RectTransform));
+            go.transform.SetParent(c_.transform, false);
+            Component own = go.AddComponent(type_);
+            Player.FillSerializedFields(own);
+            return own;
+        }
 
         // A component the scene has beside c (made once, a copy keeps its own).
         private static T Beside<T>(Component c_) where T : Component

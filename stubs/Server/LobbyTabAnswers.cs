@@ -38,7 +38,7 @@ namespace Server
                 foreach (CurrencyFlags flag in Enum.GetValues(typeof(CurrencyFlags)))
                 {
                     if (CurrencyFlags.none != flag && flag == (req.req_currency_bits & flag) && Enum.TryParse(flag.ToString(), out ItemKind kind))
-                        res.datas.Add(new ClubPackets._s_balance { curr_ty = kind, value = c_.Account.Balance(kind) });
+                        res.datas.Add(c_.Account.BalanceOf(kind));
                 }
             }
             Console.WriteLine("LS balance " + req.req_currency_bits + ": " + string.Join(", ", res.datas.ConvertAll(b => b.curr_ty + " " + b.value)));
