@@ -26,8 +26,9 @@ namespace AlraNo
             new[] { "PBP_Init", "RALVEREL.InitScene" },
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
-            // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields.
-            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController" },
+            // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields; the
+            // notice board shows the server's notices.
+            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController", "RALVEREL.NoticeBoard" },
             new[] { "PBP_Empty", "EmptyScene" },
         };
 

@@ -25,6 +25,7 @@ namespace AlraNo
             new[] { "UI/Popup/System/popup_instantiate_layer_coupon_reward_W", "RALVEREL.CouponRewardPopup" },
             // The T-dollar, ticket and live-ticket histories: the rows of their lists (a day's heading, an entry) and the
             // tickets to pick from.
+            new[] { "UI/Popup/System/popup_instantiate_layer_W_Notice_Message", "RALVEREL.Notice_Message_Popup" },
             new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Tdollar_detail_W", "RALVEREL.TDollarHistoryPopup" },
             new[] { "TDollar/tdollar_day", "RALVEREL.TDollarHistoryPopup_Date_Item" },
             new[] { "TDollar/tdollar_entry", "RALVEREL.TDollarHistoryPopup_Info_Item" },
@@ -43,6 +44,17 @@ namespace AlraNo
             new[] { "InBox/system_message", "RALVEREL.InBoxSystemItemView" },
             new[] { "InBox/club_message", "RALVEREL.InBoxClubItemView" },
             new[] { "InBox/club_ticket", "RALVEREL.InBoxTicketItemView" },
+            // The tournaments played (the Me tab's hand history), and the career and hand history a club's admin opens.
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_My_Tournament", "RALVEREL.MePanelMyTournamentPopup" },
+            new[] { "Lobby/my_tournament", "RALVEREL.MePanelMyTournamentItem" },
+            new[] { "UI/Popup/Admin/popup_instantiate_fullscreen_Admin_Career", "RALVEREL.LobbyCareerPopup" },
+            new[] { "Admin/career_figures", "RALVEREL.LobbyCareerHeaderItem" },
+            new[] { "Admin/career_heading" },
+            new[] { "Admin/career_game", "RALVEREL.LobbyCareerItem" },
+            new[] { "Admin/career_no_game" },
+            new[] { "Admin/career_filler" },
+            new[] { "UI/Popup/Admin/popup_instantiate_fullscreen_Admin_Hand_History", "RALVEREL.LobbyProfileHandHistoryPopup" },
+            new[] { "Admin/hand_history_game", "RALVEREL.LobbyProfileHandHistoryItem" },
         };
 
         private static readonly Dictionary<string, string[]> LobbySceneFields = new Dictionary<string, string[]>
@@ -63,6 +75,15 @@ namespace AlraNo
             ["RALVEREL.LiveTicketHistoryPopup_Panel._go_items"] = new[] { "Lobby/live_ticket_day", "Lobby/live_ticket_entry" },
             ["RALVEREL.LiveTicketHistoryPopup_UpperScroll._obj"] = new[] { "Lobby/live_ticket" },
             ["RALVEREL.LiveTicketHistoryPopup_UpperScroll._navigation_btns"] = new[] { "", "" },
+            // The tournaments played: "prize places only" on and off; the hand history's game kinds: all, hold'em, omaha,
+            // short deck, sit & go, tournament; the career list's rows.
+            ["RALVEREL.MePanelMyTournamentPanel._showItmButtons"] = new[] { "", "" },
+            ["RALVEREL.LobbyProfileHandHistoryPopup._gameTypeButton"] = new[] { "", "", "", "", "", "" },
+            ["RALVEREL.LobbyCareerScroll+MyParams._headerPrefab"] = new[] { "Admin/career_figures" },
+            ["RALVEREL.LobbyCareerScroll+MyParams._subTitle"] = new[] { "Admin/career_heading" },
+            ["RALVEREL.LobbyCareerScroll+MyParams._itemPrefab"] = new[] { "Admin/career_game" },
+            ["RALVEREL.LobbyCareerScroll+MyParams._noDataPrefab"] = new[] { "Admin/career_no_game" },
+            ["RALVEREL.LobbyCareerScroll+MyParams._dummyPrefab"] = new[] { "Admin/career_filler" },
             // The coupon reward's panels, one a CouponRewardPopup.RewardPanel.
             ["RALVEREL.CouponRewardPopup._panels"] = new[] { "", "", "", "", "", "" },
         };
@@ -95,15 +116,32 @@ namespace AlraNo
                 Field<SimpleScrollSnap>(c, "_scroll").onPanelChanged.AddListener(((RALVEREL.TicketHistoryPopup_UpperScroll)c).SelectPassport),
             ["RALVEREL.LiveTicketHistoryPopup_UpperScroll"] = c =>
                 Field<SimpleScrollSnap>(c, "_scroll").onPanelChanged.AddListener(((RALVEREL.LiveTicketHistoryPopup_UpperScroll)c).SelectPassport),
-            // The inbox's tabs, in PanelRegistry.PanelKind's order (system, club, ticket, system message), and their rows.
+            // The inbox's tabs, in PanelRegistry.PanelKind's order (system, club, ticket, system message), hidden until the
+            // inbox selects one, and their rows.
             ["RALVEREL.InBox.InBoxPopup"] = c => SetField(c, "_tabPanels", new[]
             {
                 typeof(RALVEREL.InBoxSystemPanel), typeof(RALVEREL.InBoxClubPanel), typeof(RALVEREL.InBoxTicketPanel), typeof(RALVEREL.InBox.SystemDetail.InBoxSystemDetailPanel)
-            }.Select(panel => new RALVEREL.TabPanel { _panel = (RALVEREL.UIMonoBehaviour)Own(c, panel) }).ToArray()),
+            }.Select(panel => new RALVEREL.TabPanel
+            {
+                _panel = Hidden((RALVEREL.UIMonoBehaviour)Own(c, panel, panel.Name)),
+                _tab = panel == typeof(RALVEREL.InBox.SystemDetail.InBoxSystemDetailPanel) ? null : (RALVEREL.UITab)Own(c, typeof(RALVEREL.UITab), panel.Name.Replace("Panel", "Tab"))
+            }).ToArray()),
             ["RALVEREL.InBoxSystemPanel"] = c => Rows(c, "InBox/system_message"),
             ["RALVEREL.InBoxClubPanel"] = c => Rows(c, "InBox/club_message"),
             ["RALVEREL.InBoxTicketPanel"] = c => Rows(c, "InBox/club_ticket"),
+            ["RALVEREL.MePanelMyTournamentScroll"] = c => ((RALVEREL.MePanelMyTournamentScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Lobby/my_tournament"),
+            ["RALVEREL.LobbyProfileHandHistoryScroll"] = c =>
+                ((RALVEREL.LobbyProfileHandHistoryScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Admin/hand_history_game"),
+            // The career list's row heights: its figures, its heading and a game, as their prefabs are.
+            ["RALVEREL.LobbyCareerScroll"] = c =>
+            {
+                RALVEREL.LobbyCareerScroll.MyParams rows = ((RALVEREL.LobbyCareerScroll)c).Parameters;
+                rows._heights = new List<float> { rows._headerPrefab.rect.height, rows._subTitle.rect.height, rows._itemPrefab.rect.height };
+            },
             ["RALVEREL.MyTicket_List"] = c => ((RALVEREL.MyTicket_List)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Membership/my_ticket"),
+            // The message across the screen shows when a message comes; the notice board is as wide as the lobby.
+            ["RALVEREL.Wide_Message_Popup"] = c => c.gameObject.SetActive(false),
+            ["RALVEREL.NoticeBoard"] = c => ((RectTransform)c.transform).sizeDelta = new Vector2(1280f, 60f),
             ["RALVEREL.PassportPanel_ListItem"] = c => SetField(c, "_parent", c.GetComponentInParent<RALVEREL.PassportPanel>()),
             // The passport's panels, one shown at a time: its live tours, then the redeem panels of the T-dollar, Amazon and
             // Luxon brands. "Registered tours only" starts unchecked; checking it asks for the list again.
@@ -130,17 +168,23 @@ namespace AlraNo
             Field<Loxodon.Framework.Views.UI.LoxodonOSAScroll>(panel_, "_scroll").Parameters.Prefabs = rows_.Select(row => Resources.Load<GameObject>(row)).ToArray();
         }
 
-        // A component of its own the scene has under c_ (named after its type, filled as the scene fills it; once).
-        private static Component Own(Component c_, Type type_)
+        // A component of its own the scene has under c_ (an object of that name, filled as the scene fills it; once).
+        private static Component Own(Component c_, Type type_, string name_)
         {
-            Transform child = c_.transform.Find(type_.Name);
+            Transform child = c_.transform.Find(name_);
             if (null != child)
                 return child.GetComponent(type_);
-            GameObject go = new GameObject(type_.Name, typeof(RectTransform));
+            GameObject go = new GameObject(name_, typeof(RectTransform));
             go.transform.SetParent(c_.transform, false);
             Component own = go.AddComponent(type_);
             Player.FillSerializedFields(own);
             return own;
+        }
+
+        private static T Hidden<T>(T c_) where T : Component
+        {
+            c_.gameObject.SetActive(false);
+            return c_;
         }
 
         // A component the scene has beside c (made once, a copy keeps its own).

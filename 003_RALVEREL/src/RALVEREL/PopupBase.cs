@@ -66,6 +66,15 @@ namespace RALVEREL
 			bindings.Bind(this).For(v => v._onStart).To(vm => vm.StartCommand);
 			bindings.Bind(this).For(v => v._onDestroy).To(vm => vm.DestroyCommand);
 			bindings.Bind(this).For(v => v.OnClosePopupRequest).To(vm => vm.ClosePopupRequest);
+			// Its tab panels show the panel the view model selects, and a panel's tab selects that panel.
+			foreach (TabPanel tab in _tabPanels ?? new TabPanel[0])
+			{
+				if (!(tab._panel is IPanelSelector panel))
+					continue;
+				bindings.Bind(panel).For(v => v.SelectedPanel).To(vm => vm.SelectPanelName).OneWay();
+				if (null != tab._tab && null != tab._tab.button)
+					bindings.Bind(tab._tab.button).For(v => v.onClick).To(vm => vm.ChangeTabCommand).CommandParameter(panel.PanelName);
+			}
 			OnCreateBindings(bindings);
 			bindings.Build();
 		}
