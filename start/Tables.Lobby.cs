@@ -20,12 +20,17 @@ namespace AlraNo
             // The passport's brands (one a page of its swipe) and the live tours of its list.
             new[] { "Lobby/passport_brand", "RALVEREL.PassportPanel_PassportItem" },
             new[] { "Lobby/passport_tour", "RALVEREL.PassportPanel_ListItem" },
+            new[] { "UI/Popup/Passport/popup_instantiate_fullscreen_LiveEvent_W", "AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent.LiveEventPopup" },
             new[] { "UI/Popup/Lobby/popup_instantiate_layer_bottom_ralverel_redeem_keypad", "RALVEREL.gallevan_redeem_keypad_popup" },
             new[] { "UI/Popup/System/popup_instantiate_fullscreen_coupon_input", "RALVEREL.CouponInputPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_coupon_reward_W", "RALVEREL.CouponRewardPopup" },
             // The T-dollar, ticket and live-ticket histories: the rows of their lists (a day's heading, an entry) and the
             // tickets to pick from.
             new[] { "UI/Popup/System/popup_instantiate_layer_W_Notice_Message", "RALVEREL.Notice_Message_Popup" },
+            // Refer a friend: the event's reward tiers, a tier's reward claimed.
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Refer_A_Friend_Event", "RALVEREL.ReferAFriendEventPopup" },
+            new[] { "Lobby/refer_a_friend_tier", "RALVEREL.ReferAFriendEventItem" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_layer_W_Refer_A_Friend_Reward_Ticket", "RALVEREL.ReferAFriendRewardTicketPopup" },
             new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Tdollar_detail_W", "RALVEREL.TDollarHistoryPopup" },
             new[] { "TDollar/tdollar_day", "RALVEREL.TDollarHistoryPopup_Date_Item" },
             new[] { "TDollar/tdollar_entry", "RALVEREL.TDollarHistoryPopup_Info_Item" },
@@ -98,6 +103,12 @@ namespace AlraNo
                 Field<SimpleScrollSnap>(c, "_scroll").onPanelChanged.AddListener(((RALVEREL.PassportPanel_PassportScroll)c).OnScrollEnd),
             ["RALVEREL.PassportPanel_ListScroll"] = c =>
                 ((RALVEREL.PassportPanel_ListScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Lobby/passport_tour"),
+            // A live event's panels are hidden until its panel controller shows one.
+            ["AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent.LiveEventPopup"] = c =>
+            {
+                foreach (string panel in new[] { "_detailPanel", "_registerConfirmPanel", "_registerCompletePanel", "_bravonorPlusPanel" })
+                    Hidden(Field<Component>(c, panel));
+            },
             // The redeem keypad's confirm button completes its input.
             ["RALVEREL.gallevan_redeem_keypad_popup"] = c =>
                 Field<Button>(c, "_confirm_btn").onClick.AddListener(Field<RALVEREL.UISimpleKeyPad3>(c, "_keypad").OnInputCompleted),
@@ -138,6 +149,7 @@ namespace AlraNo
                 RALVEREL.LobbyCareerScroll.MyParams rows = ((RALVEREL.LobbyCareerScroll)c).Parameters;
                 rows._heights = new List<float> { rows._headerPrefab.rect.height, rows._subTitle.rect.height, rows._itemPrefab.rect.height };
             },
+            ["RALVEREL.ReferAFriendEventScroll"] = c => ((RALVEREL.ReferAFriendEventScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Lobby/refer_a_friend_tier"),
             ["RALVEREL.MyTicket_List"] = c => ((RALVEREL.MyTicket_List)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Membership/my_ticket"),
             // The message across the screen shows when a message comes; the notice board is as wide as the lobby.
             ["RALVEREL.Wide_Message_Popup"] = c => c.gameObject.SetActive(false),

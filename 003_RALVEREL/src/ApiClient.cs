@@ -321,7 +321,8 @@ public static partial class ApiClient
             // External URLs start empty and are filled later by SetExternalUrls.
             _externalWebUrls = new DomainList(Array.Empty<string>());
 
-            _firebaseDynamicLinks = new("https://firebasedynamiclinks.googleapis.com");
+            // The short-link service too follows RALVEREL_API_HOST.
+            _firebaseDynamicLinks = new(string.IsNullOrEmpty(apiHost) ? "https://firebasedynamiclinks.googleapis.com" : apiHost);
             _avatarUrl = new(string.Empty);
 
             // InitFirstUse must run last, because the address properties and PublicKey all read

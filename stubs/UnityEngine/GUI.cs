@@ -131,11 +131,15 @@ namespace UnityEngine
     {
         private static string s_CopyBuffer = "";
 
-        // The clipboard of this player.
+        // The clipboard of this player; what is copied is written out, as Application.OpenURL writes what it would open.
         public static string systemCopyBuffer
         {
             get { return s_CopyBuffer; }
-            set { s_CopyBuffer = value ?? ""; }
+            set
+            {
+                s_CopyBuffer = value ?? "";
+                System.Console.Out.WriteLine("clipboard: " + s_CopyBuffer);
+            }
         }
     }
 

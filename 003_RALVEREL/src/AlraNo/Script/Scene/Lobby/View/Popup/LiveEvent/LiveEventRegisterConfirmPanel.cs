@@ -21,7 +21,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent
 
         protected override void ApplyDataContext(LiveTourPurchaseViewModel viewModel)
         {
-            base.SetViewModel(viewModel);
+            base.ApplyDataContext(viewModel);
             // The message view gets the nested Message model, which the binding set below does not
             // cover.
             _msgView.SetViewModel(viewModel.Message);
