@@ -27,6 +27,9 @@ namespace AlraNo
             // The T-dollar, ticket and live-ticket histories: the rows of their lists (a day's heading, an entry) and the
             // tickets to pick from.
             new[] { "UI/Popup/System/popup_instantiate_layer_W_Notice_Message", "RALVEREL.Notice_Message_Popup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_QRCode", "RALVEREL.MePanel_QRCode_Popup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_QRCode_SendMail", "RALVEREL.MePanel_QRCode_SendEmail_Popup" },
+            new[] { "UI/Popup/Event/popup_instantiate_layer_Event_Lucky_Draw", "RALVEREL.Event_LuckyDraw_Popup" },
             // Refer a friend: the event's reward tiers, a tier's reward claimed.
             new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Refer_A_Friend_Event", "RALVEREL.ReferAFriendEventPopup" },
             new[] { "Lobby/refer_a_friend_tier", "RALVEREL.ReferAFriendEventItem" },

@@ -181,7 +181,9 @@ namespace Server
                         ["web_url"] = Host, ["web_url2"] = Host, ["ggpassavatar_url"] = Host + "/avatar",
                         ["client_ip"] = client_ip_, ["alive_send_ms"] = 6000, ["alive_expire_ms"] = 25000,
                         ["rum_yn"] = false, ["cdn_ssl_yn"] = false, ["v_brand"] = 0, ["v_send_membership"] = 0,
-                        ["list"] = new JArray(), ["list2"] = new JArray(), ["list3"] = new JArray()
+                        ["list"] = new JArray(), ["list2"] = new JArray(), ["list3"] = new JArray(),
+                        // The T-dollar redeem and PokerCraft buttons, PokerCraft's page on this server.
+                        ["redeem_yn"] = true, ["pokercraftbtn_yn"] = true, ["pokercraft_url"] = Host + "/pokercraft"
                     };
                 case "/conf?11": // LSInfo
                     return new JObject

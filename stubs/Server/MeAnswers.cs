@@ -49,6 +49,15 @@ namespace Server
             ls_.On(90, 1413, (c, po, key) => TournamentGames(c, po, world_));
             ls_.On(90, 2070, (c, po, key) => PokerCraftLogin(c, po, world_));
             api_.On("/pokercraft", "", req => PokerCraftPage(world_, req));
+            // luckydraw: the lucky draw of data.json that runs now goes to the lobbies (94/1031).
+            Commands.On("luckydraw", (w, ls, words) =>
+            {
+                JObject draw = LuckyDraw(w);
+                if (null == draw)
+                    Console.WriteLine("luckydraw: no draw runs now (data.json lucky_draw)");
+                else
+                    NoticeAnswers.Push(w, ls, draw.ToObject<ProtocolMessages.P_BRAVONOR_Draw_Event_CMD>());
+            });
         }
 
         private static List<T> Page<T>(List<T> all_, int s_idx_, int page_size_)

@@ -11,11 +11,8 @@ namespace Server
 {
     public partial class World
     {
-        // The last wide message sent; a maintenance window (Unix seconds, 0 for none) with its message.
+        // The last wide message sent.
         public int wide_msg_no;
-        public long maintenance_start;
-        public long maintenance_end;
-        public string maintenance_msg = "";
 
         // The long links of the short links made, by number.
         public List<string> short_links = new List<string>();
@@ -35,8 +32,8 @@ namespace Server
             Commands.On("wide-cancel", (w, ls, words) => Push(w, ls, new ProtocolMessages.P_SYS_WIDE_MSG_CANCEL_INFO { msg_no = int.Parse(words[1]) }));
             // sysnotice NO: the system notice NO of data.json "system_notices" pops up in the lobbies (94/3001, then API p5).
             Commands.On("sysnotice", (w, ls, words) => SystemNotice(w, ls, int.Parse(words[1])));
-            // maintenance IN MINUTES [TEXT]: a window opening IN minutes from now and lasting MINUTES (90/9031 now,
-            // 90/9034 when it opens); maintenance off: none.
+            // maintenance IN MINUTES [TEXT]: a window opening IN minutes from now and lasting MINUTES, as the client config
+            // names it too (90/9031 now, 90/9034 when it opens); maintenance off: none.
             Commands.On("maintenance", (w, ls, words) => Maintenance(w, ls, words));
             api_.On("/conf", "5", req => SystemNoticeDetail(world_, req));
             api_.On("/conf", "14", req => MaintenanceInfo(world_));
@@ -111,11 +108,12 @@ namespace Server
                 return;
             }
             long start = off ? 0 : now + 60 * long.Parse(words_[1]);
+            long end = off ? 0 : start + 60 * long.Parse(words_[2]);
             lock (world_)
             {
-                world_.maintenance_start = start;
-                world_.maintenance_end = off ? 0 : start + 60 * long.Parse(words_[2]);
-                world_.maintenance_msg = off ? "" : Text(words_, 3);
+                world_.m_start = Time(start);
+                world_.m_end = Time(end);
+                world_.m_msg = off ? "" : Text(words_, 3);
                 world_.Save();
             }
             s_maintenance?.Dispose();
@@ -125,11 +123,11 @@ namespace Server
                 return;
             }
             ProfileMessages.P_Maintenance_Reserve_INFO reserve = new ProfileMessages.P_Maintenance_Reserve_INFO { create_game_fail = true, mtt_register_fail = true };
-            reserve.maintenance_data.start_time = world_.maintenance_start;
-            reserve.maintenance_data.end_time = world_.maintenance_end;
+            reserve.maintenance_data.start_time = start;
+            reserve.maintenance_data.end_time = end;
             Push(world_, ls_, reserve);
             s_maintenance = new Timer(_ => Push(world_, ls_, new ProfileMessages.P_Maintenance_Start_INFO()), null, TimeSpan.FromSeconds(start - now), Timeout.InfiniteTimeSpan);
-            Console.WriteLine("maintenance from " + Time(world_.maintenance_start) + " to " + Time(world_.maintenance_end) + " (UTC)");
+            Console.WriteLine("maintenance from " + world_.m_start + " to " + world_.m_end + " (UTC)");
         }
 
         // The API's form of a time: UTC wall clock.
@@ -138,11 +136,12 @@ namespace Server
             return 0 == unix_ ? "" : DateTimeOffset.FromUnixTimeSeconds(unix_).UtcDateTime.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
+        // The maintenance window the client config names too (m_start, m_end, m_msg).
         private static JObject MaintenanceInfo(World world_)
         {
             lock (world_)
             {
-                return new JObject { ["result"] = 0, ["m_start"] = Time(world_.maintenance_start), ["m_end"] = Time(world_.maintenance_end), ["m_msg"] = world_.maintenance_msg };
+                return new JObject { ["result"] = 0, ["m_start"] = world_.m_start, ["m_end"] = world_.m_end, ["m_msg"] = world_.m_msg };
             }
         }
 
