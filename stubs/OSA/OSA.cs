@@ -373,7 +373,9 @@ namespace Com.TheFallenGames.OSA.Core
 
         Vector2 ViewportSizeVector => _Params.Viewport ? _Params.Viewport.rect.size : Vector2.zero;
 
-        double ViewportSize => _Params.IsHorizontal ? ViewportSizeVector.x : ViewportSizeVector.y;
+        // Nothing lays the canvas out here (a scene's objects keep their blank size) and the console does not scroll: the viewport
+        // holds all the items.
+        double ViewportSize => Math.Max(_Params.IsHorizontal ? ViewportSizeVector.x : ViewportSizeVector.y, GetContentSize());
 
         double GetContentSize()
         {
