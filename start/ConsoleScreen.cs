@@ -1,6 +1,6 @@
 // The start's stand-in for the screen, mouse and keyboard: lists the active UI on a command and types, clicks
 // and toggles through the UI stand-in's own events, and calls what a prefab wires to a button.
-// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], quit.
+// Commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH|SINGLETON METHOD [ARGS], focus, quit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,7 +35,7 @@ namespace AlraNo
             }) { IsBackground = true }.Start();
         }
 
-        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], quit";
+        private const string Commands = "commands: show [PATH], type PATH TEXT, click PATH, toggle PATH, call PATH METHOD [ARGS], focus, quit";
 
         public static void Execute(string line_)
         {
@@ -43,7 +43,7 @@ namespace AlraNo
             string verb = words.Count > 0 ? words[0] : "show";
             GameObject target = words.Count > 1 ? Find(words[1]) : null;
             object singleton = target == null && words.Count > 2 && verb == "call" ? Singleton(words[1]) : null;
-            if ((verb != "show" || words.Count > 1) && verb != "quit" && target == null && singleton == null)
+            if ((verb != "show" || words.Count > 1) && verb != "quit" && verb != "focus" && target == null && singleton == null)
             {
                 s_Out.WriteLine(words.Count > 1 ? "no active object " + words[1] : Commands);
                 return;
@@ -82,6 +82,11 @@ namespace AlraNo
                     break;
                 case "quit":
                     Application.Quit();
+                    break;
+                case "focus":
+                    // The window clicked from another one: it loses the focus and gets it back.
+                    Player.ApplicationFocus(false);
+                    Player.ApplicationFocus(true);
                     break;
                 default:
                     s_Out.WriteLine(Commands);

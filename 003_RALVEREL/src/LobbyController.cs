@@ -63,6 +63,19 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
         var SocketMessenger = NetworkHub.Messenger;
         _socketSubscriber = new MessageSubscriber(SocketMessenger);
         _socketSubscriber.Subscribe<ClubPackets3.P_Club_Main_Lobby_Start_RES>(OnStart);
+        ListenForLinks();
+    }
+
+    /// <summary>
+    /// A link opened on this machine reaches the deep-link service, which the lobby takes links from: the link handler
+    /// leaves it where WindowsDeepLinking reads it when the lobby gets the focus. A link ends that listening, and the
+    /// web pages that use the same scheme take it over while they are open, so the lobby listens again each time it
+    /// comes to Main.
+    /// </summary>
+    private static void ListenForLinks()
+    {
+        if (AppEnvironment.IsWindowsPlatform() && !AppEnvironment.IsGameProcess())
+            RALVEREL.WebView.WindowsDeepLinking.Initialize("alrano", Singleton2<OptionsManager>.Instance.DLink.HandleReceivedLink);
     }
 
     /// <summary>
@@ -116,6 +129,10 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
         if (_currentScene != AppScene.Main)
         {
             _lobbyDataLoaded = false;
+        }
+        else
+        {
+            ListenForLinks();
         }
     }
 
