@@ -125,6 +125,7 @@ namespace Tests
         internal static World s_world;
         private static Account s_account;
         private static int s_lsPort;
+        internal static LobbyServer s_ls;
 
         // ApiClient reads its host once, so the setting is made before any test runs, as start/lobby.sh does.
         [ModuleInitializer]
@@ -149,10 +150,10 @@ namespace Tests
                 s_world = World.Load(Path.Combine(Path.GetTempPath(), "net-tests-" + Account.NewKey() + ".json"));
                 s_account = s_world.AddAccount("player@example.com", "secret");
                 AppDomain.CurrentDomain.DomainUnload += (o, e) => File.Delete(s_world.Path);
-                LobbyServer ls = new LobbyServer();
-                s_lsPort = ls.Start(0);
+                s_ls = new LobbyServer();
+                s_lsPort = s_ls.Start(0);
                 var api = new ApiServer(s_world);
-                Server.Program.RegisterAnswers(ls, api, s_world);
+                Server.Program.RegisterAnswers(s_ls, api, s_world);
                 api.Start(ApiPort, s_lsPort);
             }
         }

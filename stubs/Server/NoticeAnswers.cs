@@ -33,7 +33,7 @@ namespace Server
             // sysnotice NO: the system notice NO of data.json "system_notices" pops up in the lobbies (94/3001, then API p5).
             Commands.On("sysnotice", (w, ls, words) => SystemNotice(w, ls, int.Parse(words[1])));
             // maintenance IN MINUTES [TEXT]: a window opening IN minutes from now and lasting MINUTES, as the client config
-            // names it too (90/9031 now, 90/9034 when it opens); maintenance off: none.
+            // names it too (90/9031 now, 90/9034 when it opens); maintenance off: none (90/9034 again).
             Commands.On("maintenance", (w, ls, words) => Maintenance(w, ls, words));
             api_.On("/conf", "5", req => SystemNoticeDetail(world_, req));
             api_.On("/conf", "14", req => MaintenanceInfo(world_));
@@ -119,6 +119,8 @@ namespace Server
             s_maintenance?.Dispose();
             if (off)
             {
+                // The lobbies ask for the window again, and find none.
+                Push(world_, ls_, new ProfileMessages.P_Maintenance_Start_INFO());
                 Console.WriteLine("maintenance: none");
                 return;
             }
