@@ -140,9 +140,9 @@ namespace AlraNo
                 _panel = Hidden((RALVEREL.UIMonoBehaviour)Own(c, panel, panel.Name)),
                 _tab = panel == typeof(RALVEREL.InBox.SystemDetail.InBoxSystemDetailPanel) ? null : (RALVEREL.UITab)Own(c, typeof(RALVEREL.UITab), panel.Name.Replace("Panel", "Tab"))
             }).ToArray()),
-            ["RALVEREL.InBoxSystemPanel"] = c => Rows(c, "InBox/system_message"),
-            ["RALVEREL.InBoxClubPanel"] = c => Rows(c, "InBox/club_message"),
-            ["RALVEREL.InBoxTicketPanel"] = c => Rows(c, "InBox/club_ticket"),
+            ["RALVEREL.InBoxSystemPanel"] = c => ScrollRows(c, "InBox/system_message"),
+            ["RALVEREL.InBoxClubPanel"] = c => ScrollRows(c, "InBox/club_message"),
+            ["RALVEREL.InBoxTicketPanel"] = c => ScrollRows(c, "InBox/club_ticket"),
             ["RALVEREL.MePanelMyTournamentScroll"] = c => ((RALVEREL.MePanelMyTournamentScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Lobby/my_tournament"),
             ["RALVEREL.LobbyProfileHandHistoryScroll"] = c =>
                 ((RALVEREL.LobbyProfileHandHistoryScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Admin/hand_history_game"),
@@ -178,7 +178,7 @@ namespace AlraNo
         }
 
         // A panel's list (_scroll) makes its rows from these prefabs, one a view type.
-        private static void Rows(Component panel_, params string[] rows_)
+        private static void ScrollRows(Component panel_, params string[] rows_)
         {
             Field<Loxodon.Framework.Views.UI.LoxodonOSAScroll>(panel_, "_scroll").Parameters.Prefabs = rows_.Select(row => Resources.Load<GameObject>(row)).ToArray();
         }

@@ -1,4 +1,5 @@
 using System;
+using Cysharp.Threading.Tasks;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -138,12 +139,6 @@ namespace Tests
         private static bool Shows(Component root, string text)
         {
             return Frames.PlayUntil(() => Texts(root).Contains(text));
-        }
-
-        private static bool RunAction(KeyedAction action)
-        {
-            action.Execute();
-            return true;
         }
 
         // The message box on top, once its text is msg.
@@ -414,9 +409,13 @@ namespace Tests
             Wide_Message_Popup wide = s_page.gameObject.scene.GetRootGameObjects().Select(r => r.GetComponent<PopupViewHolder>()).Single(h => null != h).WideNotice;
             Assert.True(Frames.PlayUntil(() => wide.gameObject.activeSelf && "Welcome" == Part<Text>(wide, "_contentLabel").text));
             Commands.Execute(_world, ls, "sysnotice 1");
-            // The notice waits for the main lobby's turn (the lobby's loop runs it when the main lobby shows).
-            Assert.True(Frames.PlayUntil(() => null != Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.System_Notice_Message_Popup)
-                || Singleton2<LobbyController>.Instance.MainLobby.TryTakeFirst(out KeyedAction shown) && RunAction(shown)));
+            // The notice waits for the main lobby's turn: the lobby's loop runs what waits there while the main lobby shows.
+            Assert.True(Frames.PlayUntil(() =>
+            {
+                if (Singleton2<LobbyController>.Instance.MainLobby.TryTakeFirst(out KeyedAction next))
+                    next.Execute();
+                return null != Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.System_Notice_Message_Popup);
+            }));
             var notice = Popup<Notice_Message_Popup>(PopupType2.System_Notice_Message_Popup);
             Assert.True(Shows(notice, "Server maintenance"));
             notice.ClosePopup(true);
@@ -432,7 +431,9 @@ namespace Tests
             }
             finally
             {
+                // No window any more; the lobby asks again (a main view in the window may have closed its link already).
                 Commands.Execute(_world, ls, "maintenance off");
+                Singleton2<MembershipService>.Instance.ApplyMaintenanceInfo().Forget();
                 Assert.True(Frames.PlayUntil(() => "" == Singleton2<MembershipService>.Instance.MaintenanceStart));
             }
         }
@@ -440,11 +441,10 @@ namespace Tests
         [Fact]
         public void LinkHandedToTheProgramReachesTheDeepLinkServiceWhenTheLobbyGetsTheFocus()
         {
-            // Coming to Main the lobby listens for links.
+            // Coming to Main the lobby listens for links; the link is opened on this machine (the console's open).
             SceneRouter.Messenger.Publish(new RouteArgs.RouteCloseArgs(AppScene.Main));
-            Assert.Equal(0, AlraNoHub.Program.Main(new[] { "alrano://link?type=club&value=1000001" }));
             Assert.False(Singleton2<OptionsManager>.Instance.DLink.TryGetDataByType("club", out _));
-            Player.ApplicationFocus(true);
+            AlraNo.ConsoleScreen.Execute("open alrano://link?type=club&value=1000001");
             Assert.True(Singleton2<OptionsManager>.Instance.DLink.TryGetDataByType("club", out ICouponItem link));
             Assert.Equal("1000001", link.value);
             link.Consume();

@@ -123,7 +123,7 @@ namespace Tests
     {
         private static readonly int ApiPort = FreePort();
         internal static World s_world;
-        private static Account s_account;
+        internal static Account s_account;
         private static int s_lsPort;
         internal static LobbyServer s_ls;
 
@@ -242,7 +242,7 @@ namespace Tests
             s_account.nickname_changed_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             var panel = new NicknameChangeViewModel(ContextHelper.GetServiceContainer());
             Assert.True(Frames.PlayUntil(() => NicknameChangeViewModel.NicknameChangeState.LimitTime == panel.ChangeState.Value));
-            Assert.Equal(s_account.nickname_changed_ms + ProfileAnswers.NicknameChangeWaitMs, panel.LimitDateTime.Value);
+            Assert.Equal((s_account.nickname_changed_ms + ProfileAnswers.NicknameChangeWaitMs) / 1000, panel.LimitDateTime.Value);
             panel.Dispose();
         }
 

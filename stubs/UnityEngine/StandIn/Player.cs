@@ -14,7 +14,8 @@ namespace UnityEngine.StandIn
         private static float s_FixedAccumulator;
         private static Thread s_MainThread;
 
-        // What scenes and prefabs give serialized fields, by "Namespace.Type.field": prefabs by Resources path, "" for
+        // What scenes and prefabs give serialized fields, by "Namespace.Type.field", or by where the field hangs,
+        // "Namespace.Type.field.field..." from the scene's or prefab's behaviour down: prefabs by Resources path, "" for
         // a blank object of the scene's own; the rest get blanks of their type.
         public static readonly Dictionary<string, string[]> SceneFields = new Dictionary<string, string[]>();
 
