@@ -108,6 +108,7 @@ namespace Server
                 {
                     LiveEntry entry = a.live_tours.Find(e => e.live_tour_no == req.live_tour_no);
                     res.registered = null != entry;
+                    res.kyc_state = (ReviewStatus)a.kyc_state;
                     res.tdollar = a.Balance(ItemKind.tdollar);
                     HeldTicket ticket = LiveTicketFor(world_, a, (string)tour["brand_2"]);
                     res.created_live_ticket = null != ticket;
@@ -215,8 +216,7 @@ namespace Server
         }
 
         /// <summary>
-        /// Asked before a redeem with a partner (the provider echoed): the T-dollars held and the identity check's state,
-        /// which the server holds none of (not verified).
+        /// Asked before a redeem with a partner (the provider echoed): the T-dollars held and the identity check's state.
         /// </summary>
         private static void RedeemBefore(LobbyConnection c_, PacketObject po_, World world_)
         {
@@ -225,7 +225,7 @@ namespace Server
                 return;
             LiveTourPackets.P_Live_Tour_Redeem_Before_RES res = new LiveTourPackets.P_Live_Tour_Redeem_Before_RES
             {
-                request_uid = req.request_uid, relay_client_val = req.relay_client_val, kyc_state = ReviewStatus.none, luxonpay_state = RequestState.none
+                request_uid = req.request_uid, relay_client_val = req.relay_client_val, kyc_state = (ReviewStatus)c_.Account.kyc_state, luxonpay_state = RequestState.none
             };
             lock (world_)
             {

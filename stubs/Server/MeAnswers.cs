@@ -49,6 +49,7 @@ namespace Server
             ls_.On(90, 1413, (c, po, key) => TournamentGames(c, po, world_));
             ls_.On(90, 2070, (c, po, key) => PokerCraftLogin(c, po, world_));
             api_.On("/pokercraft", "", req => PokerCraftPage(world_, req));
+            Program.LoggedIn += c => AtLogin(c, world_);
             // luckydraw: the lucky draw of data.json that runs now goes to the lobbies (94/1031).
             Commands.On("luckydraw", (w, ls, words) =>
             {
@@ -58,6 +59,25 @@ namespace Server
                 else
                     NoticeAnswers.Push(w, ls, draw.ToObject<ProtocolMessages.P_BRAVONOR_Draw_Event_CMD>());
             });
+        }
+
+        /// <summary>
+        /// What a login brings of the events: the invite event that runs (its icon's period and brand, 94/3001), and the
+        /// lucky draw that runs when the account hasn't entered it (94/1031).
+        /// </summary>
+        private static void AtLogin(LobbyConnection c_, World world_)
+        {
+            JObject invite = world_.Data["invite_event"] as JObject;
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            if (null != invite && (long)invite["start"] <= now && now < (long)invite["end"])
+            {
+                ProtocolMessages.P_User_Config_List_INFO info = new ProtocolMessages.P_User_Config_List_INFO();
+                info.datas.Add(new PokerPackets2.P_User_Config { conf_ty = PopupType.bravonor_event_bahama_icon, value = invite.ToString(Newtonsoft.Json.Formatting.None) });
+                c_.Send(info);
+            }
+            JObject draw = LuckyDraw(world_);
+            if (null != draw && c_.Account.lucky_draw_applied != (long)draw["event_draw_dt"])
+                c_.Send(draw.ToObject<ProtocolMessages.P_BRAVONOR_Draw_Event_CMD>());
         }
 
         private static List<T> Page<T>(List<T> all_, int s_idx_, int page_size_)

@@ -72,8 +72,9 @@ namespace Server
             res_.membership_ty = 0 == membership ? ProductKind2.none : ProductKind2.gift;
             res_.membership = (TicketTier)membership;
             res_.membership_expire = 0 == membership ? 0 : account_.membership_expire_ms / 1000;
-            foreach (ItemKind kind in new[] { ItemKind.tdollar, ItemKind.jewel, ItemKind.casino_chip })
-                res_.balances.Add(new ClubPackets._s_balance { curr_ty = kind, value = account_.Balance(kind) });
+            foreach (ItemKind kind in new[] { ItemKind.tdollar, ItemKind.jewel, ItemKind.casino_chip, ItemKind.stage_1_ticket, ItemKind.stage_2_ticket,
+                ItemKind.stage_final_ticket, ItemKind.live_ticket })
+                res_.balances.Add(account_.BalanceOf(kind));
         }
 
         // The client config with the shop's product lists and whether the casino is open.

@@ -50,7 +50,7 @@ namespace Server
             ProfileMessages.P_ME_TDollar_History_RES res = new ProfileMessages.P_ME_TDollar_History_RES
             {
                 request_uid = req.request_uid, view_uid = req.view_uid, ft_history_ty = req.ft_history_ty, s_idx = req.s_idx, page_size = req.page_size,
-                db_start_idx = req.db_start_idx, kyc_state = ReviewStatus.none
+                db_start_idx = req.db_start_idx, kyc_state = (ReviewStatus)c_.Account.kyc_state
             };
             lock (world_)
             {
