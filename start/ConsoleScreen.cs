@@ -182,7 +182,7 @@ namespace AlraNo
         private static IEnumerable<MethodInfo> ButtonMethods(object behaviour_)
         {
             return behaviour_.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .Where(m => !m.IsSpecialName && m.DeclaringType.Assembly != typeof(MonoBehaviour).Assembly && m.DeclaringType != typeof(object));
+                .Where(m => !m.IsSpecialName && !(m.DeclaringType.Namespace ?? "").StartsWith("UnityEngine", StringComparison.Ordinal) && m.DeclaringType != typeof(object));
         }
 
         private static void ShowMethods(GameObject target_)

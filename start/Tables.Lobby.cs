@@ -32,9 +32,11 @@ namespace AlraNo
             new[] { "UI/Popup/Event/popup_instantiate_layer_Event_Lucky_Draw", "RALVEREL.Event_LuckyDraw_Popup" },
             // Refer a friend: the event's reward tiers, a tier's reward claimed.
             new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_W_Refer_A_Friend_Event", "RALVEREL.ReferAFriendEventPopup" },
+            new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_InviteNEarn", "RALVEREL.EventInviteEarnPopup" },
             new[] { "Lobby/refer_a_friend_tier", "RALVEREL.ReferAFriendEventItem" },
             new[] { "UI/Popup/Lobby/popup_instantiate_layer_W_Refer_A_Friend_Reward_Ticket", "RALVEREL.ReferAFriendRewardTicketPopup" },
             new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Tdollar_detail_W", "RALVEREL.TDollarHistoryPopup" },
+            new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Tdollar_Redeem_W", "RALVEREL.TDollarHistoryRedeemPopup" },
             new[] { "TDollar/tdollar_day", "RALVEREL.TDollarHistoryPopup_Date_Item" },
             new[] { "TDollar/tdollar_entry", "RALVEREL.TDollarHistoryPopup_Info_Item" },
             new[] { "UI/Popup/TDollar/popup_instantiate_fullscreen_Me_Ticket_detail_W", "RALVEREL.TicketHistoryPopup" },
@@ -110,6 +112,12 @@ namespace AlraNo
             ["AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent.LiveEventPopup"] = c =>
             {
                 foreach (string panel in new[] { "_detailPanel", "_registerConfirmPanel", "_registerCompletePanel", "_bravonorPlusPanel" })
+                    Hidden(Field<Component>(c, panel));
+            },
+            // The T-dollar redeem's steps are hidden until it shows one.
+            ["RALVEREL.TDollarHistoryRedeemPopup"] = c =>
+            {
+                foreach (string panel in new[] { "_inputPanel", "_checkPanel", "_completePanel" })
                     Hidden(Field<Component>(c, panel));
             },
             // The redeem keypad's confirm button completes its input.

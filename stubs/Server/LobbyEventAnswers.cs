@@ -13,6 +13,7 @@ namespace Server
         public static void Register(LobbyServer ls_, ApiServer api_, World world_)
         {
             ls_.On(94, 1011, (c, po, key) => Banners(c, po, world_));
+            ls_.On(94, 1021, (c, po, key) => BannerTour(c, po));
             ls_.On(91, 2183, (c, po, key) => LiveTourList(c, po, world_));
             ls_.On(91, 2186, (c, po, key) => { });
             ls_.On(91, 2187, (c, po, key) => LiveTourDetail(c, po, world_));
@@ -38,6 +39,19 @@ namespace Server
             res.list = world_.DataList("banners").Select(b => b.ToObject<ClubPackets.P_Banner>()).ToList();
             Console.WriteLine("LS banners: " + res.list.Count);
             c_.Send(res);
+        }
+
+        // The tournament a banner or a link names: this server keeps none of a banner's (the tournaments' answers do).
+        private static void BannerTour(LobbyConnection c_, PacketObject po_)
+        {
+            ProtocolMessages.P_Banner_Get_Tour_REQ req = new ProtocolMessages.P_Banner_Get_Tour_REQ();
+            if (!req.read(po_))
+                return;
+            Console.WriteLine("LS banner tour " + req.link_no + ": no such tournament");
+            c_.Send(new ProtocolMessages.P_Banner_Get_Tour_RES
+            {
+                request_uid = req.request_uid, err_cd = ErrorCode2.db_mtt_not_exist_tour, banner_ty = req.banner_ty, link_no = req.link_no, link_stage = req.link_stage
+            });
         }
 
         private static JObject LiveTour(World world_, int live_tour_no_)

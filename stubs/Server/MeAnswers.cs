@@ -39,6 +39,7 @@ namespace Server
             ls_.On(94, 1041, (c, po, key) => ReferFriendEvent(c, po, world_));
             ls_.On(94, 1043, (c, po, key) => ReferrerReward(c, po, world_));
             ls_.On(94, 1045, (c, po, key) => RefereeReward(c, po, world_));
+            ls_.On(94, 1047, (c, po, key) => InviteEvent(c, po, world_));
             ls_.On(94, 1032, (c, po, key) => LuckyDrawApply(c, po, world_));
             ls_.On(90, 1501, (c, po, key) => CareerClubs(c, po, world_));
             ls_.On(90, 1511, (c, po, key) => CareerMain(c, po, world_));
@@ -265,6 +266,36 @@ namespace Server
                     world_.Save();
                 }
             }
+            c_.Send(res);
+        }
+
+        /// <summary>
+        /// The invite event of data.json "invite_event" (its period, starting_chips): the friends the account invited (all
+        /// of them count), and registration open until the event ends.
+        /// </summary>
+        private static void InviteEvent(LobbyConnection c_, PacketObject po_, World world_)
+        {
+            ProtocolMessages.P_Refer_Friend_Event_Bahama_Get_REQ req = new ProtocolMessages.P_Refer_Friend_Event_Bahama_Get_REQ();
+            if (!req.read(po_) || null == c_.Account)
+                return;
+            JObject invite = world_.Data["invite_event"] as JObject;
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            ProtocolMessages.P_Refer_Friend_Event_Bahama_Get_RES res = new ProtocolMessages.P_Refer_Friend_Event_Bahama_Get_RES { request_uid = req.request_uid };
+            if (null == invite || now < (long)invite["start"] || (long)invite["end"] <= now)
+            {
+                res.err_cd = ErrorCode2.common_no_data;
+            }
+            else
+            {
+                lock (world_)
+                {
+                    res.invited_friend_cnt = world_.accounts.Count(x => x.referrer_user_no == c_.Account.user_no);
+                }
+                res.invited_friend_cnt_of_criteria = res.invited_friend_cnt;
+                res.starting_chips = (int?)invite["starting_chips"] ?? 0;
+                res.auto_reg_end_time = (long)invite["end"];
+            }
+            Console.WriteLine("LS invite event: " + (0 == res.err_cd ? res.invited_friend_cnt + " invited" : res.err_cd.ToString()));
             c_.Send(res);
         }
 

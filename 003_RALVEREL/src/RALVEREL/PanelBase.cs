@@ -1,3 +1,5 @@
+using Loxodon.Framework.Binding;
+using Loxodon.Framework.Binding.Builder;
 using TMPro;
 using UnityEngine;
 
@@ -104,6 +106,14 @@ namespace RALVEREL
         /// </summary>
         protected virtual void OnPanelReselected()
         {
+        }
+
+        // Showing and hiding the panel shows and hides its view model.
+        protected override void BindRowFields(BindingSet<ViewBase<T>, T> bindingSet)
+        {
+            base.BindRowFields(bindingSet);
+            bindingSet.Bind(this).For(v => v._onShow).To(vm => vm.ShowPanelCommand);
+            bindingSet.Bind(this).For(v => v._onHide).To(vm => vm.HidePanelCommand);
         }
     }
 }
