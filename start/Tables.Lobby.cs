@@ -22,6 +22,8 @@ namespace AlraNo
             new[] { "Lobby/passport_tour", "RALVEREL.PassportPanel_ListItem" },
             new[] { "UI/Popup/Passport/popup_instantiate_fullscreen_LiveEvent_W", "AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent.LiveEventPopup" },
             new[] { "UI/Popup/Lobby/popup_instantiate_layer_bottom_ralverel_redeem_keypad", "RALVEREL.gallevan_redeem_keypad_popup" },
+            // A member's redeem with a partner: its confirm, then its complete panel.
+            new[] { "UI/Popup/Passport/popup_instantiate_fullscreen_LiveEvent_Redeem_W", "RALVEREL.LiveEventRedeemPopup" },
             new[] { "UI/Popup/System/popup_instantiate_fullscreen_coupon_input", "RALVEREL.CouponInputPopup" },
             new[] { "UI/Popup/System/popup_instantiate_layer_coupon_reward_W", "RALVEREL.CouponRewardPopup" },
             // The T-dollar, ticket and live-ticket histories: the rows of their lists (a day's heading, an entry) and the
@@ -74,6 +76,11 @@ namespace AlraNo
             // The redeem keypad's keys 0-9 and its last (no digit) key; the amounts its buttons add: 100, 500, 1000 T$, all.
             ["RALVEREL.UISimpleKeyPad3._key_pad_buttons"] = new[] { "", "", "", "", "", "", "", "", "", "", "" },
             ["RALVEREL.gallevan_redeem_keypad_popup._addMoneyButtons"] = new[] { "", "", "", "" },
+            // The redeem popup's rows, one a partner in PaymentProvider's order (T-dollar nickname, Luxon Pay, Amazon).
+            ["RALVEREL.LiveEventRedeemConfirmPanel._items"] = new[] { "", "", "" },
+            ["RALVEREL.LiveEventRedeemCompletePanel._items"] = new[] { "", "", "" },
+            ["RALVEREL.LiveEventRedeemConfirmItem._amountTexts"] = new[] { "" },
+            ["RALVEREL.LiveEventRedeemCompleteItem._amountTexts"] = new[] { "" },
             // A history entry's texts: its title, amount, content and time.
             ["RALVEREL.TDollarHistoryPopup_Info_Item._texts"] = new[] { "", "", "", "" },
             ["RALVEREL.TicketHistoryPopup_Info_Item._texts"] = new[] { "", "", "", "" },
@@ -108,6 +115,14 @@ namespace AlraNo
                 Field<SimpleScrollSnap>(c, "_scroll").onPanelChanged.AddListener(((RALVEREL.PassportPanel_PassportScroll)c).OnScrollEnd),
             ["RALVEREL.PassportPanel_ListScroll"] = c =>
                 ((RALVEREL.PassportPanel_ListScroll)c).Parameters.ItemPrefab = Resources.Load<RectTransform>("Lobby/passport_tour"),
+            // The redeem popup shows one panel and, on it, the partner's row.
+            ["RALVEREL.LiveEventRedeemPopup"] = c =>
+            {
+                Hidden(Field<Component>(c, "_confirmPanel"));
+                Hidden(Field<Component>(c, "_completePanel"));
+            },
+            ["RALVEREL.LiveEventRedeemConfirmItem"] = c => Hidden(c),
+            ["RALVEREL.LiveEventRedeemCompleteItem"] = c => Hidden(c),
             // A live event's panels are hidden until its panel controller shows one.
             ["AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent.LiveEventPopup"] = c =>
             {

@@ -79,15 +79,12 @@ namespace Tests
                 s_me.lucky_draw_applied = 0;
                 s_me.live_tours.Clear();
                 s_me.inbox_seen = 0;
+                s_me.membership = 0;
+                s_me.kyc_state = 0;
                 _world.coupon_uses.Clear();
                 _world.hands.Clear();
             }
-            GameRequestTests.Connect();
-            // The lobby is at Main already: the login doesn't load it again.
-            SceneRouter.SetCurrentScene(AppScene.Main);
-            s_me.access_token = Account.NewKey();
-            var login = Singleton2<LoginManager>.Instance.WithAccount(LoginProvider2.email, s_me.email).LoginWithToken(s_me.access_token).GetAwaiter();
-            Assert.True(Frames.PlayUntil(() => login.IsCompleted, 15000));
+            LogIn();
             // The lobby's screen: the scene's page controller, notice board and popups, unless another test's came since.
             GameViewRegistry views = Singleton2<GameViewRegistry>.Instance;
             if (!UnityExtensions.IsValid(s_page) || s_page != views.GetPageController() || !UnityExtensions.IsValid(views.GetNoticeBoard()))
@@ -97,6 +94,31 @@ namespace Tests
                     && null != views.GetPageController().GetComponentInChildren<MePanel>(true)));
                 s_page = views.GetPageController();
             }
+        }
+
+        private static void LogIn()
+        {
+            GameRequestTests.Connect();
+            // The lobby is at Main already: the login doesn't load it again.
+            SceneRouter.SetCurrentScene(AppScene.Main);
+            s_me.access_token = Account.NewKey();
+            var login = Singleton2<LoginManager>.Instance.WithAccount(LoginProvider2.email, s_me.email).LoginWithToken(s_me.access_token).GetAwaiter();
+            Assert.True(Frames.PlayUntil(() => login.IsCompleted, 15000));
+        }
+
+        // The account a member with its identity checked, as the next login tells the lobby.
+        private static void BecomeVerifiedMember()
+        {
+            lock (GameRequestTests.s_world)
+            {
+                s_me.membership = 1;
+                s_me.membership_expire_ms = DateTimeOffset.UtcNow.AddDays(30).ToUnixTimeMilliseconds();
+                s_me.kyc_state = (byte)ReviewStatus.verify;
+            }
+            NetworkHub.StartConnecting();
+            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            LogIn();
+            Assert.True(Frames.PlayUntil(() => 0 != Singleton2<UserAccount>.Instance.GetActiveMembership()));
         }
 
         // Each test leaves no popup open and the lobby link down.
@@ -251,6 +273,52 @@ namespace Tests
         }
 
         [Fact]
+        public void VerifiedMemberRedeemsWithThePartnersAndRegistersForALiveEvent()
+        {
+            lock (_world)
+            {
+                s_me.Change(ItemKind.tdollar, 0, 250000, "award", "");
+            }
+            BecomeVerifiedMember();
+            PassportPanel passport = Panel<PassportPanel>();
+            passport.SetActivePanel(true);
+            var brands = Part<DanielLochner.Assets.SimpleScrollSnap.SimpleScrollSnap>(passport, "_scroll/_scroll");
+            Assert.True(Frames.PlayUntil(() => 5 == brands.NumberOfPanels));
+            brands.GoToPanel(2);
+            Assert.True(Frames.PlayUntil(() => "ralverel" == passport.SelectedBrand));
+            Component galleVan = Part<Component>(passport, "_galleVanPanel");
+            Part<InputField>(galleVan, "_nickNameInputField").text = "Player1";
+            Part<Button>(galleVan, "_keypadButton").onClick.Invoke();
+            var keypad = Popup<gallevan_redeem_keypad_popup>(PopupType2.RALVERELRedeemKeypadPopup);
+            foreach (int key in new[] { 5, 0, 0 })
+                Part<Button>(keypad, "_keypad/_key_pad_buttons[" + key + "]").onClick.Invoke();
+            Part<Button>(keypad, "_confirm_btn").onClick.Invoke();
+            Part<Button>(galleVan, "_redeemButton").onClick.Invoke();
+
+            // The redeem's confirm, then its complete panel with the address the server answers.
+            var redeem = Popup<LiveEventRedeemPopup>(PopupType2.LiveEventRedeemPopup);
+            Assert.True(Shows(redeem, "500"));
+            Part<Button>(redeem, "_confirmPanel/_confirmButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => Texts(redeem).Contains(s_me.email)));
+            Assert.Equal(200000, s_me.Balance(ItemKind.tdollar));
+            redeem.ClosePopup(true);
+
+            // Registering takes the buy-in.
+            PassportPanel_ListItem row = null;
+            brands.GoToPanel(0);
+            Assert.True(Frames.PlayUntil(() => null != (row = passport.GetComponentsInChildren<PassportPanel_ListItem>().FirstOrDefault(i => Texts(i).Contains("Main Event")))));
+            row.OnClickLiveTournamentPopup();
+            var popup = Popup<AlraNo.Script.Scene.Lobby.View.Popup.LiveEvent.LiveEventPopup>(PopupType2.LiveEvent);
+            Assert.True(Shows(popup, "Main Event"));
+            Part<Button>(popup, "_detailPanel/_registerButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => Part<Transform>(popup, "_registerConfirmPanel").gameObject.activeInHierarchy));
+            Part<Button>(popup, "_registerConfirmPanel/_registerButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => 1 == s_me.live_tours.Count));
+            Assert.Equal(150000, s_me.Balance(ItemKind.tdollar));
+            Assert.True(Shows(popup, s_me.email));
+        }
+
+        [Fact]
         public void LiveEventOpensFromThePassportListAndRegisteringNeedsAMembership()
         {
             PassportPanel passport = Panel<PassportPanel>();
@@ -266,6 +334,21 @@ namespace Tests
             Part<Button>(popup, "_detailPanel/_registerButton").onClick.Invoke();
             Assert.True(MessageBox("msg_no_memebership"));
             Assert.Empty(s_me.live_tours);
+        }
+
+        [Fact]
+        public void InboxListsTheServersMessagesAndShowsOne()
+        {
+            Panel<MePanel>().OnClickShowInbox();
+            var inbox = Popup<RALVEREL.InBox.InBoxPopup>(PopupType2.InBox);
+            InBoxSystemItemView[] rows = null;
+            Assert.True(Frames.PlayUntil(() => 2 == (rows = inbox.GetComponentsInChildren<InBoxSystemItemView>()).Length));
+            // The newest first; listing them marks them seen.
+            Assert.Equal(new[] { "Live events", "Welcome" }, rows.Select(r => Part<Text>(r, "_titleText").text));
+            Assert.Equal(2, s_me.inbox_seen);
+            Part<Button>(rows[1], "_detailButton").onClick.Invoke();
+            var detail = inbox.GetComponentInChildren<RALVEREL.InBox.SystemDetail.InBoxSystemDetailPanel>(true);
+            Assert.True(Frames.PlayUntil(() => Texts(detail).Any(t => t.StartsWith("Welcome to the lobby."))));
         }
 
         [Fact]
@@ -458,9 +541,80 @@ namespace Tests
             Singleton2<PopupManager3>.Instance.ShowLuckyDrawPopup();
             var draw = Popup<Event_LuckyDraw_Popup>(PopupType2.Event_Lucky_Draw);
             Assert.True(Shows(draw, "A seat at the Example Poker Tour Main Event"));
+            Assert.Equal("label_month_jan 02", Part<Text>(draw, "_draw_date_text").text);
             draw.OnClickApply();
             Assert.True(Frames.PlayUntil(() => Part<Transform>(draw, "_event_panel_2_obj").gameObject.activeSelf));
             Assert.Equal(1893542400, s_me.lucky_draw_applied);
+        }
+            // Rules and refusals of the server's answers, asked with the lobby's own senders; each ends with a request that is
+        // taken, so that the refused ones before it have been answered.
+
+        [Fact]
+        public void LiveRegistrationTakesTheBuyInOrOneTicketOnceAndCancellingGivesItBack()
+        {
+            lock (_world)
+            {
+                s_me.Change(ItemKind.tdollar, 0, 120000, "award", "");
+            }
+            NetworkHub.Sender.RegisterLiveTour(2);
+            NetworkHub.Sender.RegisterLiveTour(1, true);
+            NetworkHub.Sender.RegisterLiveTour(1);
+            Assert.True(Frames.PlayUntil(() => 1 == s_me.live_tours.Count));
+            // Closed, no ticket of the brand: refused; the open tour took its buy-in once.
+            Assert.Equal(1, s_me.live_tours.Single().live_tour_no);
+            Assert.Equal(70000, s_me.Balance(ItemKind.tdollar));
+            NetworkHub.Sender.RegisterLiveTour(1);
+            NetworkHub.Sender.CancelLiveTour(1);
+            Assert.True(Frames.PlayUntil(() => 120000 == s_me.Balance(ItemKind.tdollar)));
+            Assert.Empty(s_me.live_tours);
+
+            lock (_world)
+            {
+                s_me.Change(ItemKind.live_ticket, 11, 1, "award", "");
+            }
+            NetworkHub.Sender.RegisterLiveTour(1, true);
+            Assert.True(Frames.PlayUntil(() => 1 == s_me.live_tours.Count));
+            Assert.Equal(0, s_me.Balance(ItemKind.live_ticket));
+            Assert.Equal(120000, s_me.Balance(ItemKind.tdollar));
+            NetworkHub.Sender.CancelLiveTour(1);
+            Assert.True(Frames.PlayUntil(() => 1 == s_me.Balance(ItemKind.live_ticket)));
+        }
+
+        [Fact]
+        public void RedeemTakesOnlyWhatTheAccountHoldsAndNeedsSomeoneToGetIt()
+        {
+            lock (_world)
+            {
+                s_me.Change(ItemKind.tdollar, 0, 250000, "award", "");
+            }
+            NetworkHub.Sender.RedeemProfileTDollar(0);
+            NetworkHub.Sender.RedeemProfileTDollar(300000);
+            NetworkHub.Sender.RegisterLiveTourRalverel("", 10000);
+            NetworkHub.Sender.RedeemLiveTourAmazon("", 10000);
+            NetworkHub.Sender.RegisterLiveTourRalverel("Player1", 50000);
+            Assert.True(Frames.PlayUntil(() => 200000 == s_me.Balance(ItemKind.tdollar)));
+            Assert.Equal(new[] { "Live_Tour_Register_RALVEREL Player1" }, s_me.wallet_log.Where(l => "tdollar_redeem" == l.title).Select(l => l.content));
+        }
+
+        [Fact]
+        public void ReferralRewardsComeOnceAndOnlyWhenEarned()
+        {
+            Account friend = _world.AddAccount("referred@example.com", "secret");
+            friend.referrer_user_no = s_me.user_no;
+            // One friend: the three friends' tier is refused, the one friend's taken; this account named no referrer.
+            NetworkHub.Sender.SendReferFriendReferrerReward(3, s_me.email);
+            NetworkHub.Sender.SendReferFriendRefereeReward(s_me.email);
+            NetworkHub.Sender.SendReferFriendReferrerReward(1, s_me.email);
+            Assert.True(Frames.PlayUntil(() => 1 == s_me.refer_rewards.Count));
+            // A tier is claimed once; three friends reach the next.
+            NetworkHub.Sender.SendReferFriendReferrerReward(1, s_me.email);
+            foreach (string email in new[] { "referred2@example.com", "referred3@example.com" })
+                _world.AddAccount(email, "secret").referrer_user_no = s_me.user_no;
+            NetworkHub.Sender.SendReferFriendReferrerReward(3, s_me.email);
+            Assert.True(Frames.PlayUntil(() => 2 == s_me.Balance(ItemKind.stage_2_ticket)));
+            Assert.Equal(new[] { 1, 3 }, s_me.refer_rewards);
+            Assert.False(s_me.referee_rewarded);
+            Assert.Equal(1, s_me.Balance(ItemKind.stage_1_ticket));
         }
     }
 }
