@@ -123,6 +123,7 @@ namespace Tests
     {
         private static readonly int ApiPort = FreePort();
         internal static World s_world;
+        internal static LobbyServer s_ls;
         internal static Account s_account;
         private static int s_lsPort;
         internal static LobbyServer s_ls;
