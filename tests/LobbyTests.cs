@@ -355,13 +355,17 @@ namespace Tests
         public void BannersOfTheServerFillTheClubSlide()
         {
             _world.Data["banners"] = JArray.Parse(@"[ { ""banner_ty"": ""url"", ""link_txt"": ""/news"", ""img"": ""news"" },
-                { ""banner_ty"": ""popup"", ""link_txt"": ""wsoppevent"", ""img"": ""invite"" }, { ""banner_ty"": ""satellite"", ""link_no"": 1, ""img"": ""satellite"" } ]");
+                { ""banner_ty"": ""popup"", ""link_txt"": ""wsoppevent"", ""img"": ""invite"" }, { ""banner_ty"": ""satellite"", ""link_no"": 101, ""img"": ""satellite"" } ]");
             Home_Club_Panel club = Panel<Home_Club_Panel>();
             club.SetActivePanel(true);
             Home_Club_Banner_Scroll_Item[] banners = null;
             Assert.True(Frames.PlayUntil(() => 3 == (banners = club.GetComponentsInChildren<Home_Club_Banner_Scroll_Item>()).Length));
             // A link banner is no button; the others are.
             Assert.Equal(new[] { false, true, true }, banners.Select(b => b.GetComponent<Button>().interactable));
+            // The satellite banner opens its tournament's info.
+            banners[2].OnClickBanner();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TourInfo)));
+            Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.TourInfo, false);
         }
 
         [Fact]

@@ -126,7 +126,6 @@ namespace Tests
         internal static LobbyServer s_ls;
         internal static Account s_account;
         private static int s_lsPort;
-        internal static LobbyServer s_ls;
 
         // ApiClient reads its host once, so the setting is made before any test runs, as start/lobby.sh does.
         [ModuleInitializer]

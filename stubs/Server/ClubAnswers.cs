@@ -18,6 +18,24 @@ namespace Server
 
         private static World s_world;
         private static LobbyServer s_ls;
+        private static readonly object s_gate = new object();
+
+        // A process may run more than one server, one after another (the tests do): an answer works on the world and
+        // server it was registered with, not the last ones registered.
+        private static LobbyServer.Handler Bound(LobbyServer.Handler handler_)
+        {
+            World world = s_world;
+            LobbyServer ls = s_ls;
+            return (c, po, key) =>
+            {
+                lock (s_gate)
+                {
+                    s_world = world;
+                    s_ls = ls;
+                    handler_(c, po, key);
+                }
+            };
+        }
 
         public static void Register(LobbyServer ls_, ApiServer api_, World world_)
         {
@@ -55,7 +73,7 @@ namespace Server
         /// </summary>
         public static void On<TReq>(LobbyServer ls_, int low_, Func<Account, TReq, pk_encoder> answer_) where TReq : pk_encoder, new()
         {
-            ls_.On(93, low_, (c, po, key) =>
+            ls_.On(93, low_, Bound((c, po, key) =>
             {
                 TReq req = new TReq();
                 if (!req.read(po) || null == c.Account)
@@ -71,7 +89,7 @@ namespace Server
                     res.request_uid = req.request_uid;
                     c.Send(Blank(res));
                 }
-            });
+            }));
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace Server
         private static void RegisterGames(LobbyServer ls_, ApiServer api_)
         {
             api_.On("/conf", "32", req => (JObject)s_world.Data["ring_game_info"] ?? new JObject { ["result"] = 0 });
-            ls_.On(91, 1075, (c, po, key) =>
+            ls_.On(91, 1075, Bound((c, po, key) =>
             {
                 LiveTourPackets.P_Tour_Blinds_Latest_REQ req = new LiveTourPackets.P_Tour_Blinds_Latest_REQ();
                 if (!req.read(po))
@@ -60,7 +60,7 @@ namespace Server
                 foreach (JToken set in (JArray)s_world.Data["blind_sets"] ?? new JArray())
                     res.data_list.Add(set.ToObject<ClubPackets.P_Blind_Pair>());
                 c.Send(res);
-            });
+            }));
             On<P_Club_Create_Game_Before_REQ>(ls_, 1381, (a, req) =>
             {
                 Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
@@ -149,7 +149,7 @@ namespace Server
                     err = ErrorCode2.club_none;
                 return new P_Club_Templ_Delete_RES { err_cd = err, club_no = req.club_no, si_no = req.si_no, template_no = req.template_no };
             });
-            ls_.On(93, 1311, (c, po, key) =>
+            ls_.On(93, 1311, Bound((c, po, key) =>
             {
                 P_Club_Game_List_Start_REQ req = new P_Club_Game_List_Start_REQ();
                 if (!req.read(po) || null == c.Account)
@@ -178,8 +178,8 @@ namespace Server
                 }
                 c.Send(Blank(res));
                 c.Send(Blank(list));
-            });
-            ls_.On(93, 1314, (c, po, key) =>
+            }));
+            ls_.On(93, 1314, Bound((c, po, key) =>
             {
                 P_Club_Game_List_End_REQ req = new P_Club_Game_List_End_REQ();
                 if (!req.read(po))
@@ -190,7 +190,7 @@ namespace Server
                         s_views.Remove(c);
                 }
                 c.Send(new P_Club_Game_List_End_RES { request_uid = req.request_uid, club_no = req.club_no, view_uid = req.view_uid });
-            });
+            }));
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace Server
         public static void Register(LobbyServer ls_, ApiServer api_, World world_)
         {
             ls_.On(94, 1011, (c, po, key) => Banners(c, po, world_));
-            ls_.On(94, 1021, (c, po, key) => BannerTour(c, po));
+            ls_.On(94, 1021, (c, po, key) => BannerTour(c, po, world_));
             ls_.On(91, 2183, (c, po, key) => LiveTourList(c, po, world_));
             ls_.On(91, 2186, (c, po, key) => { });
             ls_.On(91, 2187, (c, po, key) => LiveTourDetail(c, po, world_));
@@ -41,17 +41,27 @@ namespace Server
             c_.Send(res);
         }
 
-        // The tournament a banner or a link names: this server keeps none of a banner's (the tournaments' answers do).
-        private static void BannerTour(LobbyConnection c_, PacketObject po_)
+        // The tournament a banner or a link names, of those the tournaments' answers keep.
+        private static void BannerTour(LobbyConnection c_, PacketObject po_, World world_)
         {
             ProtocolMessages.P_Banner_Get_Tour_REQ req = new ProtocolMessages.P_Banner_Get_Tour_REQ();
             if (!req.read(po_))
                 return;
-            Console.WriteLine("LS banner tour " + req.link_no + ": no such tournament");
-            c_.Send(new ProtocolMessages.P_Banner_Get_Tour_RES
+            Tournament tour = world_.Tour(req.link_no);
+            ProtocolMessages.P_Banner_Get_Tour_RES res = new ProtocolMessages.P_Banner_Get_Tour_RES
             {
-                request_uid = req.request_uid, err_cd = ErrorCode2.db_mtt_not_exist_tour, banner_ty = req.banner_ty, link_no = req.link_no, link_stage = req.link_stage
-            });
+                request_uid = req.request_uid, err_cd = null == tour ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error, banner_ty = req.banner_ty,
+                link_no = req.link_no, link_stage = req.link_stage
+            };
+            if (null != tour)
+            {
+                lock (world_)
+                {
+                    res.find_tour.Add(TournamentAnswers.Base(tour));
+                }
+            }
+            Console.WriteLine("LS banner tour " + req.link_no + ": " + (null == tour ? "no such tournament" : tour.name));
+            c_.Send(res);
         }
 
         private static JObject LiveTour(World world_, int live_tour_no_)

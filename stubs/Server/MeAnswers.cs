@@ -68,6 +68,12 @@ namespace Server
         /// </summary>
         private static void AtLogin(LobbyConnection c_, World world_)
         {
+            // The login's event comes from every server of the process: this world's accounts only.
+            lock (world_)
+            {
+                if (!world_.accounts.Contains(c_.Account))
+                    return;
+            }
             JObject invite = world_.Data["invite_event"] as JObject;
             long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             if (null != invite && (long)invite["start"] <= now && now < (long)invite["end"])

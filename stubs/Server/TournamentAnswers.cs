@@ -99,7 +99,7 @@ namespace Server
             };
         }
 
-        private static PokerPackets2._s_open_tour_base Base(Tournament t_)
+        internal static PokerPackets2._s_open_tour_base Base(Tournament t_)
         {
             return new PokerPackets2._s_open_tour_base { si_no = t_.site, tour_no = t_.tour_no, name = t_.name, time_start = t_.time_start, buyin_txt = t_.buyin_txt,
                 satellite_group = t_.group, satellite_stage = t_.stage };

@@ -424,14 +424,6 @@ namespace UnityEngine.StandIn
                     CopyFields(c, pair.Value, map);
                 }
             }
-            foreach (object copied in new List<object>(map.Values))
-            {
-                if (copied is Component c && !(c is Transform))
-                {
-                    // What the start wires of a prefab beyond its fields comes with each copy.
-                    SceneFiller.Wire(c);
-                }
-            }
             if (parent != null)
             {
                 if (worldPositionStays)
@@ -450,8 +442,8 @@ namespace UnityEngine.StandIn
                 clone.transform.position = position.Value;
                 clone.transform.rotation = rotation.Value;
             }
-            // A prefab's persistent listeners and references come with each copy of it: the scene's wiring, made again on
-            // the copy where it is placed.
+            // What the start wires of a prefab beyond its fields (persistent listeners, references) comes with each copy,
+            // made on the copy where it is placed (once: what it finds above itself is there then).
             foreach (object copy in new List<object>(map.Values))
             {
                 if (copy is Component c && !(c is Transform))
