@@ -34,6 +34,7 @@ namespace Server
             ls_.On(91, 2101, (c, po, key) => PayoutLatest(c, po, world_));
             ls_.On(91, 2105, (c, po, key) => PayoutDetail(c, po, world_));
             ls_.On(91, 2107, (c, po, key) => PayoutStep2(c, po, world_));
+            ls_.On(93, 5121, (c, po, key) => Result(c, po, world_));
             // A view that closes ends what it asked for; nothing is pushed to views here, so there is nothing to stop.
             foreach (int end in new[] { 1004, 1034, 1044, 1054, 1064, 1094, 1114, 2194 })
                 ls_.On(91, end, (c, po, key) => { });
@@ -205,8 +206,8 @@ namespace Server
                 ClubPackets.P_MTT_Lobby_Detail_Update_Data u = res.updateData;
                 List<TourEntry> playing = t.Playing();
                 int level = t.Level();
-                int[] blind = 0 < level ? t.blinds[level - 1] : new int[3];
-                int[] next = level < t.blinds.Length ? t.blinds[level] : blind;
+                int[] blind = t.Blinds(level);
+                int[] next = level < t.blinds.Length ? t.Blinds(level + 1) : blind;
                 u.remain_user_cnt = playing.Count;
                 u.join_user_cnt = t.entries.Count;
                 u.curr_level = level;
@@ -481,7 +482,7 @@ namespace Server
                 e.rank = 0;
                 e.stack = t.start_chip;
                 if (TableSessionEvent.Playing == t.state)
-                    Seat(t, e);
+                    TournamentTables.Seat(world_, t, e);
                 world_.Save();
                 res.entry_no = e.entry_no;
                 res.is_ticket = ticket;
@@ -491,15 +492,6 @@ namespace Server
                     + " (T$ " + a.Balance(ItemKind.tdollar) / 100m + " left)");
             }
             Send(c_, res);
-        }
-
-        // At the table with the fewest players (a new one when all are full).
-        private static void Seat(Tournament t_, TourEntry e_)
-        {
-            List<IGrouping<int, TourEntry>> tables = t_.Playing().Where(x => 0 < x.table_no && x != e_).GroupBy(x => x.table_no).ToList();
-            IGrouping<int, TourEntry> table = tables.Where(g => g.Count() < t_.max_seat).OrderBy(g => g.Count()).FirstOrDefault();
-            e_.table_no = table?.Key ?? tables.Select(g => g.Key).DefaultIfEmpty().Max() + 1;
-            e_.seat = Enumerable.Range(0, t_.max_seat).First(s => null == table || table.All(x => x.seat != s));
         }
 
         // 91/1023: unregisters before the start, giving back what the entry was paid with.
@@ -579,7 +571,8 @@ namespace Server
                     res.relay_table_no = e.table_no;
                     res.Seat = t.site;
                     res.max_seat = t.max_seat;
-                    res.is_final_table = t.Playing().All(x => x.table_no == e.table_no);
+                    res.is_final_table = TournamentTables.IsFinal(t, e.table_no);
+                    res.bounty_ty = t.bounty_ty;
                     Console.WriteLine("LS tournament " + t.tour_no + ": " + c_.Account.email + " enters table " + e.table_no);
                 }
             }
@@ -626,6 +619,24 @@ namespace Server
                     new ClubPackets.P_Auto_Payout_Step2_Range { rank_start = (ushort)r[0], rank_end = (ushort)r[1], percent = (int)r[2] }).ToList() });
         }
 
+        // 93/5121: a tournament's result (its game result popup): the places decided so far, one page, with their prizes.
+        private static void Result(LobbyConnection c_, PacketObject po_, World world_)
+        {
+            ClubPackets3.P_Club_Game_Result_Detail_TG_REQ req = new ClubPackets3.P_Club_Game_Result_Detail_TG_REQ();
+            if (!req.read(po_))
+                return;
+            lock (world_)
+            {
+                Tournament t = world_.Tour(req.tour_no);
+                List<TourEntry> ranked = t?.entries.Where(e => 0 < e.rank).OrderBy(e => e.rank).ToList() ?? new List<TourEntry>();
+                Send(c_, new ClubPackets3.P_Club_Game_Result_Detail_TG_RES { err_cd = null == t ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error, gc_key = req.gc_key,
+                    tour_no = req.tour_no, s_idx = req.s_idx, page_size = req.page_size, total_cnt = ranked.Count, data_list = Page(ranked, req.s_idx, req.page_size)
+                    .Select(e => new ClubPackets.P_Game_Result_Tour { User = new PokerPackets2.P_User_Data_A { user_id = ClubAnswers.UserId(world_.ByUserNo(e.user_no)), nickname = e.nickname },
+                        rank = e.rank, prize = e.prize, entry_no = e.entry_no, is_ticket = ItemKind.tdollar != e.prize_ty && 0 < e.prize }).ToList() });
+                Console.WriteLine("LS tournament " + req.tour_no + " result: " + ranked.Count + " places");
+            }
+        }
+
         // 90/21007 after a login: the tournaments the account is in (on the server that keeps the account).
         private static void TourList(LobbyConnection c_, World world_)
         {
@@ -669,11 +680,8 @@ namespace Server
                         t.state = TableSessionEvent.Playing;
                         t.time_start = Now;
                         List<TourEntry> playing = t.Playing();
-                        for (int i = 0; i < playing.Count; i++)
-                        {
-                            playing[i].table_no = i / t.max_seat + 1;
-                            playing[i].seat = i % t.max_seat;
-                        }
+                        foreach (TourEntry e in playing)
+                            TournamentTables.Seat(world_, t, e);
                         foreach (TourEntry e in playing)
                             Push(ls_, e.user_no, new P_MTT_Tour_Enter_CMD { tour_type = GameFormat.mtt_game, tour_no = t.tour_no, table_no = e.table_no, max_seat = t.max_seat,
                                 Seat = t.site, GroupNo = 1, is_club = 0 < t.club_no, tour_name = t.name });
@@ -685,6 +693,7 @@ namespace Server
                         busted.rank = t.Playing().Count;
                         busted.state = PlayerStatus.bust_out;
                         busted.stack = 0;
+                        TournamentTables.Leave(world_, busted);
                         Push(ls_, busted.user_no, new P_MTT_Tour_Bust_Out_INFO { club_no = t.club_no, tour_no = t.tour_no });
                         if (1 < t.Playing().Count || t.LateRegistration())
                             break;
@@ -697,6 +706,7 @@ namespace Server
                         {
                             rest[i].rank = i + 1;
                             rest[i].state = PlayerStatus.bust_out;
+                            TournamentTables.Leave(world_, rest[i]);
                         }
                         t.state = TableSessionEvent.end;
                         t.time_end = Now;
