@@ -415,7 +415,7 @@ namespace Tests
                 table_no = table_no, club_no = 7, club_name = "Aces", game_name = "NLH 1/2", si_no = TableTypeId.RING, game_ty = GameCategory2.NoLimitHoldem,
                 sb = 100, bb = 200, hand_idx = hand_idx, start_time = 1797000000 + hand_idx * 60, end_time = 1797000000 + hand_idx * 60 + 50
             };
-            hand.players.Add(new HandPlayer { user_no = s_me.user_no, winnings = winnings, vpip = vpip });
+            hand.players.Add(new HandRecordPlayer { user_no = s_me.user_no, winnings = winnings, vpip = vpip });
             hand.lines.Add(new ClubPackets.P_Hnd_Hst_Game_Data { Text1 = "hand " + hand_idx });
             lock (_world)
             {

@@ -382,7 +382,7 @@ namespace Server
             lock (world_)
             {
                 List<HandRecord> hands = Hands(world_, me, req.search_club_no, req.game_ty);
-                List<HandPlayer> mine = hands.Select(h => h.players.Find(p => p.user_no == me)).ToList();
+                List<HandRecordPlayer> mine = hands.Select(h => h.players.Find(p => p.user_no == me)).ToList();
                 res.total_game_cnt = hands.Select(h => h.table_no).Distinct().Count();
                 res.total_hand_cnt = hands.Count;
                 res.win_per = Percent(mine.Count(p => 0 < p.winnings), mine.Count);
@@ -490,8 +490,8 @@ namespace Server
             lock (world_)
             {
                 List<HandRecord> hands = Hands(world_, me, 0, GameCategory2.All2).Where(h => 0 != h.tour_no).ToList();
-                List<HandPlayer> finals = hands.GroupBy(h => h.tour_no).Select(g => g.Last().players.Find(p => p.user_no == me)).ToList();
-                List<HandPlayer> mine = hands.Select(h => h.players.Find(p => p.user_no == me)).ToList();
+                List<HandRecordPlayer> finals = hands.GroupBy(h => h.tour_no).Select(g => g.Last().players.Find(p => p.user_no == me)).ToList();
+                List<HandRecordPlayer> mine = hands.Select(h => h.players.Find(p => p.user_no == me)).ToList();
                 res.played_cnt = finals.Count;
                 res.win_cnt = finals.Count(p => 1 == p.rank);
                 res.itm_cnt = finals.Count(p => !string.IsNullOrEmpty(p.prize));
@@ -519,7 +519,7 @@ namespace Server
             {
                 List<ClubPackets.P_Pub_Hnd_Hst_Game> all = Hands(world_, me, 0, GameCategory2.All2).Where(h => 0 != h.tour_no).GroupBy(h => h.tour_no).Reverse().Select(g =>
                 {
-                    HandPlayer last = g.Last().players.Find(p => p.user_no == me);
+                    HandRecordPlayer last = g.Last().players.Find(p => p.user_no == me);
                     return new ClubPackets.P_Pub_Hnd_Hst_Game
                     {
                         si_no = g.First().si_no, tour_no = g.Key, name = g.First().game_name, end_time = g.Max(h => h.end_time), hand_cnt = g.Count(),

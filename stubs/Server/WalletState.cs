@@ -135,11 +135,11 @@ namespace Server
         public int hand_idx;
         public long start_time;
         public long end_time;
-        public List<HandPlayer> players = new List<HandPlayer>();
+        public List<HandRecordPlayer> players = new List<HandRecordPlayer>();
         public List<ClubPackets.P_Hnd_Hst_Game_Data> lines = new List<ClubPackets.P_Hnd_Hst_Game_Data>();
     }
 
-    public class HandPlayer
+    public class HandRecordPlayer
     {
         public long user_no;
         public long winnings;
