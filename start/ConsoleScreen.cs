@@ -145,9 +145,15 @@ namespace AlraNo
             s_Out.Write(sb.Append("scene ").AppendLine(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name).ToString());
         }
 
-        // Typing: the field is selected (it starts editing), takes the text, and is left (it ends editing).
+        // Typing: the field is selected (it starts editing), takes the text, and is left (it ends editing); a slider is
+        // dragged to the number.
         private static void Type(GameObject target_, string text_)
         {
+            if (target_.GetComponent<Slider>() is Slider slider && float.TryParse(text_, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
+            {
+                slider.value = value;
+                return;
+            }
             InputField input = target_.GetComponent<InputField>();
             if (input == null)
             {

@@ -1,5 +1,5 @@
 // The start's tables for a table window's talk and company: the chat, hand history, real-time result, profile, smart HUD,
-// note, kick-out and host popups, and what their code indexes.
+// note, label, kick-out and host popups, and what their code indexes.
 using System.Collections.Generic;
 
 namespace AlraNo
@@ -28,6 +28,7 @@ namespace AlraNo
             new[] { "UI/Popup/InGame/SmartHUD/popup_instantiate_center_SmartHUD_Note_Edit", "UnityEngine.RectTransform", "RALVEREL.InGameNoteEditPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "UnityEngine.RectTransform", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/InGame/popup_instantiate_fullscreen_HandHistory_PC", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryPopup" },
+            new[] { "UI/Popup/InGame/popup_instantiate_layer_ProfileEditLabelPopup", "UnityEngine.RectTransform", "RALVEREL.ProfileEditLabelPopup" },
         };
 
         private static readonly Dictionary<string, string[]> TableSocialSceneFields = new Dictionary<string, string[]>
@@ -41,6 +42,8 @@ namespace AlraNo
             ["RALVEREL.InGameChatEmojiScroll._Params.imagePlayerPrefab"] = new[] { "Table/Chat/ImagePlayer" },
             ["RALVEREL.InGameChatEmojiScroll._Params.ApiErrorPrefab"] = new[] { "Table/Chat/ApiError" },
             ["RALVEREL.InGameChatEmojiPanel._emojiButtons"] = new[] { "", "", "", "", "", "", "", "" },
+            // The label editor's ten labels.
+            ["RALVEREL.ProfileEditLabelPopup._items"] = new[] { "", "", "", "", "", "", "", "", "", "" },
             // The real-time result's rows: a hand with its winners, a watcher.
             ["RALVEREL.InGameRealTimeResultScroll._Params.ItemPrefab"] = new[] { "Table/RealTimeResult/Hand" },
             ["RALVEREL.InGameRealTimeResultGroup._itemPrefab"] = new[] { "Table/RealTimeResult/Winner" },
