@@ -1,5 +1,5 @@
 // The start's tables for a table window's talk and company: the chat, hand history, real-time result, profile, smart HUD,
-// note, label, kick-out and host popups, and what their code indexes.
+// note, label, kick-out and host popups, the throwables, and what their code indexes.
 using System.Collections.Generic;
 
 namespace AlraNo
@@ -29,6 +29,12 @@ namespace AlraNo
             new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "UnityEngine.RectTransform", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/InGame/popup_instantiate_fullscreen_HandHistory_PC", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryPopup" },
             new[] { "UI/Popup/InGame/popup_instantiate_layer_ProfileEditLabelPopup", "UnityEngine.RectTransform", "RALVEREL.ProfileEditLabelPopup" },
+            new[] { "Table/Splash/Aim", "UnityEngine.RectTransform", "RALVEREL.Splash.UISplashAim" },
+            new[] { "Table/Splash/Throw", "UnityEngine.RectTransform", "RALVEREL.Splash.EggThrowBehaviour" },
+            new[] { "Table/SmartHUD/HandRank", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxHandRank", "RALVEREL.PanelScrollItemView" },
+            new[] { "Table/SmartHUD/Hud", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxHud", "RALVEREL.PanelScrollItemView" },
+            new[] { "Table/SmartHUD/Stats", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxStat", "RALVEREL.PanelScrollItemView" },
+            new[] { "Table/SmartHUD/StatsBody", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxStatBody" },
         };
 
         private static readonly Dictionary<string, string[]> TableSocialSceneFields = new Dictionary<string, string[]>
@@ -44,6 +50,25 @@ namespace AlraNo
             ["RALVEREL.InGameChatEmojiPanel._emojiButtons"] = new[] { "", "", "", "", "", "", "", "" },
             // The label editor's ten labels.
             ["RALVEREL.ProfileEditLabelPopup._items"] = new[] { "", "", "", "", "", "", "", "", "", "" },
+            // The throwables' chest (bucket, egg, cigar, punch: items 0-3), the launcher's icon of each, its aim at a seat
+            // and its sounds (the table's sound ids: aim, launch).
+            ["RALVEREL.Splash.UISplashInventory.items"] = new[] { "", "", "", "" },
+            ["RALVEREL.Splash.UISplashInventory.items[1].itemId"] = new[] { "1" },
+            ["RALVEREL.Splash.UISplashInventory.items[2].itemId"] = new[] { "2" },
+            ["RALVEREL.Splash.UISplashInventory.items[3].itemId"] = new[] { "3" },
+            ["RALVEREL.Splash.UISplashLauncher.icons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Splash.UISplashLauncher.splashSetting"] = new[] { "Table/SplashSetting" },
+            ["RALVEREL.Splash.SplashSettingObject.prefabAim"] = new[] { "Table/Splash/Aim" },
+            // Each item's flight, thrown and received: one blank throw (the art is blank) with the egg's sound.
+            ["RALVEREL.Splash.SplashSettingGroup.ItemSettings"] = new[] { "", "", "", "" },
+            ["RALVEREL.Splash.SplashItemSetting.prefab"] = new[] { "Table/Splash/Throw" },
+            ["RALVEREL.Splash.SplashItemBehaviour._soundSettings"] = new[] { "" },
+            ["RALVEREL.Splash.SoundSetting.id"] = new[] { "300" },
+            ["RALVEREL.Splash.UISplashLauncher.soundSettingAim.id"] = new[] { "10" },
+            ["RALVEREL.Splash.UISplashLauncher.soundSettingLaunch.id"] = new[] { "11" },
+            // The own smart HUD box's panels (hand rank, HUD, stats) and the stats' row.
+            ["RALVEREL.SmartHUDMyBoxView._panelScroll._panelViews"] = new[] { "./Table/SmartHUD/HandRank", "./Table/SmartHUD/Hud", "./Table/SmartHUD/Stats" },
+            ["RALVEREL.SmartHUDMyBoxStat._scroll._Params.Prefabs"] = new[] { "Table/SmartHUD/StatsBody" },
             // The real-time result's rows: a hand with its winners, a watcher.
             ["RALVEREL.InGameRealTimeResultScroll._Params.ItemPrefab"] = new[] { "Table/RealTimeResult/Hand" },
             ["RALVEREL.InGameRealTimeResultGroup._itemPrefab"] = new[] { "Table/RealTimeResult/Winner" },

@@ -198,6 +198,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ThrowablesTakeASeatedMemberAndReachTheOtherSeats()
+        {
+            _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 2500, state = 0x90 });
+            TestClient owner = Open(_owner);
+            TestClient bob = Open(_bob);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Splash_Item_Use_REQ { item_ty = ItemType.egg });
+            Assert.Equal(ErrorCode.invalid_user_membership, Recv<ClubPackets2.P_Splash_Item_Use_RES>(owner, 12, 2446).err_cd);
+
+            _owner.membership = 1;
+            _owner.membership_expire_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 60000;
+            owner.Net.session_send(Gc, new ClubPackets2.P_Splash_Item_Use_REQ { item_ty = ItemType.egg });
+            Assert.Equal(new sbyte[] { 1 }, Recv<ClubPackets2.P_Splash_Item_Use_RES>(owner, 12, 2446).targ_seats);
+            ClubPackets2.P_Splash_Item_Use_INFO hit = Recv<ClubPackets2.P_Splash_Item_Use_INFO>(bob, 12, 2447);
+            Assert.Equal(new object[] { ItemType.egg, (sbyte)0, (sbyte)1 }, new object[] { hit.item_ty, hit.sour_seat, hit.targ_seats.Single() });
+        }
+
+        [Fact]
         public void RealtimeResultNamesWhoWatchesAndHandHistoryHasNoHandBeforeOneIsPlayed()
         {
             TestClient owner = Open(_owner);

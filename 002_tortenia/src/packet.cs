@@ -815,7 +815,7 @@ namespace tortenia
                 return false;
             foreach (T data in data_)
             {
-                buf_.Add((byte)(object)data);
+                buf_.Add(unchecked((byte)(sbyte)(object)data));
             }
 
             return check_max(buf_.Count);
