@@ -47,6 +47,23 @@ namespace AlraNo
             // Leaving and disbanding a club (the club's id typed on a key pad).
             new[] { "UI/Popup/Admin/popup_instantiate_fullscreen_Admin_Leave", "RALVEREL.LobbyClubLeavePopup" },
             new[] { "UI/Popup/Admin/popup_instantiate_fullscreen_Admin_Disband", "RALVEREL.LobbyClubDisbandPopup" },
+            // The club's cashier: its panels side by side (send out and claim back, tickets, the trade record, chip requests, a
+            // player's own record) and their rows.
+            new[] { "UI/Popup/Counter/popup_instantiate_fullscreen_Counter_Trade", "Popup.Counter.CounterPopup" },
+            new[] { "Counter/trade_panel", "Popup.Counter.Trade.CounterTradePanel" },
+            new[] { "Counter/send_ticket_panel", "RALVEREL.CounterSendTicketPanel" },
+            new[] { "Counter/record_panel", "RALVEREL.CounterRecodePanel" },
+            new[] { "Counter/chip_request_panel", "RALVEREL.CounterChipRequestPanel" },
+            new[] { "Counter/record_player_panel", "RALVEREL.CounterRecodePlayerPanel" },
+            new[] { "Counter/member_item", "RALVEREL.CounterMemberItemView" },
+            new[] { "Counter/record_item", "RALVEREL.CounterRecodeItemView" },
+            new[] { "Counter/record_player_item", "RALVEREL.CounterRecodeItemPlayerView" },
+            new[] { "Counter/chip_request_item", "RALVEREL.CounterChipRequestItemView" },
+            // Chips sent out to the members chosen or claimed back from them (a key pad and the members' rows), a member's request.
+            new[] { "UI/Popup/Counter/popup_instantiate_fullscreen_Counter_SendOut", "RALVEREL.Credit.CreditCounterSendOutPopup" },
+            new[] { "UI/Popup/Counter/popup_instantiate_fullscreen_Counter_ClaimBack", "RALVEREL.Credit.CreditCounterClaimBackPopup" },
+            new[] { "Counter/credit_item", "RALVEREL.Credit.CreditItem" },
+            new[] { "UI/Popup/Counter/popup_instantiate_layer_Chip_Application", "RALVEREL.ChipApplicationCenterPopup" },
             // A key pad's dot key, with its label.
             new[] { "UI/Keypad/dot_button", "UnityEngine.UI.Button", "UnityEngine.UI.Text" },
         };
@@ -129,6 +146,19 @@ namespace AlraNo
             // The club notice on the club's row, sent when it is left after a change.
             ["RALVEREL.Lobby_Club_Game_List_clubinfo_Item._club_message_input.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Club_Game_List_clubinfo_Item.OnValueChangedNotice" },
             ["RALVEREL.Lobby_Club_Game_List_clubinfo_Item._club_message_input.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Club_Game_List_clubinfo_Item.OnValueEndNotice" },
+            // The cashier's panels, in the order of their view types, and their lists' rows.
+            ["Popup.Counter.CounterPopup._panelScroll._panelViews"] = new[] { "", "", "", "", "" },
+            ["Popup.Counter.CounterPopup._panelScroll._panelViews[0]._panelView"] = new[] { "./Counter/trade_panel" },
+            ["Popup.Counter.CounterPopup._panelScroll._panelViews[1]._panelView"] = new[] { "./Counter/send_ticket_panel" },
+            ["Popup.Counter.CounterPopup._panelScroll._panelViews[2]._panelView"] = new[] { "./Counter/record_panel" },
+            ["Popup.Counter.CounterPopup._panelScroll._panelViews[3]._panelView"] = new[] { "./Counter/chip_request_panel" },
+            ["Popup.Counter.CounterPopup._panelScroll._panelViews[4]._panelView"] = new[] { "./Counter/record_player_panel" },
+            ["Popup.Counter.Trade.CounterTradePanel._scroll._Params.Prefabs"] = new[] { "Counter/member_item" },
+            ["RALVEREL.CounterRecodePanel._scroll._Params.Prefabs"] = new[] { "Counter/record_item" },
+            ["RALVEREL.CounterRecodePlayerPanel._scroll._Params.Prefabs"] = new[] { "Counter/record_player_item" },
+            ["RALVEREL.CounterChipRequestPanel._scroll._Params.Prefabs"] = new[] { "Counter/chip_request_item" },
+            ["RALVEREL.Credit.CreditPanel._goItem"] = new[] { "Counter/credit_item" },
+            ["RALVEREL.Credit.CreditPanel._singleItem"] = new[] { "./Counter/credit_item" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
         };

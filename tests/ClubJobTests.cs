@@ -348,10 +348,16 @@ namespace Tests
         public void ChipsGoOutToMembersAndComeBackNoMoreThanTheyHold()
         {
             Club club = KeptClub("Sevens", s_owner, s_other);
-            var data = new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = new System.Collections.Generic.List<long> { s_other.user_no }, chip = 500 };
+            club.balance = 500;
+            // More than the club holds is refused.
+            var data = new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = new System.Collections.Generic.List<long> { s_other.user_no }, chip = 501 };
+            NetworkHub.Sender.SendOutClub(data);
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(0, club.Member(s_other.user_no).chip);
+            data.chip = 500;
             NetworkHub.Sender.SendOutClub(data);
             Assert.True(Frames.PlayUntil(() => 500 == club.Member(s_other.user_no).chip));
-            Assert.Equal(-500, club.balance);
+            Assert.Equal(0, club.balance);
 
             // More than he holds is refused; 0 claims back all he holds.
             NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 501 });
@@ -359,8 +365,36 @@ namespace Tests
             Assert.Equal(500, club.Member(s_other.user_no).chip);
             NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 0 });
             Assert.True(Frames.PlayUntil(() => 0 == club.Member(s_other.user_no).chip));
-            Assert.Equal(0, club.balance);
+            Assert.Equal(500, club.balance);
             Assert.Equal(new[] { TransferAction2.send_out, TransferAction2.claim_back }, club.trades.Select(t => t.type).ToArray());
+        }
+
+        [Fact]
+        public void TheCashierSendsChipsToAMemberAndRecordsTheTrade()
+        {
+            // The counter waits a minute between its totals (an async void that xunit would wait for): on the player's loop, as in the lobby.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new AlraNo.PlayerSynchronizationContext());
+            Club club = KeptClub("Fours", s_owner, s_other);
+            club.balance = 100000;
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.ShowCounterTrade(club.club_no);
+            var cashier = Popup<Popup.Counter.CounterPopup>(PopupType2.ClubCounter);
+            CounterMemberItemView row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = cashier.GetComponentsInChildren<CounterMemberItemView>().FirstOrDefault(i => s_other.nickname == Part<Text>(i, "_clubMemberBasic/_uiAvatar/_nickNameText").text))));
+            Part<Toggle>(row, "_selectToggle").isOn = true;
+            Part<Button>(row.GetComponentInParent<Popup.Counter.Trade.CounterTradePanel>(), "_sendButton").onClick.Invoke();
+
+            var send = Popup<RALVEREL.Credit.CreditCounterSendOutPopup>(PopupType2.ClubCounterSendOut);
+            foreach (char digit in "250")
+                Part<Button>(send, "_holder/_keypad/_number_buttons[" + digit + "]").onClick.Invoke();
+            Part<Button>(send, "_holder/_keypad/_ok_button").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => 25000 == club.Member(s_other.user_no).chip));
+            Assert.Equal(75000, club.balance);
+
+            // The record tab shows the trade from the club's side.
+            Part<Button>(cashier, "_panelScroll/_panelViews[2]/_panelView/_tab/button").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => cashier.GetComponentsInChildren<CounterRecodeItemView>().Any(i => "-250" == Part<Text>(i, "_recordChipsText").text)));
         }
 
         [Fact]

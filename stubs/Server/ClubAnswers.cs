@@ -128,7 +128,7 @@ namespace Server
             club_ = new Club
             {
                 club_no = no, club_id = (100000 + no).ToString(), name = name, img = img_ ?? "", notice = notice_ ?? "",
-                cover_img = cover_ ?? "", created_ms = NowMs
+                cover_img = cover_ ?? "", created_ms = NowMs, balance = (long?)s_world.Data["club_start_balance"] ?? 0
             };
             club_.members.Add(new ClubMember { user_no = a_.user_no, role = ClubPermissions.RoleCodes.Master, joined_ms = NowMs });
             s_world.clubs.Add(club_);

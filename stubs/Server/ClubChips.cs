@@ -158,7 +158,7 @@ namespace Server
                 return ErrorCode2.club_not_member;
             if (data_.chip < 0 || (out_ && 0 == data_.chip))
                 return ErrorCode2.private_api_invalid_parameter;
-            if (!out_ && chosen.Any(m => m.chip < data_.chip))
+            if (out_ ? club.balance < data_.chip * chosen.Count : chosen.Any(m => m.chip < data_.chip))
                 return ErrorCode2.club_chip_lack;
             foreach (ClubMember m in chosen)
                 Move(club, a_.user_no, m, type_, out_ || 0 != data_.chip ? data_.chip : m.chip);
@@ -188,13 +188,15 @@ namespace Server
             res.time_zone_minute = club.time_zone_minute;
             res.club_chip = me.chip;
             res.is_chip_request_noti = ChipRequestNotice(club, me);
-            // A player sees his own trades; the counter's managers see all.
+            // A player sees his own trades, chips sent out to him as a plus (1); the counter's managers see all, from the club's side (2: a minus).
+            bool club_side = ClubPermissions.IsManagerOrMaster(me.role);
             string search = (req_.search ?? "").Trim();
-            List<ClubTrade> shown = club.trades.Where(t => (ClubPermissions.IsManagerOrMaster(me.role) || t.member_no == a_.user_no)
+            List<ClubTrade> shown = club.trades.Where(t => (club_side || t.member_no == a_.user_no)
                 && (TransferAction.all == req_.trade_ty || TransferAction.none == req_.trade_ty || (byte)t.type == (byte)req_.trade_ty)
                 && (0 == req_.start_time || t.date_s >= req_.start_time) && (0 == req_.end_time || t.date_s < req_.end_time)
                 && (0 == search.Length || ViewUser(club, t.member_no).user_name.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0 || ViewUser(club, t.member_no).user_id == search)).ToList();
-            if (0 == req_.order)
+            // Order 2: the newest first.
+            if (2 == req_.order)
                 shown.Reverse();
             res.total_cnt = shown.Count;
             foreach (ClubTrade t in shown.Skip(Math.Max(req_.s_idx, 0)).Take(Math.Max(req_.page_size, 0)))
@@ -202,7 +204,7 @@ namespace Server
                 res.data_list.Add(new ClubPackets._s_club_trade_data
                 {
                     manager = ViewUser(club, t.manager_no), manager_club_name = club.name, member = ViewUser(club, t.member_no), member_club_name = club.name, date = t.date_s,
-                    trade_ty = t.type, change_balance = t.chip, plus_or_minus = (byte)(TransferAction2.send_out == t.type ? 1 : 0)
+                    trade_ty = t.type, change_balance = t.chip, plus_or_minus = (byte)(TransferAction2.send_out == t.type == club_side ? 2 : 1)
                 });
             }
             return res;

@@ -32,7 +32,7 @@ namespace RALVEREL
         protected override void BindRowFields(BindingSet<ViewBase<RecodeItemViewModel>, RecodeItemViewModel> bindingSet)
         {
             bindingSet.Bind<CounterRecodeItemPlayerView>(this).For<ClubTradeRequest>(v => v.RecodeItemData).To(vm => vm.Data).OneWay();
-            bindingSet.Bind(_recordChipsText).For(v => v.text).ToExpression( vm => NumberFormatting.FormatSignedChipsByType(vm.Club.ClubNo, vm.Data.Trade.plus_or_minus == 2, vm.Data.Trade.change_balance)).OneWay();
+            bindingSet.Bind(_recordChipsText).For(v => v.text).ToExpression( vm => NumberFormatting.FormatSignedChipsByType(vm.Club.ClubNo, vm.Data.Trade.plus_or_minus, vm.Data.Trade.change_balance)).OneWay();
             bindingSet.Bind(_recordDateText).For(v => v.text).ToExpression(vm=>vm.Club.Converters.Time_YYMMDDHHMMSS_Dash.Convert(vm.Data.Trade.date)).OneWay();
             bindingSet.Bind(_chipTypeImage).For(v=>v.sprite).To(vm=>vm.Data.Trade.is_agent_balance).WithConversion(FormatterRegistry.ChipImage).OneWay();
             bindingSet.Bind(_memberClubText).For(v => v.text).To(vm => vm.MemberClubName).OneWay();

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace RALVEREL
 {
-	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IPanelView
+	public class CounterRecodePanel : PanelScrollBase<TradeRecordPanel>, IUiPanel
 	{
 		[SerializeField]
 		private UITab _tab;
@@ -24,9 +24,9 @@ namespace RALVEREL
 		public UITab Tab => _tab;
 
 		/// <summary>
-		/// Explicit implementation exposes this component's GameObject through IPanelView.
+		/// Explicit implementation exposes this component's GameObject through IUiPanel.
 		/// </summary>
-		GameObject IPanelView.gameObject => base.gameObject;
+		GameObject IUiPanel.gameObject => base.gameObject;
 
 		protected override void BindRowFields(BindingSet<ViewBase<TradeRecordPanel>, TradeRecordPanel> bindingSet)
 		{

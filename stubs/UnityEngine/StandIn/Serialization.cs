@@ -184,7 +184,7 @@ namespace UnityEngine.StandIn
 
         // within_: the field holding target ("Type.field"), a serializable class or a blank component made for it, so that a scene
         // field of it may be named by where it stands ("Type.field.itsField") as well as by its class ("Class.itsField");
-        // route_: the whole way down from the scene's or prefab's behaviour ("Type.field.field.itsField").
+        // route_: the whole way down from the scene's or prefab's behaviour ("Type.field.field.itsField", "Type.field[i].itsField").
         private static void FillObject(object target, Type type, Component owner, int depth, HashSet<Type> path, string within_ = null, string route_ = null)
         {
             foreach (FieldInfo f in Serialized.Of(type))
@@ -221,7 +221,7 @@ namespace UnityEngine.StandIn
                     for (int i = 0; i < given.Length; i++)
                     {
                         values.SetValue(!typeof(Object).IsAssignableFrom(element) ? (element.IsEnum ? Enum.Parse(element, given[i]) : element.IsPrimitive || element == typeof(string) ? Convert.ChangeType(given[i], element, System.Globalization.CultureInfo.InvariantCulture) : Part(element, given[i], owner, depth, path, at))
-                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target) + (ft.IsArray ? "[" + i + "]" : ""), at)
+                            : given[i] == "" ? Blank(element, f.Name + "[" + i + "]", owner, depth, path, Where(f, target) + (ft.IsArray ? "[" + i + "]" : ""), ft.IsArray && at != null ? at + "[" + i + "]" : at)
                             : given[i].StartsWith("./") ? Nested(given[i].Substring(2), element, ft.IsArray ? f.Name + "[" + i + "]" : f.Name, owner)
                             : Resources.Load(given[i], element), i);
                     }
