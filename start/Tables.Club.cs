@@ -64,6 +64,19 @@ namespace AlraNo
             new[] { "UI/Popup/Counter/popup_instantiate_fullscreen_Counter_ClaimBack", "RALVEREL.Credit.CreditCounterClaimBackPopup" },
             new[] { "Counter/credit_item", "RALVEREL.Credit.CreditItem" },
             new[] { "UI/Popup/Counter/popup_instantiate_layer_Chip_Application", "RALVEREL.ChipApplicationCenterPopup" },
+            // Agents: a member's upline link and unlink, an agent's downlines (the list and its edit tab), the credit granted him.
+            new[] { "UI/Popup/Club/popup_instantiate_layer_Agent_Link", "RALVEREL.LobbyClubMemberDetailAgentLinkPopup" },
+            new[] { "Club/agent_link_item", "RALVEREL.LobbyClubMemberDetailAgentLinkItem" },
+            new[] { "UI/Popup/Club/popup_instantiate_layer_Agent_UnLink", "RALVEREL.LobbyClubMemberDetailAgentUnLinkPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Downline_Player", "RALVEREL.LobbyClubMemberDetailDownlinePopup" },
+            new[] { "Club/downline_player_panel", "RALVEREL.LobbyClubMemberDetailDownlinePlayerPanel" },
+            new[] { "Club/downline_edit_panel", "RALVEREL.LobbyClubMemberDetailDownlineEditPanel" },
+            new[] { "Club/downline_player_item", "RALVEREL.LobbyClubMemberDetailDownlinePlayerItem" },
+            new[] { "Club/downline_edit_item", "RALVEREL.LobbyClubMemberDetailDownlineEditItem" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Grant_Credit", "RALVEREL.LobbyClubMemberDetailGrantCreditPopup" },
+            new[] { "Club/grant_credit_item", "RALVEREL.LobbyClubMemberDetailGrantCreditItem" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Grant_SendOut", "RALVEREL.Credit.CreditGrantSendOutPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Grant_ClaimBack", "RALVEREL.Credit.CreditGrantClaimBackPopup" },
             // A key pad's dot key, with its label.
             new[] { "UI/Keypad/dot_button", "UnityEngine.UI.Button", "UnityEngine.UI.Text" },
         };
@@ -159,6 +172,12 @@ namespace AlraNo
             ["RALVEREL.CounterChipRequestPanel._scroll._Params.Prefabs"] = new[] { "Counter/chip_request_item" },
             ["RALVEREL.Credit.CreditPanel._goItem"] = new[] { "Counter/credit_item" },
             ["RALVEREL.Credit.CreditPanel._singleItem"] = new[] { "./Counter/credit_item" },
+            ["RALVEREL.LobbyClubMemberDetailAgentLinkScroll._Params.ItemPrefab"] = new[] { "./Club/agent_link_item" },
+            ["RALVEREL.LobbyClubMemberDetailDownlinePopup._panels"] = new[] { "./Club/downline_player_panel", "./Club/downline_edit_panel" },
+            ["RALVEREL.LobbyClubMemberDetailDownlinePopup._buttons"] = new[] { "", "" },
+            ["RALVEREL.LobbyClubMemberDetailDownlinePlayerPanel._scroll._Params.ItemPrefab"] = new[] { "./Club/downline_player_item" },
+            ["RALVEREL.LobbyClubMemberDetailDownlineEditPanel._scroll._Params.ItemPrefab"] = new[] { "./Club/downline_edit_item" },
+            ["RALVEREL.LobbyClubMemberDetailGrantCreditScroll._Params.ItemPrefab"] = new[] { "./Club/grant_credit_item" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
         };

@@ -398,6 +398,56 @@ namespace Tests
         }
 
         [Fact]
+        public void OwnerLinksAPlayerToAnAgentAbove()
+        {
+            Club club = KeptClub("Threes", s_owner, s_other);
+            Account player = s_world.accounts.FirstOrDefault(a => "player3@example.com" == a.email) ?? s_world.AddAccount("player3@example.com", "secret");
+            club.members.Add(new ClubMember { user_no = player.user_no });
+            club.Member(s_other.user_no).role = "A";
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.OpenAgentLink(club.club_no, player.user_no);
+            var link = Popup<LobbyClubMemberDetailAgentLinkPopup>(PopupType2.ClubMemberDetailAgentLink);
+            LobbyClubMemberDetailAgentLinkItem agent = null;
+            Assert.True(Frames.PlayUntil(() => null != (agent = link.GetComponentsInChildren<LobbyClubMemberDetailAgentLinkItem>().FirstOrDefault(i => s_other.nickname == Part<Text>(i, "_agentNameText").text))));
+            Player.PlayFrame();
+            Part<Toggle>(agent, "_selectToggle").isOn = true;
+            Part<Button>(link, "_panel/_linkButton").onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => s_other.user_no == club.Member(player.user_no).upline_no));
+        }
+
+        [Fact]
+        public void CreditGoesToAgentsOnlyAndNoMoreComesBackThanTheyHold()
+        {
+            Club club = KeptClub("Twos", s_owner, s_other);
+            club.balance = 1000;
+            var data = new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 400 };
+            // A player is no agent: nothing is granted; an agent gets no more than the club holds.
+            NetworkHub.Sender.SendClubAgentSendOut(data);
+            Frames.PlayUntil(() => false, 500);
+            club.Member(s_other.user_no).role = "X";
+            NetworkHub.Sender.SendClubAgentSendOut(new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 1001 });
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(0, club.Member(s_other.user_no).agent_balance);
+            NetworkHub.Sender.SendClubAgentSendOut(data);
+            Assert.True(Frames.PlayUntil(() => 400 == club.Member(s_other.user_no).agent_balance));
+            Assert.Equal(600, club.balance);
+
+            // Claimed back: more than he holds is refused, 0 takes all.
+            NetworkHub.Sender.ClaimBackClubAgent(new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 401 });
+            NetworkHub.Sender.ClaimBackClubAgent(new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 0 });
+            Assert.True(Frames.PlayUntil(() => 0 == club.Member(s_other.user_no).agent_balance));
+            Assert.Equal(1000, club.balance);
+            Assert.Equal(new[] { true, false }, club.agent_grants.Select(g => g.send_out).ToArray());
+
+            // An agent made a player again keeps no downlines.
+            club.members.Add(new ClubMember { user_no = 99, upline_no = s_other.user_no });
+            NetworkHub.Sender.EditClubMemberRole(club.club_no, s_other.user_no, ClubPermissions.RoleCodes.Player);
+            Assert.True(Frames.PlayUntil(() => 0 == club.Member(99).upline_no));
+        }
+
+        [Fact]
         public void AMemberMayNotManageAndAMasterMayNotLeave()
         {
             Club club = KeptClub("Sixes", s_other, s_owner);

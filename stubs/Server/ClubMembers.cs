@@ -106,8 +106,9 @@ namespace Server
                 if (null != club)
                 {
                     // The chips he holds go back to the club.
-                    club.balance += m.chip;
+                    club.balance += m.chip + m.agent_balance;
                     club.members.Remove(m);
+                    Unlink(club, m);
                     Console.WriteLine("LS club " + club.club_id + ": member " + req.member_user_no + " removed");
                     Push(req.member_user_no, new P_Club_Member_Del_INFO { club_no = club.club_no });
                 }
@@ -277,11 +278,13 @@ namespace Server
                 res.err_cd = ErrorCode2.club_not_member;
             if (0 != res.err_cd)
                 return res;
-            ClubMember me = club.Member(a_.user_no);
+            ClubMember me = club.Member(a_.user_no), upline = club.Member(m.upline_no);
+            PokerPackets2.P_CLUB_USER_DATA up = null == upline ? new PokerPackets2.P_CLUB_USER_DATA() : ClubUser(upline);
             res.data = new ClubPackets._s_club_profile
             {
-                admin_role = me.role, member = ClubUser(m), member_club_balance = ClubPermissions.IsMaster(m.role) ? club.balance : m.chip, member_club_chip = m.chip,
-                member_upline_agent = new PokerPackets2.P_User_Data_A(), overall_data = new PokerPackets2._s_club_statistics(),
+                admin_role = me.role, member = ClubUser(m), member_club_balance = ClubPermissions.IsMaster(m.role) ? club.balance : IsAgent(m) ? m.agent_balance : m.chip, member_club_chip = m.chip,
+                member_upline_agent = new PokerPackets2.P_User_Data_A { user_id = up.user_id, nickname = up.user_name, country_code = up.country_code },
+                agent_downline_members = club.members.Count(d => d.upline_no == m.user_no), agent_ty = Level(upline), overall_data = new PokerPackets2._s_club_statistics(),
                 alias = m.alias, note = m.note, is_restrict_menu_permission = 0 < m.menus_off.Count, is_chat_block = ChatBlocked(m),
                 chat_block_expire_time = m.chat_block_until, time_zone_minute = club.time_zone_minute, club_name = club.name
             };
@@ -301,6 +304,7 @@ namespace Server
             m.role = req_.role;
             if (!ClubPermissions.IsManager(m.role))
                 m.menus_off.Clear();
+            Unlink(club, m);
             Console.WriteLine("LS club " + club.club_id + ": member " + m.user_no + " is now " + m.role);
             Push(m.user_no, new P_Club_Member_Role_Change_INFO { club_no = club.club_no, member_user_no = m.user_no, role = m.role });
             return res;

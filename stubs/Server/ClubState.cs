@@ -54,7 +54,7 @@ namespace Server
         public ClubMember Master => members.Find(m => ClubPermissions.IsMaster(m.role));
     }
 
-    public class ClubMember
+    public partial class ClubMember
     {
         public long user_no;
         public string role = ClubPermissions.RoleCodes.Player;
