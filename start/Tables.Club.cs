@@ -77,6 +77,9 @@ namespace AlraNo
             new[] { "Club/grant_credit_item", "RALVEREL.LobbyClubMemberDetailGrantCreditItem" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Grant_SendOut", "RALVEREL.Credit.CreditGrantSendOutPopup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Club_Grant_ClaimBack", "RALVEREL.Credit.CreditGrantClaimBackPopup" },
+            // A membership given to a member, and its confirmation.
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Send_Membership", "Lobby.UI.Club.LobbyClubMemberSendMembershipPopup" },
+            new[] { "UI/Popup/Club/popup_instantiate_fullscreen_Send_Membership_Complete", "Lobby.UI.Club.LobbyClubMemberSendMembershipCompletePopup" },
             // A key pad's dot key, with its label.
             new[] { "UI/Keypad/dot_button", "UnityEngine.UI.Button", "UnityEngine.UI.Text" },
         };
@@ -178,6 +181,13 @@ namespace AlraNo
             ["RALVEREL.LobbyClubMemberDetailDownlinePlayerPanel._scroll._Params.ItemPrefab"] = new[] { "./Club/downline_player_item" },
             ["RALVEREL.LobbyClubMemberDetailDownlineEditPanel._scroll._Params.ItemPrefab"] = new[] { "./Club/downline_edit_item" },
             ["RALVEREL.LobbyClubMemberDetailGrantCreditScroll._Params.ItemPrefab"] = new[] { "./Club/grant_credit_item" },
+            // The membership packages' choices (send_memberships in stubs/Server/data.json), the member's card once.
+            ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._membershipButton"] = new[] { "", "" },
+            ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._useMembershipDaysList"] = new[] { "", "" },
+            ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._membershipPurchaseDiamondList"] = new[] { "", "" },
+            ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._avatarUis"] = new[] { "" },
+            ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._playerNicknameTexts"] = new[] { "" },
+            ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._playerIDTexts"] = new[] { "" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
         };

@@ -448,6 +448,37 @@ namespace Tests
         }
 
         [Fact]
+        public void OwnerGivesAMemberAMembershipForDiamonds()
+        {
+            Club club = KeptClub("Kings Row", s_owner, s_other);
+            // The server refuses a gift the giver's diamonds don't pay, and a package it doesn't offer.
+            s_owner.jewel = 1000;
+            s_other.membership = 0;
+            NetworkHub.Sender.SendClubMemberMembership(club.club_no, s_other.user_no, club.club_no, 2, 7);
+            Frames.PlayUntil(() => false, 500);
+            s_owner.jewel = 100;
+            NetworkHub.Sender.SendClubMemberMembership(club.club_no, s_other.user_no, club.club_no, 2, 30);
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(0, s_other.membership);
+            s_owner.jewel = 1000;
+            Singleton2<UserAccount>.Instance.SetJewel(1000);
+            // The packages the lobby takes at its start (/conf p9).
+            DataManager.SendMembership.ClearRewards();
+            foreach (var p in s_world.Data["send_memberships"]["list"])
+                DataManager.SendMembership.AddReward((TicketTier)(byte)p["grade"], (int)p["day"], (int)p["jewel"], (int)p["gp_no"]);
+            Singleton2<PopupManager3>.Instance.ShowSendMembership(club.club_no, club.club_no, s_other.nickname, s_other.user_no, "", new PokerPackets2.P_CLUB_USER_DATA { user_no = s_other.user_no },
+                TicketTier.none, "US", "R", false);
+            var gift = Popup<Lobby.UI.Club.LobbyClubMemberSendMembershipPopup>(PopupType2.ClubMemberSendMembership);
+            Assert.Equal("600", Part<Text>(gift, "_membershipPurchaseDiamondList[1]").text);
+            Part<Button>(gift, "_membershipButton[1]").onClick.Invoke();
+            Part<Button>(gift, "_sendButton").onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => 2 == s_other.membership));
+            Assert.Equal(400, s_owner.jewel);
+            Assert.InRange(s_other.membership_expire_ms - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), 30 * 86400000L - 60000, 30 * 86400000L);
+        }
+
+        [Fact]
         public void AMemberMayNotManageAndAMasterMayNotLeave()
         {
             Club club = KeptClub("Sixes", s_other, s_owner);

@@ -212,7 +212,7 @@ namespace Server
                         ["ls_ip"] = "127.0.0.1", ["ls_ip2"] = "127.0.0.1", ["ls_port"] = _ls_port, ["ls_dns_yn"] = false,
                         ["web_url"] = Host, ["web_url2"] = Host, ["ggpassavatar_url"] = Host + "/avatar",
                         ["client_ip"] = client_ip_, ["alive_send_ms"] = 6000, ["alive_expire_ms"] = 25000,
-                        ["rum_yn"] = false, ["cdn_ssl_yn"] = false, ["v_brand"] = 0, ["v_send_membership"] = 0,
+                        ["rum_yn"] = false, ["cdn_ssl_yn"] = false, ["v_brand"] = 0, ["v_send_membership"] = _world.Data["send_memberships"]?["version"] ?? 0,
                         ["list"] = new JArray(), ["list2"] = new JArray(), ["list3"] = new JArray()
                     };
                 case "/conf?11": // LSInfo

@@ -46,6 +46,7 @@ namespace Server
             RegisterMembers(ls_);
             RegisterChips(ls_);
             RegisterAgents(ls_);
+            RegisterGifts(api_);
             RegisterSettings(ls_);
             On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) => new P_Club_Popup_Notice_Get_RES { club_no = req.club_no });
         }
