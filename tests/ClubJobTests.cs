@@ -348,10 +348,16 @@ namespace Tests
         public void ChipsGoOutToMembersAndComeBackNoMoreThanTheyHold()
         {
             Club club = KeptClub("Sevens", s_owner, s_other);
-            var data = new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = new System.Collections.Generic.List<long> { s_other.user_no }, chip = 500 };
+            club.balance = 500;
+            // More than the club holds is refused.
+            var data = new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = new System.Collections.Generic.List<long> { s_other.user_no }, chip = 501 };
+            NetworkHub.Sender.SendOutClub(data);
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(0, club.Member(s_other.user_no).chip);
+            data.chip = 500;
             NetworkHub.Sender.SendOutClub(data);
             Assert.True(Frames.PlayUntil(() => 500 == club.Member(s_other.user_no).chip));
-            Assert.Equal(-500, club.balance);
+            Assert.Equal(0, club.balance);
 
             // More than he holds is refused; 0 claims back all he holds.
             NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 501 });
@@ -359,8 +365,117 @@ namespace Tests
             Assert.Equal(500, club.Member(s_other.user_no).chip);
             NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 0 });
             Assert.True(Frames.PlayUntil(() => 0 == club.Member(s_other.user_no).chip));
-            Assert.Equal(0, club.balance);
+            Assert.Equal(500, club.balance);
             Assert.Equal(new[] { TransferAction2.send_out, TransferAction2.claim_back }, club.trades.Select(t => t.type).ToArray());
+        }
+
+        [Fact]
+        public void TheCashierSendsChipsToAMemberAndRecordsTheTrade()
+        {
+            // The counter waits a minute between its totals (an async void that xunit would wait for): on the player's loop, as in the lobby.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new AlraNo.PlayerSynchronizationContext());
+            Club club = KeptClub("Fours", s_owner, s_other);
+            club.balance = 100000;
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.ShowCounterTrade(club.club_no);
+            var cashier = Popup<Popup.Counter.CounterPopup>(PopupType2.ClubCounter);
+            CounterMemberItemView row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = cashier.GetComponentsInChildren<CounterMemberItemView>().FirstOrDefault(i => s_other.nickname == Part<Text>(i, "_clubMemberBasic/_uiAvatar/_nickNameText").text))));
+            Part<Toggle>(row, "_selectToggle").isOn = true;
+            Part<Button>(row.GetComponentInParent<Popup.Counter.Trade.CounterTradePanel>(), "_sendButton").onClick.Invoke();
+
+            var send = Popup<RALVEREL.Credit.CreditCounterSendOutPopup>(PopupType2.ClubCounterSendOut);
+            foreach (char digit in "250")
+                Part<Button>(send, "_holder/_keypad/_number_buttons[" + digit + "]").onClick.Invoke();
+            Part<Button>(send, "_holder/_keypad/_ok_button").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => 25000 == club.Member(s_other.user_no).chip));
+            Assert.Equal(75000, club.balance);
+
+            // The record tab shows the trade from the club's side.
+            Part<Button>(cashier, "_panelScroll/_panelViews[2]/_panelView/_tab/button").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => cashier.GetComponentsInChildren<CounterRecodeItemView>().Any(i => "-250" == Part<Text>(i, "_recordChipsText").text)));
+        }
+
+        [Fact]
+        public void OwnerLinksAPlayerToAnAgentAbove()
+        {
+            Club club = KeptClub("Threes", s_owner, s_other);
+            Account player = s_world.accounts.FirstOrDefault(a => "player3@example.com" == a.email) ?? s_world.AddAccount("player3@example.com", "secret");
+            club.members.Add(new ClubMember { user_no = player.user_no });
+            club.Member(s_other.user_no).role = "A";
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.OpenAgentLink(club.club_no, player.user_no);
+            var link = Popup<LobbyClubMemberDetailAgentLinkPopup>(PopupType2.ClubMemberDetailAgentLink);
+            LobbyClubMemberDetailAgentLinkItem agent = null;
+            Assert.True(Frames.PlayUntil(() => null != (agent = link.GetComponentsInChildren<LobbyClubMemberDetailAgentLinkItem>().FirstOrDefault(i => s_other.nickname == Part<Text>(i, "_agentNameText").text))));
+            Player.PlayFrame();
+            Part<Toggle>(agent, "_selectToggle").isOn = true;
+            Part<Button>(link, "_panel/_linkButton").onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => s_other.user_no == club.Member(player.user_no).upline_no));
+        }
+
+        [Fact]
+        public void CreditGoesToAgentsOnlyAndNoMoreComesBackThanTheyHold()
+        {
+            Club club = KeptClub("Twos", s_owner, s_other);
+            club.balance = 1000;
+            var data = new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 400 };
+            // A player is no agent: nothing is granted; an agent gets no more than the club holds.
+            NetworkHub.Sender.SendClubAgentSendOut(data);
+            Frames.PlayUntil(() => false, 500);
+            club.Member(s_other.user_no).role = "X";
+            NetworkHub.Sender.SendClubAgentSendOut(new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 1001 });
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(0, club.Member(s_other.user_no).agent_balance);
+            NetworkHub.Sender.SendClubAgentSendOut(data);
+            Assert.True(Frames.PlayUntil(() => 400 == club.Member(s_other.user_no).agent_balance));
+            Assert.Equal(600, club.balance);
+
+            // Claimed back: more than he holds is refused, 0 takes all.
+            NetworkHub.Sender.ClaimBackClubAgent(new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 401 });
+            NetworkHub.Sender.ClaimBackClubAgent(new ClubPackets._s_club_agent_sendout_claimback_data { club_no = club.club_no, agent_user_no = s_other.user_no, club_chip = 0 });
+            Assert.True(Frames.PlayUntil(() => 0 == club.Member(s_other.user_no).agent_balance));
+            Assert.Equal(1000, club.balance);
+            Assert.Equal(new[] { true, false }, club.agent_grants.Select(g => g.send_out).ToArray());
+
+            // An agent made a player again keeps no downlines.
+            club.members.Add(new ClubMember { user_no = 99, upline_no = s_other.user_no });
+            NetworkHub.Sender.EditClubMemberRole(club.club_no, s_other.user_no, ClubPermissions.RoleCodes.Player);
+            Assert.True(Frames.PlayUntil(() => 0 == club.Member(99).upline_no));
+        }
+
+        [Fact]
+        public void OwnerGivesAMemberAMembershipForDiamonds()
+        {
+            Club club = KeptClub("Kings Row", s_owner, s_other);
+            // The server refuses a gift the giver's diamonds don't pay, and a package it doesn't offer.
+            s_owner.jewel = 1000;
+            s_other.membership = 0;
+            NetworkHub.Sender.SendClubMemberMembership(club.club_no, s_other.user_no, club.club_no, 2, 7);
+            Frames.PlayUntil(() => false, 500);
+            s_owner.jewel = 100;
+            NetworkHub.Sender.SendClubMemberMembership(club.club_no, s_other.user_no, club.club_no, 2, 30);
+            Frames.PlayUntil(() => false, 500);
+            Assert.Equal(0, s_other.membership);
+            s_owner.jewel = 1000;
+            Singleton2<UserAccount>.Instance.SetJewel(1000);
+            // The packages the lobby takes at its start (/conf p9).
+            DataManager.SendMembership.ClearRewards();
+            foreach (var p in s_world.Data["send_memberships"]["list"])
+                DataManager.SendMembership.AddReward((TicketTier)(byte)p["grade"], (int)p["day"], (int)p["jewel"], (int)p["gp_no"]);
+            Singleton2<PopupManager3>.Instance.ShowSendMembership(club.club_no, club.club_no, s_other.nickname, s_other.user_no, "", new PokerPackets2.P_CLUB_USER_DATA { user_no = s_other.user_no },
+                TicketTier.none, "US", "R", false);
+            var gift = Popup<Lobby.UI.Club.LobbyClubMemberSendMembershipPopup>(PopupType2.ClubMemberSendMembership);
+            Assert.Equal("600", Part<Text>(gift, "_membershipPurchaseDiamondList[1]").text);
+            Part<Button>(gift, "_membershipButton[1]").onClick.Invoke();
+            Part<Button>(gift, "_sendButton").onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => 2 == s_other.membership));
+            Assert.Equal(400, s_owner.jewel);
+            Assert.InRange(s_other.membership_expire_ms - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), 30 * 86400000L - 60000, 30 * 86400000L);
         }
 
         [Fact]

@@ -63,6 +63,8 @@ namespace Server
             RegisterGames(ls_, api_);
             RegisterMembers(ls_);
             RegisterChips(ls_);
+            RegisterAgents(ls_);
+            RegisterGifts(api_);
             RegisterSettings(ls_);
             On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) => new P_Club_Popup_Notice_Get_RES { club_no = req.club_no });
         }
@@ -146,7 +148,7 @@ namespace Server
             club_ = new Club
             {
                 club_no = no, club_id = (100000 + no).ToString(), name = name, img = img_ ?? "", notice = notice_ ?? "",
-                cover_img = cover_ ?? "", created_ms = NowMs
+                cover_img = cover_ ?? "", created_ms = NowMs, balance = (long?)s_world.Data["club_start_balance"] ?? 0
             };
             club_.members.Add(new ClubMember { user_no = a_.user_no, role = ClubPermissions.RoleCodes.Master, joined_ms = NowMs });
             s_world.clubs.Add(club_);
