@@ -63,7 +63,7 @@ namespace AlraNo
             [TourInfo + "Blind.TourInfoBlindPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoBlindItem" },
             [TourInfo + "Prize.TourInfoPrizePanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoPrizeItem" },
             [TourInfo + "Qualifier.TourInfoQualifierPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoQualifierItem" },
-            ["RALVEREL.InGameResultTourPanel._scroll._Params.ItemPrefab"] = new[] { "Tournament/GameResultItem" },
+            ["RALVEREL.InGameResultTourScroll._Params.ItemPrefab"] = new[] { "Tournament/GameResultItem" },
             [TourInfo + "Player.TourInfoPlayerItemView_Player._expandBackSprites"] = new[] { "", "" },
             [TourInfo + "Player.TourInfoPlayerItemView_Table._expandBackSprites"] = new[] { "", "" },
             // One a TourButtonState, None to RegisterHide.
@@ -78,7 +78,8 @@ namespace AlraNo
         // The list's "my tournaments" check starts off and filters the list again; the arrows step through the stages. A
         // prize shows in the item of its kind. The prize tab's payout button is part of what shows only for a club's
         // tournament. The payout lists make their rows from the row the panel holds. Of the info popup's bottom buttons
-        // only the one of the tournament's state shows.
+        // only the one of the tournament's state shows. A game result's row holds its club in a line, shown in a union's
+        // game (copies keep the prefab's).
         private static readonly Dictionary<string, Action<Component>> TournamentSceneWiring = new Dictionary<string, Action<Component>>
         {
             ["RALVEREL.SatellitePanel"] = panel =>
@@ -102,6 +103,15 @@ namespace AlraNo
             ["RALVEREL.TournamentPayOutPopup_PanelPlacePaid"] = ListRow,
             ["RALVEREL.TournamentPayOutPopup_PanelPrize"] = ListRow,
             [TourInfo + "TourInfoPopup"] = popup => Array.ForEach(Field<GameObject[]>(popup, "_bottomButtons"), button => button.SetActive(false)),
+            ["RALVEREL.InGameResultTourItem"] = row =>
+            {
+                Transform club = Field<Text>(row, "_clubInfoText").transform;
+                if (club.parent != row.transform)
+                    return;
+                Transform line = new GameObject("_clubLine").transform;
+                line.SetParent(row.transform, false);
+                club.SetParent(line, false);
+            },
         };
 
         private static void ListRow(Component panel)

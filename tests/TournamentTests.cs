@@ -134,7 +134,7 @@ namespace Tests
         }
 
         [Fact]
-        public void StartedTournamentsTableOpensInItsOwnProcessWithItsPlayersChipsAndBlinds()
+        public void StartedTournamentsTableOpensInItsOwnProcessWithItsPlayersChipsAndBlindsAndEndsWithTheResult()
         {
             string dir = Path.Combine(Path.GetTempPath(), "tour-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -160,7 +160,8 @@ namespace Tests
                     lobby.Send("call " + Box + " OnClickYES");
                     GameTable table = world.Table(t.Entry(world.Find("player@example.com").user_no).table_no);
                     Assert.True(SpinWait.SpinUntil(() => 1 == table.clients.Count, 90000));
-                    Assert.Contains(lobby.Lines(), l => Regex.IsMatch(l, "AlraNo.exe, 100, \\d+, 0, 0, \\d+, 0, 201, 1, 101, " + table.table_no + ", 9, 0, 0, -screen-width, 850, -screen-height, 631, -popupwindow$"));
+                    Match started = lobby.Lines().Select(l => Regex.Match(l, "AlraNo.exe, 100, (\\d+), 0, 0, \\d+, 0, 201, 1, 101, " + table.table_no + ", 9, 0, 0, -screen-width, 850, -screen-height, 631, -popupwindow$")).FirstOrDefault(m => m.Success);
+                    Assert.NotNull(started);
 
                     // The game server's table: the tournament and its blinds in the title, both players with their chips.
                     string pid = lobby.Lines().Select(l => Regex.Match(l, "^\\[table (\\d+)\\] console: ")).First(m => m.Success).Groups[1].Value;
@@ -168,6 +169,12 @@ namespace Tests
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textName = \"bob\"")));
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textChips = \"10,000\"")));
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/_gameStatusTournament/_shrunk/Content[4] = \"2\"")));
+
+                    // At the end the table's result popup, as the table's end packet opens it, lists the places (93/5121 through the lobby).
+                    Commands.Execute(world, ls, "tour end 101");
+                    File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "call PopupManager3 ShowTournamentGameResult " + started.Groups[1].Value
+                        + " 0 false 101 1100 0 false 0 0 0 HO_MTT \"Daily Satellite Stage 1\" stage_1 \"\" 1 0 none false\n");
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.Contains("/_tourPanel/_scroll/Content/GameResultItem(Clone)") && l.EndsWith("/_nicknameText = \"bob\"")));
                 }
             }
             finally
@@ -242,7 +249,7 @@ namespace Tests
         }
 
         [Fact]
-        public void EndedTournamentShowsRanksAndPrizesAndThePayoutStructure()
+        public void EndedTournamentShowsRanksAndPrizes()
         {
             Tournament t = GameRequestTests.s_world.Tour(103);
             _account.AddBalance(ItemKind.tdollar, 22000);
@@ -256,8 +263,15 @@ namespace Tests
             string Row(string part) => Text(PopupType2.TourInfo, "_panelScroll/_scroll/Content/_panelViews[1](Clone)/_playerPanel/_scroll/Content/TourInfoPlayerItem(Clone)/" + part);
             Assert.True(Frames.PlayUntil(() => "1" == Row("_rankText")));
             Assert.Equal(_account.nickname, Row("_playerText"));
+        }
 
-            Singleton2<PopupManager3>.Instance.ShowTournamentPayouts(null, TournamentPayOutMTTPopup.TYPE.player, t.payout_ty, false);
+        [Fact]
+        public void PrizeTabsPayoutButtonListsThePayoutStructureOfTheTournamentsType()
+        {
+            // The prize tab learns the tournament's payout type (91/2191); its button opens that type's structure.
+            OpenInfo(GameRequestTests.s_world.Tour(103));
+            Click(PopupType2.TourInfo, "_panelScroll/_panelViews[3]/_tab/button");
+            Click(PopupType2.TourInfo, "_panelScroll/_scroll/Content/_panelViews[3](Clone)/_value/_payoutButton");
             Assert.True(Frames.PlayUntil(() => "100.00%" == Text(PopupType2.Tournament_PayOut_MTT, "_prize_panel/_view/Content/_goItem/_prize_text")));
             Assert.Equal("2~6", Text(PopupType2.Tournament_PayOut_MTT, "_place_paid_panel/_view/Content/_goItem/_entries_text"));
         }

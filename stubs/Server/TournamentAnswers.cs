@@ -629,7 +629,7 @@ namespace Server
             {
                 Tournament t = world_.Tour(req.tour_no);
                 List<TourEntry> ranked = t?.entries.Where(e => 0 < e.rank).OrderBy(e => e.rank).ToList() ?? new List<TourEntry>();
-                Send(c_, new ClubPackets3.P_Club_Game_Result_Detail_TG_RES { err_cd = null == t ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error, gc_key = req.gc_key,
+                Send(c_, new ClubPackets3.P_Club_Game_Result_Detail_TG_RES { request_uid = req.request_uid, err_cd = null == t ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error, gc_key = req.gc_key,
                     tour_no = req.tour_no, s_idx = req.s_idx, page_size = req.page_size, total_cnt = ranked.Count, data_list = Page(ranked, req.s_idx, req.page_size)
                     .Select(e => new ClubPackets.P_Game_Result_Tour { User = new PokerPackets2.P_User_Data_A { user_id = ClubAnswers.UserId(world_.ByUserNo(e.user_no)), nickname = e.nickname },
                         rank = e.rank, prize = e.prize, entry_no = e.entry_no, is_ticket = ItemKind.tdollar != e.prize_ty && 0 < e.prize }).ToList() });
