@@ -40,8 +40,10 @@ namespace AlraNo
             new[] { "SlotCasino/RedeemConfirmPanel", "RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPanel" },
             new[] { "SlotCasino/RedeemCompletePanel", "RALVEREL.SlotCasino.SlotCasinoRedeemCompletePanel" },
             new[] { "WebView/ExternalPanel", "RALVEREL.WebView.ExternalPanel" },
+            // A slot or casino game window's web view (the in-app backend).
+            new[] { "Table/SlotCasinoWebVuplex", "RALVEREL.WebView.SlotCasinoVuplexPanel" },
             // The grids' rows: the casino lobby's headers, spacing and empty rows, its slot and casino games; the chip
-            // shop's free chips (the code holds no view for a chip pack: its row is blank).
+            // shop's chip packs and free chips.
             new[] { "SlotCasino/LobbyRow", "RALVEREL.SlotCasinoLobbyItemView" },
             new[] { "SlotCasino/LobbySlotGame", "RALVEREL.SlotCasinoLobbySlotItemView" },
             new[] { "SlotCasino/LobbyCasinoGame", "RALVEREL.SlotCasinoLobbyCasinoItemView" },
@@ -66,10 +68,15 @@ namespace AlraNo
             ["RALVEREL.SlotCasino.SlotCasinoRedeemConfirmPopup._tabPanels"] = new[] { "SlotCasino/RedeemConfirmPanel" },
             ["RALVEREL.SlotCasino.SlotCasinoRedeemCompletePopup._tabPanels"] = new[] { "SlotCasino/RedeemCompletePanel" },
             ["RALVEREL.WebView.CoinBase.CoinBaseWebPopup._tabPanels"] = new[] { "WebView/ExternalPanel" },
+            // A game window: its page in the web view; no poker table loading overlay.
+            ["RALVEREL.SlotCasinoWVPanel._tabPanels"] = new[] { "Table/SlotCasinoWebVuplex" },
+            ["RALVEREL.SlotCasinoGameTable._goLoading"] = new string[0],
         };
 
         private static readonly Dictionary<string, Action<Component>> ShopSceneWiring = new Dictionary<string, Action<Component>>
         {
+            // The web view waits hidden until the game's page selects its backend.
+            ["RALVEREL.WebView.SlotCasinoVuplexPanel"] = panel => panel.gameObject.SetActive(false),
             // The membership buttons' labels.
             ["RALVEREL.GetMemberShipBuyPopup"] = popup =>
             {

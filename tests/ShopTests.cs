@@ -1,6 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json.Linq;
@@ -239,6 +243,69 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => casino.UnderFullMaintenance.Value));
             Assert.Null(casino.RecentGameList);
             Assert.NotNull(casino.MaintenanceEndTime.Value);
+        }
+    }
+
+    /// <summary>
+    /// A slot or casino game in its own window (issue 28): the lobby, AlraNo.exe as the launcher starts it, opens a
+    /// member's game as an AlraNo.exe of its own with the 200-tag line, whose web view loads the game's launch link.
+    /// </summary>
+    public class ShopGameWindowTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "games-" + Guid.NewGuid().ToString("N"));
+        private readonly ApiServer _api;
+        private readonly LobbyServer _ls;
+
+        public ShopGameWindowTests()
+        {
+            Directory.CreateDirectory(_dir);
+            World world = World.Load(Path.Combine(_dir, "state.json"));
+            Account player = world.AddAccount("player@example.com", "secret");
+            player.membership = 1;
+            player.membership_expire_ms = DateTimeOffset.UtcNow.AddDays(30).ToUnixTimeMilliseconds();
+            _api = Server.Program.StartServers(world, 0, 0, out _ls);
+        }
+
+        public void Dispose()
+        {
+            _api.Stop();
+            _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        [Fact]
+        public void AGameOpensItsLaunchLinkInAWindowOfItsOwnThatEndsOnLeaving()
+        {
+            const string frame = "AppLifeCycle/PCFrame(Clone)/_pcMenu/";
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
+                lobby.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
+                lobby.Send("type LoginPanel/_passwordArea/_inputField secret");
+                lobby.Send("click LoginPanel/_login_button");
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Main"));
+                lobby.Send("toggle PageController/_main_lobby/_bottomUIController/_toggles[5]");
+                string game = null;
+                Assert.True(lobby.Show(l => (game = Regex.Match(l, "^button (\\S+/LobbySlotGame\\(Clone\\)/_button)$").Groups[1].Value) != ""));
+
+                // The game's launch link (/slotcasino p2) in a process of its own: 200, ..., kind 1 (slot), game 101, name, link.
+                lobby.Send("click " + game);
+                Assert.True(lobby.WaitFor(l => Regex.IsMatch(l, "^\\[table \\d+\\] .*AlraNo.exe, 200, \\d+, 0, 0, \\d+, 1, 101, Lucky Sevens, http://127.0.0.1:\\d+/casino\\?gameid=101&user_no=1, -screen-width, [\\d.]+, -screen-height, \\d+, -popupwindow$")));
+                Assert.True(lobby.WaitFor(l => Regex.IsMatch(l, "^\\[table \\d+\\] console: ")));
+                string pid = lobby.Lines().Select(l => Regex.Match(l, "^\\[table (\\d+)\\] console: ")).First(m => m.Success).Groups[1].Value;
+                Assert.True(lobby.WaitFor(l => l.StartsWith("[table " + pid + "] web view http://") && l.Contains("Lucky Sevens")));
+                Assert.True(TableOpenTests.Show(lobby, pid, l => l == "text   " + frame + "_titleText = \"Lucky Sevens\""));
+
+                // Leaving ends the game's process.
+                File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "click " + frame + "_buttonClose\n");
+                Assert.True(SpinWait.SpinUntil(() => !Process.GetProcesses().Any(p => p.Id == int.Parse(pid)), 30000));
+            }
         }
     }
 }
