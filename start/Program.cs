@@ -145,7 +145,7 @@ namespace AlraNo
                 {
                     foreach (string[] prefab in prefabs)
                     {
-                        Type[] types = prefab.Skip(1).Where(name => !name.Contains("=")).Select(name => game.GetType(name) ?? typeof(UnityEngine.Object).Assembly.GetType(name, true)).ToArray();
+                        Type[] types = prefab.Skip(1).Where(name => !name.Contains("=")).Select(name => game.GetType(name) ?? typeof(Program).Assembly.GetType(name) ?? typeof(UnityEngine.Object).Assembly.GetType(name, true)).ToArray();
                         string[] values = prefab.Where(name => name.Contains("=")).ToArray();
                         Resources.RegisterPrefab(prefab[0], types, values.Length > 0 ? go => SetValues(go, values) : (Action<GameObject>)null);
                     }

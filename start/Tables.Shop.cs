@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Addon.LoxodonFramework.OSA;
+using Loxodon.Framework.Binding.Builder;
 using RALVEREL;
 using RALVEREL.SlotCasino;
 using UnityEngine;
@@ -43,11 +44,11 @@ namespace AlraNo
             // A slot or casino game window's web view (the in-app backend).
             new[] { "Table/SlotCasinoWebVuplex", "RALVEREL.WebView.SlotCasinoVuplexPanel" },
             // The grids' rows: the casino lobby's headers, spacing and empty rows, its slot and casino games; the chip
-            // shop's chip packs and free chips.
+            // shop's chip packs (the row below) and free chips.
             new[] { "SlotCasino/LobbyRow", "RALVEREL.SlotCasinoLobbyItemView" },
             new[] { "SlotCasino/LobbySlotGame", "RALVEREL.SlotCasinoLobbySlotItemView" },
             new[] { "SlotCasino/LobbyCasinoGame", "RALVEREL.SlotCasinoLobbyCasinoItemView" },
-            new[] { "SlotCasino/ChipPack" },
+            new[] { "SlotCasino/ChipPack", "AlraNo.ChipPackRow" },
             new[] { "SlotCasino/FreeChips", "RALVEREL.SlotCasino.SlotCasinoShopFreeChipsItem" },
         };
 
@@ -111,6 +112,25 @@ namespace AlraNo
         private static void Rows(Component panel_, params string[] rows_)
         {
             Field<LoxodonOSAScroll_Grid>(panel_, "_scroll").Parameters.Prefabs = rows_.Select(path => Resources.Load<GameObject>(path)).ToArray();
+        }
+    }
+
+    // A chip pack's row as its prefab shows it (the game holds no view of its own for it): the pack with its bonus,
+    // its price, and the purchase button raising the pack's PurchaseCommand.
+    public class ChipPackRow : RALVEREL.LoxodonOSAScrollItemFixedView<CasinoChipViewModel>
+    {
+        [SerializeField] private Text quantityText;
+        [SerializeField] private Text bonusText;
+        [SerializeField] private Text priceText;
+        [SerializeField] private Button purchaseButton;
+
+        protected override void BindRowFields(BindingSet<RALVEREL.ViewBase<CasinoChipViewModel>, CasinoChipViewModel> bindings)
+        {
+            bindings.Bind(quantityText).For(v => v.text).To(vm => vm.QuantityText).OneWay();
+            bindings.Bind(bonusText.gameObject).For(v => v.activeSelf).To(vm => vm.HasBonus).OneWay();
+            bindings.Bind(bonusText).For(v => v.text).To(vm => vm.BonusText).OneWay();
+            bindings.Bind(priceText).For(v => v.text).To(vm => vm.PriceText).OneWay();
+            bindings.Bind(purchaseButton).For(v => v.onClick).To(vm => vm.PurchaseCommand);
         }
     }
 }

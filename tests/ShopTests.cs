@@ -168,6 +168,25 @@ namespace Tests
         }
 
         [Fact]
+        public void AChipPackPurchaseEndsUnpaid()
+        {
+            // A member's pack (the code offers a membership to others), the membership as the login gives it.
+            GiveMembership(1);
+            Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.gift, TicketTier.standard, _account.membership_expire_ms / 1000);
+            NetworkHub.Sender.GetCasinoChipFreeInfo();
+            SlotCasinoShopPopup shop = Popup<SlotCasinoShopPopup>(PopupType2.SlotCasinoShop);
+            Assert.True(Frames.PlayUntil(() => null != shop.GetComponentInChildren<AlraNo.ChipPackRow>()));
+            Transform pack = shop.GetComponentInChildren<AlraNo.ChipPackRow>().transform;
+            Assert.Equal("$4.99", pack.Find("priceText").GetComponent<Text>().text);
+
+            // 95/4011, then the browser's checkout, which takes no payment.
+            pack.Find("purchaseButton").GetComponent<Button>().onClick.Invoke();
+            Popup<PurchaseProgress_PC_Popup>(PopupType2.PurchaseProgressPCPopup).OnClickLoginComplete();
+            Assert.Equal("info_purchase_fail_casinochip", Message());
+            Assert.Equal(0, _account.Balance(ItemKind.casino_chip));
+        }
+
+        [Fact]
         public void WalletPageConnectsTheAccountsWalletAndTheLobbyIsTold()
         {
             Singleton2<PopupManager3>.Instance.ShowCoinBasePopup();
