@@ -46,10 +46,11 @@ namespace Server
 
     public partial class GameHand
     {
-        // Milliseconds between the steps of a hand, before the stand-in's own action, and waiting for the windows'
+        // Milliseconds between the steps of a hand, before the stand-in's own action (-1: the share of the turn that
+        // data.json's house_player.act_after gives, time for the others' pre-actions), and waiting for the windows'
         // end of the result (12/1611); tests make them short.
         public static int Pause = 1500;
-        public static int BotPause = 2000;
+        public static int BotPause = -1;
         public static int EndWait = 10000;
         public static readonly Random Rng = new Random();
 
@@ -89,6 +90,7 @@ namespace Server
 
         private long BB => _table.option.BigBlind;
         private int TurnSeconds => _table.option.action_time > 0 ? _table.option.action_time : 15;
+        private int BotMs => BotPause >= 0 ? BotPause : (int)(TurnSeconds * 1000 * ((double?)_world.Data["house_player"]?["act_after"] ?? 0.5));
         public HandSeat Turn => running && _turn >= 0 ? players[_turn] : null;
         private List<HandSeat> Alive => players.Where(p => !p.folded).ToList();
         private List<HandSeat> Actors => players.Where(p => !p.folded && !p.allin).ToList();
@@ -175,15 +177,20 @@ namespace Server
                 s.wait_bb = false;
                 s.state = 0 == s.state ? GameSeats.Playing : s.state;
                 FillBank(s);
-                players.Add(new HandSeat { seat = s, record = new HandRecordPlayer { user_no = s.user_no } });
+                players.Add(new HandSeat { seat = s, record = new HandRecordPlayer { user_no = s.user_no, buyin = s.bought } });
+                s.bought = 0;
             }
             _deck = Enumerable.Range(0, 52).Select(i => (ushort)i).OrderBy(i => Rng.Next()).ToList();
             _record = new HandRecord
             {
                 table_no = _table.table_no, club_no = (int)_table.club_no, club_name = _world.Club((int)_table.club_no)?.name ?? "", game_name = _table.option.name ?? "",
                 si_no = _table.option.SeatNo, max_seat = (byte)_table.option.max_players, sb = _table.option.SmallBlind, bb = _table.option.BigBlind,
-                ante = _table.option.ante, hand_idx = (int)_table.stage_no, start_time = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+                ante = _table.option.ante, hand_idx = (int)_table.stage_no, start_time = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), tour_no = _table.tour_no,
+                game_ty = 0 == _table.tour_no ? GameCategory2.NoLimitHoldem : GameCategory2.Tournament2,
             };
+            Log(PokerMessageType.stage_dealer_info, GameEventCode.none, "", _table.dealer + 1);
+            foreach (HandSeat p in players)
+                Log(PokerMessageType.stage_start_gamer_info, SeatCode(p), Name(p), p.seat.chips, p.seat.user_no);
             Console.WriteLine("GS table " + _table.table_no + " hand " + _table.stage_no + ": " + string.Join(", ", players.Select(p => Name(p) + " " + p.seat.chips)));
 
             int n = players.Count;
@@ -248,6 +255,22 @@ namespace Server
             info.rBlind.btnFlags = (uint)flag_;
             info.rBlind.betChip = info.rBlind.raiseChip = p_.bet;
             ToAll(info);
+            if (CoButtonFlags.CO_BTN_POST_STRADDLE == flag_)
+                Log(PokerMessageType.straddle_blind_info, SeatCode(p_), 0, p_.bet);
+            else
+                Log(CoButtonFlags.CO_BTN_SMALL == flag_ ? PokerMessageType.small_blind_info : PokerMessageType.big_blind_info, SeatCode(p_), p_.bet, "", p_.allin ? 1 : 0);
+        }
+
+        private static GameEventCode SeatCode(HandSeat p_)
+        {
+            return (GameEventCode)((int)GameEventCode.seat_1 + p_.seat.seat_idx);
+        }
+
+        // A line of the hand's log (the game's own hand-history records): its code, its first sub-code, its texts.
+        private void Log(PokerMessageType code_, GameEventCode sub_, params object[] texts_)
+        {
+            string[] t = texts_.Select(x => x?.ToString() ?? "").Concat(Enumerable.Repeat("", 5)).ToArray();
+            _record.lines.Add(new ClubPackets.P_Hnd_Hst_Game_Data { logCode = code_, SubCode1 = sub_, Text1 = t[0], Text2 = t[1], Text3 = t[2], Text4 = t[3], Text5 = t[4] });
         }
 
         /// <summary>
@@ -290,6 +313,9 @@ namespace Server
                 GameSeats.ToUser(_table, p.seat.user_no, new PokerPackets3.P_Self_PCard_INFO { rPCards = new PokerMessages.P_PCard { cards = p.hole.ToList() } });
             CardHands();
             State(TableState.CO_STATE_BET_FIRST);
+            Log(PokerMessageType.table_state_1, GameEventCode.table_state_bet_first);
+            foreach (HandSeat p in players)
+                Log(PokerMessageType.deal_pocket_info, SeatCode(p), "[" + HandRanking.Names(p.hole) + "]");
             int n = players.Count;
             int first = null != _straddle ? players.IndexOf(_straddle) + 1 : 2 == n ? 1 : 2;
             Ask(NextActor(first % n - 1));
@@ -356,7 +382,7 @@ namespace Server
                 GameSeats.ToUser(_table, q.seat.user_no, new PokerPackets3.P_Select_Reserve_INFO { revBtnFlags = top > q.bet ? FoldType.FOLD : FoldType.check_fold, isShow = true });
             if (Bot(p))
             {
-                After(BotPause, () => Act(p, top > p.bet ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK, 0));
+                After(BotMs, () => Act(p, top > p.bet ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK, 0));
                 return;
             }
             GameSeats.ToUser(_table, p.seat.user_no, Choices(p));
@@ -412,6 +438,7 @@ namespace Server
                 return ErrorCode.not_your_turn;
             long call = top - p_.bet;
             long max = p_.bet + p_.seat.chips;
+            long topBefore = top, putBefore = p_.put;
             switch (flag_)
             {
                 case CoButtonFlags.CO_BTN_FOLD:
@@ -458,6 +485,10 @@ namespace Server
             p_.acted = true;
             if (TableState.CO_STATE_BET_FIRST == state && p_.bet > 0 && CoButtonFlags.CO_BTN_FOLD != flag_ && CoButtonFlags.CO_BTN_CHECK != flag_)
                 p_.record.vpip = true;
+            Log(CoButtonFlags.CO_BTN_FOLD == flag_ ? PokerMessageType.bet_fold_info : CoButtonFlags.CO_BTN_CHECK == flag_ ? PokerMessageType.bet_check_info
+                : p_.bet <= topBefore ? (p_.allin ? PokerMessageType.bet_allin_info : PokerMessageType.bet_call_info)
+                : 0 == topBefore ? (p_.allin ? PokerMessageType.bet_allin_info : PokerMessageType.bet_bet_info)
+                : p_.allin ? PokerMessageType.bet_allin_raise_info : PokerMessageType.bet_raise_info, SeatCode(p_), p_.put - putBefore, p_.bet);
             Console.WriteLine("GS table " + _table.table_no + ": " + Name(p_) + " " + flag_.ToString().Substring(7).ToLower() + (p_.bet > 0 ? " " + p_.bet : "") + ", chips " + p_.seat.chips);
             ToAll(new PokerPackets3.P_Select_INFO { seatIdx = p_.seat.seat_idx, userChip = p_.seat.chips, table_chip_list = new List<long> { p_.bet }, topStakes = top, btnFlags = flag_, betChips = p_.bet });
             _step++;
@@ -512,6 +543,7 @@ namespace Server
                 byBet[0].seat.chips += over;
                 byBet[0].allin = false;
                 info.returnDataList.Add(new PokerPackets3.P_ChipTable_INFO.ReturnData { returnChip = over, returnSeatIdx = byBet[0].seat.seat_idx, returnSeatUserChip = byBet[0].seat.chips });
+                Log(PokerMessageType.return_info, SeatCode(byBet[0]), over);
             }
             foreach (HandSeat p in players)
             {
@@ -540,6 +572,9 @@ namespace Server
             TableState next = 3 == board.Count ? TableState.CO_STATE_BET_SECOND : 4 == board.Count ? TableState.CO_STATE_BET_THIRD : TableState.CO_STATE_BET_LAST;
             if (betting_)
                 State(next);
+            Log(PokerMessageType.table_state_1, 3 == board.Count ? GameEventCode.table_state_bet_second : 4 == board.Count ? GameEventCode.table_state_bet_third : GameEventCode.table_state_bet_last);
+            foreach (ushort card in cards)
+                Log(PokerMessageType.board_card_info, GameEventCode.none, HandRanking.Name(card), board.IndexOf(card));
             PokerPackets3.P_BCard_INFO info = new PokerPackets3.P_BCard_INFO { handCnt = 1 };
             info.boardList.Add(new PokerMessages.P_BCard { handIdx = 0, cardValList = cards });
             ToAll(info);
@@ -574,7 +609,9 @@ namespace Server
             foreach (HandSeat p in Alive)
             {
                 p.record.showdown = true;
+                p.record.shown = p.hole.ToList();
                 show.showDataList.Add(new PokerPackets3.P_Show_INFO.Show_Data { seatIdx = p.seat.seat_idx, btnFlags = CoButtonFlags.CO_BTN_SHOWCARDS, rPCard = new PokerMessages.P_PCard { cards = p.hole.ToList() } });
+                Log(PokerMessageType.show_card_info, SeatCode(p), "[" + HandRanking.Names(p.hole) + "]", 0);
             }
             ToAll(show);
             Result();
@@ -652,8 +689,17 @@ namespace Server
             {
                 info.resultList.Add(new PokerMessages.P_ResultSeatInfo { seatIdx = p.seat.seat_idx, returnHiChip = won[p], userChip = p.seat.chips, isFold = p.folded });
                 p.record.winnings = won[p] - p.put;
+                p.record.won = won[p];
                 p.record.won_showdown = p.record.showdown && won[p] > 0;
+                if (won[p] > 0)
+                {
+                    RankedHand best = HandRanking.Best(p.hole, board);
+                    Log(PokerMessageType.win_info, SeatCode(p), "[" + (foldWin ? "" : HandRanking.Names(best.positions.Select(i => i < 2 ? p.hole[i] : board[i - 2]))) + "]",
+                        foldWin ? "" : string.Join(" ", best.positions), won[p], (int)best.rank);
+                }
             }
+            foreach (HandSeat p in players)
+                Log(PokerMessageType.stage_end_gamer_info, SeatCode(p), "", p.seat.chips);
             ToAll(info);
             Console.WriteLine("GS table " + _table.table_no + " hand " + _table.stage_no + " result: "
                 + string.Join(", ", players.Select(p => Name(p) + (p.folded ? " folds" : " " + HandRanking.Best(p.hole, board).rank) + " wins " + won[p] + ", chips " + p.seat.chips)));
@@ -661,6 +707,7 @@ namespace Server
             _record.end_time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             _record.players = players.Select(p => p.record).ToList();
             _world.hands.Add(_record);
+            ToAll(new ClubPackets2.P_Hnd_Hst_Stage_End_INFO { stage_no = _table.stage_no });
             running = false;
             AfterHand();
             _world.Save();
@@ -673,6 +720,13 @@ namespace Server
             foreach (HandSeat p in players)
             {
                 TableSeat s = p.seat;
+                // A tournament's stack is its seat's chips; it has no buy-in at the seat (its busts are the tournament's).
+                TourEntry entry = 0 == _table.tour_no ? null : _world.Tour(_table.tour_no)?.Entry(s.user_no);
+                if (null != entry)
+                {
+                    entry.stack = s.chips;
+                    continue;
+                }
                 if (s.topup > 0)
                 {
                     s.chips += s.topup;

@@ -21,6 +21,8 @@ namespace Server
         public int bank_hands;
         // Chips of a top-up taken during a hand, put on the seat when the hand ends.
         public long topup;
+        // Chips bought in since the seat's last hand began (the next hand's record takes them).
+        public long bought;
     }
 
     public static class GameSeats
@@ -192,6 +194,7 @@ namespace Server
             if (amount_ > wallet_.chip)
                 return ErrorCode.buyin_insufficient_chip;
             wallet_.chip -= amount_;
+            seat_.bought += amount_;
             if (GameHand.Of(table_, world_).InHand(seat_))
             {
                 seat_.topup += amount_;
@@ -229,7 +232,8 @@ namespace Server
         public static void Leave(World world_, GameTable table_, long user_no_)
         {
             TableSeat seat = table_.seats.Find(s => s.user_no == user_no_);
-            if (null == seat || Online(table_, user_no_))
+            // A tournament's seat stays when its window closes (the stand-in plays it).
+            if (null == seat || Online(table_, user_no_) || 0 != table_.tour_no)
                 return;
             seat.stand_up = true;
             if (!GameHand.Of(table_, world_).InHand(seat))

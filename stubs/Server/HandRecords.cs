@@ -37,7 +37,12 @@ namespace Server
     public class HandRecordPlayer
     {
         public long user_no;
+        // Chips bought in since the hand before, what the hand paid the player, and that less what the player put in.
+        public long buyin;
+        public long won;
         public long winnings;
+        // The hole cards shown at the showdown.
+        public List<ushort> shown = new List<ushort>();
         // Put money in voluntarily, raised before the flop, bet again as the raiser on the flop, re-raised before the
         // flop, went to showdown, won there; and, at a tournament's end, the place taken and the prize.
         public bool vpip;

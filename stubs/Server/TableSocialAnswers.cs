@@ -42,11 +42,23 @@ namespace Server
         }
 
         /// <summary>
-        /// The finished hands of a table, oldest first: the hand records of the table's play.
+        /// The finished hands of a table, oldest first: the hand records of the table's play, with the hole cards dealt to
+        /// viewer_ alone of those dealt (the others' as far as shown).
         /// </summary>
-        public static List<PlayedHand> Hands(World world_, GameTable table_)
+        public static List<PlayedHand> Hands(World world_, GameTable table_, long viewer_ = 0)
         {
-            return new List<PlayedHand>();
+            lock (world_)
+            {
+                return world_.hands.Where(h => h.table_no == table_.table_no).Select(h => new PlayedHand
+                {
+                    stage_no = h.hand_idx, is_showdown = h.players.Exists(p => p.showdown),
+                    log = new PokerMessages.P_Hnd_Hst_Data { stage_no = h.hand_idx, data_list = h.lines.Where(l => PokerMessageType.deal_pocket_info != l.logCode
+                        || h.lines.Exists(m => PokerMessageType.stage_start_gamer_info == m.logCode && m.SubCode1 == l.SubCode1 && m.Text3 == viewer_.ToString()))
+                        .Select(l => new PokerMessages.P_Hnd_Hst_Data._s_data { logCode = l.logCode, SubCode1 = l.SubCode1, SubCode2 = l.SubCode2, Text1 = l.Text1, Text2 = l.Text2, Text3 = l.Text3, Text4 = l.Text4, Text5 = l.Text5 }).ToList() },
+                    winners = h.players.Where(p => p.won > 0).Select(p => new PokerPackets.P_RealTime_Result_Winner { nickname = world_.ByUserNo(p.user_no)?.nickname ?? "", pcards = p.shown, is_win_hi = true, win_pot_chip = p.won }).ToList(),
+                    players = h.players.Select(p => new HandPlayer { user_no = p.user_no, buyin = p.buyin, net = p.winnings, vpip = p.vpip, preflop_raise = p.pfr, showdown = p.showdown, won = p.won > 0 }).ToList(),
+                }).ToList();
+            }
         }
 
         private delegate void TableHandler(World world_, GameTable table_, TableClient client_, PacketObject po_);
@@ -232,7 +244,7 @@ namespace Server
             ClubPackets2.P_Hnd_Hst_Info_V2_REQ req = new ClubPackets2.P_Hnd_Hst_Info_V2_REQ();
             if (!req.read_relay(po_))
                 return;
-            List<PlayedHand> hands = Hands(world_, table_);
+            List<PlayedHand> hands = Hands(world_, table_, client_.user_no);
             int idx = 0 != req.stage_no ? hands.FindIndex(h => h.stage_no == req.stage_no) : req.stage_idx;
             PlayedHand hand = idx >= 0 && idx < hands.Count ? hands[idx] : null;
             ClubPackets2.P_Hnd_Hst_Info_V2_RES res = new ClubPackets2.P_Hnd_Hst_Info_V2_RES
