@@ -20,6 +20,13 @@ namespace AlraNo
             new[] { "Table/ChipLine", "RALVEREL.GGChipsLine" },
             new[] { "Table/ChipImage", "UnityEngine.UI.Image" },
             new[] { "Table/WinEffect", "WinEffect", "UnityEngine.Animator" },
+            new[] { "UI/Popup/popup_instantiate_layer_RunItMultiTime_PC", "RALVEREL.RunItMultiTimePopup" },
+            new[] { "Table/RunItCompose", "RALVEREL.RunItMultiTimePopup_ComposePanel" },
+            new[] { "Table/RunItConfirm", "RALVEREL.RunItMultiTimePopup_ConfirmPanel" },
+            new[] { "UI/Popup/popup_instantiate_layer_AllinInsurance_PC", "RALVEREL.AllinInsurancePopup" },
+            new[] { "Table/InsuranceOuts", "SuperScrollView.LoopListViewItem2", "RALVEREL.item_AllinInsurance_CardInfo" },
+            new[] { "Table/RunItBoard", "RALVEREL.RITCommunityCards", "DG.Tweening.DOTweenAnimation" },
+            new[] { "Table/RunItCard", "RALVEREL.RITCommunityCard", "DG.Tweening.DOTweenAnimation" },
         };
 
         private static readonly Dictionary<string, string[]> PlaySceneFields = new Dictionary<string, string[]>
@@ -38,6 +45,17 @@ namespace AlraNo
             // The raise amount typed, or set by the slider, goes to the raise button.
             ["RALVEREL.RaiseControls_PC._bet_amount_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.RaiseControls_PC.OnBetInputValueChanged" },
             ["RALVEREL.RaiseControls_PC._sliderBetting.m_OnValueChanged"] = new[] { "RALVEREL.RaiseControls_PC.OnValueChangedBetSlider" },
+            // Run it more times: a message, the proposer's choice and the other's answer.
+            ["RALVEREL.RunItMultiTimePopup._panels"] = new[] { "", "./Table/RunItCompose", "./Table/RunItConfirm" },
+            // The insurance's outs, a row of them each (the plainest: one card a row).
+            ["RALVEREL.AllinInsurancePopup._item_go"] = new[] { "Table/InsuranceOuts" },
+            // The boards run more times (up to three, five cards each) and their pots; a seat's bubble (centre, left, right)
+            // that says who runs it.
+            ["RALVEREL.RITDotweenAnimation._boards"] = new[] { "./Table/RunItBoard", "./Table/RunItBoard", "./Table/RunItBoard" },
+            ["RALVEREL.RITCommunityCards._cards"] = new[] { "./Table/RunItCard", "./Table/RunItCard", "./Table/RunItCard", "./Table/RunItCard", "./Table/RunItCard" },
+            ["RALVEREL.RITDotweenAnimation._chipPotsHigh"] = new[] { "", "", "" },
+            ["RALVEREL.RITDotweenAnimation._chipPotsLow"] = new[] { "", "", "" },
+            ["RALVEREL.PlayerSeat_ChatEmoji._chat_script"] = new[] { "", "", "" },
         };
 
         private static readonly Dictionary<string, Action<Component>> PlaySceneWiring = new Dictionary<string, Action<Component>>
@@ -45,6 +63,9 @@ namespace AlraNo
             // On a desktop the raise controls' amount is the third action button's (raise, bet) to send.
             ["RALVEREL.ActionControls"] = controls => typeof(RALVEREL.RaiseControls_PC).GetField("_raise_for_pc_btn", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(Field<RALVEREL.RaiseControls_PC>(controls, "_raiseControls_pc"), Field<RALVEREL.ActionButton>(controls, "_btnCall")),
+            // The insurance's list makes its rows from the outs row.
+            ["RALVEREL.AllinInsurancePopup"] = popup => typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(Field<SuperScrollView.LoopListView2>(popup, "_view"), new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<GameObject>(popup, "_item_go") } }),
         };
     }
 }

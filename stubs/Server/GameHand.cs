@@ -169,6 +169,7 @@ namespace Server
             _ended.Clear();
             _straddle = _straddleAsked = null;
             _raised = false;
+            ResetAllIn();
             _table.stage_no++;
             List<TableSeat> order = Order(seats);
             _table.dealer = order.Last().seat_idx;
@@ -341,9 +342,9 @@ namespace Server
             }
         }
 
-        private PokerPackets.P_CardHand CardHand(HandSeat p_)
+        private PokerPackets.P_CardHand CardHand(HandSeat p_, List<ushort> board_ = null)
         {
-            RankedHand hand = HandRanking.Best(p_.hole, board);
+            RankedHand hand = HandRanking.Best(p_.hole, board_ ?? board);
             return new PokerPackets.P_CardHand { is_high_card = true, is_enable = true, handResult = hand.rank, CardPos = hand.positions };
         }
 
@@ -570,8 +571,7 @@ namespace Server
             board.AddRange(cards);
             Console.WriteLine("GS table " + _table.table_no + " board: " + HandRanking.Names(board));
             TableState next = 3 == board.Count ? TableState.CO_STATE_BET_SECOND : 4 == board.Count ? TableState.CO_STATE_BET_THIRD : TableState.CO_STATE_BET_LAST;
-            if (betting_)
-                State(next);
+            State(next);
             Log(PokerMessageType.table_state_1, 3 == board.Count ? GameEventCode.table_state_bet_second : 4 == board.Count ? GameEventCode.table_state_bet_third : GameEventCode.table_state_bet_last);
             foreach (ushort card in cards)
                 Log(PokerMessageType.board_card_info, GameEventCode.none, HandRanking.Name(card), board.IndexOf(card));
@@ -588,9 +588,11 @@ namespace Server
         {
             foreach (HandSeat p in Alive)
                 ToAll(new PokerPackets3.P_PCard_Show_INFO { seatIdx = p.seat.seat_idx, rPCard = new PokerMessages.P_PCard { cards = p.hole.ToList() }, handCnt = 1 });
-            RunOut();
+            if (!ProposeRit())
+                RunOut();
         }
 
+        // The board dealt to its end, with the insurance and the squeeze on the way.
         private void RunOut()
         {
             if (5 == board.Count)
@@ -598,6 +600,8 @@ namespace Server
                 After(Pause, Showdown);
                 return;
             }
+            if (Insure() || Squeeze())
+                return;
             Street(false);
             After(Pause, RunOut);
         }
@@ -651,9 +655,11 @@ namespace Server
             foreach (HandSeat p in players)
                 p.bet = 0;
             List<Pot> pots = Pots(players);
-            Dictionary<HandSeat, long> won = Pay(players, board);
+            List<Dictionary<HandSeat, long>> runs = RunWins();
+            Dictionary<HandSeat, long> won = players.ToDictionary(p => p, p => runs.Sum(r => r[p]));
             foreach (KeyValuePair<HandSeat, long> w in won)
                 w.Key.seat.chips += w.Value;
+            SettleInsurance();
             State(TableState.CO_STATE_END);
 
             PokerPackets3.P_Result_INFO info = new PokerPackets3.P_Result_INFO { handCnt = 1, potCount = (byte)pots.Count };
@@ -700,9 +706,10 @@ namespace Server
             }
             foreach (HandSeat p in players)
                 Log(PokerMessageType.stage_end_gamer_info, SeatCode(p), "", p.seat.chips);
-            ToAll(info);
+            ToAll(runs.Count > 1 ? (pk_encoder)RitResult(runs) : info);
+            EndOffers(foldWin);
             Console.WriteLine("GS table " + _table.table_no + " hand " + _table.stage_no + " result: "
-                + string.Join(", ", players.Select(p => Name(p) + (p.folded ? " folds" : " " + HandRanking.Best(p.hole, board).rank) + " wins " + won[p] + ", chips " + p.seat.chips)));
+                + string.Join(", ", players.Select(p => Name(p) + (p.folded ? " folds" : " " + HandRanking.Best(p.hole, _boards.Count > 1 ? _boards[0] : board).rank) + " wins " + won[p] + ", chips " + p.seat.chips)));
 
             _record.end_time = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             _record.players = players.Select(p => p.record).ToList();
@@ -769,7 +776,7 @@ namespace Server
         public void Ended(long user_no_)
         {
             _ended.Add(user_no_);
-            if (!running && _table.clients.Where(c => _table.seats.Exists(s => s.user_no == c.user_no)).All(c => _ended.Contains(c.user_no)))
+            if (!running && !_offered && _table.clients.Where(c => _table.seats.Exists(s => s.user_no == c.user_no)).All(c => _ended.Contains(c.user_no)))
                 After(Pause, Ready);
         }
     }

@@ -43,6 +43,7 @@ namespace Server
 
         public static void Register(LobbyServer ls_, ApiServer api_, World world_)
         {
+            RegisterAllIn(ls_, world_);
             On<PokerPackets3.P_Select_REQ>(ls_, world_, 21, 1402, (g, p, c, req) =>
             {
                 ErrorCode err = null == p ? ErrorCode.not_sitdown : g.Act(p, (CoButtonFlags)req.btnFlags, req.betChip);
