@@ -56,6 +56,8 @@ namespace AlraNo
             ["RALVEREL.RITDotweenAnimation._chipPotsHigh"] = new[] { "", "", "" },
             ["RALVEREL.RITDotweenAnimation._chipPotsLow"] = new[] { "", "", "" },
             ["RALVEREL.PlayerSeat_ChatEmoji._chat_script"] = new[] { "", "", "" },
+            // The cards a show button shows: rank and suit of each, then the two ranks alone.
+            ["RALVEREL.ShowCardController._ho_img"] = new[] { "", "", "", "", "", "" },
         };
 
         private static readonly Dictionary<string, Action<Component>> PlaySceneWiring = new Dictionary<string, Action<Component>>
@@ -63,6 +65,9 @@ namespace AlraNo
             // On a desktop the raise controls' amount is the third action button's (raise, bet) to send.
             ["RALVEREL.ActionControls"] = controls => typeof(RALVEREL.RaiseControls_PC).GetField("_raise_for_pc_btn", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(Field<RALVEREL.RaiseControls_PC>(controls, "_raiseControls_pc"), Field<RALVEREL.ActionButton>(controls, "_btnCall")),
+            // The hold'em show buttons, found by name: both cards, the right one, the left one.
+            ["RALVEREL.ShowCardController"] = show => Array.ForEach(new[] { "ShowButton", "ShowRButton", "ShowLButton" },
+                name => new GameObject(name, typeof(GGButtonEx)).transform.SetParent(Field<GameObject>(show, "_goHoldem").transform)),
             // The insurance's list makes its rows from the outs row.
             ["RALVEREL.AllinInsurancePopup"] = popup => typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(Field<SuperScrollView.LoopListView2>(popup, "_view"), new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<GameObject>(popup, "_item_go") } }),

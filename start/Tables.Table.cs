@@ -19,7 +19,7 @@ namespace AlraNo
             new[] { "Table/Pot", "RALVEREL.ChipPot" },
             new[] { "Table/ToolTip", "RALVEREL.ToolTipSitout" },
             new[] { "Table/SmartHUDBox", "RALVEREL.SmartHUDOpponentBoxView" },
-            new[] { "Table/RabbitHunt" },
+            new[] { "Table/RabbitHunt", "RALVEREL.RabbitHunt" },
             new[] { "Table/CallTime", "RALVEREL.PlayerSeat_CallTime" },
             new[] { "Table/BBJCurrencyCharacter", "RALVEREL.BBJCurrencyCharacter" },
             new[] { "Table/InputController", "RALVEREL.NHPLOInputController" },

@@ -194,5 +194,44 @@ namespace Tests
             won = GameHand.Pay(players, board);
             Assert.Equal(new long[] { 300, 400, 0 }, new[] { won[shortStack], won[big], won[mid] });
         }
+
+        [Fact]
+        public void AnAllInsChancesCountEachCardToComeThatWinsOrTies()
+        {
+            // Kings set against the nut flush draw on the turn: seven clubs of the 44 unseen win it (the 9 and king of clubs fill
+            // the set up); with the river out, the better hand has it all; hands that split share.
+            HandSeat set = Seat("Kh Ks", 100), draw = Seat("Ac Qc", 100);
+            Dictionary<HandSeat, int> eq = GameHand.Equity(new List<HandSeat> { set, draw }, Cards("2c 7c 9h Kd"));
+            Assert.Equal(new[] { 37 * 10000 / 44, 7 * 10000 / 44 }, new[] { eq[set], eq[draw] });
+            eq = GameHand.Equity(new List<HandSeat> { set, draw }, Cards("2c 7c 9h Kd 3c"));
+            Assert.Equal(new[] { 0, 10000 }, new[] { eq[set], eq[draw] });
+            HandSeat a = Seat("2d 3d", 100), b = Seat("2h 3h", 100);
+            eq = GameHand.Equity(new List<HandSeat> { a, b }, Cards("Ac Kc Qs Js"));
+            Assert.Equal(eq[a], eq[b]);
+        }
+
+        [Fact]
+        public void TheTablesHandHistoryShowsTheHandsPlayedWithTheViewersOwnCardsOnly()
+        {
+            HandRecord hand = new HandRecord { table_no = 1, hand_idx = 7 };
+            hand.players.Add(new HandRecordPlayer { user_no = _player.user_no, buyin = 1000, won = 40, winnings = 20, vpip = true });
+            hand.players.Add(new HandRecordPlayer { user_no = _bob.user_no, winnings = -20 });
+            foreach (Account a in new[] { _player, _bob })
+            {
+                GameEventCode seat = _player == a ? GameEventCode.seat_1 : GameEventCode.seat_4;
+                hand.lines.Add(new ClubPackets.P_Hnd_Hst_Game_Data { logCode = PokerMessageType.stage_start_gamer_info, SubCode1 = seat, Text1 = a.nickname, Text3 = a.user_no.ToString() });
+                hand.lines.Add(new ClubPackets.P_Hnd_Hst_Game_Data { logCode = PokerMessageType.deal_pocket_info, SubCode1 = seat, Text1 = "[Ac Kd]" });
+            }
+            _world.hands.Add(hand);
+            _world.hands.Add(new HandRecord { table_no = 2, hand_idx = 8 });
+
+            PlayedHand played = Assert.Single(TableSocialAnswers.Hands(_world, _world.tables[0], _player.user_no));
+            Assert.Equal(7, played.stage_no);
+            Assert.Equal(GameEventCode.seat_1, Assert.Single(played.log.data_list, l => PokerMessageType.deal_pocket_info == l.logCode).SubCode1);
+            Assert.Equal(40, Assert.Single(played.winners).win_pot_chip);
+            Assert.Equal(new long[] { 1000, 20 }, new[] { played.players[0].buyin, played.players[0].net });
+            // A window that watches sees no hole cards.
+            Assert.DoesNotContain(TableSocialAnswers.Hands(_world, _world.tables[0])[0].log.data_list, l => PokerMessageType.deal_pocket_info == l.logCode);
+        }
     }
 }

@@ -82,6 +82,7 @@ namespace Server
                 if (ok)
                     g._bank = BankState.selected;
                 c.Send(new PokerPackets3.P_Time_Bank_Select_RES { request_uid = req.request_uid, err_cd = ok ? ErrorCode.no_error : ErrorCode.invalid_time });
+                Console.WriteLine("GS table " + g._table.table_no + ": " + c.connection.Account?.email + " chooses the time bank" + (ok ? "" : ": " + ErrorCode.invalid_time));
             });
             On<PokerPackets3.P_Time_Bank_Start_CMD>(ls_, world_, 21, 2431, (g, p, c, req) =>
             {
