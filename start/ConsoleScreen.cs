@@ -145,9 +145,15 @@ namespace AlraNo
             s_Out.Write(sb.Append("scene ").AppendLine(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name).ToString());
         }
 
-        // Typing: the field is selected (it starts editing), takes the text, and is left (it ends editing).
+        // Typing: the field is selected (it starts editing), takes the text, and is left (it ends editing); a slider is
+        // dragged to the number.
         private static void Type(GameObject target_, string text_)
         {
+            if (target_.GetComponent<Slider>() is Slider slider && float.TryParse(text_, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
+            {
+                slider.value = value;
+                return;
+            }
             InputField input = target_.GetComponent<InputField>();
             if (input == null)
             {
@@ -195,7 +201,7 @@ namespace AlraNo
         private static IEnumerable<MethodInfo> ButtonMethods(object behaviour_)
         {
             return behaviour_.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .Where(m => !m.IsSpecialName && m.DeclaringType.Assembly != typeof(MonoBehaviour).Assembly && m.DeclaringType != typeof(object));
+                .Where(m => !m.IsSpecialName && !(m.DeclaringType.Namespace ?? "").StartsWith("UnityEngine", StringComparison.Ordinal) && m.DeclaringType != typeof(object));
         }
 
         private static void ShowMethods(GameObject target_)

@@ -18,6 +18,24 @@ namespace Server
 
         private static World s_world;
         private static LobbyServer s_ls;
+        private static readonly object s_gate = new object();
+
+        // A process may run more than one server, one after another (the tests do): an answer works on the world and
+        // server it was registered with, not the last ones registered.
+        private static LobbyServer.Handler Bound(LobbyServer.Handler handler_)
+        {
+            World world = s_world;
+            LobbyServer ls = s_ls;
+            return (c, po, key) =>
+            {
+                lock (s_gate)
+                {
+                    s_world = world;
+                    s_ls = ls;
+                    handler_(c, po, key);
+                }
+            };
+        }
 
         public static void Register(LobbyServer ls_, ApiServer api_, World world_)
         {
@@ -45,6 +63,8 @@ namespace Server
             RegisterGames(ls_, api_);
             RegisterMembers(ls_);
             RegisterChips(ls_);
+            RegisterAgents(ls_);
+            RegisterGifts(api_);
             RegisterSettings(ls_);
             On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) => new P_Club_Popup_Notice_Get_RES { club_no = req.club_no });
         }
@@ -55,7 +75,7 @@ namespace Server
         /// </summary>
         public static void On<TReq>(LobbyServer ls_, int low_, Func<Account, TReq, pk_encoder> answer_) where TReq : pk_encoder, new()
         {
-            ls_.On(93, low_, (c, po, key) =>
+            ls_.On(93, low_, Bound((c, po, key) =>
             {
                 TReq req = new TReq();
                 if (!req.read(po) || null == c.Account)
@@ -71,7 +91,7 @@ namespace Server
                     res.request_uid = req.request_uid;
                     c.Send(Blank(res));
                 }
-            });
+            }));
         }
 
         /// <summary>
@@ -128,7 +148,7 @@ namespace Server
             club_ = new Club
             {
                 club_no = no, club_id = (100000 + no).ToString(), name = name, img = img_ ?? "", notice = notice_ ?? "",
-                cover_img = cover_ ?? "", created_ms = NowMs
+                cover_img = cover_ ?? "", created_ms = NowMs, balance = (long?)s_world.Data["club_start_balance"] ?? 0
             };
             club_.members.Add(new ClubMember { user_no = a_.user_no, role = ClubPermissions.RoleCodes.Master, joined_ms = NowMs });
             s_world.clubs.Add(club_);

@@ -1,5 +1,5 @@
-// Stand-in for the game's servers: the hands played at their tables, as the game server keeps them (the same records
-// as h23's World.hands in WalletState.cs; one of the two copies goes when both are merged).
+// Stand-in for the game's servers: the hands played at their tables, as the game server keeps them and the lobby's
+// career and hand history read them.
 using System.Collections.Generic;
 
 namespace Server
