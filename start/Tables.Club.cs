@@ -1,5 +1,7 @@
 // The start's tables for the club jobs: the club slide's cards, the club lobby and the club popups (prefab files are not written).
+using System;
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace AlraNo
 {
@@ -15,6 +17,8 @@ namespace AlraNo
             new[] { "Lobby/club_lobby_filter", "RALVEREL.Lobby_Club_Game_List_filter_Item" },
             new[] { "Lobby/club_lobby_create_game", "RALVEREL.Lobby_Club_Game_List_CreateGame_Item" },
             new[] { "Lobby/club_lobby_game", "RALVEREL.Lobby_Club_Game_List_Item" },
+            // A tournament row's state badge, coloured by a gradient.
+            new[] { "Lobby/club_lobby_tour_state", "UnityEngine.UI.Image", "JoshH.UI.UIGradient" },
             new[] { "Lobby/club_lobby_empty" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Create_Club", "RALVEREL.Lobby_Create_Club_Popup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Complete_Create_Club", "RALVEREL.Lobby_Create_Club_Complete_Popup" },
@@ -136,12 +140,38 @@ namespace AlraNo
             ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._multiDayGameToggles"] = new[] { "", "" },
             ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._descriptionToggles"] = new[] { "", "" },
             ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._descriptionToggles"] = new[] { "", "" },
+            // The tournaments' blind speeds (slow, standard, turbo, hyper turbo) and payout types (three a sit-and-go, four a tournament), the
+            // tournament's bounty types (normal, knockout) and its five re-entries' buy-ins.
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._blind_buttons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._payout_structure_buttons"] = new[] { "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._blind_buttons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._payout_structure_buttons"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._bounty_type_toggles"] = new[] { "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._re_entry_different_obj"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_total_buy_in_list_inputfield"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_total_buy_in_list_textfield"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_total_buy_in_list_text"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_buy_in_list_text"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_fee_list_inputfield"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_fee_list_textfield"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_fee_list_text"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_list_buyin_localize_text"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._reentry_list_prize_fee_localize_text"] = new[] { "", "", "", "", "" },
             // The template list: its row (also the row it measures), its five tabs (NLH, PLO, 6+, SNG, MTT).
             ["RALVEREL.Lobby_Create_Game_Templete_Panel._goItem"] = new[] { "./UI/CreateGame/template_item" },
             ["RALVEREL.Lobby_Create_Game_Templete_Panel._Params.ItemPrefab"] = new[] { "./UI/CreateGame/template_item" },
             ["RALVEREL.Lobby_Create_Game_Templete_Panel._template_tab_buttons"] = new[] { "", "", "", "", "" },
             // A new table's name, taken when its field is left.
             ["RALVEREL.Lobby_Create_Game_New_Table_Panel_Base._table_name_input_field.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_Panel_Base.OnEndEditTableName" },
+            // A sit-and-go's and a tournament's total buy-in and fee, taken as they are typed and when their fields are left.
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._total_buy_in_inputfield.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel.OnValueChanged_TotalBuyIn" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._total_buy_in_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel.OnEndEdit_TotalBuyIn" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._fee_inputfield.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel.OnValueChanged_Fee" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel._fee_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel.OnEndEdit_Fee" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._total_buy_in_inputfield.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel.OnValueChanged_TotalBuyIn" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._total_buy_in_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel.OnEndEdit_TotalBuyIn" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._fee_inputfield.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel.OnValueChanged_Fee" },
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel._fee_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel.OnEndEdit_Fee" },
             // The member and applicant lists' rows; a member's three statistics periods (all, 7 days, custom) and management menu;
             // a filter's rows (with their label) and their list; the chat ban's periods; the menu permission rows.
             ["RALVEREL.LobbyClubMemberListScroll._Params.ItemPrefab"] = new[] { "./Club/member_item" },
@@ -190,6 +220,18 @@ namespace AlraNo
             ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._playerIDTexts"] = new[] { "" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
+            ["RALVEREL.Lobby_Club_Game_List_Item._tour_state_bg_image"] = new[] { "./Lobby/club_lobby_tour_state" },
+        };
+
+        private static readonly Dictionary<string, Action<Component>> ClubSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            // The tournaments' Omaha variant choices show for an Omaha game alone; a tournament's guarantee shows once it is switched on.
+            ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel"] = panel => Field<GameObject>(panel, "_game_variant_obj").SetActive(false),
+            ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel"] = panel =>
+            {
+                Field<GameObject>(panel, "_game_variant_obj").SetActive(false);
+                Field<GameObject>(panel, "_guarantee_on_obj").SetActive(false);
+            },
         };
     }
 }

@@ -501,6 +501,42 @@ namespace Tests
         }
 
         [Fact]
+        public void OwnerCreatesASitAndGoWhoseRowEntersItForClubChips()
+        {
+            Club club = KeptClub("Tens", s_owner);
+            club.Member(s_owner.user_no).chip = 20000;
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(club.club_no, false, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_sng_game, GameVariant2.Holdem,
+                null, null, null, TableTypeId.HO_MTT);
+            var sng = Part<Lobby_Create_Game_New_Table_SNG_Panel>(Popup<Lobby_Create_Game_New_Table_Popup>(PopupType2.ClubCreateGameNewTable), "_new_table_sng_panel");
+            InputField name = Part<InputField>(sng, "_table_name_input_field");
+            name.text = "Monday SNG";
+            name.onEndEdit.Invoke(name.text);
+            sng.OnClickTotalBuyinInput();
+            InputField buyin = Part<InputField>(sng, "_total_buy_in_inputfield");
+            buyin.text = "110";
+            buyin.onEndEdit.Invoke(buyin.text);
+            sng.OnClickCreateGame();
+
+            Tournament tour = null;
+            Assert.True(Frames.PlayUntil(() => null != (tour = s_world.tournaments.Find(t => t.club_no == club.club_no))));
+            Assert.Equal("Monday SNG", tour.name);
+            Assert.True(tour.site.IsSngTable());
+            Assert.Equal(11000, tour.buyin + tour.fee);
+
+            // Its row in the club's game list opens the tournament's own info, whose registration takes the member's club chips.
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Lobby_Club_Game_List_Item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_title_text/_label").text))));
+            row.OnClickEnter();
+            Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TourInfo), "_bottomButtons[1]").onClick.Invoke();
+            Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TournamentRegistration), "_confirmButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no)?.state));
+            Assert.Equal(9000, club.Member(s_owner.user_no).chip);
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;

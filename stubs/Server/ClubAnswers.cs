@@ -61,6 +61,7 @@ namespace Server
             On<P_Club_Lobby_View_Start_REQ>(ls_, 1303, LobbyView);
             On<P_Club_Lobby_View_End_REQ>(ls_, 1306, (a, req) => new P_Club_Lobby_View_End_RES());
             RegisterGames(ls_, api_);
+            RegisterTournaments(ls_);
             RegisterMembers(ls_);
             RegisterChips(ls_);
             RegisterAgents(ls_);

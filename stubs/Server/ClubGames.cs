@@ -285,6 +285,12 @@ namespace Server
             };
         }
 
+        // Whether a tournament passes the list's game-type tab: all, or its own (sit-and-go or tournament).
+        private static bool Shown(TableTypeId si_, TableTypeFilter tab_)
+        {
+            return TableTypeFilter.all == tab_ || (si_.IsSngTable() ? TableTypeFilter.sng : TableTypeFilter.mtt) == tab_;
+        }
+
         // Whether a table passes the list's game-type tab and chosen stakes.
         private static bool Shown(GameTable t_, P_Club_Game_List_Start_REQ f_)
         {
@@ -308,11 +314,11 @@ namespace Server
             Club club = MemberClub(club_no_, a_.user_no, out info.err_cd);
             if (null == club)
                 return info;
-            List<GameTable> shown = Tables(club).Where(t => Shown(t, filter_)).ToList();
+            List<ClubPackets._s_club_game_data> shown = Tables(club).Where(t => Shown(t, filter_)).Select(GameData)
+                .Concat(Tours(club).Where(t => Shown(t.site, filter_.gametype)).Select(TourData)).ToList();
             info.total_cnt = shown.Count;
             info.is_view_none = 0 == shown.Count;
-            foreach (GameTable t in shown.Skip(Math.Max(s_idx_, 0)).Take(Math.Max(page_size_, 0)))
-                info.datas.Add(GameData(t));
+            info.datas.AddRange(shown.Skip(Math.Max(s_idx_, 0)).Take(Math.Max(page_size_, 0)));
             return info;
         }
 

@@ -426,7 +426,7 @@ namespace Server
                     res.tour_name = t.name;
                     res.buyin = t.buyin;
                     res.Fee = t.fee;
-                    res.club_balance = c_.Account.Balance(ItemKind.tdollar);
+                    res.club_balance = t.Held(world_, c_.Account);
                     res.last_entry_no = (byte)(e?.entry_no ?? 0);
                     res.re_entry_cnt = t.re_entry;
                     res.start_chip = t.start_chip;
@@ -441,7 +441,7 @@ namespace Server
         }
 
         // 91/1021: registers (or re-enters a player who is out), paid with a ticket of the tournament's kind or the
-        // buy-in and fee in T-dollars; refused for want of both.
+        // buy-in and fee in T-dollars (a club's tournament: the member's club chips); refused for want of both.
         private static void Registration(LobbyConnection c_, PacketObject po_, World world_)
         {
             P_MTT_Registration_REQ req = new P_MTT_Registration_REQ();
@@ -457,7 +457,7 @@ namespace Server
                 res.err_cd = CanEnter(t, e);
                 long cost = null == t ? 0 : t.buyin + t.fee;
                 bool ticket = null != t && ItemKind.none != t.ticket && 0 < a.Balance(t.ticket);
-                if (ErrorCode2.no_error == res.err_cd && !ticket && a.Balance(ItemKind.tdollar) < cost)
+                if (ErrorCode2.no_error == res.err_cd && !ticket && t.Held(world_, a) < cost)
                     res.err_cd = ErrorCode2.lack_gold_tournaments;
                 if (null != t)
                 {
@@ -469,16 +469,15 @@ namespace Server
                 }
                 if (ErrorCode2.no_error != res.err_cd)
                 {
-                    Console.WriteLine("LS tournament " + req.tour_no + ": " + a.email + " refused, " + res.err_cd + " (T$ " + a.Balance(ItemKind.tdollar) / 100m + ")");
+                    Console.WriteLine("LS tournament " + req.tour_no + ": " + a.email + " refused, " + res.err_cd + " (" + t?.Money(t.Held(world_, a)) + ")");
                     Send(c_, res);
                     return;
                 }
-                a.AddBalance(ticket ? t.ticket : ItemKind.tdollar, ticket ? -1 : -cost);
                 if (null == e)
                     t.entries.Add(e = new TourEntry { user_no = a.user_no, nickname = a.nickname, entry_no = 0 });
                 e.entry_no++;
                 e.state = PlayerStatus.registed;
-                e.paid = ticket ? t.ticket : ItemKind.tdollar;
+                e.paid = t.Pay(world_, a, ticket, cost);
                 e.rank = 0;
                 e.stack = t.start_chip;
                 if (TableSessionEvent.Playing == t.state)
@@ -488,8 +487,8 @@ namespace Server
                 res.is_ticket = ticket;
                 // Late registration goes straight to the table.
                 res.is_baro_enter = TableSessionEvent.Playing == t.state;
-                Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " entry " + e.entry_no + " paid with " + (ticket ? t.ticket + "" : "T$ " + cost / 100m)
-                    + " (T$ " + a.Balance(ItemKind.tdollar) / 100m + " left)");
+                Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " entry " + e.entry_no + " paid with " + (ticket ? t.ticket + "" : t.Money(cost))
+                    + " (" + t.Money(t.Held(world_, a)) + " left)");
             }
             Send(c_, res);
         }
@@ -511,8 +510,7 @@ namespace Server
                     : TableSessionEvent.Registration != t.state ? ErrorCode2.ls_gs_mtt_already_start : ErrorCode2.no_error;
                 if (ErrorCode2.no_error == res.err_cd)
                 {
-                    a.AddBalance(e.paid, ItemKind.tdollar == e.paid ? t.buyin + t.fee : 1);
-                    res.return_club_chip = ItemKind.tdollar == e.paid ? t.buyin + t.fee : 0;
+                    res.return_club_chip = t.PayBack(world_, a, e);
                     if (1 == e.entry_no)
                         t.entries.Remove(e);
                     else
@@ -521,7 +519,7 @@ namespace Server
                         e.state = PlayerStatus.bust_out;
                     }
                     world_.Save();
-                    Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " unregistered (T$ " + a.Balance(ItemKind.tdollar) / 100m + ")");
+                    Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " unregistered (" + t.Money(t.Held(world_, a)) + ")");
                 }
             }
             Send(c_, res);

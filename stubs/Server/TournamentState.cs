@@ -70,7 +70,7 @@ namespace Server
     /// <summary>
     /// A tournament: what its data gives (club_no 0 for a public one) and its state, entries and tables.
     /// </summary>
-    public class Tournament
+    public partial class Tournament
     {
         public int tour_no;
         public int club_no;
