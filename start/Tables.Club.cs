@@ -20,6 +20,10 @@ namespace AlraNo
             // A tournament row's state badge, coloured by a gradient.
             new[] { "Lobby/club_lobby_tour_state", "UnityEngine.UI.Image", "JoshH.UI.UIGradient" },
             new[] { "Lobby/club_lobby_empty" },
+            // The host's buy-in authorization: the popup (its tournament panel) and a player's row.
+            new[] { "UI/Popup/popup_instantiate_Buyin_Authorization", "RALVEREL.InGameBuyInAuthorizationPopup" },
+            new[] { "Club/buyin_autho_tour", "RALVEREL.InGameBuyInAuthorizationTourPanel" },
+            new[] { "Club/buyin_autho_item", "RALVEREL.InGameBuyInAuthorizationItem" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Create_Club", "RALVEREL.Lobby_Create_Club_Popup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Complete_Create_Club", "RALVEREL.Lobby_Create_Club_Complete_Popup" },
             new[] { "UI/Popup/Club/popup_instantiate_fullscreen_W_Search_Club", "RALVEREL.Lobby_Search_Club_Popup" },
@@ -221,6 +225,8 @@ namespace AlraNo
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
             ["RALVEREL.Lobby_Club_Game_List_Item._tour_state_bg_image"] = new[] { "./Lobby/club_lobby_tour_state" },
+            ["RALVEREL.InGameBuyInAuthorizationPopup._tourPanel"] = new[] { "./Club/buyin_autho_tour" },
+            ["RALVEREL.InGameBuyInAuthorizationScroll._Params.ItemPrefab"] = new[] { "./Club/buyin_autho_item" },
         };
 
         private static readonly Dictionary<string, Action<Component>> ClubSceneWiring = new Dictionary<string, Action<Component>>

@@ -537,6 +537,30 @@ namespace Tests
         }
 
         [Fact]
+        public void AHostApprovesABuyInThatWaitsForHisAuthorization()
+        {
+            Club club = KeptClub("Nines", s_owner);
+            club.Member(s_owner.user_no).chip = 5000;
+            Tournament tour = new Tournament { tour_no = 9000 + club.club_no, club_no = club.club_no, name = "Hosted SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
+                min_players = 9, max_players = 9, autho_buyin = true };
+            lock (s_world)
+                s_world.tournaments.Add(tour);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            NetworkHub.Sender.RegisterMttAuthoBuyin(club.club_no, tour.tour_no, 0);
+            Assert.True(Frames.PlayUntil(() => PlayerStatus.authorized_buyin == tour.Entry(s_owner.user_no)?.state));
+
+            Singleton2<PopupManager3>.Instance.ShowBuyinAuthorization(club.club_no, tour.tour_no);
+            var popup = Popup<InGameBuyInAuthorizationPopup>(PopupType2.AuthoBuyIn_Popup);
+            InGameBuyInAuthorizationItem ask = null;
+            Assert.True(Frames.PlayUntil(() => null != (ask = popup.GetComponentsInChildren<InGameBuyInAuthorizationItem>().FirstOrDefault(i => s_owner.nickname == Part<Text>(i, "_nicknameText").text))));
+            Player.PlayFrame();
+            Part<Button>(ask, "_acceptButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no).state));
+            Assert.Equal(3000, club.Member(s_owner.user_no).chip);
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;

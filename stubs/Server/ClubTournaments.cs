@@ -1,5 +1,6 @@
 // Stand-in for the game's lobby server (LS): a club's sit-and-gos and tournaments, kept with the tournaments
 // (World.tournaments, under the club's number), and their rows in the club's game list.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -51,6 +52,7 @@ namespace Server
     {
         private static void RegisterTournaments(LobbyServer ls_)
         {
+            RegisterAuthorization(ls_);
             On<P_Club_Sng_Create_Game_REQ>(ls_, 1421, (a, req) =>
             {
                 ClubPackets._s_club_sng_option o = req.data;
@@ -81,6 +83,79 @@ namespace Server
                     err = OpenTournament(club, t, o.blind_speed, o.blind_interval);
                 return new P_Club_Mtt_Create_Game_RES { err_cd = err, club_no = o.club_no, create_tour_cnt = 0 == err ? 1 : 0 };
             });
+        }
+
+        // The buy-ins that wait for the host's authorization: the list, his answer (the entry paid and registered, or dropped), and the switch.
+        private static void RegisterAuthorization(LobbyServer ls_)
+        {
+            On<P_Club_Autho_Ask_List_REQ>(ls_, 1541, (a, req) =>
+            {
+                Tournament t = HostedTour(req.club_no, req.tour_no, a.user_no, out ErrorCode2 err);
+                List<TourEntry> asks = t?.entries.FindAll(e => PlayerStatus.authorized_buyin == e.state) ?? new List<TourEntry>();
+                P_Club_Autho_Ask_List_RES res = new P_Club_Autho_Ask_List_RES { err_cd = err, tour_no = req.tour_no, club_no = req.club_no, s_idx = req.s_idx, page_size = req.page_size,
+                    total_cnt = asks.Count };
+                res.list.AddRange(asks.Skip(Math.Max(req.s_idx, 0)).Take(Math.Max(req.page_size, 0)).Select(e => OtherUser(e.user_no)));
+                return res;
+            });
+            On<P_Club_Autho_Buyin_Approve_REQ>(ls_, 1521, (a, req) =>
+            {
+                Tournament t = HostedTour(req.club_no, req.tour_no, a.user_no, out ErrorCode2 err);
+                TourEntry e = t?.Entry(req.target_user_no);
+                Account player = s_world.accounts.Find(x => x.user_no == req.target_user_no);
+                if (null != t && (PlayerStatus.authorized_buyin != e?.state || null == player))
+                    err = ErrorCode2.mtt_buyin_authorization_pending;
+                else if (null != t && req.is_approve && t.Held(s_world, player) < t.buyin + t.fee)
+                    err = ErrorCode2.mtt_buyin_authorization_balance_fail;
+                if (0 == err && req.is_approve)
+                {
+                    e.paid = t.Pay(s_world, player, false, t.buyin + t.fee);
+                    e.entry_no++;
+                    e.state = PlayerStatus.registed;
+                    e.stack = t.start_chip;
+                    if (TableSessionEvent.Playing == t.state)
+                        TournamentTables.Seat(s_world, t, e);
+                    Push(player.user_no, new LiveTourPackets.P_MTT_Registration_RES { err_cd = 0, club_no = t.club_no, tour_no = t.tour_no, tour_name = t.name, start_time = t.time_start,
+                        SiNo = t.site, entry_no = e.entry_no, relay_gc_index = -1, is_baro_enter = TableSessionEvent.Playing == t.state });
+                }
+                else if (0 == err)
+                {
+                    if (0 == e.entry_no)
+                        t.entries.Remove(e);
+                    else
+                        e.state = PlayerStatus.bust_out;
+                }
+                if (0 == err)
+                    Console.WriteLine("LS club " + s_world.Club(t.club_no).club_id + ": tournament " + t.tour_no + " buy-in of " + player.email + (req.is_approve ? " approved" : " refused"));
+                return new P_Club_Autho_Buyin_Approve_RES { err_cd = err, tour_no = req.tour_no, club_no = req.club_no, target_user_no = req.target_user_no, is_approve = req.is_approve,
+                    is_remain_list = null != t && t.entries.Any(x => PlayerStatus.authorized_buyin == x.state) };
+            });
+            On<P_Club_Autho_Buyin_Edit_REQ>(ls_, 1531, (a, req) =>
+            {
+                Tournament t = HostedTour(req.club_no, req.tour_no, a.user_no, out ErrorCode2 err);
+                if (null != t)
+                    t.autho_buyin = req.autho_buyin_yn;
+                return new P_Club_Autho_Buyin_Edit_RES { err_cd = err, tour_no = req.tour_no, club_no = req.club_no, autho_buyin_yn = t?.autho_buyin ?? false };
+            });
+        }
+
+        /// <summary>
+        /// A player asked to buy in to a club's tournament that waits for authorization: its hosts (the club's managers) hear of it.
+        /// </summary>
+        public static void AuthorizationAsked(Tournament t_, Account a_)
+        {
+            Console.WriteLine("LS club " + s_world.Club(t_.club_no)?.club_id + ": tournament " + t_.tour_no + ": " + a_.email + " asks to buy in");
+            foreach (ClubMember m in s_world.Club(t_.club_no)?.members.Where(m => ClubPermissions.IsManagerOrMaster(m.role)) ?? new ClubMember[0])
+                Push(m.user_no, new P_Club_Autho_Buyin_Register_INFO { tour_no = t_.tour_no, club_no = t_.club_no, is_remain_req_list = true });
+        }
+
+        // A tournament of a club the user manages.
+        private static Tournament HostedTour(int club_no_, int tour_no_, long user_no_, out ErrorCode2 err_)
+        {
+            Club club = ManagedClub(club_no_, user_no_, out err_);
+            Tournament t = null == club ? null : Tours(club).FirstOrDefault(x => x.tour_no == tour_no_);
+            if (null != club && null == t)
+                err_ = ErrorCode2.db_mtt_not_exist_tour;
+            return t;
         }
 
         // A club's new tournament, numbered after every one kept, with the blind set of its speed; its registration opens now.

@@ -216,6 +216,8 @@ namespace Server
                 u.buyins = t.Buyins();
                 u.re_entrys = t.Buyins() - t.entries.Count;
                 u.state = t.state;
+                u.authorized = t.autho_buyin;
+                res.autho_list_yn = t.entries.Any(x => PlayerStatus.authorized_buyin == x.state);
                 u.lr_state = t.LateRegistration() ? TimerState.time : TimerState.none;
                 u.lr_end_time = t.time_start + t.lr_minutes * 60L;
                 u.my_rank = e?.rank ?? 0;
@@ -431,6 +433,7 @@ namespace Server
                     res.re_entry_cnt = t.re_entry;
                     res.start_chip = t.start_chip;
                     res.enable_buyin_ty = ButtonAvailability.enable;
+                    res.do_autho_buyin_register = t.autho_buyin;
                     res.buyin_txt = t.buyin_txt;
                     res.satellite_stage = t.stage;
                     res.ticket_cnt = ItemKind.none == t.ticket ? 0 : (int)c_.Account.Balance(t.ticket);
@@ -543,6 +546,9 @@ namespace Server
                 {
                     if (null == e)
                         t.entries.Add(new TourEntry { user_no = a.user_no, nickname = a.nickname, entry_no = 0, state = PlayerStatus.authorized_buyin });
+                    else
+                        e.state = PlayerStatus.authorized_buyin;
+                    ClubAnswers.AuthorizationAsked(t, a);
                     world_.Save();
                 }
             }
