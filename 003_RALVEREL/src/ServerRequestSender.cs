@@ -949,7 +949,7 @@ public class ServerRequestSender
         request.gametype = gameType;
         if (gameType == TableTypeFilter.plo4)
         {
-            request.gametype = Singleton2<ClubLobbyManager>.Instance.GetLobbyUserFilterFlags(clubNo);
+            request.gametype = Singleton2<ClubLobbyManager>.Instance.GetFigural(clubNo);
             if ((int)request.gametype == 0)
             {
                 request.gametype = TableTypeFilter.plo_group;

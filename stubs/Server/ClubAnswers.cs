@@ -66,7 +66,8 @@ namespace Server
             RegisterAgents(ls_);
             RegisterGifts(api_);
             RegisterSettings(ls_);
-            On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) => new P_Club_Popup_Notice_Get_RES { club_no = req.club_no });
+            RegisterAdmin(ls_, api_);
+            RegisterUnions(ls_);
         }
 
         /// <summary>
@@ -182,7 +183,8 @@ namespace Server
             {
                 club_no = club_.club_no, club_id = club_.club_id, club_name = club_.name, role = m_.role, club_chip = m_.chip,
                 club_game_cnt = GameCount(club_), club_img = club_.img, club_img_prev = club_.img, club_cover_img = club_.cover_img,
-                club_cover_img_prev = club_.cover_img, players = club_.members.Count, curr_symbol = club_.currency
+                club_cover_img_prev = club_.cover_img, players = club_.members.Count, curr_symbol = club_.currency,
+                union_no = s_world.UnionOf(club_.club_no)?.union_no ?? 0, union_name = s_world.UnionOf(club_.club_no)?.name
             };
         }
 

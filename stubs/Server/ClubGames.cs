@@ -297,7 +297,7 @@ namespace Server
                 case TableTypeFilter.mtt:
                 case TableTypeFilter.sng: return false;
                 case TableTypeFilter.all: break;
-                default: if (!plo) return false; break;
+                default: if (!plo || 0 == ((int)f_.gametype & (int)si.GetFilterType())) return false; break;
             }
             return null == f_.rg_stake_bb_list || 0 == f_.rg_stake_bb_list.Count || f_.rg_stake_bb_list.Contains(t_.option.BigBlind);
         }

@@ -175,14 +175,18 @@ namespace Server
                     m.menus_off = (req.datas ?? new List<ClubPackets.P_Menu_Permission>()).Where(p => p.disable).Select(p => p.menu_name).ToList();
                 return new P_Club_Member_Detail_MenuPermission_Set_RES { err_cd = err, club_no = req.club_no, member_user_no = req.member_user_no };
             });
-            // The tables a member plays at: the kept tables hold no seats, so the list is empty.
+            // The club's tables a member sits at.
             On<P_Club_Member_Trace_Start_REQ>(ls_, 1761, (a, req) =>
             {
                 Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
                 if (null != club && null == club.Member(req.member_user_no))
                     err = ErrorCode2.club_not_member;
+                List<ClubPackets._s_club_game_data> tables = 0 != err ? null : Tables(club).Where(t => t.seats.Exists(s => s.user_no == req.member_user_no)).Select(GameData).ToList();
                 if (0 == err)
-                    Push(a.user_no, new P_Club_Member_Trace_Update_INFO { club_no = req.club_no, member_user_no = req.member_user_no });
+                {
+                    Console.WriteLine("LS club " + club.club_id + ": member " + req.member_user_no + " sits at " + tables.Count + " table(s)");
+                    Push(a.user_no, new P_Club_Member_Trace_Update_INFO { club_no = req.club_no, member_user_no = req.member_user_no, data_list = tables });
+                }
                 return new P_Club_Member_Trace_Start_RES { err_cd = err, club_no = req.club_no, union_no = req.union_no, member_user_no = req.member_user_no };
             });
             On<P_Club_Member_Trace_End_REQ>(ls_, 1764, (a, req) => new P_Club_Member_Trace_End_RES());

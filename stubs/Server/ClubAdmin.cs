@@ -1,0 +1,234 @@
+// Stand-in for the game's lobby server (LS): a club's administration: its figures, game history and data from the hands
+// played at its tables, the popup notice, the time zone, name and logo (with the logo and cover uploads).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using tortenia;
+using static ClubPackets3;
+
+namespace Server
+{
+    public partial class Club
+    {
+        // The popup notice members see on entering the club between its start and end (Unix seconds), and its version.
+        public string popup_title = "";
+        public string popup_body = "";
+        public long popup_start;
+        public long popup_end;
+        public int popup_ver;
+    }
+
+    public partial class ClubMember
+    {
+        // The popup notice version the member closed.
+        public int popup_seen_ver;
+    }
+
+    public static partial class ClubAnswers
+    {
+        private static void RegisterAdmin(LobbyServer ls_, ApiServer api_)
+        {
+            On<P_Club_Admin_Main_REQ>(ls_, 5001, AdminMain);
+            On<P_Club_Admin_Game_History_REQ>(ls_, 5101, GameHistory);
+            On<P_Club_Data_List_REQ>(ls_, 4001, DataList);
+            On<P_Club_Admin_Time_Zone_Edit_REQ>(ls_, 5141, (a, req) =>
+            {
+                Club club = MasterClub(req.club_no, a.user_no, out ErrorCode2 err);
+                if (null != club && !TimeHelpers.TimezoneMinutes.Contains(req.time_zone_minute))
+                    err = ErrorCode2.private_api_invalid_parameter;
+                else if (null != club)
+                {
+                    club.time_zone_minute = req.time_zone_minute;
+                    Console.WriteLine("LS club " + club.club_id + ": time zone UTC " + (req.time_zone_minute / 60.0).ToString("+0.##;-0.##;0"));
+                }
+                return new P_Club_Admin_Time_Zone_Edit_RES { err_cd = err, club_no = req.club_no, time_zone_minute = club?.time_zone_minute ?? 0 };
+            });
+            On<P_Club_Popup_Notice_Load_REQ>(ls_, 5011, (a, req) =>
+            {
+                Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
+                return new P_Club_Popup_Notice_Load_RES
+                {
+                    err_cd = err, club_no = req.club_no, title = club?.popup_title, body = club?.popup_body, start_time = club?.popup_start ?? 0, end_time = club?.popup_end ?? 0
+                };
+            });
+            On<P_Club_Popup_Notice_Edit_REQ>(ls_, 5013, (a, req) =>
+            {
+                Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
+                if (null != club && (string.IsNullOrWhiteSpace(req.title) || string.IsNullOrWhiteSpace(req.body) || req.end_time < req.start_time))
+                    err = ErrorCode2.private_api_invalid_parameter;
+                else if (null != club)
+                {
+                    club.popup_title = req.title;
+                    club.popup_body = req.body;
+                    club.popup_start = req.start_time;
+                    club.popup_end = req.end_time;
+                    club.popup_ver++;
+                    Console.WriteLine("LS club " + club.club_id + ": popup notice " + club.popup_ver + " \"" + req.title + "\"");
+                }
+                return new P_Club_Popup_Notice_Edit_RES { err_cd = err, club_no = req.club_no };
+            });
+            // On entering the club: the notice, while it runs and until the member closed this version.
+            On<P_Club_Popup_Notice_Get_REQ>(ls_, 5015, (a, req) =>
+            {
+                Club club = MemberClub(req.club_no, a.user_no, out ErrorCode2 err);
+                long now = NowMs / 1000;
+                bool shown = null != club && "" != club.popup_title && club.popup_start <= now && now <= club.popup_end && club.Member(a.user_no).popup_seen_ver < club.popup_ver;
+                return new P_Club_Popup_Notice_Get_RES
+                {
+                    err_cd = err, club_no = req.club_no, is_exist_popup_notice = shown, title = shown ? club.popup_title : "", body = shown ? club.popup_body : "",
+                    notice_ver = shown ? club.popup_ver : 0
+                };
+            });
+            // A member closes the notice (94/3003 with the club's popup type and the version): it is not shown again.
+            ls_.On(94, 3003, Bound((c, po, key) =>
+            {
+                ProtocolMessages.P_User_Config_Set_REQ req = new ProtocolMessages.P_User_Config_Set_REQ();
+                if (!req.read(po) || null == c.Account || PopupType.club_notice_popup != req.user_conf.conf_ty)
+                    return;
+                lock (s_world)
+                {
+                    ClubMember m = s_world.Club(req.club_no)?.Member(c.Account.user_no);
+                    if (null != m && int.TryParse(req.user_conf.value, out int ver))
+                        m.popup_seen_ver = ver;
+                    s_world.Save();
+                }
+            }));
+            // The name and the logo (empty: unchanged), by the master.
+            On<P_Club_Name_Edit_REQ>(ls_, 1111, (a, req) =>
+            {
+                Club club = MasterClub(req.club_no, a.user_no, out ErrorCode2 err);
+                string name = (req.club_name ?? "").Trim();
+                if (null != club && "" != name && (name.Length < NameMin || name.Length > NameMax))
+                    err = ErrorCode2.invalid_club_name_length;
+                else if (null != club && "" != name && s_world.clubs.Exists(c => c != club && string.Equals(c.name, name, StringComparison.OrdinalIgnoreCase)))
+                    err = ErrorCode2.club_Already_used;
+                else if (null != club)
+                {
+                    club.name = "" == name ? club.name : name;
+                    club.img = string.IsNullOrEmpty(req.club_img) ? club.img : req.club_img;
+                    Console.WriteLine("LS club " + club.club_id + " is now \"" + club.name + "\", logo " + club.img);
+                }
+                return new P_Club_Name_Edit_RES { err_cd = err, club_no = req.club_no, club_name = club?.name, club_img = club?.img, club_img_prev = club?.img };
+            });
+            On<P_Club_Logo_Edit_REQ>(ls_, 1121, (a, req) =>
+            {
+                Club club = MasterClub(req.club_no, a.user_no, out ErrorCode2 err);
+                if (null != club)
+                {
+                    club.img = string.IsNullOrEmpty(req.img) ? club.img : req.img;
+                    club.cover_img = string.IsNullOrEmpty(req.cover_img) ? club.cover_img : req.cover_img;
+                    Console.WriteLine("LS club " + club.club_id + ": logo " + club.img + ", cover " + club.cover_img);
+                }
+                return new P_Club_Logo_Edit_RES { err_cd = err, club_no = req.club_no, img = club?.img, cover_img = club?.cover_img, img_prev = club?.img, cover_img_prev = club?.cover_img };
+            });
+            // The logo (p=1) and cover (p=2) uploads: the file kept beside the state, its name answered.
+            World world = s_world;
+            api_.On("/cyverel_image", "1", req => Upload(world, req, "logo"));
+            api_.On("/cyverel_image", "2", req => Upload(world, req, "cover"));
+        }
+
+        private static JObject Upload(World world_, ApiRequest req_, string kind_)
+        {
+            Account a = world_.ByUserNo(long.TryParse(req_.Field("user_no"), out long no) ? no : 0);
+            if (null == a || !req_.Files.TryGetValue("file", out byte[] image) || 0 == image.Length)
+                return new JObject { ["result"] = (int)ErrorCode2.private_api_invalid_parameter, ["code"] = "" };
+            string name = "club_" + kind_ + "_" + a.user_no + "_" + NowMs + ".jpg";
+            string folder = Path.Combine(Path.GetDirectoryName(world_.Path ?? Path.GetFullPath("x")), "clubs");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, name), image);
+            Console.WriteLine("API club " + kind_ + " " + name + " (" + image.Length + " bytes) from " + a.email);
+            return new JObject { ["result"] = 0, ["code"] = "", ["filenm"] = name };
+        }
+
+        private static Club MasterClub(int club_no_, long user_no_, out ErrorCode2 err_)
+        {
+            Club club = MemberClub(club_no_, user_no_, out err_);
+            if (null != club && !ClubPermissions.IsMaster(club.Member(user_no_).role))
+            {
+                err_ = ErrorCode2.club_not_master;
+                return null;
+            }
+            return club;
+        }
+
+        // The game type a hand counts under in the admin's tabs.
+        private static GameCategory2 Category(HandRecord h_)
+        {
+            return 0 != h_.tour_no ? (h_.si_no.IsSngTable() ? GameCategory2.SitAndGo : GameCategory2.Tournament2)
+                : TableTypeId.HO_RING == h_.si_no ? GameCategory2.NoLimitHoldem : TableTypeId.SHO_RING == h_.si_no ? GameCategory2.ShortDeck : GameCategory2.PotLimitOmaha;
+        }
+
+        private static List<HandRecord> Hands(Club club_, GameCategory2 type_)
+        {
+            return s_world.hands.Where(h => h.club_no == club_.club_no && (GameCategory2.All2 == type_ || Category(h) == type_)).ToList();
+        }
+
+        // The club's figures for a game type, from the date the viewer made the club (its master) or joined it.
+        private static P_Club_Admin_Main_RES AdminMain(Account a_, P_Club_Admin_Main_REQ req_)
+        {
+            P_Club_Admin_Main_RES res = new P_Club_Admin_Main_RES { club_no = req_.club_no, game_ty = req_.game_ty };
+            Club club = MemberClub(req_.club_no, a_.user_no, out res.err_cd);
+            if (null == club)
+                return res;
+            ClubMember m = club.Member(a_.user_no);
+            List<HandRecord> hands = Hands(club, req_.game_ty);
+            res.time_zone_minute = club.time_zone_minute;
+            res.time = (ClubPermissions.IsMaster(m.role) ? club.created_ms : m.joined_ms) / 1000;
+            res.game_cnt = hands.Select(h => h.table_no).Distinct().Count();
+            res.hand_cnt = hands.Count;
+            return res;
+        }
+
+        // One row a table the club played at, the newest first: still open (1, from its first hand) or closed (2, to its last).
+        private static P_Club_Admin_Game_History_RES GameHistory(Account a_, P_Club_Admin_Game_History_REQ req_)
+        {
+            P_Club_Admin_Game_History_RES res = new P_Club_Admin_Game_History_RES { club_no = req_.club_no, game_ty = req_.game_ty, s_idx = req_.s_idx, page_size = req_.page_size };
+            Club club = ManagedClub(req_.club_no, a_.user_no, out res.err_cd);
+            if (null == club)
+                return res;
+            res.time_zone_minute = club.time_zone_minute;
+            List<ClubPackets.P_Admin_Game_Info> games = Hands(club, req_.game_ty).GroupBy(h => h.table_no).Select(g =>
+            {
+                HandRecord last = g.Last();
+                bool open = s_world.tables.Exists(t => t.table_no == g.Key);
+                return new ClubPackets.P_Admin_Game_Info
+                {
+                    SeriesNo = last.si_no, name = last.game_name, game_option_no = (int)g.Key, SmallBlind = last.sb, BigBlind = last.bb, ante = last.ante,
+                    state = (byte)(open ? 1 : 2), start_time = g.First().start_time, end_time = last.end_time, satellite_top_name = ""
+                };
+            }).OrderByDescending(x => x.start_time).ToList();
+            res.total_cnt = games.Count;
+            res.datas.AddRange(games.Skip(Math.Max(0, req_.s_idx)).Take(Math.Max(0, req_.page_size)));
+            return res;
+        }
+
+        // A row a table and day (the club's time zone) from from_date up to to_date (not included): its hands, the
+        // players' winnings.
+        private static P_Club_Data_List_RES DataList(Account a_, P_Club_Data_List_REQ req_)
+        {
+            P_Club_Data_List_RES res = new P_Club_Data_List_RES { club_no = req_.club_no, s_idx = req_.s_idx, page_size = req_.page_size };
+            Club club = ManagedClub(req_.club_no, a_.user_no, out res.err_cd);
+            if (null == club)
+                return res;
+            if (!DateTime.TryParse(req_.from_date, out DateTime from) || !DateTime.TryParse(req_.to_date, out DateTime to))
+            {
+                res.err_cd = ErrorCode2.private_api_invalid_parameter;
+                return res;
+            }
+            res.time_zone_minute = club.time_zone_minute;
+            Func<long, DateTime> local = t => DateTimeOffset.FromUnixTimeSeconds(t).UtcDateTime.AddMinutes(club.time_zone_minute);
+            List<HandRecord> hands = Hands(club, GameCategory2.All2).Where(h => local(h.start_time) >= from && local(h.start_time) < to).ToList();
+            List<ClubPackets.P_Data_Game> rows = hands.GroupBy(h => new { day = local(h.start_time).Date, h.table_no }).Select(g => new ClubPackets.P_Data_Game
+            {
+                date = g.Key.day.ToString("yyyy-MM-dd"), time = local(g.First().start_time).ToString("HH:mm"), game_cnt = g.Count(), SeatNumber = g.First().si_no,
+                game_option_no = (int)g.Key.table_no, state = 2, name = g.First().game_name, SmallBlind = g.First().sb, BigBlind = g.First().bb, ante = g.First().ante
+            }).OrderByDescending(r => r.date).ThenByDescending(r => r.time).ToList();
+            res.total_cnt = rows.Count;
+            res.player_winnings = hands.Sum(h => h.players.Where(p => p.winnings > 0).Sum(p => p.winnings));
+            res.data_list.AddRange(rows.Skip(Math.Max(0, req_.s_idx)).Take(Math.Max(0, req_.page_size)));
+            return res;
+        }
+    }
+}
