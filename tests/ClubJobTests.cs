@@ -501,6 +501,66 @@ namespace Tests
         }
 
         [Fact]
+        public void OwnerCreatesASitAndGoWhoseRowEntersItForClubChips()
+        {
+            Club club = KeptClub("Tens", s_owner);
+            club.Member(s_owner.user_no).chip = 20000;
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(club.club_no, false, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_sng_game, GameVariant2.Holdem,
+                null, null, null, TableTypeId.HO_MTT);
+            var sng = Part<Lobby_Create_Game_New_Table_SNG_Panel>(Popup<Lobby_Create_Game_New_Table_Popup>(PopupType2.ClubCreateGameNewTable), "_new_table_sng_panel");
+            InputField name = Part<InputField>(sng, "_table_name_input_field");
+            name.text = "Monday SNG";
+            name.onEndEdit.Invoke(name.text);
+            sng.OnClickTotalBuyinInput();
+            InputField buyin = Part<InputField>(sng, "_total_buy_in_inputfield");
+            buyin.text = "110";
+            buyin.onEndEdit.Invoke(buyin.text);
+            sng.OnClickCreateGame();
+
+            Tournament tour = null;
+            Assert.True(Frames.PlayUntil(() => null != (tour = s_world.tournaments.Find(t => t.club_no == club.club_no))));
+            Assert.Equal("Monday SNG", tour.name);
+            Assert.True(tour.site.IsSngTable());
+            Assert.Equal(11000, tour.buyin + tour.fee);
+
+            // Its row in the club's game list opens the tournament's own info, whose registration takes the member's club chips.
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Lobby_Club_Game_List_Item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_title_text/_label").text))));
+            row.OnClickEnter();
+            Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TourInfo), "_bottomButtons[1]").onClick.Invoke();
+            Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TournamentRegistration), "_confirmButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no)?.state));
+            Assert.Equal(9000, club.Member(s_owner.user_no).chip);
+        }
+
+        [Fact]
+        public void AHostApprovesABuyInThatWaitsForHisAuthorization()
+        {
+            Club club = KeptClub("Nines", s_owner);
+            club.Member(s_owner.user_no).chip = 5000;
+            Tournament tour = new Tournament { tour_no = 9000 + club.club_no, club_no = club.club_no, name = "Hosted SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
+                min_players = 9, max_players = 9, autho_buyin = true };
+            lock (s_world)
+                s_world.tournaments.Add(tour);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            NetworkHub.Sender.RegisterMttAuthoBuyin(club.club_no, tour.tour_no, 0);
+            Assert.True(Frames.PlayUntil(() => PlayerStatus.authorized_buyin == tour.Entry(s_owner.user_no)?.state));
+
+            Singleton2<PopupManager3>.Instance.ShowBuyinAuthorization(club.club_no, tour.tour_no);
+            var popup = Popup<InGameBuyInAuthorizationPopup>(PopupType2.AuthoBuyIn_Popup);
+            InGameBuyInAuthorizationItem ask = null;
+            Assert.True(Frames.PlayUntil(() => null != (ask = popup.GetComponentsInChildren<InGameBuyInAuthorizationItem>().FirstOrDefault(i => s_owner.nickname == Part<Text>(i, "_nicknameText").text))));
+            Player.PlayFrame();
+            Part<Button>(ask, "_acceptButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no).state));
+            Assert.Equal(3000, club.Member(s_owner.user_no).chip);
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;
