@@ -20,6 +20,10 @@ namespace AlraNo
             // A tournament row's state badge, coloured by a gradient.
             new[] { "Lobby/club_lobby_tour_state", "UnityEngine.UI.Image", "JoshH.UI.UIGradient" },
             new[] { "Lobby/club_lobby_empty" },
+            // The club's bad-beat jackpot.
+            new[] { "UI/Popup/BBJ/popup_instantiate_fullscreen_BBJ", "RALVEREL.BBJSettingPopup" },
+            new[] { "UI/Popup/BBJ/popup_instantiate_fullscreen_BBJ_TopUp", "RALVEREL.BBJSettingTopUpPopup" },
+            new[] { "UI/Popup/BBJ/popup_instantiate_fullscreen_BBJ_Topup_Confirm", "RALVEREL.BBJSettingTopUpConfirmPopup" },
             // The host's buy-in authorization: the popup (its tournament panel) and a player's row.
             new[] { "UI/Popup/popup_instantiate_Buyin_Authorization", "RALVEREL.InGameBuyInAuthorizationPopup" },
             new[] { "Club/buyin_autho_tour", "RALVEREL.InGameBuyInAuthorizationTourPanel" },

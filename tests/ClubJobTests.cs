@@ -561,6 +561,26 @@ namespace Tests
         }
 
         [Fact]
+        public void AManagerTopsUpTheClubJackpotFromTheClubsChips()
+        {
+            Club club = KeptClub("Eights", s_owner);
+            club.balance = 50000;
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.OpenBbjPopup(club.club_no);
+            Part<Button>(Popup<BBJSettingPopup>(PopupType2.BBJSetting), "_menu/_topUpButton").onClick.Invoke();
+            var topup = Popup<BBJSettingTopUpPopup>(PopupType2.BBJSettingTopUp);
+            foreach (char digit in "200")
+                Part<Button>(topup, "_keyPad/_number_buttons[" + digit + "]").onClick.Invoke();
+            Part<Button>(topup, "_keyPad/_ok_button").onClick.Invoke();
+            Part<Button>(Popup<BBJSettingTopUpConfirmPopup>(PopupType2.BBJSettingTopUpConfirm), "_confirmButton").onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => 20000 == club.jackpot_pool));
+            Assert.Equal(30000, club.balance);
+            Assert.True(Frames.PlayUntil(() => 20000 == ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(club.club_no).Jackpot.JackpotPool.Value));
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;

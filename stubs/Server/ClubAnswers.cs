@@ -62,6 +62,7 @@ namespace Server
             On<P_Club_Lobby_View_End_REQ>(ls_, 1306, (a, req) => new P_Club_Lobby_View_End_RES());
             RegisterGames(ls_, api_);
             RegisterTournaments(ls_);
+            RegisterJackpots(ls_);
             RegisterMembers(ls_);
             RegisterChips(ls_);
             RegisterAgents(ls_);
@@ -276,6 +277,7 @@ namespace Server
             res.user_data.curr_symbol = club.currency;
             res.user_data.is_applicant_noti = ClubPermissions.IsManagerOrMaster(m.role) && 0 < club.applicants.Count;
             res.user_data.is_can_create_game = ClubPermissions.IsManagerOrMaster(m.role);
+            res.use_jackpot = club.use_jackpot;
             return res;
         }
 

@@ -16,7 +16,7 @@ namespace RALVEREL
 		{
 			// The base popup gets the whole view model before the banner, menu, trigger and payout
 			// views get their parts.
-			base.SetViewModel(viewModel);
+			base.onChangeViewModel(viewModel);
 			_banner.SetViewModel(viewModel.BBJBanner);
 			_menu.SetViewModel(viewModel);
 			_triggers.SetViewModel(viewModel.Triggers);
