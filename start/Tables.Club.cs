@@ -20,6 +20,14 @@ namespace AlraNo
             // A tournament row's state badge, coloured by a gradient.
             new[] { "Lobby/club_lobby_tour_state", "UnityEngine.UI.Image", "JoshH.UI.UIGradient" },
             new[] { "Lobby/club_lobby_empty" },
+            // A club's tickets: the tournament chosen, the members chosen, the confirmation (its panels and rows).
+            new[] { "UI/Popup/Club/popup_instantiate_layer_CandidateGame", "RALVEREL.CandidateGamePopup" },
+            new[] { "Club/candidate_game_panel", "RALVEREL.SendTicketCandidateGamePanel" },
+            new[] { "Club/candidate_game_item", "RALVEREL.CandidateGameItemView" },
+            new[] { "UI/Popup/Counter/popup_instantiate_fullscreen_SendTicket", "RALVEREL.SendTicketPopup" },
+            new[] { "Counter/send_ticket_member_panel", "RALVEREL.SendTicketMemberPanel" },
+            new[] { "Counter/send_ticket_confirm_panel", "RALVEREL.SendTicketConfirmPanel" },
+            new[] { "Counter/send_ticket_confirm_item", "RALVEREL.SendTicketConfirmItemView" },
             // The club's bad-beat jackpot.
             new[] { "UI/Popup/BBJ/popup_instantiate_fullscreen_BBJ", "RALVEREL.BBJSettingPopup" },
             new[] { "UI/Popup/BBJ/popup_instantiate_fullscreen_BBJ_TopUp", "RALVEREL.BBJSettingTopUpPopup" },
@@ -229,6 +237,11 @@ namespace AlraNo
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
             ["RALVEREL.Lobby_Club_Game_List_Item._tour_state_bg_image"] = new[] { "./Lobby/club_lobby_tour_state" },
+            ["RALVEREL.CandidateGamePopup._tabPanels"] = new[] { "Club/candidate_game_panel", "" },
+            ["RALVEREL.SendTicketCandidateGamePanel._scroll._Params.Prefabs"] = new[] { "Club/candidate_game_item" },
+            ["RALVEREL.SendTicketPopup._tabPanels"] = new[] { "Counter/send_ticket_member_panel", "Counter/send_ticket_confirm_panel", "Counter/send_ticket_panel" },
+            ["RALVEREL.SendTicketMemberPanel._scroll._Params.Prefabs"] = new[] { "Counter/member_item" },
+            ["RALVEREL.SendTicketConfirmPanel._scroll._Params.Prefabs"] = new[] { "Counter/send_ticket_confirm_item" },
             ["RALVEREL.InGameBuyInAuthorizationPopup._tourPanel"] = new[] { "./Club/buyin_autho_tour" },
             ["RALVEREL.InGameBuyInAuthorizationScroll._Params.ItemPrefab"] = new[] { "./Club/buyin_autho_item" },
         };

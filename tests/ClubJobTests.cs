@@ -581,6 +581,32 @@ namespace Tests
         }
 
         [Fact]
+        public void AManagerGivesAMemberATicketToAClubTournamentThatPaysHisEntry()
+        {
+            Club club = KeptClub("Sevens", s_owner, s_other);
+            club.balance = 50000;
+            Tournament tour = new Tournament { tour_no = 9100 + club.club_no, club_no = club.club_no, name = "Ticket SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
+                min_players = 9, max_players = 9 };
+            lock (s_world)
+                s_world.tournaments.Add(tour);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            // The tournaments a ticket may be given to, as the cashier's ticket tab lists them; the members' list then sends it.
+            Singleton2<PopupManager3>.Instance.ShowCandidateGame(club.club_no, 0, CandidateGamePopupModel.PanelKind.SendTicket);
+            var candidates = Popup<CandidateGamePopup>(PopupType2.SendTicketCandidateGame);
+            Assert.True(Frames.PlayUntil(() => candidates.GetComponentsInChildren<CandidateGameItemView>().Any(i => "Ticket SNG" == Part<Text>(i, "_item/_tour_title_text/_label").text)));
+            NetworkHub.Sender.SendClubTicket(club.club_no, new System.Collections.Generic.List<long> { s_owner.user_no }, tour.tour_no, 0, 0);
+
+            Assert.True(Frames.PlayUntil(() => club.Member(s_owner.user_no).tickets.Contains(tour.tour_no)));
+            Assert.Equal(48000, club.balance);
+            // The ticket, not the member's chips, pays his entry.
+            NetworkHub.Sender.RegisterMtt(club.club_no, tour.tour_no, 1, false, -1);
+            Assert.True(Frames.PlayUntil(() => ItemKind.club_ticket == tour.Entry(s_owner.user_no)?.paid));
+            Assert.Empty(club.Member(s_owner.user_no).tickets);
+            Assert.Equal(0, club.Member(s_owner.user_no).chip);
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;

@@ -63,6 +63,7 @@ namespace Server
             RegisterGames(ls_, api_);
             RegisterTournaments(ls_);
             RegisterJackpots(ls_);
+            RegisterTickets(ls_);
             RegisterMembers(ls_);
             RegisterChips(ls_);
             RegisterAgents(ls_);

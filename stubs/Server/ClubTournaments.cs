@@ -25,12 +25,20 @@ namespace Server
             return 0 == club_no ? "T$ " + amount_ / 100m : amount_ / 100m + " club chips";
         }
 
+        // Whether the member holds one of the club's tickets to this tournament.
+        public bool ClubTicket(World world_, Account a_)
+        {
+            return 0 != club_no && true == world_.Club(club_no)?.Member(a_.user_no)?.tickets.Contains(tour_no);
+        }
+
         // Takes an entry's price (one ticket, or the cost in what pays) and says what paid it.
         public ItemKind Pay(World world_, Account a_, bool ticket_, long cost_)
         {
-            ItemKind paid = ticket_ ? ticket : 0 == club_no ? ItemKind.tdollar : ItemKind.club_chip;
+            ItemKind paid = ticket_ ? 0 == club_no ? ticket : ItemKind.club_ticket : 0 == club_no ? ItemKind.tdollar : ItemKind.club_chip;
             if (ItemKind.club_chip == paid)
                 world_.Club(club_no).Member(a_.user_no).chip -= cost_;
+            else if (ItemKind.club_ticket == paid)
+                world_.Club(club_no).Member(a_.user_no).tickets.Remove(tour_no);
             else
                 a_.AddBalance(paid, ticket_ ? -1 : -cost_);
             return paid;
@@ -39,9 +47,11 @@ namespace Server
         // Gives an entry's price back; the chips or T-dollars given back (0 for a ticket).
         public long PayBack(World world_, Account a_, TourEntry e_)
         {
-            long cost = ticket == e_.paid ? 0 : buyin + fee;
+            long cost = ticket == e_.paid || ItemKind.club_ticket == e_.paid ? 0 : buyin + fee;
             if (ItemKind.club_chip == e_.paid)
                 world_.Club(club_no).Member(a_.user_no).chip += cost;
+            else if (ItemKind.club_ticket == e_.paid)
+                world_.Club(club_no).Member(a_.user_no).tickets.Add(tour_no);
             else
                 a_.AddBalance(e_.paid, 0 == cost ? 1 : cost);
             return cost;

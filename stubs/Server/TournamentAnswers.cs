@@ -459,7 +459,7 @@ namespace Server
                 TourEntry e = t?.Entry(a.user_no);
                 res.err_cd = CanEnter(t, e);
                 long cost = null == t ? 0 : t.buyin + t.fee;
-                bool ticket = null != t && ItemKind.none != t.ticket && 0 < a.Balance(t.ticket);
+                bool ticket = null != t && (ItemKind.none != t.ticket && 0 < a.Balance(t.ticket) || t.ClubTicket(world_, a));
                 if (ErrorCode2.no_error == res.err_cd && !ticket && t.Held(world_, a) < cost)
                     res.err_cd = ErrorCode2.lack_gold_tournaments;
                 if (null != t)
@@ -490,7 +490,7 @@ namespace Server
                 res.is_ticket = ticket;
                 // Late registration goes straight to the table.
                 res.is_baro_enter = TableSessionEvent.Playing == t.state;
-                Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " entry " + e.entry_no + " paid with " + (ticket ? t.ticket + "" : t.Money(cost))
+                Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " entry " + e.entry_no + " paid with " + (ticket ? e.paid + "" : t.Money(cost))
                     + " (" + t.Money(t.Held(world_, a)) + " left)");
             }
             Send(c_, res);
