@@ -216,10 +216,15 @@ namespace AlraNo
             }
         }
 
-        // The game's singleton of that class name (Singleton2<T>.Instance), for what the code opens with no caller of its own.
+        // The game's singleton of that class name (Singleton2<T>.Instance), or a class's static field (NetworkHub.Sender), for
+        // what the code opens with no caller of its own.
         private static object Singleton(string name_)
         {
-            System.Type type = Assembly.Load("Assembly-CSharp").GetTypes().FirstOrDefault(t => t.FullName == name_ || t.Name == name_);
+            System.Type[] types = Assembly.Load("Assembly-CSharp").GetTypes();
+            System.Type type = types.FirstOrDefault(t => t.FullName == name_ || t.Name == name_);
+            int dot = name_.LastIndexOf('.');
+            if (type == null && dot > 0)
+                return types.FirstOrDefault(t => t.Name == name_.Substring(0, dot))?.GetField(name_.Substring(dot + 1), BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
             System.Type singleton = type == null || type.IsGenericTypeDefinition ? null : System.Type.GetType("Singleton2`1, Assembly-CSharp")?.MakeGenericType(type);
             return singleton?.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static)?.GetValue(null);
         }

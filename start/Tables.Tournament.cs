@@ -50,6 +50,9 @@ namespace AlraNo
             new[] { "Tournament/TourInfoPrizeItem", TourInfo + "Prize.TourInfoPrizeItemView" },
             new[] { "Tournament/TourInfoQualifierItem", TourInfo + "Qualifier.TourInfoQualifierItemView" },
             new[] { "Tournament/GameResultItem", "RALVEREL.InGameResultTourItem" },
+            // The final table popup's panels, played one after another, and a player's row in them.
+            new[] { "Tournament/FinalTablePanel", "RALVEREL.InGameFinalTablePanel" },
+            new[] { "Tournament/FinalTableItem", "RALVEREL.InGameFinalTableItem" },
         }.Concat(TourInfoPanels.Select(panel => new[] { "Tournament/" + panel, TourInfo + panel, "RALVEREL.PanelScrollItemView" })).ToArray();
 
         private static readonly Dictionary<string, string[]> TournamentSceneFields = new Dictionary<string, string[]>
@@ -64,6 +67,15 @@ namespace AlraNo
             [TourInfo + "Prize.TourInfoPrizePanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoPrizeItem" },
             [TourInfo + "Qualifier.TourInfoQualifierPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoQualifierItem" },
             ["RALVEREL.InGameResultTourScroll._Params.ItemPrefab"] = new[] { "Tournament/GameResultItem" },
+            ["RALVEREL.InGameFinalTablePopup._panels"] = new[] { "./Tournament/FinalTablePanel", "./Tournament/FinalTablePanel", "./Tournament/FinalTablePanel" },
+            ["RALVEREL.InGameFinalTablePopup._delayTimes"] = new[] { "2", "5", "2" },
+            ["RALVEREL.InGameFinalTableScroll._Params.ItemPrefab"] = new[] { "Tournament/FinalTableItem" },
+            // The prize popup's hands: a card a slot (up to six), the spacing for two to six slots.
+            ["RALVEREL.TournamentPrize_Card_Hand._card_image"] = new[] { "", "", "", "", "", "" },
+            ["RALVEREL.TournamentPrize_Card_Hand._space"] = new[] { "0", "0", "0", "0", "0" },
+            // A prize's currency item keeps its two colour styles (serialized parts, deeper than a blank is filled).
+            ["RALVEREL.GGMultiCurrency3Item._styleNormal"] = new[] { "" },
+            ["RALVEREL.GGMultiCurrency3Item._styleBrand"] = new[] { "" },
             [TourInfo + "Player.TourInfoPlayerItemView_Player._expandBackSprites"] = new[] { "", "" },
             [TourInfo + "Player.TourInfoPlayerItemView_Table._expandBackSprites"] = new[] { "", "" },
             // One a TourButtonState, None to RegisterHide.

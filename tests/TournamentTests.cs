@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using RALVEREL;
 using Server;
+using tortenia;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
@@ -140,6 +142,8 @@ namespace Tests
             Directory.CreateDirectory(dir);
             World world = World.Load(Path.Combine(dir, "state.json"));
             Tournament t = world.Tour(101);
+            // The final table's popup holds the first hand while the table is looked at.
+            TournamentPlay.FinalSeconds = 120;
             foreach (Account a in new[] { world.AddAccount("player@example.com", "secret"), world.AddAccount("bob@example.com", "secret") })
                 t.entries.Add(new TourEntry { user_no = a.user_no, nickname = a.nickname, stack = t.start_chip });
             ApiServer api = Server.Program.StartServers(world, 0, 0, out LobbyServer ls);
@@ -168,7 +172,7 @@ namespace Tests
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l == "text   AppLifeCycle/PCFrame(Clone)/_pcMenu/_titleText = \"Daily Satellite Stage 1 - 50/100\""));
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textName = \"bob\"")));
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textChips = \"10,000\"")));
-                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/_gameStatusTournament/_shrunk/Content[4] = \"2\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/_gameStatusTournament/_shrunk/Content[4] = \"<color=#6DD73C>1</color> / 2\"")));
 
                     // At the end the table's result popup, as the table's end packet opens it, lists the places (93/5121 through the lobby).
                     Commands.Execute(world, ls, "tour end 101");
@@ -274,6 +278,203 @@ namespace Tests
             Click(PopupType2.TourInfo, "_panelScroll/_scroll/Content/_panelViews[3](Clone)/_value/_payoutButton");
             Assert.True(Frames.PlayUntil(() => "100.00%" == Text(PopupType2.Tournament_PayOut_MTT, "_prize_panel/_view/Content/_goItem/_prize_text")));
             Assert.Equal("2~6", Text(PopupType2.Tournament_PayOut_MTT, "_place_paid_panel/_view/Content/_goItem/_entries_text"));
+        }
+    }
+
+    /// <summary>
+    /// A tournament's table (issue 27): the game-server stand-in plays the started tournament 104 (rebuys, add-on, a
+    /// knockout bounty) with the player's window, through tortenia's relay frames, and bob, whom it plays itself.
+    /// </summary>
+    [Collection("Game")]
+    public class TournamentTableTests : IDisposable
+    {
+        private const long Key = 78;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "tourplay-" + Guid.NewGuid().ToString("N"));
+        private readonly World _world;
+        private readonly ApiServer _api;
+        private readonly LobbyServer _ls;
+        private readonly Account _player;
+        private readonly Tournament _t;
+        private readonly GameTable _table;
+        private readonly HashSet<int> _taken = new HashSet<int>();
+
+        public TournamentTableTests()
+        {
+            GameHand.Pause = GameHand.BotPause = 20;
+            TournamentPlay.FinalSeconds = 0;
+            Directory.CreateDirectory(_dir);
+            _world = World.Load(Path.Combine(_dir, "state.json"));
+            _player = _world.AddAccount("player@example.com", "secret");
+            _player.AddBalance(ItemKind.tdollar, 5000);
+            _t = _world.Tour(104);
+            foreach (Account a in new[] { _player, _world.AddAccount("bob@example.com", "secret") })
+                _t.entries.Add(new TourEntry { user_no = a.user_no, nickname = a.nickname, stack = _t.start_chip });
+            _api = Server.Program.StartServers(_world, 0, 0, out _ls);
+            Commands.Execute(_world, _ls, "tour start 104");
+            _table = _world.Table(_t.Entry(_player.user_no).table_no);
+        }
+
+        public void Dispose()
+        {
+            lock (_world)
+            {
+                _world.Path = null;
+                _t.entries.ForEach(e => e.timer?.Dispose());
+            }
+            _api.Stop();
+            _ls.Stop();
+            Directory.Delete(_dir, true);
+        }
+
+        // The first packet of T's ids the window got and the test didn't take yet, as the game reads a relayed one.
+        private T Take<T>(TestClient client_) where T : pk_encoder, new()
+        {
+            T packet = new T();
+            for (int i = 0; i < client_.Packets.Count; i++)
+            {
+                byte[] bytes = client_.Packets[i].GetBytes();
+                long key = 0;
+                if (!_taken.Contains(i) && BitConverter.ToUInt16(bytes, 2) == packet.high && BitConverter.ToUInt16(bytes, 4) == packet.low && _taken.Add(i))
+                {
+                    Assert.True(packet.read_relay(ref key, client_.Packets[i]));
+                    return packet;
+                }
+            }
+            return null;
+        }
+
+        private T Next<T>(TestClient client_) where T : pk_encoder, new()
+        {
+            T found = null;
+            Assert.True(client_.WaitFor(() => null != (found = Take<T>(client_)), 10000), typeof(T).Name);
+            return found;
+        }
+
+        private static void Send(TestClient client_, pk_encoder packet_)
+        {
+            Assert.Equal(_e_error.no_error, client_.Net.session_send(Key, ClubAnswers.Blank(packet_)));
+        }
+
+        // The player's window at the tournament's table: logged in to the lobby server, its relay session joined to the table.
+        private TestClient OpenTable()
+        {
+            TestClient client = new TestClient();
+            client.Connect(_api.LsPort);
+            _player.access_token = Account.NewKey();
+            client.Net.ls_send(ClubAnswers.Blank(new ProfileMessages.P_CONN_Login_V2_REQ { login_ty = LoginKind.login, login_pw = _player.access_token }));
+            Assert.True(client.WaitFor(() => "" != _player.session_key));
+            Assert.Equal(_e_error.no_error, client.Net.session_create(Key, "127.0.0.1", _api.LsPort));
+            Assert.Equal(_e_error.no_error, client.Net.session_connect(Key, 0));
+            Assert.True(client.WaitFor(() => client.Events.Contains("relay connected " + Key)));
+            Send(client, new PacketTypes.P_Connect_REQ { si_no = TableTypeId.HO_MTT, tour_no = 104, tableNo = (int)_table.table_no, userNo = _player.user_no,
+                otp_login_session_key = _player.session_key });
+            Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Table_Enter_Complete_INFO>(client).err_cd);
+            return client;
+        }
+
+        // The player acts with flag_ on each turn and ends each result, until done_.
+        private void Play(TestClient client_, CoButtonFlags flag_, Func<bool> done_)
+        {
+            Assert.True(client_.WaitFor(() =>
+            {
+                lock (_world)
+                {
+                    if (done_())
+                        return true;
+                }
+                if (null != Take<PokerPackets3.P_Select_CMD>(client_))
+                    Send(client_, new PokerPackets3.P_Select_REQ { btnFlags = (uint)flag_ });
+                if (null != Take<PokerPackets3.P_Result_INFO>(client_))
+                    Send(client_, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = _table.stage_no });
+                return false;
+            }, 30000));
+        }
+
+        [Fact]
+        public void TheTableIsTheFinalTableAndItsBlindsRiseWithTheTournamentsLevel()
+        {
+            using (TestClient client = OpenTable())
+            {
+                Assert.Equal(new[] { "player", "bob" }.OrderBy(n => n), Next<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(client).datas.Select(d => d.user_nickname).OrderBy(n => n));
+                Assert.Equal(1, Next<TournamentPackets.P_TGM_Level_NOTI>(client).curLevel);
+                Play(client, CoButtonFlags.CO_BTN_FOLD, () => 1 == _world.hands.Count);
+
+                // The next level's time: the next hand tells it and posts its blinds (blind set 4: 150/300, ante 40).
+                _t.time_start -= 3 * 60;
+                Play(client, CoButtonFlags.CO_BTN_FOLD, () => 2 <= _table.stage_no);
+                TournamentPackets.P_TGM_Level_NOTI level = Next<TournamentPackets.P_TGM_Level_NOTI>(client);
+                Assert.Equal(new long[] { 2, 150, 300, 40 }, new long[] { level.curLevel, level.curSB, level.curBB, level.curAnte });
+                Assert.True(client.WaitFor(() => 300 == Take<PokerPackets3.P_Blind_INFO>(client)?.rBlind.betChip, 10000));
+            }
+        }
+
+        [Fact]
+        public void AnAllInPutsTheLoserOutWithItsPlaceAndEndsTheTournamentWithThePrizeAndBounty()
+        {
+            _t.rebuys = 0;
+            using (TestClient client = OpenTable())
+            {
+                Play(client, CoButtonFlags.CO_BTN_ALLIN, () => TableSessionEvent.end == _t.state);
+                TourEntry mine = _t.Entry(_player.user_no), loser = _t.entries.Single(e => 2 == e.rank);
+                TournamentPackets.P_TGM_Bounty_Result_INFO bounty = Next<TournamentPackets.P_TGM_Bounty_Result_INFO>(client);
+                Assert.Equal(new[] { (sbyte)loser.seat }, bounty.bust_out_list);
+                Assert.Equal(200, bounty.datas.Single().bounty_prize);
+
+                // The player's place and prize: the pool of both buy-ins to the first, with the loser's bounty.
+                TournamentPackets.P_TGM_Reward_NOTI reward = Next<TournamentPackets.P_TGM_Reward_NOTI>(client);
+                Assert.Equal(mine.rank, reward.rank);
+                Assert.Equal(1 == mine.rank ? new long[] { 1000, 200, 6200 } : new long[] { 0, 0, 5000 }, new[] { reward.prize_amount, reward.bounty_prize, _player.Balance(ItemKind.tdollar) });
+                TournamentPackets.P_TGM_Realtime_Result_Final_CMD final = Next<TournamentPackets.P_TGM_Realtime_Result_Final_CMD>(client);
+                Assert.Equal(new long[] { 104, 1000, 1000 }, new[] { final.tour_no, final.prize_pool, final.first_prize_amount });
+                Assert.Empty(_table.seats);
+            }
+        }
+
+        [Fact]
+        public void APlayerOutWhileRebuysLastMayRebuyWhenOffered()
+        {
+            TableSeat bob = _table.seats.Single(s => s.user_no != _player.user_no);
+            bob.chips = _t.Entry(bob.user_no).stack = 1000000;
+            using (TestClient client = OpenTable())
+            {
+                TournamentPackets.P_TGM_Rebuy_CMD offer = null;
+                Play(client, CoButtonFlags.CO_BTN_ALLIN, () => null != (offer = Take<TournamentPackets.P_TGM_Rebuy_CMD>(client)));
+                Assert.Equal(new long[] { 550, 5000 }, new[] { offer.require_gold, offer.add_chips });
+                Send(client, new TournamentPackets.P_TGM_Rebuy_REQ { type = RebuyAction.play_rebuy_single });
+                TournamentPackets.P_TGM_Rebuy_RES res = Next<TournamentPackets.P_TGM_Rebuy_RES>(client);
+                Assert.Equal(ErrorCode.no_error, res.err_cd);
+                Assert.Equal(5000, Next<TournamentPackets.P_TGM_Rebuy_INFO>(client).user_chip);
+                Assert.Equal(4450, _player.Balance(ItemKind.tdollar));
+
+                // A rebuy with chips on the seat is refused.
+                Send(client, new TournamentPackets.P_TGM_Rebuy_REQ { type = RebuyAction.play_rebuy_single });
+                Assert.Equal(ErrorCode.rebuy_type, Next<TournamentPackets.P_TGM_Rebuy_RES>(client).err_cd);
+                Assert.Equal(1, _t.Entry(_player.user_no).rebuys);
+            }
+        }
+
+        [Fact]
+        public void TheAddOnOfferedAtTheRebuyPeriodsEndAddsItsChipsOnce()
+        {
+            _t.rebuy_minutes = 0;
+            using (TestClient client = OpenTable())
+            {
+                Assert.Equal(AddonType.s_addon, Next<TournamentPackets.P_TGM_Addon_CMD>(client).type);
+                Send(client, new TournamentPackets.P_TGM_AddonCheck_REQ { type = AddonType.s_addon });
+                TournamentPackets.P_TGM_AddonCheck_RES check = Next<TournamentPackets.P_TGM_AddonCheck_RES>(client);
+                Assert.Equal(new long[] { 550, 5000 }, new long[] { check.require_gold, check.add_chips });
+                Send(client, new TournamentPackets.P_TGM_Addon_REQ { type = AddonType.s_addon });
+                Assert.Equal(ErrorCode.no_error, Next<TournamentPackets.P_TGM_Addon_RES>(client).err_cd);
+
+                // Taken during the hand, the chips land at its end.
+                TournamentPackets.P_TGM_Addon_INFO info = null;
+                Play(client, CoButtonFlags.CO_BTN_FOLD, () => null != (info = Take<TournamentPackets.P_TGM_Addon_INFO>(client)));
+                Assert.Equal(5000, info.change_chip);
+                Assert.Equal(_table.seats.Single(s => s.user_no == _player.user_no).chips, info.user_chip);
+                Send(client, new TournamentPackets.P_TGM_Addon_REQ { type = AddonType.s_addon });
+                Assert.Equal(ErrorCode.addon_type, Next<TournamentPackets.P_TGM_Addon_RES>(client).err_cd);
+                Assert.Equal(4450, _player.Balance(ItemKind.tdollar));
+            }
         }
     }
 }

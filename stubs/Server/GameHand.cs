@@ -161,6 +161,14 @@ namespace Server
             }
             if (running || seats.Count < 2)
                 return;
+            // A tournament table's hand may wait (see TournamentPlay.HandStart).
+            int wait = TournamentPlay.HandStart(_world, _table);
+            if (0 != wait)
+            {
+                if (0 < wait)
+                    After(wait, Start);
+                return;
+            }
             running = true;
             players.Clear();
             board.Clear();
@@ -194,6 +202,18 @@ namespace Server
             ToAll(new PokerPackets3.P_Blind_Seat_INFO { blindType = BlindType2.SMALL, seatIdx = sb.seat.seat_idx });
             ToAll(new PokerPackets3.P_Blind_Seat_INFO { blindType = BlindType2.BIG, seatIdx = bb2.seat.seat_idx });
             State(TableState.CO_STATE_BLIND);
+            // The table's ante from each seat before the blinds, into the pot (no bet of the round).
+            if (_table.option.ante > 0)
+            {
+                PokerPackets3.P_Ante_INFO ante = new PokerPackets3.P_Ante_INFO();
+                foreach (HandSeat p in players)
+                {
+                    Put(p, _table.option.ante);
+                    ante.seatDataList.Add(new PokerMessages.P_AnteSeatData { seatIdx = p.seat.seat_idx, userChip = p.seat.chips, postedAnteChip = p.bet });
+                    p.bet = 0;
+                }
+                ToAll(ante);
+            }
             Post(sb, _table.option.SmallBlind, CoButtonFlags.CO_BTN_SMALL);
             Post(bb2, BB, CoButtonFlags.CO_BTN_BIG);
             top = bb2.bet;
@@ -654,6 +674,7 @@ namespace Server
                 p.record.winnings = won[p] - p.put;
                 p.record.won_showdown = p.record.showdown && won[p] > 0;
             }
+            TournamentPlay.Knockouts(_world, _table, won.ToDictionary(w => w.Key.seat, w => w.Value));
             ToAll(info);
             Console.WriteLine("GS table " + _table.table_no + " hand " + _table.stage_no + " result: "
                 + string.Join(", ", players.Select(p => Name(p) + (p.folded ? " folds" : " " + HandRanking.Best(p.hole, board).rank) + " wins " + won[p] + ", chips " + p.seat.chips)));
@@ -670,6 +691,8 @@ namespace Server
         // What waits for the hand's end: top-ups, sitting out, standing up, the house player who sits alone.
         private void AfterHand()
         {
+            if (TournamentPlay.AfterHand(_world, _table))
+                return;
             foreach (HandSeat p in players)
             {
                 TableSeat s = p.seat;

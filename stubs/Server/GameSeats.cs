@@ -306,6 +306,11 @@ namespace Server
         /// </summary>
         public static void FillHouseSeat(World world_, GameTable table_)
         {
+            if (0 != table_.tour_no)
+            {
+                TournamentPlay.FillHouseEntry(world_, table_);
+                return;
+            }
             JToken house = world_.Data["house_player"];
             if (null == house || 1 != table_.seats.Count(s => s.chips > 0) || table_.seats.Count >= table_.option.max_players)
                 return;

@@ -53,7 +53,7 @@ namespace Server
         /// <summary>
         /// Packet strings, lists and records start null, and the wire needs them written.
         /// </summary>
-        private static T Filled<T>(T packet_)
+        internal static T Filled<T>(T packet_)
         {
             Fill(packet_, 0);
             return packet_;
@@ -82,7 +82,7 @@ namespace Server
             c_.Send(Filled(packet_));
         }
 
-        private static void Push(LobbyServer ls_, long user_no_, pk_encoder packet_)
+        internal static void Push(LobbyServer ls_, long user_no_, pk_encoder packet_)
         {
             foreach (LobbyConnection c in ls_.ConnectionsOf(user_no_))
                 Send(c, packet_);
@@ -135,7 +135,7 @@ namespace Server
             Console.WriteLine("LS tournaments " + req.satl_stage + ": " + list.Count);
         }
 
-        private static P_MTT_State_Change_INFO StateChange(Tournament t_, TourEntry e_)
+        internal static P_MTT_State_Change_INFO StateChange(Tournament t_, TourEntry e_)
         {
             return new P_MTT_State_Change_INFO { tour_no = t_.tour_no, entry_no = (byte)(e_?.entry_no ?? 0), state = t_.state,
                 lr_state = t_.LateRegistration() ? TimerState.time : TimerState.none, re_entrys = t_.Buyins() - t_.entries.Count, decided_my_rank = e_?.rank ?? 0,
@@ -690,34 +690,12 @@ namespace Server
                         TourEntry busted = t.Entry((world_.Find(words_[3]) ?? throw new ArgumentException("no account " + words_[3])).user_no);
                         if (TableSessionEvent.Playing != t.state || PlayerStatus.registed != busted?.state)
                             throw new ArgumentException(words_[3] + " is not playing tournament " + t.tour_no);
-                        busted.rank = t.Playing().Count;
-                        busted.state = PlayerStatus.bust_out;
-                        busted.stack = 0;
-                        TournamentTables.Leave(world_, busted);
-                        Push(ls_, busted.user_no, new P_MTT_Tour_Bust_Out_INFO { club_no = t.club_no, tour_no = t.tour_no });
-                        if (1 < t.Playing().Count || t.LateRegistration())
-                            break;
-                        goto case "end";
+                        TournamentPlay.Bust(world_, t, busted);
+                        break;
                     case "end":
                         if (TableSessionEvent.Playing != t.state)
                             throw new ArgumentException("tournament " + t.tour_no + " is " + t.state);
-                        List<TourEntry> rest = t.Playing().OrderByDescending(e => e.stack).ToList();
-                        for (int i = 0; i < rest.Count; i++)
-                        {
-                            rest[i].rank = i + 1;
-                            rest[i].state = PlayerStatus.bust_out;
-                            TournamentTables.Leave(world_, rest[i]);
-                        }
-                        t.state = TableSessionEvent.end;
-                        t.time_end = Now;
-                        foreach (ClubPackets._s_prize_info p in t.Prizes(world_))
-                            foreach (TourEntry e in t.entries.Where(e => p.ranking <= e.rank && e.rank <= p.ranking_end))
-                            {
-                                Account a = world_.ByUserNo(e.user_no);
-                                e.prize_ty = p.prize_ty;
-                                e.prize = p.prize_amount;
-                                a.AddBalance(p.prize_ty, p.prize_amount);
-                            }
+                        TournamentPlay.End(world_, t);
                         break;
                     default:
                         throw new ArgumentException("tour tdollar EMAIL AMOUNT | tour start TOUR | tour bust TOUR EMAIL | tour end TOUR");

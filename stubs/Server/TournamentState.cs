@@ -70,7 +70,7 @@ namespace Server
     /// <summary>
     /// A tournament: what its data gives (club_no 0 for a public one) and its state, entries and tables.
     /// </summary>
-    public class Tournament
+    public partial class Tournament
     {
         public int tour_no;
         public int club_no;
@@ -160,10 +160,10 @@ namespace Server
             return list;
         }
 
-        // The prize pool: the seats a satellite gives, or the buy-ins (at least the guarantee).
+        // The prize pool: the seats a satellite gives, or the buy-ins, rebuys and add-ons (at least the guarantee).
         public long PrizePool()
         {
-            return ItemKind.none != prize_ticket ? prize_seats : Math.Max(guaranteed, buyin * Buyins());
+            return ItemKind.none != prize_ticket ? prize_seats : Math.Max(guaranteed, buyin * (Buyins() + entries.Sum(e => e.rebuys + (e.addon ? 1 : 0))));
         }
     }
 
@@ -171,7 +171,7 @@ namespace Server
     /// A player's entry: which entry (1, then re-entries), how it was paid, where the player sits, and at the end
     /// the rank and prize.
     /// </summary>
-    public class TourEntry
+    public partial class TourEntry
     {
         public long user_no;
         public string nickname = "";
