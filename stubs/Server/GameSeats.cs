@@ -302,7 +302,7 @@ namespace Server
 
         /// <summary>
         /// When one player sits alone, the house player (data.json "house_player") takes a seat and buys in for
-        /// the table's most.
+        /// the table's most (at a tournament's table it enters the tournament).
         /// </summary>
         public static void FillHouseSeat(World world_, GameTable table_)
         {
