@@ -163,6 +163,14 @@ namespace Server
             }
             if (running || seats.Count < 2)
                 return;
+            // A tournament table's hand may wait (see TournamentPlay.HandStart).
+            int wait = TournamentPlay.HandStart(_world, _table);
+            if (0 != wait)
+            {
+                if (0 < wait)
+                    After(wait, Start);
+                return;
+            }
             running = true;
             players.Clear();
             board.Clear();
@@ -202,6 +210,18 @@ namespace Server
             ToAll(new PokerPackets3.P_Blind_Seat_INFO { blindType = BlindType2.SMALL, seatIdx = sb.seat.seat_idx });
             ToAll(new PokerPackets3.P_Blind_Seat_INFO { blindType = BlindType2.BIG, seatIdx = bb2.seat.seat_idx });
             State(TableState.CO_STATE_BLIND);
+            // The table's ante from each seat before the blinds, into the pot (no bet of the round).
+            if (_table.option.ante > 0)
+            {
+                PokerPackets3.P_Ante_INFO ante = new PokerPackets3.P_Ante_INFO();
+                foreach (HandSeat p in players)
+                {
+                    Put(p, _table.option.ante);
+                    ante.seatDataList.Add(new PokerMessages.P_AnteSeatData { seatIdx = p.seat.seat_idx, userChip = p.seat.chips, postedAnteChip = p.bet });
+                    p.bet = 0;
+                }
+                ToAll(ante);
+            }
             Post(sb, _table.option.SmallBlind, CoButtonFlags.CO_BTN_SMALL);
             Post(bb2, BB, CoButtonFlags.CO_BTN_BIG);
             top = bb2.bet;
@@ -706,6 +726,7 @@ namespace Server
             }
             foreach (HandSeat p in players)
                 Log(PokerMessageType.stage_end_gamer_info, SeatCode(p), "", p.seat.chips);
+            TournamentPlay.Knockouts(_world, _table, won.ToDictionary(w => w.Key.seat, w => w.Value));
             ToAll(runs.Count > 1 ? (pk_encoder)RitResult(runs) : info);
             EndOffers(foldWin);
             Console.WriteLine("GS table " + _table.table_no + " hand " + _table.stage_no + " result: "
@@ -724,6 +745,8 @@ namespace Server
         // What waits for the hand's end: top-ups, sitting out, standing up, the house player who sits alone.
         private void AfterHand()
         {
+            if (TournamentPlay.AfterHand(_world, _table))
+                return;
             foreach (HandSeat p in players)
             {
                 TableSeat s = p.seat;

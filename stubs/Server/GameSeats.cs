@@ -306,10 +306,15 @@ namespace Server
 
         /// <summary>
         /// When one player sits alone, the house player (data.json "house_player") takes a seat and buys in for
-        /// the table's most.
+        /// the table's most (at a tournament's table it enters the tournament).
         /// </summary>
         public static void FillHouseSeat(World world_, GameTable table_)
         {
+            if (0 != table_.tour_no)
+            {
+                TournamentPlay.FillHouseEntry(world_, table_);
+                return;
+            }
             JToken house = world_.Data["house_player"];
             if (null == house || 1 != table_.seats.Count(s => s.chips > 0) || table_.seats.Count >= table_.option.max_players)
                 return;
