@@ -34,8 +34,7 @@ namespace Tests
         {
             Singleton2<LoginManager>.Instance.StopReconnect();
             Frames.PlayUntil(() => ConnectionState.Processing != Singleton2<LoginManager>.Instance.CurState, 30000);
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         private bool LoggedIn() => Frames.PlayUntil(() => !string.IsNullOrEmpty(_account.auto_login_pw), 15000);

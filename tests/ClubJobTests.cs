@@ -73,8 +73,7 @@ namespace Tests
             foreach (BasePopupMonoBehaviour popup in UnityEngine.Object.FindObjectsOfType<BasePopupMonoBehaviour>())
                 popup.ClosePopup(true);
             Singleton2<GameViewRegistry>.Instance.GetPageController().CloseClubLobbyView();
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         private static T Run<T>(UniTask<T> task)
@@ -531,7 +530,10 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_title_text/_label").text))));
             row.OnClickEnter();
             Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TourInfo), "_bottomButtons[1]").onClick.Invoke();
-            Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TournamentRegistration), "_confirmButton").onClick.Invoke();
+            var registration = Popup<BasePopupMonoBehaviour>(PopupType2.TournamentRegistration);
+            // Its confirm waits for the server's answer of what registering takes, which shows the buy-in.
+            Assert.True(Frames.PlayUntil(() => !string.IsNullOrEmpty(Part<Text>(registration, "_buyInPanel/_buyinText").text)));
+            Part<Button>(registration, "_confirmButton").onClick.Invoke();
             Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no)?.state));
             Assert.Equal(9000, club.Member(s_owner.user_no).chip);
         }

@@ -59,8 +59,7 @@ namespace Tests
             // Leaves NetworkHub's lobby link down for the next test class, as a logout does.
             public void Dispose()
             {
-                NetworkHub.StartConnecting();
-                Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected(), 5000));
+                Frames.Disconnect();
                 Server.Stop();
             }
         }

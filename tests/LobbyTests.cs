@@ -115,8 +115,7 @@ namespace Tests
                 s_me.membership_expire_ms = DateTimeOffset.UtcNow.AddDays(30).ToUnixTimeMilliseconds();
                 s_me.kyc_state = (byte)ReviewStatus.verify;
             }
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
             LogIn();
             Assert.True(Frames.PlayUntil(() => 0 != Singleton2<UserAccount>.Instance.GetActiveMembership()));
         }
@@ -127,8 +126,7 @@ namespace Tests
             foreach (BasePopupMonoBehaviour popup in UnityEngine.Object.FindObjectsOfType<BasePopupMonoBehaviour>())
                 popup.ClosePopup(true);
             Singleton2<LoginManager>.Instance.StopReconnect();
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         private static T Panel<T>() where T : Component

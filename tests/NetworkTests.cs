@@ -174,8 +174,7 @@ namespace Tests
         // Each test leaves NetworkHub's lobby link down, as a logout does.
         public void Dispose()
         {
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         private static int FreePort()

@@ -49,8 +49,7 @@ namespace Tests
         {
             Singleton2<PopupManager3>.Instance.RestartSystem();
             Player.PlayFrame();
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         // The lobby-server login with the token an API login gave, and the account as the client keeps it after login.
@@ -190,8 +189,7 @@ namespace Tests
             Assert.Equal(0, GameRequestTests.Run(requested).Resp.result);
             Assert.NotEqual(0, _account.delete_requested_ms);
 
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
             Singleton2<LobbyController>.Instance.MainLobby.WipeEntries();
             LogIn();
             Assert.True(Frames.PlayUntil(() => Singleton2<LobbyController>.Instance.MainLobby.ContainsKey(PopupNoticeType.cancel_account_deletion)));

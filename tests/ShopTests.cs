@@ -75,8 +75,7 @@ namespace Tests
         {
             Singleton2<PopupManager3>.Instance.RestartSystem();
             Singleton2<LoginManager>.Instance.StopReconnect();
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         private static T Popup<T>(PopupType2 type) where T : BasePopupMonoBehaviour

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Server;
 using Xunit;
@@ -141,7 +142,7 @@ namespace Tests
                 {
                     int seen = Lines().Count;
                     Send("show");
-                    if (SpinWait.SpinUntil(() => Lines().GetRange(seen, Lines().Count - seen).Exists(l => match_(l)), 1000))
+                    if (SpinWait.SpinUntil(() => Lines().Skip(seen).Any(l => match_(l)), 1000))
                         return true;
                 }
                 return false;

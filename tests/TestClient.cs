@@ -125,6 +125,18 @@ namespace Tests
             }
             return done();
         }
+
+        // Takes the lobby link down as a logout does and plays until its reset has ended with the ConnectMessage it
+        // publishes last: a reset still under way would clear the next test's requests and drop its new link.
+        public static void Disconnect()
+        {
+            bool reset = false;
+            using (NetworkHub.Messenger.Subscribe<NetworkMessages.ConnectMessage>(m => reset = true))
+            {
+                NetworkHub.StartConnecting();
+                Xunit.Assert.True(PlayUntil(() => reset));
+            }
+        }
     }
 
     /// <summary>

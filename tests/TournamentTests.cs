@@ -49,16 +49,14 @@ namespace Tests
             Assert.True(GameRequestTests.Run(login.HandleAsync(new RequestMessage())).Succeeded);
         }
 
-        // Closes the popups, leaves the lobby link down and lets its reset end before the next test.
+        // Closes the popups and leaves the lobby link down.
         public void Dispose()
         {
             foreach (PopupType2 popup in new[] { PopupType2.TourInfo, PopupType2.Satellite_Registration_Popup, PopupType2.Satellite_ReEntry_Popup,
                 PopupType2.TopMessgeBox, PopupType2.MessageBox, PopupType2.Tournament_PayOut_MTT })
                 Singleton2<PopupManager3>.Instance.ClosePopup(popup, false);
             Frames.PlayUntil(() => null == Popup(PopupType2.TourInfo));
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
-            Frames.PlayUntil(() => false, 300);
+            Frames.Disconnect();
         }
 
         // An open popup of the type, as PopupManager3 keeps it.
