@@ -15,6 +15,7 @@ namespace AlraNo
             new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/popup_instantiate_layer_TopUp", "RALVEREL.TopUpPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_AutoTopUp", "RALVEREL.AutoTopUpPopup" },
+            new[] { "UI/Popup/System/popup_instantiate_fullscreen_W_Auto_Top_Up", "RALVEREL.AutoTopUpPopup" },
             new[] { "Table/RingInformationItem", "RALVEREL.RingInformationItem" },
             new[] { "Table/PresetButton", "RALVEREL.ActionButton", "GGButtonEx" },
             new[] { "Table/ChipLine", "RALVEREL.GGChipsLine" },
@@ -27,10 +28,13 @@ namespace AlraNo
             new[] { "Table/InsuranceOuts", "SuperScrollView.LoopListViewItem2", "RALVEREL.item_AllinInsurance_CardInfo" },
             new[] { "Table/RunItBoard", "RALVEREL.RITCommunityCards", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/RunItCard", "RALVEREL.RITCommunityCard", "DG.Tweening.DOTweenAnimation" },
+            new[] { "Table/WaitForBB", "GGCheckBox" },
         };
 
         private static readonly Dictionary<string, string[]> PlaySceneFields = new Dictionary<string, string[]>
         {
+            // The check box to wait for the big blind (a desktop one).
+            ["RALVEREL.NHPLOInputController._buttonWaitForBB"] = new[] { "./Table/WaitForBB" },
             // A row of the table's rules (run it twice, insurance, restrictions) in the ring information panel.
             ["RALVEREL.RingInformationPanel._origin"] = new[] { "Table/RingInformationItem" },
             // The desktop raise button (the action controls' third) shows no pot percentage.
@@ -68,6 +72,12 @@ namespace AlraNo
             // The hold'em show buttons, found by name: both cards, the right one, the left one.
             ["RALVEREL.ShowCardController"] = show => Array.ForEach(new[] { "ShowButton", "ShowRButton", "ShowLButton" },
                 name => new GameObject(name, typeof(GGButtonEx)).transform.SetParent(Field<GameObject>(show, "_goHoldem").transform)),
+            // The auto top-up's sliders count big blinds, whole ones up to the table's most buy-in (200).
+            ["RALVEREL.AutoTopUpPopup"] = popup => Array.ForEach(new[] { "_set_a_slider", "_set_b_slider" }, name =>
+            {
+                Field<UnityEngine.UI.Slider>(popup, name).wholeNumbers = true;
+                Field<UnityEngine.UI.Slider>(popup, name).maxValue = 200;
+            }),
             // The insurance's list makes its rows from the outs row.
             ["RALVEREL.AllinInsurancePopup"] = popup => typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(Field<SuperScrollView.LoopListView2>(popup, "_view"), new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<GameObject>(popup, "_item_go") } }),

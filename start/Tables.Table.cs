@@ -91,6 +91,8 @@ namespace AlraNo
             {
                 new GameObject("InPlay").transform.SetParent(controls.transform, false);
                 new GameObject("NoPlay").transform.SetParent(controls.transform, false);
+                // The wait-for-big-blind check box sends the player's choice.
+                Field<GameObject>(controls, "_buttonWaitForBB").GetComponent<GGCheckBox>().OnClick.AddListener(((RALVEREL.NHPLOInputController)controls).OnClickWaitForBB);
             },
         };
     }

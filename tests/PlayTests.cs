@@ -233,5 +233,116 @@ namespace Tests
             // A window that watches sees no hole cards.
             Assert.DoesNotContain(TableSocialAnswers.Hands(_world, _world.tables[0])[0].log.data_list, l => PokerMessageType.deal_pocket_info == l.logCode);
         }
+
+        // The player sits at seat 0 and buys in for the table's minimum.
+        private void SitDown(TestClient client_)
+        {
+            Send(client_, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 0, actSeatState = (uint)SitDownState.SD_SITDOWN });
+            Send(client_, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 1000 });
+            Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Buyin_RES>(client_).err_cd);
+        }
+
+        [Fact]
+        public void TheTimeBankChosenOnTheTurnStartsWhenTheTurnsTimeIsUp()
+        {
+            _world.tables[0].option.time_bank_time = 20;
+            using (TestClient client = OpenTable())
+            {
+                SitDown(client);
+                PokerPackets3.P_Select_CMD turn = Next<PokerPackets3.P_Select_CMD>(client);
+                Assert.Equal(new[] { 1, 20 }, new[] { turn.time_bank_show_now ? 1 : 0, (int)turn.time_bank_remain_time });
+                Send(client, new PokerPackets3.P_Time_Bank_Select_REQ());
+                Assert.Equal(ErrorCode.no_error, Next<PokerPackets3.P_Time_Bank_Select_RES>(client).err_cd);
+                // Chosen once a turn; the turn's time up (the window's 12/1411) starts it for all its seconds.
+                Send(client, new PokerPackets3.P_Time_Bank_Select_REQ());
+                Assert.Equal(ErrorCode.invalid_time, Next<PokerPackets3.P_Time_Bank_Select_RES>(client).err_cd);
+                Send(client, new ClubPackets2.P_Timeout_REQ());
+                PokerPackets3.P_Time_Bank_Start_INFO bank = Next<PokerPackets3.P_Time_Bank_Start_INFO>(client);
+                Assert.Equal(new[] { 0, 20 }, new[] { (int)bank.seat, (int)bank.timer.total_secs });
+                Assert.Equal(0, _world.tables[0].seats.Find(t => t.user_no == _player.user_no).time_bank);
+            }
+        }
+
+        // Checks or calls each turn until the hand's result.
+        private void PlayOut(TestClient client_)
+        {
+            PokerPackets3.P_Result_INFO result = null;
+            while (null == result)
+            {
+                PokerPackets3.P_Select_CMD turn = null;
+                Assert.True(client_.WaitFor(() => null != (result = Take<PokerPackets3.P_Result_INFO>(client_)) || null != (turn = Take<PokerPackets3.P_Select_CMD>(client_)), 10000));
+                if (null != turn)
+                    Send(client_, new PokerPackets3.P_Select_REQ { btnFlags = (uint)(0 != (turn.rSelect.btnFlags & CoButtonFlags.CO_BTN_CALL) ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK) });
+            }
+        }
+
+        [Fact]
+        public void ASeatThatWinsTheTriggerIsOnCallTimeAndCantStandUpUntilItsHandsArePlayed()
+        {
+            ClubPackets._s_club_ringgame_option o = _world.tables[0].option;
+            o.call_time_yn = o.call_time_release_trigger_ty_hand = true;
+            o.call_time_profit_trigger = 10;
+            o.call_time_release_trigger_value = 1;
+            using (TestClient client = OpenTable())
+            {
+                SitDown(client);
+                TableSeat seat = _world.tables[0].seats.Find(t => t.user_no == _player.user_no);
+                // A hand checked down moves 20 at most: up 150 over the buy-ins is under the 10 big blinds, up 300 over.
+                seat.buyins = 850;
+                PlayOut(client);
+                // The hand's end (call time included) is done under the world's lock.
+                lock (_world)
+                {
+                    Assert.False(seat.InCallTime);
+                    seat.buyins = 700;
+                }
+                Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
+                PlayOut(client);
+                PokerPackets3.P_Call_Time_Data_INFO.SeatData data = Assert.Single(Next<PokerPackets3.P_Call_Time_Data_INFO>(client).seat_datas);
+                Assert.Equal(new[] { 0, (int)TournamentPhase2.start, 1 }, new[] { data.seat, (int)data.state, data.remain_release_trigger_value });
+                Send(client, new ClubPackets2.P_Change_User_Option_REQ { changeTy = SeatFlag.StandUp_NextHand, flag = true });
+                Assert.Equal(ErrorCode.cant_leave, Next<ClubPackets2.P_Change_User_Option_RES>(client).err_cd);
+                // The next hand played releases it.
+                Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 2 });
+                PlayOut(client);
+                Assert.Equal(TournamentPhase2.end, Assert.Single(Next<PokerPackets3.P_Call_Time_Data_INFO>(client).seat_datas).state);
+                Assert.False(seat.InCallTime);
+            }
+        }
+
+        [Fact]
+        public void ASeatThatWaitsForTheBigBlindIsDealtInWhenTheBigBlindComesToIt()
+        {
+            Account carol = _world.AddAccount("carol@example.com", "secret");
+            _world.tables[0].seats.Add(new TableSeat { seat_idx = 1, user_no = carol.user_no, chips = 2000 });
+            int pause = GameHand.Pause;
+            GameHand.Pause = 300;
+            try
+            {
+                using (TestClient client = OpenTable())
+                {
+                    SitDown(client);
+                    Assert.True(Next<PokerPackets3.P_Wait_for_BB_INFO>(client).btn_show);
+                    Send(client, new ClubPackets2.P_Change_User_Option_REQ { changeTy = SeatFlag.WaitForBB, flag = true });
+                    Assert.True(Next<PokerPackets3.P_Wait_for_BB_INFO>(client).wait_for_bb);
+                    // The button at the player's seat: the others play; the next hand the player is the big blind and plays.
+                    Assert.Equal(0, Next<PokerPackets3.P_Dealer_Seat_INFO>(client).dealerSeatIdx);
+                    Next<PokerPackets3.P_Result_INFO>(client);
+                    Assert.Null(Take<PokerPackets3.P_Self_PCard_INFO>(client));
+                    Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
+                    Assert.False(Next<PokerPackets3.P_Wait_for_BB_INFO>(client).btn_show);
+                    Next<PokerPackets3.P_Self_PCard_INFO>(client);
+                    List<int> bigs = new List<int>();
+                    for (PokerPackets3.P_Blind_Seat_INFO b; null != (b = Take<PokerPackets3.P_Blind_Seat_INFO>(client));)
+                        if (BlindType2.BIG == b.blindType)
+                            bigs.Add(b.seatIdx);
+                    Assert.Equal(new[] { 1, 0 }, bigs);
+                }
+            }
+            finally
+            {
+                GameHand.Pause = pause;
+            }
+        }
     }
 }

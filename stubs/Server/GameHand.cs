@@ -155,13 +155,16 @@ namespace Server
         private void Start()
         {
             List<TableSeat> seats = _table.seats.Where(Plays).OrderBy(s => s.seat_idx).ToList();
-            // A seat waiting for the big blind plays when it is the big blind, or when the others are too few.
+            // The button moves round every seat that plays; a seat waiting for the big blind plays when it is the big
+            // blind, or when the others are too few.
+            List<TableSeat> order = Order(seats);
+            sbyte dealer = order.Count > 0 ? order.Last().seat_idx : (sbyte)-1;
             if (seats.Count(s => !s.wait_bb) >= 2)
             {
-                TableSeat bb = Order(seats)[2 == seats.Count ? 0 : 1];
-                seats.RemoveAll(s => s.wait_bb && s != bb);
+                TableSeat bb = order[2 == seats.Count ? 0 : 1];
+                order.RemoveAll(s => s.wait_bb && s != bb);
             }
-            if (running || seats.Count < 2)
+            if (running || order.Count < 2)
                 return;
             running = true;
             players.Clear();
@@ -171,11 +174,13 @@ namespace Server
             _raised = false;
             ResetAllIn();
             _table.stage_no++;
-            List<TableSeat> order = Order(seats);
-            _table.dealer = order.Last().seat_idx;
+            _table.dealer = dealer;
             foreach (TableSeat s in order)
             {
                 s.wait_bb = false;
+                if (s.bb_offer)
+                    GameSeats.ToUser(_table, s.user_no, new PokerPackets3.P_Wait_for_BB_INFO());
+                s.bb_offer = false;
                 s.state = 0 == s.state ? GameSeats.Playing : s.state;
                 FillBank(s);
                 players.Add(new HandSeat { seat = s, record = new HandRecordPlayer { user_no = s.user_no, buyin = s.bought } });
@@ -717,6 +722,7 @@ namespace Server
             ToAll(new ClubPackets2.P_Hnd_Hst_Stage_End_INFO { stage_no = _table.stage_no });
             running = false;
             AfterHand();
+            CallTime();
             _world.Save();
             After(EndWait, Ready);
         }

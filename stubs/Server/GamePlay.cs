@@ -60,7 +60,8 @@ namespace Server
                     g.Straddle(asked, (CoButtonFlags)req.rBlind.btnFlags);
             });
             // A pre-action (check/fold, fold) the window keeps and plays itself when its turn comes: nothing to answer.
-            On<PokerPackets3.P_Select_Reserve_Save_INFO>(ls_, world_, 21, 1413, (g, p, c, req) => { });
+            On<PokerPackets3.P_Select_Reserve_Save_INFO>(ls_, world_, 21, 1413, (g, p, c, req) =>
+                Console.WriteLine("GS table " + g._table.table_no + ": " + c.connection.Account?.email + " pre-action " + req.revBtnFlag));
             On<ClubPackets2.P_Timeout_REQ>(ls_, world_, 12, 1411, (g, p, c, req) =>
             {
                 c.Send(new ClubPackets2.P_Timeout_RES { request_uid = req.request_uid, err_cd = p == g.Turn || null != g.Asked(c.user_no) ? ErrorCode.no_error : ErrorCode.not_your_turn, seatIdx = p?.seat.seat_idx ?? -1 });

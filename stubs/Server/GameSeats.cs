@@ -14,6 +14,8 @@ namespace Server
         // Sit out from the next hand, wait for the big blind, straddle when first to act; stand up after the hand.
         public bool sitout_next;
         public bool wait_bb;
+        // Offered to wait for the big blind (21/1321) until the seat is dealt in.
+        public bool bb_offer;
         public bool straddler;
         public bool stand_up;
         // Seconds of time bank left (-1: not given yet) and hands played since it was last filled.
@@ -195,6 +197,7 @@ namespace Server
                 return ErrorCode.buyin_insufficient_chip;
             wallet_.chip -= amount_;
             seat_.bought += amount_;
+            seat_.buyins += amount_;
             if (GameHand.Of(table_, world_).InHand(seat_))
             {
                 seat_.topup += amount_;
@@ -207,8 +210,22 @@ namespace Server
                 seat_.state = Playing;
                 ToAll(table_, new ClubPackets2.P_Sit_Play_INFO { seatIdx = seat_.seat_idx, seatState = seat_.state });
                 SeatInfo(world_, table_, seat_, true, SitDown);
+                OfferWaitBB(table_, seat_);
             }
             return ErrorCode.no_error;
+        }
+
+        /// <summary>
+        /// A seat that joins two or more playing seats may wait for the big blind to come to it (its window shows the
+        /// choice); it plays the next hand unless it chooses to wait.
+        /// </summary>
+        public static void OfferWaitBB(GameTable table_, TableSeat seat_)
+        {
+            if (0 != table_.tour_no || table_.seats.Count(s => s != seat_ && s.chips > 0 && 0 == (s.state & SitOut)) < 2)
+                return;
+            seat_.bb_offer = true;
+            ToUser(table_, seat_.user_no, new PokerPackets3.P_Wait_for_BB_INFO { btn_show = true, wait_for_bb = seat_.wait_bb });
+            Console.WriteLine("GS table " + table_.table_no + ": seat " + seat_.seat_idx + " may wait for the big blind");
         }
 
         /// <summary>
@@ -252,9 +269,14 @@ namespace Server
             lock (world_)
             {
                 TableSeat seat = table.seats.Find(s => s.user_no == client.user_no);
-                client.Send(new ClubPackets2.P_Change_User_Option_RES { request_uid = req.request_uid, err_cd = null == seat ? ErrorCode.not_sitdown : ErrorCode.no_error, changeTy = req.changeTy, flag = req.flag });
-                if (null == seat)
+                // A seat on call time can't stand up.
+                ErrorCode err = null == seat ? ErrorCode.not_sitdown : SeatFlag.StandUp_NextHand == req.changeTy && req.flag && seat.InCallTime ? ErrorCode.cant_leave : ErrorCode.no_error;
+                client.Send(new ClubPackets2.P_Change_User_Option_RES { request_uid = req.request_uid, err_cd = err, changeTy = req.changeTy, flag = req.flag });
+                if (ErrorCode.no_error != err)
+                {
+                    Console.WriteLine("GS " + c_.Account?.email + " " + req.changeTy + " " + req.flag + " at table " + table.table_no + ": " + err);
                     return;
+                }
                 GameHand game = GameHand.Of(table, world_);
                 switch (req.changeTy)
                 {
@@ -267,7 +289,7 @@ namespace Server
                         break;
                     case SeatFlag.WaitForBB:
                         seat.wait_bb = req.flag;
-                        client.Send(new PokerPackets3.P_Wait_for_BB_INFO { btn_show = true, wait_for_bb = req.flag });
+                        client.Send(new PokerPackets3.P_Wait_for_BB_INFO { btn_show = seat.bb_offer, wait_for_bb = req.flag });
                         break;
                     case SeatFlag.first_straddler:
                         seat.straddler = req.flag;
@@ -301,6 +323,7 @@ namespace Server
             SeatInfo(world_, table_, seat_, false, SitOut);
             seat_.state = Playing;
             ToAll(table_, new ClubPackets2.P_Sit_Play_INFO { seatIdx = seat_.seat_idx, seatState = seat_.state });
+            OfferWaitBB(table_, seat_);
             Console.WriteLine("GS " + world_.ByUserNo(seat_.user_no)?.email + " comes back at table " + table_.table_no);
         }
 

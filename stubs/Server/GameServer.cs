@@ -135,6 +135,8 @@ namespace Server
             }
             GameHand.Of(table_, world_).Describe(data, client_.user_no);
             client_.Send(data);
+            if (table_.seats.Exists(s => s.InCallTime))
+                client_.Send(GameHand.Of(table_, world_).CallTimeData());
             JToken play = world_.Data["table_play_option"];
             client_.Send(new ClubPackets2.P_Play_Option_INFO
             {

@@ -280,7 +280,7 @@ namespace Server
         {
             ProfileMessages.P_Setting_Get_REQ req = new ProfileMessages.P_Setting_Get_REQ();
             if (req.read(po_) && null != c_.Account)
-                c_.Send(new ProfileMessages.P_Setting_Get_RES { request_uid = req.request_uid, err_cd = ErrorCode2.no_error, setting_json = c_.Account.setting_json });
+                c_.Send(new ProfileMessages.P_Setting_Get_RES { request_uid = req.request_uid, err_cd = ErrorCode2.no_error, setting_json = "" == c_.Account.setting_json ? "{}" : c_.Account.setting_json });
         }
 
         private static string NftConnect(World world_, LobbyServer ls_, string[] words_)

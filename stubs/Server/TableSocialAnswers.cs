@@ -142,7 +142,9 @@ namespace Server
                 double_board_yn = o.double_board_yn, bomb_pot_ty = o.bomb_pot_ty, bomb_pot_ante_multiple_of_bb = o.bomb_pot_ante_multiple_of_bb,
                 bomb_pot_invoke_ty_hand = o.bomb_pot_invoke_ty_hand, bomb_pot_invoke_value = o.bomb_pot_invoke_value, jackpot_yn = o.jackpot_yn,
                 call_time_yn = o.call_time_yn, call_time_profit_trigger = o.call_time_profit_trigger,
-                call_time_release_trigger_ty_hand = o.call_time_release_trigger_ty_hand, call_time_release_trigger_value = o.call_time_release_trigger_value,
+                call_time_release_trigger_ty_hand = o.call_time_release_trigger_ty_hand,
+                // The table is made with the release in minutes; the table's window reads it in seconds.
+                call_time_release_trigger_value = o.call_time_release_trigger_ty_hand ? o.call_time_release_trigger_value : o.call_time_release_trigger_value * 60,
             };
         }
 
