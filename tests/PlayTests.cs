@@ -344,5 +344,39 @@ namespace Tests
                 GameHand.Pause = pause;
             }
         }
+
+        [Fact]
+        public void APreActionIsOfferedWhileAnotherSeatIsToAct()
+        {
+            using (TestClient client = OpenTable())
+            {
+                SitDown(client);
+                // The small blind calls; while bob, the big blind, acts, the player may check/fold ahead.
+                Next<PokerPackets3.P_Select_CMD>(client);
+                Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)CoButtonFlags.CO_BTN_CALL });
+                PokerPackets3.P_Select_Reserve_INFO offer = Next<PokerPackets3.P_Select_Reserve_INFO>(client);
+                Assert.Equal(new[] { 1, (int)FoldType.check_fold }, new[] { offer.isShow ? 1 : 0, (int)offer.revBtnFlags });
+            }
+        }
+
+        [Fact]
+        public void ATopUpDuringAHandLandsAtItsEndAndAnAutoTopUpFillsAStackUnderItsMark()
+        {
+            _player.setting_json = "{\"atu_use\":1,\"atu_set1\":100,\"atu_set2\":150}";
+            using (TestClient client = OpenTable())
+            {
+                SitDown(client);
+                Next<PokerPackets3.P_Self_PCard_INFO>(client);
+                Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.top_up_req, buyinCurrency = 500 });
+                Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Buyin_RES>(client).err_cd);
+                Assert.Equal(1000, Next<ClubPackets2.P_Buyin_INFO>(client).userChip);
+                PlayOut(client);
+                // The top-up, then the stack, under 100 big blinds, filled to 150 (3000) from the club's chips.
+                ClubPackets2.P_Buyin_INFO topUp = Next<ClubPackets2.P_Buyin_INFO>(client), auto = Next<ClubPackets2.P_Buyin_INFO>(client);
+                Assert.Equal(500, topUp.changeChip);
+                Assert.Equal(new long[] { 3000, 3000 - topUp.userChip }, new[] { auto.userChip, auto.changeChip });
+                Assert.Equal(3500 - auto.changeChip, _world.Club(1).Member(_player.user_no).chip);
+            }
+        }
     }
 }
