@@ -299,6 +299,8 @@ namespace Tests
         public TournamentTableTests()
         {
             GameHand.Pause = GameHand.BotPause = 20;
+            // The next hand doesn't wait the windows' time to show their cards.
+            GameHand.EndWait = 500;
             TournamentPlay.FinalSeconds = 0;
             Directory.CreateDirectory(_dir);
             _world = World.Load(Path.Combine(_dir, "state.json"));
@@ -322,6 +324,7 @@ namespace Tests
             _api.Stop();
             _ls.Stop();
             Directory.Delete(_dir, true);
+            GameHand.EndWait = 10000;
         }
 
         // The first packet of T's ids the window got and the test didn't take yet, as the game reads a relayed one.
@@ -370,7 +373,7 @@ namespace Tests
             return client;
         }
 
-        // The player acts with flag_ on each turn and ends each result, until done_.
+        // The player acts with flag_ on each turn, ends a river's squeeze and each result, until done_.
         private void Play(TestClient client_, CoButtonFlags flag_, Func<bool> done_)
         {
             Assert.True(client_.WaitFor(() =>
@@ -382,6 +385,8 @@ namespace Tests
                 }
                 if (null != Take<PokerPackets3.P_Select_CMD>(client_))
                     Send(client_, new PokerPackets3.P_Select_REQ { btnFlags = (uint)flag_ });
+                if (null != Take<PokerPackets3.P_Card_Squeeze_Start_CMD>(client_))
+                    Send(client_, new PokerPackets3.P_Card_Squeeze_End_CMD());
                 if (null != Take<PokerPackets3.P_Result_INFO>(client_))
                     Send(client_, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = _table.stage_no });
                 return false;
