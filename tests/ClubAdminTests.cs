@@ -83,7 +83,10 @@ namespace Tests
         {
             foreach (char digit in digits)
                 Part<Button>(keypad, "_number_buttons[" + digit + "]").onClick.Invoke();
-            Part<Button>(keypad, "_ok_button").onClick.Invoke();
+            // The key pad takes its length of digits, no more, no fewer.
+            Button ok = Part<Button>(keypad, "_ok_button");
+            Assert.True(ok.interactable);
+            ok.onClick.Invoke();
         }
 
         // A club the server keeps, owned by master, with its other members; the lobby has it in its club list.
@@ -261,6 +264,20 @@ namespace Tests
             Part<Button>(removal, "_keypad/_clear_button").onClick.Invoke();
             Type(Part<UISimpleKeyPad_Number>(removal, "_keypad"), theirs.club_id);
             Assert.True(Frames.PlayUntil(() => null == _world.UnionOf(theirs.club_no) && null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Union_Removal_Club)));
+        }
+
+        [Fact]
+        public void AMemberClubLeavesItsUnionByTheUnionsId()
+        {
+            Club theirs = KeptClub("Hosts", s_other, s_owner);
+            Club mine = KeptClub("Leavers", s_owner);
+            lock (_world)
+                _world.unions.Add(new Union { union_no = _world.next_union_no++, union_id = "1997", name = "West Union", clubs = { theirs.club_no, mine.club_no } });
+            Singleton2<PopupManager3>.Instance.ShowUnionLeave(mine.club_no);
+            Type(Part<UISimpleKeyPad_Number>(Popup<Lobby_Club_Union_Leave_Popup>(PopupType2.Union_Leave), "_keypad"), "1997");
+
+            Assert.True(Frames.PlayUntil(() => null == _world.UnionOf(mine.club_no)));
+            Assert.Equal(new[] { theirs.club_no }, _world.UnionOf(theirs.club_no).clubs);
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 namespace RALVEREL
 {
 	/// <summary>
-	/// Asks for the union's 6-digit ID, as the leave popup does, and sends the disband request with it;
+	/// Asks for the union's ID, as the leave popup does, and sends the disband request with it;
 	/// the reply handler closes this popup.
 	/// </summary>
 	public class Lobby_Club_Union_Disband_Popup : Lobby_Club_Union_Leave_Popup

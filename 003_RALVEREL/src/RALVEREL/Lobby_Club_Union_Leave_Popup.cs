@@ -3,7 +3,7 @@ using UnityEngine;
 namespace RALVEREL
 {
 	/// <summary>
-	/// Asks for the union's 6-digit ID and sends the leave request with it; the reply handler
+	/// Asks for the union's 4-digit ID (as joining takes it) and sends the leave request with it; the reply handler
 	/// closes this popup.
 	/// </summary>
 	public class Lobby_Club_Union_Leave_Popup : FullPopupMonoBehaviour
@@ -15,8 +15,8 @@ namespace RALVEREL
 		{
 			base.Start();
 
-			_keypad.max_digit = 6;
-			_keypad.min_digit = 6;
+			_keypad.max_digit = 4;
+			_keypad.min_digit = 4;
 			_keypad.onComplete.AddListener(OnClickConfirm);
 			_keypad.Clear();
 		}
