@@ -1,6 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading;
 using Loxodon.Framework.Messaging;
 using Loxodon.Framework.Services;
 using Newtonsoft.Json.Linq;
@@ -164,6 +168,25 @@ namespace Tests
         }
 
         [Fact]
+        public void AChipPackPurchaseEndsUnpaid()
+        {
+            // A member's pack (the code offers a membership to others), the membership as the login gives it.
+            GiveMembership(1);
+            Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.gift, TicketTier.standard, _account.membership_expire_ms / 1000);
+            NetworkHub.Sender.GetCasinoChipFreeInfo();
+            SlotCasinoShopPopup shop = Popup<SlotCasinoShopPopup>(PopupType2.SlotCasinoShop);
+            Assert.True(Frames.PlayUntil(() => null != shop.GetComponentInChildren<AlraNo.ChipPackRow>()));
+            Transform pack = shop.GetComponentInChildren<AlraNo.ChipPackRow>().transform;
+            Assert.Equal("$4.99", pack.Find("priceText").GetComponent<Text>().text);
+
+            // 95/4011, then the browser's checkout, which takes no payment.
+            pack.Find("purchaseButton").GetComponent<Button>().onClick.Invoke();
+            Popup<PurchaseProgress_PC_Popup>(PopupType2.PurchaseProgressPCPopup).OnClickLoginComplete();
+            Assert.Equal("info_purchase_fail_casinochip", Message());
+            Assert.Equal(0, _account.Balance(ItemKind.casino_chip));
+        }
+
+        [Fact]
         public void WalletPageConnectsTheAccountsWalletAndTheLobbyIsTold()
         {
             Singleton2<PopupManager3>.Instance.ShowCoinBasePopup();
@@ -239,6 +262,69 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => casino.UnderFullMaintenance.Value));
             Assert.Null(casino.RecentGameList);
             Assert.NotNull(casino.MaintenanceEndTime.Value);
+        }
+    }
+
+    /// <summary>
+    /// A slot or casino game in its own window (issue 28): the lobby, AlraNo.exe as the launcher starts it, opens a
+    /// member's game as an AlraNo.exe of its own with the 200-tag line, whose web view loads the game's launch link.
+    /// </summary>
+    public class ShopGameWindowTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "games-" + Guid.NewGuid().ToString("N"));
+        private readonly ApiServer _api;
+        private readonly LobbyServer _ls;
+
+        public ShopGameWindowTests()
+        {
+            Directory.CreateDirectory(_dir);
+            World world = World.Load(Path.Combine(_dir, "state.json"));
+            Account player = world.AddAccount("player@example.com", "secret");
+            player.membership = 1;
+            player.membership_expire_ms = DateTimeOffset.UtcNow.AddDays(30).ToUnixTimeMilliseconds();
+            _api = Server.Program.StartServers(world, 0, 0, out _ls);
+        }
+
+        public void Dispose()
+        {
+            _api.Stop();
+            _ls.Stop();
+            try
+            {
+                Directory.Delete(_dir, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        [Fact]
+        public void AGameOpensItsLaunchLinkInAWindowOfItsOwnThatEndsOnLeaving()
+        {
+            const string frame = "AppLifeCycle/PCFrame(Clone)/_pcMenu/";
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
+                lobby.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
+                lobby.Send("type LoginPanel/_passwordArea/_inputField secret");
+                lobby.Send("click LoginPanel/_login_button");
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Main"));
+                lobby.Send("toggle PageController/_main_lobby/_bottomUIController/_toggles[5]");
+                string game = null;
+                Assert.True(lobby.Show(l => (game = Regex.Match(l, "^button (\\S+/LobbySlotGame\\(Clone\\)/_button)$").Groups[1].Value) != ""));
+
+                // The game's launch link (/slotcasino p2) in a process of its own: 200, ..., kind 1 (slot), game 101, name, link.
+                lobby.Send("click " + game);
+                Assert.True(lobby.WaitFor(l => Regex.IsMatch(l, "^\\[table \\d+\\] .*AlraNo.exe, 200, \\d+, 0, 0, \\d+, 1, 101, Lucky Sevens, http://127.0.0.1:\\d+/casino\\?gameid=101&user_no=1, -screen-width, [\\d.]+, -screen-height, \\d+, -popupwindow$")));
+                Assert.True(lobby.WaitFor(l => Regex.IsMatch(l, "^\\[table \\d+\\] console: ")));
+                string pid = lobby.Lines().Select(l => Regex.Match(l, "^\\[table (\\d+)\\] console: ")).First(m => m.Success).Groups[1].Value;
+                Assert.True(lobby.WaitFor(l => l.StartsWith("[table " + pid + "] web view http://") && l.Contains("Lucky Sevens")));
+                Assert.True(TableOpenTests.Show(lobby, pid, l => l == "text   " + frame + "_titleText = \"Lucky Sevens\""));
+
+                // Leaving ends the game's process.
+                File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "click " + frame + "_buttonClose\n");
+                Assert.True(SpinWait.SpinUntil(() => !Process.GetProcesses().Any(p => p.Id == int.Parse(pid)), 30000));
+            }
         }
     }
 }
