@@ -123,10 +123,10 @@ namespace Server
                 }
                 return new P_Club_Logo_Edit_RES { err_cd = err, club_no = req.club_no, img = club?.img, cover_img = club?.cover_img, img_prev = club?.img, cover_img_prev = club?.cover_img };
             });
-            // The logo (p=1) and cover (p=2) uploads: the file kept beside the state, its name answered.
+            // The logo (p=1) and cover (p=2) uploads (/image): the file kept beside the state, its name answered.
             World world = s_world;
-            api_.On("/cyverel_image", "1", req => Upload(world, req, "logo"));
-            api_.On("/cyverel_image", "2", req => Upload(world, req, "cover"));
+            api_.On("/image", "1", req => Upload(world, req, "logo"));
+            api_.On("/image", "2", req => Upload(world, req, "cover"));
         }
 
         private static JObject Upload(World world_, ApiRequest req_, string kind_)
