@@ -223,7 +223,7 @@ namespace Server
             List<ClubPackets.P_Data_Game> rows = hands.GroupBy(h => new { day = local(h.start_time).Date, h.table_no }).Select(g => new ClubPackets.P_Data_Game
             {
                 date = g.Key.day.ToString("yyyy-MM-dd"), time = local(g.First().start_time).ToString("HH:mm"), game_cnt = g.Count(), SeatNumber = g.First().si_no,
-                game_option_no = (int)g.Key.table_no, state = 2, name = g.First().game_name, SmallBlind = g.First().sb, BigBlind = g.First().bb, ante = g.First().ante
+                game_option_no = (int)g.Key.table_no, state = (byte)(s_world.tables.Exists(t => t.table_no == g.Key.table_no) ? 1 : 2), name = g.First().game_name, SmallBlind = g.First().sb, BigBlind = g.First().bb, ante = g.First().ante
             }).OrderByDescending(r => r.date).ThenByDescending(r => r.time).ToList();
             res.total_cnt = rows.Count;
             res.player_winnings = hands.Sum(h => h.players.Where(p => p.winnings > 0).Sum(p => p.winnings));
