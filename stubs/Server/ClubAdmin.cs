@@ -123,10 +123,10 @@ namespace Server
                 }
                 return new P_Club_Logo_Edit_RES { err_cd = err, club_no = req.club_no, img = club?.img, cover_img = club?.cover_img, img_prev = club?.img, cover_img_prev = club?.cover_img };
             });
-            // The logo (p=1) and cover (p=2) uploads: the file kept beside the state, its name answered.
+            // The logo (p=1) and cover (p=2) uploads (/image): the file kept beside the state, its name answered.
             World world = s_world;
-            api_.On("/cyverel_image", "1", req => Upload(world, req, "logo"));
-            api_.On("/cyverel_image", "2", req => Upload(world, req, "cover"));
+            api_.On("/image", "1", req => Upload(world, req, "logo"));
+            api_.On("/image", "2", req => Upload(world, req, "cover"));
         }
 
         private static JObject Upload(World world_, ApiRequest req_, string kind_)
@@ -223,7 +223,7 @@ namespace Server
             List<ClubPackets.P_Data_Game> rows = hands.GroupBy(h => new { day = local(h.start_time).Date, h.table_no }).Select(g => new ClubPackets.P_Data_Game
             {
                 date = g.Key.day.ToString("yyyy-MM-dd"), time = local(g.First().start_time).ToString("HH:mm"), game_cnt = g.Count(), SeatNumber = g.First().si_no,
-                game_option_no = (int)g.Key.table_no, state = 2, name = g.First().game_name, SmallBlind = g.First().sb, BigBlind = g.First().bb, ante = g.First().ante
+                game_option_no = (int)g.Key.table_no, state = (byte)(s_world.tables.Exists(t => t.table_no == g.Key.table_no) ? 1 : 2), name = g.First().game_name, SmallBlind = g.First().sb, BigBlind = g.First().bb, ante = g.First().ante
             }).OrderByDescending(r => r.date).ThenByDescending(r => r.time).ToList();
             res.total_cnt = rows.Count;
             res.player_winnings = hands.Sum(h => h.players.Where(p => p.winnings > 0).Sum(p => p.winnings));
