@@ -607,6 +607,40 @@ namespace Tests
         }
 
         [Fact]
+        public void AManagerCreatesALeaderboardThatRanksTheMembersByTheirTournamentPlaces()
+        {
+            Club club = KeptClub("Sixes", s_owner, s_other);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<PopupManager3>.Instance.ShowClubLeaderboard(club.club_no);
+            var list = Popup<club_leaderboard_main_popup>(PopupType2.ClubLeaderBoardMain);
+            Singleton2<PopupManager3>.Instance.OpenLeaderboardCreatePopup(club.club_no);
+            var form = Popup<club_leaderboard_create_new_popup>(PopupType2.ClubLeaderBoardCreateNew).GetComponentInChildren<club_leaderboard_create_new_panel>();
+            // No title: the form's own check refuses it.
+            form.OnClickCreateGame();
+            Part<InputField>(form, "_title_input_field").text = "Winter Race";
+            form.GetComponentInChildren<club_leaderboard_create_new_reward_item>().OnChangeEndChipAmount("500");
+            form.OnClickCreateGame();
+
+            Assert.True(Frames.PlayUntil(() => list.GetComponentsInChildren<club_leaderboard_main_scroll_item>().Any(i => "Winter Race" == Part<Text>(i, "_title_text").text)));
+            Leaderboard lb = Assert.Single(club.leaderboards);
+            Assert.Equal(50000, lb.data.reward_list[0].reward_amount);
+            // A day on, a sit-and-go of the club has ended with the owner first of two: the member's list ranks him.
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            lock (s_world)
+            {
+                lb.data.start_dt = now - 3600;
+                Tournament tour = new Tournament { tour_no = 9200 + club.club_no, club_no = club.club_no, site = TableTypeId.HO_SNG, buyin = 50, state = TableSessionEvent.end, time_end = now - 60 };
+                tour.entries.Add(new TourEntry { user_no = s_other.user_no, rank = 2 });
+                tour.entries.Add(new TourEntry { user_no = s_owner.user_no, rank = 1 });
+                s_world.tournaments.Add(tour);
+            }
+            Singleton2<PopupManager3>.Instance.ShowLeaderboardPopup(club.club_no);
+            var board = Popup<club_leaderboard_player_main_popup>(PopupType2.ClubLeaderBoardPlayerMain);
+            Assert.True(Frames.PlayUntil(() => board.GetComponentsInChildren<club_leaderboard_player_main_scroll_item>().Any(i => "1" == Part<Text>(i, "_inprogress_my_rank_text").text)));
+        }
+
+        [Fact]
         public void ARingFilterKeptForAClubIsWhatItsGameListAsks()
         {
             ClubLobbyManager clubs = Singleton2<ClubLobbyManager>.Instance;

@@ -71,6 +71,7 @@ namespace Server
             RegisterSettings(ls_);
             RegisterAdmin(ls_, api_);
             RegisterUnions(ls_);
+            RegisterLeaderboards(ls_, api_);
         }
 
         /// <summary>
