@@ -225,5 +225,36 @@ namespace Tests
             ClubPackets2.P_Hnd_Hst_Info_V2_RES history = Recv<ClubPackets2.P_Hnd_Hst_Info_V2_RES>(owner, 12, 2302);
             Assert.Equal(new object[] { ErrorCode.common_invalid_parameter, 0 }, new object[] { history.err, history.total_stage_cnt });
         }
+
+        [Fact]
+        public void ASeatAtATableWhoseHostAuthorizesBuyInsWaitsForHisApproval()
+        {
+            _table.seats.Clear();
+            _table.authorized_buyin = true;
+            _world.Club(1).Member(_bob.user_no).chip = 3000;
+            TestClient owner = Open(_owner);
+            TestClient bob = Open(_bob);
+            bob.Net.session_send(Gc, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 1, actSeatState = (uint)SitDownState.SD_SITDOWN });
+            Assert.Equal(ErrorCode.must_authorized_buyin, Recv<ClubPackets2.P_Seat_RES>(bob, 12, 1202).err_cd);
+            Assert.True(Recv<ClubPackets2.P_Club_Auth_Buyin_Register_INFO>(owner, 12, 3041).is_exist);
+
+            // Only a host answers; he sees the ask and approves it, and the player hears it with the seat asked for.
+            bob.Net.session_send(Gc, new ClubPackets2.P_Club_Auth_Buyin_Process_REQ { user_no = _bob.user_no, is_approve = true });
+            Assert.Equal(ErrorCode.not_club_manager, Recv<ClubPackets2.P_Club_Auth_Buyin_Process_RES>(bob, 12, 3046).err_cd);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Auth_Buyin_List_REQ());
+            Assert.Equal("bob", Recv<ClubPackets2.P_Club_Auth_Buyin_List_RES>(owner, 12, 3044).user_list.Single().user.nickname);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Auth_Buyin_Process_REQ { user_no = _bob.user_no, is_approve = true });
+            ClubPackets2.P_Club_Auth_Buyin_Process_RES res = Recv<ClubPackets2.P_Club_Auth_Buyin_Process_RES>(owner, 12, 3046);
+            Assert.Equal(new object[] { ErrorCode.no_error, false }, new object[] { res.err_cd, res.is_remain_applicant });
+            ClubPackets2.P_Club_Auth_Buyin_Process_INFO told = Recv<ClubPackets2.P_Club_Auth_Buyin_Process_INFO>(bob, 12, 3047);
+            Assert.Equal(new object[] { true, (sbyte)1 }, new object[] { told.is_approve, told.reserve_seat });
+
+            // The approved player sits and is asked for his buy-in; no ask is left to answer.
+            bob.Net.session_send(Gc, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 1, actSeatState = (uint)SitDownState.SD_SITDOWN });
+            Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Seat_RES>(bob, 12, 1202).err_cd);
+            Assert.Equal(3000, Recv<ClubPackets2.P_Buyin_CMD>(bob, 12, 1301).account);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Auth_Buyin_Process_REQ { user_no = 0, is_approve = false });
+            Assert.Equal(ErrorCode.cant_find_player, Recv<ClubPackets2.P_Club_Auth_Buyin_Process_RES>(owner, 12, 3046).err_cd);
+        }
     }
 }

@@ -113,6 +113,8 @@ namespace Server
                         err = ErrorCode.not_empty_seat;
                     else if (null == Wallet(world_, table, client.user_no))
                         err = ErrorCode.not_match_club;
+                    else
+                        err = TableAuthorization.SitDown(world_, table, client.user_no, req.seatIdx);
                 }
                 else if (null == mine)
                     err = ErrorCode.not_sitdown;

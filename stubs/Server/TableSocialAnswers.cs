@@ -61,10 +61,10 @@ namespace Server
             }
         }
 
-        private delegate void TableHandler(World world_, GameTable table_, TableClient client_, PacketObject po_);
+        internal delegate void TableHandler(World world_, GameTable table_, TableClient client_, PacketObject po_);
 
         // A packet relayed from a table window: answered for the table the session has open (a session with none is not answered).
-        private static void Relay(LobbyServer ls_, World world_, int high_, int low_, TableHandler handler_)
+        internal static void Relay(LobbyServer ls_, World world_, int high_, int low_, TableHandler handler_)
         {
             ls_.On(high_, low_, (c, po, key) =>
             {
@@ -112,7 +112,7 @@ namespace Server
         }
 
         // The table's host: the owner or a manager of its club.
-        private static bool IsHost(World world_, GameTable table_, long user_no_)
+        internal static bool IsHost(World world_, GameTable table_, long user_no_)
         {
             ClubMember member = world_.Club((int)table_.club_no)?.Member(user_no_);
             return null != member && ClubPermissions.IsManagerOrMaster(member.role);
