@@ -91,7 +91,7 @@ namespace Server
                         if (req.is_approve)
                             table_.buyin_approved.Add(ask.user_no);
                         GameSeats.ToUser(table_, ask.user_no, new ClubPackets2.P_Club_Auth_Buyin_Process_INFO { user_no = ask.user_no, is_approve = req.is_approve, reserve_seat = ask.seat_idx });
-                        Console.WriteLine("GS table_ " + table_.table_no + ": buy-in of " + world_.ByUserNo(ask.user_no)?.email + (req.is_approve ? " approved" : " refused") + " by " + world_.ByUserNo(client_.user_no)?.email);
+                        Console.WriteLine("GS table " + table_.table_no + ": buy-in of " + world_.ByUserNo(ask.user_no)?.email + (req.is_approve ? " approved" : " refused") + " by " + world_.ByUserNo(client_.user_no)?.email);
                     }
                     world_.Save();
                 }
