@@ -27,6 +27,9 @@ namespace AlraNo
             new[] { "UI/Popup/ClubData/popup_instantiate_fullscreen_ClubData", "RALVEREL.LobbyClubDataPopup" },
             new[] { "ClubData/date_item", "RALVEREL.LobbyClubDataItemDate" },
             new[] { "ClubData/data_item", "RALVEREL.LobbyClubDataItem" },
+            // The club data's export: the form and the exports sent before.
+            new[] { "UI/Popup/ClubData/popup_instantiate_fullscreen_ClubData_Export", "RALVEREL.LobbyClubDataExportPopup" },
+            new[] { "ClubData/export_history_item", "RALVEREL.LobbyClubDataExportHistoryItem", "UnityEngine.UI.ContentSizeFitter" },
             // Unions: none yet (the description, create, join by id), pending, the union's main popup and what it opens.
             new[] { "UI/Popup/Union/popup_instantiate_fullscreen_Union_Description", "RALVEREL.Lobby_Club_Union_Description_Popup" },
             new[] { "UI/Popup/Union/popup_instantiate_layer_Create_Union", "RALVEREL.Lobby_Club_Union_Create_Popup" },
@@ -66,6 +69,9 @@ namespace AlraNo
             ["RALVEREL.LobbyClubAdminGameDataScroll._Params.ItemPrefab"] = new[] { "./Admin/game_data_item" },
             ["RALVEREL.LobbyClubDataScroll._Params._datePrefab"] = new[] { "./ClubData/date_item" },
             ["RALVEREL.LobbyClubDataScroll._Params._itemPrefab"] = new[] { "./ClubData/data_item" },
+            // The export's report rows (data, member balance, trade record, diamond statement, leaderboard) and history rows.
+            ["RALVEREL.LobbyClubDataExportDataPanel._items"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.LobbyClubDataExportHistoryScroll._Params.ItemPrefab"] = new[] { "./ClubData/export_history_item" },
             // A union's name checked as it is typed; the union lists' rows.
             ["RALVEREL.Lobby_Club_Union_Create_Popup._create_union_name_input_field.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_Club_Union_Create_Popup.OnChangedUnionName" },
             ["RALVEREL.LobbyClubUnionApplicantsScroll._Params.ItemPrefab"] = new[] { "./Union/applicant_item" },
@@ -80,6 +86,13 @@ namespace AlraNo
         {
             ["RALVEREL.LobbyClubAdminPopup"] = popup => Array.ForEach(new[] { "_masterPanel", "_superAgentPanel", "_agentPanel", "_playerPanel" },
                 panel => Field<Component>(popup, panel).gameObject.SetActive(false)),
+            // Each export row is one report, in the order of ReportTab.
+            ["RALVEREL.LobbyClubDataExportDataPanel"] = panel =>
+            {
+                RALVEREL.LobbyClubDataExportDataItem[] items = Field<RALVEREL.LobbyClubDataExportDataItem[]>(panel, "_items");
+                for (int i = 0; i < items.Length; i++)
+                    SetField(items[i], "_type", (ReportTab)i);
+            },
         };
     }
 }

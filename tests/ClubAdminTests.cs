@@ -150,6 +150,42 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClubsDataIsExportedForItsDiamondsAndListedInTheHistory()
+        {
+            Club club = KeptClub("Exports", s_owner);
+            Hands(club, 9009, "Export Game", 1);
+            lock (_world)
+            {
+                s_owner.jewel = 79;
+                club.export_email = "old@example.com";
+            }
+            Singleton2<PopupManager3>.Instance.ShowClubData(club.club_no);
+            Part<Button>(Popup<LobbyClubDataPopup>(PopupType2.ClubData), "_exportButton").onClick.Invoke();
+            var export = Popup<LobbyClubDataExportPopup>(PopupType2.ClubData_Export);
+            // The form has the address last exported to.
+            Assert.True(Frames.PlayUntil(() => "old@example.com" == Part<InputField>(export, "_dataPanel/_eMailInput").text));
+            Part<InputField>(export, "_dataPanel/_eMailInput").text = "books@example.com";
+
+            // The day's club data costs 80 diamonds: with 79 nothing is sent.
+            Part<Button>(export, "_dataPanel/_exportButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubData_Export)));
+            Assert.Empty(club.exports);
+            lock (_world)
+                s_owner.jewel = 100;
+            Part<Button>(Popup<LobbyClubDataPopup>(PopupType2.ClubData), "_exportButton").onClick.Invoke();
+            export = Popup<LobbyClubDataExportPopup>(PopupType2.ClubData_Export);
+            Assert.True(Frames.PlayUntil(() => "old@example.com" == Part<InputField>(export, "_dataPanel/_eMailInput").text));
+            Part<InputField>(export, "_dataPanel/_eMailInput").text = "books@example.com";
+            Part<Button>(export, "_dataPanel/_exportButton").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => 1 == club.exports.Count && null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubData_Export)));
+            Assert.Equal(20, s_owner.jewel);
+            Assert.Contains("Export Game", System.IO.File.ReadAllText(club.exports[0].file));
+            Part<Button>(Popup<LobbyClubDataPopup>(PopupType2.ClubData), "_exportButton").onClick.Invoke();
+            export = Popup<LobbyClubDataExportPopup>(PopupType2.ClubData_Export);
+            Assert.True(Frames.PlayUntil(() => export.GetComponentsInChildren<LobbyClubDataExportHistoryItem>().Any(i => "books@example.com" == Part<InputField>(i, "_emailInput").text)));
+        }
+
+        [Fact]
         public void APopupNoticeShowsOnEnteringTheClubUntilItIsClosed()
         {
             Club club = KeptClub("Notices", s_owner);

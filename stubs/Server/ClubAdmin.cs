@@ -1,5 +1,6 @@
 // Stand-in for the game's lobby server (LS): a club's administration: its figures, game history and data from the hands
-// played at its tables, the popup notice, the time zone, name and logo (with the logo and cover uploads).
+// played at its tables, the data export (mailed: kept as a file in start/bin/exports), the popup notice, the time zone,
+// name and logo (with the logo and cover uploads).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +19,22 @@ namespace Server
         public long popup_start;
         public long popup_end;
         public int popup_ver;
+        // The data exports mailed, and the e-mail the last one went to.
+        public List<ClubExport> exports = new List<ClubExport>();
+        public string export_email = "";
+    }
+
+    public class ClubExport
+    {
+        public int export_no;
+        public long user_no;
+        public string email = "";
+        public string period = "";
+        public string[] reports = new string[0];
+        public long diamonds;
+        public long request_time;
+        public long last_send_time;
+        public string file = "";
     }
 
     public partial class ClubMember
@@ -33,6 +50,38 @@ namespace Server
             On<P_Club_Admin_Main_REQ>(ls_, 5001, AdminMain);
             On<P_Club_Admin_Game_History_REQ>(ls_, 5101, GameHistory);
             On<P_Club_Data_List_REQ>(ls_, 4001, DataList);
+            On<P_Club_Data_Export_EMail_REQ>(ls_, 4031, (a, req) =>
+            {
+                Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
+                return new P_Club_Data_Export_EMail_RES { err_cd = err, club_no = req.club_no, email = club?.export_email ?? "" };
+            });
+            On<P_Club_Data_Export_REQ>(ls_, 4033, Export);
+            On<P_Club_Data_Export_History_REQ>(ls_, 4041, (a, req) =>
+            {
+                Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
+                return new P_Club_Data_Export_History_RES
+                {
+                    err_cd = err, club_no = req.club_no, resendable_minute = (int?)s_world.Data["data_export"]?["resendable_minute"] ?? 0,
+                    data_list = (club?.exports ?? new List<ClubExport>()).AsEnumerable().Reverse().Select(x => ExportHistory(x)).ToList()
+                };
+            });
+            // Mailed again, to the address given.
+            On<P_Club_Data_Export_History_Resend_REQ>(ls_, 4043, (a, req) =>
+            {
+                Club club = ManagedClub(req.club_no, a.user_no, out ErrorCode2 err);
+                ClubExport x = club?.exports.Find(e => e.export_no == req.export_no);
+                if (null != club && null == x)
+                    err = ErrorCode2.private_api_invalid_parameter;
+                else if (null != club && !NumberFormatting.IsValidEmail(req.email ?? ""))
+                    err = ErrorCode2.enter_email;
+                else if (null != club)
+                {
+                    x.email = req.email;
+                    x.last_send_time = NowMs / 1000;
+                    Console.WriteLine("LS club " + club.club_id + ": data export " + x.export_no + " mailed again to " + x.email + ": " + x.file);
+                }
+                return new P_Club_Data_Export_History_Resend_RES { err_cd = err, club_no = req.club_no, export_no = req.export_no };
+            });
             On<P_Club_Admin_Time_Zone_Edit_REQ>(ls_, 5141, (a, req) =>
             {
                 Club club = MasterClub(req.club_no, a.user_no, out ErrorCode2 err);
@@ -127,6 +176,98 @@ namespace Server
             World world = s_world;
             api_.On("/image", "1", req => Upload(world, req, "logo"));
             api_.On("/image", "2", req => Upload(world, req, "cover"));
+        }
+
+        // The export of the reports chosen over the days chosen (from_date up to to_date, not included, at most max_days),
+        // each a day's price in diamonds (data_export in data.json, a club's or a union club's), mailed: kept as a file.
+        private static P_Club_Data_Export_RES Export(Account a_, P_Club_Data_Export_REQ req_)
+        {
+            P_Club_Data_Export_RES res = new P_Club_Data_Export_RES { club_no = req_.club_no };
+            Club club = ManagedClub(req_.club_no, a_.user_no, out res.err_cd);
+            JToken conf = s_world.Data["data_export"];
+            if (null == club)
+                return res;
+            bool dates = DateTime.TryParse(req_.from_date, out DateTime from) & DateTime.TryParse(req_.to_date, out DateTime to);
+            if (!NumberFormatting.IsValidEmail(req_.email ?? ""))
+                res.err_cd = ErrorCode2.enter_email;
+            else if (!dates || to <= from || (to - from).TotalDays > ((int?)conf?["max_days"] ?? 0))
+                res.err_cd = ErrorCode2.private_api_invalid_parameter;
+            if (0 != res.err_cd)
+                return res;
+            Union union = s_world.UnionOf(club.club_no);
+            JToken prices = conf?["price_per_day"]?[null == union ? "club" : "union"];
+            Dictionary<string, bool> chosen = new Dictionary<string, bool>
+            {
+                ["club_data"] = null == union, ["union_data"] = req_.sel_union_data, ["club_member_balance"] = req_.sel_club_member_balance,
+                ["union_member_balance"] = req_.sel_union_member_balance, ["trade_record"] = req_.sel_trade_record,
+                ["diamond_statement"] = req_.sel_diamond_statement, ["leaderboard_result"] = req_.sel_leaderboard_result
+            };
+            string[] reports = chosen.Where(r => r.Value).Select(r => r.Key).ToArray();
+            int days = (int)Math.Ceiling((to - from).TotalDays);
+            long diamonds = days * reports.Sum(r => (long?)prices?[r] ?? 0);
+            if (a_.jewel < diamonds)
+            {
+                res.err_cd = ErrorCode2.club_data_export_no_jewel;
+                return res;
+            }
+            a_.jewel -= diamonds;
+            long now = NowMs / 1000;
+            ClubExport x = new ClubExport
+            {
+                export_no = club.exports.Count + 1, user_no = a_.user_no, email = req_.email, period = from.ToString("yyyy-MM-dd") + " ~ " + to.AddDays(-1).ToString("yyyy-MM-dd"),
+                reports = reports, diamonds = diamonds, request_time = now, last_send_time = now
+            };
+            x.file = ExportFile(club, union, x, from, to);
+            club.exports.Add(x);
+            club.export_email = req_.email;
+            Console.WriteLine("LS club " + club.club_id + ": data export " + x.export_no + " (" + x.period + ": " + string.Join(", ", reports) + ", " + diamonds
+                + " diamonds) mailed to " + x.email + ": " + x.file);
+            return res;
+        }
+
+        // The export's file, a section a report: the games a table and day with their hands and the players' winnings, the
+        // members' chips, the chips sent and claimed back, the diamonds paid for exports, the leaderboards that ran.
+        private static string ExportFile(Club club_, Union union_, ClubExport x_, DateTime from_, DateTime to_)
+        {
+            Func<long, DateTime> local = t => DateTimeOffset.FromUnixTimeSeconds(t).UtcDateTime.AddMinutes(club_.time_zone_minute);
+            Func<long, bool> within = t => local(t) >= from_ && local(t) < to_;
+            List<Club> clubs = null == union_ ? new List<Club> { club_ } : union_.clubs.Select(n => s_world.Club(n)).Where(c => null != c).ToList();
+            Func<IEnumerable<Club>, IEnumerable<string>> games = cs => cs.SelectMany(c => Hands(c, GameCategory2.All2).Where(h => within(h.start_time))
+                .GroupBy(h => new { day = local(h.start_time).Date, h.table_no }).Select(g => c.name + "," + g.Key.day.ToString("yyyy-MM-dd") + "," + g.First().game_name
+                + "," + g.First().sb + "/" + g.First().bb + "," + g.Count() + "," + g.Sum(h => h.players.Where(p => p.winnings > 0).Sum(p => p.winnings))));
+            Func<IEnumerable<Club>, IEnumerable<string>> balances = cs => cs.SelectMany(c => c.members.Select(m => c.name + "," + s_world.ByUserNo(m.user_no)?.nickname + "," + m.chip));
+            Dictionary<string, string[]> sections = new Dictionary<string, string[]>
+            {
+                ["club_data"] = new[] { "club,date,table,blinds,hands,players' winnings" }.Concat(games(new[] { club_ })).ToArray(),
+                ["union_data"] = new[] { "club,date,table,blinds,hands,players' winnings" }.Concat(games(clubs)).ToArray(),
+                ["club_member_balance"] = new[] { "club,member,chips" }.Concat(balances(new[] { club_ })).ToArray(),
+                ["union_member_balance"] = new[] { "club,member,chips" }.Concat(balances(clubs)).ToArray(),
+                ["trade_record"] = new[] { "date,manager,member,chips" }.Concat(club_.trades.Where(t => within(t.date_s)).Select(t => local(t.date_s).ToString("yyyy-MM-dd HH:mm")
+                    + "," + s_world.ByUserNo(t.manager_no)?.nickname + "," + s_world.ByUserNo(t.member_no)?.nickname + "," + t.chip)).ToArray(),
+                ["diamond_statement"] = new[] { "date,export,diamonds" }.Concat(club_.exports.Concat(new[] { x_ }).Where(e => within(e.request_time))
+                    .Select(e => local(e.request_time).ToString("yyyy-MM-dd HH:mm") + "," + e.export_no + "," + e.diamonds)).ToArray(),
+                ["leaderboard_result"] = new[] { "leaderboard,start,end" }.Concat(club_.leaderboards.Where(l => !l.deleted && within(l.data.start_dt))
+                    .Select(l => l.data.title + "," + local(l.data.start_dt).ToString("yyyy-MM-dd HH:mm") + "," + local(l.data.end_dt).ToString("yyyy-MM-dd HH:mm"))).ToArray(),
+            };
+            string folder = Path.Combine(Path.GetDirectoryName(s_world.Path ?? Path.GetFullPath("x")), "exports");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "club_" + club_.club_id + "_export_" + x_.export_no + ".csv");
+            File.WriteAllLines(file, new[] { club_.name + " (" + club_.club_id + "), " + x_.period + ", UTC " + (club_.time_zone_minute / 60.0).ToString("+0.##;-0.##;0") }
+                .Concat(x_.reports.SelectMany(r => new[] { "", r }.Concat(sections[r]))));
+            return file;
+        }
+
+        private static ClubPackets.P_Export_History ExportHistory(ClubExport x_)
+        {
+            Account a = s_world.ByUserNo(x_.user_no);
+            return new ClubPackets.P_Export_History
+            {
+                export_no = x_.export_no, request_user_id = UserId(a), request_nickname = a?.nickname ?? "", email = x_.email, request_time = x_.request_time,
+                last_send_time = x_.last_send_time, search_period = x_.period, sel_club_data = x_.reports.Contains("club_data"),
+                sel_union_data = x_.reports.Contains("union_data"), sel_club_member_balance = x_.reports.Contains("club_member_balance"),
+                sel_union_member_balance = x_.reports.Contains("union_member_balance"), sel_trade_record = x_.reports.Contains("trade_record"),
+                sel_diamond_statement = x_.reports.Contains("diamond_statement"), sel_leaderboard_result = x_.reports.Contains("leaderboard_result")
+            };
         }
 
         private static JObject Upload(World world_, ApiRequest req_, string kind_)
