@@ -330,7 +330,8 @@ namespace Tests
             Singleton2<PopupManager3>.Instance.ShowTracePlayer(club.club_no, s_other.user_no, club.club_no);
             var trace = Popup<LobbyClubMemberDetailTracePlayerPopup>(PopupType2.ClubMemberDetailTracePlayer);
 
-            Assert.True(Frames.PlayUntil(() => trace.GetComponentsInChildren<Lobby_Club_Game_List_Item>().Any(i => "Deep Stack" == Part<Text>(i, "_game_title_text").text)));
+            Assert.True(Frames.PlayUntil(() => trace.GetComponentsInChildren<Lobby_Club_Game_List_Item>().Any(i => "Deep Stack" == Part<Text>(i, "_game_title_text").text
+                && "1/6" == Part<Text>(i, "_game_player_text").text)));
         }
 
         [Fact]

@@ -278,7 +278,7 @@ namespace Server
             {
                 SiteNo = o.SeatNo, GameServerNo = t_.gs_no, table_no = (int)t_.table_no, name = o.name, SmallBlind = o.SmallBlind, BigBlind = o.BigBlind,
                 ante = o.ante, buyin = (long)o.min_buyin_multiply * o.BigBlind, VpipThreshold = o.restrict_vpip_bps, start_time = t_.created_ms / 1000,
-                expire_time = (t_.created_ms / 1000) + o.game_length_minute * 60L, time_length = o.game_length_minute * 60, max = o.max_players,
+                expire_time = (t_.created_ms / 1000) + o.game_length_minute * 60L, time_length = o.game_length_minute * 60, min = t_.seats.Count, max = o.max_players,
                 max_seat = (byte)o.max_players, state = TableSessionEvent.Registration, rat_holing = 0 != o.ratholing_time,
                 authorized = o.autho_buyin_yn, restrict_ip = o.restrict_ip_yn, restrict_gps = o.restrict_gps_yn, private_yn = !string.IsNullOrEmpty(o.private_pwd),
                 straddle_yn = o.straddle_yn, double_board_yn = o.double_board_yn, bomb_pot_ty = o.bomb_pot_ty, jackpot_yn = o.jackpot_yn, call_time_yn = o.call_time_yn
