@@ -30,6 +30,8 @@ namespace AlraNo
             // The club data's export: the form and the exports sent before.
             new[] { "UI/Popup/ClubData/popup_instantiate_fullscreen_ClubData_Export", "RALVEREL.LobbyClubDataExportPopup" },
             new[] { "ClubData/export_history_item", "RALVEREL.LobbyClubDataExportHistoryItem", "UnityEngine.UI.ContentSizeFitter" },
+            // The club jackpot's information, opened by the club lobby's jackpot banner.
+            new[] { "UI/Popup/BBJ/popup_instantiate_bottom_BBJ_Information", "RALVEREL.BBJInformationBottomPopup" },
             // Unions: none yet (the description, create, join by id), pending, the union's main popup and what it opens.
             new[] { "UI/Popup/Union/popup_instantiate_fullscreen_Union_Description", "RALVEREL.Lobby_Club_Union_Description_Popup" },
             new[] { "UI/Popup/Union/popup_instantiate_layer_Create_Union", "RALVEREL.Lobby_Club_Union_Create_Popup" },

@@ -186,6 +186,27 @@ namespace Tests
         }
 
         [Fact]
+        public void TheClubLobbyShowsItsJackpotsPoolAndOpensItsInformation()
+        {
+            Club club = KeptClub("Jackpots", s_owner);
+            lock (_world)
+            {
+                club.use_jackpot = true;
+                club.jackpot_pool = 12345;
+            }
+            s_page.ShowClubLobbyView(club.club_no, 0);
+
+            // With its jackpot on, the club lobby asks for its pool (93/1341), which the server pushes (93/1343).
+            var model = ContextHelper.GetServiceContainer().Resolve<ClubService>().GetClubModel(club.club_no);
+            Assert.True(Frames.PlayUntil(() => 12345 == model.Jackpot.JackpotPool.Value));
+            BBJBanner banner = null;
+            Assert.True(Frames.PlayUntil(() => null != (banner = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>()
+                .Select(i => Part<BBJBanner>(i, "_bbjBanner")).FirstOrDefault(b => b.gameObject.activeInHierarchy && b.IsOn && 12345 == b.Currency))));
+            Part<Button>(banner, "_button").onClick.Invoke();
+            Popup<BBJInformationBottomPopup>(PopupType2.BBJInformation);
+        }
+
+        [Fact]
         public void APopupNoticeShowsOnEnteringTheClubUntilItIsClosed()
         {
             Club club = KeptClub("Notices", s_owner);

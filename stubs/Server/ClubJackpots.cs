@@ -31,6 +31,14 @@ namespace Server
                 Push(a.user_no, info);
                 return new P_Club_Lobby_Jackpot_Start_RES { view_uid = req.view_uid };
             });
+            // The club lobby's jackpot information: the prizes paid (no hand played here pays the jackpot, so none).
+            On<P_Club_Lobby_Jackpot_Prize_History_REQ>(ls_, 1345, (a, req) =>
+            {
+                Club club = MemberClub(req.club_no, a.user_no, out ErrorCode2 err);
+                return new P_Club_Lobby_Jackpot_Prize_History_RES { err_cd = err, club_no = req.club_no, s_idx = req.s_idx, page_size = req.page_size,
+                    time_zone_minute = club?.time_zone_minute ?? 0, biggest_winner = new List<ClubPackets.P_Club_Jackpot_Prize_History>(),
+                    datas = new List<ClubPackets.P_Club_Jackpot_Prize_History>() };
+            });
             On<P_Club_Jackpot_Info_REQ>(ls_, 1351, (a, req) =>
             {
                 MemberClub(req.club_no, a.user_no, out ErrorCode2 err);
