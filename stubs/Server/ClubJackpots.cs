@@ -31,6 +31,8 @@ namespace Server
                 Push(a.user_no, info);
                 return new P_Club_Lobby_Jackpot_Start_RES { view_uid = req.view_uid };
             });
+            // The club lobby stops watching the pools (93/1344, no answer): they are pushed once a 1341, so nothing is kept.
+            ls_.On(93, 1344, (c, po, key) => { });
             // The club lobby's jackpot information: the prizes paid (no hand played here pays the jackpot, so none).
             On<P_Club_Lobby_Jackpot_Prize_History_REQ>(ls_, 1345, (a, req) =>
             {
