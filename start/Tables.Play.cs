@@ -29,6 +29,7 @@ namespace AlraNo
             new[] { "Table/RunItBoard", "RALVEREL.RITCommunityCards", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/RunItCard", "RALVEREL.RITCommunityCard", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/WaitForBB", "GGCheckBox" },
+            new[] { "Table/SqueezeFace", "UnityEngine.CanvasGroup", "UnityEngine.UI.Image" },
         };
 
         private static readonly Dictionary<string, string[]> PlaySceneFields = new Dictionary<string, string[]>
@@ -49,6 +50,10 @@ namespace AlraNo
             // The raise amount typed, or set by the slider, goes to the raise button.
             ["RALVEREL.RaiseControls_PC._bet_amount_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.RaiseControls_PC.OnBetInputValueChanged" },
             ["RALVEREL.RaiseControls_PC._sliderBetting.m_OnValueChanged"] = new[] { "RALVEREL.RaiseControls_PC.OnValueChangedBetSlider" },
+            // The squeezed card: one paper (its front and back faces) that the flip turns.
+            ["AltaLor.GGSqueeze.papers"] = new[] { "" },
+            ["AltaLor.Paper.Front"] = new[] { "./Table/SqueezeFace" },
+            ["AltaLor.Paper.Back"] = new[] { "./Table/SqueezeFace" },
             // Run it more times: a message, the proposer's choice and the other's answer.
             ["RALVEREL.RunItMultiTimePopup._panels"] = new[] { "", "./Table/RunItCompose", "./Table/RunItConfirm" },
             // The insurance's outs, a row of them each (the plainest: one card a row).

@@ -756,13 +756,6 @@ namespace Server
             foreach (HandSeat p in players)
             {
                 TableSeat s = p.seat;
-                // A tournament's stack is its seat's chips; it has no buy-in at the seat (its busts are the tournament's).
-                TourEntry entry = 0 == _table.tour_no ? null : _world.Tour(_table.tour_no)?.Entry(s.user_no);
-                if (null != entry)
-                {
-                    entry.stack = s.chips;
-                    continue;
-                }
                 if (s.topup > 0)
                 {
                     s.chips += s.topup;
