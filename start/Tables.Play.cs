@@ -29,6 +29,7 @@ namespace AlraNo
             new[] { "Table/RunItBoard", "RALVEREL.RITCommunityCards", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/RunItCard", "RALVEREL.RITCommunityCard", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/WaitForBB", "GGCheckBox" },
+            new[] { "Table/SqueezePage", "UnityEngine.UI.Image", "UnityEngine.CanvasGroup" },
         };
 
         private static readonly Dictionary<string, string[]> PlaySceneFields = new Dictionary<string, string[]>
@@ -57,6 +58,10 @@ namespace AlraNo
             // that says who runs it.
             ["RALVEREL.RITDotweenAnimation._boards"] = new[] { "./Table/RunItBoard", "./Table/RunItBoard", "./Table/RunItBoard" },
             ["RALVEREL.RITCommunityCards._cards"] = new[] { "./Table/RunItCard", "./Table/RunItCard", "./Table/RunItCard", "./Table/RunItCard", "./Table/RunItCard" },
+            // A squeezed card: its one page, a front and a back face.
+            ["AltaLor.GGSqueeze.papers"] = new[] { "" },
+            ["AltaLor.Paper.Front"] = new[] { "./Table/SqueezePage" },
+            ["AltaLor.Paper.Back"] = new[] { "./Table/SqueezePage" },
             ["RALVEREL.RITDotweenAnimation._chipPotsHigh"] = new[] { "", "", "" },
             ["RALVEREL.RITDotweenAnimation._chipPotsLow"] = new[] { "", "", "" },
             ["RALVEREL.PlayerSeat_ChatEmoji._chat_script"] = new[] { "", "", "" },

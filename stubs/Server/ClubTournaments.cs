@@ -20,6 +20,9 @@ namespace Server
             return 0 == club_no ? a_.Balance(ItemKind.tdollar) : world_.Club(club_no)?.Member(a_.user_no)?.chip ?? 0;
         }
 
+        // What a place's prize of money is paid in.
+        public ItemKind Cash => 0 == club_no ? ItemKind.tdollar : ItemKind.club_chip;
+
         public string Money(long amount_)
         {
             return 0 == club_no ? "T$ " + amount_ / 100m : amount_ / 100m + " club chips";

@@ -113,7 +113,7 @@ namespace Server
 
         private static ItemKind First(Tournament t_)
         {
-            return ItemKind.none != t_.prize_ticket ? t_.prize_ticket : ItemKind.tdollar;
+            return ItemKind.none != t_.prize_ticket ? t_.prize_ticket : t_.Cash;
         }
 
         // 91/1001: the public tournaments of a stage (or the account's own), one page, then their data.
@@ -272,7 +272,7 @@ namespace Server
                     curr_blind_bb = 0 < level ? t.blinds[level - 1][1] : 0,
                     datas = Page(standing, req.s_idx, req.page_size).Select(e => new ClubPackets.P_MTT_InGame_Rank_Change { nickname = e.nickname, entry_no = e.entry_no,
                         game_end = PlayerStatus.registed != e.state, ranking = 0 < e.rank ? e.rank : standing.IndexOf(e) + 1, stack = e.stack, prize_ty = e.prize_ty,
-                        prize_amount = e.prize, prize_name = ItemKind.tdollar == e.prize_ty || 0 == e.prize ? "" : e.prize_ty.ToString(), table_no = e.table_no }).ToList() });
+                        prize_amount = e.prize, prize_name = t.Cash == e.prize_ty || 0 == e.prize ? "" : e.prize_ty.ToString(), table_no = e.table_no }).ToList() });
             }
         }
 
@@ -636,7 +636,7 @@ namespace Server
                 Send(c_, new ClubPackets3.P_Club_Game_Result_Detail_TG_RES { request_uid = req.request_uid, err_cd = null == t ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error, gc_key = req.gc_key,
                     tour_no = req.tour_no, s_idx = req.s_idx, page_size = req.page_size, total_cnt = ranked.Count, data_list = Page(ranked, req.s_idx, req.page_size)
                     .Select(e => new ClubPackets.P_Game_Result_Tour { User = new PokerPackets2.P_User_Data_A { user_id = ClubAnswers.UserId(world_.ByUserNo(e.user_no)), nickname = e.nickname },
-                        rank = e.rank, prize = e.prize, entry_no = e.entry_no, is_ticket = ItemKind.tdollar != e.prize_ty && 0 < e.prize }).ToList() });
+                        rank = e.rank, prize = e.prize, entry_no = e.entry_no, is_ticket = t.Cash != e.prize_ty && 0 < e.prize }).ToList() });
                 Console.WriteLine("LS tournament " + req.tour_no + " result: " + ranked.Count + " places");
             }
         }
@@ -708,7 +708,7 @@ namespace Server
                 foreach (TourEntry e in t.entries)
                     Push(ls_, e.user_no, StateChange(t, e));
                 Console.WriteLine("tour " + t.tour_no + ": " + t.state + ", " + string.Join(", ", Standing(t).Select(e => e.nickname + (0 < e.rank ? " #" + e.rank : "")
-                    + (0 < e.prize ? " " + (ItemKind.tdollar == e.prize_ty ? "T$ " + e.prize / 100m : e.prize_ty + "") : ""))));
+                    + (0 < e.prize ? " " + (t.Cash == e.prize_ty ? t.Money(e.prize) : e.prize_ty + "") : ""))));
             }
         }
     }

@@ -382,7 +382,10 @@ namespace Server
                 return;
             e_.prize_ty = p.prize_ty;
             e_.prize = p.prize_amount;
-            world_.ByUserNo(e_.user_no)?.AddBalance(p.prize_ty, p.prize_amount);
+            if (ItemKind.club_chip != p.prize_ty)
+                world_.ByUserNo(e_.user_no)?.AddBalance(p.prize_ty, p.prize_amount);
+            else if (world_.Club(t_.club_no)?.Member(e_.user_no) is ClubMember m)
+                m.chip += p.prize_amount;
         }
 
         // The entry's place and prize (31/1091) to its window at its table, while it still has its seat there.
@@ -393,9 +396,9 @@ namespace Server
                 return;
             GameSeats.ToUser(table, e_.user_no, TournamentAnswers.Filled(new P_TGM_Reward_NOTI
             {
-                club_no = t_.club_no, tournament_name = t_.name, rank = e_.rank, prize_currency_ty = 0 < e_.prize ? e_.prize_ty : ItemKind.tdollar, prize_amount = e_.prize,
-                prize_name = 0 < e_.prize && ItemKind.tdollar != e_.prize_ty ? e_.prize_ty.ToString() : "", bounty_prize = e_.bounty_won,
-                is_ticket = 0 < e_.prize && ItemKind.tdollar != e_.prize_ty, game_end_yn = end_, start_chip = t_.start_chip, play_seconds = (int)(Now - t_.time_start),
+                club_no = t_.club_no, tournament_name = t_.name, rank = e_.rank, prize_currency_ty = 0 < e_.prize ? e_.prize_ty : t_.Cash, prize_amount = e_.prize,
+                prize_name = 0 < e_.prize && t_.Cash != e_.prize_ty ? e_.prize_ty.ToString() : "", bounty_prize = e_.bounty_won,
+                is_ticket = 0 < e_.prize && t_.Cash != e_.prize_ty, game_end_yn = end_, start_chip = t_.start_chip, play_seconds = (int)(Now - t_.time_start),
                 re_entry_yn = !end_ && t_.LateRegistration() && e_.entry_no <= t_.re_entry,
             }));
         }

@@ -156,7 +156,7 @@ namespace Server
             JToken steps = world_.Payout(payout_ty)?["steps"];
             JToken step = steps?.FirstOrDefault(s => (int)s["enroll_start"] <= Buyins() && Buyins() <= (int)s["enroll_end"]) ?? steps?.First;
             foreach (JToken r in (IEnumerable<JToken>)step?["ranges"] ?? new JArray())
-                list.Add(new ClubPackets._s_prize_info { ranking = (int)r[0], ranking_end = (int)r[1], prize_ty = ItemKind.tdollar, prize_amount = PrizePool() * (int)r[2] / 10000, prize_name = "" });
+                list.Add(new ClubPackets._s_prize_info { ranking = (int)r[0], ranking_end = (int)r[1], prize_ty = Cash, prize_amount = PrizePool() * (int)r[2] / 10000, prize_name = "" });
             return list;
         }
 
