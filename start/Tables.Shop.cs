@@ -22,6 +22,7 @@ namespace AlraNo
             new[] { "UI/Popup/Lobby/popup_instantiate_fullscreen_Purchase_progress_PC", "RALVEREL.PurchaseProgress_PC_Popup" },
             new[] { "UI/Popup/Membership/popup_instantiate_fullscreen_GetMemberShipBuy_W", "RALVEREL.GetMemberShipBuyPopup" },
             new[] { "UI/Popup/Membership/popup_instantiate_fullscreen_GetMemberShipWebView_W", "RALVEREL.GetMemberShipWebViewPopup" },
+            new[] { "UI/Popup/Membership/popup_instantiate_fullscreen_GetMemberShipCheck_W", "RALVEREL.GetMemberShipCheckPopup" },
             new[] { "UI/Popup/SlotCasino/popup_instantiate_bottom_Slotcasino_membership", "RALVEREL.SlotCasino.SlotCasinoMembershipPopup" },
             new[] { "UI/Popup/SlotCasino/popup_instantiate_fullscreen_SlotCasino_shop", "RALVEREL.SlotCasino.SlotCasinoShopPopup" },
             new[] { "UI/Popup/SlotCasino/popup_instantiate_bottom_Slotcasino_completed", "RALVEREL.SlotCasino.SlotCasinoCompletePopup" },
@@ -84,6 +85,7 @@ namespace AlraNo
                 foreach (string button in new[] { "_confirmButton", "_cancelButton", "_revertButton" })
                     Field<Button>(popup, button).gameObject.AddComponent<Text>();
             },
+            ["RALVEREL.GetMemberShipCheckPopup"] = popup => Field<Button>(popup, "_confirmButton").gameObject.AddComponent<Text>(),
             ["RALVEREL.GetMemberShipWebViewPopup"] = popup =>
             {
                 Field<GameObject>(popup, "_webviewObj").AddComponent<Image>();
