@@ -21,6 +21,11 @@ namespace AlraNo
             new[] { "club_leaderboard/player_item", "RALVEREL.club_leaderboard_player_main_scroll_item" },
             new[] { "UI/Popup/System/club_leaderboard/popup_instantiate_fullscreen_Admin_Leaderboard_Create_New", "RALVEREL.club_leaderboard_create_new_popup" },
             new[] { "club_leaderboard/reward_item", "RALVEREL.club_leaderboard_create_new_reward_item" },
+            // A leaderboard's detail, the managers' and the members', with its prizes or ranking a row each.
+            new[] { "UI/Popup/System/club_leaderboard/popup_instantiate_fullscreen_Admin_Leaderboard_detail", "RALVEREL.club_leaderboard_main_detail_popup" },
+            new[] { "club_leaderboard/detail_item", "RALVEREL.club_leaderboard_main_detail_scroll_item" },
+            new[] { "UI/Popup/System/club_leaderboard/popup_instantiate_fullscreen_Leaderboard_Main_detail", "RALVEREL.club_leaderboard_player_main_detail_popup" },
+            new[] { "club_leaderboard/player_detail_item", "RALVEREL.club_leaderboard_player_main_detail_scroll_item" },
         };
 
         private static readonly Dictionary<string, string[]> LeaderboardSceneFields = new Dictionary<string, string[]>
@@ -50,6 +55,15 @@ namespace AlraNo
             ["RALVEREL.club_leaderboard_create_new_panel._reward_prefab"] = new[] { "./club_leaderboard/reward_item" },
             ["RALVEREL.club_leaderboard_create_new_reward_item._reward_types_obj"] = new[] { "", "", "" },
             ["RALVEREL.club_leaderboard_create_new_reward_item._reward_merchandise_inputfield.m_OnEndEdit"] = new[] { "RALVEREL.club_leaderboard_create_new_reward_item.OnChangeEndMerchandise" },
+            // A detail's state faces (announced, in progress, ended, deleted), its list's kinds (prizes, the club's
+            // ranking, the union's) and a row's faces of each kind.
+            ["RALVEREL.club_leaderboard_main_detail_popup._state_objs"] = new[] { "", "", "", "" },
+            ["RALVEREL.club_leaderboard_main_detail_scroll._Params.ItemPrefab"] = new[] { "./club_leaderboard/detail_item" },
+            ["RALVEREL.club_leaderboard_main_detail_scroll._category_objs"] = new[] { "", "", "" },
+            ["RALVEREL.club_leaderboard_main_detail_scroll_item._sub_objs"] = new[] { "", "", "", "", "", "", "", "" },
+            ["RALVEREL.club_leaderboard_player_main_detail_scroll._Params.ItemPrefab"] = new[] { "./club_leaderboard/player_detail_item" },
+            ["RALVEREL.club_leaderboard_player_main_detail_scroll._category_objs"] = new[] { "", "", "" },
+            ["RALVEREL.club_leaderboard_player_main_detail_scroll_item._sub_objs"] = new[] { "", "", "", "", "", "", "", "" },
             // A chip amount's field: its text filtered as it is typed, taken when the typing ends.
             ["RALVEREL.GGInputFieldBtn._inputfield.m_OnValueChanged"] = new[] { "RALVEREL.GGInputFieldBtn.OnInputFieldValueChanged" },
             ["RALVEREL.GGInputFieldBtn._inputfield.m_OnEndEdit"] = new[] { "RALVEREL.GGInputFieldBtn.OnInputFieldChangeEnd" },

@@ -563,6 +563,52 @@ namespace Tests
         }
 
         [Fact]
+        public void AClubSitAndGoStartsByItselfWhenItsLastSeatIsTaken()
+        {
+            Club club = KeptClub("Fives", s_owner, s_other);
+            club.Member(s_owner.user_no).chip = 5000;
+            Tournament tour = new Tournament { tour_no = 9300 + club.club_no, club_no = club.club_no, name = "Heads-up SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
+                start_chip = 1500, max_seat = 2, min_players = 2, max_players = 2 };
+            tour.entries.Add(new TourEntry { user_no = s_other.user_no, entry_no = 1, state = PlayerStatus.registed, paid = ItemKind.club_chip, stack = 1500 });
+            lock (s_world)
+                s_world.tournaments.Add(tour);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            NetworkHub.Sender.RegisterMtt(club.club_no, tour.tour_no, 1, false, -1);
+
+            Assert.True(Frames.PlayUntil(() => TableSessionEvent.Playing == tour.state));
+            Assert.All(tour.entries, e => Assert.NotEqual(0, e.table_no));
+        }
+
+        [Fact]
+        public void AManagerGivesATicketFromAMembersDetail()
+        {
+            Club club = KeptClub("Fours", s_owner, s_other);
+            club.balance = 50000;
+            Tournament tour = new Tournament { tour_no = 9400 + club.club_no, club_no = club.club_no, name = "Detail SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
+                min_players = 9, max_players = 9 };
+            lock (s_world)
+                s_world.tournaments.Add(tour);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            // The detail's ticket button (p11 granted) opens the ticket tab for that member; its tournament chosen, the
+            // tab asks what the ticket takes and the confirmation sends it to him alone.
+            Singleton2<PopupManager3>.Instance.OpenSendTicketPopup(club.club_no, 0, 0L, 0L, s_other.user_no, club.club_no, false);
+            var popup = Popup<SendTicketPopup>(PopupType2.SendTicket);
+            NetworkHub.Sender.SendTicketPretestMemberDetail(club.club_no, s_other.user_no, club.club_no, tour.tour_no);
+            // The member's row on the confirmation, ticked, lets it go.
+            Toggle member = Part<Toggle>(popup, "send_ticket_confirm_panel(Clone)/_singleItemView/_selectToggle");
+            Assert.True(Frames.PlayUntil(() => member.isActiveAndEnabled));
+            member.isOn = true;
+            Button confirm = Part<Button>(popup, "send_ticket_confirm_panel(Clone)/_confirmButton");
+            Assert.True(Frames.PlayUntil(() => confirm.interactable));
+            confirm.onClick.Invoke();
+
+            Assert.True(Frames.PlayUntil(() => club.Member(s_other.user_no).tickets.Contains(tour.tour_no)));
+            Assert.Equal(48000, club.balance);
+        }
+
+        [Fact]
         public void AManagerTopsUpTheClubJackpotFromTheClubsChips()
         {
             Club club = KeptClub("Eights", s_owner);
@@ -624,9 +670,16 @@ namespace Tests
             form.GetComponentInChildren<club_leaderboard_create_new_reward_item>().OnChangeEndChipAmount("500");
             form.OnClickCreateGame();
 
-            Assert.True(Frames.PlayUntil(() => list.GetComponentsInChildren<club_leaderboard_main_scroll_item>().Any(i => "Winter Race" == Part<Text>(i, "_title_text").text)));
+            club_leaderboard_main_scroll_item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = list.GetComponentsInChildren<club_leaderboard_main_scroll_item>().FirstOrDefault(i => "Winter Race" == Part<Text>(i, "_title_text").text))));
             Leaderboard lb = Assert.Single(club.leaderboards);
             Assert.Equal(50000, lb.data.reward_list[0].reward_amount);
+            // Its row opens the managers' detail: the form's title, and its prizes a row a place while it is to come.
+            row.OnClickShowDetail();
+            var detail = Popup<club_leaderboard_main_detail_popup>(PopupType2.ClubLeaderBoardMainDetail);
+            Assert.True(Frames.PlayUntil(() => "Winter Race" == Part<Text>(detail, "_title_text").text));
+            Assert.True(Frames.PlayUntil(() => detail.GetComponentsInChildren<club_leaderboard_main_detail_scroll_item_sub>().Any(i => "1" == Part<Text>(i, "_rank_text").text)));
+            detail.ClosePopup(true);
             // A day on, a sit-and-go of the club has ended with the owner first of two: the member's list ranks him.
             long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             lock (s_world)
@@ -639,7 +692,12 @@ namespace Tests
             }
             Singleton2<PopupManager3>.Instance.ShowLeaderboardPopup(club.club_no);
             var board = Popup<club_leaderboard_player_main_popup>(PopupType2.ClubLeaderBoardPlayerMain);
-            Assert.True(Frames.PlayUntil(() => board.GetComponentsInChildren<club_leaderboard_player_main_scroll_item>().Any(i => "1" == Part<Text>(i, "_inprogress_my_rank_text").text)));
+            club_leaderboard_player_main_scroll_item mine = null;
+            Assert.True(Frames.PlayUntil(() => null != (mine = board.GetComponentsInChildren<club_leaderboard_player_main_scroll_item>().FirstOrDefault(i => "1" == Part<Text>(i, "_inprogress_my_rank_text").text))));
+            // The row's detail ranks the players, the owner first.
+            mine.OnClick();
+            var ranking = Popup<club_leaderboard_player_main_detail_popup>(PopupType2.ClubLeaderBoardPlayerMainDetail);
+            Assert.True(Frames.PlayUntil(() => ranking.GetComponentsInChildren<club_leaderboard_player_main_detail_scroll_item_sub>().Any(i => s_owner.nickname == Part<Text>(i, "_nickname_text").text)));
         }
 
         [Fact]

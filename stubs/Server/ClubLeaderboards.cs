@@ -90,7 +90,90 @@ namespace Server
                     page_size = req.page_size };
             });
             On<P_Club_TLB_List_End_INFO>(ls_, 7144, (a, req) => null);
+            RegisterLeaderboardDetails(ls_);
             RegisterLeaderboardTemplates(ls_);
+        }
+
+        // A leaderboard's detail and its ranking, for the club's managers (7111, 7121) and for its members (7151, 7161).
+        private static void RegisterLeaderboardDetails(LobbyServer ls_)
+        {
+            On<P_Club_TLB_Manage_View_Detail_Start_REQ>(ls_, 7111, (a, req) =>
+            {
+                Leaderboard lb = SeenLeaderboard(ManagedClub(req.club_no, a.user_no, out ErrorCode2 err), req.lb_no, ref err);
+                if (null != lb)
+                    Push(a.user_no, new P_Club_TLB_Manage_View_Detail_Update_INFO { view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no, lb_data = Data2(lb),
+                        datas = lb.data.reward_list });
+                return new P_Club_TLB_Manage_View_Detail_Start_RES { err_cd = err, view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no };
+            });
+            On<P_Club_TLB_Manage_View_Detail_End_INFO>(ls_, 7114, (a, req) => null);
+            On<P_Club_TLB_Manage_View_Ranking_Start_REQ>(ls_, 7121, (a, req) =>
+            {
+                Leaderboard lb = SeenLeaderboard(ManagedClub(req.club_no, a.user_no, out ErrorCode2 err), req.lb_no, ref err);
+                if (null != lb)
+                {
+                    List<PokerPackets2.P_Club_TLB_Rank> ranks = RankRows(lb);
+                    Push(a.user_no, new P_Club_TLB_Manage_View_Ranking_Update_INFO { view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no, s_idx = req.s_idx,
+                        page_size = req.page_size, total_cnt = ranks.Count, datas = Page(ranks, req.s_idx, req.page_size).ToList() });
+                }
+                return new P_Club_TLB_Manage_View_Ranking_Start_RES { err_cd = err, view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no, s_idx = req.s_idx,
+                    page_size = req.page_size };
+            });
+            On<P_Club_TLB_Manage_View_Ranking_End_INFO>(ls_, 7124, (a, req) => null);
+            On<P_Club_TLB_View_Detail_Start_REQ>(ls_, 7151, (a, req) =>
+            {
+                Leaderboard lb = SeenLeaderboard(MemberClub(req.club_no, a.user_no, out ErrorCode2 err), req.lb_no, ref err);
+                if (null != lb)
+                {
+                    ClubPackets.P_Club_TLB_List_Data list = ListData(lb, a.user_no);
+                    Push(a.user_no, new P_Club_TLB_View_Detail_Update_INFO { view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no, lb_data = Data2(lb),
+                        my_rank = list.my_rank, datas = lb.data.reward_list, total_prize_chip_amount = list.total_prize_chip_amount,
+                        total_prize_membership_cnt = list.total_prize_membership_cnt, total_prize_merchandise_cnt = list.total_prize_merchandise_cnt });
+                }
+                return new P_Club_TLB_View_Detail_Start_RES { err_cd = err, view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no };
+            });
+            On<P_Club_TLB_View_Detail_End_INFO>(ls_, 7154, (a, req) => null);
+            On<P_Club_TLB_View_Ranking_Start_REQ>(ls_, 7161, (a, req) =>
+            {
+                Leaderboard lb = SeenLeaderboard(MemberClub(req.club_no, a.user_no, out ErrorCode2 err), req.lb_no, ref err);
+                if (null != lb)
+                {
+                    List<PokerPackets2.P_Club_TLB_Rank> ranks = RankRows(lb);
+                    Push(a.user_no, new P_Club_TLB_View_Ranking_Update_INFO { view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no, s_idx = req.s_idx,
+                        page_size = req.page_size, total_cnt = ranks.Count, datas = Page(ranks, req.s_idx, req.page_size).ToList() });
+                }
+                return new P_Club_TLB_View_Ranking_Start_RES { err_cd = err, view_uid = req.view_uid, club_no = req.club_no, lb_no = req.lb_no, s_idx = req.s_idx,
+                    page_size = req.page_size };
+            });
+            On<P_Club_TLB_View_Ranking_End_INFO>(ls_, 7164, (a, req) => null);
+        }
+
+        // A leaderboard the club takes part in (deleted ones too, for its own managers to look back on).
+        private static Leaderboard SeenLeaderboard(Club club_, int lb_no_, ref ErrorCode2 err_)
+        {
+            Leaderboard lb = null == club_ ? null : club_.leaderboards.Find(x => x.lb_no == lb_no_) ?? Visible(club_).FirstOrDefault(x => x.lb_no == lb_no_);
+            if (null != club_ && null == lb)
+                err_ = ErrorCode2.common_db_invalid_data;
+            return lb;
+        }
+
+        private static ClubPackets.P_Club_TLB_Data2 Data2(Leaderboard lb_)
+        {
+            ClubPackets.P_Club_TLB_Data d = lb_.data;
+            return new ClubPackets.P_Club_TLB_Data2 { lb_state = lb_.State(), title = d.title, is_union = d.is_union, all_club_at_union = d.all_club_at_union,
+                sel_1_club_name = FirstClubName(d.club_list), sel_club_cnt = d.club_list.Count, game_list = d.game_list, buyin_start = d.buyin_start, buyin_end = d.buyin_end,
+                start_dt = d.start_dt, end_dt = d.end_dt, tour_ty = d.tour_ty, joined_player_cnt = Ranking(lb_).Count };
+        }
+
+        // The ranking's rows: each player's place, club, points and the prize of his place.
+        private static List<PokerPackets2.P_Club_TLB_Rank> RankRows(Leaderboard lb_)
+        {
+            return Ranking(lb_).Select((r, i) =>
+            {
+                PokerPackets2.P_Club_TLB_Reward reward = lb_.data.reward_list.Find(x => x.rank == i + 1);
+                return new PokerPackets2.P_Club_TLB_Rank { rank = i + 1, nickname = s_world.accounts.Find(x => x.user_no == r.Key)?.nickname ?? "",
+                    club_name = s_world.clubs.FirstOrDefault(c => null != c.Member(r.Key) && Visible(c).Contains(lb_))?.name ?? "", lb_point = r.Value,
+                    reward_ty = reward?.reward_ty ?? ItemKind.none, reward_amount = reward?.reward_amount ?? 0, reward_txt = reward?.reward_txt ?? "" };
+            }).ToList();
         }
 
         private static void RegisterLeaderboardTemplates(LobbyServer ls_)

@@ -45,16 +45,40 @@ namespace Server
             {
                 ErrorCode2 err = Tickets(a, req.club_no, req.tour_no, req.user_no_list, out Club club, out Tournament t, out List<ClubMember> chosen);
                 if (0 == err)
-                {
-                    club.balance -= (t.buyin + t.fee) * chosen.Count;
-                    foreach (ClubMember m in chosen)
-                    {
-                        m.tickets.Add(t.tour_no);
-                        Console.WriteLine("LS club " + club.club_id + ": ticket to tournament " + t.tour_no + " given to " + m.user_no);
-                    }
-                }
+                    Give(club, t, chosen);
                 return new P_Club_Send_Ticket_RES { err_cd = err, club_no = req.club_no, tour_no = req.tour_no };
             });
+            // The same from a member's detail: one member, the tournament chosen on its ticket tab.
+            On<P_Club_Member_Detail_Send_Ticket_Pretest_REQ>(ls_, 1791, (a, req) =>
+            {
+                ErrorCode2 err = Tickets(a, req.club_no, req.tour_no, new List<long> { req.targ_user_no }, out Club club, out Tournament t, out List<ClubMember> chosen);
+                P_Club_Member_Detail_Send_Ticket_Pretest_RES res = new P_Club_Member_Detail_Send_Ticket_Pretest_RES { err_cd = err, club_no = req.club_no,
+                    targ_user_no = req.targ_user_no, targ_club_no = req.targ_club_no, tour_no = req.tour_no };
+                if (null != t)
+                    res.tour_info.Add(new ClubPackets.P_Club_Ticket_Tour_Info { name = t.name, total_buy_in = t.buyin + t.fee, ticket_exp_dt = t.time_start });
+                if (0 < chosen.Count)
+                    res.sel_member = new ClubPackets._s_club_member_sel { UserData = ClubUser(chosen[0]), club_chip = chosen[0].chip };
+                return res;
+            });
+            On<P_Club_Member_Detail_Send_Ticket_REQ>(ls_, 1793, (a, req) =>
+            {
+                ErrorCode2 err = Tickets(a, req.club_no, req.tour_no, new List<long> { req.targ_user_no }, out Club club, out Tournament t, out List<ClubMember> chosen);
+                if (0 == err)
+                    Give(club, t, chosen);
+                return new P_Club_Member_Detail_Send_Ticket_RES { err_cd = err, club_no = req.club_no, targ_user_no = req.targ_user_no, targ_club_no = req.targ_club_no,
+                    tour_no = req.tour_no, voucher_chips = req.voucher_chips, voucher_exp_dt = req.voucher_exp_dt };
+            });
+        }
+
+        // The club's chips pay the tickets.
+        private static void Give(Club club_, Tournament t_, List<ClubMember> chosen_)
+        {
+            club_.balance -= (t_.buyin + t_.fee) * chosen_.Count;
+            foreach (ClubMember m in chosen_)
+            {
+                m.tickets.Add(t_.tour_no);
+                Console.WriteLine("LS club " + club_.club_id + ": ticket to tournament " + t_.tour_no + " given to " + m.user_no);
+            }
         }
 
         // Tickets to one of the club's tournaments for its members chosen, that the club's chips pay for.

@@ -27,7 +27,7 @@ namespace Server
             ls_.On(91, 1091, (c, po, key) => Prize(c, po, world_));
             ls_.On(91, 2191, (c, po, key) => Qualifiers(c, po, world_));
             ls_.On(91, 1025, (c, po, key) => RegistrationBefore(c, po, world_));
-            ls_.On(91, 1021, (c, po, key) => Registration(c, po, world_));
+            ls_.On(91, 1021, (c, po, key) => Registration(c, po, world_, ls_));
             ls_.On(91, 1023, (c, po, key) => Cancel(c, po, world_));
             ls_.On(91, 1027, (c, po, key) => AuthoBuyin(c, po, world_));
             ls_.On(91, 1101, (c, po, key) => Enter(c, po, world_));
@@ -445,7 +445,7 @@ namespace Server
 
         // 91/1021: registers (or re-enters a player who is out), paid with a ticket of the tournament's kind or the
         // buy-in and fee in T-dollars (a club's tournament: the member's club chips); refused for want of both.
-        private static void Registration(LobbyConnection c_, PacketObject po_, World world_)
+        private static void Registration(LobbyConnection c_, PacketObject po_, World world_, LobbyServer ls_)
         {
             P_MTT_Registration_REQ req = new P_MTT_Registration_REQ();
             Account a = c_.Account;
@@ -494,6 +494,9 @@ namespace Server
                     + " (" + t.Money(t.Held(world_, a)) + " left)");
             }
             Send(c_, res);
+            if (ErrorCode2.no_error == res.err_cd)
+                lock (world_)
+                    StartWhenFull(world_, ls_, world_.Tour(req.tour_no));
         }
 
         // 91/1023: unregisters before the start, giving back what the entry was paid with.
@@ -659,6 +662,34 @@ namespace Server
             Send(c_, info);
         }
 
+        // The tournament starts: its players are seated and sent to their tables.
+        private static void Start(World world_, LobbyServer ls_, Tournament t_)
+        {
+            t_.state = TableSessionEvent.Playing;
+            t_.time_start = Now;
+            List<TourEntry> playing = t_.Playing();
+            foreach (TourEntry e in playing)
+                TournamentTables.Seat(world_, t_, e);
+            foreach (TourEntry e in playing)
+                Push(ls_, e.user_no, new P_MTT_Tour_Enter_CMD { tour_type = GameFormat.mtt_game, tour_no = t_.tour_no, table_no = e.table_no, max_seat = t_.max_seat,
+                    Seat = t_.site, GroupNo = 1, is_club = 0 < t_.club_no, tour_name = t_.name });
+        }
+
+        /// <summary>
+        /// A club's sit-and-go starts when its seats are filled, as the operator's tour start starts one.
+        /// </summary>
+        public static void StartWhenFull(World world_, LobbyServer ls_, Tournament t_)
+        {
+            if (0 < t_.club_no && t_.site.IsSngTable() && TableSessionEvent.Registration == t_.state && t_.max_players <= t_.Playing().Count)
+            {
+                Start(world_, ls_, t_);
+                world_.Save();
+                foreach (TourEntry e in t_.entries)
+                    Push(ls_, e.user_no, StateChange(t_, e));
+                Console.WriteLine("tour " + t_.tour_no + ": " + t_.state + ", full");
+            }
+        }
+
         /// <summary>
         /// tour tdollar EMAIL AMOUNT (T-dollars in hundredths to the account), tour start TOUR, tour bust TOUR EMAIL (the
         /// player is out, as the game server would tell), tour end TOUR (the rest ranked by stack, prizes paid).
@@ -681,14 +712,7 @@ namespace Server
                     case "start":
                         if (TableSessionEvent.Registration != t.state)
                             throw new ArgumentException("tournament " + t.tour_no + " is " + t.state);
-                        t.state = TableSessionEvent.Playing;
-                        t.time_start = Now;
-                        List<TourEntry> playing = t.Playing();
-                        foreach (TourEntry e in playing)
-                            TournamentTables.Seat(world_, t, e);
-                        foreach (TourEntry e in playing)
-                            Push(ls_, e.user_no, new P_MTT_Tour_Enter_CMD { tour_type = GameFormat.mtt_game, tour_no = t.tour_no, table_no = e.table_no, max_seat = t.max_seat,
-                                Seat = t.site, GroupNo = 1, is_club = 0 < t.club_no, tour_name = t.name });
+                        Start(world_, ls_, t);
                         break;
                     case "bust":
                         TourEntry busted = t.Entry((world_.Find(words_[3]) ?? throw new ArgumentException("no account " + words_[3])).user_no);
