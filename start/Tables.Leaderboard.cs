@@ -44,8 +44,8 @@ namespace AlraNo
             ["RALVEREL.GGMultiCurrencyClub._item_objs"] = new[] { "", "", "" },
             ["RALVEREL.GGMultiCurrencyClub._icon_objs"] = new[] { "", "", "" },
             ["RALVEREL.GGMultiCurrencyClub._item_texts"] = new[] { "", "", "" },
-            ["RALVEREL.GGCurrencyClub._prize_texts"] = new[] { "", "", "", "" },
-            ["RALVEREL.GGCurrencyClub._prize_objs"] = new[] { "", "", "", "" },
+            ["GGCurrencyClub._prize_texts"] = new[] { "", "", "", "" },
+            ["GGCurrencyClub._prize_objs"] = new[] { "", "", "", "" },
             // The create form: union off and on, the tournament kinds (all, MTT, SNG), the eight games, the add-one and
             // add-ten reward buttons, the reward row and its kinds (chips, membership, merchandise).
             ["RALVEREL.club_leaderboard_create_new_panel._union_leaderboard_toggles"] = new[] { "", "" },

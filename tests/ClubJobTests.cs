@@ -678,7 +678,7 @@ namespace Tests
             row.OnClickShowDetail();
             var detail = Popup<club_leaderboard_main_detail_popup>(PopupType2.ClubLeaderBoardMainDetail);
             Assert.True(Frames.PlayUntil(() => "Winter Race" == Part<Text>(detail, "_title_text").text));
-            Assert.True(Frames.PlayUntil(() => detail.GetComponentsInChildren<club_leaderboard_main_detail_scroll_item_sub>().Any(i => "1" == Part<Text>(i, "_rank_text").text)));
+            Assert.True(Frames.PlayUntil(() => detail.GetComponentsInChildren<club_leaderboard_main_detail_scroll_item_sub>().Any(i => "1" == Part<Text>(i, "_rank_text").text && "500" == Part<Text>(i, "_currency/_prize_texts[0]").text)));
             detail.ClosePopup(true);
             // A day on, a sit-and-go of the club has ended with the owner first of two: the member's list ranks him.
             long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();

@@ -75,7 +75,7 @@ namespace Server
                 if (null != lb)
                 {
                     lb.deleted = true;
-                    Console.WriteLine("LS club " + req.club_no + ": leaderboard " + lb.lb_no + " deleted");
+                    Console.WriteLine("LS club " + s_world.Club(req.club_no).club_id + ": leaderboard " + lb.lb_no + " deleted");
                 }
                 return new P_Club_TLB_Manage_Del_RES { err_cd = err, club_no = req.club_no, lb_no = req.lb_no };
             });
