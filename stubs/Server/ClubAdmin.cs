@@ -179,7 +179,7 @@ namespace Server
         }
 
         // The export of the reports chosen over the days chosen (from_date up to to_date, not included, at most max_days),
-        // each a day's price in diamonds (data_export in data.json, a club's or a union club's), mailed: kept as a file.
+        // each a day's price in diamonds (data_export in data.json; a union club's data is the union's), mailed: kept as a file.
         private static P_Club_Data_Export_RES Export(Account a_, P_Club_Data_Export_REQ req_)
         {
             P_Club_Data_Export_RES res = new P_Club_Data_Export_RES { club_no = req_.club_no };
@@ -195,10 +195,10 @@ namespace Server
             if (0 != res.err_cd)
                 return res;
             Union union = s_world.UnionOf(club.club_no);
-            JToken prices = conf?["price_per_day"]?[null == union ? "club" : "union"];
+            JToken prices = conf?["price_per_day"];
             Dictionary<string, bool> chosen = new Dictionary<string, bool>
             {
-                ["club_data"] = null == union, ["union_data"] = req_.sel_union_data, ["club_member_balance"] = req_.sel_club_member_balance,
+                ["club_data"] = !req_.sel_union_data, ["union_data"] = req_.sel_union_data, ["club_member_balance"] = req_.sel_club_member_balance,
                 ["union_member_balance"] = req_.sel_union_member_balance, ["trade_record"] = req_.sel_trade_record,
                 ["diamond_statement"] = req_.sel_diamond_statement, ["leaderboard_result"] = req_.sel_leaderboard_result
             };
