@@ -40,7 +40,10 @@ namespace Server
             HeldTicket held = tickets.Find(t => t.kind == kind_ && t.ticket_no == ticket_no_);
             if (Balance(kind_) + amount_ < 0 || (0 != ticket_no_ && (null == held ? 0 : held.count) + amount_ < 0))
                 return false;
-            balances[kind_.ToString()] = Balance(kind_) + amount_;
+            if (ItemKind.jewel == kind_)
+                jewel += amount_;
+            else
+                balances[kind_.ToString()] = Balance(kind_) + amount_;
             if (0 != ticket_no_)
             {
                 if (null == held)
