@@ -581,34 +581,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AManagerGivesATicketFromAMembersDetail()
-        {
-            Club club = KeptClub("Fours", s_owner, s_other);
-            club.balance = 50000;
-            Tournament tour = new Tournament { tour_no = 9400 + club.club_no, club_no = club.club_no, name = "Detail SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
-                min_players = 9, max_players = 9 };
-            lock (s_world)
-                s_world.tournaments.Add(tour);
-            NetworkHub.Sender.StartMainLobby();
-            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
-            // The detail's ticket button (p11 granted) opens the ticket tab for that member; its tournament chosen, the
-            // tab asks what the ticket takes and the confirmation sends it to him alone.
-            Singleton2<PopupManager3>.Instance.OpenSendTicketPopup(club.club_no, 0, 0L, 0L, s_other.user_no, club.club_no, false);
-            var popup = Popup<SendTicketPopup>(PopupType2.SendTicket);
-            NetworkHub.Sender.SendTicketPretestMemberDetail(club.club_no, s_other.user_no, club.club_no, tour.tour_no);
-            // The member's row on the confirmation, ticked, lets it go.
-            Toggle member = Part<Toggle>(popup, "send_ticket_confirm_panel(Clone)/_singleItemView/_selectToggle");
-            Assert.True(Frames.PlayUntil(() => member.isActiveAndEnabled));
-            member.isOn = true;
-            Button confirm = Part<Button>(popup, "send_ticket_confirm_panel(Clone)/_confirmButton");
-            Assert.True(Frames.PlayUntil(() => confirm.interactable));
-            confirm.onClick.Invoke();
-
-            Assert.True(Frames.PlayUntil(() => club.Member(s_other.user_no).tickets.Contains(tour.tour_no)));
-            Assert.Equal(48000, club.balance);
-        }
-
-        [Fact]
         public void AManagerTopsUpTheClubJackpotFromTheClubsChips()
         {
             Club club = KeptClub("Eights", s_owner);

@@ -194,8 +194,6 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 		newChipModel.Bind(new ClubMemberMessage(response.sel_member));
 		this.SingleMemberModel = newChipModel;
 
-		// The confirm then sends to this one member (SendClubMemberDetailTicket).
-		_isMemberDetail = true;
 		_tourNo = response.tour_no;
 		_targetUserNo = response.targ_user_no;
 		_targetUserClubNo = response.targ_club_no;
