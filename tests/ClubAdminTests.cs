@@ -59,8 +59,7 @@ namespace Tests
         {
             foreach (BasePopupMonoBehaviour popup in UnityEngine.Object.FindObjectsOfType<BasePopupMonoBehaviour>())
                 popup.ClosePopup(true);
-            NetworkHub.StartConnecting();
-            Assert.True(Frames.PlayUntil(() => !NetworkHub.IsConnected()));
+            Frames.Disconnect();
         }
 
         private static T Popup<T>(PopupType2 type) where T : BasePopupMonoBehaviour
