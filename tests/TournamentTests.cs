@@ -434,6 +434,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AClubTournamentsPlacesArePaidInTheClubsChips()
+        {
+            Club club = new Club { club_no = 1, club_id = "100001", name = "Aces High" };
+            club.members.Add(new ClubMember { user_no = _player.user_no, chip = 500 });
+            lock (_world)
+            {
+                _world.clubs.Add(club);
+                _t.club_no = 1;
+                _t.Entry(_player.user_no).stack = 6000;
+            }
+            Commands.Execute(_world, _ls, "tour end 104");
+            Assert.Equal(new long[] { 1, 1500, 5000 }, new long[] { _t.Entry(_player.user_no).rank, club.members[0].chip, _player.Balance(ItemKind.tdollar) });
+        }
+
+        [Fact]
         public void APlayerOutWhileRebuysLastMayRebuyWhenOffered()
         {
             TableSeat bob = _table.seats.Single(s => s.user_no != _player.user_no);
