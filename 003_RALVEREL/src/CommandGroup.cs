@@ -3,22 +3,22 @@ using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
-/// The command queue of one table (keyed by its gc key): holds the table's commands while a flag or
-/// a pause blocks them, and keeps the handler types registered for it.
+/// The command queue of one table (keyed by its gc key): holds the table's commands while it is blocked
+/// (one state, set by the dark panel, a squeeze or a playing animation and cleared by any of them: the
+/// run-it popup's message clears what its packet set), and keeps the handler types registered for it.
 /// </summary>
 public class CommandGroup : CommandQueueBase
 {
     private bool _flag;
-    private bool _paused;
     private readonly HashSet<Type> _types = new HashSet<Type>();
 
     public CommandGroup(CommandPool pool) : base(pool) { }
 
     public void SetFlag(bool flag) { _flag = flag; }
 
-    public void SetPaused(bool paused) { _paused = paused; }
+    public void SetPaused(bool paused) { _flag = paused; }
 
-    public bool IsBlocked() { return _flag || _paused; }
+    public bool IsBlocked() { return _flag; }
 
     protected override bool TryDequeue()
     {
@@ -73,7 +73,6 @@ public class CommandGroup : CommandQueueBase
     {
         ResetQueue();
         _flag = false;
-        _paused = false;
         _types.Clear();
     }
 
