@@ -314,7 +314,7 @@ namespace Server
 
         // At the hand's end: the players with a window whose cards weren't shown may show them (21/1514); after a fold
         // win before the river, the cards that would have come may be hunted (21/1522: the flop, or the rest of the board).
-        // The next hand then waits its time (EndWait) for them.
+        // The next hand then waits its time (EndWait) for them, from the windows' end of the result.
         private void EndOffers(bool foldWin_)
         {
             foreach (HandSeat p in players.Where(p => !Bot(p) && 0 == p.record.shown.Count))

@@ -745,7 +745,9 @@ namespace Server
             AfterHand();
             CallTime();
             _world.Save();
-            After(EndWait, Ready);
+            // With offers open, their time runs from the windows' end of the result (Ended); a window that never ends
+            // it waits twice that.
+            After(_offered ? 2 * EndWait : EndWait, Ready);
         }
 
         // What waits for the hand's end: top-ups, sitting out, standing up, the house player who sits alone.
@@ -793,13 +795,14 @@ namespace Server
         }
 
         /// <summary>
-        /// A window's end of the result (12/1611): the next hand starts when every seated player's window is done.
+        /// A window's end of the result (12/1611): the next hand starts when every seated player's window is done, after
+        /// the time for the offers to show cards or hunt the rabbit, if any.
         /// </summary>
         public void Ended(long user_no_)
         {
             _ended.Add(user_no_);
-            if (!running && !_offered && _table.clients.Where(c => _table.seats.Exists(s => s.user_no == c.user_no)).All(c => _ended.Contains(c.user_no)))
-                After(Pause, Ready);
+            if (!running && _table.clients.Where(c => _table.seats.Exists(s => s.user_no == c.user_no)).All(c => _ended.Contains(c.user_no)))
+                After(_offered ? EndWait : Pause, Ready);
         }
     }
 }
