@@ -21,7 +21,6 @@ namespace Tests
         private readonly LobbyServer _ls;
         private readonly Account _player;
         private readonly Account _bob;
-        private readonly HashSet<int> _taken = new HashSet<int>();
 
         public PlayTests()
         {
@@ -54,31 +53,6 @@ namespace Tests
             }
         }
 
-        // The first packet of T's ids the table's window got and the test didn't take yet, as the game reads a relayed one.
-        private T Take<T>(TestClient client_) where T : pk_encoder, new()
-        {
-            T packet = new T();
-            for (int i = 0; i < client_.Packets.Count; i++)
-            {
-                byte[] bytes = client_.Packets[i].GetBytes();
-                long key = 0;
-                if (!_taken.Contains(i) && BitConverter.ToUInt16(bytes, 2) == packet.high && BitConverter.ToUInt16(bytes, 4) == packet.low)
-                {
-                    _taken.Add(i);
-                    Assert.True(packet.read_relay(ref key, client_.Packets[i]));
-                    return packet;
-                }
-            }
-            return null;
-        }
-
-        private T Next<T>(TestClient client_) where T : pk_encoder, new()
-        {
-            T found = null;
-            Assert.True(client_.WaitFor(() => null != (found = Take<T>(client_)), 10000), typeof(T).Name);
-            return found;
-        }
-
         private static void Send(TestClient client_, pk_encoder packet_)
         {
             Assert.Equal(_e_error.no_error, client_.Net.session_send(Key, ClubAnswers.Blank(packet_)));
@@ -96,7 +70,7 @@ namespace Tests
             Assert.Equal(_e_error.no_error, client.Net.session_connect(Key, 0));
             Assert.True(client.WaitFor(() => client.Events.Contains("relay connected " + Key)));
             Send(client, new PacketTypes.P_Connect_REQ { si_no = TableTypeId.HO_RING, tableNo = 1, userNo = _player.user_no, my_club_no = 1, otp_login_session_key = _player.session_key });
-            Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Table_Enter_Complete_INFO>(client).err_cd);
+            Assert.Equal(ErrorCode.no_error, client.Next<ClubPackets2.P_Table_Enter_Complete_INFO>().err_cd);
             return client;
         }
 
@@ -106,32 +80,32 @@ namespace Tests
             using (TestClient client = OpenTable())
             {
                 Send(client, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 0, actSeatState = (uint)SitDownState.SD_SITDOWN });
-                Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Seat_RES>(client).err_cd);
-                ClubPackets2.P_Buyin_CMD ask = Next<ClubPackets2.P_Buyin_CMD>(client);
+                Assert.Equal(ErrorCode.no_error, client.Next<ClubPackets2.P_Seat_RES>().err_cd);
+                ClubPackets2.P_Buyin_CMD ask = client.Next<ClubPackets2.P_Buyin_CMD>();
                 Assert.Equal(new long[] { 5000, 1000, 4000 }, new[] { ask.account, ask.min, ask.max });
 
                 // One below the table's minimum is refused and moves no chips; the minimum is taken from the club's chips.
                 Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 999 });
-                Assert.Equal(ErrorCode.buyin_overflow_chip, Next<ClubPackets2.P_Buyin_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.buyin_overflow_chip, client.Next<ClubPackets2.P_Buyin_RES>().err_cd);
                 Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 1000 });
-                Assert.Equal(1000, Next<ClubPackets2.P_Buyin_RES>(client).userChip);
+                Assert.Equal(1000, client.Next<ClubPackets2.P_Buyin_RES>().userChip);
                 Assert.Equal(4000, _world.Club(1).Member(_player.user_no).chip);
 
                 // The hand: blinds, own cards, each turn the choices; the player calls or checks, bob (no window) too.
-                Assert.Equal(2, Next<PokerPackets3.P_Self_PCard_INFO>(client).rPCards.cards.Count);
-                PokerPackets3.P_Select_CMD turn = Next<PokerPackets3.P_Select_CMD>(client);
+                Assert.Equal(2, client.Next<PokerPackets3.P_Self_PCard_INFO>().rPCards.cards.Count);
+                PokerPackets3.P_Select_CMD turn = client.Next<PokerPackets3.P_Select_CMD>();
                 Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)CoButtonFlags.CO_BTN_CHECK });
-                Assert.Equal(ErrorCode.invalid_btn_flag, Next<PokerPackets3.P_Select_RES>(client).err_cd);
-                turn = Next<PokerPackets3.P_Select_CMD>(client);
+                Assert.Equal(ErrorCode.invalid_btn_flag, client.Next<PokerPackets3.P_Select_RES>().err_cd);
+                turn = client.Next<PokerPackets3.P_Select_CMD>();
                 while (null != turn)
                 {
                     bool call = 0 != (turn.rSelect.btnFlags & CoButtonFlags.CO_BTN_CALL);
                     Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)(call ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK) });
-                    Assert.Equal(ErrorCode.no_error, Next<PokerPackets3.P_Select_RES>(client).err_cd);
+                    Assert.Equal(ErrorCode.no_error, client.Next<PokerPackets3.P_Select_RES>().err_cd);
                     turn = null;
-                    Assert.True(client.WaitFor(() => _world.hands.Any() || null != (turn = Take<PokerPackets3.P_Select_CMD>(client)), 10000));
+                    Assert.True(client.WaitFor(() => _world.hands.Any() || null != (turn = client.Take<PokerPackets3.P_Select_CMD>()), 10000));
                 }
-                PokerPackets3.P_Result_INFO result = Next<PokerPackets3.P_Result_INFO>(client);
+                PokerPackets3.P_Result_INFO result = client.Next<PokerPackets3.P_Result_INFO>();
                 Assert.All(_world.hands[0].players, p => Assert.True(p.showdown));
                 Assert.Equal(3000, result.resultList.Sum(r => r.userChip));
                 Assert.Equal(40, result.handList[0].totalPotChip);
@@ -139,7 +113,7 @@ namespace Tests
                 Assert.Single(_world.hands);
 
                 Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
-                Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Stage_End_Complete_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.no_error, client.Next<ClubPackets2.P_Stage_End_Complete_RES>().err_cd);
             }
         }
 
@@ -239,7 +213,7 @@ namespace Tests
         {
             Send(client_, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 0, actSeatState = (uint)SitDownState.SD_SITDOWN });
             Send(client_, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 1000 });
-            Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Buyin_RES>(client_).err_cd);
+            Assert.Equal(ErrorCode.no_error, client_.Next<ClubPackets2.P_Buyin_RES>().err_cd);
         }
 
         [Fact]
@@ -249,15 +223,15 @@ namespace Tests
             using (TestClient client = OpenTable())
             {
                 SitDown(client);
-                PokerPackets3.P_Select_CMD turn = Next<PokerPackets3.P_Select_CMD>(client);
+                PokerPackets3.P_Select_CMD turn = client.Next<PokerPackets3.P_Select_CMD>();
                 Assert.Equal(new[] { 1, 20 }, new[] { turn.time_bank_show_now ? 1 : 0, (int)turn.time_bank_remain_time });
                 Send(client, new PokerPackets3.P_Time_Bank_Select_REQ());
-                Assert.Equal(ErrorCode.no_error, Next<PokerPackets3.P_Time_Bank_Select_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.no_error, client.Next<PokerPackets3.P_Time_Bank_Select_RES>().err_cd);
                 // Chosen once a turn; the turn's time up (the window's 12/1411) starts it for all its seconds.
                 Send(client, new PokerPackets3.P_Time_Bank_Select_REQ());
-                Assert.Equal(ErrorCode.invalid_time, Next<PokerPackets3.P_Time_Bank_Select_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.invalid_time, client.Next<PokerPackets3.P_Time_Bank_Select_RES>().err_cd);
                 Send(client, new ClubPackets2.P_Timeout_REQ());
-                PokerPackets3.P_Time_Bank_Start_INFO bank = Next<PokerPackets3.P_Time_Bank_Start_INFO>(client);
+                PokerPackets3.P_Time_Bank_Start_INFO bank = client.Next<PokerPackets3.P_Time_Bank_Start_INFO>();
                 Assert.Equal(new[] { 0, 20 }, new[] { (int)bank.seat, (int)bank.timer.total_secs });
                 Assert.Equal(0, _world.tables[0].seats.Find(t => t.user_no == _player.user_no).time_bank);
             }
@@ -270,7 +244,7 @@ namespace Tests
             while (null == result)
             {
                 PokerPackets3.P_Select_CMD turn = null;
-                Assert.True(client_.WaitFor(() => null != (result = Take<PokerPackets3.P_Result_INFO>(client_)) || null != (turn = Take<PokerPackets3.P_Select_CMD>(client_)), 10000));
+                Assert.True(client_.WaitFor(() => null != (result = client_.Take<PokerPackets3.P_Result_INFO>()) || null != (turn = client_.Take<PokerPackets3.P_Select_CMD>()), 10000));
                 if (null != turn)
                     Send(client_, new PokerPackets3.P_Select_REQ { btnFlags = (uint)(0 != (turn.rSelect.btnFlags & CoButtonFlags.CO_BTN_CALL) ? CoButtonFlags.CO_BTN_CALL : CoButtonFlags.CO_BTN_CHECK) });
             }
@@ -298,14 +272,14 @@ namespace Tests
                 }
                 Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
                 PlayOut(client);
-                PokerPackets3.P_Call_Time_Data_INFO.SeatData data = Assert.Single(Next<PokerPackets3.P_Call_Time_Data_INFO>(client).seat_datas);
+                PokerPackets3.P_Call_Time_Data_INFO.SeatData data = Assert.Single(client.Next<PokerPackets3.P_Call_Time_Data_INFO>().seat_datas);
                 Assert.Equal(new[] { 0, (int)TournamentPhase2.start, 1 }, new[] { data.seat, (int)data.state, data.remain_release_trigger_value });
                 Send(client, new ClubPackets2.P_Change_User_Option_REQ { changeTy = SeatFlag.StandUp_NextHand, flag = true });
-                Assert.Equal(ErrorCode.cant_leave, Next<ClubPackets2.P_Change_User_Option_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.cant_leave, client.Next<ClubPackets2.P_Change_User_Option_RES>().err_cd);
                 // The next hand played releases it.
                 Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 2 });
                 PlayOut(client);
-                Assert.Equal(TournamentPhase2.end, Assert.Single(Next<PokerPackets3.P_Call_Time_Data_INFO>(client).seat_datas).state);
+                Assert.Equal(TournamentPhase2.end, Assert.Single(client.Next<PokerPackets3.P_Call_Time_Data_INFO>().seat_datas).state);
                 Assert.False(seat.InCallTime);
             }
         }
@@ -322,18 +296,18 @@ namespace Tests
                 using (TestClient client = OpenTable())
                 {
                     SitDown(client);
-                    Assert.True(Next<PokerPackets3.P_Wait_for_BB_INFO>(client).btn_show);
+                    Assert.True(client.Next<PokerPackets3.P_Wait_for_BB_INFO>().btn_show);
                     Send(client, new ClubPackets2.P_Change_User_Option_REQ { changeTy = SeatFlag.WaitForBB, flag = true });
-                    Assert.True(Next<PokerPackets3.P_Wait_for_BB_INFO>(client).wait_for_bb);
+                    Assert.True(client.Next<PokerPackets3.P_Wait_for_BB_INFO>().wait_for_bb);
                     // The button at the player's seat: the others play; the next hand the player is the big blind and plays.
-                    Assert.Equal(0, Next<PokerPackets3.P_Dealer_Seat_INFO>(client).dealerSeatIdx);
-                    Next<PokerPackets3.P_Result_INFO>(client);
-                    Assert.Null(Take<PokerPackets3.P_Self_PCard_INFO>(client));
+                    Assert.Equal(0, client.Next<PokerPackets3.P_Dealer_Seat_INFO>().dealerSeatIdx);
+                    client.Next<PokerPackets3.P_Result_INFO>();
+                    Assert.Null(client.Take<PokerPackets3.P_Self_PCard_INFO>());
                     Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
-                    Assert.False(Next<PokerPackets3.P_Wait_for_BB_INFO>(client).btn_show);
-                    Next<PokerPackets3.P_Self_PCard_INFO>(client);
+                    Assert.False(client.Next<PokerPackets3.P_Wait_for_BB_INFO>().btn_show);
+                    client.Next<PokerPackets3.P_Self_PCard_INFO>();
                     List<int> bigs = new List<int>();
-                    for (PokerPackets3.P_Blind_Seat_INFO b; null != (b = Take<PokerPackets3.P_Blind_Seat_INFO>(client));)
+                    for (PokerPackets3.P_Blind_Seat_INFO b; null != (b = client.Take<PokerPackets3.P_Blind_Seat_INFO>());)
                         if (BlindType2.BIG == b.blindType)
                             bigs.Add(b.seatIdx);
                     Assert.Equal(new[] { 1, 0 }, bigs);
@@ -352,9 +326,9 @@ namespace Tests
             {
                 SitDown(client);
                 // The small blind calls; while bob, the big blind, acts, the player may check/fold ahead.
-                Next<PokerPackets3.P_Select_CMD>(client);
+                client.Next<PokerPackets3.P_Select_CMD>();
                 Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)CoButtonFlags.CO_BTN_CALL });
-                PokerPackets3.P_Select_Reserve_INFO offer = Next<PokerPackets3.P_Select_Reserve_INFO>(client);
+                PokerPackets3.P_Select_Reserve_INFO offer = client.Next<PokerPackets3.P_Select_Reserve_INFO>();
                 Assert.Equal(new[] { 1, (int)FoldType.check_fold }, new[] { offer.isShow ? 1 : 0, (int)offer.revBtnFlags });
             }
         }
@@ -366,13 +340,13 @@ namespace Tests
             using (TestClient client = OpenTable())
             {
                 SitDown(client);
-                Next<PokerPackets3.P_Self_PCard_INFO>(client);
+                client.Next<PokerPackets3.P_Self_PCard_INFO>();
                 Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.top_up_req, buyinCurrency = 500 });
-                Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Buyin_RES>(client).err_cd);
-                Assert.Equal(1000, Next<ClubPackets2.P_Buyin_INFO>(client).userChip);
+                Assert.Equal(ErrorCode.no_error, client.Next<ClubPackets2.P_Buyin_RES>().err_cd);
+                Assert.Equal(1000, client.Next<ClubPackets2.P_Buyin_INFO>().userChip);
                 PlayOut(client);
                 // The top-up, then the stack, under 100 big blinds, filled to 150 (3000) from the club's chips.
-                ClubPackets2.P_Buyin_INFO topUp = Next<ClubPackets2.P_Buyin_INFO>(client), auto = Next<ClubPackets2.P_Buyin_INFO>(client);
+                ClubPackets2.P_Buyin_INFO topUp = client.Next<ClubPackets2.P_Buyin_INFO>(), auto = client.Next<ClubPackets2.P_Buyin_INFO>();
                 Assert.Equal(500, topUp.changeChip);
                 Assert.Equal(new long[] { 3000, 3000 - topUp.userChip }, new[] { auto.userChip, auto.changeChip });
                 Assert.Equal(3500 - auto.changeChip, _world.Club(1).Member(_player.user_no).chip);

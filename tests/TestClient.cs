@@ -40,6 +40,7 @@ namespace Tests
         public _e_error? Disconnected;
         public readonly List<string> Events = new List<string>();
         public readonly List<PacketObject> Packets = new List<PacketObject>();
+        private readonly HashSet<int> _taken = new HashSet<int>();
 
         public TestClient(bool is_mobile_ = false)
         {
@@ -64,6 +65,30 @@ namespace Tests
                     System.Threading.Thread.Sleep(5);
             }
             return true;
+        }
+
+        // The first relayed packet of T's ids that the test didn't take yet, as the game reads a relayed one.
+        public T Take<T>() where T : pk_encoder, new()
+        {
+            T packet = new T();
+            for (int i = 0; i < Packets.Count; i++)
+            {
+                byte[] bytes = Packets[i].GetBytes();
+                long key = 0;
+                if (!_taken.Contains(i) && BitConverter.ToUInt16(bytes, 2) == packet.high && BitConverter.ToUInt16(bytes, 4) == packet.low && _taken.Add(i))
+                {
+                    Xunit.Assert.True(packet.read_relay(ref key, Packets[i]));
+                    return packet;
+                }
+            }
+            return null;
+        }
+
+        public T Next<T>() where T : pk_encoder, new()
+        {
+            T found = null;
+            Xunit.Assert.True(WaitFor(() => null != (found = Take<T>()), 10000), typeof(T).Name);
+            return found;
         }
 
         private static void Assert(bool ok_, string what_)

@@ -294,7 +294,6 @@ namespace Tests
         private readonly Account _player;
         private readonly Tournament _t;
         private readonly GameTable _table;
-        private readonly HashSet<int> _taken = new HashSet<int>();
 
         public TournamentTableTests()
         {
@@ -327,30 +326,6 @@ namespace Tests
             GameHand.EndWait = 10000;
         }
 
-        // The first packet of T's ids the window got and the test didn't take yet, as the game reads a relayed one.
-        private T Take<T>(TestClient client_) where T : pk_encoder, new()
-        {
-            T packet = new T();
-            for (int i = 0; i < client_.Packets.Count; i++)
-            {
-                byte[] bytes = client_.Packets[i].GetBytes();
-                long key = 0;
-                if (!_taken.Contains(i) && BitConverter.ToUInt16(bytes, 2) == packet.high && BitConverter.ToUInt16(bytes, 4) == packet.low && _taken.Add(i))
-                {
-                    Assert.True(packet.read_relay(ref key, client_.Packets[i]));
-                    return packet;
-                }
-            }
-            return null;
-        }
-
-        private T Next<T>(TestClient client_) where T : pk_encoder, new()
-        {
-            T found = null;
-            Assert.True(client_.WaitFor(() => null != (found = Take<T>(client_)), 10000), typeof(T).Name);
-            return found;
-        }
-
         private static void Send(TestClient client_, pk_encoder packet_)
         {
             Assert.Equal(_e_error.no_error, client_.Net.session_send(Key, ClubAnswers.Blank(packet_)));
@@ -369,7 +344,7 @@ namespace Tests
             Assert.True(client.WaitFor(() => client.Events.Contains("relay connected " + Key)));
             Send(client, new PacketTypes.P_Connect_REQ { si_no = TableTypeId.HO_MTT, tour_no = 104, tableNo = (int)_table.table_no, userNo = _player.user_no,
                 otp_login_session_key = _player.session_key });
-            Assert.Equal(ErrorCode.no_error, Next<ClubPackets2.P_Table_Enter_Complete_INFO>(client).err_cd);
+            Assert.Equal(ErrorCode.no_error, client.Next<ClubPackets2.P_Table_Enter_Complete_INFO>().err_cd);
             return client;
         }
 
@@ -383,11 +358,11 @@ namespace Tests
                     if (done_())
                         return true;
                 }
-                if (null != Take<PokerPackets3.P_Select_CMD>(client_))
+                if (null != client_.Take<PokerPackets3.P_Select_CMD>())
                     Send(client_, new PokerPackets3.P_Select_REQ { btnFlags = (uint)flag_ });
-                if (null != Take<PokerPackets3.P_Card_Squeeze_Start_CMD>(client_))
+                if (null != client_.Take<PokerPackets3.P_Card_Squeeze_Start_CMD>())
                     Send(client_, new PokerPackets3.P_Card_Squeeze_End_CMD());
-                if (null != Take<PokerPackets3.P_Result_INFO>(client_))
+                if (null != client_.Take<PokerPackets3.P_Result_INFO>())
                     Send(client_, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = _table.stage_no });
                 return false;
             }, 30000));
@@ -398,16 +373,16 @@ namespace Tests
         {
             using (TestClient client = OpenTable())
             {
-                Assert.Equal(new[] { "player", "bob" }.OrderBy(n => n), Next<TournamentPackets.P_TGM_Enter_Final_Table_INFO>(client).datas.Select(d => d.user_nickname).OrderBy(n => n));
-                Assert.Equal(1, Next<TournamentPackets.P_TGM_Level_NOTI>(client).curLevel);
+                Assert.Equal(new[] { "player", "bob" }.OrderBy(n => n), client.Next<TournamentPackets.P_TGM_Enter_Final_Table_INFO>().datas.Select(d => d.user_nickname).OrderBy(n => n));
+                Assert.Equal(1, client.Next<TournamentPackets.P_TGM_Level_NOTI>().curLevel);
                 Play(client, CoButtonFlags.CO_BTN_FOLD, () => 1 == _world.hands.Count);
 
                 // The next level's time: the next hand tells it and posts its blinds (blind set 4: 150/300, ante 40).
                 _t.time_start -= 3 * 60;
                 Play(client, CoButtonFlags.CO_BTN_FOLD, () => 2 <= _table.stage_no);
-                TournamentPackets.P_TGM_Level_NOTI level = Next<TournamentPackets.P_TGM_Level_NOTI>(client);
+                TournamentPackets.P_TGM_Level_NOTI level = client.Next<TournamentPackets.P_TGM_Level_NOTI>();
                 Assert.Equal(new long[] { 2, 150, 300, 40 }, new long[] { level.curLevel, level.curSB, level.curBB, level.curAnte });
-                Assert.True(client.WaitFor(() => 300 == Take<PokerPackets3.P_Blind_INFO>(client)?.rBlind.betChip, 10000));
+                Assert.True(client.WaitFor(() => 300 == client.Take<PokerPackets3.P_Blind_INFO>()?.rBlind.betChip, 10000));
             }
         }
 
@@ -419,15 +394,15 @@ namespace Tests
             {
                 Play(client, CoButtonFlags.CO_BTN_ALLIN, () => TableSessionEvent.end == _t.state);
                 TourEntry mine = _t.Entry(_player.user_no), loser = _t.entries.Single(e => 2 == e.rank);
-                TournamentPackets.P_TGM_Bounty_Result_INFO bounty = Next<TournamentPackets.P_TGM_Bounty_Result_INFO>(client);
+                TournamentPackets.P_TGM_Bounty_Result_INFO bounty = client.Next<TournamentPackets.P_TGM_Bounty_Result_INFO>();
                 Assert.Equal(new[] { (sbyte)loser.seat }, bounty.bust_out_list);
                 Assert.Equal(200, bounty.datas.Single().bounty_prize);
 
                 // The player's place and prize: the pool of both buy-ins to the first, with the loser's bounty.
-                TournamentPackets.P_TGM_Reward_NOTI reward = Next<TournamentPackets.P_TGM_Reward_NOTI>(client);
+                TournamentPackets.P_TGM_Reward_NOTI reward = client.Next<TournamentPackets.P_TGM_Reward_NOTI>();
                 Assert.Equal(mine.rank, reward.rank);
                 Assert.Equal(1 == mine.rank ? new long[] { 1000, 200, 6200 } : new long[] { 0, 0, 5000 }, new[] { reward.prize_amount, reward.bounty_prize, _player.Balance(ItemKind.tdollar) });
-                TournamentPackets.P_TGM_Realtime_Result_Final_CMD final = Next<TournamentPackets.P_TGM_Realtime_Result_Final_CMD>(client);
+                TournamentPackets.P_TGM_Realtime_Result_Final_CMD final = client.Next<TournamentPackets.P_TGM_Realtime_Result_Final_CMD>();
                 Assert.Equal(new long[] { 104, 1000, 1000 }, new[] { final.tour_no, final.prize_pool, final.first_prize_amount });
                 Assert.Empty(_table.seats);
             }
@@ -456,17 +431,17 @@ namespace Tests
             using (TestClient client = OpenTable())
             {
                 TournamentPackets.P_TGM_Rebuy_CMD offer = null;
-                Play(client, CoButtonFlags.CO_BTN_ALLIN, () => null != (offer = Take<TournamentPackets.P_TGM_Rebuy_CMD>(client)));
+                Play(client, CoButtonFlags.CO_BTN_ALLIN, () => null != (offer = client.Take<TournamentPackets.P_TGM_Rebuy_CMD>()));
                 Assert.Equal(new long[] { 550, 5000 }, new[] { offer.require_gold, offer.add_chips });
                 Send(client, new TournamentPackets.P_TGM_Rebuy_REQ { type = RebuyAction.play_rebuy_single });
-                TournamentPackets.P_TGM_Rebuy_RES res = Next<TournamentPackets.P_TGM_Rebuy_RES>(client);
+                TournamentPackets.P_TGM_Rebuy_RES res = client.Next<TournamentPackets.P_TGM_Rebuy_RES>();
                 Assert.Equal(ErrorCode.no_error, res.err_cd);
-                Assert.Equal(5000, Next<TournamentPackets.P_TGM_Rebuy_INFO>(client).user_chip);
+                Assert.Equal(5000, client.Next<TournamentPackets.P_TGM_Rebuy_INFO>().user_chip);
                 Assert.Equal(4450, _player.Balance(ItemKind.tdollar));
 
                 // A rebuy with chips on the seat is refused.
                 Send(client, new TournamentPackets.P_TGM_Rebuy_REQ { type = RebuyAction.play_rebuy_single });
-                Assert.Equal(ErrorCode.rebuy_type, Next<TournamentPackets.P_TGM_Rebuy_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.rebuy_type, client.Next<TournamentPackets.P_TGM_Rebuy_RES>().err_cd);
                 Assert.Equal(1, _t.Entry(_player.user_no).rebuys);
             }
         }
@@ -477,20 +452,20 @@ namespace Tests
             _t.rebuy_minutes = 0;
             using (TestClient client = OpenTable())
             {
-                Assert.Equal(AddonType.s_addon, Next<TournamentPackets.P_TGM_Addon_CMD>(client).type);
+                Assert.Equal(AddonType.s_addon, client.Next<TournamentPackets.P_TGM_Addon_CMD>().type);
                 Send(client, new TournamentPackets.P_TGM_AddonCheck_REQ { type = AddonType.s_addon });
-                TournamentPackets.P_TGM_AddonCheck_RES check = Next<TournamentPackets.P_TGM_AddonCheck_RES>(client);
+                TournamentPackets.P_TGM_AddonCheck_RES check = client.Next<TournamentPackets.P_TGM_AddonCheck_RES>();
                 Assert.Equal(new long[] { 550, 5000 }, new long[] { check.require_gold, check.add_chips });
                 Send(client, new TournamentPackets.P_TGM_Addon_REQ { type = AddonType.s_addon });
-                Assert.Equal(ErrorCode.no_error, Next<TournamentPackets.P_TGM_Addon_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.no_error, client.Next<TournamentPackets.P_TGM_Addon_RES>().err_cd);
 
                 // Taken during the hand, the chips land at its end.
                 TournamentPackets.P_TGM_Addon_INFO info = null;
-                Play(client, CoButtonFlags.CO_BTN_FOLD, () => null != (info = Take<TournamentPackets.P_TGM_Addon_INFO>(client)));
+                Play(client, CoButtonFlags.CO_BTN_FOLD, () => null != (info = client.Take<TournamentPackets.P_TGM_Addon_INFO>()));
                 Assert.Equal(5000, info.change_chip);
                 Assert.Equal(_table.seats.Single(s => s.user_no == _player.user_no).chips, info.user_chip);
                 Send(client, new TournamentPackets.P_TGM_Addon_REQ { type = AddonType.s_addon });
-                Assert.Equal(ErrorCode.addon_type, Next<TournamentPackets.P_TGM_Addon_RES>(client).err_cd);
+                Assert.Equal(ErrorCode.addon_type, client.Next<TournamentPackets.P_TGM_Addon_RES>().err_cd);
                 Assert.Equal(4450, _player.Balance(ItemKind.tdollar));
             }
         }

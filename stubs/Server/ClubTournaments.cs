@@ -37,7 +37,7 @@ namespace Server
         // Takes an entry's price (one ticket, or the cost in what pays) and says what paid it.
         public ItemKind Pay(World world_, Account a_, bool ticket_, long cost_)
         {
-            ItemKind paid = ticket_ ? 0 == club_no ? ticket : ItemKind.club_ticket : 0 == club_no ? ItemKind.tdollar : ItemKind.club_chip;
+            ItemKind paid = ticket_ ? 0 == club_no ? ticket : ItemKind.club_ticket : Cash;
             if (ItemKind.club_chip == paid)
                 world_.Club(club_no).Member(a_.user_no).chip -= cost_;
             else if (ItemKind.club_ticket == paid)
