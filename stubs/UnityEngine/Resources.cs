@@ -1,4 +1,4 @@
-// Stand-in for Unity (UnityEngine): Resources read from a folder; a missing asset is a blank placeholder of the asked type.
+// Stand-in for Unity (UnityEngine): Resources read from a folder; a missing asset is a blank placeholder of the asked type (a missing TextAsset is null, as in Unity).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -150,10 +150,14 @@ namespace UnityEngine
             return typeof(Component).IsAssignableFrom(type) ? (Object)prefab.GetComponent(type) : prefab;
         }
 
-        // What a missing asset gives: a blank of the asked type; a prefab asked as a component type is an asset object holding that component.
+        // What a missing asset gives: null for a text asset, as Unity gives; else a blank of the asked type; a prefab asked as a component type is an asset object holding that component.
         private static Object Placeholder(string path, Type type)
         {
             string name = Path.GetFileName(path);
+            if (type == typeof(TextAsset))
+            {
+                return null;
+            }
             if (type == typeof(Object))
             {
                 Debug.LogWarning("Resources.Load: no asset at '" + path + "'");
