@@ -197,7 +197,7 @@ namespace Tests
                 Assert.Null(_world.Find("new@example.com"));
 
                 lobby.Send("call " + Page + " SubmitForm email=new@example.com&password=abc12345&repeat=abc12345");
-                Assert.True(lobby.WaitFor(l => l.EndsWith("Back to the app")));
+                Assert.True(lobby.WaitFor(l => l.Contains("Back to the app <alrano://signup?result=0&")));
                 lobby.Send("call " + Page + " FollowLink \"Back to the app\"");
                 Assert.True(lobby.Show(l => l.EndsWith("popup_instantiate_fullscreen_GGPass_SignUpProfile(Clone)/_view/_confirm")));
                 Assert.Equal("abc12345", _world.Find("new@example.com").password);
