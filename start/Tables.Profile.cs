@@ -49,7 +49,8 @@ namespace AlraNo
             ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel._scroll._Params.Prefabs"] = new[] { "Profile/AvatarItem" },
             ["RALVEREL.CyveRel.Avatar.AvatarCustomPanel._customButtons"] = new[] { "" },
             ["RALVEREL.CyveRel.AccountDelete.AccountDeletePopup._tabPanels"] = new[] { "Profile/AccountDeletePanel" },
-            // The uploaded documents' rows, a default icon a document type (0-3). (The date keypad's keys: the clubs' rows.)
+            // The uploaded documents' rows, a default icon a document type (0-3). The birth date's keypad shows a date (its keys: the clubs' rows).
+            ["RALVEREL.KeyPadDatePopup._keyPad._displayType"] = new[] { "Date" },
             ["RALVEREL.KycProofOfIdentityPopup._layout._prefab"] = new[] { "Profile/KycFile" },
             ["RALVEREL.KycCheckInformationPopup._layout._prefab"] = new[] { "Profile/KycFile" },
             ["RALVEREL.KycProofOfIdentityFileView._defaultIcons"] = new[] { "", "", "", "" },

@@ -131,6 +131,17 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => "msg_avatar_change_success" == Toast()));
         }
 
+        // The linked wallet's token: its picture, at the address the server gives, is fetched, cropped and uploaded (p=21).
+        [Fact]
+        public void NftOfTheLinkedWalletBecomesTheAvatar()
+        {
+            _account.nft_wallet = "0xWALLET";
+            Singleton2<UserAccount>.Instance.SetNftWalletAddress("0xWALLET");
+            var nft = new NftAvatarViewModel(_container) { ContactAddress = "0xCONTRACT", TokenId = "7" };
+            nft.SearchCommand.Execute(null);
+            Assert.True(Frames.PlayUntil(() => (byte)AvatarKind.nft == _account.avatar_ty && _account.avatar_url == Singleton2<UserAccount>.Instance.GetAvatarUrl()));
+        }
+
         [Fact]
         public void PasswordChangeNeedsTheNewPasswordTwice()
         {
@@ -228,11 +239,17 @@ namespace Tests
             kyc.FullName.Value = "Pat Player";
             kyc.CountryCode.Value = "US";
             kyc.Address1.Value = "1 Main Street";
-            kyc.BirthDate.Value = "12/25/1990";
+            // The birth date from its keypad, MMDDYYYY: a month before October starts with 0.
+            new FullscreenPopupArgs(false, _container).ClickBirthDayCommand.Execute(null);
+            var keypad = Popup(PopupType2.KeyPadNumber);
+            Player.PlayFrame();
+            foreach (char digit in "07041985")
+                Part<Button>(keypad, "_keyPad/_number_buttons[" + digit + "]").onClick.Invoke();
+            Assert.Equal("07/04/1985", kyc.BirthDate.Value);
             kyc.UploadFiles.Add(new FilePreviewItem(document));
             new KycUploadViewModel(_container).ClickConfirmCommand.Execute(null);
             Assert.True(Frames.PlayUntil(() => (byte)ReviewStatus.review == _account.kyc_state));
-            Assert.Equal("1990-12-25", _account.kyc_birth);
+            Assert.Equal("1985-07-04", _account.kyc_birth);
             Assert.NotNull(Popup(PopupType2.KYCReviewingDocuments));
             kyc.ReleaseResources();
             File.Delete(document);
