@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -119,17 +120,17 @@ namespace Server
                 {
                     _answers.TryGetValue(path + "?" + request.P, out registered);
                 }
-                answer = null != registered ? registered(request) : Answer(path, request.P, fields, request.ClientIp);
-                Console.WriteLine("API " + path + " p=" + p + (null == answer ? " -> 404" : answer is JObject json ? " -> result " + json["result"] : " -> page"));
+                answer = null != registered ? registered(request) : (object)Answer(path, request.P, fields, request.ClientIp) ?? Picture(path);
+                Console.WriteLine("API " + path + " p=" + p + (null == answer ? " -> 404" : answer is JObject json ? " -> result " + json["result"] : answer is byte[] ? " -> picture" : " -> page"));
             }
             catch (Exception ex)
             {
                 Console.WriteLine("API " + path + ": " + ex.Message);
                 answer = null;
             }
-            byte[] body = Encoding.UTF8.GetBytes(answer is JObject j ? j.ToString(Formatting.None) : answer as string ?? "");
+            byte[] body = answer as byte[] ?? Encoding.UTF8.GetBytes(answer is JObject j ? j.ToString(Formatting.None) : answer as string ?? "");
             ctx_.Response.StatusCode = null == answer ? 404 : 200;
-            ctx_.Response.ContentType = answer is string ? "text/html; charset=utf-8" : "application/json";
+            ctx_.Response.ContentType = answer is string ? "text/html; charset=utf-8" : answer is byte[] ? (path.EndsWith(".jpg") ? "image/jpeg" : "image/png") : "application/json";
             ctx_.Response.ContentLength64 = body.Length;
             ctx_.Response.OutputStream.Write(body, 0, body.Length);
             ctx_.Response.Close();
@@ -249,6 +250,22 @@ namespace Server
                     return CheckNickName(fields_);
             }
             return null;
+        }
+
+        // A blank 128x128 picture.
+        private static readonly byte[] BlankPicture = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAIAAAACACAYAAADDPmHLAAAAVklEQVR42u3BMQEAAADCoPVPbQwfoAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAAOBvAI8AAYr5gj4AAAAASUVORK5CYII=");
+
+        // The pictures the server names: an uploaded avatar as it came; for what data.json names (the catalogue's avatars
+        // under the avatar address, "^", the NFTs', the banners' in the image folder "banner") a blank picture.
+        private byte[] Picture(string path_)
+        {
+            string uploaded = Path.Combine(ProfileSettingsAnswers.AvatarFolder(_world), Path.GetFileName(path_));
+            if (path_ == "/avatar/" + Path.GetFileName(path_) && File.Exists(uploaded))
+                return File.ReadAllBytes(uploaded);
+            bool named = (_world.Data["avatars"] as JArray ?? new JArray()).Any(a => ((string)a["url"]).Replace("^", "/avatar") == path_)
+                || (_world.Data["nfts"] as JArray ?? new JArray()).Any(n => (string)n["img_url"] == path_)
+                || (_world.Data["banners"] as JArray ?? new JArray()).Any(b => "/banner/" + (string)b["img"] == path_);
+            return named ? BlankPicture : null;
         }
 
         private JObject AvatarList(Dictionary<string, string> fields_)

@@ -23,7 +23,7 @@ namespace Server
             ls_.On(90, 1193, (c, po, key) => KycGet(c, po));
             ls_.On(90, 1195, (c, po, key) => KycRejectInfo(c, po));
             ls_.On(90, 1235, (c, po, key) => NftDisconnect(c, po, world_));
-            ls_.On(90, 1237, (c, po, key) => NftSearch(c, po, world_));
+            ls_.On(90, 1237, (c, po, key) => NftSearch(c, po, api_, world_));
             ls_.On(90, 2001, (c, po, key) => SettingChange(c, po, world_));
             ls_.On(90, 2011, (c, po, key) => SettingGet(c, po));
             Program.LoggedIn += c => DeletionPending(c);
@@ -193,13 +193,16 @@ namespace Server
             return Done;
         }
 
+        // The uploaded pictures, kept beside the server's state (the API serves them under /avatar).
+        internal static string AvatarFolder(World world_) => Path.Combine(Path.GetDirectoryName(world_.Path ?? Path.GetFullPath("x")), "avatars");
+
         // The picture is kept beside the server's state; the account's avatar becomes it.
         private static JObject CustomAvatar(World world_, ApiServer api_, Account a_, ApiRequest req_, byte type_)
         {
             if (!req_.Files.TryGetValue("file", out byte[] image) || 0 == image.Length)
                 return Refused;
             string name = a_.user_no + "_" + DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ".jpg";
-            string folder = Path.Combine(Path.GetDirectoryName(world_.Path ?? Path.GetFullPath("x")), "avatars");
+            string folder = AvatarFolder(world_);
             Directory.CreateDirectory(folder);
             File.WriteAllBytes(Path.Combine(folder, name), image);
             lock (world_)
@@ -323,8 +326,8 @@ namespace Server
             });
         }
 
-        // The picture of a token the connected wallet holds (data.json nfts: wallet, contract, token, img_url).
-        private static void NftSearch(LobbyConnection c_, PacketObject po_, World world_)
+        // The picture of a token the connected wallet holds (data.json nfts: wallet, contract, token, img_url, an address on this server).
+        private static void NftSearch(LobbyConnection c_, PacketObject po_, ApiServer api_, World world_)
         {
             ProfileMessages.P_Profile_Avatar_Nft_Search_REQ req = new ProfileMessages.P_Profile_Avatar_Nft_Search_REQ();
             Account a = c_.Account;
@@ -335,7 +338,8 @@ namespace Server
             c_.Send(new ProfileMessages.P_Profile_Avatar_Nft_Search_RES
             {
                 request_uid = req.request_uid, err_cd = null == nft || req.wallet_address != a.nft_wallet ? ErrorCode2.private_api_invalid_parameter : ErrorCode2.no_error,
-                wallet_address = req.wallet_address, contract_address = req.contract_address, token_id = req.token_id, img_url = (string)nft?["img_url"] ?? ""
+                wallet_address = req.wallet_address, contract_address = req.contract_address, token_id = req.token_id,
+                img_url = null == nft ? "" : new Uri(new Uri(api_.Host), (string)nft["img_url"]).AbsoluteUri
             });
         }
     }
