@@ -220,11 +220,14 @@ namespace Tests
             me.OnClickLiveTicketHistoryPopup();
             var live = Popup<LiveTicketHistoryPopup>(PopupType2.LiveTicketHistoryPopup);
             Assert.True(Shows(live, "$500.00"));
+            // Each entry once: the ticket the answer is of is the one the popup's upper scroll selects, which asks no second time.
+            Assert.False(Frames.PlayUntil(() => 1 < Texts(live).Count(t => "$500.00" == t), 1000));
             live.ClosePopup(true);
 
             me.OnClickTicketHistoryPopup(0);
             var tickets = Popup<TicketHistoryPopup>(PopupType2.TicketHistoryPopup);
             Assert.True(Shows(tickets, "WELCOME"));
+            Assert.False(Frames.PlayUntil(() => 1 < Texts(tickets).Count(t => "WELCOME" == t), 1000));
             tickets.ClosePopup(true);
 
             Singleton2<PopupManager3>.Instance.ShowMyTicketPopup();

@@ -78,7 +78,9 @@ namespace Server
             lock (world_)
             {
                 Account a = c_.Account;
-                List<WalletLog> all = a.wallet_log.Where(l => ItemKind.tdollar != l.kind && ItemKind.live_ticket != l.kind && (0 == req.ticket_no || l.ticket_no == req.ticket_no)
+                // Asked for no ticket in particular, the history is that of the list's first ticket, which the popup shows first.
+                res.ticket_no = 0 != req.ticket_no ? req.ticket_no : a.tickets.FirstOrDefault(t => ItemKind.live_ticket != t.kind)?.ticket_no ?? 0;
+                List<WalletLog> all = a.wallet_log.Where(l => ItemKind.tdollar != l.kind && ItemKind.live_ticket != l.kind && (0 == res.ticket_no || l.ticket_no == res.ticket_no)
                     && (ClaimFilter.used == req.ft_history_ty ? l.amount < 0 : ClaimFilter.earned == req.ft_history_ty ? 0 < l.amount : true)).Reverse().ToList();
                 res.total_cnt = all.Count;
                 res.datas = Page(all, req.s_idx, req.page_size).Select(l => new ClubPackets.P_Ticket_History
@@ -107,7 +109,8 @@ namespace Server
             lock (world_)
             {
                 Account a = c_.Account;
-                List<WalletLog> all = a.History(ItemKind.live_ticket, req.live_ticket_no, (int)req.ft_history_ty);
+                res.live_ticket_no = 0 != req.live_ticket_no ? req.live_ticket_no : a.tickets.FirstOrDefault(t => ItemKind.live_ticket == t.kind)?.ticket_no ?? 0;
+                List<WalletLog> all = a.History(ItemKind.live_ticket, res.live_ticket_no, (int)req.ft_history_ty);
                 res.total_cnt = all.Count;
                 res.datas = Page(all, req.s_idx, req.page_size).Select(l => new ClubPackets.P_Live_Ticket_History
                 {
