@@ -1,5 +1,7 @@
 // The start's tables for the profile and settings screens of the Me slide: their popups and what their code indexes.
 using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
 
 namespace AlraNo
 {
@@ -18,6 +20,7 @@ namespace AlraNo
             new[] { "Profile/AvatarCustomPanel", "RALVEREL.CyveRel.Avatar.AvatarCustomPanel" },
             new[] { "Profile/AvatarNftPanel", "RALVEREL.CyveRel.Avatar.AvatarNftPanel" },
             new[] { "Profile/AvatarItem", "RALVEREL.CyveRel.Avatar.AvatarDefaultItemView" },
+            new[] { "Profile/AvatarTabStrip", "UnityEngine.UI.HorizontalLayoutGroup", "AlraNo.AvatarTabStrip" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_fullscreen_GGPass_AccountDelete", "RALVEREL.CyveRel.AccountDelete.AccountDeletePopup" },
             new[] { "Profile/AccountDeletePanel", "RALVEREL.CyveRel.AccountDelete.AccountDeletePanel" },
             new[] { "UI/Popup/RALVEREL/popup_instantiate_center_GGPass_AccountDeleteCancel", "RALVEREL.AccountDeleteCancelPopup" },
@@ -47,6 +50,9 @@ namespace AlraNo
             // The avatar chooser's tabs in the code's order (default, custom picture, NFT); the default one's grid of avatars.
             ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tabPanels"] = new[] { "Profile/AvatarDefaultPanel", "Profile/AvatarCustomPanel", "Profile/AvatarNftPanel" },
             ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel._scroll._Params.Prefabs"] = new[] { "Profile/AvatarItem" },
+            // Its strip of tab buttons (six tags, then custom and NFT), whose widths it adds up to show the chosen tab.
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._scrollRectType.m_Content"] = new[] { "./Profile/AvatarTabStrip" },
+            ["AlraNo.AvatarTabStrip._buttons"] = new[] { "", "", "", "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.Avatar.AvatarCustomPanel._customButtons"] = new[] { "" },
             ["RALVEREL.CyveRel.AccountDelete.AccountDeletePopup._tabPanels"] = new[] { "Profile/AccountDeletePanel" },
             // The uploaded documents' rows, a default icon a document type (0-3). The birth date's keypad shows a date (its keys: the clubs' rows).
@@ -56,5 +62,18 @@ namespace AlraNo
             ["RALVEREL.KycProofOfIdentityFileView._defaultIcons"] = new[] { "", "", "", "" },
             ["RALVEREL.Lobby_Profile_Language_Popup._origin"] = new[] { "Profile/LanguageItem" },
         };
+    }
+
+    // The avatar chooser's strip as its prefab lays it out, a button a tab (the game holds no view of its own for it); the
+    // chooser only measures them, its own tabs are clicked, so they are not shown.
+    public class AvatarTabStrip : MonoBehaviour
+    {
+        [SerializeField] private Button[] _buttons;
+
+        private void Awake()
+        {
+            foreach (Button button in _buttons)
+                button.gameObject.SetActive(false);
+        }
     }
 }
