@@ -255,6 +255,30 @@ namespace AlraNo
                 Field<GameObject>(panel, "_game_variant_obj").SetActive(false);
                 Field<GameObject>(panel, "_guarantee_on_obj").SetActive(false);
             },
+            // A game row shows a ring table's parts or a tournament's: each kind's under its own object, which the row shows or hides.
+            ["RALVEREL.Lobby_Club_Game_List_Item"] = row =>
+            {
+                if (Field<UnityEngine.UI.Text>(row, "_game_title_text").transform.parent != row.transform)
+                    return;
+                Under(row, "_ring_child_obj", "_ringGameLabel", "_game_title_text", "_game_start_time", "_game_blind_text", "_game_buy_in_Text",
+                    "_game_player_text", "_game_player_slider", "_game_player_img", "_private_game_yn", "_rg_option_objs", "_rg_my_position_img",
+                    "_straddle_obj", "_db_obj", "_bp_obj", "_bp_db_obj", "_bbjObj");
+                Under(row, "_tour_child_obj", "_tour_state_text", "_tourGameLabel", "_tour_state_bg_image", "_tour_state_time_text", "_tour_title_layout",
+                    "_tour_title_text", "_go_tour_time", "_go_tour_players", "_tour_start_text", "_tour_buy_in_text", "_tour_prize_text", "_tour_player_count",
+                    "_tour_private_game_yn", "_tg_my_position_img", "_multiDayText", "_bountyObj", "_koBountyObj", "_pkoBountyObj", "_multiDayObj");
+            },
         };
+
+        // The objects of component_'s fields (an array's each) placed under the object of its field parent_.
+        private static void Under(Component component_, string parent_, params string[] fields_)
+        {
+            Transform parent = Field<GameObject>(component_, parent_).transform;
+            foreach (string name in fields_)
+            {
+                object value = Field<object>(component_, name);
+                foreach (object part in value as Array ?? new[] { value })
+                    (part as GameObject ?? (part as Component)?.gameObject)?.transform.SetParent(parent, false);
+            }
+        }
     }
 }

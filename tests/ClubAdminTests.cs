@@ -350,8 +350,8 @@ namespace Tests
             Singleton2<PopupManager3>.Instance.ShowTracePlayer(club.club_no, s_other.user_no, club.club_no);
             var trace = Popup<LobbyClubMemberDetailTracePlayerPopup>(PopupType2.ClubMemberDetailTracePlayer);
 
-            Assert.True(Frames.PlayUntil(() => trace.GetComponentsInChildren<Lobby_Club_Game_List_Item>().Any(i => "Deep Stack" == Part<Text>(i, "_game_title_text").text
-                && "1/6" == Part<Text>(i, "_game_player_text").text)));
+            Assert.True(Frames.PlayUntil(() => trace.GetComponentsInChildren<Lobby_Club_Game_List_Item>().Any(i => "Deep Stack" == Part<Text>(i, "_ring_child_obj/_game_title_text").text
+                && "1/6" == Part<Text>(i, "_ring_child_obj/_game_player_text").text)));
         }
 
         [Fact]
@@ -366,10 +366,10 @@ namespace Tests
             }
             Singleton2<ClubLobbyManager>.Instance.SetlobbyUserFilterFlag(TableTypeFilter.plo5, true, club.club_no);
             s_page.ShowClubLobbyView(club.club_no, 0);
-            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(i => "Holdem" == Part<Text>(i, "_game_title_text").text)));
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(i => "Holdem" == Part<Text>(i, "_ring_child_obj/_game_title_text").text)));
             UnityEngine.Object.FindObjectOfType<Lobby_Club_View>().OnClickGameTypeTab(2);
 
-            Func<string[]> titles = () => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Where(i => i.gameObject.activeInHierarchy).Select(i => Part<Text>(i, "_game_title_text").text).ToArray();
+            Func<string[]> titles = () => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Where(i => i.gameObject.activeInHierarchy).Select(i => Part<Text>(i, "_ring_child_obj/_game_title_text").text).ToArray();
             Assert.True(Frames.PlayUntil(() => titles().SequenceEqual(new[] { "Five Cards" })));
             s_page.CloseClubLobbyView();
         }

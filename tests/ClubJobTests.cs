@@ -173,8 +173,8 @@ namespace Tests
 
             Lobby_Club_Game_List_Item row = null;
             Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectOfType<Lobby_Club_Game_List_Item>())));
-            Assert.Equal("Friday Game", Part<Text>(row, "_game_title_text").text);
-            Assert.Equal("0/6", Part<Text>(row, "_game_player_text").text);
+            Assert.Equal("Friday Game", Part<Text>(row, "_ring_child_obj/_game_title_text").text);
+            Assert.Equal("0/6", Part<Text>(row, "_ring_child_obj/_game_player_text").text);
         }
 
         [Fact]
@@ -527,7 +527,7 @@ namespace Tests
             // Its row in the club's game list opens the tournament's own info, whose registration takes the member's club chips.
             Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
             Lobby_Club_Game_List_Item row = null;
-            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_title_text/_label").text))));
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_child_obj/_tour_title_text/_label").text))));
             row.OnClickEnter();
             Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TourInfo), "_bottomButtons[1]").onClick.Invoke();
             var registration = Popup<BasePopupMonoBehaviour>(PopupType2.TournamentRegistration);
@@ -614,7 +614,7 @@ namespace Tests
             // The tournaments a ticket may be given to, as the cashier's ticket tab lists them; the members' list then sends it.
             Singleton2<PopupManager3>.Instance.ShowCandidateGame(club.club_no, 0, CandidateGamePopupModel.PanelKind.SendTicket);
             var candidates = Popup<CandidateGamePopup>(PopupType2.SendTicketCandidateGame);
-            Assert.True(Frames.PlayUntil(() => candidates.GetComponentsInChildren<CandidateGameItemView>().Any(i => "Ticket SNG" == Part<Text>(i, "_item/_tour_title_text/_label").text)));
+            Assert.True(Frames.PlayUntil(() => candidates.GetComponentsInChildren<CandidateGameItemView>().Any(i => "Ticket SNG" == Part<Text>(i, "_item/_tour_child_obj/_tour_title_text/_label").text)));
             NetworkHub.Sender.SendClubTicket(club.club_no, new System.Collections.Generic.List<long> { s_owner.user_no }, tour.tour_no, 0, 0);
 
             Assert.True(Frames.PlayUntil(() => club.Member(s_owner.user_no).tickets.Contains(tour.tour_no)));
