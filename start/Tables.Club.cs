@@ -17,6 +17,8 @@ namespace AlraNo
             new[] { "Lobby/club_lobby_filter", "RALVEREL.Lobby_Club_Game_List_filter_Item" },
             new[] { "Lobby/club_lobby_create_game", "RALVEREL.Lobby_Club_Game_List_CreateGame_Item" },
             new[] { "Lobby/club_lobby_game", "RALVEREL.Lobby_Club_Game_List_Item" },
+            // The password a private table or club tournament asks for.
+            new[] { "UI/Popup/Lobby/popup_instantiate_layer_PrivateGame_Password", "RALVEREL.Lobby_PrivateGame_Password_Popup" },
             // A tournament row's state badge, coloured by a gradient.
             new[] { "Lobby/club_lobby_tour_state", "UnityEngine.UI.Image", "JoshH.UI.UIGradient" },
             new[] { "Lobby/club_lobby_empty" },
@@ -234,6 +236,9 @@ namespace AlraNo
             ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._avatarUis"] = new[] { "" },
             ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._playerNicknameTexts"] = new[] { "" },
             ["Lobby.UI.Club.LobbyClubMemberSendMembershipPopup._playerIDTexts"] = new[] { "" },
+            // The password popup's field and its confirm key.
+            ["RALVEREL.Lobby_PrivateGame_Password_Popup._password_inputfield.m_OnValueChanged"] = new[] { "RALVEREL.Lobby_PrivateGame_Password_Popup.OnValueChanged" },
+            ["RALVEREL.Lobby_PrivateGame_Password_Popup._confirm_btn.m_OnClick"] = new[] { "RALVEREL.Lobby_PrivateGame_Password_Popup.OnClickConfirm" },
             // A game row's option badges: ip, gps, vpip, call time.
             ["RALVEREL.Lobby_Club_Game_List_Item._rg_option_objs"] = new[] { "", "", "", "" },
             ["RALVEREL.Lobby_Club_Game_List_Item._tour_state_bg_image"] = new[] { "./Lobby/club_lobby_tour_state" },

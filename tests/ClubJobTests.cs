@@ -178,6 +178,37 @@ namespace Tests
         }
 
         [Fact]
+        public void APrivateTableAsksForItsPasswordAndOpensToTheRightOneOnly()
+        {
+            Club club = KeptClub("Spades", s_other, s_owner);
+            GameTable table = new GameTable { table_no = s_world.next_table_no++, club_no = club.club_no, option = new ClubPackets._s_club_ringgame_option
+                { name = "Back Room", SeatNo = TableTypeId.HO_RING, SmallBlind = 10, BigBlind = 20, max_players = 6, private_pwd = "2468" } };
+            lock (s_world)
+                s_world.tables.Add(table);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Lobby_Club_Game_List_Item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Back Room" == Part<Text>(r, "_ring_child_obj/_game_title_text").text))));
+
+            // The table asks for its password (90/1033 answers -8068); a wrong one is refused and the popup shows its error.
+            row.OnClickEnter();
+            var popup = Popup<Lobby_PrivateGame_Password_Popup>(PopupType2.PrivateGame_Password);
+            InputField password = Part<InputField>(popup, "_password_inputfield");
+            password.text = "1357";
+            Part<Button>(popup, "_confirm_btn").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => Part<RectTransform>(popup, "_err2_obj").gameObject.activeSelf));
+            Assert.True(s_owner.MustGivePassword(0, table.table_no, table.option.private_pwd));
+
+            // The right one closes the popup and opens the table to the member.
+            password.text = "2468";
+            Part<Button>(popup, "_confirm_btn").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.PrivateGame_Password)));
+            Assert.True(ClubPermissions.KeyRegistry.IsRegistered(0, (int)table.table_no));
+            Assert.False(s_owner.MustGivePassword(0, table.table_no, table.option.private_pwd));
+        }
+
+        [Fact]
         public void OwnerCreatesARingTableFromATemplate()
         {
             Club club = KeptClub("Jacks", s_owner);

@@ -142,7 +142,7 @@ namespace Server
                 curr_blind_level = t_.Level(), satellite_stage = t_.stage };
         }
 
-        // 91/1041: the tournament info opens; its state follows.
+        // 91/1041: the tournament info opens; its state follows (a private club tournament asks one not entered in it for its password first, 93/1371).
         private static void State(LobbyConnection c_, PacketObject po_, World world_)
         {
             P_MTT_State_Start_REQ req = new P_MTT_State_Start_REQ();
@@ -152,10 +152,12 @@ namespace Server
             {
                 Tournament t = world_.Tour(req.tour_no);
                 TourEntry e = t?.Entry(c_.Account.user_no);
-                Send(c_, new P_MTT_State_Start_RES { request_uid = req.request_uid, err_cd = null == t ? ErrorCode2.db_mtt_not_exist_tour : ErrorCode2.no_error,
+                ErrorCode2 err = null == t ? ErrorCode2.db_mtt_not_exist_tour
+                    : null == e && c_.Account.MustGivePassword(t.tour_no, 0, t.private_pwd) ? ErrorCode2.club_must_check_pwd : ErrorCode2.no_error;
+                Send(c_, new P_MTT_State_Start_RES { request_uid = req.request_uid, err_cd = err, private_yn = !string.IsNullOrEmpty(t?.private_pwd),
                     tour_no = req.tour_no, entry_no = (byte)(e?.entry_no ?? 0), club_no = t?.club_no ?? req.club_no, relay_gc_key = req.relay_gc_key, view_uid = req.view_uid,
                     is_in_lobby = req.is_in_lobby });
-                if (null != t)
+                if (ErrorCode2.no_error == err)
                     Send(c_, StateChange(t, e));
             }
         }
