@@ -27,6 +27,8 @@ namespace Server
         // in the lobby links the social account it signs in with.
         public Dictionary<string, string> sns_links = new Dictionary<string, string>();
         public string login_device = "";
+        // When the account last logged in to the lobby server (Unix ms).
+        public long login_ms;
 
         // The forgot-password page's code sent to the e-mail, and the key (c_key) the page was opened with.
         public string pw_code = "";

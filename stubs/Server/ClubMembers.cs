@@ -88,15 +88,30 @@ namespace Server
                 return new P_Club_Member_MenuPermission_Check_RES { err_cd = err, club_no = req.club_no, menu_name = req.menu_name };
             });
             On<P_Club_Member_Detail_REQ>(ls_, 1711, Detail);
-            // No hands are kept: the statistics of any period are empty.
+            // A period's statistics: all, the last 7 days, or the days from from_date up to to_date (the club's time zone).
             On<P_Club_Member_Detail_Statistics_REQ>(ls_, 1713, (a, req) =>
             {
                 Club club = MemberClub(req.club_no, a.user_no, out ErrorCode2 err);
+                if (null != club && null == club.Member(req.member_user_no))
+                    err = ErrorCode2.club_not_member;
+                long from = 0, to = long.MaxValue;
+                if (ExpiryPeriod.days_7 == req.period)
+                    from = NowMs / 1000 - 7 * 86400;
+                else if (ExpiryPeriod.all != req.period && 0 == err)
+                {
+                    TimeSpan zone = TimeSpan.FromMinutes(club.time_zone_minute);
+                    if (DateTime.TryParse(req.from_date, out DateTime f) && DateTime.TryParse(req.to_date, out DateTime t))
+                    {
+                        from = new DateTimeOffset(f.Date, zone).ToUnixTimeSeconds();
+                        to = new DateTimeOffset(t.Date, zone).ToUnixTimeSeconds();
+                    }
+                    else
+                        err = ErrorCode2.private_api_invalid_parameter;
+                }
                 return new P_Club_Member_Detail_Statistics_RES
                 {
-                    err_cd = null != club && null == club.Member(req.member_user_no) ? ErrorCode2.club_not_member : err, club_no = req.club_no,
-                    member_user_no = req.member_user_no, period = req.period, from_date = req.from_date, to_date = req.to_date,
-                    statistics = new PokerPackets2._s_club_statistics()
+                    err_cd = err, club_no = req.club_no, member_user_no = req.member_user_no, period = req.period, from_date = req.from_date, to_date = req.to_date,
+                    statistics = 0 == err ? Statistics(club, req.member_user_no, from, to) : new PokerPackets2._s_club_statistics()
                 };
             });
             On<P_Club_Member_Role_Edit_REQ>(ls_, 1721, RoleEdit);
@@ -288,11 +303,27 @@ namespace Server
             {
                 admin_role = me.role, member = ClubUser(m), member_club_balance = ClubPermissions.IsMaster(m.role) ? club.balance : IsAgent(m) ? m.agent_balance : m.chip, member_club_chip = m.chip,
                 member_upline_agent = new PokerPackets2.P_User_Data_A { user_id = up.user_id, nickname = up.user_name, country_code = up.country_code },
-                agent_downline_members = club.members.Count(d => d.upline_no == m.user_no), agent_ty = Level(upline), overall_data = new PokerPackets2._s_club_statistics(),
+                agent_downline_members = club.members.Count(d => d.upline_no == m.user_no), agent_ty = Level(upline), overall_data = Statistics(club, m.user_no, 0, long.MaxValue),
+                last_login = (s_world.ByUserNo(m.user_no)?.login_ms ?? 0) / 1000,
                 alias = m.alias, note = m.note, is_restrict_menu_permission = 0 < m.menus_off.Count, is_chat_block = ChatBlocked(m),
                 chat_block_expire_time = m.chat_block_until, time_zone_minute = club.time_zone_minute, club_name = club.name
             };
             return res;
+        }
+
+        // A member's figures at the club from from_s_ up to to_s_ (Unix seconds): the hands he played at its ring tables and
+        // what he won or lost there, the chips its counter sent out to him and claimed back. The tables here take no rake.
+        private static PokerPackets2._s_club_statistics Statistics(Club club_, long user_no_, long from_s_, long to_s_)
+        {
+            List<HandRecordPlayer> hands = s_world.hands.Where(h => h.club_no == club_.club_no && 0 == h.tour_no && h.start_time >= from_s_ && h.start_time < to_s_)
+                .Select(h => h.players.Find(p => p.user_no == user_no_)).Where(p => null != p).ToList();
+            List<ClubTrade> trades = club_.trades.Where(t => t.member_no == user_no_ && t.date_s >= from_s_ && t.date_s < to_s_).ToList();
+            return new PokerPackets2._s_club_statistics
+            {
+                hands = hands.Count, winnings = hands.Sum(p => p.winnings),
+                send_out = trades.Where(t => TransferAction2.send_out == t.type).Sum(t => t.chip),
+                claim_back = trades.Where(t => TransferAction2.claim_back == t.type).Sum(t => t.chip)
+            };
         }
 
         // A member's new role, given by one who outranks both the member and the role; the member hears of it.

@@ -131,6 +131,7 @@ namespace Server
                 }
                 account_.session_key = Account.NewKey();
                 account_.login_device = req.device_id;
+                account_.login_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
                 world_.Save();
                 c_.Account = account_;
                 res.err_cd = ErrorCode2.no_error;
