@@ -275,7 +275,7 @@ namespace Server
                 return res;
             ClubMember m = club.Member(a_.user_no);
             res.club_data = Info(club);
-            res.club_data.union_no = req_.union_no;
+            res.club_data.union_no = s_world.UnionOf(club.club_no)?.union_no ?? 0;
             res.user_data.role = m.role;
             res.user_data.club_chip = m.chip;
             res.user_data.curr_symbol = club.currency;

@@ -228,11 +228,20 @@ namespace Server
             Console.WriteLine("LS club " + club_.club_id + ": ring table " + table.table_no + " \"" + name + "\" " + option_.SmallBlind + "/" + option_.BigBlind + " opened");
             PushGameLists(club_.club_no);
             // The members' club cards count it.
+            PushClubCard(club_);
+            return table;
+        }
+
+        // The club's card on its members' slides: its union, its tables and members (93/1012).
+        private static void PushClubCard(Club club_)
+        {
             P_Club_Main_Lobby_Update_INFO cards = new P_Club_Main_Lobby_Update_INFO();
-            cards.list.Add(new ClubPackets._s_club_lobby_update_data { club_no = club_.club_no, club_game_cnt = GameCount(club_), players = club_.members.Count });
+            cards.list.Add(new ClubPackets._s_club_lobby_update_data
+            {
+                club_no = club_.club_no, union_no = s_world.UnionOf(club_.club_no)?.union_no ?? 0, club_game_cnt = GameCount(club_), players = club_.members.Count
+            });
             foreach (ClubMember m in club_.members)
                 Push(m.user_no, cards);
-            return table;
         }
 
         // Fields of the template and the table's options that share a name, and the three that don't.

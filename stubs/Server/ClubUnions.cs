@@ -87,6 +87,7 @@ namespace Server
                     int no = s_world.next_union_no++;
                     s_world.unions.Add(new Union { union_no = no, union_id = (FirstUnionId + no).ToString(), name = name, clubs = { club.club_no }, joined_ms = { [club.club_no] = NowMs } });
                     Console.WriteLine("LS union " + (FirstUnionId + no) + " \"" + name + "\" created by club " + club.club_id);
+                    PushClubCard(club);
                 }
                 return new P_Club_Union_Create_RES { err_cd = err, club_no = req.club_no, uinon_name = name };
             });
@@ -299,9 +300,11 @@ namespace Server
             return u;
         }
 
-        // Tells the club's members (but the one who acted) what became of its union.
+        // Tells the club's members what became of its union: its card's union number to all, the change to all but the one who acted.
         private static void PushUnion(Club club_, UnionAction type_, long except_)
         {
+            if (null != club_)
+                PushClubCard(club_);
             foreach (ClubMember m in club_?.members ?? new List<ClubMember>())
             {
                 if (m.user_no != except_)
