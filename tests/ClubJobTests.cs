@@ -173,8 +173,39 @@ namespace Tests
 
             Lobby_Club_Game_List_Item row = null;
             Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectOfType<Lobby_Club_Game_List_Item>())));
-            Assert.Equal("Friday Game", Part<Text>(row, "_game_title_text").text);
-            Assert.Equal("0/6", Part<Text>(row, "_game_player_text").text);
+            Assert.Equal("Friday Game", Part<Text>(row, "_ring_child_obj/_game_title_text").text);
+            Assert.Equal("0/6", Part<Text>(row, "_ring_child_obj/_game_player_text").text);
+        }
+
+        [Fact]
+        public void APrivateTableAsksForItsPasswordAndOpensToTheRightOneOnly()
+        {
+            Club club = KeptClub("Spades", s_other, s_owner);
+            GameTable table = new GameTable { table_no = s_world.next_table_no++, club_no = club.club_no, option = new ClubPackets._s_club_ringgame_option
+                { name = "Back Room", SeatNo = TableTypeId.HO_RING, SmallBlind = 10, BigBlind = 20, max_players = 6, private_pwd = "2468" } };
+            lock (s_world)
+                s_world.tables.Add(table);
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Lobby_Club_Game_List_Item row = null;
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Back Room" == Part<Text>(r, "_ring_child_obj/_game_title_text").text))));
+
+            // The table asks for its password (90/1033 answers -8068); a wrong one is refused and the popup shows its error.
+            row.OnClickEnter();
+            var popup = Popup<Lobby_PrivateGame_Password_Popup>(PopupType2.PrivateGame_Password);
+            InputField password = Part<InputField>(popup, "_password_inputfield");
+            password.text = "1357";
+            Part<Button>(popup, "_confirm_btn").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => Part<RectTransform>(popup, "_err2_obj").gameObject.activeSelf));
+            Assert.True(s_owner.MustGivePassword(0, table.table_no, table.option.private_pwd));
+
+            // The right one closes the popup and opens the table to the member.
+            password.text = "2468";
+            Part<Button>(popup, "_confirm_btn").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.PrivateGame_Password)));
+            Assert.True(ClubPermissions.KeyRegistry.IsRegistered(0, (int)table.table_no));
+            Assert.False(s_owner.MustGivePassword(0, table.table_no, table.option.private_pwd));
         }
 
         [Fact]
@@ -527,7 +558,7 @@ namespace Tests
             // Its row in the club's game list opens the tournament's own info, whose registration takes the member's club chips.
             Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
             Lobby_Club_Game_List_Item row = null;
-            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_title_text/_label").text))));
+            Assert.True(Frames.PlayUntil(() => null != (row = UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().FirstOrDefault(r => "Monday SNG" == Part<Text>(r, "_tour_child_obj/_tour_title_text/_label").text))));
             row.OnClickEnter();
             Part<Button>(Popup<BasePopupMonoBehaviour>(PopupType2.TourInfo), "_bottomButtons[1]").onClick.Invoke();
             var registration = Popup<BasePopupMonoBehaviour>(PopupType2.TournamentRegistration);
@@ -614,7 +645,7 @@ namespace Tests
             // The tournaments a ticket may be given to, as the cashier's ticket tab lists them; the members' list then sends it.
             Singleton2<PopupManager3>.Instance.ShowCandidateGame(club.club_no, 0, CandidateGamePopupModel.PanelKind.SendTicket);
             var candidates = Popup<CandidateGamePopup>(PopupType2.SendTicketCandidateGame);
-            Assert.True(Frames.PlayUntil(() => candidates.GetComponentsInChildren<CandidateGameItemView>().Any(i => "Ticket SNG" == Part<Text>(i, "_item/_tour_title_text/_label").text)));
+            Assert.True(Frames.PlayUntil(() => candidates.GetComponentsInChildren<CandidateGameItemView>().Any(i => "Ticket SNG" == Part<Text>(i, "_item/_tour_child_obj/_tour_title_text/_label").text)));
             NetworkHub.Sender.SendClubTicket(club.club_no, new System.Collections.Generic.List<long> { s_owner.user_no }, tour.tour_no, 0, 0);
 
             Assert.True(Frames.PlayUntil(() => club.Member(s_owner.user_no).tickets.Contains(tour.tour_no)));
