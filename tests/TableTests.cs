@@ -202,12 +202,20 @@ namespace Tests
             Assert.Equal(new[] { Chips(500), Chips(8500), Chips(500) }, Shown(rebuy));
 
             // A balance below the minimum leaves nothing to choose: the slider and its buttons are off and confirm sends nothing.
-            RALVEREL.BuyInPopup poor = OpenBuyIn(BuyInTable(0, true, 1000), out controller);
+            HoldemTableViewModel poorTable = BuyInTable(0, true, 1000);
+            RALVEREL.BuyInPopup poor = OpenBuyIn(poorTable, out controller);
             Assert.Equal(Chips(1000), Shown(poor)[1]);
             Assert.False(Part<Slider>(poor, "_sliderBuyIn").enabled);
             Assert.False(Part<Button>(poor, "_max_btn").interactable);
             Part<Button>(poor, "_confirmButton").onClick.Invoke();
             Assert.Same(poor, controller.GetPopup(PopupType2.BuyIn));
+
+            // The table's shortfall popup (no waiting list) shows the balance and minimum of the table's buy-in command.
+            Resources.RegisterPrefab("UI/Popup/popup_instantiate_layer_InsufficientBalance", typeof(RectTransform), typeof(RALVEREL.InsufficientBalancePopup));
+            Assert.True(Singleton2<PopupManager3>.Instance.ShowInsufficientBalance(controller, poorTable.GCKey));
+            Player.PlayFrame();
+            var shortfall = (RALVEREL.InsufficientBalancePopup)controller.GetPopup(PopupType2.InGameInsufficientBalance);
+            Assert.Equal(new[] { Chips(1000), Chips(2000) }, new[] { "_textAvailableBalance", "_textMinBuyIn" }.Select(f => Part<Text>(shortfall, f).text));
         }
     }
 }

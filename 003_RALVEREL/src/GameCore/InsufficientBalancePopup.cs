@@ -67,7 +67,7 @@ namespace RALVEREL
 
             // Waitlist calls bring balance and minimum buy-in in the parameters, because there is
             // no table view model to read them from.
-            if (_vParam.ContainsKey("is_waitlist"))
+            if (_vParam.IsTrue("is_waitlist"))
             {
                 _club_no = BundleExtensions.GetClubNo(_vParam, 0);
 
