@@ -171,7 +171,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HostOptionsStartAndKickAreTheClubOwnersAlone()
+        public void HostOptionsStartKickAndDisbandAreTheClubOwnersAloneAndPayTheSeatsBack()
         {
             TestClient owner = Open(_owner);
             TestClient bob = Open(_bob);
@@ -195,6 +195,14 @@ namespace Tests
             Assert.Equal(ErrorCode.no_error, Recv<ClubPackets2.P_Profile_Kick_Out_RES>(owner, 12, 2022).err_cd);
             Assert.Equal(TableNoticeType.notice_kick_out, Recv<ClubPackets2.P_NOTICE_INFO>(bob, 12, 2201).noticeTy);
             Assert.Empty(_table.seats);
+            Assert.Equal(2500, _world.Club(1).Member(_bob.user_no).chip);
+
+            // Disbanding stands the seated players up, their chips back in the club's.
+            _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 1200, state = 0x90 });
+            owner.Packets.Clear();
+            owner.Net.session_send(Gc, new ClubPackets2.P_Club_Option_Change_REQ { table_disband = true });
+            Assert.True(Recv<ClubPackets2.P_Club_Option_Change_RES>(owner, 12, 3032).table_disband);
+            Assert.Equal(new object[] { 1200L, false }, new object[] { _world.Club(1).Member(_owner.user_no).chip, _world.tables.Contains(_table) });
         }
 
         [Fact]

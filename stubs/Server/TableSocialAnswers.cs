@@ -662,7 +662,16 @@ namespace Server
                         table_.auto_extension_remain = req.auto_extension_cnt;
                     table_.extended_minutes += req.extend_duration_add_minute;
                     if (req.table_disband)
+                    {
+                        // The seats stand up, those in a hand once it ends (its pot paid), as a window that leaves.
+                        foreach (TableSeat seat in table_.seats.ToList())
+                        {
+                            seat.stand_up = true;
+                            if (!GameHand.Of(table_, world_).InHand(seat))
+                                GameSeats.StandUp(world_, table_, seat);
+                        }
                         world_.tables.Remove(table_);
+                    }
                     world_.Save();
                 }
             }
@@ -706,7 +715,12 @@ namespace Server
                 kicked = ErrorCode.no_error == err ? table_.clients.FindAll(c => c.user_no == req.user_no) : new List<TableClient>();
                 if (ErrorCode.no_error == err)
                 {
-                    table_.seats.RemoveAll(s => s.user_no == req.user_no);
+                    // The seat stands up now; what a hand it is in pays it comes back once the hand ends.
+                    foreach (TableSeat seat in table_.seats.FindAll(s => s.user_no == req.user_no))
+                    {
+                        seat.stand_up = true;
+                        GameSeats.StandUp(world_, table_, seat);
+                    }
                     table_.wait_list.Remove(req.user_no);
                     table_.clients.RemoveAll(c => c.user_no == req.user_no);
                     world_.Save();
