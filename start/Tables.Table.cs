@@ -94,6 +94,8 @@ namespace AlraNo
                 // The wait-for-big-blind check box sends the player's choice.
                 Field<GameObject>(controls, "_buttonWaitForBB").GetComponent<GGCheckBox>().OnClick.AddListener(((RALVEREL.NHPLOInputController)controls).OnClickWaitForBB);
             },
+            // The tournament status bar's expanded layout shows only while the pointer is over the bar (its LateUpdate).
+            ["RALVEREL.GameStatusTournamentExpanded"] = expanded => expanded.gameObject.SetActive(false),
         };
     }
 }

@@ -35,6 +35,8 @@ namespace AlraNo
             new[] { "Table/SmartHUD/Hud", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxHud", "RALVEREL.PanelScrollItemView" },
             new[] { "Table/SmartHUD/Stats", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxStat", "RALVEREL.PanelScrollItemView" },
             new[] { "Table/SmartHUD/StatsBody", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxStatBody" },
+            new[] { "Table/SmartHUD/NicknameHistoryItem", "UnityEngine.RectTransform", "RALVEREL.SmartHUDNicknameHistoryScrollItemView" },
+            new[] { "Table/SmartHUD/GameType", "UnityEngine.RectTransform", "RALVEREL.SmartHUDGameTypeScrollItemView" },
         };
 
         private static readonly Dictionary<string, string[]> TableSocialSceneFields = new Dictionary<string, string[]>
@@ -69,6 +71,14 @@ namespace AlraNo
             // The own smart HUD box's panels (hand rank, HUD, stats) and the stats' row.
             ["RALVEREL.SmartHUDMyBoxView._panelScroll._panelViews"] = new[] { "./Table/SmartHUD/HandRank", "./Table/SmartHUD/Hud", "./Table/SmartHUD/Stats" },
             ["RALVEREL.SmartHUDMyBoxStat._scroll._Params.Prefabs"] = new[] { "Table/SmartHUD/StatsBody" },
+            // The hand-rank panel's two hands of a double board, a hand's five card places (held cards raised); the Smart
+            // HUD's nickname history and game type rows.
+            ["RALVEREL.SmartHUDMyBoxHandRank._double"] = new[] { "", "" },
+            ["RALVEREL.SmartHUDMyBoxHand.Poses"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.SmartHUDMyBoxHand.PosesUpper"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.SmartHUDNicknameHistoryDropDown._layout._prefab"] = new[] { "Table/SmartHUD/NicknameHistoryItem" },
+            ["RALVEREL.SmartHUDPopup._viewHolder.GameTypeDropDown._scroll._Params.Prefabs"] = new[] { "Table/SmartHUD/GameType" },
+            ["RALVEREL.SmartHUDMyPopup._viewHolder.GameTypeDropDown._scroll._Params.Prefabs"] = new[] { "Table/SmartHUD/GameType" },
             // The real-time result's rows: a hand with its winners, a watcher.
             ["RALVEREL.InGameRealTimeResultScroll._Params.ItemPrefab"] = new[] { "Table/RealTimeResult/Hand" },
             ["RALVEREL.InGameRealTimeResultGroup._itemPrefab"] = new[] { "Table/RealTimeResult/Winner" },
