@@ -53,7 +53,7 @@ namespace Server
                 object target = (object)account ?? world_;
                 FieldInfo field = target.GetType().GetField(words_[2]) ?? throw new ArgumentException("no field " + words_[2]);
                 string value = string.Join(" ", words_, 3, words_.Length - 3);
-                field.SetValue(target, Convert.ChangeType(value, field.FieldType));
+                field.SetValue(target, "" == value && field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : Convert.ChangeType(value, field.FieldType));
                 world_.Save();
                 Console.WriteLine("set " + words_[1] + " " + words_[2] + " = " + value);
                 return account;
