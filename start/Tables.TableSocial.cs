@@ -35,6 +35,8 @@ namespace AlraNo
             new[] { "Table/SmartHUD/Hud", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxHud", "RALVEREL.PanelScrollItemView" },
             new[] { "Table/SmartHUD/Stats", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxStat", "RALVEREL.PanelScrollItemView" },
             new[] { "Table/SmartHUD/StatsBody", "UnityEngine.RectTransform", "RALVEREL.SmartHUDMyBoxStatBody" },
+            new[] { "Table/SmartHUD/GameTypeDropDown", "UnityEngine.RectTransform", "RALVEREL.SmartHUDGameTypeDropDown" },
+            new[] { "Table/SmartHUD/GameType", "UnityEngine.RectTransform", "RALVEREL.SmartHUDGameTypeScrollItemView" },
         };
 
         private static readonly Dictionary<string, string[]> TableSocialSceneFields = new Dictionary<string, string[]>
@@ -69,6 +71,9 @@ namespace AlraNo
             // The own smart HUD box's panels (hand rank, HUD, stats) and the stats' row.
             ["RALVEREL.SmartHUDMyBoxView._panelScroll._panelViews"] = new[] { "./Table/SmartHUD/HandRank", "./Table/SmartHUD/Hud", "./Table/SmartHUD/Stats" },
             ["RALVEREL.SmartHUDMyBoxStat._scroll._Params.Prefabs"] = new[] { "Table/SmartHUD/StatsBody" },
+            // The smart HUD popups' game-type list (its own part, deeper than a blank is filled) and a game type's row in it.
+            ["RALVEREL.SmartHUDPopupViewHolder.GameTypeDropDown"] = new[] { "./Table/SmartHUD/GameTypeDropDown" },
+            ["RALVEREL.SmartHUDGameTypeDropDown._scroll._Params.Prefabs"] = new[] { "Table/SmartHUD/GameType" },
             // The real-time result's rows: a hand with its winners, a watcher.
             ["RALVEREL.InGameRealTimeResultScroll._Params.ItemPrefab"] = new[] { "Table/RealTimeResult/Hand" },
             ["RALVEREL.InGameRealTimeResultGroup._itemPrefab"] = new[] { "Table/RealTimeResult/Winner" },

@@ -327,6 +327,10 @@ namespace Server
             };
             res.overall_stat.Add(SelfStatistics(parts));
             res.session_stat.Add(SelfStatistics(parts));
+            // The Smart HUD's panels read their own list.
+            PokerMessages.P_Profile_Self_Statistics stat = res.session_stat[0];
+            res.smartHud_stat.Add(new PokerMessages.P_Profile_Self_SmartHud_Stat { hand_cnt = stat.hand_cnt, VpipBps = stat.vpip_bps, PerBps = stat.per_bps,
+                WtsdBps = stat.wtsd_bps, WmsdBps = stat.wmsd_bps });
             client_.Send(res);
         }
 
@@ -351,6 +355,8 @@ namespace Server
                 hand_cnt = parts.Count, vpip_bps = Bps(parts.Count(p => p.vpip), parts.Count), per_bps = Bps(parts.Count(p => p.preflop_raise), parts.Count),
                 win_bps = Bps(parts.Count(p => p.won), parts.Count),
             });
+            // The Smart HUD's popup reads its own list, of the same hands.
+            res.smartHud_stat.Add(new PokerMessages.P_Profile_SmartHud_Stat { hand_cnt = res.stat[0].hand_cnt, VpipBps = res.stat[0].vpip_bps, PerBps = res.stat[0].per_bps });
             client_.Send(res);
         }
 
