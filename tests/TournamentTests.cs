@@ -174,8 +174,12 @@ namespace Tests
 
                     // At the end the table's result popup, as the table's end packet opens it, lists the places (93/5121 through the lobby).
                     Commands.Execute(world, ls, "tour end 101");
+                    // First the place and its ticket (31/1091, naming the tournament the ticket enters); the result waits behind it. Its
+                    // close button disposes the finished public table first (OnClickClose), so the popup is closed alone.
+                    const string Prize = "PageController/_gameTableMonoFactory/_holderSingle/_parent/HoldemGameTable(Clone)/_tablePopupController/_top_most_obj/popup_instantiate_layer_TournamentPrize(Clone)";
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.StartsWith("text   " + Prize) && l.EndsWith("/_ticketText = \"label_ticket\"")));
                     File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "call PopupManager3 ShowTournamentGameResult " + started.Groups[1].Value
-                        + " 0 false 101 1100 0 false 0 0 0 HO_MTT \"Daily Satellite Stage 1\" stage_1 \"\" 1 0 none false\n");
+                        + " 0 false 101 1100 0 false 0 0 0 HO_MTT \"Daily Satellite Stage 1\" stage_1 \"\" 1 0 none false\ncall " + Prize + " ClosePopup false\n");
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.Contains("/_tourPanel/_scroll/Content/GameResultItem(Clone)") && l.EndsWith("/_nicknameText = \"bob\"")));
                 }
             }
