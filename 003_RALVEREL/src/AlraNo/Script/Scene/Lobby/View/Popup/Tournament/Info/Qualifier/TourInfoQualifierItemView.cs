@@ -30,6 +30,23 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Qualifier
 
 		private TableSessionEvent _state;
 
+		/// <summary>
+		/// All one-way: the row shows its satellite's title, state head and countdown, buy-in and prize; a click opens its info.
+		/// </summary>
+		protected override void BindRowFields(Loxodon.Framework.Binding.Builder.BindingSet<ViewBase<LimitedRingVM>, LimitedRingVM> bindingSet)
+		{
+			bindingSet.Bind(this).For(v => v.State).To(vm => vm.State).OneWay();
+			bindingSet.Bind(_titleText).For(v => v.text).To(vm => vm.Title).OneWay();
+			bindingSet.Bind(_headText).For(v => v.text).To(vm => vm.TimeHead).OneWay();
+			_countDownTime.OnTimeFormat = GetTimeText;
+			bindingSet.Bind(_countDownTime).For(v => v.TargetTime).To(vm => vm.TargetTime).OneWay();
+			bindingSet.Bind(_eligibleText).For(v => v.text).To(vm => vm.Eligible).OneWay();
+			bindingSet.Bind(_prize).For(v => v.PrizeData).To(vm => vm.Prize).OneWay();
+			bindingSet.Bind(_headColor).For(v => v.color).To(vm => vm.StartColor).OneWay();
+			bindingSet.Bind(_timeColor).For(v => v.color).To(vm => vm.StartColor).OneWay();
+			bindingSet.Bind(_button).For(v => v.onClick).To(vm => vm.ClickCommand).OneWay();
+		}
+
 		#region Change Status
 
 		public void ApplyState(TableSessionEvent status)
