@@ -47,10 +47,13 @@ public class CommandPool
 	    return tViewModel;
     }
 
+    /// <summary>
+    /// Gives a command that has run back to the pool. Its state (the table's gc key among it) stays until
+    /// Get reuses it, so a callback it left behind, such as a message box's, still reads its own table.
+    /// </summary>
     public void KillCommand<T>(T item)
         where T : class, IMessengerSubscriber
     {
-        item.UnregisterMessenger();
         Return(item);
     }
 
