@@ -109,6 +109,8 @@ namespace Tests
                 Assert.All(_world.hands[0].players, p => Assert.True(p.showdown));
                 Assert.Equal(3000, result.resultList.Sum(r => r.userChip));
                 Assert.Equal(40, result.handList[0].totalPotChip);
+                // The first round's end moves both bets to the pot, which the windows count in it.
+                Assert.Equal(new long[] { 20, 20 }, client.Next<PokerPackets3.P_ChipTable_INFO>().Pot.playerBetChipList.SelectMany(b => b.table_chip_list));
                 Assert.Equal(3000, _world.tables[0].seats.Sum(s => s.chips));
                 Assert.Single(_world.hands);
 

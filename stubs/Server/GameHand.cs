@@ -573,6 +573,9 @@ namespace Server
             }
             foreach (HandSeat p in players)
             {
+                // The bets that go to the pots, which the windows move there and count in the pot.
+                if (p.bet > 0)
+                    info.Pot.playerBetChipList.Add(new PokerMessages.P_TablePot.BET_CHIP { seatIdx = p.seat.seat_idx, table_chip_list = new List<long> { p.bet } });
                 p.bet = 0;
                 p.acted = false;
             }
