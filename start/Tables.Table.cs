@@ -94,6 +94,9 @@ namespace AlraNo
                 // The wait-for-big-blind check box sends the player's choice.
                 Field<GameObject>(controls, "_buttonWaitForBB").GetComponent<GGCheckBox>().OnClick.AddListener(((RALVEREL.NHPLOInputController)controls).OnClickWaitForBB);
             },
+            // A seat's player (avatar, name and chips) stands within its play state, which an emptied seat hides.
+            ["RALVEREL.PlayerSeat"] = seat => Array.ForEach(new[] { "_avatarUi", "_playerStatusPanel" },
+                name => Field<Component>(seat, name).transform.SetParent(Field<GameObject>(seat, "_goPlayState").transform, false)),
         };
     }
 }

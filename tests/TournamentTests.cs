@@ -168,8 +168,8 @@ namespace Tests
                     // The game server's table: the tournament and its blinds in the title, both players with their chips.
                     string pid = lobby.Lines().Select(l => Regex.Match(l, "^\\[table (\\d+)\\] console: ")).First(m => m.Success).Groups[1].Value;
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l == "text   AppLifeCycle/PCFrame(Clone)/_pcMenu/_titleText = \"Daily Satellite Stage 1 - 50/100\""));
-                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textName = \"bob\"")));
-                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textChips = \"10,000\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_goPlayState/_playerStatusPanel/_textName = \"bob\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_goPlayState/_playerStatusPanel/_textChips = \"10,000\"")));
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/_gameStatusTournament/_shrunk/Content[4] = \"<color=#6DD73C>1</color> / 2\"")));
 
                     // At the end the table's result popup, as the table's end packet opens it, lists the places (93/5121 through the lobby).
