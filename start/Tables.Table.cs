@@ -42,6 +42,8 @@ namespace AlraNo
             new[] { "Table/Seat/6", "RALVEREL.SeatLocation" },
             new[] { "Table/Seat/7", "RALVEREL.SeatLocation" },
             new[] { "Table/Seat/8", "RALVEREL.SeatLocation" },
+            new[] { "Table/LoadingBg", "UnityEngine.UI.Image" },
+            new[] { "Table/LabelPercent", "UnityEngine.UI.Text" },
         };
 
         private static readonly Dictionary<string, string[]> TableSceneFields = new Dictionary<string, string[]>
@@ -82,6 +84,10 @@ namespace AlraNo
             // The throwables' settings asset: its two groups (thrown, received), no items.
             ["RALVEREL.Splash.SplashSystemBehaviour.setting"] = new[] { "Table/SplashSetting" },
             ["RALVEREL.Splash.SplashSettingObject.settingGroups"] = new[] { "", "" },
+            // The loading cover's background, whose image it tints.
+            ["RALVEREL.GameLoadingController._bg_obj"] = new[] { "./Table/LoadingBg" },
+            // The raise slider's label of the pot share it raises.
+            ["RALVEREL.RaiseControls._goLabelPercent"] = new[] { "./Table/LabelPercent" },
         };
 
         private static readonly Dictionary<string, Action<Component>> TableSceneWiring = new Dictionary<string, Action<Component>>

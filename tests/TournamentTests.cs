@@ -383,6 +383,11 @@ namespace Tests
                 TournamentPackets.P_TGM_Level_NOTI level = client.Next<TournamentPackets.P_TGM_Level_NOTI>();
                 Assert.Equal(new long[] { 2, 150, 300, 40 }, new long[] { level.curLevel, level.curSB, level.curBB, level.curAnte });
                 Assert.True(client.WaitFor(() => 300 == client.Take<PokerPackets3.P_Blind_INFO>()?.rBlind.betChip, 10000));
+
+                // A window that left its table (a re-entry) joins again with table 0: it gets the table its player sits at.
+                Send(client, new PacketTypes.P_Connect_REQ { si_no = TableTypeId.HO_MTT, tour_no = 104, userNo = _player.user_no, otp_login_session_key = _player.session_key });
+                client.Next<ClubPackets2.P_Table_Enter_Start_INFO>();
+                Assert.Equal(_table.table_no, client.Next<ClubPackets2.P_Table_Enter_Start_INFO>().table_no);
             }
         }
 

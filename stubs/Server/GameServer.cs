@@ -83,7 +83,8 @@ namespace Server
             PacketTypes.P_Connect_REQ req = new PacketTypes.P_Connect_REQ();
             if (!req.read_relay(po_))
                 return;
-            GameTable table = world_.Table(req.tableNo);
+            // A tournament window that left its table (a re-entry) joins with table 0: the table its player now sits at.
+            GameTable table = world_.Table(0 == req.tableNo ? world_.Tour(req.tour_no)?.Entry(req.userNo)?.table_no ?? 0 : req.tableNo);
             Account account = c_.Account;
             ErrorCode err = null == table ? ErrorCode.not_exist_table
                 : null == account || account.user_no != req.userNo || account.session_key != req.otp_login_session_key ? ErrorCode.not_login
