@@ -168,8 +168,8 @@ namespace Tests
                     // The game server's table: the tournament and its blinds in the title, both players with their chips.
                     string pid = lobby.Lines().Select(l => Regex.Match(l, "^\\[table (\\d+)\\] console: ")).First(m => m.Success).Groups[1].Value;
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l == "text   AppLifeCycle/PCFrame(Clone)/_pcMenu/_titleText = \"Daily Satellite Stage 1 - 50/100\""));
-                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textName = \"bob\"")));
-                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_playerStatusPanel/_textChips = \"10,000\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_goPlayState/_playerStatusPanel/_textName = \"bob\"")));
+                    Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/PlayerSeat(Clone)/_goPlayState/_playerStatusPanel/_textChips = \"10,000\"")));
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.EndsWith("/_gameStatusTournament/_shrunk/Content[4] = \"<color=#6DD73C>1</color> / 2\"")));
 
                     // At the end the table's result popup, as the table's end packet opens it, lists the places (93/5121 through the lobby).
@@ -387,6 +387,11 @@ namespace Tests
                 TournamentPackets.P_TGM_Level_NOTI level = client.Next<TournamentPackets.P_TGM_Level_NOTI>();
                 Assert.Equal(new long[] { 2, 150, 300, 40 }, new long[] { level.curLevel, level.curSB, level.curBB, level.curAnte });
                 Assert.True(client.WaitFor(() => 300 == client.Take<PokerPackets3.P_Blind_INFO>()?.rBlind.betChip, 10000));
+
+                // A window that left its table (a re-entry) joins again with table 0: it gets the table its player sits at.
+                Send(client, new PacketTypes.P_Connect_REQ { si_no = TableTypeId.HO_MTT, tour_no = 104, userNo = _player.user_no, otp_login_session_key = _player.session_key });
+                client.Next<ClubPackets2.P_Table_Enter_Start_INFO>();
+                Assert.Equal(_table.table_no, client.Next<ClubPackets2.P_Table_Enter_Start_INFO>().table_no);
             }
         }
 
