@@ -103,8 +103,7 @@ namespace AlraNo
             // The tournament status bar's expanded layout shows only while the pointer is over the bar (its LateUpdate).
             ["RALVEREL.GameStatusTournamentExpanded"] = expanded => expanded.gameObject.SetActive(false),
             // A seat's player (avatar, name and chips) stands within its play state, which an emptied seat hides.
-            ["RALVEREL.PlayerSeat"] = seat => Array.ForEach(new[] { "_avatarUi", "_playerStatusPanel" },
-                name => Field<Component>(seat, name).transform.SetParent(Field<GameObject>(seat, "_goPlayState").transform, false)),
+            ["RALVEREL.PlayerSeat"] = seat => Under(seat, "_goPlayState", "_avatarUi", "_playerStatusPanel"),
         };
     }
 }

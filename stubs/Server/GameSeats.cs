@@ -254,9 +254,17 @@ namespace Server
             // A tournament's seat stays when its window closes (the stand-in plays it).
             if (null == seat || Online(table_, user_no_) || 0 != table_.tour_no)
                 return;
-            seat.stand_up = true;
-            if (!GameHand.Of(table_, world_).InHand(seat))
-                StandUp(world_, table_, seat);
+            StandUpAfterHand(world_, table_, seat);
+        }
+
+        /// <summary>
+        /// The seat stands up now, or after the hand it plays in.
+        /// </summary>
+        public static void StandUpAfterHand(World world_, GameTable table_, TableSeat seat_)
+        {
+            seat_.stand_up = true;
+            if (!GameHand.Of(table_, world_).InHand(seat_))
+                StandUp(world_, table_, seat_);
         }
 
         // The seat's options: sit out (now, or after the hand it plays), come back, wait for the big blind, straddle, stand up.

@@ -671,11 +671,7 @@ namespace Server
                     {
                         // The seats stand up, those in a hand once it ends (its pot paid), as a window that leaves.
                         foreach (TableSeat seat in table_.seats.ToList())
-                        {
-                            seat.stand_up = true;
-                            if (!GameHand.Of(table_, world_).InHand(seat))
-                                GameSeats.StandUp(world_, table_, seat);
-                        }
+                            GameSeats.StandUpAfterHand(world_, table_, seat);
                         world_.tables.Remove(table_);
                     }
                     world_.Save();

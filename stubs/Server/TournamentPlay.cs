@@ -395,14 +395,15 @@ namespace Server
             if (null == table)
                 return;
             // A ticket's prize names the tournament it enters.
-            Tournament target = 0 < e_.prize && t_.Cash != e_.prize_ty ? world_.AllTournaments().Find(x => x.ticket == e_.prize_ty) : null;
+            bool ticket = 0 < e_.prize && t_.Cash != e_.prize_ty;
+            Tournament target = ticket ? world_.AllTournaments().Find(x => x.ticket == e_.prize_ty) : null;
             GameSeats.ToUser(table, e_.user_no, TournamentAnswers.Filled(new P_TGM_Reward_NOTI
             {
                 target_tour = null == target ? null : new List<PokerPackets._s_tour_base> { new PokerPackets._s_tour_base { SiNo = target.site, tour_no = target.tour_no,
                     name = target.name, time_start = target.time_start, buyin_txt = target.buyin_txt, satellite_group = target.group, satellite_stage = target.stage } },
                 club_no = t_.club_no, tournament_name = t_.name, rank = e_.rank, prize_currency_ty = 0 < e_.prize ? e_.prize_ty : t_.Cash, prize_amount = e_.prize,
-                prize_name = 0 < e_.prize && t_.Cash != e_.prize_ty ? e_.prize_ty.ToString() : "", bounty_prize = e_.bounty_won,
-                is_ticket = 0 < e_.prize && t_.Cash != e_.prize_ty, game_end_yn = end_, start_chip = t_.start_chip, play_seconds = (int)(Now - t_.time_start),
+                prize_name = ticket ? e_.prize_ty.ToString() : "", bounty_prize = e_.bounty_won,
+                is_ticket = ticket, game_end_yn = end_, start_chip = t_.start_chip, play_seconds = (int)(Now - t_.time_start),
                 re_entry_yn = !end_ && t_.LateRegistration() && e_.entry_no <= t_.re_entry,
             }));
         }
