@@ -81,7 +81,31 @@ namespace AlraNo
             },
             ["RALVEREL.LobbyUISlideController"] = slide =>
                 Field<SimpleScrollSnap>(slide, "_scroll").onPanelChanged.AddListener(((RALVEREL.LobbyUISlideController)slide).OnScrollEnd),
+            // A message box's yes/no group holds its Yes and No buttons, its OK group the OK button (the top box's alike).
+            ["RALVEREL.MessageBoxPopup"] = box =>
+            {
+                RALVEREL.MessageBoxPopup popup = (RALVEREL.MessageBoxPopup)box;
+                Choice(box, "_goYESNO", "YES", popup.OnClickYES);
+                Choice(box, "_goYESNO", "NO", popup.OnClickNO);
+                Choice(box, "_goOK", "OK", popup.OnClickClose);
+            },
+            ["RALVEREL.TopMessageBoxPopup"] = box =>
+            {
+                RALVEREL.TopMessageBoxPopup popup = (RALVEREL.TopMessageBoxPopup)box;
+                Choice(box, "_goYESNO", "YES", popup.OnClickYES);
+                Choice(box, "_goYESNO", "NO", popup.OnClickNO);
+                Choice(box, "_goOK", "OK", popup.OnClickClose);
+            },
         };
+
+        // The button name_ under the object of component_'s field group_ (a copy has it from its prefab) calls click_.
+        private static void Choice(Component component_, string group_, string name_, UnityAction click_)
+        {
+            Transform group = Field<GameObject>(component_, group_).transform;
+            Button button = group.Find(name_)?.GetComponent<Button>() ?? new GameObject(name_).AddComponent<Button>();
+            button.transform.SetParent(group, false);
+            button.onClick.AddListener(click_);
+        }
 
         // A serialized field of a behaviour, as the scene's wiring reads it.
         private static T Field<T>(Component component_, string name_)
