@@ -181,6 +181,10 @@ namespace Tests
                     File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "call PopupManager3 ShowTournamentGameResult " + started.Groups[1].Value
                         + " 0 false 101 1100 0 false 0 0 0 HO_MTT \"Daily Satellite Stage 1\" stage_1 \"\" 1 0 none false\ncall " + Prize + " ClosePopup false\n");
                     Assert.True(TableOpenTests.Show(lobby, pid, l => l.Contains("/_tourPanel/_scroll/Content/GameResultItem(Clone)") && l.EndsWith("/_nicknameText = \"bob\"")));
+                    // The reward asked for no identity check (kyc_proof_of_identity_popup false): the lobby opens no KYC popup.
+                    int seen = lobby.Lines().Count;
+                    Assert.True(lobby.Show(l => l == "scene PBP_Main"));
+                    Assert.DoesNotContain(lobby.Lines().Skip(seen), l => l.Contains("W_KYCVerifyYourIdentity"));
                 }
             }
             finally

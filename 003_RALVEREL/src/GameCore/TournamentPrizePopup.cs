@@ -202,9 +202,9 @@ namespace RALVEREL
             _data = (TournamentPackets.P_TGM_Reward_NOTI)this._vParam.Get("data");
             _total_reg_player = this._vParam.GetInt("total_reg_player");
             _game_type = (GameVariant2)this._vParam.Get("game_type");
-            // Only the presence of the key matters, not its value. It decides whether closing the
-            // popup leads on to identity verification.
-            _kyc_proof_of_identity_popup = this._vParam.ContainsKey("kyc_proof_of_identity_popup");
+            // The reward notice's flag decides whether closing the popup leads on to identity
+            // verification.
+            _kyc_proof_of_identity_popup = this._vParam.IsTrue("kyc_proof_of_identity_popup");
             _bounty = (CountryGroup)this._vParam.Get("bounty");
 
           
