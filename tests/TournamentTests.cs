@@ -240,8 +240,10 @@ namespace Tests
             Assert.Equal(new[] { 102, t.Entry(_account.user_no).table_no }, new[] { opened.TourNo, opened.TableNo });
             Singleton2<TableManager>.Instance.onAddTable.RemoveAllListeners();
 
-            // Out with late registration open: register again is a re-entry, paid with the second ticket.
+            // Out with late registration open, in the one prize seat: its ticket is paid. Register again is a re-entry, paid with
+            // the second ticket, that plays for a place again: the prize goes back.
             Operator("tour bust 102 " + _account.email);
+            Assert.Equal(1, _account.Balance(ItemKind.stage_final_ticket));
             OpenInfo(t);
             Assert.True(Frames.PlayUntil(() => BottomButton(1)));
             Click(PopupType2.TourInfo, "_bottomButtons[1]");
@@ -249,7 +251,7 @@ namespace Tests
             Assert.Equal("<color=#08a555>1</color>/1", Text(PopupType2.Satellite_ReEntry_Popup, "_reentry_info_text"));
             ((Satellite_ReEntry_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Satellite_ReEntry_Popup)).OnClickRegister();
             Assert.True(Frames.PlayUntil(() => 2 == t.Entry(_account.user_no).entry_no));
-            Assert.Equal(0, _account.Balance(ItemKind.stage_2_ticket));
+            Assert.Equal(new long[] { 0, 0 }, new[] { _account.Balance(ItemKind.stage_2_ticket), _account.Balance(ItemKind.stage_final_ticket) });
 
             // Out again with the one re-entry used: the tournament is finished for the player.
             Operator("tour bust 102 " + _account.email);

@@ -483,6 +483,7 @@ namespace Server
                 e.entry_no++;
                 e.state = PlayerStatus.registed;
                 e.paid = t.Pay(world_, a, ticket, cost);
+                TournamentPlay.TakeBackPrize(world_, t, e);
                 e.rank = 0;
                 e.stack = t.start_chip;
                 if (TableSessionEvent.Playing == t.state)

@@ -382,10 +382,26 @@ namespace Server
                 return;
             e_.prize_ty = p.prize_ty;
             e_.prize = p.prize_amount;
-            if (ItemKind.club_chip != p.prize_ty)
-                world_.ByUserNo(e_.user_no)?.AddBalance(p.prize_ty, p.prize_amount);
+            Credit(world_, t_, e_, p.prize_amount);
+        }
+
+        /// <summary>
+        /// A re-entry plays for a place again: the prize its bust was paid goes back, and its new place is paid at its end.
+        /// </summary>
+        public static void TakeBackPrize(World world_, Tournament t_, TourEntry e_)
+        {
+            if (0 == e_.prize)
+                return;
+            Credit(world_, t_, e_, -e_.prize);
+            e_.prize = 0;
+        }
+
+        private static void Credit(World world_, Tournament t_, TourEntry e_, long amount_)
+        {
+            if (ItemKind.club_chip != e_.prize_ty)
+                world_.ByUserNo(e_.user_no)?.AddBalance(e_.prize_ty, amount_);
             else if (world_.Club(t_.club_no)?.Member(e_.user_no) is ClubMember m)
-                m.chip += p.prize_amount;
+                m.chip += amount_;
         }
 
         // The entry's place and prize (31/1091) to its window at its table, while it still has its seat there.
