@@ -83,6 +83,9 @@ namespace AlraNo
             ["RALVEREL.Satellite_Registration_Popup._confirmButton"] = new[] { "./Tournament/LabelledButton" },
             ["RALVEREL.Satellite_ReEntry_Popup._myInformationObjs"] = new[] { "", "", "" },
             ["RALVEREL.Satellite_ReEntry_Popup._reentry_my_tickets"] = new[] { "", "" },
+            // The sit-and-go payout popup: its three payout types, and a column (entries, first to third place's share) a band of entries.
+            ["RALVEREL.TournamentPayOutSNGPopup._toggles"] = new[] { "", "", "" },
+            ["RALVEREL.TournamentPayOutSNGPopup._columns"] = new[] { "", "", "" },
             // A prize shows in the item of its kind of reward, one each.
             ["RALVEREL.GGMultiCurrency3._items"] = Enumerable.Repeat("", (int)RewardKind.max).ToArray(),
         };
