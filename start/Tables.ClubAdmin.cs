@@ -56,6 +56,12 @@ namespace AlraNo
             ["RALVEREL.LobbyClubAdminPopup._superAgentPanel"] = new[] { "./Admin/super_agent_panel" },
             ["RALVEREL.LobbyClubAdminPopup._agentPanel"] = new[] { "./Admin/agent_panel" },
             ["RALVEREL.LobbyClubAdminPopup._playerPanel"] = new[] { "./Admin/player_panel" },
+            // A member's panel: his games (0) and hands (1) of each game type.
+            ["RALVEREL.LobbyClubAdminPanelPlayer._nlhDataTexts"] = new[] { "", "" },
+            ["RALVEREL.LobbyClubAdminPanelPlayer._ploDataTexts"] = new[] { "", "" },
+            ["RALVEREL.LobbyClubAdminPanelPlayer._shoDataTexts"] = new[] { "", "" },
+            ["RALVEREL.LobbyClubAdminPanelPlayer._sngDataTexts"] = new[] { "", "" },
+            ["RALVEREL.LobbyClubAdminPanelPlayer._mttDataTexts"] = new[] { "", "" },
             // The time zones' row, confirmed by its button.
             ["RALVEREL.LobbyTimeZonePopup._originItem"] = new[] { "Admin/time_zone_item" },
             ["RALVEREL.LobbyTimeZoneListItem._utcTexts"] = new[] { "" },

@@ -137,6 +137,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AMembersAdminShowsTheDayHeJoinedAndTheHandsHePlayed()
+        {
+            Club club = KeptClub("Joined", s_other, s_owner);
+            lock (_world)
+                club.Member(s_owner.user_no).joined_ms = new DateTimeOffset(2025, 3, 4, 12, 0, 0, TimeSpan.Zero).ToUnixTimeMilliseconds();
+            Hands(club, 9010, "Member Game", 2);
+            Singleton2<PopupManager3>.Instance.ShowAdminClubAdmin(club.club_no);
+            var admin = Popup<LobbyClubAdminPopup>(PopupType2.ClubAdmin);
+
+            // A member's panel asks for his own figures (93/5003): the day he joined, his hold'em games and hands.
+            Assert.True(Frames.PlayUntil(() => "2025-03-04" == Part<Text>(admin, "_playerPanel/_holder/_dateText").text));
+            Assert.Equal("label_club_join_date", Part<Text>(admin, "_playerPanel/_holder/_dateMainText").text);
+            Assert.Equal("2", Part<Text>(admin, "_playerPanel/_nlhDataTexts[1]").text);
+        }
+
+        [Fact]
         public void ClubDataListsTheDaysGamesAndThePlayersWinnings()
         {
             Club club = KeptClub("Data", s_owner);

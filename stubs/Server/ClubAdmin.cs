@@ -48,6 +48,7 @@ namespace Server
         private static void RegisterAdmin(LobbyServer ls_, ApiServer api_)
         {
             On<P_Club_Admin_Main_REQ>(ls_, 5001, AdminMain);
+            On<P_Club_Admin_Main_Member_REQ>(ls_, 5003, AdminMainMember);
             On<P_Club_Admin_Game_History_REQ>(ls_, 5101, GameHistory);
             On<P_Club_Data_List_REQ>(ls_, 4001, DataList);
             On<P_Club_Data_Export_EMail_REQ>(ls_, 4031, (a, req) =>
@@ -321,6 +322,32 @@ namespace Server
             res.hand_cnt = hands.Count;
             return res;
         }
+
+        // A member's own figures: the date he joined, and a row a game type he played at the club's tables (its games and hands).
+        private static P_Club_Admin_Main_Member_RES AdminMainMember(Account a_, P_Club_Admin_Main_Member_REQ req_)
+        {
+            P_Club_Admin_Main_Member_RES res = new P_Club_Admin_Main_Member_RES { club_no = req_.club_no };
+            Club club = MemberClub(req_.club_no, a_.user_no, out res.err_cd);
+            if (null == club)
+                return res;
+            res.time_zone_minute = club.time_zone_minute;
+            res.join_time = club.Member(a_.user_no).joined_ms / 1000;
+            foreach (IGrouping<GameCategory2, HandRecord> g in Hands(club, GameCategory2.All2).Where(h => h.players.Any(p => p.user_no == a_.user_no)).GroupBy(Category))
+            {
+                res.datas.Add(new ClubPackets.P_Admin_Member_Statistics
+                {
+                    game_type = s_codes[g.Key], play_game_cnt = g.Select(h => 0 != h.tour_no ? h.tour_no : h.table_no).Distinct().Count(), play_hand_cnt = g.Count()
+                });
+            }
+            return res;
+        }
+
+        // The game types of the member's figures.
+        private static readonly Dictionary<GameCategory2, GameCategoryCode> s_codes = new Dictionary<GameCategory2, GameCategoryCode>
+        {
+            [GameCategory2.NoLimitHoldem] = GameCategoryCode.ring_nlh, [GameCategory2.PotLimitOmaha] = GameCategoryCode.ring_plo,
+            [GameCategory2.ShortDeck] = GameCategoryCode.ring_sho, [GameCategory2.Tournament2] = GameCategoryCode.mtt, [GameCategory2.SitAndGo] = GameCategoryCode.sng
+        };
 
         // One row a table the club played at, the newest first: still open (1, from its first hand) or closed (2, to its last).
         private static P_Club_Admin_Game_History_RES GameHistory(Account a_, P_Club_Admin_Game_History_REQ req_)
