@@ -146,7 +146,7 @@ namespace Server
                 datas_.Add(new ClubPackets._s_club_member_sel { UserData = ClubUser(m), club_chip = m.chip });
         }
 
-        // The counter sends chips out to each member chosen, or claims them back (all he holds for 0).
+        // The counter sends chips out to each member chosen, or claims them back (all he holds for 0); each member hears of it.
         private static ErrorCode2 Trade(Account a_, ClubPackets._s_club_sendout_claimback_data data_, TransferAction2 type_)
         {
             bool out_ = TransferAction2.send_out == type_;
@@ -161,7 +161,10 @@ namespace Server
             if (out_ ? club.balance < data_.chip * chosen.Count : chosen.Any(m => m.chip < data_.chip))
                 return ErrorCode2.club_chip_lack;
             foreach (ClubMember m in chosen)
+            {
                 Move(club, a_.user_no, m, type_, out_ || 0 != data_.chip ? data_.chip : m.chip);
+                Push(m.user_no, new P_Club_SendOut_ClaimBack_INFO { type = out_ ? TicketAction.send_out : TicketAction.claim_back, club_no = club.club_no });
+            }
             return ErrorCode2.no_error;
         }
 
