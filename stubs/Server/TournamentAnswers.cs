@@ -664,7 +664,7 @@ namespace Server
             Send(c_, info);
         }
 
-        // The tournament starts: its players are seated and sent to their tables.
+        // The tournament starts: its players are seated and sent to their tables, and a club's lobbies list it running.
         private static void Start(World world_, LobbyServer ls_, Tournament t_)
         {
             t_.state = TableSessionEvent.Playing;
@@ -675,6 +675,7 @@ namespace Server
             foreach (TourEntry e in playing)
                 Push(ls_, e.user_no, new P_MTT_Tour_Enter_CMD { tour_type = GameFormat.mtt_game, tour_no = t_.tour_no, table_no = e.table_no, max_seat = t_.max_seat,
                     Seat = t_.site, GroupNo = 1, is_club = 0 < t_.club_no, tour_name = t_.name });
+            ClubAnswers.PushGameLists(t_.club_no);
         }
 
         /// <summary>
