@@ -44,7 +44,7 @@ namespace AlraNo
             new[] { "WebView/ExternalPanel", "RALVEREL.WebView.ExternalPanel" },
             // A slot or casino game window's web view (the in-app backend).
             new[] { "Table/SlotCasinoWebVuplex", "RALVEREL.WebView.SlotCasinoVuplexPanel" },
-            // The grids' rows: the casino lobby's headers, spacing and empty rows, its slot and casino games; the chip
+            // The grids' rows: the casino lobby's headers, spacing, coming-soon and empty rows, its slot and casino games; the chip
             // shop's chip packs (the row below) and free chips.
             new[] { "SlotCasino/LobbyRow", "RALVEREL.SlotCasinoLobbyItemView" },
             new[] { "SlotCasino/LobbySlotGame", "RALVEREL.SlotCasinoLobbySlotItemView" },
@@ -92,8 +92,8 @@ namespace AlraNo
                 Field<GameObject>(popup, "_loadingUIGradient").AddComponent<JoshH.UI.UIGradient>();
             },
             // The grids' rows, one prefab a row's view type (SlotCasinoListPresenter.ItemKind; FreeChipItemBase's 0 and 1).
-            ["RALVEREL.SlotCasinoLobbyPanel"] = panel => Rows(panel, "SlotCasino/LobbyRow", "SlotCasino/LobbySlotGame", "SlotCasino/LobbySlotGame",
-                "SlotCasino/LobbyRow", "SlotCasino/LobbyRow", "SlotCasino/LobbyCasinoGame", "SlotCasino/LobbyCasinoGame", "SlotCasino/LobbyRow", "SlotCasino/LobbyRow"),
+            ["RALVEREL.SlotCasinoLobbyPanel"] = panel => Rows(panel, "SlotCasino/LobbyRow", "SlotCasino/LobbySlotGame", "SlotCasino/LobbyRow",
+                "SlotCasino/LobbyRow", "SlotCasino/LobbyRow", "SlotCasino/LobbyCasinoGame", "SlotCasino/LobbyRow", "SlotCasino/LobbyRow", "SlotCasino/LobbyRow"),
             ["RALVEREL.SlotCasino.SlotCasinoShopCasinoChipsPanel"] = panel => Rows(panel, "SlotCasino/ChipPack", "SlotCasino/FreeChips"),
             // The membership benefits list: its title, overview (a text) and header rows and its eleven benefit rows, each
             // a row of the screen's width.
