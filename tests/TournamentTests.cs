@@ -217,8 +217,9 @@ namespace Tests
 
             Click(PopupType2.TourInfo, "_bottomButtons[2]");
             ((MessageBoxPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.MessageBox)).OnClickYES();
-            Assert.True(Frames.PlayUntil(() => 5000 == _account.Balance(ItemKind.tdollar)));
-            Assert.Null(t.Entry(_account.user_no));
+            // The server pays back before it drops the entry, both under its lock: wait for the later.
+            Assert.True(Frames.PlayUntil(() => null == t.Entry(_account.user_no)));
+            Assert.Equal(5000, _account.Balance(ItemKind.tdollar));
             Assert.True(Frames.PlayUntil(() => BottomButton(1)));
         }
 
