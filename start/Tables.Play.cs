@@ -25,6 +25,7 @@ namespace AlraNo
             new[] { "Table/RunItCompose", "RALVEREL.RunItMultiTimePopup_ComposePanel" },
             new[] { "Table/RunItConfirm", "RALVEREL.RunItMultiTimePopup_ConfirmPanel" },
             new[] { "UI/Popup/popup_instantiate_layer_AllinInsurance_PC", "RALVEREL.AllinInsurancePopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_AllinInsurance_opponent_PC", "RALVEREL.AllinInsuranceOpponentPopup" },
             new[] { "Table/InsuranceOuts", "SuperScrollView.LoopListViewItem2", "RALVEREL.item_AllinInsurance_CardInfo" },
             new[] { "Table/RunItBoard", "RALVEREL.RITCommunityCards", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/RunItCard", "RALVEREL.RITCommunityCard", "DG.Tweening.DOTweenAnimation" },
@@ -58,6 +59,8 @@ namespace AlraNo
             ["RALVEREL.RunItMultiTimePopup._panels"] = new[] { "", "./Table/RunItCompose", "./Table/RunItConfirm" },
             // The insurance's outs, a row of them each (the plainest: one card a row).
             ["RALVEREL.AllinInsurancePopup._item_go"] = new[] { "Table/InsuranceOuts" },
+            // A seat's chips that the insurance's payout moves: a pot of chip lines, as the table's pots.
+            ["RALVEREL.AIIChip._pot"] = new[] { "./Table/Pot" },
             // The boards run more times (up to three, five cards each) and their pots; a seat's bubble (centre, left, right)
             // that says who runs it.
             ["RALVEREL.RITDotweenAnimation._boards"] = new[] { "./Table/RunItBoard", "./Table/RunItBoard", "./Table/RunItBoard" },
