@@ -17,7 +17,7 @@ namespace AlraNo
             new[] { "Table/RingInformationItem", "RALVEREL.RingInformationItem" },
             new[] { "UI/Popup/popup_instantiate_layer_TableHostSetting", "UnityEngine.RectTransform", "RALVEREL.TableHostSettingPopup" },
             new[] { "UI/Popup/InGame/popup_instantiate_Real_Time_Result_PC", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultPopup" },
-            new[] { "Table/RealTimeResult/Hand", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultGroup" },
+            new[] { "Table/RealTimeResult/Hand", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultGroup", "UnityEngine.UI.ContentSizeFitter" },
             new[] { "Table/RealTimeResult/Winner", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultItem" },
             new[] { "Table/RealTimeResult/Observer", "UnityEngine.RectTransform", "RALVEREL.InGameRealTimeResultObserverItem" },
             new[] { "UI/Popup/InGame/popup_instantiate_layer_ProfilePopup", "UnityEngine.RectTransform", "RALVEREL.ProfilePopup" },

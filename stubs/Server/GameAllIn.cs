@@ -33,6 +33,7 @@ namespace Server
             public List<ushort> outs;
             public List<ushort> covered = new List<ushort>();
             public long premium;
+            public long change;
         }
 
         private void ResetAllIn()
@@ -278,7 +279,7 @@ namespace Server
             bool hit = _aii.covered.Contains(board[_aii.at]);
             RALVEREL.AllinInsurancePopup odds = (RALVEREL.AllinInsurancePopup)FormatterServices.GetUninitializedObject(typeof(RALVEREL.AllinInsurancePopup));
             typeof(RALVEREL.AllinInsurancePopup).GetField("_game", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(odds, GameVariant2.Holdem);
-            long change = hit ? (long)(_aii.premium * odds.GetOutsMultiply(_aii.covered.Count)) : -_aii.premium;
+            long change = _aii.change = hit ? (long)(_aii.premium * odds.GetOutsMultiply(_aii.covered.Count)) : -_aii.premium;
             _aii.seat.seat.chips = Math.Max(0, _aii.seat.seat.chips + change);
             PokerPackets3.P_AII_Payout_INFO info = new PokerPackets3.P_AII_Payout_INFO();
             info.payoutsDataList.Add(new PokerPackets3.P_AII_Payout_INFO.PayoutsData { potIdx = 0, seatIdx = _aii.seat.seat.seat_idx, changeChip = change, userChip = _aii.seat.seat.chips });

@@ -722,7 +722,7 @@ namespace Server
             foreach (HandSeat p in players)
             {
                 info.resultList.Add(new PokerMessages.P_ResultSeatInfo { seatIdx = p.seat.seat_idx, returnHiChip = won[p], userChip = p.seat.chips, isFold = p.folded });
-                p.record.winnings = won[p] - p.put;
+                p.record.winnings = won[p] - p.put + (null != _aii && p == _aii.seat ? _aii.change : 0);
                 p.record.won = won[p];
                 p.record.won_showdown = p.record.showdown && won[p] > 0;
                 if (won[p] > 0)

@@ -37,7 +37,8 @@ namespace Server
     public class HandRecordPlayer
     {
         public long user_no;
-        // Chips bought in since the hand before, what the hand paid the player, and that less what the player put in.
+        // Chips bought in since the hand before, what the hand paid the player, and that less what the player put in (and
+        // with what the player's all-in insurance paid or cost).
         public long buyin;
         public long won;
         public long winnings;
