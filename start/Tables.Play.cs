@@ -11,6 +11,7 @@ namespace AlraNo
         private static readonly string[][] PlayPrefabs =
         {
             new[] { "UI/Popup/popup_instantiate_layer_OptionNotice", "RALVEREL.OptionNoticePopup" },
+            new[] { "Table/OptionNoticeItem", "RALVEREL.OptionNoticeInfoItemView" },
             new[] { "UI/Popup/popup_instantiate_layer_BuyIn", "RALVEREL.BuyInPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/popup_instantiate_layer_TopUp", "RALVEREL.TopUpPopup" },
@@ -35,6 +36,8 @@ namespace AlraNo
 
         private static readonly Dictionary<string, string[]> PlaySceneFields = new Dictionary<string, string[]>
         {
+            // A row of the option notice (call time, a table's requirements): its title and value.
+            ["RALVEREL.OptionNoticePopup._layoutItemHolder._prefab"] = new[] { "Table/OptionNoticeItem" },
             // The check box to wait for the big blind (a desktop one).
             ["RALVEREL.NHPLOInputController._buttonWaitForBB"] = new[] { "./Table/WaitForBB" },
             // A row of the table's rules (run it twice, insurance, restrictions) in the ring information panel.
