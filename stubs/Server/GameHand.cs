@@ -631,7 +631,9 @@ namespace Server
             if (Insure() || Squeeze())
                 return;
             Street(false);
-            After(Pause, RunOut);
+            // A window deals a street of an all-in with a hold (the flop 2.2 s) and, within it, runs the hand ranks (21/1221)
+            // it holds queued: the next street waits for that, or its ranks run before its card is on the window's board.
+            After(2 * Pause, RunOut);
         }
 
         private void Showdown()
