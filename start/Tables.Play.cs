@@ -11,6 +11,7 @@ namespace AlraNo
         private static readonly string[][] PlayPrefabs =
         {
             new[] { "UI/Popup/popup_instantiate_layer_OptionNotice", "RALVEREL.OptionNoticePopup" },
+            new[] { "Table/OptionNoticeItem", "RALVEREL.OptionNoticeInfoItemView" },
             new[] { "UI/Popup/popup_instantiate_layer_BuyIn", "RALVEREL.BuyInPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/popup_instantiate_layer_TopUp", "RALVEREL.TopUpPopup" },
@@ -25,6 +26,7 @@ namespace AlraNo
             new[] { "Table/RunItCompose", "RALVEREL.RunItMultiTimePopup_ComposePanel" },
             new[] { "Table/RunItConfirm", "RALVEREL.RunItMultiTimePopup_ConfirmPanel" },
             new[] { "UI/Popup/popup_instantiate_layer_AllinInsurance_PC", "RALVEREL.AllinInsurancePopup" },
+            new[] { "UI/Popup/popup_instantiate_layer_AllinInsurance_opponent_PC", "RALVEREL.AllinInsuranceOpponentPopup" },
             new[] { "Table/InsuranceOuts", "SuperScrollView.LoopListViewItem2", "RALVEREL.item_AllinInsurance_CardInfo" },
             new[] { "Table/RunItBoard", "RALVEREL.RITCommunityCards", "DG.Tweening.DOTweenAnimation" },
             new[] { "Table/RunItCard", "RALVEREL.RITCommunityCard", "DG.Tweening.DOTweenAnimation" },
@@ -34,6 +36,8 @@ namespace AlraNo
 
         private static readonly Dictionary<string, string[]> PlaySceneFields = new Dictionary<string, string[]>
         {
+            // A row of the option notice (call time, a table's requirements): its title and value.
+            ["RALVEREL.OptionNoticePopup._layoutItemHolder._prefab"] = new[] { "Table/OptionNoticeItem" },
             // The check box to wait for the big blind (a desktop one).
             ["RALVEREL.NHPLOInputController._buttonWaitForBB"] = new[] { "./Table/WaitForBB" },
             // A row of the table's rules (run it twice, insurance, restrictions) in the ring information panel.
@@ -58,6 +62,8 @@ namespace AlraNo
             ["RALVEREL.RunItMultiTimePopup._panels"] = new[] { "", "./Table/RunItCompose", "./Table/RunItConfirm" },
             // The insurance's outs, a row of them each (the plainest: one card a row).
             ["RALVEREL.AllinInsurancePopup._item_go"] = new[] { "Table/InsuranceOuts" },
+            // A seat's chips that the insurance's payout moves: a pot of chip lines, as the table's pots.
+            ["RALVEREL.AIIChip._pot"] = new[] { "./Table/Pot" },
             // The boards run more times (up to three, five cards each) and their pots; a seat's bubble (centre, left, right)
             // that says who runs it.
             ["RALVEREL.RITDotweenAnimation._boards"] = new[] { "./Table/RunItBoard", "./Table/RunItBoard", "./Table/RunItBoard" },

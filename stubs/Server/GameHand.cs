@@ -631,7 +631,9 @@ namespace Server
             if (Insure() || Squeeze())
                 return;
             Street(false);
-            After(Pause, RunOut);
+            // A window deals a street of an all-in with a hold (the flop 2.2 s) and, within it, runs the hand ranks (21/1221)
+            // it holds queued: the next street waits for that, or its ranks run before its card is on the window's board.
+            After(2 * Pause, RunOut);
         }
 
         private void Showdown()
@@ -722,7 +724,7 @@ namespace Server
             foreach (HandSeat p in players)
             {
                 info.resultList.Add(new PokerMessages.P_ResultSeatInfo { seatIdx = p.seat.seat_idx, returnHiChip = won[p], userChip = p.seat.chips, isFold = p.folded });
-                p.record.winnings = won[p] - p.put;
+                p.record.winnings = won[p] - p.put + (null != _aii && p == _aii.seat ? _aii.change : 0);
                 p.record.won = won[p];
                 p.record.won_showdown = p.record.showdown && won[p] > 0;
                 if (won[p] > 0)
