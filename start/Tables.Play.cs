@@ -89,6 +89,8 @@ namespace AlraNo
                 Field<UnityEngine.UI.Slider>(popup, name).wholeNumbers = true;
                 Field<UnityEngine.UI.Slider>(popup, name).maxValue = 200;
             }),
+            // The ring timer waits hidden until it is played (it sets its end time as it shows).
+            ["RALVEREL.FillCircleTimer"] = c => Hidden(c),
             // The insurance's list makes its rows from the outs row.
             ["RALVEREL.AllinInsurancePopup"] = popup => typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(Field<SuperScrollView.LoopListView2>(popup, "_view"), new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<GameObject>(popup, "_item_go") } }),
