@@ -1,6 +1,10 @@
 // The start's tables for a table window's talk and company: the chat, hand history, real-time result, profile, smart HUD,
 // note, label, kick-out and host popups, the throwables, and what their code indexes.
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.StandIn;
 
 namespace AlraNo
 {
@@ -28,6 +32,11 @@ namespace AlraNo
             new[] { "UI/Popup/InGame/SmartHUD/popup_instantiate_center_SmartHUD_Note_Edit", "UnityEngine.RectTransform", "RALVEREL.InGameNoteEditPopup" },
             new[] { "UI/Popup/popup_instantiate_layer_InsufficientBalance", "UnityEngine.RectTransform", "RALVEREL.InsufficientBalancePopup" },
             new[] { "UI/Popup/InGame/popup_instantiate_fullscreen_HandHistory_PC", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryPopup" },
+            new[] { "Table/HandHistory/Action", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryItemAction" },
+            new[] { "Table/HandHistory/Allin", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryItemAllin" },
+            new[] { "Table/HandHistory/CardShow", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryItemCardShow" },
+            new[] { "Table/HandHistory/Summary", "UnityEngine.RectTransform", "RALVEREL.InGameHandHistoryItemSummary" },
+            new[] { "Table/HandHistory/ActionText", "UnityEngine.RectTransform", "RALVEREL.InGame_Hand_History_action_item" },
             new[] { "UI/Popup/InGame/popup_instantiate_layer_ProfileEditLabelPopup", "UnityEngine.RectTransform", "RALVEREL.ProfileEditLabelPopup" },
             new[] { "Table/Splash/Aim", "UnityEngine.RectTransform", "RALVEREL.Splash.UISplashAim" },
             new[] { "Table/Splash/Throw", "UnityEngine.RectTransform", "RALVEREL.Splash.EggThrowBehaviour" },
@@ -86,12 +95,63 @@ namespace AlraNo
             // The hand history's arrows (back, forward) and the pot of each street.
             ["RALVEREL.InGameHandHistoryPopup._navigation_btns_obj"] = new[] { "", "" },
             ["RALVEREL.InGameHandHistoryPopup._street_moneys_text"] = new[] { "", "", "", "" },
-            // Its replay table: the table's own prefabs asset, no action rows.
+            // Its replay table: the table's own prefabs asset; its action rows (given by the wiring below).
             ["RALVEREL.InGameHandHistoryPopup._gamePrefab"] = new[] { "Table/GamePrefab" },
             ["RALVEREL.InGameHandHistoryScroll._hhPrefab"] = new[] { "Table/HHActPrefab" },
             ["RALVEREL.HHActPrefab.Prefabs"] = new string[0],
+            // An action row: the player's position badges (button, big blind, small blind, cut-off), its own and another's text of
+            // the action; a winner's five cards.
+            ["RALVEREL.InGameHandHistoryHolder._position_text"] = new[] { "", "", "", "" },
+            ["RALVEREL.InGameHandHistoryItemAction._holder._mine_obj"] = new[] { "./Table/HandHistory/ActionText" },
+            ["RALVEREL.InGameHandHistoryItemAction._holder._other_obj"] = new[] { "./Table/HandHistory/ActionText" },
+            ["RALVEREL.InGameHandHistoryItemAllin._holder._mine_obj"] = new[] { "./Table/HandHistory/ActionText" },
+            ["RALVEREL.InGameHandHistoryItemAllin._holder._other_obj"] = new[] { "./Table/HandHistory/ActionText" },
+            ["RALVEREL.InGame_Hand_History_summary_item._cards_img"] = new[] { "", "", "", "", "" },
             // A panel of actions a street (preflop, flop, turn, river, showdown).
             ["RALVEREL.InGameHandHistoryScroll._sub_panel_obj"] = new[] { "", "", "", "", "" },
+            // Its boards (one a run, up to three), each of five cards with a rabbit-hunt mark a card.
+            ["RALVEREL.InGameHandHistoryBoards._boards"] = new[] { "", "", "" },
+            ["RALVEREL.InGameHandHistoryBoard._cards"] = new[] { "", "", "", "", "" },
+            ["RALVEREL.InGameHandHistoryBoard._rabbitHunts"] = new[] { "", "", "", "", "" },
         };
+
+        private static readonly Dictionary<string, Action<Component>> TableSocialSceneWiring = new Dictionary<string, Action<Component>>
+        {
+            // The hand history's seat places hold, at their chat place, the bubble of an insurance paid, as its prefab holds them.
+            ["RALVEREL.InGameHandHistoryPopup"] = popup => Array.ForEach(popup.GetComponentsInChildren<RALVEREL.SeatLocation>(true), seat =>
+            {
+                if (null == seat.ChatEmoji.GetComponent<RALVEREL.HandHistory_Upper_ChatBubble>())
+                    Player.FillSerializedFields(seat.ChatEmoji.gameObject.AddComponent<RALVEREL.HandHistory_Upper_ChatBubble>());
+            }),
+            // An action row's position badges, each text within its own badge, which the row shows for the player's position alone.
+            ["RALVEREL.InGameHandHistoryHolder"] = holder => Array.ForEach(((RALVEREL.InGameHandHistoryHolder)holder)._position_text,
+                text => WithinOwn(text, text.name.Replace("_text", ""))),
+            // A winner's row: each side's (own, another's) parts within its root, which the row shows for its side alone.
+            ["RALVEREL.InGameHandHistoryItemSummary"] = summary => Array.ForEach(new[] { "_me", "_other" }, side =>
+            {
+                RALVEREL.InGameHandHistoryItemSummary.ItemGroup group = Field<RALVEREL.InGameHandHistoryItemSummary.ItemGroup>(summary, side);
+                Array.ForEach(new[] { group.Normal, group.DoubleBoard, group.HiLo, group.BBJ }, part => part.Item.transform.SetParent(group.Root, false));
+            }),
+            // A winner's amount within its frame, which the row shows for a high or low hand alone.
+            ["RALVEREL.InGame_Hand_History_summary_item"] = item => WithinOwn(Field<UnityEngine.UI.Text>(item, "_moneyText"), "_money"),
+            // Its action rows, a prefab a kind of the actions a hold'em hand logs (checks and folds, bets, calls and blinds, all-ins, cards
+            // shown, winners, insurance), from which the scroll makes its pools.
+            ["RALVEREL.InGameHandHistoryScroll"] = scroll => ((RALVEREL.InGameHandHistoryScroll)scroll)._hhPrefab.Prefabs = new[]
+            {
+                TableActionType.action, TableActionType.blind, TableActionType.money_action, TableActionType.insurance, TableActionType.straddle_allin,
+                TableActionType.allin, TableActionType.card_show, TableActionType.summary,
+            }.Select(kind => new RALVEREL.Pair<TableActionType, GameObject>(kind, Resources.Load<GameObject>("Table/HandHistory/"
+                + (TableActionType.allin == kind ? "Allin" : TableActionType.card_show == kind ? "CardShow" : TableActionType.summary == kind ? "Summary" : "Action")))).ToArray(),
+        };
+
+        // A part placed within an object of its own under its parent (a badge, a frame), which the code shows or hides; once.
+        private static void WithinOwn(Component part_, string name_)
+        {
+            if (part_.transform.parent.name == name_)
+                return;
+            GameObject own = new GameObject(name_, typeof(RectTransform));
+            own.transform.SetParent(part_.transform.parent, false);
+            part_.transform.SetParent(own.transform, false);
+        }
     }
 }

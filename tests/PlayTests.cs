@@ -114,6 +114,13 @@ namespace Tests
                 Assert.Equal(3000, _world.tables[0].seats.Sum(s => s.chips));
                 Assert.Single(_world.hands);
 
+                // The table's hand history reads the hand's log as its window does: one board, of the five cards dealt.
+                Send(client, new ClubPackets2.P_Hnd_Hst_Info_V2_REQ { stage_idx = 0 });
+                HandHistoryLoader history = new HandHistoryLoader();
+                history.ApplyHandHistory(GameVariant2.Holdem, client.Next<ClubPackets2.P_Hnd_Hst_Info_V2_RES>().data);
+                Assert.Equal(1, history.Board.Count);
+                Assert.Equal(5, history.Board.Cards[0].ParseCardIndices().Count);
+
                 Send(client, new ClubPackets2.P_Stage_End_Complete_REQ { stageNo = 1 });
                 Assert.Equal(ErrorCode.no_error, client.Next<ClubPackets2.P_Stage_End_Complete_RES>().err_cd);
             }

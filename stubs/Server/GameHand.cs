@@ -601,8 +601,6 @@ namespace Server
             TableState next = 3 == board.Count ? TableState.CO_STATE_BET_SECOND : 4 == board.Count ? TableState.CO_STATE_BET_THIRD : TableState.CO_STATE_BET_LAST;
             State(next);
             Log(PokerMessageType.table_state_1, 3 == board.Count ? GameEventCode.table_state_bet_second : 4 == board.Count ? GameEventCode.table_state_bet_third : GameEventCode.table_state_bet_last);
-            foreach (ushort card in cards)
-                Log(PokerMessageType.board_card_info, GameEventCode.none, HandRanking.Name(card), board.IndexOf(card));
             PokerPackets3.P_BCard_INFO info = new PokerPackets3.P_BCard_INFO { handCnt = 1 };
             info.boardList.Add(new PokerMessages.P_BCard { handIdx = 0, cardValList = cards });
             ToAll(info);
@@ -719,6 +717,10 @@ namespace Server
                 hand.topCardHands.Add(top);
             }
             info.handList.Add(hand);
+            // A line a board dealt (one a run): its cards, its run, the cards the runs share.
+            List<List<ushort>> dealt = _boards.Count > 1 ? _boards : new List<List<ushort>> { board };
+            for (int k = 0; k < dealt.Count && dealt[k].Count > 0; k++)
+                Log(PokerMessageType.board_card_info, GameEventCode.none, HandRanking.Names(dealt[k]), k, _boards.Count > 1 ? board.Count : 0);
             foreach (HandSeat p in players)
             {
                 info.resultList.Add(new PokerMessages.P_ResultSeatInfo { seatIdx = p.seat.seat_idx, returnHiChip = won[p], userChip = p.seat.chips, isFold = p.folded });
