@@ -85,7 +85,7 @@ namespace Server
         public static PokerMessages.P_User_Data User(World world_, TableSeat seat_)
         {
             Account a = world_.ByUserNo(seat_.user_no);
-            PokerMessages.P_User_Data u = new PokerMessages.P_User_Data { user_no = seat_.user_no, nickname = a?.nickname ?? "", user_chip = seat_.chips };
+            PokerMessages.P_User_Data u = new PokerMessages.P_User_Data { user_no = seat_.user_no, user_id = ClubAnswers.UserId(a), nickname = a?.nickname ?? "", user_chip = seat_.chips };
             return ClubAnswers.Blank(u);
         }
 

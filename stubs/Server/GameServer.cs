@@ -129,6 +129,7 @@ namespace Server
                     Account player = world_.ByUserNo(seat.user_no);
                     PokerPackets3.P_Table_Data_INFO.SEAT_DATA s = new PokerPackets3.P_Table_Data_INFO.SEAT_DATA { seatIdx = seat.seat_idx, seatState = seat.state };
                     s.userData.user_no = seat.user_no;
+                    s.userData.user_id = ClubAnswers.UserId(player);
                     s.userData.nickname = null == player ? "" : player.nickname;
                     s.userData.user_chip = seat.chips;
                     data.seatDataList.Add(s);
