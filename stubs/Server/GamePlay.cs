@@ -46,6 +46,10 @@ namespace Server
             RegisterAllIn(ls_, world_);
             On<PokerPackets3.P_Select_REQ>(ls_, world_, 21, 1402, (g, p, c, req) =>
             {
+                // A pre-action the window plays on its turn (its reserve button) is spent: the window's box is cleared before the
+                // next offers.
+                if (ActionButtonMode.ReserveBtn == req.betActionTy && null != p && p == g.Turn)
+                    c.Send(new PokerPackets3.P_Select_Reserve_INFO { revBtnFlags = FoldType.none, isShow = true });
                 ErrorCode err = null == p ? ErrorCode.not_sitdown : g.Act(p, (CoButtonFlags)req.btnFlags, req.betChip);
                 c.Send(new PokerPackets3.P_Select_RES { request_uid = req.request_uid, err_cd = err });
                 // An action refused on the player's turn: the choices again.
