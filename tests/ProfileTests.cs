@@ -235,6 +235,8 @@ namespace Tests
 
             string document = Path.GetTempFileName();
             File.WriteAllBytes(document, new byte[] { 1, 2, 3 });
+            string back = Path.GetTempFileName();
+            File.WriteAllBytes(back, new byte[] { 4, 5 });
             KycProfileViewModel kyc = _container.Resolve<LogoutController>().Model.KycModel;
             kyc.FullName.Value = "Pat Player";
             kyc.CountryCode.Value = "US";
@@ -246,13 +248,18 @@ namespace Tests
             foreach (char digit in "07041985")
                 Part<Button>(keypad, "_keyPad/_number_buttons[" + digit + "]").onClick.Invoke();
             Assert.Equal("07/04/1985", kyc.BirthDate.Value);
+            // Both sides of an identity card: two documents of one type, both kept.
             kyc.UploadFiles.Add(new FilePreviewItem(document));
+            kyc.UploadFiles.Add(new FilePreviewItem(back));
             new KycUploadViewModel(_container).ClickConfirmCommand.Execute(null);
             Assert.True(Frames.PlayUntil(() => (byte)ReviewStatus.review == _account.kyc_state));
             Assert.Equal("1985-07-04", _account.kyc_birth);
+            string[] kept = _account.kyc_files.Select(f => Path.Combine(Path.GetDirectoryName(GameRequestTests.s_world.Path), "kyc", f)).ToArray();
+            Assert.Equal(new[] { 3, 2 }, kept.Select(f => File.ReadAllBytes(f).Length));
             Assert.NotNull(Popup(PopupType2.KYCReviewingDocuments));
             kyc.ReleaseResources();
-            File.Delete(document);
+            foreach (string f in kept.Concat(new[] { document, back }))
+                File.Delete(f);
         }
 
         [Fact]

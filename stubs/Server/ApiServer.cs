@@ -22,8 +22,8 @@ namespace Server
         public string ClientIp;
         public Dictionary<string, string> Fields;
 
-        // The files of a multipart form: part name to its bytes.
-        public Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+        // The files of a multipart form, each part's name and bytes in the order sent (a name may come more than once).
+        public List<KeyValuePair<string, byte[]>> Files = new List<KeyValuePair<string, byte[]>>();
 
         public string Field(string name_)
         {
@@ -111,7 +111,7 @@ namespace Server
             object answer;
             try
             {
-                Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+                List<KeyValuePair<string, byte[]>> files = new List<KeyValuePair<string, byte[]>>();
                 Dictionary<string, string> fields = ReadFields(ctx_.Request, files);
                 fields.TryGetValue("p", out string p);
                 ApiRequest request = new ApiRequest { Path = path, P = p ?? "", Fields = fields, Files = files, ClientIp = ctx_.Request.RemoteEndPoint.Address.ToString() };
@@ -137,7 +137,7 @@ namespace Server
         }
 
         // Form fields (a multipart form's files apart) or the keys of a JSON body.
-        private static Dictionary<string, string> ReadFields(HttpListenerRequest request_, Dictionary<string, byte[]> files_)
+        private static Dictionary<string, string> ReadFields(HttpListenerRequest request_, List<KeyValuePair<string, byte[]>> files_)
         {
             Dictionary<string, string> fields = new Dictionary<string, string>();
             string body;
@@ -158,7 +158,7 @@ namespace Server
                     string key = part.Substring(name + 6, part.IndexOf('"', name + 6) - name - 6);
                     byte[] value = latin1.GetBytes(part.Substring(head + 4, Math.Max(0, part.Length - head - 6)));
                     if (part.LastIndexOf("filename=", head, StringComparison.Ordinal) > 0)
-                        files_[key] = value;
+                        files_.Add(new KeyValuePair<string, byte[]>(key, value));
                     else
                         fields[key] = Encoding.UTF8.GetString(value);
                 }

@@ -273,7 +273,8 @@ namespace Server
         private static JObject Upload(World world_, ApiRequest req_, string kind_)
         {
             Account a = world_.ByUserNo(long.TryParse(req_.Field("user_no"), out long no) ? no : 0);
-            if (null == a || !req_.Files.TryGetValue("file", out byte[] image) || 0 == image.Length)
+            byte[] image = req_.Files.Find(f => "file" == f.Key).Value;
+            if (null == a || null == image || 0 == image.Length)
                 return new JObject { ["result"] = (int)ErrorCode2.private_api_invalid_parameter, ["code"] = "" };
             string name = "club_" + kind_ + "_" + a.user_no + "_" + NowMs + ".jpg";
             string folder = Path.Combine(Path.GetDirectoryName(world_.Path ?? Path.GetFullPath("x")), "clubs");

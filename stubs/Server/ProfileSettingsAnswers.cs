@@ -123,13 +123,23 @@ namespace Server
             c_.Send(res);
         }
 
-        // The name, address, birth date and at least one document: the account's KYC goes under review.
+        // The name, address, birth date and at least one document: the account's KYC goes under review, its documents kept
+        // beside the server's state.
         private static JObject KycUpload(World world_, Account a_, ApiRequest req_)
         {
             if (0 == req_.Files.Count || string.IsNullOrWhiteSpace(req_.Field("name")) || string.IsNullOrWhiteSpace(req_.Field("birth")))
                 return Refused;
+            string folder = Path.Combine(Path.GetDirectoryName(world_.Path ?? Path.GetFullPath("x")), "kyc");
+            Directory.CreateDirectory(folder);
+            List<string> files = new List<string>();
+            foreach (KeyValuePair<string, byte[]> f in req_.Files)
+            {
+                files.Add(a_.user_no + "_" + DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + "_" + files.Count + "_" + f.Key);
+                File.WriteAllBytes(Path.Combine(folder, files.Last()), f.Value);
+            }
             lock (world_)
             {
+                a_.kyc_files = files;
                 a_.kyc_name = req_.Field("name");
                 a_.kyc_country = req_.Field("country") ?? "";
                 a_.kyc_address1 = req_.Field("address1") ?? "";
@@ -199,7 +209,8 @@ namespace Server
         // The picture is kept beside the server's state; the account's avatar becomes it.
         private static JObject CustomAvatar(World world_, ApiServer api_, Account a_, ApiRequest req_, byte type_)
         {
-            if (!req_.Files.TryGetValue("file", out byte[] image) || 0 == image.Length)
+            byte[] image = req_.Files.Find(f => "file" == f.Key).Value;
+            if (null == image || 0 == image.Length)
                 return Refused;
             string name = a_.user_no + "_" + DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ".jpg";
             string folder = AvatarFolder(world_);

@@ -20,6 +20,8 @@ namespace Server
         public string kyc_address1 = "";
         public string kyc_address2 = "";
         public string kyc_birth = "";
+        // The documents sent, as kept in the kyc folder beside the server's state.
+        public List<string> kyc_files = new List<string>();
         public List<string> kyc_reject_items = new List<string>();
         public string kyc_reject_reason = "";
 
