@@ -1,5 +1,6 @@
 // The start's tables for the profile and settings screens of the Me slide: their popups and what their code indexes.
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -47,8 +48,19 @@ namespace AlraNo
             // The password rules' marks: length, alphabet, upper and lower case, number, special character, nickname.
             ["RALVEREL.CyveRel.Password.Change.ChangePasswordPanel._policyAnimators"] = new[] { "", "", "", "", "", "" },
             ["RALVEREL.CyveRel.Citizenship.CitizenshipPopup._panel._scroll._Params.Prefabs"] = new[] { "Profile/CitizenshipItem" },
-            // The avatar chooser's tabs in the code's order (default, custom picture, NFT); the default one's grid of avatars.
+            // The avatar chooser's panels in the code's order (default, custom picture, NFT), with no tab of their own; the default one's grid of avatars.
             ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tabPanels"] = new[] { "Profile/AvatarDefaultPanel", "Profile/AvatarCustomPanel", "Profile/AvatarNftPanel" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tabPanels._tab"] = new string[0],
+            // Its tabs, which its code binds: one a tag of AvatarSelectPage.AvatarTab, then the custom and NFT panels'.
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab"] = new[] { "", "", "", "", "", "", "", "" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[0].tabType"] = new[] { "POKER_PLAYERS" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[1].tabType"] = new[] { "GAMING_GODS" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[2].tabType"] = new[] { "FISH_CHARACTERS" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[3].tabType"] = new[] { "LUCKY_CHARM" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[4].tabType"] = new[] { "HISTORIC_FIGURES" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[5].tabType"] = new[] { "SPECIAL" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[6].tabType"] = new[] { "Custom" },
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._tagTab[7].tabType"] = new[] { "Nft" },
             ["RALVEREL.CyveRel.Avatar.AvatarDefaultPanel._scroll._Params.Prefabs"] = new[] { "Profile/AvatarItem" },
             // Its strip of tab buttons (six tags, then custom and NFT), whose widths it adds up to show the chosen tab.
             ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup._scrollRectType.m_Content"] = new[] { "./Profile/AvatarTabStrip" },
@@ -61,6 +73,16 @@ namespace AlraNo
             ["RALVEREL.KycCheckInformationPopup._layout._prefab"] = new[] { "Profile/KycFile" },
             ["RALVEREL.KycProofOfIdentityFileView._defaultIcons"] = new[] { "", "", "", "" },
             ["RALVEREL.Lobby_Profile_Language_Popup._origin"] = new[] { "Profile/LanguageItem" },
+        };
+
+        // The avatar chooser shows its first panel; the custom and NFT panels wait hidden until it selects one.
+        private static readonly Dictionary<string, System.Action<Component>> ProfileSceneWiring = new Dictionary<string, System.Action<Component>>
+        {
+            ["RALVEREL.CyveRel.ChooseAvatar.ChooseAvatarPopup"] = c =>
+            {
+                foreach (RALVEREL.TabPanel tab in Field<RALVEREL.TabPanel[]>(c, "_tabPanels").Skip(1))
+                    tab._panel.gameObject.SetActive(false);
+            },
         };
     }
 

@@ -122,12 +122,15 @@ namespace Tests
         {
             Singleton2<PopupManager3>.Instance.ShowGGPassChooseAvatar(new AvatarSelectPopupViewModel(_container, new AvatarUpdateData { avatarUrl = "", avatarType = AvatarKind.def }));
             var popup = Popup(PopupType2.GGPassChooseAvatar);
-            Transform ace = null;
-            Assert.True(Frames.PlayUntil(() => null != (ace = popup.GetComponentsInChildren<AvatarDefaultItemView>().FirstOrDefault(v => "Ace" == v.name)?.transform)));
-            Part<Button>(ace, "_button").onClick.Invoke();
+            Transform avatar = null;
+            Assert.True(Frames.PlayUntil(() => popup.GetComponentsInChildren<AvatarDefaultItemView>().Any(v => "Ace" == v.name)));
+            // The LUCKY_CHARM tag's tab shows its avatars in the place of the first tag's.
+            Part<Button>(popup, "_tagTab[3]/button").onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => null != (avatar = popup.GetComponentsInChildren<AvatarDefaultItemView>().SingleOrDefault(v => "Clover" == v.name)?.transform)));
+            Part<Button>(avatar, "_button").onClick.Invoke();
             Part<Button>(popup, "AvatarDefaultPanel(Clone)/_customButton").onClick.Invoke();
-            Assert.True(Frames.PlayUntil(() => 101 == _account.avatar_id));
-            Assert.Equal("^/default/poker_players_01.png", _account.avatar_url);
+            Assert.True(Frames.PlayUntil(() => 201 == _account.avatar_id));
+            Assert.Equal("^/default/lucky_charm_01.png", _account.avatar_url);
             Assert.True(Frames.PlayUntil(() => "msg_avatar_change_success" == Toast()));
         }
 

@@ -183,8 +183,8 @@ namespace Com.TheFallenGames.OSA.Core
             switch (changeMode)
             {
                 case ItemCountChangeMode.RESET:
-                    for (int i = _VisibleItems.Count - 1; i >= 0; i--)
-                        SendToRecycleBin(i);
+                    while (_VisibleItems.Count > 0)
+                        SendToRecycleBin(0);
                     break;
                 case ItemCountChangeMode.INSERT:
                     foreach (var vh in _VisibleItems.ToArray())
