@@ -51,7 +51,8 @@ namespace Tests
         {
             Net.ls_create("127.0.0.1", port_);
             Assert(_e_error.no_error == Net.ls_connect(), "ls_connect");
-            Assert(WaitFor(() => Connected), "connected");
+            // A miss names what the link saw: tortenia's error logs and a disconnect, or none when no answer came.
+            Assert(WaitFor(() => Connected), "connected (disconnect: " + (Disconnected?.ToString() ?? "none") + "; events: " + string.Join(" | ", Events) + ")");
         }
 
         public bool WaitFor(Func<bool> done_, int timeout_ms_ = 3000)
@@ -110,7 +111,7 @@ namespace Tests
         public bool OnRelayConnected(long gc_key_) { Events.Add("relay connected " + gc_key_); return true; }
         public bool OnRelayRecved(long gc_key_, ushort hv_, ushort lv_, PacketObject data_) { Events.Add("relay " + gc_key_ + " " + hv_ + "/" + lv_); Packets.Add(data_); return true; }
         public void OnRelayDisconnected(long gc_key_, bool is_close_socket_) { Events.Add("relay disconnected " + gc_key_ + " " + is_close_socket_); }
-        public void OnErrorLog(string log_) { }
+        public void OnErrorLog(string log_) { Events.Add("error log " + log_); }
         public void OnPacketLog(string log_) { }
         public void OnPauseEnd(long pause_index_) { }
     }
