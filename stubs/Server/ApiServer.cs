@@ -29,6 +29,12 @@ namespace Server
         {
             return Fields.TryGetValue(name_, out string v) ? v : null;
         }
+
+        // The first file sent under name_, or null.
+        public byte[] File(string name_)
+        {
+            return Files.Find(f => name_ == f.Key).Value;
+        }
     }
 
     public class ApiServer

@@ -274,7 +274,7 @@ namespace Server
         private static JObject Upload(World world_, ApiRequest req_, string kind_)
         {
             Account a = world_.ByUserNo(long.TryParse(req_.Field("user_no"), out long no) ? no : 0);
-            byte[] image = req_.Files.Find(f => "file" == f.Key).Value;
+            byte[] image = req_.File("file");
             if (null == a || null == image || 0 == image.Length)
                 return new JObject { ["result"] = (int)ErrorCode2.private_api_invalid_parameter, ["code"] = "" };
             string name = "club_" + kind_ + "_" + a.user_no + "_" + NowMs + ".jpg";

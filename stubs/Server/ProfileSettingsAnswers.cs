@@ -209,7 +209,7 @@ namespace Server
         // The picture is kept beside the server's state; the account's avatar becomes it.
         private static JObject CustomAvatar(World world_, ApiServer api_, Account a_, ApiRequest req_, byte type_)
         {
-            byte[] image = req_.Files.Find(f => "file" == f.Key).Value;
+            byte[] image = req_.File("file");
             if (null == image || 0 == image.Length)
                 return Refused;
             string name = a_.user_no + "_" + DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ".jpg";
