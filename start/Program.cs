@@ -85,18 +85,22 @@ namespace AlraNo
             ["RALVEREL.MessageBoxPopup"] = box =>
             {
                 RALVEREL.MessageBoxPopup popup = (RALVEREL.MessageBoxPopup)box;
-                Choice(box, "_goYESNO", "YES", popup.OnClickYES);
-                Choice(box, "_goYESNO", "NO", popup.OnClickNO);
-                Choice(box, "_goOK", "OK", popup.OnClickClose);
+                Choices(box, popup.OnClickYES, popup.OnClickNO, popup.OnClickClose);
             },
             ["RALVEREL.TopMessageBoxPopup"] = box =>
             {
                 RALVEREL.TopMessageBoxPopup popup = (RALVEREL.TopMessageBoxPopup)box;
-                Choice(box, "_goYESNO", "YES", popup.OnClickYES);
-                Choice(box, "_goYESNO", "NO", popup.OnClickNO);
-                Choice(box, "_goOK", "OK", popup.OnClickClose);
+                Choices(box, popup.OnClickYES, popup.OnClickNO, popup.OnClickClose);
             },
         };
+
+        // A message box's three buttons, placed in its groups as the entries above say.
+        private static void Choices(Component box_, UnityAction yes_, UnityAction no_, UnityAction ok_)
+        {
+            Choice(box_, "_goYESNO", "YES", yes_);
+            Choice(box_, "_goYESNO", "NO", no_);
+            Choice(box_, "_goOK", "OK", ok_);
+        }
 
         // The button name_ under the object of component_'s field group_ (a copy has it from its prefab) calls click_.
         private static void Choice(Component component_, string group_, string name_, UnityAction click_)
