@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using Server;
 using tortenia;
 
@@ -51,8 +54,22 @@ namespace Tests
         {
             Net.ls_create("127.0.0.1", port_);
             Assert(_e_error.no_error == Net.ls_connect(), "ls_connect");
-            // A miss names what the link saw: tortenia's error logs and a disconnect, or none when no answer came.
-            Assert(WaitFor(() => Connected), "connected (disconnect: " + (Disconnected?.ToString() ?? "none") + "; events: " + string.Join(" | ", Events) + ")");
+            DateTime wall = DateTime.UtcNow;
+            // A miss names what the link saw: tortenia's error logs and a disconnect, or none when no answer came; and where
+            // it waits: the handler's state, the answer's bytes unread on the socket, the busy pool workers, the clock.
+            if (!WaitFor(() => Connected))
+                Assert(false, "connected (disconnect: " + (Disconnected?.ToString() ?? "none") + "; events: " + string.Join(" | ", Events) + "; " + Waiting(wall) + ")");
+        }
+
+        private string Waiting(DateTime wall_)
+        {
+            const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+            object ls = typeof(Networker).GetField("_ls", Own).GetValue(Net);
+            Socket socket = (Socket)ls.GetType().GetField("_socket", Own).GetValue(ls);
+            ThreadPool.GetAvailableThreads(out int free, out int ports);
+            ThreadPool.GetMaxThreads(out int all, out ports);
+            return "state " + ((state)ls.GetType().GetField("_state", Own).GetValue(ls)).get_state() + ", socket connected " + socket?.Connected + " unread " + socket?.Available
+                + ", busy pool workers " + (all - free) + ", wall ms " + (int)(DateTime.UtcNow - wall_).TotalMilliseconds;
         }
 
         public bool WaitFor(Func<bool> done_, int timeout_ms_ = 3000)
