@@ -102,15 +102,19 @@ namespace AlraNo
                         _held.Append(value);
                         return;
                     }
+                    // One write for the marks and the text: the lobby and its tables share the terminal, and another
+                    // process's line must not fall between a mark and its line.
+                    StringBuilder marked = new StringBuilder();
                     for (int start = 0, end; null != value && start < value.Length; start = end)
                     {
                         if (_lineStart)
-                            _inner.Write(_mark);
+                            marked.Append(_mark);
                         int newline = value.IndexOf('\n', start);
                         end = newline < 0 ? value.Length : newline + 1;
-                        _inner.Write(value.Substring(start, end - start));
+                        marked.Append(value, start, end - start);
                         _lineStart = newline >= 0;
                     }
+                    _inner.Write(marked.ToString());
                 }
             }
 
