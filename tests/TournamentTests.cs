@@ -443,7 +443,7 @@ namespace Tests
         public void APlayerOutWhileRebuysLastMayRebuyWhenOffered()
         {
             TableSeat bob = _table.seats.Single(s => s.user_no != _player.user_no);
-            bob.chips = _t.Entry(bob.user_no).stack = 1000000;
+            bob.chips = _t.Entry(bob.user_no).stack = 1000000000;
             using (TestClient client = OpenTable())
             {
                 TournamentPackets.P_TGM_Rebuy_CMD offer = null;
