@@ -191,7 +191,14 @@ namespace Tests
             {
                 api.Stop();
                 ls.Stop();
-                Directory.Delete(dir, true);
+                try
+                {
+                    // The table's process, left by its lobby, writes its player data there a while longer.
+                    Directory.Delete(dir, true);
+                }
+                catch (IOException)
+                {
+                }
             }
         }
 
