@@ -121,7 +121,9 @@ namespace Tests
     [Collection("Game")]
     public class GameRequestTests : IDisposable
     {
-        private static readonly int ApiPort = FreePort();
+        // The API's port is held from the start until the servers take it: a connection made in between could get it.
+        private static readonly TcpListener ApiPortHeld = HeldPort();
+        private static readonly int ApiPort = ((IPEndPoint)ApiPortHeld.LocalEndpoint).Port;
         internal static World s_world;
         internal static LobbyServer s_ls;
         internal static Account s_account;
@@ -154,6 +156,7 @@ namespace Tests
                 s_lsPort = s_ls.Start(0);
                 var api = new ApiServer(s_world);
                 Server.Program.RegisterAnswers(s_ls, api, s_world);
+                ApiPortHeld.Stop();
                 api.Start(ApiPort, s_lsPort);
             }
         }
@@ -177,13 +180,11 @@ namespace Tests
             Frames.Disconnect();
         }
 
-        private static int FreePort()
+        private static TcpListener HeldPort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
+            return probe;
         }
 
         // The lobby link as the login makes it: the address the API's LS info gives, then its connect step.
