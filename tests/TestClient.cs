@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -69,7 +71,23 @@ namespace Tests
             ThreadPool.GetAvailableThreads(out int free, out int ports);
             ThreadPool.GetMaxThreads(out int all, out ports);
             return "state " + ((state)ls.GetType().GetField("_state", Own).GetValue(ls)).get_state() + ", socket connected " + socket?.Connected + " unread " + socket?.Available
-                + ", busy pool workers " + (all - free) + ", wall ms " + (int)(DateTime.UtcNow - wall_).TotalMilliseconds;
+                + ", request scrambled " + ((HSSendBuffer)ls.GetType().GetField("_hs_send", Own).GetValue(ls)).lpPacket.Count + " unsent " + ((ArrayList)ls.GetType().GetField("_send_buf", Own).GetValue(ls)).Count
+                + " sending " + ls.GetType().GetField("_sending", Own).GetValue(ls) + ", " + ServerSide(socket) + ", busy pool workers " + (all - free) + ", wall ms " + (int)(DateTime.UtcNow - wall_).TotalMilliseconds;
+        }
+
+        // The server's end of the link in the kernel's table: its send and receive queues (bytes the server didn't read yet).
+        private static string ServerSide(Socket socket_)
+        {
+            if (true != socket_?.Connected)
+                return "server end none";
+            string client = ":" + ((IPEndPoint)socket_.LocalEndPoint).Port.ToString("X4"), server = ":" + ((IPEndPoint)socket_.RemoteEndPoint).Port.ToString("X4");
+            foreach (string line in File.ReadAllLines("/proc/net/tcp"))
+            {
+                string[] f = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (f[1].EndsWith(server) && f[2].EndsWith(client))
+                    return "server end state " + f[3] + " queues " + f[4];
+            }
+            return "server end not found";
         }
 
         public bool WaitFor(Func<bool> done_, int timeout_ms_ = 3000)
