@@ -75,19 +75,23 @@ namespace Tests
                 + " sending " + ls.GetType().GetField("_sending", Own).GetValue(ls) + ", " + ServerSide(socket) + ", busy pool workers " + (all - free) + ", wall ms " + (int)(DateTime.UtcNow - wall_).TotalMilliseconds;
         }
 
-        // The server's end of the link in the kernel's table: its send and receive queues (bytes the server didn't read yet).
+        // The server's end of the link in the kernel's table, its send and receive queues (bytes the server didn't read
+        // yet), and its listener's (the links not accepted yet).
         private static string ServerSide(Socket socket_)
         {
             if (true != socket_?.Connected)
                 return "server end none";
             string client = ":" + ((IPEndPoint)socket_.LocalEndPoint).Port.ToString("X4"), server = ":" + ((IPEndPoint)socket_.RemoteEndPoint).Port.ToString("X4");
+            string end = "server end not found", listener = "listener not found";
             foreach (string line in File.ReadAllLines("/proc/net/tcp"))
             {
                 string[] f = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (f[1].EndsWith(server) && f[2].EndsWith(client))
-                    return "server end state " + f[3] + " queues " + f[4];
+                    end = "server end state " + f[3] + " queues " + f[4];
+                else if (f[1].EndsWith(server) && "0A" == f[3])
+                    listener = "listener queues " + f[4];
             }
-            return "server end not found";
+            return end + ", " + listener;
         }
 
         public bool WaitFor(Func<bool> done_, int timeout_ms_ = 3000)
