@@ -62,8 +62,8 @@ namespace AlraNo
         {
             private readonly TextWriter _inner;
             private readonly StringBuilder _held = new StringBuilder();
+            private readonly StringBuilder _line = new StringBuilder();
             private string _mark;
-            private bool _lineStart = true;
 
             public MarkedWriter(TextWriter inner_)
             {
@@ -102,19 +102,20 @@ namespace AlraNo
                         _held.Append(value);
                         return;
                     }
-                    // One write for the marks and the text: the lobby and its tables share the terminal, and another
-                    // process's line must not fall between a mark and its line.
-                    StringBuilder marked = new StringBuilder();
+                    // A line goes out whole, its mark, text and end in one write, once its end comes: the lobby and its
+                    // tables share the terminal, and another process's output must not fall within a line (WriteLine
+                    // writes the text and the line's end apart).
                     for (int start = 0, end; null != value && start < value.Length; start = end)
                     {
-                        if (_lineStart)
-                            marked.Append(_mark);
                         int newline = value.IndexOf('\n', start);
                         end = newline < 0 ? value.Length : newline + 1;
-                        marked.Append(value, start, end - start);
-                        _lineStart = newline >= 0;
+                        _line.Append(value, start, end - start);
+                        if (newline >= 0)
+                        {
+                            _inner.Write(_mark + _line);
+                            _line.Clear();
+                        }
                     }
-                    _inner.Write(marked.ToString());
                 }
             }
 
