@@ -122,8 +122,9 @@ namespace Tests
     public class GameRequestTests : IDisposable
     {
         // The API's port is held from the start until the servers take it: a connection made in between could get it.
-        private static readonly TcpListener ApiPortHeld = HeldPort();
-        private static readonly int ApiPort = ((IPEndPoint)ApiPortHeld.LocalEndpoint).Port;
+        // Bound, not listening, it refuses the game's requests until then, as a free port would.
+        private static readonly Socket ApiPortHeld = HeldPort();
+        private static readonly int ApiPort = ((IPEndPoint)ApiPortHeld.LocalEndPoint).Port;
         internal static World s_world;
         internal static LobbyServer s_ls;
         internal static Account s_account;
@@ -156,7 +157,7 @@ namespace Tests
                 s_lsPort = s_ls.Start(0);
                 var api = new ApiServer(s_world);
                 Server.Program.RegisterAnswers(s_ls, api, s_world);
-                ApiPortHeld.Stop();
+                ApiPortHeld.Close();
                 api.Start(ApiPort, s_lsPort);
             }
         }
@@ -180,10 +181,10 @@ namespace Tests
             Frames.Disconnect();
         }
 
-        private static TcpListener HeldPort()
+        private static Socket HeldPort()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
+            var probe = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            probe.Bind(new IPEndPoint(IPAddress.Loopback, 0));
             return probe;
         }
 
