@@ -58,7 +58,8 @@ namespace Tests
             Assert(_e_error.no_error == Net.ls_connect(), "ls_connect");
             DateTime wall = DateTime.UtcNow;
             // A miss names what the link saw: tortenia's error logs and a disconnect, or none when no answer came; and where
-            // it waits: the handler's state, the answer's bytes unread on the socket, the busy pool workers, the clock.
+            // it waits: the handler's state, the answer's bytes unread on the socket, whether the request was scrambled and
+            // left, the server end's and its listener's queues, the busy pool workers, the clock.
             if (!WaitFor(() => Connected))
                 Assert(false, "connected (disconnect: " + (Disconnected?.ToString() ?? "none") + "; events: " + string.Join(" | ", Events) + "; " + Waiting(wall) + ")");
         }
