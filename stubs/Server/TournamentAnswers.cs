@@ -495,8 +495,9 @@ namespace Server
                 res.is_baro_enter = TableSessionEvent.Playing == t.state;
                 Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " entry " + e.entry_no + " paid with " + (ticket ? e.paid + "" : t.Money(cost))
                     + " (" + t.Money(t.Held(world_, a)) + " left)");
+                // Answered before the lock is let go: a push about the entry made after it (a bust) can't overtake the answer.
+                Send(c_, res);
             }
-            Send(c_, res);
             if (ErrorCode2.no_error == res.err_cd)
                 lock (world_)
                     StartWhenFull(world_, ls_, world_.Tour(req.tour_no));
