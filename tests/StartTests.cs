@@ -91,6 +91,7 @@ namespace Tests
         {
             private readonly Process _process;
             private readonly List<string> _lines = new List<string>();
+            private readonly ManualResetEventSlim _ended = new ManualResetEventSlim();
 
             public Lobby(string api_host_, string data_dir_)
             {
@@ -112,6 +113,8 @@ namespace Tests
                     {
                         if (null != e.Data)
                             _lines.Add(e.Data);
+                        else
+                            _ended.Set();
                     }
                 };
                 _process.BeginOutputReadLine();
@@ -153,7 +156,11 @@ namespace Tests
                 Send("quit");
                 if (!_process.WaitForExit(10000))
                     _process.Kill();
-                _process.Dispose();
+                // The lobby's tables write to the same pipe and end soon after it, so the pipe is closed only once they
+                // have. Under Mono, a read still blocked on a closed descriptor is restarted after a GC signal on the socket
+                // that has taken its number since, and takes that socket's bytes (a later test's lobby link missed its answer).
+                if (_ended.Wait(30000))
+                    _process.Dispose();
             }
         }
     }
