@@ -386,7 +386,8 @@ namespace Tests
             Assert.Equal(0, club.Member(s_other.user_no).chip);
             data.chip = 500;
             NetworkHub.Sender.SendOutClub(data);
-            Assert.True(Frames.PlayUntil(() => 500 == club.Member(s_other.user_no).chip));
+            // Read under the server's lock: its answer writes what is waited for before the rest (the chips, the prize).
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return 500 == club.Member(s_other.user_no).chip; }));
             Assert.Equal(0, club.balance);
 
             // More than he holds is refused; 0 claims back all he holds.
@@ -394,7 +395,7 @@ namespace Tests
             Frames.PlayUntil(() => false, 500);
             Assert.Equal(500, club.Member(s_other.user_no).chip);
             NetworkHub.Sender.ClaimBackClub(new ClubPackets._s_club_sendout_claimback_data { club_no = club.club_no, user_no_list = data.user_no_list, chip = 0 });
-            Assert.True(Frames.PlayUntil(() => 0 == club.Member(s_other.user_no).chip));
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return 0 == club.Member(s_other.user_no).chip; }));
             Assert.Equal(500, club.balance);
             Assert.Equal(new[] { TransferAction2.send_out, TransferAction2.claim_back }, club.trades.Select(t => t.type).ToArray());
         }
@@ -419,7 +420,7 @@ namespace Tests
             foreach (char digit in "250")
                 Part<Button>(send, "_holder/_keypad/_number_buttons[" + digit + "]").onClick.Invoke();
             Part<Button>(send, "_holder/_keypad/_ok_button").onClick.Invoke();
-            Assert.True(Frames.PlayUntil(() => 25000 == club.Member(s_other.user_no).chip));
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return 25000 == club.Member(s_other.user_no).chip; }));
             Assert.Equal(75000, club.balance);
 
             // The record tab shows the trade from the club's side.
@@ -565,7 +566,7 @@ namespace Tests
             // Its confirm waits for the server's answer of what registering takes, which shows the buy-in.
             Assert.True(Frames.PlayUntil(() => !string.IsNullOrEmpty(Part<Text>(registration, "_buyInPanel/_buyinText").text)));
             Part<Button>(registration, "_confirmButton").onClick.Invoke();
-            Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no)?.state));
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return PlayerStatus.registed == tour.Entry(s_owner.user_no)?.state; }));
             Assert.Equal(9000, club.Member(s_owner.user_no).chip);
         }
 
@@ -589,7 +590,7 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => null != (ask = popup.GetComponentsInChildren<InGameBuyInAuthorizationItem>().FirstOrDefault(i => s_owner.nickname == Part<Text>(i, "_nicknameText").text))));
             Player.PlayFrame();
             Part<Button>(ask, "_acceptButton").onClick.Invoke();
-            Assert.True(Frames.PlayUntil(() => PlayerStatus.registed == tour.Entry(s_owner.user_no).state));
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return PlayerStatus.registed == tour.Entry(s_owner.user_no).state; }));
             Assert.Equal(3000, club.Member(s_owner.user_no).chip);
         }
 
@@ -607,7 +608,7 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
             NetworkHub.Sender.RegisterMtt(club.club_no, tour.tour_no, 1, false, -1);
 
-            Assert.True(Frames.PlayUntil(() => TableSessionEvent.Playing == tour.state));
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return TableSessionEvent.Playing == tour.state; }));
             Assert.All(tour.entries, e => Assert.NotEqual(0, e.table_no));
         }
 

@@ -597,7 +597,7 @@ namespace Tests
             NetworkHub.Sender.RegisterLiveTourRalverel("", 10000);
             NetworkHub.Sender.RedeemLiveTourAmazon("", 10000);
             NetworkHub.Sender.RegisterLiveTourRalverel("Player1", 50000);
-            Assert.True(Frames.PlayUntil(() => 200000 == s_me.Balance(ItemKind.tdollar)));
+            Assert.True(Frames.PlayUntil(() => { lock (_world) return 200000 == s_me.Balance(ItemKind.tdollar); }));
             Assert.Equal(new[] { "Live_Tour_Register_RALVEREL Player1" }, s_me.wallet_log.Where(l => "tdollar_redeem" == l.title).Select(l => l.content));
         }
 
