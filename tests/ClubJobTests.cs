@@ -386,7 +386,8 @@ namespace Tests
             Assert.Equal(0, club.Member(s_other.user_no).chip);
             data.chip = 500;
             NetworkHub.Sender.SendOutClub(data);
-            // Read under the server's lock: its answer writes what is waited for before the rest (the chips, the prize).
+            // Read under the server's lock: its answer writes what is waited for before the rest (a member's chips before the
+            // club's balance, an entry's state before its chips, a start before the seats).
             Assert.True(Frames.PlayUntil(() => { lock (s_world) return 500 == club.Member(s_other.user_no).chip; }));
             Assert.Equal(0, club.balance);
 

@@ -258,7 +258,7 @@ namespace Tests
             Assert.True(Shows(PopupType2.Satellite_ReEntry_Popup));
             Assert.Equal("<color=#08a555>1</color>/1", Text(PopupType2.Satellite_ReEntry_Popup, "_reentry_info_text"));
             ((Satellite_ReEntry_Popup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Satellite_ReEntry_Popup)).OnClickRegister();
-            // Read under the server's lock: its answer writes what is waited for before the rest (the chips, the prize).
+            // Read under the server's lock: its answer writes the re-entry's number before it takes the ticket and the prize back.
             Assert.True(Frames.PlayUntil(() => { lock (GameRequestTests.s_world) return 2 == t.Entry(_account.user_no).entry_no; }));
             Assert.Equal(new long[] { 0, 0 }, new[] { _account.Balance(ItemKind.stage_2_ticket), _account.Balance(ItemKind.stage_final_ticket) });
 
