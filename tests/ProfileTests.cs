@@ -260,6 +260,17 @@ namespace Tests
             string[] kept = _account.kyc_files.Select(f => Path.Combine(Path.GetDirectoryName(GameRequestTests.s_world.Path), "kyc", f)).ToArray();
             Assert.Equal(new[] { 3, 2 }, kept.Select(f => File.ReadAllBytes(f).Length));
             Assert.NotNull(Popup(PopupType2.KYCReviewingDocuments));
+            // Verified, the account sends again from the form the details' answer (90/1193) fills: its date is sent and kept.
+            Commands.Execute(GameRequestTests.s_world, null, "kyc " + _account.email + " verify");
+            kyc.ReleaseResources();
+            NetworkHub.Sender.GetProfileKyc();
+            Assert.True(Frames.PlayUntil(() => "Pat Player" == kyc.FullName.Value));
+            Assert.Equal("07/04/1985", kyc.BirthDate.Value);
+            kyc.UploadFiles.Add(new FilePreviewItem(document));
+            new KycUploadViewModel(_container).ClickConfirmCommand.Execute(null);
+            Assert.True(Frames.PlayUntil(() => (byte)ReviewStatus.review == _account.kyc_state));
+            Assert.Equal("1985-07-04", _account.kyc_birth);
+            kept = kept.Concat(_account.kyc_files.Select(f => Path.Combine(Path.GetDirectoryName(GameRequestTests.s_world.Path), "kyc", f))).ToArray();
             kyc.ReleaseResources();
             foreach (string f in kept.Concat(new[] { document, back }))
                 File.Delete(f);

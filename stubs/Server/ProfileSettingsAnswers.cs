@@ -88,7 +88,8 @@ namespace Server
             c_.Send(res);
         }
 
-        // The details the account sent with its documents.
+        // The details the account sent with its documents, the birth date as the game's form holds it (month/day/year; it
+        // sent year-month-day).
         private static void KycGet(LobbyConnection c_, PacketObject po_)
         {
             ProfileMessages.P_Profile_KYC_Get_REQ req = new ProfileMessages.P_Profile_KYC_Get_REQ();
@@ -101,7 +102,8 @@ namespace Server
                 c_.Send(new ProfileMessages.P_Profile_KYC_Get_RES
                 {
                     request_uid = req.request_uid, err_cd = ErrorCode2.no_error, real_name = a.kyc_name, country_code = a.kyc_country,
-                    address_1 = a.kyc_address1, address_2 = a.kyc_address2, birthday = a.kyc_birth
+                    address_1 = a.kyc_address1, address_2 = a.kyc_address2,
+                    birthday = Regex.Replace(a.kyc_birth, @"^(\d+)-(\d+)-(\d+)$", "$2/$3/$1")
                 });
             }
         }
