@@ -92,9 +92,9 @@ namespace AlraNo
 
         // The list's "my tournaments" check starts off and filters the list again; the arrows step through the stages. A
         // prize shows in the item of its kind. The prize tab's payout button is part of what shows only for a club's
-        // tournament. The payout lists make their rows from the row the panel holds. Of the info popup's bottom buttons
-        // only the one of the tournament's state shows. A game result's row holds its club in a line, shown in a union's
-        // game (copies keep the prefab's).
+        // tournament. The payout lists make their rows from the row the panel holds; each shows ten rows. Of the info
+        // popup's bottom buttons only the one of the tournament's state shows. A game result's row holds its club in a
+        // line, shown in a union's game (copies keep the prefab's).
         private static readonly Dictionary<string, Action<Component>> TournamentSceneWiring = new Dictionary<string, Action<Component>>
         {
             ["RALVEREL.SatellitePanel"] = panel =>
@@ -133,6 +133,7 @@ namespace AlraNo
         {
             typeof(SuperScrollView.LoopListView2).GetField("mItemPrefabDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<SuperScrollView.LoopListView2>(panel, "_view"),
                 new List<SuperScrollView.ItemPrefabConfData> { new SuperScrollView.ItemPrefabConfData { mItemPrefab = Field<Component>(panel, "_goItem").gameObject } });
+            ((RectTransform)Field<SuperScrollView.LoopListView2>(panel, "_view").transform).sizeDelta = new Vector2(100f, 1000f);
         }
     }
 }

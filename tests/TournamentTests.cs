@@ -295,6 +295,13 @@ namespace Tests
             Click(PopupType2.TourInfo, "_panelScroll/_scroll/Content/_panelViews[3](Clone)/_value/_payoutButton");
             Assert.True(Frames.PlayUntil(() => "100.00%" == Text(PopupType2.Tournament_PayOut_MTT, "_prize_panel/_view/Content/_goItem/_prize_text")));
             Assert.Equal("2~6", Text(PopupType2.Tournament_PayOut_MTT, "_place_paid_panel/_view/Content/_goItem/_entries_text"));
+            // Every band shows, and a band's row lists each of its places (type 15's 7~19 pays two).
+            Transform bands = Popup(PopupType2.Tournament_PayOut_MTT).Find("_place_paid_panel/_view/Content");
+            Assert.Equal("7~19", bands.GetChild(1).Find("_entries_text").GetComponent<Text>().text);
+            bands.GetChild(1).GetComponent<MttPayOutPopup_Place_Paid_Item>().OnClickBtn();
+            Transform places = Popup(PopupType2.Tournament_PayOut_MTT).Find("_prize_panel/_view/Content");
+            Assert.True(Frames.PlayUntil(() => "65.00% 35.00%" == string.Join(" ", places.Cast<Transform>().Where(row => row.gameObject.activeSelf)
+                .Select(row => row.Find("_prize_text").GetComponent<Text>().text))));
         }
     }
 
