@@ -219,6 +219,15 @@ namespace Tests
                 .Select(i => Part<BBJBanner>(i, "_bbjBanner")).FirstOrDefault(b => b.gameObject.activeInHierarchy && b.IsOn && 12345 == b.Currency))));
             Part<Button>(banner, "_button").onClick.Invoke();
             Popup<BBJInformationBottomPopup>(PopupType2.BBJInformation);
+
+            // In a union the lobby asks for the union (union_no set, club_no 0), answered with the pool of its club there.
+            lock (_world)
+            {
+                club.jackpot_pool = 3500;
+                _world.unions.Add(new Union { union_no = _world.next_union_no++, union_id = "1998", name = "Pool Union", clubs = { club.club_no } });
+            }
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => 3500 == model.Jackpot.JackpotPool.Value));
         }
 
         [Fact]

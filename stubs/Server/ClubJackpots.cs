@@ -18,13 +18,15 @@ namespace Server
     {
         private static void RegisterJackpots(LobbyServer ls_)
         {
-            // The club lobby's jackpots: each club asked for, with its pool (-1 for one that is off).
+            // The club lobby's jackpots: each club asked for, with its pool (-1 for one that is off). A union is asked for once
+            // (club_no 0), and the game shows its pool on each of the asker's clubs in it: the pool of his club there (one that is on first).
             On<P_Club_Lobby_Jackpot_Start_REQ>(ls_, 1341, (a, req) =>
             {
                 P_Club_Lobby_Jackpot_Update_INFO info = new P_Club_Lobby_Jackpot_Update_INFO { view_uid = req.view_uid };
                 foreach (PokerPackets2.P_Club_Union u in req.club_union_list)
                 {
-                    Club club = MemberClub(u.club_no, a.user_no, out ErrorCode2 err);
+                    Club club = 0 == u.club_no ? s_world.ClubsOf(a.user_no).Where(c => s_world.UnionOf(c.club_no)?.union_no == u.union_no).OrderBy(c => !c.use_jackpot).FirstOrDefault()
+                        : MemberClub(u.club_no, a.user_no, out _);
                     if (null != club)
                         info.datas.Add(new ClubPackets.P_Club_Jackpot_Pool { club_union = u, jackpot_pool = club.use_jackpot ? club.jackpot_pool : -1 });
                 }
