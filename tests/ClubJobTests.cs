@@ -569,6 +569,8 @@ namespace Tests
             Part<Button>(registration, "_confirmButton").onClick.Invoke();
             Assert.True(Frames.PlayUntil(() => { lock (s_world) return PlayerStatus.registed == tour.Entry(s_owner.user_no)?.state; }));
             Assert.Equal(9000, club.Member(s_owner.user_no).chip);
+            // His open club lobby hears of it and shows the chips left.
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>().Any(i => "90" == Part<Text>(i, "_my_club_chips_text").text)));
         }
 
         [Fact]

@@ -92,6 +92,9 @@ namespace Server
         public static void SeatInfo(World world_, GameTable table_, TableSeat seat_, bool add_, uint act_)
         {
             ToAll(table_, new ClubPackets2.P_Seat_INFO { seatIdx = seat_.seat_idx, is_add = add_, actSeatState = act_, curSeatState = seat_.state, userData = User(world_, seat_) });
+            // A seat taken or left changes the players of the table's row in its club's game lists.
+            if (SitDown == act_)
+                ClubAnswers.PushGameLists((int)table_.club_no);
         }
 
         // Sitting down (isAdd, SD_SITDOWN) asks for the buy-in; standing up (not isAdd) cashes the chips out.
