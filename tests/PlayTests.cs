@@ -260,6 +260,35 @@ namespace Tests
         }
 
         [Fact]
+        public void AMissedInsurancesPremiumIsPaidOutOfThePotByAPlayerWithNothingBehind()
+        {
+            _world.tables[0].option.insurance_yn = true;
+            using (TestClient client = OpenTable())
+            {
+                SitDown(client);
+                client.Next<PokerPackets3.P_Self_PCard_INFO>();
+                // The player's aces ahead of bob's queens on the flop; the turn misses bob's two queens, the river brings one.
+                lock (_world)
+                {
+                    GameHand hand = _world.tables[0].game;
+                    hand.players.ForEach(p => p.hole = Cards(p.seat.user_no == _player.user_no ? "Ah Kd" : "Qc Qd"));
+                    typeof(GameHand).GetField("_deck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(hand, Cards("Ac 7h 2s 8c Qh"));
+                }
+                client.Next<PokerPackets3.P_Select_CMD>();
+                Send(client, new PokerPackets3.P_Select_REQ { btnFlags = (uint)CoButtonFlags.CO_BTN_ALLIN });
+                Assert.Equal(Cards("Qh Qs"), client.Next<PokerPackets3.P_AII_Propose_CMD>().insurDataList[0].outsLoseCardValList.OrderBy(c => c));
+                Send(client, new PokerPackets3.P_AII_Propose_REQ { buy_ty = PurchaseState.buy, premium = 78 });
+                Assert.Equal(ErrorCode.no_error, client.Next<PokerPackets3.P_AII_Propose_RES>().err_cd);
+                client.Next<PokerPackets3.P_Card_Squeeze_Start_CMD>();
+                Send(client, new PokerPackets3.P_Card_Squeeze_End_CMD());
+                // The premium left the table: bob wins the pot less it, and the winnings are what the chips moved.
+                Assert.Equal(2922, client.Next<PokerPackets3.P_Result_INFO>().resultList.Sum(r => r.userChip));
+                List<HandRecordPlayer> parts = _world.hands[0].players;
+                Assert.Equal(new long[] { -1000, -78 }, new[] { parts.Single(p => p.user_no == _player.user_no).winnings, parts.Sum(p => p.winnings) });
+            }
+        }
+
+        [Fact]
         public void ASeatThatWinsTheTriggerIsOnCallTimeAndCantStandUpUntilItsHandsArePlayed()
         {
             ClubPackets._s_club_ringgame_option o = _world.tables[0].option;

@@ -271,16 +271,25 @@ namespace Server
         }
 
         // The insurance settled after the card it covered (21/2321): the covered out came (the game's own odds for as many
-        // outs), or the premium is paid.
-        private void SettleInsurance()
+        // outs), or the premium is paid out of the pot, its collateral: out of what the insured seat won, the rest out of
+        // what the others won (won_, already in the seats' chips).
+        private void SettleInsurance(Dictionary<HandSeat, long> won_)
         {
             if (null == _aii || 0 == _aii.premium || board.Count <= _aii.at)
                 return;
             bool hit = _aii.covered.Contains(board[_aii.at]);
             RALVEREL.AllinInsurancePopup odds = (RALVEREL.AllinInsurancePopup)FormatterServices.GetUninitializedObject(typeof(RALVEREL.AllinInsurancePopup));
             typeof(RALVEREL.AllinInsurancePopup).GetField("_game", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(odds, GameVariant2.Holdem);
-            long change = _aii.change = hit ? (long)(_aii.premium * odds.GetOutsMultiply(_aii.covered.Count)) : -_aii.premium;
-            _aii.seat.seat.chips = Math.Max(0, _aii.seat.seat.chips + change);
+            long change = hit ? (long)(_aii.premium * odds.GetOutsMultiply(_aii.covered.Count)) : -_aii.premium, owed = -Math.Min(0, change);
+            foreach (HandSeat p in players.OrderBy(p => p != _aii.seat))
+            {
+                long cut = Math.Min(owed, won_[p]);
+                won_[p] -= cut;
+                p.seat.chips -= cut;
+                owed -= cut;
+            }
+            _aii.change = Math.Max(0, change);
+            _aii.seat.seat.chips += _aii.change;
             PokerPackets3.P_AII_Payout_INFO info = new PokerPackets3.P_AII_Payout_INFO();
             info.payoutsDataList.Add(new PokerPackets3.P_AII_Payout_INFO.PayoutsData { potIdx = 0, seatIdx = _aii.seat.seat.seat_idx, changeChip = change, userChip = _aii.seat.seat.chips });
             ToAll(info);

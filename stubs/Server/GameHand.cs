@@ -687,7 +687,7 @@ namespace Server
             Dictionary<HandSeat, long> won = players.ToDictionary(p => p, p => runs.Sum(r => r[p]));
             foreach (KeyValuePair<HandSeat, long> w in won)
                 w.Key.seat.chips += w.Value;
-            SettleInsurance();
+            SettleInsurance(won);
             State(TableState.CO_STATE_END);
 
             PokerPackets3.P_Result_INFO info = new PokerPackets3.P_Result_INFO { handCnt = 1, potCount = (byte)pots.Count };
