@@ -223,7 +223,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RealtimeResultNamesWhoWatchesAndHandHistoryHasNoHandBeforeOneIsPlayed()
+        public void RealtimeResultNamesWhoWatchesAndListsTheHandsNewestFirstAndHandHistoryHasNoHandBeforeOneIsPlayed()
         {
             TestClient owner = Open(_owner);
             owner.Net.session_send(Gc, new ClubPackets2.P_Realtime_Result_REQ());
@@ -232,6 +232,11 @@ namespace Tests
             owner.Net.session_send(Gc, new ClubPackets2.P_Hnd_Hst_Info_V2_REQ { stage_idx = 0 });
             ClubPackets2.P_Hnd_Hst_Info_V2_RES history = Recv<ClubPackets2.P_Hnd_Hst_Info_V2_RES>(owner, 12, 2302);
             Assert.Equal(new object[] { ErrorCode.common_invalid_parameter, 0 }, new object[] { history.err, history.total_stage_cnt });
+
+            _world.hands.Add(new HandRecord { table_no = 1, hand_idx = 1 });
+            _world.hands.Add(new HandRecord { table_no = 1, hand_idx = 2 });
+            owner.Net.session_send(Gc, new ClubPackets2.P_Realtime_Result_REQ());
+            Assert.Equal(new long[] { 2, 1 }, Recv<ClubPackets2.P_Realtime_Result_Hnd_INFO>(owner, 12, 2414).data_list.Select(h => h.stage_no));
         }
 
         [Fact]

@@ -288,7 +288,8 @@ namespace Server
                 sum_buyin = mine.Sum(p => p.buyin), winnings = mine.Sum(p => p.net), cur_vpip_bps = Bps(mine.Count(p => p.vpip), mine.Count),
             });
             ClubPackets2.P_Realtime_Result_Hnd_INFO hands = new ClubPackets2.P_Realtime_Result_Hnd_INFO();
-            hands.data_list.AddRange(Hands(world_, table_).Select(h => new PokerMessages.P_RealTime_Result_Hnd { stage_no = h.stage_no, is_showdown = h.is_showdown, winners = h.winners }));
+            // A row a hand, the newest first: the window's list shows the rows in the order they come.
+            hands.data_list.AddRange(Hands(world_, table_).Select(h => new PokerMessages.P_RealTime_Result_Hnd { stage_no = h.stage_no, is_showdown = h.is_showdown, winners = h.winners }).Reverse());
             client_.Send(hands);
             ClubPackets2.P_Realtime_Result_Spc_INFO spectators = new ClubPackets2.P_Realtime_Result_Spc_INFO();
             lock (world_)
