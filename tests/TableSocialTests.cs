@@ -203,6 +203,9 @@ namespace Tests
             owner.Net.session_send(Gc, new ClubPackets2.P_Club_Option_Change_REQ { table_disband = true });
             Assert.True(Recv<ClubPackets2.P_Club_Option_Change_RES>(owner, 12, 3032).table_disband);
             Assert.Equal(new object[] { 1200L, false }, new object[] { _world.Club(1).Member(_owner.user_no).chip, _world.tables.Contains(_table) });
+            // The window then leaves the disbanded table as any table.
+            owner.Net.session_send(Gc, new PacketTypes.P_Close_REQ());
+            Assert.Equal(ErrorCode.no_error, Recv<PacketTypes.P_Close_RES>(owner, 11, 1122).err_cd);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 // Stand-in for the game's game server, reached through the lobby server's relay (0xFF01): the ring tables it plays, who has each open and who sits where.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using tortenia;
@@ -53,13 +54,13 @@ namespace Server
         }
 
         /// <summary>
-        /// The table a relay session has open, and its client there (null when it has none).
+        /// The table a relay session has open, and its client there (null when it has none); with disbanded_, a disbanded one too.
         /// </summary>
-        public static GameTable TableOf(World world_, LobbyConnection c_, long relay_key_, out TableClient client_)
+        public static GameTable TableOf(World world_, LobbyConnection c_, long relay_key_, out TableClient client_, bool disbanded_ = false)
         {
             lock (world_)
             {
-                foreach (GameTable t in world_.tables)
+                foreach (GameTable t in disbanded_ ? world_.tables.Concat(world_.disbanded) : world_.tables)
                 {
                     client_ = t.clients.Find(it => it.connection == c_ && it.relay_key == relay_key_);
                     if (null != client_)
@@ -167,7 +168,7 @@ namespace Server
             PacketTypes.P_Close_REQ req = new PacketTypes.P_Close_REQ();
             if (!req.read_relay(po_))
                 return;
-            GameTable table = TableOf(world_, c_, relay_key_, out TableClient client);
+            GameTable table = TableOf(world_, c_, relay_key_, out TableClient client, true);
             c_.Send(new PacketTypes.P_Close_RES { request_uid = req.request_uid, err_cd = null == table ? ErrorCode.not_login : ErrorCode.no_error }, relay_key_);
             if (null == table)
                 return;
@@ -175,6 +176,8 @@ namespace Server
             {
                 table.clients.Remove(client);
                 GameSeats.Leave(world_, table, client.user_no);
+                if (0 == table.clients.Count)
+                    world_.disbanded.Remove(table);
             }
             Console.WriteLine("GS " + c_.Account?.email + " leaves table " + table.table_no);
             client.Send(new ClubPackets2.P_Table_Leave_Complete_INFO());

@@ -1,5 +1,6 @@
 // Stand-in for the game's servers: the ring tables they keep, made by a club's host and played on the game server.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Server
 {
@@ -7,6 +8,10 @@ namespace Server
     {
         public List<GameTable> tables = new List<GameTable>();
         public long next_table_no = 1;
+
+        // Tables disbanded while windows had them open, until those leave (GameServer.Close answers their leave).
+        [JsonIgnore]
+        public List<GameTable> disbanded = new List<GameTable>();
 
         public GameTable Table(long table_no_)
         {

@@ -674,6 +674,7 @@ namespace Server
                         foreach (TableSeat seat in table_.seats.ToList())
                             GameSeats.StandUpAfterHand(world_, table_, seat);
                         world_.tables.Remove(table_);
+                        world_.disbanded.Add(table_);
                     }
                     world_.Save();
                 }
