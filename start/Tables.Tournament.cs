@@ -50,6 +50,7 @@ namespace AlraNo
             new[] { "Tournament/TourInfoPrizeItem", TourInfo + "Prize.TourInfoPrizeItemView" },
             new[] { "Tournament/TourInfoQualifierItem", TourInfo + "Qualifier.TourInfoQualifierItemView" },
             new[] { "Tournament/GameResultItem", "RALVEREL.InGameResultTourItem" },
+            new[] { "Tournament/GameResultRingItem", "RALVEREL.InGameResultRingItem" },
             // The final table popup's panels, played one after another, and a player's row in them.
             new[] { "Tournament/FinalTablePanel", "RALVEREL.InGameFinalTablePanel" },
             new[] { "Tournament/FinalTableItem", "RALVEREL.InGameFinalTableItem" },
@@ -67,6 +68,7 @@ namespace AlraNo
             [TourInfo + "Prize.TourInfoPrizePanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoPrizeItem" },
             [TourInfo + "Qualifier.TourInfoQualifierPanel._scroll._Params.Prefabs"] = new[] { "Tournament/TourInfoQualifierItem" },
             ["RALVEREL.InGameResultTourScroll._Params.ItemPrefab"] = new[] { "Tournament/GameResultItem" },
+            ["RALVEREL.InGameResultRingScroll._Params.ItemPrefab"] = new[] { "Tournament/GameResultRingItem" },
             ["RALVEREL.InGameFinalTablePopup._panels"] = new[] { "./Tournament/FinalTablePanel", "./Tournament/FinalTablePanel", "./Tournament/FinalTablePanel" },
             ["RALVEREL.InGameFinalTablePopup._delayTimes"] = new[] { "2", "5", "2" },
             ["RALVEREL.InGameFinalTableScroll._Params.ItemPrefab"] = new[] { "Tournament/FinalTableItem" },
@@ -118,16 +120,19 @@ namespace AlraNo
             ["RALVEREL.TournamentPayOutPopup_PanelPlacePaid"] = ListRow,
             ["RALVEREL.TournamentPayOutPopup_PanelPrize"] = ListRow,
             [TourInfo + "TourInfoPopup"] = popup => Array.ForEach(Field<GameObject[]>(popup, "_bottomButtons"), button => button.SetActive(false)),
-            ["RALVEREL.InGameResultTourItem"] = row =>
-            {
-                Transform club = Field<Text>(row, "_clubInfoText").transform;
-                if (club.parent != row.transform)
-                    return;
-                Transform line = new GameObject("_clubLine").transform;
-                line.SetParent(row.transform, false);
-                club.SetParent(line, false);
-            },
+            ["RALVEREL.InGameResultTourItem"] = row => ClubLine(row, "_clubInfoText"),
+            ["RALVEREL.InGameResultRingItem"] = row => ClubLine(row, "_clubNameText"),
         };
+
+        private static void ClubLine(Component row, string text)
+        {
+            Transform club = Field<Text>(row, text).transform;
+            if (club.parent != row.transform)
+                return;
+            Transform line = new GameObject("_clubLine").transform;
+            line.SetParent(row.transform, false);
+            club.SetParent(line, false);
+        }
 
         private static void ListRow(Component panel)
         {

@@ -199,10 +199,20 @@ namespace Tests
 
             // Disbanding stands the seated players up, their chips back in the club's.
             _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 1200, state = 0x90 });
+            _world.hands.Add(new HandRecord { table_no = 1, players = { new HandRecordPlayer { user_no = _owner.user_no, buyin = 1000, winnings = 60 }, new HandRecordPlayer { user_no = _bob.user_no, buyin = 2500, winnings = -60 } } });
+            _world.hands.Add(new HandRecord { table_no = 1, players = { new HandRecordPlayer { user_no = _owner.user_no, winnings = 140 } } });
             owner.Packets.Clear();
             owner.Net.session_send(Gc, new ClubPackets2.P_Club_Option_Change_REQ { table_disband = true });
             Assert.True(Recv<ClubPackets2.P_Club_Option_Change_RES>(owner, 12, 3032).table_disband);
             Assert.Equal(new object[] { 1200L, false }, new object[] { _world.Club(1).Member(_owner.user_no).chip, _world.tables.Contains(_table) });
+            // Its result popup asks the game's rows a page at a time, the biggest winnings first; an unknown game is refused.
+            int game = Recv<ClubPackets2.P_Realtime_Result_Final_CMD>(owner, 12, 2417).game_option_no;
+            owner.Net.ls_send(new ClubPackets3.P_Club_Game_Result_Detail_RG_REQ { gc_key = Gc, game_option_no = game, s_idx = 1, page_size = 5 });
+            ClubPackets3.P_Club_Game_Result_Detail_RG_RES result = Recv<ClubPackets3.P_Club_Game_Result_Detail_RG_RES>(owner, 93, 5112);
+            ClubPackets.P_Game_Result_Ring row = result.data_list.Single();
+            Assert.Equal(new object[] { 2, "bob", 2500L, -60L }, new object[] { result.total_cnt, row.User.nickname, row.buyin_total, row.winnings });
+            owner.Net.ls_send(new ClubPackets3.P_Club_Game_Result_Detail_RG_REQ { gc_key = Gc, game_option_no = 99, page_size = 5 });
+            Assert.Equal(ErrorCode2.invalid_table, Recv<ClubPackets3.P_Club_Game_Result_Detail_RG_RES>(owner, 93, 5112).err_cd);
             // The window then leaves the disbanded table as any table.
             owner.Net.session_send(Gc, new PacketTypes.P_Close_REQ());
             Assert.Equal(ErrorCode.no_error, Recv<PacketTypes.P_Close_RES>(owner, 11, 1122).err_cd);

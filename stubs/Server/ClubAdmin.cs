@@ -50,6 +50,7 @@ namespace Server
             On<P_Club_Admin_Main_REQ>(ls_, 5001, AdminMain);
             On<P_Club_Admin_Main_Member_REQ>(ls_, 5003, AdminMainMember);
             On<P_Club_Admin_Game_History_REQ>(ls_, 5101, GameHistory);
+            On<P_Club_Game_Result_Detail_RG_REQ>(ls_, 5111, GameResultRing);
             On<P_Club_Data_List_REQ>(ls_, 4001, DataList);
             On<P_Club_Data_Export_EMail_REQ>(ls_, 4031, (a, req) =>
             {
@@ -371,6 +372,28 @@ namespace Server
             res.total_cnt = games.Count;
             res.datas.AddRange(games.Skip(Math.Max(0, req_.s_idx)).Take(Math.Max(0, req_.page_size)));
             return res;
+        }
+
+        // 93/5111: a ring game's result (its game result popup, a row of the club's game history): a row a player of the
+        // table's hands, the biggest winnings first, one page, with what each bought in and won.
+        private static P_Club_Game_Result_Detail_RG_RES GameResultRing(Account a_, P_Club_Game_Result_Detail_RG_REQ req_)
+        {
+            List<HandRecord> hands = s_world.hands.Where(h => h.table_no == req_.game_option_no && 0 == h.tour_no).ToList();
+            List<ClubPackets.P_Game_Result_Ring> rows = hands.SelectMany(h => h.players.Select(p => new { h.club_name, p })).GroupBy(x => x.p.user_no).Select(g =>
+            {
+                Account a = s_world.ByUserNo(g.Key);
+                return new ClubPackets.P_Game_Result_Ring
+                {
+                    User = new PokerPackets2.P_User_Data_A { user_id = UserId(a), nickname = a?.nickname ?? "", country_code = a?.country ?? "", user_membership = (TicketTier)(null == a ? 0 : ShopAnswers.MembershipOf(a)),
+                        avatar_ty = (AvatarKind)(a?.avatar_ty ?? 0), avatar_id = a?.avatar_id ?? 0, avatar_url = a?.avatar_url ?? "" },
+                    club_name = g.Last().club_name, buyin_total = g.Sum(x => x.p.buyin), winnings = g.Sum(x => x.p.winnings)
+                };
+            }).OrderByDescending(r => r.winnings).ToList();
+            return new P_Club_Game_Result_Detail_RG_RES
+            {
+                err_cd = 0 == hands.Count && null == s_world.Table(req_.game_option_no) ? ErrorCode2.invalid_table : ErrorCode2.no_error, gc_key = req_.gc_key, game_option_no = req_.game_option_no,
+                s_idx = req_.s_idx, page_size = req_.page_size, total_cnt = rows.Count, data_list = rows.Skip(Math.Max(0, req_.s_idx)).Take(Math.Max(0, req_.page_size)).ToList()
+            };
         }
 
         // A row a table and day (the club's time zone) from from_date up to to_date (not included): its hands, the

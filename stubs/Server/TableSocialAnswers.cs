@@ -675,6 +675,7 @@ namespace Server
                             GameSeats.StandUpAfterHand(world_, table_, seat);
                         world_.tables.Remove(table_);
                         world_.disbanded.Add(table_);
+                        ClubAnswers.PushGameLists((int)table_.club_no);
                     }
                     world_.Save();
                 }
@@ -691,7 +692,7 @@ namespace Server
                 + ", auto extensions " + AutoExtensionRemain(table_) + ", ends " + DateTimeOffset.FromUnixTimeSeconds(table_.ExpireSeconds).ToString("u")));
             SendAll(world_, table_, new ClubPackets2.P_Club_Option_Change_INFO { table_disband = req.table_disband, authorized_buyin = table_.authorized_buyin, expire_time = table_.ExpireSeconds });
             if (req.table_disband)
-                SendAll(world_, table_, new ClubPackets2.P_Realtime_Result_Final_CMD { start_time = (0 == table_.started_ms ? table_.created_ms : table_.started_ms) / 1000, process_stage_yn = Hands(world_, table_).Count > 0 });
+                SendAll(world_, table_, new ClubPackets2.P_Realtime_Result_Final_CMD { game_option_no = (int)table_.table_no, start_time = (0 == table_.started_ms ? table_.created_ms : table_.started_ms) / 1000, process_stage_yn = Hands(world_, table_).Count > 0 });
         }
 
         // Menus a host may open at the table: kick out (p9) needs the club's owner or a manager.
