@@ -106,6 +106,8 @@ namespace Tests
                 };
                 info.EnvironmentVariables["RALVEREL_API_HOST"] = api_host_;
                 info.EnvironmentVariables["UNITY_PERSISTENT_DATA_PATH"] = data_dir_;
+                // Its own home, so its own registry (~/.mono/registry): a deep link waits there, and another lobby's start clears it.
+                info.EnvironmentVariables["HOME"] = data_dir_;
                 _process = Process.Start(info);
                 _process.OutputDataReceived += (s, e) =>
                 {
