@@ -90,6 +90,8 @@ namespace Tests
                 Send(client, new ClubPackets2.P_Buyin_REQ { buyinTy = ChipTransactionKind.buyin, buyinCurrency = 1000 });
                 Assert.Equal(1000, client.Next<ClubPackets2.P_Buyin_RES>().userChip);
                 Assert.Equal(4000, _world.Club(1).Member(_player.user_no).chip);
+                // His lobby links hear of it as of a send-out (93/3021), so an open club lobby asks for his chips again.
+                Assert.True(client.WaitFor(() => client.Packets.ToArray().Any(p => 93 == BitConverter.ToUInt16(p.GetBytes(), 2) && 3021 == BitConverter.ToUInt16(p.GetBytes(), 4))));
 
                 // The hand: blinds, own cards, each turn the choices; the player calls or checks, bob (no window) too.
                 Assert.Equal(2, client.Next<PokerPackets3.P_Self_PCard_INFO>().rPCards.cards.Count);
