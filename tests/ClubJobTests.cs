@@ -219,6 +219,8 @@ namespace Tests
             }
             NetworkHub.Sender.StartMainLobby();
             Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>().Any(i => "0" == Part<Text>(i, "_total_table_text").text)));
             NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
             var create = Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame);
             create.OnClickTempleteTab();
@@ -235,6 +237,8 @@ namespace Tests
             Assert.Equal(20, table.option.BigBlind);
             Assert.Equal(TableTypeId.HO_RING, table.option.SeatNo);
             Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubCreateGame)));
+            // The club lobby beneath counts it in its info row.
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>().Any(i => "1" == Part<Text>(i, "_total_table_text").text)));
         }
 
         [Fact]
@@ -535,8 +539,9 @@ namespace Tests
         [Fact]
         public void OwnerCreatesASitAndGoWhoseRowEntersItForClubChips()
         {
-            Club club = KeptClub("Tens", s_owner);
+            Club club = KeptClub("Tens", s_owner, s_other);
             club.Member(s_owner.user_no).chip = 20000;
+            club.Member(s_other.user_no).chip = 20000;
             NetworkHub.Sender.StartMainLobby();
             Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
             Singleton2<PopupManager3>.Instance.OpenCreateGameNewTable(club.club_no, false, Lobby_Create_Game_New_Table_Popup.PopupOpenType.new_sng_game, GameVariant2.Holdem,
@@ -571,6 +576,16 @@ namespace Tests
             Assert.Equal(9000, club.Member(s_owner.user_no).chip);
             // His open club lobby hears of it and shows the chips left.
             Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>().Any(i => "90" == Part<Text>(i, "_my_club_chips_text").text)));
+            // Another member registers from his own lobby: the row in the owner's counts him.
+            using (TestClient other = new TestClient())
+            {
+                other.Connect(s_lsPort);
+                s_other.access_token = Account.NewKey();
+                other.Net.ls_send(ClubAnswers.Blank(new ProfileMessages.P_CONN_Login_V2_REQ { login_ty = LoginKind.login, login_pw = s_other.access_token }));
+                Assert.True(other.WaitFor(() => 0 < other.Packets.Count));
+                other.Net.ls_send(new LiveTourPackets.P_MTT_Registration_REQ { club_no = club.club_no, tour_no = tour.tour_no, buyin_cnt = 1, relay_gc_index = -1 });
+                Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(r => "2/" + tour.max_seat == Part<Text>(r, "_tour_child_obj/_tour_state_time_text").text)));
+            }
         }
 
         [Fact]

@@ -332,7 +332,7 @@ namespace Server
         }
 
         /// <summary>
-        /// Sends each connection that watches club_no_'s game list its page again.
+        /// Sends each connection that watches club_no_'s game list its page again, and its club info row's members and tables (93/1305).
         /// </summary>
         public static void PushGameLists(int club_no_)
         {
@@ -343,8 +343,14 @@ namespace Server
             }
             foreach (KeyValuePair<LobbyConnection, GameListView> v in views)
             {
-                if (null != v.Key.Account)
-                    v.Key.Send(Blank(GameList(v.Key.Account, club_no_, v.Value.view_uid, true, v.Value.s_idx, v.Value.page_size, v.Value.filter)));
+                if (null == v.Key.Account)
+                    continue;
+                P_Club_Game_List_Update_INFO list = GameList(v.Key.Account, club_no_, v.Value.view_uid, true, v.Value.s_idx, v.Value.page_size, v.Value.filter);
+                v.Key.Send(Blank(list));
+                // Counted as the club's lobby view answers them (Info).
+                if (0 == list.err_cd)
+                    v.Key.Send(new P_Club_Lobby_View_Update_INFO { club_no = club_no_, union_no = s_world.UnionOf(club_no_)?.union_no ?? 0, players = s_world.Club(club_no_).members.Count,
+                        club_game_cnt = GameCount(s_world.Club(club_no_)) });
             }
         }
     }

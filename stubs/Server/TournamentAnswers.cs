@@ -497,6 +497,8 @@ namespace Server
                     + " (" + t.Money(t.Held(world_, a)) + " left)");
                 // Answered before the lock is let go: a push about the entry made after it (a bust) can't overtake the answer.
                 Send(c_, res);
+                // The entry counts in the tournament's row of its club's game lists.
+                ClubAnswers.PushGameLists(t.club_no);
             }
             if (ErrorCode2.no_error == res.err_cd)
                 lock (world_)
@@ -530,6 +532,7 @@ namespace Server
                     }
                     world_.Save();
                     Console.WriteLine("LS tournament " + t.tour_no + ": " + a.email + " unregistered (" + t.Money(t.Held(world_, a)) + ")");
+                    ClubAnswers.PushGameLists(t.club_no);
                 }
             }
             Send(c_, res);
