@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Server;
 using tortenia;
 using Xunit;
@@ -10,7 +11,8 @@ namespace Tests
 {
     /// <summary>
     /// A table's talk and company (issue 27): the game-server stand-in answers, through tortenia's relay frames, chat, the
-    /// waiting list, the host's options and kick, the real-time result; the lobby server keeps labels and notes per account.
+    /// waiting list, the host's options and kick, the real-time result; the lobby server keeps labels and notes per account;
+    /// a seated member's own Smart HUD box in his table's window.
     /// </summary>
     public class TableSocialTests : IDisposable
     {
@@ -233,6 +235,36 @@ namespace Tests
             Assert.Equal(new sbyte[] { 1 }, Recv<ClubPackets2.P_Splash_Item_Use_RES>(owner, 12, 2446).targ_seats);
             ClubPackets2.P_Splash_Item_Use_INFO hit = Recv<ClubPackets2.P_Splash_Item_Use_INFO>(bob, 12, 2447);
             Assert.Equal(new object[] { ItemType.egg, (sbyte)0, (sbyte)1 }, new object[] { hit.item_ty, hit.sour_seat, hit.targ_seats.Single() });
+        }
+
+        [Fact]
+        public void ASeatedMembersOwnSmartHudBoxShowsHisSessionStatsWithNoSitOutTimeLeft()
+        {
+            _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 2500, state = 0x90 });
+            _owner.membership = 1;
+            _owner.membership_expire_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 3600000;
+            using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
+            {
+                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
+                lobby.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
+                lobby.Send("type LoginPanel/_passwordArea/_inputField secret");
+                lobby.Send("click LoginPanel/_login_button");
+                Assert.True(lobby.Show(l => l.EndsWith("/club_item(Clone)/_buttonEnter")));
+                lobby.Send("click PageController/_main_lobby/_scroll/m_Content/club(Clone)/_home_club_scroll/_scroll/m_Content/club_item(Clone)/_buttonEnter");
+                Assert.True(lobby.Show(l => l.EndsWith("/club_lobby_game(Clone)/_ring_child_obj/_game_title_text = \"Friday Game\"")));
+                lobby.Send("call PageController/_clubLobbyParent/club_lobby(Clone)/_scroll/Content/club_lobby_game(Clone) OnClickEnter");
+                string pid = null, seat = null;
+                Assert.True(lobby.WaitFor(l => "" != (pid = Regex.Match(l, "^\\[table (\\d+)\\] console: ").Groups[1].Value), 90000));
+
+                // The own seat's click opens the own box (12/2033); its stats tab asks the session's figures (12/2035).
+                Assert.True(TableOpenTests.Show(lobby, pid, l => "" != (seat = Regex.Match(l, "^text   (\\S+/PlayerSeat\\(Clone\\))/_goPlayState/_playerStatusPanel/_textName = \"player\"$").Groups[1].Value)));
+                const string box = "PageController/_gameTableMonoFactory/_holderSingle/_parent/HoldemGameTable(Clone)/_smartHUDMyBoxView/_panelScroll/";
+                File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "call " + seat + " OnClickPlayerSeat\nclick " + box + "_panelViews[2]/_tab/button\n");
+                string stats = "text   " + box + "_scroll/Content/_panelViews[2](Clone)/_scroll/Content/StatsBody(Clone)/";
+                Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_potsWonAtShowdown = \"0 / 0\""));
+                // No sit-out time left shows none.
+                Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_remainSitout = \"-\""));
+            }
         }
 
         [Fact]

@@ -279,7 +279,7 @@ public class PlayerProfilePanel2 : PanelHostBase<PlayerProfilePanel2.PanelName2>
         /// </summary>
         private void CheckSitOutTime()
         {
-            int remain = (int)Math.Ceiling((_sitOutEnd - DateTime.Now).TotalSeconds);
+            long remain = (long)Math.Ceiling((_sitOutEnd - DateTime.Now).TotalSeconds);
             SitOutRemainDisplay.Value = remain > 0 ? string.Format("{0:D2} : {1:D2}", remain / 60, remain % 60) : "-";
         }
     }
