@@ -27,8 +27,9 @@ namespace AlraNo
             new[] { "PBP_Start", "RALVEREL.StartScene", "RALVEREL.StartController", "RALVEREL.AssetBundleDownloadView" },
             new[] { "PBP_Login", "RALVEREL.LoginScene", "RALVEREL.LoginPanel", "RALVEREL.LoginController" },
             // MainView, the lobby's slide and bottom controllers hang under MainScene's and PageController's fields; the
-            // notice board shows the server's notices.
-            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController", "RALVEREL.Splash.SplashMainCanvas", "RALVEREL.NoticeBoard" },
+            // notice board shows the server's notices. PageController's object is the scene's Canvas, which the UI under it
+            // (a table window's table too) lies in.
+            new[] { "PBP_Main", "RALVEREL.MainScene", "RALVEREL.PageController+UnityEngine.Canvas", "RALVEREL.Splash.SplashMainCanvas", "RALVEREL.NoticeBoard" },
             new[] { "PBP_Empty", "EmptyScene" },
         };
 
@@ -204,7 +205,7 @@ namespace AlraNo
                 List<Type> types = new List<Type>();
                 foreach (string name in scene[i].Split('+'))
                 {
-                    Type type = game.GetType(name);
+                    Type type = game.GetType(name) ?? typeof(UnityEngine.Object).Assembly.GetType(name);
                     if (type == null)
                     {
                         Console.WriteLine("start: " + name + " is not in the build; scene " + scene[0] + " goes without it");
