@@ -177,6 +177,14 @@ namespace Server
             Console.WriteLine("LS club " + club_.club_id + ": " + chip_ + " chips " + (out_ ? "sent out to " : "claimed back from ") + m_.user_no);
         }
 
+        // A member's club chips move: his lobbies hear of it as of a send-out, and ask for his chips again.
+        public static void MoveChips(World world_, int club_no_, ClubMember m_, long chip_)
+        {
+            m_.chip += chip_;
+            if (null != world_.tour_ls)
+                TournamentAnswers.Push(world_.tour_ls, m_.user_no, new P_Club_SendOut_ClaimBack_INFO { club_no = club_no_ });
+        }
+
         private static P_Club_Trade_Record_RES TradeRecord(Account a_, P_Club_Trade_Record_REQ req_)
         {
             P_Club_Trade_Record_RES res = new P_Club_Trade_Record_RES

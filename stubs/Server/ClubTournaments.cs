@@ -39,7 +39,7 @@ namespace Server
         {
             ItemKind paid = ticket_ ? 0 == club_no ? ticket : ItemKind.club_ticket : Cash;
             if (ItemKind.club_chip == paid)
-                MoveChips(world_, club_no, world_.Club(club_no).Member(a_.user_no), -cost_);
+                ClubAnswers.MoveChips(world_, club_no, world_.Club(club_no).Member(a_.user_no), -cost_);
             else if (ItemKind.club_ticket == paid)
                 world_.Club(club_no).Member(a_.user_no).tickets.Remove(tour_no);
             else
@@ -52,20 +52,12 @@ namespace Server
         {
             long cost = ticket == e_.paid || ItemKind.club_ticket == e_.paid ? 0 : buyin + fee;
             if (ItemKind.club_chip == e_.paid)
-                MoveChips(world_, club_no, world_.Club(club_no).Member(a_.user_no), cost);
+                ClubAnswers.MoveChips(world_, club_no, world_.Club(club_no).Member(a_.user_no), cost);
             else if (ItemKind.club_ticket == e_.paid)
                 world_.Club(club_no).Member(a_.user_no).tickets.Add(tour_no);
             else
                 a_.AddBalance(e_.paid, 0 == cost ? 1 : cost);
             return cost;
-        }
-
-        // A member's club chips move: his lobbies hear of it as of a send-out, and ask for his chips again.
-        public static void MoveChips(World world_, int club_no_, ClubMember m_, long chip_)
-        {
-            m_.chip += chip_;
-            if (null != world_.tour_ls)
-                TournamentAnswers.Push(world_.tour_ls, m_.user_no, new P_Club_SendOut_ClaimBack_INFO { club_no = club_no_ });
         }
     }
 

@@ -200,7 +200,7 @@ namespace Server
                 return ErrorCode.buyin_overflow_chip;
             if (amount_ > wallet_.chip)
                 return ErrorCode.buyin_insufficient_chip;
-            Tournament.MoveChips(world_, (int)table_.club_no, wallet_, -amount_);
+            ClubAnswers.MoveChips(world_, (int)table_.club_no, wallet_, -amount_);
             seat_.bought += amount_;
             seat_.buyins += amount_;
             if (GameHand.Of(table_, world_).InHand(seat_))
@@ -240,7 +240,7 @@ namespace Server
         {
             ClubMember wallet = Wallet(world_, table_, seat_.user_no);
             if (null != wallet)
-                Tournament.MoveChips(world_, (int)table_.club_no, wallet, seat_.chips);
+                ClubAnswers.MoveChips(world_, (int)table_.club_no, wallet, seat_.chips);
             seat_.chips = 0;
             table_.seats.Remove(seat_);
             SeatInfo(world_, table_, seat_, false, SitDown);

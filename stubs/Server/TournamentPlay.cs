@@ -401,7 +401,7 @@ namespace Server
             if (ItemKind.club_chip != e_.prize_ty)
                 world_.ByUserNo(e_.user_no)?.AddBalance(e_.prize_ty, amount_);
             else if (world_.Club(t_.club_no)?.Member(e_.user_no) is ClubMember m)
-                Tournament.MoveChips(world_, t_.club_no, m, amount_);
+                ClubAnswers.MoveChips(world_, t_.club_no, m, amount_);
         }
 
         // The entry's place and prize (31/1091) to its window at its table, while it still has its seat there.
