@@ -238,6 +238,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ASitOutIsEchoedToThePlayersOwnWindowAlone()
+        {
+            _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 2500, state = 0x90 });
+            TestClient owner = Open(_owner);
+            TestClient bob = Open(_bob);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Change_User_Option_REQ { changeTy = SeatFlag.sitout_next_turn, flag = true });
+            Assert.Equal(0, Recv<ClubPackets2.P_Change_User_Option_Data_INFO>(owner, 12, 1711).seat);
+            // The game takes a sit-out echo as its own seat's: bob's window, his next packet in, has none.
+            bob.Net.session_send(Gc, new ClubPackets2.P_Chat_REQ { type = ChatItemKind.Emoji, msg = "1" });
+            Recv<ClubPackets2.P_Chat_INFO>(bob, 12, 2103);
+            Assert.DoesNotContain(bob.Packets.ToArray(), p => 12 == BitConverter.ToUInt16(p.GetBytes(), 2) && 1711 == BitConverter.ToUInt16(p.GetBytes(), 4));
+        }
+
+        [Fact]
         public void ASeatedMembersOwnSmartHudBoxShowsHisSessionStatsWithNoSitOutTimeLeft()
         {
             _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 2500, state = 0x90 });

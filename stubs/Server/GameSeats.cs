@@ -315,7 +315,10 @@ namespace Server
                 }
                 ClubPackets2.P_Change_User_Option_Data_INFO info = new ClubPackets2.P_Change_User_Option_Data_INFO { seat = seat.seat_idx };
                 info.optionDataList.Add(new ClubPackets2.P_Change_User_Option_Data_INFO.OptionData { changeTy = req.changeTy, flag = req.flag });
-                ToAll(table, info);
+                if (SeatFlag.sitout_next_turn == req.changeTy)
+                    client.Send(info);
+                else
+                    ToAll(table, info);
                 Console.WriteLine("GS " + c_.Account?.email + " " + req.changeTy + " " + req.flag + " at table " + table.table_no);
                 world_.Save();
                 game.Ready();
