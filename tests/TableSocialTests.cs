@@ -223,14 +223,17 @@ namespace Tests
         [Fact]
         public void ThrowablesTakeASeatedMemberAndReachTheOtherSeats()
         {
-            _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 2500, state = 0x90 });
-            TestClient owner = Open(_owner);
-            TestClient bob = Open(_bob);
-            owner.Net.session_send(Gc, new ClubPackets2.P_Splash_Item_Use_REQ { item_ty = ItemType.egg });
-            Assert.Equal(ErrorCode.invalid_user_membership, Recv<ClubPackets2.P_Splash_Item_Use_RES>(owner, 12, 2446).err_cd);
-
             _owner.membership = 1;
             _owner.membership_expire_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 60000;
+            TestClient owner = Open(_owner);
+            TestClient bob = Open(_bob);
+            bob.Net.session_send(Gc, new ClubPackets2.P_Splash_Item_Use_REQ { item_ty = ItemType.egg });
+            Assert.Equal(ErrorCode.invalid_user_membership, Recv<ClubPackets2.P_Splash_Item_Use_RES>(bob, 12, 2446).err_cd);
+
+            // The member enters, then sits down: his window, which now knows its seat, gets the ticket again.
+            Assert.True(Recv<ClubPackets2.P_Splash_Ticket_Update_INFO>(owner, 12, 2441).is_on);
+            owner.Net.session_send(Gc, new ClubPackets2.P_Seat_REQ { isAdd = true, seatIdx = 0, actSeatState = (uint)SitDownState.SD_SITDOWN });
+            Assert.True(Recv<ClubPackets2.P_Splash_Ticket_Update_INFO>(owner, 12, 2441).is_on);
             owner.Net.session_send(Gc, new ClubPackets2.P_Splash_Item_Use_REQ { item_ty = ItemType.egg });
             Assert.Equal(new sbyte[] { 1 }, Recv<ClubPackets2.P_Splash_Item_Use_RES>(owner, 12, 2446).targ_seats);
             ClubPackets2.P_Splash_Item_Use_INFO hit = Recv<ClubPackets2.P_Splash_Item_Use_INFO>(bob, 12, 2447);

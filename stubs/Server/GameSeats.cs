@@ -135,6 +135,8 @@ namespace Server
                 table.seats.Add(mine);
                 Console.WriteLine("GS " + c_.Account?.email + " sits at table " + table.table_no + " seat " + mine.seat_idx);
                 SeatInfo(world_, table, mine, true, SitDown);
+                // The throwables' ticket again, now that the window knows its seat.
+                ToUser(table, mine.user_no, TableSocialAnswers.Ticket(world_, mine.user_no));
                 AskBuyin(world_, table, mine, true);
                 world_.Save();
             }

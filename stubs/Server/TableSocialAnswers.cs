@@ -90,8 +90,14 @@ namespace Server
             client_.Send(chats);
             client_.Send(new ClubPackets2.P_Hnd_Hst_Enter_INFO { total_hnd_hst_cnt = hands.Count, last_stage_no = hands.LastOrDefault()?.stage_no ?? 0 });
             client_.Send(WaitInfo(world_, table_, client_.user_no));
-            Account account = world_.ByUserNo(client_.user_no);
-            client_.Send(new ClubPackets2.P_Splash_Ticket_Update_INFO { is_on = HasMembership(account), remain_stage_cnt = HasMembership(account) ? Setting(world_, "splash_stage_cnt") : 0 });
+            client_.Send(Ticket(world_, client_.user_no));
+        }
+
+        // The throwables' ticket: on for a member, lasting the hands of data.json's splash_stage_cnt.
+        public static ClubPackets2.P_Splash_Ticket_Update_INFO Ticket(World world_, long user_no_)
+        {
+            Account account = world_.ByUserNo(user_no_);
+            return new ClubPackets2.P_Splash_Ticket_Update_INFO { is_on = HasMembership(account), remain_stage_cnt = HasMembership(account) ? Setting(world_, "splash_stage_cnt") : 0 };
         }
 
         private static int Setting(World world_, string name_)
