@@ -599,6 +599,8 @@ namespace Tests
                 s_world.tournaments.Add(tour);
             NetworkHub.Sender.StartMainLobby();
             Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(r => "0/" + tour.max_seat == Part<Text>(r, "_tour_child_obj/_tour_state_time_text").text)));
             NetworkHub.Sender.RegisterMttAuthoBuyin(club.club_no, tour.tour_no, 0);
             Assert.True(Frames.PlayUntil(() => PlayerStatus.authorized_buyin == tour.Entry(s_owner.user_no)?.state));
 
@@ -610,6 +612,8 @@ namespace Tests
             Part<Button>(ask, "_acceptButton").onClick.Invoke();
             Assert.True(Frames.PlayUntil(() => { lock (s_world) return PlayerStatus.registed == tour.Entry(s_owner.user_no).state; }));
             Assert.Equal(3000, club.Member(s_owner.user_no).chip);
+            // The open club lobby counts the approved entry in the tournament's row.
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(r => "1/" + tour.max_seat == Part<Text>(r, "_tour_child_obj/_tour_state_time_text").text)));
         }
 
         [Fact]

@@ -129,6 +129,7 @@ namespace Server
                         TournamentTables.Seat(s_world, t, e);
                     Push(player.user_no, new LiveTourPackets.P_MTT_Registration_RES { err_cd = 0, club_no = t.club_no, tour_no = t.tour_no, tour_name = t.name, start_time = t.time_start,
                         SiNo = t.site, entry_no = e.entry_no, relay_gc_index = -1, is_baro_enter = TableSessionEvent.Playing == t.state });
+                    PushGameLists(t.club_no);
                     TournamentAnswers.StartWhenFull(s_world, s_ls, t);
                 }
                 else if (0 == err)
