@@ -264,6 +264,12 @@ namespace Tests
                 Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_potsWonAtShowdown = \"0 / 0\""));
                 // No sit-out time left shows none.
                 Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_remainSitout = \"-\""));
+
+                // Closed, a hand played, and reopened straight onto the stats tab, the box asks again.
+                File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "click PageController/_gameTableMonoFactory/_holderSingle/_parent/HoldemGameTable(Clone)/_smartHUDMyBoxView/_buttonClose\n");
+                _world.hands.Add(new HandRecord { table_no = 1, hand_idx = 1, players = { new HandRecordPlayer { user_no = _owner.user_no } } });
+                File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "call " + seat + " OnClickPlayerSeat\n");
+                Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_hands = \"1\""));
             }
         }
 

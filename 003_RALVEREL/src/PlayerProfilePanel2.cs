@@ -55,13 +55,14 @@ public class PlayerProfilePanel2 : PanelHostBase<PlayerProfilePanel2.PanelName2>
     }
 
     /// <summary>
-    /// Opens the box for the player's own seat; the HUD is fetched again on every open.
+    /// Opens the box for the player's own seat; the HUD and the stats are fetched again on every open.
     /// </summary>
     public void ShowMyBox(UserProfile profile)
     {
         _profile = profile;
         IsMyPlayerInTable.Value = _tableVm.HasMySeat();
         NetworkHub.Sender.GetProfileSmartBoxSelfHud(GCKey);
+        NetworkHub.Sender.GetProfileSmartBoxSelfStats(GCKey);
         ShowRequest.Raise();
     }
 
