@@ -204,7 +204,7 @@ namespace Tests
             }
         }
 
-        private static void LogIn(StartTests.Lobby lobby_)
+        internal static void LogIn(StartTests.Lobby lobby_)
         {
             Assert.True(lobby_.WaitFor(l => l == "scene: PBP_Login"));
             lobby_.Send("type LoginPanel/_idInputArea/_inputField player@example.com");

@@ -262,10 +262,7 @@ namespace Tests
             _owner.membership_expire_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 3600000;
             using (StartTests.Lobby lobby = new StartTests.Lobby(_api.Host, _dir))
             {
-                Assert.True(lobby.WaitFor(l => l == "scene: PBP_Login"));
-                lobby.Send("type LoginPanel/_idInputArea/_inputField player@example.com");
-                lobby.Send("type LoginPanel/_passwordArea/_inputField secret");
-                lobby.Send("click LoginPanel/_login_button");
+                AccountStartTests.LogIn(lobby);
                 Assert.True(lobby.Show(l => l.EndsWith("/club_item(Clone)/_buttonEnter")));
                 lobby.Send("click PageController/_main_lobby/_scroll/m_Content/club(Clone)/_home_club_scroll/_scroll/m_Content/club_item(Clone)/_buttonEnter");
                 Assert.True(lobby.Show(l => l.EndsWith("/club_lobby_game(Clone)/_ring_child_obj/_game_title_text = \"Friday Game\"")));
