@@ -257,6 +257,7 @@ namespace Tests
         [Fact]
         public void ASeatedMembersOwnSmartHudBoxShowsHisSessionStatsWithNoSitOutTimeLeft()
         {
+            _table.created_ms -= 600000;
             _table.seats.Add(new TableSeat { seat_idx = 0, user_no = _owner.user_no, chips = 2500, state = 0x90 });
             _owner.membership = 1;
             _owner.membership_expire_ms = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 3600000;
@@ -276,6 +277,11 @@ namespace Tests
                 File.AppendAllText(TableOpenTests.ConsoleOf(lobby, pid), "call " + seat + " OnClickPlayerSeat\nclick " + box + "_panelViews[2]/_tab/button\n");
                 string stats = "text   " + box + "_scroll/Content/_panelViews[2](Clone)/_scroll/Content/StatsBody(Clone)/";
                 Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_potsWonAtShowdown = \"0 / 0\""));
+                // The session time is the table's age (ten minutes and the run's seconds), counted once.
+                Match time = null;
+                Assert.True(TableOpenTests.Show(lobby, pid, l => (time = Regex.Match(l, "^" + Regex.Escape(stats) + "_sessionTime = \"(\\d+)m (\\d+)s\"$")).Success));
+                long age = (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - _table.created_ms) / 1000;
+                Assert.InRange(long.Parse(time.Groups[1].Value) * 60 + long.Parse(time.Groups[2].Value), age - 10, age + 1);
                 // No sit-out time left shows none.
                 Assert.True(TableOpenTests.Show(lobby, pid, l => l == stats + "_remainSitout = \"-\""));
 

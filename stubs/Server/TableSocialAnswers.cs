@@ -407,7 +407,7 @@ namespace Server
             client_.Send(new ClubPackets2.P_Profile_SmartBox_Self_Stats_RES
             {
                 request_uid = req.request_uid, err_cd = HasMembership(world_.ByUserNo(client_.user_no)) ? ErrorCode.no_error : ErrorCode.invalid_user_membership,
-                session_start_dt = start / 1000, acm_session_time = (int)((NowMs - start) / 1000), hand_cnt = parts.Count,
+                session_start_dt = start / 1000, hand_cnt = parts.Count,
                 showdown_cnt = parts.Count(p => p.showdown), won_cnt_of_showdown = parts.Count(p => p.showdown && p.won),
                 won_cnt_of_noshowdown = parts.Count(p => !p.showdown && p.won), remain_time_bank_time = table_.option.time_bank_time,
             });
