@@ -102,6 +102,9 @@ namespace AlraNo
             },
             // The tournament status bar's expanded layout shows only while the pointer is over the bar (its LateUpdate).
             ["RALVEREL.GameStatusTournamentExpanded"] = expanded => expanded.gameObject.SetActive(false),
+            // The sit-out and straddle boxes show only from the window's own seat (BtnSitout.DispBtn, BtnStraddle.InitData).
+            ["RALVEREL.BtnSitout"] = sitout => Field<UnityEngine.UI.Toggle>(sitout, "_check_box").gameObject.SetActive(false),
+            ["Game.UI.BtnStraddle"] = straddle => straddle.gameObject.SetActive(false),
             // A seat's player (avatar, name and chips) stands within its play state, which an emptied seat hides.
             ["RALVEREL.PlayerSeat"] = seat => Under(seat, "_goPlayState", "_avatarUi", "_playerStatusPanel"),
         };
