@@ -591,8 +591,11 @@ namespace Tests
         [Fact]
         public void AHostApprovesABuyInThatWaitsForHisAuthorization()
         {
-            Club club = KeptClub("Nines", s_owner);
+            Account third = s_world.AddAccount("third@example.com", "secret");
+            Club club = KeptClub("Nines", s_owner, s_other, third);
             club.Member(s_owner.user_no).chip = 5000;
+            club.Member(s_other.user_no).chip = 2000;
+            club.Member(third.user_no).chip = 2500;
             Tournament tour = new Tournament { tour_no = 9000 + club.club_no, club_no = club.club_no, name = "Hosted SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
                 min_players = 9, max_players = 9, autho_buyin = true };
             lock (s_world)
@@ -614,6 +617,19 @@ namespace Tests
             Assert.Equal(3000, club.Member(s_owner.user_no).chip);
             // The open club lobby counts the approved entry in the tournament's row.
             Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(r => "1/" + tour.max_seat == Part<Text>(r, "_tour_child_obj/_tour_state_time_text").text)));
+
+            // Two more members ask; the panel's "approve all" (user 0) answers both, each paid from his own club chips.
+            lock (s_world)
+                foreach (Account m in new[] { s_other, third })
+                    tour.entries.Add(new TourEntry { user_no = m.user_no, nickname = m.nickname, state = PlayerStatus.authorized_buyin });
+            Singleton2<PopupManager3>.Instance.ShowBuyinAuthorization(club.club_no, tour.tour_no);
+            popup = Popup<InGameBuyInAuthorizationPopup>(PopupType2.AuthoBuyIn_Popup);
+            Button all = Part<Button>(popup, "_tourPanel/_approveAllButton");
+            Assert.True(Frames.PlayUntil(() => all.interactable && 2 == popup.GetComponentsInChildren<InGameBuyInAuthorizationItem>().Count(i => new[] { s_other.nickname, third.nickname }.Contains(Part<Text>(i, "_nicknameText").text))));
+            all.onClick.Invoke();
+            Assert.True(Frames.PlayUntil(() => { lock (s_world) return tour.entries.All(e => PlayerStatus.registed == e.state); }));
+            Assert.Equal(new long[] { 3000, 0, 500 }, new[] { s_owner, s_other, third }.Select(m => club.Member(m.user_no).chip));
+            Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(r => "3/" + tour.max_seat == Part<Text>(r, "_tour_child_obj/_tour_state_time_text").text)));
         }
 
         [Fact]

@@ -113,34 +113,46 @@ namespace Server
             On<P_Club_Autho_Buyin_Approve_REQ>(ls_, 1521, (a, req) =>
             {
                 Tournament t = HostedTour(req.club_no, req.tour_no, a.user_no, out ErrorCode2 err);
-                TourEntry e = t?.Entry(req.target_user_no);
-                Account player = s_world.accounts.Find(x => x.user_no == req.target_user_no);
-                if (null != t && (PlayerStatus.authorized_buyin != e?.state || null == player))
+                // User 0 (the host's "all") answers every waiting ask, each as one alone; the answer errs only when none was answered.
+                List<TourEntry> asks = t?.entries.FindAll(x => PlayerStatus.authorized_buyin == x.state && (0 == req.target_user_no || x.user_no == req.target_user_no)) ?? new List<TourEntry>();
+                if (null != t && 0 == asks.Count)
                     err = ErrorCode2.mtt_buyin_authorization_pending;
-                else if (null != t && req.is_approve && t.Held(s_world, player) < t.buyin + t.fee)
-                    err = ErrorCode2.mtt_buyin_authorization_balance_fail;
-                if (0 == err && req.is_approve)
+                bool answered = false;
+                foreach (TourEntry e in asks)
                 {
-                    e.paid = t.Pay(s_world, player, false, t.buyin + t.fee);
-                    e.entry_no++;
-                    e.state = PlayerStatus.registed;
-                    e.stack = t.start_chip;
-                    if (TableSessionEvent.Playing == t.state)
-                        TournamentTables.Seat(s_world, t, e);
-                    Push(player.user_no, new LiveTourPackets.P_MTT_Registration_RES { err_cd = 0, club_no = t.club_no, tour_no = t.tour_no, tour_name = t.name, start_time = t.time_start,
-                        SiNo = t.site, entry_no = e.entry_no, relay_gc_index = -1, is_baro_enter = TableSessionEvent.Playing == t.state });
-                    PushGameLists(t.club_no);
-                    TournamentAnswers.StartWhenFull(s_world, s_ls, t);
-                }
-                else if (0 == err)
-                {
-                    if (0 == e.entry_no)
-                        t.entries.Remove(e);
+                    Account player = s_world.accounts.Find(x => x.user_no == e.user_no);
+                    ErrorCode2 one = null == player ? ErrorCode2.mtt_buyin_authorization_pending
+                        : req.is_approve && t.Held(s_world, player) < t.buyin + t.fee ? ErrorCode2.mtt_buyin_authorization_balance_fail : ErrorCode2.no_error;
+                    if (0 != one)
+                    {
+                        err = one;
+                        continue;
+                    }
+                    answered = true;
+                    if (req.is_approve)
+                    {
+                        e.paid = t.Pay(s_world, player, false, t.buyin + t.fee);
+                        e.entry_no++;
+                        e.state = PlayerStatus.registed;
+                        e.stack = t.start_chip;
+                        if (TableSessionEvent.Playing == t.state)
+                            TournamentTables.Seat(s_world, t, e);
+                        Push(player.user_no, new LiveTourPackets.P_MTT_Registration_RES { err_cd = 0, club_no = t.club_no, tour_no = t.tour_no, tour_name = t.name, start_time = t.time_start,
+                            SiNo = t.site, entry_no = e.entry_no, relay_gc_index = -1, is_baro_enter = TableSessionEvent.Playing == t.state });
+                        PushGameLists(t.club_no);
+                        TournamentAnswers.StartWhenFull(s_world, s_ls, t);
+                    }
                     else
-                        e.state = PlayerStatus.bust_out;
-                }
-                if (0 == err)
+                    {
+                        if (0 == e.entry_no)
+                            t.entries.Remove(e);
+                        else
+                            e.state = PlayerStatus.bust_out;
+                    }
                     Console.WriteLine("LS club " + s_world.Club(t.club_no).club_id + ": tournament " + t.tour_no + " buy-in of " + player.email + (req.is_approve ? " approved" : " refused"));
+                }
+                if (answered)
+                    err = ErrorCode2.no_error;
                 return new P_Club_Autho_Buyin_Approve_RES { err_cd = err, tour_no = req.tour_no, club_no = req.club_no, target_user_no = req.target_user_no, is_approve = req.is_approve,
                     is_remain_list = null != t && t.entries.Any(x => PlayerStatus.authorized_buyin == x.state) };
             });
