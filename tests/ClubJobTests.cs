@@ -595,6 +595,8 @@ namespace Tests
             club.Member(s_owner.user_no).chip = 5000;
             Tournament tour = new Tournament { tour_no = 9000 + club.club_no, club_no = club.club_no, name = "Hosted SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
                 min_players = 9, max_players = 9, autho_buyin = true };
+            // Another's ask waits too: the row counts no ask until it is approved.
+            tour.entries.Add(new TourEntry { user_no = s_other.user_no, nickname = s_other.nickname, entry_no = 0, state = PlayerStatus.authorized_buyin });
             lock (s_world)
                 s_world.tournaments.Add(tour);
             NetworkHub.Sender.StartMainLobby();

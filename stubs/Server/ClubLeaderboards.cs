@@ -324,7 +324,7 @@ namespace Server
                 && (FilterKind.none == d.tour_ty || (FilterKind.sng == d.tour_ty) == t.site.IsSngTable())
                 && (0 == d.game_list.Count || d.game_list.Contains(t.site)) && (0 == d.buyin_end || d.buyin_start <= t.buyin && t.buyin <= d.buyin_end)))
             {
-                int entrants = t.entries.Count;
+                int entrants = t.Entrants();
                 foreach (TourEntry e in t.entries.Where(e => e.rank > 0))
                     points[e.user_no] = (points.TryGetValue(e.user_no, out long p) ? p : 0) + (entrants - e.rank + 1) * 100L;
             }

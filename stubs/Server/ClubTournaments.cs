@@ -204,7 +204,7 @@ namespace Server
             return new ClubPackets._s_club_game_data
             {
                 SiteNo = t_.site, GameServerNo = 1, tour_no = t_.tour_no, name = t_.name, buyin = t_.buyin, BigBlind = (int)t_.fee, start_time = t_.time_start,
-                start_reg_time = t_.time_start_reg, min = t_.Playing().Count, max = t_.entries.Count, max_seat = t_.max_seat, state = t_.state, lr_minute = t_.lr_minutes,
+                start_reg_time = t_.time_start_reg, min = t_.Playing().Count, max = t_.Entrants(), max_seat = t_.max_seat, state = t_.state, lr_minute = t_.lr_minutes,
                 lr_state = t_.LateRegistration() ? TimerState.time : TimerState.none, lr_end_time = t_.time_start + t_.lr_minutes * 60L, prize_pool = t_.PrizePool(),
                 authorized = t_.autho_buyin, private_yn = "" != t_.private_pwd, bounty_ty = t_.bounty_ty
             };

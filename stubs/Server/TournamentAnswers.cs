@@ -92,7 +92,7 @@ namespace Server
         {
             return new ClubPackets._s_open_tour_info
             {
-                SiteNo = t_.site, GameServerNo = 1, tour_no = t_.tour_no, name = t_.name, reg_players = t_.entries.Count, remain_players = t_.Playing().Count,
+                SiteNo = t_.site, GameServerNo = 1, tour_no = t_.tour_no, name = t_.name, reg_players = t_.Entrants(), remain_players = t_.Playing().Count,
                 time_start = t_.time_start, time_start_reg = t_.time_start_reg, time_end = t_.time_end, state = t_.state, lr_minute = t_.lr_minutes,
                 lr_state = t_.LateRegistration() ? TimerState.time : TimerState.none, lr_end_time = t_.time_start + t_.lr_minutes * 60L, max_players = t_.max_players,
                 award_ty = Award(t_), total_prize_amount = t_.PrizePool(), first_prize_ty = First(t_), buyin_txt = t_.buyin_txt,
@@ -138,7 +138,7 @@ namespace Server
         internal static P_MTT_State_Change_INFO StateChange(Tournament t_, TourEntry e_)
         {
             return new P_MTT_State_Change_INFO { tour_no = t_.tour_no, entry_no = (byte)(e_?.entry_no ?? 0), state = t_.state,
-                lr_state = t_.LateRegistration() ? TimerState.time : TimerState.none, re_entrys = t_.Buyins() - t_.entries.Count, decided_my_rank = e_?.rank ?? 0,
+                lr_state = t_.LateRegistration() ? TimerState.time : TimerState.none, re_entrys = t_.Buyins() - t_.Entrants(), decided_my_rank = e_?.rank ?? 0,
                 curr_blind_level = t_.Level(), satellite_stage = t_.stage };
         }
 
@@ -211,12 +211,12 @@ namespace Server
                 int[] blind = t.Blinds(level);
                 int[] next = level < t.blinds.Length ? t.Blinds(level + 1) : blind;
                 u.remain_user_cnt = playing.Count;
-                u.join_user_cnt = t.entries.Count;
+                u.join_user_cnt = t.Entrants();
                 u.curr_level = level;
                 u.blind_interval = t.blind_minutes * 60;
                 u.blind_up_time = t.time_start + level * t.blind_minutes * 60L;
                 u.buyins = t.Buyins();
-                u.re_entrys = t.Buyins() - t.entries.Count;
+                u.re_entrys = t.Buyins() - t.Entrants();
                 u.state = t.state;
                 u.authorized = t.autho_buyin;
                 res.autho_list_yn = t.entries.Any(x => PlayerStatus.authorized_buyin == x.state);

@@ -121,6 +121,12 @@ namespace Server
             return entries.Sum(e => e.entry_no);
         }
 
+        // Those who have entered (an entry paid); an ask still waiting for the host's authorization is none yet.
+        public int Entrants()
+        {
+            return entries.Count(e => 0 < e.entry_no);
+        }
+
         // Late registration stays open lr_minutes after the start.
         public bool LateRegistration()
         {

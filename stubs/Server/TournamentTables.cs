@@ -107,7 +107,7 @@ namespace Server
         public static void SendStanding(TableClient client_, Tournament t_)
         {
             List<TourEntry> playing = t_.Playing();
-            client_.Send(new TournamentPackets.P_TGM_Player_Info { reg_players = t_.entries.Count, remain_players = playing.Count });
+            client_.Send(new TournamentPackets.P_TGM_Player_Info { reg_players = t_.Entrants(), remain_players = playing.Count });
             client_.Send(new TournamentPackets.P_TGM_Stack_INFO { total_stack = playing.Sum(e => e.stack), min = playing.Select(e => e.stack).DefaultIfEmpty().Min(),
                 max = playing.Select(e => e.stack).DefaultIfEmpty().Max(), average = 0 < playing.Count ? playing.Sum(e => e.stack) / playing.Count : 0 });
             TourEntry mine = playing.Find(e => e.user_no == client_.user_no);
