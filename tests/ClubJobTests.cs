@@ -598,6 +598,8 @@ namespace Tests
             club.Member(third.user_no).chip = 2500;
             Tournament tour = new Tournament { tour_no = 9000 + club.club_no, club_no = club.club_no, name = "Hosted SNG", site = TableTypeId.HO_SNG, buyin = 1800, fee = 200,
                 min_players = 9, max_players = 9, autho_buyin = true };
+            // Another's ask waits too: the row counts no ask until it is approved.
+            tour.entries.Add(new TourEntry { user_no = s_other.user_no, nickname = s_other.nickname, entry_no = 0, state = PlayerStatus.authorized_buyin });
             lock (s_world)
                 s_world.tournaments.Add(tour);
             NetworkHub.Sender.StartMainLobby();
@@ -618,10 +620,9 @@ namespace Tests
             // The open club lobby counts the approved entry in the tournament's row.
             Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_Item>().Any(r => "1/" + tour.max_seat == Part<Text>(r, "_tour_child_obj/_tour_state_time_text").text)));
 
-            // Two more members ask; the panel's "approve all" (user 0) answers both, each paid from his own club chips.
+            // A third member asks too; the panel's "approve all" (user 0) answers both waiting asks, each paid from his own club chips.
             lock (s_world)
-                foreach (Account m in new[] { s_other, third })
-                    tour.entries.Add(new TourEntry { user_no = m.user_no, nickname = m.nickname, state = PlayerStatus.authorized_buyin });
+                tour.entries.Add(new TourEntry { user_no = third.user_no, nickname = third.nickname, state = PlayerStatus.authorized_buyin });
             Singleton2<PopupManager3>.Instance.ShowBuyinAuthorization(club.club_no, tour.tour_no);
             popup = Popup<InGameBuyInAuthorizationPopup>(PopupType2.AuthoBuyIn_Popup);
             Button all = Part<Button>(popup, "_tourPanel/_approveAllButton");

@@ -121,6 +121,12 @@ namespace Server
             return entries.Sum(e => e.entry_no);
         }
 
+        // Those who have entered: an ask still waiting for the host's authorization is none yet, unless an earlier entry of his was paid.
+        public int Entrants()
+        {
+            return entries.Count(e => PlayerStatus.authorized_buyin != e.state || 0 < e.entry_no);
+        }
+
         // Late registration stays open lr_minutes after the start.
         public bool LateRegistration()
         {
