@@ -139,7 +139,6 @@ namespace Server
                             TournamentTables.Seat(s_world, t, e);
                         Push(player.user_no, new LiveTourPackets.P_MTT_Registration_RES { err_cd = 0, club_no = t.club_no, tour_no = t.tour_no, tour_name = t.name, start_time = t.time_start,
                             SiNo = t.site, entry_no = e.entry_no, relay_gc_index = -1, is_baro_enter = TableSessionEvent.Playing == t.state });
-                        PushGameLists(t.club_no);
                         TournamentAnswers.StartWhenFull(s_world, s_ls, t);
                     }
                     else
@@ -153,6 +152,9 @@ namespace Server
                 }
                 if (answered)
                     err = ErrorCode2.no_error;
+                // The approved entries count in the tournament's row: the club's game lists once for all of them.
+                if (answered && req.is_approve)
+                    PushGameLists(t.club_no);
                 return new P_Club_Autho_Buyin_Approve_RES { err_cd = err, tour_no = req.tour_no, club_no = req.club_no, target_user_no = req.target_user_no, is_approve = req.is_approve,
                     is_remain_list = null != t && t.entries.Any(x => PlayerStatus.authorized_buyin == x.state) };
             });
