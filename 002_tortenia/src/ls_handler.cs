@@ -268,6 +268,12 @@ namespace tortenia
 				Disconnect(_e_error.except_Connect_func, ex.Message);
 				return _e_error.except_Connect_func;
 			}
+			catch (SocketException ex)
+			{
+				push_received(new PacketObject(_e_pk_event.error_log, 0, 0, "Connect exception ex:" + ex.Message));
+				Disconnect(_e_error.except_Connect_func, ex.Message);
+				return _e_error.except_Connect_func;
+			}
 			return _e_error.no_error;
 		}
 
