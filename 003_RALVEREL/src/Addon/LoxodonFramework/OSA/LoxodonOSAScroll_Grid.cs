@@ -251,6 +251,7 @@ namespace Addon.LoxodonFramework.OSA
 
         private void ResetScrollView()
         {
+            if (this.Items == null) return;
             foreach (object data in this.Items)
             {
                 if (data is IClickableItem item)
@@ -297,7 +298,7 @@ namespace Addon.LoxodonFramework.OSA
 
             // Group infos must be rebuilt from the current Items before the base call, because
             // size collection and holder creation read them.
-            this._Params.RebuildGroupInfos(this.Items);
+            this._Params.RebuildGroupInfos(this.Items ?? Array.Empty<object>());
 
             base.ChangeItemsCount(changeMode, itemsCountChange, firstItemIndex, contentPanelEndEdgeStationary, keepVelocity);
         }
