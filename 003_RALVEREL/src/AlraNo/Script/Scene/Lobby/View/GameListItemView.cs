@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 namespace AlraNo.Script.Scene.Lobby.View {
     /// <summary>
-    /// Binds a club game row; redraws happen only when GameData is assigned.
+    /// Binds a club game row; redraws happen when GameData or ClubNo is assigned.
     /// </summary>
     public class GameListItemView : LoxodonOSAScrollItemFixedView<ClubGameViewModel> {
         [SerializeField]
@@ -20,8 +20,8 @@ namespace AlraNo.Script.Scene.Lobby.View {
             set {
                 _gameData = value;
 
-                // A null game leaves the row showing its previous data. Changing ClubNo alone
-                // never redraws; SetDisp reads it only here.
+                // A null game leaves the row showing its previous data. Changing ClubNo
+                // also redraws the current game.
                 if (_gameData != null) {
                     _view.SetDisp(ClubNo, _gameData);
                 }
@@ -30,7 +30,12 @@ namespace AlraNo.Script.Scene.Lobby.View {
 
         public int ClubNo {
             get => _clubNo;
-            set => _clubNo = value;
+            set {
+                _clubNo = value;
+                if (_gameData != null) {
+                    _view.SetDisp(_clubNo, _gameData);
+                }
+            }
         }
 
         protected override void BindRowFields(BindingSet<ViewBase<ClubGameViewModel>, ClubGameViewModel> bindingSet) {
