@@ -47,7 +47,7 @@ namespace AlraNo.Script.Scene.Lobby.View.Popup.Tournament.Info.Player
         {
             // A non-empty user list means the row is opening; opening animates over 0.2 seconds,
             // closing over 0.1.
-            var isOpen = _tableUser.Count > 0;
+            var isOpen = _tableUser?.Count > 0;
             ResizeView(isOpen, isOpen ? 0.2f : 0.1f);
         }
         
