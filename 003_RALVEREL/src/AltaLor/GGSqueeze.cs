@@ -540,6 +540,7 @@ namespace AltaLor
 
 			// Locking first makes the next UpdatePages call, which comes from the drag setup,
 			// unlock and return without rebuilding the pages mid-tween.
+			pageDragging = false;
 			SetTweenLock(true);
 			TweenForward(true, speed);
 		}
@@ -1675,7 +1676,7 @@ namespace AltaLor
 		}
 		public void TweenForwardDefault()
 		{
-			TweenForward(false, 227f);
+			TweenForward(false, _speed_forward);
 		}
 		/// <summary>
 		/// Runs the fold point from f to the target, the opposite side of the card from where the
