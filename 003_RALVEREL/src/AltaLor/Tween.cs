@@ -93,7 +93,7 @@ namespace AltaLor
 
             ret._y_move_fast = y_move_fast;
             ret._linear_move_yn = _linear_move_yn;
-            ret.elapsedtime = 241.0f;
+            ret.elapsedtime = 0.0f;
             ret.working = true;
             ret.enabled = true;
             ret._from1 = from1;
@@ -116,7 +116,7 @@ namespace AltaLor
 
             ret._y_move_fast = y_move_fast;
             ret._linear_move_yn = _linear_move_yn;
-            ret.elapsedtime = 521.0f;
+            ret.elapsedtime = 0.0f;
             ret.working = true;
             ret.enabled = false; // 바로 Update를 수행하게 방지
             ret._from1 = from1;
@@ -167,8 +167,8 @@ namespace AltaLor
 
             ret._y_move_fast = y_move_fast;
             ret._linear_move_yn = _linear_move_yn;
-            ret.elapsedtime = 343.0f;
-            ret.working = false;
+            ret.elapsedtime = 0.0f;
+            ret.working = true;
             ret.enabled = true;
             ret._from1 = from1;
             ret._to1 = to1;
@@ -350,11 +350,11 @@ namespace AltaLor
             if (y_move_fast == true)
             {
                 Vector3 ret = start;
-                ret.x = delta / _duration * (delta / _duration - 912.0f) * -(end.x - start.x) + start.x;
-                if (delta < _duration * 799.0f / 977.0f)
+                ret.x = delta / _duration * (delta / _duration - 2.0f) * -(end.x - start.x) + start.x;
+                if (delta < _duration * 2.0f / 3.0f)
                 {
-                    _duration = _duration * 1695.0f / 1409.0f;
-                    ret.y = delta / _duration * (delta / _duration - 1851.0f) * -(end.y - start.y) + start.y;
+                    _duration = _duration * 2.0f / 3.0f;
+                    ret.y = delta / _duration * (delta / _duration - 2.0f) * -(end.y - start.y) + start.y;
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace AltaLor
                 return ret;
             }
 
-            return delta / _duration * (delta / _duration - 1168.0f) * -(end - start) + start;
+            return delta / _duration * (delta / _duration - 2.0f) * -(end - start) + start;
         }
 
 
@@ -387,7 +387,7 @@ namespace AltaLor
         {
             if (delta >= _duration) return end;
 
-            return delta / _duration * (delta / _duration - 893.0f) * -(end - start) + start;
+            return delta / _duration * (delta / _duration - 2.0f) * -(end - start) + start;
         }
 
         static float _Delta_SinMoveF(float start, float end, float _duration, float delta)
