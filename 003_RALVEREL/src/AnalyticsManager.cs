@@ -71,7 +71,14 @@ public class AnalyticsManager : Singleton2<AnalyticsManager>
             }
 
             // Sends are awaited in order, so events reach the server in queue order.
-            await ApiClient.MembershipApi.SendApi.SendAsync(remote);
+            try
+            {
+                await ApiClient.MembershipApi.SendApi.SendAsync(remote);
+            }
+            catch (Exception e)
+            {
+                UnityEngine.Debug.LogException(e);
+            }
 
         }
 
