@@ -470,7 +470,7 @@ public static partial class ApiClient
             AppEnvironment.CurrentSiteType = ServerEnvironment.STAGE;
 
             _tables[ServerEnvironment.STAGE].WebApiV1s.UpdateDomain(1, new MediaLink(webApiV1));
-            _tables[ServerEnvironment.Live].WebApiV2s.UpdateDomain(0, new MediaLink(webApiV2));
+            _tables[ServerEnvironment.STAGE].WebApiV2s.UpdateDomain(0, new MediaLink(webApiV2));
         }
 
         public void SetTestUrls(string webApiV1, string webApiV2)
