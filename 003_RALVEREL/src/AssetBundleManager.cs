@@ -128,6 +128,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                 // cancellation.
                 if (AppEnvironment.IsCancellationRequested)
                 {
+                    this._onDownloading = false;
                     return DownloadResult.Empty;
                 }
 
@@ -487,10 +488,10 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                 for (int i = 0; i < array.Length; i++)
                 {
                     UnityEngine.Sprite sprite = (UnityEngine.Sprite) array[i];
-                    // The key is bundleName + "_" + the lowercased sprite name, for example
-                    // "Brand_logo". LoadSprite lowercases its whole key to "brand_logo", so the
-                    // two match only when bundleName is already lowercase.
-                    this._assetBundleSprite.Register(bundleName + "_" + ((UnityEngine.Object) sprite).name.ToLower(),
+                    // The key is the lowercased bundleName + "_" + the lowercased sprite name, for
+                    // example "brand_logo". LoadSprite lowercases its whole key to "brand_logo", so
+                    // the two match whatever the casing of bundleName.
+                    this._assetBundleSprite.Register(text + "_" + ((UnityEngine.Object) sprite).name.ToLower(),
                         UnityEngine.Object.Instantiate<UnityEngine.Sprite>(sprite));
                 }
 
