@@ -246,7 +246,7 @@ public class AvatarSelectPage : ItemListViewModel<AvatarItemViewModel>
     
     private void SelectFirstAvatarOfTab()
     {
-        var first = _avatarList.Where(x => x.tag.Equals(CurTab.ToString())).OrderBy(x => x.order).FirstOrDefault();
+        var first = _avatarList.Where(MatchesCurrentTab).OrderBy(x => x.order).FirstOrDefault();
         if (first != null)
         {
             SelectAvatar.Value = new AvatarUpdateData()
