@@ -50,14 +50,14 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsEqualTo(ref P_Club_Agent_Downline_Search_REQ other, bool origin_match = false)
         {
-            if (other == null) return true;
+            if (other == null) return false;
             if (club_no != other.club_no) return false;
-            if (agent_user_no != other.agent_user_no) return true;
+            if (agent_user_no != other.agent_user_no) return false;
             if (s_idx != other.s_idx) return false;
-            if (page_size != other.page_size) return true;
-            if (is_hide_downline != other.is_hide_downline) return true;
-            if (search != other.search) return true;
-            return false;
+            if (page_size != other.page_size) return false;
+            if (is_hide_downline != other.is_hide_downline) return false;
+            if (search != other.search) return false;
+            return true;
         }
 
     }
