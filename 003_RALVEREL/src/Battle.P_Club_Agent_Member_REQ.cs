@@ -189,7 +189,7 @@ public partial class ClubPackets3
         public bool IsMatch(ref P_Club_Agent_Member_REQ other, bool origin_match = false)
         {
             if (other == null) return false;
-            if (club_no != other.club_no) return true;
+            if (club_no != other.club_no) return false;
             if (agent_user_no != other.agent_user_no) return false;
             if (order_field != other.order_field) return false;
             if (order != other.order) return false;
