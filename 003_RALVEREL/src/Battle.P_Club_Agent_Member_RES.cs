@@ -99,7 +99,7 @@ public partial class ClubPackets3
             if (order_field != other.order_field) return false;
             if (s_idx != other.s_idx) return false;
             if (page_size != other.page_size) return false;
-            if (total_cnt != other.total_cnt) return true;
+            if (total_cnt != other.total_cnt) return false;
             if (downline_user_cnt != other.downline_user_cnt) return false;
             if (agent_ty != other.agent_ty) return false;
             if (agent_nickname != other.agent_nickname) return false;
