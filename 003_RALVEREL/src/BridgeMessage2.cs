@@ -78,9 +78,9 @@ public class BridgeMessage2
 
     public string ToJson()
     {
-        // Values are inserted unescaped between single quotes, so a message containing a quote
-        // changes the output's structure.
-        return "{'action':'" + action.ToString() + "', 'message':'" + message + "', 'from':'" + from.ToString() + "'}";
+        // Values are inserted between single quotes; backslashes and quotes in the message are
+        // escaped so the output's structure is kept.
+        return "{'action':'" + action.ToString() + "', 'message':'" + message.Replace("\\", "\\\\").Replace("'", "\\'") + "', 'from':'" + from.ToString() + "'}";
     }
 
     private static Dictionary<string, string> ParseQueryArgs(string url)
