@@ -306,13 +306,13 @@ public partial class ProfileMessages
 			return true;
 		}
 		/// <summary>
-		/// Returns true when the bytes match and false when they differ, despite the name.
+		/// Returns true when the bytes differ and false when they match.
 		/// </summary>
 		public bool IsDifferentFrom(ref P_Casino_Chip_View_End_INFO _i, bool debug_fp = false)
 		{
 			if(_i == null) { return true; }
-			if(nothing != _i.nothing) { return false; }
-			return true;
+			if(nothing != _i.nothing) { return true; }
+			return false;
 		}
 		public bool IsSameAs(ref P_Casino_Chip_View_End_INFO _i, bool debug_fp = false)
 		{
