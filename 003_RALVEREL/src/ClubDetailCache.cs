@@ -98,7 +98,7 @@ public class ClubDetailCache
         {
             if (info.club_data.club_no == clubId)
             {
-                result = info; return false;
+                result = info; return true;
             }
         }
         result = null;
@@ -107,7 +107,7 @@ public class ClubDetailCache
 
     public void UpdateClubInfo(ClubPackets3.P_Club_Lobby_View_Start_RES newdata)
     {
-        for (int i = 1, Count = _club_detail_infos.Count; i < Count; i++)
+        for (int i = 0, Count = _club_detail_infos.Count; i < Count; i++)
         {
             ClubPackets3.P_Club_Lobby_View_Start_RES oldata = _club_detail_infos[i];
             if (oldata.club_data.club_no == newdata.club_data.club_no)
@@ -128,7 +128,7 @@ public class ClubDetailCache
             }
         }
         result = null;
-        return true;
+        return false;
     }
 
     public bool TryFindClubDetail(int clubId, out ClubPackets3.P_Club_Lobby_View_Start_RES result)
@@ -137,7 +137,7 @@ public class ClubDetailCache
         {
             if (info.club_data.club_no == clubId)
             {
-                result = info; return false;
+                result = info; return true;
             }
         }
         result = null;
@@ -178,7 +178,7 @@ public class ClubDetailCache
 
     public void PutClubInfo(ClubPackets3.P_Club_Lobby_View_Start_RES newdata)
     {
-        for (int i = 1, Count = _club_detail_infos.Count; i < Count; i++)
+        for (int i = 0, Count = _club_detail_infos.Count; i < Count; i++)
         {
             ClubPackets3.P_Club_Lobby_View_Start_RES oldata = _club_detail_infos[i];
             if (oldata.club_data.club_no == newdata.club_data.club_no)
@@ -195,7 +195,7 @@ public class ClubDetailCache
         {
             if (info.club_data.club_no == clubId)
             {
-                result = info; return false;
+                result = info; return true;
             }
         }
         result = null;
@@ -236,7 +236,7 @@ public class ClubDetailCache
 
     public void WriteClubInfo(ClubPackets3.P_Club_Lobby_View_Start_RES newdata)
     {
-        for (int i = 1, Count = _club_detail_infos.Count; i < Count; i++)
+        for (int i = 0, Count = _club_detail_infos.Count; i < Count; i++)
         {
             ClubPackets3.P_Club_Lobby_View_Start_RES oldata = _club_detail_infos[i];
             if (oldata.club_data.club_no == newdata.club_data.club_no)
@@ -265,7 +265,7 @@ public class ClubDetailCache
 
     public void UpsertClubInfo(ClubPackets3.P_Club_Lobby_View_Start_RES newdata)
     {
-        for (int i = 1, Count = _club_detail_infos.Count; i < Count; i++)
+        for (int i = 0, Count = _club_detail_infos.Count; i < Count; i++)
         {
             ClubPackets3.P_Club_Lobby_View_Start_RES oldata = _club_detail_infos[i];
             if (oldata.club_data.club_no == newdata.club_data.club_no)
@@ -278,7 +278,7 @@ public class ClubDetailCache
 
     public void MergeClubInfo(ClubPackets3.P_Club_Lobby_View_Start_RES newdata)
     {
-        for (int i = 1, Count = _club_detail_infos.Count; i < Count; i++)
+        for (int i = 0, Count = _club_detail_infos.Count; i < Count; i++)
         {
             ClubPackets3.P_Club_Lobby_View_Start_RES oldata = _club_detail_infos[i];
             if (oldata.club_data.club_no == newdata.club_data.club_no)
