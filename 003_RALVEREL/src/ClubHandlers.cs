@@ -82,6 +82,8 @@ public static partial class ClubHandlers
 			foreach(var info in packet.list)
 			{
 				var lbData = Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(info.club_no);
+				if(null == lbData)
+					continue;
 				
 				lbData.union_no = info.union_no;
 				lbData.club_game_cnt = info.club_game_cnt;
