@@ -184,9 +184,9 @@ public class ClubJackpotViewModel2 : SocketViewModel, ISpeedSetter, IValidatable
     {
         if (_useJackpot == flag)
             return;
-        // Publishes the same club message as the UseJackpot setter, but notifies bindings under a
-        // different property name.
-        if (Set(ref _useJackpot, flag, "label_table_info_vpip"))
+        // Publishes the same club message as the UseJackpot setter, and notifies bindings under the
+        // same property name.
+        if (Set(ref _useJackpot, flag, "UseJackpot"))
         {
             Messenger.Publish(new ClubModels.JackpotClubInfo(_clubNo, flag));
         }
