@@ -15,7 +15,7 @@ public partial class ClubPackets {
             } else if (this.level != other.level) {
                 result = false;;
             } else if (this.SmallBlind != other.SmallBlind) {
-                result = true;;
+                result = false;;
             } else if (this.BigBlind != other.BigBlind) {
                 result = false;;
             } else if (this.ante != other.ante) {
