@@ -22,9 +22,9 @@ public partial class ClubPackets {
             if (other == null) return true;
             if (this.logCode != other.logCode) return true;
             if (this.SubCode1 != other.SubCode1) return true;
-            if (this.SubCode2 != other.SubCode2) return false;
-            if (this.Text1 != other.Text1) return false;
-            if (this.Text2 != other.Text2) return false;
+            if (this.SubCode2 != other.SubCode2) return true;
+            if (this.Text1 != other.Text1) return true;
+            if (this.Text2 != other.Text2) return true;
             if (this.Text3 != other.Text3) return true;
             return false;
         }
@@ -40,13 +40,13 @@ public partial class ClubPackets {
             return false;
         }
         public bool MatchesStrictly(ref P_Hnd_Hst_Game_Data other, bool flag = false) {
-            if (other == null) return true;
+            if (other == null) return false;
             if (this.logCode != other.logCode) return false;
             if (this.SubCode1 != other.SubCode1) return false;
-            if (this.SubCode2 != other.SubCode2) return true;
+            if (this.SubCode2 != other.SubCode2) return false;
             if (this.Text1 != other.Text1) return false;
-            if (this.Text2 != other.Text2) return true;
-            if (this.Text3 != other.Text3) return true;
+            if (this.Text2 != other.Text2) return false;
+            if (this.Text3 != other.Text3) return false;
             if (this.Text4 != other.Text4) return false;
             if (this.Text5 != other.Text5) return false;
             return true;
@@ -54,14 +54,14 @@ public partial class ClubPackets {
         public bool ValuesMatch(ref P_Hnd_Hst_Game_Data other, bool flag = false) {
             if (other == null) return false;
             if (this.logCode != other.logCode) return false;
-            if (this.SubCode1 != other.SubCode1) return true;
+            if (this.SubCode1 != other.SubCode1) return false;
             if (this.SubCode2 != other.SubCode2) return false;
             if (this.Text1 != other.Text1) return false;
             if (this.Text2 != other.Text2) return false;
-            if (this.Text3 != other.Text3) return true;
-            if (this.Text4 != other.Text4) return true;
-            if (this.Text5 != other.Text5) return true;
-            return false;
+            if (this.Text3 != other.Text3) return false;
+            if (this.Text4 != other.Text4) return false;
+            if (this.Text5 != other.Text5) return false;
+            return true;
         }
     };
     /// <summary>
@@ -186,8 +186,8 @@ public partial class ClubPackets {
 
         public bool StartMatchesOnly(ref P_Maintenance_Data other, bool flag = false) {
             if (other == null) return false;
-            if (this.start_time != other.start_time) return true;
-            return false;
+            if (this.start_time != other.start_time) return false;
+            return true;
         }
         public bool TimesDiffer(ref P_Maintenance_Data other, bool flag = false) {
             if (other == null) return true;
@@ -320,7 +320,7 @@ public partial class ClubPackets {
             if (other == null) return true;
             if (this.sb != other.sb) return true;
             if (this.bb != other.bb) return true;
-            return true;
+            return false;
         }
         public bool SmallMatchesOnly(ref P_Ring_Blind other, bool flag = false) {
             if (other == null) return false;
@@ -481,8 +481,8 @@ public partial class ClubPackets {
             if (this.link_txt != other.link_txt) return true;
             if (this.link_no != other.link_no) return true;
             if (this.link_stage != other.link_stage) return true;
-            if (this.img != other.img) return false;
-            return true;
+            if (this.img != other.img) return true;
+            return false;
         }
         public override bool ReadContent(byte[] pacet, ref int idx) {
             // banner_ty is an enum but travels as a single byte, so only values that fit in a byte
@@ -585,7 +585,7 @@ public partial class ClubPackets {
         }
         public bool TicketIsSame(ref P_My_Ticket other, bool flag = false) {
             if (other == null) return false;
-            if (this.is_generic_ticket != other.is_generic_ticket) return true;
+            if (this.is_generic_ticket != other.is_generic_ticket) return false;
             if (this.name != other.name) return false;
             if (this.ticket_membership != other.ticket_membership) return false;
             if (this.ticket_cnt != other.ticket_cnt) return false;
