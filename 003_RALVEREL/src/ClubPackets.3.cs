@@ -760,8 +760,8 @@ public partial class ClubPackets
         public int tourNo;
         public List<P_MTT_InGame_Rank_Change> rankChangeList = null;
         /// <summary>
-        /// A null other returns true, while a non-null other always ends in false, even when tourNo
-        /// agrees; rankChangeList is never compared.
+        /// A null other returns true, while a non-null other is equivalent when tourNo agrees;
+        /// rankChangeList is never compared.
         /// </summary>
         public bool IsEquivalentTo(ref P_MTT_InGame_Ranking_Change other, bool option = false)
         {
@@ -770,7 +770,7 @@ public partial class ClubPackets
             if (!(tourNo == other.tourNo))
                 return false;
 
-            return false;
+            return true;
         }
     }
 }
