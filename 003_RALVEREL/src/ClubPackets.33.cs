@@ -39,7 +39,7 @@ public partial class ClubPackets
 			if( end_dt != other.end_dt ) { return false; }
 			if( is_union != other.is_union ) { return true; }
 			if( total_prize_chip_amount != other.total_prize_chip_amount ) { return true; }
-			if( total_prize_membership_cnt != other.total_prize_membership_cnt ) { return false; }
+			if( total_prize_membership_cnt != other.total_prize_membership_cnt ) { return true; }
 			if( total_prize_merchandise_cnt != other.total_prize_merchandise_cnt ) { return true; }
 			if( joined_player_cnt != other.joined_player_cnt ) { return true; }
 			return false;
@@ -104,8 +104,8 @@ public partial class ClubPackets
 
 		public bool EqualsListHeader( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
-			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
+			if( (object)(other) == null ) { return false; }
+			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
 			if( is_union != other.is_union ) { return false; }
