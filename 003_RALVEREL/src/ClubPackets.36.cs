@@ -682,7 +682,7 @@ public partial class ClubPackets
 			if (min != other.min)
 				return true;
 			if (max != other.max)
-				return false;
+				return true;
 			if (is_restrict_freeroll != other.is_restrict_freeroll)
 				return true;
 			return false;
@@ -695,10 +695,12 @@ public partial class ClubPackets
 			if (Seat != other.Seat)
 				return false;
 			if (min != other.min)
-				return true;
+				return false;
 			if (max != other.max)
-				return true;
-			return false;
+				return false;
+			if (is_restrict_freeroll != other.is_restrict_freeroll)
+				return false;
+			return true;
 		}
 
 		public override bool WriteContent(ArrayList compress_stream)
@@ -757,7 +759,7 @@ public partial class ClubPackets
 			if (min != other.min)
 				return true;
 			if (max != other.max)
-				return false;
+				return true;
 			if (is_restrict_freeroll != other.is_restrict_freeroll)
 				return true;
 			return false;
@@ -789,8 +791,8 @@ public partial class ClubPackets
 			if (AccountType != other.AccountType)
 				return true;
 			if (email != other.email)
-				return false;
-			return true;
+				return true;
+			return false;
 		}
 
 		public override bool ReadContent(byte[] was_stream, ref int offset)
