@@ -31,7 +31,7 @@ public partial class ClubPackets2 {
 		public bool IsEqualToOther(ref P_Wait_List_Add_Wait_RES other, bool deep = false) {
 			if (other == null) return false;
 			if (err_cd != other.err_cd) return false;
-			if (balance != other.balance) return true;
+			if (balance != other.balance) return false;
 			if (min_buyin != other.min_buyin) return false;
 			return true;
 		}
