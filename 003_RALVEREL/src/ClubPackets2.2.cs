@@ -20,9 +20,9 @@ public partial class ClubPackets2
 			/////////////////////////////////
 			if( handHistoryMaxStageCnt		!= other.handHistoryMaxStageCnt		) return true;
 			/////////////////////////////////
-			if( sitout_keep_time		!= other.sitout_keep_time		) return false;
+			if( sitout_keep_time		!= other.sitout_keep_time		) return true;
 
-			return true;
+			return false;
 		}
 
 		/// <summary>
