@@ -34,7 +34,7 @@ public partial class ClubPackets2
             if (_r == null)
                 return false;
             if (user_no != _r.user_no)
-                return true;
+                return false;
             return menu_name != _r.menu_name ? false : true;
         }
     }
@@ -86,7 +86,7 @@ public partial class ClubPackets2
                 return true;
             if (err_cd != _r.err_cd)
                 return true;
-            return user_no != _r.user_no ? false : true;
+            return user_no != _r.user_no ? true : false;
         }
         public bool IsAtMost(ref P_Profile_Kick_Out_RES _r, bool _deep = false)
         {
@@ -282,9 +282,9 @@ public partial class ClubPackets2
         public bool IsSameReply(ref P_Chat_RES _r, bool _deep = false)
         {
             if (_r == null)
-                return true;
+                return false;
             if (err_cd != _r.err_cd)
-                return true;
+                return false;
             if (type != _r.type)
                 return false;
             return msg != _r.msg ? false : true;
