@@ -611,9 +611,9 @@ public partial class ClubPackets3
             if (this.club_no != other.club_no) return false;
             if (this.SiNo != other.SiNo) return false;
             if (this.template_no != other.template_no) return false;
-            if (this.start_dt != other.start_dt) return true;
-            if (this.reg_start_dt != other.reg_start_dt) return true;
-            return false;
+            if (this.start_dt != other.start_dt) return false;
+            if (this.reg_start_dt != other.reg_start_dt) return false;
+            return true;
         }
         public bool IsDifferentTemplCreateGameReq(ref P_Club_Mtt_Templ_Create_Game_REQ other, bool deep = false)
         {
