@@ -284,7 +284,7 @@ public partial class ClubPackets3
             if (is_create != data.is_create)
                 return true;
 
-            return true;
+            return false;
         }
 
         public bool DiffersInSiNo(ref P_Club_Mtt_Templ_Save_RES data, bool deepCompare = false)
