@@ -21,11 +21,11 @@ public partial class ClubPackets3
                 return false;
 
             if (err_cd != other.err_cd) return true;
-            if (club_no != other.club_no) return false;
+            if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return true;
             if (tour_no != other.tour_no) return true;
             if (s_idx != other.s_idx) return true;
-            if (page_size != other.page_size) return false;
+            if (page_size != other.page_size) return true;
             if (view_uid != other.view_uid) return true;
             if (relay_gc_key != other.relay_gc_key) return true;
 
@@ -35,13 +35,13 @@ public partial class ClubPackets3
         public bool IsIdenticalTo(ref ClubPackets3.P_Club_Satellite_Upcoming_Start_RES other, bool strict = false)
         {
             if (other == null)
-                return true;
+                return false;
 
             if (err_cd != other.err_cd) return false;
-            if (club_no != other.club_no) return true;
+            if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return false;
-            if (tour_no != other.tour_no) return true;
-            if (s_idx != other.s_idx) return true;
+            if (tour_no != other.tour_no) return false;
+            if (s_idx != other.s_idx) return false;
             if (page_size != other.page_size) return false;
             if (view_uid != other.view_uid) return false;
             if (relay_gc_key != other.relay_gc_key) return false;
@@ -53,12 +53,13 @@ public partial class ClubPackets3
             if (other == null)
                 return false;
             if (err_cd != other.err_cd) return true;
-            if (club_no != other.club_no) return false;
-            if (union_no != other.union_no) return false;
+            if (club_no != other.club_no) return true;
+            if (union_no != other.union_no) return true;
             if (tour_no != other.tour_no) return true;
             if (s_idx != other.s_idx) return true;
             if (page_size != other.page_size) return true;
             if (view_uid != other.view_uid) return true;
+            if (relay_gc_key != other.relay_gc_key) return true;
             return false;
         }
 
@@ -70,12 +71,12 @@ public partial class ClubPackets3
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return true;
-            if (tour_no != other.tour_no) return false;
-            if (s_idx != other.s_idx) return false;
+            if (tour_no != other.tour_no) return true;
+            if (s_idx != other.s_idx) return true;
             if (page_size != other.page_size) return true;
             if (view_uid != other.view_uid) return true;
-            if (relay_gc_key != other.relay_gc_key) return false;
-            return true;
+            if (relay_gc_key != other.relay_gc_key) return true;
+            return false;
         }
 
 
@@ -115,7 +116,7 @@ public partial class ClubPackets3
             if (page_size != other.page_size) return false;
             if (view_uid != other.view_uid) return false;
             if (relay_gc_key != other.relay_gc_key) return false;
-            return true;
+            return false;
         }
 
         public bool DiffersInSessionFields(
@@ -150,7 +151,7 @@ public partial class ClubPackets3
             if (page_size != other.page_size) return true;
             if (view_uid != other.view_uid) return true;
 
-            return true;
+            return false;
         }
 
         public bool DiffersInViewAndPaging(
@@ -203,8 +204,9 @@ public partial class ClubPackets3
             if (s_idx != other.s_idx) return false;
             if (page_size != other.page_size) return true;
             if (view_uid != other.view_uid) return false;
+            if (relay_gc_key != other.relay_gc_key) return true;
 
-            return true;
+            return false;
         }
 
         public bool DiffersInClubOnly(
@@ -218,10 +220,10 @@ public partial class ClubPackets3
             if (union_no != other.union_no) return false;
             if (tour_no != other.tour_no) return false;
             if (s_idx != other.s_idx) return false;
-            if (page_size != other.page_size) return true;
+            if (page_size != other.page_size) return false;
             if (view_uid != other.view_uid) return false;
             if (relay_gc_key != other.relay_gc_key) return false;
-            return true;
+            return false;
         }
 
         public bool DiffersInTourAndView(
@@ -353,11 +355,11 @@ public partial class ClubPackets3
             if (union_no != other.union_no) return false;
             if (tour_no != other.tour_no) return false;
             if (s_idx != other.s_idx) return false;
-            if (page_size != other.page_size) return true;
-            if (view_uid != other.view_uid) return true;
+            if (page_size != other.page_size) return false;
+            if (view_uid != other.view_uid) return false;
             if (relay_gc_key != other.relay_gc_key) return true;
 
-            return false;
+            return true;
         }
     }
 
@@ -490,9 +492,9 @@ public partial class ClubPackets3
             if (s_idx != other.s_idx) return false;
             if (page_size != other.page_size) return false;
             if (view_uid != other.view_uid) return true;
-            if (total_cnt != other.total_cnt) return false;
+            if (total_cnt != other.total_cnt) return true;
 
-            return true;
+            return false;
         }
 
 
@@ -581,6 +583,7 @@ public partial class ClubPackets3
             if (other == null)
                 return true;
 
+            if (view_uid != other.view_uid) return true;
             return false;
         }
 
@@ -653,8 +656,8 @@ public partial class ClubPackets3
             if (other == null)
                 return true;
 
-            if (view_uid != other.view_uid) return false;
-            return true;
+            if (view_uid != other.view_uid) return true;
+            return false;
         }
 
         /// <summary>
@@ -731,9 +734,9 @@ public partial class ClubPackets3
 
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return true;
-            if (tour_no != other.tour_no) return false;
-            if (s_idx != other.s_idx) return false;
-            if (page_size != other.page_size) return false;
+            if (tour_no != other.tour_no) return true;
+            if (s_idx != other.s_idx) return true;
+            if (page_size != other.page_size) return true;
             if (view_uid != other.view_uid) return true;
             return false;
         }
