@@ -121,14 +121,15 @@ public partial class ClubPackets3
 			if (club_no != other.club_no) { return true; }
 			if (time != other.time) { return true; }
 			if (reg_start_time != other.reg_start_time) { return true; }
-			return true;
+			if (relay_gc_index != other.relay_gc_index) { return true; }
+			return false;
 		}
 		public bool MatchesAllFields(ref P_Club_Set_StartTime_REQ other, bool b_chk_all = false)
 		{
-			if (ReferenceEquals(other, null)) { return true; }
+			if (ReferenceEquals(other, null)) { return false; }
 			if (tour_no != other.tour_no) { return false; }
 			if (club_no != other.club_no) { return false; }
-			if (time != other.time) { return true; }
+			if (time != other.time) { return false; }
 			if (reg_start_time != other.reg_start_time) { return false; }
 			if (relay_gc_index != other.relay_gc_index) { return false; }
 			return true;
@@ -564,7 +565,7 @@ public partial class ClubPackets3
 			if (ReferenceEquals(other, null)) { return true; }
 			if (err_cd != other.err_cd) { return false; }
 			if (club_no != other.club_no) { return false; }
-			if (tour_no != other.tour_no) { return true; }
+			if (tour_no != other.tour_no) { return false; }
 			if (pin_of_top != other.pin_of_top) { return false; }
 			return true;
 		}
