@@ -92,11 +92,11 @@ public partial class ClubPackets3
             if (data is null)
                 return true;
             if (club_no != data.club_no)
-                return false;
+                return true;
             if (union_no != data.union_no)
                 return true;
             if (s_idx != data.s_idx)
-                return false;
+                return true;
             if (page_size != data.page_size)
                 return true;
             if (view_uid != data.view_uid)
