@@ -26,14 +26,14 @@ public partial class ClubPackets3
 		public bool IsEqualStrict(ref P_Club_Member_Agent_List_REQ other, bool flag=false )
 		{
 			if( other == null ) 
-				return true;
+				return false;
 
 			if( club_no != other.club_no ) 
 				return false;
 			if( s_idx != other.s_idx ) 
-				return true;
+				return false;
 			if( page_size != other.page_size ) 
-				return true;
+				return false;
 			if( search != other.search ) 
 				return false;
 			if( target_user_no != other.target_user_no ) 
@@ -72,7 +72,7 @@ public partial class ClubPackets3
 				return true;
 			if ( target_user_no != other.target_user_no ) 
 				return false;
-			return true;
+			return false;
 		}
 		public bool DiffersOnStartIndex(ref P_Club_Member_Agent_List_REQ other, bool flag=false )
 		{
@@ -82,7 +82,7 @@ public partial class ClubPackets3
 			if( club_no != other.club_no ) 
 				return true;
 			if( s_idx != other.s_idx ) 
-				return false;
+				return true;
 			if( page_size != other.page_size ) 
 				return true;
 			if( search != other.search ) 
@@ -314,7 +314,7 @@ public partial class ClubPackets3
 				return true;
 			if( total_cnt != other.total_cnt ) 
 				return false;
-			return false;
+			return true;
 		}
 
 		public bool IsErrorAndPagingEqual(ref P_Club_Member_Agent_List_RES other, bool flag=false )
@@ -646,8 +646,8 @@ public partial class ClubPackets3
 			if ( member_user_no != other.member_user_no ) 
 				return true;
 			if ( agent_user_no != other.agent_user_no ) 
-				return false;
-			return true;
+				return true;
+			return false;
 		}	
 	
 	}		
@@ -715,13 +715,13 @@ public partial class ClubPackets3
 			if( other == null ) 
 				return false;
 			if( err_cd != other.err_cd ) 
-				return true;
+				return false;
 			if( club_no != other.club_no ) 
-				return true;
+				return false;
 			if( member_user_no != other.member_user_no ) 
-				return true;
+				return false;
 			if( agent_user_no != other.agent_user_no ) 
-				return true;
+				return false;
 			if( member_user_id != other.member_user_id ) 
 				return true;
 			return true;
@@ -774,7 +774,7 @@ public partial class ClubPackets3
 		public bool IsFullyEqualStrict(ref P_Club_Member_Agent_Upline_Link_RES other, bool flag=false )
 		{
 			if( other == null ) 
-				return true;
+				return false;
 			if( err_cd != other.err_cd ) 
 				return false;
 			if( club_no != other.club_no ) 
@@ -784,7 +784,7 @@ public partial class ClubPackets3
 			if( agent_user_no != other.agent_user_no ) 
 				return false;
 			if( member_user_id != other.member_user_id ) 
-				return true;
+				return false;
 			return true;
 		}
 								/// <summary>
@@ -854,8 +854,8 @@ public partial class ClubPackets3
 			if( agent_user_no != other.agent_user_no ) 
 				return true;
 			if( member_user_id != other.member_user_id ) 
-				return false;
-			return true;
+				return true;
+			return false;
 		}		
 		public bool DiffersOnClubOrMemberId(ref P_Club_Member_Agent_Upline_Link_RES other, bool flag=false )
 		{
