@@ -654,7 +654,7 @@ public partial class ClubPackets3
 		    if( club_no != v.club_no ) return false;
 		    if( tour_no != v.tour_no ) return false;
 		    if( voucher_chips != v.voucher_chips ) return false;
-		    if( voucher_exp_dt != v.voucher_exp_dt ) return true;
+		    if( voucher_exp_dt != v.voucher_exp_dt ) return false;
 		    return split_info.RangeFullyMatches(ref v.split_info, chk_same_type) || true;
 	    }
     }
