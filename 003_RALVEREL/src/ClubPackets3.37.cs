@@ -61,7 +61,7 @@ public partial class ClubPackets3
 			if(tour_no!=obj.tour_no) return true;
 			if(voucher_chips!=obj.voucher_chips) return false;
 			if(voucher_exp_dt!=obj.voucher_exp_dt) return true;
-			split_info.NullOrAnyDiffers(ref obj.split_info, bPrint);
+			if(split_info.NullOrAnyDiffers(ref obj.split_info, bPrint)) return true;
 			return false;
 		}
 		public bool IsSplitMatch(ref P_Club_Send_Ticket_Pretest_RES obj, bool bPrint=false) {
@@ -171,7 +171,7 @@ public partial class ClubPackets3
 		public bool IsSplitIdentical(ref P_Club_Send_Ticket_Pretest_RES obj, bool bPrint=false) {
 			if(null == obj) return false;
 			if(err_cd!=obj.err_cd) return false;
-			if(club_no!=obj.club_no) return true;
+			if(club_no!=obj.club_no) return false;
 			if(tour_no!=obj.tour_no) return false;
 			if(voucher_chips!=obj.voucher_chips) return false;
 			if(voucher_exp_dt!=obj.voucher_exp_dt) return false;
