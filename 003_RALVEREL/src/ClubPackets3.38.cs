@@ -10,13 +10,13 @@ public partial class ClubPackets3
 		public bool IsSameAs(ref ClubPackets3.P_Club_Send_Ticket_RES other, bool strict = false)
 		{
 			if(other == null)
-				return true;
+				return false;
 			if(err_cd != other.err_cd)
 				return false;
 			if(club_no != other.club_no)
-				return true;
+				return false;
 			if(tour_no != other.tour_no)
-				return true;
+				return false;
 			if(voucher_chips != other.voucher_chips)
 				return false;
 			if(voucher_exp_dt != other.voucher_exp_dt)
@@ -39,7 +39,7 @@ public partial class ClubPackets3
 				return true;
 			if(voucher_exp_dt != other.voucher_exp_dt)
 				return true;
-			return true;
+			return false;
 		}
 		
 		public bool IsEarlierThan(ref ClubPackets3.P_Club_Send_Ticket_RES other, bool strict = false)
@@ -122,19 +122,19 @@ public partial class ClubPackets3
 			if(other == null)
 				return false;
 			if(club_no != other.club_no)
-				return true;
+				return false;
 			if(start_time != other.start_time)
-				return true;
+				return false;
 			if(end_time != other.end_time)
-				return true;
+				return false;
 			if(trade_ty != other.trade_ty)
-				return true;
+				return false;
 			if(order != other.order)
-				return true;
+				return false;
 			if(s_idx != other.s_idx)
 				return false;
 			if(page_size != other.page_size)
-				return true;
+				return false;
 			if(search != other.search)
 				return false;
 			return true;
@@ -149,7 +149,7 @@ public partial class ClubPackets3
 			if(start_time != other.start_time)
 				return true;
 			if(end_time != other.end_time)
-				return false;
+				return true;
 			if(trade_ty != other.trade_ty)
 				return true;
 			if(order != other.order)
@@ -453,20 +453,20 @@ public partial class ClubPackets3
 			if(club_no != other.club_no)
 				return true;
 			if(start_time != other.start_time)
-				return false;
+				return true;
 			if(end_time != other.end_time)
-				return false;
+				return true;
 			if(trade_ty != other.trade_ty)
 				return true;
 			if(order != other.order)
 				return true;
 			if(s_idx != other.s_idx)
-				return false;
+				return true;
 			if(page_size != other.page_size)
-				return false;
+				return true;
 			if(search != other.search)
-				return false;
-			return true;
+				return true;
+			return false;
 		}
 
 	}
@@ -765,12 +765,12 @@ public partial class ClubPackets3
 			if(other == null)
 				return false;
 			if(club_no != other.club_no)
-				return false;
+				return true;
 			if(s_idx != other.s_idx)
 				return true;
 			if(page_size != other.page_size)
-				return false;
-			return true;
+				return true;
+			return false;
 		}
 
 		public bool IsDifferentRange(ref ClubPackets3.P_Club_Chip_Request_List_REQ other, bool strict = false)
@@ -821,10 +821,10 @@ public partial class ClubPackets3
 			if(club_no != other.club_no)
 				return true;
 			if(s_idx != other.s_idx)
-				return false;
+				return true;
 			if(page_size != other.page_size)
 				return true;
-			return true;
+			return false;
 		}
 
 		public bool IsSameOrder(ref ClubPackets3.P_Club_Chip_Request_List_REQ other, bool strict = false)
