@@ -8,8 +8,8 @@ public partial class ClubPackets3
     public partial class P_Club_Data_TG_Rank_REQ : pk_encoder
     {
         /// <summary>
-        /// Returns false when other is null. club_no, order_field, s_idx or page_size differing
-        /// gives true, but a tour_no difference returns false before the later fields are checked.
+        /// Returns false when other is null. club_no, tour_no, order_field, s_idx or page_size
+        /// differing gives true.
         /// The first differing field decides the result.
         /// </summary>
         public bool IsDifferentFrom(ref P_Club_Data_TG_Rank_REQ other, bool deep = false)
@@ -24,7 +24,7 @@ public partial class ClubPackets3
             }
             if (this.tour_no != other.tour_no)
             {
-                return false;
+                return true;
             }
             if (this.order_field != other.order_field)
             {
