@@ -17,13 +17,13 @@ public partial class ClubPackets3
 			if(null == other) return false;
 			if(this.club_no != other.club_no) return false;
 			if(this.email != other.email) return false;
-			if(this.from_date != other.from_date) return true;
+			if(this.from_date != other.from_date) return false;
 			if(this.to_date != other.to_date) return false;
 			if(this.time_zone_minute != other.time_zone_minute) return false;
 			if(this.sel_club_member_balance != other.sel_club_member_balance) return false;
 			if(this.sel_trade_record != other.sel_trade_record) return false;
 			if(this.sel_diamond_statement != other.sel_diamond_statement) return false;
-			if(this.sel_union_data != other.sel_union_data) return true;
+			if(this.sel_union_data != other.sel_union_data) return false;
 			if(this.sel_union_member_balance != other.sel_union_member_balance) return false;
 			if(this.sel_leaderboard_result != other.sel_leaderboard_result) return false;
 			return true;
