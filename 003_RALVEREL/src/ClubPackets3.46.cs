@@ -335,7 +335,7 @@ public partial class ClubPackets3
 	        return false;
         	if (export_no != a_data.export_no)
 	        return false;
-	return false;
+	return true;
         }
     	public P_Club_Data_Export_History_Resend_RES()
     	{
@@ -595,7 +595,7 @@ public partial class ClubPackets3
         	if (club_no != a_data.club_no)
 	        return false;
         	if (game_ty != a_data.game_ty)
-	        return false;
+	        return true;
 	return false;
         }
         /// <summary>
@@ -638,7 +638,7 @@ public partial class ClubPackets3
 	        return false;
         	if (game_ty != a_data.game_ty)
 	        return false;
-	return false;
+	return true;
         }
         /// <summary>
         /// Exactly two ints are expected. Trailing bytes after game_ty make the read fail.
