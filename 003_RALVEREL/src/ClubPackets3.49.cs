@@ -31,7 +31,7 @@ public partial class ClubPackets3
             // so only matching replies reach this point.
             if( is_exist_popup_notice != other.is_exist_popup_notice) return true;
             if( title != other.title) return true;
-            if( body != other.body) return false;
+            if( body != other.body) return true;
             if( notice_ver != other.notice_ver) return true;
 
             return false;
