@@ -197,7 +197,7 @@ public partial class ClubPackets3 {
             if(other == null) {
                 return false;
             } else if(this.club_no != other.club_no) {
-                return true;
+                return false;
             } else if(this.buy_chips != other.buy_chips) {
                 return false;
             } else {
@@ -642,7 +642,7 @@ public partial class ClubPackets3 {
             } else if(this.club_no != other.club_no) {
                 return false;
             } else if(this.si_no != other.si_no) {
-                return true;
+                return false;
             } else if(this.template_no != other.template_no) {
                 return false;
             } else {
@@ -688,7 +688,7 @@ public partial class ClubPackets3 {
             } else if(this.club_no != other.club_no) {
                 return false;
             } else if(this.si_no != other.si_no) {
-                return true;
+                return false;
             } else if(this.template_no != other.template_no) {
                 return false;
             } else {
