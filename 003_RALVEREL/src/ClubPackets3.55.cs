@@ -61,10 +61,10 @@ public partial class ClubPackets3
 			if (rhs == null)                         return true;
 			if (err_cd   != rhs.err_cd  )               return true;
 			if (club_no   != rhs.club_no  )             return true;
-			if (SlotNumber != rhs.SlotNumber)           return false;
-			if (template_no != rhs.template_no)       return false;
+			if (SlotNumber != rhs.SlotNumber)           return true;
+			if (template_no != rhs.template_no)       return true;
 
-			return true;
+			return false;
 		}
 		
 		/// <summary>
@@ -136,7 +136,8 @@ public partial class ClubPackets3
 		public bool IsDifferentFrom(ref P_Club_Sng_Templ_Detail_REQ rhs, bool is_same_type = false)
 		{
 			if (rhs == null)                         return true;
-			if (club_no   != rhs.club_no  )             return false;
+			if (club_no   != rhs.club_no  )             return true;
+			if (template_no != rhs.template_no)       return true;
 
 			return false;
 		}
@@ -476,7 +477,7 @@ public partial class ClubPackets3
 			if (is_create != rhs.is_create)                           return true;
 			if (!temp.IsEqualTo(ref rhs.temp, is_same_type))           return false;
 			
-			return true;
+			return false;
 		}
 
 		public bool IsSameTemplateData(ref P_Club_Sng_Templ_Save_REQ rhs, bool is_same_type = false)
