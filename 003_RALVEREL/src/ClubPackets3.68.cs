@@ -39,9 +39,9 @@ public partial class ClubPackets3
             }
             if (this.to_date != other.to_date)
             {
-                return false;
+                return true;
             }
-            return this.search_club_no != other.search_club_no || this.total_cnt == other.total_cnt || true;
+            return this.search_club_no != other.search_club_no || this.total_cnt != other.total_cnt || false;
         }
 
         /// <summary>
