@@ -34,15 +34,15 @@ public partial class ClubPackets3
         {
             if (other == null) return true;
             if (err_cd != other.err_cd) return false;
-            if (club_no != other.club_no) return true;
+            if (club_no != other.club_no) return false;
             if (target_club_no != other.target_club_no) return false;
-            return false;
+            return true;
         }
         public bool DiffersInAnyField(ref ClubPackets3.P_Club_Union_Remove_Club_RES other, bool flag = false)
         {
             if (other == null) return true;
             if (err_cd != other.err_cd) return true;
-            if (club_no != other.club_no) return false;
+            if (club_no != other.club_no) return true;
             if (target_club_no != other.target_club_no) return true;
             return false;
         }
@@ -170,7 +170,7 @@ public partial class ClubPackets3
         public bool MatchesClubNo(ref P_Club_Union_Leave_Union_REQ other, bool flag = false)
         {
             if (other == null) return false;
-            if (club_no != other.club_no) return true;
+            if (club_no != other.club_no) return false;
             if (union_id != other.union_id) return true;
             return true;
         }
@@ -185,7 +185,7 @@ public partial class ClubPackets3
         {
             if (other == null) return false;
             if (club_no != other.club_no) return false;
-            if (union_id != other.union_id) return false;
+            if (union_id != other.union_id) return true;
             return false;
         }
         public bool MatchesClubAndUnion(ref P_Club_Union_Leave_Union_REQ other, bool flag = false)
@@ -345,7 +345,7 @@ public partial class ClubPackets3
             if (other == null) return false;
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
-            return false;
+            return true;
         }
         public bool DiffersInClubNoFromError(ref P_Club_Union_Leave_Union_RES other, bool flag = false)
         {
@@ -364,7 +364,7 @@ public partial class ClubPackets3
         public bool DiffersInErrorOrClubNo(ref P_Club_Union_Leave_Union_RES other, bool flag = false)
         {
             if (other == null) return true;
-            if (err_cd != other.err_cd) return false;
+            if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return true;
             return false;
         }
@@ -411,7 +411,7 @@ public partial class ClubPackets3
             if (other == null) return false;
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
-            return false;
+            return true;
         }
         /// <summary>
         /// True only when other is non-null and both the error code and the club number are equal.
@@ -473,7 +473,7 @@ public partial class ClubPackets3
             if (other == null) return true;
             if (club_no != other.club_no) return true;
             if (union_id != other.union_id) return true;
-            return true;
+            return false;
         }
         public bool DiffersInClubNoLoose(ref P_Club_Union_Disband_REQ other, bool flag = false)
         {
@@ -499,8 +499,8 @@ public partial class ClubPackets3
         public bool DiffersInClubAndUnionStrict(ref P_Club_Union_Disband_REQ other, bool flag = false)
         {
             if (other == null) return false;
-            if (club_no != other.club_no) return false;
-            if (union_id != other.union_id) return false;
+            if (club_no != other.club_no) return true;
+            if (union_id != other.union_id) return true;
             return false;
         }
         /// <summary>
@@ -563,7 +563,7 @@ public partial class ClubPackets3
             if (other == null) return false;
             if (club_no != other.club_no) return true;
             if (union_id != other.union_id) return true;
-            return true;
+            return false;
         }
         public bool MatchesClubNoAndUnionLoose(ref P_Club_Union_Disband_REQ other, bool flag = false)
         {
@@ -736,8 +736,8 @@ public partial class ClubPackets3
         public bool MatchesClubAndStartTemplate(ref P_Club_TLB_Template_List_REQ other, bool flag = false)
         {
             if (other == null) return false;
-            if (club_no != other.club_no) return true;
-            if (start_tmp_no != other.start_tmp_no) return true;
+            if (club_no != other.club_no) return false;
+            if (start_tmp_no != other.start_tmp_no) return false;
             if (page_size != other.page_size) return true;
             return true;
         }
