@@ -53,9 +53,9 @@ public partial class ClubPackets3
             if (club_no != other.club_no)
                 return true;
             if (is_create != other.is_create)
-                return false;
+                return true;
             if (lb_no != other.lb_no)
-                return false;
+                return true;
             if (!lb_data.IsSameTourType(ref other.lb_data, deep))
                 return true;
             return false;
@@ -110,7 +110,7 @@ public partial class ClubPackets3
             if (err_cd != other.err_cd)
                 return true;
             if (club_no != other.club_no)
-                return false;
+                return true;
             if (is_create != other.is_create)
                 return true;
             if (lb_no != other.lb_no)
@@ -799,18 +799,18 @@ public partial class ClubPackets3
         public bool IsNotEqualTo(ref P_Club_TLB_List_Start_REQ other, bool deep = false)
         {
             if (other == null)
-                return false;
+                return true;
             if (view_uid != other.view_uid)
-                return false;
+                return true;
             if (club_no != other.club_no)
-                return false;
+                return true;
             if (s_idx != other.s_idx)
-                return false;
+                return true;
             if (page_size != other.page_size)
                 return true;
             if (is_in_progress != other.is_in_progress)
-                return false;
-            return true;
+                return true;
+            return false;
         }
 
         /// <summary>
