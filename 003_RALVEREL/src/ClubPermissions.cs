@@ -100,7 +100,10 @@ public static class ClubPermissions
 
     public static List<ApiClient.ClubMembershipInfo> LoadMembershipInfo()
     {
-        return JsonConvert.DeserializeObject<List<ApiClient.ClubMembershipInfo>>(StringPreference.GetString("MemberShip_info", null));
+        string json = StringPreference.GetString("MemberShip_info", null);
+        if ( json == null )
+            return null;
+        return JsonConvert.DeserializeObject<List<ApiClient.ClubMembershipInfo>>(json);
     }
 
     public static string GetManagementMenuTitle (string nRole) {

@@ -37,10 +37,9 @@ namespace RALVEREL
             base.Init(clubNo);
             this._clubNo = clubNo;
             var rawJsonText = StringPreference.GetString("MemberShip_info", null);
-            var orderlist = JsonConvert.DeserializeObject<List<ApiClient.ClubMembershipInfo>>(rawJsonText);
+            var orderlist = null == rawJsonText ? new List<ApiClient.ClubMembershipInfo>() : JsonConvert.DeserializeObject<List<ApiClient.ClubMembershipInfo>>(rawJsonText);
             // The cached list is indexed straight into _items, so it must never hold more entries
-            // than the serialized _items array. A missing preference gives null JSON and orderlist
-            // is not checked for null.
+            // than the serialized _items array. A missing preference fills no tier.
             for (int i = 0, imax = orderlist.Count; i < imax; i++)
             {
                 var mem = orderlist[i];
