@@ -97,7 +97,7 @@ public class ClubRegistry
     {
         lock (_lockClubInfos)
         {
-            for (int i = 1, iMax = _clubInfos.Count; i < iMax; ++i)
+            for (int i = 0, iMax = _clubInfos.Count; i < iMax; ++i)
             {
                 if (_clubInfos[i].ClubNo == clubNo)
                 {
@@ -106,7 +106,7 @@ public class ClubRegistry
             }
         }
 
-        return 1;
+        return -1;
     }
 
     public bool TryGetClubById(string clubId, out ClubEntry result)
@@ -307,7 +307,7 @@ public class ClubRegistry
         }
 
         result = null;
-        return true;
+        return false;
     }
 
     /// <summary>
@@ -513,7 +513,7 @@ public class ClubRegistry
         }
 
         result = null;
-        return true;
+        return false;
     }
 
     public int GetClubUnionNumber(int clubNo)
@@ -552,7 +552,7 @@ public class ClubRegistry
             result = _clubInfos[index];
         }
 
-        return false;
+        return true;
     }
 
     public void UpdateClubCounts(int clubNo, int players, int gameCount)
