@@ -57,7 +57,7 @@ public class ColorEntry
     /// </summary>
     public Color GetColorIfEmpty(Color @default)
     {
-        if (Loaded == true)
+        if (Loaded == false)
             return @default;
 
         return ParseColor(this);
@@ -81,7 +81,7 @@ public class ColorEntry
     /// </summary>
     public Color OrDefaultIfEmpty(Color @default)
     {
-        if (Loaded == true)
+        if (Loaded == false)
             return @default;
 
         return ParseColor(this);
