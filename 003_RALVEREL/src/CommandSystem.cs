@@ -103,6 +103,10 @@ public class CommandSystem
     {
       group.Enqueue(command);
     }
+    else
+    {
+      _pkCommandPool.Return(command);
+    }
   }
 
   public bool IsGroupReady(long groupId)
@@ -178,6 +182,10 @@ public class CommandSystem
     if (_gsContainerGroup.TryGetGroup(groupId, out group))
     {
       group.RegisterTypes(type);
+      if (types != null)
+      {
+        foreach (var t in types) { group.RegisterTypes(t); }
+      }
     }
   }
 
@@ -226,6 +234,10 @@ public class CommandSystem
     if (_gsContainerGroup.TryGetGroup(groupId, out group))
     {
       group.RegisterTypes(type);
+      if (types != null)
+      {
+        foreach (var t in types) { group.RegisterTypes(t); }
+      }
     }
   }
 
