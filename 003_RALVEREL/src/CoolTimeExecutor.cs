@@ -70,6 +70,7 @@ public class CoolTimeExecutor
 
     private async Task UpdateCoolTime()
     {
+        _dateTimer.RestartNow();
         while (!_dateTimer.IsExpired())
         {
             // Polls the timer every 30 ms rather than awaiting the exact remaining time.
