@@ -8,6 +8,7 @@ public static class CoroutineRunner
 {
     private static CoroutineRunnerBehaviour _behaviour;
     private static Dictionary<int, Coroutine> _dict = new Dictionary<int, Coroutine>();
+    private static int _nextId;
 
     private static CoroutineRunnerBehaviour Behaviour
     {
@@ -50,9 +51,28 @@ public static class CoroutineRunner
 
     public static int StartTrackedCoroutine(IEnumerator routine)
     {
-        Coroutine coroutine = Behaviour.Run(routine);
-        int id = ((object)coroutine).GetHashCode();
-        _dict.Add(id, coroutine);
+        int id = ++_nextId;
+        _dict[id] = null;
+        Coroutine coroutine = Behaviour.Run(RunTracked(id, routine));
+        if (_dict.ContainsKey(id))
+        {
+            _dict[id] = coroutine;
+        }
         return id;
+    }
+
+    private static IEnumerator RunTracked(int id, IEnumerator routine)
+    {
+        try
+        {
+            while (routine.MoveNext())
+            {
+                yield return routine.Current;
+            }
+        }
+        finally
+        {
+            _dict.Remove(id);
+        }
     }
 }
