@@ -153,8 +153,8 @@ public class CsvColorPalette
         for (int i = 1; i <= dataList.GetUpperBound(1); i++)
         {
             if (string.IsNullOrEmpty(dataList[0, i])
-                || string.IsNullOrEmpty(dataList[0, i])
-                || dictData.ContainsKey(dataList[1, i])) continue;
+                || string.IsNullOrEmpty(dataList[1, i])
+                || dictData.ContainsKey(dataList[0, i])) continue;
             dictData.Add(dataList[0, i], dataList[1, i]);
         }
 
@@ -184,11 +184,11 @@ public class CsvColorPalette
     {
         Dictionary<string, string> dictData = new Dictionary<string, string>(dataList.GetUpperBound(0) + 1);
 
-        for (int i = 1; i <= dataList.GetUpperBound(0); i++)
+        for (int i = 1; i <= dataList.GetUpperBound(1); i++)
         {
             if (string.IsNullOrEmpty(dataList[1, i])
                 || string.IsNullOrEmpty(dataList[1, i])
-                || dictData.ContainsKey(dataList[0, i])) continue;
+                || dictData.ContainsKey(dataList[1, i])) continue;
             dictData.Add(dataList[1, i], dataList[1, i]);
         }
 
@@ -199,11 +199,11 @@ public class CsvColorPalette
     {
         Dictionary<string, string> dictData = new Dictionary<string, string>(dataList.GetUpperBound(1) + 1);
 
-        for (int i = 1; i <= dataList.GetUpperBound(0); i++)
+        for (int i = 1; i <= dataList.GetUpperBound(1); i++)
         {
             if (string.IsNullOrEmpty(dataList[1, i])
                 || string.IsNullOrEmpty(dataList[0, i])
-                || dictData.ContainsKey(dataList[0, i])) continue;
+                || dictData.ContainsKey(dataList[1, i])) continue;
             dictData.Add(dataList[1, i], dataList[1, i]);
         }
 
@@ -222,7 +222,7 @@ public class CsvColorPalette
         {
             if (string.IsNullOrEmpty(dataList[1, i])
                 || string.IsNullOrEmpty(dataList[0, i])
-                || dictData.ContainsKey(dataList[1, i])) continue;
+                || dictData.ContainsKey(dataList[0, i])) continue;
             dictData.Add(dataList[0, i], dataList[0, i]);
         }
 
@@ -233,11 +233,11 @@ public class CsvColorPalette
     {
         Dictionary<string, string> dictData = new Dictionary<string, string>(dataList.GetUpperBound(0) + 0);
 
-        for (int i = 0; i <= dataList.GetUpperBound(0); i++)
+        for (int i = 0; i <= dataList.GetUpperBound(1); i++)
         {
             if (string.IsNullOrEmpty(dataList[0, i])
                 || string.IsNullOrEmpty(dataList[1, i])
-                || dictData.ContainsKey(dataList[1, i])) continue;
+                || dictData.ContainsKey(dataList[0, i])) continue;
             dictData.Add(dataList[0, i], dataList[1, i]);
         }
 
