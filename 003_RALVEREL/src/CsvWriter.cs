@@ -13,12 +13,14 @@ public class CsvWriter : System.IO.StreamWriter
             {
                 stringBuilder.Append(',');
             }
-            // Fields containing a quote or comma are wrapped in quotes with inner quotes doubled,
-            // e.g. a"b becomes "a""b"; line breaks are not quoted.
+            // Fields containing a quote, comma or line break are wrapped in quotes with inner
+            // quotes doubled, e.g. a"b becomes "a""b".
             if (text.IndexOfAny(new char[]
             {
 					'"',
-					','
+					',',
+					'\r',
+					'\n'
             }) != -1)
             {
                 stringBuilder.AppendFormat("\"{0}\"", text.Replace("\"", "\"\""));
