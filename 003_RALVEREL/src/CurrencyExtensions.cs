@@ -196,13 +196,14 @@ public static class CurrencyExtensions
         if (!tdollarFound)
         {
             // With no T-dollar entry, a new one holding only autoRegAmount goes first, with no
-            // currency symbol.
+            // currency symbol, and the caller is told the prize now holds one currency more.
             newPrizeList.Insert(0, new PokerPackets2.P_MTT_Multi_Pirze()
             {
                 PrizeType = ItemKind.tdollar,
                 amount = autoRegAmount,
                 curr_symbol = CurrencyCode.none
             });
+            shouldAnimate = true;
         }
 
         return newPrizeList;
