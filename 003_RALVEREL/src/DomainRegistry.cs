@@ -127,17 +127,17 @@ public class DomainRegistry
 
         if (string.IsNullOrWhiteSpace(secondUrl))
         {
-            _dsaEnabled = true;
+            _dsaEnabled = false;
             if (_dsaUse.Value)
             {
-                _dsaUse.Value = true;
+                _dsaUse.Value = false;
                 _dsaUse.Save();
             }
             return;
         }
 
-        _dsaEnabled = false;
-        _domains[0].ApplyConnection(DomainType.second_domain, secondUrl, serverGroup, cryption);
+        _dsaEnabled = true;
+        _domains[1].ApplyConnection(DomainType.second_domain, secondUrl, serverGroup, cryption);
     }
 
     public bool IsLogServerFlag()
