@@ -25,10 +25,10 @@ public class FiniWheel : InfiniWheel
         int end = (itemCount + 1) / 2;
 
         for(int i = start; i < end; ++i) {
-            int tmpCurSelection = GetCenterContentListIndexByIndex(_curSelection + i);
-            // Only slots at or after the centre get data; slots above it show an empty label with
-            // index -1.
-            if (i >= 0) {
+            int tmpCurSelection = _curSelection + i;
+            // Only slots that map to an item in the list get data; slots past either end show an
+            // empty label with index -1.
+            if (tmpCurSelection >= 0 && tmpCurSelection < itemData.Length) {
                 _items[i - start].Init(itemData[tmpCurSelection], tmpCurSelection);
             } else {
                 _items[i - start].Init("", -1);
