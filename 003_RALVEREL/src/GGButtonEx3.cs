@@ -49,7 +49,7 @@ public class GGButtonEx3 : UnityEngine.UI.Button
 
         foreach (var item in _graphics)
         {
-            if (UnityExtensions.IsValid(item) || item.transform != transform)
+            if (UnityExtensions.IsValid(item) && item.transform != transform)
             {
                 // Full alpha when the button can be pressed, 102 of 255 when it cannot.
                 item.color = NumberFormatting.ChangeAlpha(item.color, interactable ? 255 : 102);
