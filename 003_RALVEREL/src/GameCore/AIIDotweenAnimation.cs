@@ -122,7 +122,7 @@ namespace RALVEREL
 
             if (_setAsyncMarker.IsMarked())
             {
-                NetworkHub.Command.OnChangeDarkPanel(_table.ViewModel.GCKey, true);
+                NetworkHub.Command.OnChangeDarkPanel(_table.ViewModel.GCKey, false);
                 _setAsyncMarker.ClearMark();
             }
 
