@@ -700,10 +700,9 @@ namespace RALVEREL
         private decimal ConvertNumberForDecimalPoint(decimal deci, int decimalPoint)
         {
             // Truncates to tenths before the ceiling, so the ceiling never moves the value: 12.37
-            // becomes 123 tenths and then 12.3. The int cast throws OverflowException once the
-            // value times ten exceeds int range, which a large pot or collateral divided by a
-            // small multiplier can reach.
-            return Math.Ceiling((int)(deci * decimalPoint) / (decimal)decimalPoint);
+            // becomes 123 tenths and then 12.3. The truncation stays in decimal, so large values
+            // keep their full range.
+            return Math.Ceiling(Math.Truncate(deci * decimalPoint) / (decimal)decimalPoint);
         }
 
         private void getAIIData(out long premium, out long investment)
