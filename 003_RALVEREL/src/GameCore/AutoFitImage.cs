@@ -63,11 +63,10 @@ namespace RALVEREL
                 case CompareDirection.Bigger:
                 {
                     // With overflow on, an image already larger than the frame on both axes is
-                    // left at scale 1. That reset goes to this component's transform, not the
-                    // image's.
+                    // left at scale 1. That reset goes to the image's transform.
                     if (_overflow && _targetSize.x < _imageSize.x && _targetSize.y < _imageSize.y)
                     {
-                        rectTransform.localScale = Vector3.one;
+                        _image.rectTransform.localScale = Vector3.one;
                         return;
                     }
 
@@ -84,7 +83,7 @@ namespace RALVEREL
                     // left unscaled.
                     if (_overflow && _targetSize.x > _imageSize.x && _targetSize.y > _imageSize.y)
                     {
-                        rectTransform.localScale = Vector3.one;
+                        _image.rectTransform.localScale = Vector3.one;
                         return;
                     }
 
