@@ -26,7 +26,7 @@ namespace RALVEREL
         /// </summary>
         public void HandleShowEvent(AnimationEvent evt)
         {
-            if (evt.stringParameter == "Cannot apply safe area - no RectTransform found on ")
+            if (evt.stringParameter == "Show")
             {
                 ShowAnimObject();
             }
