@@ -30,6 +30,7 @@ namespace RALVEREL
             // displayed.
             _spriteCache = sprite;
             _image.sprite = _spriteCache.Value;
+            _image.enabled = true;
         }
 
         /// <summary>
