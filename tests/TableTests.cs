@@ -201,6 +201,11 @@ namespace Tests
             RALVEREL.BuyInPopup rebuy = OpenBuyIn(BuyInTable(1500, false, 20000), out controller);
             Assert.Equal(new[] { Chips(500), Chips(8500), Chips(500) }, Shown(rebuy));
 
+            // Seated chips that leave a minimum off the big blind: near the low end the amount rounds down to whole big blinds, but not below the minimum.
+            RALVEREL.BuyInPopup offBlind = OpenBuyIn(BuyInTable(1550, false, 20000), out controller);
+            Part<Slider>(offBlind, "_sliderBuyIn").value = 0.001f;
+            Assert.Equal(Chips(450), Shown(offBlind)[2]);
+
             // A balance below the minimum leaves nothing to choose: the slider and its buttons are off and confirm sends nothing.
             HoldemTableViewModel poorTable = BuyInTable(0, true, 1000);
             RALVEREL.BuyInPopup poor = OpenBuyIn(poorTable, out controller);

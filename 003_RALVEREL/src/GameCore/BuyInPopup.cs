@@ -422,9 +422,13 @@ namespace RALVEREL
             if (_sliderBuyIn.value != 1 && _sliderBuyIn.value != 0)
             {
                 // Between the ends, the amount is rounded down to a whole number of big blinds:
-                // 1250 with a BB of 100 becomes 1200. A zero blind gives 0, and the ends keep the
-                // exact limits.
+                // 1250 with a BB of 100 becomes 1200. An amount that falls below the minimum, as a
+                // zero blind's 0 does, is raised to it, and the ends keep the exact limits.
                 money = (long)NumericSafeOps.SafeDivide(money, (float)_bigBlind, 0f) * _bigBlind;
+                if (money < _minimum)
+                {
+                    money = _minimum;
+                }
             }
 
             // 최대 바이인 금액을 넘지 않도록 설정함
@@ -518,6 +522,10 @@ namespace RALVEREL
         {
             // The remaining seconds are cast to ushort. The text updates only when the whole
             // second changes, and the popup closes itself at zero.
+            if (!_left_time_obj.activeSelf)
+            {
+                return;
+            }
             ushort remainSecs = (ushort)GetRemainSecs();
             if (_remainSecs != remainSecs)
             {
