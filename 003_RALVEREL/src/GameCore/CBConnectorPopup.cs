@@ -55,7 +55,7 @@ namespace RALVEREL
 
 			addNoticeAppPaused_callback(true);
 			// The web view is added at show time, so Update can run before it exists and
-			// checkFinish relies on its catch for that case.
+			// checkFinish skips that case.
 			_webview = _webview_controller.AddComponent<UniWebView>();
 			updateWebView();
 			_webview.Load(_vParam.GetText("url"));
@@ -116,7 +116,7 @@ namespace RALVEREL
 			{
 				// Every status, known or not, closes the popup; the result text is read but not
 				// acted on.
-				if(_webview.Url.Contains("nft_res"))
+				if(null != _webview && !string.IsNullOrEmpty(_webview.Url) && _webview.Url.Contains("nft_res"))
 				{
 					string product = getStatusValueFromUrl(_webview.Url);
 
