@@ -128,10 +128,9 @@ namespace RALVEREL {
 		}
 
 		public int CompareNumber(CardRank number) {
-			// Ace always ranks above the other card, even against another ace, so ace versus ace
-			// returns 1 rather than 0.
+			// Ace ranks above any other rank; ace versus ace returns 0.
 			if (Number == CardRank._A) {
-				return 1;
+				return number == CardRank._A ? 0 : 1;
 			}
 			
 			if (number == CardRank._A) {
