@@ -333,8 +333,8 @@ namespace RALVEREL
 				}
 				else
 				{
-					// Here the test is reversed: Normal gives Grey and other modes give white.
-					_imageLargeCard.color = LastColorType == ColorMode.Normal ? ColorPalette.Colors.Grey : Color.white;
+					// Grey only when Grey was the last color mode; any other mode gives white.
+					_imageLargeCard.color = LastColorType == ColorMode.Grey ? ColorPalette.Colors.Grey : Color.white;
 				}
 			}
 		}
