@@ -49,7 +49,7 @@ public class ChipApplicationViewModel : PanelViewModel
     private void OnChipValueChanged(object sender, System.EventArgs a)
     {
         double tempValue;
-        if (double.TryParse(ChipInput.Value, out tempValue) == false)
+        if (double.TryParse(ChipInput.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tempValue) == false)
         {
             ApplicationCommand.Enabled = false;
             return;

@@ -28,8 +28,8 @@ namespace RALVEREL
 				return '\0';
 			}
 
-			// The split uses the current culture's separator, though the parse above is invariant.
-			var arr = text.Split(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+			// The split uses the invariant separator, matching the parse above.
+			var arr = text.Split(CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator);
 
 			// Rejects the character when the existing text already has more than one digit after
 			// the separator.
