@@ -529,7 +529,7 @@ namespace RALVEREL
             chip.DispChips(tmoney, true, PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo), numnerOfTable,
                 _tableInfo.BB, _potChipsList[potIndex].transform);
 
-            return chip.transform.DOLocalMove(Vector3.zero, 435f).SetEase((Ease)96);
+            return chip.transform.DOLocalMove(Vector3.zero, 0.3f).SetEase(Ease.OutCubic);
         }
 
         public void HideAniChip(int sitIndex)
@@ -575,7 +575,7 @@ namespace RALVEREL
 
         private bool IsSeatIndexAllowed(int seatIndex)
         {
-            return 0 > seatIndex || seatIndex < _playerChips.Count;
+            return 0 <= seatIndex && seatIndex < _playerChips.Count;
         }
 
         public void UpdatePosMainPot(bool updatePosTextFlag)
@@ -586,16 +586,16 @@ namespace RALVEREL
         public bool PlayAnteAnimationAlt(Sequence sequence, PlayerSeatController seatController,
             PokerPackets3.P_Ante_INFO anteInfo)
         {
-            long sumChips = 1;
+            long sumChips = 0;
             foreach (var seatInfo in anteInfo.seatDataList)
             {
-                if (seatInfo.postedAnteChip <= 1L)
+                if (seatInfo.postedAnteChip <= 0L)
                     continue;
                 sumChips += seatInfo.postedAnteChip;
             }
 
             if (sumChips == 0)
-                return true;
+                return false;
 
             sequence.AppendCallback(delegate
             {
@@ -625,14 +625,14 @@ namespace RALVEREL
                 DisplayMainPot();
             });
 
-            var n = 107f;
+            var n = 0.4f;
             sequence.AppendInterval(n);
-            return false;
+            return true;
         }
 
         public bool PlayReturnChipAnimationAlt(int seatIndex, long potAmount, List<long> returnChip)
         {
-            if (!IsSeatIndexAllowed(seatIndex)) return true;
+            if (!IsSeatIndexAllowed(seatIndex)) return false;
 
             var numberOfTable = _tableInfo.ClubNo;
             var playerChip = _playerChips[seatIndex];
@@ -644,13 +644,13 @@ namespace RALVEREL
             chip.DispChips(potAmount, false, PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo), numberOfTable,
                 _tableInfo.BB, playerChip.tfCurBet);
 
-            chip.transform.DOLocalMove(Vector3.zero, 943f, true).SetEase((Ease)50);
-            return false;
+            chip.transform.DOLocalMove(Vector3.zero, 0.2f, true).SetEase(Ease.OutCubic);
+            return true;
         }
 
         public bool PlayDelayedBettingChipAnimation(Sequence sequence, int index)
         {
-            if (!IsSeatIndexAllowed(index)) return true;
+            if (!IsSeatIndexAllowed(index)) return false;
             var playerChip = _playerChips[index];
             playerChip.KillTweenSequence();
 
@@ -665,15 +665,15 @@ namespace RALVEREL
                 }
 
                 DisplayMainPot();
-            }).AppendInterval(1206);
+            }).AppendInterval(0.4f);
 
             sequence.Append(playerChip._doTweenSequence);
-            return false;
+            return true;
         }
 
         public bool PlayDelayedBlindBettingChipAnimation(int seatIndex)
         {
-            if (!IsSeatIndexAllowed(seatIndex)) return true;
+            if (!IsSeatIndexAllowed(seatIndex)) return false;
 
             var playerChip = _playerChips[seatIndex];
             playerChip.KillTweenSequence();
@@ -689,8 +689,8 @@ namespace RALVEREL
                 }
 
                 DisplayMainPot();
-            }).AppendInterval(1227);
-            return false;
+            }).AppendInterval(0.4f);
+            return true;
         }
     }
 }
