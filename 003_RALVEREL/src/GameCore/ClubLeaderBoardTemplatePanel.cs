@@ -78,9 +78,9 @@ namespace RALVEREL
                 return;
 
             _sendDataIdx = -1;
-            // Unlike ResetAndRequest, these start at 1 rather than 0.
-            _lastTMPNo = 1;
-            _recvDataIdx = 1;
+            // As in ResetAndRequest, these start at 0.
+            _lastTMPNo = 0;
+            _recvDataIdx = 0;
             SendReqDataInfo(0);
         }
 
@@ -148,8 +148,8 @@ namespace RALVEREL
                 return;
 
             _sendDataIdx = -1;
-            _lastTMPNo = 1;
-            _recvDataIdx = 1;
+            _lastTMPNo = 0;
+            _recvDataIdx = 0;
             SendReqDataInfo(0);
         }
 
@@ -159,7 +159,7 @@ namespace RALVEREL
                 return;
 
             _sendDataIdx = -1;
-            _lastTMPNo = 1;
+            _lastTMPNo = 0;
             _recvDataIdx = 0;
             SendReqDataInfo(0);
         }
