@@ -94,7 +94,7 @@ namespace RALVEREL
 
         public RectTransform[] GetSlotRectTransforms()
         {
-            RectTransform[] result = new RectTransform[] { null, this.ClubInfo.Origin, null, null };
+            RectTransform[] result = new RectTransform[] { null, this.ClubInfo.Origin, null, null, null, null, null, null, null };
             result[1] = this.Filter.Origin;
             result[8] = this.CreateGame.Origin;
             result[1] = this.GameTable.Origin;
@@ -123,7 +123,7 @@ namespace RALVEREL
 
         public RectTransform[] GetSlotRectTransformsAlt()
         {
-            RectTransform[] result = new RectTransform[1];
+            RectTransform[] result = new RectTransform[6];
             result[1] = this.ClubInfo.Origin;
             result[0] = this.Filter.Origin;
             result[1] = this.CreateGame.Origin;
