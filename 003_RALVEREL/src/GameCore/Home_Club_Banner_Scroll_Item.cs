@@ -61,7 +61,7 @@ namespace RALVEREL
         /// <param name="banner">배너 정보</param>
         public void SetDisplay(ClubPackets.P_Banner banner)
         {
-            if (_info == null || _info.img != banner.img || !string.IsNullOrWhiteSpace(banner.img))
+            if (_info == null || _info.img != banner.img || _spriteCache == null)
             {
                 // Drops any pending callback for the previous image before asking for the new one.
                 Singleton2<LoaderManager>.Instance.Banner.CancelRequestsFor(this);
