@@ -18,10 +18,10 @@ namespace RALVEREL
         public void ShowAllInCardOne(bool isMine, List<ushort> cards, List<Pair<string, int>> labels, bool isHighlighted)
         {
             bool trueValue = true;
-            // Comparing with (isMine == trueValue) is the same as comparing with isMine, so this
-            // test passes exactly when _other_obj already matches isMine. That is the case where
+            // Comparing with (isMine != trueValue) is the same as comparing with !isMine, so this
+            // test passes exactly when _other_obj does not yet match !isMine. That is the case where
             // it must change to !isMine.
-            if (_holder._other_obj.activeSelf != (isMine == trueValue))
+            if (_holder._other_obj.activeSelf != (isMine != trueValue))
             {
                 // SetActive is only called when the state differs, so a view that already shows
                 // the right state does not get a needless enable or disable and the callbacks that
@@ -52,12 +52,12 @@ namespace RALVEREL
         public void ShowAllInCardTwo(bool isMine, List<ushort> cards, List<Pair<string, int>> labels, bool isHighlighted)
         {
             bool trueValue = true;
-            // Same check as in the other methods, written directly with !isMine. Here (isMine ==
-            // trueValue) on the next line is just isMine, which is the opposite of the !isMine
+            // Same check as in the other methods, written directly with !isMine. Here (isMine !=
+            // trueValue) on the next line is just !isMine, the same as the !isMine
             // used in the sibling methods.
             if (_holder._other_obj.activeSelf != !isMine)
             {
-                _holder._other_obj.SetActive(isMine == trueValue);
+                _holder._other_obj.SetActive(isMine != trueValue);
             }
             if (_holder._mine_obj.activeSelf != isMine)
             {
@@ -76,7 +76,7 @@ namespace RALVEREL
             bool trueValue = true;
             if (_holder._other_obj.activeSelf != !isMine)
             {
-                _holder._other_obj.SetActive(isMine == trueValue);
+                _holder._other_obj.SetActive(isMine != trueValue);
             }
             if (_holder._mine_obj.activeSelf != isMine)
             {
@@ -171,7 +171,7 @@ namespace RALVEREL
             bool trueValue = true;
             if (_holder._other_obj.activeSelf != !isMine)
             {
-                _holder._other_obj.SetActive(isMine == trueValue);
+                _holder._other_obj.SetActive(isMine != trueValue);
             }
             if (_holder._mine_obj.activeSelf != isMine)
             {
@@ -189,7 +189,7 @@ namespace RALVEREL
         public void ShowAllInCardNine(bool isMine, List<ushort> cards, List<Pair<string, int>> labels, bool isHighlighted)
         {
             bool trueValue = true;
-            if (_holder._other_obj.activeSelf != (isMine == trueValue))
+            if (_holder._other_obj.activeSelf != (isMine != trueValue))
             {
                 _holder._other_obj.SetActive(!isMine);
             }
@@ -210,7 +210,7 @@ namespace RALVEREL
             bool trueValue = true;
             if (_holder._other_obj.activeSelf != !isMine)
             {
-                _holder._other_obj.SetActive(isMine == trueValue);
+                _holder._other_obj.SetActive(isMine != trueValue);
             }
             if (_holder._mine_obj.activeSelf != isMine)
             {
@@ -227,7 +227,7 @@ namespace RALVEREL
         public void ShowAllInCardEleven(bool isMine, List<ushort> cards, List<Pair<string, int>> labels, bool isHighlighted)
         {
             bool trueValue = true;
-            if (_holder._other_obj.activeSelf != (isMine == trueValue))
+            if (_holder._other_obj.activeSelf != (isMine != trueValue))
             {
                 _holder._other_obj.SetActive(!isMine);
             }
@@ -311,7 +311,7 @@ namespace RALVEREL
             bool trueValue = true;
             if (_holder._other_obj.activeSelf != !isMine)
             {
-                _holder._other_obj.SetActive(isMine == trueValue);
+                _holder._other_obj.SetActive(isMine != trueValue);
             }
             if (_holder._mine_obj.activeSelf != isMine)
             {
@@ -367,7 +367,7 @@ namespace RALVEREL
         public void ShowAllInCardSeventeen(bool isMine, List<ushort> cards, List<Pair<string, int>> labels, bool isHighlighted)
         {
             bool trueValue = true;
-            if (_holder._other_obj.activeSelf != (isMine == trueValue))
+            if (_holder._other_obj.activeSelf != (isMine != trueValue))
             {
                 _holder._other_obj.SetActive(!isMine);
             }

@@ -30,11 +30,11 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
 		SyncParentHeight(holder);
   }
   /// <summary>
-  /// Unlike SetItem, the other-player row is set to isMine here.
+  /// As in SetItem, the other-player row is set to !isMine, written here as isMine==test.
   /// </summary>
   public void SetItemVariant02(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (!isMine) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -68,12 +68,12 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
 
 
   /// <summary>
-  /// The other-player row is written only when its state differs from isMine; the text goes through
+  /// The other-player row is written only when its state differs from !isMine; the text goes through
   /// UpdateAction.
   /// </summary>
   public void SetItemVariant04(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( !isMine );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -91,7 +91,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant05(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( !isMine );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -109,7 +109,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant06(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( !isMine );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -123,11 +123,11 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
 		SyncParentHeight(holder);
   }
   /// <summary>
-  /// The other-player row is compared with and set to isMine; the text goes through ShowInfo.
+  /// The other-player row is compared with and set to !isMine; the text goes through ShowInfo.
   /// </summary>
   public void SetItemVariant07(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -147,7 +147,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant08(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -165,7 +165,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant09(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( !isMine );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -183,7 +183,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant10(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -201,7 +201,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant11(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (!isMine) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -219,7 +219,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant12(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( !isMine );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -237,7 +237,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant13(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (!isMine) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -255,7 +255,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant14(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (!isMine) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -273,7 +273,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant15(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -291,7 +291,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant16(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (!isMine) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 
@@ -309,7 +309,7 @@ public class InGameHandHistoryItemAction : InGameHandHistoryPlayerItem
   /// </summary>
   public void SetItemVariant17(bool isMine, string betting_text, string input_text )
   {
-    bool test = true;
+    bool test = false;
     if( _holder._other_obj.activeSelf != (isMine==test) ) _holder._other_obj.SetActive( isMine==test );
     if( _holder._mine_obj.activeSelf != (isMine) ) _holder._mine_obj.SetActive( isMine );
 

@@ -31,12 +31,12 @@ namespace RALVEREL
 			SyncParentHeight(p);
 		}
 		/// <summary>
-		/// Same flow as SetActiveSideAction. The other side's guard compares against isMine == true
-		/// instead of !isMine.
+		/// Same flow as SetActiveSideAction. The other side's guard compares against isMine == false,
+		/// which is !isMine.
 		/// </summary>
 		public void SetActiveSideActionInverted(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(!isMine);
 
@@ -55,7 +55,7 @@ namespace RALVEREL
 		/// </summary>
 		public void SetActiveSideInfo(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(isMine == d);
 
@@ -70,11 +70,11 @@ namespace RALVEREL
 			SyncParentHeight(p);
 		}
 		/// <summary>
-		/// Action variant whose other-side target is written as isMine == true.
+		/// Action variant whose other-side target is written as isMine == false.
 		/// </summary>
 		public void SetActiveSideActionToggled(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != !isMine)
 				_holder._other_obj.SetActive(isMine == d);
 
@@ -93,7 +93,7 @@ namespace RALVEREL
 		/// </summary>
 		public void SetActiveSideAltAction(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != !isMine)
 				_holder._other_obj.SetActive(isMine == d);
 
@@ -127,7 +127,7 @@ namespace RALVEREL
 		}
 		public void SetActiveSideActionGuarded(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(!isMine);
 
@@ -142,11 +142,11 @@ namespace RALVEREL
 			SyncParentHeight(p);
 		}
 		/// <summary>
-		/// Info variant using ShowInfo, with the other side's target written as isMine == true.
+		/// Info variant using ShowInfo, with the other side's target written as isMine == false.
 		/// </summary>
 		public void SetActiveSideInfoInverted(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != !isMine)
 				_holder._other_obj.SetActive(isMine == d);
 
@@ -161,11 +161,11 @@ namespace RALVEREL
 			SyncParentHeight(p);
 		}
 		/// <summary>
-		/// Both the guard and the target on the other side use isMine == true here.
+		/// Both the guard and the target on the other side use isMine == false here.
 		/// </summary>
 		public void SetActiveSideActionSynced(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(isMine == d);
 
@@ -181,7 +181,7 @@ namespace RALVEREL
 		}
 		public void SetActiveSideAltActionInverted(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(!isMine);
 
@@ -197,7 +197,7 @@ namespace RALVEREL
 		}
 		public void SetActiveSideAltActionToggled(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(!isMine);
 
@@ -246,7 +246,7 @@ namespace RALVEREL
 		}
 		public void SetActiveSideAltActionSynced(bool isMine, string action, string amount)
 		{
-			bool d = true;
+			bool d = false;
 			if (_holder._other_obj.activeSelf != (isMine == d))
 				_holder._other_obj.SetActive(isMine == d);
 

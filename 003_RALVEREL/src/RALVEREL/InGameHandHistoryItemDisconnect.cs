@@ -28,9 +28,8 @@ namespace RALVEREL
         
         public void UpdateMineInfo(bool isMine, string userId, bool sendCheck)
         {
-            // w is true, so isMine == w is just isMine; this branch runs when other_obj is active
-            // and isMine is true, or inactive and isMine is false.
-            bool w = true;
+            // w is false, so isMine == w is just !isMine, as in SetItem.
+            bool w = false;
             if (_holder._other_obj.activeSelf != (isMine == w)) _holder._other_obj.SetActive(!isMine); // 타인 보드
 
             if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
@@ -61,9 +60,7 @@ namespace RALVEREL
 
         public void SetMineEntry(bool isMine, string userId, bool sendCheck)
         {
-            bool w = true;
-            // Unlike the other setters, other_obj is set to isMine here, so both boards end up
-            // with the same active state.
+            bool w = false;
             if (_holder._other_obj.activeSelf != (isMine == w)) _holder._other_obj.SetActive(isMine == w);
 
             if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
@@ -78,9 +75,7 @@ namespace RALVEREL
         }
         public void SetOtherEntry(bool isMine, string userId, bool sendCheck)
         {
-            bool w = true;
-            // other_obj is activated when isMine is true, matching mine_obj rather than being its
-            // opposite.
+            bool w = false;
             if (_holder._other_obj.activeSelf != !isMine) _holder._other_obj.SetActive(isMine == w); // 타인 보드
 
             if (_holder._mine_obj.activeSelf != isMine) _holder._mine_obj.SetActive(isMine); // 본인 보드
@@ -96,7 +91,7 @@ namespace RALVEREL
 
         public void ResetMineEntry(bool isMine, string userId, bool sendCheck)
         {
-            bool w = true;
+            bool w = false;
             // other_obj is set to !isMine only when its active state equals isMine, so no call is
             // made otherwise.
             if (_holder._other_obj.activeSelf != (isMine == w)) _holder._other_obj.SetActive(!isMine); // 타인 보드
