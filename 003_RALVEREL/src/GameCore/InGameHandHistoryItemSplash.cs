@@ -23,7 +23,7 @@ namespace RALVEREL
         public void RefreshSplashIcon01(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
                 this._holder._other_obj.SetActive(!isMine);
             }
@@ -52,7 +52,7 @@ namespace RALVEREL
         public void RefreshSplashIcon02(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
                 this._holder._other_obj.SetActive(!isMine);
             }
@@ -109,9 +109,9 @@ namespace RALVEREL
         public void RefreshSplashIcon04(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -133,7 +133,7 @@ namespace RALVEREL
         public void RefreshSplashIcon05(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
                 this._holder._other_obj.SetActive(!isMine);
             }
@@ -157,9 +157,9 @@ namespace RALVEREL
         public void RefreshSplashIcon06(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -182,7 +182,7 @@ namespace RALVEREL
             bool isTrue = true;
             if (this._holder._other_obj.activeSelf != !isMine)
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -203,9 +203,9 @@ namespace RALVEREL
         public void RefreshSplashIcon08(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -307,7 +307,7 @@ namespace RALVEREL
         public void RefreshSplashIcon11(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
                 this._holder._other_obj.SetActive(!isMine);
             }
@@ -331,7 +331,7 @@ namespace RALVEREL
         public void RefreshSplashIcon12(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
                 this._holder._other_obj.SetActive(!isMine);
             }
@@ -354,7 +354,7 @@ namespace RALVEREL
         public void RefreshSplashIcon13(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
                 this._holder._other_obj.SetActive(!isMine);
             }
@@ -377,9 +377,9 @@ namespace RALVEREL
         public void RefreshSplashIcon14(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -403,7 +403,7 @@ namespace RALVEREL
             bool isTrue = true;
             if (this._holder._other_obj.activeSelf != !isMine)
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -426,7 +426,7 @@ namespace RALVEREL
             bool isTrue = true;
             if (this._holder._other_obj.activeSelf != !isMine)
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -448,9 +448,9 @@ namespace RALVEREL
         public void RefreshSplashIcon17(bool isMine, Sprite icon)
         {
             bool isTrue = true;
-            if (this._holder._other_obj.activeSelf != (isMine == isTrue))
+            if (this._holder._other_obj.activeSelf != (isMine != isTrue))
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
@@ -473,7 +473,7 @@ namespace RALVEREL
             bool isTrue = true;
             if (this._holder._other_obj.activeSelf != !isMine)
             {
-                this._holder._other_obj.SetActive(isMine == isTrue);
+                this._holder._other_obj.SetActive(isMine != isTrue);
             }
             if (this._holder._mine_obj.activeSelf != isMine)
             {
