@@ -46,7 +46,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithStatus(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(isMine == expectedMine);
@@ -70,7 +70,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithLabel(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != !isMine)
 			{
 				_holder._other_obj.SetActive(isMine == expectedMine);
@@ -94,7 +94,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithCounter(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(!isMine);
@@ -170,7 +170,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithTag(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(isMine == expectedMine);
@@ -194,7 +194,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithHint(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(isMine == expectedMine);
@@ -218,7 +218,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithWarning(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(isMine == expectedMine);
@@ -268,7 +268,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithDetail(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(!isMine);
@@ -292,7 +292,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithBadge(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(!isMine);
@@ -316,7 +316,7 @@ namespace RALVEREL
 
 		public void ShowTimeBankWithSummary(bool isMine, string info)
 		{
-			bool expectedMine = true;
+			bool expectedMine = false;
 			if (_holder._other_obj.activeSelf != (isMine == expectedMine))
 			{
 				_holder._other_obj.SetActive(isMine == expectedMine);
