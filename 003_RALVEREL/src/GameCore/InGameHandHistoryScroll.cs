@@ -610,7 +610,7 @@ namespace RALVEREL
         private bool MakeItemObj(int street, HistoryItemData ci, out IPoolable itemObj)
         {
             itemObj = default(IPoolable);
-            if(ci.prefabType == TableActionType.none || _itemPools[street][ci.prefabType] == null)
+            if(ci.prefabType == TableActionType.none || !_itemPools[street].ContainsKey(ci.prefabType) || _itemPools[street][ci.prefabType] == null)
                 return false;
 
             // The jackpot group is a single shared object, not a new pooled item per record.
