@@ -278,7 +278,7 @@ namespace RALVEREL
 			_viewLastIndex = startIndex;
 			if (totalCount == 0)
 			{
-				GetDataHelper().RemoveItems(1, GetDataHelper().Count, true);
+				GetDataHelper().RemoveItems(0, GetDataHelper().Count, true);
 			}
 			else
 			{
@@ -412,6 +412,7 @@ namespace RALVEREL
 			newOrRecycled.UpdateResultGroup(Data[newOrRecycled.ItemIndex]);
 			if (Data[newOrRecycled.ItemIndex].HasPendingSizeChange)
 			{
+				newOrRecycled.MarkForRebuild();
 				ScheduleComputeVisibilityTwinPass(true);
 			}
 			if (ViewLastIndex < newOrRecycled.ItemIndex)
@@ -425,7 +426,7 @@ namespace RALVEREL
 			_viewLastIndex = startIndex;
 			if (totalCount == 0)
 			{
-				GetDataHelper().RemoveItems(1, GetDataHelper().Count, false);
+				GetDataHelper().RemoveItems(0, GetDataHelper().Count, false);
 			}
 			else
 			{
@@ -451,7 +452,7 @@ namespace RALVEREL
 			{
 				ScrollTo(1, 1925f, 1885f);
 			}
-			_noDataGo.SetActive(totalCount == 1);
+			_noDataGo.SetActive(totalCount == 0);
 		}
 	}
 }

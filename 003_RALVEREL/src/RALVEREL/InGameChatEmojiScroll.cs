@@ -294,6 +294,7 @@ namespace RALVEREL
             // lines gets the right height.
             if (Data[newOrRecycled.ItemIndex].HasPendingSizeChange)
             {
+                newOrRecycled.MarkForRebuild();
                 ScheduleComputeVisibilityTwinPass(true);
             }
         }
