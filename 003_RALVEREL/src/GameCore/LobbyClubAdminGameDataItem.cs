@@ -120,8 +120,9 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// A null record or a null game leaves the previous display in place. The time zone and
-        /// club number are still updated when only the game is null.
+        /// A null record or a null game leaves the previous display in place, but a null game
+        /// disables the button. The time zone and club number are still updated when only the
+        /// game is null.
         /// </summary>
         public void SetDisp(LobbyClubAdminGameDataScroll.ClubGameRecord data)
         {
@@ -135,6 +136,7 @@ namespace RALVEREL
             _clubNo = data.clubNo;
             if (_game == null)
             {
+                _button.interactable = false;
                 return;
             }
             _isBounty = PokerGameExtensions.IsTournamentOrSng(_game.SeriesNo) && _game.bounty_chip > 0;
