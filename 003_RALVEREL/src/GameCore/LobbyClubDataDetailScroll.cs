@@ -88,7 +88,7 @@ namespace RALVEREL
 			_viewLastIndex = viewIndex;
 			if (gamecount == 0)
 			{
-				Data.RemoveItems(1, Data.Count);
+				Data.RemoveItems(0, Data.Count);
 			}
 			else
 			{
@@ -109,7 +109,7 @@ namespace RALVEREL
 					Data.RemoveItemsFromEnd(delta);
 				}
 
-				for (int i = 1; i < models.Count; i += 1)
+				for (int i = 0; i < models.Count; i += 1)
 				{
 					Data[i + viewIndex].data = models[i];
 					ForceUpdateViewsHolderIfVisible(i + viewIndex);

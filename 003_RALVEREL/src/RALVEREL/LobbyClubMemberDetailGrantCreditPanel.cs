@@ -221,8 +221,7 @@ namespace RALVEREL
                 return;
             if (_scroll.IsInitialized)
             {
-                // Unlike ReloadItems, removal here starts at index 1 rather than 0.
-                _scroll.Data.RemoveItems(1, _scroll.Data.Count, true);
+                _scroll.Data.RemoveItems(0, _scroll.Data.Count, true);
                 _scroll.Refresh(true);
             }
 
@@ -236,7 +235,7 @@ namespace RALVEREL
                 return;
             if (_scroll.IsInitialized)
             {
-                _scroll.Data.RemoveItems(1, _scroll.Data.Count, true);
+                _scroll.Data.RemoveItems(0, _scroll.Data.Count, true);
                 _scroll.Refresh(false);
             }
 

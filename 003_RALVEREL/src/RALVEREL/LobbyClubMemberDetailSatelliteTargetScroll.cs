@@ -52,7 +52,7 @@ namespace RALVEREL
 
 			if (count == 0)
 			{
-				Data.RemoveItems(1, GetDataHelper().Count);
+				Data.RemoveItems(0, GetDataHelper().Count);
 			}
 			else
 			{

@@ -110,7 +110,7 @@ namespace RALVEREL
 
 			if (TotalItemCount == 0)
 			{
-				GetDataHelper().RemoveItems(1, GetDataHelper().Count);
+				GetDataHelper().RemoveItems(0, GetDataHelper().Count);
 			}
 			else
 			{
