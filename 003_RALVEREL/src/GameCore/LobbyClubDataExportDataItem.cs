@@ -70,6 +70,7 @@ namespace RALVEREL
                 // A forced row is selected on first setup; SetSelect ORs in _forced, so it stays
                 // selected and the click cannot clear it.
                 SetSelect(true);
+                Refresh();
             }
             else
             {
@@ -91,6 +92,7 @@ namespace RALVEREL
                 // SetSelect(false) still resolves to selected for a forced row, because _forced
                 // overrides the argument.
                 SetSelect(false);
+                Refresh();
             }
             else
             {
@@ -110,6 +112,7 @@ namespace RALVEREL
             if (_forced)
             {
                 SetSelect(false);
+                Refresh();
             }
             else
             {
@@ -147,6 +150,7 @@ namespace RALVEREL
                 return;
             }
 
+            gameObject.SetActive(true);
             _valueText.text = NumberFormatting.FormatGrouped(TotalDia);
             
             var style = _isSelected ? _selectedStyle : _unselectedStyle;
