@@ -82,6 +82,7 @@ namespace RALVEREL
     
             // Update is called at once so the button label and its enabled state are correct
             // before the first frame.
+            _needUpdateTime = true;
             Update();
         }
 
