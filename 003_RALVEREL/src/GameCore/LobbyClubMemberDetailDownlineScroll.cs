@@ -253,7 +253,8 @@ namespace RALVEREL
             if (count == 0)
             {
                 // 필요 없으니 비우기
-                GetDataHelper().RemoveItems(1, GetDataHelper().Count, true);
+                if (GetDataHelper().Count > 1)
+                    GetDataHelper().RemoveItems(1, GetDataHelper().Count - 1, true);
             }
 
             else
