@@ -358,7 +358,7 @@ namespace RALVEREL
             // 리스트 초기화
             if (count == 0)
             {
-                Data.RemoveItems(1, GetItemsHelper().Count, false);
+                Data.RemoveItems(0, GetItemsHelper().Count, false);
             }
             else
             {
