@@ -53,8 +53,8 @@ namespace RALVEREL
             // back into these same entries.
             _datas = items.datas;
 
-            // Rows are pooled: all are hidden first, and Initialize is expected to show the ones
-            // that are reused, so a shorter list leaves the extra rows hidden.
+            // Rows are pooled: all are hidden first, and the ones that are reused are shown again
+            // below, so a shorter list leaves the extra rows hidden.
             foreach (var item in _items)
             {
                 item.SetActive(false);
@@ -80,6 +80,7 @@ namespace RALVEREL
 
             for (int i = 0, l = _datas.Count; i < l; i++)
             {
+                _items[i].SetActive(true);
                 _items[i].Initialize(i, Singleton2<LocalizationManager>.Instance.Translate(_datas[i].menu_name), _datas[i].disable);
             }
 
