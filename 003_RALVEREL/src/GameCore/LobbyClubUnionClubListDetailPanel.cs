@@ -205,10 +205,9 @@ namespace RALVEREL
         }
         void UpdateClubDetailSuspendClub(ClubPackets3.P_Club_Union_Club_Suspend_RES res)
         {
-            // The cached toggle state is stored as the inverse of the response's suspend_yn. The
-            // detail response at line 182 uses suspend_yn without inversion, so the two paths
-            // disagree for the same flag.
-            UpdateClubDetailSuspendClub(!res.suspend_yn);
+            // The cached toggle state is stored from the response's suspend_yn, the same way the
+            // detail response at line 182 uses it.
+            UpdateClubDetailSuspendClub(res.suspend_yn);
         }
         void OnClickedSuspendClubToggle(bool isOn)
         {
@@ -269,10 +268,9 @@ namespace RALVEREL
         }
         void UpdateClubDetailAuthCreateTableStateToggle(ClubPackets3.P_Club_Union_Auth_CreateTable_RES res)
         {
-            // Inverted mapping: a server value of 1 turns the toggle off, and any other value
-            // turns it on. The detail response's can_create_union_game is instead passed straight
-            // through at line 181.
-            UpdateClubDetailAuthCreateTableState(res.can_create_union_game == 1 ? false : true);
+            // A server value of 1 turns the toggle on, and any other value turns it off. This
+            // matches the detail response's can_create_union_game at line 181.
+            UpdateClubDetailAuthCreateTableState(res.can_create_union_game == 1 ? true : false);
         }
         void UpdateClubDetailAuthCreateTableState(bool isOn)
         {
