@@ -150,7 +150,7 @@ namespace RALVEREL
 		public bool IsNonStandardPage()
 		{
 			// Max means the page has not been set up yet.
-			return (LobbyTab.Max == _currentPage || LobbyTab.satellite_stage2 == _currentPage || LobbyTab.satellite_stage2 == _currentPage);
+			return (LobbyTab.Max == _currentPage || LobbyTab.satellite_stage1 == _currentPage || LobbyTab.satellite_stage2 == _currentPage);
 		}
 
 		public void JumpToPage(LobbyTab page, bool smooth = false)
