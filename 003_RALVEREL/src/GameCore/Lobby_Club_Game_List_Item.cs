@@ -720,8 +720,7 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// Follows the same flow as SetDisp, but with different child-object activation for each
-        /// kind.
+        /// Follows the same flow as SetDisp, but leaves the children hidden when no data is given.
         /// </summary>
         public void SetDisp_V2(int club_no, ClubPackets._s_club_game_data game_info)
         {
@@ -746,15 +745,15 @@ namespace RALVEREL
             }
             else if (PokerGameExtensions.IsCashTable(game_info.SiteNo))
             {
-                _ring_child_obj.SetActive(false);
+                _ring_child_obj.SetActive(true);
                 _tour_child_obj.SetActive(false);
 
                 SetRingGameItem(si_no, game_info);
             }
             else
             {
-                _ring_child_obj.SetActive(true);
-                _tour_child_obj.SetActive(false);
+                _ring_child_obj.SetActive(false);
+                _tour_child_obj.SetActive(true);
 
                 Create_Tournament_GameItem(si_no, game_info);
             }
