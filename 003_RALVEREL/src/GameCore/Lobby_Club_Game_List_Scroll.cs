@@ -255,7 +255,7 @@ namespace RALVEREL
                 // The expanded index is a view index, so it is turned into a data index before
                 // indexing games.
                 int d_idx = iToD(c_game_exp_idx);
-                if (GameData.games[d_idx]._data.table_no == table_no)
+                if (0 <= d_idx && d_idx < GameData.games.Count && GameData.games[d_idx]._data.table_no == table_no)
                 {
                     ResetGameExpand();
                     _expand_tour_no = -1;
@@ -485,7 +485,7 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// When true, the expand animation skips ApplyExpandOrCollapsePauseBehaviour and scrolls
+        /// When true, the expand animation skips ApplyExpandOrCollapsePauseBehaviour until it is done, and scrolls
         /// the row into view when it finishes. It is cleared after that, or on any manual toggle.
         /// </summary>
         private bool AutoExpand { get; set; } // 대회확장시킬 pk로 자동 확장시키는 여부
@@ -980,8 +980,8 @@ namespace RALVEREL
                 RefreshVisibleItemSize(itemInd, targetRowModel);
                 UpdateEmptyItemSize(GameData.games.Count);
             }
-            if (!AutoExpand)
-                ApplyExpandOrCollapsePauseBehaviour(); // 자동확장 옵션시에는 체크안함
+            if (!AutoExpand || _ExpandCollapseAnimation_game.IsDone)
+                ApplyExpandOrCollapsePauseBehaviour(); // 자동확장 옵션시에는 완료시에만 체크
 
             if (_ExpandCollapseAnimation_game != null && _ExpandCollapseAnimation_game.IsDone)
             {
