@@ -29,6 +29,7 @@ namespace RALVEREL
 		[SerializeField, Header("Commands")] private BBJBanner _bbjBanner     = null;//배너
 
 		private ClubActionButton _bannerViewModel;
+		private int _banner_club_no = -1;
 
 
 		/// <summary>
@@ -743,15 +744,18 @@ namespace RALVEREL
 
 
 		/// <summary>
-		/// The view model is built once, with the _club_no current at the first call. Later club
-		/// changes reuse it.
+		/// The view model is built for the _club_no current at the call, and rebuilt when the club
+		/// changes.
 		/// </summary>
 		private void SetMakeBanner(bool enable)
         {
             //초기화
-            if (_bannerViewModel == null)
+            if (_bannerViewModel == null || _banner_club_no != _club_no)
             {
+				if (_bannerViewModel != null)
+					_bannerViewModel.Dispose();
 				_bannerViewModel = new ClubActionButton(_club_no, ContextHelper.GetServiceContainer(), -1L);
+				_banner_club_no = _club_no;
 			}
 
             // When disabled, the banner is hidden and no view model is attached.
