@@ -66,7 +66,7 @@ namespace RALVEREL
 
 			// Each loop is one full turn in 1 second, so the tween ends at about the start time
 			// and OnComplete closes the popup.
-			_rotTween = _rotTrans.DORotate(new Vector3(0, 0, -360), 1.0f, RotateMode.FastBeyond360).SetEase(_rotEase).SetLoops(time);
+			_rotTween = _rotTrans.DORotate(new Vector3(0, 0, -360), 1.0f, RotateMode.FastBeyond360).SetEase(_rotEase).SetLoops(Mathf.Max(time, 1));
 			_rotTween.onStepComplete = OnUpdateRotation;
             _rotTween.onComplete = OnComplete;
 
@@ -96,7 +96,7 @@ namespace RALVEREL
 			// drift does not skew the number shown.
 			var time = TimeHelpers.SecondsBetween(System.DateTime.Now, TimeHelpers.UnixToLocalDate(_sv_time, true));
 
-            _msg_text.text = time.ToString();
+            _msg_text.text = Mathf.Max(time, 0).ToString();
 		}
         #endregion
         #region EventListener
