@@ -52,9 +52,11 @@ namespace RALVEREL
         private async UniTaskVoid GetInfo(string userId)
         {
             var response = await ApiClient.Listings.NftOpenSea.PostListing(userId, false);
-            // On a failed request no signal goes out, so the loading popup stays shown and
-            // GetInfoResult's close-and-warn path is not reached.
+            // On a failed request a failure signal goes out, so GetInfoResult hides the loading
+            // popup and takes its close-and-warn path.
             if (response.IsSucceeded == false) {
+                EventRouter.Dispatch(SignalNames.NftDetailInfo, new HSVariant2().SetBool("api_succeeded", false)
+                    .Set("result", response.Resp));
                 return;
             }
 
