@@ -7,12 +7,13 @@ namespace RALVEREL
     public class OverflowText : Text
     {
         private string _updatedText = string.Empty;
+        private string _sourceText = string.Empty;
         
         private void Update()
         {
             // The truncated string from OnPopulateMesh is applied here, on a later Update, and
-            // only when it differs from the current text.
-            if (_updatedText != string.Empty && _updatedText != text)
+            // only when it differs from the current text and the text is still the one it was cut from.
+            if (_updatedText != string.Empty && _updatedText != text && _sourceText == text)
                 text = _updatedText;
         }
         protected override void OnPopulateMesh(VertexHelper vh)
@@ -25,8 +26,13 @@ namespace RALVEREL
             // become 16 plus "...".
             if (size.x / preferredWidth < 1)
             {
+                _sourceText = text;
                 _updatedText = text.Substring(0, cachedTextGenerator.characterCount - 4);
                 _updatedText += "...";
+            }
+            else
+            {
+                _updatedText = string.Empty;
             }
 
             base.OnPopulateMesh(vh);
