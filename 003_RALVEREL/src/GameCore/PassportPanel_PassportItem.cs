@@ -28,6 +28,7 @@ namespace RALVEREL
             {
                 if (_passport_bg_image)
                     _passport_bg_image.sprite = null;
+                _image_name = "no_image";
                 return;
             }
 
