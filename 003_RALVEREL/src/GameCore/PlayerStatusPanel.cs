@@ -329,13 +329,13 @@ namespace RALVEREL
 
 		public void ShowVpipHandHint(bool _vpipActivation, int _conceivedHands, int _expectedEsiValue, int _eeVpipHands)
 		{
-			if (!(!_vpipActivation || _eeVpipHands <= 1 || _conceivedHands <= 0 || _conceivedHands >= _expectedEsiValue))
+			if (!_vpipActivation || _eeVpipHands <= 1 || _conceivedHands <= 0 || _conceivedHands >= _expectedEsiValue)
 			{
-				_vpip_hand_obj.SetActive(true);
+				_vpip_hand_obj.SetActive(false);
 				return;
 			}
 			_vpip_hand_obj.SetActive(true);
-				_vpip_hand_text.text = string.Format("v", _expectedEsiValue, _conceivedHands);
+				_vpip_hand_text.text = string.Format("{0}/{1}", _expectedEsiValue, _conceivedHands);
 		}
 
 		private void DisplayName(bool _active)
