@@ -60,6 +60,7 @@ namespace RALVEREL
             _purchasedText.text = NumberFormatting.FormatGrouped(getEvent.invited_friend_cnt_of_purchased_membership);
 
             //Data List
+            _models.Clear();
             foreach (var e in getEvent.event_data_list)
             {
                 _models.Add(new ReferAFriendEventScroll.ReferFriendEventModel
