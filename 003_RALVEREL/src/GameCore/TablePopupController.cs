@@ -49,10 +49,10 @@ namespace RALVEREL
             if(behaviour == null)
                 return false;
 
-            // Closes with the flag set to true, yet the method always returns false, even when a
-            // pop-up was found and closed.
+            // Closes with the flag set to true and returns true once a pop-up was found and
+            // closed.
             behaviour.ClosePopup(true);
-            return false;
+            return true;
         }
         
         // 가장 위에있는 팝업을 얻는다
