@@ -182,9 +182,9 @@ namespace RALVEREL
 
         public void SetCardStyleClamped( int wVal)
         {
-            // Accepts 1 to 5, a different range from the carousel's 0 to 2. The buttons are
+            // Accepts 0 to 2, the same range as the carousel. The buttons are
             // updated by UpdateCardStyle, not UpdateCardSyleButton.
-            if( wVal < 1 || wVal >= 6)
+            if( wVal < 0 || wVal >= _c_card_style_max)
             {
                 return;
             }
@@ -202,8 +202,8 @@ namespace RALVEREL
         /// </summary>
         private void UpdateCardStyle()
         {
-            _cardLeftButton.GetComponent<Button>().interactable = false;
-            _cardRightButton.GetComponent<Button>().interactable = (3 != _card_style);
+            _cardLeftButton.GetComponent<Button>().interactable = (0 != _card_style);
+            _cardRightButton.GetComponent<Button>().interactable = (_c_card_style_max - 1 != _card_style);
 
         }
 
