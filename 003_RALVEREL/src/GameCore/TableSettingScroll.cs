@@ -164,7 +164,7 @@ namespace RALVEREL
 			_viewLastIndex = pageIndex;
 			if (dispCount == 0)
 			{
-				Data.RemoveItems(1, Data.Count, true);
+				Data.RemoveItems(0, Data.Count, true);
 			}
 			else
 			{
