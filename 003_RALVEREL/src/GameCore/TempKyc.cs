@@ -81,6 +81,7 @@ namespace RALVEREL
         private int _image_seq_num = 0;
         private List<int> _img_types = new List<int>();
         private List<string> _upload_files = new List<string>();
+        private List<string> _source_files = new List<string>();
 
 
 
@@ -166,7 +167,7 @@ namespace RALVEREL
         {
             for (int i = 0; i < _upload_files.Count; i++)
             {
-                if (file_path.Equals(this._upload_files[i]))
+                if (file_path.Equals(this._source_files[i]))
                 {
                     return true;
                 }
@@ -200,8 +201,9 @@ namespace RALVEREL
 
                     string temp_img = Path.Combine(Application.persistentDataPath, string.Format("kyc_temp_img_{0}{1}", this._image_seq_num, ext));
 
-                    // The picked file is copied into persistentDataPath, and every later check and
-                    // the upload use the copy's path.
+                    // The picked file is copied into persistentDataPath. The duplicate check
+                    // compares the picked path; the other checks and the upload use the copy's.
+                    string source_path = path;
                     File.Copy(path, temp_img, true);
                     path = temp_img;
 
@@ -210,7 +212,7 @@ namespace RALVEREL
                         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error4"), MessageBoxKind.Warning, -1L);
                         return;
                     }
-                    if (__CheckDupFile(path))
+                    if (__CheckDupFile(source_path))
                     {
                         Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_files_error4"), MessageBoxKind.Confirm, -1L);
                         return;
@@ -227,10 +229,12 @@ namespace RALVEREL
                         return;
                     }
 
-                    // Each new file starts with type 0, the ID label. _img_types and _upload_files
-                    // are kept index-aligned and are always added to or removed from together.
+                    // Each new file starts with type 0, the ID label. _img_types, _upload_files and
+                    // _source_files are kept index-aligned and are always added to or removed from
+                    // together.
                     _img_types.Add(0);
                     _upload_files.Add(path);
+                    _source_files.Add(source_path);
                     MainPanelCondition();
                     UpdateImgs(true);
                 }
@@ -619,6 +623,7 @@ namespace RALVEREL
         {
             this._img_types.RemoveAt(index);
             this._upload_files.RemoveAt(index);
+            this._source_files.RemoveAt(index);
             MainPanelCondition();
             UpdateImgs(false);
         }
