@@ -54,7 +54,7 @@ namespace RALVEREL
 				if (_next_break_time_start <= curSecTime)
 				{
 					// 브레이크 시간이 끝나지 않았고 현재 시간기준으로 지연되는 시간만큼 다시 계산
-					return _blind_up_time - (_next_break_time_end - curSecTime);
+					return _blind_up_time - Math.Max(_next_break_time_end - curSecTime, 0);
 				}
 				else
 				{
