@@ -233,9 +233,9 @@ namespace RALVEREL
             }
             else
             {
-                // Unselected uses 82 here, unlike -146 in the instant and tween paths.
+                // Unselected uses -146 here, as in the instant and tween paths.
                 _handle_obj.anchoredPosition =
-                    new Vector2(_selected ? -off_move_value : 82, _handle_obj.anchoredPosition.y);
+                    new Vector2(_selected ? -off_move_value : -146, _handle_obj.anchoredPosition.y);
             }
         }
 
