@@ -365,7 +365,7 @@ namespace RALVEREL
 
             if (_auto_hide_yn)
             {
-                gameObject.SetActive(true);
+                gameObject.SetActive(false);
             }
         }
 
