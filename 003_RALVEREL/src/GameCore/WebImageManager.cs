@@ -92,10 +92,14 @@ namespace RALVEREL
             var next = _loadDatas[0];
             _loadDatas.RemoveAt(0);
             // StartCoroutine runs the coroutine up to its first yield, and a cache hit ends in
-            // SendToReceivers, which sets these fields to null. The assignments after it then
-            // overwrite them, which leaves _webRequest set and stops further downloads.
-            _webRequest = StartCoroutine(DownloadImage(next));
+            // SendToReceivers, which sets these fields to null. _webRequest is therefore kept only
+            // while this download still holds the slot.
             _currentData = next;
+            var routine = StartCoroutine(DownloadImage(next));
+            if (_currentData == next)
+            {
+                _webRequest = routine;
+            }
         }
 
         private void SendToReceivers(bool success, LoadData loadData, string fileName, TextureSprite sprite)
