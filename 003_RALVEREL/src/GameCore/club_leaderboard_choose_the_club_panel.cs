@@ -258,7 +258,7 @@ namespace RALVEREL {
             MakeScrollData(total_cnt_, start_num_, d);
 
             // 출력갯수가 뷰포트사이즈보다 작을경우에는 뷰포트 사이즈만큼 다시 조정해준다.
-            if (_sended_page_cnt > d.Count && total_cnt_ > start_num_ + d.Count)
+            if (d.Count > 0 && _sended_page_cnt > d.Count && total_cnt_ > start_num_ + d.Count)
             {
                 _sended_page_cnt = d.Count;
             }
