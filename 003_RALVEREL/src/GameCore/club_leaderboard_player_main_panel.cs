@@ -38,7 +38,7 @@ namespace RALVEREL
             // A new key per refresh makes replies to earlier requests stale, so they fail the
             // check in the update handlers.
             _view_uid = DataManager.Instance.alloc_sequential_key();
-            _list_scroll.SendUpdate(false);
+            _list_scroll.SendUpdate(true);
         }
 
         void Awake()
