@@ -233,9 +233,9 @@ namespace RALVEREL
             if ( reset)
             {
                 this._check_scroll = true;
-                // A reset starts at index 1 with one screen of rows and goes through
+                // A reset starts at index 0 with one screen of rows and goes through
                 // RequestLiveEventRange, unlike SendUpdate.
-                this._sended_view_index = 1;
+                this._sended_view_index = 0;
                 this._sended_page_cnt = (this.PageCount * 1);
                 this._parent.RequestLiveEventRange(this._sended_view_index, this._sended_page_cnt);
             }
