@@ -32,6 +32,11 @@ public class GridCellGroupHolder : CellGroupViewsHolder<CellViewsHolder2>
     /// </summary>
     protected override void UpdateIndicesOfContainingCells()
     {
+        if (_groupInfo == null)
+        {
+            base.UpdateIndicesOfContainingCells();
+            return;
+        }
         for (int i = 0; i < _Capacity; ++i)
         {
             ContainingCellViewsHolders[i].ItemIndex = _groupInfo.CellIndexes[i];
@@ -80,7 +85,7 @@ public class GridCellGroupHolder : CellGroupViewsHolder<CellViewsHolder2>
             itemIndex,
             true,
             false);
-        // No group info here, so UpdateIndicesOfContainingCells would fail on a null list for a
+        // No group info here, so UpdateIndicesOfContainingCells uses the default indexing for a
         // single-cell row.
         _groupInfo = null;
         _Capacity = 1;
