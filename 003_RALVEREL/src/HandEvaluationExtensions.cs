@@ -147,8 +147,8 @@ public static class HandEvaluationExtensions
         {
             return null;
         }
-        // Only the first hand result is used; an empty inCardHands list would throw on index 0.
-        if (inCardHands == null || inCardHands[0].CardPos.Count == 0)
+        // Only the first hand result is used; an empty inCardHands list yields null.
+        if (inCardHands == null || inCardHands.Count == 0 || inCardHands[0].CardPos.Count == 0)
         {
             return null;
         }
