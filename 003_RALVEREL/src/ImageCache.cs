@@ -69,18 +69,21 @@ public class ImageCache {
             return;
         }
         _onRunning = true;
-        // _currentRequest is visible to RequestImage while its load is awaited, letting late
-        // callers join it.
-        while (_requests.TryDequeue(out _currentRequest)) {
-            // App shutdown stops draining, and whatever is still queued is left unprocessed.
-            if (AppEnvironment.IsCancellationRequested) {
-                break;
+        try {
+            // _currentRequest is visible to RequestImage while its load is awaited, letting late
+            // callers join it.
+            while (_requests.TryDequeue(out _currentRequest)) {
+                // App shutdown stops draining, and whatever is still queued is left unprocessed.
+                if (AppEnvironment.IsCancellationRequested) {
+                    break;
+                }
+                await _currentRequest.PrepareImageAsyncCore();
             }
-            await _currentRequest.PrepareImageAsyncCore();
+        } finally {
+            // Cleared before the flag drops, so no caller can join a finished request.
+            _currentRequest = null;
+            _onRunning = false;
         }
-        // Cleared before the flag drops, so no caller can join a finished request.
-        _currentRequest = null;
-        _onRunning = false;
     }
     public void CancelAllRequests(RALVEREL.ImageCacheReceiver receiver) {
         foreach (ImageCacheDispatcher request in _requests) {
