@@ -118,6 +118,30 @@ namespace Tests
             Assert.Equal(0, _account.popup1);
         }
 
+        // A name typed on the change panel and left by its back button goes with no nickname chosen after it.
+        [Fact]
+        public void IntegrationChoiceAfterLeavingTheChangePanelKeepsTheChosenName()
+        {
+            _account.popup2 = 12;
+            _account.integration_nicknames = "Oldtimer,Newcomer";
+            var integration = new IntegrationViewModel(ContextHelper.GetServiceContainer(), new ProfileMessages.P_CONN_Login_V2_RES
+            {
+                err_cd = ErrorCode2.no_error_value_1, UserData = new PokerPackets2.P_User_Data(), pre_vdb_user_key = _account.user_no.ToString(), popup2 = 12,
+                selectable_nicknames_json = "[{\"nm\":\"Oldtimer\",\"opt\":1,\"nm_mig\":\"Oldtimer\"},{\"nm\":\"Newcomer\",\"opt\":0,\"nm_mig\":\"Newcomer\"}]"
+            });
+            integration.ChooseVM.Items[0].ClickCommand.Execute(null);
+            integration.ChooseVM.ContinueChooseCommand.Execute(null);
+            Assert.Equal(IntegrationViewModel.IntegrationPanel.ChangeNick, integration.Panel.Value);
+            integration.ChangeNickName.Value = "Discarded";
+            integration.BackPanelCommand.Execute(null);
+            integration.ChooseVM.Items[1].ClickCommand.Execute(null);
+            integration.ChooseVM.ContinueChooseCommand.Execute(null);
+            Assert.Equal(IntegrationViewModel.IntegrationPanel.Confirm, integration.Panel.Value);
+            integration.ContinueConfirmCommand.Execute(null);
+            Assert.True(LoggedIn());
+            Assert.Equal("Newcomer", _account.nickname);
+        }
+
         [Fact]
         public void LogOutEndsTheSessionAndTheNextAutoLogin()
         {

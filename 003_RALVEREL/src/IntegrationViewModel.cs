@@ -172,6 +172,7 @@ public class IntegrationViewModel : PanelHostBase<IntegrationViewModel.Integrati
     {
         ChooseNickName.Value = ChooseVM.SelectNick.Value;
         ConfirmNickName.Value = ChooseVM.SelectNick.Value;
+        ChangeNickName.Value = string.Empty;
         // Option 1 of the selection means the picked nickname must be changed, so the player is
         // sent to ChangeNick. Any other option goes straight to Confirm.
         SelectPanelName = ChooseVM.GetSelectedOpOrZero() == 1
