@@ -115,7 +115,8 @@ public class JackpotShareDialog : ClubCommandBase
     private async UniTaskVoid ShareScreenshotAsync()
     {
         // _fileName doubles as the "already uploaded" marker: once set, later shares skip the
-        // capture and upload and reuse the same image URL. It is reset only in CloseAndDispose.
+        // capture and upload and reuse the same image URL. It is reset in CloseAndDispose and
+        // when the upload fails.
         if (string.IsNullOrWhiteSpace(_fileName))
         {
             AsyncResult<Texture2D> texture2dResult = await Singleton2<OptionsManager>.Instance.Gallery.CaptureScreenshotAsync();
@@ -127,8 +128,8 @@ public class JackpotShareDialog : ClubCommandBase
             }
 
             _texture2D = texture2dResult.Result;
-            // The name is set before the upload finishes. If the upload fails, _fileName stays
-            // set, so the next share skips the upload and links an image that was never stored.
+            // The name is set before the upload finishes. If the upload fails, _fileName is
+            // cleared, so the next share captures and uploads again.
             _fileName = Singleton2<OptionsManager>.Instance.Gallery.BuildBjrFileName("jpg");
 
             byte[] jpgBytes = _texture2D.EncodeToJPG();
@@ -138,6 +139,9 @@ public class JackpotShareDialog : ClubCommandBase
             // nonzero result code.
             if (!httpResult.IsSucceeded || httpResult.Resp.result != 0)
             {
+                _fileName = string.Empty;
+                UnityEngine.Object.DestroyImmediate(_texture2D);
+                _texture2D = null;
                 ErrorPopups.ShowErrorCode(httpResult.Resp.result, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
                 return;
             }
