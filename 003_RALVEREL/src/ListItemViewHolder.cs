@@ -145,9 +145,9 @@ public class ListItemViewHolder : BaseItemViewsHolder
         view = root.GetComponent<IItemView>();
         bindingAdapter = root.GetComponent<IItemsHost>();
 
-        // Stops early only when both are missing; if just the view is missing, SetParams below is
-        // still called on it.
-        if (view == null && bindingAdapter == null)
+        // Stops early whenever the view is missing, so SetParams below is only called on a view
+        // that exists.
+        if (view == null)
         {
             Logger.LogWarning("OSA", "The ListView's Item named '{0}' is missing view script.", root.name);
             return;
