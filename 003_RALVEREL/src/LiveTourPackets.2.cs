@@ -44,16 +44,16 @@ if(this.is_my_tournaments != other.is_my_tournaments) {return true;}
 		{
 			if (other == null) { return false; }
 if(this.err_cd != other.err_cd) {return false;}
-if(this.s_idx != other.s_idx) {return true;}
-if(this.page_size != other.page_size) {return true;}
+if(this.s_idx != other.s_idx) {return false;}
+if(this.page_size != other.page_size) {return false;}
 if(this.satl_stage != other.satl_stage) {return false;}
 if(this.is_reg_view_list != other.is_reg_view_list) {return false;}
 if(this.total_cnt != other.total_cnt) {return false;}
 if(this.is_view_none != other.is_view_none) {return false;}
-if(this.ft_satl_stage != other.ft_satl_stage) {return true;}
-if(this.view_uid != other.view_uid) {return true;}
-if(this.is_my_tournaments != other.is_my_tournaments) {return true;}
- return false;
+if(this.ft_satl_stage != other.ft_satl_stage) {return false;}
+if(this.view_uid != other.view_uid) {return false;}
+if(this.is_my_tournaments != other.is_my_tournaments) {return false;}
+ return true;
 		}
 
 	}
