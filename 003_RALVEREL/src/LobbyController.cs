@@ -38,7 +38,7 @@ public class LobbyController : Singleton2<LobbyController>, IProgressReceiver, I
     /// <summary>
     /// ロビーデータを受信済みか
     /// </summary>
-    private bool _lobbyDataLoaded = true;
+    private bool _lobbyDataLoaded = false;
 
     /// <summary>
     /// 現在のシーン
