@@ -47,10 +47,10 @@ public class Lobby_Shop_Button_Animation : Button
 			for (int i = 0; i < _images.Length; i++)
 			{
 				// Each RGB channel is scaled by 0.50196, about 128/255; white (1,1,1) becomes
-				// about (0.502,0.502,0.502). Alpha is always forced to 1.
+				// about (0.502,0.502,0.502). Alpha keeps the value taken in Awake.
 				_images[i].color = new Color(_pressed_yn ? _image_color[i].r * 0.50196f : _image_color[i].r,
 					_pressed_yn ? _image_color[i].g * 0.50196f : _image_color[i].g,
-					_pressed_yn ? _image_color[i].b * 0.50196f : _image_color[i].b, 1f);
+					_pressed_yn ? _image_color[i].b * 0.50196f : _image_color[i].b, _image_color[i].a);
 			}
 		}
 
@@ -62,7 +62,7 @@ public class Lobby_Shop_Button_Animation : Button
 				_texts[i].GetComponent<RectTransform>().anchoredPosition = 
 					new Vector2(_texts[i].GetComponent<RectTransform>().anchoredPosition.x, _pressed_yn ? _y_positions[i] - 3 : _y_positions[i]);
 				_texts[i].color = new Color(_pressed_yn ? _font_color[i].r * 0.50196f : _font_color[i].r,
-					_pressed_yn ? _font_color[i].g * 0.50196f : _font_color[i].g, _pressed_yn ? _font_color[i].b * 0.50196f : _font_color[i].b, 1f);
+					_pressed_yn ? _font_color[i].g * 0.50196f : _font_color[i].g, _pressed_yn ? _font_color[i].b * 0.50196f : _font_color[i].b, _font_color[i].a);
 			}
 		}
 	}
