@@ -36,8 +36,7 @@ namespace RALVEREL
         {
             base.Init(clubNo);
             this._clubNo = clubNo;
-            var rawJsonText = StringPreference.GetString("MemberShip_info", null);
-            var orderlist = null == rawJsonText ? new List<ApiClient.ClubMembershipInfo>() : JsonConvert.DeserializeObject<List<ApiClient.ClubMembershipInfo>>(rawJsonText);
+            var orderlist = ClubPermissions.LoadMembershipInfo() ?? new List<ApiClient.ClubMembershipInfo>();
             // The cached list is indexed straight into _items, so it must never hold more entries
             // than the serialized _items array. A missing preference fills no tier.
             for (int i = 0, imax = orderlist.Count; i < imax; i++)
