@@ -198,11 +198,11 @@ public class LoginManager : Singleton2<LoginManager>
         _onRelogin = true;
         
         // With the start controller present, the watch only resets its sequence and returns early,
-        // leaving _onRelogin true and CurState at AwaitReconnect, so later connect messages do not
-        // start another watch.
+        // clearing _onRelogin and leaving CurState at AwaitReconnect.
         if (Singleton2<GameViewRegistry>.Instance.TryGetStartController(out var startController))
         {
             startController.ChangeSequence(RALVEREL.StartController.StartSequence.none);
+            _onRelogin = false;
             return;
         }
         
