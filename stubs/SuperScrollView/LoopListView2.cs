@@ -72,6 +72,7 @@ namespace SuperScrollView
 
         public bool IsDraging { get; private set; }
         public int ShownItemCount => mItemList.Count;
+        public int CurSnapNearItemIndex => mCurSnapNearestItemIndex;
         public RectTransform ContainerTrans => mContainerTrans;
         bool IsVertList => mArrangeType == ListItemArrangeType.TopToBottom || mArrangeType == ListItemArrangeType.BottomToTop;
 

@@ -67,6 +67,11 @@ namespace Main_Banner
 			{
 				return;
 			}
+			int shownIdx = _view.CurSnapNearItemIndex;
+			if (shownIdx >= 0)
+			{
+				_curIdx = shownIdx;
+			}
 			// Wraps to the first banner; with three images the index runs 0, 1, 2, 0.
 			_curIdx = (_curIdx + 1) % _img.Length;
 			_view.MovePanelToItemIndex(_curIdx, 0f);
