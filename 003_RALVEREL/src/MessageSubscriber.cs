@@ -99,10 +99,11 @@ public class MessageSubscriber : IDisposable {
 	/// every message, not once.
 	/// </summary>
 	private Action<long,T> FilterCondition<T>(Action<long,T> action) {
-		if(_checkListen == null)
+		var checkListen = _checkListen;
+		if(checkListen == null)
 			return action;
 		return (param1, param2) => {
-			if(_checkListen()) {
+			if(checkListen()) {
 				action?.Invoke(param1,param2);
 			}
 		};
@@ -129,10 +130,11 @@ public class MessageSubscriber : IDisposable {
 	/// A message arriving while the condition is false is dropped, not queued for later.
 	/// </summary>
 	private Action<T> FilterCondition<T>(Action<T> action) {
-		if(_checkListen == null)
+		var checkListen = _checkListen;
+		if(checkListen == null)
 			return action;
 		return (param) => {
-			if(_checkListen()) {
+			if(checkListen()) {
 				action?.Invoke(param);
 			}
 		};
