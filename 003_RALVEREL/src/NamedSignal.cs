@@ -360,9 +360,8 @@ public class NamedSignal
             try
             {
                 int[] array = Enumerable.ToArray(_slots.Keys);
-                // Although this method is named EmitAll, the loop starts at 1 and skips the first
-                // key.
-                for (int i = 1; i < array.Length; i++)
+                // The loop visits every key in the copied array.
+                for (int i = 0; i < array.Length; i++)
                 {
                     int key = array[i];
                     if (_slots.ContainsKey(key))
