@@ -794,7 +794,7 @@ public class NativeWindowController : IDisposable {
         // The string buffer is freed right after the call, which works because SendMessage returns
         // only after the message is processed.
         var p = Marshal.StringToHGlobalUni(text);
-        NativeWindows.SendMessage(hMainWindow.Handle, 0xFFFFFFEE, IntPtr.Zero, p);
+        NativeWindows.SendMessage(hMainWindow.Handle, WM_SETTEXT, IntPtr.Zero, p);
         Marshal.FreeHGlobal(p);
     }
 
