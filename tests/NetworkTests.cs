@@ -78,6 +78,27 @@ namespace Tests
         }
 
         [Fact]
+        public void SecondDisconnectWhileTheFirstIsUnderWayEndsWithIt()
+        {
+            var server = new LobbyServer();
+            int port = server.Start(0);
+            try
+            {
+                _connector.SetConnectionInfo("127.0.0.1", port, false);
+                Assert.True(Run(_connector.ConnectAsync()).Succeeded);
+
+                var first = _connector.ManualDisconnectAsync().GetAwaiter();
+                var second = _connector.ManualDisconnectAsync().GetAwaiter();
+                Assert.True(WaitFor(() => first.IsCompleted && second.IsCompleted));
+                Assert.Equal(ConnectServerState.manualDisconnected, _connector.State);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void ConnectToNoServerFailsAndCanBeTriedAgain()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

@@ -146,8 +146,14 @@ public class NetworkConnector : ConnectionBase
 
     public async UniTask ManualDisconnectAsync()
     {
-        // Calling this when already down or stopping only marks the manual state, so it can safely
-        // be called more than once.
+        // Calling this while a disconnect is in progress waits for it to finish; calling it when
+        // already down only marks the manual state, so it can safely be called more than once.
+        if (State == ConnectServerState.manualDisconnecting)
+        {
+            await UniTask.WaitUntil(() => State != ConnectServerState.manualDisconnecting);
+            return;
+        }
+
         if (State == ConnectServerState.disconnected || State == ConnectServerState.manualDisconnecting || State == ConnectServerState.manualDisconnected)
         {
             State = ConnectServerState.manualDisconnected;
