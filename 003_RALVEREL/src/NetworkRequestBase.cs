@@ -52,13 +52,14 @@ public abstract class NetworkRequestBase : IDisposable
         {
             // Each wait makes a new token source, replacing the previous one without cancelling
             // it.
-            _timeoutCancellation = new();
-            _timeoutCancellation.CancelAfter(_timeoutMs);
+            var timeoutCancellation = new CancellationTokenSource();
+            _timeoutCancellation = timeoutCancellation;
+            timeoutCancellation.CancelAfter(_timeoutMs);
             await UniTask.WaitUntil(() => _done,
-                cancellationToken: _timeoutCancellation.Token).SuppressCancellationThrow();
+                cancellationToken: timeoutCancellation.Token).SuppressCancellationThrow();
             // Timeout is judged by the token alone, so a completion arriving just as the timer
             // fires is still reported as Timeout.
-            if (_timeoutCancellation.IsCancellationRequested)
+            if (timeoutCancellation.IsCancellationRequested)
             {
                 return result.Fail(OperationResult.Timeout);
             }
@@ -73,11 +74,12 @@ public abstract class NetworkRequestBase : IDisposable
 
         public async UniTask<ConnectResult> WaitWithTimeoutAsync(ConnectResult result)
         {
-            _timeoutCancellation = new();
-            _timeoutCancellation.CancelAfter(_timeoutMs);
+            var timeoutCancellation = new CancellationTokenSource();
+            _timeoutCancellation = timeoutCancellation;
+            timeoutCancellation.CancelAfter(_timeoutMs);
             await UniTask.WaitUntil(() => _done,
-                cancellationToken: _timeoutCancellation.Token).SuppressCancellationThrow();
-            if (_timeoutCancellation.IsCancellationRequested)
+                cancellationToken: timeoutCancellation.Token).SuppressCancellationThrow();
+            if (timeoutCancellation.IsCancellationRequested)
             {
                 return result.Fail(OperationResult.Timeout);
             }
