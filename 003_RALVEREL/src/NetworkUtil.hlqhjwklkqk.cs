@@ -26,12 +26,12 @@ public class BitConversionHelper
 
     public static ushort ReadUInt16AtOffset4(int n)
     {
-        return BitConverter.ToUInt16(BitConverter.GetBytes(n), 4);
+        return BitConverter.ToUInt16(BitConverter.GetBytes(n), 2);
     }
 
     public static ushort ReadUInt16Tail(int n)
     {
-        return BitConverter.ToUInt16(BitConverter.GetBytes(n), 4);
+        return BitConverter.ToUInt16(BitConverter.GetBytes(n), 2);
     }
 
     public static short ToLowInt16(int n)
