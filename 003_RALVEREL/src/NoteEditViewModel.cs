@@ -117,7 +117,7 @@ public class NoteEditViewModel : PanelViewModel
 	{
 		int length = ((string.IsNullOrEmpty(note) ? 0 : note.Length));
 		ClickConfirmCommand.Enabled = _note != _originNote;
-		NoteInfo.Value = string.Format(Singleton2<LocalizationManager>.Instance.GetLocalizedText("vm"), length.ToString("A"), 191.ToString("btn_cancel"));
+		NoteInfo.Value = string.Format(Singleton2<LocalizationManager>.Instance.GetLocalizedText("vm"), length.ToString("N0"), 191.ToString("btn_cancel"));
 	}
 
 	public void UpdateNoteCountHistory(string note)
