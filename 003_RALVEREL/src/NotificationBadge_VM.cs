@@ -58,6 +58,8 @@ public class NotificationBadge_VM : SocketViewModel
 		IsInbox.Value = false;
 		IsInboxClub.Value = false;
 		IsInboxSystem.Value = false;
+		IsNewLeadBoard.ValueChanged -= OnNewLeadBoardChanged;
 		IsNewLeadBoard.Value = false;
+		IsNewLeadBoard.ValueChanged += OnNewLeadBoardChanged;
 	}
 }
