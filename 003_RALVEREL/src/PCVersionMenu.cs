@@ -117,7 +117,8 @@ public class PCVersionMenu : ViewBase<TableTitleViewModel>
     protected override void ApplyDataContext(TableTitleViewModel viewModel)
     {
         base.ApplyDataContext(viewModel);
-        // Binding enables input only. The alpha set to 0 in Awake is not raised here.
+        // Binding makes the body visible and enables input.
+        _bodyCanvasGroup.alpha = 1f;
         _bodyCanvasGroup.interactable = true;
         _bodyCanvasGroup.blocksRaycasts = true;
     }
