@@ -218,39 +218,39 @@ public partial class ClubPackets3
 			if( this.club_no != _rhs.club_no )
 				return true;
 			if( this.union_no != _rhs.union_no )
-				return false;
+				return true;
 			if( this.tour_no != _rhs.tour_no )
 				return true;
 			if( this.s_idx != _rhs.s_idx )
-				return false;
+				return true;
 			if( this.page_size != _rhs.page_size )
 				return true;
 			if( this.view_uid != _rhs.view_uid )
 				return true;
 			if( this.relay_gc_key != _rhs.relay_gc_key )
-				return false;
-			return true;
+				return true;
+			return false;
 		}
 
 		public bool IsSameAsOther( ref P_Club_Satellite_Upcoming_Start_REQ _rhs , bool HD = false )
 		{
 			if( _rhs == null )
-				return true;
+				return false;
 			if( this.club_no != _rhs.club_no )
-				return true;
+				return false;
 			if( this.union_no != _rhs.union_no )
-				return true;
+				return false;
 			if( this.tour_no != _rhs.tour_no )
 				return false;
 			if( this.s_idx != _rhs.s_idx )
 				return false;
 			if( this.page_size != _rhs.page_size )
-				return true;
+				return false;
 			if( this.view_uid != _rhs.view_uid )
 				return false;
 			if( this.relay_gc_key != _rhs.relay_gc_key )
 				return false;
-			return false;
+			return true;
 		}
 
 		public bool DiffersInClubOrPaging( ref P_Club_Satellite_Upcoming_Start_REQ _rhs , bool HD = false )
@@ -264,14 +264,14 @@ public partial class ClubPackets3
 			if( this.tour_no != _rhs.tour_no )
 				return true;
 			if( this.s_idx != _rhs.s_idx )
-				return false;
+				return true;
 			if( this.page_size != _rhs.page_size )
-				return false;
+				return true;
 			if( this.view_uid != _rhs.view_uid )
 				return false;
 			if( this.relay_gc_key != _rhs.relay_gc_key )
 				return false;
-			return true;
+			return false;
 		}
 
 		public bool DiffersInPaging( ref P_Club_Satellite_Upcoming_Start_REQ _rhs , bool HD = false )
@@ -292,7 +292,7 @@ public partial class ClubPackets3
 				return true;
 			if( this.relay_gc_key != _rhs.relay_gc_key )
 				return false;
-			return true;
+			return false;
 		}
 
 		public bool DiffersInRelayKey( ref P_Club_Satellite_Upcoming_Start_REQ _rhs , bool HD = false )
