@@ -86,9 +86,8 @@ public partial class ProfileMessages
         #endregion
         #region FUNC Compare
         /// <summary>
-        /// Checks stop at the first difference. A differing err_cd or inbox_seq gives true, but a
-        /// first difference in time, title or body gives false. When all fields match it returns
-        /// true.
+        /// Checks stop at the first difference. A differing err_cd, inbox_seq, time, title or body
+        /// gives true. When all fields match it returns false.
         /// </summary>
         public bool IsDifferent(ref P_Inbox_System_Detail_RES __pk, bool option = false)
         {
@@ -109,20 +108,20 @@ public partial class ProfileMessages
 
             if (time != __pk.time)
             {
-                return false;
+                return true;
             }
 
             if (title != __pk.title)
             {
-                return false;
+                return true;
             }
 
             if (body != __pk.body)
             {
-                return false;
+                return true;
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
