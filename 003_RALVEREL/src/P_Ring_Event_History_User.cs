@@ -3,8 +3,8 @@ public partial class ClubPackets
 	public partial class P_Ring_Event_History_User : tortenia.pk_encoder
 	{
 		/// <summary>
-		/// Returns true when prev is null. Only the first differing field decides the result, so
-		/// the order of these checks matters.
+		/// Returns true when prev is null. Returns true at the first differing field, otherwise
+		/// false.
 		/// </summary>
 		public bool IsDifferentFrom(ref P_Ring_Event_History_User prev, bool is_force = false)
 		{
@@ -13,10 +13,10 @@ public partial class ClubPackets
 			if (this.user_no != prev.user_no) return true;
 			if (this.nick != prev.nick) return true;
 			if (this.avata != prev.avata) return true;
-			if (this.total_buyin != prev.total_buyin) return false;
-			if (this.hands != prev.hands) return false;
-			if (this.score != prev.score) return false;
-			return true;
+			if (this.total_buyin != prev.total_buyin) return true;
+			if (this.hands != prev.hands) return true;
+			if (this.score != prev.score) return true;
+			return false;
 		}
 
 		/// <summary>
@@ -29,11 +29,11 @@ public partial class ClubPackets
 				return true;
 			if (this.user_no != prev.user_no) return true;
 			if (this.nick != prev.nick) return true;
-			if (this.avata != prev.avata) return false;
-			if (this.total_buyin != prev.total_buyin) return false;
-			if (this.hands != prev.hands) return false;
-			if (this.score != prev.score) return false;
-			return true;
+			if (this.avata != prev.avata) return true;
+			if (this.total_buyin != prev.total_buyin) return true;
+			if (this.hands != prev.hands) return true;
+			if (this.score != prev.score) return true;
+			return false;
 		}
 	}
 }
