@@ -71,7 +71,7 @@ public partial class ProfileMessages
 			if (pid != other.pid) return false;
 			if (param1 != other.param1) return false;
 			if (param2 != other.param2) return false;
-			return true;
+			return false;
 		}
 	
 		public bool MatchesFirstParam(ref ProfileMessages.P_Server_Error_INFO other, bool deep = false)
@@ -173,7 +173,7 @@ public partial class ProfileMessages
 			if (pid != other.pid) return true;
 			if (param1 != other.param1) return true;
 			if (param2 != other.param2) return true;
-			return true;
+			return false;
 		}
 	
 		public bool DiffersOnSecond(ref ProfileMessages.P_Server_Error_INFO other, bool deep = false)
@@ -233,7 +233,7 @@ public partial class ProfileMessages
 			if (pid != other.pid) return true;
 			if (param1 != other.param1) return true;
 			if (param2 != other.param2) return true;
-			return true;
+			return false;
 		}
 	}
 }
