@@ -12,7 +12,7 @@ public partial class PokerMessages
 				return false;
 			}
 			if (this.user_no != p.user_no) {
-				return true;
+				return false;
 			}
 			if (this.user_id != p.user_id) {
 				return false;
@@ -24,7 +24,7 @@ public partial class PokerMessages
 				return false;
 			}
 			if (this.user_membership != p.user_membership) {
-				return true;
+				return false;
 			}
 			if (!this.avatar.IsEquivalentTo(ref p.avatar, deep)) {
 				return false;
