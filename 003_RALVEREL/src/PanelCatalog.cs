@@ -110,9 +110,9 @@ public class PanelCatalog : PanelHostBase<PanelCatalog.CounterPanelKind>
     this.ScrollVM.SetPanels(panelInfoList.ToArray());
     // The initial panel must name a tab added above, so it follows the same role check.
     this.ScrollVM.InitPanelName = ClubPermissions.IsPlayer(this.Club.Role.Value) ? PanelCatalog.CounterPanelKind.RecodePlayer.ToString() : PanelCatalog.CounterPanelKind.Trade.ToString();
-    // This reads Panel at construction, so the title depends on whatever panel the base starts
-    // with, not on InitPanelName.
-    this.Title = this.Panel.Value != PanelCatalog.CounterPanelKind.RecodePlayer ? Singleton2<LocalizationManager>.Instance.Translate("title_club_cashier") : Singleton2<LocalizationManager>.Instance.Translate("title_trade_record");
+    // Panel still holds the base's starting value at construction, so the title follows the same
+    // role check as InitPanelName.
+    this.Title = !ClubPermissions.IsPlayer(this.Club.Role.Value) ? Singleton2<LocalizationManager>.Instance.Translate("title_club_cashier") : Singleton2<LocalizationManager>.Instance.Translate("title_trade_record");
   }
 
   protected override void UnsubscribeAll()
