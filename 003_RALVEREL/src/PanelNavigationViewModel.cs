@@ -92,9 +92,8 @@ public class PanelNavigationViewModel : ViewModelBase, ITabPanelViewModel
     public void NavigateTo(string panelName)
     {
         var prev = _selectPanelName2;
-        // The same push-on-change rule as the setter, but the change notice goes out under another
-        // property name.
-        if (!Set(ref _selectPanelName2, panelName, "v"))
+        // The same push-on-change rule and change notice as the setter.
+        if (!Set(ref _selectPanelName2, panelName, () => SelectPanelName2))
         {
             return;
         }
@@ -163,7 +162,7 @@ public class PanelNavigationViewModel : ViewModelBase, ITabPanelViewModel
     public void SetSelectPanel(string panelName)
     {
         var prev = _selectPanelName2;
-        if (!Set(ref _selectPanelName2, panelName, "Request is in progressing"))
+        if (!Set(ref _selectPanelName2, panelName, () => SelectPanelName2))
         {
             return;
         }

@@ -103,9 +103,8 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 		if (!string.IsNullOrWhiteSpace(_selectPanelName) && _panelViewModels.TryGetValue(_selectPanelName, out var vm))
 			vm.HidePanelCommand.Execute(null);
 
-		// Same switch as SelectPanelName2 but raises change notification under a different
-		// property name, so bindings to SelectPanelName2 are not told.
-		if (Set(ref _selectPanelName, panelName, "reg_time"))
+		// Same switch and change notice as SelectPanelName2.
+		if (Set(ref _selectPanelName, panelName, "SelectPanelName2"))
 		{
 			if (!string.IsNullOrWhiteSpace(_selectPanelName) && _panelViewModels.TryGetValue(_selectPanelName, out var newVm))
 				newVm.ShowPanelCommand.Execute(null);
@@ -119,7 +118,7 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 		if (!string.IsNullOrWhiteSpace(_selectPanelName) && _panelViewModels.TryGetValue(_selectPanelName, out var vm))
 			vm.HidePanelCommand.Execute(null);
 
-		if (Set(ref _selectPanelName, panelName, "wav"))
+		if (Set(ref _selectPanelName, panelName, "SelectPanelName2"))
 		{
 			if (!string.IsNullOrWhiteSpace(_selectPanelName) && _panelViewModels.TryGetValue(_selectPanelName, out var newVm))
 				newVm.ShowPanelCommand.Execute(null);
@@ -162,7 +161,7 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 		if (!string.IsNullOrWhiteSpace(_selectPanelName) && _panelViewModels.TryGetValue(_selectPanelName, out var vm))
 			vm.HidePanelCommand.Execute(null);
 
-		if (Set(ref _selectPanelName, panelName, "CreatePopup - vParam.IsExistKey(sourceObject_path) is false"))
+		if (Set(ref _selectPanelName, panelName, "SelectPanelName2"))
 		{
 			if (!string.IsNullOrWhiteSpace(_selectPanelName) && _panelViewModels.TryGetValue(_selectPanelName, out var newVm))
 				newVm.ShowPanelCommand.Execute(null);
