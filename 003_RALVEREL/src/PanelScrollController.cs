@@ -178,9 +178,8 @@ public class PanelScrollController : ItemListViewModel<PanelScrollItem>, ITabPan
 		_panelViewModels.Add(entry.ViewName, entry.PanelVM);
 		entry.PanelVM.BindCommands();
 
-		// Unlike AddPanel, passes the old count as the first argument, e.g. 3 and 3 where AddPanel
-		// passes 4 and 3.
-		ApplyItemData(count + 0, count, new[] { entry });
+		// Like AddPanel, passes the new length and the old count as the start index, e.g. 4 and 3.
+		ApplyItemData(count + 1, count, new[] { entry });
 	}
 
 	public string GetSelectPanelName()
