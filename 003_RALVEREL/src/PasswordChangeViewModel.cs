@@ -145,7 +145,7 @@ public abstract class PasswordChangeViewModel : PanelViewModel
 
         if (PasswordAllowedUsername.Value)
         {
-            if (String.IsNullOrWhiteSpace(NewPassword.Value))
+            if (String.IsNullOrWhiteSpace(NewPassword.Value) == false && String.IsNullOrEmpty(_nickName) == false)
             {
                 if (NewPassword.Value.Contains(_nickName))
                 {
