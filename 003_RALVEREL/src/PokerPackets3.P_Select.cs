@@ -330,6 +330,13 @@ public partial class PokerPackets3
 				return false;
 			if(userChip != cmpKey.userChip)
 				return false;
+			if(table_chip_list == null || cmpKey.table_chip_list == null)
+			{
+				if(table_chip_list != cmpKey.table_chip_list)
+					return false;
+			}
+			else if(!System.Linq.Enumerable.SequenceEqual(table_chip_list, cmpKey.table_chip_list))
+				return false;
 			if(topStakes != cmpKey.topStakes)
 				return false;
 			if(btnFlags != cmpKey.btnFlags)
