@@ -27,4 +27,4 @@ public void SetProgress(float progress) { if (_coolTimer == null || !_coolTimer.
 /// The marker drops overlapping polls. A result that arrives after StopCooldown is discarded, and a
 /// null result is ignored.
 /// </summary>
-protected virtual async UniTask RunPollingAsync() { if (_pollingMarker.Marked) return; _pollingMarker.MarkSetNext(); var result = await PollAsync(); _pollingMarker.ClearMark(); if (!_coolTimer.enabled) return; if (result != null) OnPollingResult(result); } }
+protected virtual async UniTask RunPollingAsync() { if (_pollingMarker.Marked) return; _pollingMarker.MarkSetNext(); TPollingResult result; try { result = await PollAsync(); } finally { _pollingMarker.ClearMark(); } if (!_coolTimer.enabled) return; if (result != null) OnPollingResult(result); } }
