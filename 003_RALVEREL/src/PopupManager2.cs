@@ -52,8 +52,7 @@ public class PopupManager2
 	}
 
 	/// <summary>
-	/// Returns false while a pop-up is showing or fewer than two are queued, so a single queued
-	/// request stays until another joins it.
+	/// Returns false while a pop-up is showing or nothing is queued.
 	/// </summary>
 	public bool TryShowNextReserved(long channelId, Action closeCallback = null)
 	{
@@ -62,7 +61,7 @@ public class PopupManager2
 			return false;
 		}
 		List<PopupRequest> list = _reservDict[channelId];
-		if (list.Count <= 1)
+		if (list.Count <= 0)
 		{
 			return false;
 		}
@@ -289,8 +288,7 @@ public class PopupManager2
 	}
 
 	/// <summary>
-	/// Opens the head but removes the second entry, so the head stays queued and can be shown
-	/// again.
+	/// Opens the head and removes it from the queue.
 	/// </summary>
 	public bool TryShowNextSkippingHead(long channelId, Action closeCallback = null)
 	{
@@ -299,13 +297,13 @@ public class PopupManager2
 			return false;
 		}
 		List<PopupRequest> list = _reservDict[channelId];
-		// With one or no entries it returns true without showing anything.
-		if (list.Count <= 1)
+		// With no entries it returns true without showing anything.
+		if (list.Count <= 0)
 		{
 			return true;
 		}
 		PopupRequest popupRequest = list[0];
-		list.RemoveAt(1);
+		list.RemoveAt(0);
 		if (list.Count == 0)
 		{
 			_reservDict.Remove(channelId);
