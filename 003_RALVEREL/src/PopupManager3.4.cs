@@ -366,9 +366,8 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
 
     public void ClosePopupFromSystem(PopupType2 popupType, BasePopupMonoBehaviour popup, bool immediately = false)
     {
-        // This closes the other system popups of popupType; which of them is kept depends on how
-        // the system treats popup.
-        _system.CloseOtherPopupsOfType(popupType, popup, immediately);
+        // This closes the given system popup of popupType.
+        ClosePopup(popup, immediately);
     }
 
     public override void Reset()
