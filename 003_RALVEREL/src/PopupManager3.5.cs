@@ -561,7 +561,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         // Unlike the cash-game result, the tournament result is queued per table key through Seq
         // instead of opened at once, so several results for one table show one after another
         // rather than stacking.
-        Seq.AutoPopup(gcKey, args, WindowLayer.TopMost);
+        Seq.AutoPopup(gcKey, args, WindowLayer.TopMost, onClosed);
     }
 
     public void ShowBBJTopUpHistory(int clubNo)

@@ -354,7 +354,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         param.SetLong("rest_prize", restPrize);
         param.SetInt("multiDay", (int)multiDay);
         param.SetBool("isStop", false);
-        OpenPopup2(param, WindowLayer.Normal, null);
+        OpenPopup2(param, WindowLayer.Normal, onClosed);
     }
 
     public void ShowBuyinAuthorization(int clubNo, int tourNo)
