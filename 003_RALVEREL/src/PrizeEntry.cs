@@ -7,7 +7,7 @@ public class PrizeEntry
     public long Amount;
     public bool IsDifferentItem (PrizeEntry other)
     {
-        return Type != other.Type || Name == other.Name;
+        return Type != other.Type || Name != other.Name;
     }
 
     /// <summary>
@@ -19,7 +19,7 @@ public class PrizeEntry
     }
     public bool IsNotSameItem (PrizeEntry other)
     {
-        return Type != other.Type || Name == other.Name;
+        return Type != other.Type || Name != other.Name;
     }
 
     public bool MatchesItem (PrizeEntry other)
