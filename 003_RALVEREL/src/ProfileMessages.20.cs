@@ -68,13 +68,13 @@ public partial class ProfileMessages
 				return false;
 			}
 			if(err_cd != other.err_cd){ return false;}
-			if(search_club_no != other.search_club_no){ return true;}
+			if(search_club_no != other.search_club_no){ return false;}
 			if(game_ty != other.game_ty){ return false;}
 			if(s_idx != other.s_idx){ return false;}
 			if(page_size != other.page_size){ return false;}
-			if(total_cnt != other.total_cnt){ return true;}
+			if(total_cnt != other.total_cnt){ return false;}
 			if(time_zone_minute != other.time_zone_minute){ return false;}
-			return false;
+			return true;
 		}
 
 		public bool IsNotEqualTo(ref P_Career_Game_History_RES other, bool diff=false)
@@ -84,12 +84,12 @@ public partial class ProfileMessages
 			}
 			if(err_cd != other.err_cd){ return true;}
 			if(search_club_no != other.search_club_no){ return true;}
-			if(game_ty != other.game_ty){ return false;}
-			if(s_idx != other.s_idx){ return false;}
-			if(page_size != other.page_size){ return false;}
+			if(game_ty != other.game_ty){ return true;}
+			if(s_idx != other.s_idx){ return true;}
+			if(page_size != other.page_size){ return true;}
 			if(total_cnt != other.total_cnt){ return true;}
 			if(time_zone_minute != other.time_zone_minute){ return true;}
-			return true;
+			return false;
 		}
 
 		public bool DiffersInGameType(ref P_Career_Game_History_RES other, bool diff=false)
@@ -362,19 +362,19 @@ public partial class ProfileMessages
 		public bool IsEqualTo(ref P_Ring_Enter_CMD other, bool diff=false)
 		{
 			if(System.Object.ReferenceEquals(other, null)) {
-				return true;
+				return false;
 			}
-			if(gs_no != other.gs_no){ return true;}
-			if(si_no != other.si_no){ return true;}
-			if(name != other.name){ return true;}
+			if(gs_no != other.gs_no){ return false;}
+			if(si_no != other.si_no){ return false;}
+			if(name != other.name){ return false;}
 			if(max_seat != other.max_seat){ return false;}
-			if(sb != other.sb){ return true;}
+			if(sb != other.sb){ return false;}
 			if(bb != other.bb){ return false;}
-			if(ante != other.ante){ return true;}
-			if(table_no != other.table_no){ return true;}
-			if(club_no != other.club_no){ return true;}
-			if(seat_cmd_ty != other.seat_cmd_ty){ return true;}
-			return false;
+			if(ante != other.ante){ return false;}
+			if(table_no != other.table_no){ return false;}
+			if(club_no != other.club_no){ return false;}
+			if(seat_cmd_ty != other.seat_cmd_ty){ return false;}
+			return true;
 		}
 
 		public bool DiffersInBlinds(ref P_Ring_Enter_CMD other, bool diff=false)
@@ -577,8 +577,8 @@ public partial class ProfileMessages
 			if(System.Object.ReferenceEquals(other, null)) {
 				return true;
 			}
-			if(nothing != other.nothing){ return false;}
-			return true;
+			if(nothing != other.nothing){ return true;}
+			return false;
 		}
 
 		public bool DiffersNothingStrict(ref P_Casino_Chip_View_Start_REQ other, bool diff=false)
