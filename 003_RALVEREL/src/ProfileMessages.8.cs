@@ -21,8 +21,8 @@ public partial class ProfileMessages
 		public bool IsRejectInfoChanged(ref P_Profile_KYC_Reject_Info_RES rhs, bool b_compare_time = false)
 		{
 			if(rhs == null) return true;
-			// When the error codes differ, this returns false before the reasons are compared.
-			if(err_cd != rhs.err_cd) return false;
+			// When the error codes differ, this returns true before the reasons are compared.
+			if(err_cd != rhs.err_cd) return true;
 			if(reject_reason != rhs.reject_reason) return true;
 			return false;
 		}
@@ -311,10 +311,10 @@ public partial class ProfileMessages
 			if(err_cd != rhs.err_cd) return true;
 			if(my_jewel != rhs.my_jewel) return true;
 			if(cost_jewel != rhs.cost_jewel) return true;
-			// A difference in next_change_dt alone makes this return false, while equal fields
-			// fall through to true.
-			if(next_change_dt != rhs.next_change_dt) return false;
-			return true;
+			// A difference in next_change_dt alone makes this return true, while equal fields
+			// fall through to false.
+			if(next_change_dt != rhs.next_change_dt) return true;
+			return false;
 		}
 
 		public bool IsBeforeResChangedAlt(ref P_Profile_Nickname_Change_Before_RES rhs, bool b_compare_time = false)
@@ -494,9 +494,9 @@ public partial class ProfileMessages
 		public bool IsChangeReqNicknameChanged(ref P_Profile_Nickname_Change_REQ rhs, bool b_compare_time = false)
 		{
 			if(rhs == null) return true;
-			// An equal nickname returns true here and a different one returns false.
-			if(new_nickname != rhs.new_nickname) return false;
-			return true;
+			// An equal nickname returns false here and a different one returns true.
+			if(new_nickname != rhs.new_nickname) return true;
+			return false;
 		}
 
 		public override bool WriteContent(ArrayList a_array)
