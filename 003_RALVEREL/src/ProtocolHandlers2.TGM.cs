@@ -229,7 +229,7 @@ public static class ProtocolHandlers2
             {
                 // On day 1 of a multiday event a plain notice is shown; later days show the stop
                 // popup with the ICM prize pool.
-                if (GeneralExtensions.GetDayNumber(table.Tournament.DataInfo.multiday_step) == 1)
+                if (table.Tournament.DataInfo != null && GeneralExtensions.GetDayNumber(table.Tournament.DataInfo.multiday_step) == 1)
                 {
                     Singleton2<PopupManager3>.Instance.ShowMessageBox(table.GCKey, DialogButtons.OK,
                         Singleton2<LocalizationManager>.Instance.Translate("title_mtt_stop"),
