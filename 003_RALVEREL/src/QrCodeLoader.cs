@@ -65,7 +65,7 @@ public class QrCodeLoader
 	    
 	    // get url from PlayerPrefs
 	    var cacheURL = StringPreference.GetString(_urlKey, string.Empty);
-	    var cacheBase64 = StringPreference.GetString(_base64StringKey, string.Empty);
+	    var cacheBase64 = StringPreference.GetString(string.Format(_base64StringKey, Singleton2<UserAccount>.Instance.GetUserNo()), string.Empty);
 
 	    // cache check
 	    if (!string.Equals(cacheURL, _url) || string.IsNullOrWhiteSpace(cacheBase64))
@@ -74,8 +74,7 @@ public class QrCodeLoader
 		    {
 			    PrefsStore.SetString(_urlKey, _url);
 			    // The key is formatted with the user number, so it needs a {0} placeholder to
-			    // differ between users. Reads use the raw key, so they match this write only when
-			    // formatting leaves the key unchanged.
+			    // differ between users. Reads format the key the same way, so they match this write.
 			    PrefsStore.SetString(string.Format(_base64StringKey, Singleton2<UserAccount>.Instance.GetUserNo()), Convert.ToBase64String(qrCodeTexture.EncodeToJPG(100)));
 			    // The JPG is encoded before thresholding, so the stored copy is the raw image.
 			    // Thresholding is therefore repeated on every load from cache.
