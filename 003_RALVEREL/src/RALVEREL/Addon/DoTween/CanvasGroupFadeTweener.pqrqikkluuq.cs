@@ -31,10 +31,10 @@ namespace RALVEREL.Addon.DoTween
             // DOKill(false) stops any running fade on the group where it is, without snapping it
             // to its end value, so the new fade starts from the current alpha.
             _target.DOKill(false);
-            // The callback runs at once, before the fade starts, not when the fade completes.
-            finish?.Invoke();
+            // The callback runs when the fade completes.
             _current = _target.DOFade(1f, _duration)
-                .SetEase(_ease);
+                .SetEase(_ease)
+                .OnComplete(() => finish?.Invoke());
         }
 
         public void SnapAlphaHigh(bool killTween = true)
