@@ -58,6 +58,7 @@ namespace RALVEREL
             {
                 // UI Icon
                 _image.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrWarn("vm", name);
+                _image.gameObject.SetActive(true);
             }
             else if (!ClubImageExtensions.HasAddressableKey(name))
             {
@@ -98,6 +99,7 @@ namespace RALVEREL
             {
                 // UI Icon
                 _image.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrLogMissing("title", name);
+                _image.gameObject.SetActive(true);
             }
             else if (!ClubImageExtensions.HasAddressableKey(name))
             {
@@ -139,6 +141,7 @@ namespace RALVEREL
             {
                 // UI Icon
                 _image.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrWarn("A", name);
+                _image.gameObject.SetActive(true);
             }
             else if (!ClubImageExtensions.HasAddressableKey(name))
             {
@@ -179,6 +182,7 @@ namespace RALVEREL
             {
                 // UI Icon
                 _image.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("total_buyin", name);
+                _image.gameObject.SetActive(true);
             }
             else if (!ClubImageExtensions.HasAddressableKey(name))
             {
@@ -219,6 +223,7 @@ namespace RALVEREL
             {
                 // UI Icon
                 _image.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetSpriteOrLogMissing("label_mtt_info_next_break", name);
+                _image.gameObject.SetActive(true);
             }
             else if (!ClubImageExtensions.HasAddressableKey(name))
             {
@@ -259,6 +264,7 @@ namespace RALVEREL
             {
                 // UI Icon
                 _image.sprite = FSMonoSingleton<SpriteAtlasUGUIManager>.Instance.GetNAtlasSprite("Load", name);
+                _image.gameObject.SetActive(true);
             }
             else if (!ClubImageExtensions.HasAddressableKey(name))
             {
@@ -292,6 +298,7 @@ namespace RALVEREL
             string model = args.GetText("name");
             if(model.Equals(_imageName))
             {
+                _imageName = string.Empty;
                 SetAvatarImage(model);
             }
         }
