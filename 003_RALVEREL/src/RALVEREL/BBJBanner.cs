@@ -127,10 +127,10 @@ namespace RALVEREL
 
         private void refreshJackpot2()
         {
-            // Here the off object is shown when _isOn is true, the same as the on object.
+            // Here the off object is shown only when _isOn is false, the opposite of the on object.
             bool isOn = true;
             _onObj.SetActive(_isOn);
-            _offObj.SetActive(_isOn == isOn);
+            _offObj.SetActive(_isOn != isOn);
 
             string UnitStr = NumberFormatting.GetChipSubtitle(ItemKind.club_chip, Singleton2<ClubLobbyManager>.Instance.GetCurrencySymbol(_clubNo));
             if (IsOn)
