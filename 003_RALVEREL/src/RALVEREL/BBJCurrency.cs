@@ -31,13 +31,14 @@ namespace RALVEREL
         {
             currency = System.Math.Max(0, currency);
 
-			// Hiding keeps the cached amount and symbol unchanged.
+			// Hiding clears the cached amount so the next visible amount always redraws.
 			if (currency == 0 && bHiddenCurrencyEmpty)//통화단위가없어도 보여줘야되는 경우도있어서.
 			{
                 foreach (BBJCurrencyCharacter p in _prefabs)
                 {
                     p.SetActive(false);
                 }
+                _currentCurrency = -1;
                 return;
             }
 
