@@ -56,7 +56,7 @@ namespace RALVEREL
         {
             RegistrationHideReason club_check = Singleton2<ClubLobbyManager>.Instance.GFilterTourFullHides(_club_no);
             RegistrationHideReason filter_check =
-                (_running_mtt_toggle.isOn ? RegistrationHideReason.none
+                (_running_mtt_toggle.isOn ? RegistrationHideReason.hide_running
                 : RegistrationHideReason.none);
 
             if (club_check != filter_check)
