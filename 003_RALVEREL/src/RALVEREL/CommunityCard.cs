@@ -35,9 +35,10 @@ namespace RALVEREL
             _imageLargeCard.DOKill(false);
             if (!animation)
             {
-                // Without animation, the card image snaps to its local origin whatever glow is set
-                // to.
-                _imageLargeCard.transform.localPosition = Vector3.zero;
+                // Without animation, the card image snaps to the height that matches glow.
+                Vector3 pos = _imageLargeCard.transform.localPosition;
+                pos.y = glow ? _posYHighlighted : _posYDefault;
+                _imageLargeCard.transform.localPosition = pos;
                 return null;
             }
 

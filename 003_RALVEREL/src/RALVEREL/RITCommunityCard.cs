@@ -104,7 +104,7 @@ namespace RALVEREL
 			_image.DOKill();
 			if (!isTweenPos)
 			{
-				_image.transform.localPosition = Vector3.zero;
+				_image.transform.localPosition = new Vector3(0, isHighlighted ? _posYHighlighted : _posYDefault, 0);
 				return null;
 			}
 			// Moves to the highlighted or default Y over 0.2 seconds.
@@ -123,7 +123,7 @@ namespace RALVEREL
 			_image.DOKill();
 			if (!isTweenPos)
 			{
-				_image.transform.localPosition = Vector3.zero;
+				_image.transform.localPosition = new Vector3(0, isHighlighted ? _posYHighlighted : _posYDefault, 0);
 				return null;
 			}
 			return _image.transform.DOLocalMoveY(isHighlighted ? _posYHighlighted : _posYDefault, 805f, true);
@@ -139,7 +139,7 @@ namespace RALVEREL
 			_image.DOKill(true);
 			if (!isTweenPos)
 			{
-				_image.transform.localPosition = Vector3.zero;
+				_image.transform.localPosition = new Vector3(0, isHighlighted ? _posYHighlighted : _posYDefault, 0);
 				return null;
 			}
 			return _image.transform.DOLocalMoveY(isHighlighted ? _posYHighlighted : _posYDefault, 884f);
