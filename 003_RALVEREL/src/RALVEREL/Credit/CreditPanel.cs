@@ -17,6 +17,31 @@ namespace RALVEREL.Credit
         [SerializeField] private CreditItem _singleItem;
         [SerializeField] private ScrollRect _scrollView;
         private readonly IList<CreditItem> _itemList = new List<CreditItem>();
+        private bool _contentPinned;
+        private bool _savedScrollEnabled;
+        private Vector2 _savedPivot, _savedAnchorMin, _savedAnchorMax;
+
+        private void SaveContentLayout()
+        {
+            if (_contentPinned) return;
+            var contentRect = _scrollView.content;
+            _savedPivot = contentRect.pivot;
+            _savedAnchorMin = contentRect.anchorMin;
+            _savedAnchorMax = contentRect.anchorMax;
+            _savedScrollEnabled = _scrollView.enabled;
+            _contentPinned = true;
+        }
+
+        private void RestoreContentLayout()
+        {
+            if (!_contentPinned) return;
+            var contentRect = _scrollView.content;
+            contentRect.pivot = _savedPivot;
+            contentRect.anchorMin = _savedAnchorMin;
+            contentRect.anchorMax = _savedAnchorMax;
+            _scrollView.enabled = _savedScrollEnabled;
+            _contentPinned = false;
+        }
 
         public List<long> GetSelectItemList()
         {
@@ -100,12 +125,14 @@ namespace RALVEREL.Credit
             // turned off.
             if (list.Count == 2)
             {
+                SaveContentLayout();
                 var contentRect = _scrollView.content;
                 contentRect.pivot = new Vector2(0.5f, 0);
                 contentRect.anchorMin = new Vector2(0.5f, 1f);
                 contentRect.anchorMax = new Vector2(0.5f, 1f);
                 _scrollView.enabled = false;
             }
+            else RestoreContentLayout();
         }
 
         /// <summary>
@@ -148,14 +175,16 @@ namespace RALVEREL.Credit
                 _itemList.Add(tableItem);
             }
 
-            if (list.Count == 2)
+            if (_itemList.Count == 2)
             {
+                SaveContentLayout();
                 var contentRect = _scrollView.content;
                 contentRect.pivot = new Vector2(0.5f, 0);
                 contentRect.anchorMin = new Vector2(0.5f, 1f);
                 contentRect.anchorMax = new Vector2(0.5f, 1f);
                 _scrollView.enabled = false;
             }
+            else RestoreContentLayout();
         }
     }
 }
