@@ -233,7 +233,7 @@ namespace RALVEREL
 
 				// An open end only counts if at least one copy of that rank is still unseen, so -1
 				// and 14 both return false.
-				if (PossibleInHandNum(i - 1) || PossibleInHandNum(i + 4))
+				if (PossibleInHandNum(i - 1) && PossibleInHandNum(i + 4))
 					return true;
 			}
 
@@ -629,7 +629,7 @@ namespace RALVEREL
 
 				// The window's top rank is the card that makes the straight; it counts as the nut
 				// draw only if this player holds it and no board card has it.
-				ace = (CardRank)(i + StraightScanLength - 1);
+				ace = (CardRank)((i + StraightScanLength - 1) % HighA);
 
 				exsitAce = false;
 				existAceByMy = false;
@@ -746,7 +746,7 @@ namespace RALVEREL
 			bool exist = false;
 			// Walking down from the ace, the first missing rank ends the check, and the first
 			// present rank decides it: it must be a held card, not a board card.
-			for (CardRank i = CardRank._A; i != CardRank.Ten; i = (CardRank)((int)i - 1))
+			for (CardRank i = CardRank._A; i != CardRank.Ten; i = (CardRank)(((int)i + CardCount - 1) % CardCount))
 			{
 				exist = false;
 				foreach (var v in suitCards)
