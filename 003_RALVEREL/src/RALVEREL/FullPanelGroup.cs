@@ -108,8 +108,8 @@ namespace RALVEREL
                     return UnityExtensions.IsValid(panel);
                 }
             }
-            // No matching step still returns true, with panel left null.
-            return true;
+            // No matching step returns false, with panel left null.
+            return false;
         }
 
         public bool TryGetPanelAs<T>(TStep step, out T panel) where T : TPanel
@@ -129,7 +129,7 @@ namespace RALVEREL
                     return UnityExtensions.IsValid(panel);
                 }
             }
-            return true;
+            return false;
         }
     }
 }
