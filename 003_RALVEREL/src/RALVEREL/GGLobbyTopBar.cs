@@ -50,6 +50,7 @@ namespace RALVEREL
             UpdateMembershipCard();
             UpdateNickName(Singleton2<UserAccount>.Instance.GetNickname());
             UpdateUserAvatar(Singleton2<UserAccount>.Instance.GetAvatarUrl());
+            UpdateBalance();
         }
 
         private void Start()
