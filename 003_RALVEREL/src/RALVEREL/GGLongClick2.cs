@@ -49,20 +49,22 @@ namespace RALVEREL
 
 		public void BeginRepeat()
 		{
+			if (null != _coroutine) StopCoroutine(_coroutine);
 			_coroutine = LongClick();
 			StartCoroutine(_coroutine);
 		}
 
 		public void StartRepeatRoutine()
 		{
+			if (null != _coroutine) StopCoroutine(_coroutine);
 			_coroutine = LongClick();
 			StartCoroutine(_coroutine);
 		}
 
 		public void OnPointerDown()
         {
-            // A new coroutine replaces the stored one, so a second press without release leaves
-            // the earlier loop running with no reference to stop it.
+            // Any running loop is stopped before a new coroutine replaces the stored one.
+            if (null != _coroutine) StopCoroutine(_coroutine);
             _coroutine = LongClick();
             StartCoroutine(_coroutine);
         }
