@@ -84,7 +84,7 @@ public class GGMultiCurrencyClub : MonoBehaviour
 				// Splits the remaining width by text length, e.g. 100 px with lengths 3 and 2
 				// gives 60 and 40.
 				kuri_width[i] = hosei_width * strs[i].Length / all_length;
-				UiTextHelpers.FitTextWithinParent(_item_texts[i].transform.parent, _item_texts[i], strs[i], ( GetComponent<RectTransform>().sizeDelta.x), _min_width, 0f);
+				UiTextHelpers.FitTextWithinParent(_item_texts[i].transform.parent, _item_texts[i], strs[i], kuri_width[i], _min_width, 0f);
 			}
 		}
 	}
