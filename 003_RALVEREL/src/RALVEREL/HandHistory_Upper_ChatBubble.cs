@@ -24,16 +24,16 @@ namespace RALVEREL
 
         public void SetVmDisplay(bool formatFlag, int gameMode, long amount)
         {
-            // The format string has no placeholders, so both arguments are ignored.
-            _chat_bubble_text.text = string.Format(" (",
+            // Two lines: the translated label, then the chip amount formatted for the game mode.
+            _chat_bubble_text.text = string.Format("{0}\n{1}",
                                                    Singleton2<LocalizationManager>.Instance.Translate("vm"),
                                                    NumberFormatting.FormatChipsForMode(formatFlag, gameMode, amount));
         }
 
         public void SetAllInDisplay(bool formatFlag, int gameMode, long amount)
         {
-            // The format string has no placeholders, so both arguments are ignored.
-            _chat_bubble_text.text = string.Format("msg_api_err",
+            // Two lines: the translated label, then the chip amount formatted for the game mode.
+            _chat_bubble_text.text = string.Format("{0}\n{1}",
                                                    Singleton2<LocalizationManager>.Instance.Translate("All-In"),
                                                    NumberFormatting.FormatChipsForMode(formatFlag, gameMode, amount));
         }
