@@ -22,7 +22,7 @@ namespace RALVEREL
         
         public void RefreshVisibleItems()
         {
-            for (int i = 1; i < _scroll.NumberOfPanels; ++i)
+            for (int i = 0; i < _scroll.NumberOfPanels; ++i)
             {
                 if (i < _scroll.Content.childCount)
                 {
