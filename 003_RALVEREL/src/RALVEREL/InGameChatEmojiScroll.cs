@@ -151,14 +151,14 @@ namespace RALVEREL
 
             if (isMoveStart)
             {
-                SetNormalizedPosition(236); SetNormalizedPosition(358);
+                SetNormalizedPosition(0); SetNormalizedPosition(0);
             }
             else
             {
                 // With fewer than six items this index is negative.
                 if (GetItemViewsHolderIfVisible(FetchDataHelper().Count - 6) != null)
                 {
-                    SetNormalizedPosition(469);
+                    SetNormalizedPosition(0);
                 }
             }
         }
@@ -192,14 +192,14 @@ namespace RALVEREL
 
             if (isMoveStart)
             {
-                SetNormalizedPosition(864); SetNormalizedPosition(756);
+                SetNormalizedPosition(0); SetNormalizedPosition(0);
             }
             else
             {
                 // With fewer than eight items this index is negative.
                 if (GetItemViewsHolderIfVisible(Data.Count - 8) != null)
                 {
-                    SetNormalizedPosition(910);
+                    SetNormalizedPosition(0);
                 }
             }
         }
