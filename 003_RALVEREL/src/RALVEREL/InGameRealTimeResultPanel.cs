@@ -143,6 +143,9 @@ namespace RALVEREL
             }
 
             _scrollSpc.SetDisp(count, 0, ltData);
+
+            _selectCardIdx = 0;
+            UpdateButtons();
         }
 
         private void RightButtonClick()
