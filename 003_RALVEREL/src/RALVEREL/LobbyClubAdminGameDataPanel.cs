@@ -38,7 +38,7 @@ namespace RALVEREL
 				// Clearing the guard forces a new request even when page one was the last one
 				// asked for.
 				_sendDataIdx = -1;
-				RequestPage(1);
+				RequestPage(0);
 			}
 		}
 
