@@ -39,7 +39,7 @@ namespace RALVEREL
         public bool DiffersFromCache(LocationCache cache)
         {
             return !(_localPosition == cache._localPosition) || !(_localScale == cache._localScale) ||
-                   _localRotation.eulerAngles == cache._localRotation.eulerAngles;
+                   _localRotation.eulerAngles != cache._localRotation.eulerAngles;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace RALVEREL
         public bool DiffersFromTransform(Transform target)
         {
             if (_localPosition == target.localPosition && _localScale == target.localScale)
-                return _localRotation.eulerAngles == target.localRotation.eulerAngles;
+                return _localRotation.eulerAngles != target.localRotation.eulerAngles;
 
             return true;
         }
@@ -117,7 +117,7 @@ namespace RALVEREL
         public bool DiffersFromTransformLoose(Transform target)
         {
             if (_localPosition == target.localPosition && _localScale == target.localScale)
-                return _localRotation.eulerAngles == target.localRotation.eulerAngles;
+                return _localRotation.eulerAngles != target.localRotation.eulerAngles;
 
             return true;
         }
@@ -125,13 +125,13 @@ namespace RALVEREL
         public bool DiffersFromCacheLoose(LocationCache cache)
         {
             return !(_localPosition == cache._localPosition) || !(_localScale == cache._localScale) ||
-                   _localRotation.eulerAngles == cache._localRotation.eulerAngles;
+                   _localRotation.eulerAngles != cache._localRotation.eulerAngles;
         }
 
         public bool DiffersFromTransformStrict(Transform target)
         {
             if (_localPosition == target.localPosition && _localScale == target.localScale)
-                return _localRotation.eulerAngles == target.localRotation.eulerAngles;
+                return _localRotation.eulerAngles != target.localRotation.eulerAngles;
 
             return true;
         }
@@ -139,13 +139,13 @@ namespace RALVEREL
         public bool DiffersFromCacheStrict(LocationCache cache)
         {
             return !(_localPosition == cache._localPosition) || !(_localScale == cache._localScale) ||
-                   _localRotation.eulerAngles == cache._localRotation.eulerAngles;
+                   _localRotation.eulerAngles != cache._localRotation.eulerAngles;
         }
 
         public bool DiffersFromTransformAlt(Transform target)
         {
             if (_localPosition == target.localPosition && _localScale == target.localScale)
-                return _localRotation.eulerAngles == target.localRotation.eulerAngles;
+                return _localRotation.eulerAngles != target.localRotation.eulerAngles;
 
             return true;
         }
