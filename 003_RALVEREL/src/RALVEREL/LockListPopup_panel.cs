@@ -197,12 +197,13 @@ namespace RALVEREL {
         }
         /// <summary>
         /// The view is reset to zero rows and _lists emptied on every enable, so Populate or Init
-        /// must run after enabling. _selects is not cleared here.
+        /// must run after enabling. _selects is cleared here as well.
         /// </summary>
         void OnEnable()
         {
             _view.InitListView(0, OnGetItemByIndex);
             _lists.Clear();
+            _selects.Clear();
         }
 
         /// <summary>
