@@ -54,9 +54,13 @@ namespace RALVEREL
                     }
                 }
 
-                // Assigning does not refresh the views; they update on the next collection change
-                // or on Start.
+                // Assigning a non-null list refreshes the views right away; they also update on
+                // the next collection change or on Start.
                 items = value;
+                if (items != null)
+                {
+                    RefrashData();
+                }
 
                 {
                     var temp = items as INotifyCollectionChanged;
