@@ -119,7 +119,7 @@ public class PolygonMng : MonoBehaviour
 
     public void StopDisplayAnimation()
     {
-        StopCoroutine(ActionPolygonBalloon());
+        StopAllCoroutines();
     }
 
     private IEnumerator ActionContDoc()
@@ -154,7 +154,7 @@ public class PolygonMng : MonoBehaviour
 
     public void Init()
     {
-        StopCoroutine(ActionPolygonBalloon());
+        StopAllCoroutines();
         SetPath(_c_min_value, _c_min_value, _c_min_value, _c_min_value, _c_min_value);
     }
 
