@@ -111,9 +111,9 @@ namespace RALVEREL
                 _isValidFormat = false;
             }
 
-            // The part after the first '@' is rewritten to its ASCII (IDN) form before matching.
-            // If conversion throws, _invalidEmailType is set and the text is left as typed.
-            _email_input.text = Regex.Replace(_email_input.text, @"(@)(.+)$", GetDomainName);
+            // A copy with the part after the first '@' in its ASCII (IDN) form is matched; the
+            // field keeps the text as typed. If conversion throws, _invalidEmailType is set.
+            string emailText = Regex.Replace(_email_input.text, @"(@)(.+)$", GetDomainName);
 
             if (_invalidEmailType)
             {
@@ -122,7 +122,7 @@ namespace RALVEREL
 
             // This assignment overwrites whatever the checks above set, so only the regex result
             // decides the return value.
-            _isValidFormat = Regex.IsMatch(_email_input.text, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase);
+            _isValidFormat = Regex.IsMatch(emailText, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase);
 
             return _isValidFormat;
         }
@@ -141,7 +141,7 @@ namespace RALVEREL
                 _isValidFormat = false;
             }
 
-            _isValidFormat = Regex.IsMatch(_email_input.text, @"RALVEREL/popup_instantiate_fullscreen_GGPass_ForgotPassword", RegexOptions.IgnoreCase);
+            _isValidFormat = Regex.IsMatch(_email_input.text, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase);
 
             return _isValidFormat;
         }
@@ -188,9 +188,9 @@ namespace RALVEREL
             if (!UnityExtensions.IsValid(_email_input))
                 return;
 
-            // Zero-width spaces at either end are trimmed. Text that is blank after trimming sends
-            // nothing.
-            string emailText = _email_input.text.Trim('\u200B');
+            // Zero-width spaces at either end are trimmed and the domain is sent in its ASCII (IDN)
+            // form. Text that is blank after trimming sends nothing.
+            string emailText = Regex.Replace(_email_input.text.Trim('\u200B'), @"(@)(.+)$", GetDomainName);
             if (string.IsNullOrWhiteSpace(emailText))
                 return;
 
