@@ -595,6 +595,10 @@ namespace RALVEREL
                 {
                     tupleList.Add(new System.Tuple<long, int, int>(gcKey, gcIndex, seatIndex));
                 }
+                else
+                {
+                    tupleList.Add(new System.Tuple<long, int, int>(-1L, -1, -1));
+                }
             }
 
             if (AppEnvironment.IsTestProcess())
@@ -608,8 +612,7 @@ namespace RALVEREL
                 {
                     // A tuple counts as valid only when key, table slot and seat are all set;
                     // lockLists[tableIndex] is paired with tupleList[tableIndex] by position,
-                    // which holds only while every TryCreateTable call succeeds, because a failed
-                    // entry is skipped in tupleList but not in lockLists.
+                    // because a failed entry is kept in tupleList as an invalid tuple.
                     if (-1L != tupleList[tableIndex].Item1 && -1 != tupleList[tableIndex].Item2 && -1 != tupleList[tableIndex].Item3)
                     {
                         tableClient.HandleTableEvent(tupleList[tableIndex].Item1, tupleList[tableIndex].Item2, tupleList[tableIndex].Item3, new HoldemTableCreateData(lockLists[tableIndex]));
