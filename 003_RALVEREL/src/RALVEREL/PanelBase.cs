@@ -15,17 +15,18 @@ namespace RALVEREL
         [SerializeField] protected TabPanel[] _tabPanels;
 
         /// <summary>
-        /// ShowPanel and HidePanel do not update _isShow, so a later selection may re-run show or
-        /// hide.
+        /// ShowPanel and HidePanel update _isShow, so a later selection sees the current state.
         /// </summary>
         public void ShowPanel()
         {
+            _isShow = true;
             SetActive(true);
             _onShow.Invoke();
         }
 
         public void HidePanel()
         {
+            _isShow = false;
             SetActive(false);
             _onHide.Invoke();
         }
