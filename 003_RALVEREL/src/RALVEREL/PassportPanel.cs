@@ -93,8 +93,8 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// Both register and cancel replies are recorded as registrations here; the redeem panel
-        /// gets the packet either way.
+        /// Register replies are recorded as registrations and cancel replies as removals; the
+        /// redeem panel gets the packet either way.
         /// </summary>
         public virtual void HandleTourRegistrationPacket(pk_encoder packet)
         {
@@ -108,7 +108,7 @@ namespace RALVEREL
                 LiveTourPackets.P_Live_Tour_Cancel_RES cancelRES = packet as LiveTourPackets.P_Live_Tour_Cancel_RES;
                 if (cancelRES != null)
                 {
-                    OnAfterRegisterTour(cancelRES.live_tour_no, true);
+                    OnAfterRegisterTour(cancelRES.live_tour_no, false);
                 }
             }
 
@@ -118,14 +118,14 @@ namespace RALVEREL
             }
         }
         /// <summary>
-        /// Both register and cancel replies are recorded as removals here.
+        /// Register replies are recorded as registrations and cancel replies as removals here.
         /// </summary>
         public virtual void HandleTourCancellationPacket(pk_encoder packet)
         {
             LiveTourPackets.P_Live_Tour_Register_RES registerRES = packet as LiveTourPackets.P_Live_Tour_Register_RES;
             if (registerRES != null)
             {
-                OnAfterRegisterTour(registerRES.live_tour_no, false);
+                OnAfterRegisterTour(registerRES.live_tour_no, true);
             }
             else
             {
@@ -282,7 +282,7 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// Here register adds and cancel removes, unlike the two handlers above.
+        /// Here register adds and cancel removes, as in the two handlers above.
         /// </summary>
         public virtual void ResDataInfo(pk_encoder packet)
         {
