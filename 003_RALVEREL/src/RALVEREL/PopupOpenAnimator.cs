@@ -62,8 +62,8 @@ namespace RALVEREL
             //_scale_obj가 없으면 _enable_scale_obj를 대상으로 연출한다
             if (_enable_scale_obj != null)
             {
-                // Each enable starts a new OnObjPop, which adds another CanvasGroup to
-                // _enable_scale_obj every time.
+                // Each enable starts a new OnObjPop, which reuses the CanvasGroup on
+                // _enable_scale_obj or adds one if none exists.
                 StartCoroutine(OnObjPop());
             }
         }
@@ -145,7 +145,11 @@ namespace RALVEREL
         /// </summary>
         private IEnumerator OnObjPop()
         {
-            _enable_canvas = _enable_scale_obj.AddComponent<CanvasGroup>();
+            _enable_canvas = _enable_scale_obj.GetComponent<CanvasGroup>();
+            if (_enable_canvas == null)
+            {
+                _enable_canvas = _enable_scale_obj.AddComponent<CanvasGroup>();
+            }
             _enable_scale_obj.transform.localScale = Vector3.one * 0.001f;
             _enable_canvas.DOFade(0, 0);
             // The object stays tiny and invisible during this delay, so it does not flash at full
