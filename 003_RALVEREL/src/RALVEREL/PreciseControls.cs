@@ -353,7 +353,7 @@ namespace RALVEREL
             else if (_presetMultiBB[index] == (int)BetKind.all_in ||
                      _presetMultiBB[index] == (int)BetKind.max)
             {
-                return maxRaiseChip;
+                return maxRaiseChip - curBets;
             }
 
             // Presets are bet sizes in tenths of a big blind, so 25 with a 200 blind gives 500,
