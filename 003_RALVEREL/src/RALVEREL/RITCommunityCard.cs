@@ -126,7 +126,7 @@ namespace RALVEREL
 				_image.transform.localPosition = new Vector3(0, isHighlighted ? _posYHighlighted : _posYDefault, 0);
 				return null;
 			}
-			return _image.transform.DOLocalMoveY(isHighlighted ? _posYHighlighted : _posYDefault, 805f, true);
+			return _image.transform.DOLocalMoveY(isHighlighted ? _posYHighlighted : _posYDefault, 0.2f, true);
 		}
 
 		public Tweener AnimateHighlightWhenEnabled(bool isHighlighted, bool isTweenPos)
@@ -142,7 +142,7 @@ namespace RALVEREL
 				_image.transform.localPosition = new Vector3(0, isHighlighted ? _posYHighlighted : _posYDefault, 0);
 				return null;
 			}
-			return _image.transform.DOLocalMoveY(isHighlighted ? _posYHighlighted : _posYDefault, 884f);
+			return _image.transform.DOLocalMoveY(isHighlighted ? _posYHighlighted : _posYDefault, 0.2f);
 		}
 
 		public void SetCard(Sprite sprite, Color color)
