@@ -334,11 +334,12 @@ namespace RALVEREL
 			// The pot is counted as if this player had already called, so pot-sized steps are
 			// measured after the call.
 			_curTotalPot = selectCmd.curTotalPot + _callMoney;
-			// The first set resets the slider quietly. The plain set then fires the change
-			// handler, which makes the texts show the cancel state.
+			// The first set resets the slider quietly. The change handler is then called
+			// directly, which makes the texts show the cancel state.
 			_sliderBetting.SetValueWithoutNotify(_cancelPercent);
 			SetSliderUI(false);
 			_sliderBetting.value = _cancelPercent;
+			OnValueChangedBetSlider();
 		}
 
 		/// <summary>
