@@ -48,6 +48,7 @@ namespace RALVEREL
 
             if (!PokerGameExtensions.IsCashTable(table.SiNo))
             {
+                GetBbjBannerObjectTwo().SetActive(false);
                 return;
             }
 
