@@ -152,6 +152,12 @@ namespace RALVEREL
             {
                 case TableSessionEvent.view:
                 {
+                    if (PokerGameExtensions.IsSngTable(_data.SiteNo))
+                    {
+                        ToUI_DispRemainPlayer();
+                        break;
+                    }
+
                     var targetName = "";
                     var timeString = "";
                     var attrKey    = "";
