@@ -91,13 +91,15 @@ namespace RALVEREL
                 return;
             }
             
-            // Same count with every card matching by position means there is nothing to animate.
+            // Same count with every card matching by position and held state means there is
+            // nothing to animate.
             if (cards.Count == _cardComps.Count)
             {
                 var contains = false;
                 for (int i = 0, count = cards.Count; i < count; i++)
                 {
-                    if (_cardComps[i].Card.Matches(cards[i].Number, cards[i].Suit))
+                    if (_cardComps[i].Card.Matches(cards[i].Number, cards[i].Suit) &&
+                        _cardComps[i].Card.IsHeld == cards[i].IsHeld)
                         continue;
 
                     contains = true;
@@ -156,8 +158,8 @@ namespace RALVEREL
                 SmartHUDMyBoxCard comp;
                 if (TryGetMyCard(card, out comp))
                 {
-                    // A matched card moves only when its slot index changed.
-                    if (comp.Index != i)
+                    // A matched card moves only when its slot index or held state changed.
+                    if (comp.Index != i || comp.Card.IsHeld != card.IsHeld)
                     {
                         comp.SetData(i, card, pos);
                         updates.Add(comp);
