@@ -29,7 +29,9 @@ namespace RALVEREL.Splash {
         }
 
         public void Skip(int loaderId, int itemId) {
-            _loaderMat[loaderId, itemId].Show();
+            if (_loaderMat[loaderId, itemId] != null) {
+                _loaderMat[loaderId, itemId].Show();
+            }
         }
         
         /// <summary>
@@ -44,7 +46,9 @@ namespace RALVEREL.Splash {
         public void StopAll() {
             for (int loaderId = 0; loaderId < _loaderIdMax; loaderId++) {
                 for (int itemId = 0; itemId < _itemIdMax; itemId++) {
-                    Stop(loaderId, itemId);
+                    if (_loaderMat[loaderId, itemId] != null) {
+                        Stop(loaderId, itemId);
+                    }
                 }
             }
         }
@@ -56,7 +60,9 @@ namespace RALVEREL.Splash {
         public void ManualFixedUpdate(float deltaTime) {
             for (int loaderId = 0; loaderId < _loaderIdMax; loaderId++) {
                 for (int itemId = 0; itemId < _itemIdMax; itemId++) {
-                    _loaderMat[loaderId, itemId].ManualFixedUpdate(deltaTime);
+                    if (_loaderMat[loaderId, itemId] != null) {
+                        _loaderMat[loaderId, itemId].ManualFixedUpdate(deltaTime);
+                    }
                 }
             }
         }
