@@ -38,32 +38,31 @@ namespace RALVEREL.Splash
 
         public void ShowIfHidden()
         {
-            // This returns when hidden, so it only re-activates an object that is already active
-            // and changes nothing.
-            if (!gameObject.activeSelf) return;
+            // This returns when visible, so it only activates an object that is hidden.
+            if (gameObject.activeSelf) return;
 
             gameObject.SetActive(true);
         }
 
         public void HideIfVisibleLater()
         {
-            // This returns when visible, so only an already hidden object is deactivated again;
+            // This returns when hidden, so only a visible object is deactivated;
             // the same goes for the two methods below.
-            if (gameObject.activeSelf) return;
+            if (!gameObject.activeSelf) return;
 
             gameObject.SetActive(false);
         }
 
         public void HideIfVisibleNow()
         {
-            if (gameObject.activeSelf) return;
+            if (!gameObject.activeSelf) return;
 
             gameObject.SetActive(false);
         }
 
         public void HideIfVisible()
         {
-            if (gameObject.activeSelf) return;
+            if (!gameObject.activeSelf) return;
 
             gameObject.SetActive(false);
         }
