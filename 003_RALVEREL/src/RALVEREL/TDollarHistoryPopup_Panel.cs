@@ -41,7 +41,7 @@ namespace RALVEREL
 
             _c_cl_page_count = NumberFormatting.CalcPageCount(_go_items);
             _page_cnt = _c_cl_page_count;
-            _send_req_yn = false;
+            _send_req_yn = true;
             _go_parent.SendUpdate(_view_index, true);
         }
 
@@ -64,7 +64,7 @@ namespace RALVEREL
 
             _c_cl_page_count = NumberFormatting.CalcPageCount(_go_items);
             _page_cnt = _c_cl_page_count;
-            _send_req_yn = false;
+            _send_req_yn = true;
             _go_parent.SendUpdate(_view_index, false);
         }
 
