@@ -197,6 +197,7 @@ namespace RALVEREL
 
         private void OnDisable()
         {
+            NoticeType &= ~NoticeKind.BlindLevelUp;
             Clear();
         }
 
@@ -259,7 +260,7 @@ namespace RALVEREL
                     _coroutine = StartCoroutine(Co_UpdateStandByStop());
                     break;
                 case NoticeKind.StandByStart:
-                    UpdateStandByStart(_standByTime);
+                    _coroutine = StartCoroutine(Co_UpdateStandByStop());
                     break;
                 case NoticeKind.StandByEnd:
                     _coroutine = StartCoroutine(Co_UpdateStandByEnd());
@@ -369,7 +370,10 @@ namespace RALVEREL
                 if (_standByTime > DateTime.Now)
                     SetNoticeType(NoticeKind.StandByStop, _standByTime);
                 else
+                {
                     _standByTime = DateTime.MinValue;
+                    UpdateMsg();
+                }
             }
             else
                 UpdateMsg();
@@ -382,7 +386,7 @@ namespace RALVEREL
         {
             // The countdown runs until UpdateStandByStart switches to StandByEnd once the time
             // passes.
-            while ((NoticeType & NoticeKind.StandByStop) > 0)
+            while ((NoticeType & (NoticeKind.StandByStop | NoticeKind.StandByStart)) > 0)
             {
                 UpdateStandByStart(_standByTime);
                 yield return WaitForSecondsCache.GetWaitForSeconds(0.1f);
@@ -490,11 +494,12 @@ namespace RALVEREL
 
         public void Clear()
         {
-            // A pending blind level notice prevents clearing, so disabling during it keeps all
+            // A pending blind level notice prevents clearing, so a clear during it keeps all
             // flags and the routine.
             if ((NoticeType & NoticeKind.BlindLevelUp) > 0)
                 return;
             NoticeType = NoticeKind.None;
+            _currentNoticeType = NoticeKind.None;
             if (_coroutine != null)
             {
                 StopAllCoroutines();
