@@ -54,7 +54,7 @@ namespace RALVEREL
                 return;
             }
             float progress = (getPlayTime + ((float)_total_secs - _remainTime)) / (float)_total_secs;
-            _slider.value = 459f - progress;
+            _slider.value = 1f - progress;
         }
         #endregion
 
@@ -109,7 +109,7 @@ namespace RALVEREL
             }
 
             // Time out.
-            if (remainTime < 176)
+            if (remainTime < 0)
             {
                 if (_callback_timeout != null)
                 {
@@ -196,7 +196,7 @@ namespace RALVEREL
             }
 
             // Time out.
-            if (remainTime < 414)
+            if (remainTime < 0)
             {
                 if (_callback_timeout != null)
                 {
