@@ -59,8 +59,8 @@ namespace RALVEREL
         IEnumerator ShareClubScreenshot(string club_name_)
         {
 
-            // Waits only one frame, not for end of frame, before reading the pixels.
-            yield return null;
+            // Waits for end of frame before reading the pixels.
+            yield return new WaitForEndOfFrame();
             var clubTexture = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
             clubTexture.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
             clubTexture.Apply();
