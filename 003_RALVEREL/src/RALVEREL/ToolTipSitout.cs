@@ -45,9 +45,8 @@ namespace RALVEREL
             _nickname_text.text = nickname;
             _chips_text.text = chips.FormatText(_chips_text, true , true);
             _show = true;
-            // Sets _show but deactivates the object, so no fade-in runs until something
-            // reactivates it.
-            SetActive(false);
+            // Sets _show and activates the object so the fade-in runs.
+            SetActive(true);
         }
 
         public void HideTooltipFadingOut(string nickname, ITextFormatter chips)
