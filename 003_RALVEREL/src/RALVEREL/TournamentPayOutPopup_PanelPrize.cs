@@ -102,11 +102,11 @@ namespace RALVEREL
 
 				if (_lists.Count < nStartPosIndex)
 				{
-					// Inserts nulls at index 0 until Count is nStartPosIndex + 1. For example,
-					// Count 2 and start 5 inserts 4 nulls.
-					int nAddCount = nStartPosIndex + 1 - _lists.Count;
+					// Appends nulls at the end until Count is nStartPosIndex. For example,
+					// Count 2 and start 5 appends 3 nulls.
+					int nAddCount = nStartPosIndex - _lists.Count;
 					for (int i = 0; i < nAddCount; ++i)
-						_lists.Insert(0, null);
+						_lists.Add(null);
 				}
 				int nCurPos = nStartPosIndex;
 				foreach (var item in items)
