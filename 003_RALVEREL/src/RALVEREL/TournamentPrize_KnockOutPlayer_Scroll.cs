@@ -118,7 +118,7 @@ namespace RALVEREL
                     int start_point = my_rank + 1;
                     int add_count = start_point - _lists.Count; //start_point부터 필요한 개수는 Rank + 1개, 이미 존재하는 수를 빼주면 실제 삽입하여야 하는 수가 된다.
                     for (int i = 0; i < add_count; i++)
-                        _lists.Insert(0, null);
+                        _lists.Add(null);
                 }
 
                 int team_id_p = my_rank;
