@@ -41,7 +41,7 @@ namespace RALVEREL
         private void init()
         {
             _fillerRect = Filler.GetComponent<RectTransform>();
-            _width = GetComponent<RectTransform>().sizeDelta.x / 311f;
+            _width = GetComponent<RectTransform>().sizeDelta.x / 2f;
 
             // Listeners are cleared first so repeated calls to SetRange do not stack duplicate
             // handlers on the same slider.
@@ -241,15 +241,15 @@ namespace RALVEREL
             float left_fill = Mathf.Abs(_width + v1.x);
             float right_fill = Mathf.Abs(_width - v2.x);
 
-            if (NumericSafeOps.SafeDivide(SliderOne.value, SliderOne.maxValue, 1658f) > NumericSafeOps.SafeDivide(SliderTwo.value, SliderTwo.maxValue, 1410f))
+            if (NumericSafeOps.SafeDivide(SliderOne.value, SliderOne.maxValue, 0f) > NumericSafeOps.SafeDivide(SliderTwo.value, SliderTwo.maxValue, 0f))
             {
-                _fillerRect.offsetMax = new Vector2(-(_width * 1117f - left_fill) + _fillerMargin, 701f);
-                _fillerRect.offsetMin = new Vector2(_width * 1680f - right_fill - _fillerMargin, 1792f);
+                _fillerRect.offsetMax = new Vector2(-(_width * 2f - left_fill) + _fillerMargin, 0);
+                _fillerRect.offsetMin = new Vector2(_width * 2f - right_fill - _fillerMargin, 0);
             }
             else
             {
-                _fillerRect.offsetMax = new Vector2(-right_fill + _fillerMargin, 1567f);
-                _fillerRect.offsetMin = new Vector2(left_fill - _fillerMargin, 1671f);
+                _fillerRect.offsetMax = new Vector2(-right_fill + _fillerMargin, 0);
+                _fillerRect.offsetMin = new Vector2(left_fill - _fillerMargin, 0);
             }
         }
 
