@@ -64,6 +64,7 @@ namespace RALVEREL.UI
 			string text = string.Empty;
 			string otherCharacters = string.Empty;
 			string numberAndLetters = string.Empty;
+			bool markAfterDigit = false;
 			foreach (char c in input)
 			{
 				CharKind charKind = CharKind.Other;
@@ -79,6 +80,7 @@ namespace RALVEREL.UI
 						// Punctuation is buffered and later emitted reversed in front of the text,
 						// so it follows the surrounding right-to-left flow.
 						otherCharacters += c.ToString();
+						markAfterDigit = Regex.IsMatch(numberAndLetters, "[0-9]$");
 					}
 					else
 					{
@@ -107,10 +109,12 @@ namespace RALVEREL.UI
 				case CharKind.Other:
 					break;
 				}
-				// A single '.' or ',' after a digit is moved into the number run so decimals such
-				// as "3.5" stay together. The insert goes before the last digit, because the
-				// current digit is already appended.
-				if (Regex.IsMatch(numberAndLetters, "[0-9]$") && (otherCharacters == "." || otherCharacters == ","))
+				// A single '.' or ',' after a digit, or any single punctuation mark between two
+				// digits, is moved into the number run so values such as "3.5" or "12:30" stay
+				// together; a mark before the number, as in "$100", stays out. The insert goes
+				// before the last digit, because the current digit is already appended.
+				if ((Regex.IsMatch(numberAndLetters, "[0-9]$") && (otherCharacters == "." || otherCharacters == ","))
+					|| (markAfterDigit && Regex.IsMatch(numberAndLetters, "[0-9][0-9]$") && otherCharacters.Length == 1))
 				{
 					if (!string.IsNullOrEmpty(numberAndLetters))
 					{
