@@ -195,6 +195,16 @@ namespace RALVEREL
                     }
                 }
             }
+            else
+            {
+                foreach (var button in _key_pad_buttons)
+                {
+                    if (button.name == ".")
+                    {
+                        button.interactable = true;
+                    }
+                }
+            }
 
             // Refreshes the Enter state and notifies the listener even when the value did not
             // change.
