@@ -36,14 +36,14 @@ namespace RALVEREL
         public int club_no { get; private set; } = -1;
 
         /// <summary>
-        /// Under 2 characters the key becomes a fixed string, so clearing the field still counts as
+        /// Under 2 characters the key becomes empty, so clearing a sent filter counts as
         /// a change and triggers one refresh.
         /// </summary>
         public void OnFilterInputChanged() //on done 체인지 이벤트 처리
         {
             string val_ = _fiter_inputfield.text;
             if (2 > _fiter_inputfield.text.Length)
-                val_ = "ggi_n_list_label_NLH";
+                val_ = "";
 
             // A request goes out only when the key differs from the last one sent, so repeated
             // events with the same text do not resend.
