@@ -271,8 +271,8 @@ namespace RALVEREL
 
         public void DrawRankingIfVisible(ClubPackets3.P_Club_TLB_Manage_View_Ranking_Update_INFO res)
         {
-            // Skips drawing while state object 1 is active.
-            if (_state_objs[1].activeSelf)
+            // Skips drawing while state object 0 is active.
+            if (_state_objs[0].activeSelf)
                 return;
 
             _list_panel.Draw_P_Club_TLB_Manage_View_Ranking_Update_INFO(res);
