@@ -82,11 +82,11 @@ namespace RALVEREL
         {
             if (message_in.is_in_progress)
             {
-                _panels[1].HandleListUpdate(message_in);
+                _panels[0].HandleListUpdate(message_in);
             }
             else if (!message_in.is_in_progress)
             {
-                _panels[0].ApplyListUpdate(message_in);
+                _panels[1].ApplyListUpdate(message_in);
             }
         }
         public void Draw_P_Club_TLB_List_Start_RES(ClubPackets3.P_Club_TLB_List_Start_RES message_in)
