@@ -56,7 +56,7 @@ public class ReservedValue<T>
     {
         if (IsEqual(_reservedValue))
         {
-            IsReserved = true;
+            IsReserved = false;
             return;
         }
 
