@@ -38,13 +38,13 @@ public class RingGameModel : ClubCommandBase
     public virtual void UpdateFromSnapshot(ClubPermissions.BlindStructure.BadBeatTrigger trigger)
     {
         SetCardsInternal(trigger.Cards);
-        GameTypeString.Value = string.Format("v", PokerGameExtensions.GetTableColor(trigger.SeatNumber),
+        GameTypeString.Value = string.Format(FormatGameType, PokerGameExtensions.GetTableColor(trigger.SeatNumber),
             PokerGameExtensions.IsShortDeckTable(trigger.SeatNumber)
-                ? Singleton2<LocalizationManager>.Instance.GetLocalizedText("v")
+                ? Singleton2<LocalizationManager>.Instance.Translate("label_game_sd")
                 : PokerGameExtensions.GetTableGameName(trigger.SeatNumber));
         DetailString.Value = string.Format(trigger.Suited
-                ? Singleton2<LocalizationManager>.Instance.GetLocalizedText("video/ogg")
-                : Singleton2<LocalizationManager>.Instance.GetLocalizedText("msg_empry_table_watching"),
+                ? Singleton2<LocalizationManager>.Instance.Translate("label_bbj_hand_suited")
+                : Singleton2<LocalizationManager>.Instance.Translate("label_bbj_hand"),
             trigger.CardsString);
     }
 
@@ -67,13 +67,13 @@ public class RingGameModel : ClubCommandBase
     public virtual void ApplyConfirmed(ClubPermissions.BlindStructure.BadBeatTrigger trigger)
     {
         SetCardsInternal(trigger.Cards);
-        GameTypeString.Value = string.Format("btn_confirm", PokerGameExtensions.GetTableColor(trigger.SeatNumber),
+        GameTypeString.Value = string.Format(FormatGameType, PokerGameExtensions.GetTableColor(trigger.SeatNumber),
             PokerGameExtensions.IsShortDeckTable(trigger.SeatNumber)
-                ? Singleton2<LocalizationManager>.Instance.Translate("ggi_icn_memberchip_s")
+                ? Singleton2<LocalizationManager>.Instance.Translate("label_game_sd")
                 : PokerGameExtensions.GetTableGameName(trigger.SeatNumber));
         DetailString.Value = string.Format(trigger.Suited
-                ? Singleton2<LocalizationManager>.Instance.Translate("video/mp4")
-                : Singleton2<LocalizationManager>.Instance.Translate("text/html"),
+                ? Singleton2<LocalizationManager>.Instance.Translate("label_bbj_hand_suited")
+                : Singleton2<LocalizationManager>.Instance.Translate("label_bbj_hand"),
             trigger.CardsString);
     }
 
