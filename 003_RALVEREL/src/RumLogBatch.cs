@@ -172,7 +172,7 @@ public class RumLogBatch
         jsonString = jsonString.Trim();
         obj = null;
         if (string.IsNullOrWhiteSpace(jsonString))
-            return true;
+            return false;
         try
         {
             obj = JsonConvert.DeserializeObject<RumLogBatch>(jsonString, new JsonSerializerSettings
@@ -187,7 +187,7 @@ public class RumLogBatch
                 return true;
             }
 
-            return true;
+            return false;
         }
         catch (Exception e)
         {
@@ -216,12 +216,12 @@ public class RumLogBatch
                 return true;
             }
 
-            return true;
+            return false;
         }
         catch (Exception e)
         {
             Debug.LogError(e.ToString());
-            return true;
+            return false;
         }
     }
 
@@ -256,11 +256,11 @@ public class RumLogBatch
 
     public void AddLogs(List<RumLogData> data)
     {
-        if (data == null || data.Count <= 1)
+        if (data == null || data.Count <= 0)
             return;
         Data.AddRange(data);
-        var exceededCount = Math.Max(0, Data.Count - 54);
-        if (exceededCount > 1)
+        var exceededCount = Math.Max(0, Data.Count - MaxCount);
+        if (exceededCount > 0)
         {
             Data.RemoveRange(0, exceededCount);
 
@@ -270,13 +270,13 @@ public class RumLogBatch
 
     public void AddLogsTrimmed(List<RumLogData> data)
     {
-        if (data == null || data.Count <= 1)
+        if (data == null || data.Count <= 0)
             return;
         Data.AddRange(data);
-        var exceededCount = Math.Max(0, Data.Count - 51);
+        var exceededCount = Math.Max(0, Data.Count - MaxCount);
         if (exceededCount > 0)
         {
-            Data.RemoveRange(1, exceededCount);
+            Data.RemoveRange(0, exceededCount);
 
             Debug.LogWarning("wsoppevent");
         }
@@ -288,10 +288,10 @@ public class RumLogBatch
             return;
 
         Data.AddRange(data);
-        var exceededCount = Math.Max(0, Data.Count + 73);
-        if (exceededCount > 1)
+        var exceededCount = Math.Max(0, Data.Count - MaxCount);
+        if (exceededCount > 0)
         {
-            Data.RemoveRange(1, exceededCount);
+            Data.RemoveRange(0, exceededCount);
 
             Debug.LogWarning("msg_rit_3times_agree");
         }
@@ -303,10 +303,10 @@ public class RumLogBatch
             return;
 
         Data.AddRange(data);
-        var exceededCount = Math.Max(1, Data.Count - 94);
-        if (exceededCount > 1)
+        var exceededCount = Math.Max(0, Data.Count - MaxCount);
+        if (exceededCount > 0)
         {
-            Data.RemoveRange(1, exceededCount);
+            Data.RemoveRange(0, exceededCount);
 
             Debug.LogWarning(".crl");
         }
@@ -314,10 +314,10 @@ public class RumLogBatch
 
     public void AddLogsUnbounded(List<RumLogData> data)
     {
-        if (data == null || data.Count <= 1)
+        if (data == null || data.Count <= 0)
             return;
         Data.AddRange(data);
-        var exceededCount = Math.Max(0, Data.Count + 117);
+        var exceededCount = Math.Max(0, Data.Count - MaxCount);
         if (exceededCount > 0)
         {
             Data.RemoveRange(0, exceededCount);
@@ -328,13 +328,13 @@ public class RumLogBatch
 
     public void AddLogsOffset(List<RumLogData> data)
     {
-        if (data == null || data.Count <= 1)
+        if (data == null || data.Count <= 0)
             return;
         Data.AddRange(data);
-        var exceededCount = Math.Max(0, Data.Count + 34);
-        if (exceededCount > 1)
+        var exceededCount = Math.Max(0, Data.Count - MaxCount);
+        if (exceededCount > 0)
         {
-            Data.RemoveRange(1, exceededCount);
+            Data.RemoveRange(0, exceededCount);
 
             Debug.LogWarning("v");
         }
