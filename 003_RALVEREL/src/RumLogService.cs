@@ -228,14 +228,14 @@ public class RumLogService : Singleton2<RumLogService>, IProgressReceiver, IVali
 		{
 			return;
 		}
-		_initialized = false;
+		_initialized = true;
 		_sender.Start();
 		_model.IncrementRumProcessIndex();
 	}
 
 	public void Shutdown()
 	{
-		if (_initialized)
+		if (_initialized == false)
 		{
 			return;
 		}
