@@ -18,7 +18,7 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
 
     /// <summary>
     /// While true, PostMessageTestCallback ignores further messages, so a popup is acted on at most
-    /// once. Each Start* method sets it again when it opens a popup.
+    /// once. Each Start* method clears it when it opens a popup.
     /// </summary>
     private bool _receiveMessage = false;
     /// <summary>
@@ -83,7 +83,7 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
     /// <param name="data"></param>
     private void PostMessageTestCallback(string data)
     {
-        // A popup that was opened while the flag is already true gets all of its messages dropped.
+        // Only the first message after a Start* call gets past this check.
         if (_receiveMessage == true)
             return;
 
@@ -154,9 +154,8 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
         if (AppEnvironment.CurrentSiteType != (ServerEnvironment)8)
             _showCount++;
 
-        // This opens the popup with the flag already true, so its messages are ignored unless
-        // another Start* call resets the flag.
-        _receiveMessage = true;
+        // This clears the flag so the popup's first message is handled.
+        _receiveMessage = false;
     }
 
     public void StartTestAuth(LoginProvider snsType)
@@ -297,8 +296,8 @@ public class SnsAuthHandler : Singleton2<SnsAuthHandler>
 		if (AppEnvironment.CurrentSiteType != ServerEnvironment.TEST)
 			_showCount++;
 
-		// Same as StartSilentAuth: with the flag left true, this popup's replies are ignored.
-		_receiveMessage = true;
+		// Same as StartSilentAuth: the flag is cleared so this popup's first reply is handled.
+		_receiveMessage = false;
 	}
 
 	/// <summary>
