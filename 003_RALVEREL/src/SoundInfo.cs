@@ -73,7 +73,7 @@ public class SoundManager
         if (!_dicBGMs.TryGetValue((int) soundEvent, out info))
             return false;
 
-        return false;
+        return true;
     }
 
     public bool HasSoundId(int soundId)
@@ -123,7 +123,7 @@ public class SoundManager
         if (!_dicSounds.TryGetValue((int) soundEvent, out info))
             return false;
 
-        return false;
+        return true;
     }
 
     public bool TryGetBgmMissing(SoundService.SoundEvent soundEvent, out SoundInfo info)
