@@ -65,7 +65,7 @@ public static class StringExtensions
         string[] s = text.Split("\n");
 
         StringBuilder sb = new StringBuilder();
-        for (int i = 0; i < maxline - 1; ++i)
+        for (int i = 0; i < maxline; ++i)
         {
             sb.AppendLine(s[i]);
         }
