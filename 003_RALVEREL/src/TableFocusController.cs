@@ -23,9 +23,8 @@ public class TableFocusController : Singleton2<TableFocusController>
 
         inputController = table.GetNHPLOInputController();
 
-        // The final "|| true" makes this return true for every table that exists and passes the
-        // check above, whatever the input controller's state.
-        return !UnityExtensions.IsValid(inputController) || !((Component)inputController.GetActionControls()).gameObject.activeSelf || true;
+        // Returns true only while the table's action controls are shown.
+        return UnityExtensions.IsValid(inputController) && ((Component)inputController.GetActionControls()).gameObject.activeSelf;
     }
 
     public void RequestFocus(int tableIndex)
@@ -113,8 +112,7 @@ public class TableFocusController : Singleton2<TableFocusController>
                 return true;
             }
 
-            // Because CanSelectTable returns true for any existing table, reaching here with a
-            // live table always blocks.
+            // A live table whose action controls are shown blocks.
             if (CanSelectTable(tableIndex))
             {
                 return true;
@@ -201,9 +199,8 @@ public class TableFocusController : Singleton2<TableFocusController>
             return;
         }
 
-        // This goes through FocusWaitingTable, not FocusTable, so it only acts when the key maps
-        // to the focused table.
-        FocusWaitingTable(Singleton2<TableManager>.Instance.GetTableIndexByGcKey(gcKey));
+        // This goes through FocusTable, so it moves focus to the table the key maps to.
+        FocusTable(Singleton2<TableManager>.Instance.GetTableIndexByGcKey(gcKey));
     }
 
     /// <summary>
