@@ -115,9 +115,9 @@ public class TableSummaryView : ViewModelBase3<TournamentTableChange>
         TableUser.Value.Clear();
         TableUser.NotifyChanged();
 
-        // Returns when not expanded, so the resize and IsExpand = true below run only when
-        // IsExpand is already true.
-        if (!IsExpand.Value)
+        // Returns when already expanded, so the resize and IsExpand = true below run only when
+        // IsExpand is still false.
+        if (IsExpand.Value)
         {
             return;
         }
