@@ -39,7 +39,7 @@ public static class TextureExtensions
         {
             Graphics.Blit(texture, rt);
             RenderTexture.active = rt;
-            temp = new Texture2D(texture.width, texture.height, texture.format, false);
+            temp = new Texture2D(texture.width, texture.height, TextureFormat.RGBA32, false);
             temp.ReadPixels(new Rect(0, 0, texture.width, texture.height), 0, 0, false);
             temp.Apply(false, false);
         }
