@@ -790,9 +790,8 @@ public static class TimeHelpers {
     }
 
     public static string FormatUnixLongWeekdayTime(long unixTime) {
-        // The epoch is taken as local midnight, so no zone conversion happens. This differs from
-        // UnixToLocalDate by the device offset.
-        DateTime svTime = new DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Local).AddSeconds(unixTime);
+        // Converted through UnixToLocalDate like the other local formatters, without latency.
+        DateTime svTime = UnixToLocalDate(unixTime, false);
         string dayName = GetDayName(svTime.DayOfWeek);
         string monthName = GetShortMonthName(svTime.Month);
         string suffix = NumberFormatting.GetOrdinalSuffixForInt(svTime.Day);
