@@ -121,6 +121,12 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
 
         ApplyItemData(message.total_cnt, message.s_idx, tableChanges);
 
+        // The reply for the pending start index has arrived, so that index may be requested again.
+        if (_sendIdx == message.s_idx)
+        {
+            _sendIdx = -1;
+        }
+
         // Only the first slot still lacking table data triggers a request, because the loop
         // returns after raising it once.
         for (int i = 0; i < Items.Count; i++)
@@ -180,9 +186,10 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
     {
         base.OnHidePanel();
         NetworkHub.Sender.EndMttTables(_viewId);
-        // Resetting both ids makes the next show request data again, even for the same index.
+        // Resetting the ids makes the next show request data again, even for the same index.
         _viewId = -1;
         _regViewId = -1;
+        _sendIdx = -1;
         ExpandTableNo.Value = 0;
     }
 
@@ -264,6 +271,7 @@ public class TourTablesPresenter : ItemListViewModel<TableSummaryView>, IPanelCo
         // Clicking the expanded row again only collapses it.
         if (_expandPlayerModel == model)
         {
+            _expandPlayerModel = null;
             ExpandTableNo.Value = 0;
             return;
         }
