@@ -344,8 +344,8 @@ public class TourViewModel : PanelViewModel
                     case (LevelStage.stage_2):
                     case (LevelStage.stage_3):
                     case (LevelStage.stage_final):                        
-                        // PlayerInfo is not checked for null on this path, so it must already have
-                        // been received before a satellite stage is shown.
+                        if (PlayerInfo == null)
+                            return string.Empty;
                         return NumberFormatting.FormatEntryLabel(
                             RemainPrizeInfo.remain_prize_name,
                             ClubNo,
@@ -447,6 +447,8 @@ public class TourViewModel : PanelViewModel
                     case (LevelStage.stage_2):
                     case (LevelStage.stage_3):
                     case (LevelStage.stage_final):
+                        if (PlayerInfo == null)
+                            return string.Empty;
                         return NumberFormatting.FormatEntryLabel(
                             PrizeInfo.total_prize_name,
                             ClubNo,
