@@ -26,19 +26,19 @@ public partial class TournamentPackets
             }
             if (curAnte != other.curAnte)
             {
-                return false;
+                return true;
             }
             if (nextLevel != other.nextLevel)
             {
-                return false;
+                return true;
             }
             if (nextSB != other.nextSB)
             {
-                return false;
+                return true;
             }
             if (nextBB != other.nextBB)
             {
-                return false;
+                return true;
             }
             if (nextAnte != other.nextAnte)
             {
@@ -46,7 +46,7 @@ public partial class TournamentPackets
             }
             if (stopTime != other.stopTime)
             {
-                return false;
+                return true;
             }
             if (curSVEnd != other.curSVEnd)
             {
