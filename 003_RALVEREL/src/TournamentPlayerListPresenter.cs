@@ -260,7 +260,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         {
             _expandPlayerModel = sampleData;
             // 새로열면
-            if (_expandPlayerModel is not null)
+            if (_expandPlayerModel is not null && _expandPlayerModel.Data?.rank is not null)
             {
                 // Only a change of table number starts a new detail request. On the same table the
                 // cached users are reused.
