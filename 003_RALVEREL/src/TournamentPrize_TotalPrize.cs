@@ -198,8 +198,8 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 			UnityExtensions.SetActiveIfChanged(_prizeObj, true);
 			_prize.SetActive(true);
 			UnityExtensions.SetActiveIfChanged(_noPrizeObj, false);
-			string bountyText = CurrencyFactory.FormatAmount(noti.prize_currency_ty, noti.club_no, noti.prize_name, noti.bounty_prize, false);
-			_prize.SetSingleCurrency(noti.prize_currency_ty, bountyText, false, "", true, false).ColorOverride(GetColorOverride(noti.prize_currency_ty));
+			string bountyText = CurrencyFactory.FormatAmount(ItemKind.club_chip, noti.club_no, noti.prize_name, noti.bounty_prize, false);
+			_prize.SetSingleCurrency(ItemKind.club_chip, bountyText, false, "", true, false).ColorOverride(GetColorOverride(ItemKind.club_chip));
 		}
 		else
 		{
