@@ -38,6 +38,8 @@ public class TourPrizeItemViewModel : ViewModelBase3<TournamentPrizeEntry>
             {
                 // An added_amount of zero or less means there is no added prize. doNotRebuild is
                 // set on every bounty path.
+                Currency.Value.showPlusAddPrize = false;
+                Currency.Value.addPrizeTy = ItemKind.none;
                 if (prizeInfo.added_amount <= 0)
                 {
                     Currency.Value.firstPrizeTy = prizeInfo.prize_ty;

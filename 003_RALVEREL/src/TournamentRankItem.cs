@@ -148,6 +148,8 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
                         Chips.Value = string.Empty;
 
                         // 주의!! PrizeAmount가 두개로 분리됨. added_amount <= 0일때만 prize_amount 이용! do not rebuild true!
+                        TotalMultiPrize.Value.showPlusAddPrize = false;
+                        TotalMultiPrize.Value.addPrizeTy = ItemKind.none;
                         if (rank.rank.added_amount <= 0L) {
                             TotalMultiPrize.Value.firstPrizeTy = rank.rank.prize_ty;
                             TotalMultiPrize.Value.totalPrizeAmount = rank.rank.prize_amount;
@@ -303,8 +305,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
         TableUser.NotifyChanged();
 
-        // Returns early when already expanded, so the list is refreshed but the row stays open.
-        if (IsExpand.Value)
+        if (!IsExpand.Value)
             return;
 
         UpdateSizeInteraction.Raise();
@@ -345,7 +346,7 @@ public class TournamentRankItem : ViewModelBase3<RankChangeItem> {
 
         TableUser.NotifyChanged();
 
-        if (IsExpand.Value)
+        if (!IsExpand.Value)
             return;
 
         UpdateSizeInteraction.Raise();
