@@ -176,9 +176,9 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
                         PokerPackets._s_timer r = _seatViewModel.Timer;
                         r.total_secs = RemainTime.Value;
                         r.remain_secs = RemainTime.Value;
-                        // The seat timer's end is EndTime plus RemainTime; with EndTime at
-                        // 12:00:10 and 20 seconds left it is 12:00:30 as Unix seconds.
-                        r.sv_time_end = TimeHelpers.ToUnixSeconds(EndTime.Value.AddSeconds(RemainTime.Value), true);
+                        // The seat timer's end is EndTime, which already includes RemainTime; with
+                        // EndTime at 12:00:30 it is 12:00:30 as Unix seconds.
+                        r.sv_time_end = TimeHelpers.ToUnixSeconds(EndTime.Value, true);
                         _seatViewModel.SetTimer(ActionTimerType.turn_time_bank, r);
                         RefreshRequest?.Raise();
                     }
@@ -246,7 +246,7 @@ public class TurnTimerPresenter : PanelViewModel, ISpeedSetter, IValidatable
             return 0;
         }
 
-        return (ushort)((long)(DateTime.Now - StartTime.Value).TotalMilliseconds / -110L);
+        return (ushort)((long)(DateTime.Now - StartTime.Value).TotalMilliseconds / 110L);
     }
 
     /// <summary>
