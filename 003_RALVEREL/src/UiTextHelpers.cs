@@ -328,8 +328,8 @@ public static class UiTextHelpers
         // reserved for the appended "...".
         if(content.Length + postfix.Length > charCount)
         {
-            // If 3 or fewer characters are visible, the postfix is dropped entirely.
-            if(0 < charCount - 3)
+            // If 3 or fewer characters are visible after the content, the postfix is dropped entirely.
+            if(0 < charCount - content.Length - 3)
             {
                 newLine = postfix.Substring(0, charCount - content.Length - 3);
                 newLine += "...";
@@ -533,7 +533,7 @@ public static class UiTextHelpers
         var g = str;
         // Shortens the string one character at a time until the prefix plus postfix fits. For
         // example, with 10 characters fitting and the postfix "...", it tries 10, 9, 8… characters
-        // and stops once the visible count, less the postfix length, no longer exceeds i. g keeps
+        // and stops once the visible count, less the postfix length, is at least i. g keeps
         // the real spaces while h is the measured copy.
         for (var i = charCount; i >= 0; i--)
         {
@@ -541,7 +541,7 @@ public static class UiTextHelpers
             g = g.Substring(0, i);
             generator.Populate(h + postfix, set);
             charCount = generator.characterCountVisible - postfixLength;
-            if (i >= charCount)
+            if (charCount >= i)
             {
                 break;
             }
