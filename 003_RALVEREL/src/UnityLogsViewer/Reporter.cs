@@ -154,7 +154,7 @@ namespace UnityLogsViewer
             
             // Scene names are cached the first time each build index is seen, with the "PBP_"
             // prefix removed.
-            if (currentScene != -1 && string.IsNullOrEmpty(Scenes[currentScene]))
+            if (currentScene != -1 && currentScene < Scenes.Length && string.IsNullOrEmpty(Scenes[currentScene]))
             {
                 Scenes[SceneManager.GetActiveScene().buildIndex] = SceneManager.GetActiveScene().name.Replace("PBP_", string.Empty);
             }
