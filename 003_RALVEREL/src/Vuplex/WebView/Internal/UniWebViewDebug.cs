@@ -199,14 +199,17 @@ namespace RALVEREL
             {
                 if (_model.StartTimes.Count > _tourUis.Count)
                 {
-                    // Adds just one row per call; the update action run after each add keeps one
-                    // extra row per new time.
-                    GameObject go = Instantiate(_tourPrefab, transform.parent);
-                    // Placed before the last three siblings under the parent, which keeps the new
-                    // row above the elements that follow the list.
-                    go.transform.SetSiblingIndex(transform.parent.childCount - 3);
-                    MultiDayTourUI tourUi = go.GetComponent<MultiDayTourUI>();
-                    _tourUis.Add(tourUi);
+                    // Adds one row for each new start time.
+                    int addCount = _model.StartTimes.Count - _tourUis.Count;
+                    for (int n = 0; n < addCount; n++)
+                    {
+                        GameObject go = Instantiate(_tourPrefab, transform.parent);
+                        // Placed before the last three siblings under the parent, which keeps the new
+                        // row above the elements that follow the list.
+                        go.transform.SetSiblingIndex(transform.parent.childCount - 3);
+                        MultiDayTourUI tourUi = go.GetComponent<MultiDayTourUI>();
+                        _tourUis.Add(tourUi);
+                    }
                 }
                 else if (_model.StartTimes.Count < _tourUis.Count)
                 {
