@@ -54,7 +54,7 @@ public class WalletListLoader : Singleton2<WalletListLoader>
         }
 
         // 초기화 완료될 때까지 대기
-        yield return new WaitUntil(IsLoaded);
+        yield return new WaitUntil(() => IsLoaded() || _onLoading == false);
     }
 
     /// <summary>
@@ -117,8 +117,8 @@ public class WalletListLoader : Singleton2<WalletListLoader>
                 if (walletMap.ContainsKey(bundlelinkData.Key))
                 {
                     // Only wallets with both a native and a universal mobile link are kept; an
-                    // entry whose mobile data is null throws and aborts the whole load.
-                    if (string.IsNullOrWhiteSpace(bundlelinkData.Value.mobile.native) == false && string.IsNullOrWhiteSpace(bundlelinkData.Value.mobile.universal) == false)
+                    // entry whose mobile data is null is skipped.
+                    if (bundlelinkData.Value.mobile != null && string.IsNullOrWhiteSpace(bundlelinkData.Value.mobile.native) == false && string.IsNullOrWhiteSpace(bundlelinkData.Value.mobile.universal) == false)
                     {
                         // bundlelink 정보의 Name 이랑 wallet 목록 Name 을 매칭하여 imageUrl 가져오기
                         var wallet = walletMap[bundlelinkData.Key];
