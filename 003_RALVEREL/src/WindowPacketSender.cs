@@ -140,6 +140,7 @@ public class WindowPacketSender
         // The return value of SendMessage is ignored, so true only means the message was
         // dispatched.
         NativeWindows.SendMessage(_hWnd, WM_COPYDATA, _handleSelf, ref cds);
+        Marshal.FreeCoTaskMem(intPtr);
         return true;
     }
 }
