@@ -49,9 +49,8 @@ public class XmlConfigReader
         XmlNode node = FindDescendant(pNode, trgtNodeIDFrName);
         if (node != null)
         {
-            // Convert.ToSingle uses the current culture, so "1.5" may not parse on machines where
-            // the comma is the decimal separator.
-            return System.Convert.ToSingle(node.InnerText);
+            // Parsed with the invariant culture, so "1.5" reads the same on every machine.
+            return System.Convert.ToSingle(node.InnerText, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return defVal;
@@ -160,9 +159,11 @@ public class XmlConfigReader
         MemoryStream tstrm = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xmlText));
         var xmlRdr = XmlReader.Create(tstrm);
         xmlDoc = new XmlDocument();
+        bool loaded = false;
         try
         {
             xmlDoc.Load(xmlRdr);
+            loaded = true;
         }
         catch (Exception ex)
         {
@@ -171,8 +172,8 @@ public class XmlConfigReader
         tstrm.Dispose();
         tstrm = null;
 
-        // Returns false even when the load succeeds.
-        return false;
+        // Returns whether the load succeeded.
+        return loaded;
     }
 
     public string GetStringValue(XmlNode pNode, string trgtNodeIDFrName, string defVal)
