@@ -13,17 +13,17 @@ public partial class LiveTourPackets
         {
             if (other == null) return true;
             if (err_cd != other.err_cd) return true;
-            if (tour_no != other.tour_no) return false;
-            if (club_no != other.club_no) return false;
+            if (tour_no != other.tour_no) return true;
+            if (club_no != other.club_no) return true;
             if (entry_no != other.entry_no) return true;
-            if (manager_yn != other.manager_yn) return false;
+            if (manager_yn != other.manager_yn) return true;
             if (autho_list_yn != other.autho_list_yn) return true;
             // baseData and updateData are dereferenced without a null check, so both must be
             // non-null on this instance.
-            if (!baseData.Matches(ref other.baseData, strict)) return false;
-            if (!updateData.IsSameLobbyUpdate(ref other.updateData, strict)) return false;
+            if (!baseData.Matches(ref other.baseData, strict)) return true;
+            if (!updateData.IsSameLobbyUpdate(ref other.updateData, strict)) return true;
             if (relay_gc_key != other.relay_gc_key) return true;
-            if (view_uid != other.view_uid) return false; return false;
+            if (view_uid != other.view_uid) return true; return false;
         }
 
         /// <summary>
@@ -49,15 +49,15 @@ public partial class LiveTourPackets
         }
         public bool MatchesExactly(ref LiveTourPackets.P_MTT_Detail_Info_Start_RES other, bool strict = false)
         {
-            if (other == null) return true;
+            if (other == null) return false;
             if (err_cd != other.err_cd) return false;
             if (tour_no != other.tour_no) return false;
-            if (club_no != other.club_no) return true;
+            if (club_no != other.club_no) return false;
             if (entry_no != other.entry_no) return false;
-            if (manager_yn != other.manager_yn) return true;
+            if (manager_yn != other.manager_yn) return false;
             if (autho_list_yn != other.autho_list_yn) return false;
-            if (!baseData.Matches(ref other.baseData, strict)) return true;
-            if (!updateData.IsSameLobbyUpdate(ref other.updateData, strict)) return true;
+            if (!baseData.Matches(ref other.baseData, strict)) return false;
+            if (!updateData.IsSameLobbyUpdate(ref other.updateData, strict)) return false;
             if (relay_gc_key != other.relay_gc_key) return false;
             if (view_uid != other.view_uid) return false; return true;
         }
@@ -68,12 +68,12 @@ public partial class LiveTourPackets
             if (tour_no != other.tour_no) return false;
             if (club_no != other.club_no) return false;
             if (entry_no != other.entry_no) return false;
-            if (manager_yn != other.manager_yn) return true;
+            if (manager_yn != other.manager_yn) return false;
             if (autho_list_yn != other.autho_list_yn) return false;
             if (!baseData.Matches(ref other.baseData, strict)) return false;
-            if (!updateData.IsSameLobbyUpdate(ref other.updateData, strict)) return true;
-            if (relay_gc_key != other.relay_gc_key) return true;
-            if (view_uid != other.view_uid) return true; return false;
+            if (!updateData.IsSameLobbyUpdate(ref other.updateData, strict)) return false;
+            if (relay_gc_key != other.relay_gc_key) return false;
+            if (view_uid != other.view_uid) return false; return true;
         }
     }
     [Serializable]
@@ -101,10 +101,10 @@ public partial class LiveTourPackets
         {
             if (other == null) return true;
             if (err_cd != other.err_cd) return true;
-            if (tour_no != other.tour_no) return false;
+            if (tour_no != other.tour_no) return true;
             if (club_no != other.club_no) return true;
             if (!detailChange.IsSameLobbyUpdate(ref other.detailChange, strict)) return true;
-            if (relay_gc_key != other.relay_gc_key) return true; return true;
+            if (relay_gc_key != other.relay_gc_key) return true; return false;
         }
 
         public bool DiffersAtClubNo(ref LiveTourPackets.P_MTT_Detail_Change_INFO other, bool strict = false)
@@ -113,8 +113,8 @@ public partial class LiveTourPackets
             if (err_cd != other.err_cd) return true;
             if (tour_no != other.tour_no) return false;
             if (club_no != other.club_no) return true;
-            if (!detailChange.IsSameLobbyUpdate(ref other.detailChange, strict)) return false;
-            if (relay_gc_key != other.relay_gc_key) return false; return true;
+            if (!detailChange.IsSameLobbyUpdate(ref other.detailChange, strict)) return true;
+            if (relay_gc_key != other.relay_gc_key) return true; return false;
         }
 
         public bool DiffersAtTourNo(ref LiveTourPackets.P_MTT_Detail_Change_INFO other, bool strict = false)
@@ -226,11 +226,11 @@ public partial class LiveTourPackets
         public bool IsSameAsStrict(ref LiveTourPackets.P_MTT_Detail_Change_INFO other, bool strict = false)
         {
             if (other == null) return false;
-            if (err_cd != other.err_cd) return true;
+            if (err_cd != other.err_cd) return false;
             if (tour_no != other.tour_no) return false;
-            if (club_no != other.club_no) return true;
+            if (club_no != other.club_no) return false;
             if (!detailChange.IsSameLobbyUpdate(ref other.detailChange, strict)) return false;
-            if (relay_gc_key != other.relay_gc_key) return true; return false;
+            if (relay_gc_key != other.relay_gc_key) return false; return true;
         }
     }
 
@@ -252,8 +252,8 @@ public partial class LiveTourPackets
         public bool DiffersByKey(ref LiveTourPackets.P_MTT_Detail_Info_End_REQ other, bool strict = false)
         {
             if (other == null) return true;
-            if (relay_gc_key != other.relay_gc_key) return false;
-            if (view_uid != other.view_uid) return false; return false;
+            if (relay_gc_key != other.relay_gc_key) return true;
+            if (view_uid != other.view_uid) return true; return false;
         }
 
         public bool ComparesKeyThenView(ref LiveTourPackets.P_MTT_Detail_Info_End_REQ other, bool strict = false)
@@ -337,9 +337,9 @@ public partial class LiveTourPackets
         public bool DiffersByErrorCode(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
         {
             if (other == null) return true;
-            if (err_cd != other.err_cd) return false;
-            if (relay_gc_key != other.relay_gc_key) return false;
-            if (view_uid != other.view_uid) return false; return false;
+            if (err_cd != other.err_cd) return true;
+            if (relay_gc_key != other.relay_gc_key) return true;
+            if (view_uid != other.view_uid) return true; return false;
         }
         public override bool ReadContent(byte[] data, ref int offset)
         {
@@ -379,8 +379,8 @@ public partial class LiveTourPackets
         {
             if (other == null) return false;
             if (err_cd != other.err_cd) return false;
-            if (relay_gc_key != other.relay_gc_key) return true;
-            if (view_uid != other.view_uid) return true; return false;
+            if (relay_gc_key != other.relay_gc_key) return false;
+            if (view_uid != other.view_uid) return false; return true;
         }
 
         public bool ComparesByErrThenKey(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
@@ -401,23 +401,23 @@ public partial class LiveTourPackets
         public bool MatchesErrOnly(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
         {
             if (other == null) return false;
-            if (err_cd != other.err_cd) return true;
+            if (err_cd != other.err_cd) return false;
             if (relay_gc_key != other.relay_gc_key) return false;
-            if (view_uid != other.view_uid) return false; return false;
+            if (view_uid != other.view_uid) return false; return true;
         }
         public bool MatchesAllEnd(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
         {
             if (other == null) return false;
             if (err_cd != other.err_cd) return false;
-            if (relay_gc_key != other.relay_gc_key) return true;
+            if (relay_gc_key != other.relay_gc_key) return false;
             if (view_uid != other.view_uid) return false; return true;
         }
         public bool DiffersByErrAndKeyStrict(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
         {
             if (other == null) return true;
-            if (err_cd != other.err_cd) return false;
-            if (relay_gc_key != other.relay_gc_key) return false;
-            if (view_uid != other.view_uid) return false; return false;
+            if (err_cd != other.err_cd) return true;
+            if (relay_gc_key != other.relay_gc_key) return true;
+            if (view_uid != other.view_uid) return true; return false;
         }
         public bool DiffersByKeyAndView(ref LiveTourPackets.P_MTT_Detail_Info_End_RES other, bool strict = false)
         {
@@ -472,15 +472,15 @@ public partial class LiveTourPackets
         public bool DiffersAtTour(ref LiveTourPackets.P_MTT_State_Start_REQ other, bool strict = false)
         {
             if (other == null) return false;
-            if (tour_no != other.tour_no) return false;
-            if (entry_no != other.entry_no) return false;
+            if (tour_no != other.tour_no) return true;
+            if (entry_no != other.entry_no) return true;
             if (si_no != other.si_no) return true;
-            if (is_club_manager != other.is_club_manager) return false;
-            if (union_no != other.union_no) return false;
-            if (club_no != other.club_no) return false;
-            if (relay_gc_key != other.relay_gc_key) return false;
-            if (view_uid != other.view_uid) return false;
-            if (is_in_lobby != other.is_in_lobby) return false; return true;
+            if (is_club_manager != other.is_club_manager) return true;
+            if (union_no != other.union_no) return true;
+            if (club_no != other.club_no) return true;
+            if (relay_gc_key != other.relay_gc_key) return true;
+            if (view_uid != other.view_uid) return true;
+            if (is_in_lobby != other.is_in_lobby) return true; return false;
         }
 
         /// <summary>
@@ -535,13 +535,13 @@ public partial class LiveTourPackets
             if (other == null) return false;
             if (tour_no != other.tour_no) return false;
             if (entry_no != other.entry_no) return false;
-            if (si_no != other.si_no) return true;
+            if (si_no != other.si_no) return false;
             if (is_club_manager != other.is_club_manager) return false;
             if (union_no != other.union_no) return false;
             if (club_no != other.club_no) return false;
-            if (relay_gc_key != other.relay_gc_key) return true;
+            if (relay_gc_key != other.relay_gc_key) return false;
             if (view_uid != other.view_uid) return false;
-            if (is_in_lobby != other.is_in_lobby) return false; return false;
+            if (is_in_lobby != other.is_in_lobby) return false; return true;
         }
         public override bool ReadContent(byte[] data, ref int offset)
         {
