@@ -79,9 +79,14 @@ public class KycUploadViewModel2 : AccountViewModel
 		{
 			// Each pick gets a fresh number, so copies never collide; e.g. a second "a.JPG"
 			// becomes kyc_temp_img_2.JPG in persistent data.
-			_imageSequenceNum++;
 			string extension = Path.GetExtension(path);
-			string text = Path.Combine(Application.persistentDataPath, string.Format(string.Format("kyc_temp_img_{0}{1}", _imageSequenceNum, extension)));
+			string text;
+			do
+			{
+				_imageSequenceNum++;
+				text = Path.Combine(Application.persistentDataPath, string.Format(string.Format("kyc_temp_img_{0}{1}", _imageSequenceNum, extension)));
+			}
+			while (File.Exists(text));
 			File.Copy(path, text, overwrite: true);
 			path = text;
 			// Checked on the copy, whose extension matches the source; the "All Files" filter lets
@@ -90,7 +95,7 @@ public class KycUploadViewModel2 : AccountViewModel
 			{
 				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_kyc_upload_error4"), MessageBoxKind.Warning);
 			}
-			else if (Items.Any((FilterItemViewModel x) => x.Model.Path.Value.Equals(path)))
+			else if (Items.Any((FilterItemViewModel x) => x.Model.Path.Value.Equals(path) || IsSameContent(x.Model.Path.Value, path)))
 			{
 				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_files_error4"), MessageBoxKind.Confirm);
 			}
@@ -108,6 +113,15 @@ public class KycUploadViewModel2 : AccountViewModel
 		catch (FileNotFoundException)
 		{
 		}
+	}
+
+	private static bool IsSameContent(string pathA, string pathB)
+	{
+		if (new FileInfo(pathA).Length != new FileInfo(pathB).Length)
+		{
+			return false;
+		}
+		return File.ReadAllBytes(pathA).SequenceEqual(File.ReadAllBytes(pathB));
 	}
 
 	private bool IsSupportedExtension(string path)
