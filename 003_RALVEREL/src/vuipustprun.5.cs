@@ -29,13 +29,13 @@ public partial class TournamentPackets
 			}
 			if (max != other.max)
 			{
-				return false;
+				return true;
 			}
 			if (total_stack != other.total_stack)
 			{
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 
 		public bool IsAverageMismatch(ref P_TGM_Stack_INFO other, bool strict = false)
