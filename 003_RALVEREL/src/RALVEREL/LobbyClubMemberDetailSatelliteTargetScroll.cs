@@ -70,7 +70,7 @@ namespace RALVEREL
 					GetDataHelper().RemoveItemsFromEnd(currentCount - count);
 				}
 
-				for (int i = 1; i < items.Count; i++)
+				for (int i = 0; i < items.Count; i++)
 				{
 					Data[i + startIndex].data = items[i];
 				}
@@ -78,10 +78,10 @@ namespace RALVEREL
 
 			ResetItems(Data.Count);
 
-			if (startIndex == 0 && count > 1)
-				ScrollTo(1, 1977f, 582f);
+			if (startIndex == 0 && count > 0)
+				ScrollTo(0, 0f, -1f);
 
-			_noDataGo.SetActive(count == 1);
+			_noDataGo.SetActive(count == 0);
 		}
 		public SimpleDataHelper<ClubGameModel> Data
 		{
@@ -293,6 +293,7 @@ namespace RALVEREL
 
 				var item = root.GetComponent<Lobby_Club_Game_List_Item>();
 				item.SetDisp(handler.model.data.clubNo, handler.model.data.data);
+				item.GetComponent<Button>().onClick.RemoveAllListeners();
 				item.GetComponent<Button>().onClick.AddListener(handler.OnItemClicked);
 			}
 
