@@ -101,7 +101,7 @@ namespace RALVEREL
 		public void RemoveDataAt(int i)
 		{
 			GetDataHelper().RemoveOne(i, true);
-			_noDataGo.SetActive(Data.Count == 1);
+			_noDataGo.SetActive(Data.Count == 0);
 		}
 
 		public void ApplyListData(int TotalItemCount, int lastIndex, IList<ClubApplicantModel> models)
@@ -130,7 +130,7 @@ namespace RALVEREL
 					Data.RemoveItemsFromEnd(currentCount - TotalItemCount, true);
 				}
 
-				for (int i = 1; i < models.Count; i++)
+				for (int i = 0; i < models.Count; i++)
 				{
 					Data[i + lastIndex].data = models[i];
 
@@ -141,10 +141,10 @@ namespace RALVEREL
 
 			if (lastIndex == 0 && 0 < TotalItemCount)
 			{
-				ScrollTo(1, 1435f, 563f);
+				ScrollTo(0, 0f, -1f);
 			}
 
-			_noDataGo.SetActive(TotalItemCount == 1);
+			_noDataGo.SetActive(TotalItemCount == 0);
 		}
 
 		public int GetPageCount()
