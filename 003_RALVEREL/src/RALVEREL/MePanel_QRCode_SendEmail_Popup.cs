@@ -15,6 +15,7 @@ namespace RALVEREL
         [SerializeField] private Button _cancelButton;
         private bool _invalidEmailType;
         private bool _isValidFormat;
+        private const string EmailPattern = @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$";
         private QrCodeLoader _qrCodeLoader;
         protected override void Awake()
         {
@@ -122,7 +123,7 @@ namespace RALVEREL
 
             // This assignment overwrites whatever the checks above set, so only the regex result
             // decides the return value.
-            _isValidFormat = Regex.IsMatch(emailText, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase);
+            _isValidFormat = Regex.IsMatch(emailText, EmailPattern, RegexOptions.IgnoreCase);
 
             return _isValidFormat;
         }
@@ -141,7 +142,7 @@ namespace RALVEREL
                 _isValidFormat = false;
             }
 
-            _isValidFormat = Regex.IsMatch(_email_input.text, @"^(?(\"")(\"".+?(?<!\\)\""@)|(([0-9a-z]((\.(?!\.))|[-!#\$%&'\*\+/=\?\^`\{\}\|~\w])*)(?<=[0-9a-z])@))(?(\[)(\[(\d{1,3}\.){3}\d{1,3}\])|(([0-9a-z][-\w]*[0-9a-z]*\.)+[a-z0-9][\-a-z0-9]{0,22}[a-z0-9]))$", RegexOptions.IgnoreCase);
+            _isValidFormat = Regex.IsMatch(_email_input.text, EmailPattern, RegexOptions.IgnoreCase);
 
             return _isValidFormat;
         }
