@@ -154,7 +154,7 @@ public class NetworkConnector : ConnectionBase
             return;
         }
 
-        if (State == ConnectServerState.disconnected || State == ConnectServerState.manualDisconnecting || State == ConnectServerState.manualDisconnected)
+        if (State == ConnectServerState.disconnected || State == ConnectServerState.manualDisconnected)
         {
             State = ConnectServerState.manualDisconnected;
             return;
