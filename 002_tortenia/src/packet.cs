@@ -91,7 +91,7 @@ namespace tortenia
         }
         public uint get_pid()
         {
-            return (uint)low | ((uint)high << 16);
+            return low | ((uint)high << 16);
         }
         public bool read_relay(ref long key_, PacketObject po_)
         {
@@ -267,7 +267,7 @@ namespace tortenia
         /// </summary>
         public bool write_encoder_8Bytes(ushort length_, ArrayList buf_)
         {
-            if (!write_ushort(buf_, (ushort)length_))
+            if (!write_ushort(buf_, length_))
                 return false;
 
             if (!write_ushort(buf_, high))
@@ -621,7 +621,7 @@ namespace tortenia
                 return false;
             for (ushort index = 0; index < count; ++index)
             {
-                target_.Add((ulong)BitConverter.ToUInt64(buf_, idx_));
+                target_.Add(BitConverter.ToUInt64(buf_, idx_));
                 idx_ += 8;
             }
             return true;
