@@ -228,17 +228,17 @@ namespace RALVEREL
                     // Keeps the premium plus its possible payout within the collateral. For
                     // example, collateral 1000 with a minimum multiplier of 0.5 gives 1000 / (1 +
                     // 2) = 333.
-                    collateralMaxSafeRtpPot = (long)((decimal)_pk.insurDataList[_pk_idx].collateral_chip /
+                    collateralMaxSafeRtpPot = (long)(_pk.insurDataList[_pk_idx].collateral_chip /
                         (1m + 1m / GetMinMultiply()));
                     potMaxSafeRtpPlayer =
-                        (long)ConvertNumberForDecimalPoint((decimal)_pk.insurDataList[_pk_idx].potChip / GetOutsMultiply(_outs_cnt), 10);
+                        (long)ConvertNumberForDecimalPoint(_pk.insurDataList[_pk_idx].potChip / GetOutsMultiply(_outs_cnt), 10);
                 }
                 else
                 {
-                    collateralMaxSafeRtpPot = (long)((decimal)_pk.insurDataList[_pk_idx].collateral_chip / ((1m + 1m / GetOutsMultiply(outsLoseCount)) *
+                    collateralMaxSafeRtpPot = (long)(_pk.insurDataList[_pk_idx].collateral_chip / ((1m + 1m / GetOutsMultiply(outsLoseCount)) *
                         (1m + 1m / GetMinMultiply())));
                     potMaxSafeRtpPlayer = (long)ConvertNumberForDecimalPoint(
-                        (decimal)_pk.insurDataList[_pk_idx].potChip / (GetOutsMultiply(_outs_cnt) - 1m / GetOutsMultiply(outsLoseCount)), 10);
+                        _pk.insurDataList[_pk_idx].potChip / (GetOutsMultiply(_outs_cnt) - 1m / GetOutsMultiply(outsLoseCount)), 10);
                 }
             }
             else
@@ -247,14 +247,14 @@ namespace RALVEREL
                 if (_outs_cnt == _item_cnt)
                 {
                     collateralMaxSafeRtpPot = _pk.insurDataList[_pk_idx].collateral_chip;
-                    potMaxSafeRtpPlayer = (long)ConvertNumberForDecimalPoint((decimal)_pk.insurDataList[_pk_idx].potChip / GetOutsMultiply(_outs_cnt), 10);
+                    potMaxSafeRtpPlayer = (long)ConvertNumberForDecimalPoint(_pk.insurDataList[_pk_idx].potChip / GetOutsMultiply(_outs_cnt), 10);
                 }
                 else
                 {
-                    collateralMaxSafeRtpPot = (long)((decimal)_pk.insurDataList[_pk_idx].collateral_chip /
+                    collateralMaxSafeRtpPot = (long)(_pk.insurDataList[_pk_idx].collateral_chip /
                         (1m + 1m / GetOutsMultiply(outsLoseCount)));
                     potMaxSafeRtpPlayer = (long)ConvertNumberForDecimalPoint(
-                        (decimal)_pk.insurDataList[_pk_idx].potChip / (GetOutsMultiply(_outs_cnt) -
+                        _pk.insurDataList[_pk_idx].potChip / (GetOutsMultiply(_outs_cnt) -
                                               1m / GetOutsMultiply(outsLoseCount)), 10);
                 }
             }
@@ -354,11 +354,11 @@ namespace RALVEREL
             long recommendAmount = 0;
             if (_outs_cnt == _item_cnt)
             {
-                recommendAmount = (long)ConvertNumberForDecimalPoint((decimal)_pk.insurDataList[_pk_idx].investmentChip / GetOutsMultiply(_outs_cnt), 10) + _pk.insurDataList[_pk_idx].mandatory_premium;
+                recommendAmount = (long)ConvertNumberForDecimalPoint(_pk.insurDataList[_pk_idx].investmentChip / GetOutsMultiply(_outs_cnt), 10) + _pk.insurDataList[_pk_idx].mandatory_premium;
             }
             else
             {
-                recommendAmount = (long)ConvertNumberForDecimalPoint((decimal)_pk.insurDataList[_pk_idx].investmentChip / (GetOutsMultiply(_outs_cnt) -
+                recommendAmount = (long)ConvertNumberForDecimalPoint(_pk.insurDataList[_pk_idx].investmentChip / (GetOutsMultiply(_outs_cnt) -
                                                  1m / GetOutsMultiply(_item_cnt - _outs_cnt)), 10) + _pk.insurDataList[_pk_idx].mandatory_premium;
             }
 
@@ -535,11 +535,11 @@ namespace RALVEREL
             long investment = 0;
             if (_item_cnt == _outs_cnt)
             {
-                investment = (long)((decimal)_pk.insurDataList[_pk_idx].investmentChip / GetOutsMultiply(_outs_cnt)) + _pk.insurDataList[_pk_idx].mandatory_premium;
+                investment = (long)(_pk.insurDataList[_pk_idx].investmentChip / GetOutsMultiply(_outs_cnt)) + _pk.insurDataList[_pk_idx].mandatory_premium;
             }
             else
             {
-                investment = (long)((decimal)_pk.insurDataList[_pk_idx].investmentChip /
+                investment = (long)(_pk.insurDataList[_pk_idx].investmentChip /
                                     ((GetOutsMultiply(_outs_cnt) - 1m) /
                                     GetOutsMultiply(_item_cnt - _outs_cnt))) + _pk.insurDataList[_pk_idx].mandatory_premium;
             }
@@ -572,7 +572,7 @@ namespace RALVEREL
             long premiumAmountValue = recommendPremiumChips(isCalc);
             // Payout equals the premium times the odds of the selected outs, with fractions
             // dropped. For example, 1000 at 2.5 pays 2500.
-            long payout = (long)((decimal)premiumAmountValue * wps);
+            long payout = (long)(premiumAmountValue * wps);
 
             _odds_text.text = NumberUtil.FormatNumber(wps);
             _premium_text.text =
@@ -702,7 +702,7 @@ namespace RALVEREL
             // Truncates to tenths before the ceiling, so the ceiling never moves the value: 12.37
             // becomes 123 tenths and then 12.3. The truncation stays in decimal, so large values
             // keep their full range.
-            return Math.Ceiling(Math.Truncate(deci * decimalPoint) / (decimal)decimalPoint);
+            return Math.Ceiling(Math.Truncate(deci * decimalPoint) / decimalPoint);
         }
 
         private void getAIIData(out long premium, out long investment)

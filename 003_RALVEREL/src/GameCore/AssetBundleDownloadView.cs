@@ -156,7 +156,7 @@ namespace RALVEREL
         {
             // Decimal division keeps large byte counts exact before the cast to float. For
             // example, 3,145,728 bytes gives 3.0.
-            return (float)decimal.Divide((decimal)bytes, new decimal(ScaleMega));
+            return (float)decimal.Divide(bytes, new decimal(ScaleMega));
         }
 
 

@@ -35,15 +35,15 @@ namespace RALVEREL
 		{
 			// The base bindings are set up before the controls of this popup.
 			base.OnCreateBindings(bindingSet);
-			bindingSet.Bind(_title).For((Expression<Func<Text, string>>)((Text v) => v.text)).To((Expression<Func<SelectionDialog, string>>)((SelectionDialog vm) => vm.Title))
+			bindingSet.Bind(_title).For((Text v) => v.text).To((SelectionDialog vm) => vm.Title)
 				.OneWay();
 			// The button's click event is bound to the view model's confirm command, so a click
 			// runs that command.
-			bindingSet.Bind(_buttonConfirm).For((Expression<Func<Button, UnityEngine.UI.Button.ButtonClickedEvent>>)((Button v) => v.onClick)).To((Expression<Func<SelectionDialog, SimpleCommand>>)((SelectionDialog vm) => vm.ConfirmCommand))
+			bindingSet.Bind(_buttonConfirm).For((Button v) => v.onClick).To((SelectionDialog vm) => vm.ConfirmCommand)
 				.OneWay();
 			// The holder's items track the view model's observable list; changes flow only from
 			// the view model to the view.
-			bindingSet.Bind(_holder).For((Expression<Func<LoxodonLayoutItemHolder, IList>>)((LoxodonLayoutItemHolder v) => v.Items)).To((Expression<Func<SelectionDialog, ObservableList<BbjHandItem>>>)((SelectionDialog vm) => vm.Items))
+			bindingSet.Bind(_holder).For((LoxodonLayoutItemHolder v) => v.Items).To((SelectionDialog vm) => vm.Items)
 				.OneWay();
 		}
 

@@ -18,8 +18,8 @@ namespace RALVEREL
 		{
 			// One-way list binding, so adding or removing triggers in the view model rebuilds the
 			// displayed items.
-			bindingSet.Bind(_triggers).For((Expression<Func<LoxodonLayoutItemHolder, IList>>)(v => v.Items)).To<ObservableList<BbjHandItem>>((Expression<Func<ClubJackpotRulePopup, ObservableList<BbjHandItem>> >) (vm => vm.Triggers)).OneWay();
-			bindingSet.Bind((Button) this._buttonReset).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<ClubJackpotRulePopup, SimpleCommand> >) (vm => vm.ResetTriggersCommand)).OneWay();
+			bindingSet.Bind(_triggers).For(v => v.Items).To<ObservableList<BbjHandItem>>(vm => vm.Triggers).OneWay();
+			bindingSet.Bind(this._buttonReset).For(v => v.onClick).To<SimpleCommand>(vm => vm.ResetTriggersCommand).OneWay();
 		}
 
         [SerializeField]

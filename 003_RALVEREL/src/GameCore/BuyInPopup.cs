@@ -424,7 +424,7 @@ namespace RALVEREL
                 // Between the ends, the amount is rounded down to a whole number of big blinds:
                 // 1250 with a BB of 100 becomes 1200. An amount that falls below the minimum, as a
                 // zero blind's 0 does, is raised to it, and the ends keep the exact limits.
-                money = (long)NumericSafeOps.SafeDivide(money, (float)_bigBlind, 0f) * _bigBlind;
+                money = (long)NumericSafeOps.SafeDivide(money, _bigBlind, 0f) * _bigBlind;
                 if (money < _minimum)
                 {
                     money = _minimum;

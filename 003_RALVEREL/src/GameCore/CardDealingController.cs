@@ -13,7 +13,7 @@ namespace RALVEREL {
                 PlayerSeat at;
                 // Same clockwise order from the dealer as the in-turn deal, but every card starts
                 // at once.
-                val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
+                val = (sbyte) NumericSafeOps.SafeModulo(val + 1, _seatCount, 0);
                 SeatInfo plvm = tableInfo.GetSeat(val);
                 if(plvm == null || plvm.HoleCards.Count == 0)
                     continue;
@@ -109,7 +109,7 @@ namespace RALVEREL {
                 for(int k = 0; k < _seatCount; ++k) {
                     // Starts left of the dealer and wraps around, so the dealer's seat is dealt
                     // last in each round.
-                    val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
+                    val = (sbyte) NumericSafeOps.SafeModulo(val + 1, _seatCount, 0);
                     SeatInfo plvm2 = tableInfo.GetSeat(val);
                     if(plvm2 == null || plvm2.HoleCards.Count == 0)
                         continue;
@@ -151,7 +151,7 @@ namespace RALVEREL {
             var val = tableInfo.DealerSeat;
             for(i = 0; i < _seatCount; ++i) {
                 PlayerSeat at;
-                val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
+                val = (sbyte) NumericSafeOps.SafeModulo(val + 1, _seatCount, 0);
                 SeatInfo plvm = tableInfo.GetSeat(val);
                 if(plvm == null || plvm.HoleCards.Count == 0)
                     continue;

@@ -185,7 +185,7 @@ namespace RALVEREL
                 }
             }
             // Each selected stake contributes its flag; with none selected the mask is zero.
-            var buyin_type = (StakesLevel)( _is_micro ? StakesLevel.micro : (StakesLevel)0 )
+            var buyin_type = ( _is_micro ? StakesLevel.micro : (StakesLevel)0 )
                                        | ( _is_low ? StakesLevel.low : (StakesLevel)0 )
                                        | ( _is_medium ? StakesLevel.medium : (StakesLevel)0 )
                                        | ( _is_high ? StakesLevel.high : (StakesLevel)0 );

@@ -102,7 +102,7 @@ namespace RALVEREL
 		}
 		private void OnPlayerLabelReceived(ProfileMessages.P_Profile_Player_Label_RES response)
 		{
-			if (response.err_cd != (byte)0)
+			if (response.err_cd != 0)
 				return;
 			if (_parser != null)
 			{
@@ -280,17 +280,17 @@ namespace RALVEREL
 			// with an empty list.
 			if (1 >= _stageInfos.Count)
 			{
-				_slider.value = _slider.maxValue = (float)_stageInfos.Count;
+				_slider.value = _slider.maxValue = _stageInfos.Count;
 				_slider.interactable = false;
 			}
 			else
 			{
-				_slider.maxValue = (float)(_stageInfos.Count - 1);
+				_slider.maxValue = _stageInfos.Count - 1;
 				// During a drag the value is left to the user's hand. Setting it here would fight
 				// the drag and fire OnSliderValueChanged again.
 				if (_slider_draging)
 					return;
-				_slider.value = (float)_hand_hst_navigation;
+				_slider.value = _hand_hst_navigation;
 			}
 		}
 		public void OnSliderValueChangedBegin() => _slider_draging = true;
@@ -413,7 +413,7 @@ namespace RALVEREL
 					// The matching index is unknown, so outgoing requests stay blocked until the
 					// info response clears the flag.
 					_send_pk = true;
-					RequestHandHistoryInfo(stageNo: (long)_call_stage_no, stageIdx: 0, totalCount: _stageInfos.Count);
+					RequestHandHistoryInfo(stageNo: _call_stage_no, stageIdx: 0, totalCount: _stageInfos.Count);
 				}
 			}
 			else if (_showData.IsTargetOnly)
@@ -449,7 +449,7 @@ namespace RALVEREL
 		private void OnHandHistoryDetailReceived(ProfileMessages.P_Hnd_Hst_Detail_RES response)
 		{
 			_send_pk = false;
-			if (response.err_cd != (byte)0)
+			if (response.err_cd != 0)
 				return;
 			// Responses for a different table key are ignored, since the popup shares the network
 			// messenger with other listeners.
@@ -582,19 +582,19 @@ namespace RALVEREL
 				// When a page arrives holding the whole set (its count equals totalCount), earlier
 				// rows are dropped first, so a resent full list replaces the stored rows instead
 				// of doubling them. Smaller pages are appended in arrival order.
-				if (Data != null && data.data_list.Count == (int)totalCount)
+				if (Data != null && data.data_list.Count == totalCount)
 					Data.data_list.Clear();
 				Data.data_list.AddRange(collection: data.data_list);
 			}
 			public void AppendPageChunk(PokerMessages.P_Hnd_Hst_Data data, ushort totalCount)
 			{
-				if (Data != null && data.data_list.Count == (int)totalCount)
+				if (Data != null && data.data_list.Count == totalCount)
 					Data.data_list.Clear();
 				Data.data_list.AddRange(collection: data.data_list);
 			}
 			public void AppendPageSegment(PokerMessages.P_Hnd_Hst_Data data, ushort totalCount)
 			{
-				if (Data != null && data.data_list.Count == (int)totalCount)
+				if (Data != null && data.data_list.Count == totalCount)
 					Data.data_list.Clear();
 				Data.data_list.AddRange(collection: data.data_list);
 			}
@@ -606,13 +606,13 @@ namespace RALVEREL
 			}
 			public void AppendPageBatch(PokerMessages.P_Hnd_Hst_Data data, ushort totalCount)
 			{
-				if (Data != null && data.data_list.Count == (int)totalCount)
+				if (Data != null && data.data_list.Count == totalCount)
 					Data.data_list.Clear();
 				Data.data_list.AddRange(collection: data.data_list);
 			}
 			public void AppendPageFragment(PokerMessages.P_Hnd_Hst_Data data, ushort totalCount)
 			{
-				if (Data != null && data.data_list.Count == (int)totalCount)
+				if (Data != null && data.data_list.Count == totalCount)
 					Data.data_list.Clear();
 				Data.data_list.AddRange(collection: data.data_list);
 			}

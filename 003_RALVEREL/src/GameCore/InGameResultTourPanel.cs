@@ -122,7 +122,7 @@ namespace RALVEREL
             }
 
             // Any nonzero stage shows the multi-day row, so none must stay zero.
-            _multiDayObj.SetActive((byte)_multiDay != 0);
+            _multiDayObj.SetActive(_multiDay != 0);
             _multiDayText.text = GeneralExtensions.GetDisplayName(_multiDay);
 
             TogglePrizeType(!dontUseEvent);

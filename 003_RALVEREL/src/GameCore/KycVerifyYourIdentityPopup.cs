@@ -22,20 +22,20 @@ namespace RALVEREL
 			base.OnCreateBindings(bindingSet);
 			// Two-way binding that listens on onValueChanged, so every keystroke writes back to
 			// FullName, not only the end of editing.
-			bindingSet.Bind((GGInputField) this._fullNameArea.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.FullName)).TwoWay();
+			bindingSet.Bind(this._fullNameArea.InputField).For(v => v.text, v => v.onValueChanged).To<ObsProperty<string> >(vm => vm.Account.KycModel.FullName).TwoWay();
 			// One-way into the Country property rather than a text field, because a country code
 			// change must also update the flag and the display name.
-			bindingSet.Bind<KycVerifyYourIdentityPopup>(this).For<string>((Expression<Func<KycVerifyYourIdentityPopup, string>>) (v => v.Country)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.CountryCode)).OneWay();
-			bindingSet.Bind((GGInputField) this._address1Area.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.Address1)).TwoWay();
-			bindingSet.Bind((GGInputField) this._address2Area.InputField).For((Expression<Func<GGInputField, string>>) (v => v.text), (Expression<Func<GGInputField, InputField.OnChangeEvent>>) (v => v.onValueChanged)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.Address2)).TwoWay();
+			bindingSet.Bind<KycVerifyYourIdentityPopup>(this).For<string>(v => v.Country).To<ObsProperty<string> >(vm => vm.Account.KycModel.CountryCode).OneWay();
+			bindingSet.Bind(this._address1Area.InputField).For(v => v.text, v => v.onValueChanged).To<ObsProperty<string> >(vm => vm.Account.KycModel.Address1).TwoWay();
+			bindingSet.Bind(this._address2Area.InputField).For(v => v.text, v => v.onValueChanged).To<ObsProperty<string> >(vm => vm.Account.KycModel.Address2).TwoWay();
 			// Birth date is display-only here; it changes only through the view model, reached via
 			// the birth-date button command.
-			bindingSet.Bind((GGDisplayArea) this._birthDateArea).For((Expression<Func<GGDisplayArea, string>>) (v => v.text)).To<ObsProperty<string> >((Expression<Func<FullscreenPopupArgs, ObsProperty<string> > >) (vm => vm.Account.KycModel.BirthDate)).OneWay();
-			bindingSet.Bind((Button) this._buttonCountry).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<FullscreenPopupArgs, SimpleCommand> >) (vm => vm.ClickCountryCommand)).OneWay();
-			bindingSet.Bind((Button) this._buttonBirthDate).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<FullscreenPopupArgs, SimpleCommand> >) (vm => vm.ClickBirthDayCommand)).OneWay();
+			bindingSet.Bind(this._birthDateArea).For(v => v.text).To<ObsProperty<string> >(vm => vm.Account.KycModel.BirthDate).OneWay();
+			bindingSet.Bind(this._buttonCountry).For(v => v.onClick).To<SimpleCommand>(vm => vm.ClickCountryCommand).OneWay();
+			bindingSet.Bind(this._buttonBirthDate).For(v => v.onClick).To<SimpleCommand>(vm => vm.ClickBirthDayCommand).OneWay();
 			// The guide object's active state follows ShowGuide; the view never sets it directly.
-			bindingSet.Bind(this._guideObj).For((Expression<Func<GameObjectWrapper, bool>>) (v => v.Active)).To<ObsProperty<bool> >((Expression<Func<FullscreenPopupArgs, ObsProperty<bool> > >) (vm => vm.ShowGuide)).OneWay();
-			bindingSet.Bind((Button) this._buttonNext).For((Expression<Func<Button, Button.ButtonClickedEvent>>) (v => v.onClick)).To<SimpleCommand>((Expression<Func<FullscreenPopupArgs, SimpleCommand> >) (vm => vm.ClickNextCommand)).OneWay();
+			bindingSet.Bind(this._guideObj).For(v => v.Active).To<ObsProperty<bool> >(vm => vm.ShowGuide).OneWay();
+			bindingSet.Bind(this._buttonNext).For(v => v.onClick).To<SimpleCommand>(vm => vm.ClickNextCommand).OneWay();
 		}
 
 		public override PopupType2 PopupType

@@ -15,24 +15,24 @@ namespace RALVEREL {
             // The title layout group is rebuilt before the game name is set.
             UiTextHelpers.FitHorizontalGroupWidth(_titleHorizontalLayoutGroup);
             _gameTitleText.SetText(gameInfo.name);
-            if ((bool)(UnityEngine.Object)_gameState) _gameState.SetDisp((DownloadStatus)gameInfo.state);
-            if ((bool)(UnityEngine.Object)_dateText) {
+            if ((bool)_gameState) _gameState.SetDisp((DownloadStatus)gameInfo.state);
+            if ((bool)_dateText) {
                 // A zero start time blanks the date. A zero end time shows an open range "start
                 // ~". Only the last timestamp shown carries the UTC offset label, and both are
                 // shifted by the game's own time zone minutes.
                 if (gameInfo.start_time == 0) _dateText.text = ""; else if (gameInfo.end_time == 0) _dateText.text = string.Format("{0} ~", TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(gameInfo.start_time, gameInfo.time_zone_minute, true)), gameInfo.time_zone_minute)); else _dateText.text = string.Format("{0} ~ {1}", TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(gameInfo.start_time, gameInfo.time_zone_minute, true)), TimeHelpers.WithUtcOffsetLabel(TimeHelpers.ToDateTimeSecondsString(TimeHelpers.UnixToDateTimeWithOffset(gameInfo.end_time, gameInfo.time_zone_minute, true)), gameInfo.time_zone_minute));
             }
-            if ((bool)(UnityEngine.Object)_createNickNameText) _createNickNameText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_create_by_table"), gameInfo.creator_name, gameInfo.creator_user_id);
-            if ((bool)(UnityEngine.Object)_buyInText) _buyInText.text = string.Format("{0} ~ {1}", NumberFormatting.FormatClubChip(gameInfo.club_no, gameInfo.buy_in_min, ScalingMode.Auto), NumberFormatting.FormatClubChip(gameInfo.club_no, gameInfo.buy_in_max, ScalingMode.Auto));
+            if ((bool)_createNickNameText) _createNickNameText.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_create_by_table"), gameInfo.creator_name, gameInfo.creator_user_id);
+            if ((bool)_buyInText) _buyInText.text = string.Format("{0} ~ {1}", NumberFormatting.FormatClubChip(gameInfo.club_no, gameInfo.buy_in_min, ScalingMode.Auto), NumberFormatting.FormatClubChip(gameInfo.club_no, gameInfo.buy_in_max, ScalingMode.Auto));
             // For the SixPlusHo variant the blind title reads as button blinds with ante. Every
             // other variant uses the plain blinds label. This text is assigned without the null
             // check the other fields use.
             if (PokerGameExtensions.GetVariant(_siNo) == GameVariant2.SixPlusHo) _blindTitleText.text = string.Format("{0} ({1})", Singleton2<LocalizationManager>.Instance.Translate("label_button_blinds"), Singleton2<LocalizationManager>.Instance.Translate("label_ante")); else _blindTitleText.text = Singleton2<LocalizationManager>.Instance.Translate("label_game_data_blinds");
-            if ((bool)(UnityEngine.Object)_blindText) _blindText.text = NumberFormatting.FormatBlindAnte(false, gameInfo.club_no, gameInfo.SmallBlind, gameInfo.BigBlind, gameInfo.ante, _siNo);
-            if ((bool)(UnityEngine.Object)_feeText) _feeText.text = NumberFormatting.FormatFeeRate((ushort)gameInfo.FeeBps);
-            if ((bool)(UnityEngine.Object)_totalPlayerText) _totalPlayerText.text = NumberFormatting.FormatGrouped(gameInfo.total_player);
-            if ((bool)(UnityEngine.Object)_insuranceText) _insuranceText.text = NumberFormatting.FormatColoredChips(false, _clubNo, gameInfo.insurance);
-            if ((bool)(UnityEngine.Object)_totalFeeText) _totalFeeText.text = NumberFormatting.FormatClubChip(gameInfo.club_no, gameInfo.total_fee, ScalingMode.Auto);
+            if ((bool)_blindText) _blindText.text = NumberFormatting.FormatBlindAnte(false, gameInfo.club_no, gameInfo.SmallBlind, gameInfo.BigBlind, gameInfo.ante, _siNo);
+            if ((bool)_feeText) _feeText.text = NumberFormatting.FormatFeeRate((ushort)gameInfo.FeeBps);
+            if ((bool)_totalPlayerText) _totalPlayerText.text = NumberFormatting.FormatGrouped(gameInfo.total_player);
+            if ((bool)_insuranceText) _insuranceText.text = NumberFormatting.FormatColoredChips(false, _clubNo, gameInfo.insurance);
+            if ((bool)_totalFeeText) _totalFeeText.text = NumberFormatting.FormatClubChip(gameInfo.club_no, gameInfo.total_fee, ScalingMode.Auto);
         }
         void OnRankData(ClubPackets3.P_Club_Data_RG_Rank_RES rankRes) {
             // A response starting at index zero is a fresh first page, so the received count

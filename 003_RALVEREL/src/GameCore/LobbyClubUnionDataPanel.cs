@@ -157,7 +157,7 @@ namespace RALVEREL
                 data = new FilterInfo.Data[res.datas.Count + 1],
             };
             
-            _filterInfo.data[0] = new FilterInfo.Data() {field = Singleton2<LocalizationManager>.Instance.Translate("label_club_filter_all_club"), etc = (int) 0};
+            _filterInfo.data[0] = new FilterInfo.Data() {field = Singleton2<LocalizationManager>.Instance.Translate("label_club_filter_all_club"), etc = 0};
             for (int i = 0; i < res.datas.Count; ++i)
             {
                 _filterInfo.data[i + 1] = new FilterInfo.Data()

@@ -144,9 +144,9 @@ namespace RALVEREL
             Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1, // id 대신 GameInfo의 siNo로 GameInfo를 받아낸다.
                 LobbyTab2.HandHistory,
                 _modelData.clubNo, 
-                (long) gameItem.hand_cnt,
-                gameItem.SiteNo, (int) gameItem.max_seat, gameItem.game_option_no, (long) gameItem.SmallBlind,
-                (long) gameItem.BigBlind, (long) gameItem.ante, gameItem.game_name, false, false
+                gameItem.hand_cnt,
+                gameItem.SiteNo, gameItem.max_seat, gameItem.game_option_no, gameItem.SmallBlind,
+                gameItem.BigBlind, gameItem.ante, gameItem.game_name, false, false
 
                 , string.Empty,gameItem.bounty_ty,0,0
                 ,true,false,0);

@@ -116,7 +116,7 @@ namespace RALVEREL
         private void InitTableImage(TableTypeId menu)
         {
             // Table type 0 means no type, so the table image stays hidden.
-            if ((ushort)menu == 0)
+            if (menu == 0)
             {
                 return;
             }
@@ -175,7 +175,7 @@ namespace RALVEREL
             _info = info;
 
             TableTypeId menu = pk.SiteNo;
-            if ((ushort)menu == 0)
+            if (menu == 0)
             {
                 return;
             }

@@ -628,7 +628,7 @@ namespace RALVEREL
             // Rounds to the nearest multiple of the step, which is 10, with a remainder of half a
             // step or more rounding up. Example: 25 becomes 30 and 24 becomes 20. For a negative
             // value the remainder is negative, so it rounds toward zero.
-            return ((float)step * 0.5f) <= remainder ? ((value / step) + 1) * step : (value / step) * step;
+            return (step * 0.5f) <= remainder ? ((value / step) + 1) * step : (value / step) * step;
         }
         
         private bool CheckRunItTwiceToggle(bool isOn)
@@ -1006,7 +1006,7 @@ namespace RALVEREL
             // which resets the sliders, then restore the template values.
             this._bombPot.Toggles[0].SetSelect(false);
             this._bombPot.Toggles[1].SetSelect(true);
-            this.OnToggleClickBombPot((byte)_parent_popup._ring_templete_pk.temp.bomb_pot_ty != 0);
+            this.OnToggleClickBombPot(_parent_popup._ring_templete_pk.temp.bomb_pot_ty != 0);
             this._bombPot.ApplyTemplate(_parent_popup._ring_templete_pk.temp);
 
             // Same Six Plus hiding as in InitialSettingAsync. It has to come after

@@ -230,8 +230,8 @@ namespace RALVEREL
                         _game_button_blind_obj.SetActive(true);
                         _game_button_blind_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color2"),
                                                ColorPalettes.Color.COLOR_GAME_TEMPLATE_BLIND_TEXT,
-                                               NumberFormatting.FormatClubChip(_club_no, (long)data.sb, ScalingMode.Auto),
-                                               NumberFormatting.FormatClubChip(_club_no, (long)data.ante, ScalingMode.Auto));
+                                               NumberFormatting.FormatClubChip(_club_no, data.sb, ScalingMode.Auto),
+                                               NumberFormatting.FormatClubChip(_club_no, data.ante, ScalingMode.Auto));
                     }
                     else
                     {
@@ -243,16 +243,16 @@ namespace RALVEREL
                         {
                             _game_blind_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("label_btb_ante_color1"),
                                                ColorPalettes.Color.COLOR_GAME_TEMPLATE_BLIND_TEXT,
-                                               NumberFormatting.FormatClubChip(_club_no, (long)data.sb, ScalingMode.Auto),
-                                               NumberFormatting.FormatClubChip(_club_no, (long)data.bb, ScalingMode.Auto));
+                                               NumberFormatting.FormatClubChip(_club_no, data.sb, ScalingMode.Auto),
+                                               NumberFormatting.FormatClubChip(_club_no, data.bb, ScalingMode.Auto));
                         }
                         else
                         {
                             _game_blind_text.text = string.Format(Singleton2<LocalizationManager>.Instance.Translate("lable_blind_color"),
                                                     ColorPalettes.Color.COLOR_GAME_TEMPLATE_BLIND_TEXT,
-                                                    NumberFormatting.FormatClubChip(_club_no, (long)data.sb, ScalingMode.Auto),
-                                                    NumberFormatting.FormatClubChip(_club_no, (long)data.bb, ScalingMode.Auto),
-                                                    NumberFormatting.FormatClubChip(_club_no, (long)data.ante, ScalingMode.Auto));
+                                                    NumberFormatting.FormatClubChip(_club_no, data.sb, ScalingMode.Auto),
+                                                    NumberFormatting.FormatClubChip(_club_no, data.bb, ScalingMode.Auto),
+                                                    NumberFormatting.FormatClubChip(_club_no, data.ante, ScalingMode.Auto));
                         }
 
                             
@@ -341,7 +341,7 @@ namespace RALVEREL
                     }
                     else
                     {
-                        _mtt_blind_text.text = string.Format("{0} + {1}", NumberFormatting.FormatClubChip(_club_no, (long)data.sb, ScalingMode.Auto), NumberFormatting.FormatClubChip(_club_no, (long)data.bb, ScalingMode.Auto));
+                        _mtt_blind_text.text = string.Format("{0} + {1}", NumberFormatting.FormatClubChip(_club_no, data.sb, ScalingMode.Auto), NumberFormatting.FormatClubChip(_club_no, data.bb, ScalingMode.Auto));
                     }
 
                     // Sit-and-go rows show max seats instead of a prize, and never show a bounty
@@ -377,14 +377,14 @@ namespace RALVEREL
                     }
                     else
                     {
-                        _mtt_blind_text.text = string.Format("{0} + {1}", NumberFormatting.FormatClubChip(_club_no, (long)data.sb, ScalingMode.Auto), NumberFormatting.FormatClubChip(_club_no, (long)data.bb, ScalingMode.Auto));
+                        _mtt_blind_text.text = string.Format("{0} + {1}", NumberFormatting.FormatClubChip(_club_no, data.sb, ScalingMode.Auto), NumberFormatting.FormatClubChip(_club_no, data.bb, ScalingMode.Auto));
                     }
 
                     _mtt_prize_obj.SetActive(true);
                     _mtt_players_obj.SetActive(false);
                     // For MTT templates the prize figure is read from gameLengthMins and formatted
                     // as chips.
-                    _mtt_prize_text.text = NumberFormatting.FormatClubChip(_club_no, (long)data.gameLengthMins, ScalingMode.Auto);
+                    _mtt_prize_text.text = NumberFormatting.FormatClubChip(_club_no, data.gameLengthMins, ScalingMode.Auto);
 
                     _mtt_select_toggle._callback_click = ClickMTTToggle;
                     _mtt_select_toggle.SetCheck(isBoolSelect);

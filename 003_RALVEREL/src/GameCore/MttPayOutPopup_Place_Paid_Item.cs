@@ -39,14 +39,14 @@ namespace RALVEREL
             {
                 // Values are cast to int before grouping, so ranges above int.MaxValue would not
                 // display correctly.
-                _entries_text.text = NumberFormatting.FormatGrouped((int)lstEntryRange.enroll_start);
+                _entries_text.text = NumberFormatting.FormatGrouped(lstEntryRange.enroll_start);
             }
             else
             {
-                _entries_text.text = string.Format("{0}~{1}", NumberFormatting.FormatGrouped((int)lstEntryRange.enroll_start), NumberFormatting.FormatGrouped((int)lstEntryRange.enroll_end));
+                _entries_text.text = string.Format("{0}~{1}", NumberFormatting.FormatGrouped(lstEntryRange.enroll_start), NumberFormatting.FormatGrouped(lstEntryRange.enroll_end));
             }
 
-            _place_paid_text.text = NumberFormatting.FormatGrouped((int)lstEntryRange.prize_cnt);
+            _place_paid_text.text = NumberFormatting.FormatGrouped(lstEntryRange.prize_cnt);
         }
     }
 }

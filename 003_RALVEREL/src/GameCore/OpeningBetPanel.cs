@@ -128,7 +128,7 @@ namespace RALVEREL
                 return;
             }
 
-            _custom_opening_texts[vop_idx].text = $"{(float)_step_4_bb_arr[vop_idx] / 10f} BB";
+            _custom_opening_texts[vop_idx].text = $"{_step_4_bb_arr[vop_idx] / 10f} BB";
         }
 
         public void CancelKeyPad(int vop_idx)
@@ -166,7 +166,7 @@ namespace RALVEREL
                 }
                 else
                 {
-                    _custom_opening_texts[i].text = $"{(float)_step_4_bb_arr[i] / 10f} BB";
+                    _custom_opening_texts[i].text = $"{_step_4_bb_arr[i] / 10f} BB";
                 }
             }
 

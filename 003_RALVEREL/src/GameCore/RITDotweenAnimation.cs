@@ -424,21 +424,21 @@ namespace RALVEREL
             {
                 // A seat is skipped only when every returnPotChip is zero or less; one positive
                 // entry is enough to animate it.
-                if (!data.returnChips.All(x => 0 >= (long)x.returnPotChip))
+                if (!data.returnChips.All(x => 0 >= x.returnPotChip))
                 {
                     int displayIndex = tableInfo.SeatRingViewModel.ToDisplayIndex(data.seatIdx);
                     bool isMySeat = IsMySeat(displayIndex);
                     hasMyFlag |= isMySeat;
                     if (isMySeat)
                     {
-                        totalAmount += data.returnChips.Sum(x => (long)x.returnPotChip);
+                        totalAmount += data.returnChips.Sum(x => x.returnPotChip);
                     }
 
                     var seat = _table.GetChipsController().GetBettingChips(displayIndex);
 
                     foreach (var chip in data.returnChips)
                     {
-                        if (0 < (long)chip.returnChip)
+                        if (0 < chip.returnChip)
                         {
                             // idx counts winning seats, not chips, so there must be at least as
                             // many pot objects as winning seats, or the array index throws.
@@ -729,7 +729,7 @@ namespace RALVEREL
             {
                 // Balances are credited with returnChip, while the pot display above uses
                 // returnPotChip; a seat whose returnChip sums to zero gets no balance change.
-                long potChip = resultData.returnChips.Sum(x => (long)x.returnChip);
+                long potChip = resultData.returnChips.Sum(x => x.returnChip);
                 if (0 != potChip)
                 {
                     int diplayIndex = table_info.SeatRingViewModel.ToDisplayIndex(resultData.seatIdx);
@@ -827,7 +827,7 @@ namespace RALVEREL
             {
                 foreach (PokerMessages.RIT_RESULT_DATA resultData in handData.resultList)
                 {
-                    long potChip = resultData.returnChips.Sum(x => (long)x.returnChip);
+                    long potChip = resultData.returnChips.Sum(x => x.returnChip);
                     if (0 != potChip)
                     {
                         int diplayIndex = table_info.SeatRingViewModel.ToDisplayIndex(resultData.seatIdx);

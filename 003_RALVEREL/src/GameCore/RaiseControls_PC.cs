@@ -135,7 +135,7 @@ namespace RALVEREL
 		/// </summary>
 		private void SliderValueSet(long chips, bool no_value_changed = true)
 		{
-			float num = (float)chips / (float)_maxRaiseChip;
+			float num = chips / (float)_maxRaiseChip;
 			// The default path updates the slider without firing OnValueChangedBetSlider, so
 			// programmatic updates don't re-snap the amount.
 			if (no_value_changed)
@@ -246,7 +246,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			_dispData.Chips = (long)(_sliderBetting.value * (float)_maxRaiseChip);
+			_dispData.Chips = (long)(_sliderBetting.value * _maxRaiseChip);
 			// The slider's top end maps exactly to max raise; float product truncation could
 			// otherwise fall a chip short.
 			if (Math.Abs(1f - _sliderBetting.value) < float.Epsilon)

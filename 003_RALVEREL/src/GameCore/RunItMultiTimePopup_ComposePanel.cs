@@ -58,7 +58,7 @@ namespace RALVEREL
             // Slider drains from full to empty over the server timer's remaining seconds; with
             // zero or negative seconds it completes almost at once.
             _sequence = DOTween.Sequence();
-            _sequence.Append(_time_slider.DOFillAmount(0, (float)duration));
+            _sequence.Append(_time_slider.DOFillAmount(0, duration));
             // On expiry the choice is sent as none, exactly like pressing skip.
             _sequence.onComplete = OnClickSkip; // 타이머 시간 만료시 onComplete 함수를 호출하도록 설정합니다.
         }

@@ -45,7 +45,7 @@ namespace RALVEREL
 				return;
 			}
 			string localizedText = Singleton2<LocalizationManager>.Instance.Translate("title_td_redeem");
-			if ((byte)Singleton2<UserAccount>.Instance.GetActiveMembership() == 0)
+			if (Singleton2<UserAccount>.Instance.GetActiveMembership() == 0)
 			{
 				Singleton2<PopupManager3>.Instance.ShowMembershipRequired(localizedText);
 				return;

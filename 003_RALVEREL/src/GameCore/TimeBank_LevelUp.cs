@@ -159,7 +159,7 @@ namespace RALVEREL
 		void UpdateRadialSlider(int leftTime)
 		{
 			// 30 seconds left of a 60-second interval gives a fill of 0.5.
-			float fill = (float)leftTime / (float) _blind_interval;
+			float fill = leftTime / (float) _blind_interval;
 			 _imageRadialSlider.fillAmount = fill;
 		}
 		void Time_YYMMddHHmmss(int time)

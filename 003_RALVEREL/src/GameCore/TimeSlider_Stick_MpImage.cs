@@ -53,9 +53,9 @@ namespace RALVEREL
             // starting state at once.
             if (!force && (double)elapsed == 0.0)
                 return;
-            double num = (double)this._remainTime - (double)elapsed;
+            double num = this._remainTime - (double)elapsed;
             this.UpdateSlider(elapsed);
-            if ((UnityEngine.Object)null != (UnityEngine.Object)this._time_text)
+            if (null != this._time_text)
                 this.UpdateTimeText(elapsed);
             // The callback fires once remaining time goes below zero, then playback stops, so it
             // does not fire again until Play is called.
@@ -69,20 +69,20 @@ namespace RALVEREL
 
         private void UpdateSlider(float elapsed)
         {
-            if ((UnityEngine.Object)null == (UnityEngine.Object)this._slider)
+            if (null == this._slider)
                 return;
             // Fill is the share of the total still left: with total 20, remain 15 and 2 seconds
             // elapsed, 1 - (2 + 5) / 20 = 0.65. A zero total divides by zero.
-            this._slider.fillAmount = 1f - (elapsed + ((float)this._total_secs - this._remainTime)) / (float)this._total_secs;
+            this._slider.fillAmount = 1f - (elapsed + (this._total_secs - this._remainTime)) / this._total_secs;
         }
 
         private void UpdateTimeText(float elapsed)
         {
-            double num1 = (double)this._remainTime - (double)elapsed;
+            double num1 = this._remainTime - (double)elapsed;
             // Rounds to the nearest whole second, so the label shows 0 while up to half a second
             // remains and can show -0 just before timeout.
             double num2 = Math.Round(num1);
-            if (!((UnityEngine.Object)null != (UnityEngine.Object)this._time_text))
+            if (!(null != this._time_text))
                 return;
             this._time_text.text = num2.ToString();
         }

@@ -64,7 +64,7 @@ namespace RALVEREL
 					// One extra step is added when the maximum is not a whole number of big
 					// blinds, so the last step reaches the cap. Example: max 250, BB 100 gives val
 					// 2, 200 < 250, so maxValue 3.
-					_sliderBuyIn.maxValue = (float)((val * _bigBlind) < _maximum ? val + 1 : val);
+					_sliderBuyIn.maxValue = (val * _bigBlind) < _maximum ? val + 1 : val;
 				}
 				else
 				{
@@ -72,7 +72,7 @@ namespace RALVEREL
 					// step. Example: max 350, ante 50, BB 100 gives val 3, 350 is not < 350, so
 					// maxValue 3.
 					Int64 val = NumericSafeOps.SafeDivide(_maximum - _ante, _bigBlind, 0L);
-					_sliderBuyIn.maxValue = (float)((val * _bigBlind) + _ante < _maximum ? val + 1 : val);
+					_sliderBuyIn.maxValue = (val * _bigBlind) + _ante < _maximum ? val + 1 : val;
 				}
 			}
 		}
@@ -158,7 +158,7 @@ namespace RALVEREL
 			if (rec.ContainsKey(@"data"))
 			{
 				ClubPackets3.P_Club_Get_Balance_RES pkt = (ClubPackets3.P_Club_Get_Balance_RES) rec.Get(@"data");
-				if ((Int32) pkt.err_cd != 0)
+				if (pkt.err_cd != 0)
 				{
 					return;
 				}

@@ -183,10 +183,10 @@ namespace RALVEREL
             // Both texts are written with the same values, so whichever object is visible shows
             // the current count.
             _knock_out_player_count_text.text =
-                string.Format(Singleton2<LocalizationManager>.Instance.Translate("tournament_knock_out_count_text_v2"), NumberFormatting.FormatGrouped((int)split.sent_total_cnt),
+                string.Format(Singleton2<LocalizationManager>.Instance.Translate("tournament_knock_out_count_text_v2"), NumberFormatting.FormatGrouped(split.sent_total_cnt),
                     _knock_out_player_count_size);
             _knock_out_player_count_none_text.text =
-                string.Format(Singleton2<LocalizationManager>.Instance.Translate("tournament_knock_out_count_text_v2"), NumberFormatting.FormatGrouped((int)split.sent_total_cnt),
+                string.Format(Singleton2<LocalizationManager>.Instance.Translate("tournament_knock_out_count_text_v2"), NumberFormatting.FormatGrouped(split.sent_total_cnt),
                     _knock_out_player_count_size);
 
         }

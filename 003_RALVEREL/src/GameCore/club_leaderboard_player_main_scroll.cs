@@ -158,7 +158,7 @@ namespace RALVEREL
                     // The next fetch triggers once the view leaves the window that starts a third
                     // of the way into the last request and spans one screen. For example, a last
                     // request at 0 for 30 rows with PageCount 10 gives a window from 10 to 20.
-                    irv_askedFirst = this._sended_view_index + ((int)(this._sended_page_cnt / 3));
+                    irv_askedFirst = this._sended_view_index + this._sended_page_cnt / 3;
                 }
                 int irv_askedLast = irv_askedFirst + this.PageCount;
 
@@ -261,7 +261,7 @@ namespace RALVEREL
                 {
                     // Same window rule as SendUpdate, but a half step into the last request and a
                     // two-screen limit.
-                    irv_askedFirst = this._sended_view_index + ((int)(this._sended_page_cnt / 2));
+                    irv_askedFirst = this._sended_view_index + this._sended_page_cnt / 2;
                 }
                 int irv_askedLast = irv_askedFirst + this.PageCount;
 

@@ -49,11 +49,11 @@ namespace RALVEREL {
 
 		private TextureSprite _spriteCache;
 		private void HideLoading() {
-			if (!((Component)_loading).gameObject.activeSelf) {
+			if (!_loading.gameObject.activeSelf) {
 				return;
 			}
-			((Transform)_loading).DOKill();
-			((Component)_loading).gameObject.SetActive(false);
+			_loading.DOKill();
+			_loading.gameObject.SetActive(false);
 		}
 		private void OnDisable() {
 			Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
@@ -63,34 +63,34 @@ namespace RALVEREL {
 			// A reply for a url other than the latest requested one counts as a failure, so stale
 			// loads never replace the current picture.
 			if (!UnityExtensions.IsValid(_image) || !url.Equals(_url) || !success) {
-				((UnityEngine.UI.Graphic)_image).color = UnityEngine.Color.clear;
-				UnityExtensions.SetActiveIfChanged(((Component)_loadFailedText).gameObject, true);
+				_image.color = UnityEngine.Color.clear;
+				UnityExtensions.SetActiveIfChanged(_loadFailedText.gameObject, true);
 				return;
 			}
 			_spriteCache = sprite;
-			((UnityEngine.UI.Graphic)_image).color = UnityEngine.Color.white;
+			_image.color = UnityEngine.Color.white;
 			_image.sprite = _spriteCache.Value;
-			((UnityEngine.UI.Graphic)_image).SetNativeSize();
-			((UnityEngine.UI.Graphic)_image).rectTransform.anchorMin = Vector2.one * 0.5f;
-			((UnityEngine.UI.Graphic)_image).rectTransform.anchorMax = Vector2.one * 0.5f;
+			_image.SetNativeSize();
+			_image.rectTransform.anchorMin = Vector2.one * 0.5f;
+			_image.rectTransform.anchorMax = Vector2.one * 0.5f;
 		}
 		private void Awake() {
-			((Graphic)_image).color = UnityEngine.Color.clear;
+			_image.color = UnityEngine.Color.clear;
 			HideLoading();
-			UnityExtensions.SetActiveIfChanged(((Component)_loadFailedText).gameObject, false);
+			UnityExtensions.SetActiveIfChanged(_loadFailedText.gameObject, false);
 		}
 		public string Url {
 			get {
 				return _url;
 			}
 			set {
-				((Graphic)_image).color = UnityEngine.Color.clear;
+				_image.color = UnityEngine.Color.clear;
 				if (string.IsNullOrEmpty(value)) {
 					HideLoading();
-					UnityExtensions.SetActiveIfChanged(((Component)_loadFailedText).gameObject, true);
+					UnityExtensions.SetActiveIfChanged(_loadFailedText.gameObject, true);
 					return;
 				}
-				UnityExtensions.SetActiveIfChanged(((Component)_loadFailedText).gameObject, false);
+				UnityExtensions.SetActiveIfChanged(_loadFailedText.gameObject, false);
 				// Cancels any pending request for this receiver before a new one is made.
 				Singleton2<LoaderManager>.Instance.SlotCasino.CancelRequestsFor(this);
 				if (!UnityExtensions.IsValid(_image)) {
@@ -105,13 +105,13 @@ namespace RALVEREL {
 			}
 		}
 		private void ShowLoading() {
-			if (((Component)_loading).gameObject.activeSelf) {
+			if (_loading.gameObject.activeSelf) {
 				return;
 			}
-			((Transform)_loading).DOKill();
-			((Component)_loading).gameObject.SetActive(true);
-			((Transform)_loading).localRotation = Quaternion.identity;
-			((Transform)_loading).DOLocalRotate(new Vector3(0f, 0f, 360f), 1f, RotateMode.FastBeyond360).SetLoops(-1).SetEase(Ease.Linear);
+			_loading.DOKill();
+			_loading.gameObject.SetActive(true);
+			_loading.localRotation = Quaternion.identity;
+			_loading.DOLocalRotate(new Vector3(0f, 0f, 360f), 1f, RotateMode.FastBeyond360).SetLoops(-1).SetEase(Ease.Linear);
 		}
 	}
 }
