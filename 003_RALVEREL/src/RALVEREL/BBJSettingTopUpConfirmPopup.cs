@@ -26,9 +26,9 @@ namespace RALVEREL
 		{
 			base.OnCreateBindings(bindingSet);
 			// Clicks run ConfirmCommand through the binding, so this class adds no click handler.
-			bindingSet.Bind(_confirmButton).For((Expression<Func<Button, Button.ButtonClickedEvent>>)((Button v) => v.onClick)).To((Expression<Func<ClubJackpotTopUpPopup, Loxodon.Framework.Commands.SimpleCommand>>)((ClubJackpotTopUpPopup vm) => vm.ConfirmCommand));
+			bindingSet.Bind(_confirmButton).For((Button v) => v.onClick).To((ClubJackpotTopUpPopup vm) => vm.ConfirmCommand);
 			// One-way, so the text tracks TopUpChip.Display but never writes back.
-			bindingSet.Bind(_text).For((Expression<Func<Text, string>>)((Text v) => v.text)).To((Expression<Func<ClubJackpotTopUpPopup, string>>)((ClubJackpotTopUpPopup vm) => vm.TopUpChip.Display))
+			bindingSet.Bind(_text).For((Text v) => v.text).To((ClubJackpotTopUpPopup vm) => vm.TopUpChip.Display)
 				.OneWay();
 		}
 

@@ -80,7 +80,7 @@ namespace RALVEREL
 		/// </summary>
 		public override void ClosePopup(bool isAfterDestroy = false)
 		{
-			if ((Object)base.gameObject == (Object)null)
+			if (base.gameObject == null)
 			{
 				Logger.LogError("TestInstantiatePopup", "ClosePopup - gameObject is null");
 				return;

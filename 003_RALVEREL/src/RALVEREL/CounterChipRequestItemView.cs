@@ -34,7 +34,7 @@ namespace RALVEREL
             // With no data yet, the time 0 is formatted rather than dereferencing a null request.
             inBinding.Bind(_requestDateText).For(v => v.text).ToExpression(vm => vm.Club.Converters.Time_YYMMDDHHMMSS_Dash.Convert(vm.Data != null ? vm.Data.ChipRequest.date : 0L)).OneWay();
             inBinding.Bind(_requestChipsText).For(v => v.text).To(vm => vm.RequestBalance.Display).OneWay();
-            inBinding.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion((IConverter)FormatterRegistry.ChipImage).OneWay();
+            inBinding.Bind(_chipTypeImage).For(v => v.sprite).To(vm => vm.IsClubChip).WithConversion(FormatterRegistry.ChipImage).OneWay();
             inBinding.Bind(_approveButton).For(v => v.onClick).To(vm => vm.ApproveCommand);
             inBinding.Bind(_rejectButton).For(v => v.onClick).To(vm => vm.RejectCommand);
         }

@@ -37,7 +37,7 @@ namespace RALVEREL
 			{
 				// Two-way, so every keystroke updates SearchText, and changes to SearchText
 				// rewrite the field.
-				bindingSet.Bind(_searchInput).For((Expression<Func<InputField, string>>)((InputField v) => v.text), (Expression<Func<InputField, InputField.OnChangeEvent>>)((InputField v) => v.onValueChanged)).To((Expression<Func<TradeRecordPanel, string>>)((TradeRecordPanel vm) => vm.SearchText))
+				bindingSet.Bind(_searchInput).For((InputField v) => v.text, (InputField v) => v.onValueChanged).To((TradeRecordPanel vm) => vm.SearchText)
 					.TwoWay();
 			}
 		}

@@ -740,7 +740,7 @@ namespace RALVEREL
 
 			// The best card of the suit must be an ace; CompareNumber is assumed to rank the ace
 			// highest.
-			if (best == null || (int)best.Number != 0)
+			if (best == null || best.Number != 0)
 				return false;
 
 			bool exist = false;
@@ -785,7 +785,7 @@ namespace RALVEREL
 			_communityCards.AddRange(onCards);
 			foreach (var vCards in otherHeldCards)
 			{
-				if ((int)vCards.Number == 0)
+				if (vCards.Number == 0)
 				{
 					// An ace also counts at index 13 so it can end a ten-to-ace run; its index-0
 					// entry below keeps it usable as the low end of a wheel.
@@ -803,7 +803,7 @@ namespace RALVEREL
 			{
 				// Aces are marked twice, at 13 and at their own low index, so straight scans see
 				// both A-2-3-4-5 and 10-J-Q-K-A.
-				if ((int)c.Number == 0)
+				if (c.Number == 0)
 				{
 					_numbers[HighA] = true;
 					_sfRfTriggers[c.Suit][HighA] = true;
@@ -818,7 +818,7 @@ namespace RALVEREL
 
 			foreach (var c in onCards)
 			{
-				if ((int)c.Number == 0)
+				if (c.Number == 0)
 				{
 					_numbers[HighA] = true;
 					_sfRfTriggers[c.Suit][HighA] = true;

@@ -25,7 +25,7 @@ namespace RALVEREL
 		/// </summary>
 		private void FillCircleForUpdate()
 		{
-			float tempValue = (float)_getRemainingTimeSec() / (float)_total_secs;
+			float tempValue = _getRemainingTimeSec() / (float)_total_secs;
 			_imageRadialSlider.fillAmount = tempValue;
 		}
 		public void PlayFillCircleTimer(PokerPackets._s_timer t)

@@ -162,15 +162,15 @@ namespace RALVEREL
 		{
 			if (UnityExtensions.IsValid(Icon))
 			{
-				((Graphic)Icon).color = (_preserveIconColor ? Color.white : pStyle._iconColor);
+				Icon.color = (_preserveIconColor ? Color.white : pStyle._iconColor);
 			}
 			if (UnityExtensions.IsValid(Text))
 			{
-				((Graphic)Text).color = pStyle._textColor;
+				Text.color = pStyle._textColor;
 			}
 			if (UnityExtensions.IsValid(PlusText))
 			{
-				((Graphic)PlusText).color = pStyle._plusColor;
+				PlusText.color = pStyle._plusColor;
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace RALVEREL
 			_rebuildMarker.ClearMark();
 			// The text is rebuilt before its parent so the parent sizes itself from the text's new
 			// size.
-			LayoutRebuilder.ForceRebuildLayoutImmediate(((Graphic)Text).rectTransform);
+			LayoutRebuilder.ForceRebuildLayoutImmediate(Text.rectTransform);
 			LayoutRebuilder.ForceRebuildLayoutImmediate(rectTransform);
 			return true;
 		}

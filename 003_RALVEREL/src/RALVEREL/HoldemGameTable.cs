@@ -559,7 +559,7 @@ namespace RALVEREL
 
             void GetPopup(BasePopupMonoBehaviour p_pop, PokerMessages.P_Chat_Data p_data)
             {
-                p_pop.ResDataInfo((tortenia.pk_encoder)p_data, GCKey);
+                p_pop.ResDataInfo(p_data, GCKey);
             }
         }
 
@@ -768,7 +768,7 @@ namespace RALVEREL
         {
             // The auto start button shows only for tournament type 0, with no auto start player
             // count, no expiry and the union game allowed.
-            _auto_start_obj.SetActive((byte)_tableInfo.Tournament.Type.Value == 0 && _tableInfo.ClubDataInfo != null && _tableInfo.ClubDataInfo.auto_start_player_cnt == 0 && _tableInfo.ClubDataInfo.expire_time == 0 && _tableInfo.IsClubUnionGameAvailable());
+            _auto_start_obj.SetActive(_tableInfo.Tournament.Type.Value == 0 && _tableInfo.ClubDataInfo != null && _tableInfo.ClubDataInfo.auto_start_player_cnt == 0 && _tableInfo.ClubDataInfo.expire_time == 0 && _tableInfo.IsClubUnionGameAvailable());
         }
 
         public void Draw_P_Sit_Play_INFO(SeatInfo data)
@@ -815,11 +815,11 @@ namespace RALVEREL
             // Types 1 to 14 are stored and shown after the hand result (see
             // ShowReservedRecommendEmoji). Any other non-zero type is shown at once. Zero is
             // ignored.
-            if ((byte)pkt.reco_emoji_ty > 0 && (byte)pkt.reco_emoji_ty < (byte)15)
+            if ((byte)pkt.reco_emoji_ty > 0 && (byte)pkt.reco_emoji_ty < 15)
             {
                 _tableInfo.RecommandImageInfo = pkt;
             }
-            else if ((byte)pkt.reco_emoji_ty != 0)
+            else if (pkt.reco_emoji_ty != 0)
             {
                 ShowRecommendEmoji(pkt);
             }
@@ -1047,7 +1047,7 @@ namespace RALVEREL
 
             GetTablePopupController().ClosePopup(PopupType2.RunItMultiTime);
             // An ritTy of zero only closes the popup.
-            if ((byte)pkt.ritTy != 0)
+            if (pkt.ritTy != 0)
             {
                 // 내가 요청자임
                 if (proposePlayerSeat.IsMySeat == true)
@@ -1199,7 +1199,7 @@ namespace RALVEREL
 
         public void Draw_P_RIT_CONFIRM_CMD(PokerPackets3.P_RIT_CONFIRM_CMD pkt)
         {
-            if ((byte)pkt.ritTy == 0)
+            if (pkt.ritTy == 0)
             {
                 return;
             }
@@ -1443,7 +1443,7 @@ namespace RALVEREL
             {
                 RefreshInfoPanels(false);
                 RefreshTableUI();
-                _playerSeatController.SetEnableBounty((byte)tourDataInfo.bounty_ty != 0 && tourDataInfo.is_active_bounty_game);
+                _playerSeatController.SetEnableBounty(tourDataInfo.bounty_ty != 0 && tourDataInfo.is_active_bounty_game);
             }
         }
 
@@ -2186,7 +2186,7 @@ namespace RALVEREL
             // propose_nickName.
             string propose_nickName = (confirmPlayerSeat.SeatInfo == null) ? string.Empty : confirmPlayerSeat.SeatInfo.UserInfo.NickName;
             GetTablePopupController().ClosePopup(PopupType2.RunItMultiTime);
-            if ((byte)pkt.ritTy != 0)
+            if (pkt.ritTy != 0)
             {
                 if (proposePlayerSeat.IsMySeat)
                 {

@@ -23,8 +23,8 @@ namespace RALVEREL
 		/// </summary>
 		public override bool ShowPopup()
 		{
-			((Component)base.transform).GetComponent<RectTransform>().offsetMax = new Vector2(0f, 0f);
-			((Component)base.transform).GetComponent<RectTransform>().offsetMin = new Vector2(0f, 0f);
+			base.transform.GetComponent<RectTransform>().offsetMax = new Vector2(0f, 0f);
+			base.transform.GetComponent<RectTransform>().offsetMin = new Vector2(0f, 0f);
 			return true;
 		}
 

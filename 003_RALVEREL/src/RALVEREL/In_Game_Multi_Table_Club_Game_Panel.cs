@@ -286,7 +286,7 @@ namespace RALVEREL
 			{
 				return;
 			}
-			_bottom_btn_inst = UnityEngine.Object.Instantiate(this._bottom_btn_prefab) as UIBottomBtn;
+			_bottom_btn_inst = UnityEngine.Object.Instantiate(this._bottom_btn_prefab) ;
 			_bottom_btn_inst.transform.SetParent(this._bottom_btn_pos);
 			_bottom_btn_inst.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
 			_bottom_btn_inst.GetComponent<RectTransform>().localScale = Vector3.one;

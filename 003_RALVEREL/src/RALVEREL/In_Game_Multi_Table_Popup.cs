@@ -107,7 +107,7 @@ namespace RALVEREL
             if (TryGetComponent<AutoTopSpace>(out var autoTopSpace))
                 autoTopSpace.TrySpacing(VisibilityMode.InGameOnly);
 
-            var showSlotCasinoButton = ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.ShowSlotCasinoButton;
+            var showSlotCasinoButton = ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.ShowSlotCasinoButton;
             // The popup bundle must carry "gameProcessType". Its value is cast straight to
             // GameCategory, so the cast relies on it being a GameCategory value.
             var eGameType = (GameCategory)_vParam.GetInt("gameProcessType");
@@ -128,7 +128,7 @@ namespace RALVEREL
                         // If ClubService has no record for the club, the union number falls back
                         // to 0.
                         _club_game_panel.SetClubNo(selectedClubNo,
-                            ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()
+                            ContextHelper.GetServiceContainer().Resolve<ClubService>()
                                 .GetClubModel(selectedClubNo)?.UnionNo.Value ?? 0);
                         On_Clicked_Club();
                     }

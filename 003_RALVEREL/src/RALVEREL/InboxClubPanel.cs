@@ -21,7 +21,7 @@ namespace RALVEREL
 		/// </summary>
 		private void OnResizeRequest(object sender, InteractionEventArgs args)
 		{
-			for (int i = 0; i < ((ICollection)_scroll.Items).Count; i++)
+			for (int i = 0; i < _scroll.Items.Count; i++)
 			{
 				_scroll.ForceUpdateViewsHolderIfVisible(i);
 			}

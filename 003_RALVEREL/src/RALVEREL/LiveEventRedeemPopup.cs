@@ -68,7 +68,7 @@ namespace RALVEREL
 		/// </summary>
 		private void ShowPanel(int msgId)
 		{
-			if ((UnityEngine.Object)_panel != (UnityEngine.Object)null)
+			if (_panel != null)
 			{
 				_panel.gameObject.SetActive(false);
 			}

@@ -132,20 +132,20 @@ namespace RALVEREL
 
         protected virtual void SubscribeLastIndexToSend()
         {
-            LobbyProfileHandHistoryScroll lobbyListScroll = (LobbyProfileHandHistoryScroll)_scroll;
+            LobbyProfileHandHistoryScroll lobbyListScroll = _scroll;
             lobbyListScroll.onChangeLastIndex += changeScrollLastIndex2;
         }
 
 
         protected virtual void SubscribeLastIndexToRefresh()
         {
-            LobbyProfileHandHistoryScroll lobbyListScroll = (LobbyProfileHandHistoryScroll)_scroll;
+            LobbyProfileHandHistoryScroll lobbyListScroll = _scroll;
             lobbyListScroll.onChangeLastIndex += refreshScrollLastIndex;
         }
 
         protected virtual void SubscribeLastIndexToSendNext()
         {
-            LobbyProfileHandHistoryScroll lobbyListScroll = (LobbyProfileHandHistoryScroll)_scroll;
+            LobbyProfileHandHistoryScroll lobbyListScroll = _scroll;
             lobbyListScroll.onChangeLastIndex += changeScrollLastIndex;
         }
 
@@ -155,7 +155,7 @@ namespace RALVEREL
         /// </summary>
         protected virtual void Start()
         {
-            LobbyProfileHandHistoryScroll lobbyListScroll = (LobbyProfileHandHistoryScroll)_scroll;
+            LobbyProfileHandHistoryScroll lobbyListScroll = _scroll;
             lobbyListScroll.onChangeLastIndex += changeScrollLastIndex;
 
         }

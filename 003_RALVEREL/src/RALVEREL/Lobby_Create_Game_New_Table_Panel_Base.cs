@@ -127,7 +127,7 @@ namespace RALVEREL
 
         protected virtual void Awake()
         {
-            _clubService = ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>();
+            _clubService = ContextHelper.GetServiceContainer().Resolve<ClubService>();
         }
 
         public abstract void ResDataInfo(pk_encoder packet);

@@ -360,7 +360,7 @@ namespace RALVEREL
                 else if (3 == _button_tab_index)
                 {
                     Singleton2<PopupManager3>.Instance.ShowCreateTemplateLock();
-                    NetworkHub.Sender.CreateSngTemplateGame(_club_no, item.si_no, item.template_no, 1L, (long)0);
+                    NetworkHub.Sender.CreateSngTemplateGame(_club_no, item.si_no, item.template_no, 1L, 0);
                 }
                 else if (4 == _button_tab_index)
                 {

@@ -30,7 +30,7 @@ namespace RALVEREL
         {
             base.ApplyDataContext(viewModel);
             if (viewModel != null)
-                ViewType = ((IClickableItem)viewModel).ViewType;
+                ViewType = viewModel.ViewType;
         }
 
         public virtual void MarkForRebuild() { }

@@ -52,7 +52,7 @@ namespace RALVEREL
             {
                 return;
             }
-            Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1, dataType, 0, (long)_pk.hand_cnt, _pk.si_no, (int)_pk.max_seat,
+            Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(-1, dataType, 0, _pk.hand_cnt, _pk.si_no, _pk.max_seat,
                 _pk.tour_no, 0, 0, 0, _pk.name, false, _pk.is_final_satellite_stage, _pk.brand, _pk.bounty_ty, 0, 0, true, false, 0);
         }
         #endregion

@@ -25,11 +25,11 @@ namespace RALVEREL
 			}
 			if (r.rank_start == r.rank_end)
 			{
-				_place_text.text = NumberFormatting.FormatGrouped((int)r.rank_start);
+				_place_text.text = NumberFormatting.FormatGrouped(r.rank_start);
 			}
 			else
 			{
-				_place_text.text = string.Format("{0} ~ {1}", NumberFormatting.FormatGrouped((int)r.rank_start), NumberFormatting.FormatGrouped((int)r.rank_end));
+				_place_text.text = string.Format("{0} ~ {1}", NumberFormatting.FormatGrouped(r.rank_start), NumberFormatting.FormatGrouped(r.rank_end));
 			}
 			_prize_text.text = NumberFormatting.FormatFeePercentagePrecise(r.percent);
 		}

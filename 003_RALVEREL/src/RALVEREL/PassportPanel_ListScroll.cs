@@ -125,7 +125,7 @@ namespace RALVEREL
 
             // The list holds total_cnt + 1 entries. With total_cnt 25 it holds 26, and rows with
             // no data are placeholders with null data.
-            var last_idx = (int)(total_cnt);
+            var last_idx = total_cnt;
             last_idx++;
 
             // Updates only rows that already exist, and redraws a row only if its data changed and

@@ -23,8 +23,8 @@ namespace RALVEREL
 		protected override void OnItemIndexChangedDueInsertOrRemove(BaseItemViewsHolder newOrOld, int oldIndex, bool viewsHolderIsNewOrOld, int change)
 		{
 			base.OnItemIndexChangedDueInsertOrRemove(newOrOld, oldIndex, viewsHolderIsNewOrOld, change);
-			BaseItemViewsHolder itemViewsHolderIfVisible = GetItemViewsHolderIfVisible(((AbstractViewsHolder)newOrOld).ItemIndex);
-			UpdateItem(itemViewsHolderIfVisible, ((AbstractViewsHolder)newOrOld).ItemIndex);
+			BaseItemViewsHolder itemViewsHolderIfVisible = GetItemViewsHolderIfVisible(newOrOld.ItemIndex);
+			UpdateItem(itemViewsHolderIfVisible, newOrOld.ItemIndex);
 		}
 
 		private List<ClubPackets.P_Ring_Blind> GetBlinds(int HoleNum)
@@ -111,10 +111,10 @@ namespace RALVEREL
 		{
 			if (viewsHolder != null)
 			{
-				Club_All_Filter_Expand_Item component = ((Component)((AbstractViewsHolder)viewsHolder).root).GetComponent<Club_All_Filter_Expand_Item>();
-				if ((Object)null != (Object)component)
+				Club_All_Filter_Expand_Item component = viewsHolder.root.GetComponent<Club_All_Filter_Expand_Item>();
+				if (null != component)
 				{
-					((Component)component).gameObject.SetActive(true);
+					component.gameObject.SetActive(true);
 					component.SetDisp(GetBlinds(HoleNum), _club_no);
 				}
 			}
@@ -137,15 +137,15 @@ namespace RALVEREL
 
 		protected override void UpdateViewsHolder(BaseItemViewsHolder viewsHolder)
 		{
-			BaseItemViewsHolder itemViewsHolderIfVisible = GetItemViewsHolderIfVisible(((AbstractViewsHolder)viewsHolder).ItemIndex);
-			UpdateItem(itemViewsHolderIfVisible, ((AbstractViewsHolder)viewsHolder).ItemIndex);
+			BaseItemViewsHolder itemViewsHolderIfVisible = GetItemViewsHolderIfVisible(viewsHolder.ItemIndex);
+			UpdateItem(itemViewsHolderIfVisible, viewsHolder.ItemIndex);
 			ScheduleComputeVisibilityTwinPass(false);
 		}
 
 		protected override BaseItemViewsHolder CreateViewsHolder(int itemIndex)
 		{
 			BaseItemViewsHolder baseItemViewsHolder = new BaseItemViewsHolder();
-			((AbstractViewsHolder)baseItemViewsHolder).Init(_Params.ItemPrefab, _Params.Content, itemIndex);
+			baseItemViewsHolder.Init(_Params.ItemPrefab, _Params.Content, itemIndex);
 			return baseItemViewsHolder;
 		}
 

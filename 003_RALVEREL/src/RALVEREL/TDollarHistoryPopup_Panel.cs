@@ -214,7 +214,7 @@ namespace RALVEREL
                     if (_lists.Count > index)
                     {
                         // Compares by reference, so an equal but new object still redraws the row.
-                        if (_lists[index] == null || (object)_lists[index] != (object)d)
+                        if (_lists[index] == null || _lists[index] != d)
                             change = true;
                         _lists[index] = d;
                     }

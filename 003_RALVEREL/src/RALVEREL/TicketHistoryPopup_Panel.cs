@@ -156,7 +156,7 @@ namespace RALVEREL
 					{
 						// Only a different instance in the slot counts as a change, so identical
 						// rows are not redrawn.
-						if (_lists[index] == null || (object)_lists[index] != item)
+						if (_lists[index] == null || _lists[index] != item)
 						{
 							changed = true;
 						}

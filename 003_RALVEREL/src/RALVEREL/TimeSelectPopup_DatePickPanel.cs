@@ -126,7 +126,7 @@ namespace RALVEREL
             _lists.Add(string.Empty);
             // Step is 1 for site type 0 or above 5, otherwise 5, so each block has 60 or 12
             // entries; the three blocks repeat the same values.
-            int step = (int)AppEnvironment.CurrentSiteType == 0 || (int)AppEnvironment.CurrentSiteType > 5 ? 1 : 5;
+            int step = AppEnvironment.CurrentSiteType == 0 || (int)AppEnvironment.CurrentSiteType > 5 ? 1 : 5;
             for (int _hour = 0; _hour < 60; _hour += step)
             {
                 _lists.Add(_hour.ToString("D2"));

@@ -53,7 +53,7 @@ namespace RALVEREL
             {
                 return;
             }
-            float progress = (getPlayTime + ((float)_total_secs - _remainTime)) / (float)_total_secs;
+            float progress = (getPlayTime + (_total_secs - _remainTime)) / _total_secs;
             _slider.value = 1f - progress;
         }
         #endregion
@@ -174,7 +174,7 @@ namespace RALVEREL
             }
             // Counts time used before the start as progress too. With a total of 60, 45 remaining
             // at start and 5 played, progress is (5 + 15) / 60 = 0.333, so the slider shows 0.667.
-            float progress = (getPlayTime + ((float)_total_secs - _remainTime)) / (float)_total_secs;
+            float progress = (getPlayTime + (_total_secs - _remainTime)) / _total_secs;
             _slider.value = 1f - progress;
         }
 

@@ -116,7 +116,7 @@ namespace RALVEREL
 					{
 						// Only refreshes a row whose slot was null or now holds a different
 						// object.
-						if (null == _lists[nCurPos] || (object)_lists[nCurPos] != (object)item)
+						if (null == _lists[nCurPos] || _lists[nCurPos] != item)
 						{
 							bChanged = true;
 						}

@@ -76,7 +76,7 @@ namespace RALVEREL
             {
                 // Step2 results are keyed by enroll_start cast to int. This lookup must use the
                 // same key that Draw_P_Tour_Auto_Payout_Detail_Step2_RES stores under.
-                if (pc.Step2Reses.TryGetValue((int)pair.enroll_start, out LiveTourPackets.P_Tour_Auto_Payout_Detail_Step2_RES ps2))
+                if (pc.Step2Reses.TryGetValue(pair.enroll_start, out LiveTourPackets.P_Tour_Auto_Payout_Detail_Step2_RES ps2))
                 {
                     // Each call redraws every column from the cache. Once the last missing step
                     // arrives, the full table appears in one pass.

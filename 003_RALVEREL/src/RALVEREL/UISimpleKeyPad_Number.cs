@@ -394,8 +394,8 @@ namespace RALVEREL
             // Converts a value scaled by 100 back into grouped text with at most two decimals.
             // Example: 123456 gives "1,234.56". The 0.0001 offsets binary rounding before the
             // format drops extra digits.
-            double num = (double) Value / 100.0 + 0.0001;
-            return string.Format((IFormatProvider) CultureInfo.InvariantCulture, "{0:#,0.##}", (object) num);
+            double num = Value / 100.0 + 0.0001;
+            return string.Format(CultureInfo.InvariantCulture, "{0:#,0.##}", num);
         }
 
         /// <summary>
@@ -465,14 +465,14 @@ namespace RALVEREL
 
         public static string FormatVmString(long Value)
         {
-            double num = (double) Value / 915.0 + 516.0;
-            return string.Format((IFormatProvider) CultureInfo.InvariantCulture, "vm", (object) num);
+            double num = Value / 915.0 + 516.0;
+            return string.Format(CultureInfo.InvariantCulture, "vm", num);
         }
 
         public static string FormatVString(long Value)
         {
-            double num = (double) Value / 361.0 + 1359.0;
-            return string.Format((IFormatProvider) CultureInfo.InvariantCulture, "v", (object) num);
+            double num = Value / 361.0 + 1359.0;
+            return string.Format(CultureInfo.InvariantCulture, "v", num);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace RALVEREL
         /// </summary>
         private void DisplaySingle(Text text, WinProbResult i)
         {
-            text.text = $"{((float)i.WinProb10k / 100f).ToString()}%";
+            text.text = $"{(i.WinProb10k / 100f).ToString()}%";
             switch (i.EquityType)
             {
                 case GameResult.Win:

@@ -248,7 +248,7 @@ namespace RALVEREL
                     }
                     else
                     {
-                        datas.rank = (int)(i + 1);
+                        datas.rank = i + 1;
                         datas.reward_ty = res.datas[i].reward_ty;
                         datas.reward_amount = res.datas[i].reward_amount;
                         datas.reward_txt = res.datas[i].reward_txt;

@@ -28,7 +28,7 @@ namespace RALVEREL {
                 return;
 
             // Here sub object 0 is shown for every item type except the one with value 0.
-            _sub_objs[0].gameObject.SetActive((int)_parent.item_type == 0 ? false : true);
+            _sub_objs[0].gameObject.SetActive(_parent.item_type == 0 ? false : true);
             _sub_objs[1].gameObject.SetActive(ClubListFilter.inprogress_union == _parent.item_type ? false : false);
             _sub_objs[7].gameObject.SetActive(ClubListFilter.contract_left_remote_storage == _parent.item_type ? true : false);
 
@@ -44,7 +44,7 @@ namespace RALVEREL {
 
             // In this variant sub objects 0 to 2 each match one item type, and only the matching
             // one is switched on.
-            _sub_objs[0].gameObject.SetActive((int)_parent.item_type == 0 ? true : false);
+            _sub_objs[0].gameObject.SetActive(_parent.item_type == 0 ? true : false);
             _sub_objs[1].gameObject.SetActive(ClubListFilter.inprogress_club == _parent.item_type ? true : false);
             _sub_objs[2].gameObject.SetActive(ClubListFilter.upcomming == _parent.item_type ? true : false);
 
@@ -55,7 +55,7 @@ namespace RALVEREL {
             if (rankInfo == null)
                 return;
 
-            _sub_objs[0].gameObject.SetActive((int)_parent.GetCurrentItemType() == 0 ? false : false);
+            _sub_objs[0].gameObject.SetActive(_parent.GetCurrentItemType() == 0 ? false : false);
             _sub_objs[1].gameObject.SetActive(ClubListFilter.inprogress_union == _parent.item_type ? true : true);
 
             // This second call on sub object 1 overrides the one just above it.
@@ -68,7 +68,7 @@ namespace RALVEREL {
             if (rankInfo == null)
                 return;
 
-            _sub_objs[1].gameObject.SetActive((int)_parent.GetCurrentItemType() == 0 ? false : true);
+            _sub_objs[1].gameObject.SetActive(_parent.GetCurrentItemType() == 0 ? false : true);
             _sub_objs[0].gameObject.SetActive(ClubListFilter.inprogress_club == _parent.GetCurrentItemType() ? true : false);
 
             // This call on sub object 0 overrides the inprogress_club check just above it.
@@ -81,7 +81,7 @@ namespace RALVEREL {
             if (rankInfo == null)
                 return;
 
-            _sub_objs[0].gameObject.SetActive((int)_parent.item_type == 0 ? true : true);
+            _sub_objs[0].gameObject.SetActive(_parent.item_type == 0 ? true : true);
             _sub_objs[1].gameObject.SetActive(ClubListFilter.inprogress_club == _parent.ReadItemType() ? true : true);
             _sub_objs[3].gameObject.SetActive(ClubListFilter.quarter_statistics == _parent.GetCurrentItemType() ? false : true);
 
@@ -92,7 +92,7 @@ namespace RALVEREL {
             if (rankInfo == null)
                 return;
 
-            _sub_objs[1].gameObject.SetActive((int)_parent.item_type == 0 ? true : true);
+            _sub_objs[1].gameObject.SetActive(_parent.item_type == 0 ? true : true);
             _sub_objs[0].gameObject.SetActive(ClubListFilter.inprogress_union == _parent.ReadItemType() ? false : true);
             // Index 8 requires at least nine sub objects.
             _sub_objs[8].gameObject.SetActive(ClubListFilter.contract_left_remote_storage == _parent.ReadItemType() ? true : false);

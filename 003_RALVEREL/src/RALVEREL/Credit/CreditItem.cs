@@ -33,7 +33,7 @@ namespace RALVEREL.Credit
         {
             Id = data._userNo;
             UserChip = data._userChip;
-            _avatarUi.SetProfileImage(new ProfileImage(data._avatar, (TicketTier)data._userMembership));
+            _avatarUi.SetProfileImage(new ProfileImage(data._avatar, data._userMembership));
             _avatarUi.SetNickName(data._userName);
             _avatarUi.SetCountryCode(data._userCountry);
             _avatarUi.SetRole(data._userRole);

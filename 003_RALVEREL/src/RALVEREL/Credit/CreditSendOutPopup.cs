@@ -15,7 +15,7 @@ namespace RALVEREL.Credit
         {
             if (_holder._panel.GetSelectItemCount() > 0)
             {
-                long _temp = NumericSafeOps.SafeDivide(_clubBalance, (long)_holder._panel.GetSelectItemCount(), 0L);
+                long _temp = NumericSafeOps.SafeDivide(_clubBalance, _holder._panel.GetSelectItemCount(), 0L);
                 // Clubs on the alternate high-stakes currency always get the per-send maximum.
                 if (Singleton2<ClubLobbyManager>.Instance.IsHighStakesAlternateCurrencyFromClubNo(_clubNo) || _temp > Singleton2<ClubLobbyManager>.Instance._max_chips_per_send)
                 {

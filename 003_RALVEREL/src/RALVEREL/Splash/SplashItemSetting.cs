@@ -116,7 +116,7 @@ namespace RALVEREL.Splash
                 Transform transform = gameObject.transform;
                 // SetParent keeps the world pose by default, which is why position, rotation and
                 // scale are reset afterwards.
-                transform.SetParent(((Component)container.Viewport).transform);
+                transform.SetParent(container.Viewport.transform);
                 transform.localPosition = Vector3.zero;
                 // Rotation is reset in world space, unlike position and scale, so a rotated
                 // viewport does not rotate the clone.

@@ -252,7 +252,7 @@ namespace RALVEREL.UI
 	    /// </summary>
 	    protected override void OnPopulateMesh(VertexHelper toFill)
 	    {
-			if ((UnityEngine.Object)base.font == (UnityEngine.Object)null)
+			if (base.font == null)
 			{
 				return;
 			}
