@@ -491,7 +491,7 @@ public class AssetBundleManager : Singleton2<AssetBundleManager>
                     // The key is the lowercased bundleName + "_" + the lowercased sprite name, for
                     // example "brand_logo". LoadSprite lowercases its whole key to "brand_logo", so
                     // the two match whatever the casing of bundleName.
-                    this._assetBundleSprite.Register(text + "_" + ((UnityEngine.Object) sprite).name.ToLower(),
+                    this._assetBundleSprite.Register(text + "_" + sprite.name.ToLower(),
                         UnityEngine.Object.Instantiate<UnityEngine.Sprite>(sprite));
                 }
 

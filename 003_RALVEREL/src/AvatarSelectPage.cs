@@ -164,7 +164,7 @@ public class AvatarSelectPage : ItemListViewModel<AvatarItemViewModel>
             return;
         }
 
-        if (ErrorPopups.TryHandleErrorCode((int)resp.Resp.result, resp.Resp.Code, "", null, "") == false)
+        if (ErrorPopups.TryHandleErrorCode(resp.Resp.result, resp.Resp.Code, "", null, "") == false)
         {
             return;
         }

@@ -165,19 +165,19 @@ public static class CardExtensions
         switch (type)
         {
             case GameVariant2.Holdem:
-            case GameVariant2.SixPlusHo: return (byte)2;
+            case GameVariant2.SixPlusHo: return 2;
 
             case GameVariant2.Omaha4:
-            case GameVariant2.Omaha4HL: return (byte)4;
+            case GameVariant2.Omaha4HL: return 4;
 
             case GameVariant2.Omaha5:
-            case GameVariant2.Omaha5HL: return (byte)5;
+            case GameVariant2.Omaha5HL: return 5;
 
             case GameVariant2.Omaha6:
-            case GameVariant2.Omaha6HL: return (byte)6;
+            case GameVariant2.Omaha6HL: return 6;
 
             default:
-                return (byte)0;
+                return 0;
         }
     }
 

@@ -20,7 +20,7 @@ public class ClubGameListItemView : GameListHolderBase, IItemSelectable
 	{
 		base.UpdateViews2(model);
 		var o = model as ClubGameDataHolder;
-		((Component)root).GetComponent<RALVEREL.Lobby_Club_Game_List_Item>().SetDisp(_parent, ItemIndex, _parent.GetClubNo(), o._data, _parent._multiview_scroll_yn, o.ExpandYn);
+		root.GetComponent<RALVEREL.Lobby_Club_Game_List_Item>().SetDisp(_parent, ItemIndex, _parent.GetClubNo(), o._data, _parent._multiview_scroll_yn, o.ExpandYn);
 		// An entry that is no longer marked expanded but is still fully expanded is asked to
 		// collapse through the parent list.
 		if (!o.ExpandYn && o.ExpandedAmount == 1f)

@@ -159,7 +159,7 @@ public static partial class ClubHandlers
 				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_mtt_start_time_edit_complete"), MessageBoxKind.Confirm, -1L);
 				// Only popups matching relay_gc_index receive the new start time, so other open
 				// time selectors keep their values.
-				Singleton2<PopupManager3>.Instance.ForEachPopup<ClubPackets3.P_Club_Set_StartTime_RES>(ClubHandlers.SetStartTimeHandler.StartTimeCallbacks.StartTimeCache ?? (ClubHandlers.SetStartTimeHandler.StartTimeCallbacks.StartTimeCache = new System.Action<BasePopupMonoBehaviour, ClubPackets3.P_Club_Set_StartTime_RES>(ClubHandlers.SetStartTimeHandler.StartTimeCallbacks.Shared.ApplyStartTimeToPopup)), this.packet, (long)this.packet.relay_gc_index, new PopupType2[]
+				Singleton2<PopupManager3>.Instance.ForEachPopup<ClubPackets3.P_Club_Set_StartTime_RES>(ClubHandlers.SetStartTimeHandler.StartTimeCallbacks.StartTimeCache ?? (ClubHandlers.SetStartTimeHandler.StartTimeCallbacks.StartTimeCache = new System.Action<BasePopupMonoBehaviour, ClubPackets3.P_Club_Set_StartTime_RES>(ClubHandlers.SetStartTimeHandler.StartTimeCallbacks.Shared.ApplyStartTimeToPopup)), this.packet, this.packet.relay_gc_index, new PopupType2[]
 				{
 					PopupType2.TimeSelect,
 					PopupType2.DateTimeSelect
@@ -173,7 +173,7 @@ public static partial class ClubHandlers
 		{
 			internal void ApplyStartTimeToPopup(BasePopupMonoBehaviour popup, ClubPackets3.P_Club_Set_StartTime_RES pk)
 			{
-				popup.ResDataInfo(pk, (long)pk.relay_gc_index);
+				popup.ResDataInfo(pk, pk.relay_gc_index);
 			}
 
 			public static readonly ClubHandlers.SetStartTimeHandler.StartTimeCallbacks Shared = new ClubHandlers.SetStartTimeHandler.StartTimeCallbacks();

@@ -333,7 +333,7 @@ public static partial class ClubHandlers
                 // reply must resolve to an instance.
                 Singleton2<ClubLobbyManager>.Instance.GetLobbyData(balance.club_no).SetClubBalance(balance);
             }
-            EventRouter.Dispatch(SignalNames.ClubGetBalance, new HSVariant2().Set("data", (object)packet));
+            EventRouter.Dispatch(SignalNames.ClubGetBalance, new HSVariant2().Set("data", packet));
             foreach (ClubPackets.P_Club_Balance balance in packet.datas)
             {
                 // The lobby data entry may be missing for a club; such entries are skipped.
@@ -372,7 +372,7 @@ public static partial class ClubHandlers
             // The reference check comes first, then IsValid, so a popup that has been destroyed is
             // not called.
             if ((object)adminPopup != null && UnityExtensions.IsValid(adminPopup))
-                adminPopup.ResDataInfo((tortenia.pk_encoder)packet);
+                adminPopup.ResDataInfo(packet);
 
             return true;
         }
@@ -394,7 +394,7 @@ public static partial class ClubHandlers
             Run();
             // The reply is routed to every open AuthoBuyIn_Popup after Run.
             Instance.InvokeOnPopups<P_Club_Autho_List_Update_Icon_RES>(
-                (popup, pk) => popup.ResDataInfo((tortenia.pk_encoder)pk), packet, PopupType2.AuthoBuyIn_Popup);
+                (popup, pk) => popup.ResDataInfo(pk), packet, PopupType2.AuthoBuyIn_Popup);
             return true;
         }
     }

@@ -577,7 +577,7 @@ public static partial class ClubHandlers
 			case ErrorCode2.ls_gs_buyin_insufficient_chip:	// 잔액 부족
 				{
 					// The club number is narrowed to int for the popup.
-					Singleton2<PopupManager3>.Instance.OpenInsufficientBalancePopup((int)packet.club_no, packet.balance, packet.min_buyin);
+					Singleton2<PopupManager3>.Instance.OpenInsufficientBalancePopup(packet.club_no, packet.balance, packet.min_buyin);
 				}
 				break;
 			case ErrorCode2.no_error:

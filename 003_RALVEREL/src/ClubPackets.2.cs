@@ -157,7 +157,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsSameTableChange(ref ClubPackets.P_MTT_Table_Change other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -442,7 +442,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsSameLobbyUpdate(ref ClubPackets.P_MTT_Lobby_Detail_Update_Data other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}

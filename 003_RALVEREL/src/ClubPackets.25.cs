@@ -254,7 +254,7 @@ public partial class ClubPackets
 		public bool IsContentEqual(ref P_Export_History other, bool exclude_already_seen = false)
 		{
 			// The cast to object makes this a plain reference null test.
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -349,7 +349,7 @@ public partial class ClubPackets
 
 		public bool IsEqualIgnoringHands(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -374,7 +374,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsContentEqual(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -395,7 +395,7 @@ public partial class ClubPackets
 
 		public bool IsEqualWithGameCheck(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -415,7 +415,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsFullyEqual(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -436,7 +436,7 @@ public partial class ClubPackets
 
 		public bool IsNullOrEqualLoose(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -461,7 +461,7 @@ public partial class ClubPackets
 
 		public bool IsDifferentLoose(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -482,7 +482,7 @@ public partial class ClubPackets
 
 		public bool IsDifferentOnHands(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -526,7 +526,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsExactlyEqual(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -547,7 +547,7 @@ public partial class ClubPackets
 
 		public bool IsEqualOrNull(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -564,7 +564,7 @@ public partial class ClubPackets
 
 		public bool IsEqualGameOnly(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -585,7 +585,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsAnyDifferent(ref P_Admin_Member_Statistics other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -781,7 +781,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsContentEqual(ref P_Admin_Game_Info other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -955,7 +955,7 @@ public partial class ClubPackets
 
 		public bool CompareClubFirst(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -992,7 +992,7 @@ public partial class ClubPackets
 
 		public bool CompareMasterFirst(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1029,7 +1029,7 @@ public partial class ClubPackets
 
 		public bool CompareAvatarThenBalance(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1070,7 +1070,7 @@ public partial class ClubPackets
 
 		public bool CompareMasterNickname(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1107,7 +1107,7 @@ public partial class ClubPackets
 
 		public bool CompareMembershipAvatar(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -1187,7 +1187,7 @@ public partial class ClubPackets
 
 		public bool CompareMasterIdentity(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1224,7 +1224,7 @@ public partial class ClubPackets
 
 		public bool CompareCountryAvatar(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -1310,7 +1310,7 @@ public partial class ClubPackets
 
 		public bool CompareAvatarBalance(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1347,7 +1347,7 @@ public partial class ClubPackets
 
 		public bool CompareClubAndMaster(ref P_Union_Credit_Mebmer other, bool exclude_already_seen = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}

@@ -318,7 +318,7 @@ public partial class ClubPackets
             {
                 return false;
             }
-            if (tortenia.pk_encoder.write_byte(output, (byte)this.max_seat) == false)
+            if (tortenia.pk_encoder.write_byte(output, this.max_seat) == false)
             {
                 return false;
             }

@@ -14,7 +14,7 @@ public partial class ClubPackets
 		{
 			// The cast to object makes this a plain reference check and keeps any overloaded ==
 			// out of it.
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return false; }
 			// For strings, != compares by value, so equal text in separate instances counts as a
@@ -31,7 +31,7 @@ public partial class ClubPackets
 		}
 		public bool DiffersInPrizes( ref ClubPackets.P_Club_TLB_List_Data_Manage other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
@@ -46,7 +46,7 @@ public partial class ClubPackets
 		}
 		public bool DiffersInDates( ref ClubPackets.P_Club_TLB_List_Data_Manage other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
@@ -60,7 +60,7 @@ public partial class ClubPackets
 		}
 		public bool DiffersInTotals( ref ClubPackets.P_Club_TLB_List_Data_Manage other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return false; }
@@ -104,7 +104,7 @@ public partial class ClubPackets
 
 		public bool EqualsListHeader( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -131,7 +131,7 @@ public partial class ClubPackets
 
 		public bool IsSameTitleAndState( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -145,7 +145,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameScheduleAndTotals( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -159,7 +159,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameRewardsAndDates( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return false; }
@@ -179,7 +179,7 @@ public partial class ClubPackets
 		{
 			// The object cast forces a reference null check, so any == operator defined on the
 			// type is bypassed.
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
@@ -220,7 +220,7 @@ public partial class ClubPackets
 
 		public bool IsSameStateAndTitle( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return true; }
@@ -234,7 +234,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameSchedule( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -248,7 +248,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameEndAndTotals( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -263,7 +263,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameCountsAndNumber( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
@@ -277,7 +277,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameTotalsAndUnion( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -291,7 +291,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameTotalsAndDates( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return false; }
@@ -331,7 +331,7 @@ public partial class ClubPackets
 
 		public bool IsSameAllButTotals( ref ClubPackets.P_Club_TLB_List_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( LeaderboardNo != other.LeaderboardNo ) { return false; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
@@ -384,7 +384,7 @@ public partial class ClubPackets
 
 		public bool IsSameSchedule( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return true; }
 			if( is_union != other.is_union ) { return false; }
@@ -397,7 +397,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameBuyinWindow( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return false; }
 			if( is_union != other.is_union ) { return false; }
@@ -410,7 +410,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameFlags( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
 			if( is_union != other.is_union ) { return true; }
@@ -423,7 +423,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameTourType( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
 			if( is_union != other.is_union ) { return true; }
@@ -451,7 +451,7 @@ public partial class ClubPackets
 
 		public bool IsSameDatesOnly( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return true; }
 			if( is_union != other.is_union ) { return false; }
@@ -464,7 +464,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameTitleAndUnion( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return true; }
 			if( is_union != other.is_union ) { return false; }
@@ -477,7 +477,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameBuyinEnd( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return true; }
 			if( title != other.title ) { return false; }
 			if( is_union != other.is_union ) { return false; }
@@ -491,7 +491,7 @@ public partial class ClubPackets
 		}
 		public bool IsSameUnionFlags( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return true; }
+			if( other == null ) { return true; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
 			if( is_union != other.is_union ) { return false; }
@@ -509,7 +509,7 @@ public partial class ClubPackets
 		/// </summary>
 		public bool IsIdentical( ref ClubPackets.P_Club_TLB_Data other, bool option = false )
 		{
-			if( (object)(other) == null ) { return false; }
+			if( other == null ) { return false; }
 			if( lb_state != other.lb_state ) { return false; }
 			if( title != other.title ) { return false; }
 			if( is_union != other.is_union ) { return false; }

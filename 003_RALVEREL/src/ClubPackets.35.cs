@@ -183,7 +183,7 @@ public partial class ClubPackets
 
 		public bool IsEquivalentTo(ref ClubPackets.P_Purchase_Subscription other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (membership != other.membership) return false;
 			if (membership_expire != other.membership_expire) return false;

@@ -351,7 +351,7 @@ public partial class ClubPackets
 
         public bool IsEquivalentTo(ref ClubPackets.P_Region other, bool reserved = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (country_code != other.country_code) return false;
             if (country_name != other.country_name) return false;

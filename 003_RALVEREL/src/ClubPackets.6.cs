@@ -74,7 +74,7 @@ public partial class ClubPackets
 		{
 			// The object cast forces a reference null check, bypassing any overloaded == on the
 			// type.
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -151,7 +151,7 @@ public partial class ClubPackets
 
 		public bool IsSameAs(ref _s_prize_info other, bool strict = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}

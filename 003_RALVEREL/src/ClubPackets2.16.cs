@@ -141,8 +141,8 @@ public partial class ClubPackets2 {
     /// </summary>
     [Serializable]
     public class P_Club_Auth_Buyin_Process_REQ : pk_encoder {
-        public long user_no = (long) (0);
-        public bool is_approve = (bool) (false);
+        public long user_no = 0;
+        public bool is_approve = false;
         /// <summary>
         /// Wire layout is a 64-bit user number followed by a one-byte flag. ReadContent reads the
         /// same two fields in the same order.
@@ -204,9 +204,9 @@ public partial class ClubPackets2 {
     [Serializable]
     public class P_Club_Auth_Buyin_Process_RES : pk_encoder {
         public ErrorCode err_cd;
-        public long user_no = (long) (0);
-        public bool is_approve = (bool) (false);
-        public bool is_remain_applicant = (bool) (false);
+        public long user_no = 0;
+        public bool is_approve = false;
+        public bool is_remain_applicant = false;
         public bool DiffersFromResult(ref P_Club_Auth_Buyin_Process_RES other, bool strict = false) {
             if ((other == null)) return true;
             if ((err_cd != other.err_cd)) return true;
@@ -360,12 +360,12 @@ public partial class ClubPackets2 {
     /// </summary>
     [Serializable]
     public class P_Club_Auth_Buyin_Process_INFO : pk_encoder {
-        public long user_no = (long) (0);
-        public bool is_approve = (bool) (false);
+        public long user_no = 0;
+        public bool is_approve = false;
         /// <summary>
         /// As an sbyte it holds only -128 to 127, and it occupies exactly one byte on the wire.
         /// </summary>
-        public sbyte reserve_seat = (sbyte) (0);
+        public sbyte reserve_seat = 0;
         public bool DiffersInInfo(ref P_Club_Auth_Buyin_Process_INFO other, bool strict = false) {
             if ((other == null)) return false;
             if ((user_no != other.user_no)) return false;
@@ -459,7 +459,7 @@ public partial class ClubPackets2 {
         /// Defaults to an empty string rather than null, so a fresh request always has a string to
         /// encode.
         /// </summary>
-        public string menu_name = (string) ("");
+        public string menu_name = "";
         public bool IsNullOrSameMenu(ref P_Club_MenuPermission_Check_REQ other, bool strict = false) {
             if ((other == null)) return true;
             if ((menu_name != other.menu_name)) return false;

@@ -411,17 +411,17 @@ public partial class ClubPackets3
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(buffer, (int)club_no))
+			if (!tortenia.pk_encoder.write_int(buffer, club_no))
 			{
 				return false;
 			}
 			// member_user_no is the only long here. The write_long/read_long pair must stay
 			// matched, because using the int calls would shift every later field.
-			if (!tortenia.pk_encoder.write_long(buffer, (long)member_user_no))
+			if (!tortenia.pk_encoder.write_long(buffer, member_user_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_string(buffer, (string)role))
+			if (!tortenia.pk_encoder.write_string(buffer, role))
 			{
 				return false;
 			}
@@ -760,26 +760,26 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool WriteContent(System.Collections.ArrayList buffer)
 		{
-			if (!tortenia.pk_encoder.write_int(buffer, (int)club_no))
+			if (!tortenia.pk_encoder.write_int(buffer, club_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_long(buffer, (long)member_user_no))
+			if (!tortenia.pk_encoder.write_long(buffer, member_user_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(buffer, (int)member_club_no))
+			if (!tortenia.pk_encoder.write_int(buffer, member_club_no))
 			{
 				return false;
 			}
 			// Alias and note go through write_wstring, while role in the role packets goes through
 			// write_string. ReadContent uses read_wstring for these same two fields, and the
 			// pairing must hold on both sides.
-			if (!tortenia.pk_encoder.write_wstring(buffer, (string)alias))
+			if (!tortenia.pk_encoder.write_wstring(buffer, alias))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_wstring(buffer, (string)note))
+			if (!tortenia.pk_encoder.write_wstring(buffer, note))
 			{
 				return false;
 			}
@@ -1502,15 +1502,15 @@ public partial class ClubPackets3
 		/// </summary>
 		public override bool WriteContent(System.Collections.ArrayList buffer)
 		{
-			if (!tortenia.pk_encoder.write_int(buffer, (int)club_no))
+			if (!tortenia.pk_encoder.write_int(buffer, club_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_long(buffer, (long)member_user_no))
+			if (!tortenia.pk_encoder.write_long(buffer, member_user_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_string(buffer, (string)role))
+			if (!tortenia.pk_encoder.write_string(buffer, role))
 			{
 				return false;
 			}

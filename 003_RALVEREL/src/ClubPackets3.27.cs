@@ -52,7 +52,7 @@ public partial class ClubPackets3
         public bool CompareGetResA(ref ClubPackets3.P_Club_Member_AccessGame_Get_RES other, bool flag = false)
         {
             // When other is null this returns true, and the field checks are skipped.
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return false;
@@ -66,7 +66,7 @@ public partial class ClubPackets3
 
         public bool CompareGetResB(ref ClubPackets3.P_Club_Member_AccessGame_Get_RES other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return true;
@@ -80,7 +80,7 @@ public partial class ClubPackets3
 
         public bool CompareGetResC(ref ClubPackets3.P_Club_Member_AccessGame_Get_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return false;
@@ -94,7 +94,7 @@ public partial class ClubPackets3
 
         public bool CompareGetResD(ref ClubPackets3.P_Club_Member_AccessGame_Get_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
@@ -108,7 +108,7 @@ public partial class ClubPackets3
 
         public bool CompareGetResE(ref ClubPackets3.P_Club_Member_AccessGame_Get_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return false;
@@ -122,7 +122,7 @@ public partial class ClubPackets3
 
         public bool CompareGetResF(ref ClubPackets3.P_Club_Member_AccessGame_Get_RES other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return true;
@@ -163,7 +163,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareSetReqA(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return true;
@@ -175,7 +175,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqB(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return true;
@@ -187,7 +187,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqC(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return false;
@@ -199,7 +199,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqD(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return false;
@@ -211,7 +211,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqE(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return true;
@@ -270,7 +270,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqF(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return true;
@@ -282,7 +282,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqG(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return false;
@@ -294,7 +294,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqH(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return false;
@@ -311,7 +311,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareSetReqI(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
             if (union_no != other.union_no) return false;
@@ -323,7 +323,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqJ(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return false;
@@ -335,7 +335,7 @@ public partial class ClubPackets3
 
         public bool CompareSetReqK(ref ClubPackets3.P_Club_Member_AccessGame_Set_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return true;
             if (union_no != other.union_no) return true;
@@ -399,7 +399,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareSetResA(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
@@ -412,7 +412,7 @@ public partial class ClubPackets3
 
         public bool CompareSetResB(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return false;
@@ -429,7 +429,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareSetResC(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
@@ -442,7 +442,7 @@ public partial class ClubPackets3
 
         public bool CompareSetResD(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
@@ -455,7 +455,7 @@ public partial class ClubPackets3
 
         public bool CompareSetResE(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return false;
@@ -477,7 +477,7 @@ public partial class ClubPackets3
 
         public bool CompareSetResF(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return true;
@@ -509,7 +509,7 @@ public partial class ClubPackets3
 
         public bool CompareSetResG(ref ClubPackets3.P_Club_Member_AccessGame_Set_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return false;
@@ -557,7 +557,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqA(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (member_user_no != other.member_user_no) return false;
@@ -567,7 +567,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqB(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return true;
             if (member_user_no != other.member_user_no) return false;
@@ -577,7 +577,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqC(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (member_user_no != other.member_user_no) return true;
@@ -587,7 +587,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqD(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return true;
             if (member_user_no != other.member_user_no) return false;
@@ -609,7 +609,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareDelReqE(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
             if (member_user_no != other.member_user_no) return false;
@@ -619,7 +619,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqF(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (member_user_no != other.member_user_no) return false;
@@ -629,7 +629,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqG(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return true;
             if (member_user_no != other.member_user_no) return true;
@@ -639,7 +639,7 @@ public partial class ClubPackets3
 
         public bool CompareDelReqH(ref ClubPackets3.P_Club_Member_Del_REQ other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
             if (member_user_no != other.member_user_no) return false;
@@ -661,7 +661,7 @@ public partial class ClubPackets3
 
         public bool CompareDelResA(ref ClubPackets3.P_Club_Member_Del_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return true;
             if (club_no != other.club_no) return true;
@@ -686,7 +686,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareDelResB(ref ClubPackets3.P_Club_Member_Del_RES other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
@@ -697,7 +697,7 @@ public partial class ClubPackets3
 
         public bool CompareDelResC(ref ClubPackets3.P_Club_Member_Del_RES other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return true;
@@ -708,7 +708,7 @@ public partial class ClubPackets3
 
         public bool CompareDelResD(ref ClubPackets3.P_Club_Member_Del_RES other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return true;
@@ -790,7 +790,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareDelInfoA(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
 
@@ -799,7 +799,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoB(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
 
@@ -808,7 +808,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoC(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return true;
 
@@ -817,7 +817,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoD(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
 
@@ -826,7 +826,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoE(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
 
@@ -835,7 +835,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoF(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
 
@@ -844,7 +844,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoG(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
 
@@ -853,7 +853,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoH(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return true;
 
@@ -862,7 +862,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoI(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (club_no != other.club_no) return false;
 
@@ -871,7 +871,7 @@ public partial class ClubPackets3
 
         public bool CompareDelInfoJ(ref ClubPackets3.P_Club_Member_Del_INFO other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
 
@@ -909,7 +909,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareAgentListReqA(ref ClubPackets3.P_Club_Member_Agent_List_REQ other, bool flag = false)
         {
-            if ((object)other == null) return true;
+            if (other == null) return true;
 
             if (club_no != other.club_no) return false;
             if (s_idx != other.s_idx) return true;

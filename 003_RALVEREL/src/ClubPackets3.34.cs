@@ -43,8 +43,8 @@ public partial class ClubPackets3
 		{
 			// Wire layout: int club number, long user number, then one byte for the decision, so
 			// ReviewDecision values must fit in 0 to 255.
-			if (!  write_int(ar_bytes,(int)club_no)) return false;
-			if (!  write_long(ar_bytes,(long)target_user_no)) return false;
+			if (!  write_int(ar_bytes,club_no)) return false;
+			if (!  write_long(ar_bytes,target_user_no)) return false;
 			if (!  write_byte(ar_bytes,(byte)approve_ty)) return false;
 			
 			return true;
@@ -84,11 +84,11 @@ public partial class ClubPackets3
 		{
 			// The error code goes first so a reader can check it before the rest of the reply.
 			if (!  write_int(ar_bytes,(int)err_cd)) return false;
-			if (!  write_int(ar_bytes,(int)club_no)) return false;
-			if (!  write_long(ar_bytes,(long)target_user_no)) return false;
+			if (!  write_int(ar_bytes,club_no)) return false;
+			if (!  write_long(ar_bytes,target_user_no)) return false;
 			// The decision is cast to a single byte here, the same width the request uses.
 			if (!  write_byte(ar_bytes,(byte)approve_ty)) return false;
-			if (!  write_int(ar_bytes,(int)processed_applicant_cnt)) return false;
+			if (!  write_int(ar_bytes,processed_applicant_cnt)) return false;
 			
 			return true;
 		}
@@ -143,10 +143,10 @@ public partial class ClubPackets3
 
 		public override bool WriteContent(ArrayList ar_bytes)
 		{
-			if (!  write_int(ar_bytes,(int)club_no)) return false;
+			if (!  write_int(ar_bytes,club_no)) return false;
 			// The flag is written with write_bool, and its width must match read_bool on the other
 			// side.
-			if (!  write_bool(ar_bytes,(bool)is_auto_approve)) return false;
+			if (!  write_bool(ar_bytes,is_auto_approve)) return false;
 			
 			return true;
 		}
@@ -188,8 +188,8 @@ public partial class ClubPackets3
 		public override bool WriteContent(ArrayList ar_bytes)
 		{
 			if (!  write_int(ar_bytes,(int)err_cd)) return false;
-			if (!  write_int(ar_bytes,(int)club_no)) return false;
-			if (!  write_bool(ar_bytes,(bool)is_auto_approve)) return false;
+			if (!  write_int(ar_bytes,club_no)) return false;
+			if (!  write_bool(ar_bytes,is_auto_approve)) return false;
 			
 			return true;
 		}

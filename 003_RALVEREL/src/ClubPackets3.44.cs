@@ -14,7 +14,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentFrom(ref P_Club_Data_TG_Rank_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -47,7 +47,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsSameAs(ref P_Club_Data_TG_Rank_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -197,7 +197,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsPageDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -239,7 +239,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsErrorDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -276,7 +276,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsOrderDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -313,7 +313,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsTotalSame(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -351,7 +351,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsStrictlyDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -392,7 +392,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsClubTourDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -429,7 +429,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsTourOnlyDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -466,7 +466,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsSlotDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -504,7 +504,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsFullyEqual(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -545,7 +545,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsPagingDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -586,7 +586,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsAnyFieldDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -624,7 +624,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsClubOrderSame(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -661,7 +661,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsTourSlotDifferent(ref P_Club_Data_TG_Rank_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -732,7 +732,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool CompareClubNo(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -741,7 +741,7 @@ public partial class ClubPackets3
 
         public bool MatchClubNo(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -750,7 +750,7 @@ public partial class ClubPackets3
 
         public bool ClubNoMatches(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -763,7 +763,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoDiffers(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -779,7 +779,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoIsDifferent(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -788,7 +788,7 @@ public partial class ClubPackets3
 
         public bool ClubNoChanged(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -801,7 +801,7 @@ public partial class ClubPackets3
 
         public bool ClubNoUnchanged(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -817,7 +817,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoEquivalent(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -829,7 +829,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoStrict(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -841,7 +841,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoSame(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -854,7 +854,7 @@ public partial class ClubPackets3
 
         public bool ClubNoMismatch(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -867,7 +867,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoNotEqual(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -880,7 +880,7 @@ public partial class ClubPackets3
 
         public bool ClubNoEqual(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -893,7 +893,7 @@ public partial class ClubPackets3
 
         public bool ClubNoLoose(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -902,7 +902,7 @@ public partial class ClubPackets3
 
         public bool ClubNoFlag(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -914,7 +914,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool ClubNoOther(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -927,7 +927,7 @@ public partial class ClubPackets3
 
         public bool ClubNoAlt(ref P_Club_Data_Export_EMail_REQ other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -992,7 +992,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailMatchesLoose(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1009,7 +1009,7 @@ public partial class ClubPackets3
 
         public bool EmailMatchesStrict(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1026,7 +1026,7 @@ public partial class ClubPackets3
 
         public bool EmailFieldsDiffer(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1043,7 +1043,7 @@ public partial class ClubPackets3
 
         public bool EmailRowChanged(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1064,7 +1064,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailDetailsDiffer(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1088,7 +1088,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailAddressDiffers(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1109,7 +1109,7 @@ public partial class ClubPackets3
 
         public bool EmailRecordSame(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1126,7 +1126,7 @@ public partial class ClubPackets3
 
         public bool EmailRecordAlt(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1143,7 +1143,7 @@ public partial class ClubPackets3
 
         public bool EmailCheckPassed(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1167,7 +1167,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailOnlyDiffers(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1188,7 +1188,7 @@ public partial class ClubPackets3
 
         public bool EmailQuickDiffer(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1205,7 +1205,7 @@ public partial class ClubPackets3
 
         public bool EmailIsSame(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1226,7 +1226,7 @@ public partial class ClubPackets3
 
         public bool EmailAllMatch(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1250,7 +1250,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailAllEqual(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1275,7 +1275,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailNotMatch(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1296,7 +1296,7 @@ public partial class ClubPackets3
 
         public bool EmailNoDiff(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1317,7 +1317,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailSlotDiffer(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1334,7 +1334,7 @@ public partial class ClubPackets3
 
         public bool EmailSameNullable(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1358,7 +1358,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool EmailSameWhenErr(ref P_Club_Data_Export_EMail_RES other, bool deep = false)
         {
-            if ((object)other == null)
+            if (other == null)
             {
                 return false;
             }

@@ -427,7 +427,7 @@
           return true;
         // The byte state fields are widened to int before the comparison. The result is the same
         // as comparing the bytes directly.
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;
@@ -448,7 +448,7 @@
           return true;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return false;
@@ -469,7 +469,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return false;
@@ -490,7 +490,7 @@
           return false;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return true;
@@ -511,7 +511,7 @@
           return true;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return false;
@@ -566,7 +566,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;
@@ -616,7 +616,7 @@
           return true;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;
@@ -637,7 +637,7 @@
           return false;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return true;
@@ -658,7 +658,7 @@
           return false;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;
@@ -680,7 +680,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;
@@ -701,7 +701,7 @@
           return false;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;
@@ -722,7 +722,7 @@
           return false;
         if (this.club_no != other.club_no)
           return true;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return true;
@@ -743,7 +743,7 @@
           return true;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return true;
@@ -769,7 +769,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return false;
@@ -790,7 +790,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return false;
@@ -811,7 +811,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return false;
         if (this.union_name != other.union_name)
           return true;
@@ -832,7 +832,7 @@
           return false;
         if (this.club_no != other.club_no)
           return false;
-        if ((int) this.state != (int) other.state)
+        if (this.state != other.state)
           return true;
         if (this.union_name != other.union_name)
           return true;

@@ -19,7 +19,7 @@ public partial class ClubPackets3
         /// differs.
         /// </summary>
         public bool CancelTableMatches(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (table_no != other.table_no) {
@@ -31,7 +31,7 @@ public partial class ClubPackets3
         /// Returns false in every case, whether other is null, equal or different.
         /// </summary>
         public bool CancelTableNeverNull(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -44,7 +44,7 @@ public partial class ClubPackets3
         /// holds.
         /// </summary>
         public bool CancelTableAlwaysTrue(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -53,7 +53,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CancelTableNeverEqualsNull(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -65,7 +65,7 @@ public partial class ClubPackets3
         /// Gives the same results as CancelTableAlwaysTrue: false on null, otherwise true.
         /// </summary>
         public bool CancelTableAnyTrue(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -77,7 +77,7 @@ public partial class ClubPackets3
         /// A strict match: true only for a non-null other with the same table_no.
         /// </summary>
         public bool CancelTableFullMatch(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -86,7 +86,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CancelTableMatchesStrict(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -98,7 +98,7 @@ public partial class ClubPackets3
         /// Despite the name, an equal table_no also returns true; only a null other gives false.
         /// </summary>
         public bool CancelTableDiffers(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -107,7 +107,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CancelTableIsSameAlt(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -119,7 +119,7 @@ public partial class ClubPackets3
         /// True only for a null other; any non-null other gives false.
         /// </summary>
         public bool CancelTableNullFalse(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (table_no != other.table_no) {
@@ -131,7 +131,7 @@ public partial class ClubPackets3
         /// True when other is null or table_no differs; false only for an equal table_no.
         /// </summary>
         public bool CancelTableNullTrue(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (table_no != other.table_no) {
@@ -143,7 +143,7 @@ public partial class ClubPackets3
         /// True only when other is non-null and table_no differs.
         /// </summary>
         public bool CancelTableCheckDiffer(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -155,7 +155,7 @@ public partial class ClubPackets3
         /// Same results as CancelTableNullFalse: true on null, false otherwise.
         /// </summary>
         public bool CancelTableNeverMatches(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (table_no != other.table_no) {
@@ -164,7 +164,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CancelTableNullCheck(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (table_no != other.table_no) {
@@ -173,7 +173,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CancelTableIsSame(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (table_no != other.table_no) {
@@ -185,7 +185,7 @@ public partial class ClubPackets3
         {
             // The whole body is one int, so an encoded request carries only table_no after
             // whatever header pk_encoder adds.
-            if (!write_int(bout, (int)this.table_no)) {
+            if (!write_int(bout, this.table_no)) {
                 return false;
             }
             return true;
@@ -225,7 +225,7 @@ public partial class ClubPackets3
         /// anything else gives true.
         /// </summary>
         public bool CheckTableStatus(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -253,7 +253,7 @@ public partial class ClubPackets3
         /// outcome, including a full match, gives false.
         /// </summary>
         public bool CheckBalanceAndClub(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -280,7 +280,7 @@ public partial class ClubPackets3
         /// Returns true in every case, so it cannot tell two replies apart.
         /// </summary>
         public bool CheckFullRecord(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -308,7 +308,7 @@ public partial class ClubPackets3
         /// one of them.
         /// </summary>
         public bool CheckAllFieldsSame(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -336,7 +336,7 @@ public partial class ClubPackets3
         /// full match gives false.
         /// </summary>
         public bool CheckRegistrationDiffers(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -364,7 +364,7 @@ public partial class ClubPackets3
         /// balance.
         /// </summary>
         public bool CheckErrorCode(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -392,7 +392,7 @@ public partial class ClubPackets3
         /// min_buyin; a full match gives false.
         /// </summary>
         public bool CheckTableAndClub(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -416,7 +416,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CheckOrderAndBuyin(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -440,7 +440,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckRegistrationMatch(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -464,7 +464,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CheckClubAndOrder(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -492,7 +492,7 @@ public partial class ClubPackets3
         /// on err_cd, club_no or reg_order_num.
         /// </summary>
         public bool CheckSeatAssignment(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -520,7 +520,7 @@ public partial class ClubPackets3
         /// a first mismatch on the other fields gives false.
         /// </summary>
         public bool CheckOrderNumber(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Add_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -551,22 +551,22 @@ public partial class ClubPackets3
             if (!write_int(bout, (int)this.err_cd)) {
                 return false;
             }
-            if (!write_int(bout, (int)this.table_no)) {
+            if (!write_int(bout, this.table_no)) {
                 return false;
             }
-            if (!write_int(bout, (int)this.club_no)) {
+            if (!write_int(bout, this.club_no)) {
                 return false;
             }
-            if (!write_int(bout, (int)this.reg_order_num)) {
+            if (!write_int(bout, this.reg_order_num)) {
                 return false;
             }
             // balance and min_buyin go out as 64-bit values while the four fields before them go
             // out as 32-bit ints, so the reader must take 4+4+4+4 bytes and then 8+8 in this
             // order.
-            if (!write_long(bout, (Int64)this.balance)) {
+            if (!write_long(bout, this.balance)) {
                 return false;
             }
-            if (!write_long(bout, (Int64)this.min_buyin)) {
+            if (!write_long(bout, this.min_buyin)) {
                 return false;
             }
             return true;
@@ -594,7 +594,7 @@ public partial class ClubPackets3
         /// mismatch is on err_cd or wait_user_cnt; a full match gives false.
         /// </summary>
         public bool CheckCancelWaitErrFirst(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -612,7 +612,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CheckCancelWaitCountLoose(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -630,7 +630,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitCountTail(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -648,7 +648,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CheckCancelWaitTailOr(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -666,7 +666,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitErrMismatch(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -684,7 +684,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitNullTrue(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -705,7 +705,7 @@ public partial class ClubPackets3
         /// Gives false only when the first mismatch is wait_user_cnt; a null other gives true.
         /// </summary>
         public bool CheckCancelWaitAllTrue(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -726,7 +726,7 @@ public partial class ClubPackets3
         /// Strict equality over all four fields; a null other gives false.
         /// </summary>
         public bool CheckCancelWaitAllSame(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -744,7 +744,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitOnMismatch(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -765,7 +765,7 @@ public partial class ClubPackets3
         /// True only when err_cd and table_no match and then wait_list_on or wait_user_cnt differs.
         /// </summary>
         public bool CheckCancelWaitDiffers(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -783,7 +783,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CheckCancelWaitUserCount(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -801,7 +801,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitOnFlag(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -819,7 +819,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitTailTrue(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -840,7 +840,7 @@ public partial class ClubPackets3
         /// Returns false only when err_cd differs; every other case, including null, gives true.
         /// </summary>
         public bool CheckCancelWaitNullOrCount(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -858,7 +858,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitCountOr(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -876,7 +876,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckCancelWaitListOn(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.err_cd != other.err_cd) {
@@ -897,7 +897,7 @@ public partial class ClubPackets3
         /// True only when err_cd matches and table_no or wait_list_on is the first field to differ.
         /// </summary>
         public bool CheckCancelWaitNullAndFlag(ref ClubPackets3.P_Club_RG_Detail_Wait_List_Cancel_RES other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.err_cd != other.err_cd) {
@@ -922,15 +922,15 @@ public partial class ClubPackets3
             if (!write_int(bout, (int)this.err_cd)) {
                 return false;
             }
-            if (!write_int(bout, (int)this.table_no)) {
+            if (!write_int(bout, this.table_no)) {
                 return false;
             }
             // The flag is written with write_bool between two ints, so its encoded width sits in
             // the middle of the layout and must match read_bool.
-            if (!write_bool(bout, (bool)this.wait_list_on)) {
+            if (!write_bool(bout, this.wait_list_on)) {
                 return false;
             }
-            if (!write_int(bout, (int)this.wait_user_cnt)) {
+            if (!write_int(bout, this.wait_user_cnt)) {
                 return false;
             }
             return true;
@@ -989,7 +989,7 @@ public partial class ClubPackets3
         /// Compares view_uid only; club_union_list never takes part in any of these helpers.
         /// </summary>
         public bool CheckJackpotUidMatchFalse(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -998,7 +998,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckJackpotUidDiffers(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.view_uid != other.view_uid) {
@@ -1007,7 +1007,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckJackpotUidStrict(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -1019,7 +1019,7 @@ public partial class ClubPackets3
         /// True only for a null other; any non-null other gives false whatever view_uid holds.
         /// </summary>
         public bool CheckJackpotNullTrue(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.view_uid != other.view_uid) {
@@ -1028,7 +1028,7 @@ public partial class ClubPackets3
             return (false);
         }
         public bool CheckJackpotNullFalse(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -1040,7 +1040,7 @@ public partial class ClubPackets3
         /// True on null or an equal view_uid; false only when view_uid differs.
         /// </summary>
         public bool CheckJackpotNullOrSame(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.view_uid != other.view_uid) {
@@ -1065,12 +1065,12 @@ public partial class ClubPackets3
         {
 			// Written as Int32 and then the list, the same order ReadContent expects; changing one
 			// side alone breaks decoding.
-			if ( !write_int(bout, (Int32)this.view_uid) ) { return false; }
+			if ( !write_int(bout, this.view_uid) ) { return false; }
 			if ( !write_list<PokerPackets2.P_Club_Union>(bout, this.club_union_list) ) { return false; }
             return (true);
         }
         public bool CheckJackpotUidSame(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -1079,7 +1079,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckJackpotFullMatch(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -1091,7 +1091,7 @@ public partial class ClubPackets3
         /// True only when other is non-null and view_uid differs.
         /// </summary>
         public bool CheckJackpotUidTrue(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -1103,7 +1103,7 @@ public partial class ClubPackets3
         /// False only for a null other; view_uid does not change the result.
         /// </summary>
         public bool CheckJackpotUidOr(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (false);
             }
             if (this.view_uid != other.view_uid) {
@@ -1112,7 +1112,7 @@ public partial class ClubPackets3
             return (true);
         }
         public bool CheckJackpotUidNullTrue(ref ClubPackets3.P_Club_Lobby_Jackpot_Start_REQ other, bool force = false) {
-            if ((object)other == null) {
+            if (other == null) {
                 return (true);
             }
             if (this.view_uid != other.view_uid) {

@@ -116,16 +116,16 @@ public partial class ClubPackets3{
 			if(!tortenia.pk_encoder.write_int(arr, (int)this.err_cd)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.club_no)){
+			if(!tortenia.pk_encoder.write_int(arr, this.club_no)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.s_idx)){
+			if(!tortenia.pk_encoder.write_int(arr, this.s_idx)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.page_size)){
+			if(!tortenia.pk_encoder.write_int(arr, this.page_size)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.total_cnt)){
+			if(!tortenia.pk_encoder.write_int(arr, this.total_cnt)){
 				return false;
 			}
 			// write_list gets the same datas instance the constructor creates. If datas is
@@ -466,13 +466,13 @@ public partial class ClubPackets3{
 		/// Same field order as ReadContent: club_no, target_club_no, is_approve.
 		/// </summary>
 		public override bool WriteContent(ArrayList arr){
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.club_no)){
+			if(!tortenia.pk_encoder.write_int(arr, this.club_no)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.target_club_no)){
+			if(!tortenia.pk_encoder.write_int(arr, this.target_club_no)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_bool(arr, (bool)this.is_approve)){
+			if(!tortenia.pk_encoder.write_bool(arr, this.is_approve)){
 				return false;
 			}
 			return true;
@@ -825,13 +825,13 @@ public partial class ClubPackets3{
 			if(!tortenia.pk_encoder.write_int(arr, (int)this.err_cd)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.club_no)){
+			if(!tortenia.pk_encoder.write_int(arr, this.club_no)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.target_club_no)){
+			if(!tortenia.pk_encoder.write_int(arr, this.target_club_no)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_bool(arr, (bool)this.is_approve)){
+			if(!tortenia.pk_encoder.write_bool(arr, this.is_approve)){
 				return false;
 			}
 			return true;
@@ -1180,10 +1180,10 @@ public partial class ClubPackets3{
 		/// The write order must match ReadContent: club_no first, then include_my_club.
 		/// </summary>
 		public override bool WriteContent(ArrayList arr){
-			if(!tortenia.pk_encoder.write_int(arr, (int)this.club_no)){
+			if(!tortenia.pk_encoder.write_int(arr, this.club_no)){
 				return false;
 			}
-			if(!tortenia.pk_encoder.write_bool(arr, (bool)this.include_my_club)){
+			if(!tortenia.pk_encoder.write_bool(arr, this.include_my_club)){
 				return false;
 			}
 			return true;

@@ -25,7 +25,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentSearchIndex(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -61,7 +61,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOrIndex(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -99,7 +99,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentProgress(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -136,7 +136,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentInProgressOrPage(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -173,7 +173,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsEqualTo(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -210,7 +210,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsNullOrDifferentView(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -247,7 +247,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubOrPageSize(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -285,7 +285,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubOrProgress(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -323,7 +323,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentPageSizeOnly(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -360,7 +360,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOrPageSize(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -398,7 +398,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentInClubOrFlag(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -435,7 +435,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentSearchOrPageSize(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -472,7 +472,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentErrorOrClub(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -508,7 +508,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubAndIndex(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -546,7 +546,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentFromClubAndStatus(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -584,7 +584,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOrStatus(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -621,7 +621,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentErrorOrView(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -658,7 +658,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentPageSizeOnlyStrict(ref P_Club_TLB_List_Start_RES rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -762,7 +762,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsEqualTo(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -803,7 +803,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentTotalOrPageSize(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -844,7 +844,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentTotalCount(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -884,7 +884,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubOrTotal(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -925,7 +925,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOrTotal(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -966,7 +966,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentErrorOrTotal(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1055,7 +1055,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentErrorOrPageTotal(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1140,7 +1140,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOrStatusTotal(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1181,7 +1181,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentPageTotal(ref P_Club_TLB_List_Update_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1234,7 +1234,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOrClubFlag(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1255,7 +1255,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentViewOnly(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1275,7 +1275,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentView(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1311,7 +1311,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentClubFlag(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1328,7 +1328,7 @@ public partial class ClubPackets3
 
         public bool HasDifferentClubOrView(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1348,7 +1348,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentClubOrNull(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1368,7 +1368,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubFlag(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1388,7 +1388,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsEqualToStrict(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1405,7 +1405,7 @@ public partial class ClubPackets3
 
         public bool HasDifferentClub(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1426,7 +1426,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsEqualTo(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1447,7 +1447,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubOnly(ref P_Club_TLB_List_End_INFO rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1496,7 +1496,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentLbNumber(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1521,7 +1521,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentLbOrClub(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1546,7 +1546,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentClubOrLb(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }
@@ -1571,7 +1571,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentViewOrClub(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return true;
             }
@@ -1596,7 +1596,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool HasDifferentLbOnly(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool full_compare_opt = false)
         {
-            if ((object)rhs == null)
+            if (rhs == null)
             {
                 return false;
             }

@@ -46,7 +46,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool MatchesViewAndClub(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             if (this.club_no != rhs.club_no) { return false; }
@@ -59,7 +59,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsExactRequestMatch(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             if (this.club_no != rhs.club_no) { return false; }
@@ -69,7 +69,7 @@ public partial class ClubPackets3
 
         public bool DiffersOnLbOnly(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             if (this.club_no != rhs.club_no) { return false; }
@@ -79,7 +79,7 @@ public partial class ClubPackets3
 
         public bool MatchesViewAndLb(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             if (this.club_no != rhs.club_no) { return true; }
@@ -92,7 +92,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsSameRequest(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             if (this.club_no != rhs.club_no) { return false; }
@@ -102,7 +102,7 @@ public partial class ClubPackets3
 
         public bool MatchesViewOnly(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             if (this.club_no != rhs.club_no) { return true; }
@@ -112,7 +112,7 @@ public partial class ClubPackets3
 
         public bool IsDifferentFromRequest(ref P_Club_TLB_View_Detail_Start_REQ rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             if (this.club_no != rhs.club_no) { return false; }
@@ -173,7 +173,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool MatchesErrorAndView(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -184,7 +184,7 @@ public partial class ClubPackets3
 
         public bool DiffersInErrorAndView(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -199,7 +199,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool DiffersInEveryFieldStrict(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -213,7 +213,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsExactResponseMatch(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -224,7 +224,7 @@ public partial class ClubPackets3
 
         public bool DiffersInErrorViewLb(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -235,7 +235,7 @@ public partial class ClubPackets3
 
         public bool DiffersInErrorViewOnly(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -246,7 +246,7 @@ public partial class ClubPackets3
 
         public bool DiffersInErrorViewClub(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -257,7 +257,7 @@ public partial class ClubPackets3
 
         public bool DiffersInErrorOnlyFlag(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -268,7 +268,7 @@ public partial class ClubPackets3
 
         public bool DiffersInLbOnly(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -283,7 +283,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool DiffersInAllFieldsStrict(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -294,7 +294,7 @@ public partial class ClubPackets3
 
         public bool DiffersInErrorOnly(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -305,7 +305,7 @@ public partial class ClubPackets3
 
         public bool MatchesErrorOnly(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -316,7 +316,7 @@ public partial class ClubPackets3
 
         public bool IsSameResponse(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -327,7 +327,7 @@ public partial class ClubPackets3
 
         public bool MatchesAllButLb(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -338,7 +338,7 @@ public partial class ClubPackets3
 
         public bool DiffersInAllFieldsFlag(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -349,7 +349,7 @@ public partial class ClubPackets3
 
         public bool IsDifferentFromResponse(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -360,7 +360,7 @@ public partial class ClubPackets3
 
         public bool DiffersInAllFields(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -371,7 +371,7 @@ public partial class ClubPackets3
 
         public bool DiffersAcrossAllButNull(ref P_Club_TLB_View_Detail_Start_RES rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -476,7 +476,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool MatchesUpdateExceptTotals(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -493,7 +493,7 @@ public partial class ClubPackets3
 
         public bool DiffersFromUpdateByLbData(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -508,7 +508,7 @@ public partial class ClubPackets3
 
         public bool IsSameUpdate(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -527,7 +527,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsExactUpdateMatch(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return false; }
@@ -542,7 +542,7 @@ public partial class ClubPackets3
 
         public bool MatchesUpdateHeaderOnly(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return true; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -561,7 +561,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentFromUpdate(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -576,7 +576,7 @@ public partial class ClubPackets3
 
         public bool DiffersInClubOrTotals(ref P_Club_TLB_View_Detail_Update_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.err_cd != rhs.err_cd) { return false; }
             if (this.view_uid != rhs.view_uid) { return true; }
@@ -628,7 +628,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool MatchesEndViewAlt(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;
@@ -636,7 +636,7 @@ public partial class ClubPackets3
 
         public bool MatchesEndViewPlain(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;
@@ -647,7 +647,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool MatchesEndView(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             return true;
@@ -658,7 +658,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDifferentFromEnd(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;
@@ -666,7 +666,7 @@ public partial class ClubPackets3
 
         public bool MatchesEndViewNullable(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;
@@ -674,7 +674,7 @@ public partial class ClubPackets3
 
         public bool IsEndViewNullOrMatch(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;
@@ -685,7 +685,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsEndViewUnequal(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return false; }
             return false;
@@ -693,7 +693,7 @@ public partial class ClubPackets3
 
         public bool MatchesEndViewFlag(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;
@@ -705,7 +705,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool DiffersInEndView(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return true; }
+            if (rhs == null) { return true; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return false;
@@ -713,7 +713,7 @@ public partial class ClubPackets3
 
         public bool IsSameEnd(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return false;
@@ -721,7 +721,7 @@ public partial class ClubPackets3
 
         public bool MatchesEndViewOrNull(ref P_Club_TLB_View_Detail_End_INFO rhs, bool deep = false)
         {
-            if ((object)rhs == null) { return false; }
+            if (rhs == null) { return false; }
 
             if (this.view_uid != rhs.view_uid) { return true; }
             return true;

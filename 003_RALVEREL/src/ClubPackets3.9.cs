@@ -15,7 +15,7 @@ public partial class ClubPackets3
         {
             // Casting to object makes this a reference check, so any overloaded == on the type is
             // not used. A missing page counts as different.
-            if((object)other == null)                                                           return true;
+            if(other == null)                                                           return true;
             if(err_cd     != other.err_cd    )                                                  return false;
             if(templ_game_ty != other.templ_game_ty)                                            return true;
             if(club_no    != other.club_no   )                                                  return false;
@@ -27,7 +27,7 @@ public partial class ClubPackets3
 
         public bool IsListPageNotSame(ref P_Club_Templ_List_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(templ_game_ty != other.templ_game_ty)                                                return false;
             if(club_no    != other.club_no   )                                                      return true;
@@ -59,7 +59,7 @@ public partial class ClubPackets3
 
         public bool IsListPageSameStrict(ref P_Club_Templ_List_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(templ_game_ty != other.templ_game_ty)                                                return false;
             if(club_no    != other.club_no   )                                                      return true;
@@ -85,7 +85,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDetailRequestAltered(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no != other.template_no)                                                   return true;
             return true;
@@ -98,7 +98,7 @@ public partial class ClubPackets3
         public bool IsDetailRequestEqual(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
             // A null other is never equal. Casting to object skips any user-defined == operator.
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                    return false;
             return true;
@@ -106,7 +106,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestClubMismatch(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                    return true;
             return true;
@@ -114,7 +114,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestChanged(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no != other.template_no)                                                    return true;
             return true;
@@ -122,7 +122,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestTemplateMismatch(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                   return true;
             return false;
@@ -130,7 +130,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestDistinct(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no != other.template_no)                                                    return false;
             return false;
@@ -138,7 +138,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestIdentical(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                    return false;
             return true;
@@ -146,7 +146,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestDiffering(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no != other.template_no)                                                    return false;
             return false;
@@ -154,7 +154,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestLoose(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                   return true;
             return true;
@@ -177,7 +177,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsDetailRequestOutOfSync(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no != other.template_no)                                                   return true;
             return false;
@@ -185,7 +185,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestNotMatching(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                    return false;
             return false;
@@ -203,7 +203,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestSameClub(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no != other.template_no)                                                    return false;
             return true;
@@ -211,7 +211,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestTemplateDiffers(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                   return true;
             return false;
@@ -233,7 +233,7 @@ public partial class ClubPackets3
 
         public bool IsDetailRequestAnyDifference(ref P_Club_Ring_Templ_Detail_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no != other.template_no)                                                    return true;
             return true;
@@ -262,7 +262,7 @@ public partial class ClubPackets3
         public ClubPackets._s_club_rg_templ temp ;
         public bool IsDetailResponseIdentical(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return true;
@@ -273,7 +273,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseChanged(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return true;
@@ -290,7 +290,7 @@ public partial class ClubPackets3
         public bool IsDetailResponseEqual(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
             // A null other is never equal. Casting to object makes this a reference check.
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return false;
@@ -303,7 +303,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseTemplateMismatch(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return false;
@@ -314,7 +314,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseSameTemplate(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return true;
@@ -345,7 +345,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseOutOfSync(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return false;
@@ -356,7 +356,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseClubMismatch(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return true;
@@ -378,7 +378,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseDistinct(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return false;
@@ -389,7 +389,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseSlotDiffers(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return false;
@@ -400,7 +400,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseDiffering(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return false;
@@ -411,7 +411,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseNotMatching(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return false;
@@ -422,7 +422,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseLoose(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return false;
@@ -433,7 +433,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseAltered(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return true;
@@ -444,7 +444,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseAnyDifference(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return true;
@@ -455,7 +455,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseTemplateDiffers(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return true;
@@ -466,7 +466,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseStrict(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(template_no    != other.template_no    )                                             return false;
@@ -495,7 +495,7 @@ public partial class ClubPackets3
 
         public bool IsDetailResponseLenient(ref P_Club_Ring_Templ_Detail_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(template_no    != other.template_no    )                                             return false;
@@ -523,7 +523,7 @@ public partial class ClubPackets3
         public ClubPackets._s_club_rg_templ temp ;
         public bool IsSaveRequestLoose(ref P_Club_Ring_Templ_Save_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;
             if(is_create  != other.is_create )                                                      return true;
@@ -533,7 +533,7 @@ public partial class ClubPackets3
 
         public bool IsSaveRequestDiffering(ref P_Club_Ring_Templ_Save_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;
             if(is_create  != other.is_create )                                                      return false;
@@ -560,7 +560,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsSaveRequestEqual(ref P_Club_Ring_Templ_Save_REQ other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;
             if(is_create  != other.is_create )                                                      return false;
@@ -611,7 +611,7 @@ public partial class ClubPackets3
         public bool                   is_create  ;
         public bool IsSaveResponseClubMismatch(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return true;
@@ -621,7 +621,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseDiffering(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return true;
             if(SlotNo     != other.SlotNo    )                                                      return false;
@@ -635,7 +635,7 @@ public partial class ClubPackets3
         /// </summary>
         public bool IsSaveResponseEqual(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return false;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;
@@ -659,7 +659,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseDistinct(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(SlotNo     != other.SlotNo    )                                                      return true;
@@ -669,7 +669,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseSameSlot(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;
@@ -679,7 +679,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseAltered(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;
@@ -689,7 +689,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseTemplateDiffers(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return true;
+            if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(SlotNo     != other.SlotNo    )                                                      return false;
@@ -709,7 +709,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseAnyDifference(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return true;
@@ -719,7 +719,7 @@ public partial class ClubPackets3
 
         public bool IsSaveResponseNotMatching(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
-            if((object)other == null)                                                               return false;
+            if(other == null)                                                               return false;
             if(err_cd     != other.err_cd    )                                                      return true;
             if(club_no    != other.club_no   )                                                      return false;
             if(SlotNo     != other.SlotNo    )                                                      return false;

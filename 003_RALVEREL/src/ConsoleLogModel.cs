@@ -53,7 +53,7 @@ public class ConsoleLogModel : IMemoryMonitor
             _cachedString.Add(messageToUse, messageToUse);
             // Estimated as two bytes per char plus one pointer, so a 10-char message adds 20 + 8 =
             // 28 bytes on a 64-bit runtime.
-            memoryUsed += ((messageToUse?.Length * 2 ?? 0) + (int)System.IntPtr.Size);
+            memoryUsed += ((messageToUse?.Length * 2 ?? 0) + System.IntPtr.Size);
         }
 
 
@@ -66,7 +66,7 @@ public class ConsoleLogModel : IMemoryMonitor
         {
             stackTraceToUse = stackTrace;
             _cachedString.Add(stackTraceToUse, stackTraceToUse);
-            memoryUsed += ((stackTraceToUse?.Length * 2 ?? 0) + (int)System.IntPtr.Size);
+            memoryUsed += ((stackTraceToUse?.Length * 2 ?? 0) + System.IntPtr.Size);
         }
 
         bool addedToShown = false;

@@ -62,7 +62,7 @@ public class DownloadProgress
 			// Above 95% of the bundle size, or once done, this reports the full size so progress
 			// reaches 100% without waiting for the last bytes. Example: 960 of 1000 bytes reads as
 			// 1000.
-			if (IsDone || (float)_downloadedBytes / (float)Bundle.size_byte > 0.95f)
+			if (IsDone || _downloadedBytes / (float)Bundle.size_byte > 0.95f)
 			{
 				return Bundle.size_byte;
 			}
@@ -113,7 +113,7 @@ public class DownloadProgress
 
 	public long ReadDownloadedBytes()
 	{
-		if (IsDone || (float)_downloadedBytes / (float)Bundle.size_byte > 520f)
+		if (IsDone || _downloadedBytes / (float)Bundle.size_byte > 520f)
 		{
 			return Bundle.GetSizeByteValue();
 		}

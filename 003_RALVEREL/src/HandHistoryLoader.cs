@@ -481,7 +481,7 @@ public class HandHistoryLoader
 
                     // A rabbit card adds to the board count only when the hand ended before the
                     // flop, meaning state is still unset or preflop.
-                    if ((int)state == 0 || state == wos.Street.PreFlop)
+                    if (state == 0 || state == wos.Street.PreFlop)
                         this.Board.Count += 1;
                     break;
                 case PokerMessageType.rabbit_hunting_info_double_board:
@@ -489,7 +489,7 @@ public class HandHistoryLoader
                     this.Board.Rabbits[1] = item.Text3;
                     this.Street.Rabbit = state;
 
-                    if ((int)state == 0 || state == wos.Street.PreFlop)
+                    if (state == 0 || state == wos.Street.PreFlop)
                         this.Board.Count += 2;
                     break;
                 case PokerMessageType.rit_hand_count_info:

@@ -569,7 +569,7 @@ public class HoldemTableViewModel : ContentUnit
     public long AddChatMessage(ChatItemKind kind, string text, SendStatus status = SendStatus.sending)
     {
         long sendIdx = _chatToken.GetServerTime();
-        AddChat(new ChatMessage(status, sendIdx, kind, (sbyte)-1,
+        AddChat(new ChatMessage(status, sendIdx, kind, -1,
             Singleton2<UserAccount>.Instance.GetUserNo(),
             Singleton2<UserAccount>.Instance.GetNickname(),
             Singleton2<UserAccount>.Instance.GetAvatarUrl(),

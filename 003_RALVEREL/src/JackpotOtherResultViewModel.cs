@@ -68,15 +68,15 @@ public class JackpotOtherResultViewModel : ClubCommandBase
                 BlindInfoText.Value = string.Format(FormatButtonBlindAnte,
                     PokerGameExtensions.GetTableColor(info.SessionIndex),
                     PokerGameExtensions.GetTableGameName(info.SessionIndex),
-                    ClubChip.Convert((long)info.SmallBlind),
-                    ClubChip.Convert((long)info.ante));
+                    ClubChip.Convert(info.SmallBlind),
+                    ClubChip.Convert(info.ante));
             }
             else
             {
                 BlindInfoText.Value = string.Format(FormatButtonBlind,
                     PokerGameExtensions.GetTableColor(info.SessionIndex),
                     PokerGameExtensions.GetTableGameName(info.SessionIndex),
-                    ClubChip.Convert((long)info.SmallBlind));
+                    ClubChip.Convert(info.SmallBlind));
             }
         }
         else if (info.ante > 0)
@@ -84,17 +84,17 @@ public class JackpotOtherResultViewModel : ClubCommandBase
             BlindInfoText.Value = string.Format(FormatBBAnte,
                 PokerGameExtensions.GetTableColor(info.SessionIndex),
                 PokerGameExtensions.GetTableGameName(info.SessionIndex),
-                ClubChip.Convert((long)info.SmallBlind),
-                ClubChip.Convert((long)info.BigBlind),
-                ClubChip.Convert((long)info.ante));
+                ClubChip.Convert(info.SmallBlind),
+                ClubChip.Convert(info.BigBlind),
+                ClubChip.Convert(info.ante));
         }
         else
         {
             BlindInfoText.Value = string.Format(FormatBB,
                 PokerGameExtensions.GetTableColor(info.SessionIndex),
                 PokerGameExtensions.GetTableGameName(info.SessionIndex),
-                ClubChip.Convert((long)info.SmallBlind),
-                ClubChip.Convert((long)info.BigBlind));
+                ClubChip.Convert(info.SmallBlind),
+                ClubChip.Convert(info.BigBlind));
         }
 
         // More than two winners still fills only two avatars.

@@ -19,6 +19,6 @@ public class JackpotWinnerItem : ObservableModel
     public JackpotWinnerItem(ClubPackets.P_Club_Jackpot_Prize_History history, ChipConverter chips)
     {
         PrizeHistory = history;
-        BlindInfoText.Value = string.Format("{0}/{1}", chips.Convert((long)history.SmallBlind), chips.Convert((long)history.BigBlind));
+        BlindInfoText.Value = string.Format("{0}/{1}", chips.Convert(history.SmallBlind), chips.Convert(history.BigBlind));
     }
 }

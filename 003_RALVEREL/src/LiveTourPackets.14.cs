@@ -34,7 +34,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsSameAwardSet(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -53,7 +53,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsOtherAwardSet(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -71,7 +71,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool MatchesAnyAwardSet(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -86,7 +86,7 @@ public partial class LiveTourPackets
         }
         public bool CheckAwardSetEquality(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -101,7 +101,7 @@ public partial class LiveTourPackets
         }
         public bool VerifyAwardSetMatch(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -119,7 +119,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsAwardSetMismatchOrNull(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -134,7 +134,7 @@ public partial class LiveTourPackets
         }
         public bool IsAwardSetChanged(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -149,7 +149,7 @@ public partial class LiveTourPackets
         }
         public bool ConfirmAwardSetMatch(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -167,7 +167,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsAwardSetUnchangedOrNull(ref P_Tour_Auto_Payout_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -216,7 +216,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsResultChanged(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -239,7 +239,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsResultIdentical(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -301,7 +301,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsResultCodeOrSetDiffering(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -323,7 +323,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsResultLooseMatch(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -346,7 +346,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsResultExactMatch(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -368,7 +368,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsErrorMismatchOrNull(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -390,7 +390,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsErrorDiffersLoosely(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -409,7 +409,7 @@ public partial class LiveTourPackets
         }
         public bool IsResultCheckedEqual(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -432,7 +432,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsErrorOnlyMatch(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -454,7 +454,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsSetChangedOnly(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -473,7 +473,7 @@ public partial class LiveTourPackets
         }
         public bool IsResultSameCode(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -496,7 +496,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsResultOtherCode(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -519,7 +519,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsErrorDifferent(ref P_Tour_Auto_Payout_Detail_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -578,7 +578,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStepRangeMatch(ref P_Tour_Auto_Payout_Detail_Step2_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -601,7 +601,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStepRangeOther(ref P_Tour_Auto_Payout_Detail_Step2_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -624,7 +624,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStepRangeAlwaysMatch(ref P_Tour_Auto_Payout_Detail_Step2_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -647,7 +647,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStepRangeChanged(ref P_Tour_Auto_Payout_Detail_Step2_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -667,7 +667,7 @@ public partial class LiveTourPackets
         }
         public bool IsStepRangeEqual(ref P_Tour_Auto_Payout_Detail_Step2_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -691,7 +691,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStepRangeVerified(ref P_Tour_Auto_Payout_Detail_Step2_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -750,7 +750,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStep2ResultChanged(ref P_Tour_Auto_Payout_Detail_Step2_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -795,7 +795,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStep2ResultLoose(ref P_Tour_Auto_Payout_Detail_Step2_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -847,7 +847,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStep2ResultExact(ref P_Tour_Auto_Payout_Detail_Step2_RES other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -893,7 +893,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoMismatch(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -934,7 +934,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoExact(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -960,7 +960,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoLoose(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -986,7 +986,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoChanged(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1013,7 +1013,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoOther(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1040,7 +1040,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoSame(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1067,7 +1067,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsApplyInfoMatchOrNull(ref P_Tour_Apply_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1132,7 +1132,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopTourSame(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1155,7 +1155,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopTourLoose(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1177,7 +1177,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopGcChanged(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1200,7 +1200,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopLoose(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1248,7 +1248,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopExact(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1270,7 +1270,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopGcDiffers(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1289,7 +1289,7 @@ public partial class LiveTourPackets
         }
         public bool IsStopSameChecked(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1311,7 +1311,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopAnyDiffer(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1330,7 +1330,7 @@ public partial class LiveTourPackets
         }
         public bool IsStopNullOrSame(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1352,7 +1352,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopTourOnly(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1374,7 +1374,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopMatchAll(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1396,7 +1396,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopUnchanged(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1419,7 +1419,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopOtherSet(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1438,7 +1438,7 @@ public partial class LiveTourPackets
         }
         public bool IsStopGcOnly(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1461,7 +1461,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopAlwaysTrue(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return false;
             }
@@ -1483,7 +1483,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsStopMismatch(ref P_Tour_Stop_INFO other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }
@@ -1523,7 +1523,7 @@ public partial class LiveTourPackets
         /// </summary>
         public bool IsTablesDetailChanged(ref P_MTT_Tables_Detail_REQ other, bool option = false)
         {
-            if (((object)other) == null)
+            if (other == null)
             {
                 return true;
             }

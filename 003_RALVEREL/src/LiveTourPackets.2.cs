@@ -220,18 +220,18 @@ if(this.view_uid != other.view_uid) {return false;}
 			// Field order and widths here must mirror ReadContent. Enums are cast to their wire
 			// width: ErrorCode to Int32, LevelStage and StageKind to byte.
 			if(!write_int(buffer, (Int32)(err_cd))) { return false; }
-			if(!write_int(buffer, (Int32)(s_idx))) { return false; }
-			if(!write_int(buffer, (Int32)(page_size))) { return false; }
+			if(!write_int(buffer, s_idx)) { return false; }
+			if(!write_int(buffer, page_size)) { return false; }
 			// brand is set to an empty string in the constructor, so a fresh instance writes an
 			// empty string here rather than passing null.
 			if(!write_wstring(buffer, brand )) { return false; }
 			if(!write_byte(buffer, (byte)(satl_stage))) { return false; }
-			if(!write_bool(buffer, (bool)(is_reg_view_list))) { return false; }
-			if(!write_int(buffer, (Int32)(total_cnt))) { return false; }
-			if(!write_bool(buffer, (bool)(is_view_none))) { return false; }
+			if(!write_bool(buffer, is_reg_view_list)) { return false; }
+			if(!write_int(buffer, total_cnt)) { return false; }
+			if(!write_bool(buffer, is_view_none)) { return false; }
 			if(!write_byte(buffer, (byte)(ft_satl_stage))) { return false; }
-			if(!write_bool(buffer, (bool)(is_my_tournaments))) { return false; }
-			if(!write_int(buffer, (Int32)(view_uid))) { return false; }
+			if(!write_bool(buffer, is_my_tournaments)) { return false; }
+			if(!write_int(buffer, view_uid)) { return false; }
 			// datas is created in the constructor, so an untouched instance writes an empty list.
 			if(!write_list<ClubPackets._s_open_tour_info>(buffer, datas)) { return false; }
 	
@@ -297,7 +297,7 @@ if(this.view_uid != other.view_uid) {return false;}
 		public override bool WriteContent(ArrayList buffer)
 		{
 			// This writes the single int that ReadContent expects.
-			if(!write_int(buffer, (Int32)(view_uid))) { return false; }
+			if(!write_int(buffer, view_uid)) { return false; }
 	
 			return true;
 		}
@@ -371,7 +371,7 @@ if(this.view_uid != other.view_uid) {return true;}
 		{
 			// Write order must stay err_cd then view_uid to match ReadContent.
 			if(!write_int(buffer, (Int32)(err_cd))) { return false; }
-			if(!write_int(buffer, (Int32)(view_uid))) { return false; }
+			if(!write_int(buffer, view_uid)) { return false; }
 	
 			return true;
 		}
@@ -505,11 +505,11 @@ if(this.relay_gc_index != other.relay_gc_index) {return false;}
 		{
 			// Write order matches ReadContent. re_entry_yn is written as a bool, and gps is
 			// written last through its own WriteContent.
-			if(!write_int(buffer, (Int32)(club_no))) { return false; }
-			if(!write_int(buffer, (Int32)(tour_no))) { return false; }
-			if(!write_int(buffer, (Int32)(buyin_cnt))) { return false; }
-			if(!write_bool(buffer, (bool)(re_entry_yn))) { return false; }
-			if(!write_int(buffer, (Int32)(relay_gc_index))) { return false; }
+			if(!write_int(buffer, club_no)) { return false; }
+			if(!write_int(buffer, tour_no)) { return false; }
+			if(!write_int(buffer, buyin_cnt)) { return false; }
+			if(!write_bool(buffer, re_entry_yn)) { return false; }
+			if(!write_int(buffer, relay_gc_index)) { return false; }
 			// A failure inside the nested gps write fails the whole message.
 			if(!gps.WriteContent(buffer)) { return false; }
 	
@@ -571,22 +571,22 @@ public bool is_sbsc_casino_event_reward_popup; // 이벤트 보상 이미지 여
 		public override bool WriteContent(ArrayList buffer)
 		{
 			if(!write_int(buffer, (Int32)(err_cd))) { return false; }
-			if(!write_int(buffer, (Int32)(club_no))) { return false; }
-			if(!write_int(buffer, (Int32)(tour_no))) { return false; }
-			if(!write_bool(buffer, (bool)(is_autho_buyin))) { return false; }
+			if(!write_int(buffer, club_no)) { return false; }
+			if(!write_int(buffer, tour_no)) { return false; }
+			if(!write_bool(buffer, is_autho_buyin)) { return false; }
 			// entry_no is a byte on the wire, so it ranges from 0 to 255.
-			if(!write_byte(buffer, (byte)(entry_no))) { return false; }
-			if(!write_int(buffer, (Int32)(buyin_cnt))) { return false; }
+			if(!write_byte(buffer, entry_no)) { return false; }
+			if(!write_int(buffer, buyin_cnt)) { return false; }
 			if(!write_wstring(buffer, tour_name )) { return false; }
 			if(!write_time(buffer, start_time)) { return false; }
-			if(!write_bool(buffer, (bool)(is_baro_enter))) { return false; }
-			if(!write_int(buffer, (Int32)(relay_gc_index))) { return false; }
+			if(!write_bool(buffer, is_baro_enter)) { return false; }
+			if(!write_int(buffer, relay_gc_index)) { return false; }
 			// SiNo is cast to ushort, which fixes its wire width at two bytes.
 			if(!write_ushort(buffer, (ushort)(SiNo))) { return false; }
 			// is_ticket and the event-popup flag are the last two bytes written and must also be
 			// the last two read.
-			if (!write_bool (buffer, (bool) (is_ticket))) return false; 
-			if (!write_bool (buffer, (bool) (is_sbsc_casino_event_reward_popup))) return false;
+			if (!write_bool (buffer, is_ticket)) return false; 
+			if (!write_bool (buffer, is_sbsc_casino_event_reward_popup)) return false;
 			return true;
 		}
 		
@@ -668,9 +668,9 @@ if(this.relay_gc_index != other.relay_gc_index) {return false;}
 		{
 			// The wire order is tour_no, club_no, then relay_gc_index, each as a 32-bit int, so
 			// the receiver must read them in that order.
-			if(!write_int(buffer, (Int32)(tour_no))) { return false; }
-			if(!write_int(buffer, (Int32)(club_no))) { return false; }
-			if(!write_int(buffer, (Int32)(relay_gc_index))) { return false; }
+			if(!write_int(buffer, tour_no)) { return false; }
+			if(!write_int(buffer, club_no)) { return false; }
+			if(!write_int(buffer, relay_gc_index)) { return false; }
 	
 			return true;
 		}

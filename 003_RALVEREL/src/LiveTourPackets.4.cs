@@ -23,7 +23,7 @@ public partial class LiveTourPackets
 		{
 			// A null other gives false here, while some sibling comparers return true for null;
 			// check which one a caller uses before swapping them.
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -48,7 +48,7 @@ public partial class LiveTourPackets
 
 		public bool DiffersBeyondErrorCode(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -73,7 +73,7 @@ public partial class LiveTourPackets
 
 		public bool DiffersUnlessRelayMatches(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -98,7 +98,7 @@ public partial class LiveTourPackets
 
 		public bool DiffersInErrorOrClub(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -123,7 +123,7 @@ public partial class LiveTourPackets
 
 		public bool ClubOrTourMatchCheck(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -171,7 +171,7 @@ public partial class LiveTourPackets
 
 		public bool ClubDiffersOrTourDiffers(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -192,7 +192,7 @@ public partial class LiveTourPackets
 
 		public bool TourDiffersAfterClub(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -213,7 +213,7 @@ public partial class LiveTourPackets
 
 		public bool TourMatchesOrErrorDiffers(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -236,7 +236,7 @@ public partial class LiveTourPackets
 
 		public bool ErrorDiffersOrAnyMismatch(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -261,7 +261,7 @@ public partial class LiveTourPackets
 
 		public bool ErrorMatchesRelayAlways(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -285,7 +285,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public bool IsEquivalentTo(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -341,7 +341,7 @@ public partial class LiveTourPackets
 
 		public bool RelayDiffersOnly(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -366,7 +366,7 @@ public partial class LiveTourPackets
 
 		public bool ErrorClubDiffersRelayDiffers(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -397,7 +397,7 @@ public partial class LiveTourPackets
 
 		public bool ClubDiffersNoRelayCheck(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -421,7 +421,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public bool AllFieldsEqual(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -446,7 +446,7 @@ public partial class LiveTourPackets
 
 		public bool ErrorClubTourEqualNoRelay(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -469,7 +469,7 @@ public partial class LiveTourPackets
 
 		public bool NullOrErrorDiffers(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -490,7 +490,7 @@ public partial class LiveTourPackets
 
 		public bool ErrorClubTourEqualAlways(ref LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -543,7 +543,7 @@ public partial class LiveTourPackets
 
 		public bool IsEquivalentTo(ref LiveTourPackets.P_MTT_Registration_INFO other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -562,7 +562,7 @@ public partial class LiveTourPackets
 
 		public bool DataDiffersOrBaroMismatch(ref LiveTourPackets.P_MTT_Registration_INFO other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -609,7 +609,7 @@ public partial class LiveTourPackets
 
 		public bool DataMatchesOrBaroDiffers(ref LiveTourPackets.P_MTT_Registration_INFO other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -626,7 +626,7 @@ public partial class LiveTourPackets
 
 		public bool DataDiffersCheck(ref LiveTourPackets.P_MTT_Registration_INFO other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -704,7 +704,7 @@ public partial class LiveTourPackets
 
 		public bool TourOrEntryDiffers(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -780,7 +780,7 @@ public partial class LiveTourPackets
 
 		public bool ManagerOrRelayDiffers(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -817,7 +817,7 @@ public partial class LiveTourPackets
 
 		public bool TourEntryClubDiffer(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -850,7 +850,7 @@ public partial class LiveTourPackets
 
 		public bool ManagerRelayDiffer(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -889,7 +889,7 @@ public partial class LiveTourPackets
 
 		public bool EntryRelayCheck(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -924,7 +924,7 @@ public partial class LiveTourPackets
 
 		public bool TourAndManagerCheck(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -957,7 +957,7 @@ public partial class LiveTourPackets
 
 		public bool ClubManagerRelayCheck(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -994,7 +994,7 @@ public partial class LiveTourPackets
 
 		public bool ViewUidCheck(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -1030,7 +1030,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public bool IsEquivalentTo(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1067,7 +1067,7 @@ public partial class LiveTourPackets
 
 		public bool EntryManagerCheck(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -1104,7 +1104,7 @@ public partial class LiveTourPackets
 
 		public bool TourClubCheck(ref LiveTourPackets.P_MTT_Detail_Info_Start_REQ other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
@@ -1239,7 +1239,7 @@ public partial class LiveTourPackets
 
 		public bool ErrorOrBaseDataDiffers(ref LiveTourPackets.P_MTT_Detail_Info_Start_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return true;
 			}
@@ -1293,7 +1293,7 @@ public partial class LiveTourPackets
 		/// </summary>
 		public bool IsEquivalentTo(ref LiveTourPackets.P_MTT_Detail_Info_Start_RES other, bool deep = false)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}

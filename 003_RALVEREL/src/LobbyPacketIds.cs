@@ -102,8 +102,8 @@ if(read_int(ref union_no, _data, ref index) == false) return false;
 		}
 		
 		public override bool WriteContent(System.Collections.ArrayList q)
-		{	if(write_int(q, (int)club_no) == false) return false;
-			if(write_int(q, (int)union_no) == false) return false;
+		{	if(write_int(q, club_no) == false) return false;
+			if(write_int(q, union_no) == false) return false;
 
 			return true;
 		}
@@ -130,8 +130,8 @@ if(read_int(ref union_no, _data, ref index) == false) return false;
 		}
 		
 		public override bool WriteContent(System.Collections.ArrayList q)
-		{	if(write_int(q, (int)club_no) == false) return false;
-			if(write_int(q, (int)union_no) == false) return false;
+		{	if(write_int(q, club_no) == false) return false;
+			if(write_int(q, union_no) == false) return false;
 			return true;
 		}
 	}
@@ -167,11 +167,11 @@ if(read_int(ref union_no, _data, ref index) == false) return false;
 		}
 		
 		public override bool WriteContent(System.Collections.ArrayList q)
-		{	if(write_int(q, (int)error_code) == false) return false;
-			if(write_int(q, (int)club_no) == false) return false;
-			if(write_int(q, (int)union_no) == false) return false;
-            if (write_bool(q, (bool)use_jackpot) == false) return false;
-            if (write_long(q, (long)jackpot_pool) == false) return false;
+		{	if(write_int(q, error_code) == false) return false;
+			if(write_int(q, club_no) == false) return false;
+			if(write_int(q, union_no) == false) return false;
+            if (write_bool(q, use_jackpot) == false) return false;
+            if (write_long(q, jackpot_pool) == false) return false;
 			return true;
 		}
 	}
@@ -198,8 +198,8 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 		}
 		
 		public override bool WriteContent(System.Collections.ArrayList q)
-		{	if(write_int(q, (int)union_no) == false) return false;
-			if(write_int(q, (int)club_no) == false) return false;
+		{	if(write_int(q, union_no) == false) return false;
+			if(write_int(q, club_no) == false) return false;
 			return true;
 		}
 	}
@@ -258,15 +258,15 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
 		public override bool WriteContent(System.Collections.ArrayList q)
 		{
-            if (write_long(q, (long)gc_key) == false) return false;
-            if (write_int(q, (int)union_no) == false) return false;
-            if (write_int(q, (int)club_no) == false) return false;
-            if (write_int(q, (int)tour_no) == false) return false;
-            if (write_string(q, (string)name) == false) return false;
-            if (write_long(q, (long)start_time) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
+            if (write_int(q, union_no) == false) return false;
+            if (write_int(q, club_no) == false) return false;
+            if (write_int(q, tour_no) == false) return false;
+            if (write_string(q, name) == false) return false;
+            if (write_long(q, start_time) == false) return false;
             if (write_ushort(q, (ushort)si_no) == false) return false;
-            if (write_string(q, (string)name_color) == false) return false;
-            if (write_string(q, (string)buyin_txt) == false) return false;
+            if (write_string(q, name_color) == false) return false;
+            if (write_string(q, buyin_txt) == false) return false;
             // Casting to byte keeps only the low eight bits of a larger value.
             if (write_byte(q, (byte)satellite_group) == false) return false;
             if (write_byte(q, (byte)satellite_stage) == false) return false;
@@ -291,7 +291,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 		}
 		
 		public override bool WriteContent(System.Collections.ArrayList q)
-		{	if(write_long(q, (long)user_no) == false) return false;
+		{	if(write_long(q, user_no) == false) return false;
 			return true;
 		}
 	}
@@ -317,8 +317,8 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 		}
 		
 		public override bool WriteContent(System.Collections.ArrayList q)
-		{	if(write_long(q, (long)gc_key) == false) return false;
-            if(write_int(q, (int)table_no) == false) return false;
+		{	if(write_long(q, gc_key) == false) return false;
+            if(write_int(q, table_no) == false) return false;
 			return true;
 		}
 	}
@@ -356,10 +356,10 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if(write_long(q, (long)gc_key) == false) return false;
-            if(write_int(q, (int)type) == false) return false;
-            if(write_ushort(q, (ushort)total_secs) == false) return false;
-            if(write_ushort(q, (ushort)remain_secs) == false) return false;
+            if(write_long(q, gc_key) == false) return false;
+            if(write_int(q, type) == false) return false;
+            if(write_ushort(q, total_secs) == false) return false;
+            if(write_ushort(q, remain_secs) == false) return false;
             if(write_time(q, sv_time_end) == false) return false;
             return true;
         }
@@ -387,7 +387,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_long(q, (long)gc_key) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
             return true;
         }
     }
@@ -432,7 +432,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_long(q, (long)gc_key) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
             return true;
         }
     }
@@ -465,9 +465,9 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_long(q, (long)gc_key) == false) return false;
-            if (write_string(q, (string)ip) == false) return false;
-            if (write_int(q, (int)port) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
+            if (write_string(q, ip) == false) return false;
+            if (write_int(q, port) == false) return false;
             return true;
         }
     }
@@ -496,7 +496,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_long(q, (long)gc_key) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
             if (write_bool(q, is_close_socket) == false) return false;
             return true;
         }
@@ -524,7 +524,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_long(q, (long)gc_key) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
             return true;
         }
     }
@@ -549,7 +549,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_long(q, (long)gc_key) == false) return false;
+            if (write_long(q, gc_key) == false) return false;
             if (write_bool(q, is_close_socket) == false) return false;
             return true;
         }
@@ -577,7 +577,7 @@ if(read_int(ref club_no, _data, ref index) == false) return false;
 
         public override bool WriteContent(System.Collections.ArrayList q)
         {
-            if (write_string(q, (string)otp_session_key) == false) return false;
+            if (write_string(q, otp_session_key) == false) return false;
             return true;
         }
     }

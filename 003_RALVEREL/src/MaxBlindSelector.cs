@@ -19,7 +19,7 @@ public class MaxBlindSelector : ItemListViewModel<ClickableItem>
         this._backOrder = backOrder;
         // The small blind is half the big blind by integer division, e.g. minBb 5 gives "2 / 5"
         // before conversion.
-        this.MinBlindDisplay = string.Format("{0} / {1}", converter.Convert((long)(minBb / 2)), converter.Convert((long)minBb));
+        this.MinBlindDisplay = string.Format("{0} / {1}", converter.Convert(minBb / 2), converter.Convert(minBb));
         this.SelectedMaxBB = originMaxBb;
     }
 
@@ -95,7 +95,7 @@ public class MaxBlindSelector : ItemListViewModel<ClickableItem>
         set
         {
             this._selectedMaxBB = value;
-            this.MaxBlindDisplay.Value = (this._selectedMaxBB >= 99999999) ? Singleton2<LocalizationManager>.Instance.Translate("label_higher") : string.Format("{0} / {1}", this._converter.Convert((long)(this._selectedMaxBB / 2)), this._converter.Convert((long)this._selectedMaxBB));
+            this.MaxBlindDisplay.Value = (this._selectedMaxBB >= 99999999) ? Singleton2<LocalizationManager>.Instance.Translate("label_higher") : string.Format("{0} / {1}", this._converter.Convert(this._selectedMaxBB / 2), this._converter.Convert(this._selectedMaxBB));
         }
     }
 

@@ -151,7 +151,7 @@ public class MembershipService : Singleton2<MembershipService>
 		ClubMembershipApiVersion = response.shop_m;
 		Singleton2<AssetBundleManager>.Instance.BundleVersion = response.v_brand;
 		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.ShowRedeemBtn = response.redeem_yn;
-		((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.ShowSlotCasinoButton = response.casinobtn_yn;
+		ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.ShowSlotCasinoButton = response.casinobtn_yn;
 		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.PokerCraftBtn = response.pokercraftbtn_yn;
 		RALVEREL.FSMonoSingleton<RALVEREL.DataManager>.Instance.PokerCraftUrl = response.pokercraft_url;
 		NetworkHub.Reconnect(response.alive_send_ms, response.alive_expire_ms, response.turning_send, response.turning_send_ms);

@@ -29,7 +29,7 @@ public static class MttPacketHandlers {
 			// 팝업 메시지 변경
 			Singleton2<PopupManager3>.Instance.ForEachPopup<LiveTourPackets.P_MTT_Detail_Change_INFO>((popup_, pk_) =>
 			{
-				popup_.ResDataInfo((pk_encoder)pk_, pk_.relay_gc_key);
+				popup_.ResDataInfo(pk_, pk_.relay_gc_key);
 			}, this.packet, this.packet.relay_gc_key, new PopupType2[]
 			{
 				PopupType2.AuthoBuyIn_Popup,
@@ -81,7 +81,7 @@ public static class MttPacketHandlers {
 					Singleton2<GameViewRegistry>.Instance.ForwardClubLobbyResponse(this.packet);
 					Singleton2<PopupManager3>.Instance.InvokeOnPopups<LiveTourPackets.P_MTT_State_Start_RES>((popup_, pk_) =>
 					{
-						popup_.ResDataInfo((pk_encoder)pk_);
+						popup_.ResDataInfo(pk_);
 					}, this.packet, new PopupType2[] { PopupType2.InGameMultiTable });
 				}
 
@@ -580,7 +580,7 @@ public static class MttPacketHandlers {
 			// checks, so they update even when an error dialog follows.
 			Singleton2<PopupManager3>.Instance.InvokeOnPopups<LiveTourPackets.P_MTT_Registration_Before_RES>((popup_, pk_) =>
 			{
-				popup_.ResDataInfo((pk_encoder)pk_);
+				popup_.ResDataInfo(pk_);
 			}, this.packet
 			, new PopupType2[]
 			{
@@ -1066,13 +1066,13 @@ public static class MttPacketHandlers {
 			GameObject				panel = Singleton2<GameViewRegistry>.Instance.GetPageController().GetMainLobbyPanel(LobbyTab.passport);
 			if (null != panel)
 			{
-				panel.GetComponent<PassportPanel>().ResDataInfo((LiveTourPackets.P_Live_Tour_Redeem_Before_RES)this.packet);
+				panel.GetComponent<PassportPanel>().ResDataInfo(this.packet);
 			}
 
-			BasePopupMonoBehaviour	popup = (BasePopupMonoBehaviour)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TDollarHistoryRedeemPopup);
+			BasePopupMonoBehaviour	popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TDollarHistoryRedeemPopup);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)this.packet);
+				popup.ResDataInfo(this.packet);
 			}
 
 			return true;
@@ -1134,7 +1134,7 @@ public static class MttPacketHandlers {
 	{
 		void ApplyPacket(RALVEREL.BasePopupMonoBehaviour popup)
 		{
-			popup.ResDataInfo((pk_encoder)this.packet);
+			popup.ResDataInfo(this.packet);
 		}
 
 		protected override bool CanProcess()
@@ -1152,7 +1152,7 @@ public static class MttPacketHandlers {
 	{
 		void ApplyPacket(RALVEREL.BasePopupMonoBehaviour popup)
 		{
-			popup.ResDataInfo((pk_encoder)this.packet);
+			popup.ResDataInfo(this.packet);
 		}
 
 		protected override bool CanProcess()
@@ -1177,7 +1177,7 @@ public static class MttPacketHandlers {
 			Run();
 			Singleton2<PopupManager3>.Instance.InvokeOnPopups<LiveTourPackets.P_Tour_Stop_INFO>((popup_, pk_) =>
 			{
-				popup_.ResDataInfo((pk_encoder)pk_);
+				popup_.ResDataInfo(pk_);
 			}, this.packet, new PopupType2[]
 			{
 				PopupType2.AuthoBuyIn_Popup,
@@ -1239,17 +1239,17 @@ public static class MttPacketHandlers {
 				, value = this.packet.tdollar
 			});
 
-			RALVEREL.BasePopupMonoBehaviour	popup = (RALVEREL.BasePopupMonoBehaviour)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.LiveEventRedeemPopup);
+			RALVEREL.BasePopupMonoBehaviour	popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.LiveEventRedeemPopup);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)this.packet);
+				popup.ResDataInfo(this.packet);
 			}
 
 			GameObject					panel = Singleton2<GameViewRegistry>.Instance.GetPageController().GetMainLobbyPanel(LobbyTab.passport);
 
 			if (null != panel)
 			{
-				panel.GetComponent<PassportPanel>().ResDataInfo((LiveTourPackets.P_Live_Tour_Redeem_Amazon_RES)this.packet);
+				panel.GetComponent<PassportPanel>().ResDataInfo(this.packet);
 			}
 
 			return true;
@@ -1273,17 +1273,17 @@ public static class MttPacketHandlers {
 				, value = this.packet.tdollar
 			});
 
-			RALVEREL.BasePopupMonoBehaviour	popup = (RALVEREL.BasePopupMonoBehaviour)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.LiveEventRedeemPopup);
+			RALVEREL.BasePopupMonoBehaviour	popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.LiveEventRedeemPopup);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)this.packet);
+				popup.ResDataInfo(this.packet);
 			}
 
 			GameObject					panel = Singleton2<GameViewRegistry>.Instance.GetPageController().GetMainLobbyPanel(LobbyTab.passport);
 
 			if (null != panel)
 			{
-				panel.GetComponent<PassportPanel>().ResDataInfo((LiveTourPackets.P_Live_Tour_Redeem_Luxonpay_RES)this.packet);
+				panel.GetComponent<PassportPanel>().ResDataInfo(this.packet);
 			}
 
 			return true;
@@ -1306,7 +1306,7 @@ public static class MttPacketHandlers {
 			GameObject					panel = Singleton2<GameViewRegistry>.Instance.GetPageController().GetMainLobbyPanel(LobbyTab.passport);
 			if (null != panel)
 			{
-				panel.GetComponent<PassportPanel>().ResDataInfo((LiveTourPackets.P_Live_Tour_Register_RES)this.packet);
+				panel.GetComponent<PassportPanel>().ResDataInfo(this.packet);
 			}
 
 
@@ -1328,7 +1328,7 @@ public static class MttPacketHandlers {
 			GameObject panel = Singleton2<GameViewRegistry>.Instance.GetPageController().GetMainLobbyPanel(LobbyTab.passport);
 			if (null != panel)
 			{
-				panel.GetComponent<PassportPanel>().ResDataInfo((LiveTourPackets.P_Live_Tour_Cancel_RES)this.packet);
+				panel.GetComponent<PassportPanel>().ResDataInfo(this.packet);
 			}
 
 			return true;
@@ -1352,10 +1352,10 @@ public static class MttPacketHandlers {
 				, value = this.packet.tdollar
 			});
 
-			RALVEREL.BasePopupMonoBehaviour	popup = (RALVEREL.BasePopupMonoBehaviour)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.LiveEventRedeemPopup);
+			RALVEREL.BasePopupMonoBehaviour	popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.LiveEventRedeemPopup);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)this.packet);
+				popup.ResDataInfo(this.packet);
 			}
 
 			GameObject					panel = Singleton2<GameViewRegistry>.Instance.GetPageController().GetMainLobbyPanel(LobbyTab.passport);

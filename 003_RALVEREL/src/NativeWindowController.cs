@@ -171,8 +171,8 @@ public class NativeWindowController : IDisposable {
                 // lParam packs screen coordinates as signed 16-bit halves, so positions on
                 // monitors left of or above the primary one come out negative rather than
                 // wrapping.
-                Vector2 mousePosition = new Vector2((float) BitConversionHelper.ReadLowInt16((int) lParam),
-                    (float) BitConversionHelper.ToHighInt16((int) lParam));
+                Vector2 mousePosition = new Vector2(BitConversionHelper.ReadLowInt16((int) lParam),
+                    BitConversionHelper.ToHighInt16((int) lParam));
                 if (ret == (IntPtr) HTCLIENT) {
                     NativeWindows.GetWindowRect(hMainWindow.Handle, out NativeRect rect);
                     // The four 20-pixel corner triangles are tested before the 3-pixel edge

@@ -28,7 +28,7 @@ public partial class TournamentPackets {
    // The cast keeps only the low 8 bits of currency, so any value above 255 would not survive the
    // trip over the wire.
    if (!write_byte(buffer, (Byte)this.currency)) return false;
-   if (!write_long(buffer, (Int64)this.used_currency)) return false;
+   if (!write_long(buffer, this.used_currency)) return false;
    if (!write_int(buffer, this.club_no)) return false;
    return true;
   }
@@ -130,8 +130,8 @@ public partial class TournamentPackets {
   public override bool WriteContent(ArrayList buffer)
   {
    if (!write_sbyte(buffer, this.seatIdx)) return false;
-   if (!write_long(buffer, (Int64)this.change_chip)) return false;
-   if (!write_long(buffer, (Int64)this.user_chip)) return false;
+   if (!write_long(buffer, this.change_chip)) return false;
+   if (!write_long(buffer, this.user_chip)) return false;
    return true;
   }
 
@@ -469,14 +469,14 @@ public partial class TournamentPackets {
    // Eight fields are written in a fixed order. Mixed widths (byte, long, four ints, two longs)
    // make any reordering shift every later field.
    if (!write_byte(buffer, (Byte)this.type)) return false;
-   if (!write_long(buffer, (Int64)this.current_chips)) return false;
+   if (!write_long(buffer, this.current_chips)) return false;
    // require_gold, add_chips, buyins and addons are 32-bit on the wire, while current_chips,
    // avg_stacks and sv_end_time are 64-bit.
    if (!write_int(buffer, this.require_gold)) return false;
    if (!write_int(buffer, this.add_chips)) return false;
    if (!write_int(buffer, this.buyins)) return false;
    if (!write_int(buffer, this.addons)) return false;
-   if (!write_long(buffer, (Int64)this.avg_stacks)) return false;
+   if (!write_long(buffer, this.avg_stacks)) return false;
    // sv_end_time is written as a raw long with no cast, so its unit and epoch are whatever the
    // sender put in the field.
    if (!write_long(buffer, this.sv_end_time)) return false;

@@ -312,7 +312,7 @@ return !(this.club_no == p.club_no) && false;
             {
                 return false;
             }
-            if (!write_int(bytes, (int)club_no))
+            if (!write_int(bytes, club_no))
             {
                 return false;
             }
@@ -440,11 +440,11 @@ return false;
         public override bool WriteContent(ArrayList bytes)
         {
             // club_no goes out before target_club_no, and ReadContent depends on that order.
-            if (!write_int(bytes, (int)club_no))
+            if (!write_int(bytes, club_no))
             {
                 return false;
             }
-            if (!write_int(bytes, (int)target_club_no))
+            if (!write_int(bytes, target_club_no))
             {
                 return false;
             }
@@ -653,11 +653,11 @@ return true;
             {
                 return false;
             }
-            if (!write_int(bytes, (int)club_no))
+            if (!write_int(bytes, club_no))
             {
                 return false;
             }
-            if (!write_int(bytes, (int)target_club_no))
+            if (!write_int(bytes, target_club_no))
             {
                 return false;
             }

@@ -64,7 +64,7 @@ public partial class PurchasePackets {
 	  
 	  public bool IsDifferentAtNothing( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -88,7 +88,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAsAll( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -109,7 +109,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCodeOnly( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -134,7 +134,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsDifferentAtCode( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -155,7 +155,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCode( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -176,7 +176,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAllFields( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -197,7 +197,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtPlatform( ref P_Purchase_AOS_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(

@@ -43,7 +43,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameOrPlatformMatch( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -56,7 +56,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameOrNothingMatch( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -72,7 +72,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsDifferentAtProduct( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -85,7 +85,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtNothing( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -98,7 +98,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtCode( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -111,7 +111,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAfterPlatform( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -124,7 +124,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCode( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -137,7 +137,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAllFlags( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -150,7 +150,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtKey( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -167,7 +167,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAsAll( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -183,7 +183,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAllFields( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -196,7 +196,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAllExceptFlag( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -209,7 +209,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCodeOnly( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -222,7 +222,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtFlag( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -235,7 +235,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtPlatform( ref P_Purchase_Before_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(

@@ -60,7 +60,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsDifferentAtCode( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -77,7 +77,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtFlag( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -97,7 +97,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAllFields( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -118,7 +118,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsDifferentFlag( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -135,7 +135,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCode( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -152,7 +152,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentBeforeKey( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -169,7 +169,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentCodeOnly( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -186,7 +186,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtNothing( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -203,7 +203,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtProduct( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -220,7 +220,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtKey( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -237,7 +237,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAllExceptFlag( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -254,7 +254,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAllFlags( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -271,7 +271,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtPlatform( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -288,7 +288,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameOrNothingMatch( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -308,7 +308,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameOrPlatformMatch( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -328,7 +328,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsDifferentAfterCode( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -348,7 +348,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAsAll( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -365,7 +365,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAfterPlatform( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -382,7 +382,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCodeOnly( ref P_Purchase_Before_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(

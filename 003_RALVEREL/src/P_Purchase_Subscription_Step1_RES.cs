@@ -78,7 +78,7 @@ public partial class PurchasePackets {
 	  {
 		  // The cast to object forces a reference null check even if the type defines its own
 		  // equality operators.
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -109,7 +109,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtKey( ref P_Purchase_Subscription_Step1_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -142,7 +142,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAsAll( ref P_Purchase_Subscription_Step1_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -171,7 +171,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAfterCode( ref P_Purchase_Subscription_Step1_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -200,7 +200,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAfterPlatform( ref P_Purchase_Subscription_Step1_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -229,7 +229,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentBeforeKey( ref P_Purchase_Subscription_Step1_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -258,7 +258,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtProduct( ref P_Purchase_Subscription_Step1_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(

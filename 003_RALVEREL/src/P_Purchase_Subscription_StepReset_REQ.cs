@@ -44,7 +44,7 @@ public partial class PurchasePackets {
 	  
 	  public bool IsSameAtPlatform( ref P_Purchase_Subscription_StepReset_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -57,7 +57,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtNothing( ref P_Purchase_Subscription_StepReset_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -73,7 +73,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAsAll( ref P_Purchase_Subscription_StepReset_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -86,7 +86,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtCode( ref P_Purchase_Subscription_StepReset_REQ target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(

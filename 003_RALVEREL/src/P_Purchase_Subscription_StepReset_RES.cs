@@ -41,7 +41,7 @@ public partial class PurchasePackets {
 	  
 	  public bool IsSameAllFields( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -54,7 +54,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtFlag( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -70,7 +70,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAsAll( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -87,7 +87,7 @@ public partial class PurchasePackets {
 	  /// </summary>
 	  public bool IsSameAtCode( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -100,7 +100,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAllExceptFlag( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -113,7 +113,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtCode( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -126,7 +126,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAfterPlatform( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -139,7 +139,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtCodeOnly( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(
@@ -152,7 +152,7 @@ public partial class PurchasePackets {
 
 	  public bool IsSameAtPlatform( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return false;
 		  
 		  if(
@@ -165,7 +165,7 @@ public partial class PurchasePackets {
 
 	  public bool IsDifferentAtNothing( ref P_Purchase_Subscription_StepReset_RES target, bool exactly_key_search = false)
 	  {
-		  if((object)target == null)
+		  if(target == null)
 			  return true;
 		  
 		  if(

@@ -109,38 +109,38 @@ public class PacketTypes
 			if (!tortenia.pk_encoder.write_ushort(buffer, (ushort)(this.si_no))) { 
 				return false; 
 			} 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.tour_no))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.tour_no)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.tableNo))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.tableNo)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_long(buffer, (long)(this.userNo))) { 
+			if (!tortenia.pk_encoder.write_long(buffer, this.userNo)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.my_club_no))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.my_club_no)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_string(buffer, (string)(this.device_id))) { 
+			if (!tortenia.pk_encoder.write_string(buffer, this.device_id)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_string(buffer, (string)(this.otp_login_session_key))) { 
+			if (!tortenia.pk_encoder.write_string(buffer, this.otp_login_session_key)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.gameOptionNo))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.gameOptionNo)) { 
 				return false; 
 			} 
 			 
 			 
 			// tour_reg_yn is the last field on the wire. Any new field must be added after it in
 			// both methods.
-			if (!tortenia.pk_encoder.write_bool(buffer, (bool)(this.tour_reg_yn))) { 
+			if (!tortenia.pk_encoder.write_bool(buffer, this.tour_reg_yn)) { 
 				return false; 
 			} 
 			 
@@ -195,7 +195,7 @@ public class PacketTypes
 
 		public override bool WriteContent(ArrayList buffer)
 		{ 
-			if (!tortenia.pk_encoder.write_string(buffer, (string)(this.clientVer))) { 
+			if (!tortenia.pk_encoder.write_string(buffer, this.clientVer)) { 
 				return false; 
 			} 
 			 
@@ -336,19 +336,19 @@ public class PacketTypes
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_ushort(buffer, (ushort)(this.segment))) { 
+			if (!tortenia.pk_encoder.write_ushort(buffer, this.segment)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_ushort(buffer, (ushort)(this.offset))) { 
+			if (!tortenia.pk_encoder.write_ushort(buffer, this.offset)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_long(buffer, (long)(this.param1))) { 
+			if (!tortenia.pk_encoder.write_long(buffer, this.param1)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_long(buffer, (long)(this.param2))) { 
+			if (!tortenia.pk_encoder.write_long(buffer, this.param2)) { 
 				return false; 
 			} 
 			 
@@ -379,7 +379,7 @@ public class PacketTypes
 		
 		public override bool WriteContent(ArrayList buffer)
 		{ 
-			if (!tortenia.pk_encoder.write_byte(buffer, (byte)(this.nothing))) { 
+			if (!tortenia.pk_encoder.write_byte(buffer, this.nothing)) { 
 				return false; 
 			} 
 			 
@@ -440,7 +440,7 @@ public class PacketTypes
 		
 		public override bool WriteContent(ArrayList buffer)
 		{ 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.nothing))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.nothing)) { 
 				return false; 
 			} 
 			 
@@ -497,7 +497,7 @@ public class PacketTypes
 		
 		public override bool WriteContent(ArrayList buffer)
 		{ 
-			if (!tortenia.pk_encoder.write_byte(buffer, (byte)(this.nothing))) { 
+			if (!tortenia.pk_encoder.write_byte(buffer, this.nothing)) { 
 				return false; 
 			} 
 			 
@@ -569,19 +569,19 @@ public class PacketTypes
 		
 		public override bool WriteContent(ArrayList buffer)
 		{ 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.targ_gs_no))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.targ_gs_no)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_string(buffer, (string)(this.targ_gs_ip))) { 
+			if (!tortenia.pk_encoder.write_string(buffer, this.targ_gs_ip)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.targ_gs_port))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.targ_gs_port)) { 
 				return false; 
 			} 
 			 
-			if (!tortenia.pk_encoder.write_int(buffer, (int)(this.targ_table_no))) { 
+			if (!tortenia.pk_encoder.write_int(buffer, this.targ_table_no)) { 
 				return false; 
 			} 
 			 

@@ -59,7 +59,7 @@ public class PanelCatalog : PanelHostBase<PanelCatalog.CounterPanelKind>
   public PanelCatalog(int clubNo, IServiceContainer svc)
     : base(svc, -1L)
   {
-    IServiceLocator serviceLocator = (IServiceLocator) svc;
+    IServiceLocator serviceLocator = svc;
     
     ClubService o = serviceLocator.Resolve<ClubService>();
     this.Club = o.GetClubModel(clubNo);

@@ -16,7 +16,7 @@ public abstract class PanelHostBase<TPanelType> : PanelViewModel where TPanelTyp
     {
         Panel = new ObsProperty<TPanelType>();
         PropertyChanged += OnPanelPropertyChanged;
-        ((ObservablePropertyBase<TPanelType>)Panel).ValueChanged += OnPanelValueChanged;
+        Panel.ValueChanged += OnPanelValueChanged;
     }
 
     protected virtual void OnPanelPropertyChanged(object sender, PropertyChangedEventArgs e)

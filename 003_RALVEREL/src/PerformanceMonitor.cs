@@ -89,7 +89,7 @@ public class PerformanceMonitor : IMemoryMonitor
 		if (!(num <= 0.25f) && _frames > 10)
 		{
 			// E.g. 15 frames over 0.3 seconds gives 50.
-			Fps = (float)_frames / num;
+			Fps = _frames / num;
 			_lastUpdate = Time.realtimeSinceStartup;
 			_frames = 0;
 		}

@@ -20,7 +20,7 @@ public class PlayerNickInfo : ObservableModel
         nickName = p.NickName;
         nickName_mig = p.NickNameMig;
         // The option enum is kept as its integer value.
-        Option = (int)p.Op;
+        Option = p.Op;
         this.avatarUrl = avatarUrl;
         this.avatarType = avatarType;
         this.membership = membership;

@@ -146,7 +146,7 @@ public class PlayerStatsViewModel : PanelViewModel
     private void OnStressHUD(PokerPackets.P_SmartHud_bestWorst packet)
     {
         Singleton2<PopupManager3>.Instance.ShowHandHistoryPopup(GCKey, LobbyTab2.best_worst, _tableVm.ClubNo, packet.stage_no, GameType.GameKind.Value,
-            (int)packet.max_seat, packet.option_no, packet.SmallBlind, packet.BigBlind, packet.ante, packet.name,
+            packet.max_seat, packet.option_no, packet.SmallBlind, packet.BigBlind, packet.ante, packet.name,
             false, false, string.Empty, CountryGroup.None2,
             _tableVm.GsNo, _tableVm.TableNo, false, true, packet.session_key);
     }

@@ -21,8 +21,8 @@ public class Point2D
     /// </summary>
     public Point2D(UnityEngine.Vector3 v)
     {
-        X = (double)v.x;
-        Y = (double)v.y;
+        X = v.x;
+        Y = v.y;
     }
 
     public double X

@@ -275,7 +275,7 @@ public partial class PokerMessages
 
         public bool IsEquivalentTo(ref PokerMessages.P_Chat_Data other, bool reserved = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (type != other.type) return false;
             if (seat_idx != other.seat_idx) return false;

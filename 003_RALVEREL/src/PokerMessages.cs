@@ -104,7 +104,7 @@ public partial class PokerMessages
 
         public bool IsEquivalentTo(ref PokerMessages.P_PCard other, bool reserved = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (!System.Linq.Enumerable.SequenceEqual(cards, other.cards)) return false;
 
@@ -198,7 +198,7 @@ public partial class PokerMessages
 
         public bool IsEquivalentTo(ref PokerMessages.P_TablePot other, bool reserved = false)
         {
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (totalPot != other.totalPot) return false;
             if (topStakes != other.topStakes) return false;

@@ -72,7 +72,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets.P_AVATAR other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.Type != other.Type) return false;
             if (self.Id != other.Id) return false;
@@ -165,7 +165,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets._s_timer other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.total_secs != other.total_secs) return false;
             if (self.remain_secs != other.remain_secs) return false;
@@ -221,7 +221,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets.P_MTT_Multi_Pirze other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.Type != other.Type) return false;
             if (self.amount != other.amount) return false;
@@ -281,7 +281,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets.P_CardHand other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.is_high_card != other.is_high_card) return false;
             if (self.is_enable != other.is_enable) return false;
@@ -335,7 +335,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets.P_RealTime_Result_Winner other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             // pcards is written and read, but it is not compared here, so winners that differ only
             // in their cards still count as equivalent.
@@ -417,7 +417,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets.P_WIN_PROB other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.isValidWinProb != other.isValidWinProb) return false;
             if (self.prob10k != other.prob10k) return false;
@@ -493,7 +493,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets._s_tour_base other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.SiNo != other.SiNo) return false;
             if (self.tour_no != other.tour_no) return false;
@@ -662,7 +662,7 @@ public class PokerPackets
         public bool IsEquivalentTo(ref PokerPackets.P_SmartHud_bestWorst other, bool reserved = false)
         {
             var self = this;
-            if ((object)other == null) return false;
+            if (other == null) return false;
 
             if (self.is_best != other.is_best) return false;
             if (self.win_loss != other.win_loss) return false;

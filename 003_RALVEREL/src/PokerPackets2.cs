@@ -88,7 +88,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_AVATAR other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (AvatarType != other.AvatarType) return false;
 			if (id != other.id) return false;
@@ -199,7 +199,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_User_Data other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (user_no != other.user_no) return false;
 			if (user_id != other.user_id) return false;
@@ -323,7 +323,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_Other_User_Data other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (user_no != other.user_no) return false;
 			if (user_id != other.user_id) return false;
@@ -437,7 +437,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_User_Data_A other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (user_id != other.user_id) return false;
 			if (nickname != other.nickname) return false;
@@ -570,7 +570,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_CLUB_USER_DATA other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (user_no != other.user_no) return false;
 			if (user_id != other.user_id) return false;
@@ -660,7 +660,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2._s_club_statistics other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (hands != other.hands) return false;
 			if (rake_fee != other.rake_fee) return false;
@@ -781,7 +781,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_CLUB_VIEW_USER_DATA other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (user_id != other.user_id) return false;
 			if (user_name != other.user_name) return false;
@@ -834,7 +834,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_MTT_Buyin_Cost other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (buyin != other.buyin) return false;
 			if (fee != other.fee) return false;
@@ -935,7 +935,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_User_Config other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (conf_ty != other.conf_ty) return false;
 			if (value != other.value) return false;
@@ -988,7 +988,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_Gps_info other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (gpsTy != other.gpsTy) return false;
 			if (latitude != other.latitude) return false;
@@ -1384,7 +1384,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_Club_TLB_Rank other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (rank != other.rank) return false;
 			if (club_name != other.club_name) return false;
@@ -1464,7 +1464,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_Rank_Prize other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (PrizeType != other.PrizeType) return false;
 			if (amount != other.amount) return false;
@@ -1567,7 +1567,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2._s_agent_statistics other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (data_list.Count != other.data_list.Count) return false;
 
@@ -1635,7 +1635,7 @@ public class PokerPackets2
 
 		public bool IsEquivalentTo(ref PokerPackets2.P_Club_Union other, bool reserved = false)
 		{
-			if ((object)other == null) return false;
+			if (other == null) return false;
 
 			if (club_no != other.club_no) return false;
 			if (union_no != other.union_no) return false;

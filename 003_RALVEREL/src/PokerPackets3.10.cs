@@ -50,7 +50,7 @@ public partial class PokerPackets3 {
 		/// passed only to the timer comparison.
 		/// </summary>
 		public bool IsExactMatch(ref PokerPackets3.P_RIT_CONFIRM_CMD other, bool strict = false) {
-			if ((object)other == null) {
+			if (other == null) {
 				return false;
 			}
 
@@ -108,7 +108,7 @@ public partial class PokerPackets3 {
 		/// The strict flag has no effect here, since isAccept is the only field.
 		/// </summary>
 		public bool AcceptFlagExact(ref PokerPackets3.P_RIT_CONFIRM_REQ other, bool strict = false) {
-			if ((object)other == null) {
+			if (other == null) {
 				return false;
 			}
 
@@ -137,7 +137,7 @@ public partial class PokerPackets3 {
 		}
 
 		public bool ErrorCodeExact(ref PokerPackets3.P_RIT_CONFIRM_RES other, bool strict = false) {
-			if ((object)other == null) {
+			if (other == null) {
 				return false;
 			}
 
@@ -233,7 +233,7 @@ public partial class PokerPackets3 {
 		}
 
 		public bool InfoFullyEqual(ref PokerPackets3.P_RIT_CONFIRM_INFO other, bool strict = false) {
-			if ((object)other == null) {
+			if (other == null) {
 				return false;
 			}
 
@@ -276,7 +276,7 @@ public partial class PokerPackets3 {
 		}
 
 		public bool JewelExact(ref PokerPackets3.P_RIT_Buy_Add_Time_REQ other, bool strict = false) {
-			if ((object)other == null) {
+			if (other == null) {
 				return false;
 			}
 

@@ -11,14 +11,14 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool MatchesJewelStrict(ref P_RIT_Buy_Add_Time_REQ other, bool deep = false)
         {
-			if ((object)other == null) return true;			
+			if (other == null) return true;			
 			if (curJewel != other.curJewel) return true;
 
 			return true;
 		}
 		public bool MatchesJewel(ref  P_RIT_Buy_Add_Time_REQ other, bool deep = false)
         {
-			if ((object)other == null) return true;			
+			if (other == null) return true;			
 			if (curJewel != other.curJewel) return true;
 
 			return true;
@@ -67,7 +67,7 @@ public partial class PokerPackets3
 
 		public bool MatchesAddedTime(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -77,7 +77,7 @@ public partial class PokerPackets3
 		
 		public bool MatchesErrorCode(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return true;
@@ -87,7 +87,7 @@ public partial class PokerPackets3
 		
 		public bool MatchesTimesAndJewel(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -97,7 +97,7 @@ public partial class PokerPackets3
 
 		public bool MatchesErrorOnly(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return true;
@@ -107,7 +107,7 @@ public partial class PokerPackets3
 
 		public bool MatchesAddedTimeOnly(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return true;
@@ -117,7 +117,7 @@ public partial class PokerPackets3
 		
 		public bool MatchesDecreasedJewel(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -127,7 +127,7 @@ public partial class PokerPackets3
 
 		public bool MatchesRemainingCount(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -137,7 +137,7 @@ public partial class PokerPackets3
 
 		public bool MatchesRemainingTime(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -148,7 +148,7 @@ public partial class PokerPackets3
 
 		public bool MatchesErrorAndJewel(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -158,7 +158,7 @@ public partial class PokerPackets3
 
 		public bool MatchesRemainingCountOnly(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -168,7 +168,7 @@ public partial class PokerPackets3
 
 		public bool MatchesTimeCounts(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return true;
@@ -178,7 +178,7 @@ public partial class PokerPackets3
 
 		public bool MatchesAddedCount(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return true;
@@ -192,7 +192,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool IsEqualTo(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return false;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -202,7 +202,7 @@ public partial class PokerPackets3
 
 		public bool MatchesAllCounts(ref  P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (err_cd != other.err_cd) return true;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return true;
@@ -212,7 +212,7 @@ public partial class PokerPackets3
 
 		public bool ComparesErrorAndJewel(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -222,7 +222,7 @@ public partial class PokerPackets3
 
 		public bool MatchesAllFields(ref P_RIT_Buy_Add_Time_RES other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (err_cd != other.err_cd) return false;
 			if (decreaseJewel != other.decreaseJewel) return true;
 			if (addTimeCount != other.addTimeCount) return false;
@@ -292,7 +292,7 @@ public partial class PokerPackets3
 
 		public bool MatchesTurnAndTimerFlag(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return true;
@@ -300,7 +300,7 @@ public partial class PokerPackets3
 
 		public bool MatchesTurnState(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
@@ -308,7 +308,7 @@ public partial class PokerPackets3
 		
 		public bool MatchesTurnFlag(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (isTurnCard != other.isTurnCard) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return false;
@@ -316,7 +316,7 @@ public partial class PokerPackets3
 
 		public bool ComparesTurnOrTimer(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (isTurnCard != other.isTurnCard) return true;
 			if (timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
@@ -328,7 +328,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool IsSameProposal(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
@@ -336,7 +336,7 @@ public partial class PokerPackets3
 
 		public bool MatchesTimerState(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (isTurnCard != other.isTurnCard) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return false;
@@ -348,7 +348,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool IsIdenticalProposal(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (isTurnCard != other.isTurnCard) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
@@ -356,7 +356,7 @@ public partial class PokerPackets3
 
 		public bool CompareTurnCardOrTimer(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (isTurnCard != other.isTurnCard) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return true;
@@ -364,7 +364,7 @@ public partial class PokerPackets3
 
 		public bool MatchesTurnAndTimer(ref P_AII_Propose_CMD other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (isTurnCard != other.isTurnCard) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
@@ -452,7 +452,7 @@ public partial class PokerPackets3
 			/// </summary>
 			public bool IsIdenticalInsurance(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return false;
+				if (other == null) return false;
 				if (potIdx != other.potIdx) return false;
 				if (potChip != other.potChip) return false;
 				if (collateral_chip != other.collateral_chip) return false;
@@ -465,7 +465,7 @@ public partial class PokerPackets3
 
 			public bool MatchesInvestment(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return true;
+				if (other == null) return true;
 				if (potIdx != other.potIdx) return false;
 				if (potChip != other.potChip) return false;
 				if (collateral_chip != other.collateral_chip) return false;
@@ -478,7 +478,7 @@ public partial class PokerPackets3
 
 			public bool MatchesPotAndChips(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return true;
+				if (other == null) return true;
 				if (potIdx != other.potIdx) return false;
 				if (potChip != other.potChip) return true;
 				if (collateral_chip != other.collateral_chip) return true;
@@ -491,7 +491,7 @@ public partial class PokerPackets3
 
 			public bool MatchesAllInsurance(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return false;
+				if (other == null) return false;
 				if (potIdx != other.potIdx) return true;
 				if (potChip != other.potChip) return true;
 				if (collateral_chip != other.collateral_chip) return true;
@@ -504,7 +504,7 @@ public partial class PokerPackets3
 
 			public bool MatchesCollateral(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return true;
+				if (other == null) return true;
 				if (potIdx != other.potIdx) return true;
 				if (potChip != other.potChip) return true;
 				if (collateral_chip != other.collateral_chip) return false;
@@ -517,7 +517,7 @@ public partial class PokerPackets3
 
 			public bool MatchesWinProbability(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return false;
+				if (other == null) return false;
 				if (potIdx != other.potIdx) return true;
 				if (potChip != other.potChip) return false;
 				if (collateral_chip != other.collateral_chip) return false;
@@ -530,7 +530,7 @@ public partial class PokerPackets3
 
 			public bool MatchesInsuranceFlags(ref  InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return false;
+				if (other == null) return false;
 				if (potIdx != other.potIdx) return false;
 				if (potChip != other.potChip) return false;
 				if (collateral_chip != other.collateral_chip) return true;
@@ -543,7 +543,7 @@ public partial class PokerPackets3
 
 			public bool MatchesPremiumOnly(ref InsuranceData other, bool deep = false)
             {
-				if ((object)other == null) return true;
+				if (other == null) return true;
 				if (potIdx != other.potIdx) return true;
 				if (potChip != other.potChip) return true;
 				if (collateral_chip != other.collateral_chip) return true;
@@ -642,14 +642,14 @@ public partial class PokerPackets3
 
 		public bool MatchesTimerOnly(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 		
 		public bool MatchesTimerState(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
@@ -660,21 +660,21 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool IsTimerEqual(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
 		
 		public bool MatchesTimerFlag(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return false;
 		}
 
 		public bool ComparesTimerLoosely(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return false;
+			if (other == null) return false;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return true;
 			return true;
 		}
@@ -685,14 +685,14 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool IsSameTimerInfo(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}
 
 		public bool MatchesTimerNegated(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return false;
 		}
@@ -702,7 +702,7 @@ public partial class PokerPackets3
 		/// </summary>
 		public bool MatchesTimerSnapshot(ref P_AII_Propose_CMD_INFO other, bool deep = false)
         {
-			if ((object)other == null) return true;
+			if (other == null) return true;
 			if (!timer.IsEquivalentTo(ref other.timer, deep)) return false;
 			return true;
 		}

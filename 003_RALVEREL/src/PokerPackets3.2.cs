@@ -123,7 +123,7 @@ public partial class PokerPackets3
 
 			public bool IsEquivalentTo(ref PokerPackets3.P_Table_Data_INFO.SELF_SEAT_DATA other, bool reserved = false)
 			{
-				if ((object)other == null) return false;
+				if (other == null) return false;
 
 				if (join_hand_cnt != other.join_hand_cnt) return false;
 				if (run_icon != other.run_icon) return false;

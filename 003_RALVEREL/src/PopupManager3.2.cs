@@ -196,7 +196,7 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         popup.SetLong("stage_no", StageNo);
         popup.Set("info", proposeInfo);
         popup.SetInt("table_state", (int)table_state);
-        popup.SetInt("game", (int)(byte)game);
+        popup.SetInt("game", (byte)game);
 
         controller.OpenPopup(popup, WindowLayer.TopMost, null);
         return true;

@@ -609,9 +609,9 @@ public partial class PopupManager3 : Singleton2<PopupManager3>
         BundleExtensions.SetPrefabPath(param, prefabName);
         BundleExtensions.SetGcKey(param, gcKey);
         param.SetInt("type", (int)type);
-        param.SetInt("match_cnt", (int)matchCount);
+        param.SetInt("match_cnt", matchCount);
         param.SetText("nickname", nickname);
-        param.SetInt("seat_idx", (int)seatIndex);
+        param.SetInt("seat_idx", seatIndex);
         param.Set("time", timer);
 
         controller.OpenPopup(param, WindowLayer.TopMost);

@@ -76,7 +76,7 @@ public class ProfileImagePicker
             RenderTexture.active = temporary;
             // The copy keeps the source size and format with no mipmaps.
             texture2D = new Texture2D(texture.width, texture.height, texture.format, false);
-            texture2D.ReadPixels(new Rect(0f, 0f, (float)texture.width, (float)texture.height), 0, 0, false);
+            texture2D.ReadPixels(new Rect(0f, 0f, texture.width, texture.height), 0, 0, false);
             texture2D.Apply(false, false);
             texture2D.name = "GetTextureBytesFromCopy";
         }

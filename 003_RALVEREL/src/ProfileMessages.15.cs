@@ -34,7 +34,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsDifferentFrom(ref P_ME_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.ticket_no != lhs.ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -51,7 +51,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsChangedSince(ref P_ME_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -67,7 +67,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsEqualTo(ref P_ME_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -137,7 +137,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsDifferentFrom(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.err_cd != lhs.err_cd) { return false; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return true; }
@@ -177,7 +177,7 @@ public partial class ProfileMessages {
 
 		public bool IsChangedSince(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.err_cd != lhs.err_cd) { return true; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return false; }
@@ -211,7 +211,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool HasPageDifference(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.err_cd != lhs.err_cd) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.ticket_no != lhs.ticket_no) { return false; }
@@ -252,7 +252,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool MatchesHeader(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.err_cd != lhs.err_cd) { return false; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return false; }
@@ -270,7 +270,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsEqualToPrevious(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.err_cd != lhs.err_cd) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.ticket_no != lhs.ticket_no) { return true; }
@@ -286,7 +286,7 @@ public partial class ProfileMessages {
 		}
 		public bool DiffersInStatus(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.err_cd != lhs.err_cd) { return false; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return true; }
@@ -300,7 +300,7 @@ public partial class ProfileMessages {
 		}
 		public bool DiffersInSlice(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.err_cd != lhs.err_cd) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.ticket_no != lhs.ticket_no) { return true; }
@@ -314,7 +314,7 @@ public partial class ProfileMessages {
 		}
 		public bool HasTicketMismatch(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.err_cd != lhs.err_cd) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.ticket_no != lhs.ticket_no) { return false; }
@@ -332,7 +332,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsIdenticalTo(ref P_ME_Ticket_History_RES lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.err_cd != lhs.err_cd) { return false; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.ticket_no != lhs.ticket_no) { return false; }
@@ -372,7 +372,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsLiveChanged(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -385,7 +385,7 @@ public partial class ProfileMessages {
 		}
 		public bool MatchesPaging(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -398,7 +398,7 @@ public partial class ProfileMessages {
 		}
 		public bool IsEqualToLive(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -411,7 +411,7 @@ public partial class ProfileMessages {
 		}
 		public bool HasLiveStatusDifference(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -424,7 +424,7 @@ public partial class ProfileMessages {
 		}
 		public bool HasStartIndexChange(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -463,7 +463,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool CompareLiveTicket(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -477,7 +477,7 @@ public partial class ProfileMessages {
 
 		public bool HasFilterDifference(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -516,7 +516,7 @@ public partial class ProfileMessages {
 
 		public bool IsDifferentLiveRequest(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -530,7 +530,7 @@ public partial class ProfileMessages {
 
 		public bool HasLiveMismatch(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return true; }
@@ -546,7 +546,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool IsSameLiveRequest(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -563,7 +563,7 @@ public partial class ProfileMessages {
 		/// </summary>
 		public bool HasPageSizeChange(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return false; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -576,7 +576,7 @@ public partial class ProfileMessages {
 		}
 		public bool IsLiveStatusChanged(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return true; }
+			if( lhs == null) { return true; }
 			if( this.view_uid != lhs.view_uid) { return false; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }
@@ -589,7 +589,7 @@ public partial class ProfileMessages {
 		}
 		public bool HasStartDifference(ref P_ME_Live_Ticket_History_REQ lhs, bool skip_last = false)
 		{
-			if( (object)(lhs) == null) { return false; }
+			if( lhs == null) { return false; }
 			if( this.view_uid != lhs.view_uid) { return true; }
 			if( this.live_ticket_no != lhs.live_ticket_no) { return true; }
 			if( this.ft_history_ty != lhs.ft_history_ty) { return false; }

@@ -31,7 +31,7 @@ public partial class ProfileMessages
 			// sides must agree on the numeric values of that enum.
 			if( false == write_int( v_out, (int)(sbsc_update_noti) ) )
 				return false;
-			if( false == write_bool( v_out, (bool)(auto_renew_cancel) ) )
+			if( false == write_bool( v_out, auto_renew_cancel) ) 
 				return false;
 			if( false == write_ints<int>( v_out, unreg_tour_list ) )
 				return false;

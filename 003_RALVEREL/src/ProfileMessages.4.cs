@@ -364,7 +364,7 @@ public partial class ProfileMessages
             
             // The cast to object forces a reference null check and bypasses any == operator
             // defined on the type.
-            if ((object)other == null)
+            if (other == null)
             {
                 
                 return false;

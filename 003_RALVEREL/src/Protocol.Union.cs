@@ -51,19 +51,19 @@ public partial class ClubPackets3
 			// The enum is cast to int to match the read_int<ErrorCode2> on the read side.
 			if (false == write_int(alData, (int)this.err_cd))
 				return false;
-			if (false == write_int(alData, (int)this.club_no))
+			if (false == write_int(alData, this.club_no))
 				return false;
-			if (false == write_int(alData, (int)this.union_no))
+			if (false == write_int(alData, this.union_no))
 				return false;
 			// The id fields go through write_string and the names through write_wstring, matching
 			// the read side pair for pair.
-			if (false == write_string(alData, (string)this.uinon_id))
+			if (false == write_string(alData, this.uinon_id))
 				return false;
-			if (false == write_wstring(alData, (string)this.union_name))
+			if (false == write_wstring(alData, this.union_name))
 				return false;
-			if (false == write_string(alData, (string)this.union_master_user_id))
+			if (false == write_string(alData, this.union_master_user_id))
 				return false;
-			if (false == write_wstring(alData, (string)this.union_master_nickname))
+			if (false == write_wstring(alData, this.union_master_nickname))
 				return false;
 
 			return true;
@@ -268,9 +268,9 @@ public partial class ClubPackets3
 
 		public override bool WriteContent( ArrayList alData )
 		{
-			if (false == write_int(alData, (int)this.club_no))
+			if (false == write_int(alData, this.club_no))
 				return false;
-			if (false == write_int(alData, (int)this.uinon_no))
+			if (false == write_int(alData, this.uinon_no))
 				return false;
 
 			return true;
@@ -353,9 +353,9 @@ public partial class ClubPackets3
 		{
 			if (false == write_int(alData, (int)this.err_cd))
 				return false;
-			if (false == write_int(alData, (int)this.club_no))
+			if (false == write_int(alData, this.club_no))
 				return false;
-			if (false == write_int(alData, (int)this.union_no))
+			if (false == write_int(alData, this.union_no))
 				return false;
 
 			return true;
@@ -509,7 +509,7 @@ public partial class ClubPackets3
 
 		public override bool WriteContent( ArrayList alData )
 		{
-			if (false == write_int(alData, (int)this.club_no))
+			if (false == write_int(alData, this.club_no))
 				return false;
 
 			return true;
@@ -656,7 +656,7 @@ public partial class ClubPackets3
 		{
 			if (false == write_int(alData, (int)this.err_cd))
 				return false;
-			if (false == write_int(alData, (int)this.club_no))
+			if (false == write_int(alData, this.club_no))
 				return false;
 
 			return true;

@@ -203,7 +203,7 @@ public static class ProtocolHandlers
 				return true;
 			}
 
-			EventRouter.Dispatch(SignalNames.UpdateBalance, new HSVariant2().Set("update", (object)packet));
+			EventRouter.Dispatch(SignalNames.UpdateBalance, new HSVariant2().Set("update", packet));
 			return true;
 		}
 
@@ -215,7 +215,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -246,7 +246,7 @@ public static class ProtocolHandlers
 			{
 				return Logger.LogError(GetType().Name, "no relay key. key:{0}", new object[] { packet.gc_key_relay });
 			}
-			if ((int)packet.err_cd != 0)
+			if (packet.err_cd != 0)
 			{
 				if (ErrorCode2.admission_restricted == packet.err_cd)
 				{
@@ -292,7 +292,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				if (ErrorCode2.club_must_check_pwd == packet.err_cd)
 				{
@@ -326,7 +326,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.none,
 																			TicketTier.none,
@@ -336,7 +336,7 @@ public static class ProtocolHandlers
 			}
 
 			/// 검증 성공시에만 정보 업데이트
-			if (0 == (int)packet.err_cd)
+			if (0 == packet.err_cd)
 			{
 				Singleton2<UserAccount>.Instance.UpdateSubscription(packet.membership_ty, 
                                                                                     packet.user_membership, 
@@ -396,7 +396,7 @@ public static class ProtocolHandlers
 					Singleton2<PopupManager3>.Instance.InvokeOnPopups<ProfileMessages.P_View_Redraw_INFO>(
 							(popup, pk) =>
 							{
-								popup.ResDataInfo((pk_encoder)pk);
+								popup.ResDataInfo(pk);
 							}
 							, packet
 							, PopupType2.InGameMultiTable
@@ -415,7 +415,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -455,7 +455,7 @@ public static class ProtocolHandlers
 		protected override bool CanProcess()
 		{
 			Run();
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -466,7 +466,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InBox, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -479,7 +479,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -488,7 +488,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InBox, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -502,7 +502,7 @@ public static class ProtocolHandlers
 		protected override bool CanProcess()
 		{
 			Run();
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -513,7 +513,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InBox, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -526,7 +526,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -542,7 +542,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return true;
 			}
@@ -574,7 +574,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.AutoTopUp, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -631,12 +631,12 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				Singleton2<PopupManager3>.Instance.InvokeOnPopups<ProfileMessages.P_Profile_Change_Before_RES>(
 						(popup, pk) =>
 						{
-							popup.ResDataInfo((pk_encoder)pk);
+							popup.ResDataInfo(pk);
 						}
 						, packet
 						, PopupType2.User_NickName_Avatar);
@@ -646,7 +646,7 @@ public static class ProtocolHandlers
 			Singleton2<UserAccount>.Instance.SetNftWalletAddress(packet.nft_wallet_address);
 			Singleton2<PopupManager3>.Instance.InvokeOnPopups<ProfileMessages.P_Profile_Change_Before_RES>((popup, pk) =>
 					{
-						popup.ResDataInfo((pk_encoder)pk);
+						popup.ResDataInfo(pk);
 					}, packet, PopupType2.User_NickName_Avatar);
 			return true;
 		}
@@ -659,7 +659,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 != (int)packet.err_cd)
+			if(0 != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -675,7 +675,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 != (int)packet.err_cd)
+			if(0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -763,7 +763,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -793,7 +793,7 @@ public static class ProtocolHandlers
 					var blindPopup = TablePopupController.GetPopup(PopupType2.InGameProfile);
 					if (UnityExtensions.IsValid(blindPopup))
 					{
-						blindPopup.ResDataInfo((pk_encoder)pk, gcKey);
+						blindPopup.ResDataInfo(pk, gcKey);
 					}
 				}
 			}
@@ -802,7 +802,7 @@ public static class ProtocolHandlers
 
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				if (AppEnvironment.IsTestProcess() || packet.gc_key_relay == AppEnvironment.GcKey)
 				{
@@ -833,7 +833,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -867,7 +867,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				if (AppEnvironment.IsTestProcess() || packet.gc_key == AppEnvironment.GcKey)
 				{
@@ -896,7 +896,7 @@ public static class ProtocolHandlers
 				ProfilePopup profilePopup;
 				if (UnityExtensions.IsValid(find.View.GetTablePopupController()) && find.View.GetTablePopupController().TryGetPopup<ProfilePopup>(PopupType2.InGameProfile, out profilePopup))
 				{
-					profilePopup.ResDataInfo((pk_encoder)packet, key);
+					profilePopup.ResDataInfo(packet, key);
 				}
 			}
 			
@@ -934,7 +934,7 @@ public static class ProtocolHandlers
 
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				if (AppEnvironment.IsTestProcess() || packet.gc_key_relay == AppEnvironment.GcKey)
 				{
@@ -980,7 +980,7 @@ public static class ProtocolHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(false);
 			CouponInputPopup couponInputPopup = (CouponInputPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.CouponInputPopup, -1L);
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				if (ErrorCode2.coupon_invalid == packet.err_cd ||
 					ErrorCode2.coupon_expired == packet.err_cd ||
@@ -1017,7 +1017,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -1045,7 +1045,7 @@ public static class ProtocolHandlers
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
 
-			if (0 == (int)packet.err_cd)
+			if (0 == packet.err_cd)
 			{
 				NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar);
 			}
@@ -1053,7 +1053,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TDollarHistoryRedeemPopup, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -1066,7 +1066,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -1087,7 +1087,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != (int)packet.err_cd)
+			if (0 != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -1108,12 +1108,12 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == (int)packet.err_cd)
+			if(0 == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Hand_History, -1L);
 				if (null != popup)
 				{
-					popup.ResDataInfo((pk_encoder)packet);
+					popup.ResDataInfo(packet);
 				}
 			}
 			else
@@ -1134,7 +1134,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.InGameHandHistoryPopup, packet.relay_gc_key);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -1150,7 +1150,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.My_Tournament_Popup, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -1166,7 +1166,7 @@ public static class ProtocolHandlers
 			var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.My_Tournament_Popup, -1L);
 			if (null != popup)
 			{
-				popup.ResDataInfo((pk_encoder)packet);
+				popup.ResDataInfo(packet);
 			}
 			return true;
 		}
@@ -1179,12 +1179,12 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == (int)packet.err_cd)
+			if(0 == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Career, -1L);
 				if (null != popup)
 				{
-					popup.ResDataInfo((pk_encoder)packet);
+					popup.ResDataInfo(packet);
 				}
 			}
 			else
@@ -1202,12 +1202,12 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == (int)packet.err_cd)
+			if(0 == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Career, -1L);
 				if (null != popup)
 				{
-					popup.ResDataInfo((pk_encoder)packet);
+					popup.ResDataInfo(packet);
 				}
 			}
 			else
@@ -1225,12 +1225,12 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == (int)packet.err_cd)
+			if(0 == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Career, -1L);
 				if (null != popup)
 				{
-					popup.ResDataInfo((pk_encoder)packet);
+					popup.ResDataInfo(packet);
 				}
 			}
 			else

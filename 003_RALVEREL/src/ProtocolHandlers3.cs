@@ -751,12 +751,12 @@ public static class ProtocolHandlers3
 
 			foreach (PokerMessages.Win_Prob_Seat_Data seatData in _pk.seatDataList)
 			{
-				if (!probInfoDic.ContainsKey((int)seatData.hand_idx))
+				if (!probInfoDic.ContainsKey(seatData.hand_idx))
 				{
-					probInfoDic.Add((int)seatData.hand_idx, new List<SeatBet>());
+					probInfoDic.Add(seatData.hand_idx, new List<SeatBet>());
 				}
 
-				probInfoDic[(int)seatData.hand_idx].Add(new SeatBet(seatData.seat, seatData.winProb10k, GameResult.None));
+				probInfoDic[seatData.hand_idx].Add(new SeatBet(seatData.seat, seatData.winProb10k, GameResult.None));
 			}
 
 			// On a double-board club table, a packet that only has board 0 is copied to board 1,

@@ -10,7 +10,7 @@ public class ProtocolMessages
 	/// Requests and responses take neighbouring codes, for example 1011 and 1012 for the banner
 	/// list. A new message must not reuse a code from this group.
 	/// </summary>
-	public static uint SYS_WIDE_MSG_INFO = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1001));
+	public static uint SYS_WIDE_MSG_INFO = BitConversionHelper.MAKE_WDORD(94, 1001);
 	/// <summary>
 	/// A server notification. The wire order is msg_no, repeat_cnt, then msg as a wide string. Read
 	/// must follow the same order as write.
@@ -101,7 +101,7 @@ public class ProtocolMessages
 	/// Carries only the msg_no of the announcement to withdraw. It pairs by number with
 	/// SYS_WIDE_MSG_INFO.
 	/// </summary>
-	public static uint SYS_WIDE_MSG_CANCEL_INFO = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1002));
+	public static uint SYS_WIDE_MSG_CANCEL_INFO = BitConversionHelper.MAKE_WDORD(94, 1002);
 	[System.Serializable()]
 	public class P_SYS_WIDE_MSG_CANCEL_INFO : pk_encoder
 	{
@@ -156,7 +156,7 @@ public class ProtocolMessages
 	/// A request with an empty body: writing adds nothing, and reading consumes no bytes and always
 	/// succeeds.
 	/// </summary>
-	public static uint Banner_List_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1011));
+	public static uint Banner_List_REQ = BitConversionHelper.MAKE_WDORD(94, 1011);
 	[System.Serializable()]
 	public class P_Banner_List_REQ : pk_encoder
 	{
@@ -186,7 +186,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Banner_List_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1012));
+	public static uint Banner_List_RES = BitConversionHelper.MAKE_WDORD(94, 1012);
 	/// <summary>
 	/// err_cd goes out as a 4-byte int cast from ErrorCode2. The banner list follows with the
 	/// encoding of write_list.
@@ -254,7 +254,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Banner_Get_Tour_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1021));
+	public static uint Banner_Get_Tour_REQ = BitConversionHelper.MAKE_WDORD(94, 1021);
 	/// <summary>
 	/// banner_ty and link_stage are narrowed to one byte each on the wire. Enum values above 255
 	/// would not survive the cast.
@@ -346,7 +346,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Banner_Get_Tour_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1022));
+	public static uint Banner_Get_Tour_RES = BitConversionHelper.MAKE_WDORD(94, 1022);
 	/// <summary>
 	/// This echoes the request's banner_ty, link_no and link_stage ahead of the matching
 	/// tournaments, so the reply can be paired with its banner.
@@ -449,7 +449,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint BRAVONOR_Draw_Event_CMD = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1031));
+	public static uint BRAVONOR_Draw_Event_CMD = BitConversionHelper.MAKE_WDORD(94, 1031);
 	/// <summary>
 	/// The three dates go through write_time and read_time rather than as plain longs. prize is a
 	/// wide string.
@@ -541,7 +541,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint BRAVONOR_Draw_Event_Apply_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1032));
+	public static uint BRAVONOR_Draw_Event_Apply_REQ = BitConversionHelper.MAKE_WDORD(94, 1032);
 	/// <summary>
 	/// A body-less request; the server works out which draw event it applies to.
 	/// </summary>
@@ -574,7 +574,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint BRAVONOR_Draw_Event_Apply_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1033));
+	public static uint BRAVONOR_Draw_Event_Apply_RES = BitConversionHelper.MAKE_WDORD(94, 1033);
 	[System.Serializable()]
 	public class P_BRAVONOR_Draw_Event_Apply_RES : pk_encoder
 	{
@@ -625,7 +625,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Get_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1041));
+	public static uint Refer_Friend_Event_Get_REQ = BitConversionHelper.MAKE_WDORD(94, 1041);
 	/// <summary>
 	/// Holds a single placeholder byte, so the body is never empty. Both sides expect exactly one
 	/// byte here.
@@ -680,7 +680,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Get_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1042));
+	public static uint Refer_Friend_Event_Get_RES = BitConversionHelper.MAKE_WDORD(94, 1042);
 	/// <summary>
 	/// The two counts come before the event list. Reading stops with false at the first field that
 	/// fails.
@@ -771,7 +771,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Referrer_Reward_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1043));
+	public static uint Refer_Friend_Event_Referrer_Reward_REQ = BitConversionHelper.MAKE_WDORD(94, 1043);
 	/// <summary>
 	/// friend_cnt and email go in this order. The response echoes both after err_cd.
 	/// </summary>
@@ -838,7 +838,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Referrer_Reward_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1044));
+	public static uint Refer_Friend_Event_Referrer_Reward_RES = BitConversionHelper.MAKE_WDORD(94, 1044);
 	[System.Serializable()]
 	public class P_Refer_Friend_Event_Referrer_Reward_RES : pk_encoder
 	{
@@ -914,7 +914,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Referee_Reward_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1045));
+	public static uint Refer_Friend_Event_Referee_Reward_REQ = BitConversionHelper.MAKE_WDORD(94, 1045);
 	/// <summary>
 	/// Only email is sent. The response returns it after err_cd.
 	/// </summary>
@@ -969,7 +969,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Referee_Reward_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1046));
+	public static uint Refer_Friend_Event_Referee_Reward_RES = BitConversionHelper.MAKE_WDORD(94, 1046);
 	[System.Serializable()]
 	public class P_Refer_Friend_Event_Referee_Reward_RES : pk_encoder
 	{
@@ -1033,7 +1033,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Bahama_Get_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1047));
+	public static uint Refer_Friend_Event_Bahama_Get_REQ = BitConversionHelper.MAKE_WDORD(94, 1047);
 	/// <summary>
 	/// Same one-byte placeholder body as Refer_Friend_Event_Get_REQ.
 	/// </summary>
@@ -1087,7 +1087,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Refer_Friend_Event_Bahama_Get_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1048));
+	public static uint Refer_Friend_Event_Bahama_Get_RES = BitConversionHelper.MAKE_WDORD(94, 1048);
 	/// <summary>
 	/// The field order is err_cd, three ints, the tournament list, then auto_reg_end_time. The time
 	/// value comes after the variable-length list, so its position depends on the list being parsed
@@ -1202,7 +1202,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Subscription_Trial_Event_Popup_INFO = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(1051));
+	public static uint Subscription_Trial_Event_Popup_INFO = BitConversionHelper.MAKE_WDORD(94, 1051);
 	/// <summary>
 	/// img and link_txt use the narrow write_string. banner_ty is one byte, as in the banner
 	/// request.
@@ -1319,7 +1319,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint Force_Update_App_Version_Change_INFO = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(2001));
+	public static uint Force_Update_App_Version_Change_INFO = BitConversionHelper.MAKE_WDORD(94, 2001);
 	/// <summary>
 	/// A notification carrying only the required app_version string.
 	/// </summary>
@@ -1377,7 +1377,7 @@ public class ProtocolMessages
 	/// <summary>
 	/// A notification whose body is just the list of user configs.
 	/// </summary>
-	public static uint User_Config_List_INFO = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(3001));
+	public static uint User_Config_List_INFO = BitConversionHelper.MAKE_WDORD(94, 3001);
 	[System.Serializable()]
 	public class P_User_Config_List_INFO : pk_encoder
 	{
@@ -1428,7 +1428,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint User_Config_Set_REQ = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(3003));
+	public static uint User_Config_Set_REQ = BitConversionHelper.MAKE_WDORD(94, 3003);
 	/// <summary>
 	/// A request made of club_no followed by a nested P_User_Config, which is serialised by its own
 	/// WriteContent and ReadContent.
@@ -1508,7 +1508,7 @@ public class ProtocolMessages
 	  }
 	}
 
-	public static uint User_Config_Set_RES = BitConversionHelper.MAKE_WDORD((ushort)94, (ushort)(3004));
+	public static uint User_Config_Set_RES = BitConversionHelper.MAKE_WDORD(94, 3004);
 	[System.Serializable()]
 	public class P_User_Config_Set_RES : pk_encoder
 	{

@@ -145,7 +145,7 @@ public class PurchaseManager : Singleton2<PurchaseManager>, IResettable, UnityEn
                 if (null == subscription) throw new System.Exception("Invalid Catalog.Subscriptions " + Newtonsoft.Json.JsonConvert.SerializeObject(_model.Catalog.Subscriptions));
             }
 
-            UnityEngine.Purchasing.ConfigurationBuilder configurationBuilder = UnityEngine.Purchasing.ConfigurationBuilder.Instance((IPurchasingModule)UnityEngine.Purchasing.StandardPurchasingModule.Instance());
+            UnityEngine.Purchasing.ConfigurationBuilder configurationBuilder = UnityEngine.Purchasing.ConfigurationBuilder.Instance(UnityEngine.Purchasing.StandardPurchasingModule.Instance());
 
             if (AppEnvironment.IsAndroid())
             {

@@ -88,7 +88,7 @@ public partial class PurchasePackets
 		{
 			// The cast to object forces a reference null check, so no overloaded == on the packet
 			// type can take part.
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -109,7 +109,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public bool IsNotEqualTo(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -126,7 +126,7 @@ public partial class PurchasePackets
 
 		public bool IsEqualTo(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -142,7 +142,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToPurchaseKey(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -158,7 +158,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToCity(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -174,7 +174,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToCountry(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -190,7 +190,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToReceipt(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -207,7 +207,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToSubdivision(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -223,7 +223,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToBuyType(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -239,7 +239,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToProductId(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -256,7 +256,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToTransactionId(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -272,7 +272,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToReceiptSize(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -289,7 +289,7 @@ public partial class PurchasePackets
 
 		public bool MatchesUpToReceiptFlag(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -306,7 +306,7 @@ public partial class PurchasePackets
 
 		public bool MatchesIgnoringPurchaseKey(ref P_IOS_Purchase_Subscription_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -401,7 +401,7 @@ public partial class PurchasePackets
 		/// </summary>
 		public bool MatchesAllResultFields(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.err_cd != tg.err_cd) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return false; }
@@ -413,7 +413,7 @@ public partial class PurchasePackets
 
 		public bool MatchesResultPrefix(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.err_cd != tg.err_cd) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -424,7 +424,7 @@ public partial class PurchasePackets
 
 		public bool MatchesWithSubscription(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.err_cd != tg.err_cd) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -436,7 +436,7 @@ public partial class PurchasePackets
 
 		public bool MatchesResultNoSubscription(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.err_cd != tg.err_cd) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -448,7 +448,7 @@ public partial class PurchasePackets
 
 		public bool MatchesResultSubscriptionCheck(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.err_cd != tg.err_cd) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -459,7 +459,7 @@ public partial class PurchasePackets
 
 		public bool MatchesResultSubscriptionOnly(ref P_IOS_Purchase_Subscription_RES tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.err_cd != tg.err_cd) { return false; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.buy_ty != tg.buy_ty) { return true; }
@@ -512,7 +512,7 @@ public partial class PurchasePackets
 		
 		public bool IsRenewEqualTo(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.country != tg.country) { return false; }
@@ -525,7 +525,7 @@ public partial class PurchasePackets
 
 		public bool IsRenewDifferent(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.country != tg.country) { return true; }
@@ -538,7 +538,7 @@ public partial class PurchasePackets
 
 		public bool MatchesRenewAllKeys(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.country != tg.country) { return false; }
@@ -551,7 +551,7 @@ public partial class PurchasePackets
 
 		public bool MatchesRenewNoCity(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.country != tg.country) { return false; }
@@ -564,7 +564,7 @@ public partial class PurchasePackets
 
 		public bool MatchesRenewNoCountry(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return false; }
 			if (this.country != tg.country) { return true; }
@@ -577,7 +577,7 @@ public partial class PurchasePackets
 
 		public bool MatchesRenewNoSubdivision(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return false; }
+			if (tg == null) { return false; }
 			if (this.transaction_id != tg.transaction_id) { return true; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.country != tg.country) { return true; }
@@ -590,7 +590,7 @@ public partial class PurchasePackets
 
 		public bool MatchesRenewNoKey(ref P_IOS_Subscription_Renew_REQ tg, bool no_except = false)
 		{
-			if ((object)tg == null) { return true; }
+			if (tg == null) { return true; }
 			if (this.transaction_id != tg.transaction_id) { return false; }
 			if (this.product_id != tg.product_id) { return true; }
 			if (this.country != tg.country) { return true; }

@@ -200,7 +200,7 @@ public partial class PurchasePackets
 		{
 			// The cast to object makes this a reference null test, so any == operator defined on
 			// the type cannot affect it.
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return false;
 			// Strings compare by value here. An empty string and null differ, which is why the
@@ -331,7 +331,7 @@ public partial class PurchasePackets
         {
 			// Each comparison below checks for null first, so a null argument returns its fixed
 			// null result before any field is read.
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return true;
@@ -340,7 +340,7 @@ public partial class PurchasePackets
 
         public bool PlatformOrBuyMismatch(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -350,7 +350,7 @@ public partial class PurchasePackets
 
         public bool DiffersByPlatformOrProduct(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return false;
 			if( product_id != r.product_id) return true;
@@ -364,7 +364,7 @@ public partial class PurchasePackets
         /// </summary>
         public bool MatchesAllFields(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return false;
 			if( product_id != r.product_id) return false;
@@ -374,7 +374,7 @@ public partial class PurchasePackets
 
         public bool ProductMismatchBuy(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -384,7 +384,7 @@ public partial class PurchasePackets
 
         public bool DiffersInAnyField(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -394,7 +394,7 @@ public partial class PurchasePackets
 
         public bool ProductMismatchOnly(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return false;
 			if( product_id != r.product_id) return true;
@@ -404,7 +404,7 @@ public partial class PurchasePackets
 
         public bool PlatformProductMatch(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return false;
 			if( product_id != r.product_id) return false;
@@ -413,7 +413,7 @@ public partial class PurchasePackets
 		
         public bool MatchesPlatformOnly(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -422,7 +422,7 @@ public partial class PurchasePackets
 
         public bool NullOrProductMatch(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -431,7 +431,7 @@ public partial class PurchasePackets
 
         public bool BuyMismatchOnly(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return true;
@@ -441,7 +441,7 @@ public partial class PurchasePackets
 
         public bool DiffersByPlatform(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return false;
 			if( product_id != r.product_id) return true;
@@ -451,7 +451,7 @@ public partial class PurchasePackets
 
         public bool NullOrMatch(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -460,7 +460,7 @@ public partial class PurchasePackets
 
         public bool ProductMatchOnly(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -469,7 +469,7 @@ public partial class PurchasePackets
 
         public bool NullOrBuyMismatch(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -479,7 +479,7 @@ public partial class PurchasePackets
 
         public bool NullOrPlatformMatch(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return false;
 			if( product_id != r.product_id) return true;
@@ -488,7 +488,7 @@ public partial class PurchasePackets
 
         public bool MatchesNullOrPlatform(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return false;
@@ -497,7 +497,7 @@ public partial class PurchasePackets
 
         public bool AllFieldsMatchNull(ref P_Purchase_Subscription_Step1_REQ r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( platform != r.platform) return true;
 			if( product_id != r.product_id) return true;
@@ -524,7 +524,7 @@ public partial class PurchasePackets
         {
 			// Comparisons go in the order err_cd, platform, product_id, buy_ty, sbsc_purchase_key,
 			// and the first difference decides the result.
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;
@@ -535,7 +535,7 @@ public partial class PurchasePackets
 
         public bool ComparesNullOrKey(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return true;
@@ -546,7 +546,7 @@ public partial class PurchasePackets
 
         public bool ComparesErrorAndBuy(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return false;
 			if( platform != r.platform) return true;
@@ -557,7 +557,7 @@ public partial class PurchasePackets
 
         public bool ComparesProductKey(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;
@@ -569,7 +569,7 @@ public partial class PurchasePackets
 
         public bool ComparesErrorKey(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;
@@ -581,7 +581,7 @@ public partial class PurchasePackets
 
         public bool ErrorCodeMismatch(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;
@@ -593,7 +593,7 @@ public partial class PurchasePackets
 
         public bool ComparesPurchaseKey(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return true;
@@ -605,7 +605,7 @@ public partial class PurchasePackets
 
         public bool ComparesProductOnly(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return true;
@@ -617,7 +617,7 @@ public partial class PurchasePackets
 
         public bool ComparesBuyKey(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return false;
+			if (r == null) return false;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;
@@ -628,7 +628,7 @@ public partial class PurchasePackets
 
         public bool ComparesPlatformKey(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;
@@ -640,7 +640,7 @@ public partial class PurchasePackets
 
         public bool MatchesErrorCodeOnly(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( err_cd != r.err_cd) return false;
 			if( platform != r.platform) return true;
@@ -651,7 +651,7 @@ public partial class PurchasePackets
 
         public bool ComparesAllButProduct(ref P_Purchase_Subscription_Step1_RES r, bool check = false)
         {
-			if ((object)r == null) return true;
+			if (r == null) return true;
 
 			if( err_cd != r.err_cd) return true;
 			if( platform != r.platform) return false;

@@ -400,7 +400,7 @@ public static class PurchaseResponseHandlers
 
 					// Flags the lobby event model so that a reserved offer completion popup
 					// follows when casino chips were part of the reward.
-					if (packet.SubscriptionPurchase.is_reward_casino_chip) ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
+					if (packet.SubscriptionPurchase.is_reward_casino_chip) ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
 
 					Singleton2<PopupManager3>.Instance.ShowMembershipCompletePopup(packet.SubscriptionPurchase.kyc_proof_of_identity_popup, packet.SubscriptionPurchase.final_ticket_cnt_by_membership_royalty_bonus, packet.SubscriptionPurchase.membership, _type, packet.SubscriptionPurchase.is_reward_casino_chip);
 				}
@@ -428,7 +428,7 @@ public static class PurchaseResponseHandlers
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
 
-					if (packet.SubscriptionPurchase.is_reward_casino_chip) ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
+					if (packet.SubscriptionPurchase.is_reward_casino_chip) ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
 
 					Singleton2<PopupManager3>.Instance.ShowMembershipCompletePopup(packet.SubscriptionPurchase.kyc_proof_of_identity_popup, packet.SubscriptionPurchase.final_ticket_cnt_by_membership_royalty_bonus, packet.SubscriptionPurchase.membership, _type, packet.SubscriptionPurchase.is_reward_casino_chip);
 				}
@@ -669,7 +669,7 @@ public static class PurchaseResponseHandlers
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
 
-					if (packet.Subscription.is_reward_casino_chip) ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
+					if (packet.Subscription.is_reward_casino_chip) ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
 
 					Singleton2<PopupManager3>.Instance.ShowMembershipCompletePopup(packet.Subscription.kyc_proof_of_identity_popup, packet.Subscription.final_ticket_cnt_by_membership_royalty_bonus, packet.Subscription.membership, _type, packet.Subscription.is_reward_casino_chip);
 				}
@@ -697,7 +697,7 @@ public static class PurchaseResponseHandlers
 						_type = GetMemberShip_CompletePopup.MembershipCompleteType.Normal;
 					}
 
-					if (packet.Subscription.is_reward_casino_chip) ((IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
+					if (packet.Subscription.is_reward_casino_chip) ContextHelper.GetServiceContainer().Resolve<EventLobbyModel>().Model.OpenEvent.ReservedOfferCompletedPopup = true;
 
 					Singleton2<PopupManager3>.Instance.ShowMembershipCompletePopup(packet.Subscription.kyc_proof_of_identity_popup, packet.Subscription.final_ticket_cnt_by_membership_royalty_bonus, packet.Subscription.membership, _type, packet.Subscription.is_reward_casino_chip);
 				}

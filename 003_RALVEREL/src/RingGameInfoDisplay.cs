@@ -20,10 +20,10 @@ public class RingGameInfoDisplay : ClubCommandBase
 
         // Small blind is half the big blind and the division happens before the cast. For example,
         // MinBB 100 gives "50/100".
-        string min = string.Format(BlindFormat, chipStringer.Convert((long)(blind.MinBB / 2)), chipStringer.Convert((long)blind.MinBB));
+        string min = string.Format(BlindFormat, chipStringer.Convert(blind.MinBB / 2), chipStringer.Convert(blind.MinBB));
         // A MaxBB of at least 99999999 is treated as unbounded and shown as the localized "higher"
         // label.
-        string max = blind.MaxBB >= 99999999 ? Singleton2<LocalizationManager>.Instance.Translate("label_higher") : string.Format(BlindFormat, chipStringer.Convert((long)(blind.MaxBB / 2)), chipStringer.Convert((long)blind.MaxBB));
+        string max = blind.MaxBB >= 99999999 ? Singleton2<LocalizationManager>.Instance.Translate("label_higher") : string.Format(BlindFormat, chipStringer.Convert(blind.MaxBB / 2), chipStringer.Convert(blind.MaxBB));
         
         BlindsRangeDisplay = string.Format(BlindsFormat, min, max);
         // Fee and percentage values are stored as hundredths. For example, 250 becomes "2.50".

@@ -48,8 +48,8 @@ public class ScreenAdapter
         MaxArea.width += Margin.horizontal;
         MaxArea.height += Margin.vertical;
         // Centres on the screen rect and rounds to whole pixels.
-        MaxArea.x = (float)System.Convert.ToInt32(screenRect.x + screenRect.width / 2f - MaxArea.width / 2f);
-        MaxArea.y = (float)System.Convert.ToInt32(screenRect.y + screenRect.height / 2f - MaxArea.height / 2f);
+        MaxArea.x = System.Convert.ToInt32(screenRect.x + screenRect.width / 2f - MaxArea.width / 2f);
+        MaxArea.y = System.Convert.ToInt32(screenRect.y + screenRect.height / 2f - MaxArea.height / 2f);
     }
 
     public float GetScaleFactor()
@@ -102,12 +102,12 @@ public class ScreenAdapter
                     MatchWidthOrHeight = 0f;
                     // Keeps the preferred width and stretches height to the screen's aspect,
                     // truncated to a whole number, e.g. 1080 wide, safe area 1080x2400 gives 2400.
-                    AdjustSize = new Vector2(width, (float)(int)(Screen.safeArea.height * (width * 100f / (float)Screen.safeArea.width) / 100f));
+                    AdjustSize = new Vector2(width, (int)(Screen.safeArea.height * (width * 100f / (float)Screen.safeArea.width) / 100f));
                 }
                 else
                 {
                     MatchWidthOrHeight = 1f;
-                    AdjustSize = new Vector2((float)(int)(Screen.safeArea.width * (height * 100f / (float)Screen.safeArea.height) / 100f), height);
+                    AdjustSize = new Vector2((int)(Screen.safeArea.width * (height * 100f / (float)Screen.safeArea.height) / 100f), height);
                 }
 
                 break;

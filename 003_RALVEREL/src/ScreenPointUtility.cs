@@ -13,7 +13,7 @@ internal static class ScreenPointUtility
         if (Display.main.renderingWidth != Display.main.systemWidth ||
             Display.main.renderingHeight != Display.main.systemHeight)
         {
-            float aspect = (float)Display.main.systemWidth / (float)Display.main.systemHeight;
+            float aspect = Display.main.systemWidth / (float)Display.main.systemHeight;
 
             Vector2 sizeWithInvisibleArea = new Vector2(Display.main.renderingWidth, Display.main.renderingHeight);
             Vector2 offset = Vector2.zero;
@@ -21,7 +21,7 @@ internal static class ScreenPointUtility
             if (Screen.fullScreen)
             {
                 float aspectWithInvisibleArea =
-                    (float)Screen.width /
+                    Screen.width /
                     (float)Screen.height;
 
                 // Wider system aspect means bars left and right, so width is padded; otherwise

@@ -169,7 +169,7 @@ public static class ServerCommandHandlers
             {
                 // This assumes GetClub finds the club, because club.Jackpot is read without a null
                 // check.
-                ClubService clubService = ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>();
+                ClubService clubService = ContextHelper.GetServiceContainer().Resolve<ClubService>();
                 ClubViewModel club = clubService.GetClubModel(packet.club_no);
                 // When the jackpot is on, the cached pool goes back with error_code 0.
                 if (club.Jackpot.UseJackpot)

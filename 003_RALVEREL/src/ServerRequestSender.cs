@@ -950,7 +950,7 @@ public class ServerRequestSender
         if (gameType == TableTypeFilter.plo4)
         {
             request.gametype = Singleton2<ClubLobbyManager>.Instance.GetFigural(clubNo);
-            if ((int)request.gametype == 0)
+            if (request.gametype == 0)
             {
                 request.gametype = TableTypeFilter.plo_group;
             }
@@ -1900,7 +1900,7 @@ public class ServerRequestSender
 
     public void EndClubLobbyView()
     {
-        ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()?.ResetClubEntries();
+        ContextHelper.GetServiceContainer().Resolve<ClubService>()?.ResetClubEntries();
         ClubPackets3.P_Club_Lobby_View_End_REQ request = new ClubPackets3.P_Club_Lobby_View_End_REQ();
         ls_send(request);
     }
@@ -2202,7 +2202,7 @@ public class ServerRequestSender
         // Unlike EndClubLobbyView, this sends the packet first and then notifies the local
         // service.
         ls_send(request);
-        ((Loxodon.Framework.Services.IServiceLocator)ContextHelper.GetServiceContainer()).Resolve<ClubService>()?.SelectClub(clubNo);
+        ContextHelper.GetServiceContainer().Resolve<ClubService>()?.SelectClub(clubNo);
     }
 
     /// <summary>

@@ -60,7 +60,7 @@ public class SignupViewModel : PanelHostBase<AvatarPageState>
         {
             // Default panel uses the avatar tab as the index; other panels map to 6 + panel value,
             // e.g. panel 2 gives 8.
-            ButtonIndex.Value = (int)Panel.Value == 0 ? (int)DefaultVM.CurTab.Value : 6 + (int)Panel.Value;
+            ButtonIndex.Value = Panel.Value == 0 ? (int)DefaultVM.CurTab.Value : 6 + (int)Panel.Value;
         };
 
 
@@ -68,7 +68,7 @@ public class SignupViewModel : PanelHostBase<AvatarPageState>
         // the index.
         DefaultVM.CurTab.ValueChanged += (sender, args) =>
         {
-            ButtonIndex.Value = (int)Panel.Value == 0 ? (int)DefaultVM.CurTab.Value : 6 + (int)Panel.Value;
+            ButtonIndex.Value = Panel.Value == 0 ? (int)DefaultVM.CurTab.Value : 6 + (int)Panel.Value;
         };
 
         // Signup stays disabled until the default page reports a selection, and follows it

@@ -24,7 +24,7 @@ public class TableFocusController : Singleton2<TableFocusController>
         inputController = table.GetNHPLOInputController();
 
         // Returns true only while the table's action controls are shown.
-        return UnityExtensions.IsValid(inputController) && ((Component)inputController.GetActionControls()).gameObject.activeSelf;
+        return UnityExtensions.IsValid(inputController) && inputController.GetActionControls().gameObject.activeSelf;
     }
 
     public void RequestFocus(int tableIndex)
@@ -342,7 +342,7 @@ public class TableFocusController : Singleton2<TableFocusController>
 
         inputController = table.GetNHPLOInputController();
 
-        if (UnityExtensions.IsValid(inputController) && ((Component)inputController.GetActionControls()).gameObject.activeSelf)
+        if (UnityExtensions.IsValid(inputController) && inputController.GetActionControls().gameObject.activeSelf)
         {
             return true;
         }

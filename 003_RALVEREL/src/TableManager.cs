@@ -730,7 +730,7 @@ public class TableManager : Singleton2<TableManager>, IVolumeSetter, IValidatabl
     public  bool TryGetTableAt<T>(int gcIndex, out T table) where T : class, IPooledTableView
     {
         table = GetTable<T>(gcIndex);
-        return null != (object)table;
+        return null != table;
     }
 
     /// <summary>

@@ -392,9 +392,9 @@ public class TableWindowViewModel : WindowViewModel
   /// </summary>
   public bool SendPacket<T>(T packet, bool wait = false) where T : pk_encoder
   {
-    if (ProjectExtensions.ShouldLog((pk_encoder) packet))
-      ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.Packet, NetworkDefinitions.NetworkEvent.LocalSend, StepStatus.Succeeded).SetPacket((object) packet), false);
-    return this._pkTransfer.SendPacket(AppEnvironment.GcKey, (pk_encoder) packet, wait);
+    if (ProjectExtensions.ShouldLog(packet))
+      ProjectExtensions.SendRumLogNow(RumLogData.CreateSocketEventLog(NetworkDefinitions.NetworkChannel.Packet, NetworkDefinitions.NetworkEvent.LocalSend, StepStatus.Succeeded).SetPacket(packet), false);
+    return this._pkTransfer.SendPacket(AppEnvironment.GcKey, packet, wait);
   }
 
   public void SendClubDetailRequestWait()

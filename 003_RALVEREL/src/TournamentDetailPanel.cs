@@ -98,7 +98,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		this.ShowTargetTourCommand = new SimpleCommand(new Action(this.OnClickTargetTour), false);
 		this.ShowGuideHitRunCommand = new SimpleCommand(new Action(this.ShowGuideHitRun), false);
 		this.ShowGuideBountyCommand = new SimpleCommand(new Action(this.ShowGuideBounty), false);
-		((ObservablePropertyBase<TournamentDetailPanel.TournamentStatus>)this.Status).ValueChanged += this.Status_ValueChanged;
+		this.Status.ValueChanged += this.Status_ValueChanged;
 	}
 
 	private TournamentInfo2 TourInfo { get; }
@@ -717,7 +717,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 	/// </summary>
 	private void AddBlindLevel()
 	{
-		if (this.ChangeData.CurrLevel == (int)this.FixData.MultiDayBlindEndLevel)
+		if (this.ChangeData.CurrLevel == this.FixData.MultiDayBlindEndLevel)
 		{
 			return;
 		}
@@ -796,13 +796,13 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			// During a break or standby, BlindUpTime is treated as remaining seconds rather than
 			// as a Unix time.
-			this.PlayModel.BlindTime.Value = DateTime.Now.AddSeconds((double)this.ChangeData.BlindUpTime);
+			this.PlayModel.BlindTime.Value = DateTime.Now.AddSeconds(this.ChangeData.BlindUpTime);
 			this.PlayModel.IsPlayBlind.Value = false;
 		}
 		else
 		{
 			int textSeconds = this.GetTextSeconds();
-			this.PlayModel.BlindTime.Value = ((textSeconds > 0) ? DateTime.Now.AddSeconds((double)textSeconds) : TimeHelpers.UnixToLocalDate(this.ChangeData.BlindUpTime, true));
+			this.PlayModel.BlindTime.Value = ((textSeconds > 0) ? DateTime.Now.AddSeconds(textSeconds) : TimeHelpers.UnixToLocalDate(this.ChangeData.BlindUpTime, true));
 			this.PlayModel.IsPlayBlind.Value = true;
 		}
 		// For SixPlusHo only one blind value is shown, so BB is omitted.
@@ -818,7 +818,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		}
 		this.PlayModel.CurrentAnte.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_blinds_ante") + " " + NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.CurrBlindAnte);
 		this.PlayModel.NextAnte.Value = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_info_blinds_ante") + " " + NumberFormatting.FormatChipsForMode(true, this.ClubNo, this.ChangeData.NextBlindAnte);
-		if (this.FixData.MultiDayStep != DayStage.none && (int)this.FixData.MultiDayBlindEndLevel == this.ChangeData.CurrLevel)
+		if (this.FixData.MultiDayStep != DayStage.none && this.FixData.MultiDayBlindEndLevel == this.ChangeData.CurrLevel)
 		{
 			this.PlayModel.IsShowNextBlind.Value = false;
 			this.PlayModel.Field[TournamentFilterFlags.MultiDayFinal].Active = true;

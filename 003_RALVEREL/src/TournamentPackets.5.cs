@@ -18,7 +18,7 @@ public partial class TournamentPackets
 		{
 			// Casting to object forces a reference null test, so any == operator declared on the
 			// type is not invoked for this check.
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -34,7 +34,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsNotEqualTo(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -48,7 +48,7 @@ public partial class TournamentPackets
 		public bool IsSplitAbove(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
 			// A null argument returns true here, unlike IsEqualTo, which returns false for null.
-			if((object)other == null)
+			if(other == null)
 				return true;
 			
 			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -60,7 +60,7 @@ public partial class TournamentPackets
 		
 		public bool HasSameSplit(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -71,7 +71,7 @@ public partial class TournamentPackets
 		
 		public bool HasDifferentSplit(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 			
 			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -82,7 +82,7 @@ public partial class TournamentPackets
 		
 		public bool IsSplitBelow(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -93,7 +93,7 @@ public partial class TournamentPackets
 		
 		public bool IsSplitAtMost(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -108,7 +108,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsSplitAtLeast(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 			
 			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
@@ -188,7 +188,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsRankDifferent(ref P_TGM_Rank_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(rank != other.rank)
@@ -202,7 +202,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsEqualTo(ref P_TGM_Rank_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(rank != other.rank)
@@ -213,7 +213,7 @@ public partial class TournamentPackets
 		
 		public bool IsRankMismatch(ref P_TGM_Rank_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 			
 			if(rank != other.rank)
@@ -267,7 +267,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsRemainCountBelow(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -281,7 +281,7 @@ public partial class TournamentPackets
 		
 		public bool IsRegisterCountAbove(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -295,7 +295,7 @@ public partial class TournamentPackets
 		
 		public bool IsRemainCountAbove(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -309,7 +309,7 @@ public partial class TournamentPackets
 		
 		public bool IsRegisterCountBelow(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -327,7 +327,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsNotEqualTo(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -345,7 +345,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsEqualTo(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -359,7 +359,7 @@ public partial class TournamentPackets
 		
 		public bool IsAtLeastCurrent(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -376,7 +376,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsAtMostCurrent(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -390,7 +390,7 @@ public partial class TournamentPackets
 		
 		public bool IsRegisterCountLess(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -404,7 +404,7 @@ public partial class TournamentPackets
 		
 		public bool IsRemainCountAtLeast(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -421,7 +421,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsRemainCountAtMost(ref P_TGM_CURRENT_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(regist_cnt != other.regist_cnt)
@@ -459,7 +459,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsEqualTo(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -473,7 +473,7 @@ public partial class TournamentPackets
 		
 		public bool IsGreaterThanEvent(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(event_ty != other.event_ty)
@@ -512,7 +512,7 @@ public partial class TournamentPackets
 	
 		public bool IsTimerNotLess(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(event_ty != other.event_ty)
@@ -526,7 +526,7 @@ public partial class TournamentPackets
 		
 		public bool IsTimerBelow(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(event_ty != other.event_ty)
@@ -544,7 +544,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsNotEqualTo(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -558,7 +558,7 @@ public partial class TournamentPackets
 		
 		public bool IsEventBelow(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(event_ty != other.event_ty)
@@ -572,7 +572,7 @@ public partial class TournamentPackets
 		
 		public bool IsEventAtLeast(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -586,7 +586,7 @@ public partial class TournamentPackets
 		
 		public bool IsTimerAbove(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(event_ty != other.event_ty)
@@ -604,7 +604,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsEventMismatch(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -618,7 +618,7 @@ public partial class TournamentPackets
 		
 		public bool IsEventAtMost(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -636,7 +636,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsTimerAtLeast(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -650,7 +650,7 @@ public partial class TournamentPackets
 		
 		public bool IsTimerAtMost(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(event_ty != other.event_ty)
@@ -664,7 +664,7 @@ public partial class TournamentPackets
 		
 		public bool HasSameEvent(ref P_TGM_Enter_Final_Table_INFO other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(event_ty != other.event_ty)
@@ -715,7 +715,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsEqualTo(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(is_club_game != other.is_club_game)
@@ -760,7 +760,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsNotEqualTo(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(is_club_game != other.is_club_game)
@@ -805,7 +805,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsLessThan(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(is_club_game != other.is_club_game)
@@ -846,7 +846,7 @@ public partial class TournamentPackets
 		
 		public bool IsPrizeMismatch(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return true;
 				
 			if(is_club_game != other.is_club_game)
@@ -887,7 +887,7 @@ public partial class TournamentPackets
 		
 		public bool IsAtMostResult(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(is_club_game != other.is_club_game)
@@ -928,7 +928,7 @@ public partial class TournamentPackets
 		
 		public bool IsAtLeastResult(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(is_club_game != other.is_club_game)
@@ -972,7 +972,7 @@ public partial class TournamentPackets
 		/// </summary>
 		public bool IsGreaterThan(ref P_TGM_Realtime_Result_Final_CMD other, bool deepCompare = false)
 		{
-			if((object)other == null)
+			if(other == null)
 				return false;
 				
 			if(is_club_game != other.is_club_game)

@@ -63,7 +63,7 @@ public partial class TournamentPackets
             if(false == write_int(list_bytes, tour_no)) return false;
             if(false == write_byte(list_bytes, (byte)state)) return false;
             if(false == write_int(list_bytes, my_rank)) return false;
-            if(false == write_byte(list_bytes, (byte)entry_no)) return false;
+            if(false == write_byte(list_bytes, entry_no)) return false;
             if(false == write_bool(list_bytes, enter_yn)) return false;
             return true;
         }

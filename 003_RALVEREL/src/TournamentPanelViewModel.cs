@@ -759,7 +759,7 @@ public class TournamentPanelViewModel : PanelViewModel
 
         MaxPlayer.Value = pk.baseData.max_player;
         // The re-entry count arrives in a wider type and is cast down to int.
-        MaxReentry.Value = (int)pk.baseData.re_entry_cnt;
+        MaxReentry.Value = pk.baseData.re_entry_cnt;
         JoinPlayer.Value = pk.updateData.join_user_cnt;
 
         State.Value = pk.updateData.state;

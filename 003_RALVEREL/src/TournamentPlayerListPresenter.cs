@@ -94,7 +94,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         _regViewId = firstIndex;
 
         NetworkHub.Sender.StartMttPlayers((int)this.GCKey, TourModel.TourNo, firstIndex,
-           (int)pageCount, true, true, (TourModel.ClubNo > 0), _viewId);
+           pageCount, true, true, (TourModel.ClubNo > 0), _viewId);
     }
 
     void PlayersStartRES(LiveTourPackets.P_MTT_Players_Start_RES packet)
@@ -163,7 +163,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
         // never below 0.
         if (packet.total_cnt != 0 && packet.s_idx >= packet.total_cnt)
         {
-            ScrollToPosition((int)Math.Max((int)packet.total_cnt - packet.page_size - 1, 0));
+            ScrollToPosition(Math.Max(packet.total_cnt - packet.page_size - 1, 0));
             return;
         }
         // State is taken only from packets that passed the checks above.
@@ -195,7 +195,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
                     _sendIdx = _startIdx;
                     NetworkHub.Sender.StartMttPlayers(
                         (int)this.GCKey, TourModel.TourNo, _startIdx,
-                        (int)notification.PageCount * WeightPageCount,
+                        notification.PageCount * WeightPageCount,
                         false, true, (TourModel.ClubNo > 0), _viewId);
                 });
                 break;
@@ -265,7 +265,7 @@ public class TournamentPlayerListPresenter : ItemListViewModel<TournamentRankIte
                 // Only a change of table number starts a new detail request. On the same table the
                 // cached users are reused.
                 if (ExpandTableNo.Value != _expandPlayerModel.Data.rank.table_no)
-                    ExpandTableNo.Value = (int)_expandPlayerModel.Data.rank.table_no;
+                    ExpandTableNo.Value = _expandPlayerModel.Data.rank.table_no;
                 else
                     if (_tableUser != null)
                 {

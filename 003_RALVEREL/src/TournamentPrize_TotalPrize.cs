@@ -82,7 +82,7 @@ public class TournamentPrize_TotalPrize : RALVEREL.UIMonoBehaviour
 	/// </summary>
 	private GGMultiCurrency3.ColorStrings GetColorOverride(ItemKind currency)
 	{
-		return (int)currency.ToIconType() == 0 ? _ldollarOverride : _defaultOverride;
+		return currency.ToIconType() == 0 ? _ldollarOverride : _defaultOverride;
 	}
 
 	private void ShowNoPrize()

@@ -46,7 +46,7 @@ public static class UnityExtensions
         var entry = new EventTrigger.Entry();
         entry.eventID = eventType;
         // Only pointer events from the chosen button invoke the call; other event data is ignored.
-        entry.callback.AddListener((UnityEngine.Events.UnityAction<BaseEventData>)delegate (BaseEventData evt) {
+        entry.callback.AddListener(delegate (BaseEventData evt) {
             var ptrEvent = evt as PointerEventData;
             if (ptrEvent != null && ptrEvent.button == inputButton)
                 call?.Invoke();

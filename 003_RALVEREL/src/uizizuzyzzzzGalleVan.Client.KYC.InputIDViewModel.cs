@@ -25,8 +25,8 @@ public class KycUploadViewModel2 : AccountViewModel
 	public KycUploadViewModel2(IServiceContainer container)
 		: base(container)
 	{
-		ClickUploadCommand = new SimpleCommand((Action)OnClickUpload);
-		ClickNextCommand = new SimpleCommand((Action)OnClickNext);
+		ClickUploadCommand = new SimpleCommand(OnClickUpload);
+		ClickNextCommand = new SimpleCommand(OnClickNext);
 		// Rebuild rows from files picked earlier so returning to this screen keeps them.
 		foreach (FilePreviewItem uploadFile in Account.KycModel.UploadFiles)
 		{

@@ -53,7 +53,7 @@ public partial class TournamentPackets {
 		/// <param name="ignoreNull">ignore null</param>
 		public bool EqualsRequest(ref P_TGM_Addon_REQ rhs, bool ignoreNull = false) {
 			// A null rhs always counts as not equal; ignoreNull is not used here.
-			if ((object)rhs == null) return false;
+			if (rhs == null) return false;
 
 			if (type != rhs.type) return false;
 			if (my_club_no != rhs.my_club_no) return false;
@@ -101,7 +101,7 @@ public partial class TournamentPackets {
 		public int club_no;
 
 		public bool IsResultFullyEqual(ref P_TGM_Addon_RES rhs, bool ignoreNull = false) {
-			if ((object)rhs == null) return false;
+			if (rhs == null) return false;
 
 			if (err_cd != rhs.err_cd) return false;
 			if (currency != rhs.currency) return false;
@@ -183,7 +183,7 @@ public partial class TournamentPackets {
 		}
 
 		public bool IsInfoFullyEqual(ref P_TGM_Addon_INFO rhs, bool ignoreNull = false) {
-			if ((object)rhs == null) return false;
+			if (rhs == null) return false;
 
 			if (seatIdx != rhs.seatIdx) return false;
 			if (change_chip != rhs.change_chip) return false;
@@ -223,7 +223,7 @@ public partial class TournamentPackets {
 		/// equal.
 		/// </summary>
 		public bool IsRewardEqual(ref P_TGM_Reward_NOTI rhs, bool ignoreNull = false) {
-			if ((object)rhs == null) return false;
+			if (rhs == null) return false;
 
 			if (club_no != rhs.club_no) return false;
 			if (tournament_name != rhs.tournament_name) return false;

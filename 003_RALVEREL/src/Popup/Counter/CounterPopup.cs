@@ -36,9 +36,9 @@ namespace Popup.Counter
         {
             base.OnCreateBindings(bindingSet);
             // One-way bindings update the view from the view model only.
-            bindingSet.Bind(this._titleText).For((System.Linq.Expressions.Expression<Func<UnityEngine.UI.Text, string>>)(v => v.text)).To((System.Linq.Expressions.Expression<Func<PanelCatalog, string>>)(v => v.Title)).OneWay();
+            bindingSet.Bind(this._titleText).For(v => v.text).To(v => v.Title).OneWay();
             // The notice shows only while the club's request-chip notification is true.
-            bindingSet.Bind(this._requestChipNotify).For((System.Linq.Expressions.Expression<Func<RALVEREL.GameObjectWrapper, bool>>)(v => v.Active)).To((System.Linq.Expressions.Expression<Func<PanelCatalog, RALVEREL.ObsProperty<bool>>>)(vm => vm.Club.Notification.IsRequestChip)).OneWay();
+            bindingSet.Bind(this._requestChipNotify).For(v => v.Active).To(vm => vm.Club.Notification.IsRequestChip).OneWay();
         }
     }
 }

@@ -28,10 +28,10 @@ public class TourInfoDetailSubView : ViewBase<TournamentDetailPanel>
    {
       // OneWay binding: the stack object follows IsMultiDayStack, and the view never writes the
       // value back.
-      set.Bind<GameObjectWrapper>(_stackGo).For<bool>((Expression<System.Func<GameObjectWrapper, bool>>)(v => v.Active)).To<ObsProperty<bool>>((Expression<System.Func<TournamentDetailPanel, ObsProperty<bool>>>)(vm => vm.IsMultiDayStack)).OneWay();
-      set.Bind<Button>(_targetButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TournamentDetailPanel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowTargetTourCommand));
-      set.Bind<Button>(_hitRunGuideButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TournamentDetailPanel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideHitRunCommand));
-      set.Bind<Button>(_bountyButton).For<Button.ButtonClickedEvent>((Expression<System.Func<Button, Button.ButtonClickedEvent>>)(v => v.onClick)).To<Loxodon.Framework.Commands.SimpleCommand>((Expression<System.Func<TournamentDetailPanel, Loxodon.Framework.Commands.SimpleCommand>>)(vm => vm.ShowGuideBountyCommand));
+      set.Bind<GameObjectWrapper>(_stackGo).For<bool>(v => v.Active).To<ObsProperty<bool>>(vm => vm.IsMultiDayStack).OneWay();
+      set.Bind<Button>(_targetButton).For<Button.ButtonClickedEvent>(v => v.onClick).To<Loxodon.Framework.Commands.SimpleCommand>(vm => vm.ShowTargetTourCommand);
+      set.Bind<Button>(_hitRunGuideButton).For<Button.ButtonClickedEvent>(v => v.onClick).To<Loxodon.Framework.Commands.SimpleCommand>(vm => vm.ShowGuideHitRunCommand);
+      set.Bind<Button>(_bountyButton).For<Button.ButtonClickedEvent>(v => v.onClick).To<Loxodon.Framework.Commands.SimpleCommand>(vm => vm.ShowGuideBountyCommand);
    }
 
    protected override void ApplyDataContext(TournamentDetailPanel vm)
