@@ -133,8 +133,7 @@ public partial class ClubPackets3
 				return false;
 			}
 			// The nested info decides the result only once every scalar field matches.
-			bool flag = this.club_info.IsEqualTo(ref other.club_info, deep);
-			return flag;
+			return this.club_info.IsEqualTo(ref other.club_info, deep);
 		}
 		/// <summary>
 		/// Wire layout: int error code, two longs, then club_info's own content. The first failed
@@ -187,8 +186,7 @@ public partial class ClubPackets3
 			{
 				return true;
 			}
-			bool flag = this.club_info.IsEqualTo(ref other.club_info, deep);
-			return flag;
+			return this.club_info.IsEqualTo(ref other.club_info, deep);
 		}
 	}
 

@@ -73,8 +73,7 @@ public class MembershipService : Singleton2<MembershipService>
 			}
 		}
 
-		ApiClient.ApiResult<ApiClient.KycApi.KycSubmission.KycSubmissionResponse> result = await ApiClient.KycApi.KycSubmission.UploadKycAsync(Singleton2<UserAccount>.Instance.GetUserNo().ToString(), Singleton2<LoginManager>.Instance.SessionKey, userName, country, address1, address2, birth, uploadFileList.ToArray(), true);
-		return result;
+		return await ApiClient.KycApi.KycSubmission.UploadKycAsync(Singleton2<UserAccount>.Instance.GetUserNo().ToString(), Singleton2<LoginManager>.Instance.SessionKey, userName, country, address1, address2, birth, uploadFileList.ToArray(), true);
 	}
 
 	public async UniTaskVoid SendErrorLog(long userNo, string logType, int platform, string guid, string productId, string orderId, string token, string tokenBefore, string expdtStr, string sbscPurchaseKey, string errStr, string log)
@@ -166,8 +165,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 	public async UniTask<ApiClient.ApiResult<ApiClient.SessionResponse>> GetSnsLoginResult(string url_)
 	{
-		ApiClient.ApiResult<ApiClient.SessionResponse> result = await ApiClient.GetFromUrl<ApiClient.SessionResponse>(url_, null, false, "SnsLoginResultAsync");
-		return result;
+		return await ApiClient.GetFromUrl<ApiClient.SessionResponse>(url_, null, false, "SnsLoginResultAsync");
 	}
 
 	public async UniTask UpdateClubMembership()
@@ -451,8 +449,7 @@ public class MembershipService : Singleton2<MembershipService>
 
 	public async UniTask<ApiClient.ApiResult<ApiClient.Account2.Resources2.OAuthResponse>> FetchSignupState(string c_key)
 	{
-		ApiClient.ApiResult<ApiClient.Account2.Resources2.OAuthResponse> result = await ApiClient.Account2.Resources2.RequestSignUp("signupState", c_key, false);
-		return result;
+		return await ApiClient.Account2.Resources2.RequestSignUp("signupState", c_key, false);
 	}
 
 #endregion

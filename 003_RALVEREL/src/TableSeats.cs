@@ -54,8 +54,7 @@ public class TableSeats : PanelViewModel
     public int ToArrangeIndex(int displayIndex)
     {
         int max = Max;
-        int result = NumericSafeOps.SafeModulo(displayIndex - _arrangeSeat + max, max, 0);
-        return result;
+        return NumericSafeOps.SafeModulo(displayIndex - _arrangeSeat + max, max, 0);
     }
 
     public SeatInfo FindSeatByUserNo(long _userNo)

@@ -27,8 +27,7 @@ namespace Popup.Counter
         {
             get
             {
-                PopupType2 clubCounter = PopupType2.ClubCounter;
-                return clubCounter;
+                return PopupType2.ClubCounter;
             }
         }
 

@@ -21,8 +21,7 @@ namespace RALVEREL.CyveRel.Citizenship
         {
             get
             {
-                PopupType2 cyveRelCitizenship = PopupType2.GGPassCitizenship;
-                return cyveRelCitizenship;
+                return PopupType2.GGPassCitizenship;
             }
         }
     }
