@@ -12,8 +12,7 @@ public static class RegistryStorage
         {
             // CreateSubKey creates the key if absent, so this call writes to the registry even
             // when only checking; true only if at least one value exists.
-            var regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(subKey)?.ValueCount > 0;                
-            return regKey;
+            return Microsoft.Win32.Registry.CurrentUser.CreateSubKey(subKey)?.ValueCount > 0;
         }
         catch(Exception e)
         {
