@@ -27,11 +27,11 @@ public partial class ClubPackets3 {
 			if (!write_string(array, date)) return false;
 			return true;
 		}
-				public bool IsIdenticalTo(ref P_Club_Data_RG_Game_REQ khkpnkrvthp, bool mvsnniinnqn = false){
-			if (khkpnkrvthp == null) return false;
-			if (club_no != khkpnkrvthp.club_no) return false;
-			if (table_option_no != khkpnkrvthp.table_option_no) return false;
-			if (date != khkpnkrvthp.date) return false;
+				public bool IsIdenticalTo(ref P_Club_Data_RG_Game_REQ other, bool flag = false){
+			if (other == null) return false;
+			if (club_no != other.club_no) return false;
+			if (table_option_no != other.table_option_no) return false;
+			if (date != other.date) return false;
 			return true;
 		}
 				public override bool ReadContent(byte[] data, ref int index){
@@ -111,27 +111,27 @@ public partial class ClubPackets3 {
 				/// the other packet is null. Strings compare by value, so two empty strings count
 				/// as equal.
 				/// </summary>
-				public bool IsIdenticalTo(ref P_Club_Data_RG_Game_RES khkpnkrvthp, bool mvsnniinnqn = false){
-			if (khkpnkrvthp == null) return false;
-			if (err_cd != khkpnkrvthp.err_cd) return false;
-			if (club_no != khkpnkrvthp.club_no) return false;
-			if (table_option_no != khkpnkrvthp.table_option_no) return false;
-			if (time_zone_minute != khkpnkrvthp.time_zone_minute) return false;
-			if (start_time != khkpnkrvthp.start_time) return false;
-			if (end_time != khkpnkrvthp.end_time) return false;
-			if (creator_name != khkpnkrvthp.creator_name) return false;
-			if (creator_user_id != khkpnkrvthp.creator_user_id) return false;
-			if (buy_in_min != khkpnkrvthp.buy_in_min) return false;
-			if (buy_in_max != khkpnkrvthp.buy_in_max) return false;
-			if (SmallBlind != khkpnkrvthp.SmallBlind) return false;
-			if (BigBlind != khkpnkrvthp.BigBlind) return false;
-			if (ante != khkpnkrvthp.ante) return false;
-			if (FeeBps != khkpnkrvthp.FeeBps) return false;
-			if (total_player != khkpnkrvthp.total_player) return false;
-			if (insurance != khkpnkrvthp.insurance) return false;
-			if (total_fee != khkpnkrvthp.total_fee) return false;
-			if (state != khkpnkrvthp.state) return false;
-			if (name != khkpnkrvthp.name) return false;
+				public bool IsIdenticalTo(ref P_Club_Data_RG_Game_RES other, bool flag = false){
+			if (other == null) return false;
+			if (err_cd != other.err_cd) return false;
+			if (club_no != other.club_no) return false;
+			if (table_option_no != other.table_option_no) return false;
+			if (time_zone_minute != other.time_zone_minute) return false;
+			if (start_time != other.start_time) return false;
+			if (end_time != other.end_time) return false;
+			if (creator_name != other.creator_name) return false;
+			if (creator_user_id != other.creator_user_id) return false;
+			if (buy_in_min != other.buy_in_min) return false;
+			if (buy_in_max != other.buy_in_max) return false;
+			if (SmallBlind != other.SmallBlind) return false;
+			if (BigBlind != other.BigBlind) return false;
+			if (ante != other.ante) return false;
+			if (FeeBps != other.FeeBps) return false;
+			if (total_player != other.total_player) return false;
+			if (insurance != other.insurance) return false;
+			if (total_fee != other.total_fee) return false;
+			if (state != other.state) return false;
+			if (name != other.name) return false;
 			return true;
 		}
 				/// <summary>
@@ -211,14 +211,14 @@ public partial class ClubPackets3 {
 				/// <summary>
 				/// Same field-by-field check as the other packets. A null argument gives false.
 				/// </summary>
-				public bool IsIdenticalTo(ref P_Club_Data_RG_Rank_REQ khkpnkrvthp, bool mvsnniinnqn = false){
-			if (khkpnkrvthp == null) return false;
-			if (club_no != khkpnkrvthp.club_no) return false;
-			if (table_option_no != khkpnkrvthp.table_option_no) return false;
-			if (order_field != khkpnkrvthp.order_field) return false;
-			if (s_idx != khkpnkrvthp.s_idx) return false;
-			if (page_size != khkpnkrvthp.page_size) return false;
-			if (date != khkpnkrvthp.date) return false;
+				public bool IsIdenticalTo(ref P_Club_Data_RG_Rank_REQ other, bool flag = false){
+			if (other == null) return false;
+			if (club_no != other.club_no) return false;
+			if (table_option_no != other.table_option_no) return false;
+			if (order_field != other.order_field) return false;
+			if (s_idx != other.s_idx) return false;
+			if (page_size != other.page_size) return false;
+			if (date != other.date) return false;
 			return true;
 		}
 	}

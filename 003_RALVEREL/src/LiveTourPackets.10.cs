@@ -11,15 +11,15 @@ public partial class LiveTourPackets
 		/// Reads only the seat field, so the payload must be exactly what WriteContent emits: one
 		/// ushort.
 		/// </summary>
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
-			if (!tortenia.pk_encoder.read_ushort(ref Seat, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_ushort(ref Seat, buffer, ref offset))
 			{
 				return false;
 			}
 			// A cursor moved past the end of the buffer means a field was cut short, so the
 			// message is rejected even when every read call succeeded.
-			if (qmvltohikmi.Length >= skojswmkvhj)
+			if (buffer.Length >= offset)
 			{
 				return true;
 			}
@@ -32,9 +32,9 @@ public partial class LiveTourPackets
 			// their own id, or the reply is dispatched to the wrong handler.
 			base.@set(Tour_Blinds_Latest_REQ);
 		}
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
-			if (!tortenia.pk_encoder.write_ushort(mnpjvwokjri, (ushort)Seat))
+			if (!tortenia.pk_encoder.write_ushort(buffer, (ushort)Seat))
 			{
 				return false;
 			}
@@ -52,41 +52,41 @@ public partial class LiveTourPackets
 		/// Field order here is the wire format: error code, seat, then the blind list. ReadContent
 		/// must consume them in the same order and with the same widths.
 		/// </summary>
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, (int)err_cd))
+			if (!tortenia.pk_encoder.write_int(buffer, (int)err_cd))
 			{
 				return false;
 			}
 			// Seat is a TableTypeId sent as a ushort; values above 65535 would not survive the
 			// cast.
-			if (!tortenia.pk_encoder.write_ushort(mnpjvwokjri, (ushort)Seat))
+			if (!tortenia.pk_encoder.write_ushort(buffer, (ushort)Seat))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_list(mnpjvwokjri, data_list))
+			if (!tortenia.pk_encoder.write_list(buffer, data_list))
 			{
 				return false;
 			}
 			return true;
 		}
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
-			if (!tortenia.pk_encoder.read_int(ref err_cd, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref err_cd, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_ushort(ref Seat, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_ushort(ref Seat, buffer, ref offset))
 			{
 				return false;
 			}
 			// The list is read into the one created in the constructor, so a reply with no levels
 			// still leaves an empty list rather than null.
-			if (!tortenia.pk_encoder.read_list(ref data_list, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_list(ref data_list, buffer, ref offset))
 			{
 				return false;
 			}
-			if (qmvltohikmi.Length >= skojswmkvhj)
+			if (buffer.Length >= offset)
 			{
 				return true;
 			}
@@ -111,21 +111,21 @@ public partial class LiveTourPackets
 		/// The four fields go out as int, int, int, bool; the server side must read them in this
 		/// order.
 		/// </summary>
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, club_no))
+			if (!tortenia.pk_encoder.write_int(buffer, club_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, tour_no))
+			if (!tortenia.pk_encoder.write_int(buffer, tour_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, relay_table_no))
+			if (!tortenia.pk_encoder.write_int(buffer, relay_table_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_bool(mnpjvwokjri, relay_in_game))
+			if (!tortenia.pk_encoder.write_bool(buffer, relay_in_game))
 			{
 				return false;
 			}
@@ -136,25 +136,25 @@ public partial class LiveTourPackets
 			_pk_type = tortenia._e_packet_type.Req;
 			base.@set(MTT_Tour_Enter_REQ);
 		}
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
-			if (!tortenia.pk_encoder.read_int(ref club_no, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref club_no, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref tour_no, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref tour_no, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref relay_table_no, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref relay_table_no, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_bool(ref relay_in_game, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_bool(ref relay_in_game, buffer, ref offset))
 			{
 				return false;
 			}
-			if (qmvltohikmi.Length >= skojswmkvhj)
+			if (buffer.Length >= offset)
 			{
 				return true;
 			}
@@ -180,106 +180,106 @@ public partial class LiveTourPackets
 		/// Eleven fields in a fixed order. Adding one means changing this method and WriteContent
 		/// together, at the same position, or every later field is read from the wrong offset.
 		/// </summary>
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
-			if (!tortenia.pk_encoder.read_int(ref err_cd, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref err_cd, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref club_no, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref club_no, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref tour_no, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref tour_no, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref relay_table_no, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref relay_table_no, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_bool(ref relay_in_game, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_bool(ref relay_in_game, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_ushort(ref Seat, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_ushort(ref Seat, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref GsNo, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref GsNo, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_int(ref max_seat, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_int(ref max_seat, buffer, ref offset))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.read_bool(ref is_final_table, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_bool(ref is_final_table, buffer, ref offset))
 			{
 				return false;
 			}
 			// Brand is variable length, so only the bytes after it move when its length changes;
 			// bounty_ty is read last, at whatever offset the string leaves.
-			if (!tortenia.pk_encoder.read_wstring(ref brand, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_wstring(ref brand, buffer, ref offset))
 			{
 				return false;
 			}
 			// Bounty type travels as a single byte, so only values 0 to 255 of CountryGroup
 			// round-trip.
-			if (!tortenia.pk_encoder.read_byte(ref bounty_ty, qmvltohikmi, ref skojswmkvhj))
+			if (!tortenia.pk_encoder.read_byte(ref bounty_ty, buffer, ref offset))
 			{
 				return false;
 			}
-			if (qmvltohikmi.Length >= skojswmkvhj)
+			if (buffer.Length >= offset)
 			{
 				return true;
 			}
 			return false;
 		}
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, (int)err_cd))
+			if (!tortenia.pk_encoder.write_int(buffer, (int)err_cd))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, club_no))
+			if (!tortenia.pk_encoder.write_int(buffer, club_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, tour_no))
+			if (!tortenia.pk_encoder.write_int(buffer, tour_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, relay_table_no))
+			if (!tortenia.pk_encoder.write_int(buffer, relay_table_no))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_bool(mnpjvwokjri, relay_in_game))
+			if (!tortenia.pk_encoder.write_bool(buffer, relay_in_game))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_ushort(mnpjvwokjri, (ushort)Seat))
+			if (!tortenia.pk_encoder.write_ushort(buffer, (ushort)Seat))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, GsNo))
+			if (!tortenia.pk_encoder.write_int(buffer, GsNo))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_int(mnpjvwokjri, max_seat))
+			if (!tortenia.pk_encoder.write_int(buffer, max_seat))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_bool(mnpjvwokjri, is_final_table))
+			if (!tortenia.pk_encoder.write_bool(buffer, is_final_table))
 			{
 				return false;
 			}
-			if (!tortenia.pk_encoder.write_wstring(mnpjvwokjri, brand))
+			if (!tortenia.pk_encoder.write_wstring(buffer, brand))
 			{
 				return false;
 			}
 			// Must stay a byte to match read_byte in ReadContent.
-			if (!tortenia.pk_encoder.write_byte(mnpjvwokjri, (byte)bounty_ty))
+			if (!tortenia.pk_encoder.write_byte(buffer, (byte)bounty_ty))
 			{
 				return false;
 			}

@@ -18,32 +18,32 @@ public partial class ProfileMessages {
         public List<ClubPackets.P_Live_Ticket> ticket_list;
         public List<ClubPackets.P_Live_Ticket_History> datas;
 
-        public override bool WriteContent(ArrayList mnpjvwokjri) {
-            if(!write_int(mnpjvwokjri, (int)err_cd))
+        public override bool WriteContent(ArrayList buffer) {
+            if(!write_int(buffer, (int)err_cd))
                 return false;
-            if(!write_int(mnpjvwokjri, view_uid))
+            if(!write_int(buffer, view_uid))
                 return false;
-            if(!write_int(mnpjvwokjri, live_ticket_no))
+            if(!write_int(buffer, live_ticket_no))
                 return false;
             // The filter goes out as a single byte, so only values from 0 to 255 survive the round
             // trip; a wider value is truncated by the cast.
-            if(!write_byte(mnpjvwokjri, (byte)ft_history_ty))
+            if(!write_byte(buffer, (byte)ft_history_ty))
                 return false;
-            if(!write_int(mnpjvwokjri, s_idx))
+            if(!write_int(buffer, s_idx))
                 return false;
-            if(!write_int(mnpjvwokjri, page_size))
+            if(!write_int(buffer, page_size))
                 return false;
             // This is the only 64-bit field, so it takes eight bytes where its neighbours take
             // four.
-            if(!write_long(mnpjvwokjri, db_start_idx))
+            if(!write_long(buffer, db_start_idx))
                 return false;
-            if(!write_bool(mnpjvwokjri, is_request_ticket_list))
+            if(!write_bool(buffer, is_request_ticket_list))
                 return false;
-            if(!write_int(mnpjvwokjri, total_cnt))
+            if(!write_int(buffer, total_cnt))
                 return false;
-            if(!write_list(mnpjvwokjri, ticket_list))
+            if(!write_list(buffer, ticket_list))
                 return false;
-            if(!write_list(mnpjvwokjri, datas))
+            if(!write_list(buffer, datas))
                 return false;
             return true;
         }
@@ -53,32 +53,32 @@ public partial class ProfileMessages {
         /// removing a field on one side shifts every later offset and must be mirrored on the
         /// other.
         /// </summary>
-        public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj) {
-            if(!read_int(ref err_cd, qmvltohikmi, ref skojswmkvhj))
+        public override bool ReadContent(byte[] buffer, ref int offset) {
+            if(!read_int(ref err_cd, buffer, ref offset))
                 return false;
-            if(!read_int(ref view_uid, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref view_uid, buffer, ref offset))
                 return false;
-            if(!read_int(ref live_ticket_no, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref live_ticket_no, buffer, ref offset))
                 return false;
-            if(!read_byte(ref ft_history_ty, qmvltohikmi, ref skojswmkvhj))
+            if(!read_byte(ref ft_history_ty, buffer, ref offset))
                 return false;
-            if(!read_int(ref s_idx, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref s_idx, buffer, ref offset))
                 return false;
-            if(!read_int(ref page_size, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref page_size, buffer, ref offset))
                 return false;
-            if(!read_long(ref db_start_idx, qmvltohikmi, ref skojswmkvhj))
+            if(!read_long(ref db_start_idx, buffer, ref offset))
                 return false;
-            if(!read_bool(ref is_request_ticket_list, qmvltohikmi, ref skojswmkvhj))
+            if(!read_bool(ref is_request_ticket_list, buffer, ref offset))
                 return false;
-            if(!read_int(ref total_cnt, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref total_cnt, buffer, ref offset))
                 return false;
-            if(!read_list(ref ticket_list, qmvltohikmi, ref skojswmkvhj))
+            if(!read_list(ref ticket_list, buffer, ref offset))
                 return false;
-            if(!read_list(ref datas, qmvltohikmi, ref skojswmkvhj))
+            if(!read_list(ref datas, buffer, ref offset))
                 return false;
             // Fails when the read offset has run past the end of the buffer, so a reply cut short
             // is rejected even if the field readers returned true.
-            if(qmvltohikmi.Length < skojswmkvhj)
+            if(buffer.Length < offset)
                 return false;
             return true;
         }
@@ -101,16 +101,16 @@ public partial class ProfileMessages {
         public int s_idx;
         public int page_size;
 
-        public override bool WriteContent(ArrayList mnpjvwokjri) {
-            if(!write_int(mnpjvwokjri, club_no))
+        public override bool WriteContent(ArrayList buffer) {
+            if(!write_int(buffer, club_no))
                 return false;
             // The category is sent as a full int here, unlike the byte used for the ticket history
             // filter.
-            if(!write_int(mnpjvwokjri, (int)game_ty))
+            if(!write_int(buffer, (int)game_ty))
                 return false;
-            if(!write_int(mnpjvwokjri, s_idx))
+            if(!write_int(buffer, s_idx))
                 return false;
-            if(!write_int(mnpjvwokjri, page_size))
+            if(!write_int(buffer, page_size))
                 return false;
             return true;
         }
@@ -128,16 +128,16 @@ public partial class ProfileMessages {
         /// Reads the same four ints in the order they were written, then rejects the message if the
         /// offset overran the buffer.
         /// </summary>
-        public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj) {
-            if(!read_int(ref club_no, qmvltohikmi, ref skojswmkvhj))
+        public override bool ReadContent(byte[] buffer, ref int offset) {
+            if(!read_int(ref club_no, buffer, ref offset))
                 return false;
-            if(!read_int(ref game_ty, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref game_ty, buffer, ref offset))
                 return false;
-            if(!read_int(ref s_idx, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref s_idx, buffer, ref offset))
                 return false;
-            if(!read_int(ref page_size, qmvltohikmi, ref skojswmkvhj))
+            if(!read_int(ref page_size, buffer, ref offset))
                 return false;
-            if(qmvltohikmi.Length < skojswmkvhj)
+            if(buffer.Length < offset)
                 return false;
             return true;
         }
@@ -159,24 +159,24 @@ public partial class ProfileMessages {
         /// Writes only; this part of the class reads nothing back, so the order here is the one a
         /// reader must follow.
         /// </summary>
-        public override bool WriteContent(ArrayList mnpjvwokjri) {
-            if(!write_int(mnpjvwokjri, (int)err_cd))
+        public override bool WriteContent(ArrayList buffer) {
+            if(!write_int(buffer, (int)err_cd))
                 return false;
-            if(!write_int(mnpjvwokjri, club_no))
+            if(!write_int(buffer, club_no))
                 return false;
-            if(!write_int(mnpjvwokjri, (int)game_ty))
+            if(!write_int(buffer, (int)game_ty))
                 return false;
-            if(!write_int(mnpjvwokjri, s_idx))
+            if(!write_int(buffer, s_idx))
                 return false;
-            if(!write_int(mnpjvwokjri, page_size))
+            if(!write_int(buffer, page_size))
                 return false;
-            if(!write_int(mnpjvwokjri, total_cnt))
+            if(!write_int(buffer, total_cnt))
                 return false;
             // The time zone offset in minutes is written as a short, two bytes, between total_cnt
             // and the hand list.
-            if(!write_short(mnpjvwokjri, time_zone_minute))
+            if(!write_short(buffer, time_zone_minute))
                 return false;
-            if(!write_list(mnpjvwokjri, datas))
+            if(!write_list(buffer, datas))
                 return false;
             return true;
         }

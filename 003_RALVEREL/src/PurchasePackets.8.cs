@@ -33,34 +33,34 @@ public partial class PurchasePackets
 		/// Writes transaction, product, last-chunk flag, running size and receipt chunk in that
 		/// order, stopping at the first field that fails and returning false.
 		/// </summary>
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
 			bool result;
-			if (!global::tortenia.pk_encoder.write_string(mnpjvwokjri, this.transaction_id))
+			if (!global::tortenia.pk_encoder.write_string(buffer, this.transaction_id))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.write_string(mnpjvwokjri, this.product_id))
+				if (!global::tortenia.pk_encoder.write_string(buffer, this.product_id))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.write_bool(mnpjvwokjri, this.receipt_is_last))
+					if (!global::tortenia.pk_encoder.write_bool(buffer, this.receipt_is_last))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.write_int(mnpjvwokjri, this.receipt_sent_total_size))
+						if (!global::tortenia.pk_encoder.write_int(buffer, this.receipt_sent_total_size))
 						{
 							result = false;
 						}
 						else
 						{
-							if (!global::tortenia.pk_encoder.write_string(mnpjvwokjri, this.receipt_data))
+							if (!global::tortenia.pk_encoder.write_string(buffer, this.receipt_data))
 							{
 								result = false;
 							}
@@ -74,16 +74,16 @@ public partial class PurchasePackets
 			}
 			return result;
 		}
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
 			bool result;
-			if (!global::tortenia.pk_encoder.read_string(ref this.transaction_id, qmvltohikmi, ref skojswmkvhj))
+			if (!global::tortenia.pk_encoder.read_string(ref this.transaction_id, buffer, ref offset))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, qmvltohikmi, ref skojswmkvhj))
+				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, buffer, ref offset))
 				{
 					result = false;
 				}
@@ -91,19 +91,19 @@ public partial class PurchasePackets
 				{
 					// Fields are read back in exactly the order WriteContent wrote them;
 					// reordering or inserting a field on one side alone shifts every later field.
-					if (!global::tortenia.pk_encoder.read_bool(ref this.receipt_is_last, qmvltohikmi, ref skojswmkvhj))
+					if (!global::tortenia.pk_encoder.read_bool(ref this.receipt_is_last, buffer, ref offset))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.read_int(ref this.receipt_sent_total_size, qmvltohikmi, ref skojswmkvhj))
+						if (!global::tortenia.pk_encoder.read_int(ref this.receipt_sent_total_size, buffer, ref offset))
 						{
 							result = false;
 						}
 						else
 						{
-							if (!global::tortenia.pk_encoder.read_string(ref this.receipt_data, qmvltohikmi, ref skojswmkvhj))
+							if (!global::tortenia.pk_encoder.read_string(ref this.receipt_data, buffer, ref offset))
 							{
 								result = false;
 							}
@@ -112,7 +112,7 @@ public partial class PurchasePackets
 								// Each read advances the offset past what it consumed, so an
 								// offset beyond the buffer length means the packet was shorter
 								// than its fields claim and the read is rejected.
-								if (qmvltohikmi.Length < skojswmkvhj)
+								if (buffer.Length < offset)
 								{
 									result = false;
 								}
@@ -145,30 +145,30 @@ public partial class PurchasePackets
 		/// Layout is error code, product, chips added, new chip balance; the read side below must
 		/// keep the same order.
 		/// </summary>
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
 			bool result;
 			// The error code goes on the wire as a plain int, so its numeric values must match
 			// what the other side expects.
-			if (!global::tortenia.pk_encoder.write_int(mnpjvwokjri, (int)this.err_cd))
+			if (!global::tortenia.pk_encoder.write_int(buffer, (int)this.err_cd))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.write_string(mnpjvwokjri, this.product_id))
+				if (!global::tortenia.pk_encoder.write_string(buffer, this.product_id))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.write_long(mnpjvwokjri, this.added_casinochip))
+					if (!global::tortenia.pk_encoder.write_long(buffer, this.added_casinochip))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.write_long(mnpjvwokjri, this.after_casinochip))
+						if (!global::tortenia.pk_encoder.write_long(buffer, this.after_casinochip))
 						{
 							result = false;
 						}
@@ -181,37 +181,37 @@ public partial class PurchasePackets
 			}
 			return result;
 		}
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
 			bool result;
 			// The error code is read straight into the enum field, so an int with no matching enum
 			// member can still be stored here.
-			if (!global::tortenia.pk_encoder.read_int(ref this.err_cd, qmvltohikmi, ref skojswmkvhj))
+			if (!global::tortenia.pk_encoder.read_int(ref this.err_cd, buffer, ref offset))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, qmvltohikmi, ref skojswmkvhj))
+				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, buffer, ref offset))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.read_long(ref this.added_casinochip, qmvltohikmi, ref skojswmkvhj))
+					if (!global::tortenia.pk_encoder.read_long(ref this.added_casinochip, buffer, ref offset))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.read_long(ref this.after_casinochip, qmvltohikmi, ref skojswmkvhj))
+						if (!global::tortenia.pk_encoder.read_long(ref this.after_casinochip, buffer, ref offset))
 						{
 							result = false;
 						}
 						else
 						{
 							// Rejects the packet when reading ran past the end of the buffer.
-							if (qmvltohikmi.Length < skojswmkvhj)
+							if (buffer.Length < offset)
 							{
 								result = false;
 							}
@@ -231,28 +231,28 @@ public partial class PurchasePackets
 		/// <summary>
 		/// Same wire layout as the iOS result: int error code, product, added chips, new balance.
 		/// </summary>
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
 			bool result;
-			if (!global::tortenia.pk_encoder.write_int(mnpjvwokjri, (int)this.err_cd))
+			if (!global::tortenia.pk_encoder.write_int(buffer, (int)this.err_cd))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.write_string(mnpjvwokjri, this.product_id))
+				if (!global::tortenia.pk_encoder.write_string(buffer, this.product_id))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.write_long(mnpjvwokjri, this.added_casinochip))
+					if (!global::tortenia.pk_encoder.write_long(buffer, this.added_casinochip))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.write_long(mnpjvwokjri, this.after_casinochip))
+						if (!global::tortenia.pk_encoder.write_long(buffer, this.after_casinochip))
 						{
 							result = false;
 						}
@@ -265,36 +265,36 @@ public partial class PurchasePackets
 			}
 			return result;
 		}
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
 			bool result;
 			// Must mirror WriteContent above field for field.
-			if (!global::tortenia.pk_encoder.read_int(ref this.err_cd, qmvltohikmi, ref skojswmkvhj))
+			if (!global::tortenia.pk_encoder.read_int(ref this.err_cd, buffer, ref offset))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, qmvltohikmi, ref skojswmkvhj))
+				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, buffer, ref offset))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.read_long(ref this.added_casinochip, qmvltohikmi, ref skojswmkvhj))
+					if (!global::tortenia.pk_encoder.read_long(ref this.added_casinochip, buffer, ref offset))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.read_long(ref this.after_casinochip, qmvltohikmi, ref skojswmkvhj))
+						if (!global::tortenia.pk_encoder.read_long(ref this.after_casinochip, buffer, ref offset))
 						{
 							result = false;
 						}
 						else
 						{
 							// Rejects the packet when reading ran past the end of the buffer.
-							if (qmvltohikmi.Length < skojswmkvhj)
+							if (buffer.Length < offset)
 							{
 								result = false;
 							}
@@ -332,28 +332,28 @@ public partial class PurchasePackets
 		/// Layout is popup flag, product, chips added, total chips; a change here needs the same
 		/// change in ReadContent.
 		/// </summary>
-		public override bool WriteContent(ArrayList mnpjvwokjri)
+		public override bool WriteContent(ArrayList buffer)
 		{
 			bool result;
-			if (!global::tortenia.pk_encoder.write_bool(mnpjvwokjri, this.show_popup))
+			if (!global::tortenia.pk_encoder.write_bool(buffer, this.show_popup))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.write_string(mnpjvwokjri, this.product_id))
+				if (!global::tortenia.pk_encoder.write_string(buffer, this.product_id))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.write_long(mnpjvwokjri, this.added_casinochip_cnt))
+					if (!global::tortenia.pk_encoder.write_long(buffer, this.added_casinochip_cnt))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.write_long(mnpjvwokjri, this.total_casinochip_cnt))
+						if (!global::tortenia.pk_encoder.write_long(buffer, this.total_casinochip_cnt))
 						{
 							result = false;
 						}
@@ -366,35 +366,35 @@ public partial class PurchasePackets
 			}
 			return result;
 		}
-		public override bool ReadContent(byte[] qmvltohikmi, ref int skojswmkvhj)
+		public override bool ReadContent(byte[] buffer, ref int offset)
 		{
 			bool result;
-			if (!global::tortenia.pk_encoder.read_bool(ref this.show_popup, qmvltohikmi, ref skojswmkvhj))
+			if (!global::tortenia.pk_encoder.read_bool(ref this.show_popup, buffer, ref offset))
 			{
 				result = false;
 			}
 			else
 			{
-				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, qmvltohikmi, ref skojswmkvhj))
+				if (!global::tortenia.pk_encoder.read_string(ref this.product_id, buffer, ref offset))
 				{
 					result = false;
 				}
 				else
 				{
-					if (!global::tortenia.pk_encoder.read_long(ref this.added_casinochip_cnt, qmvltohikmi, ref skojswmkvhj))
+					if (!global::tortenia.pk_encoder.read_long(ref this.added_casinochip_cnt, buffer, ref offset))
 					{
 						result = false;
 					}
 					else
 					{
-						if (!global::tortenia.pk_encoder.read_long(ref this.total_casinochip_cnt, qmvltohikmi, ref skojswmkvhj))
+						if (!global::tortenia.pk_encoder.read_long(ref this.total_casinochip_cnt, buffer, ref offset))
 						{
 							result = false;
 						}
 						else
 						{
 							// Rejects the packet when reading ran past the end of the buffer.
-							if (qmvltohikmi.Length < skojswmkvhj)
+							if (buffer.Length < offset)
 							{
 								result = false;
 							}
