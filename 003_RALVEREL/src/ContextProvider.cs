@@ -16,9 +16,4 @@ public static class ContextProvider
     {
         return _processId;
     }
-
-    public static int tsoqovnolmo()
-    {
-        return _processId;
-    }
 }

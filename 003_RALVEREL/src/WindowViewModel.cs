@@ -102,7 +102,7 @@ public abstract class WindowViewModel : SocketViewModel
 
 	public void OpenMenu()
 	{
-		_window.ActivateWindow(ItemFactory.GetNativeHandle(ContextProvider.tsoqovnolmo()));
+		_window.ActivateWindow(ItemFactory.GetNativeHandle(ContextProvider.GetCurrentProcessId()));
 	}
 
 	public override void ReleaseResources()
