@@ -21,7 +21,7 @@ public static partial class ClubHandlers
             }
             else
             {
-                // On success, the message box appears first, then rksluktsosr is sent, then the
+                // On success, the message box appears first, then StartMainLobby is sent, then the
                 // club view and admin popup close. The LeaveClub popup, if still open, then gets
                 // the packet last.
                 Singleton2<PopupManager3>.Instance.OpenWithCallback(Singleton2<LocalizationManager>.Instance.Translate("msg_club_leave_complete"), MessageBoxKind.Confirm, -1L);
@@ -481,7 +481,7 @@ public static partial class ClubHandlers
         {
             Lobby_Club_View clubLobbyView = Singleton2<GameViewRegistry>.Instance.GetPageController().GetClubLobbyView();
             // This notice is acted on only when the club lobby view is open for this packet's
-            // club_no. Otherwise it sends rksluktsosr(0, 0, true) and returns false, and no
+            // club_no. Otherwise it sends StartMainLobby(0, 0, true) and returns false, and no
             // message box is shown.
             if (null == clubLobbyView || clubLobbyView.GetClubNo() != this.packet.club_no)
             {

@@ -222,7 +222,7 @@ public class ImageCacheDispatcher
     /// </summary>
     private void SendToReceiver
     (
-        Boolean pqrstmtnqiu, String wikvsrhstvl, TextureSprite ssshqjspvvm
+        Boolean isSuccess, String imageName, TextureSprite sprite
     )
     {
         lock (_receiversLock)
@@ -236,7 +236,7 @@ public class ImageCacheDispatcher
                 {
                     if (UnityExtensions.IsValid(receiver))
                     {
-                        receiver.Receive(pqrstmtnqiu, wikvsrhstvl, ssshqjspvvm);
+                        receiver.Receive(isSuccess, imageName, sprite);
                     }
                 }
                 catch (Exception e)

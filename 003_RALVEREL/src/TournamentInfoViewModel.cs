@@ -5,8 +5,8 @@ using Loxodon.Framework.Observables;
 using UnityEngine;
 
 public class TournamentInfoViewModel : PanelViewModel {
-    public TournamentInfoViewModel(HoldemTableViewModel pkilkwpmqwl, Loxodon.Framework.Services.IServiceContainer lshnriutmit, long pwuwvuvohko) : base(lshnriutmit, pwuwvuvohko) {
-        _tableVm = pkilkwpmqwl;
+    public TournamentInfoViewModel(HoldemTableViewModel tableVm, Loxodon.Framework.Services.IServiceContainer container, long gcKey) : base(container, gcKey) {
+        _tableVm = tableVm;
         _clubNo = _tableVm.ClubNo;
 
         Level.Shunk.ContentColor.Value = Color.white;

@@ -88,8 +88,7 @@ namespace RALVEREL
         }
 
         /// <summary>
-        /// Stores the value like the other setters, but draws through qljvlnlwnin instead of
-        /// SetDisp.
+        /// Stores the value and draws it through SetDisp, like SetSelectedData.
         /// </summary>
         public void SetAlternateDisplayData(CandidateGameData value)
         {

@@ -560,7 +560,7 @@ namespace RALVEREL
             DisplayUserInfo();
 
 
-            // My own seat is undimmed only if it has not folded and sujqkpumksn() is false.
+            // My own seat is undimmed only if it has not folded and IsSittingOut() is false.
             if (_seatInfo != null && _seatInfo.IsMySeat && !Folded && !_seatInfo.IsSittingOut())
                 _playerStatusPanel.RestoreDimmed();
 
@@ -631,7 +631,7 @@ namespace RALVEREL
                 isMine = _seatInfo.IsMySeat;
             }
 
-            // Fold images stay hidden while sujqkpumksn() is true, even when the seat is folded.
+            // Fold images stay hidden while IsSittingOut() is true, even when the seat is folded.
             SetFoldImagesActive(!suppressed && Folded);
 
             if (!Folded && isMine && !suppressed)

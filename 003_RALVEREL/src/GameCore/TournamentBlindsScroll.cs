@@ -24,13 +24,13 @@ namespace RALVEREL
         }
         public class BlindsItemViewsHolder : BaseItemViewsHolder
         {
-            public void DisplayBlindsItem(BlindsItemData rriomkvqmht)
+            public void DisplayBlindsItem(BlindsItemData itemData)
             {
                 // A null item leaves the recycled view showing whatever it last displayed.
-                if (rriomkvqmht == null)
+                if (itemData == null)
                     return;
 
-                root.GetComponent<TournamentBlindsItem>().SetDisp(rriomkvqmht.modalData);
+                root.GetComponent<TournamentBlindsItem>().SetDisp(itemData.modalData);
             }
         }
 
