@@ -965,7 +965,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Null gives true. Otherwise the result is the negation of IsAgentUserDifferent.
         /// </summary>
-        public bool DataHntputCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
+        public bool DataAgentUserSameCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
         {
             if (other == null)
             {
@@ -1055,7 +1055,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Null gives true. Otherwise the result is the negation of IsClubNoOrUserDifferent.
         /// </summary>
-        public bool DataKvpCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
+        public bool DataClubNoAndUserSameCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
         {
             if (other == null)
             {
@@ -1087,7 +1087,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Null gives true. Otherwise the result is the negation of IsClaimbackDivergent.
         /// </summary>
-        public bool DataQvwqCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
+        public bool DataNotDivergentCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
         {
             if (other == null)
             {
@@ -1103,7 +1103,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Null gives true. Otherwise the result is the negation of IsClaimbackUnequal.
         /// </summary>
-        public bool DataPlsvlkCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
+        public bool DataNotUnequalCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
         {
             if (other == null)
             {
@@ -1119,7 +1119,7 @@ public partial class ClubPackets3
         /// <summary>
         /// Returns true only for a null other, and false otherwise.
         /// </summary>
-        public bool NotDataKvpCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
+        public bool OtherIsNullCheck(ref P_Club_Agent_Send_Out_REQ other, bool strict = false)
         {
             if (other == null)
             {

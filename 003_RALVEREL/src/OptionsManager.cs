@@ -41,7 +41,7 @@ public class OptionsManager : Singleton2<OptionsManager>
         Setting.LoadSettings();
     }
 
-    public void RegisterSoundAndVibrationHpj()
+    public void RegisterSoundAndEnableHaptics()
     {
         // The sound handler is added to the current delegate and the result set back, which keeps
         // any handlers already present.
@@ -77,7 +77,7 @@ public class OptionsManager : Singleton2<OptionsManager>
         Setting.LoadSettings();
     }
 
-    public void RegisterSoundAndVibrationNwu()
+    public void RegisterSoundAndApplyHapticsEnabled()
     {
         Setting.OnChangeSoundEffect += Sound.SetSFXMixerVolume;
         Setting.OnChangeVibration += Vibration.ApplyHapticsEnabled;

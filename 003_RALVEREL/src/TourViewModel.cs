@@ -166,7 +166,7 @@ public class TourViewModel : PanelViewModel
     {
         PrizeListInfo = info;
         _requests.DisplayInfo?.Raise(false);
-        Status.RebuildRankPrizesStageSpq(info);
+        Status.RebuildRankPrizes(info);
     }
 
     private void ChangePlayerInfo(TournamentPackets.P_TGM_Player_Info info)

@@ -352,7 +352,7 @@ public class TournamentInfoViewModel : PanelViewModel {
     /// greying matches RefreshView. The user counts come from this list and are not updated by
     /// later refreshes; only the late-registration flag is reapplied.
     /// </summary>
-    public void RebuildRankPrizesStageSpq(TournamentPackets.P_TGM_Prize_List_INFO prizeList) {
+    public void RebuildRankPrizes(TournamentPackets.P_TGM_Prize_List_INFO prizeList) {
         InLr.Value = GetTableStage() == TableStage.LateRegistration;
         RankPrizes.Clear();
         RankPrizes.AddRange(prizeList.prize_range_list

@@ -79,7 +79,7 @@ namespace RALVEREL
                 root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
-            public void BindRowTrukq(NftCardItem item)
+            public void BindRowTertiary(NftCardItem item)
             {
                 if (item == null)
                     return;
@@ -111,7 +111,7 @@ namespace RALVEREL
                 root.GetComponent<NftExplorerRow>().SetDisp(item.data);
             }
 
-            public void UpdateRowTrukq(NftCardItem item)
+            public void UpdateRowTertiary(NftCardItem item)
             {
                 if (item == null)
                     return;
