@@ -68,12 +68,12 @@ namespace RALVEREL
         ///     뭔진 모르겠으나 필수라고 함...
         ///     기본 템플릿에 있는 함수. 어쩔수 없이 클래스만 이름 바꿈..
         /// </summary>
-        /// <param name="mVrp"></param>
+        /// <param name="itemIndex"></param>
         /// <returns></returns>
-        protected override RecordViewsHolder CreateViewsHolder(int mVrp)
+        protected override RecordViewsHolder CreateViewsHolder(int itemIndex)
         {
             var instance = new RecordViewsHolder();
-            instance.Init(_Params.ItemPrefab, _Params.Content, mVrp);
+            instance.Init(_Params.ItemPrefab, _Params.Content, itemIndex);
             return instance;
         }
 
@@ -88,16 +88,16 @@ namespace RALVEREL
         /// <summary>
         ///     이게 있어야 동적 렌더링이 가능함.
         /// </summary>
-        /// <param name="mVrp"></param>
-        protected override void UpdateViewsHolder(RecordViewsHolder mVrp)
+        /// <param name="newOrRecycled"></param>
+        protected override void UpdateViewsHolder(RecordViewsHolder newOrRecycled)
         {
-            mVrp.updateUI(Data[mVrp.ItemIndex]);
+            newOrRecycled.updateUI(Data[newOrRecycled.ItemIndex]);
 
             // The index only moves forward while scrolling. SetDisp writes the field directly, so
             // resetting it does not fire the callback.
-            if (ViewLastIndex < mVrp.ItemIndex)
+            if (ViewLastIndex < newOrRecycled.ItemIndex)
             {
-                ViewLastIndex = mVrp.ItemIndex;
+                ViewLastIndex = newOrRecycled.ItemIndex;
             }
         }
 

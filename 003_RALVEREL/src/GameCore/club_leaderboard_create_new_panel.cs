@@ -685,7 +685,7 @@ namespace RALVEREL
         /// Passing true, as the template save does, skips the start-time check. Otherwise the start
         /// must lie after the current time, unless editing while Announce_yn is false.
         /// </summary>
-        public bool CheckInput(bool guestu_kssss_)
+        public bool CheckInput(bool skipStartTimeCheck)
         {
             if (string.IsNullOrEmpty(GetTitleName()))
             {
@@ -693,7 +693,7 @@ namespace RALVEREL
                 return false;
             }
 
-            if (guestu_kssss_ == false)
+            if (skipStartTimeCheck == false)
             {
                 if (_parent.Edit_yn == false || _parent.Announce_yn)
                 {

@@ -29,12 +29,12 @@ namespace RALVEREL
             ticket,
         }
 
-        public override void ResDataInfo(tortenia.pk_encoder receivePcae)
+        public override void ResDataInfo(tortenia.pk_encoder packet)
         {
-            base.ResDataInfo(receivePcae);
+            base.ResDataInfo(packet);
             
             // 토너먼트 등록 전 정보 응답
-            if (receivePcae is LiveTourPackets.P_MTT_Registration_Before_RES tmpRes)
+            if (packet is LiveTourPackets.P_MTT_Registration_Before_RES tmpRes)
             {
                 // Replies for other tournaments arrive on the same channel and are ignored.
                 if (tmpRes.tour_no != _tour_no)
@@ -51,7 +51,7 @@ namespace RALVEREL
                 _registrationRes = tmpRes;
             }
             // 토너먼트 중지 알림
-            else if (receivePcae is LiveTourPackets.P_Tour_Stop_INFO tmpStop)
+            else if (packet is LiveTourPackets.P_Tour_Stop_INFO tmpStop)
             {
                 if (tmpStop.tour_no != _tour_no)
                     return;
@@ -61,7 +61,7 @@ namespace RALVEREL
 
             // Every packet that gets this far, including ones of other types, is forwarded to the
             // active panel; _panel is assigned in ShowPopup.
-            _panel.ResDataInfo(receivePcae);
+            _panel.ResDataInfo(packet);
         }
 
         /// <summary>
@@ -177,13 +177,13 @@ namespace RALVEREL
             base.HandleConfirm();
         }
 
-        public override void ResDataInfo(tortenia.pk_encoder receivePcae, long gcKey)
+        public override void ResDataInfo(tortenia.pk_encoder packet, long gcKey)
         {
-            base.ResDataInfo(receivePcae, gcKey);
+            base.ResDataInfo(packet, gcKey);
             // Packets carrying another game key belong to a different popup instance.
             if (gcKey != GetGCKey())
                 return;
-            ResDataInfo(receivePcae);
+            ResDataInfo(packet);
         }
 
         public override PopupType2 PopupType => PopupType2.TournamentRegistration;
