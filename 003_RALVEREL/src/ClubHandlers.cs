@@ -425,7 +425,7 @@ public static partial class ClubHandlers
     {
 		protected override bool CanProcess()
 		{
-			Singleton2<ClubLobbyManager>.Instance.UpdateChipAndTibjeAndPrdp(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
+			Singleton2<ClubLobbyManager>.Instance.UpdateClubCounts(packet.club_no, packet.union_no, packet.players, packet.club_game_cnt);
 			
 			EventRouter.Dispatch(SignalNames.UpdateAlert, BundleExtensions.SetClubNo(new HSVariant2(), packet.club_no));
 			EventRouter.Dispatch(SignalNames.ClubLobbyViewUpdateINFO, new HSVariant2().Set("update", packet));

@@ -286,11 +286,11 @@ public partial class ClubLobbyManager : Singleton2<ClubLobbyManager>
     }
 
     /// <summary>
-    /// _prev_tibje is accepted but not passed on; only chip and prdp reach the registry.
+    /// union_no is accepted but not passed on; only players and game_cnt reach the registry.
     /// </summary>
-    public void UpdateChipAndTibjeAndPrdp (int club_no, int _prev_tibje, int chip, int prdp)
+    public void UpdateClubCounts (int club_no, int union_no, int players, int game_cnt)
     {
-        _clubInfoTable.UpdateClubCounts(club_no, chip, prdp);
+        _clubInfoTable.UpdateClubCounts(club_no, players, game_cnt);
     }
 
     /// <summary>
