@@ -14,10 +14,10 @@ namespace RALVEREL {
                 // Same clockwise order from the dealer as the in-turn deal, but every card starts
                 // at once.
                 val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
-                SeatInfo plvm = tableInfo.GetSeat(val);
-                if(plvm == null || plvm.HoleCards.Count == 0)
+                SeatInfo seat = tableInfo.GetSeat(val);
+                if(seat == null || seat.HoleCards.Count == 0)
                     continue;
-                at = _playerSeatController.GetAt(plvm.DisplayIndex);
+                at = _playerSeatController.GetAt(seat.DisplayIndex);
                 if(UnityExtensions.IsValid(at) && UnityExtensions.IsValid(at.HoleCards)) {
                     for(int j = 0; j < dealCount; ++j) {
                         at.HoleCards.PlayDeal(tableInfo.GCIndex, sequence, j, 0f);
@@ -32,8 +32,8 @@ namespace RALVEREL {
                     Singleton2<GameViewRegistry>.Instance.GetMultiTableButtons().UpdateDisp(tableInfo.GCIndex);
                 }
             });
-            SeatInfo plvm2 = tableInfo.GetMySeat();
-            if(plvm2 == null || 0 >= plvm2.HoleCards.Count) {
+            SeatInfo mySeat = tableInfo.GetMySeat();
+            if(mySeat == null || 0 >= mySeat.HoleCards.Count) {
                 return true;
             }
             load = _playerSeatController.GetMyPlayerSeat();
@@ -57,16 +57,16 @@ namespace RALVEREL {
             }
             for(sbyte val = 0; val < _seatCount; ++val) {
                 PlayerSeat at;
-                SeatInfo plvm = tableInfo.GetSeat(val);
-                if(plvm == null || plvm.HoleCards.Count == 0)
+                SeatInfo seat = tableInfo.GetSeat(val);
+                if(seat == null || seat.HoleCards.Count == 0)
                     continue;
-                at = _playerSeatController.GetAt(plvm.DisplayIndex);
+                at = _playerSeatController.GetAt(seat.DisplayIndex);
                 if(UnityExtensions.IsValid(at) && !at.IsPlayState()) {
                     // Logs seats that hold cards while their view is not in play state; the
                     // message is added only when the seat has user info.
-                    RumLogData logData = RumLogData.CreateGameLogFromString(SeatRequestKinds.SeatRequestKind.PlayerSeat, "PlayHoleCardDealing", StepStatus.Info).AddJsonToken("TableNo", (JToken) tableInfo.TableNo).AddJsonToken("State", (JToken) plvm.State);
-                    if(plvm.UserInfo != null)
-                        logData.SetMessage("PlayerSeat of " + plvm.UserInfo.Id + " was not playing state. So its DisplaySeatType is called.");
+                    RumLogData logData = RumLogData.CreateGameLogFromString(SeatRequestKinds.SeatRequestKind.PlayerSeat, "PlayHoleCardDealing", StepStatus.Info).AddJsonToken("TableNo", (JToken) tableInfo.TableNo).AddJsonToken("State", (JToken) seat.State);
+                    if(seat.UserInfo != null)
+                        logData.SetMessage("PlayerSeat of " + seat.UserInfo.Id + " was not playing state. So its DisplaySeatType is called.");
                     ProjectExtensions.SendRumLogBatch(logData, false);
                 }
             }
@@ -95,11 +95,11 @@ namespace RALVEREL {
         }
 
         private bool PlayDealingInTurn(int dealCount, HoldemTableViewModel tableInfo, Sequence sequence, ref float delay) {
-            SeatInfo plvm;
+            SeatInfo mySeat;
             PlayerSeat at;
             int i;
             bool flag = false;
-            plvm = tableInfo.GetMySeat(); if(plvm != null && 0 < plvm.HoleCards.Count) {
+            mySeat = tableInfo.GetMySeat(); if(mySeat != null && 0 < mySeat.HoleCards.Count) {
                 flag = true;
             }
             bool flag2 = false;
@@ -110,10 +110,10 @@ namespace RALVEREL {
                     // Starts left of the dealer and wraps around, so the dealer's seat is dealt
                     // last in each round.
                     val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
-                    SeatInfo plvm2 = tableInfo.GetSeat(val);
-                    if(plvm2 == null || plvm2.HoleCards.Count == 0)
+                    SeatInfo seat = tableInfo.GetSeat(val);
+                    if(seat == null || seat.HoleCards.Count == 0)
                         continue;
-                    at = _playerSeatController.GetAt(plvm2.DisplayIndex);
+                    at = _playerSeatController.GetAt(seat.DisplayIndex);
                     if(UnityExtensions.IsValid(at)) {
                         // Stagger: 0.3 s per round plus 0.1 s per seat already dealt this round,
                         // e.g. round 1, third dealt seat gives 0.3 + 0.2 = 0.5 s.
@@ -125,7 +125,7 @@ namespace RALVEREL {
                             at.HoleCards.PlayDeal(tableInfo.GCIndex, sequence, i, delay);
                             // Own cards flip 0.5 s after each lands, and only when the local seat
                             // holds hole cards.
-                            if(flag && plvm2.IsMySeat) {
+                            if(flag && seat.IsMySeat) {
                                 // The HUD callback goes only with the first card opened, so the
                                 // hand rank updates once, not once per card.
                                 at.HoleCards.PlayOpen(i, delay + 0.5f, !flag2 ? new Action(tableInfo.UpdateHandRankHud) : null);
@@ -152,10 +152,10 @@ namespace RALVEREL {
             for(i = 0; i < _seatCount; ++i) {
                 PlayerSeat at;
                 val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
-                SeatInfo plvm = tableInfo.GetSeat(val);
-                if(plvm == null || plvm.HoleCards.Count == 0)
+                SeatInfo seat = tableInfo.GetSeat(val);
+                if(seat == null || seat.HoleCards.Count == 0)
                     continue;
-                at = _playerSeatController.GetAt(plvm.DisplayIndex);
+                at = _playerSeatController.GetAt(seat.DisplayIndex);
                 if(UnityExtensions.IsValid(at) && UnityExtensions.IsValid(at.HoleCards)) {
                     for(int j = 0; j < dealCount; ++j) {
                         // One skip per dealt card, so call this with the same count used for the

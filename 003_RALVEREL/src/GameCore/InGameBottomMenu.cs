@@ -184,20 +184,20 @@ namespace RALVEREL
 			// _gcKey keeps its last value (starting at -1) when no active table or view is found.
 			_gcKey = _tableInfo.GCKey;
 
-			var mygg = _tableInfo.GetMySeat();
-			bool isNotSitDown = mygg == null;
+			var mySeat = _tableInfo.GetMySeat();
+			bool isNotSitDown = mySeat == null;
 			// The player can sit out only while seated, not already sat out and not already set to
 			// sit out at the next big blind.
-			bool isCanSitout = !isNotSitDown && !mygg.HasState(SitDownState.SD_SITOUT) && !mygg.SitOutNextBB;
+			bool isCanSitout = !isNotSitDown && !mySeat.HasState(SitDownState.SD_SITOUT) && !mySeat.SitOutNextBB;
 			// Despite the name, this is true while the seated player is in the sit-down state; it
 			// gates the chat button.
-			bool isAlreadySitout = !isNotSitDown && mygg.HasState(SitDownState.SD_SITDOWN);
+			bool isAlreadySitout = !isNotSitDown && mySeat.HasState(SitDownState.SD_SITDOWN);
 
 			bool isTournament = PokerGameExtensions.IsTournamentOrSng(_tableInfo.SiNo);
 			// Top-up is allowed only while one more big blind still fits under the max buy-in.
 			// Example: BB 10, max buy-in 1000, stack 995 leaves 5 of room, so top-up is off; a
 			// stack of 990 leaves exactly 10 and top-up stays on.
-			bool canTopUp = !isTournament && !isNotSitDown && !(_tableInfo.BB > (_tableInfo.MaxBuyin - mygg.UserInfo.Chip));
+			bool canTopUp = !isTournament && !isNotSitDown && !(_tableInfo.BB > (_tableInfo.MaxBuyin - mySeat.UserInfo.Chip));
 
 			// Host options show for a manager or master whose member level is zero or less, or
 			// whenever a union game can be made.
@@ -207,7 +207,7 @@ namespace RALVEREL
 			// straddle turned off; it drives the disabled overlay on the straddle item. With no
 			// club data it is false and the overlay stays hidden.
 			bool isStraddleTable = _tableInfo?.ClubDataInfo != null && (!isCanSitout || !_tableInfo.ClubDataInfo.straddle_yn) ? true : false;
-			bool isStraddle = mygg != null && mygg.IsStraddle;
+			bool isStraddle = mySeat != null && mySeat.IsStraddle;
 
 			var isPublic = _tableInfo.IsPublic;
 

@@ -79,8 +79,8 @@ namespace RALVEREL
         private void Start()
         {
             {
-                var iodm = Singleton2<LoginManager>.Instance.SavedAccountType;
-                _idInputArea.InputField.text = iodm == LoginProvider2.email ? Singleton2<LoginManager>.Instance.SavedId : string.Empty;
+                var savedAccountType = Singleton2<LoginManager>.Instance.SavedAccountType;
+                _idInputArea.InputField.text = savedAccountType == LoginProvider2.email ? Singleton2<LoginManager>.Instance.SavedId : string.Empty;
                 _contactUsButton.onClick.AddListener(OpenContactUsUrl);
                 // OnCertButtonClick, not OnCertLinkClick, is the handler wired here; the two open
                 // different localized URLs.
