@@ -17,7 +17,7 @@ public static class ContextProvider
         return _processId;
     }
 
-    public static int tsoqovnolmo()
+    public static int GetOwnProcessId()
     {
         return _processId;
     }

@@ -5,8 +5,8 @@ using Loxodon.Framework.Observables;
 using UnityEngine;
 
 public class TournamentInfoViewModel : PanelViewModel {
-    public TournamentInfoViewModel(HoldemTableViewModel pkilkwpmqwl, Loxodon.Framework.Services.IServiceContainer lshnriutmit, long pwuwvuvohko) : base(lshnriutmit, pwuwvuvohko) {
-        _tableVm = pkilkwpmqwl;
+    public TournamentInfoViewModel(HoldemTableViewModel tableVm, Loxodon.Framework.Services.IServiceContainer container, long gcKey) : base(container, gcKey) {
+        _tableVm = tableVm;
         _clubNo = _tableVm.ClubNo;
 
         Level.Shunk.ContentColor.Value = Color.white;
@@ -352,7 +352,7 @@ public class TournamentInfoViewModel : PanelViewModel {
     /// greying matches RefreshView. The user counts come from this list and are not updated by
     /// later refreshes; only the late-registration flag is reapplied.
     /// </summary>
-    public void RebuildRankPrizesStageSpq(TournamentPackets.P_TGM_Prize_List_INFO prizeList) {
+    public void RebuildRankPrizes(TournamentPackets.P_TGM_Prize_List_INFO prizeList) {
         InLr.Value = GetTableStage() == TableStage.LateRegistration;
         RankPrizes.Clear();
         RankPrizes.AddRange(prizeList.prize_range_list
