@@ -13,15 +13,9 @@ namespace RALVEREL {
                 PlayerSeat at;
                 // Same clockwise order from the dealer as the in-turn deal, but every card starts
                 // at once.
-<<<<<<< HEAD
                 val = (sbyte) NumericSafeOps.SafeModulo(val + 1, _seatCount, 0);
-                SeatInfo plvm = tableInfo.GetSeat(val);
-                if(plvm == null || plvm.HoleCards.Count == 0)
-=======
-                val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
                 SeatInfo seat = tableInfo.GetSeat(val);
                 if(seat == null || seat.HoleCards.Count == 0)
->>>>>>> tidy-scr
                     continue;
                 at = _playerSeatController.GetAt(seat.DisplayIndex);
                 if(UnityExtensions.IsValid(at) && UnityExtensions.IsValid(at.HoleCards)) {
@@ -115,15 +109,9 @@ namespace RALVEREL {
                 for(int k = 0; k < _seatCount; ++k) {
                     // Starts left of the dealer and wraps around, so the dealer's seat is dealt
                     // last in each round.
-<<<<<<< HEAD
                     val = (sbyte) NumericSafeOps.SafeModulo(val + 1, _seatCount, 0);
-                    SeatInfo plvm2 = tableInfo.GetSeat(val);
-                    if(plvm2 == null || plvm2.HoleCards.Count == 0)
-=======
-                    val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
                     SeatInfo seat = tableInfo.GetSeat(val);
                     if(seat == null || seat.HoleCards.Count == 0)
->>>>>>> tidy-scr
                         continue;
                     at = _playerSeatController.GetAt(seat.DisplayIndex);
                     if(UnityExtensions.IsValid(at)) {
@@ -163,15 +151,9 @@ namespace RALVEREL {
             var val = tableInfo.DealerSeat;
             for(i = 0; i < _seatCount; ++i) {
                 PlayerSeat at;
-<<<<<<< HEAD
                 val = (sbyte) NumericSafeOps.SafeModulo(val + 1, _seatCount, 0);
-                SeatInfo plvm = tableInfo.GetSeat(val);
-                if(plvm == null || plvm.HoleCards.Count == 0)
-=======
-                val = (sbyte) NumericSafeOps.SafeModulo(val + 1, (int) _seatCount, 0);
                 SeatInfo seat = tableInfo.GetSeat(val);
                 if(seat == null || seat.HoleCards.Count == 0)
->>>>>>> tidy-scr
                     continue;
                 at = _playerSeatController.GetAt(seat.DisplayIndex);
                 if(UnityExtensions.IsValid(at) && UnityExtensions.IsValid(at.HoleCards)) {
