@@ -68,7 +68,7 @@ namespace RALVEREL
 			yield break;
 		}
 
-		#region 호리즌 템플릿 End Time 시 자동 수정/입장 작업 ---- OPSQAQ-1021
+		#region 호리즌 템플릿 End Time 시 자동 수정/입장 작업
 		/// <summary>
 		/// Returns false when there is no template panel or no queued ring tables; otherwise it
 		/// starts the delayed balance request and returns true.
