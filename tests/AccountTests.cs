@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The account jobs (issue 21): the login's MFA code and the steps a server asks of an account at login, from the
+    /// The account jobs: the login's MFA code and the steps a server asks of an account at login, from the
     /// game's view models through ApiClient and the lobby link to the server stand-in.
     /// </summary>
     [Collection("Game")]

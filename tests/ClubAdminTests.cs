@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Club administration (issue 24) as the lobby runs it: the start's tables give the popups, the lobby link goes to
+    /// Club administration as the lobby runs it: the start's tables give the popups, the lobby link goes to
     /// the server stand-in logged in as a club's owner; the tests press what a person would press and read the screen
     /// and the server's world.
     /// </summary>

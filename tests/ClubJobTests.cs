@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The club jobs (issue 24) as the lobby runs them: the start's tables give the Main scene's PageController its
+    /// The club jobs as the lobby runs them: the start's tables give the Main scene's PageController its
     /// club slide, club lobby and popups; the lobby link goes to the server stand-in with its club answers, logged in
     /// as the owner; the tests press what a person would press and read the screen and the server's world.
     /// </summary>

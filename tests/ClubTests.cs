@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Club and tournament screens (issue 11): the lobby server stand-in answers the game's own
+    /// Club and tournament screens: the lobby server stand-in answers the game's own
     /// requests, NetworkHub routes the answers to the game's handlers, and the screens' view models
     /// read them back.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The lobby's bottom tabs and slides (issue 20): AlraNo.exe as the launcher starts it, whose start fills the
+    /// The lobby's bottom tabs and slides: AlraNo.exe as the launcher starts it, whose start fills the
     /// scene and prefab tables and loads the scenes, against the server stand-in on free local ports.
     /// </summary>
     public class LobbyTabTests : StartedServers

@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The lobby, events and wallet jobs (issue 23) as the lobby runs them: the start's tables give the Main scene's
+    /// The lobby, events and wallet jobs as the lobby runs them: the start's tables give the Main scene's
     /// PageController its slides and popups, the lobby link and API go to GameRequestTests' server stand-ins with this
     /// area's answers and the test's own events data, logged in as an account of the test's own; the tests press what a
     /// person would press and read the screen and the server's world.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The formatting and parsing rules that the screens rest on (issue 14), with values from the callers.
+// The formatting and parsing rules that the screens rest on, with values from the callers.
 public class NumberFormattingTests
 {
     [Fact]

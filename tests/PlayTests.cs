@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Play at a table (issue 27): a window's seat, buy-in and hand through tortenia's relay frames to the game-server
+    /// Play at a table: a window's seat, buy-in and hand through tortenia's relay frames to the game-server
     /// stand-in, and the rules a hand is paid by.
     /// </summary>
     public class PlayTests : IDisposable

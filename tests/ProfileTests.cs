@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The profile and settings jobs of the Me slide (issue 22): their popups built from the start's tables, their
+    /// The profile and settings jobs of the Me slide: their popups built from the start's tables, their
     /// requests through NetworkHub and ApiClient to the server stand-in, and what the answers put on screen or keep.
     /// </summary>
     [Collection("Game")]

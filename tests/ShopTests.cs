@@ -22,7 +22,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Shop and casino (issue 28): the game's own requests and popups (the start's tables) to the server stand-ins,
+    /// Shop and casino: the game's own requests and popups (the start's tables) to the server stand-ins,
     /// whose answers come from the test's shop data and a new account logged in by the lobby's login; nothing is
     /// ever paid.
     /// </summary>
@@ -265,7 +265,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// A slot or casino game in its own window (issue 28): the lobby, AlraNo.exe as the launcher starts it, opens a
+    /// A slot or casino game in its own window: the lobby, AlraNo.exe as the launcher starts it, opens a
     /// member's game as an AlraNo.exe of its own with the 200-tag line, whose web view loads the game's launch link.
     /// </summary>
     public class ShopGameWindowTests : IDisposable

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// A table's talk and company (issue 27): the game-server stand-in answers, through tortenia's relay frames, chat, the
+    /// A table's talk and company: the game-server stand-in answers, through tortenia's relay frames, chat, the
     /// waiting list, the host's options and kick, the real-time result; the lobby server keeps labels and notes per account;
     /// a seated member's own Smart HUD box in his table's window.
     /// </summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Tables (issue 12): a table view model follows its game server's packets as the packet router
+    /// Tables: a table view model follows its game server's packets as the packet router
     /// hands them on, and the buy-in popup checks a buy-in's range.
     /// </summary>
     [Collection("Game")]

@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The tournament jobs (issue 25): the satellite slide's list and a tournament's info, registration, re-entry,
+    /// The tournament jobs: the satellite slide's list and a tournament's info, registration, re-entry,
     /// entering the table, results and payouts, from the game's popups as the start's tables make them, through the
     /// lobby link to the server stand-in, which keeps the tournaments of its data file.
     /// </summary>
@@ -306,7 +306,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// A tournament's table (issue 27): the game-server stand-in plays the started tournament 104 (rebuys, add-on, a
+    /// A tournament's table: the game-server stand-in plays the started tournament 104 (rebuys, add-on, a
     /// knockout bounty) with the player's window, through tortenia's relay frames, and bob, whom it plays itself.
     /// </summary>
     [Collection("Game")]

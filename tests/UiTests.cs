@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Dialogs, popups and scenes, through the Unity stand-in's scenes and prefabs (issue 13).
+    /// Dialogs, popups and scenes, through the Unity stand-in's scenes and prefabs.
     /// </summary>
     [Collection("Game")]
     public class UiTests
