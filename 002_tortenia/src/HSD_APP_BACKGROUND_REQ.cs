@@ -9,7 +9,7 @@ namespace tortenia
 
         public HSD_APP_BACKGROUND_REQ(bool is_background_ = false)
         {
-            set((ushort)packet.HSD_PK_SYSTEM, (ushort)packet.HSD_PK_APP_BACKGROUND_REQ);
+            set(packet.HSD_PK_SYSTEM, packet.HSD_PK_APP_BACKGROUND_REQ);
             _is_background = is_background_;
         }
 

@@ -7,7 +7,7 @@ namespace tortenia
     {
         public HSD_AlivePing()
         {
-            set((ushort)packet.HSD_PK_SYSTEM, (ushort)packet.HSD_PK_ALIVE_PING);
+            set(packet.HSD_PK_SYSTEM, packet.HSD_PK_ALIVE_PING);
         }
 
         public override bool ReadContent(byte[] buff, ref int index)

@@ -7,7 +7,7 @@ namespace tortenia
     {
         public MPCS_SecretCLRPT()
         {
-            set((ushort)packet.HSD_PK_SYSTEM, (ushort)packet.HSD_PK_RPT_CL_SECRET);
+            set(packet.HSD_PK_SYSTEM, packet.HSD_PK_RPT_CL_SECRET);
         }
 
         public override bool ReadContent(byte[] buff, ref int index)

@@ -7,7 +7,7 @@ namespace tortenia
     {
         public MPCS_SecretNumReq()
         {
-            set((ushort)packet.HSD_PK_SYSTEM, (ushort)packet.HSD_PK_REQ_SECRET_NUM);
+            set(packet.HSD_PK_SYSTEM, packet.HSD_PK_REQ_SECRET_NUM);
         }
 
         public override bool ReadContent(byte[] buff, ref int index)

@@ -10,7 +10,7 @@ namespace tortenia
 
         public MPSC_SecretNumRes()
         {
-            set((ushort)packet.HSD_PK_SYSTEM, (ushort)packet.HSD_PK_RES_SECRET_NUM);
+            set(packet.HSD_PK_SYSTEM, packet.HSD_PK_RES_SECRET_NUM);
         }
 
         public override bool ReadContent(byte[] buff, ref int index)

@@ -7,7 +7,7 @@ namespace tortenia
     {
         public s_pk_P_Turn_Ping_INFO()
         {
-            set((ushort)packet.HSD_PK_CONN, (ushort)packet.HSD_PK_Turn_Ping_INFO);
+            set(packet.HSD_PK_CONN, packet.HSD_PK_Turn_Ping_INFO);
         }
 
         public override bool ReadContent(byte[] buff, ref int index)

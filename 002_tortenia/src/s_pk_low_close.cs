@@ -9,7 +9,7 @@ namespace tortenia
 
         public s_pk_low_close(long key_ = 0)
         {
-            set((ushort)packet.HSD_PK_RELAY, (ushort)packet.HSD_PK_RELAY_CLOSE);
+            set(packet.HSD_PK_RELAY, packet.HSD_PK_RELAY_CLOSE);
             _key = key_;
         }
 

@@ -11,7 +11,7 @@ namespace tortenia
 
         public s_pk_low_connect_res(long key_ = 0, long remote_key_ = 0)
         {
-            set((ushort)packet.HSD_PK_RELAY, (ushort)packet.HSD_PK_RELAY_CONNECT_RES);
+            set(packet.HSD_PK_RELAY, packet.HSD_PK_RELAY_CONNECT_RES);
             _key = key_;
             _remote_key = remote_key_;
         }

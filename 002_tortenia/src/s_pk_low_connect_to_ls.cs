@@ -12,7 +12,7 @@ namespace tortenia
 
         public s_pk_low_connect_to_ls(long key_ = 0, long server_address_ = 0, long gc_idx_ = 0)
         {
-            set((ushort)packet.HSD_PK_RELAY, (ushort)packet.HSD_PK_RELAY_CONNECT_TO_LS);
+            set(packet.HSD_PK_RELAY, packet.HSD_PK_RELAY_CONNECT_TO_LS);
             _key = key_;
             _server_address = server_address_;
             _gc_idx = gc_idx_;

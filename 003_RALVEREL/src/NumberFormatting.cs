@@ -93,7 +93,7 @@ public static partial class NumberFormatting
 
     public static string FormatDollarAmount(long value, bool withSymbol, ScalingMode mode) => FormatSignedChips(value, withSymbol, mode);
 
-    public static string FormatDollarsFromCents(long cents) => "$" + ((decimal)cents / 100m).ToString("#,0.00", Invariant);
+    public static string FormatDollarsFromCents(long cents) => "$" + (cents / 100m).ToString("#,0.00", Invariant);
 
     public static string FormatSignedChipsByType(long clubNo, bool isPlus, long value)
     {
@@ -256,16 +256,16 @@ public static partial class NumberFormatting
     public static long ApplyPercent(long value, int percent) => value * percent / 100L;
 
     // Basis points as a percentage: 1234 gives "12.34%".
-    public static string FormatBps(long bps) => ((decimal)bps / 100m).ToString("0.##", Invariant) + "%";
+    public static string FormatBps(long bps) => (bps / 100m).ToString("0.##", Invariant) + "%";
     public static string FormatBpsPercent(long bps) => FormatBps(bps);
     public static string FormatFeeRate(long bps) => FormatBps(bps);
     public static string MakeVPIPStr(long bps) => FormatBps(bps);
     public static string VpipToDisp(long bps) => FormatBps(bps);
     public static string FormatVpip(long bps) => FormatBps(bps);
-    public static string FormatFeePercentagePrecise(long hundredths) => ((decimal)hundredths / 100m).ToString("0.00", Invariant) + "%";
+    public static string FormatFeePercentagePrecise(long hundredths) => (hundredths / 100m).ToString("0.00", Invariant) + "%";
 
     // Hundredths with two decimals: 12345 gives "123.45".
-    public static string FormatHundredths(long value) => ((decimal)value / 100m).ToString("#,0.00", Invariant);
+    public static string FormatHundredths(long value) => (value / 100m).ToString("#,0.00", Invariant);
 
     /// <summary>
     /// 1500 gives "1.5K", 2000000 "2M"; below 1000 the number itself.

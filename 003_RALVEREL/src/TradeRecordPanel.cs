@@ -55,7 +55,7 @@ public class TradeRecordPanel : ClubViewModelBase<RecodeItemViewModel>, IPanelCo
     protected override void LoadPageData(int pageIdx, int pageListCount)
     {
         NetworkHub.Sender.GetClubTradeRecord(Club.ClubNo, Filter.GetPeriodStartTicks(), Filter.GetPeriodEndTicks(),
-            (TransferAction)Filter.Data.etc, (byte)Filter.Data.order, pageIdx, pageListCount, SearchText);
+            (TransferAction)Filter.Data.etc, Filter.Data.order, pageIdx, pageListCount, SearchText);
     }
 
     protected override void UnsubscribeAll()
