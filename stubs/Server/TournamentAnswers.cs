@@ -137,7 +137,7 @@ namespace Server
 
         internal static P_MTT_State_Change_INFO StateChange(Tournament t_, TourEntry e_)
         {
-            return new P_MTT_State_Change_INFO { tour_no = t_.tour_no, entry_no = (byte)(e_?.entry_no ?? 0), state = t_.state,
+            return new P_MTT_State_Change_INFO { tour_no = t_.tour_no, entry_no = e_?.entry_no ?? 0, state = t_.state,
                 lr_state = t_.LateRegistration() ? TimerState.time : TimerState.none, re_entrys = t_.Buyins() - t_.Entrants(), decided_my_rank = e_?.rank ?? 0,
                 curr_blind_level = t_.Level(), satellite_stage = t_.stage };
         }
@@ -155,7 +155,7 @@ namespace Server
                 ErrorCode2 err = null == t ? ErrorCode2.db_mtt_not_exist_tour
                     : null == e && c_.Account.MustGivePassword(t.tour_no, 0, t.private_pwd) ? ErrorCode2.club_must_check_pwd : ErrorCode2.no_error;
                 Send(c_, new P_MTT_State_Start_RES { request_uid = req.request_uid, err_cd = err, private_yn = !string.IsNullOrEmpty(t?.private_pwd),
-                    tour_no = req.tour_no, entry_no = (byte)(e?.entry_no ?? 0), club_no = t?.club_no ?? req.club_no, relay_gc_key = req.relay_gc_key, view_uid = req.view_uid,
+                    tour_no = req.tour_no, entry_no = e?.entry_no ?? 0, club_no = t?.club_no ?? req.club_no, relay_gc_key = req.relay_gc_key, view_uid = req.view_uid,
                     is_in_lobby = req.is_in_lobby });
                 if (ErrorCode2.no_error == err)
                     Send(c_, StateChange(t, e));
@@ -180,7 +180,7 @@ namespace Server
                     return;
                 }
                 TourEntry e = t.Entry(c_.Account.user_no);
-                res.entry_no = (byte)(e?.entry_no ?? 0);
+                res.entry_no = e?.entry_no ?? 0;
                 ClubPackets.P_MTT_Lobby_Detail_Data b = res.baseData;
                 b.tour_no = t.tour_no;
                 b.tournament_name = t.name;
@@ -431,7 +431,7 @@ namespace Server
                     res.buyin = t.buyin;
                     res.Fee = t.fee;
                     res.club_balance = t.Held(world_, c_.Account);
-                    res.last_entry_no = (byte)(e?.entry_no ?? 0);
+                    res.last_entry_no = e?.entry_no ?? 0;
                     res.re_entry_cnt = t.re_entry;
                     res.start_chip = t.start_chip;
                     res.enable_buyin_ty = ButtonAvailability.enable;
@@ -470,7 +470,7 @@ namespace Server
                     res.tour_name = t.name;
                     res.start_time = t.time_start;
                     res.SiNo = t.site;
-                    res.entry_no = (byte)(e?.entry_no ?? 0);
+                    res.entry_no = e?.entry_no ?? 0;
                 }
                 if (ErrorCode2.no_error != res.err_cd)
                 {

@@ -149,7 +149,7 @@ namespace UnityEngine.StandIn
         internal static void Fill(Component component)
         {
             s_Budget = MaxObjects;
-            FillObject(component, component.GetType(), component as Component, 0, new HashSet<Type> { component.GetType() }, null, component.GetType().FullName);
+            FillObject(component, component.GetType(), component, 0, new HashSet<Type> { component.GetType() }, null, component.GetType().FullName);
             Wire(component);
         }
 
