@@ -323,7 +323,6 @@ namespace SuperScrollView
         void LayOut()
         {
             var edge = StartEdge;
-            var axis = IsVertList ? RectTransform.Axis.Vertical : RectTransform.Axis.Horizontal;
             mContainerTrans.SetInsetAndSizeFromParentEdge(edge, -mOffset, ContentSize);
             foreach (var item in mItemList)
             {
