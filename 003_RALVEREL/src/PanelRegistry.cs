@@ -43,7 +43,7 @@ public class PanelRegistry : PanelHostBase<PanelRegistry.PanelKind>
 
     private void OnSystemDetail(ProfileMessages.P_Inbox_System_Detail_RES res)
     {
-        if ((int)res.err_cd == 0)
+        if (ErrorCode2.no_error == res.err_cd)
         {
             SelectPanelName = PanelKind.SystemDetail.ToString();
         }
