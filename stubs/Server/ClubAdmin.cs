@@ -194,7 +194,7 @@ namespace Server
                 res.err_cd = ErrorCode2.enter_email;
             else if (!dates || to <= from || (to - from).TotalDays > ((int?)conf?["max_days"] ?? 0))
                 res.err_cd = ErrorCode2.private_api_invalid_parameter;
-            if (0 != res.err_cd)
+            if (ErrorCode2.no_error != res.err_cd)
                 return res;
             Union union = s_world.UnionOf(club.club_no);
             JToken prices = conf?["price_per_day"];

@@ -219,7 +219,7 @@ namespace Server
                 res.err_cd = ErrorCode2.club_Already_join;
             else if (s_world.ClubsOf(a_.user_no).Count >= MaxClubs)
                 res.err_cd = ErrorCode2.club_join_cnt;
-            if (0 != res.err_cd)
+            if (ErrorCode2.no_error != res.err_cd)
                 return res;
             res.is_auto_approve = club.auto_approve;
             res.club_no = club.club_no;
@@ -246,7 +246,7 @@ namespace Server
                 res.err_cd = ErrorCode2.club_Already_apply;
             else if (s_world.ClubsOf(a_.user_no).Count >= MaxClubs)
                 res.err_cd = ErrorCode2.club_join_cnt;
-            if (0 != res.err_cd)
+            if (ErrorCode2.no_error != res.err_cd)
                 return res;
             res.is_auto_approve = club.auto_approve;
             if (club.auto_approve)

@@ -349,7 +349,7 @@ namespace Server
                 P_Club_Game_List_Update_INFO list = GameList(v.Key.Account, club_no_, v.Value.view_uid, true, v.Value.s_idx, v.Value.page_size, v.Value.filter);
                 v.Key.Send(Blank(list));
                 // Counted as the club's lobby view answers them (Info), once for all who watch.
-                if (0 == list.err_cd)
+                if (ErrorCode2.no_error == list.err_cd)
                     v.Key.Send(info ?? (info = new P_Club_Lobby_View_Update_INFO { club_no = club_no_, union_no = s_world.UnionOf(club_no_)?.union_no ?? 0,
                         players = s_world.Club(club_no_).members.Count, club_game_cnt = GameCount(s_world.Club(club_no_)) }));
             }

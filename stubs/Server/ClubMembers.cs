@@ -295,7 +295,7 @@ namespace Server
             ClubMember m = club?.Member(req_.member_user_no);
             if (null != club && null == m)
                 res.err_cd = ErrorCode2.club_not_member;
-            if (0 != res.err_cd)
+            if (ErrorCode2.no_error != res.err_cd)
                 return res;
             ClubMember me = club.Member(a_.user_no), upline = club.Member(m.upline_no);
             PokerPackets2.P_CLUB_USER_DATA up = null == upline ? new PokerPackets2.P_CLUB_USER_DATA() : ClubUser(upline);

@@ -301,7 +301,7 @@ namespace Server
                 res.starting_chips = (int?)invite["starting_chips"] ?? 0;
                 res.auto_reg_end_time = (long)invite["end"];
             }
-            Console.WriteLine("LS invite event: " + (0 == res.err_cd ? res.invited_friend_cnt + " invited" : res.err_cd.ToString()));
+            Console.WriteLine("LS invite event: " + (ErrorCode2.no_error == res.err_cd ? res.invited_friend_cnt + " invited" : res.err_cd.ToString()));
             c_.Send(res);
         }
 

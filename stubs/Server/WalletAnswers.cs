@@ -169,7 +169,7 @@ namespace Server
                     world_.Save();
                 }
             }
-            Console.WriteLine("LS coupon " + code + ": " + (0 == res.err_cd ? res.reward_list.Count + " rewards" : res.err_cd.ToString()));
+            Console.WriteLine("LS coupon " + code + ": " + (ErrorCode2.no_error == res.err_cd ? res.reward_list.Count + " rewards" : res.err_cd.ToString()));
             c_.Send(res);
         }
     }
