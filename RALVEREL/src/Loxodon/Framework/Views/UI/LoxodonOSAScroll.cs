@@ -15,7 +15,7 @@ namespace Loxodon.Framework.Views.UI
     /// in the same frame.
     /// </summary>
     [DefaultExecutionOrder(1000)]
-    public class LoxodonOSAScroll : OSA<LoxdonOSAParam, ListItemViewHolder>
+    public class LoxodonOSAScroll : OSA<LoxodonOSAParam, ListItemViewHolder>
     {
         /// <summary>
         /// These two flags apply only when an Add has to fall back to a full reset; every other

@@ -8,7 +8,7 @@ namespace RALVEREL
 	/// Serializable so Unity shows these fields in the inspector.
 	/// </summary>
 	[Serializable]
-	public class LoxdonOSAParam : BaseParams
+	public class LoxodonOSAParam : BaseParams
 	{
 		[Header("Loxodon OSA")]
 		public bool contentPanelEndEdgeStationary;
