@@ -22,7 +22,7 @@ public static partial class ClubHandlers
 		{
 			// A nonzero err_cd shows the error but does not stop processing: the switch still
 			// passes the packet on and Run() still runs.
-			if( packet.err_cd   != 0 ) 
+			if( packet.err_cd   != ErrorCode2.no_error ) 
 			{
 				ErrorPopups.ShowErrorCode( packet.err_cd, MethodBase.GetCurrentMethod().Name );
 			}
@@ -118,7 +118,7 @@ public static partial class ClubHandlers
 		{
 			// On success the packet goes only to the statistics popup, and only if it is open.
 			// Otherwise the reply is dropped without notice.
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				BasePopupMonoBehaviour SPopup =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberAgentStatistics);
 				if( null != SPopup ) { SPopup.ResDataInfo( packet ); }
@@ -138,7 +138,7 @@ public static partial class ClubHandlers
 		{
 			// Filtered statistics go to the same popup as the unfiltered ones, so that popup takes
 			// both packet types.
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				BasePopupMonoBehaviour SPopup =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberAgentStatistics);
 				if( null != SPopup ) { SPopup.ResDataInfo( packet ); }
@@ -155,7 +155,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				// The same member packet goes to both the downline and detail popups. Either one
 				// may be closed, so each is null-checked on its own.
@@ -177,7 +177,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				// Search results go only to the downline popup.
 				BasePopupMonoBehaviour SPopup =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberDownline);
@@ -195,7 +195,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
                 // The confirmation is shown first. The edit result then goes to every listed popup
                 // type that is open, and types that are closed are skipped.
@@ -224,7 +224,7 @@ public static partial class ClubHandlers
 		override protected bool CanProcess()
 		{
 			// A successful balance reply does nothing here. Only errors are acted on.
-			if( packet.err_cd != 0 )
+			if( packet.err_cd != ErrorCode2.no_error )
 			{
 				ErrorPopups.ShowErrorCode( packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no );
 			}
@@ -236,7 +236,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				// Only the grant-credit popup receives this result.
 				BasePopupMonoBehaviour SPopup =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMemberGrantCredit) ;
@@ -254,7 +254,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
                 // The confirmation is shown before the popups refresh, so it appears even if none
                 // of them is open.
@@ -287,7 +287,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_calimback_complete"), MessageBoxKind.Confirm );
 
@@ -315,7 +315,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				BasePopupMonoBehaviour SPopup =  Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubMember) ;
 				if( null != SPopup ) { SPopup.ResDataInfo( packet ); }
@@ -333,7 +333,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd != 0 ) 
+			if( packet.err_cd != ErrorCode2.no_error ) 
 			{
 				ErrorPopups.ShowErrorCode( packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no );
 			}
@@ -356,7 +356,7 @@ public static partial class ClubHandlers
             // and error.
             Singleton2<PopupManager3>.Instance.HideNetworkWait( true );
 
-			if( packet.err_cd == 0 )
+			if( packet.err_cd == ErrorCode2.no_error )
 			{
 				Singleton2<PopupManager3>.Instance.InvokeOnPopups<P_Club_Set_Auto_Approve_RES>((popup, pk) =>
 					{
@@ -376,7 +376,7 @@ public static partial class ClubHandlers
 	{
 		override protected bool CanProcess()
 		{
-			if( packet.err_cd == 0 ) 
+			if( packet.err_cd == ErrorCode2.no_error ) 
 			{
 				Singleton2<PopupManager3>.Instance.InvokeOnPopups<P_Club_Send_Out_Pretest_RES>((popup, pk) =>
 					{

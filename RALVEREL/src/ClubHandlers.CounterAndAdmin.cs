@@ -68,7 +68,7 @@ public static partial class ClubHandlers
         /// </summary>
         protected override bool CanProcess()
         {
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_send_complete"), MessageBoxKind.Confirm, -1L);
                 // The refresh request is sent after the confirm popup is queued but before the
@@ -103,7 +103,7 @@ public static partial class ClubHandlers
         /// </summary>
         protected override bool CanProcess()
         {
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<ClubPackets3.P_Club_Claim_Back_Pretest_RES>(ShowClaimBackPretest1, packet, new PopupType2[]
                 {
@@ -136,7 +136,7 @@ public static partial class ClubHandlers
         /// </summary>
         protected override bool CanProcess()
         {
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_claim_complete"), MessageBoxKind.Confirm, -1L);
                 NetworkHub.Sender.GetClubBalance(packet.club_no);
@@ -187,7 +187,7 @@ public static partial class ClubHandlers
         {
             // On an error this returns before Run(), so the packet flow stops here on failure,
             // unlike ChipRequestHandler.
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, string.Empty);
                 return true;
@@ -207,7 +207,7 @@ public static partial class ClubHandlers
         {
             // On an error this also returns before Run(); only successful list responses continue
             // the flow.
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, string.Empty);
                 return true;
@@ -220,7 +220,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, string.Empty);
             }
@@ -235,7 +235,7 @@ public static partial class ClubHandlers
             // The reject notice appears only on success, when the server reports that some item
             // was rejected, and only while the ClubCounter popup is not open. When it is open,
             // that screen is left to show the result itself.
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, string.Empty);
             }
@@ -265,7 +265,7 @@ public static partial class ClubHandlers
         {
             // Code -200576 gets its own message about not enough chips. Code -200750 and every
             // other code go to the generic error popup. Run() follows on every path.
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 if (Convert.ToInt32(packet.err_cd) == -200576)
                 {
@@ -361,7 +361,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubData_Export);
                 if (null != popup)
@@ -384,7 +384,7 @@ public static partial class ClubHandlers
             // both happen on success and on failure alike.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
             Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubData_Export)?.OnClickClose();
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 // On success a jewel currency refresh is requested before the e-mail notice is
                 // shown.
@@ -414,7 +414,7 @@ public static partial class ClubHandlers
         {
             // Only the success message is shown here. An error returns the result of the error
             // popup, and neither path calls Run().
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
 
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_send_email_complete"), MessageBoxKind.Confirm, -1L);
@@ -432,7 +432,7 @@ public static partial class ClubHandlers
         {
             // The result is applied only when the open ClubAdmin popup is a LobbyClubAdminPopup. A
             // failed response is dropped silently, with no error popup.
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubAdmin) as LobbyClubAdminPopup;
                 if (popup != null)
@@ -445,7 +445,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubAdmin) as LobbyClubAdminPopup;
                 if (popup != null)
@@ -459,7 +459,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // On an error this returns the error popup's result before the edit popup is touched.
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, string.Empty);
             }
@@ -476,7 +476,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // The edit popup closes only on success. On failure it stays open with no error shown.
-            if (0 == packet.err_cd)
+            if (ErrorCode2.no_error == packet.err_cd)
             {
                 var popup_notice = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.EditPopupNotice);
                 if (null != popup_notice)
@@ -501,7 +501,7 @@ public static partial class ClubHandlers
         {
             // An error and a missing notice are treated the same: nothing is shown and true is
             // returned.
-            if (0 != packet.err_cd || false == packet.is_exist_popup_notice)
+            if (ErrorCode2.no_error != packet.err_cd || false == packet.is_exist_popup_notice)
             {
                 return true;
             }
@@ -518,7 +518,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // On an error the disband steps below are skipped entirely.
-            if (0 != packet.err_cd)
+            if (ErrorCode2.no_error != packet.err_cd)
             {
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, string.Empty);
                 return true;

@@ -17,7 +17,7 @@ public static partial class ClubHandlers
         {
             // A nonzero code shows the error, and processing stops only when ShowErrorCode returns
             // false; otherwise the reply is still accepted.
-            if (packet.err_cd != 0 && ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "") == false)
+            if (packet.err_cd != ErrorCode2.no_error && ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "") == false)
                 return false;
             return true;
         }
@@ -28,7 +28,7 @@ public static partial class ClubHandlers
         {
             // The outcome of ShowErrorCode becomes the result, so nothing is drawn for an error
             // reply.
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             }
@@ -92,7 +92,7 @@ public static partial class ClubHandlers
             // as success.
             Instance.HideNetworkWait(true);
 
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             }
@@ -112,7 +112,7 @@ public static partial class ClubHandlers
         {
             Instance.HideNetworkWait(true);
 
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 // A diamond shortfall gets a Yes/No box leading to the shop instead of the generic
                 // error popup, and the reply is rejected.
@@ -168,7 +168,7 @@ public static partial class ClubHandlers
         {
             Instance.HideNetworkWait(true);
 
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             }
@@ -197,7 +197,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             RALVEREL.club_leaderboard_player_main_popup pop = Instance.GetPopup(PopupType2.ClubLeaderBoardPlayerMain, -1) as RALVEREL.club_leaderboard_player_main_popup;
             if (pop != null)
@@ -212,7 +212,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             }
@@ -236,14 +236,14 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // Zero passes; any other code is shown and the result of ShowErrorCode decides.
-            return packet.err_cd == 0 || ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
+            return packet.err_cd == ErrorCode2.no_error || ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
         }
     }
     public class ClubTlbViewDetailUpdateHandler : PacketSender<P_Club_TLB_View_Detail_Update_INFO>
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             }
@@ -265,14 +265,14 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // Zero and the two no_error values pass without a popup; any other code is shown.
-            return packet.err_cd == 0 || packet.err_cd == ErrorCode2.no_error_value_1 || packet.err_cd == ErrorCode2.no_error_value_2 || ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
+            return packet.err_cd == ErrorCode2.no_error || packet.err_cd == ErrorCode2.no_error_value_1 || packet.err_cd == ErrorCode2.no_error_value_2 || ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
         }
     }
     public class ClubTlbViewRankingUpdateHandler : PacketSender<P_Club_TLB_View_Ranking_Update_INFO>
     {
         protected override bool CanProcess()
         {
-            if ((packet.err_cd != 0 && packet.err_cd != ErrorCode2.no_error_value_1 && packet.err_cd != ErrorCode2.no_error_value_2))
+            if ((packet.err_cd != ErrorCode2.no_error && packet.err_cd != ErrorCode2.no_error_value_1 && packet.err_cd != ErrorCode2.no_error_value_2))
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             }
@@ -322,7 +322,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // Balance replies are not tied to one club, so -1 is passed as the club number.
-            if(packet.err_cd != 0)
+            if(packet.err_cd != ErrorCode2.no_error)
                 return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1, "");
 
             // Balances are applied to each club instance before the ClubGetBalance signal, so
@@ -406,7 +406,7 @@ public static partial class ClubHandlers
         {
             // Errors are shown but the reply still runs and returns true, so the waiting code
             // still receives it.
-            if(packet.err_cd != 0)
+            if(packet.err_cd != ErrorCode2.no_error)
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             Run();
             return true;
@@ -436,7 +436,7 @@ public static partial class ClubHandlers
         protected override bool CanProcess()
         {
             // As with the other ticket replies, a failure is shown yet processing continues.
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
 
             Run();
@@ -447,7 +447,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
 
             Run();
@@ -458,7 +458,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
             Run();
             return true;
@@ -468,7 +468,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
 
             Run();
@@ -480,7 +480,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
                 ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1, "");
 
             Run();

@@ -39,7 +39,7 @@ public static partial class ClubHandlers
 		{
 			// Satellite target popups are refreshed only on success; Run is called on both paths
 			// afterwards.
-			if (this.packet.err_cd == 0)
+			if (this.packet.err_cd == ErrorCode2.no_error)
 			{
 				Singleton2<PopupManager3>.Instance.ForEachPopup(new System.Action<BasePopupMonoBehaviour>(this.ApplyCandidateUpdate2), new PopupType2[]
 				{
@@ -103,7 +103,7 @@ public static partial class ClubHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
 			}
@@ -144,7 +144,7 @@ public static partial class ClubHandlers
 		{
 			// Run is called before the error check, so it happens for both success and failure.
 			this.Run();
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
 			}
@@ -188,7 +188,7 @@ public static partial class ClubHandlers
 		{
 			// Run is called first regardless of the result code.
 			this.Run();
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				if (this.packet.err_cd == ErrorCode2.cant_edit_pin_of_top)
 				{
@@ -252,7 +252,7 @@ public static partial class ClubHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
 			}
@@ -289,7 +289,7 @@ public static partial class ClubHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				// No club number is passed for this error, unlike the other handlers, so -1 goes
 				// in its place.
@@ -364,7 +364,7 @@ public static partial class ClubHandlers
 			{
 				PopupType2.AuthoBuyIn_Popup
 			});
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
 			}
@@ -449,7 +449,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			this.Run();
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				// On failure the flag is flipped back to the value held before the request, so the
 				// host settings popups undo the toggle.
@@ -508,7 +508,7 @@ public static partial class ClubHandlers
 		protected override bool CanProcess()
 		{
 			this.Run();
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				// Same rollback as the buy-in authorization edit: the flag is inverted so the SNG
 				// settings popup reverts the toggle before the error shows.
@@ -550,7 +550,7 @@ public static partial class ClubHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (this.packet.err_cd != 0)
+			if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				// On error the authorization popup is not refreshed, so it keeps the list it
 				// already shows.

@@ -15,7 +15,7 @@ public static partial class ClubHandlers
         {
             // On a leave error, the error is shown and the method still returns true. None of the
             // screens below are touched in that case.
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -52,7 +52,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 // On failure the symbol is reset to relay_prev_symbol before any message appears.
                 // This keeps the shown chip display on the old symbol whichever error branch
@@ -93,7 +93,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -112,7 +112,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, -1, -1L, "");
             }
@@ -169,7 +169,7 @@ public static partial class ClubHandlers
                 lobbyTimeZonePopup.OnRequest = false;
                 lobbyTimeZonePopup.OnClickClose();
             }
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, -1, -1L, "");
             }
@@ -194,7 +194,7 @@ public static partial class ClubHandlers
             // The network wait indicator is hidden first so it goes away on every outcome,
             // including errors.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-            if (this.packet.err_cd == 0)
+            if (this.packet.err_cd == ErrorCode2.no_error)
             {
                 // state picks which union screen opens, for values 0 to 3. Any other state opens
                 // nothing and still returns true.
@@ -227,7 +227,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd == 0)
+            if (this.packet.err_cd == ErrorCode2.no_error)
             {
                 BasePopupMonoBehaviour basePopupMonoBehaviour = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Union_Main, -1L);
                 if (basePopupMonoBehaviour != null)
@@ -247,7 +247,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -273,7 +273,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -292,7 +292,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -311,7 +311,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -328,7 +328,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -522,7 +522,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd == 0)
+            if (this.packet.err_cd == ErrorCode2.no_error)
             {
                 // Only popups of the listed types receive the reply, so other open popups ignore
                 // it.
@@ -546,7 +546,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd == 0)
+            if (this.packet.err_cd == ErrorCode2.no_error)
             {
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<ClubPackets3.P_Club_Union_Applicant_RES>(delegate (BasePopupMonoBehaviour popup, ClubPackets3.P_Club_Union_Applicant_RES pk)
                 {
@@ -568,7 +568,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, this.packet.club_no, -1L, "");
             }
@@ -605,7 +605,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (this.packet.err_cd == 0)
+            if (this.packet.err_cd == ErrorCode2.no_error)
             {
                 // The club list reply goes only to open Union_Club_List popups. On error, nothing
                 // is forwarded.

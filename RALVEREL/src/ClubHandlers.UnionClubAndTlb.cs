@@ -10,7 +10,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // The list reply goes to every one of these popup types that is open, because
                 // search, the club list, data and credit views all show union clubs.
@@ -37,7 +37,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<P_Club_Union_Club_Detail_RES>((popup, pk) =>
                 popup.ResDataInfo(pk), packet
@@ -57,7 +57,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 Singleton2<PopupManager3>.Instance.InvokeOnPopups<P_Club_Union_Club_RestrictGame_Get_RES>((popup, pk) =>
                 popup.ResDataInfo(pk), packet
@@ -77,7 +77,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // The confirmation is queued before the open popups are refreshed below.
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_changes_saved"), 
@@ -106,7 +106,7 @@ public static partial class ClubHandlers
         {
             // On failure the detail popup is still handed the packet before the error is shown, so
             // it can react to the rejected toggle.
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Union_Club_List_Detail, -1);
                 if (popup != null)
@@ -141,7 +141,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 // On failure the detail popup is still handed the packet before the error is
                 // shown, so it can react to the rejected suspend change.
@@ -182,7 +182,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Union_Data, -1);
                 if (popup != null)
@@ -204,7 +204,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Union_Grant_Credit, -1);
                 if (popup != null)
@@ -225,7 +225,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // The "as" cast gives null if the popup is missing or of another type, so either
                 // popup may be skipped without an error.
@@ -255,7 +255,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -286,7 +286,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -330,7 +330,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Union_Grant_Credit, -1);
                 if (popup != null)
@@ -352,7 +352,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("msg_removal_club_complete"),
                 MessageBoxKind.Confirm, -1L);
@@ -382,7 +382,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd == 0)
+            if (packet.err_cd == ErrorCode2.no_error)
             {
                 // The union main popup takes the leave result first, then the leave dialog closes,
                 // then the confirmation appears.
@@ -414,7 +414,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -445,7 +445,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if(packet.err_cd != 0)
+            if(packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -465,7 +465,7 @@ public static partial class ClubHandlers
             // The network wait indicator is hidden before the error check, so it is cleared on
             // both failure and success.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -495,7 +495,7 @@ public static partial class ClubHandlers
             // The network wait indicator is hidden before the error check, so it is cleared on
             // both failure and success.
             Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -512,7 +512,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -531,7 +531,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -552,7 +552,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }
@@ -573,7 +573,7 @@ public static partial class ClubHandlers
     {
         protected override bool CanProcess()
         {
-            if (packet.err_cd != 0)
+            if (packet.err_cd != ErrorCode2.no_error)
             {
                 return ErrorPopups.ShowErrorCode(packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
             }

@@ -14,7 +14,7 @@ public class ClubInboxListPresenter : ClubViewModelBase<ClubChatItemViewModel>
     private void OnRes_Inbox_Club_List(ProfileMessages.P_Inbox_Club_List_RES res)
     {
         // Failed or empty-payload replies leave the current list untouched.
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
         if (res.datas == null)
             return;

@@ -153,7 +153,7 @@ public class ClubJackpotRulePopup : ClubCommandBase
 
     private void OnSetRulePayoutRes(ClubPackets3.P_Club_Jackpot_Set_Rule_Payout_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
         {
             // On error the popup stays open and Confirm returns to whatever the current edits
             // allow.

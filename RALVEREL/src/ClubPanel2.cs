@@ -53,7 +53,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
     void Rcv_Send_Ticket(P_Club_Send_Ticket_RES res)
     {
         // A nonzero err_cd leaves the current panel as it is.
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         // Only this handler is subscribed in the constructor; the other Rcv handlers are not
@@ -63,7 +63,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Voucher_A(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.SetSelectPanel(PanelKind.Voucher.ToString());
@@ -71,7 +71,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Ticket_A_BackButton(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.SetSelectPanel(PanelKind.Ticket.ToString());
@@ -79,7 +79,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Ticket_A_ApprovalMenu(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.NavigateTo(PanelKind.Ticket.ToString());
@@ -87,7 +87,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Ticket_U_ApprovalOK(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.NavigateTo(PanelKind.Voucher.ToString());
@@ -95,7 +95,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Ticket_New_ApprovalCancel(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.NavigateTo(PanelKind.Ticket.ToString());
@@ -103,7 +103,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Ticket_New_ApprovalOK(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.NavigateTo(PanelKind.Ticket.ToString());
@@ -111,7 +111,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Send_Ticket_U_ApprovalCancel(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.SetSelectPanel(PanelKind.Voucher.ToString());
@@ -119,7 +119,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Sned_Ticket_HistoryPanel(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.NavigateTo(PanelKind.Voucher.ToString());
@@ -127,7 +127,7 @@ public class ClubPanel2 : PanelViewModel, IPanelCommands
 
     void Rcv_Sned_Ticket_HistoryPanel_Back(P_Club_Send_Ticket_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
             return;
 
         PanelViewModel.SelectPanelName2 = PanelKind.Voucher.ToString();

@@ -43,7 +43,7 @@ public class ClubTicketListController : ClubViewModelBase<TicketListItem>
 
     private void OnResClubMoney(ProfileMessages.P_Inbox_Club_Tickets_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
         {
             return;
         }
@@ -90,7 +90,7 @@ public class ClubTicketListController : ClubViewModelBase<TicketListItem>
             ItemMarker.ClearMark();
         }
 
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode2.no_error)
         {
             return;
         }

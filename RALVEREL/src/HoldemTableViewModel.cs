@@ -1357,7 +1357,7 @@ public class HoldemTableViewModel : ContentUnit
 
     private void OnRitProposeRes(PokerPackets3.P_RIT_PROPOSE_RES res)
     {
-        if (res.err_cd != 0)
+        if (res.err_cd != ErrorCode.no_error)
         {
             ErrorPopups.ShowErrorCode(res.err_cd, nameof(OnRitProposeRes), -1, GCKey, "");
             return;

@@ -20,7 +20,7 @@ public class InboxPresenter : ClubViewModelBase<InboxSysInfoItemViewModel>
     /// </summary>
     private void OnInboxSystemListReceived(ProfileMessages.P_Inbox_System_List_RES response)
     {
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             return;
         }

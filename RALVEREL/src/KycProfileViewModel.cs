@@ -29,7 +29,7 @@ public class KycProfileViewModel : SocketViewModel
 	private void OnKycInfoReceived(ProfileMessages.P_Profile_KYC_Get_RES response)
 	{
 		// Fields change only on err_cd 0; a failed response keeps the values already shown.
-		if (response.err_cd == 0)
+		if (response.err_cd == ErrorCode2.no_error)
 		{
 			FullName.Value = response.real_name;
 			CountryCode.Value = response.country_code;

@@ -158,7 +158,7 @@ public class LiveTourRegistrationView : PanelViewModel, IPanelCommands
     void OnResRegister(LiveTourPackets.P_Live_Tour_Register_RES packet)
     {
         // A failed registration is ignored silently here, unlike a failed cancel.
-        if (packet.err_cd != 0)
+        if (packet.err_cd != ErrorCode2.no_error)
             return;
 
         IsRegister.Value = true;
@@ -168,7 +168,7 @@ public class LiveTourRegistrationView : PanelViewModel, IPanelCommands
 
     void OnResCancelRegister(LiveTourPackets.P_Live_Tour_Cancel_RES packet)
     {
-        if (packet.err_cd != 0)
+        if (packet.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod()?.Name, -1, -1L, "");
             return;

@@ -150,7 +150,7 @@ public class LiveTourViewModel : PanelViewModel
     private void OnRegisterResponse(LiveTourPackets.P_Live_Tour_Register_RES response)
     {
         // Any nonzero error code leaves the current panel unchanged.
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
             return;
 
         // Package buyers skip the completion panel and go to the package panel instead.

@@ -20,7 +20,7 @@ public class LogoutController : DisposableViewModel
     private void OnLogoutResponse(ProfileMessages.P_CONN_Logout_RES response)
     {
         // Any non-zero error code keeps the presenter alive, so a failed logout can be retried.
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             return;
         }

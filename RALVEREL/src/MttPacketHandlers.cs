@@ -19,7 +19,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -52,7 +52,7 @@ public static class MttPacketHandlers {
 
 			// Run() is called before the error check, so the base processing sees the packet even
 			// when err_cd is set and the handler then shows an error or password popup.
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				// A password-protected private club game gets the password prompt instead of an
 				// error dialog; it returns true so the packet counts as handled.
@@ -177,7 +177,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name);
 			}
@@ -201,7 +201,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -310,7 +310,7 @@ public static class MttPacketHandlers {
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(false);
 			Run();
 
-			if (0 == this.packet.err_cd)
+			if (ErrorCode2.no_error == this.packet.err_cd)
 			{
 				// On success the tour is recorded as registered before any table work, so later
 				// lookups by tour_no see the new state.
@@ -341,7 +341,7 @@ public static class MttPacketHandlers {
 				}
 			}
 
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				// A registration still being processed is not an error; it returns without a
 				// dialog and waits for a later packet.
@@ -521,7 +521,7 @@ public static class MttPacketHandlers {
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(false);
 			Run();
 
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				Singleton2<PopupManager3>.Instance.ClosePopup(PopupType2.Satellite_UnRegistration_Popup, false);
 
@@ -602,7 +602,7 @@ public static class MttPacketHandlers {
 
 				return true;
 			}
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name, this.packet.club_no);
 			}
@@ -633,7 +633,7 @@ public static class MttPacketHandlers {
 		{
 			Run();
 
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				// The named error code here is not shown as an error: it sends the registration
 				// request again with the same club, tour and relay index, with the third argument
@@ -657,7 +657,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				Singleton2<PopupManager3>.Instance.ShowPopupWithOptions(Singleton2<LocalizationManager>.Instance.Translate("err_create_tournament"), MessageBoxKind.Warning, -1);
 			}
@@ -874,7 +874,7 @@ public static class MttPacketHandlers {
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -898,7 +898,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -929,7 +929,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -957,7 +957,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -982,7 +982,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -1002,7 +1002,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -1020,7 +1020,7 @@ public static class MttPacketHandlers {
 	{
 		protected override bool		CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -1096,7 +1096,7 @@ public static class MttPacketHandlers {
 
 			// Run() happens before the check. A zero code returns true; otherwise the result of
 			// the error popup is returned.
-			return (0 == this.packet.err_cd) || ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
+			return (ErrorCode2.no_error == this.packet.err_cd) || ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 		}
 
 	}
@@ -1157,7 +1157,7 @@ public static class MttPacketHandlers {
 
 		protected override bool CanProcess()
 		{
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}
@@ -1298,7 +1298,7 @@ public static class MttPacketHandlers {
 
 			// Errors here return false without an error dialog. This differs from the redeem
 			// handlers, which show one.
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return false;
 			}
@@ -1320,7 +1320,7 @@ public static class MttPacketHandlers {
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 			Run();
 
-			if (0 != this.packet.err_cd)
+			if (ErrorCode2.no_error != this.packet.err_cd)
 			{
 				return false;
 			}
@@ -1341,7 +1341,7 @@ public static class MttPacketHandlers {
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
 
-            if (this.packet.err_cd != 0)
+            if (this.packet.err_cd != ErrorCode2.no_error)
 			{
 				return ErrorPopups.ShowErrorCode(this.packet.err_cd, MethodBase.GetCurrentMethod().Name);
 			}

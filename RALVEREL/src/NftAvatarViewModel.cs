@@ -102,7 +102,7 @@ public class NftAvatarViewModel : PanelViewModel
 
 	private void OnDisconnectResponse(ProfileMessages.P_Profile_Avatar_Nft_Disconnect_RES response)
 	{
-		if (response.err_cd != 0)
+		if (response.err_cd != ErrorCode2.no_error)
 		{
 			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, Singleton2<LocalizationManager>.Instance.Translate(response.cyverel_code));
 			return;
@@ -170,7 +170,7 @@ public class NftAvatarViewModel : PanelViewModel
 
 	private void OnConnectInfo(ProfileMessages.P_Profile_Avatar_Nft_Connect_INFO response)
 	{
-		if (response.err_cd != 0)
+		if (response.err_cd != ErrorCode2.no_error)
 		{
 			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, "");
 			return;
@@ -200,7 +200,7 @@ public class NftAvatarViewModel : PanelViewModel
 
 	private void OnSearchResponse(ProfileMessages.P_Profile_Avatar_Nft_Search_RES response)
 	{
-		if (response.err_cd != 0)
+		if (response.err_cd != ErrorCode2.no_error)
 		{
 			ErrorPopups.ShowErrorCode(response.err_cd, MethodInfo.GetCurrentMethod().Name, -1, -1L, "");
 		}

@@ -144,7 +144,7 @@ public class NicknameChangeViewModel : PanelViewModel
         // path.
         Singleton2<PopupManager3>.Instance.HideNetworkWait(false);
 
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(response.err_cd, System.Reflection.MethodBase.GetCurrentMethod().Name, -1, -1L,
                 response.code);
@@ -173,7 +173,7 @@ public class NicknameChangeViewModel : PanelViewModel
     private void OnAppleLinkNicknameResponse(ProfileMessages.P_Profile_Nickname_Change_RES response)
     {
         Singleton2<PopupManager3>.Instance.HideNetworkWait(true);
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
         {
             ErrorPopups.ShowErrorCode(response.err_cd,
                 System.Reflection.MethodBase.GetCurrentMethod().Name, -1, -1L, response.code);

@@ -41,7 +41,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 if (_pk.buyinTy == ChipTransactionKind.top_up_res && _pk.err_cd == ErrorCode.buyin_overflow_chip)
                 {
@@ -73,7 +73,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
                 return ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
 
             SeatInfo inGameUserSeatInfo = table.GetSeat(_pk.seatIdx);
@@ -187,7 +187,7 @@ public static partial class PacketHandlers
                 }
             }
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
                 ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
 
             return true;
@@ -488,7 +488,7 @@ public static partial class PacketHandlers
 
             table._buyin_authorization_exist = 0 < _pk.user_list.Count;
 
-            if (_pk.err_cd == 0)
+            if (_pk.err_cd == ErrorCode.no_error)
             {
                 Singleton2<PopupManager3>.Instance.ForEachOpenPopup<RALVEREL.InGameBuyInAuthorizationPopup>(PopupType2.AuthoBuyIn_Popup, WhenOpenedAuthoBuyInPopup, _gcKey);
 
@@ -538,7 +538,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd == 0)
+            if (_pk.err_cd == ErrorCode.no_error)
             {
                 table._buyin_authorization_exist = _pk.is_remain_applicant;
             }
@@ -546,7 +546,7 @@ public static partial class PacketHandlers
             if (UnityExtensions.IsValid(table.View))
             {
                 table.View.Draw_P_Club_Auth_Buyin_Process_RES(_pk);
-                if (_pk.err_cd != 0)
+                if (_pk.err_cd != ErrorCode.no_error)
                 {
                     ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, table.GCKey, "");
                 }
@@ -578,7 +578,7 @@ public static partial class PacketHandlers
         {
             Singleton2<PopupManager3>.Instance.ShowLoading(false, true, "", true, 11f);
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
             }
@@ -690,7 +690,7 @@ public static partial class PacketHandlers
     {
         protected override bool CanProcess()
         {
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 return ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
             }
@@ -726,7 +726,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 return ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
             }
@@ -1428,7 +1428,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 table.Session?.SetNoUse(true);
                 NetworkBridge.Schedule(_gcKey);
@@ -1554,7 +1554,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd == 0)
+            if (_pk.err_cd == ErrorCode.no_error)
             {
                 table.ResetSeatAction(_pk.seatIdx);
             }
@@ -1620,7 +1620,7 @@ public static partial class PacketHandlers
                 !table.Model.Validate())
                 return true;
 
-            if (_pk.err_cd != 0)
+            if (_pk.err_cd != ErrorCode.no_error)
             {
                 if (_pk.err_cd == ErrorCode.cant_leave)
                 {

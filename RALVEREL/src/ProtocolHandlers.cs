@@ -215,7 +215,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -246,7 +246,7 @@ public static class ProtocolHandlers
 			{
 				return Logger.LogError(GetType().Name, "no relay key. key:{0}", new object[] { packet.gc_key_relay });
 			}
-			if (packet.err_cd != 0)
+			if (packet.err_cd != ErrorCode2.no_error)
 			{
 				if (ErrorCode2.admission_restricted == packet.err_cd)
 				{
@@ -292,7 +292,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				if (ErrorCode2.club_must_check_pwd == packet.err_cd)
 				{
@@ -326,7 +326,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				Singleton2<UserAccount>.Instance.UpdateSubscription(ProductKind2.none,
 																			TicketTier.none,
@@ -336,7 +336,7 @@ public static class ProtocolHandlers
 			}
 
 			/// 검증 성공시에만 정보 업데이트
-			if (0 == packet.err_cd)
+			if (ErrorCode2.no_error == packet.err_cd)
 			{
 				Singleton2<UserAccount>.Instance.UpdateSubscription(packet.membership_ty, 
                                                                                     packet.user_membership, 
@@ -415,7 +415,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -455,7 +455,7 @@ public static class ProtocolHandlers
 		protected override bool CanProcess()
 		{
 			Run();
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -479,7 +479,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -502,7 +502,7 @@ public static class ProtocolHandlers
 		protected override bool CanProcess()
 		{
 			Run();
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -526,7 +526,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, packet.club_no, -1L, "");
 			}
@@ -542,7 +542,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return true;
 			}
@@ -631,7 +631,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				Singleton2<PopupManager3>.Instance.InvokeOnPopups<ProfileMessages.P_Profile_Change_Before_RES>(
 						(popup, pk) =>
@@ -659,7 +659,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -675,7 +675,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 != packet.err_cd)
+			if(ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -763,7 +763,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -802,7 +802,7 @@ public static class ProtocolHandlers
 
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				if (AppEnvironment.IsTestProcess() || packet.gc_key_relay == AppEnvironment.GcKey)
 				{
@@ -833,7 +833,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -867,7 +867,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				if (AppEnvironment.IsTestProcess() || packet.gc_key == AppEnvironment.GcKey)
 				{
@@ -934,7 +934,7 @@ public static class ProtocolHandlers
 
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				if (AppEnvironment.IsTestProcess() || packet.gc_key_relay == AppEnvironment.GcKey)
 				{
@@ -980,7 +980,7 @@ public static class ProtocolHandlers
 		{
 			Singleton2<PopupManager3>.Instance.HideNetworkWait(false);
 			CouponInputPopup couponInputPopup = (CouponInputPopup)Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.CouponInputPopup, -1L);
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				if (ErrorCode2.coupon_invalid == packet.err_cd ||
 					ErrorCode2.coupon_expired == packet.err_cd ||
@@ -1017,7 +1017,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -1045,7 +1045,7 @@ public static class ProtocolHandlers
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
 
-			if (0 == packet.err_cd)
+			if (ErrorCode2.no_error == packet.err_cd)
 			{
 				NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar);
 			}
@@ -1066,7 +1066,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -1087,7 +1087,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if (0 != packet.err_cd)
+			if (ErrorCode2.no_error != packet.err_cd)
 			{
 				return ErrorPopups.ShowErrorCode(packet.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
 			}
@@ -1108,7 +1108,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == packet.err_cd)
+			if(ErrorCode2.no_error == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Hand_History, -1L);
 				if (null != popup)
@@ -1179,7 +1179,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == packet.err_cd)
+			if(ErrorCode2.no_error == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Career, -1L);
 				if (null != popup)
@@ -1202,7 +1202,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == packet.err_cd)
+			if(ErrorCode2.no_error == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Career, -1L);
 				if (null != popup)
@@ -1225,7 +1225,7 @@ public static class ProtocolHandlers
 	{
 		protected override bool CanProcess()
 		{
-			if(0 == packet.err_cd)
+			if(ErrorCode2.no_error == packet.err_cd)
 			{
 				var popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.Profile_Career, -1L);
 				if (null != popup)

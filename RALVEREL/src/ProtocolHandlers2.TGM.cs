@@ -62,7 +62,7 @@ public static class ProtocolHandlers2
         {
             // A zero error code passes straight through; for any other code the result is whatever
             // ShowErrorCode returns.
-            return _pk.err_cd == 0 || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
+            return _pk.err_cd == ErrorCode.no_error || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
         }
     }
 
@@ -416,7 +416,7 @@ public static class ProtocolHandlers2
     {
         protected override bool CanProcess()
         {
-            return _pk.err_cd == 0 || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
+            return _pk.err_cd == ErrorCode.no_error || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, "");
         }
     }
 

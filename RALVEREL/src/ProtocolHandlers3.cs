@@ -213,7 +213,7 @@ public static class ProtocolHandlers3
 
             // When err_cd is nonzero, the handler's result is whatever ShowErrorCode returns, and
             // the method name is passed as the context of the error.
-            return (_pk.err_cd == 0 || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, ""));
+            return (_pk.err_cd == ErrorCode.no_error || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, ""));
 		}
 	}
 
@@ -451,7 +451,7 @@ public static class ProtocolHandlers3
 				return true;
 			}
 
-            return (_pk.err_cd == 0 || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, ""));
+            return (_pk.err_cd == ErrorCode.no_error || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, ""));
 		}
 	}
 
@@ -853,7 +853,7 @@ public static class ProtocolHandlers3
 				return true;
 			}
 
-            return (_pk.err_cd == 0 || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, ""));
+            return (_pk.err_cd == ErrorCode.no_error || ErrorPopups.ShowErrorCode(_pk.err_cd, MethodBase.GetCurrentMethod().Name, -1, _gcKey, ""));
 		}
 	}
 

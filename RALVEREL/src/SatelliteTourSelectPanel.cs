@@ -78,7 +78,7 @@ public class SatelliteTourSelectPanel : ClubViewModelBase<SelectableItemViewMode
 
     private void On_P_Club_Satellite_Candidate_Update_INFO(ClubPackets3.P_Club_Satellite_Candidate_Update_INFO data)
     {
-        if (data.err_cd != 0)
+        if (data.err_cd != ErrorCode2.no_error)
             return;
 
         if (data.datas == null)

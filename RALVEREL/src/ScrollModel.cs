@@ -17,7 +17,7 @@ public class ScrollModel : ClubViewModelBase<TopUpHistoryItemViewModel>
     {
         // The subscription receives every history reply, so replies with errors or for other clubs
         // are dropped.
-        if (res.err_cd != 0 || res.club_no != Club.ClubNo)
+        if (res.err_cd != ErrorCode2.no_error || res.club_no != Club.ClubNo)
         {
             return;
         }

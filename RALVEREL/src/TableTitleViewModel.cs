@@ -70,7 +70,7 @@ public class TableTitleViewModel : PanelViewModel
     void OnP_Table_Enter_Complete_INFO(ClubPackets2.P_Table_Enter_Complete_INFO dataInfo)
     {
         // A nonzero error code means the enter failed, so host rights keep their previous value.
-        if (dataInfo.err_cd != 0) return;
+        if (dataInfo.err_cd != ErrorCode.no_error) return;
 
         if (!AppEnvironment.IsGameProcess()) return;
 

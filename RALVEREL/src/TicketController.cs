@@ -96,7 +96,7 @@ public class TicketController : PanelViewModel, IPanelCommands
     /// retry.
     /// </summary>
     private void OnSendTicketRes(ClubPackets3.P_Club_Send_Ticket_RES res) {
-        if(res.err_cd != 0) {
+        if(res.err_cd != ErrorCode2.no_error) {
             return;
         }
 
@@ -113,7 +113,7 @@ public class TicketController : PanelViewModel, IPanelCommands
 
         _sendTicketMarker.ClearMark();
 
-        if(res.err_cd != 0) {
+        if(res.err_cd != ErrorCode2.no_error) {
             return;
         }
 

@@ -48,7 +48,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 	/// reply cannot overwrite the current preview.
 	/// </summary>
 	private void OnSendTicketPretest(ClubPackets3.P_Club_Send_Ticket_Pretest_RES response) {
-		if (response.err_cd != 0) {
+		if (response.err_cd != ErrorCode2.no_error) {
 			return;
 		}
 
@@ -137,7 +137,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 	}
 
 	private void OnMemberDetailSendTicket(ClubPackets3.P_Club_Member_Detail_Send_Ticket_RES response) {
-		if (response.err_cd != 0) {
+		if (response.err_cd != ErrorCode2.no_error) {
 			return;
 		}
 
@@ -162,7 +162,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 	}
 
 	private void OnSendTicket(ClubPackets3.P_Club_Send_Ticket_RES response) {
-		if (response.err_cd != 0) {
+		if (response.err_cd != ErrorCode2.no_error) {
 			return;
 		}
 
@@ -177,7 +177,7 @@ public class TicketSendViewModel : ClubViewModelBase<ClubMemberItem> {
 	}
 
 	private void OnMemberDetailSendTicketPretest(ClubPackets3.P_Club_Member_Detail_Send_Ticket_Pretest_RES response) {
-		if (response.err_cd != 0) {
+		if (response.err_cd != ErrorCode2.no_error) {
 			return;
 		}
 

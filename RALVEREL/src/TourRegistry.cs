@@ -131,7 +131,7 @@ public class TourRegistry : DisposableViewModel
 
     private void OnLogoutRes(ProfileMessages.P_CONN_Logout_RES response)
     {
-        if(response.err_cd != 0)
+        if(response.err_cd != ErrorCode2.no_error)
             return;
         
         OnRelease();
@@ -148,7 +148,7 @@ public class TourRegistry : DisposableViewModel
 
     private void OnClubAuthoBuyinCancelRes(ClubPackets3.P_Club_Autho_Buyin_Cancel_RES response)
     {
-        if(response.tour_no == 0 || response.err_cd != 0)
+        if(response.tour_no == 0 || response.err_cd != ErrorCode2.no_error)
             return;
 
         try
@@ -184,7 +184,7 @@ public class TourRegistry : DisposableViewModel
 
     private void OnMTTRegistrationCancelRes(LiveTourPackets.P_MTT_Registration_Cancel_RES response)
     {
-        if(response.tour_no == 0 || response.err_cd != 0)
+        if(response.tour_no == 0 || response.err_cd != ErrorCode2.no_error)
             return;
 
         try
@@ -248,7 +248,7 @@ public class TourRegistry : DisposableViewModel
 
     private void OnMTTAuthoBuyinRegistrationRES(LiveTourPackets.P_MTT_Autho_Buyin_Registration_RES response)
     {
-        if(response.tour_no == 0 || response.err_cd != 0)
+        if(response.tour_no == 0 || response.err_cd != ErrorCode2.no_error)
             return;
 
         // Entry number 0 is stored because this response carries none.
@@ -298,7 +298,7 @@ public class TourRegistry : DisposableViewModel
 
     private void OnIosSubscriptionRenewRes(PurchasePackets.P_IOS_Subscription_Renew_RES response)
     {
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
             return;
         
         try
@@ -319,7 +319,7 @@ public class TourRegistry : DisposableViewModel
 
     private void OnIosPurchaseSubscriptionRes(PurchasePackets.P_IOS_Purchase_Subscription_RES response)
     {
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
             return;
         
         try
@@ -340,7 +340,7 @@ public class TourRegistry : DisposableViewModel
     
     private void OnAosPurchaseSubscriptionRes(PurchasePackets.P_AOS_Purchase_Subscription_RES response)
     {
-        if (response.err_cd != 0)
+        if (response.err_cd != ErrorCode2.no_error)
             return;
         
         try

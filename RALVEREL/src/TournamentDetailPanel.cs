@@ -630,7 +630,7 @@ public partial class TournamentDetailPanel : ViewModelBase3<TournamentModel>
 		{
 			return;
 		}
-		if (packet.err_cd != 0)
+		if (packet.err_cd != ErrorCode2.no_error)
 		{
 			return;
 		}

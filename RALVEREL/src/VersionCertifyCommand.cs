@@ -53,7 +53,7 @@ public class VersionCertifyCommand : AsyncNetworkRequest
 
             // Any nonzero error code stops the step, and the raw code is kept as text in the
             // response.
-            if (res.err_cd != 0)
+            if (res.err_cd != ErrorCode2.no_error)
             {
                 return packet.Reject(Type, ErrorCode3.Ls_ErrorOnVersionCertify, res.err_cd.ToString(), null);
             }

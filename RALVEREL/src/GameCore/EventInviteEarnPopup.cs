@@ -100,7 +100,7 @@ namespace RALVEREL
         private void RecvInfoData(P_Refer_Friend_Event_Bahama_Get_RES res)
         {
             // A nonzero error code keeps the previous data and end time.
-            if (0 != res.err_cd) {
+            if (ErrorCode2.no_error != res.err_cd) {
                 return;
             }
 

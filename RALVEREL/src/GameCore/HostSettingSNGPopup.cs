@@ -292,7 +292,7 @@ namespace RALVEREL
 
             // A nonzero error code on a detail change for this tour closes the popup instead of
             // updating it.
-            if (resInfo.err_cd != 0)
+            if (resInfo.err_cd != ErrorCode2.no_error)
             {
                 ClosePopup(false);
                 return;

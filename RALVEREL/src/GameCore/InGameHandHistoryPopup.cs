@@ -102,7 +102,7 @@ namespace RALVEREL
 		}
 		private void OnPlayerLabelReceived(ProfileMessages.P_Profile_Player_Label_RES response)
 		{
-			if (response.err_cd != 0)
+			if (response.err_cd != ErrorCode2.no_error)
 				return;
 			if (_parser != null)
 			{
@@ -449,7 +449,7 @@ namespace RALVEREL
 		private void OnHandHistoryDetailReceived(ProfileMessages.P_Hnd_Hst_Detail_RES response)
 		{
 			_send_pk = false;
-			if (response.err_cd != 0)
+			if (response.err_cd != ErrorCode2.no_error)
 				return;
 			// Responses for a different table key are ignored, since the popup shares the network
 			// messenger with other listeners.

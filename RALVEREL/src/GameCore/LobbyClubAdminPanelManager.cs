@@ -69,7 +69,7 @@ namespace RALVEREL
 				// The marker is cleared on any reply, success or failure, so the button works
 				// again; the popup opens only when err_cd is zero.
 				_markerBbj.ClearMark();
-				if (p_Club_Member_MenuPermission_Check_RES.err_cd == 0)
+				if (p_Club_Member_MenuPermission_Check_RES.err_cd == ErrorCode2.no_error)
 				{
 					Singleton2<PopupManager3>.Instance.OpenBbjPopup(_clubNo);
 				}

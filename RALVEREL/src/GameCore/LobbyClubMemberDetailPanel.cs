@@ -375,7 +375,7 @@ namespace RALVEREL
                     // Only acts if this panel started the check, so a reply requested elsewhere
                     // does not open a popup. The marker is cleared on every reply, including
                     // errors, so the button works again.
-                    if (response.err_cd == 0 && _checkChatBlockMarker.Marked)
+                    if (response.err_cd == ErrorCode2.no_error && _checkChatBlockMarker.Marked)
                     {
                         _profile.is_chat_block = response.is_chat_block;
                         _profile.time_zone_minute = response.time_zone_minute;
@@ -404,7 +404,7 @@ namespace RALVEREL
                     // Same marker guard as chat block. menu_name matches the permission code that
                     // was sent: "p4" removal, "p6" role change, "p11" ticket. Unknown codes only
                     // clear the marker.
-                    if (response.err_cd == 0 && _checkMarker.Marked)
+                    if (response.err_cd == ErrorCode2.no_error && _checkMarker.Marked)
                     {
                         switch (response.menu_name)
                         {

@@ -141,7 +141,7 @@ namespace RALVEREL
         {
             // Any non-zero error code shows an error popup and stops, so no URL is opened without
             // a session key.
-            if (0 != res.err_cd)
+            if (ErrorCode2.no_error != res.err_cd)
             {
                 //메시지로 뛰움을 알린다.
                 ErrorPopups.ShowErrorCode((int)res.err_cd, MethodBase.GetCurrentMethod().Name, 0, -1L, "");

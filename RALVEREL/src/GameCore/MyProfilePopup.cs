@@ -85,7 +85,7 @@ namespace RALVEREL
 
         private void Receive_P_Profile_Self_Get_RES(ClubPackets2.P_Profile_Self_Get_RES res, long uniqueKey)
         {
-            if (res.err_cd != 0)
+            if (res.err_cd != ErrorCode.no_error)
             {
                 // On any error code the popup reports and closes, so the fields below are never
                 // filled with failed data.

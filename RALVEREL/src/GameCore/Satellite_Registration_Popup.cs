@@ -110,7 +110,7 @@ namespace RALVEREL
             if (pResInfo is LiveTourPackets.P_MTT_Registration_Before_RES)
             {
                 // Any nonzero error code closes the popup without showing a reason to the player.
-                if ((pResInfo as LiveTourPackets.P_MTT_Registration_Before_RES).err_cd != 0)
+                if ((pResInfo as LiveTourPackets.P_MTT_Registration_Before_RES).err_cd != ErrorCode2.no_error)
                 {
                     this.OnClickClose();
                 }

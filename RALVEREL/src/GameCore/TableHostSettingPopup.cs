@@ -74,7 +74,7 @@ namespace RALVEREL
         {
             // On an error code _pk stays unset and the toggles stay inactive, so nothing is sent
             // on close.
-            if (pk.err_cd != 0)
+            if (pk.err_cd != ErrorCode.no_error)
                 return;
 
             _pk = pk;

@@ -158,7 +158,7 @@ namespace RALVEREL
 			if (rec.ContainsKey(@"data"))
 			{
 				ClubPackets3.P_Club_Get_Balance_RES pkt = (ClubPackets3.P_Club_Get_Balance_RES) rec.Get(@"data");
-				if (pkt.err_cd != 0)
+				if (pkt.err_cd != ErrorCode2.no_error)
 				{
 					return;
 				}

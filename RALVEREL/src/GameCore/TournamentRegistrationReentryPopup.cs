@@ -216,7 +216,7 @@ namespace RALVEREL
         private void onP_MTT_Registration_Before_RES(P_MTT_Registration_Before_RES re)
         {
             // On any error code the popup closes and the previous reply is kept.
-            if (re.err_cd != 0)
+            if (re.err_cd != ErrorCode2.no_error)
             {
                 OnClickClose();
                 return;

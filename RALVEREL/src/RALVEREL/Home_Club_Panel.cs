@@ -263,7 +263,7 @@ namespace RALVEREL
                     _markerCreateClub.ClearMark();
                 }
 
-                if (cmd_pkObj_Club.err_cd != 0)
+                if (cmd_pkObj_Club.err_cd != ErrorCode2.no_error)
                 {
                     ErrorPopups.ShowErrorCode(cmd_pkObj_Club.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "");
                     // The cooldown starts from the moment of failure, and the code is kept so taps
@@ -294,7 +294,7 @@ namespace RALVEREL
                 }
                 _markerCreateClub.ClearMark();
 
-                if (cmd_pkObj_Club.err_cd != 0)
+                if (cmd_pkObj_Club.err_cd != ErrorCode2.no_error)
                 {
                     ErrorPopups.ShowErrorCode(cmd_pkObj_Club.err_cd, MethodBase.GetCurrentMethod().Name, -1, -1L, "vm");
                     _createLockTimer.StartNow();

@@ -72,7 +72,7 @@ namespace RALVEREL
         {
             // A success reply reloads the list only while applicants remain. Otherwise the rows
             // stay as they are.
-            if (data.err_cd == 0)
+            if (data.err_cd == ErrorCode.no_error)
             {
                 if (data.is_remain_applicant)
                 {

@@ -142,7 +142,7 @@ namespace RALVEREL
                     // A popup opens only if a check was pending and succeeded (err_cd 0). The mark
                     // is cleared after every permission response, including failures. Menu names
                     // other than p1 and p2 open nothing.
-                    if (_checkMarker.Marked && jn322.err_cd == 0)
+                    if (_checkMarker.Marked && jn322.err_cd == ErrorCode2.no_error)
                     {
                         string strMenuName = jn322.menu_name;
 

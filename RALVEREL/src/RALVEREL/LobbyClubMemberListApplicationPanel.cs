@@ -166,7 +166,7 @@ namespace RALVEREL
 					ResDataClubApplicantsList(p);
 					break;
 				case ClubPackets3.P_Club_Applicants_Approve_RES p:
-					if (p.err_cd != 0)
+					if (p.err_cd != ErrorCode2.no_error)
 					{
 						// For these two error codes the list is reloaded from the start; any other
 						// error changes nothing.
@@ -185,7 +185,7 @@ namespace RALVEREL
 					// Ignores permission replies that were not started by a tap on this panel.
 					if (_marker.Marked == false) return;
 					_marker.ClearMark();
-					if (p.err_cd == 0)
+					if (p.err_cd == ErrorCode2.no_error)
 					{
 						// The toggle is made interactive only for this replayed press, then locked
 						// again so the next tap goes back through the permission check.

@@ -83,7 +83,7 @@ namespace RALVEREL
                 ClubPackets2.P_Club_MenuPermission_Check_RES res = (ClubPackets2.P_Club_MenuPermission_Check_RES)data;
                 // The kick-out popup opens only for a request this popup marked and only on
                 // success; the mark is cleared in every case so a failed check allows another try.
-                if (_checkMarker.Marked && res.err_cd == 0)
+                if (_checkMarker.Marked && res.err_cd == ErrorCode.no_error)
                 {
                     Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
                     // This popup closes before the kick-out popup opens, which also sends any
@@ -261,7 +261,7 @@ namespace RALVEREL
 
             // On error the popup closes without touching stats or the note flag, so no note edit
             // is sent on that close.
-            if (res.err_cd != 0)
+            if (res.err_cd != ErrorCode.no_error)
             {
                 ErrorPopups.ShowErrorCode(res.err_cd, MethodBase.GetCurrentMethod().Name, -1, seqNo);
                 OnClickClose();

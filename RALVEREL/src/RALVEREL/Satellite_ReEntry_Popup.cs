@@ -172,7 +172,7 @@ namespace RALVEREL
 			LiveTourPackets.P_MTT_Registration_Before_RES packet = encoder as LiveTourPackets.P_MTT_Registration_Before_RES;
 			if (null != packet)
 			{
-				if (0 != packet.err_cd)
+				if (ErrorCode2.no_error != packet.err_cd)
 				{
 					OnClickClose();
 					return;

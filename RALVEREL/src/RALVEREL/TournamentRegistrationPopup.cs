@@ -42,7 +42,7 @@ namespace RALVEREL
 
                 // Any non-zero error code closes the popup, so no stale reply is left for Confirm
                 // to use.
-                if (tmpRes.err_cd != 0)
+                if (tmpRes.err_cd != ErrorCode2.no_error)
                 {
                     OnClickClose();
                     return;

@@ -112,7 +112,7 @@ namespace RALVEREL.SlotCasino
             }
 
             // A nonzero err_cd with membership present shows nothing and ends here.
-            if (resData.err_cd == 0)
+            if (resData.err_cd == ErrorCode2.no_error)
             {
                 // Windows builds use a web payment popup, chosen by the PSP flag, and return early
                 // so in-app purchase is never started too.
@@ -139,7 +139,7 @@ namespace RALVEREL.SlotCasino
         /// </summary>
         private void ResDataInfo(PurchasePackets.P_CasinoChip_Free_Set_RES resData)
         {
-            if (resData.err_cd == 0)
+            if (resData.err_cd == ErrorCode2.no_error)
             {
                 var showResultModel = new CasinoChipPurchaseData(ContextHelper.GetServiceContainer(), resData);
 
