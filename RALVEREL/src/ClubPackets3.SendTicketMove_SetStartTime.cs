@@ -363,7 +363,7 @@ public partial class ClubPackets3 {
 	/// </summary>
 	[System.Serializable]
 	public class P_Club_Send_Ticket_Move_RES:pk_encoder {
-		public ErrorCode2 err_cd=(ErrorCode2)0;
+		public ErrorCode2 err_cd=ErrorCode2.no_error;
 		public int club_no=0;
 		public int union_no=0;
 		public int tour_no=0;

@@ -28,7 +28,7 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     public void LogSignUpStartException(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog((WebViewBackend)8, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Exception), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.OverlayFullScreen_StatusBar, WebSignUpHost.SignUpEvent.PollingExternalSignUpStart, StepStatus.Exception), true);
         base.StartCooldown(cooldown);
     }
 
@@ -99,7 +99,7 @@ public class ForgotPasswordPolling : PollingPresenter<ApiClient.ApiResult<ApiCli
     public void LogSignUpStop(string key, float cooldown = 5f)
     {
         _cKey = key;
-        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog((WebViewBackend)7, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.None), true);
+        ProjectExtensions.SendRumLogNow(RALVEREL.Rum.RumLogData.CreateWebViewLog(WebViewBackend.OverlayStatusBar, WebSignUpHost.SignUpEvent.PollingExternalSignUpStop, StepStatus.None), true);
         base.StartCooldown(cooldown);
     }
 }

@@ -185,10 +185,10 @@ namespace RALVEREL
                 }
             }
             // Each selected stake contributes its flag; with none selected the mask is zero.
-            var buyin_type = ( _is_micro ? StakesLevel.micro : (StakesLevel)0 )
-                                       | ( _is_low ? StakesLevel.low : (StakesLevel)0 )
-                                       | ( _is_medium ? StakesLevel.medium : (StakesLevel)0 )
-                                       | ( _is_high ? StakesLevel.high : (StakesLevel)0 );
+            var buyin_type = ( _is_micro ? StakesLevel.micro : StakesLevel.none )
+                                       | ( _is_low ? StakesLevel.low : StakesLevel.none )
+                                       | ( _is_medium ? StakesLevel.medium : StakesLevel.none )
+                                       | ( _is_high ? StakesLevel.high : StakesLevel.none );
 
 
             Singleton2<ClubLobbyManager>.Instance.SetGFilterTourGameTypesSnG( game_type, _club_sng_filter.Club_No );

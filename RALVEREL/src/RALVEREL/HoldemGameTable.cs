@@ -3408,7 +3408,7 @@ namespace RALVEREL
             GetTablePopupController().ClosePopup(PopupType2.InGameChatEmoji);
             GetTablePopupController().ClosePopup(PopupType2.InGameTopUp);
             GetTablePopupController().ClosePopup(PopupType2.TourInfo);
-            Singleton2<PopupManager3>.Instance.OpenTableDetail(GCKey, (LobbyTab2)3, _tableInfo.HHStageNo, false);
+            Singleton2<PopupManager3>.Instance.OpenTableDetail(GCKey, LobbyTab2.ingame, _tableInfo.HHStageNo, false);
         }
 
         public void OnClickTournamentInfomation()
