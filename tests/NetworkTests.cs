@@ -269,6 +269,26 @@ namespace Tests
         }
 
         [Fact]
+        public void StageAddressesPutTheApiOnTheStageSite()
+        {
+            // The given addresses are the primary ones; the backup stays the table's.
+            string host = "http://127.0.0.1:" + ApiPort;
+            var domains = new ApiClient.DomainConfig();
+            try
+            {
+                domains.SetStageUrls(host + "/v1", host + "/v2");
+                Assert.True(AppEnvironment.IsStageSite());
+                bool primary = DomainType.first_domain == domains.CurrentType;
+                Assert.Equal(primary ? host + "/v1" : host, domains.WebApi.ToString());
+                Assert.Equal(primary ? host + "/v2" : host, domains.WebApiV2.ToString());
+            }
+            finally
+            {
+                AppEnvironment.CurrentSiteType = ServerEnvironment.Live;
+            }
+        }
+
+        [Fact]
         public void ARequestTheLobbyServerNeverAnswersTimesOut()
         {
             var silent = new LobbyServer(); // answers the handshake and pings only

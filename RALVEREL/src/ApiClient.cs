@@ -294,6 +294,15 @@ public static partial class ApiClient
                     )
                 },
                 {
+                    ServerEnvironment.STAGE,
+                    new NetworkEndpoints(
+                        new string[] {"https://api-stage.service.example", "https://api-stage.backup.example"},
+                        new string[] {"https://api2-stage.service.example", "https://api2-stage.backup.example"},
+                        "https://image-stage.service.example",
+                        new[] {"https://sso-google-stage.auth.example", "https://sso-apple-stage.auth.example", "https://sso-facebook-stage.auth.example"}
+                    )
+                },
+                {
                     ServerEnvironment.Live,
                     new NetworkEndpoints(
                         new string[] {"https://api.service.example", "https://api.backup.example"},
@@ -469,7 +478,7 @@ public static partial class ApiClient
         {
             AppEnvironment.CurrentSiteType = ServerEnvironment.STAGE;
 
-            _tables[ServerEnvironment.STAGE].WebApiV1s.UpdateDomain(1, new MediaLink(webApiV1));
+            _tables[ServerEnvironment.STAGE].WebApiV1s.UpdateDomain(0, new MediaLink(webApiV1));
             _tables[ServerEnvironment.STAGE].WebApiV2s.UpdateDomain(0, new MediaLink(webApiV2));
         }
 
