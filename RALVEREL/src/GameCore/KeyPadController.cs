@@ -125,9 +125,9 @@ namespace RALVEREL
                 {
                     // In BB mode the keypad value is scaled, so it is divided by the USD club-chip
                     // scale and multiplied by the big blind; e.g. bb 200, value 2.5 BB scaled by
-                    // 100 as 250 gives 500 chips. Going through float can lose precision on very
-                    // large amounts.
-                    money = (long)(_bb * (money / (float)NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD)));
+                    // 100 as 250 gives 500 chips. Multiplying before dividing keeps whole chips
+                    // exact (bb 50 and 2.1 BB give 105); only a part of a chip is dropped.
+                    money = _bb * money / NumberFormatting.GetChipScale(ItemKind.club_chip, CurrencyCode.USD);
                 }
 
                 NetworkHub.Sender.SendSelect(_gcKey,
