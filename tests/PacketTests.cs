@@ -64,6 +64,17 @@ namespace Tests
             return pot;
         }
 
+        // A second copy of a record, through its own WriteContent and ReadContent.
+        private static T Copy<T>(T record) where T : pk_encoder, new()
+        {
+            ArrayList buffer = new ArrayList();
+            Assert.True(record.WriteContent(buffer));
+            T copy = new T();
+            int offset = 0;
+            Assert.True(copy.ReadContent((byte[])buffer.ToArray(typeof(byte)), ref offset));
+            return copy;
+        }
+
         [Fact]
         public void WrittenPacketsReadBackWithTheSameFields()
         {
@@ -108,6 +119,55 @@ namespace Tests
             PacketObject shortFrame = new PacketObject(_e_pk_event.recv_packet);
             shortFrame.SetBytes(bytes, bytes.Length - 1);
             Assert.False(new PacketIds.LoginResponse().read(shortFrame));
+        }
+
+        [Fact]
+        public void ComparisonsFindACopySameAndAChangeDifferent()
+        {
+            // Each record against its copy read back from its own bytes, nested records included.
+            ClubPackets3.P_Club_Agent_Statistics_Filter_RES filter = new ClubPackets3.P_Club_Agent_Statistics_Filter_RES();
+            filter.club_no = 12;
+            filter.agent_user_no = 7001;
+            filter.statistics_data.data_list.Add(new PokerPackets2._s_agent_statistics_date_data { hands = 40, winnings = 900 });
+            ClubPackets3.P_Club_Agent_Statistics_Filter_RES filterCopy = Copy(filter);
+            Assert.True(filter.IsSameAs(ref filterCopy));
+            Assert.True(filter.IsFullResultMatch(ref filterCopy));
+            filterCopy.agent_club_no = 13;
+            Assert.False(filter.IsSameAs(ref filterCopy));
+
+            ClubPackets3.P_Club_Agent_Statistics_RES agent = new ClubPackets3.P_Club_Agent_Statistics_RES();
+            agent.data.agent_credit = 100000;
+            agent.data.overall_data.data_list.Add(new PokerPackets2._s_agent_statistics_date_data { hands = 40, rake_fee = 20 });
+            ClubPackets3.P_Club_Agent_Statistics_RES agentCopy = Copy(agent);
+            Assert.True(agent.IsFullMatch(ref agentCopy));
+
+            ClubPackets._s_club_profile profile = new ClubPackets._s_club_profile { member_club_chip = 500 };
+            ClubPackets._s_club_profile profileCopy = Copy(profile);
+            Assert.True(profile.IsSameProfile(ref profileCopy));
+            ClubPackets._s_club_agent_members row = new ClubPackets._s_club_agent_members { alias = "Bob" };
+            ClubPackets._s_club_agent_members rowCopy = Copy(row);
+            Assert.True(row.IsSameAgentMember(ref rowCopy));
+
+            ClubPackets._s_club_lobby_update_data update = new ClubPackets._s_club_lobby_update_data { club_no = 100001, players = 3 };
+            ClubPackets._s_club_lobby_update_data updateCopy = Copy(update);
+            Assert.True(update.ExactUpdateMatch(ref updateCopy));
+            updateCopy.club_no = 100002;
+            Assert.False(update.ExactUpdateMatch(ref updateCopy));
+
+            ClubPackets._s_club_agent_grantcredit grant = new ClubPackets._s_club_agent_grantcredit { change_club_balance = -100000 };
+            grant.manager.user_name = "player";
+            ClubPackets._s_club_agent_grantcredit grantCopy = Copy(grant);
+            Assert.True(grant.DeepEquals(ref grantCopy));
+            grantCopy.manager.user_name = "second";
+            Assert.False(grant.DeepEquals(ref grantCopy));
+            ClubPackets._s_club_applicants applicant = new ClubPackets._s_club_applicants { message = "Hi" };
+            ClubPackets._s_club_applicants applicantCopy = Copy(applicant);
+            Assert.True(applicant.DeepEquals(ref applicantCopy));
+
+            ClubPackets.P_Union_Member member = new ClubPackets.P_Union_Member { club_no = 100001 };
+            member.UserData.user_name = "second";
+            ClubPackets.P_Union_Member memberCopy = Copy(member);
+            Assert.True(member.IsIdenticalTo(ref memberCopy));
         }
     }
 }

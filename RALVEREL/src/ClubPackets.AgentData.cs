@@ -477,7 +477,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (member.IsEquivalentTo(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }
@@ -983,7 +983,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (overall_data.IsEquivalentTo(ref other.overall_data, deep))
+            if (!overall_data.IsEquivalentTo(ref other.overall_data, deep))
             {
                 return false;
             }
@@ -1190,7 +1190,7 @@ public partial class ClubPackets
                 return false;
             }
 
-            if (member.IsEquivalentTo(ref other.member, deep))
+            if (!member.IsEquivalentTo(ref other.member, deep))
             {
                 return false;
             }

@@ -206,7 +206,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if(!manager.IsEquivalentTo(ref other.manager, nested) == false)
+			if(manager.IsEquivalentTo(ref other.manager, nested) == false)
 			{
 				return false;
 			}
@@ -292,7 +292,7 @@ public partial class ClubPackets
 			{
 				return false;
 			}
-			if(!requester.IsEquivalentTo(ref other.requester, nested) == false)
+			if(requester.IsEquivalentTo(ref other.requester, nested) == false)
 			{
 				return false;
 			}

@@ -555,8 +555,9 @@ public partial class ClubPackets
             return true;
         }
         /// <summary>
-        /// Strict equality of all four counters, with false for a null copy. This is the only
-        /// comparison in this class that checks every field with the same polarity.
+        /// Strict equality of all four counters, with false for a null copy. This and
+        /// ExactUpdateMatch are the only comparisons in this class that check every field with the
+        /// same polarity.
         /// </summary>
         public bool IsSameUpdate(ref _s_club_lobby_update_data net_new, bool only_first_diff = false)
         {
@@ -654,15 +655,15 @@ public partial class ClubPackets
             }
             if (club_no != net_new.club_no)
             {
-                return true;
+                return false;
             }
             if (union_no != net_new.union_no)
             {
-                return true;
+                return false;
             }
             if (club_game_cnt != net_new.club_game_cnt)
             {
-                return true;
+                return false;
             }
             if (players != net_new.players)
             {

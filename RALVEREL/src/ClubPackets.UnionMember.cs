@@ -305,7 +305,7 @@ public partial class ClubPackets
 			{
 				result = false;
 			}
-			else if (UserData.IsEquivalentTo(ref other.UserData, deep))
+			else if (!UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
 				result = false;
 			}

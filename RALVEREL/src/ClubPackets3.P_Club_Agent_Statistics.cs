@@ -270,7 +270,7 @@ public partial class ClubPackets3
 			if ( agent_user_no			!= _cls.agent_user_no		)	return false;
 			if ( agent_club_no			!= _cls.agent_club_no		)	return false;
 			if ( game_ty				!= _cls.game_ty				)	return false;
-			if ( statistics_data.IsEquivalentTo( ref _cls.statistics_data, _include_same_ui)	)	return false;
+			if ( !statistics_data.IsEquivalentTo( ref _cls.statistics_data, _include_same_ui)	)	return false;
 			if ( from_date				!= _cls.from_date			)	return false;
 			if ( to_date				!= _cls.to_date				)	return false;
 

@@ -38,13 +38,13 @@ public partial class ClubPackets3
             if (err_cd != other.err_cd) return false;
             if (club_no != other.club_no) return false;
             if (agent_user_no != other.agent_user_no) return false;
-            if (agent_club_no != other.agent_club_no) return true;
-            if (game_ty != other.game_ty) return true;
+            if (agent_club_no != other.agent_club_no) return false;
+            if (game_ty != other.game_ty) return false;
             // The nested comparison receives origin_match, so statistics_data decides how that
             // flag is applied.
-            if (statistics_data.IsEquivalentTo(ref other.statistics_data, origin_match)) return false;
+            if (!statistics_data.IsEquivalentTo(ref other.statistics_data, origin_match)) return false;
             if (from_date != other.from_date) return false;
-            if (to_date != other.to_date) return true;
+            if (to_date != other.to_date) return false;
             return true;
         }
 
