@@ -109,5 +109,46 @@ namespace Tests
             shortFrame.SetBytes(bytes, bytes.Length - 1);
             Assert.False(new PacketIds.LoginResponse().read(shortFrame));
         }
+
+        [Fact]
+        public void ComparisonsTellDifferingPacketsApart()
+        {
+            ClubPackets._s_club_chip_request_data request = new ClubPackets._s_club_chip_request_data { chip_request_idx = 4, date = 1700000000 };
+            ClubPackets._s_club_chip_request_data later = new ClubPackets._s_club_chip_request_data { chip_request_idx = 4, date = 1700003600 };
+            Assert.False(request.CompareRequest(ref later));
+
+            ClubPackets.P_Club_TLB_Template_List_Data summary = new ClubPackets.P_Club_TLB_Template_List_Data { tmp_no = 1, buyin_start = 100, buyin_end = 1000 };
+            ClubPackets.P_Club_TLB_Template_List_Data otherTemplate = new ClubPackets.P_Club_TLB_Template_List_Data { tmp_no = 2, buyin_start = 100, buyin_end = 1000 };
+            ClubPackets.P_Club_TLB_Template_List_Data higherBuyin = new ClubPackets.P_Club_TLB_Template_List_Data { tmp_no = 1, buyin_start = 100, buyin_end = 5000 };
+            Assert.True(summary.HasTemplateSummaryChanges(ref otherTemplate));
+            Assert.True(summary.HasTemplateSummaryChanges(ref higherBuyin));
+
+            ClubPackets.P_Union_Trade_Data trade = new ClubPackets.P_Union_Trade_Data { member_club_name = "North", date = 1700000000, change_balance = 500 };
+            ClubPackets.P_Union_Trade_Data sameTrade = new ClubPackets.P_Union_Trade_Data { member_club_name = "North", date = 1700000000, change_balance = 500 };
+            ClubPackets.P_Union_Trade_Data otherAmount = new ClubPackets.P_Union_Trade_Data { member_club_name = "North", date = 1700000000, change_balance = 900 };
+            ClubPackets.P_Union_Trade_Data otherClub = new ClubPackets.P_Union_Trade_Data { member_club_name = "South", date = 1700000000, change_balance = 500 };
+            Assert.True(trade.MatchesUnionBalance(ref sameTrade));
+            Assert.False(trade.MatchesUnionBalance(ref otherAmount));
+            Assert.False(trade.MatchesUnionBalance(ref otherClub));
+
+            ClubPackets2.P_Club_MenuPermission_Check_RES permission = new ClubPackets2.P_Club_MenuPermission_Check_RES { err_cd = ErrorCode.no_error, menu_name = "kick_out" };
+            ClubPackets2.P_Club_MenuPermission_Check_RES samePermission = new ClubPackets2.P_Club_MenuPermission_Check_RES { err_cd = ErrorCode.no_error, menu_name = "kick_out" };
+            Assert.True(permission.IsEquivalentTo(ref samePermission));
+
+            ClubPackets3.P_Club_TLB_View_Ranking_End_INFO end = new ClubPackets3.P_Club_TLB_View_Ranking_End_INFO { view_uid = 7001, club_no = 12 };
+            ClubPackets3.P_Club_TLB_View_Ranking_End_INFO otherViewer = new ClubPackets3.P_Club_TLB_View_Ranking_End_INFO { view_uid = 7002, club_no = 12 };
+            ClubPackets3.P_Club_TLB_View_Ranking_End_INFO noEnd = null;
+            Assert.False(end.IsEqualTo(ref otherViewer));
+            Assert.False(end.IsSameView(ref otherViewer));
+            Assert.False(end.IsEqualTo(ref noEnd));
+
+            ClubPackets3.P_Club_Templ_List_RES page = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, s_idx = 0, page_size = 20 };
+            ClubPackets3.P_Club_Templ_List_RES nextPage = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, s_idx = 20, page_size = 20 };
+            Assert.True(page.IsListPageDifferent(ref nextPage));
+
+            ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES block = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002 };
+            ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES otherClubBlock = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 31, target_user_no = 7002 };
+            Assert.True(block.IsChangedFrom(ref otherClubBlock));
+        }
     }
 }

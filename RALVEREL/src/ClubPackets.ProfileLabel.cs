@@ -57,7 +57,7 @@ public partial class ClubPackets
 			}
 			if (date != other.date)
 			{
-				return true;
+				return false;
 			}
 			if (req_ty != other.req_ty)
 			{

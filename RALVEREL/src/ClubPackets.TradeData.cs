@@ -1301,9 +1301,8 @@ public partial class ClubPackets
 		}
 
 		/// <summary>
-		/// change_balance is never compared here, so two records that differ only in amount give
-		/// the same result as equal ones. A null other returns false, and all remaining fields
-		/// equal returns true.
+		/// A null other returns false, and all fields equal, change_balance included, returns
+		/// true.
 		/// </summary>
 		public bool MatchesUnionBalance(ref P_Union_Trade_Data other, bool deep = false)
 		{
@@ -1313,23 +1312,23 @@ public partial class ClubPackets
 			}
 			if (!manager.IsEquivalentTo(ref other.manager, deep))
 			{
-				return true;
+				return false;
 			}
 			if (member_club_name != other.member_club_name)
 			{
-				return true;
+				return false;
 			}
 			if (member_user_id != other.member_user_id)
 			{
-				return true;
+				return false;
 			}
 			if (member_user_name != other.member_user_name)
 			{
-				return true;
+				return false;
 			}
 			if (member_country_code != other.member_country_code)
 			{
-				return true;
+				return false;
 			}
 			if (member_user_membership != other.member_user_membership)
 			{
@@ -1344,6 +1343,10 @@ public partial class ClubPackets
 				return false;
 			}
 			if (trade_ty != other.trade_ty)
+			{
+				return false;
+			}
+			if (change_balance != other.change_balance)
 			{
 				return false;
 			}

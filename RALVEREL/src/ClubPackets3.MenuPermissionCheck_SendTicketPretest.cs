@@ -47,7 +47,7 @@ public partial class ClubPackets3
 			}
 			if (target_club_no != other.target_club_no)
 			{
-				return false;
+				return true;
 			}
 			if (target_user_no != other.target_user_no)
 			{
@@ -55,15 +55,15 @@ public partial class ClubPackets3
 			}
 			if (menu_name != other.menu_name)
 			{
-				return false;
+				return true;
 			}
 			if (is_chat_block != other.is_chat_block)
 			{
-				return false;
+				return true;
 			}
 			if (chat_block_expire_dt != other.chat_block_expire_dt)
 			{
-				return false;
+				return true;
 			}
 			if (time_zone_minute != other.time_zone_minute)
 			{

@@ -16,10 +16,10 @@ public partial class ClubPackets3
             // Casting to object makes this a reference check, so any overloaded == on the type is
             // not used. A missing page counts as different.
             if(other == null)                                                           return true;
-            if(err_cd     != other.err_cd    )                                                  return false;
+            if(err_cd     != other.err_cd    )                                                  return true;
             if(templ_game_ty != other.templ_game_ty)                                            return true;
-            if(club_no    != other.club_no   )                                                  return false;
-            if(s_idx      != other.s_idx     )                                                  return false;
+            if(club_no    != other.club_no   )                                                  return true;
+            if(s_idx      != other.s_idx     )                                                  return true;
             if(page_size  != other.page_size )                                                  return true;
             if(total_cnt  != other.total_cnt )                                                  return true;
             return false;

@@ -85,8 +85,8 @@ public partial class ClubPackets3
 
 		public bool IsSameView(ref ClubPackets3.P_Club_TLB_View_Ranking_End_INFO op, bool quiet = false)
 		{
-			if(op == null)	return true;
-			if(view_uid != op.view_uid)	return true;
+			if(op == null)	return false;
+			if(view_uid != op.view_uid)	return false;
 			if(club_no != op.club_no)	return false;
 			return true;
 		}
@@ -133,8 +133,8 @@ public partial class ClubPackets3
 		 
 		public bool IsEqualTo(ref ClubPackets3.P_Club_TLB_View_Ranking_End_INFO op, bool quiet = false)
 		{
-			if(op == null)	return true;
-			if(view_uid != op.view_uid)	return true;
+			if(op == null)	return false;
+			if(view_uid != op.view_uid)	return false;
 			if(club_no != op.club_no)	return false;
 			return true;
 		}
