@@ -68,6 +68,7 @@ namespace RALVEREL {
                     if(seat.UserInfo != null)
                         logData.SetMessage("PlayerSeat of " + seat.UserInfo.Id + " was not playing state. So its DisplaySeatType is called.");
                     ProjectExtensions.SendRumLogBatch(logData, false);
+                    at.DisplaySeatType(false, false);
                 }
             }
             // Games without fast deal get the staggered deal.
