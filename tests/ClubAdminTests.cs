@@ -276,6 +276,14 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTimeZonePopupsCloseHandlerClosesItWithNoRequestPending()
+        {
+            Singleton2<PopupManager3>.Instance.ShowTimeZoneSelect(KeptClub("Zones Shut", s_owner).club_no, 0);
+            Popup<LobbyTimeZonePopup>(PopupType2.ClubTimeZone).OnClickClose2();
+            Assert.True(Frames.PlayUntil(() => null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ClubTimeZone)));
+        }
+
+        [Fact]
         public void TheOwnerRenamesTheClubAndPicksALogo()
         {
             Club club = KeptClub("Names", s_owner);

@@ -154,7 +154,7 @@ namespace RALVEREL
             if (OnRequest)
                 return;
 
-            Singleton2<PopupManager3>.Instance.ShowTimeZoneInfoPopup();
+            OnClickClose();
 		}
 
 		private void UpdateUI()
