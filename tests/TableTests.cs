@@ -222,5 +222,19 @@ namespace Tests
             var shortfall = (RALVEREL.InsufficientBalancePopup)controller.GetPopup(PopupType2.InGameInsufficientBalance);
             Assert.Equal(new[] { Chips(1000), Chips(2000) }, new[] { "_textAvailableBalance", "_textMinBuyIn" }.Select(f => Part<Text>(shortfall, f).text));
         }
+
+        [Fact]
+        public void ASeatsBubbleShowsTheStraddleOrTheAllInItIsRefreshedFor()
+        {
+            var bubble = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.PlayerSeat_StraddleBubble>("TableTests/StraddleBubble"));
+            bool[] Shown() => new[] { "_straddleGo", "_allinGo" }.Select(f => bubble.transform.Find(f).gameObject.activeSelf).ToArray();
+            bubble.RefreshBubbleAuto(StraddleOption.straddle, 40, 12, 20);
+            Assert.Equal(new[] { true, false }, Shown());
+            bubble.RefreshBubbleAuto(StraddleOption.no_look_allin, 400, 12, 20);
+            Assert.Equal(new[] { false, true }, Shown());
+            bubble.RefreshBubbleChips(StraddleOption.straddle, 40, 12, 20);
+            bubble.RefreshBubbleChips(StraddleOption.no_look_allin, 400, 12, 20);
+            Assert.Equal(new[] { false, true }, Shown());
+        }
     }
 }

@@ -124,12 +124,12 @@ namespace RALVEREL
             if (kind == StraddleOption.straddle)
             {
                 this._allinGo.SetActive(false);
-                this._straddleGo.SetActive(false);
+                this._straddleGo.SetActive(true);
                 this._straddleText.text = NumberFormatting.FormatStackLabel(false, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Auto);
                 return;
             }
-            this._allinGo.SetActive(false);
-            this._straddleGo.SetActive(true);
+            this._allinGo.SetActive(true);
+            this._straddleGo.SetActive(false);
             // Here the label shows only when bb_bet is above 1, whereas RefreshBubbleChips uses a
             // threshold above 0.
             if (bb_bet > 1)
@@ -175,7 +175,7 @@ namespace RALVEREL
                 this._straddleText.text = NumberFormatting.FormatStackLabel(true, bb_seat, currUserBet, bb_bet, _straddleText, false, BlindMode.Chips);
                 return;
             }
-            this._allinGo.SetActive(false);
+            this._allinGo.SetActive(true);
             this._straddleGo.SetActive(false);
             if (bb_bet > 0)
             {
