@@ -236,5 +236,22 @@ namespace Tests
             bubble.RefreshBubbleChips(StraddleOption.no_look_allin, 400, 12, 20);
             Assert.Equal(new[] { false, true }, Shown());
         }
+
+        [Fact]
+        public void AYesToRunningItTwiceEndsTheCountdownWhoseEndWouldDecline()
+        {
+            var panel = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.RunItMultiTimePopup_ConfirmPanel>("TableTests/RunItConfirm"));
+            Player.PlayFrame();
+            MPUIKIT.MPImage bar = Part<MPUIKIT.MPImage>(panel, "_time_slider");
+            long gcKey = OpenTable().GCKey;
+            panel.SetData(gcKey, new PokerPackets._s_timer { remain_secs = 2, sv_time_end = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3 }, "bob", 2);
+            Part<Button>(panel, "_yes_button").onClick.Invoke();
+            Frames.PlayUntil(() => false, 2500);
+            Assert.True(bar.fillAmount > 0.5f);
+
+            // Asked again, the panel counts down anew.
+            panel.SetData(gcKey, new PokerPackets._s_timer { remain_secs = 2, sv_time_end = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3 }, "bob", 2);
+            Assert.True(Frames.PlayUntil(() => bar.fillAmount < 0.9f));
+        }
     }
 }

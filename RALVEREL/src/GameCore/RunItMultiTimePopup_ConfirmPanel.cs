@@ -87,7 +87,14 @@ namespace RALVEREL
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             NetworkHub.Sender.ConfirmRit(_gcKey, true);
-            // Disabling both buttons stops a second answer, though the timeout can still send one.
+
+            if (_sequence != null)
+            {
+                _sequence.Kill();
+                _sequence = null;
+            }
+
+            // Disabling both buttons and killing the timeout stops a second answer.
             _yes_button.interactable = false;
             _no_button.interactable = false;
         }
@@ -96,6 +103,13 @@ namespace RALVEREL
         {
             Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
             NetworkHub.Sender.ConfirmRit(_gcKey, false);
+
+            if (_sequence != null)
+            {
+                _sequence.Kill();
+                _sequence = null;
+            }
+
             _yes_button.interactable = false;
             _no_button.interactable = false;
         }
