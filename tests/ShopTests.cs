@@ -145,6 +145,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AGamesWebViewHiddenAgainGoesAsFarOffScreenAsWhileItsPageLoads()
+        {
+            Resources.RegisterPrefab("ShopTests/WebViewPanel", typeof(RectTransform), typeof(SlotCasinoWVPanel));
+            var panel = UnityEngine.Object.Instantiate(Resources.Load<SlotCasinoWVPanel>("ShopTests/WebViewPanel"));
+            Player.PlayFrame();
+            Vector2 loading = panel.rectTransform.offsetMin;
+            panel.PageFinished = true;
+            panel.Draw = true;
+            Assert.Equal(Vector2.zero, panel.rectTransform.offsetMin);
+            panel.SetDraw(false);
+            Assert.Equal(loading, panel.rectTransform.offsetMin);
+        }
+
+        [Fact]
         public void ChipShopOpensFromTheSlideAndFreeChipsAreClaimedOnce()
         {
             GameObject slide = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Lobby/slotcasino"));

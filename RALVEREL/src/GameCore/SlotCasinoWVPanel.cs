@@ -75,8 +75,7 @@ namespace RALVEREL
 		}
 
 		/// <summary>
-		/// Unlike the Draw property, this goes through UpdateShiftAlt, which shifts by 371 instead
-		/// of 10000.
+		/// Goes through UpdateShiftAlt, which shifts by the same 10000 as the Draw property does.
 		/// </summary>
 		public void SetDraw(bool value)
 		{
@@ -125,7 +124,7 @@ namespace RALVEREL
 
 			if (_shifted)
 			{
-				UiTextHelpers.SetOffsetsUniform(rectTransform, 371f);	
+				UiTextHelpers.SetOffsetsUniform(rectTransform, 10000f);	
 			}
 			else
 			{
