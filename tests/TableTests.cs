@@ -222,5 +222,36 @@ namespace Tests
             var shortfall = (RALVEREL.InsufficientBalancePopup)controller.GetPopup(PopupType2.InGameInsufficientBalance);
             Assert.Equal(new[] { Chips(1000), Chips(2000) }, new[] { "_textAvailableBalance", "_textMinBuyIn" }.Select(f => Part<Text>(shortfall, f).text));
         }
+
+        [Fact]
+        public void ASeatsBubbleShowsTheStraddleOrTheAllInItIsRefreshedFor()
+        {
+            var bubble = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.PlayerSeat_StraddleBubble>("TableTests/StraddleBubble"));
+            bool[] Shown() => new[] { "_straddleGo", "_allinGo" }.Select(f => bubble.transform.Find(f).gameObject.activeSelf).ToArray();
+            bubble.RefreshBubbleAuto(StraddleOption.straddle, 40, 12, 20);
+            Assert.Equal(new[] { true, false }, Shown());
+            bubble.RefreshBubbleAuto(StraddleOption.no_look_allin, 400, 12, 20);
+            Assert.Equal(new[] { false, true }, Shown());
+            bubble.RefreshBubbleChips(StraddleOption.straddle, 40, 12, 20);
+            bubble.RefreshBubbleChips(StraddleOption.no_look_allin, 400, 12, 20);
+            Assert.Equal(new[] { false, true }, Shown());
+        }
+
+        [Fact]
+        public void AYesToRunningItTwiceEndsTheCountdownWhoseEndWouldDecline()
+        {
+            var panel = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.RunItMultiTimePopup_ConfirmPanel>("TableTests/RunItConfirm"));
+            Player.PlayFrame();
+            MPUIKIT.MPImage bar = Part<MPUIKIT.MPImage>(panel, "_time_slider");
+            long gcKey = OpenTable().GCKey;
+            panel.SetData(gcKey, new PokerPackets._s_timer { remain_secs = 2, sv_time_end = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3 }, "bob", 2);
+            Part<Button>(panel, "_yes_button").onClick.Invoke();
+            Frames.PlayUntil(() => false, 2500);
+            Assert.True(bar.fillAmount > 0.5f);
+
+            // Asked again, the panel counts down anew.
+            panel.SetData(gcKey, new PokerPackets._s_timer { remain_secs = 2, sv_time_end = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3 }, "bob", 2);
+            Assert.True(Frames.PlayUntil(() => bar.fillAmount < 0.9f));
+        }
     }
 }
