@@ -37,7 +37,7 @@ namespace RALVEREL
             _buttonAvatar.onClick.AddListener(QuestAvatar);
         }
 
-        public override PopupType2 PopupType => PopupType2.InGameSmartHUDMyProfile;
+        public override PopupType2 PopupType => PopupType2.InGameSmartHUDProfile;
 
         private void QuestAvatar()
         {
