@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Loxodon.Framework.Services;
@@ -46,6 +47,28 @@ namespace Tests
             Assert.Equal(42, returned);
             Assert.False(box.gameObject.activeSelf);
             Assert.Null(Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.MessageBox));
+        }
+
+        [Fact]
+        public void TournamentTimePickerLabelsTheSlotItOpensOn()
+        {
+            if (null == UnityEngine.Object.FindObjectOfType<PopupViewHolder>())
+            {
+                Player.RegisterScene("UiTests_TimePopups", typeof(PopupViewHolder));
+                SceneManager.LoadScene("UiTests_TimePopups", LoadSceneMode.Additive);
+            }
+            Resources.RegisterPrefab("UI/Popup/popup_instantiate_layer_Tournament_TimeSetting", typeof(RectTransform), typeof(TimeSelectPopup));
+            Player.SceneFields["RALVEREL.TimeSelectPopup._time_toggles"] = new[] { "", "" };
+            long start = TimeHelpers.ToUnixSeconds(DateTime.Now.Date.AddDays(3).AddHours(20), false), reg = start - 86400 - 3600;
+
+            // The start slot's button (Lobby_Create_Game_New_Table_MTT_Panel.OnClickDropdownStartTime) labels the start, the registration's the registration.
+            foreach (var (slot, shown) in new[] { (0, start), (1, reg) })
+            {
+                Singleton2<PopupManager3>.Instance.OpenTimeSetting(TimeSelectPopup.PopupMode.create_mtt, 0, 0, 0, start, reg, slot);
+                BasePopupMonoBehaviour popup = Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.TimeSelect);
+                Assert.Equal(TimeHelpers.UnixToLocalDate(shown, false).ToDateWithWeekdayString(), popup.transform.Find("_date_text").GetComponent<Text>().text);
+                popup.ClosePopup(true);
+            }
         }
 
         [Fact]

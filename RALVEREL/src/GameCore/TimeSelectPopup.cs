@@ -106,17 +106,6 @@ namespace RALVEREL
             // 텍스트도 갱신
             if (_time_type == TimeSlot.start)
             {
-                if (_prev_time[TimeSlot.reg] == 0)
-                {
-                    _date_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_time_select_time");
-                }
-                else
-                {
-                    _date_text.text = TimeHelpers.ToDateWithWeekdayString(TimeHelpers.UnixToLocalDate(_prev_time[TimeSlot.reg], false));
-                }
-            }
-            else if (TimeSlot.reg == _time_type)
-            {
                 if (_prev_time[TimeSlot.start] == 0)
                 {
                     _date_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_time_select_time");
@@ -124,6 +113,17 @@ namespace RALVEREL
                 else
                 {
                     _date_text.text = TimeHelpers.ToDateWithWeekdayString(TimeHelpers.UnixToLocalDate(_prev_time[TimeSlot.start], false));
+                }
+            }
+            else if (TimeSlot.reg == _time_type)
+            {
+                if (_prev_time[TimeSlot.reg] == 0)
+                {
+                    _date_text.text = Singleton2<LocalizationManager>.Instance.Translate("label_mtt_time_select_time");
+                }
+                else
+                {
+                    _date_text.text = TimeHelpers.ToDateWithWeekdayString(TimeHelpers.UnixToLocalDate(_prev_time[TimeSlot.reg], false));
                 }
             }
 
