@@ -57,13 +57,13 @@ namespace RALVEREL
             this.UpdateSlider(elapsed);
             if (null != this._time_text)
                 this.UpdateTimeText(elapsed);
-            // The callback fires once remaining time goes below zero, then playback stops, so it
-            // does not fire again until Play is called.
+            // Once remaining time goes below zero playback stops, then the callback fires, so it
+            // does not fire again until Play is called, and a Play from the callback keeps running.
             if (num < 0.0)
             {
+                this._play = false;
                 if (this._callback_timeout != null)
                     this._callback_timeout();
-                this._play = false;
             }
         }
 

@@ -111,12 +111,12 @@ namespace RALVEREL
             // Time out.
             if (remainTime < 0)
             {
+                _play = false;
+
                 if (_callback_timeout != null)
                 {
                     _callback_timeout();
                 }
-
-                _play = false;
             }
         }
 
@@ -198,12 +198,12 @@ namespace RALVEREL
             // Time out.
             if (remainTime < 0)
             {
+                _play = false;
+
                 if (_callback_timeout != null)
                 {
                     _callback_timeout();
                 }
-
-                _play = false;
             }
         }
 
@@ -232,12 +232,12 @@ namespace RALVEREL
             // Time out.
             if (remainTime < 0)
             {
+                _play = false;
+
                 if (_callback_timeout != null)
                 {
                     _callback_timeout();
                 }
-
-                _play = false;
             }
         }
 
