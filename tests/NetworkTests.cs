@@ -289,6 +289,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ATablesRequestGoesOutUnderARelayTokenThatLeadsBackToTheTablesOwnUid()
+        {
+            // As the lobby gets it from a table's window: the table's frame, its gc key on the packet.
+            var request = new ClubPackets3.P_Club_Get_Balance_REQ { request_uid = 54321 };
+            var bytes = new System.Collections.ArrayList();
+            Assert.True(request.write(bytes));
+            var packet = new PacketObject(_e_pk_event.send_packet, 5);
+            packet.SetBytes((byte[])bytes.ToArray(typeof(byte)), bytes.Count);
+            ClubPackets3.P_Club_Get_Balance_RES reply = null;
+            NamedSignal.SignalHandler heard = args => reply = (ClubPackets3.P_Club_Get_Balance_RES)args.Get("data");
+            EventRouter.Register(true, SignalNames.ClubGetBalance, heard);
+            try
+            {
+                NetworkHub.EnqueueReceivedPacket(request.high, request.low, packet);
+                Assert.True(Frames.PlayUntil(() => null != reply));
+            }
+            finally
+            {
+                EventRouter.Register(false, SignalNames.ClubGetBalance, heard);
+            }
+            // The answer comes under the lobby's token, which its relay maps back to the table and the table's own uid.
+            Assert.True(NetworkHub.Relay.TryTake(reply.request_uid, out GameClientHeader origin));
+            Assert.Equal(new long[] { 5, 54321 }, new long[] { origin.gcKey, origin.gcUid });
+        }
+
+        [Fact]
         public void ARequestTheLobbyServerNeverAnswersTimesOut()
         {
             var silent = new LobbyServer(); // answers the handshake and pings only

@@ -215,10 +215,10 @@ public static class NetworkHub
             }
             GameClientHeader properties = new GameClientHeader();
             // The outgoing request_uid is replaced by a relay token that maps back to the origin
-            // gcKey/gcUid. Here gcUid is assigned after the swap, so it stores the new token.
-            header.request_uid = Relay.RegisterPayload(properties);
+            // gcKey/gcUid, captured before the swap.
             properties.gcKey = info.Packet._gc_key;
             properties.gcUid = header.request_uid;
+            header.request_uid = Relay.RegisterPayload(properties);
 
             System.Collections.ArrayList array = new System.Collections.ArrayList();
             header.write_encoder_8Bytes(offset, array);
@@ -256,7 +256,7 @@ public static class NetworkHub
                     {
                         return false;
                     }
-                    // Unlike the lobby branch, the original request_uid is captured before it is
+                    // As in the lobby branch, the original request_uid is captured before it is
                     // swapped for the relay token.
                     GameClientHeader properties = new GameClientHeader();
                     properties.gcKey = info.Packet._gc_key;
