@@ -116,9 +116,8 @@ public class GameType2
                 // games of their kind.
                 case TableTypeId.TOUR_MTT:
                     return GameType2.Create(sinoAsMain, GameVariant2.None2, PokerVariant.none, TableTypeFilter.mtt, GameSessionKind.mtt_game, false);
-                // Unlike TOUR_MTT, this one uses filter none rather than sng.
                 case TableTypeId.TOUR_SNG:
-                    return GameType2.Create(sinoAsMain, GameVariant2.None2, PokerVariant.none, TableTypeFilter.none, GameSessionKind.sng_game, false);
+                    return GameType2.Create(sinoAsMain, GameVariant2.None2, PokerVariant.none, TableTypeFilter.sng, GameSessionKind.sng_game, false);
                 // Plain RING has no game, filter or session kind; it is still valid, not the
                 // invalid entry.
                 case TableTypeId.RING:
