@@ -41,7 +41,7 @@ public class HSVariant2
 
 	public HSVariant2(double tempValue)
 	{
-		this.Store(_strDefaultKey,tempValue.ToString());
+		this.Store(_strDefaultKey,tempValue.ToString(CultureInfo.InvariantCulture));
 	}
 
 	public HSVariant2(string tempValue)
@@ -73,7 +73,7 @@ public class HSVariant2
 	
 	public virtual HSVariant2 SetDouble( int nKey, double tempValue )
 	{
-		return this.Store(nKey.ToString(),tempValue.ToString());
+		return this.Store(nKey.ToString(),tempValue.ToString(CultureInfo.InvariantCulture));
 	}
 
 	public virtual HSVariant2 SetText( int nKey, string tempValue )
@@ -98,8 +98,8 @@ public class HSVariant2
 
 	public virtual HSVariant2 SetDouble( string strKey, double tempValue )
 	{
-		// Invariant culture keeps the decimal point a dot; GetDouble parses with the current
-		// culture, so reading back can fail or misread where the decimal separator is a comma.
+		// Invariant culture keeps the decimal point a dot, whatever the current culture; GetDouble
+		// parses it the same way.
 		return this.Store(strKey,tempValue.ToString(CultureInfo.InvariantCulture));
 	}
 	
@@ -252,7 +252,7 @@ public class HSVariant2
 			return double.MinValue;
 		}
 		
-		return double.Parse((string)_ht[nKey]);
+		return double.Parse((string)_ht[nKey], CultureInfo.InvariantCulture);
 	}
 	
 	public virtual bool IsTrue( string strKey )
@@ -269,7 +269,7 @@ public class HSVariant2
 			return float.MinValue;
 		}
 		
-		return float.Parse((string)_ht[nKey]);
+		return float.Parse((string)_ht[nKey], CultureInfo.InvariantCulture);
 	}
 	
 	public virtual ushort GetUShort( string strKey )
