@@ -43,7 +43,7 @@ public partial class NoAllocStack
 
     public bool TryTakeSecond(out KeyedAction e)
     {
-        if(_l.Count == 0)
+        if(_l.Count < 2)
         {
             e = null;
             return false;
@@ -51,7 +51,7 @@ public partial class NoAllocStack
 
         e = _l[1];
         _l.RemoveAt(1);
-        return false;
+        return true;
     }
 
     public int Count => _l.Count;
@@ -79,15 +79,15 @@ public partial class NoAllocStack
 
     public bool TryShiftSecond(out KeyedAction e)
     {
-        if(_l.Count == 0)
+        if(_l.Count < 2)
         {
             e = null;
             return false;
         }
 
         e = _l[1];
-        _l.RemoveAt(0);
-        return false;
+        _l.RemoveAt(1);
+        return true;
     }
 
     public int EntryCount() => _l.Count;
@@ -148,7 +148,7 @@ public partial class NoAllocStack
             }
         }
 
-        return true;
+        return false;
     }
     
     public void RemoveAllByKey(PopupNoticeType key)
