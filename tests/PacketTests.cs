@@ -205,6 +205,24 @@ namespace Tests
             ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES block = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002 };
             ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES otherClubBlock = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 31, target_user_no = 7002 };
             Assert.True(block.IsChangedFrom(ref otherClubBlock));
+
+            PokerMessages.P_MTT_Final_Table_Entry seat = new PokerMessages.P_MTT_Final_Table_Entry { user_nickname = "House", chip = 5000, chip_percent = 50 };
+            PokerMessages.P_MTT_Final_Table_Entry seatCopy = Copy(seat);
+            Assert.True(seat.IsSameAs(ref seatCopy));
+            seatCopy.chip_percent = 60;
+            Assert.False(seat.IsSameAs(ref seatCopy));
+
+            PokerMessages.P_TG_Knock_Out_User_Data knocked = new PokerMessages.P_TG_Knock_Out_User_Data { nickname = "House", entry_no = 1 };
+            PokerMessages.P_TG_Knock_Out_User_Data knockedCopy = Copy(knocked);
+            Assert.False(knocked.IsDifferentFrom(ref knockedCopy));
+            knockedCopy.entry_no = 2;
+            Assert.True(knocked.IsDifferentFrom(ref knockedCopy));
+
+            PokerPackets3.P_Show_Rabbit_Card_CMD rabbit = new PokerPackets3.P_Show_Rabbit_Card_CMD { handCnt = 41 };
+            PokerPackets3.P_Show_Rabbit_Card_CMD rabbitCopy = Copy(rabbit);
+            Assert.False(rabbit.IsNotEqualTo(ref rabbitCopy));
+            rabbitCopy.handCnt = 42;
+            Assert.True(rabbit.IsNotEqualTo(ref rabbitCopy));
         }
     }
 }

@@ -38,13 +38,13 @@ public partial class PokerMessages
 			}
 			if (!avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
-				return false;
+				return true;
 			}
 			if (entry_no != other.entry_no)
 			{
-				return false;
+				return true;
 			}
-			return true;
+			return false;
 		}
 
 		public bool IsDifferentFromStrict(ref P_TG_Knock_Out_User_Data other, bool deepCompare = false)

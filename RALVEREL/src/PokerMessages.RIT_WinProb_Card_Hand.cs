@@ -40,7 +40,7 @@ public partial class PokerMessages
 			}
 			if (!avatar.IsEquivalentTo(ref other.avatar, deep))
 			{
-				return true;
+				return false;
 			}
 			if (chip != other.chip)
 			{
@@ -56,9 +56,9 @@ public partial class PokerMessages
 			}
 			if (chip_percent != other.chip_percent)
 			{
-				return true;
+				return false;
 			}
-			return false;
+			return true;
 		}
 
 		/// <summary>

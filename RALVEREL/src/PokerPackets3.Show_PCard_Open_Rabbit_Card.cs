@@ -745,10 +745,10 @@ public partial class PokerPackets3
 			}
 			if (handCnt != other.handCnt)
 			{
-				return false;
+				return true;
 			}
 
-			return true;
+			return false;
 		}
 
 		public override bool ReadContent(byte[] data, ref int offset)
