@@ -206,8 +206,8 @@ public partial class LiveTourPackets
                 return false;
             if (this.is_my_tournaments != compareObj.is_my_tournaments)
                 return false;
-            // The location block is compared through MatchesTrailingFields rather than a full
-            // equality test, with isBase forwarded.
+            // The location block is compared in full (status, latitude, longitude), with isBase
+            // forwarded.
             if (false == this.gps.IsEquivalentTo(ref compareObj.gps, isBase))
                 return false;
 
