@@ -242,6 +242,37 @@ namespace Tests
         }
 
         [Fact]
+        public void EditingATemplateShowsItsBombPotAsSaved()
+        {
+            // The new-table panel loads its blinds from the API (/conf p32).
+            GameRequestTests.StartServers();
+            Club club = KeptClub("Queens", s_owner);
+            lock (s_world)
+            {
+                club.ring_templates.Add(new RingTemplate { si_no = TableTypeId.HO_RING, temp = new ClubPackets._s_club_rg_templ
+                    { template_no = club.next_template_no++, name = "Bomb Night", sb = 10, bb = 20, max_players = 6, min_buyin_multiply = 20, max_buyin_multiply = 100,
+                      bomb_pot_ty = BoardType.double_board, bomb_pot_ante_multiple_of_bb = 3, bomb_pot_invoke_ty_hand = true, bomb_pot_invoke_value = 20 } });
+            }
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
+            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
+            var create = Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame);
+            create.OnClickTempleteTab();
+            Lobby_Create_Game_Templete_Item item = null;
+            Assert.True(Frames.PlayUntil(() => null != (item = create.GetComponentsInChildren<Lobby_Create_Game_Templete_Item>().FirstOrDefault(i => "Bomb Night" == Part<Text>(i, "_game_title_text").text))));
+            item.OnClickTempleteEdit();
+
+            var panel = Popup<Lobby_Create_Game_New_Table_Popup>(PopupType2.ClubCreateGameNewTable).GetComponentInChildren<Lobby_Create_Game_New_Table_NLH_Panel>();
+            Assert.True(Frames.PlayUntil(() => "Bomb Night" == Part<InputField>(panel, "_table_name_input_field").text));
+            // Every 20 hands (index 11 of the hand counts), an ante of 3 big blinds (index 2), on a double board.
+            Assert.True(Part<Toggle>(panel, "_cycleToggles[0]").isOn);
+            Assert.Equal("label_bp_hands", Part<Text>(panel, "_cycleText").text);
+            Assert.Equal(11f, Part<Slider>(panel, "_cycleSlider").value);
+            Assert.Equal(2f, Part<Slider>(panel, "_anteSlider").value);
+            Assert.True(Part<ToggleEffect2>(panel, "_doubleBoardToggle").IsSelected());
+        }
+
+        [Fact]
         public void ClubCardsFollowTheClubListByPosition()
         {
             // Club numbers far from the cards' positions: each card shows the club at its own position.
