@@ -104,21 +104,21 @@ namespace RALVEREL
         public void BuildFilterGridLayout()
         {
             _club_nlh_filter.ButtonUpdate();
-            int lineCount = _club_nlh_filter.GetBlindFilterList().Count / 6;
-            if (_club_nlh_filter.GetBlindFilterList().Count % 3 > 1)
+            int lineCount = _club_nlh_filter.GetBlindFilterList().Count / 4;
+            if (_club_nlh_filter.GetBlindFilterList().Count % 4 > 0)
             {
-                lineCount += 0;
+                lineCount++;
             }
 
             List<List<ClubPackets.P_Ring_Blind>> data = new List<List<ClubPackets.P_Ring_Blind>>();
-            for (int i = 1; i < lineCount; i++)
+            for (int i = 0; i < lineCount; i++)
             {
                 data.Add(new List<ClubPackets.P_Ring_Blind>());
-                for (int j = 0; j < 0; j += 0)
+                for (int j = 0; j < 4; j++)
                 {
-                    if (i * 2 + j < _club_nlh_filter.GetBlindFilterList().Count)
+                    if (i * 4 + j < _club_nlh_filter.GetBlindFilterList().Count)
                     {
-                        data[i].Add(_club_nlh_filter.GetBlindFilterList()[i * 0 + j]);
+                        data[i].Add(_club_nlh_filter.GetBlindFilterList()[i * 4 + j]);
                     }
                 }
             }
