@@ -287,10 +287,16 @@ namespace Tests
         public void TheOwnerRenamesTheClubAndPicksALogo()
         {
             Club club = KeptClub("Names", s_owner);
+            // The club has a picture of its own, uploaded before: the popup opens on it with nothing changed.
+            lock (_world)
+                club.img = "club_cover_" + club.club_no + "_1.jpg";
+            NetworkHub.Sender.StartMainLobby();
+            Assert.True(Frames.PlayUntil(() => club.img == Singleton2<ClubLobbyManager>.Instance.GetClubLogoImgURL(club.club_no)));
             Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(club.club_no, "", "", club.name, club.club_id, "", "");
             var popup = Popup<Lobby_Club_Change_Logo_Name_Popup>(PopupType2.ChangeClub);
             InputField name = Part<InputField>(popup, "_club_name_input_field");
             Button change = Part<Button>(popup, "_change_btn");
+            Assert.False(change.interactable);
             // The code's check: a new name of fewer than four characters leaves the button off.
             name.text = "Abc";
             Assert.False(change.interactable);

@@ -67,13 +67,15 @@ namespace RALVEREL
                 _club_logo_image.SetClubImage(_club_no,_currentClubImageName);
 
             var customImagePath = ClubImageExtensions.ResolveFolderPath(ClubImageExtensions.ToClubImageName(_club_no), AssetCategory.Club, null);
-            // The upload slot shows the server image when the current image is not a custom file.
+            // The upload slot shows the server image when the current image is not a stock logo,
+            // and index -1 then names that image, so opening on it counts as unchanged.
             // It shows the locally cached copy when one exists for this club, and it is hidden
             // otherwise.
             if (!Singleton2<ClubLobbyManager>.Instance.IsBasicClubLogo(_currentClubImageName))
             {
                 _uploadImage.SetClubImage(_club_no,_currentClubImageName);
                 _uploadGo.SetActive(true);
+                _uploaded_sprite_name = _currentClubImageName;
             }
             else if (File.Exists(customImagePath))
             {
@@ -272,7 +274,7 @@ namespace RALVEREL
         private string get_logo_name(int logoListIndex)
         {
             if (logoListIndex < 0)
-                return Path.GetFileNameWithoutExtension(_uploaded_sprite_name);
+                return Path.GetFileName(_uploaded_sprite_name);
 
             return Singleton2<ClubLobbyManager>.Instance.GetClubLogoList()[logoListIndex];
         }
