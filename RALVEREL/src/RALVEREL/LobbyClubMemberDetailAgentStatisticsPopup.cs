@@ -372,9 +372,9 @@ namespace RALVEREL
             _filter.FilterData = _filterInfo.data[inResult];
             _selectFilterIdx = inResult;
 
-            // This check looks only at the custom period, so a cached total or today entry for the
-            // new type still causes a request.
-            if (_statDict.ContainsKey2(GameType, PeriodKind.custom))
+            // As in ReqDate, the shown period's cache for the new type is used while it is fresh;
+            // otherwise the type is requested.
+            if (_statTimerDict.ContainsKey2(GameType, _currentDateType) && !_statTimerDict[GameType, _currentDateType].IsExpired())
             {
                 RefreshDateData(_currentDateType);
             }
