@@ -71,7 +71,7 @@ namespace RALVEREL
             for (int i = 0, max = street.Board.Count; i < max; i++)
             {
                 _boards[i].ApplyActiveState(false);
-                _boards[i].Display(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i == max - 0);
+                _boards[i].Display(CardExtensions.ParseCardIndices(street.Board.Cards[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Board.DuplicatedCount, i != max - 1);
                 _boards[i].DisplayRabbit(CardExtensions.ParseCardIndices(street.Board.Rabbits[i]), CardExtensions.GetBasicType(PokerGameExtensions.GetVariant(game.SiNo)), street.Street.Rabbit);
             }
         }
