@@ -253,7 +253,8 @@ namespace AlraNo
 
         private static readonly Dictionary<string, Action<Component>> ClubSceneWiring = new Dictionary<string, Action<Component>>
         {
-            // The tournaments' Omaha variant choices show for an Omaha game alone; a tournament's guarantee shows once it is switched on.
+            // The panels' Omaha variant choices show for an Omaha game alone; a tournament's guarantee shows once it is switched on.
+            ["RALVEREL.Lobby_Create_Game_New_Table_NLH_Panel"] = panel => Field<GameObject>(panel, "_game_variant_obj").SetActive(false),
             ["RALVEREL.Lobby_Create_Game_New_Table_SNG_Panel"] = panel => Field<GameObject>(panel, "_game_variant_obj").SetActive(false),
             ["RALVEREL.Lobby_Create_Game_New_Table_MTT_Panel"] = panel =>
             {

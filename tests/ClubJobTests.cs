@@ -270,6 +270,8 @@ namespace Tests
             Assert.Equal(11f, Part<Slider>(panel, "_cycleSlider").value);
             Assert.Equal(2f, Part<Slider>(panel, "_anteSlider").value);
             Assert.True(Part<ToggleEffect2>(panel, "_doubleBoardToggle").IsSelected());
+            // The whole panel is drawn from it: no auto start saved shows off.
+            Assert.Equal("label_off", Part<Text>(panel, "_auto_start_now_select_text").text);
         }
 
         [Fact]
