@@ -35,7 +35,7 @@ public partial class ClubPackets3
         }
 
         /// <summary>
-        /// Marked as a request type, unlike the two replies, which are marked C2GS_RES.
+        /// Marked as a request type, unlike the two replies, which are marked Res.
         /// </summary>
         public P_Club_Union_Create_REQ()
         {
