@@ -114,6 +114,17 @@ namespace Tests
             }
         }
 
+        // The create popup opened on its template tab, and the row of the template named so.
+        private static Lobby_Create_Game_Templete_Item TemplateRow(Club club, string name, out Lobby_Create_Game_Popup create)
+        {
+            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
+            Lobby_Create_Game_Popup popup = create = Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame);
+            popup.OnClickTempleteTab();
+            Lobby_Create_Game_Templete_Item item = null;
+            Assert.True(Frames.PlayUntil(() => null != (item = popup.GetComponentsInChildren<Lobby_Create_Game_Templete_Item>().FirstOrDefault(i => name == Part<Text>(i, "_game_title_text").text))));
+            return item;
+        }
+
         [Fact]
         public void OwnerCreatesAClubAndSeesItsCardOnTheClubSlide()
         {
@@ -221,12 +232,7 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
             Singleton2<GameViewRegistry>.Instance.GetPageController().ShowClubLobbyView(club.club_no, 0);
             Assert.True(Frames.PlayUntil(() => UnityEngine.Object.FindObjectsOfType<Lobby_Club_Game_List_clubinfo_Item>().Any(i => "0" == Part<Text>(i, "_total_table_text").text)));
-            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
-            var create = Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame);
-            create.OnClickTempleteTab();
-
-            Lobby_Create_Game_Templete_Item item = null;
-            Assert.True(Frames.PlayUntil(() => null != (item = create.GetComponentsInChildren<Lobby_Create_Game_Templete_Item>().FirstOrDefault(i => "Weekly NLH" == Part<Text>(i, "_game_title_text").text))));
+            Lobby_Create_Game_Templete_Item item = TemplateRow(club, "Weekly NLH", out Lobby_Create_Game_Popup create);
             item.OnClickNLH();
             create.get_templete_panel().OnClickCreateTempleteGame();
 
@@ -255,12 +261,7 @@ namespace Tests
             }
             NetworkHub.Sender.StartMainLobby();
             Assert.True(Frames.PlayUntil(() => null != Singleton2<ClubLobbyManager>.Instance.GetClubLobbyData(club.club_no)));
-            NetworkHub.Sender.CreateClubGameBefore(club.club_no, false);
-            var create = Popup<Lobby_Create_Game_Popup>(PopupType2.ClubCreateGame);
-            create.OnClickTempleteTab();
-            Lobby_Create_Game_Templete_Item item = null;
-            Assert.True(Frames.PlayUntil(() => null != (item = create.GetComponentsInChildren<Lobby_Create_Game_Templete_Item>().FirstOrDefault(i => "Bomb Night" == Part<Text>(i, "_game_title_text").text))));
-            item.OnClickTempleteEdit();
+            TemplateRow(club, "Bomb Night", out _).OnClickTempleteEdit();
 
             var panel = Popup<Lobby_Create_Game_New_Table_Popup>(PopupType2.ClubCreateGameNewTable).GetComponentInChildren<Lobby_Create_Game_New_Table_NLH_Panel>();
             Assert.True(Frames.PlayUntil(() => "Bomb Night" == Part<InputField>(panel, "_table_name_input_field").text));
