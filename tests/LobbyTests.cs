@@ -498,14 +498,25 @@ namespace Tests
             Assert.True(Frames.PlayUntil(() => wide.gameObject.activeSelf && "Welcome" == Part<Text>(wide, "_contentLabel").text));
             Commands.Execute(_world, ls, "sysnotice 1");
             // The notice waits for the main lobby's turn: the lobby's loop runs what waits there while the main lobby shows.
-            Assert.True(Frames.PlayUntil(() =>
+            Func<bool> noticeShown = () =>
             {
                 if (Singleton2<LobbyController>.Instance.MainLobby.TryTakeFirst(out KeyedAction next))
                     next.Execute();
                 return null != Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.System_Notice_Message_Popup);
-            }));
+            };
+            Assert.True(Frames.PlayUntil(noticeShown));
             var notice = Popup<Notice_Message_Popup>(PopupType2.System_Notice_Message_Popup);
             Assert.True(Shows(notice, "Server maintenance"));
+            notice.ClosePopup(true);
+            // A notice whose kept picture no longer loads as one shows its text without it.
+            _world.DataList("system_notices").Add(new JObject { ["no"] = 2, ["title"] = "Picture notice", ["notice"] = "", ["img"] = "cut.png", ["img_h"] = 400 });
+            Directory.CreateDirectory(NumberFormatting.ResolveAppFilePath("notice"));
+            File.WriteAllText(NumberFormatting.ResolveAppFilePathWithSuffix("notice", "cut.png"), "not a picture");
+            Commands.Execute(_world, ls, "sysnotice 2");
+            Assert.True(Frames.PlayUntil(noticeShown));
+            notice = Popup<Notice_Message_Popup>(PopupType2.System_Notice_Message_Popup);
+            Assert.True(Shows(notice, "Picture notice"));
+            Assert.False(Part<Image>(notice, "_notice_image").gameObject.activeSelf);
             notice.ClosePopup(true);
 
             Commands.Execute(_world, ls, "maintenance 0 30 Scheduled");

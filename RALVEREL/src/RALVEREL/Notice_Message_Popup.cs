@@ -41,11 +41,12 @@ namespace RALVEREL
             _notice_spr_height = _vParam.GetInt("image_height");
 
             _notice_img = _vParam.GetText("image");
-            if (!string.IsNullOrEmpty(_notice_img))
+            // Loads the picture from a local path, capped at 840 pixels on its longer side; a file
+            // that does not load as a picture shows the notice without one.
+            var notice_image = string.IsNullOrEmpty(_notice_img) ? null : NativeGallery.LoadImageAtPath(_notice_img, 840, true, false, false);
+            if (notice_image != null)
             {
-                // Loads the picture from a local path, capped at 840 pixels on its longer side;
-                // the sprite is built from the loaded size, not from image_height.
-                var notice_image = NativeGallery.LoadImageAtPath(_notice_img, 840, true, false, false);
+                // The sprite is built from the loaded size, not from image_height.
                 var rect = new Rect(0, 0, notice_image.width, notice_image.height);
                 _notice_image.sprite = Sprite.Create(notice_image, rect, new Vector2(0.5f, 0.5f));
                 _notice_image.GetComponent<RectTransform>().sizeDelta = new Vector2(_notice_image.GetComponent<RectTransform>().sizeDelta.x, _notice_spr_height);
