@@ -238,6 +238,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ARunItBoardCardShowsWhiteWhenHighlightedAndGreyOtherwise()
+        {
+            var card = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.RITCommunityCard>("TableTests/RunItCard"));
+            Image image = Part<Image>(card, "_image");
+            card.AnimateHighlightIfActive(true, false);
+            Assert.Equal(Color.white, image.color);
+            card.AnimateHighlightIfActive(false, false);
+            Assert.Equal(ColorPalette.Colors.Grey, image.color);
+        }
+
+        [Fact]
         public void AYesToRunningItTwiceEndsTheCountdownWhoseEndWouldDecline()
         {
             var panel = UnityEngine.Object.Instantiate(Resources.Load<RALVEREL.RunItMultiTimePopup_ConfirmPanel>("TableTests/RunItConfirm"));

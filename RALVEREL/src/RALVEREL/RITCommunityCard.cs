@@ -117,9 +117,7 @@ namespace RALVEREL
 			{
 				return null;
 			}
-			// Here the grey flag is not inverted, so a highlighted card turns grey, the opposite
-			// of DoHighlight.
-			SetGreyColor(isHighlighted);
+			SetGreyColor(!isHighlighted);
 			_image.DOKill();
 			if (!isTweenPos)
 			{
