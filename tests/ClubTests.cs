@@ -130,6 +130,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ATicketRecipientRowShowsForAMemberAndHidesWithoutOne()
+        {
+            UnityEngine.Resources.RegisterPrefab("ClubTests/SendTicketConfirmItem", typeof(UnityEngine.RectTransform), typeof(RALVEREL.SendTicketConfirmItemView));
+            var row = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<RALVEREL.SendTicketConfirmItemView>("ClubTests/SendTicketConfirmItem"));
+            row.AssignItemWithToggle(new ClubMemberItem(11, _lobby.Container));
+            Assert.True(row.gameObject.activeSelf);
+            row.AssignItemWithToggle(null);
+            Assert.False(row.gameObject.activeSelf);
+            row.AssignItemForView(new ClubMemberItem(11, _lobby.Container));
+            row.AssignItemForView(null);
+            Assert.False(row.gameObject.activeSelf);
+        }
+
+        [Fact]
         public void TournamentDetailFollowsItsPackets()
         {
             LobbyConnection client = null;

@@ -46,9 +46,7 @@ namespace RALVEREL
             }
             else
             {
-                // A null item still passes true here, unlike the ItemModel setter, which hides the
-                // row.
-                ApplyActiveState(true);
+                ApplyActiveState(false);
             }
         }
 
@@ -58,13 +56,11 @@ namespace RALVEREL
             if (_itemModel != null)
             {
                 SetViewModel(_itemModel);
-                // This passes false for a non-null item and true for null, the opposite of the
-                // ItemModel setter.
-                ApplyActiveState(false);
+                ApplyActiveState(true);
             }
             else
             {
-                ApplyActiveState(true);
+                ApplyActiveState(false);
             }
         }
 
