@@ -759,10 +759,11 @@ namespace Tests
             detail.ClosePopup(true);
             // A day on, a sit-and-go of the club has ended with the owner first of two: the member's list ranks him.
             long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Tournament tour;
             lock (s_world)
             {
                 lb.data.start_dt = now - 3600;
-                Tournament tour = new Tournament { tour_no = 9200 + club.club_no, club_no = club.club_no, site = TableTypeId.HO_SNG, buyin = 50, state = TableSessionEvent.end, time_end = now - 60 };
+                tour = new Tournament { tour_no = 9200 + club.club_no, club_no = club.club_no, site = TableTypeId.HO_SNG, buyin = 50, state = TableSessionEvent.end, time_end = now - 60 };
                 tour.entries.Add(new TourEntry { user_no = s_other.user_no, rank = 2 });
                 tour.entries.Add(new TourEntry { user_no = s_owner.user_no, rank = 1 });
                 s_world.tournaments.Add(tour);
@@ -775,6 +776,18 @@ namespace Tests
             mine.OnClick();
             var ranking = Popup<club_leaderboard_player_main_detail_popup>(PopupType2.ClubLeaderBoardPlayerMainDetail);
             Assert.True(Frames.PlayUntil(() => ranking.GetComponentsInChildren<club_leaderboard_player_main_detail_scroll_item_sub>().Any(i => s_owner.nickname == Part<Text>(i, "_nickname_text").text)));
+            // So does the managers' detail, now that it runs.
+            row.OnClickShowDetail();
+            detail = Popup<club_leaderboard_main_detail_popup>(PopupType2.ClubLeaderBoardMainDetail);
+            bool FirstIs(Component list, Account first) => list.GetComponentsInChildren<Component>().Any(i => (i is club_leaderboard_main_detail_scroll_item_sub || i is club_leaderboard_player_main_detail_scroll_item_sub)
+                && "1" == Part<Text>(i, "_rank_text").text && first.nickname == Part<Text>(i, "_nickname_text").text);
+            Assert.True(Frames.PlayUntil(() => FirstIs(detail, s_owner)));
+            // The places turn over: a new page of the ranking brings the change to the rows already listed.
+            lock (s_world)
+                tour.entries.ForEach(e => e.rank = 3 - e.rank);
+            ranking.GetComponentInChildren<club_leaderboard_player_main_detail_scroll>().SendUpdate(true);
+            detail.GetComponentInChildren<club_leaderboard_main_detail_scroll>().SendUpdate(true);
+            Assert.True(Frames.PlayUntil(() => FirstIs(ranking, s_other) && FirstIs(detail, s_other)));
         }
 
         [Fact]

@@ -237,9 +237,9 @@ namespace RALVEREL
                 if (_lists.Count <= val_a)          // 리스트에 없는 것은 생략한다.
                     break;
 
-                // Rows are overwritten only when this comparison returns false; only visible
+                // A row is overwritten when its data differs (or it has none yet); only visible
                 // holders are refreshed, and recycled ones get the data in UpdateViewsHolder.
-                if (ranks[i].IsEquivalentTo(ref _lists[val_a]._data, false))
+                if (!ranks[i].IsEquivalentTo(ref _lists[val_a]._data, false))
                 {
                     _lists[val_a]._data = ranks[i];
 

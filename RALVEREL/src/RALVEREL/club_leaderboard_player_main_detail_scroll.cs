@@ -66,7 +66,7 @@ namespace RALVEREL{
                     break;
                 }
                 
-                if (leaderList[i].IsEquivalentTo(ref _lists[interval_index]._data, false))
+                if (!leaderList[i].IsEquivalentTo(ref _lists[interval_index]._data, false))
                 {                        
                     _lists[interval_index]._data = leaderList[i];
                     var item = GetItemViewsHolderIfVisible(interval_index);
