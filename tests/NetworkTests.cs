@@ -132,6 +132,26 @@ namespace Tests
                 silent.Stop();
             }
         }
+
+        [Fact]
+        public void AConnectionCheckWithAFailedUnitIsReportedAsAFailure()
+        {
+            var unit = new TestUnit();
+            unit.Start();
+            unit.Fail();
+            var report = new RumEventReporter(SocketCommand.Connect);
+            report.AddUnit(VendorCode.Live, DomainType.first_domain, unit);
+            var run = report.ExecuteAsync().GetAwaiter();
+            Assert.True(WaitFor(() => run.IsCompleted));
+
+            // A failure goes to the log as an error (a success is kept without one).
+            var errors = new List<string>();
+            UnityEngine.Application.LogCallback log = (text, trace, type) => errors.Add(type + " " + text);
+            UnityEngine.Application.logMessageReceivedThreaded += log;
+            report.ReportTestResult();
+            UnityEngine.Application.logMessageReceivedThreaded -= log;
+            Assert.Contains(errors, l => l.StartsWith("Error") && l.Contains("_Failed") && l.Contains("TestResult"));
+        }
     }
 
     /// <summary>

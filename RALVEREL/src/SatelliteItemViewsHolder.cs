@@ -130,8 +130,8 @@ public abstract class TestUnitRunner
 
     private void Calculate()
     {
-        // Both values are reset before the pass: the state starts as succeeded and is lowered only
-        // by units that are Unset or Canceled.
+        // Both values are reset before the pass: the state starts as succeeded and is lowered by
+        // any unit that did not succeed.
         EventState = StepStatus.Succeeded;
         Flags = 0;
 
@@ -150,12 +150,11 @@ public abstract class TestUnitRunner
                                                (int) EnvironmentExtensions.ToServerTypeFlags(endpoint, domainType),
                                                tempJObject);
 
-                                  // Only Unset and Canceled mark the run as failed. Any other
-                                  // non-success result leaves EventState unchanged, although it
-                                  // still adds no flag.
+                                  // Unset, Failed and Canceled mark the run as failed.
                                   switch (unit.Result)
                                   {
                                       case OperationResult2.None:
+                                      case OperationResult2.Failed:
                                       case OperationResult2.Canceled:
                                           EventState = StepStatus.Failed;
                                           break;
