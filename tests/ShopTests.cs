@@ -128,6 +128,14 @@ namespace Tests
             Assert.Equal(201, Assert.Single(list.casinoGames).gameid);
             subscription.Dispose();
 
+            // The grid's row of a game: the same entry again is no change, its maintenance begun is one.
+            ApiClient.SlotCasinoLobbyItemInfo lucky = list.slotGames[0];
+            var row = new SlotCasinoLobbyGameItem(_container, SlotCasinoListPresenter.ItemKind.SlotGame, SlotCasinoKind.Slot, lucky);
+            Assert.False(row.IsChangedFromLobbyItem(lucky));
+            lucky.maintenances = new[] { new ApiClient.SlotCasinoGameMaintenanceInfo { period = new ApiClient.SlotCasinoGameMaintenancePeriod
+                { start = DateTime.UtcNow.AddHours(-1).ToString("o"), end = DateTime.UtcNow.AddHours(1).ToString("o") } } };
+            Assert.True(row.IsChangedFromLobbyItem(lucky));
+
             // A game asks for its launch link, which opens its table (the table window is another job's).
             TableManager tables = Singleton2<TableManager>.Instance;
             var refused = new SlotCasinoTableCreateData(SlotCasinoKind.Slot, 101, "Lucky Sevens", string.Empty);

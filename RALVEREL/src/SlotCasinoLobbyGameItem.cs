@@ -56,7 +56,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value != slotItem.gameid ||
 			   !string.Equals(Name.Value, slotItem.name) ||
-			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value ;
+			   MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) != OnMaintenance.Value ;
 	}
 
 	/// <summary>
@@ -131,21 +131,21 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value != slotItem.gameid ||
 				!string.Equals(Name.Value, slotItem.name) ||
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) != OnMaintenance.Value;
 	}
 
 	public bool IsChangedFromLobbyItemByRawName(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
 				!string.Equals(Name.Value, slotItem.name) ||
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) != OnMaintenance.Value;
 	}
 
 	public bool IsChangedFromLobbyItemWithMaintenances(ApiClient.SlotCasinoLobbyItemInfo slotItem)
 	{
 		return Id.Value != slotItem.gameid ||
 				!string.Equals(Name.Value, slotItem.name) ||
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) != OnMaintenance.Value;
 	}
 
 	public void ApplyLobbyItemFields(ApiClient.SlotCasinoLobbyItemInfo slotItem)
@@ -164,7 +164,7 @@ public class SlotCasinoLobbyGameItem : ViewModelBase3<PlaceholderView>
 	{
 		return Id.Value != slotItem.gameid ||
 				!string.Equals(Name.Value, slotItem.name) ||
-				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) == OnMaintenance.Value;
+				MaintenanceTimeUtil.HasActiveMaintenance(slotItem.maintenances) != OnMaintenance.Value;
 	}
 
 	/// <summary>
