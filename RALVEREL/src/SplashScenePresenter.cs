@@ -43,8 +43,8 @@ public class SplashScenePresenter : PanelViewModel
 		// In the game process no sprite is loaded and ImageLoaded keeps its value.
 		if (!AppEnvironment.IsGameProcess())
 		{
-			ImageLoaded.Value = true;
 			Sprite.Value = Singleton2<AssetBundleManager>.Instance.LoadSprite("splash", "BG_Intro_splash");
+			ImageLoaded.Value = true;
 		}
 	}
 
@@ -52,8 +52,8 @@ public class SplashScenePresenter : PanelViewModel
 	{
 		if (!AppEnvironment.IsGameProcess())
 		{
-			ImageLoaded.Value = true;
 			Sprite.Value = Singleton2<AssetBundleManager>.Instance.LoadTourInfoSprite("info_admission_restrictions", "ticketga");
+			ImageLoaded.Value = true;
 		}
 	}
 
