@@ -223,6 +223,13 @@ namespace Tests
             Assert.False(rabbit.IsNotEqualTo(ref rabbitCopy));
             rabbitCopy.handCnt = 42;
             Assert.True(rabbit.IsNotEqualTo(ref rabbitCopy));
+
+            TournamentPackets.P_TGM_Reward_NOTI_SPLIT reward = new TournamentPackets.P_TGM_Reward_NOTI_SPLIT();
+            reward.split_data.sent_total_cnt = 2;
+            TournamentPackets.P_TGM_Reward_NOTI_SPLIT rewardCopy = Copy(reward);
+            Assert.True(reward.HasSameSplit(ref rewardCopy));
+            rewardCopy.split_data.is_list_end = true;
+            Assert.False(reward.HasSameSplit(ref rewardCopy));
         }
     }
 }

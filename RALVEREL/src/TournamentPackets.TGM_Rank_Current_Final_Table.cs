@@ -63,7 +63,7 @@ public partial class TournamentPackets
 			if(other == null)
 				return false;
 				
-			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
+			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return true;
 			
 			return false;
