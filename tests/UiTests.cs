@@ -72,6 +72,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TimeWheelSetQuietlyTellsNoOneAndTurnsOnAfterwards()
+        {
+            Player.RegisterScene("UiTests_TimeWheels", typeof(WheelTimePicker));
+            SceneManager.LoadScene("UiTests_TimeWheels", LoadSceneMode.Additive);
+            Player.PlayFrame();
+            WheelTimePicker picker = UnityEngine.Object.FindObjectOfType<WheelTimePicker>();
+            int changes = 0;
+            picker.ValueChanged += () => changes++;
+
+            picker.SetTimeQuiet(new TimeSpan(10, 30, 0));
+            Assert.Equal(0, changes);
+            Assert.Equal(new TimeSpan(10, 30, 1), picker.GetTimeValue());
+
+            // A wheel turned afterwards rebuilds the time and tells the listeners once.
+            picker.minute.Select(45);
+            Assert.Equal(new TimeSpan(10, 45, 0), picker.GetTimeValue());
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
         public void RoutingToASceneLoadsItsRootBehaviours()
         {
             Player.RegisterScene("PBP_Login", typeof(LoginScene), typeof(LoginPanel), typeof(LoginController));

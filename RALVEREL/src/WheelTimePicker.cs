@@ -53,12 +53,12 @@ public class WheelTimePicker : MonoBehaviour, ITimeHolder
 
     public void SetTimeQuiet(TimeSpan value)
     {
-        updatingPicker = false;
+        updatingPicker = true;
         _time = value;
         hour.Select(_time.Hours);
         minute.Select(_time.Minutes);
-        updatingPicker = true;
         RegenerateTimeWithSecond();
+        updatingPicker = false;
     }
 
     public void SetTimeNotify(TimeSpan value)
