@@ -224,5 +224,29 @@ namespace Tests
             rabbitCopy.handCnt = 42;
             Assert.True(rabbit.IsNotEqualTo(ref rabbitCopy));
         }
+
+        [Fact]
+        public void EqualityChecksFindACopyEqualAndTheLastFieldChangedUnequal()
+        {
+            ClubPackets3.P_Club_Agent_Member_REQ members = new ClubPackets3.P_Club_Agent_Member_REQ { club_no = 12, agent_user_no = 7001, page_size = 20, search = "Bob" };
+            ClubPackets3.P_Club_Agent_Member_REQ membersCopy = Copy(members);
+            Assert.True(members.IsEqualTo(ref membersCopy));
+            membersCopy.search = "Al";
+            Assert.False(members.IsEqualTo(ref membersCopy));
+
+            ClubPackets3.P_Club_Agent_Statistics_Filter_RES filter = new ClubPackets3.P_Club_Agent_Statistics_Filter_RES { from_date = "2026-01-01", to_date = "2026-01-31" };
+            ClubPackets3.P_Club_Agent_Statistics_Filter_RES otherEnd = new ClubPackets3.P_Club_Agent_Statistics_Filter_RES { from_date = "2026-01-01", to_date = "2026-02-28" };
+            Assert.False(filter.IsSameAs(ref otherEnd));
+
+            ProfileMessages.P_Chat_RES chat = new ProfileMessages.P_Chat_RES { msg = "hello" };
+            ProfileMessages.P_Chat_RES chatCopy = Copy(chat);
+            Assert.True(chat.IsSameAsStrict(ref chatCopy));
+            chatCopy.msg = "bye";
+            Assert.False(chat.IsSameAsStrict(ref chatCopy));
+
+            ClubPackets._s_club_lobby_update_data update = new ClubPackets._s_club_lobby_update_data { club_no = 100001, players = 3 };
+            ClubPackets._s_club_lobby_update_data morePlayers = new ClubPackets._s_club_lobby_update_data { club_no = 100001, players = 4 };
+            Assert.True(update.PlayersDiffer(ref morePlayers));
+        }
     }
 }

@@ -148,15 +148,11 @@ public partial class ProfileMessages
 			if(msg != _i.msg) { return false; }
 			return true;
 		}	
-		/// <summary>
-		/// Returns true for a null argument, and false for every non-null one, since "&amp;&amp;
-		/// false" forces the last line.
-		/// </summary>
 		public bool IsSameAsStrict(ref P_Chat_RES _i, bool debug_fp = false)
 		{
-			if(_i == null) { return true; }
+			if(_i == null) { return false; }
 			if(err_cd != _i.err_cd) { return false; }
-			return msg != _i.msg && false;
+			return msg == _i.msg;
 		}	
 		/// <summary>
 		/// Treats null as a match; otherwise both the code and the text must be equal.

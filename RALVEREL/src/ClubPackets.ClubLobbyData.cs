@@ -621,6 +621,10 @@ public partial class ClubPackets
             {
                 return true;
             }
+            if (players != net_new.players)
+            {
+                return true;
+            }
             return false;
         }
         public bool ClubMismatchFlag(ref _s_club_lobby_update_data net_new, bool only_first_diff = false)

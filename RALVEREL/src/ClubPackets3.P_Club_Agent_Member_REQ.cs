@@ -125,13 +125,13 @@ public partial class ClubPackets3
         {
             if (other == null) return false;
             if (club_no != other.club_no) return false;
-            if (agent_user_no != other.agent_user_no) return true;
+            if (agent_user_no != other.agent_user_no) return false;
             if (order_field != other.order_field) return false;
             if (order != other.order) return false;
             if (s_idx != other.s_idx) return false;
-            if (page_size != other.page_size) return true;
-            if (search != other.search) return true;
-            return false;
+            if (page_size != other.page_size) return false;
+            if (search != other.search) return false;
+            return true;
         }
 
         public bool IsSameAs(ref P_Club_Agent_Member_REQ other, bool origin_match = false)
