@@ -224,5 +224,38 @@ namespace Tests
             rabbitCopy.handCnt = 42;
             Assert.True(rabbit.IsNotEqualTo(ref rabbitCopy));
         }
+
+        [Fact]
+        public void DifferenceChecksFindACopyUnchangedAndAChangeChanged()
+        {
+            ClubPackets.P_Union_Member member = new ClubPackets.P_Union_Member { club_no = 100001, club_name = "North" };
+            member.UserData.user_name = "second";
+            ClubPackets.P_Union_Member memberCopy = Copy(member);
+            Assert.False(member.IsDifferentFrom(ref memberCopy));
+            memberCopy.club_name = "South";
+            Assert.True(member.IsDifferentFrom(ref memberCopy));
+
+            ClubPackets.P_Club_TLB_Template_List_Data summary = new ClubPackets.P_Club_TLB_Template_List_Data { tmp_no = 1, title = "Weekly", buyin_start = 100 };
+            ClubPackets.P_Club_TLB_Template_List_Data summaryCopy = Copy(summary);
+            Assert.False(summary.TemplateSummaryMismatch(ref summaryCopy));
+            summaryCopy.is_union = true;
+            Assert.True(summary.TemplateSummaryMismatch(ref summaryCopy));
+
+            ClubPackets2.P_Club_MenuPermission_Check_RES permission = new ClubPackets2.P_Club_MenuPermission_Check_RES { err_cd = ErrorCode.no_error, menu_name = "kick_out" };
+            ClubPackets2.P_Club_MenuPermission_Check_RES otherMenu = new ClubPackets2.P_Club_MenuPermission_Check_RES { err_cd = ErrorCode.no_error, menu_name = "grant_credit" };
+            Assert.True(permission.IsNotEquivalentTo(ref otherMenu));
+
+            ClubPackets3.P_Club_Ring_Templ_Save_RES save = new ClubPackets3.P_Club_Ring_Templ_Save_RES { club_no = 12, SlotNo = TableTypeId.RING, is_create = true };
+            ClubPackets3.P_Club_Ring_Templ_Save_RES saveCopy = Copy(save);
+            Assert.True(save.IsSameRingSave(ref saveCopy));
+            saveCopy.SlotNo = TableTypeId.HO_RING;
+            Assert.False(save.IsSameRingSave(ref saveCopy));
+
+            ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO ranking = new ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO { club_no = 12, lb_no = 3, page_size = 20 };
+            ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO otherClub = new ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO { club_no = 13, lb_no = 3, page_size = 20 };
+            ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO otherBoard = new ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO { club_no = 12, lb_no = 4, page_size = 20 };
+            Assert.True(ranking.IsNotEqualTo(ref otherClub));
+            Assert.True(ranking.IsNotEqualTo(ref otherBoard));
+        }
     }
 }

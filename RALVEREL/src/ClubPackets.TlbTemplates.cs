@@ -28,13 +28,13 @@ public partial class ClubPackets
             if (other == null) return false;
             if (tmp_no != other.tmp_no) return true;
             if (title != other.title) return true;
-            if (is_union != other.is_union) return false;
+            if (is_union != other.is_union) return true;
             if (buyin_start != other.buyin_start) return true;
-            if (buyin_end != other.buyin_end) return false;
+            if (buyin_end != other.buyin_end) return true;
             if (total_prize_chip_amount != other.total_prize_chip_amount) return true;
-            if (total_prize_membership_cnt != other.total_prize_membership_cnt) return false;
-            if (total_prize_merchandise_cnt != other.total_prize_merchandise_cnt) return false;
-            return tour_ty == other.tour_ty || true;
+            if (total_prize_membership_cnt != other.total_prize_membership_cnt) return true;
+            if (total_prize_merchandise_cnt != other.total_prize_merchandise_cnt) return true;
+            return tour_ty != other.tour_ty;
         }
         public bool TemplateSummaryDiffers(ref ClubPackets.P_Club_TLB_Template_List_Data other, bool flag = false)
         {

@@ -91,11 +91,11 @@ public partial class ClubPackets
 			}
 			else if (club_name != other.club_name)
 			{
-				result = false;
+				result = true;
 			}
-			else if (UserData.IsEquivalentTo(ref other.UserData, deep))
+			else if (!UserData.IsEquivalentTo(ref other.UserData, deep))
 			{
-				result = false;
+				result = true;
 			}
 			else if (agent_nickname != other.agent_nickname)
 			{
@@ -103,7 +103,7 @@ public partial class ClubPackets
 			}
 			else if (agent_user_id != other.agent_user_id)
 			{
-				result = false;
+				result = true;
 			}
 			else if (order_field_value != other.order_field_value)
 			{
@@ -111,15 +111,19 @@ public partial class ClubPackets
 			}
 			else if (upline_agent_ty != other.upline_agent_ty)
 			{
-				result = false;
+				result = true;
 			}
 			else if (is_restrict_menu_permission != other.is_restrict_menu_permission)
 			{
-				result = false;
+				result = true;
+			}
+			else if (is_restrict_game != other.is_restrict_game)
+			{
+				result = true;
 			}
 			else
 			{
-				result = true;
+				result = false;
 			}
 			return result;
 		}

@@ -22,7 +22,7 @@ public partial class ClubPackets2
         {
             if(null == target_value){ return false;}
             if(!(err_cd==target_value.err_cd)) { return true; }
-            if(!(menu_name==target_value.menu_name)) { return false; }
+            if(!(menu_name==target_value.menu_name)) { return true; }
             return false;
         }
 

@@ -26,8 +26,8 @@ public partial class ClubPackets3
 			if(op == null)	return false;
 			if(err_cd != op.err_cd)	return true;
 			if(view_uid != op.view_uid)	return true;
-			if(club_no != op.club_no)	return false;
-			if(lb_no != op.lb_no)	return false;
+			if(club_no != op.club_no)	return true;
+			if(lb_no != op.lb_no)	return true;
 			if(s_idx != op.s_idx)	return true;
 			if(page_size != op.page_size)	return true;
 			if(total_cnt != op.total_cnt)	return true;

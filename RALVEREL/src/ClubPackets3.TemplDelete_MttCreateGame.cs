@@ -12,17 +12,17 @@ public partial class ClubPackets3
     {
         #region -- COMPARE --
         /// <summary>
-        /// Returns true only when error code and club match and then the slot or the create flag
-        /// differs. Equal slot and flag give false. The deep flag is not read.
+        /// Returns true only when error code, club, slot and create flag all match. Null gives
+        /// false. The deep flag is not read.
         /// </summary>
         public bool IsSameRingSave(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
             if (other == null) return false;
             if (this.err_cd != other.err_cd) return false;
             if (this.club_no != other.club_no) return false;
-            if (this.SlotNo != other.SlotNo) return true;
-            if (this.is_create != other.is_create) return true;
-            return false;
+            if (this.SlotNo != other.SlotNo) return false;
+            if (this.is_create != other.is_create) return false;
+            return true;
         }
         public bool IsDifferentRingSave(ref P_Club_Ring_Templ_Save_RES other, bool deep = false)
         {
