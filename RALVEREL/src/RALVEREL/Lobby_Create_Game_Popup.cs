@@ -172,6 +172,7 @@ namespace RALVEREL
 				Logger.LogError(GetType().Name, "set_create_union_game : {0} {1}", _club_no, club_no);
 				return;
 			}
+			_custom_panel.set_create_union_game(can_create_union_game);
 		}
 	}
 
