@@ -120,10 +120,10 @@ public class TableSeats : PanelViewModel
             if (info is null)
             {
                 info = new SeatInfo(_container, GCKey);
-                // IsMySeat is read before RealSeatIndex and UserInfo are set below.
+                // UserInfo is set below, so the snapshot's user number tells the player's own seat.
                 if (Insert(info))
                 {
-                    if (info.IsMySeat) _tableVm.Model.ClearWaitBB();
+                    if (seat.userData.user_no == Singleton2<UserAccount>.Instance.GetUserNo()) _tableVm.Model.ClearWaitBB();
                 }
             }
             info.VpipBps = seat.VpipBps;
