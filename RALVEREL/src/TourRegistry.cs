@@ -34,8 +34,7 @@ public class TourRegistry : DisposableViewModel
     {
         try
         {
-            // Returns the entry's EntryNo, not its ClubNo.
-            return _list.First(x => x.TourNo == tourNo).EntryNo;
+            return _list.First(x => x.TourNo == tourNo).ClubNo;
         }
         catch
         {
