@@ -169,9 +169,9 @@ public class TournamentPanelViewModel : PanelViewModel
     private void OnCancelAutho()
     {
         Singleton2<OptionsManager>.Instance.Sound.PlayInfoData(SoundService.SoundEvent.buttun_click, -1L);
-        // The current auto buy-in setting for the club is sent along with the edit request, and
-        // the server answers with the new value.
-        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, IsAuth.Value);
+        // The edit request turns the buy-in authorization off, and the server answers with the
+        // new value.
+        NetworkHub.Sender.EditClubAuthoBuyin(TourNo, ClubNo, false);
     }
 
     private void OnShowAuth()
