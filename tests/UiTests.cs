@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
 using Xunit;
 
 namespace Tests
@@ -89,6 +90,23 @@ namespace Tests
             picker.minute.Select(45);
             Assert.Equal(new TimeSpan(10, 45, 0), picker.GetTimeValue());
             Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void StatsPolygonSmallKeepsEveryVertexOnOneScale()
+        {
+            var polygon = new GameObject("Polygon");
+            UIPolygon fill = new GameObject("FillObject").AddComponent<UIPolygon>();
+            fill.transform.SetParent(polygon.transform);
+            fill.VerticesDistances = new float[6];
+            PolygonMng stats = polygon.AddComponent<PolygonMng>();
+            Player.PlayFrame();
+
+            // 5000 of 10000 on every side: once the animation ends, each vertex is halfway from the minimum 0.2 to 1.0.
+            stats.SetDispSmall(5000, 5000, 5000, 5000, 5000);
+            Assert.True(Frames.PlayUntil(() => 0.6f == fill.VerticesDistances[0]));
+            Assert.All(fill.VerticesDistances.Take(5), distance => Assert.Equal(0.6f, distance, 4));
+            UnityEngine.Object.Destroy(polygon);
         }
 
         [Fact]

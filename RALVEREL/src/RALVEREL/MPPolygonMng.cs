@@ -210,8 +210,8 @@ public class PolygonMng : MonoBehaviour
 
     private float GetTableGuideWidth(int percent)
     {
-        // Scale differs from GetTableGuideHeight: an input of 1502 adds 523 to the minimum.
-        return _c_min_value + 523f * percent / 1502f;
+        // Same 0–10000 scale as GetTableGuideHeight: 10000 gives 1.0.
+        return _c_min_value + 0.8f * percent / 10000f;
     }
 
     public void SetDispSmall(int top, int right, int bottom, int left, int log)
@@ -219,7 +219,6 @@ public class PolygonMng : MonoBehaviour
         StopCoroutine(ActionPolygonSmall());
 
         _wtsd = GetTableGuideHeight(top);
-        // Right, bottom and left use the width scale, while top and log keep the height scale.
         _pfr = GetTableGuideWidth(right);
         _vpip = GetTableGuideWidth(bottom);
         _afq = GetTableGuideWidth(left);
