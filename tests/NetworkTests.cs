@@ -152,6 +152,20 @@ namespace Tests
             UnityEngine.Application.logMessageReceivedThreaded -= log;
             Assert.Contains(errors, l => l.StartsWith("Error") && l.Contains("_Failed") && l.Contains("TestResult"));
         }
+
+        [Fact]
+        public void AConnectionRunThatThrowsLeavesTheNextRunFreeToStart()
+        {
+            // Testers not configured yet: a run throws; the next one runs again (and throws again)
+            // instead of returning at once.
+            var runs = new SocketConnector();
+            for (int i = 0; i < 2; i++)
+            {
+                var run = runs.RunLoopAsync().GetAwaiter();
+                Assert.True(WaitFor(() => run.IsCompleted));
+                Assert.ThrowsAny<Exception>(() => run.GetResult());
+            }
+        }
     }
 
     /// <summary>

@@ -93,24 +93,29 @@ public class SocketConnector
     }
     public async UniTask RunLoopAsync()
     {
-        // Guards against overlapping runs; the flag is cleared only at the end, so an exception
-        // thrown mid-run leaves it set and blocks later runs.
+        // Guards against overlapping runs; the flag is cleared when the run ends, also by an
+        // exception, so a failed run does not block later runs.
         if (_onRunning) return;
         _onRunning = true;
 
-        await CancelAll();
-
-        var flags = await ConnectRequestAsync();
-        // Ping runs only when the connect step reported positive flags.
-        if (flags > 0)
+        try
         {
-            await PingAsync();
+            await CancelAll();
+
+            var flags = await ConnectRequestAsync();
+            // Ping runs only when the connect step reported positive flags.
+            if (flags > 0)
+            {
+                await PingAsync();
+            }
+
+            // Disconnects again so no tester stays connected after the run.
+            await CancelAll();
         }
-
-        // Disconnects again so no tester stays connected after the run.
-        await CancelAll();
-
-        _onRunning = false;
+        finally
+        {
+            _onRunning = false;
+        }
     }
 
     private async UniTask<RumEventReporter> OnlineRequestAsync(SocketCommand mode)
