@@ -128,6 +128,12 @@ namespace Tests
             Assert.Equal(201, Assert.Single(list.casinoGames).gameid);
             subscription.Dispose();
 
+            // The grid shows the lobby's games as its recent games: the list is not empty.
+            var grid = new SlotCasinoListPresenter(_container);
+            grid.RefreshRecentGamesInverted();
+            Assert.False(grid.IsEmpty.Value);
+            grid.Dispose();
+
             // The grid's row of a game: the same entry again is no change, its maintenance begun is one.
             ApiClient.SlotCasinoLobbyItemInfo lucky = list.slotGames[0];
             var row = new SlotCasinoLobbyGameItem(_container, SlotCasinoListPresenter.ItemKind.SlotGame, SlotCasinoKind.Slot, lucky);

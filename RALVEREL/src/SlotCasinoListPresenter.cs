@@ -78,20 +78,19 @@ public class SlotCasinoListPresenter : ItemListViewModel<SlotCasinoLobbyGameItem
 
     private void OnSlotCasinoRecentGameUpdate(ApiClient.CasinoApi.LobbyApi.LobbyResponse games)
     {
-        // Same empty rule as UpdateGameList, but IsEmpty is set the other way round in both
-        // branches.
+        // Same empty rule as UpdateGameList.
         if (!Model.ShowSlotCasinoButton || games is null || games.slotGames.Length == 0 && games.casinoGames.Length == 0)
         {
             _builder
                 .ResetModifiedFlag()
                 .ClearLists();
-            IsEmpty.Value = false;
+            IsEmpty.Value = true;
             Items.Clear();
             RefreshRequest?.Raise(Items);
             return;
         }
 
-        IsEmpty.Value = true;
+        IsEmpty.Value = false;
         var list = _builder
             .ResetModifiedFlag()
             .BuildUncategorizedItems(games.slotGames)
