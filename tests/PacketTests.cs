@@ -287,6 +287,10 @@ namespace Tests
             ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO otherBoard = new ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO { club_no = 12, lb_no = 4, page_size = 20 };
             Assert.True(ranking.IsNotEqualTo(ref otherClub));
             Assert.True(ranking.IsNotEqualTo(ref otherBoard));
+
+            ClubPackets3.P_Club_Templ_List_RES page = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, page_size = 20, total_cnt = 45 };
+            ClubPackets3.P_Club_Templ_List_RES morePages = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, page_size = 20, total_cnt = 46 };
+            Assert.True(page.IsListPageNotSame(ref morePages));
         }
     }
 }

@@ -29,11 +29,11 @@ public partial class ClubPackets3
         {
             if(other == null)                                                               return true;
             if(err_cd     != other.err_cd    )                                                      return true;
-            if(templ_game_ty != other.templ_game_ty)                                                return false;
+            if(templ_game_ty != other.templ_game_ty)                                                return true;
             if(club_no    != other.club_no   )                                                      return true;
             if(s_idx      != other.s_idx     )                                                      return true;
-            if(page_size  != other.page_size )                                                      return false;
-            if(total_cnt  != other.total_cnt )                                                      return false;
+            if(page_size  != other.page_size )                                                      return true;
+            if(total_cnt  != other.total_cnt )                                                      return true;
             return false;
         }
 
