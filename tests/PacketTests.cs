@@ -291,6 +291,10 @@ namespace Tests
             ClubPackets3.P_Club_Templ_List_RES page = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, page_size = 20, total_cnt = 45 };
             ClubPackets3.P_Club_Templ_List_RES morePages = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, page_size = 20, total_cnt = 46 };
             Assert.True(page.IsListPageNotSame(ref morePages));
+
+            ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES block = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002 };
+            ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES blocked = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002, is_chat_block = true };
+            Assert.True(block.IsNotSameAs(ref blocked));
         }
     }
 }

@@ -95,19 +95,19 @@ public partial class ClubPackets3
 			}
 			if (menu_name != other.menu_name)
 			{
-				return false;
+				return true;
 			}
 			if (is_chat_block != other.is_chat_block)
 			{
-				return false;
+				return true;
 			}
 			if (chat_block_expire_dt != other.chat_block_expire_dt)
 			{
-				return false;
+				return true;
 			}
 			if (time_zone_minute != other.time_zone_minute)
 			{
-				return false;
+				return true;
 			}
 			return false;
 		}
