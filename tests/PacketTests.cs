@@ -215,8 +215,10 @@ namespace Tests
             PokerMessages.P_TG_Knock_Out_User_Data knocked = new PokerMessages.P_TG_Knock_Out_User_Data { nickname = "House", entry_no = 1 };
             PokerMessages.P_TG_Knock_Out_User_Data knockedCopy = Copy(knocked);
             Assert.False(knocked.IsDifferentFrom(ref knockedCopy));
+            Assert.True(knocked.IsSameAs(ref knockedCopy));
             knockedCopy.entry_no = 2;
             Assert.True(knocked.IsDifferentFrom(ref knockedCopy));
+            Assert.False(knocked.IsSameAs(ref knockedCopy));
 
             PokerPackets3.P_Show_Rabbit_Card_CMD rabbit = new PokerPackets3.P_Show_Rabbit_Card_CMD { handCnt = 41 };
             PokerPackets3.P_Show_Rabbit_Card_CMD rabbitCopy = Copy(rabbit);

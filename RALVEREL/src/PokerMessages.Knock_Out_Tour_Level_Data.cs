@@ -88,21 +88,21 @@ public partial class PokerMessages
 			}
 			if (country_code != other.country_code)
 			{
-				return true;
+				return false;
 			}
 			if (user_membership != other.user_membership)
 			{
 				return false;
 			}
-			if (avatar.IsEquivalentTo(ref other.avatar, deepCompare))
+			if (!avatar.IsEquivalentTo(ref other.avatar, deepCompare))
 			{
-				return true;
+				return false;
 			}
 			if (entry_no != other.entry_no)
 			{
-				return true;
+				return false;
 			}
-			return false;
+			return true;
 		}
 
 		public bool IsSameAsLoose(ref P_TG_Knock_Out_User_Data other, bool deepCompare = false)
