@@ -225,6 +225,11 @@ namespace Tests
             Assert.False(rabbit.IsNotEqualTo(ref rabbitCopy));
             rabbitCopy.handCnt = 42;
             Assert.True(rabbit.IsNotEqualTo(ref rabbitCopy));
+            PokerPackets3.P_Show_Rabbit_Card_REQ remaining = new PokerPackets3.P_Show_Rabbit_Card_REQ { nothing = 1 };
+            PokerPackets3.P_Show_Rabbit_Card_REQ remainingCopy = Copy(remaining);
+            Assert.True(remaining.HasSameFields(ref remainingCopy));
+            remainingCopy.nothing = 2;
+            Assert.False(remaining.HasSameFields(ref remainingCopy));
 
             TournamentPackets.P_TGM_Reward_NOTI_SPLIT reward = new TournamentPackets.P_TGM_Reward_NOTI_SPLIT();
             reward.split_data.sent_total_cnt = 2;

@@ -813,14 +813,14 @@ public partial class PokerPackets3
 		{
 			if (other == null)
 			{
-				return true;
+				return false;
 			}
 			if (nothing != other.nothing)
 			{
-				return true;
+				return false;
 			}
 
-			return false;
+			return true;
 		}
 
 		public bool IsGreaterThanOrNull(ref PokerPackets3.P_Show_Rabbit_Card_REQ other, bool strict = false)
