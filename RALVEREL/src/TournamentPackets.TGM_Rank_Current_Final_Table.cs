@@ -40,9 +40,7 @@ public partial class TournamentPackets
 			if(split_data.MatchesSplit(ref other.split_data, deepCompare))
 				return false;
 			
-			// Every path after the null check returns false, so this method always reports false
-			// for a non-null argument.
-			return false;
+			return true;
 		}
 		
 		public bool IsSplitAbove(ref P_TGM_Reward_NOTI_SPLIT other, bool deepCompare = false)
@@ -75,7 +73,7 @@ public partial class TournamentPackets
 				return false;
 			
 			if(!split_data.MatchesSplit(ref other.split_data, deepCompare))
-				return false;
+				return true;
 			
 			return false;
 		}
