@@ -215,14 +215,21 @@ namespace Tests
             PokerMessages.P_TG_Knock_Out_User_Data knocked = new PokerMessages.P_TG_Knock_Out_User_Data { nickname = "House", entry_no = 1 };
             PokerMessages.P_TG_Knock_Out_User_Data knockedCopy = Copy(knocked);
             Assert.False(knocked.IsDifferentFrom(ref knockedCopy));
+            Assert.True(knocked.IsSameAs(ref knockedCopy));
             knockedCopy.entry_no = 2;
             Assert.True(knocked.IsDifferentFrom(ref knockedCopy));
+            Assert.False(knocked.IsSameAs(ref knockedCopy));
 
             PokerPackets3.P_Show_Rabbit_Card_CMD rabbit = new PokerPackets3.P_Show_Rabbit_Card_CMD { handCnt = 41 };
             PokerPackets3.P_Show_Rabbit_Card_CMD rabbitCopy = Copy(rabbit);
             Assert.False(rabbit.IsNotEqualTo(ref rabbitCopy));
             rabbitCopy.handCnt = 42;
             Assert.True(rabbit.IsNotEqualTo(ref rabbitCopy));
+            PokerPackets3.P_Show_Rabbit_Card_REQ remaining = new PokerPackets3.P_Show_Rabbit_Card_REQ { nothing = 1 };
+            PokerPackets3.P_Show_Rabbit_Card_REQ remainingCopy = Copy(remaining);
+            Assert.True(remaining.HasSameFields(ref remainingCopy));
+            remainingCopy.nothing = 2;
+            Assert.False(remaining.HasSameFields(ref remainingCopy));
 
             TournamentPackets.P_TGM_Reward_NOTI_SPLIT reward = new TournamentPackets.P_TGM_Reward_NOTI_SPLIT();
             reward.split_data.sent_total_cnt = 2;
@@ -287,6 +294,22 @@ namespace Tests
             ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO otherBoard = new ClubPackets3.P_Club_TLB_View_Ranking_Update_INFO { club_no = 12, lb_no = 4, page_size = 20 };
             Assert.True(ranking.IsNotEqualTo(ref otherClub));
             Assert.True(ranking.IsNotEqualTo(ref otherBoard));
+
+            ClubPackets3.P_Club_Templ_List_RES page = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, page_size = 20, total_cnt = 45 };
+            ClubPackets3.P_Club_Templ_List_RES morePages = new ClubPackets3.P_Club_Templ_List_RES { club_no = 12, page_size = 20, total_cnt = 46 };
+            Assert.True(page.IsListPageNotSame(ref morePages));
+
+            ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES block = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002 };
+            ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES blocked = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002, is_chat_block = true };
+            Assert.True(block.IsNotSameAs(ref blocked));
+
+            TournamentPackets.P_TGM_Reward_NOTI_SPLIT reward = new TournamentPackets.P_TGM_Reward_NOTI_SPLIT();
+            reward.split_data.sent_total_cnt = 2;
+            TournamentPackets.P_TGM_Reward_NOTI_SPLIT rewardCopy = Copy(reward);
+            Assert.False(reward.IsNotEqualTo(ref rewardCopy));
+            rewardCopy.split_data.is_list_end = true;
+            Assert.True(reward.IsNotEqualTo(ref rewardCopy));
+            Assert.True(reward.HasDifferentSplit(ref rewardCopy));
         }
     }
 }
