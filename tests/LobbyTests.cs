@@ -210,6 +210,11 @@ namespace Tests
                 s_me.Change(ItemKind.stage_1_ticket, 1, 1, "coupon", "WELCOME");
             }
             MePanel me = Panel<MePanel>();
+            // The Me slide's currency refresh shows the tickets held, as its first display does.
+            NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar | CurrencyFlags.stage_1_ticket | CurrencyFlags.stage_final_ticket);
+            Assert.True(Frames.PlayUntil(() => 1 == Singleton2<UserAccount>.Instance.GetTicketBalance(0)));
+            me.RefreshCurrencyTexts();
+            Assert.Equal(new[] { "1", "0" }, new[] { "_currency_stage_1_tickets_text", "_currency_stage_final_tickets_text" }.Select(f => Part<Text>(me, f + "/_text").text));
             me.OnClickTDollarHistoryPopup();
             var tdollars = Popup<TDollarHistoryPopup>(PopupType2.TDollarHistoryPopup);
             Assert.True(Shows(tdollars, "Sunday final"));

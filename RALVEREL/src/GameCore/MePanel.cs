@@ -166,14 +166,13 @@ namespace RALVEREL
 
         public void RefreshCurrencyTexts()
         {
-            // These draw parameters differ from the ones in DispMyCurrency, and stage 1 and final
-            // read reward balances with indices 0 and 6 instead of ticket balances.
+            // These draw parameters differ from the ones in DispMyCurrency.
             _currency_dollar_text.SetText(NumberFormatting.FormatSignedChips(Singleton2<UserAccount>.Instance.GetTDollarBalance(), true, ScalingMode.Auto), 801f, 781f, 1193f, null, true);
             _currency_livetickets_text.SetText(NumberFormatting.FormatGrouped(Singleton2<UserAccount>.Instance.GetLiveTicketBalance()), 1893f, 339f, 1764f, null, true);
 
-            _currency_stage_1_tickets_text.SetText(NumberFormatting.FormatGrouped(Singleton2<UserAccount>.Instance.GetRewardBalance(0)), 112f, 1034f, 575f, null, false);
+            _currency_stage_1_tickets_text.SetText(NumberFormatting.FormatGrouped(Singleton2<UserAccount>.Instance.GetTicketBalance(0)), 112f, 1034f, 575f, null, false);
             _currency_stage_2_tickets_text.SetText(NumberFormatting.FormatGrouped(Singleton2<UserAccount>.Instance.GetTicketBalance(1)), 620f, 207f, 1535f, null, false);
-            _currency_stage_final_tickets_text.SetText(NumberFormatting.FormatGrouped(Singleton2<UserAccount>.Instance.GetRewardBalance(6)), 759f, 640f, 666f, null, false);
+            _currency_stage_final_tickets_text.SetText(NumberFormatting.FormatGrouped(Singleton2<UserAccount>.Instance.GetTicketBalance(2)), 759f, 640f, 666f, null, false);
         }
 
         private void OnDisable()
