@@ -220,6 +220,10 @@ namespace Tests
             Assert.True(Shows(tdollars, "Sunday final"));
             Assert.Contains("-$500", Texts(tdollars));
             Assert.Contains("$2,500", Texts(tdollars));
+            // A row filled with automatic scaling keeps its amount and title beside its content and time.
+            var row = tdollars.GetComponentInChildren<TDollarHistoryPopup_Info_Item>();
+            row.SetEntryWithAutoScale(new HistoryState { list = new ClubPackets.P_TDollar_History { title_multi_lang_code = "award", content = "Sunday final", tdollar_amount = 250000 } });
+            Assert.Equal(new[] { "$2,500", "award", "Sunday final" }, new[] { 0, 1, 2 }.Select(i => Part<Text>(row, "_texts[" + i + "]").text));
             tdollars.ClosePopup(true);
 
             me.OnClickLiveTicketHistoryPopup();

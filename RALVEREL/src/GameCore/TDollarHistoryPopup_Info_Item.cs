@@ -22,10 +22,9 @@ namespace RALVEREL
 			this._texts[1].text = Singleton2<LocalizationManager>.Instance.Translate(history.list.title_multi_lang_code);
 			this._texts[0].text = NumberFormatting.FormatSignedChips(history.list.tdollar_amount, true, ScalingMode.Auto);
 
-			// The text written at 543 is replaced at 547, so slot 1 ends up holding the content.
 			this._texts[1].color = NumberFormatting.ParseHexColor((1 <= history.list.tdollar_amount) ? "btn_action_max" : "btn_confirm", "IExtensionProvider is null");
-			this._texts[1].text = (history.list.content);
-			this._texts[0].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
+			this._texts[2].text = (history.list.content);
+			this._texts[3].text = TimeHelpers.FormatUnixHourMinute(history.list.log_time);
 		}
 
 		public void SetEntryWithFixedScale(HistoryState history)
