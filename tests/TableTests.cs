@@ -235,6 +235,9 @@ namespace Tests
             bubble.RefreshBubbleChips(StraddleOption.straddle, 40, 12, 20);
             bubble.RefreshBubbleChips(StraddleOption.no_look_allin, 400, 12, 20);
             Assert.Equal(new[] { false, true }, Shown());
+            // The refresh hid the bubble; making it visible shows it.
+            bubble.SetAllInBubbleVisible(true);
+            Assert.True(bubble.gameObject.activeSelf);
         }
 
         [Fact]

@@ -87,7 +87,7 @@ namespace RALVEREL
         {
             if (blind || this._straddleGo.activeSelf)
             {
-                this.SetActive(false);
+                this.SetActive(true);
             }
         }
         public void ApplySeatRotationB(HorizontalSide side)
