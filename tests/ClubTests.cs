@@ -144,6 +144,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AWaitingPlayersLabelShowsItsColourBar()
+        {
+            // The colour table holds no label colours here; the test's one stands for the table's.
+            var colours = UnityEngine.Resources.Load<RALVEREL.ColorTableObject>("ScriptableObject/ColorTable");
+            var tags = colours._labelTags;
+            colours._labelTags = new System.Collections.Generic.List<RALVEREL.ColorTableObject.LabelTag> { new RALVEREL.ColorTableObject.LabelTag { _tag = UnityEngine.Color.red } };
+            var row = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<RALVEREL.Waiting_Player>("ClubTests/WaitingPlayer"));
+            row.BindUserDataLabel104(false, 11, new ClubPackets._s_table_view_user_data { name = "bob", country_code = "US", label_num = 3 });
+            colours._labelTags = tags;
+            UnityEngine.UI.Image bar = row.transform.Find("_lable_color_line").GetComponent<UnityEngine.UI.Image>();
+            Assert.True(bar.gameObject.activeSelf);
+            Assert.Equal(UnityEngine.Color.red, bar.color);
+        }
+
+        [Fact]
         public void TournamentDetailFollowsItsPackets()
         {
             LobbyConnection client = null;

@@ -106,7 +106,7 @@ namespace RALVEREL
 			if ((0 < data.label_num) && (104 >= data.label_num))
 			{
 				_lable_color_line.color = ColorPalettes.SOColor.GetLabelTagColorCopy(data.label_num);
-				UnityExtensions.SetActiveIfChanged(_lable_color_line.gameObject, false);
+				UnityExtensions.SetActiveIfChanged(_lable_color_line.gameObject, true);
 			}
 			else
 			{
