@@ -210,11 +210,20 @@ namespace Tests
                 s_me.Change(ItemKind.stage_1_ticket, 1, 1, "coupon", "WELCOME");
             }
             MePanel me = Panel<MePanel>();
+            // The Me slide's currency refresh shows the tickets held, as its first display does.
+            NetworkHub.Sender.GetBalance(CurrencyFlags.tdollar | CurrencyFlags.stage_1_ticket | CurrencyFlags.stage_final_ticket);
+            Assert.True(Frames.PlayUntil(() => 1 == Singleton2<UserAccount>.Instance.GetTicketBalance(0)));
+            me.RefreshCurrencyTexts();
+            Assert.Equal(new[] { "1", "0" }, new[] { "_currency_stage_1_tickets_text", "_currency_stage_final_tickets_text" }.Select(f => Part<Text>(me, f + "/_text").text));
             me.OnClickTDollarHistoryPopup();
             var tdollars = Popup<TDollarHistoryPopup>(PopupType2.TDollarHistoryPopup);
             Assert.True(Shows(tdollars, "Sunday final"));
             Assert.Contains("-$500", Texts(tdollars));
             Assert.Contains("$2,500", Texts(tdollars));
+            // A row filled with automatic scaling keeps its amount and title beside its content and time.
+            var row = tdollars.GetComponentInChildren<TDollarHistoryPopup_Info_Item>();
+            row.SetEntryWithAutoScale(new HistoryState { list = new ClubPackets.P_TDollar_History { title_multi_lang_code = "award", content = "Sunday final", tdollar_amount = 250000 } });
+            Assert.Equal(new[] { "$2,500", "award", "Sunday final" }, new[] { 0, 1, 2 }.Select(i => Part<Text>(row, "_texts[" + i + "]").text));
             tdollars.ClosePopup(true);
 
             me.OnClickLiveTicketHistoryPopup();
