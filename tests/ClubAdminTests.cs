@@ -306,6 +306,20 @@ namespace Tests
 
             Assert.True(Frames.PlayUntil(() => "Names Full" == club.name && null == Singleton2<PopupManager3>.Instance.GetPopup(PopupType2.ChangeClub)));
             Assert.Equal(Singleton2<ClubLobbyManager>.Instance.GetClubLogoList()[2], club.img);
+
+            // A new name with a picture of its own: the upload's image edit, and the name with it.
+            Singleton2<PopupManager3>.Instance.ShowClubChangeNameLogoCover(club.club_no, "", "", club.name, club.club_id, "", "");
+            popup = Popup<Lobby_Club_Change_Logo_Name_Popup>(PopupType2.ChangeClub);
+            Part<InputField>(popup, "_club_name_input_field").text = "Names Pictured";
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logo-" + Account.NewKey() + ".png");
+            System.IO.File.WriteAllBytes(file, new Texture2D(160, 160).EncodeToPNG());
+            Crosstales.FB.FileBrowser.Picked = file;
+            // The upload names its user as the API login keeps him.
+            Singleton2<UserAccount>.Instance.SetUserNo(s_owner.user_no);
+            popup.OnClickGallerySelect();
+            Assert.True(Frames.PlayUntil(() => "Names Pictured" == club.name));
+            Assert.StartsWith("club_cover_", club.img);
+            System.IO.File.Delete(file);
         }
 
         [Fact]

@@ -158,8 +158,9 @@ namespace RALVEREL
 
         /// <summary>
         /// Uploads the cover and writes the bytes twice: once under the server file name and once
-        /// under the per-club name that ShowPopup reads. A nonzero result shows an error and skips
-        /// both writes and the edit packet.
+        /// under the per-club name that ShowPopup reads, then sends the image edit and, when the name
+        /// was changed too, the name edit. A nonzero result shows an error and skips both writes and
+        /// the edit packets.
         /// </summary>
         private async UniTaskVoid ChangeClubImage(Texture2D texture)
         {
@@ -184,6 +185,8 @@ namespace RALVEREL
                     ManagedFolderCleaner.CreateAndWriteBytes(path2, bytes, bytes.Length);
                 }
                 NetworkHub.Sender.EditClubLogo(_club_no, r.filenm, string.Empty);
+                if (_prevClubName != GetClubName())
+                    NetworkHub.Sender.EditClubName(_club_no, GetClubName(), string.Empty);
             }
         }
 
@@ -281,8 +284,8 @@ namespace RALVEREL
 
         public void OnClickChangeClub()
         {
-            // A new custom image goes through the upload path. Any name change is then not sent
-            // here, since ChangeClubImage sends only the image edit.
+            // A new custom image goes through the upload path, and ChangeClubImage sends a name
+            // change after the image edit.
             if (!_prevClubImage.Equals(_currentClubImageName) && !Singleton2<ClubLobbyManager>.Instance.IsBasicClubLogo(_currentClubImageName) && _customSprite != null)
             {
                 _ = ChangeClubImage(_customSprite.texture);
