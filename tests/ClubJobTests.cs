@@ -273,6 +273,14 @@ namespace Tests
             Assert.True(Part<ToggleEffect2>(panel, "_doubleBoardToggle").IsSelected());
             // The whole panel is drawn from it: no auto start saved shows off.
             Assert.Equal("label_off", Part<Text>(panel, "_auto_start_now_select_text").text);
+
+            // Its bomb pot's type reads as saved, and its ante reset keeps the slider on the ante table (7 big blinds, index 6), so a slide after it reads the table.
+            var bombPot = (RALVEREL.Club.CreateTable.BombPot)typeof(Lobby_Create_Game_New_Table_NLH_Panel).GetField("_bombPot", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel);
+            Assert.Equal(BoardType.double_board, bombPot.ResolveType());
+            bombPot.ResetAnteToDefault();
+            panel.OnSlideBombPotAnte();
+            Assert.Equal(6f, Part<Slider>(panel, "_anteSlider").value);
+            Assert.Equal("label_bp_ante_value", Part<Text>(panel, "_anteText").text);
         }
 
         [Fact]
