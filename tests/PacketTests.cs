@@ -235,8 +235,11 @@ namespace Tests
             reward.split_data.sent_total_cnt = 2;
             TournamentPackets.P_TGM_Reward_NOTI_SPLIT rewardCopy = Copy(reward);
             Assert.True(reward.HasSameSplit(ref rewardCopy));
+            Assert.False(reward.IsNotEqualTo(ref rewardCopy));
             rewardCopy.split_data.is_list_end = true;
             Assert.False(reward.HasSameSplit(ref rewardCopy));
+            Assert.True(reward.IsNotEqualTo(ref rewardCopy));
+            Assert.True(reward.HasDifferentSplit(ref rewardCopy));
         }
 
         [Fact]
@@ -302,14 +305,6 @@ namespace Tests
             ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES block = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002 };
             ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES blocked = new ClubPackets3.P_Club_Member_Detail_ChatBlock_Before_RES { club_no = 12, target_club_no = 30, target_user_no = 7002, is_chat_block = true };
             Assert.True(block.IsNotSameAs(ref blocked));
-
-            TournamentPackets.P_TGM_Reward_NOTI_SPLIT reward = new TournamentPackets.P_TGM_Reward_NOTI_SPLIT();
-            reward.split_data.sent_total_cnt = 2;
-            TournamentPackets.P_TGM_Reward_NOTI_SPLIT rewardCopy = Copy(reward);
-            Assert.False(reward.IsNotEqualTo(ref rewardCopy));
-            rewardCopy.split_data.is_list_end = true;
-            Assert.True(reward.IsNotEqualTo(ref rewardCopy));
-            Assert.True(reward.HasDifferentSplit(ref rewardCopy));
         }
     }
 }
